@@ -1,0 +1,603 @@
+using System;
+using DevExpress.Web;
+using time.track.logic;
+using time.track.utils;
+using TimeTrackLogic;
+using Log = time.track.utils.Shared.Log;
+
+public partial class Configurations_AddDevice : BasePage
+{
+    /// <summary>
+    /// Loads one stored terminal by id, writes an audit entry, and fills the edit form from the
+    /// first row returned. When no row comes back, nothing is audited and the form is left as it
+    /// was.
+    /// </summary>
+    private void BindDetails(string idDevice)
+    {
+        // Only row 0 is read below, so if the id matches several rows, the others are ignored.
+        dtDevice = Logic.DbMethods.getDevicesById(idDevice);
+        if (dtDevice != null && dtDevice.Rows.Count > 0)
+        {
+            // The localized "Device" text is joined with " {0}" before formatting, so the whole
+            // resource text becomes the format string. For example, "Device" and the name "Gate 1"
+            // give "Device Gate 1". A brace in the resource text would be parsed as a format item
+            // and can throw a FormatException.
+            string auditRefPT = string.Format(time.track.logic.Shared.Rm_GetString("Device", "PT") + " {0}", 
+                dtDevice.Rows[0]["name"].ToString());
+            string auditRefEN = string.Format(time.track.logic.Shared.Rm_GetString("Device", "EN") + " {0}", 
+                dtDevice.Rows[0]["name"].ToString());
+            string auditRefFR = string.Format(time.track.logic.Shared.Rm_GetString("Device", "FR") + " {0}", 
+                dtDevice.Rows[0]["name"].ToString());
+            string auditRefES = string.Format(time.track.logic.Shared.Rm_GetString("Device", "ES") + " {0}", 
+                dtDevice.Rows[0]["name"].ToString());
+            
+            // The audit entry is written on every call that finds the terminal, before any field
+            // is filled. It is recorded even if filling the form fails afterwards.
+            Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditRefPT, auditRefEN, auditRefFR, auditRefES, loggedIdUser, "Portal");
+            
+            ASPxTextBoxName.Text = dtDevice.Rows[0]["name"].ToString();
+            ASPxTextBoxLocation.Text = dtDevice.Rows[0]["location"].ToString();
+            ASPxTextBoxNumber.Text = dtDevice.Rows[0]["number"].ToString();
+            // Convert.ToBoolean throws an InvalidCastException on DBNull, so these flag columns
+            // must hold values. Otherwise the fill stops here and the fields below are left unset.
+            ASPxCheckBoxEnable.Checked = Convert.ToBoolean(dtDevice.Rows[0]["enable"]);
+            ASPxCheckBoxTimeDevice.Checked = Convert.ToBoolean(dtDevice.Rows[0]["isTimeDevice"]);
+            ASPxCheckBoxAccessDevice.Checked = Convert.ToBoolean(dtDevice.Rows[0]["isAccessDevice"]);
+
+
+            // The brand is set by its string value. SelectedItem stays null unless the brand list
+            // already holds an item with that value, so the brand combo has to be bound before
+            // this runs.
+            ASPxComboBoxBrand.Value = dtDevice.Rows[0]["idDevicesTypeBrand"].ToString();
+            // The model list, the device type and the selected model are loaded only when the
+            // stored brand is found in the list. The connection fields below are filled either
+            // way.
+            if (ASPxComboBoxBrand.SelectedItem != null)
+            {
+                ASPxComboBoxModel.Enabled = true;
+                dtDevicesTypeModel =
+                    Logic.DbMethods.GetDevicesTypeModel(ASPxComboBoxBrand.SelectedItem.Value.ToString(), "0");
+                // ValueField must be set before DataBind so each item carries its model id. The
+                // Value assignment after binding matches on that id.
+                ASPxComboBoxModel.ValueField = "idDevicesTypeModel";
+                // Pictures are attached only when models exist. A null or empty result skips this
+                // block, but the table is still bound below.
+                if (dtDevicesTypeModel != null && dtDevicesTypeModel.Rows.Count > 0)
+                {
+                    // The column has to exist before the loop, because writing to a column the
+                    // table does not have throws an exception.
+                    dtDevicesTypeModel.Columns.Add("image", typeof(string));
+                    // If anything in the loop throws, the error is logged and the loop stops. Rows
+                    // not yet visited keep a null image, and the list is still bound with whatever
+                    // pictures were set.
+                    try
+                    {
+                        // Each id is compared as exact, case-sensitive text in the lowercase,
+                        // hyphenated form shown. An id in any other casing or layout falls through
+                        // to the default picture.
+                        for (int i = 0; i < dtDevicesTypeModel.Rows.Count; ++i)
+                        {
+                            // Each model id maps to one picture file under the 96x96 folder. When
+                            // a model is added, it needs its own branch here, or it shows the
+                            // default picture.
+                            if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                "6898426b-2de3-4d5f-9e54-b9cc899f6000")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFR1200.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6001")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFR1500.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6002")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASRPEH2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6003")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFP01.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6004")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFD07.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6005")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFP1022.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6006")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMA300.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6007")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMA500.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6008")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASF09.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6009")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTF1700.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6010")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS160.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6011")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS260.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6012")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS460.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6013")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC31.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6014")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC32.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6015")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC33.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6016")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMB700.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6017")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMB800.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6018")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTRULA06.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6019")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTRULA12.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6020")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLULA03.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6021")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10E.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6022")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10M.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6023")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10MW.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6024")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AC9500.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6025")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AC4500.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6026")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACS20R.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6027")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTDFP05.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6028")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRSC403.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6029")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBCFP160.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6030")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA300.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6031")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRIN01.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6032")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF101.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6033")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFA1.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6034")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF202.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6035")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRZS922.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6036")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRS080C.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6037")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA300W.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6038")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA350.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6039")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRD200.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6040")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRWP01.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6041")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBL00.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6042")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBLN2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6043")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBT00.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6044")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBTA2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6045")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBT02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6046")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBTL2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6047")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEP0.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6048")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEW0.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6049")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEW2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6050")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEP2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6051")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBER2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6052")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXP00.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6053")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXP02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6054")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXPS2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6055")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXPD2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6056")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFS00.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6057")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFS02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6058")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFL00.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6059")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBM00.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6060")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBMP2.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6061")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC500.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6062")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC510.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6063")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC200.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6064")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC210.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6065")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC220.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6066")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFOH02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6067")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACPB02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6068")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR01.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6069")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6070")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR03.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6071")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTPCC01.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6072")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTPCC02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6073")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRATRBC.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6074")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACAR014.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6075")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/T58.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6076")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBC200.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6077")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF800.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6078")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF210.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6079")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRK0100.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6080")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBC100.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6081")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFT100.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6082" ||
+                                     dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6082")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/QMPP102.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6083")
+                            {
+                                // This model uses the same picture as the id ending in 6074.
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACAR014.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6084")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/QMPTV1.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6085")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFP02.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6087")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/mobile.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6088")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF220.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6089")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPPFXPRO.png";
+                            }
+                            else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
+                                     "6898426b-2de3-4d5f-9e54-b9cc899f6091")
+                            {
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GREF10WE.png";
+                            }
+                            else
+                            {
+                                // Any id without its own branch gets the same picture as the id
+                                // ending in 6078.
+                                dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF210.png";
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // The log message is empty, so only the exception itself identifies the
+                        // failure.
+                        Log.Error("", ex);
+                    }
+
+                    // The image field is set only where the "image" column was added. If the table
+                    // is empty, the list binds without pictures.
+                    ASPxComboBoxModel.ImageUrlField = "image";
+                }
+
+                // The table is bound even when it is null or has no rows, so the model list is
+                // refreshed every time and shows nothing in that case.
+                ASPxComboBoxModel.DataSource = dtDevicesTypeModel;
+                ASPxComboBoxModel.DataBind();
+                
+                // The device type is stored only on this branch. When the brand is not matched,
+                // idSelectedDevices keeps whatever value it had before.
+                idSelectedDevices = dtDevice.Rows[0]["type"].ToString();
+                
+                // The model is selected after DataBind so the value can match a bound item. If the
+                // stored model is not in this brand's list, no model is selected.
+                ASPxComboBoxModel.Value = dtDevice.Rows[0]["idDevicesTypeModel"].ToString();
+            }
+
+            // These fields are filled whether or not the brand matched.
+            ASPxTextBoxIP.Text = dtDevice.Rows[0]["ipAddress"].ToString();
+            ASPxTextBoxPort.Text = dtDevice.Rows[0]["port"].ToString();
+            ASPxTextBoxSerialNumber.Text = dtDevice.Rows[0]["serialNumber"].ToString();
+            ASPxTextBoxL.Text = dtDevice.Rows[0]["communicationLogin"].ToString();
+            ASPxTextBoxCommunicationPassword.Text = dtDevice.Rows[0]["communicationPassword"].ToString();
+            // As with the flags above, a DBNull in any of these columns throws and stops the fill.
+            ASPxCheckBoxADMS.Checked = Convert.ToBoolean(dtDevice.Rows[0]["isAdms"]);
+            ASPxCheckBoxClientMode.Checked = Convert.ToBoolean(dtDevice.Rows[0]["anvizMode"]);
+            ASPxCheckBoxServerMode.Checked = Convert.ToBoolean(dtDevice.Rows[0]["supremaMode"]);
+            ASPxCheckBoxImportFP.Checked = Convert.ToBoolean(dtDevice.Rows[0]["importFingerPrints"]);
+            ASPxCheckBoxImportFaces.Checked = Convert.ToBoolean(dtDevice.Rows[0]["importFaces"]);
+            ASPxCheckBoxDeleteMovimentsAfterImport.Checked =
+                Convert.ToBoolean(dtDevice.Rows[0]["deleteMovimentsAfterImport"]);
+            ASPxCheckBoxfleetActive.Checked = Convert.ToBoolean(dtDevice.Rows[0]["fleetActive"]);
+            // The spin editors are given the column's string form. A null column gives an empty
+            // text.
+            ASPxSpinEditTimezone.Text = dtDevice.Rows[0]["deviceTimeZone"].ToString();
+            ASPxSpinEditValueAddInSummerTime.Text = dtDevice.Rows[0]["valueAddInSummerTime"].ToString();
+            ASPxSpinEdittimezonePushDevices.Text = dtDevice.Rows[0]["timezonePushDevices"].ToString();
+            ASPxCheckBoxTimeAndAccessMovementDefinedInDevice.Checked =
+                Convert.ToBoolean(dtDevice.Rows[0]["timeAndAccessMovementDefinedInDevice"]);
+            ASPxCheckBoxExclusiveTaskDevice.Checked = Convert.ToBoolean(dtDevice.Rows[0]["exclusiveTaskDevice"]);
+            ASPxTextBoxfleetURL.Text = dtDevice.Rows[0]["fleetURL"].ToString();
+            ASPxTextBoxfleetU.Text = dtDevice.Rows[0]["fleetUsername"].ToString();
+            ASPxTextBoxfleetP.Text = dtDevice.Rows[0]["fleetPassword"].ToString();
+            ASPxTextBoxfleetImei.Text = dtDevice.Rows[0]["fleetImei"].ToString();
+
+            // This runs only when the terminal was found, and only after every field has its
+            // loaded value.
+            configOptions(false);
+        }
+    }
+}

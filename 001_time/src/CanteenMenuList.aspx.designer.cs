@@ -1,0 +1,11 @@
+public partial class CanteenMenuList
+{
+    protected global::System.Web.UI.WebControls.Panel MainPanel;
+    protected global::System.Web.UI.WebControls.Image ImageTitle;
+    protected global::System.Web.UI.WebControls.Label Label28;
+    protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+    protected global::DevExpress.Web.ASPxButton ButtonNew;
+    protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+    protected global::System.Web.UI.WebControls.ImageButton ImageButtonXLS;
+    protected Export btnExport;
+}

@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Web.UI;
+using time.track.logic.Resources.Localization;
+using ClosedXML.Excel;
+using System.Web;
+using System.Data;
+using DevExpress.Web;
+using time.track.utils;
+
+public partial class Configurations_EditDevice : BasePage
+{
+    #region Page_Load
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        try
+        {
+            if (TimeTrackLogic == null)
+            {
+                BasePage.RedirectToLoginN("SessionExpired", Request.Url.LocalPath);
+                return;
+            }
+
+            loadLanguageResources();
+
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b200")) //Acesso a página
+            {
+                ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+                return;
+            }
+
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b201")) //Criar Dispositivo
+            {
+                ButtonNew.Visible = false;
+            }
+
+            if (!IsCallback && !IsPostBack)
+            {
+                string ptD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "PT"), time.track.logic.Shared.Rm_GetString("Search", "PT") + " " + time.track.logic.Shared.Rm_GetString("Devices", "PT").ToLower());
+                string enD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Devices", "EN").ToLower());
+                string frD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Devices", "FR").ToLower());
+                string esD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Devices", "ES").ToLower());
+                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptD, enD, frD, esD, loggedIdUser, "Portal");
+
+                SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
+
+                LoadInitData();
+            }
+
+            if (IsCallback || IsPostBack)
+            {
+                if (_dtDevices != null)
+                {
+                    ASPxGridView1.DataSource = _dtDevices;
+                    ASPxGridView1.DataBind();
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            Shared.Log.Error((TimeTrackLogic.UseCloud ? string.Format("{0,-20}", AccountID) : "") + ex.Message, ex);
+            BasePage.RedirectToLoginN("SessionExpired", Request.Url.LocalPath);
+        }
+    }
+
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+
+        Label28.Text = Resx.Devices;
+        ButtonNew.Text = Resx.New;
+
+        for (int i = 0; i < ASPxGridView1.Columns.Count; i++)
+        {
+            if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("name"))
+            {
+                ASPxGridView1.Columns[i].Caption = Resx.Name;
+            }
+            if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit"))
+            {
+                ASPxGridView1.Columns[i].Caption = Resx.Edit;
+
+                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b202")) //Editar dispositivo
+                {
+                    ASPxGridView1.Columns[i].Visible = false;
+                }
+            }
+            if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("ipAddress"))
+            {
+                ASPxGridView1.Columns[i].Caption = Resx.IpAdress;
+            }
+            if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("serialNumber"))
+            {
+                ASPxGridView1.Columns[i].Caption = Resx.SerialNumber;
+            }
+            if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("lastCommunication"))
+            {
+                ASPxGridView1.Columns[i].Caption = Resx.LastCommunication;
+            }
+        }
+
+        //Grid
+        ASPxGridView1.SettingsPager.Summary.Text = Resx.NoDataForPages;
+        ASPxGridView1.SettingsText.GroupPanel = Resx.GroupColumns;
+
+        ASPxGridView1.SettingsText.EmptyDataRow = Resx.NoData;
+        ASPxGridView1.SettingsLoadingPanel.Text = Resx.Refresh;
+        ASPxGridView1.SettingsPager.AllButton.Text = Resx.AllF;
+        ASPxGridView1.SettingsPager.Summary.AllPagesText = Resx.Page02Records;
+        ASPxGridView1.SettingsPager.Summary.Text = Resx.Page02Records;
+        ASPxGridView1.SettingsPager.NextPageButton.Text = Resx.Next;
+        ASPxGridView1.SettingsPager.PrevPageButton.Text = Resx.Previous;
+    }
+
+    private void LoadInitData()
+    {
+        _dtDevices = TimeTrackLogic.Logic.DbMethods.getAllDevices();
+
+        DataRow[] ar = _dtDevices.Select("idDevices = '1b427d1e-48e0-43b4-b960-30020af78eaa'");
+        if (ar.Length != 0)
+        {
+            _dtDevices.Rows.Remove(ar[0]);
+        }
+
+        ASPxGridView1.DataSource = _dtDevices;
+        ASPxGridView1.DataBind();
+    }
+    #endregion Page_Load
+
+    #region Right_Buttons
+    protected void ButtonNew_Click(object sender, EventArgs e)
+    {
+        this.Page.Response.Redirect("~/Configurations/AddDevice.aspx");
+    }
+
+    protected void ImageEditDevice_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
+    {
+        string deviceId = e.CommandArgument.ToString();
+        Response.Redirect("~/Configurations/AddDevice.aspx?idDevice=" + deviceId);
+    }
+    #endregion Right_Buttons
+
+    #region Export
+    protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
+    {
+        try
+        {
+            if (_dtDevices != null && _dtDevices.Rows.Count > 0)
+            {
+                string fullMapPath = Server.MapPath("~");
+
+                if (!fullMapPath.EndsWith("\\"))
+                {
+                    fullMapPath += "\\";
+                }
+
+                string fileFolder = fullMapPath + "Downloads\\Excel";
+                string fullFileName = fileFolder + "\\" + Resx.Devices + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+
+                Shared.Log.Debug("FileName: " + fullFileName);
+
+                XLWorkbook wb = new XLWorkbook();
+
+                DataTable dt = new DataTable();
+                dt.Columns.Add(Resx.Name, typeof(System.String));
+                dt.Columns.Add(Resx.IpAdress, typeof(System.String));
+                dt.Columns.Add(Resx.SerialNumber, typeof(System.String));
+                dt.Columns.Add(Resx.LastCommunication, typeof(System.String));
+
+                for (int sd = 0; sd < _dtDevices.Rows.Count; sd++)
+                {
+                    dt.Rows.Add(
+                    _dtDevices.Rows[sd]["name"].ToString(),
+                    _dtDevices.Rows[sd]["ipAddress"].ToString(),
+                    _dtDevices.Rows[sd]["serialNumber"].ToString(),
+                    _dtDevices.Rows[sd]["lastCommunication"].ToString());
+                }
+
+                wb.Worksheets.Add(dt, Resx.Devices);
+                wb.Worksheet(1).Columns().AdjustToContents();
+                wb.SaveAs(fullFileName);
+
+                FileInfo fInfo = new FileInfo(fullFileName);
+
+                if (fInfo.Exists)
+                {
+                    string radUrl = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + fInfo.Name;
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + radUrl + "','_blank');", true);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            Shared.Log.Error("", ex);
+        }
+    }
+    #endregion Export
+
+    //Outros
+    protected void ImageRestartDevice_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
+    {
+        string[] commandArgument = e.CommandArgument.ToString().Split(';');
+
+        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], loggedIdUser, "Portal");
+
+        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "19023c07-3c3b-4a30-b17f-63a8ed6d419e", "", loggedIdUser, Resx.Restart + " " + commandArgument[1]);
+
+        ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
+    }
+
+    protected void ASPxButtonImportMobileMovements_Click(object sender, EventArgs e)
+    {
+        DataTable dtUsers = TimeTrackLogic.Logic.DbMethods.GetAllUsersEnable();
+        if (dtUsers != null && dtUsers.Rows.Count > 0)
+        {
+            foreach (DataRow dr in dtUsers.Rows)
+            {
+                TimeTrackLogic.Logic.DbMethods.CreateCommand("1b427d1e-48e0-43b4-b960-30020af78eaa", "de90a658-eff5-4202-8e63-53bea3e7a8f3", "", dr["idUsers"].ToString(), "Importar movimentos mobile do utilizador: " + dr["employeeName"]?.ToString());
+            }
+        }
+
+        ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
+    }
+
+    protected void ImageImportMovements_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
+    {
+        string[] commandArgument = e.CommandArgument.ToString().Split(';');
+
+        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], loggedIdUser, "Portal");
+
+        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "e14d30a5-ec57-4c23-b450-ffffbb0a9078", "false", loggedIdUser, "Importar movimentos do terminal");
+
+        ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
+    }
+
+    protected void ImageImportEmployees_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
+    {
+        string[] commandArgument = e.CommandArgument.ToString().Split(';');
+
+        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], loggedIdUser, "Portal");
+
+        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "f080e568-b1bc-48ad-a13e-3d2baeed800f", "15|true|true", loggedIdUser, "Importar utilizadores do terminal " + commandArgument[1]);
+
+        ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
+    }
+}

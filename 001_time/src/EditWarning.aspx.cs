@@ -1,0 +1,214 @@
+using ClosedXML.Excel;
+using DevExpress.Web;
+using DevExpress.Web.ASPxTreeList;
+using System;
+using System.Data;
+using System.IO;
+using System.Resources;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
+using time.track.utils;
+using Shared = time.track.utils.Shared;
+using static time.track.logic.Shared;
+
+public partial class Warnings_EditWarning : BasePage
+{
+    public string delete;
+    public string yes;
+    public string no;
+
+    #region Preload
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (TimeTrackLogic == null)
+        {
+            RedirectToLoginN("SessionExpired", Request.Url.LocalPath);
+            return;
+        }
+        loadLanguageResources();
+
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b148"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
+
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b149"))
+        {
+            ButtonNew.Visible = false;
+        }
+
+        if (!IsCallback && !IsPostBack)
+        {
+            string nomeRegistoPT = string.Format(Rm_GetString("ViewPage", "PT"), Rm_GetString("ListOfWarnings", "PT"));
+            string nomeRegistoEN = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("ListOfWarnings", "EN"));
+            string nomeRegistoFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("ListOfWarnings", "FR"));
+            string nomeRegistoES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("ListOfWarnings", "ES"));
+
+            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
+            SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
+            Session["dt"] = null;
+
+            InitData();
+        }
+
+        if (IsPostBack || IsCallback)
+        {
+            ASPxGridViewWarnings.DataSource = DtDefaultEmployeeWarningsEdit;
+            ASPxGridViewWarnings.DataBind();
+        }
+    }
+    #endregion
+    #region Methods
+    private void InitData()
+    {
+        LoadWarnings();
+    }
+    private void LoadWarnings()
+    {
+        DataTable dt;
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.OnlyAppearWarningsCreatedAndSentToEmployee && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+        {
+            dt = TimeTrackLogic.Logic.DbMethods.GetWarningsByEmployee(loggedIdEmployees);
+        }
+        else
+        {
+            dt = TimeTrackLogic.Logic.DbMethods.GetAllWarnings(loggedIdEmployees);
+        }
+
+        if (dt != null)
+        {
+            DtDefaultEmployeeWarningsEdit = dt;
+            ASPxGridViewWarnings.DataSource = DtDefaultEmployeeWarningsEdit;
+            ASPxGridViewWarnings.DataBind();
+        }
+    }
+    #endregion
+
+    #region ButtonClicks
+    protected void ImageButtonDelete_Command(object sender, CommandEventArgs e)
+    {
+        string[] parameters = e.CommandArgument.ToString().Split(';');
+        string idWarning = parameters[0];
+        string title = parameters[1];
+        string dateOccurrence = parameters[2];
+        string idEmployee = parameters[3];
+
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.EmployeesOnlyEditWarningsCreatedByThem && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d") && idEmployee != loggedIdEmployees)
+        {
+            ShowAlertBox("Não pode eliminar avisos que não foram criados por si!", "Warning", "");
+            return;
+        }
+
+        if (idWarning == "0")
+            return;
+
+        string[] selectedValues = Request.Form["confirm_value"].Split(',');
+        if (selectedValues[selectedValues.Length - 1] == Resx.Confirm)
+        {
+            if (TimeTrackLogic.Logic.DbMethods.DeleteWarnings(idWarning) >= 0)
+            {
+                ShowAlertBox(Resx.WarningDeletedSuccessfully, "Success", "");
+                LoadWarnings();
+
+                string nomeRegistoPT = string.Format(Rm_GetString("WarningDelete", "PT"), title, dateOccurrence);
+                string nomeRegistoEN = string.Format(Rm_GetString("WarningDelete", "EN"), title, dateOccurrence);
+                string nomeRegistoFR = string.Format(Rm_GetString("WarningDelete", "FR"), title, dateOccurrence);
+                string nomeRegistoES = string.Format(Rm_GetString("WarningDelete", "ES"), title, dateOccurrence);
+
+                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
+            }
+            else
+                ShowAlertBox(Resx.ErrorDeletingWarning, "Error", "");
+        }
+    }
+    protected void ImageButtonView_Command(object sender, CommandEventArgs e)
+    {
+        string[] parameters = e.CommandArgument.ToString().Split(';');
+        string idEmployee = parameters[3];
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.EmployeesOnlyEditWarningsCreatedByThem && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d") && idEmployee != loggedIdEmployees)
+        {
+            ShowAlertBox("Não pode editar avisos que não foram criados por si!", "Warning", "");
+            return;
+        }
+        string idWarning = parameters[0];
+        
+        Response.Redirect("~/Warnings/AddWarning.aspx?idWarning=" + idWarning);
+    }
+    protected void ButtonNew_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("~/Warnings/AddWarning.aspx");
+    }
+    protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
+    {
+        try
+        {
+            if (DtDefaultEmployeeWarningsEdit != null && DtDefaultEmployeeWarningsEdit.Rows.Count > 0)
+            {
+                string directory = Server.MapPath("~");
+                if (!directory.EndsWith("\\"))
+                    directory = directory + "\\";
+                string path = directory + "Downloads\\Excel";
+                string newFile = path + "\\" + Resx.QuickAnnouncements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                Shared.Log.Debug("FileName: " + newFile);
+
+                XLWorkbook workbook = new XLWorkbook();
+                DataTable dataTable = new DataTable();
+
+                dataTable.Columns.Add(Resx.Title, typeof(string));
+                dataTable.Columns.Add(Resx.Date, typeof(string));
+
+
+                for (int i = 0; i < DtDefaultEmployeeWarningsEdit.Rows.Count; i++)
+                {
+                    dataTable.Rows.Add
+                    (
+                        DtDefaultEmployeeWarningsEdit.Rows[i]["title"].ToString(),
+                        DtDefaultEmployeeWarningsEdit.Rows[i]["publishDate"].ToString()
+                    );
+                }
+
+                workbook.Worksheets.Add(dataTable, Resx.QuickAnnouncements);
+                workbook.Worksheet(1).Columns().AdjustToContents();
+                workbook.SaveAs(newFile);
+
+                FileInfo f = new FileInfo(newFile);
+
+                if (f.Exists)
+                {
+                    string url = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + f.Name;
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + url + "','_blank');", true);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            Shared.Log.Error("", ex);
+        }
+    }
+    #endregion
+
+    #region Grid
+
+    protected void ASPxGridViewWarnings_HtmlRowPrepared(object sender, ASPxGridViewTableRowEventArgs e)
+    {
+        ASPxGridView grid = sender as ASPxGridView;
+        Image ImageNotApproved = (Image)grid.FindRowCellTemplateControl(e.VisibleIndex, null, "ImageNotApproved");
+        Image ImageApproved = (Image)grid.FindRowCellTemplateControl(e.VisibleIndex, null, "ImageApproved");
+
+        if (e.RowType != GridViewRowType.Data)
+            return;
+
+        if (Convert.ToBoolean(e.GetValue("SendToMe")))
+        {
+            ImageNotApproved.Visible = false;
+            return;
+        }
+            
+        ImageApproved.Visible = false;
+    }
+    #endregion
+}

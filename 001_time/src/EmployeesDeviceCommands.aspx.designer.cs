@@ -1,0 +1,52 @@
+public partial class EmployeesDeviceComms
+{
+    protected global::System.Web.UI.WebControls.Label lblAccountType;
+
+    protected global::System.Web.UI.WebControls.TextBox txtLName;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator rqLName;
+
+    protected global::System.Web.UI.WebControls.TextBox txtAddress1;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator rqAddress;
+
+    protected global::System.Web.UI.WebControls.Panel MainPanel;
+
+    protected global::System.Web.UI.WebControls.Panel GridPanel;
+
+    protected global::System.Web.UI.WebControls.Image ImageTitle;
+
+    protected global::System.Web.UI.WebControls.Label Label1;
+
+    protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel1;
+
+    protected global::DevExpress.Web.ASPxDropDownEdit ASPxDropDownEdit1;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel3;
+
+    protected global::DevExpress.Web.ASPxRadioButtonList ASPxRadioButtonList;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel5;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+
+    protected global::DevExpress.Web.ASPxDateEdit ASPxDateEdit1;
+
+    protected global::DevExpress.Web.ASPxLabel ASPxLabel2;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator2;
+
+    protected global::DevExpress.Web.ASPxDateEdit ASPxDateEdit2;
+
+    protected global::DevExpress.Web.ASPxButton ButtonImport;
+
+    protected global::DevExpress.Web.ASPxGridView ASPxGridView1;
+
+    protected global::System.Web.UI.WebControls.ImageButton ImageButtonXLS;
+
+    protected Export btnExport;
+
+    protected global::DevExpress.Web.ASPxButton ASPxButtonDeleteSelected;
+}

@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+using time.track.utils;
+using static time.track.utils.enums;
+
+namespace time.track.logic
+{
+    public partial class Core
+    {
+        /// <summary>
+        /// Readonly, so it can be assigned only while constructing Core.
+        /// </summary>
+        private readonly Logic _logic;
+        private int idCoreSchedulesCount;
+    }
+}

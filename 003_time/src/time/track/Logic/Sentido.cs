@@ -1,0 +1,11 @@
+namespace time.track.logic
+{
+    /// <summary>
+    /// Sentido do movimento
+    /// </summary>
+    enum Sentido
+    {
+        OriginalFinal,
+        FinalOriginal
+    }
+}

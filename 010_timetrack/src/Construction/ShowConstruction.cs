@@ -1,0 +1,464 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using logicpulseLogger;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using time.track.Department;
+using System.IO;
+using ClosedXML.Excel;
+using System.Diagnostics;
+using time.track.utils;
+
+namespace time.track.Construction
+{
+    /// <summary>
+    /// Control of the form for show the construction
+    /// </summary>
+    [ToolboxItem(false)]
+    public partial class ShowConstruction : XtraUserControl
+    {
+        /// <summary>
+        /// Reference to the class formmain
+        /// This FormMain reference is to Refresh view when clicked the cancel button of the form
+        /// </summary>
+        FormMain main;
+
+        /// <summary>
+        /// Datatable of the constructions
+        /// Used to put in grid view columns of the constructions
+        /// </summary>
+        private DataTable allConstructions;
+
+        /// <summary>
+        /// Constructor of the class
+        /// </summary>
+        public ShowConstruction()
+        {
+            InitializeComponent();
+            // Data loads as soon as the control is built, so the database must be reachable then,
+            // and an empty result shows a message box at that point.
+            GetData();
+        }
+
+        /// <summary>
+        /// Refresh grid view that contains the constructions
+        /// </summary>
+        public override void Refresh()
+        {
+            //Get data from the database
+            GetData();
+            //Refresh the gridview
+            gridControlSearchConstruction.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// Initialize language resource
+        /// Set texts in another idioms for this module
+        /// </summary>
+        public void InitializeLanguageResource()
+        {
+        }
+
+        /// <summary>
+        /// Set reference of the form main
+        /// This FormMain reference is to Refresh view when clicked the cancel button of the form
+        /// </summary>
+        /// <param name="fm"></param>
+        public void setFormMainReference(FormMain fm)
+        {
+            main = fm;
+        }
+
+        /// <summary>
+        /// Method to obtain data from the database
+        /// Execute the procedure and give the result to datatable
+        /// to put this datatable into the datagridview
+        /// </summary>
+        public void GetData()
+        {
+            //Instantiate datatable
+            allConstructions = new DataTable();
+
+            //Call method to select the constructions
+            DSIntegration.DSIntegrationResult dsIr = null;
+            // A new integration object is created on each load.
+            DSIntegration.DSIntegration ds = new DSIntegration.DSIntegration(Share.Connection, Share.LogicPath + "/logicpulse.log");
+
+            dsIr = ds.executeProcedure26("SP_GetConstructions"
+                                            , "pathSelectConstruction", ""
+                                            );
+
+            // A null result is treated as a configuration failure and thrown, so the grid keeps
+            // its earlier data source.
+            if (dsIr == null)
+            {
+                TimeTrackException ex = new TimeTrackException("TimeSlotErrorLoad",
+                                                                "addedittimeslot_11",
+                                                                "error",
+                                                                Logger.LEVEL_ERROR);
+                ex.DebugInfo = "ShowAccess->GetData() --> Error";
+                ex.UserInfo = "Invalid configuration file";
+                throw ex;
+            }
+
+            //Set table with data and column information
+            allConstructions = dsIr.Dataset.Tables[0];
+
+            //At this point, has retrieved all data
+            //Now add the computed columns
+            DataColumn x = new DataColumn("CountDevice", typeof(Int32));
+            // Count columns start at 0 and Selected at false for every row, because the procedure
+            // does not return these columns.
+            x.DefaultValue = 0;
+            allConstructions.Columns.Add(x);
+
+            x = new DataColumn("CountProfile", typeof(Int32));
+            x.DefaultValue = 0;
+            allConstructions.Columns.Add(x);
+
+            // "Selected" mirrors the grid's row selection; GridViewSearchConstruction_RowSelected
+            // rewrites it after each selection change.
+            x = new DataColumn("Selected", typeof(Boolean));
+            x.DefaultValue = false;
+            allConstructions.Columns.Add(x);
+
+            //Set the data to the datagridview
+            gridControlSearchConstruction.DataSource = allConstructions;
+
+            if (allConstructions.Rows.Count == 0)
+            {
+                // An empty list is reported to the user, but the empty table is still bound to the
+                // grid.
+                MessageBox.Show(String.Format(InformationManager.getDecision("NomBusqueda").ToString(),
+                     "Construction")
+                    , "Information",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// Event of after select in grid view row
+        /// </summary>
+        /// <param name="sender">Datagridview</param>
+        /// <param name="e">EventArgs</param>
+        private void GridViewSearchConstruction_RowSelected(object sender, EventArgs e)
+        {
+            //We have the control grid view and want to seek the
+            //check row selected, for this we will call the method that obtains the ids
+            //of all rows selected
+            System.Collections.Generic.List<string> list = getSelectedRowID();
+            // Every row is first set to false so rows that are no longer selected get cleared.
+            DataRow dr;
+
+            //All are false
+            for (int i = 0; i < allConstructions.Rows.Count; i++)
+            {
+                dr = allConstructions.Rows[i];
+                dr["Selected"] = false;
+            }
+
+            //In rows with id on list change the value of the cell selected
+            //To true to see that is checked on grid view
+            foreach (string id in list)
+            {
+                for (int i = 0; i < allConstructions.Rows.Count; i++)
+                {
+                    dr = allConstructions.Rows[i];
+                    // Compares against Int64, so a match is found only if the idConstructions
+                    // column holds long values; an id that is not numeric throws.
+                    if (dr["idConstructions"].Equals(Convert.ToInt64(id)))
+                    {
+                        dr["Selected"] = true;
+                    }
+                }
+
+            }
+
+            //Refresh the datasource to refresh the displayer of the gridview
+            gridControlSearchConstruction.RefreshDataSource();
+        }
+
+
+        /// <summary>
+        /// Method to select all the ids of the row with checkbox checked
+        /// </summary>
+        /// <returns>The ids in a list of ids</returns>
+        public System.Collections.Generic.List<string> getSelectedRowID()
+        {
+            //Declaring auxiliar values to do the search
+            System.Collections.Generic.List<int> index = this.gridViewConstructions.GetSelectedRows().ToList();
+            // For each selected grid row, every table row is scanned; duplicate ids in the table
+            // would each be added.
+            System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+
+            //If the index is selected so we have to find the id in the other datagridview
+            //This control only have the name selected
+            foreach (int i in index)
+            {
+                foreach (DataRow row in allConstructions.Rows)
+                {
+                    if (row["idConstructions"].ToString().Equals(this.gridViewConstructions.GetRowCellValue(i, this.gridColumnIdConstructions).ToString()))
+                    {
+                        list.Add(row["idConstructions"].ToString());
+                    }
+                }
+            }
+
+            //Return the list result of ids
+            return list;
+        }
+
+        /// <summary>
+        /// Method to select the name
+        /// </summary>
+        /// <returns>The name of the cell selected</returns>
+        public string getSelectedRowName()
+        {
+            //If the grid view have null index or does not have rows return null
+            if (this.gridViewConstructions.FocusedRowHandle == GridControl.InvalidRowHandle || this.gridViewConstructions.FocusedRowHandle < 0)
+            {
+                // Returns null when no row is focused, so callers must handle null.
+                return null;
+            }
+
+            //Obtain the row selected
+            DataRow row = this.gridViewConstructions.GetDataRow(this.gridViewConstructions.FocusedRowHandle);
+
+            //Return the name of the row
+            return (string)row["name"];
+        }
+
+        /// <summary>
+        /// Event of create a new construction
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">Event args</param>
+        private void simpleButtonNewConstruction_Click(object sender, EventArgs e)
+        {
+            // Users without the Construction_New permission are shown their profile and stopped
+            // here.
+            if (!Share.HasPermission("Construction_New"))
+            {
+                XtraMessageBox.Show(InformationManager.getDecision("LabelMessageSeguPerfil") + ": " + Share.Profile,
+                    InformationManager.WIN_MESSAGE_TITLE,
+                    MessageBoxButtons.OK);
+                return;
+            }
+
+            //Check if device controller has devices
+            DataTable dt = ValuesController.ValuesController.GetDevices();
+
+            // A new construction can only be created when at least one device exists.
+            if (dt.Rows.Count == 0)
+            {
+                Warning warning = InformationManager.createWarningMessage("LabelNodispController");
+                warning.ShowDialog();
+            }
+            else
+            {
+                //Change User Control
+                this.main.CallDetailConstructionChangeUC();
+            }
+        }
+
+        /// <summary>
+        /// Event of modify a selected row
+        /// When its pushed when nothing is selected a warning appears
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">Event args</param>
+        private void simpleButtonEditConstruction_Click(object sender, EventArgs e)
+        {
+            // Test of permission to Show Construction Content
+            if (!Share.HasPermission("Construction_Edit"))
+            {
+                // The edit permission is checked before any selection check.
+                XtraMessageBox.Show(InformationManager.getDecision("LabelMessageSeguPerfil") + ": " + Share.Profile,
+                        InformationManager.WIN_MESSAGE_TITLE,
+                        MessageBoxButtons.OK);
+                return;
+            }
+
+            //If user has not selected or has incorrect selection
+            if ((this.gridViewConstructions.GetFocusedRowCellDisplayText(this.gridColumnIdConstructions) == null) ||
+                 this.gridViewConstructions.FocusedRowHandle == GridControl.InvalidRowHandle || this.gridViewConstructions.FocusedRowHandle < 0)
+            {
+                // Shown when no valid row is focused; a negative handle covers group and filter
+                // rows.
+                Warning warning = InformationManager.createWarningMessage("labelWarningConstruction");
+                warning.ShowDialog();
+            }
+            else
+            {
+                //Show the user control and call method with the id of the construction
+                this.main.CallDetailConstructionChangeUC();
+                (this.main.getDetailConstructionInstance()).AddConstructionDataToForm(
+                    this.gridViewConstructions.GetRowCellDisplayText(this.gridViewConstructions.FocusedRowHandle, this.gridColumnIdConstructions));
+            }
+        }
+
+        /// <summary>
+        /// Event of delete a construction
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">Event args</param>
+        private void simpleButtonDeleteConstruction_Click(object sender, EventArgs e)
+        {
+            if (!Share.HasPermission("Construction_Delete"))
+            {
+                XtraMessageBox.Show(InformationManager.getDecision("LabelMessageSeguPerfil") + ": " + Share.Profile,
+                    InformationManager.WIN_MESSAGE_TITLE,
+                    MessageBoxButtons.OK);
+                return;
+            }
+
+            //When canno has been select or has not selected rows
+            if (this.gridViewConstructions.GetFocusedRowCellDisplayText(this.gridColumnIdConstructions) == null ||
+                 this.gridViewConstructions.FocusedRowHandle == GridControl.InvalidRowHandle ||
+                 this.gridViewConstructions.FocusedRowHandle < 0)
+            {
+                // Deleting needs a focused data row; otherwise a warning is shown.
+                Warning warning = InformationManager.createWarningMessage("labelWarningMessageDeleteConstruction");
+                warning.ShowDialog();
+            }
+            else
+            {
+                // The confirmation message shows the construction number, while the delete itself
+                // uses the id.
+                string confirmQuestion = string.Format(InformationManager.getDecision("labelPprgMessageDeleteConstruction").ToString(),
+                                        this.gridViewConstructions.GetFocusedRowCellDisplayText(this.gridColumnNumber));
+
+                //Prompt to user if really wants to delete the selected row/s
+                logicpulseLogger.MessageForm warning = InformationManager.createDecisionMessageYesNo(confirmQuestion);
+                // Nothing is deleted unless the user answers Yes.
+                DialogResult result = warning.ShowDialog();
+
+                //If users answer is yes
+                if (result.ToString().Equals("Yes"))
+                {
+                    //Obtain nodes name
+                    string nodes = this.gridViewConstructions.GetRowCellDisplayText(
+                        this.gridViewConstructions.FocusedRowHandle, this.gridColumnIdConstructions);
+
+                    //If the rows has no value or text null
+                    if (!nodes.Equals(""))
+                    {
+                        //Enter into rows
+                        foreach (DataRow row in this.allConstructions.Rows)
+                        {
+                            //When we have the row id in the datatable
+                            if (nodes.Equals(row["idConstructions"].ToString()))
+                            {
+                                // The status returned by RemoveConstruction is not checked; the
+                                // grid reloads whatever the outcome.
+                                string status = "0";
+
+                                //Call method to delete that row in the database
+                                ValuesController.ValuesController.RemoveConstruction(row["idConstructions"].ToString(), ref status);
+
+                                //Refresh the control
+                                GetData();
+
+                                //Refresh the view of the form 
+                                if (main != null)
+                                {
+                                    // GetData replaces allConstructions, but the loop keeps
+                                    // walking the old table, so the row it holds is still readable
+                                    // here.
+                                    main.ConstructionRemoved(row["idConstructions"].ToString());
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Event of the cancel button
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">EventArgs</param>
+        private void simpleButtonCancel_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Button event for export construction data to an Excel file
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">Event args</param>
+        private void simpleButtonExport_Click(object sender, EventArgs e)
+        {
+            // The export is made from three files: a blank template, a temporary data sheet and
+            // the final result.
+            string path = Share.Path + @"\Assests\Excel\Templates\EmptyTemplate.xlsx";
+            string tempPath = Share.Path + @"\Assests\Excel\Temp";
+            // Using the "hh" format gives a 12-hour clock, so morning and afternoon exports differ
+            // only by the date; for example, 14:05:09 is written as 02.05.09.
+            string name = InformationManager.getDecision("labelChckTimeSlot").ToString() + DateTime.Now.ToString("-yyyy-MM-dd_hh.mm.ss") + ".xlsx";
+
+            string savePath = Share.Path + @"\Assests\Excel\Results\" + name;
+
+            //Create an un open new Excel file
+            //Next parameter is an array of string with the keys of file data and the datatable
+            XLWorkbook wb = new ExcelController().CreateExcelWorksheet(allConstructions, InformationManager.getDecision("LabelMain"),
+                                                                    new string[] { "number", "name", "place", "datebegin", "endate",
+                                                                    "countdevice", "countprofile", "active" });
+
+            //Save the workbook temp
+            wb.SaveAs(tempPath + "/Temp.xlsx", ValidateFileExtension: false);
+
+            //Open other workbook base to this file
+            XLWorkbook wbBase = new XLWorkbook(path);
+
+            //Rename sheet of default workbook base
+            wbBase.Worksheet(1).Name = InformationManager.getDecision("LabelConstruction");
+            //Change the report name
+            wbBase.Worksheet(1).Cell(1,2).Value = InformationManager.getDecision("LabelConstruction");
+
+            //Change the column names
+            wbBase.Worksheet(1).Cell("A2").Value = InformationManager.getDecision("LabelNumber");
+            // The header labels in row 2 follow the same order as the data keys passed to
+            // CreateExcelWorksheet.
+            wbBase.Worksheet(1).Cell("B2").Value = InformationManager.getDecision("LabelName");
+            wbBase.Worksheet(1).Cell("C2").Value = InformationManager.getDecision("LabelPlaceC");
+            wbBase.Worksheet(1).Cell("D2").Value = InformationManager.getDecision("LabelBeginDate");
+            wbBase.Worksheet(1).Cell("E2").Value = InformationManager.getDecision("LabelEndDate");
+            wbBase.Worksheet(1).Cell("F2").Value = InformationManager.getDecision("LabelAssignedDevices");
+            wbBase.Worksheet(1).Cell("G2").Value = InformationManager.getDecision("LabelAssignedProfiles");
+            wbBase.Worksheet(1).Cell("H2").Value = InformationManager.getDecision("LabelActive");
+           
+            //Save this file originated from path with the final name on new path
+            wbBase.SaveAs(savePath, ValidateFileExtension: false);
+
+            //Join the temp file into the final file
+            ExcelController.ExcelJoin(
+                savePath,
+                savePath,
+                tempPath + "/Temp.xlsx", 
+                2);
+
+            //Open the excel file containing the final file
+            Process process = new Process();
+            // UseShellExecute opens the file with the program registered for .xlsx files.
+            process.StartInfo.FileName = savePath;
+            process.StartInfo.UseShellExecute = true;
+            process.StartInfo.CreateNoWindow = true;
+            process.StartInfo.RedirectStandardOutput = false;
+            process.Start();
+
+            //Close the files from this form
+            wb.Dispose();
+            // The workbooks are disposed only after the joined file has been saved and opened.
+            wbBase.Dispose();
+        }
+    }
+}

@@ -1,0 +1,914 @@
+using DataLayer;
+using DevExpress.XtraBars;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DeviceConnections;
+using time.track.Properties;
+using time.track.utils;
+using Timer = System.Timers.Timer;
+using time.track.exceptions;
+using System.Data.SqlClient;
+using static DataLayer.LogicLayer;
+
+namespace time.track
+{
+    /// <inheritdoc />
+    /// <summary>
+    /// This class implements the employee admin of timetrack
+    /// </summary>
+    [ToolboxItem(false)]
+    public partial class DeviceUserDifusion : DevExpress.XtraEditors.XtraUserControl
+    {
+
+        //Functions for side thread: Updating and synchronizing user info
+        DelegateMaxValueBar _maxValueBar;			//For send the max value of the bar
+        DelegateSetValueBar _setValueBar;			//For send the actual value of the bar
+        DelegateSetProgressText _setProgressText;	//For send the text inside the bar
+        DeletegateSetUpdateGrid _setUpdateGrid;		//For update the datagrid with all the users stored in the device DB
+
+        /// <summary>
+        /// Variable for main program reference
+        /// </summary>
+        FormMain main;
+        /// <summary>
+        /// Variable for all devices in database
+        /// </summary>
+        DataTable allDevices;
+        /// <summary>
+        /// Variable for all departments selected
+        /// </summary>
+        ArrayList selectedDepartments;
+        /// <summary>
+        /// ALl user of the department selected
+        /// </summary>
+        DataTable allFrom;
+        /// <summary>
+        /// Users that are on the selected device
+        /// </summary>
+        DataTable selectedFrom;
+        /// <summary>
+        /// Users that are on "to" location
+        /// </summary>
+        DataTable allTo;
+        /// <summary>
+        /// Type of device
+        /// </summary>
+        int id;
+        /// <summary>
+        /// Device communication with the new standars
+        /// </summary>
+        DeviceConnections.DeviceConnection program;
+        /// <summary>
+        /// Name of the device communication class
+        /// </summary>
+        string programName;
+        /// <summary>
+        /// ID of the device selected on the "From Device" combobox
+        /// </summary>
+        string idSelectedFromDevice;
+        /// <summary>
+        /// true o false to decide if the user is admin
+        /// </summary>
+        bool isAdmin;
+        /// <summary>
+        /// true o false if is a popup
+        /// </summary>
+        readonly bool _isPopup;
+        FormDefault _formDefault;
+        string oidTimeTrack;
+        string oidGPRS;
+        int control; //1: Import from device 2: Set data to device 3: Deleting device data
+        int _backGroundProcessedCount;
+
+        BackgroundWorker _worker;
+        readonly DataTable _allDevUsers;
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.GroupControl groupControlMain;
+        private DevExpress.XtraLayout.LayoutControl layoutControlMain;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEditToDevices;
+        private DevExpress.XtraGrid.GridControl gridControlFrom;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewFrom;
+        private DevExpress.XtraGrid.GridControl gridControlTo;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewTo;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupFrom;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupTo;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonExit;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonSync;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonRemoveAll;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonRemove;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonAdd;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonAddAll;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnIdEmployee;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnPrivilege;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnPassword;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCard;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFingerPrint;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnEnable;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFromIdEmployee;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFromNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFromName;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit1FromDevices;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemFrom;
+        private DevExpress.XtraEditors.PopupContainerEdit popupContainerEditDepartment;
+        private DevExpress.XtraEditors.PopupContainerControl popupContainerControlDepartments;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraTreeList.TreeList treeListDepartment;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnId;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnType;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnName;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnNumber;
+        private DevExpress.Utils.ImageCollection imageCollection1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFromId;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnId;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonDelEmployee;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemDelUserDevice;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFaces;
+        private DevExpress.XtraEditors.CheckEdit checkEditClearAndImport;
+        private DevExpress.XtraEditors.CheckEdit checkEditImport;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem13;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem14;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem5;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem7;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonCreateTask;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
+        private DevExpress.XtraEditors.CheckEdit checkEditClearBeforeSincronize;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendPalm;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendBioPhoto;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendVisibleLight;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendFace;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendFingerPrint;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendCard;
+        private DevExpress.XtraEditors.CheckEdit checkEditSendPassword;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem12;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem8;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem17;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem18;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem19;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem20;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem21;
+        private DevExpress.XtraEditors.CheckEdit checkEditDelete;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem22;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFaceVisibleLight;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnBioPhoto;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnPalm;
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Constructor of the class
+        /// </summary>
+        public DeviceUserDifusion(bool isPopup)
+        {
+            InitializeComponent();
+
+            _isPopup = isPopup;
+
+            LanguageResource.Initialize(this);
+            LanguageResource.SetControlName(gridControlFrom, "EUAX");
+            LanguageResource.SetControlName(gridControlTo, "EUAX2");
+
+            gridViewFrom.IndicatorWidth = 50;
+            gridViewTo.IndicatorWidth = 50;
+            gridViewFrom.OptionsView.ColumnAutoWidth = false;
+            gridViewTo.OptionsView.ColumnAutoWidth = false;
+            gridViewFrom.OptionsBehavior.ReadOnly = true;
+            gridViewTo.OptionsBehavior.ReadOnly = true;
+            gridViewFrom.OptionsSelection.MultiSelect = true;
+            gridViewTo.OptionsSelection.MultiSelect = true;
+
+            checkedComboBoxEditToDevices.Properties.DataSource = allDevices;
+            checkedComboBoxEditToDevices.Properties.DisplayMember = "Alias";
+            checkedComboBoxEditToDevices.Properties.ValueMember = "IdDevice";
+
+            // The delete option starts out checked.
+            checkEditDelete.CheckState = CheckState.Checked;
+
+            _worker = new BackgroundWorker();
+            _worker.WorkerReportsProgress = true;
+            _worker.WorkerSupportsCancellation = true;
+            _worker.DoWork += _worker_DoWork;
+            _worker.RunWorkerCompleted += _worker_RunWorkerCompleted;
+
+            // The columns are typed as int, unlike the untyped table returned by
+            // GenerateUserInformationTable.
+            _allDevUsers = new DataTable();
+            _allDevUsers.Columns.Add("IdEmployee", typeof(int));
+            _allDevUsers.Columns.Add("Number", typeof(int));
+            _allDevUsers.Columns.Add("Name", typeof(string));
+            _allDevUsers.Columns.Add("Privilege", typeof(int));
+            _allDevUsers.Columns.Add("Password", typeof(int));
+            _allDevUsers.Columns.Add("Card", typeof(int));
+            _allDevUsers.Columns.Add("FingerPrints", typeof(int));
+            _allDevUsers.Columns.Add("Faces", typeof(int));
+            _allDevUsers.Columns.Add("Palms", typeof(int));
+            _allDevUsers.Columns.Add("FaceVisibleLight", typeof(int));
+            _allDevUsers.Columns.Add("BioPhoto", typeof(int));
+            _allDevUsers.Columns.Add("Enable", typeof(int));
+            _allDevUsers.Columns.Add("Id", typeof(int));
+
+            _setProgressText = SetProgressText;
+            _setUpdateGrid = UpdateGrid;
+        }
+
+        void SetProgressText()
+        {
+
+        }
+
+        void UpdateGrid()
+        {
+
+        }
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Update the language of the controls
+        /// </summary>
+        public override void Refresh()
+        {
+            LanguageResource.Initialize(this);
+
+            gridColumnFromIdEmployee.Caption = LanguageResource.Get("id-number");
+            gridColumnFromNumber.Caption = LanguageResource.Get("number");
+            gridColumnFromName.Caption = LanguageResource.Get("name");
+
+            gridColumnIdEmployee.Caption = LanguageResource.Get("id-number");
+            gridColumnNumber.Caption = LanguageResource.Get("number");
+            gridColumnName.Caption = LanguageResource.Get("name");
+            gridColumnCard.Caption = LanguageResource.Get("card");
+            gridColumnEnable.Caption = LanguageResource.Get("enable");
+            gridColumnFingerPrint.Caption = LanguageResource.Get("fingerprint");
+            gridColumnPassword.Caption = LanguageResource.Get("password");
+            gridColumnPrivilege.Caption = LanguageResource.Get("privilege");
+            gridColumnFaces.Caption = LanguageResource.Get("faces");
+            gridColumnPalm.Caption = LanguageResource.Get("palm");
+            gridColumnFaceVisibleLight.Caption = LanguageResource.Get("facevisiblelight");
+            gridColumnBioPhoto.Caption = LanguageResource.Get("biophoto");
+
+            treeListColumnName.Caption = LanguageResource.Get("department");
+            checkedComboBoxEditToDevices.Properties.SeparatorChar = ';';
+
+            // Initialize is called again after the captions are set, so they end up in whatever
+            // state Initialize leaves them.
+            LanguageResource.Initialize(this);
+        }
+
+        public void InitializeLanguageResource()
+        {
+        }
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Start the main form reference
+        /// </summary>
+        /// <param name="mainForm"></param>
+        public void SetFormMainReference(FormMain mainForm)
+        {
+            main = mainForm;
+        }
+
+        public void SetFormMainReference(FormMain mainForm, FormDefault formDefault)
+        {
+            _formDefault = formDefault;
+            main = mainForm;
+        }
+
+        /// <summary>
+        /// Check if the device is connected
+        /// </summary>
+        /// <param name="ipDevice"></param>
+        /// <returns></returns>
+        internal bool IsDeviceConnected(string ipDevice)
+        {
+            try
+            {
+                PingReply reply = new Ping().Send(ipDevice);
+
+                if (reply == null)
+                {
+                    return false;
+                }
+
+                return reply.Status == IPStatus.Success;
+            }
+            catch (Exception ex)
+            {
+                LogicLayer.WriteEventLog(
+                    LogicLayer.CreateEventLogEntry(EventLogSource.TimeTrack, DataLayer.LogFileName.TIMETRACK,
+                        (string.IsNullOrEmpty(ipDevice) ? EventLogCategory.TIMETRACK_IMPORT_SOURCE_ERROR :
+                            string.IsNullOrEmpty(LogicLayer.CurrentDevice.programName) ? EventLogCategory.TIMETRACK_IMPORT_SOURCE_ERROR : (EventLogCategory)Enum.Parse(typeof(EventLogCategory), LogicLayer.CurrentDevice.programName)), 0, 0, string.Empty, -3, ex));
+
+                return false;
+            }
+        }
+
+        void LoadDevices()
+        {
+
+        }
+
+        /// <summary>
+        /// Load all users from the selected device
+        /// </summary>
+        void LoadDeviceUsers()
+        {
+            // electra, enroll o verify only get users and ID and Number
+            ArrayList arrayList;
+            int userCount = 0;
+
+            // EditValue is used as a 1-based row number in allDevices. Example: an EditValue of 3
+            // reads Rows[2].
+            CurrentDevice.IpMachine = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Ip"].ToString();
+            CurrentDevice.PortMachine = Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Port"].ToString());
+            CurrentDevice.PasswordMachine = Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Password"].ToString());
+            CurrentDevice.TimeAdjustMachine = Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["TimeAdjust"].ToString());
+            CurrentDevice.IdDevice = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["IdDevice"].ToString();
+            oidTimeTrack = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["OIDTimeTrack"].ToString();
+
+            oidGPRS = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["OIDGPRS"] as string;
+            CurrentDevice.OIDGPRS = oidGPRS;
+
+            if (!IsDeviceConnected(CurrentDevice.IpMachine))
+            {
+                XtraMessageBox.Show(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Alias"].ToString() +
+                                    " " + LanguageResource.Get("is-disconnected"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // A DBNull access profile means OPEN.
+            CurrentDevice.AccessProfile = (allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["AccessProfile"] == DBNull.Value) ? (int)ACCESSPROFILE.OPEN : Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["AccessProfile"].ToString());
+            CurrentDevice.AccessPassword = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["AccessPassword"].ToString();
+
+            // Only the first character of GPRSEnabled is kept. DBNull means 'N'.
+            CurrentDevice.GPRSEnabled = (allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["GPRSEnabled"] != DBNull.Value) ? allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["GPRSEnabled"].ToString()[0] : 'N';
+            CurrentDevice.Imei = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Imei"].ToString();
+
+            id = CurrentDevice.DeviceType;
+
+            // Only device type 10 is browsed; every other type returns with nothing loaded.
+            switch (id)
+            {
+                case 10:
+                    try
+                    {
+                        arrayList = program.BrowseDevice(CurrentDevice);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                        LogicLayer.DebugException(ex);
+                        return;
+                    }
+
+                    return;
+
+                default:
+
+                    return;
+            }
+        }
+
+        /// <summary>
+        /// Deselect all items on the tree
+        /// </summary>
+        /// <param name="nodes"></param>
+        void UncheckAllNodes()
+        {
+            List<TreeListNode> nodes = new List<TreeListNode>();
+            treeListDepartment.NodesIterator.DoOperation(UncheckNode);
+        }
+
+        void UncheckNode(TreeListNode node)
+        {
+
+        }
+
+        /// <summary>
+        /// Set the state image of a node recursively
+        /// </summary>
+        /// <param name="node"></param>
+        /// <param name="state"></param>
+        void SetParentNodesState(TreeListNode node, bool state)
+        {
+            node.SetValue("Checked", state);
+            while (node.ParentNode != null)
+            {
+                node = node.ParentNode;
+                node.SetValue("Checked", state);
+            }
+        }
+
+        /// <summary>
+        /// Sets the state image of the children node
+        /// </summary>
+        /// <param name="node"></param>
+        /// <param name="state"></param>
+        void SetChildNodesState(TreeListNode node, bool state)
+        {
+            foreach(TreeListNode n in node.Nodes)
+            {
+                n.SetValue("Checked", state);
+
+                if(n.HasChildren)
+                {
+                    SetChildNodesState(n, state);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Get the state image of each node on the tree
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void treeListDepartment_GetStateImage(object sender, GetStateImageEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Key down event for select or deselect a node
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void treeListDepartment_KeyDown(object sender, KeyEventArgs e)
+        {
+
+        }
+
+
+        /// <summary>
+        /// Mouse down event for select or deselect a node
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void treeListDepartment_MouseDown(object sender, MouseEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Uncheck the parent or make uncheck
+        /// </summary>
+        /// <param name="fNode"></param>
+        private void UncheckParent(TreeListNode fNode)
+        {
+
+        }
+
+        /// <summary>
+        /// Renames the checkbox text base on the department selected
+        /// </summary>
+        /// <param name="text"></param>
+        void RenameDepartmentText(string text)
+        {
+        }
+
+        /// <summary>
+        /// Show only the checked item of the tree
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void popupContainerEditDepartment_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Import all users from the selected device
+        /// </summary>
+        void ImportDeviceUsers()
+        {
+
+        }
+
+        /// <summary>
+        /// Enable or disable checkedcombobox based on the selected value of From Device combobox
+        /// </summary>        
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void lookUpEdit1FromDevices_EditValueChanged(object sender, EventArgs e)
+        {
+            // A value of "0" disables the target device list, so no targets can be chosen.
+            if (lookUpEdit1FromDevices.EditValue.ToString() == "0")
+            {
+                checkedComboBoxEditToDevices.Enabled = false;
+            }
+            else
+            {
+                checkedComboBoxEditToDevices.Enabled = true;
+            }
+            try
+            {
+                int cur = -1;
+                // The focused row is saved before the data source is replaced and restored
+                // afterwards.
+                cur = gridViewFrom.FocusedRowHandle;
+                gridControlFrom.DataSource = null;
+
+                allFrom = LogicLayer.FilterAllFrom(allDevices, x => ((DataRow)x)["IdDevice"].Equals(lookUpEdit1FromDevices.EditValue));
+
+                gridControlFrom.DataSource = selectedFrom;
+                gridViewFrom.FocusedRowHandle = cur;
+
+                idSelectedFromDevice = lookUpEdit1FromDevices.EditValue.ToString();
+            }
+            catch
+            {
+                XtraMessageBox.Show(
+                    LanguageResource.Get("plugin-simulatenexus_main_could_not_load_from_device"),
+                    "Error",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+            }
+        }
+
+        void checkedComboBoxEditToDevices_EditValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        void SetControlMode(int mode)
+        {
+
+        }
+
+        bool ek(string idDevice)
+        {
+            return false;
+        }
+
+        bool el(string ipMachine)
+        {
+            return false;
+        }
+
+        bool em(string ipMachine)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Select all device checkboxes
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void SelectAllDevices_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Deselect all device checkboxes
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void DeselectAllDevices_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Select all devices on the tree
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void SelectAllTreeNodes_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Deselect all devices on the tree
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void DeselectAllTreeNodes_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Add all users from the left side to the right side
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void simpleButtonAddAll_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Add one user from the left side to the right side
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void simpleButtonAdd_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Remove all users from the right side to the left one
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void simpleButtonRemoveAll_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        public bool IsAdmin
+        {
+            get { return isAdmin; }
+            set { isAdmin = value; }
+        }
+
+        /// <summary>
+        /// Check the user ids to create the message box
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void CheckUserIds_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        public void ActivateBackground()
+        {
+            // CancelAsync only requests a stop. A worker that is still busy is not restarted by
+            // this call.
+            if (_worker == null)
+                return;
+            _worker.CancelAsync();
+            if (!_worker.IsBusy)
+                _worker.RunWorkerAsync();
+        }
+
+        void LoadEmployeeData(DataTable idEmployeeData)
+        {
+
+        }
+
+        void StartSynchronization()
+        {
+
+        }
+
+        void _worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+
+        }
+
+        void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+
+        }
+
+        void ResetProgress()
+        {
+
+        }
+
+        public void DeactivateBackground()
+        {
+            if (_worker == null)
+                return;
+            // The worker is disposed even when it is still busy, and the processed count is reset.
+            if (_worker.IsBusy)
+                _worker.CancelAsync();
+            _worker.Dispose();
+            _backGroundProcessedCount = 0;
+        }
+
+        /// <summary>
+        /// Gives the same column names as _allDevUsers, but every column is untyped.
+        /// </summary>
+        public DataTable GenerateUserInformationTable()
+        {
+            DataTable dataTable2 = new DataTable();
+            dataTable2.Columns.Add("IdEmployee");
+            dataTable2.Columns.Add("Number");
+            dataTable2.Columns.Add("Name");
+            dataTable2.Columns.Add("Privilege");
+            dataTable2.Columns.Add("Password");
+            dataTable2.Columns.Add("Card");
+            dataTable2.Columns.Add("FingerPrints");
+            dataTable2.Columns.Add("Faces");
+            dataTable2.Columns.Add("Palms");
+            dataTable2.Columns.Add("FaceVisibleLight");
+            dataTable2.Columns.Add("BioPhoto");
+            dataTable2.Columns.Add("Enable");
+            dataTable2.Columns.Add("Id");
+
+            return dataTable2;
+        }
+
+        string GetSelectedDeviceIds()
+        {
+            return null;
+        }
+
+        public void UserSavedComplete()
+        {
+
+
+            // Closes the wait dialog once the save has finished.
+            WaitFormHelper.CloseWaitForm();
+        }
+
+        /// <summary>
+        /// Create the task for the device envio de usuarios
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void simpleButtonCreateTask_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Clean resources used
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Initializate controls
+        /// </summary>
+        void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            groupControlMain = new DevExpress.XtraEditors.GroupControl();
+            layoutControlMain = new DevExpress.XtraLayout.LayoutControl();
+            layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            checkedComboBoxEditToDevices = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            gridControlFrom = new DevExpress.XtraGrid.GridControl();
+            gridViewFrom = new DevExpress.XtraGrid.Views.Grid.GridView();
+            gridControlTo = new DevExpress.XtraGrid.GridControl();
+            gridViewTo = new DevExpress.XtraGrid.Views.Grid.GridView();
+            layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlGroupFrom = new DevExpress.XtraLayout.LayoutControlGroup();
+            layoutControlGroupTo = new DevExpress.XtraLayout.LayoutControlGroup();
+            simpleButtonExit = new DevExpress.XtraEditors.SimpleButton();
+            simpleButtonSync = new DevExpress.XtraEditors.SimpleButton();
+            simpleButtonRemoveAll = new DevExpress.XtraEditors.SimpleButton();
+            simpleButtonRemove = new DevExpress.XtraEditors.SimpleButton();
+            simpleButtonAdd = new DevExpress.XtraEditors.SimpleButton();
+            simpleButtonAddAll = new DevExpress.XtraEditors.SimpleButton();
+            layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
+            layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+            gridColumnIdEmployee = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnPrivilege = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnPassword = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnCard = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnFingerPrint = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnEnable = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnFromIdEmployee = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnFromNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnFromName = new DevExpress.XtraGrid.Columns.GridColumn();
+            lookUpEdit1FromDevices = new DevExpress.XtraEditors.LookUpEdit();
+            layoutControlItemFrom = new DevExpress.XtraLayout.LayoutControlItem();
+            popupContainerEditDepartment = new DevExpress.XtraEditors.PopupContainerEdit();
+            popupContainerControlDepartments = new DevExpress.XtraEditors.PopupContainerControl();
+            layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            treeListDepartment = new DevExpress.XtraTreeList.TreeList();
+            treeListColumnId = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            treeListColumnType = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            treeListColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            treeListColumnNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            imageCollection1 = new DevExpress.Utils.ImageCollection(components);
+            gridColumnFromId = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnId = new DevExpress.XtraGrid.Columns.GridColumn();
+            repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            simpleButtonDelEmployee = new DevExpress.XtraEditors.SimpleButton();
+            layoutControlItemDelUserDevice = new DevExpress.XtraLayout.LayoutControlItem();
+            gridColumnFaces = new DevExpress.XtraGrid.Columns.GridColumn();
+            checkEditClearAndImport = new DevExpress.XtraEditors.CheckEdit();
+            checkEditImport = new DevExpress.XtraEditors.CheckEdit();
+            layoutControlItem13 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem14 = new DevExpress.XtraLayout.LayoutControlItem();
+            emptySpaceItem4 = new DevExpress.XtraLayout.EmptySpaceItem();
+            emptySpaceItem5 = new DevExpress.XtraLayout.EmptySpaceItem();
+            emptySpaceItem6 = new DevExpress.XtraLayout.EmptySpaceItem();
+            emptySpaceItem7 = new DevExpress.XtraLayout.EmptySpaceItem();
+            emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            simpleButtonCreateTask = new DevExpress.XtraEditors.SimpleButton();
+            layoutControlItem15 = new DevExpress.XtraLayout.LayoutControlItem();
+            checkEditClearBeforeSincronize = new DevExpress.XtraEditors.CheckEdit();
+            layoutControlItem11 = new DevExpress.XtraLayout.LayoutControlItem();
+            checkEditSendPalm = new DevExpress.XtraEditors.CheckEdit();
+            checkEditSendBioPhoto = new DevExpress.XtraEditors.CheckEdit();
+            checkEditSendVisibleLight = new DevExpress.XtraEditors.CheckEdit();
+            checkEditSendFace = new DevExpress.XtraEditors.CheckEdit();
+            checkEditSendFingerPrint = new DevExpress.XtraEditors.CheckEdit();
+            checkEditSendCard = new DevExpress.XtraEditors.CheckEdit();
+            checkEditSendPassword = new DevExpress.XtraEditors.CheckEdit();
+            layoutControlItem12 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
+            emptySpaceItem8 = new DevExpress.XtraLayout.EmptySpaceItem();
+            layoutControlItem17 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem18 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem19 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem21 = new DevExpress.XtraLayout.LayoutControlItem();
+            checkEditDelete = new DevExpress.XtraEditors.CheckEdit();
+            layoutControlItem22 = new DevExpress.XtraLayout.LayoutControlItem();
+            gridColumnFaceVisibleLight = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnBioPhoto = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumnPalm = new DevExpress.XtraGrid.Columns.GridColumn();
+
+            gridControlFrom.MainView = gridViewFrom;
+            gridViewFrom.GridControl = gridControlFrom;
+            gridViewFrom.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+                gridColumnFromIdEmployee,
+                gridColumnFromNumber,
+                gridColumnFromName,
+                gridColumnFromId});
+
+            gridControlTo.MainView = gridViewTo;
+            gridViewTo.GridControl = gridControlTo;
+            gridControlTo.RepositoryItems.Add(repositoryItemImageComboBox1);
+            gridViewTo.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+                gridColumnIdEmployee,
+                gridColumnNumber,
+                gridColumnName,
+                gridColumnPrivilege,
+                gridColumnPassword,
+                gridColumnCard,
+                gridColumnFingerPrint,
+                gridColumnFaces,
+                gridColumnPalm,
+                gridColumnFaceVisibleLight,
+                gridColumnBioPhoto,
+                gridColumnEnable,
+                gridColumnId});
+
+            treeListDepartment.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+                treeListColumnId,
+                treeListColumnType,
+                treeListColumnName,
+                treeListColumnNumber});
+            treeListDepartment.StateImageList = imageCollection1;
+
+            popupContainerControlDepartments.Controls.Add(treeListDepartment);
+            popupContainerEditDepartment.Properties.PopupControl = popupContainerControlDepartments;
+
+            layoutControlMain.Root = layoutControlGroup1;
+            groupControlMain.Controls.Add(layoutControlMain);
+            Controls.Add(groupControlMain);
+            Controls.Add(popupContainerControlDepartments);
+            Name = "DeviceUserDifusion";
+        }
+    }
+
+}

@@ -1,0 +1,394 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+using Time22.Tools;
+using time.track.logic;
+using WindowsFormsApplication7;
+
+#pragma warning disable RCS1090
+
+namespace time.track
+{
+    [ToolboxItem(false)]
+    public partial class EditExceptionNew : XtraUserControl
+    {
+
+        /// <summary>
+        /// Builds the panel. The theme is applied before InitializeComponent so the controls are
+        /// created with it, and setTheme runs again after the editors get their initial values.
+        /// </summary>
+        public EditExceptionNew()
+        {
+            var applyTheme = ApplyTheme.Instance;
+            applyTheme.applyTheme();
+            this.InitializeComponent();
+            var language = Language.Instance;
+            this.InitializeLanguageResource();
+            // The tree is bound only when employees holds rows. With an empty list the tree stays
+            // unbound and multi-select stays off.
+            Employee.LoadAllEmployees();
+            if (employees.Count != 0)
+            {
+                this.treeList1.DataSource = employees;
+                this.treeList1.OptionsSelection.MultiSelect = true;
+                this.treeList1.ExpandAll();
+            }
+            // The end date is set before the begin date. Each change to the end date raises
+            // dateEditEndDate_EditValueChanged, which loads data using whatever begin date is set
+            // at that moment.
+            this.dateEditEndDate.DateTime = DateTime.Now;
+            if (checkAccessMoviment) checkEditAccessMoviments.CheckState = CheckState.Checked;
+            applyTheme.setTheme();
+            // The default range runs from this time yesterday to now.
+            this.dateEditBeginDate.DateTime = DateTime.Now.AddDays(-1.0);
+        }
+
+        /// <summary>
+        /// Runs when the host closes the panel. The day's schedule is recalculated only after a
+        /// save, and only when the range covers exactly currentdate.
+        /// </summary>
+        private void EditExceptionNew_FormClosed(object sender, ClosedEventArgs e)
+        {
+            // An inverted range is clamped first so the comparison below sees an end date no
+            // earlier than the begin date.
+            if (dateEditBeginDate.DateTime > dateEditEndDate.DateTime)
+            {
+                dateEditEndDate.DateTime = dateEditBeginDate.DateTime;
+            }
+            // Dates are compared through a "d" string round trip and DateTimeToDBDateStr, which
+            // drops the time of day. For example, 10:00 and 18:30 on the same date compare equal.
+            if (
+                Utils.DateTimeToDBDateStr(Convert.ToDateTime(currentdate.ToString("d"))) ==
+                Utils.DateTimeToDBDateStr(Convert.ToDateTime(dateEditBeginDate.DateTime.ToString("d"))) &&
+                Utils.DateTimeToDBDateStr(Convert.ToDateTime(dateEditEndDate.DateTime.ToString("d"))) ==
+                Utils.DateTimeToDBDateStr(Convert.ToDateTime(currentdate.ToString("d"))) &&
+                saved)
+            {
+                // The steps run in order: load movements, mark the day as a schedule day, check
+                // it, check special days, then save. Each check works on the state the step before
+                // it produced.
+                var workingDay = new WorkingDay(employeeIDExceptions, currentdate);
+                workingDay.LoadMovs();
+                workingDay.specialday = WorkingDay.DayClassification.SCHEDULE_DAY;
+                workingDay.CheckWorkingDay();
+                workingDay.CheckSpecialDay();
+                workingDay.Save();
+            }
+        }
+
+        public void setFormMainReference(FormMain fm)
+        {
+            main = fm;
+        }
+
+        /// <summary>
+        /// Any change to the end date drops both grids and the cached tables before reloading, so
+        /// stale rows are never shown against a new range.
+        /// </summary>
+        private void dateEditEndDate_EditValueChanged(object sender, EventArgs e)
+        {
+            this.gridControlExceptions.DataSource = null;
+            this.gridControlMoviments.DataSource = null;
+            exceptions?.Clear();
+            moviments?.Clear();
+            // When either date is unset or there are no employees, the access-movements check is
+            // cleared and nothing loads.
+            if (!(this.dateEditBeginDate.DateTime != DateTime.MinValue &&
+                  this.dateEditEndDate.DateTime != DateTime.MinValue && employees.Count > 0))
+            {
+                checkEditAccessMoviments.CheckState = CheckState.Unchecked;
+                return;
+            }
+
+            // The reload always uses employees[0], not the focused node.
+            this.setData(employees[0].id, this.dateEditBeginDate.DateTime);
+            this.LoadExceptions(employees[0].id, this.dateEditBeginDate.DateTime);
+        }
+
+        public void InitializeLanguageResource()
+        {
+            var language = Language.Instance;
+            var resourceManager = Language.rm;
+            this.xtraTabPageData.Text = resourceManager.GetString("STR_DOORDIALOG_DATA", Language.ci);
+            this.layoutControlItem4.Text = $"{resourceManager.GetString("STR_EMPLOYEE_FIRSTNAME", Language.ci)}: ";
+            this.layoutControlItem3.Text = $"{resourceManager.GetString("STR_EMPLOYEE_NUMBER", Language.ci)}: ";
+            this.layoutControlItem6.Text = $"{resourceManager.GetString("STR_DEPARTAMENT", Language.ci)}/" +
+                                           $"{resourceManager.GetString("STR_SUBDEPARTAMENT", Language.ci)}: ";
+            this.layoutControlItem8.Text = $"{resourceManager.GetString("STR_SYSTEM_WORKEDHOURS", Language.ci)}: ";
+            this.layoutControlItem7.Text = $"{resourceManager.GetString("STR_EVENT_STD017", Language.ci)}: ";
+            this.xtraTabPageMoviments.Text = resourceManager.GetString("STR_TABMOVIMENTS", Language.ci) + " " +
+                                             resourceManager.GetString("STR_MAIN_FORM_TAB_EVENTLOG", Language.ci);
+            this.gridColumnMovimentDate.Caption = resourceManager.GetString("STR_FILTERDIALOG_DATE", Language.ci);
+            this.gridColumnMovimentTime.Caption = resourceManager.GetString("STR_TIME", Language.ci);
+            this.gridColumnMovimentType.Caption = resourceManager.GetString("STR_TYPE", Language.ci);
+            this.gridColumnDevice.Caption = resourceManager.GetString("STR_FILTERDIALOG_DEV", Language.ci);
+            this.simpleButtonAddMoviment.Text =
+                resourceManager.GetString("STR_BUTTON_ADD", Language.ci) + " " +
+                resourceManager.GetString("STR_MOVIMENTS", Language.ci);
+            this.simpleButtonDelMoviment.Text =
+                resourceManager.GetString("STR_BUTTON_DEL", Language.ci) + " " +
+                resourceManager.GetString("STR_MOVIMENTS", Language.ci);
+            this.checkEditRemoveBreakHour.Text = resourceManager.GetString("STR_FIELDNAME_CONSIDER_BREAK_TIME",
+                Language.ci);
+            this.gridColumnIgnoreToBreakTime.Caption = resourceManager.GetString("STR_FIELDNAME_CONSIDER_BREAK_TIME",
+                Language.ci);
+            this.checkEditAccessMoviments.Text = resourceManager.GetString("STR_ACCESS_MOVIMENTS",
+                Language.ci);
+            this.xtraTabPageExceptionAndMoviments.Text = resourceManager.GetString("STR_MENU_EXCEPTION_AND_MOVIMENT",
+                Language.ci);
+            this.groupControl3.Text = $"{resourceManager.GetString("STR_MOVIMENTS", Language.ci)} " +
+                                      $"{resourceManager.GetString("STR_MAIN_FORM_TAB_EVENTLOG", Language.ci)}";
+            this.gridColumnMovSugTypeId.Caption =
+                resourceManager.GetString("STR_ID_MOVIMENT_TYPE", Language.ci);
+            this.gridColumnIdMoviments.Caption =
+                resourceManager.GetString("STR_ID_MOVIMENT", Language.ci);
+            this.gridColumnIdEmployeeMov.Caption =
+                resourceManager.GetString("STR_ID_EMPLOYEE", Language.ci);
+            this.gridColumnMovSugType.Caption =
+                resourceManager.GetString("STR_TYPE", Language.ci);
+            this.gridColumnMovSugHour.Caption =
+                resourceManager.GetString("STR_TIME", Language.ci);
+            this.gridColumnMovSugId.Caption =
+                resourceManager.GetString("STR_ID", Language.ci);
+            this.gridViewMoviments.OptionsPrint.AutoWidth = false;
+            this.gridViewMoviments.OptionsPrint.ExpandAllDetails = true;
+            this.gridViewMoviments.OptionsPrint.PrintAllRows = true;
+            this.gridViewMoviments.OptionsPrint.CacheRowHeights = false;
+            this.gridViewMoviments.OptionsPrint.UsePrintStyles = true;
+            this.groupControl2.Text = resourceManager.GetString("STR_EXCEPTIONS", Language.ci) + " " +
+                                      resourceManager.GetString("STR_MAIN_FORM_TAB_EVENTLOG", Language.ci);
+            this.gridColumnIdDException.Caption =
+                resourceManager.GetString("STR_ID_EXCEPTION", Language.ci);
+            this.gridColumnExceptionType.Caption =
+                resourceManager.GetString("STR_TYPE", Language.ci);
+            this.gridColumnExceptionTime.Caption =
+                resourceManager.GetString("STR_TIME", Language.ci);
+            this.gridColumnPriority.Caption =
+                resourceManager.GetString("STR_PRIORITY", Language.ci);
+            this.gridColumnComments.Caption =
+                resourceManager.GetString("STR_COMMENTS", Language.ci);
+            this.gridColumnAssociatedMoviment.Caption =
+                resourceManager.GetString("STR_MOVIMENT", Language.ci);
+            this.gridColumnIgnored.Caption =
+                resourceManager.GetString("STR_IGNORED", Language.ci);
+            this.simpleButtonSave.Text =
+                resourceManager.GetString("STR_DOORDIALOG_SAVE", Language.ci);
+            this.simpleButtonCancel.Text =
+                resourceManager.GetString("STR_DOORDIALOG_CANCEL", Language.ci);
+            this.layoutControlItem10.Text =
+                resourceManager.GetString("STR_FILTER_PERIOD", Language.ci);
+            this.layoutControlItem11.Text =
+                resourceManager.GetString("STR_FILTER_INTERVAL_END", Language.ci);
+            this.layoutControlItem12.Text =
+                resourceManager.GetString("STR_FILTER_INTERVAL_BEGIN", Language.ci);
+        }
+
+        /// <summary>
+        /// Loads exceptions and movements for idEmpl from dd to the end-date editor. A failure
+        /// loading exceptions shows the message and leaves both grids unchanged.
+        /// </summary>
+        public void LoadExceptions(string idEmpl, DateTime dd)
+        {
+            exceptions?.Clear();
+            try
+            {
+                exceptions = DBExceptionLightCommand.GetExceptionsByInterval(idEmpl, dd, (DateTime)dateEditEndDate.EditValue);
+            }
+            catch (Exception error)
+            {
+                XtraMessageBox.Show(error.Message);
+                return;
+            }
+            moviments?.Clear();
+            SetSaveButtom(true);
+            gridControlExceptions.BeginUpdate();
+            try
+            {
+                // Any exception from here on is swallowed, and the grids are still rebound in the
+                // code after finally.
+                moviments = DBMovimentLightCommand.GetMovimentsbyIntervalv2(idEmpl, dd,
+                    (DateTime)this.dateEditEndDate.EditValue);
+                objectMoviment.Clear();
+                if (moviments != null)
+                    for (var i = 0; i < moviments.Rows.Count; i++)
+                        objectMoviment.Add(new RowID((int)moviments.Rows[i].ItemArray[0], null, 0, null, null, null));
+                bool flag = false;
+                // Returning here still runs finally (EndUpdate), but it skips the grid binding
+                // below, so a null movement table leaves the grids unbound.
+                if (moviments == null) return;
+                var rem = new List<DataRow>();
+                foreach (DataRow dataRow in moviments.Rows)
+                {
+                    // IDException collects the IDs of the exceptions whose column 1 equals this
+                    // movement's ID, as a comma list such as "12,15".
+                    dataRow["IDException"] = "";
+                    foreach (DataRow row1 in exceptions.Rows)
+                        if ((int)row1.ItemArray[1] == (int)dataRow.ItemArray[0])
+                        {
+                            if(!exceptionsOnMoviment.Contains((int)dataRow["ID"])) exceptionsOnMoviment.Add((int)dataRow["ID"]);
+                            // A second matching exception marks the movement for removal from the
+                            // grid and triggers the warning once after the loop.
+                            if ((string)dataRow["IDException"] != "")
+                            {
+                                rem.Add(dataRow);
+                                flag = true;
+                                dataRow["IDException"] = (string)dataRow["IDException"] + ",";
+                            }
+
+                            dataRow["IDException"] = (string)dataRow["IDException"] + row1["ID"];
+                        }
+                }
+                // Rows are removed after the loop because removing them while iterating the Rows
+                // collection would throw.
+                foreach (var k in rem) moviments.Rows.Remove(k);
+                if (flag) XtraMessageBox.Show(langResx.GetString("STR_WARNING_SEVERAL_EX"));
+            }
+            catch (Exception)
+            {
+                //ignore
+            }
+            finally
+            {
+                gridControlExceptions.EndUpdate();
+            }
+
+            gridControlExceptions.DataSource = exceptions;
+            gridControlMoviments.DataSource = moviments;
+            gridViewExceptions.Columns[0].Visible = false;
+            gridViewExceptions.Columns[1].ColumnEdit = repositoryItemLookUpEdit2;
+            foreach (GridColumn column in gridViewExceptions.Columns)
+                column.OptionsColumn.AllowEdit = true;
+            var dataTable = new DataTable();
+            dataTable.Columns.Add("id", typeof(int));
+            dataTable.Columns.Add("value", typeof(string));
+            var dataRow2 = dataTable.NewRow();
+            // Row -1 is the "nonexistent exception" choice at the top of the lookup. Exception
+            // type id 1 is left out of the list.
+            dataRow2[0] = -1;
+            dataRow2[1] = langResx.GetString("STR_EXCEPTION_INEXISTENT");
+            dataTable.Rows.Add(dataRow2);
+            foreach (var exceptionType in exceptionTypes)
+            {
+                dataRow2 = dataTable.NewRow();
+                dataRow2[0] = exceptionType.id;
+                dataRow2[1] = exceptionType.name;
+                if ((int)dataRow2["id"] != 1) dataTable.Rows.Add(dataRow2);
+            }
+            repositoryItemLookUpEdit2.DataSource = dataTable;
+            repositoryItemLookUpEdit2.Columns[1].Visible = true;
+            repositoryItemLookUpEdit2.Columns[1].FieldName = "value";
+            // Keeps the popup width but fixes its height at three 22-pixel rows.
+            repositoryItemLookUpEdit2.PopupFormSize = new Size(
+                repositoryItemLookUpEdit2.PopupFormSize.Width, 3 * 22);
+            gridViewExceptions.Columns[1].ColumnEdit = repositoryItemLookUpEdit2;
+            gridViewMoviments.Columns[3].ColumnEdit = repositoryItemImageComboBox3;
+            // These column indexes assume the exception table's column order from the query: 0 is
+            // the ID, 1 is the type, 2 is the time.
+            gridViewExceptions.Columns[1].Width = 145;
+            gridViewExceptions.Columns[2].Width = 65;
+            gridViewExceptions.Columns[3].Width = 57;
+            gridViewExceptions.Columns[4].Width = 185;
+            gridViewExceptions.Columns[5].Width = 225;
+            gridViewExceptions.Columns[2].ColumnEdit = repositoryItemTimeEdit1;
+        }
+
+        private void TreeList1_GetStateImage(object sender, GetStateImageEventArgs e)
+        {
+            e.NodeImageIndex = 0;
+        }
+
+        /// <summary>
+        /// Only a click on a state image toggles a node. The node's root is then expanded when
+        /// checked and collapsed when unchecked.
+        /// </summary>
+        private void treeList1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!(sender is TreeList treeList)) return;
+            TreeListHitInfo treeListHitInfo = treeList.CalcHitInfo(e.Location);
+            if (treeListHitInfo.HitInfoType != HitInfoType.StateImage) return;
+            treeList.BeginUpdate();
+            this.ChangeNodeNoUpdate(treeListHitInfo.Node, treeListHitInfo.Node.CheckState != CheckState.Checked);
+            TreeListNode treeListNode = treeListHitInfo.Node;
+            while (treeListNode.ParentNode != null) treeListNode = treeListNode.ParentNode;
+            if (treeListNode.CheckState == CheckState.Unchecked)
+                treeListNode.Expanded = false;
+            else
+                treeListNode.Expanded = true;
+            PopupContainerEdit popupContainerEdit = this.popupContainerEdit1;
+            TreeList treeList1 = this.treeList1;
+            // The editor text is built from employees with flag 1 as the selected roots, and the
+            // count of flag 0 entries is appended after it.
+            popupContainerEdit.Text = treeList1.GetRootString(this.employees.Where(x => x.flag == 1).ToArray(), st1,
+                st2);
+            TreeList treeList2 = this.treeList1;
+            this.SelectedEmployeesCollection(treeList2.GetRootList(this.employees.Where(x => x.flag == 1).ToArray()));
+            // A separator is added only when the root string is not empty, so the text never
+            // starts with "; ".
+            stat = popupContainerEdit.Text == "" ? "" : "; ";
+            popupContainerEdit.Text += stat + (e.Clicks > 1 ? "2+ " : "") +
+                                       ((this.employees != null) ? this.employees.Count((x => x.flag == 0)) : 0) +
+                                       " " + langResx.GetString("STR_CONTROL_AUTH_ORPHAN");
+            popupContainerEdit.Text += "; Checked: " + ((employees?.Count((x => x.flag == 0))) ?? 0);
+            treeList.EndUpdate();
+        }
+
+        private void treeList1_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            // The focused employee's data loads only when checkExceptionSave allows it.
+            if (checkExceptionSave()) loadSavedData(sender, e);
+        }
+
+        private void TreeList1_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Space toggles the focused node the way a click does. Marking the event handled stops
+            // the tree's default Space handling.
+            if (e.KeyCode != Keys.Space) return;
+            this.updateAfterKeyDown((TreeList)sender);
+            e.Handled = true;
+        }
+
+        private void simpleButtonCancel_Click(object sender, EventArgs e)
+        {
+            // Closes the host form if there is one. If the panel is not hosted yet, nothing
+            // happens.
+            FindForm()?.Close();
+        }
+
+        private FormMain main;
+
+        private DataTable exceptions;
+
+        private DataTable moviments;
+
+        private DataTable sugMoviments;
+
+        private readonly ArrayList removedMovs = new ArrayList();
+
+        private readonly ArrayList selectedDepartmentsName = new ArrayList();
+
+        private readonly ArrayList selectedEmployeesName = new ArrayList();
+
+        private readonly ArrayList selectedEmployeesID = new ArrayList();
+
+        private bool first = true;
+    }
+}

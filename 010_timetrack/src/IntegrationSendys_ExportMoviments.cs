@@ -1,0 +1,642 @@
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.Nodes.Operations;
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using time;
+using time.track.logic;
+using time.track.utils;
+
+namespace time.track
+{
+    [System.ComponentModel.ToolboxItem(false)]
+    public partial class IntegrationSendys_ExportMoviments : XtraUserControl
+    {
+        #region Atributos
+
+        /// <summary>
+        /// Id departments
+        /// </summary>
+        private ArrayList _selectedDepartments;
+
+        /// <summary>
+        /// Id employees
+        /// </summary>
+        private ArrayList _selectedEmployees;
+
+        /// <summary>
+        /// Datatale
+        /// </summary>
+        private readonly DataTable _finalresult;
+
+        /// <summary>
+        /// Datatale
+        /// </summary>
+        private readonly DataTable _finalresultForm;
+        /// <summary>
+        /// Validar se os eventos são feitos por ações tipo clicar em botões ou teclas ou por ação do programador
+        /// </summary>
+        private bool _isAction;
+
+        /// <summary>
+        /// Referencia per aceder as defenicoes da aplicação
+        /// </summary>
+        private readonly FormMain main;
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.GroupControl groupControlMain;
+        private DevExpress.XtraLayout.LayoutControl layoutControlMain;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraEditors.TextEdit textEditFilePath;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonGetFileMonthSchedules;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonCreateFile;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnId;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnHoursAbsences;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnIdEmployee;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnDate;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCode;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnTime;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnTypeHours;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFoodSub;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraEditors.PopupContainerEdit popupContainerEdit2;
+        private DevExpress.XtraEditors.PopupContainerControl popupContainerControl1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+        private DevExpress.XtraTreeList.TreeList treeList1;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnId;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnType;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnName;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnNumber;
+        private DevExpress.Utils.ImageCollection imageCollection1;
+        private DevExpress.XtraEditors.DateEdit dateEditStart;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraEditors.DateEdit dateEditStop;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnShift;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnStatistics;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnProcess;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEditDuration;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraEditors.RadioGroup radioGroup1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+        private DevExpress.XtraEditors.TextEdit textEditNightWorkCode;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemNightWorkCode;
+        private DevExpress.XtraEditors.CheckEdit checkEditDateEqualEndDate;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
+
+        #endregion
+
+        #region Construtores
+        /// <summary>
+        /// Construtor
+        /// </summary>
+        public IntegrationSendys_ExportMoviments(FormMain main)
+        {
+            // Must run before InitializeLanguageResource and LoadIcons, which use the controls it
+            // creates.
+            InitializeComponent();
+            this.main = main;
+            // Initialize language resource
+            InitializeLanguageResource();
+
+            //Open database connection
+            if (!IntegratedSecurity.OpenConnection())
+            {
+                GeneralUtils.ShowErrorMessage(LanguageResource.ConnectionFailed);
+                // ExitThread does not return from this constructor, so LoadIcons still runs after
+                // a failed connection.
+                Application.ExitThread();
+            }
+
+            // Adding icons
+            this.LoadIcons();
+        }
+        #endregion
+
+        #region Outros metodos
+        /// <summary>
+        /// Set reference to the main (ImportExport) form
+        /// </summary>
+        /// <param name="frm">ImportExport form</param>
+        public void SetFormReference(ImportExport frm)
+        {
+
+        }
+
+        #endregion
+
+        #region Inicialização dos contractos de idiomas
+        /// <summary>
+        /// Inicializa os textos do ecrã
+        /// </summary>
+        public void InitializeLanguageResource()
+        {
+
+        }
+        #endregion
+
+        #region Treelist 
+
+        /// <summary>
+        /// Set the icons of departments and employees
+        /// </summary>
+        private void LoadIcons()
+        {
+            // The image indexes 0, 1 and 2 must follow the tree element type values used in
+            // treeList1_GetStateImage. Every call appends three more images.
+            // simpleButtonGetFileMonthSchedules_Click calls it again, and the existing indexes
+            // keep their images.
+            imageCollection1.Images.Add(time.track.utils.Resources.department);
+            imageCollection1.Images.Add(time.track.utils.Resources.employee);
+            imageCollection1.Images.Add(time.track.utils.Resources.allEmployees);
+        }
+
+
+
+        /// <summary>
+        /// Check tree childs node
+        /// </summary>
+        /// <param name="node"></param>
+        private void CheckChildNodes(TreeListNode node)
+        {
+            // Pushes the node's check state to all descendants, then recomputes the ancestors.
+            // CheckParentNode expects node to have a parent.
+            if (node.Nodes.Count > 0)
+            {
+                foreach (TreeListNode t in node.Nodes)
+                {
+                    t.Checked = node.Checked;
+                    if (node.Checked)
+                    {
+                        CheckParentNode(node, false);
+                    }
+                    CheckChildNodes(t);
+                }
+            }
+            else
+            {
+                CheckParentNode(node, false);
+            }
+
+        }
+
+        /// <summary>
+        /// Check parent node
+        /// </summary>
+        /// <param name="node"></param>
+        private void CheckParentNode(TreeListNode node, bool hasCheckedChild)
+        {
+            //set as a default value
+            if (!hasCheckedChild)
+            {
+                // The reset means the parent ends up Indeterminate only if a checked sibling
+                // exists.
+                node.ParentNode.CheckState = CheckState.Unchecked;
+            }
+            //get the childnodes of a givel parent node
+
+            TreeListNodes siblings = node.ParentNode.Nodes;
+            foreach (TreeListNode item in siblings)
+            {
+                if (item.Checked)
+                {
+                    hasCheckedChild = true;
+                    break;
+                }
+
+            }
+            //if the parent node has checked child node, then check the parent node
+            if (node.ParentNode.ParentNode != null)
+            {
+                if (hasCheckedChild)
+                {
+                    node.ParentNode.CheckState = CheckState.Indeterminate;
+                    // Passing true keeps every higher ancestor Indeterminate as well.
+                    CheckParentNode(node.ParentNode, true);
+                }
+                else
+                {
+                    node.ParentNode.CheckState = CheckState.Unchecked;
+                    CheckParentNode(node.ParentNode, false);
+                }
+            }
+            else
+            {
+                // The parent is a top-level node, so the recursion ends here.
+                if (hasCheckedChild)
+                {
+                    node.ParentNode.CheckState = CheckState.Indeterminate;
+                }
+                else
+                {
+                    node.ParentNode.CheckState = CheckState.Unchecked;
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Uncheck all items that child has checked
+        /// </summary>
+        /// <param name="node"></param>
+        private void UncheckChildNodes(TreeListNode node, bool indeterminate)
+        {
+            // Clears the descendants first. A node left Indeterminate with no checked child then
+            // becomes Unchecked.
+            foreach (TreeListNode child in node.Nodes)
+            {
+                UncheckChildNodes(child, false);
+                if (child.Checked)
+                {
+                    child.CheckState = CheckState.Unchecked;
+                }
+                else
+                {
+                    if (child.CheckState == CheckState.Indeterminate)
+                        UncheckChildNodes(child, true);
+                }
+            }
+
+            if (node.CheckState == CheckState.Indeterminate)
+            {
+                bool depe = false;
+                foreach (TreeListNode child in node.Nodes)
+                {
+                    if (child.Checked)
+                    {
+                        depe = true;
+                        break;
+                    }
+                }
+                if (!depe)
+                    node.CheckState = CheckState.Unchecked;
+            }
+        }
+
+        /// <summary>
+        /// Walk through the child nodes
+        /// </summary>
+        private void VisitChildNodes(TreeListNode node)
+        {
+            if (node.Nodes.Count > 0)
+            {
+                foreach (TreeListNode child in node.Nodes)
+                {
+                    VisitChildNodes(child);
+                }
+            }
+        }
+        #endregion
+
+        #region filter for tree list
+        /// <summary>
+        /// Filter
+        /// </summary>
+        /// <param name="idNode"></param>
+        private void ShowNodeAndParents(string idNode)
+        {
+            // idNode must match a node in treeList1, because the found node is used without a null
+            // test.
+            TreeListNode treeListNode = treeList1.FindNodeByFieldValue("treeListColumnId", idNode);
+            treeListNode.Visible = true;
+            if (treeListNode.ParentNode != null)
+            {
+                ShowNodeAndParents(treeListNode.ParentNode.GetValue("treeListColumnId").ToString());
+            }
+        }
+        #endregion
+        #region Events
+        /// <summary>       
+        /// Add a row to the result datatable
+        /// </summary>
+        /// <param name="code"></param>
+        /// <param name="start"></param>
+        /// <param name="end"></param>
+        /// <param name="codes"></param>
+        /// <param name="rowIndex"></param>
+        private void AddResultRow(string code, DateTime start, DateTime end, DataTable codes, int rowIndex)
+        {
+            // The Id is the current row count plus one, so ids run 1, 2, 3 in the order rows are
+            // added.
+            DataRow dr = _finalresult.NewRow();
+            dr[gridColumnId.FieldName] = _finalresult.Rows.Count + 1;
+            // Month and day are not zero-padded, so the third day of the third month is written
+            // with "-3-3" at the end.
+            dr[gridColumnDate.FieldName] = $"{start.Year}-{start.Month}-{start.Day}";
+            dr[gridColumnCode.FieldName] = codes.Rows[rowIndex]["code"];
+            dr[gridColumnTypeHours.FieldName] = codes.Rows[rowIndex]["typeHours"];
+            // When the code's fraction is "0", the time-of-day difference is formatted as hh:mm
+            // and only one part is kept. The hours part is used when it is non-zero, otherwise the
+            // minutes part. So 02:30 gives "02" and 00:45 gives "45". Any other fraction is
+            // divided by 60 in integer arithmetic, so "90" gives "1" and "30" gives "0".
+            dr[gridColumnTime.FieldName] = ((codes.Rows[rowIndex]["fraction"].ToString() == "0") ? ((Int32.Parse((String.Format("{0:hh\\:mm}", end.TimeOfDay - start.TimeOfDay)).Substring(0, 2)) == 0) ? String.Format("{0:hh\\:mm}", end.TimeOfDay - start.TimeOfDay).Substring(3, 2) : String.Format("{0:hh\\:mm}", end.TimeOfDay - start.TimeOfDay).Substring(0, 2)) : (Int32.Parse(codes.Rows[rowIndex]["fraction"].ToString()) / 60).ToString());
+            _finalresult.Rows.Add(dr);
+            // The new row is marked Unchanged right after it is added.
+            _finalresult.AcceptChanges();
+        }
+        #endregion
+
+        /// <summary>
+        /// Event of the popup container edit being closed
+        /// </summary>
+        private void popupContainerEdit2_Closed(object sender, ClosedEventArgs e)
+        {
+            ReadSelection();
+        }
+
+        /// <summary>
+        /// Generate the movements of the selected departments and employees
+        /// </summary>
+        private void simpleButtonGetFileMonthSchedules_Click(object sender, EventArgs e)
+        {
+            LoadIcons();
+            // Steps one day at a time from start to stop, both inclusive, so a three-day range
+            // gives three passes. dateEditStop.MinDate keeps stop from falling before start.
+            for (DateTime value = dateEditStart.DateTime; value <= dateEditStop.DateTime; value = value.AddDays(1.0))
+            {
+                DataPreparedSchedule dps = new DataPreparedSchedule(_selectedEmployees, value, value, _selectedDepartments);
+                // A day whose Log is not empty is skipped, but the export below still covers that
+                // day.
+                if (dps.Log.Length <= 0)
+                {
+                    // Opened for the day and closed after all of its employees are processed.
+                    DataAccess.ConnectionFactory(main._frmLoading).Connection.Open();
+                    for (int index = 0; index < dps.EmployeeSchedules.Count; ++index)
+                    {
+                        EmployeeSchedule employeeSchedule = dps.EmployeeSchedules[index];
+                        // Called once per employee, before any of that employee's dates are
+                        // handled.
+                        employeeSchedule.CheckShiftFromEmployee();
+                        for (int indexD = 0; indexD < dps.EmployeeSchedule(index).Dates.Count; ++indexD)
+                        {
+                            EmployeeDateSchedule employeeDateSchedule = dps.EmployeeSchedule(index).EmployeeDateSchedule(indexD);
+                            if (employeeDateSchedule.ScheduleDetails.Count > 0)
+                            {
+                                TimeSpan time = DataPreparedSchedule.CalculateTime(employeeDateSchedule.Date, employeeSchedule.FinnishDate);
+                                if (time.TotalHours > 0)
+                                {
+                                    // At most 24 passes, because time.Hours is 0 to 23 for a
+                                    // positive span. Adding 0 to 23 hours gives distinct hours of
+                                    // the day, so the test below can match in at most one pass.
+                                    for (int index2 = 0; index2 <= time.Hours; ++index2)
+                                    {
+                                        DataTable dataTable = new DataTable();
+                                        // Only the pass whose hour equals the first detail's start
+                                        // hour does any work.
+                                        if (employeeDateSchedule.Date.Add(new TimeSpan(index2, 0, 0)).Hour == employeeDateSchedule.ScheduleDetails[0].From.Hour)
+                                        {
+                                            // Shared static state. It is set from the first
+                                            // detail's hour type before the lookups below run.
+                                            General.shift = employeeDateSchedule.ScheduleDetails[0].HourType == (int)General.HourType.Work ? 1 : 0;
+                                            if (employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.Work
+                                                || employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.Programed)
+                                            {
+                                                if (employeeDateSchedule.ScheduleDetails[0].AbsenceType.isVacations())
+                                                {
+                                                    // The detail must start on a whole hour counted from
+                                                    // midnight of its date and last exactly 60 minutes.
+                                                    // For example, 09:00 to 10:00 is 540 minutes in and
+                                                    // 60 minutes long, so it passes. 09:30 to 10:30
+                                                    // fails the first test and falls to the holiday
+                                                    // check.
+                                                    if (((int)Math.Round(employeeDateSchedule.ScheduleDetails[0].From.Subtract(employeeDateSchedule.ScheduleDetails[0].Date.Date).TotalMinutes) % 60 == 0)
+                                                        && (int)Math.Round(employeeDateSchedule.ScheduleDetails[0].To.Subtract(employeeDateSchedule.ScheduleDetails[0].From).TotalMinutes) == 60)
+                                                    {
+                                                        dataTable = AbsenceTypeV2.GetDatesTask(employeeDateSchedule.ScheduleDetails[0].AbsenceType, employeeSchedule.IdEmployee, employeeSchedule.FinnishDate);
+                                                        EmployeeSchedule.SetScheduleForVacationDay(index, employeeDateSchedule.ScheduleDetails[0], employeeDateSchedule.Date.Date, dataTable, false);
+                                                    }
+                                                    else if (DataPreparedSchedule.IsHoliday(value, employeeSchedule.idGeoLocalization) < 0)
+                                                    {
+                                                        _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
+                                                    }
+                                                }
+                                                else
+                                                    _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
+                                            }
+                                            // This block runs whatever the schedule type test
+                                            // above decided. A non-vacation Programed detail whose
+                                            // timetable passes isTumo therefore reaches
+                                            // SearchInformation twice: once above and once in the
+                                            // first branch here.
+                                            if (!(employeeDateSchedule.ScheduleDetails[0].AbsenceType.isVacations()))
+                                            {
+                                                if ((employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.WeekEndFolga
+                                                    && DataPreparedSchedule.IsHoliday(value, employeeSchedule.idGeoLocalization) < 0)
+                                                    || (General.isTumo(employeeDateSchedule.ScheduleDetails[0].IdScheduleTimetable)
+                                                    && employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.Programed))
+                                                {
+                                                    _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
+                                                }
+                                                else if (General.isTumo(employeeDateSchedule.ScheduleDetails[0].IdScheduleTimetable) && employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.WeekEndFolga)
+                                                {
+                                                    _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // Pairs with the Open at the start of the day.
+                    DataAccess.ConnectionFactory(main._frmLoading).Connection.Close();
+                }
+                dps = default;
+            }
+            // Exports the whole start-to-stop range in one call after the per-day processing. The
+            // night-work code is passed as the text typed in the box.
+            new time.track.logic.ImportExport().ExportsMovementsSendys(time.track.logic.General.IntegrationType.Sendys, _selectedEmployees, dateEditStart.DateTime, dateEditStop.DateTime, _selectedDepartments, out DataTable result, textEditNightWorkCode.Text);
+            for (int i = 0; i < result.Rows.Count; ++i)
+            {
+                // Renumbers the Id column 1 to n, whatever the export wrote there.
+                result.Rows[i][gridColumnId.FieldName] = i + 1;
+            }
+            gridControl1.DataSource = result;
+            // Rebuilds the selection tree from the grouping columns of the exported rows.
+            BeanTreeSource beanTreeSource = new BeanTreeSource(treeList1, result, "Department", "Section", "numberEmployee", "IdEmployee");
+            beanTreeSource.FillTreeWithDepartmentSection("treeListColumnNumber");
+        }
+
+        #region Control events
+        /// <summary>
+        /// Set the icon of each tree node
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void treeList1_GetStateImage(object sender, DevExpress.XtraTreeList.GetStateImageEventArgs e)
+        {
+            // An empty type keeps the default image. A non-empty type must parse as an integer.
+            if (e.Node.GetValue("treeListColumnType").ToString() != "")
+            {
+                // Sections and cost centers share the cost center image. Other types use their
+                // value as the image index.
+                if (Int32.Parse(e.Node.GetValue("treeListColumnType").ToString()) == (int)General.TreeElementType.Section
+                    || Int32.Parse(e.Node.GetValue("treeListColumnType").ToString()) == (int)General.TreeElementType.CostCenter)
+                {
+                    e.NodeImageIndex = (int)General.TreeElementType.CostCenter;
+                }
+                else
+                {
+                    e.NodeImageIndex = Int32.Parse(e.Node.GetValue("treeListColumnType").ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Check or uncheck the node clicked on its check box
+        /// </summary>
+        private void treeList1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+
+            // Acts on the focused node, so it relies on the click having focused the node under
+            // the cursor. Only a left click on the check box area counts.
+            TreeListNode treeListNode = treeList1.FocusedNode;
+            DevExpress.XtraTreeList.TreeListHitInfo treeListHitInfo = treeList1.CalcHitInfo(e.X, e.Y);
+            if ((treeListHitInfo.HitInfoType == DevExpress.XtraTreeList.HitInfoType.StateImage && e.Button == System.Windows.Forms.MouseButtons.Left))
+            {
+                if (treeListNode.Checked)
+                {
+                    treeListNode.CheckState = CheckState.Unchecked;
+                }
+                else
+                {
+                    treeListNode.CheckState = CheckState.Checked;
+                }
+                CheckChildNodes(treeListNode);
+            }
+        }
+
+        /// <summary>
+        /// Check or uncheck the focused node with the space bar
+        /// </summary>
+        private void treeList1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            TreeListNode treeListNode = treeList1.FocusedNode;
+            if (treeListNode != null)
+            {
+                if (e.KeyCode == System.Windows.Forms.Keys.Space) //Bar pressed
+                {
+                    // An Indeterminate node is not Checked, so the space bar turns it to Checked.
+                    if (treeListNode.Checked)
+                    {
+                        treeListNode.CheckState = CheckState.Unchecked;
+                    }
+                    else
+                    {
+                        treeListNode.CheckState = CheckState.Checked;
+                    }
+                    CheckChildNodes(treeListNode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Open the customization screen for the focused employee
+        /// </summary>
+        private void gridView1_DoubleClick(object sender, EventArgs e)
+        {
+            String s = "";
+
+            // The value is converted with ToString and no null test, so the focused row must have
+            // a value in the employee column.
+            if (Int32.TryParse((gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns[gridColumnIdEmployee.FieldName]).ToString()), out Int32 value))
+                s = value.ToString();
+
+            LanguageCustomization form = new LanguageCustomization();
+            // The same form and screen names are used by the SAPVacations double-click handler.
+            form.FormName = "Integra__SAPvacations";
+            form.ScreenName = LanguageResource.Integration_SAPOffensesScreen;
+            form.IdEmployee = (General.isNumeric(s)) ? Int32.Parse(s) : 0;
+            UserResumeMainTOP.openChildForm(form);
+
+        }
+        /// <summary>
+        /// Limit the end date to the start date
+        /// </summary>
+        private void dateEditStart_EditValueChanged(object sender, EventArgs e)
+        {
+            // Together with the handler below, keeps stop on or after start, so the day loop
+            // always has at least one pass.
+            this.dateEditStop.MinDate = this.dateEditStart.DateTime;
+        }
+
+        /// <summary>
+        /// Limit the start date to the end date
+        /// </summary>
+        private void dateEditStop_EditValueChanged(object sender, EventArgs e)
+        {
+            this.dateEditStart.MaxDate = this.dateEditStop.DateTime;
+        }
+
+        /// <summary>
+        /// Read the selected departments and employees
+        /// </summary>
+        private void ReadSelection()
+        {
+            // Rebuilds both lists on every call. Departments, sections and cost centers go in as
+            // string ids, and employees as integer ids.
+            if (popupContainerControl1.IsDisposed == false)
+            {
+                if (popupContainerControl1 != null)
+                {
+                    _selectedDepartments = new ArrayList();
+                    _selectedEmployees = new ArrayList();
+
+                    DataSet ds = BeanTree.ReadState(treeList1);
+                    foreach (DataTable dt in ds.Tables)
+                    {
+                        foreach (DataRow dr in dt.Rows)
+                        {
+                            // Throws on an empty or non-numeric type.
+                            Int32 type = Int32.Parse(dr["treeListColumnType"].ToString());
+                            if (type == (int)General.TreeElementType.Department)
+                                _selectedDepartments.Add(dr["treeListColumnId"].ToString());
+                            else if (type == (int)General.TreeElementType.Section)
+                                _selectedDepartments.Add(dr["treeListColumnId"].ToString());
+                            else if (type == (int)General.TreeElementType.CostCenter)
+                                _selectedDepartments.Add(dr["treeListColumnId"].ToString());
+                            else if (type == (int)General.TreeElementType.Employee)
+                                _selectedEmployees.Add(Int32.Parse(dr["treeListColumnId"].ToString()));
+                        }
+                    }
+                }
+            }
+        }
+        #endregion
+
+        #region Dispose
+
+        /// <summary>
+        /// Clean up any resources being used
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            // Disposes the designer components before the base class cleanup.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        #endregion
+    }
+}

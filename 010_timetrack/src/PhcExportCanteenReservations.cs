@@ -1,0 +1,520 @@
+using System;
+using System.Data;
+using System.Collections;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList;
+using time.track.utils;
+using System.ComponentModel;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.Utils;
+
+namespace time.track
+{
+    [ToolboxItem(false)]
+    public partial class PhcExportCanteenReservations : DevExpress.XtraEditors.XtraUserControl
+    {
+        /// <summary>
+        /// selectedDepartments and selectedEmployees hold Number values as strings. They are
+        /// rebuilt from the tree's check state whenever the selection popup closes.
+        /// </summary>
+        private Integration_PHC patternForm;
+        private ArrayList selectedDepartments;
+        private ArrayList selectedEmployees;
+        private ArrayList selectedIdEmployees;
+        readonly FormMain main;
+        DataTable result;
+        private IContainer components;
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonDel;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonExport;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonClose;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonRefresh;
+        private DevExpress.XtraEditors.DateEdit dateEditStop;
+        private DevExpress.XtraEditors.DateEdit dateEditStart;
+        private DevExpress.XtraEditors.PopupContainerEdit popupContainerEdit1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+        private DevExpress.XtraEditors.PopupContainerControl popupContainerControl1;
+        private DevExpress.XtraTreeList.TreeList treeList1;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnId;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnType;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnName;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnNumber;
+        private DevExpress.Utils.ImageCollection imageCollection1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCompany;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnStatus;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnType;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnPlate;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnExtra1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnExtra2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnDate;
+
+        public PhcExportCanteenReservations(FormMain main)
+        {
+            this.main = main;
+
+            // InitializeComponent creates every editor and column used below, so it must come
+            // first.
+            InitializeComponent();
+
+            // The default window runs from thirty days back to a week ahead, keeping the current
+            // time of day.
+            DateTime start_Now = DateTime.Now;
+            start_Now = start_Now.AddDays(-30);
+            dateEditStart.DateTime = start_Now;
+
+            DateTime end_Now = DateTime.Now;
+            end_Now = end_Now.AddDays(+7);
+            dateEditStop.DateTime = end_Now;
+
+            // These lists must exist before any handler that collects the selection runs.
+            selectedDepartments = new ArrayList();
+            selectedEmployees = new ArrayList();
+            selectedIdEmployees = new ArrayList();
+
+            // This leaves a 5-pixel margin left, right and below, and starts 65 pixels down. An
+            // 800×600 PanelControl gives a 790×530 control at (5, 65).
+            Size = new System.Drawing.Size(PanelControl.Size.Width - 10, PanelControl.Size.Height - 70);
+            Location = new System.Drawing.Point(5, 65);
+
+            InitializeLanguageResource();
+
+            loaduditems();
+        }
+
+        public void SetPatternFormReference(Integration_PHC control)
+        {
+            this.patternForm = control;
+        }
+
+        public void InitializeLanguageResource()
+        {
+            this.simpleButtonClose.Text = Global.ResMan.GetString("Close");
+            this.simpleButtonExport.Text = Global.ResMan.GetString("Export");
+            this.simpleButtonRefresh.Text = Global.ResMan.GetString("Update");
+            this.popupContainerEdit1.Properties.NullValuePrompt = Global.ResMan.GetString("Departments");
+
+            this.layoutControlItem1.Text = Global.ResMan.GetString("Period");
+            this.layoutControlItem3.Text = Global.ResMan.GetString("In");
+            this.layoutControlItem5.Text = Global.ResMan.GetString("OnlyFrom");
+            this.layoutControlItem6.Text = Global.ResMan.GetString("StartDate");
+            this.layoutControlItem7.Text = Global.ResMan.GetString("EmployeeSelection");
+            this.layoutControlItem8.Text = Global.ResMan.GetString("DepartmentSelection");
+
+            this.gridColumnCompany.Caption = Global.ResMan.GetString("Company");
+            this.gridColumnNumber.Caption = Global.ResMan.GetString("ColumnNumber");
+            this.gridColumnName.Caption = Global.ResMan.GetString("EmployeeName");
+            this.gridColumnStatus.Caption = Global.ResMan.GetString("Status");
+            this.gridColumnType.Caption = Global.ResMan.GetString("Type");
+            this.gridColumnPlate.Caption = Global.ResMan.GetString("Plate");
+            this.gridColumnExtra1.Caption = Global.ResMan.GetString("AuxiliaryField1");
+            this.gridColumnExtra2.Caption = Global.ResMan.GetString("AuxiliaryField2");
+            this.gridColumnDate.Caption = Global.ResMan.GetString("Date");
+
+            // This overwrites the Departments prompt set earlier, so the Employees text is shown.
+            this.popupContainerEdit1.Properties.NullValuePrompt = Global.ResMan.GetString("Employees");
+            this.treeListColumnName.Caption = Global.ResMan.GetString("Name");
+            this.treeListColumnNumber.Caption = Global.ResMan.GetString("ColumnNumber");
+        }
+
+        //########
+        //LOADING
+        //########
+
+        private void LoadData()
+        {
+            LoadDepartmentsAndEmployees();
+        }
+
+        private void ShowNodeError(TreeListNode node)
+        {
+            this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("Error_Load_Data"), Global.ResMan.GetString("Error"),
+                MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
+        /// This method and CheckChildNodesRecursive call each other, so every descendant takes the
+        /// given state. Recursion stops at nodes with no children.
+        /// </summary>
+        private void CheckChildNodes(TreeListNode node, bool isChecked)
+        {
+            foreach (TreeListNode i in node.Nodes)
+            {
+                if (isChecked)
+                {
+                    i.Checked = true;
+                }
+                else
+                {
+                    i.Checked = false;
+                }
+
+                CheckChildNodesRecursive(i, isChecked);
+            }
+        }
+
+        private void CheckChildNodesRecursive(TreeListNode node, bool isChecked)
+        {
+            foreach (TreeListNode i in node.Nodes)
+            {
+                if (isChecked)
+                {
+                    i.Checked = true;
+                }
+                else
+                {
+                    i.Checked = false;
+                }
+
+                CheckChildNodes(i, isChecked);
+            }
+        }
+
+        private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
+        {
+            // The indices depend on the order of imageCollection1. A markable node uses 1 when
+            // Checked, 2 when Indeterminate and 3 when Unchecked. A non-markable node uses 4 when
+            // Unchecked and 5 otherwise. AllowMarking must be a non-null bool, or the cast throws.
+            e.NodeImageIndex = (bool)e.Node.GetValue("AllowMarking") ? (e.Node.CheckState != CheckState.Unchecked ? (int)e.Node.CheckState : 3) : e.Node.CheckState == CheckState.Unchecked ? 4 : 5;
+        }
+
+        private void OnTreeListKey(object sender, KeyEventArgs e)
+        {
+            // The lists are not cleared here, so repeated key presses append until
+            // UpdateSelectionText clears them.
+            CollectSelection(sender, null);
+        }
+
+        /// <summary>
+        /// Roots go into b while their descendants are collected immediately, so children enter the
+        /// lists before their roots. Nothing is cleared first, and e is never read.
+        /// </summary>
+        private void CollectSelection(object sender, MouseEventArgs e)
+        {
+            ArrayList b = new ArrayList();
+
+            foreach (TreeListNode i in ((TreeList)sender).Nodes)
+            {
+                b.Add(i);
+
+                if (i.Nodes.Count > 0)
+                {
+                    CollectCheckedChildNodes((TreeListNode)b[b.Count - 1]);
+                }
+            }
+
+            foreach (TreeListNode i in b)
+            {
+                if (i.Checked)
+                {
+                    // Departments are deduplicated through AddSelectedDepartment. Employees are
+                    // appended as found, so one number under two checked branches appears twice.
+                    // Unknown types are skipped.
+                    switch (i.GetValue("Type").ToString())
+                    {
+                        case "D":
+                            AddSelectedDepartment(i.GetValue("Number").ToString());
+                            break;
+                        case "E":
+                            this.selectedEmployees.Add(i.GetValue("Number").ToString());
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// This descends whether or not the parent is checked, so checked nodes inside unchecked
+        /// branches are collected too.
+        /// </summary>
+        private void CollectCheckedChildNodes(TreeListNode node)
+        {
+            foreach (TreeListNode i in node.Nodes)
+            {
+                if (i.Checked)
+                {
+                    switch (i.GetValue("Type").ToString())
+                    {
+                        case "D":
+                            AddSelectedDepartment(i.GetValue("Number").ToString());
+                            break;
+                        case "E":
+                            this.selectedEmployees.Add(i.GetValue("Number").ToString());
+                            break;
+                        default:
+                            break;
+                    }
+                }
+
+                if (i.Nodes.Count > 0)
+                {
+                    CollectCheckedChildNodes(i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Empty numbers and numbers already present are ignored. Any exception is turned into the
+        /// generic load-error box.
+        /// </summary>
+        private void AddSelectedDepartment(string number)
+        {
+            try
+            {
+                bool existsInArray = false;
+
+                if (number != "")
+                {
+                    if (selectedDepartments.Count > 0)
+                    {
+                        foreach (string i in selectedDepartments)
+                        {
+                            if (i == number)
+                            {
+                                existsInArray = true;
+                                break;
+                            }
+                        }
+                    }
+
+                    if (!existsInArray)
+                    {
+                        this.selectedDepartments.Add(number);
+                    }
+                }
+            }
+            catch (Exception msg)
+            {
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("Error_Load_Data"), Global.ResMan.GetString("Error"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        {
+            UpdateSelectionText();
+        }
+
+        private void UpdateSelectionText()
+        {
+            try
+            {
+                // This rebuilds both lists from the current check state before names are looked
+                // up.
+                this.selectedDepartments.Clear();
+                this.selectedEmployees.Clear();
+
+                TreeList chck = treeList1;
+                CollectSelection(chck, null);
+
+                string textdep = "";
+
+                // Matching on Type as well as Number keeps a department and an employee with the
+                // same Number apart. DataSource must be a DataTable, or the cast throws and the
+                // error box appears.
+                foreach (object selecteddep in selectedDepartments)
+                {
+                    foreach (DataRow ddep in ((DataTable)(treeList1.DataSource)).Rows)
+                    {
+                        if ((selecteddep.ToString() == ddep["Number"].ToString()) && (ddep["Type"].ToString() == "D"))
+                        {
+                            if (textdep.Length > 0)
+                            {
+                                textdep = textdep + "; " + ddep[Global.ColumnAlias].ToString();
+                            }
+                            else
+                            {
+                                textdep = ddep[Global.ColumnAlias].ToString();
+                            }
+                        }
+                    }
+                }
+
+                string textemp = "";
+
+                foreach (object selectedemp in selectedEmployees)
+                {
+                    foreach (DataRow demp in ((DataTable)(treeList1.DataSource)).Rows)
+                    {
+                        if ((selectedemp.ToString() == demp["Number"].ToString()) && (demp["Type"].ToString() == "E"))
+                        {
+                            if (textemp.Length > 0)
+                            {
+                                textemp = textemp + "; " + demp[Global.ColumnAlias].ToString();
+                            }
+                            else
+                            {
+                                textemp = demp[Global.ColumnAlias].ToString();
+                            }
+                        }
+                    }
+                }
+
+                string text = "";
+
+                // "Departments: A; " alone is trimmed to "Departments: A". With employees it
+                // becomes "Departments: A; Employees: X".
+                if (textdep.Length > 0)
+                {
+                    text = Global.ResMan.GetString("Departments") + ": " + textdep + "; ";
+                }
+
+                if (textemp.Length > 0)
+                {
+                    text = text + Global.ResMan.GetString("Employees") + ": " + textemp;
+                }
+
+                if (text.Trim().EndsWith(";"))
+                {
+                    text = text.Trim().Substring(0, text.Trim().Length - 1).Trim();
+                }
+
+                this.popupContainerEdit1.Text = text;
+            }
+            catch (Exception msg)
+            {
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("Error_Load_Data"), Global.ResMan.GetString("Error"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        private void simpleButtonRefresh_Click(object sender, EventArgs e)
+        {
+            loaduditems();
+        }
+
+        private void simpleButtonExport_Click(object sender, EventArgs e)
+        {
+            loadhighlightitems();
+        }
+
+        private void CheckResponseEmployees()
+        {
+            // ForceInitialize makes the tree build its nodes from the data source, so they can be
+            // walked before the tree has been shown.
+            treeList1.ForceInitialize();
+
+            // A null result leaves every node unchanged.
+            APIResponsesListDTO responses = HttpRequestAux.Get<APIResponsesListDTO>("Responses", App_Aux.APIIntegration);
+
+            if (responses != null)
+            {
+                foreach (APIResponseDTO response in responses.Responses)
+                {
+                    foreach (TreeListNode node in treeList1.Nodes)
+                    {
+                        // Equals compares the boxed cell value, so it is true only when
+                        // response.Number has the same type as well as the same value. Number and
+                        // Type must be non-null on every visited node.
+                        if (node.GetValue("Number").Equals(response.Number) && node.GetValue("Type").Equals("E"))
+                        {
+                            // Only Checked changes here. selectedEmployees and the popup text keep
+                            // their old values until UpdateSelectionText runs.
+                            node.Checked = true;
+                        }
+                        else
+                        {
+                            // NextVisibleNode follows display order, so nodes under collapsed
+                            // parents are not reached. The walk also continues past this root's
+                            // subtree into the roots after it.
+                            TreeListNode child = node.FirstNode;
+                            while (child != null)
+                            {
+                                if (child.GetValue("Number").Equals(response.Number) && child.GetValue("Type").Equals("E"))
+                                {
+                                    child.Checked = true;
+                                }
+
+                                child = child.NextVisibleNode;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// This performs the same lookup as CheckResponseEmployees but clears the match instead of
+        /// setting it. The event-handler signature lets it be wired straight to a control event.
+        /// </summary>
+        private void UncheckResponseEmployees(object sender, EventArgs e)
+        {
+            treeList1.ForceInitialize();
+
+            // A null result leaves the tree as it is.
+            APIResponsesListDTO responses = HttpRequestAux.Get<APIResponsesListDTO>("Responses", App_Aux.APIIntegration);
+
+            if (responses != null)
+            {
+                foreach (APIResponseDTO response in responses.Responses)
+                {
+                    foreach (TreeListNode node in treeList1.Nodes)
+                    {
+                        if (node.GetValue("Number").Equals(response.Number) && node.GetValue("Type").Equals("E"))
+                        {
+                            node.Checked = false;
+                        }
+                        else
+                        {
+                            // Only visible nodes are reached, in display order, continuing into
+                            // later roots. The lists and popup text are not updated here.
+                            TreeListNode child = node.FirstNode;
+                            while (child != null)
+                            {
+                                if (child.GetValue("Number").Equals(response.Number) && child.GetValue("Type").Equals("E"))
+                                {
+                                    child.Checked = false;
+                                }
+
+                                child = child.NextVisibleNode;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void popupContainerEdit1_Click(object sender, EventArgs e)
+        {
+            if (this.popupContainerEdit1.EditValue == null)
+            {
+                this.popupContainerEdit1.EditValue = "";
+            }
+
+            this.popupContainerEdit1.ShowPopup();
+        }
+
+        private void simpleButtonClose_Click(object sender, EventArgs e)
+        {
+            // This closes the whole hosting form. ParentForm is null if the control is not on a
+            // form.
+            this.ParentForm.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,489 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track.logic;
+using time.track.Properties;
+
+namespace time.track {
+	[ToolboxItem(false)]
+	public partial class SAPChangeSchedule : XtraUserControl {
+		// Values
+		private Integration_SAP patternForm;
+		/// <summary>
+		/// Popup selection of department ids, null until Enter and after Close. Each entry must be
+		/// a boxed int for RefreshData's int cast.
+		/// </summary>
+		private ArrayList selectedDepartments;
+		private ArrayList selectedEmployees;
+		/// <summary>
+		/// Shared by the grid and export. A new table is created on each load and it is nulled by
+		/// Close.
+		/// </summary>
+		private DataTable result;
+
+		private readonly logic.SAP sap;
+		private readonly FormMain main;
+
+		private System.ComponentModel.IContainer components;
+		private DevExpress.XtraLayout.LayoutControl layoutControl1;
+		private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+		private DevExpress.XtraEditors.SimpleButton simpleButtonExport;
+		private DevExpress.XtraGrid.GridControl gridControl1;
+		private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+		private DevExpress.XtraEditors.SimpleButton simpleButtonClose;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+		private DevExpress.XtraEditors.SimpleButton simpleButtonRefresh;
+		private DevExpress.XtraEditors.DateEdit dateEditStop;
+		private DevExpress.XtraEditors.DateEdit dateEditStart;
+		private DevExpress.XtraEditors.PopupContainerEdit popupContainerEdit1;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+		private DevExpress.XtraEditors.PopupContainerControl popupContainerControl1;
+		private DevExpress.XtraTreeList.TreeList treeList1;
+		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnId;
+		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnType;
+		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnName;
+		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnNumber;
+		private DevExpress.Utils.ImageCollection imageCollection1;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumnId;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumnNumber;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumnName;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumnStartDate;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumnScheduleName;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumnEndDate;
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit3;
+		private DevExpress.XtraEditors.TextEdit textEditFilePath;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+		private DevExpress.XtraEditors.SimpleButton simpleButtonChooseLocation;
+		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+
+		#region Constructors
+		public SAPChangeSchedule(FormMain main) {
+			this.main = main;
+			InitializeComponent();
+			InitializeLanguageResource();
+		}
+
+		/// <summary>
+		/// Translation key chosen by the ConstSAP value. No match means no translation and no
+		/// InitializeLanguageResource. main is left null, so Dispose skips the main form.
+		/// </summary>
+		public SAPChangeSchedule(string SAP) {
+			InitializeComponent();
+			switch (SAP) {
+				case ConstSAP.ABSENCES:
+					TranslationProvider.Translate(this, "SAPAbsencesControl");
+					InitializeLanguageResource();
+					break;
+
+				case ConstSAP.CHANGE_PLAN:
+					TranslationProvider.Translate(this, "SAPChangesScheduleControl");
+					InitializeLanguageResource();
+					break;
+
+				case ConstSAP.CHANGE_SCALES:
+					TranslationProvider.Translate(this, "SAPChangesScaleControl");
+					InitializeLanguageResource();
+					break;
+			}
+		}
+		#endregion
+
+		#region EventHandlers
+
+		public void SetPatternFormReference(Integration_SAP control) {
+			this.patternForm = control;
+		}
+		#endregion
+
+		#region InitializeLanguageResource
+
+		public void InitializeLanguageResource() {
+			// this part is used to load column titles dynamically
+
+			// treeList1 columns
+			treeListColumnNumber.Caption = Resources.Number;
+			treeListColumnName.Caption = Resources.Name;
+
+			// treeList1
+			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
+
+			// gridControl1 columns
+			gridColumnNumber.Caption = Resources.Number;
+			gridColumnName.Caption = Resources.Name;
+			gridColumnStartDate.Caption = Resources.StartDate;
+			gridColumnEndDate.Caption = Resources.EndDate;
+			gridColumnScheduleName.Caption = Resources.Schedule;
+
+			// gridControl1
+			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
+			// gridView1
+			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+		}
+		#endregion
+
+		#region treeList1 - NodeChecked, FillEmployeesByDepartment, FillDepartmentsByTree, LoadEmployeesFromDepartment, KeyDown, MouseMove, SelectedNode, ClosePopUp
+
+		private void treeList1_NodeChecked(TreeListNode node) {
+		}
+
+		/// <summary>
+		/// Loads schedule changes for the ids within the chosen dates and hangs one node per row
+		/// under the focused node. ids come semicolon-joined from the tree path or comma-joined
+		/// from RefreshData.
+		/// </summary>
+		private void FillEmployeesByDepartment(string ids) {
+			try {
+				// Unbinding first means a failed or empty load leaves the grid empty, not stale.
+				gridControl1.DataSource = null;
+				result = new DataTable();
+				NexusContext nexus = new NexusContext();
+				nexus.getSAPContext().GetChangeScheduleInfo(dateEditStart.DateTime, dateEditStop.DateTime, ids, result);
+				if (result.Rows.Count > 0) {
+					TreeListNode parentNode = treeList1.FocusedNode;
+					foreach (DataRow row in result.Rows) {
+						// Type 1 keeps these nodes out of the type "0" checks. Values match the
+						// tree column order.
+						TreeListNode node = treeList1.AppendNode(new object[] { Convert.ToInt32(row["Id"]), 1, row["Name"], row["Number"] }, parentNode);
+						node.StateImageIndex = 3;
+					}
+					// verify state on node
+					if (parentNode.StateImageIndex != 3) {
+						parentNode.StateImageIndex = 6;
+					}
+
+					gridControl1.BeginUpdate();
+					gridControl1.DataSource = result;
+					gridControl1.EndUpdate();
+					// Export is enabled only once rows have loaded.
+					simpleButtonExport.Enabled = true;
+				}
+			} catch (Exception e1) {
+				// Not rethrown, so the caller's cursor reset still runs.
+				XtraMessageBox.Show(String.Format(Resources.DataLoadError, ConstGlobal.NL, e1.Message), MessageBoxCaption.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
+		/// <summary>
+		/// For example, root 4, child 17 and focused 52 give "4;17;52".
+		/// </summary>
+		private void FillDepartmentsByTree() {
+			TreeListNode node = treeList1.FocusedNode;
+
+			string ids = treeList1.FocusedNode.GetValue(treeListColumnId).ToString();
+			while (node.ParentNode != null) {
+				ids = node.ParentNode.GetValue(treeListColumnId) + ";" + ids;
+				node = node.ParentNode;
+			}
+
+			FillEmployeesByDepartment(ids);
+		}
+
+		private void LoadEmployeesFromDepartment(TreeListNode node, bool state) {
+
+			if (state) { // if chekcmark - fill employees
+				FillDepartmentsByTree();
+			} else { // else clear all child and parent nodes
+				DataTable data = (DataTable)gridControl1.DataSource;
+				if (treeList1.FocusedNode.Selected) {
+					// filtering DataTable where Id_Department is already added to treeList1
+					foreach (TreeListNode parentNode in treeList1.Nodes) {
+						if (parentNode.HasChildren) {
+							// Matching covers only children of top-level nodes.
+							foreach (TreeListNode currentNode in parentNode.Nodes) {
+								if (currentNode.GetValue(treeListColumnId).ToString() == treeList1.FocusedNode.GetValue(treeListColumnId).ToString()) {
+									TreeListNode removeNode = treeList1.FocusedNode;
+									while (removeNode.ParentNode != null) {
+										removeNode.ParentNode.StateImageIndex = 0;
+										removeNode = removeNode.ParentNode;
+									}
+
+									treeList1.GetNodeList().ForEach(delegate (TreeListNode childNode) {
+										if (childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
+											// Iterating backwards survives Delete removing added
+											// rows from the collection.
+											for (int i = data.Rows.Count - 1; i >= 0; i--) {
+												DataRow dr = data.Rows[i];
+												if (dr["Id_Department"].Equals(treeList1.FocusedNode.GetValue(treeListColumnId).ToString())) {
+													dr.Delete();
+												}
+											}
+											gridControl1.DataSource = data;
+										}
+									});
+									// Breaking right after removal ends the enumeration of the
+									// altered collection.
+									treeList1.DeleteNode(currentNode);
+									break;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Gives 1 for expanded, 0 for collapsed parents and 2 for leaves.
+		/// </summary>
+		private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e) {
+			if (e.Node.HasChildren) {
+				e.NodeImageIndex = e.Node.Expanded ? 1 : 0;
+			} else {
+				e.NodeImageIndex = 2;
+			}
+		}
+
+		private void treeList1_KeyDown(object sender, KeyEventArgs e) {
+			try {
+				if (Keys.Left == e.KeyCode) {
+					if (treeList1.FocusedNode.Expanded) {
+						treeList1.FocusedNode.Expanded = false;
+					} else if (treeList1.FocusedNode != null) {
+						treeList1.FocusedNode = treeList1.FocusedNode.ParentNode;
+					}
+				} else if (Keys.Right == e.KeyCode) {
+					treeList1.FocusedNode.Expanded = true;
+				} else if (Keys.Space == e.KeyCode) {
+					LoadEmployeesFromDepartment(treeList1.FocusedNode, treeList1.FocusedNode.Checked);
+
+				} else if (Keys.Enter == e.KeyCode) {
+					if (treeList1.FocusedNode != null) {
+						if (!treeList1.FocusedNode.HasChildren && treeList1.FocusedNode.GetValue(treeListColumnType).ToString().Equals("0")) {
+							selectedDepartments = new ArrayList();
+							selectedDepartments.Add(treeList1.FocusedNode.GetValue(treeListColumnId));
+							FillDepartmentsByTree();
+							// Reads selectedDepartments.Count, so it must follow the assignment.
+							ClosePopUpContainer();
+						} else if (!treeList1.FocusedNode.HasChildren) {
+							selectedDepartments = new ArrayList();
+							selectedDepartments.Add(treeList1.FocusedNode.GetValue(treeListColumnId));
+							FillEmployeesByDepartment(treeList1.FocusedNode.GetValue(treeListColumnId).ToString());
+							ClosePopUpContainer();
+						}
+					}
+				}
+			} catch (Exception) {
+			}
+		}
+
+		/// <summary>
+		/// Hovering a cell focuses its node, so Enter and Space target the node under the pointer.
+		/// </summary>
+		private void treeList1_MouseMove(object sender, MouseEventArgs e) {
+			TreeListHitInfo hi = treeList1.CalcHitInfo(new Point(e.X, e.Y));
+			if (hi.HitInfoType == HitInfoType.StateImage) {
+				if (this.Cursor != Cursors.Hand) {
+					this.Cursor = Cursors.Hand;
+				}
+			} else if (hi.HitInfoType == HitInfoType.Cell) {
+				if (this.Cursor != Cursors.Hand) {
+					this.Cursor = Cursors.Hand;
+				}
+
+				if (hi.Node != null) {
+					treeList1.FocusedNode = hi.Node;
+				}
+			} else {
+				if (this.Cursor != Cursors.Default) {
+					this.Cursor = Cursors.Default;
+				}
+			}
+		}
+
+		private void SelectedNode(TreeListNode c) {
+			bool state = c.GetValue("Selected") == null || !Convert.ToBoolean(c.GetValue("Selected")) ? true : false;
+			c.SetValue("Selected", state);
+		}
+
+		/// <summary>
+		/// Requires a non-null selection. An empty list shows the all-departments text.
+		/// </summary>
+		private void ClosePopUpContainer() {
+			if (selectedDepartments.Count == 0) {
+				popupContainerEdit1.EditValue = Resources.AllDepartmentsEmployeesEmpty;
+			} else {
+				StringBuilder s = new StringBuilder();
+				s.Append(selectedDepartments.Count.ToString() + " " + Resources.SelectedDepartment);
+				popupContainerEdit1.EditValue = s.ToString();
+			}
+
+			popupContainerEdit1.ClosePopup();
+		}
+
+		#endregion
+
+		#region Buttons - Refresh, Export, Close
+
+		/// <summary>
+		/// Validates start date, stop date, selection, date order and ids in that order. Equal
+		/// dates are accepted.
+		/// </summary>
+		private void RefreshData() {
+			if (dateEditStart.EditValue == null) {
+				ErrorReporter.showError(Resources.EmptyStartDate);
+				return;
+			}
+			if (dateEditStop.EditValue == null) {
+				ErrorReporter.showError(Resources.EmptyLastDate);
+				return;
+			}
+			if (selectedDepartments == null) {
+				ErrorReporter.showError(Resources.SelectedDeparmentsEmployeesEmpty);
+				return;
+			}
+			// These casts run only after both null checks have passed.
+			DateTime stopDate = (DateTime)dateEditStop.EditValue;
+			DateTime startDate = (DateTime)dateEditStart.EditValue;
+			if (startDate > stopDate) {
+
+				ErrorReporter.showError(Resources.DatesIncorrect);
+				return;
+			}
+			// For example, [3, 8, 15] gives "3,8,15".
+			string depSQL = "";
+			foreach (int item in selectedDepartments) {
+				if (!depSQL.Equals("")) {
+					depSQL = depSQL + ",";
+				}
+				depSQL = depSQL + item.ToString();
+			}
+			if (depSQL.Equals("")) {
+				ErrorReporter.showError(Resources.DepartmentEmpty);
+				return;
+			}
+			Cursor.Current = Cursors.WaitCursor;
+
+			FillEmployeesByDepartment(depSQL);
+
+			Cursor.Current = Cursors.Default;
+		}
+
+		private void simpleButtonRefresh_Click(object sender, EventArgs e) {
+			RefreshData();
+		}
+
+
+		/// <summary>
+		/// Only an empty path is refused. A negative return is shown through key "LABEL_ERROR_"
+		/// plus the code, e.g. -2 gives "LABEL_ERROR_-2".
+		/// </summary>
+		private void simpleButtonExport_Click(object sender, EventArgs e) {
+			if (textEditFilePath.Text == "") {
+				ErrorReporter.showError(Resources.NoFilePath);
+
+			} else {
+				try {
+					int error;
+
+					Cursor.Current = Cursors.WaitCursor;
+					error = sap.createFile(result, textEditFilePath.Text, time.track.ConstSAP.CHANGE_PLAN);
+					Cursor.Current = Cursors.Default;
+					if (error < 0) {
+						XtraMessageBox.Show(string.Format(Resources.SAPExportError,
+						  time.track.logic.ConstGlobal.NL, ErrorMessages.ResourceManager.GetString("LABEL_ERROR_" + error)),
+						  Resources.warning_title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+					} else {
+						XtraMessageBox.Show(Resources.SAPExportSuccess, Resources.INFORMATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					}
+				} catch (Exception ex) {
+					// The cursor reset is repeated here because the throw skipped it.
+					Cursor.Current = Cursors.Default;
+					XtraMessageBox.Show(string.Format(Resources.SAPExportError,
+					 ConstGlobal.NL, ex.Message), time.track.logic.ConstGlobal.WARNING,
+					 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Relies on SetPatternFormReference having set patternForm.
+		/// </summary>
+		private void simpleButtonClose_Click(object sender, EventArgs e) {
+			gridControl1.DataSource = null;
+
+			treeList1.ClearNodes();
+
+			result = null;
+			selectedDepartments = null;
+			textEditFilePath.Text = "";
+			patternForm.ResetPage();
+
+			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
+			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
+			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+		}
+		#endregion
+
+		#region chooseLocation
+
+		private void sCImportFromFileBox1_Load(object sender, EventArgs e) {
+			// Restricts the folder dialog to My Documents and below.
+			this.folderBrowserDialog1.RootFolder = Environment.SpecialFolder.MyDocuments;
+		}
+
+		private void simpleButtonChooseLocation_Click(object sender, EventArgs e) {
+			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) {
+
+				textEditFilePath.Text = folderBrowserDialog1.SelectedPath.ToString();
+
+				// A chosen folder also refreshes the grid, with RefreshData's own checks.
+				RefreshData();
+			}
+		}
+
+		#endregion
+
+		#region Dispose
+
+		/// <summary>
+		/// Cleanup runs only when components exists. main's popup reference is cleared only when
+		/// main was supplied.
+		/// </summary>
+		protected override void Dispose(bool disposing) {
+			if (components != null) {
+				{
+					#region Unsubscribe
+					treeList1.GetStateImage -= treeList1_GetStateImage;
+					treeList1.KeyDown -= treeList1_KeyDown;
+					treeList1.MouseMove -= treeList1_MouseMove;
+					popupContainerEdit1.PopupControl = null;
+
+					simpleButtonClose.Click -= simpleButtonClose_Click;
+					simpleButtonExport.Click -= simpleButtonExport_Click;
+					simpleButtonChooseLocation.Click -= simpleButtonChooseLocation_Click;
+					#endregion
+
+					selectedDepartments = null;
+					selectedEmployees = null;
+					if (main != null) {
+						main.mPopupContainerControl = null;
+					}
+				}
+				components.Dispose();
+			}
+
+			base.Dispose(disposing);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraLayout.Utils;
+using DevExpress.XtraTreeList.Nodes;
+using time.track.framework;
+using time.track.logic;
+using time.track.utils;
+using System.Threading;
+using time.track.logic.hw;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace time.track
+{
+    [ToolboxItem(false)]
+    public partial class SAPImportEmployeesDepartments : DevExpress.XtraEditors.XtraUserControl
+    {
+        /// <summary>
+        /// Screen listing employee-department links from the SAP logic, with Excel export and
+        /// reading of an SAP cost-centre sheet.
+        /// </summary>
+        private Integration_SAP patternForm;
+        private DataTable result;
+        private readonly time.track.logic.SAP sap;
+        private readonly FormMain main;
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonExport;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonClose;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonRefresh;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+        private DevExpress.Utils.ImageCollection imageCollection1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCode;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNumber;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit3;
+        private DevExpress.XtraEditors.TextEdit textEditFilePath;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonChooseLocation;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+
+        /// <summary>
+        /// Constructor used with the main form. Load and Refresh need sap set here.
+        /// </summary>
+        public SAPImportEmployeesDepartments(FormMain main)
+        {
+            InitializeComponent();
+            InitializeLanguageResource();
+            this.main = main;
+            this.sap = time.track.logic.SAP.getInstance(main.database);
+
+        }
+
+        /// <summary>
+        /// The argument is ignored and sap stays null. Close passes this form to togglePanel.
+        /// </summary>
+        public SAPImportEmployeesDepartments(string SAP)
+        {
+            InitializeComponent();
+            InitializeLanguageResource();
+        }
+
+        public void SetPatternFormReference(Integration_SAP control)
+        {
+            patternForm = control;
+            if (control.MainForm.SubClass.ToLower() == "nb")
+            {
+                gridColumnNumber.Caption = strings.number1;
+            }
+
+        }
+
+        public void InitializeLanguageResource()
+        {
+            GlobalClass.applyResourceToObject(layoutControl1, Thread.CurrentThread.CurrentCulture.Name);
+            GlobalClass.applyResourceToObject(layoutControlGroup1, Thread.CurrentThread.CurrentCulture.Name, layoutControlGroup1.Name);
+            GlobalClass.applyResourceToObject(repositoryItemCheckEdit1, Thread.CurrentThread.CurrentCulture.Name);
+
+            gridControl1.RepositoryItems.Add(GlobalClass.createRepositoryItemCheckEdit());
+
+        }
+
+        private void SAPImportEmployeesDepartments_Load(object sender, EventArgs e)
+        {
+            // Number has a fixed width of 100. Code stays bound but is hidden from view.
+            this.gridColumnNumber.Width = 100;
+            this.gridColumnNumber.OptionsColumn.FixedWidth = true;
+            this.gridColumnCode.VisibleIndex = -1;
+            this.textEditFilePath.Text = GlobalClass.path;
+            result = sap.fillEmployeesDepartmentsData();
+            gridControl1.DataSource = result;
+        }
+
+        /// <summary>
+        /// Overrides Control.Refresh, so a Refresh call reloads from the database instead of only
+        /// repainting.
+        /// </summary>
+        public override void Refresh()
+        {
+            result = sap.fillEmployeesDepartmentsData();
+            gridControl1.DataSource = result;
+        }
+
+        private void simpleButtonClose_Click(object sender, EventArgs e)
+        {
+            // The key must match the cache entry. The new instance gets index 11.
+            patternForm.CachedControls.Remove("SAPImportEmployeesDepartments");
+            patternForm.togglePanel(new SAPImportEmployeesDepartments("SAP"), 11,  null, this);
+        }
+
+        private void simpleButtonChooseLocation_Click(object sender, EventArgs e)
+        {
+
+            folderBrowserDialog1.SelectedPath = GlobalClass.path;
+            // Show the FolderBrowserDialog.
+            DialogResult result = folderBrowserDialog1.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                textEditFilePath.Text = folderBrowserDialog1.SelectedPath;
+            }
+        }
+
+        private void simpleButtonExport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+
+                GlobalClass.path = this.textEditFilePath.Text;
+                GlobalClass.path = ExcelHelperMethods.verifyPath(GlobalClass.path); ;
+                // Hyphens in the time because Windows file names can't hold colons.
+                GlobalClass.filePath = this.textEditFilePath.Text + @"\ImportSAPEmployeesDepartments_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx";
+
+                DataTable dtInput = (DataTable)this.gridControl1.DataSource;
+
+                if (dtInput.Rows.Count > 0)
+                {
+                    // The thread reads GlobalClass.filePath when it starts, so a quick second
+                    // click can change the first export's target.
+                    Thread thrd = new Thread(exportTreadED);
+                    thrd.IsBackground = true;
+                    thrd.Start();
+                }
+                else
+                {
+                    XtraMessageBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+                }
+
+            }
+            catch (Exception err)
+            {
+                XtraMessageBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+            }
+
+        }
+
+        /// <summary>
+        /// Worker-thread body. Any exception gives the generic error and nothing is logged.
+        /// </summary>
+        private void exportTreadED()
+        {
+            try
+            {
+                string p_path = GlobalClass.filePath;
+                gridControl1.DataSource = result;
+                CustomExportHelper.newExportEmployeesDepartmentsSAP(this.gridControl1, p_path, 11, "", "", 1, "SAPImportEmployeesDepartments", false, false);
+                MsgBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information, FormStartPosition.CenterScreen, GetMsgBoxStyle(), GetMsgBoxStyle(), 2000);
+            }
+            catch
+            {
+                MsgBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+            }
+        }
+
+        /// <summary>
+        /// The file at path isn't opened here. Rows come from the first worksheet of
+        /// ExcelPackageHelper.package, which must already be loaded. An empty path or any exception
+        /// returns null.
+        /// </summary>
+        public DataTable importFileCostCenter(string path)
+        {
+            try
+            {
+                if (!(string.IsNullOrEmpty(path)))
+                {
+                    DataTable dtResult = null;
+                    dtResult = new DataTable("result");
+                    dtResult.Columns.Add("OOE: Cost Center (FR)", typeof(string));
+                    dtResult.Columns.Add("ID", typeof(string));
+
+                    DataRow drRow;
+                    // Sheet row 1 is the header. With rowCount 5, rows 2 to 5 are read.
+                    for (int i = 1; i < ExcelPackageHelper.rowCount(ExcelPackageHelper.package.Workbook.Worksheets.First()); ++i)
+                    {
+                        drRow = dtResult.NewRow();
+
+                        object[] values = ExcelHelperMethods.readExcelSAP(ExcelPackageHelper.package.Workbook.Worksheets.First(), i + 1, 11);
+
+                        drRow.SetValues(values);
+
+                        // A row is kept only when both the cost centre and the ID are filled.
+                        if (
+                            !(string.IsNullOrEmpty(drRow.Field<string>("OOE: Cost Center (FR)")) ||
+                            string.IsNullOrEmpty(drRow.Field<string>("ID"))
+                            ))
+                        {
+                            dtResult.Rows.Add(drRow);
+                        }
+                    }
+                    return dtResult;
+                }
+            }
+            catch(Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Reads TBL_ORG_PARAMETERS for the integration matching the trimmed SubClass code. Only
+        /// the integer id is put into the SQL.
+        /// </summary>
+        private string getTxtIntegration()
+        {
+            string plan = new Integration_SAP().MainForm.SubClass;
+            string text = "";
+
+            time.track.logic.Integration integrationPlan = new time.track.logic.Integration(time.track.logic.Database.getInstance());
+            int idp = integrationPlan.IDByCode(plan.Trim());
+            String sql = "";
+
+            sql = "SELECT TBL_ORG_PARAMETERS FROM TBL_INTEGRATION WHERE ID_INTEGRATION = " + idp.ToString();
+            text = time.track.logic.Database.getInstance().ExecuteScalarSQL(sql);
+            return text;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.ComponentModel;
+using time.track.Resources;
+
+namespace time.track
+{
+    public partial class SAPImportEmployeesScales
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private IContainer components = null;
+
+        #region Designer
+
+        #endregion
+
+    }
+}

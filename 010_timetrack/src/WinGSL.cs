@@ -1,0 +1,491 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using DataTable = System.Data.DataTable;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTreeList.Nodes;
+using time.track.utils;
+using DevExpress.XtraSplashScreen;
+using DalbeVia.Modules.Security.Database;
+using DalbeVia.Modules.Security.DBModel;
+using Newtonsoft.Json.Linq;
+using DalbeVia.Modules.Security.Migration;
+using dalbevia.persistence;
+using System.Runtime.ExceptionServices;
+using DalbeVia.Modules.Security.Extra;
+using System.Threading;
+
+namespace time.track
+{
+    [ToolboxItem(false)]
+    public partial class WinGSL : DevExpress.XtraEditors.XtraUserControl
+    {
+        private readonly FormMain main;
+
+        /// <summary>
+        /// Selection lists of boxed int Ids, matched by value in IndexOf.
+        /// </summary>
+        private ArrayList _selectedDepartments = new ArrayList();
+        private ArrayList _selectedEmployees = new ArrayList();
+
+        private readonly DataTable _finalresult;
+        private readonly DataTable _finalresultForm;
+
+        /// <summary>
+        /// True during GetDataTable. It stays true if writing throws.
+        /// </summary>
+        private bool _isAction;
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.GroupControl groupControlMain;
+        private DevExpress.XtraLayout.LayoutControl layoutControlMain;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraEditors.TextEdit textEditFilePath;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonGetFileMonthSchedules;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonCreateFile;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnId;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnRegType;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnCod;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnYear;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNumFunc;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNHoras;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraEditors.PopupContainerEdit popupContainerEdit2;
+        private DevExpress.XtraEditors.PopupContainerControl popupContainerControl1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
+        private DevExpress.XtraEditors.DateEdit dateEditStart;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraEditors.DateEdit dateEditStop;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEditDuration;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
+        private DevExpress.XtraTreeList.TreeList treeList1;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnId;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnType;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnName;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnNumber;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
+        private DevExpress.Utils.ImageCollection imageCollection1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnMonth;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+
+        public WinGSL(FormMain main)
+        {
+            InitializeComponent();
+
+            InitializeLanguageResource();
+
+            this.main = main;
+            // The default base folder is Documents.
+            this.textEditFilePath.Text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+
+            this.dateEditStart.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            // First to last day of the current month. AddMonths(1).AddDays(-1) adapts to 28- to
+            // 31-day months.
+            this.dateEditStop.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
+
+            // EmployeesData must exist before PopulateTree, or the tree stops at the company node.
+            if (main.EmployeesData == null)
+                main.LoadEmployees();
+
+            PopulateTree();
+
+            this.simpleButton1.Click += SimpleButton1_Click;
+            this.simpleButtonGetFileMonthSchedules.Click += SimpleButtonLoadFolders_Click;
+            this.simpleButtonCreateFile.Click += SimpleButtonCreateFile_Click;
+        }
+
+        public void SetFormReference(ImportExport frm)
+        {
+        }
+
+        public void InitializeLanguageResource()
+        {
+            string refid = Globals.Refid;
+
+            this.simpleButton1.Text = Messages.MsgGetFile;
+            this.simpleButtonGetFileMonthSchedules.Text = Messages.MsgGetFile;
+            this.simpleButtonCreateFile.Text = Messages.MsgCreateCSVFile;
+
+            this.treeList1.Columns["treeListColumnId"].Caption = Messages.MsgId;
+            this.treeList1.Columns["treeListColumnType"].Caption = Messages.MsgType;
+            this.treeList1.Columns["treeListColumnName"].Caption = Messages.MsgName;
+            this.treeList1.Columns["treeListColumnNumber"].Caption = Messages.MsgNumber;
+
+            this.layoutControlItem1.Text = Messages.MsgFolderFilePath;
+            this.layoutControlItem5.Text = Messages.MsgSavedReportsDir;
+            this.layoutControlItem9.Text = Messages.MsgEmployees;
+
+            gridColumnId.Caption = Messages.MsgId;
+            gridColumnRegType.Caption = Messages.MsgTypeRegist;
+            gridColumnCod.Caption = Messages.MsgReference;
+            gridColumnYear.Caption = Messages.MsgYear;
+            gridColumnMonth.Caption = Messages.MsgMonth;
+            gridColumnNumFunc.Caption = Messages.MsgEmpNumber;
+            gridColumnNHoras.Caption = Messages.MsgHours;
+
+            layoutControlItem5.Text = Messages.MsgDefaultFolder;
+            layoutControlItem7.Text = Messages.MsgIntervalDate;
+            layoutControlItem8.Text = Messages.MsgStartDate;
+            layoutControlItem2.Text = Messages.MsgEndDate;
+            layoutControlItem9.Text = Messages.MsgEmployees;
+        }
+
+        /// <summary>
+        /// Company (device group) → "Departments" (Id 0) → departments, each with sub-departments
+        /// and employees as direct children. Employee rows hold UserId as Id and EmployeeIdentity
+        /// as Number.
+        /// </summary>
+        private void PopulateTree()
+        {
+            treeList1.Nodes.Clear();
+
+
+            treeList1.BeginUpdate();
+
+            using (SecurityDatabaseEntities _context = main.DbContext)
+            {
+                TreeListNode companyNode = treeList1.AppendNode(new object[] { main.CurrentDeviceGroup, Messages.MsgCompany, main.CurrentDeviceGroupDescription, "" }, null);
+                companyNode.StateImageIndex = 0;
+                companyNode.Tag = main.CurrentDeviceGroup;
+
+                // Only the company node is shown when employee data is missing.
+                if (main.EmployeesData == null)
+                    return;
+
+                TreeListNode departmentNode = treeList1.AppendNode(new object[] { 0, Messages.MsgDepartments, "", "" }, companyNode);
+                departmentNode.StateImageIndex = 0;
+                departmentNode.Tag = 0;
+
+                List<Department> departments = DepartmentDB.ReadDepartments(_context);
+
+                if (departments.Count == 0)
+                {
+                    // The placeholder row takes the device group as its Id.
+                    departmentNode.Nodes.Add(new object[] { main.CurrentDeviceGroup, Messages.MsgNoDepartmentsAvailable, "", "" });
+                }
+                else
+                {
+                    foreach (Department department in departments)
+                    {
+                        TreeListNode child = departmentNode.Nodes.Add(new object[] { department.DepartmentId, Messages.MsgDepartment, department.Description, "" });
+                        child.StateImageIndex = 0;
+                        child.Tag = department.DepartmentId;
+
+                        // load sub-departmensts
+                        List<DepartmentSubdepartment> subDepartments = SubdepartmentDB.GetDepartmentSubdepartments(department.DepartmentId, _context);
+
+
+                        if (subDepartments.Count > 0)
+                        {
+                            foreach (DepartmentSubdepartment subDepartment in subDepartments)
+                            {
+                                child.Nodes.Add(new object[] { subDepartment.DepartmentSubdepartmentId, Messages.MsgSubDepartment, subDepartment.Description, "" });
+                            }
+                        }
+
+                        // Employees attach to the department node, not to its sub-departments.
+                        List<BaseEmployee> employees = EmployeeDB.ReadBaseEmployees(main.CurrentDeviceGroup, department.DepartmentId, _context);
+
+                        if (employees.Count > 0)
+                        {
+                            foreach (BaseEmployee employee in employees)
+                            {
+
+                                child.Nodes.Add(new object[] { employee.UserId, Messages.MsgEmployee,
+                                employee.FirstName + " " + employee.LastName, employee.EmployeeIdentity.ToString() });
+                            }
+                        }
+
+                    }
+                }
+            }
+            treeList1.EndUpdate();
+        }
+
+        // from: http://www.devexpress.com/Support/Center/p/Q295539.aspx
+        private void GetChecked(TreeListNode node)
+        {
+            foreach (TreeListNode childNode in node.Nodes)
+            {
+                if (childNode.Checked)
+                {
+                    if ((int)childNode.GetValue("treeListColumnId") < 0)
+                    {
+                        continue;
+                    }
+
+                    toggleEmployeeSubstitutionSelection(childNode, true);
+                }
+
+                if (childNode.HasChildren)
+                {
+                    GetChecked(childNode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removes every unchecked descendant's Id, recursing the same way as GetChecked.
+        /// </summary>
+        private void Unchecked(TreeListNode node)
+        {
+            foreach (TreeListNode childNode in node.Nodes)
+            {
+                if (!childNode.Checked)
+                {
+                    if ((int)childNode.GetValue("treeListColumnId") < 0)
+                    {
+                        continue;
+                    }
+
+                    toggleEmployeeSubstitutionSelection(childNode, false);
+                }
+
+                if (childNode.HasChildren)
+                {
+                    Unchecked(childNode);
+                }
+            }
+        }
+
+
+        // from: http://www.devexpress.com/Support/Center/p/Q255533.aspx
+        private void ToggleAllNodes(TreeListNode node, bool nodeChecked)
+        {
+            node.CheckState = nodeChecked ? CheckState.Checked : CheckState.Unchecked;
+
+            foreach (TreeListNode childNode in node.Nodes)
+            {
+                childNode.CheckState = nodeChecked ? CheckState.Checked : CheckState.Unchecked;
+                if (nodeChecked)
+                {
+                    GetChecked(childNode);
+                }
+                else
+                {
+                    Unchecked(childNode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Checking adds the Id at most once and returns. Unchecking removes it from the employee
+        /// list and the department list.
+        /// </summary>
+        private void toggleEmployeeSubstitutionSelection(TreeListNode node, bool toggle)
+        {
+            if (toggle && _selectedEmployees.IndexOf(Convert.ToInt32(node.GetValue("treeListColumnId"))) < 0)
+            {
+                _selectedEmployees.Add(Convert.ToInt32(node.GetValue("treeListColumnId")));
+            }
+
+            //toggle & exist in list
+            if ((toggle == true && _selectedEmployees.IndexOf(Convert.ToInt32(node.GetValue("treeListColumnId"))) >= 0))
+            {
+                return;
+            }
+
+            if (!toggle)
+            {
+                int neededIndex = _selectedEmployees.IndexOf(Convert.ToInt32(node.GetValue("treeListColumnId")));
+                if (neededIndex >= 0)
+                {
+                    _selectedEmployees.RemoveAt(neededIndex);
+                }
+            }
+
+            int final = _selectedDepartments.IndexOf(Convert.ToInt32(node.GetValue("treeListColumnId")));
+            if (final >= 0)
+            {
+                _selectedDepartments.RemoveAt(final);
+            }
+        }
+
+        /// <summary>
+        /// Shows a message only when the typed folder is missing.
+        /// </summary>
+        private void SimpleButton1_Click(object sender, EventArgs e)
+        {
+            ValidateFolderPath(textEditFilePath.Text);
+        }
+
+        private void ValidateFolderPath(string folderPath)
+        {
+            try
+            {
+                DataSet dataSet = new DataSet();
+                dataSet.Locale = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+                if (!Directory.Exists(folderPath))
+                {
+                    SweetMessageBox.Show(Messages.MsgErrorNome, Messages.ErrorDirectoryNoExists, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    return;
+                }
+            }
+            catch (Exception e)
+            {
+                SweetMessageBox.Show(Messages.MsgErrorNome, Messages.MsgErrorArgumentException, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Selection[0].Id is the focused node's TreeListNode.Id rather than the Id cell.
+        /// Selection[0] throws when nothing is selected, and the outer catch handles it.
+        /// </summary>
+        private async void SimpleButtonCreateFile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+
+                initSplashForm();
+
+                ArrayList selectedEmployeesfinal;
+
+                if (treeList1.Selection[0].Id == 0)
+                {
+                    // This is _selectedEmployees itself, not a copy.
+                    selectedEmployeesfinal = _selectedEmployees;
+                }
+                else
+                {
+                    selectedEmployeesfinal = new ArrayList();
+                    selectedEmployeesfinal.Add(treeList1.Selection[0].Id);
+                }
+
+                IntegrationRequest integration = new IntegrationRequest();
+
+                foreach (object item in selectedEmployeesfinal)
+                {
+                    try
+                    {
+                        // The short date string round trip uses the current culture both ways and
+                        // removes the time part.
+                        ApiResponse aValue = integration.GetAbsences_WSEXT(Convert.ToInt32(item), (short)1, Convert.ToDateTime(dateEditStart.DateTime.Date.ToShortDateString()), Convert.ToDateTime(dateEditStop.DateTime.Date.ToShortDateString()), "Real", new Globals(), main.MainForm._persistence);
+
+                        // The first three characters of Content.ToString() must be "200". Shorter
+                        // content throws in Substring, and the per-item catch reports it.
+                        if (aValue.Content.ToString().Substring(0,3) == "200")
+                        {
+                            GetDataTable((ApiResponse)aValue);
+                        }
+
+                        // GetDataTable reads this text box as its base folder on the following
+                        // pass.
+                        textEditFilePath.Text = main.CsvFilePath;
+                    }
+                    catch (Exception ex)
+                    {
+                        main.handlingException(ex, "GSL create CSV file");
+                    }
+                    finally
+                    {
+                        // Runs once per item, so the single splash closes after the first
+                        // employee.
+                        SplashScreenManager.CloseForm();
+                    }
+                }
+
+                Cursor.Current = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                main.handlingException(ex, "GSL create CSV file");
+            }
+        }
+
+
+        /// <summary>
+        /// Puts the whole Content object into one cell of a single row. The column is named after
+        /// the Assembly object's runtime type.
+        /// </summary>
+        private void GetDataTable(ApiResponse _aValue)
+        {
+            _isAction = true;
+
+            DataSet dataSet_ = new DataSet();
+
+            dataSet_.Locale = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+            DataTable dtFinalObject = new DataTable("Table");
+            dtFinalObject.Locale = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+            dataSet_.Tables.Add(dtFinalObject);
+
+            dtFinalObject.Columns.Add(System.Reflection.Assembly.GetExecutingAssembly().GetType().FullName);
+
+            dtFinalObject.Rows.Add(_aValue.Content);
+
+            int i_;
+            for (i_ = 0; i_ < dataSet_.Tables.Count; ++i_)
+            {
+                dataSet_.Tables[i_].Locale = System.Threading.Thread.CurrentThread.CurrentCulture;
+            }
+
+            // Target is an "Absences" subfolder, created with any missing parents.
+            string csvFilePath = Path.Combine(textEditFilePath.Text, "Absences");
+            if (!Directory.Exists(csvFilePath))
+            {
+                Directory.CreateDirectory(csvFilePath);
+            }
+            CsvExportOptions csvExportOptions = new CsvExportOptions();
+            csvExportOptions.Separator = ";";
+            main.CsvFilePath = csvFilePath;
+
+            // Names carry a minute-precision timestamp, so two writes within one minute share a
+            // name.
+            csvFilePath = Path.Combine(csvFilePath, "Absences" + DateTime.Now.ToString("_yyyyMMddHHmm") + ".csv");
+
+            DataProcess.ToCsv(csvExportOptions, dtFinalObject, csvFilePath, true);
+
+            _isAction = false;
+        }
+
+
+
+        private void SimpleButtonLoadFolders_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The folder stays as it was when the dialog is cancelled.
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                    return;
+
+                if (folderBrowserDialog1.SelectedPath == string.Empty)
+                {
+                    SweetMessageBox.Show(Messages.MsgWarning, Messages.MsgEnterSavedReport, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                if (!Directory.Exists(folderBrowserDialog1.SelectedPath))
+                {
+                    SweetMessageBox.Show(Messages.MsgWarning, Messages.ErrorDirectoryNoExists, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                textEditFilePath.Text = folderBrowserDialog1.SelectedPath;
+            }
+            catch(Exception ex)
+            {
+                main.handlingException(ex);
+            }
+        }
+    }
+}
