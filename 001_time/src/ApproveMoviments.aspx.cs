@@ -15,7 +15,7 @@ using System.Web.UI.WebControls;
 
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 
 public partial class ApproveMoviments : BasePage {
     private ASPxTreeList TreeDeps;

@@ -14,7 +14,7 @@ using DataLayer;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 using Localization = time.track.logic.Resources.Localization;
 using Image = System.Web.UI.WebControls.Image;
 

@@ -4,9 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Security.Policy;
 using time.track.utils;
-using time.track.utils.Classes;
-using time.track.utils.Enums;
-using Utils;
 
 namespace Data
 {

@@ -1,11 +1,8 @@
-using Common;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
-using Time.Data;
-using Time.Data.Tasks;
 using time.track.utils;
 
 namespace Data

@@ -6,7 +6,6 @@ using time.track.utils.Shared;
 
 using System.Security.Cryptography;
 using System.Linq.Expressions;
-using Data.DAO;
 using Data;
 using System.Net.NetworkInformation;
 

@@ -1,6 +1,6 @@
 using System;
 using time.track.logic.Resources.Localization;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 
 namespace ServiceConfiguration
 {

@@ -1,7 +1,6 @@
 using Data;
 using System;
 using System.Data;
-using Utils;
 
 namespace DataLayer
 {

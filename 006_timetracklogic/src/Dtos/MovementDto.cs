@@ -1,4 +1,5 @@
 using System;
+using time.track.utils.Shared;
 
 namespace time.track.logic.Dtos
 {

@@ -1,4 +1,5 @@
 using System;
+using time.track.utils.Shared;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -7,7 +7,7 @@ using System.Threading;
 using time.track.framework;
 using time.track.logic;
 using time.track.utils;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 
 namespace time.track
 {

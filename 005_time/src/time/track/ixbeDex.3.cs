@@ -12,7 +12,7 @@ using ClosedXML.Excel;
 using Microsoft.ApplicationBlocks.Data;
 using System.Diagnostics;
 using Newtonsoft.Json;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 using System.Data.SqlClient;
 using System.Linq;
 using time.track.framework;

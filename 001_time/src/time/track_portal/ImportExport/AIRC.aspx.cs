@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Web.UI;
 using time.track.utils;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 using Localization = time.track.logic.Resources.Localization.Resx;
 using Shared = time.track.logic.Shared;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using time.track.utils;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {

@@ -7,7 +7,7 @@ using System.Net.Http;
 using DataLayer;
 using time.track.logic.Dtos;
 using time.track.utils;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {

@@ -7,6 +7,21 @@ namespace time.track.logic
 {
     public class Shared
     {
+        /// <summary>The programs' log (time.track.utils.Shared.Log), for callers that name it through this class.</summary>
+        public static class Log
+        {
+            public static void Debug(object message) => time.track.utils.Shared.Log.Debug(message);
+            public static void Debug(object message, Exception ex) => time.track.utils.Shared.Log.Debug(message, ex);
+            public static void Info(object message) => time.track.utils.Shared.Log.Info(message);
+            public static void Info(object message, Exception ex) => time.track.utils.Shared.Log.Info(message, ex);
+            public static void Warn(object message) => time.track.utils.Shared.Log.Warn(message);
+            public static void Warn(object message, Exception ex) => time.track.utils.Shared.Log.Warn(message, ex);
+            public static void Error(object message) => time.track.utils.Shared.Log.Error(message);
+            public static void Error(object message, Exception ex) => time.track.utils.Shared.Log.Error(message, ex);
+            public static void Fatal(object message) => time.track.utils.Shared.Log.Fatal(message);
+            public static void Fatal(object message, Exception ex) => time.track.utils.Shared.Log.Fatal(message, ex);
+        }
+
         private static Dictionary<string, string> _Translate = new Dictionary<string, string>();
         public static Dictionary<string, string> Translate
         {
