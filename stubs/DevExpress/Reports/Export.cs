@@ -14,7 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 
-namespace DevExpress.XtraPrinting.Native
+namespace DevExpress.XtraPrinting.Export
 {
     /// <summary>Writes a document's pages: the text of each printed control at its place, or its rows.</summary>
     public static class DocumentExport
@@ -23,17 +23,17 @@ namespace DevExpress.XtraPrinting.Native
 
         #region PDF
 
-        public static void ToPdf(Document doc, string path)
+        public static void ToPdf(PrintedDocument doc, string path)
         {
             using (FileStream fs = File.Create(path))
                 ToPdf(doc, fs);
         }
 
         /// <summary>A plain PDF 1.4: Helvetica text (WinAnsi), one content stream per page, lines as strokes.</summary>
-        public static void ToPdf(Document doc, Stream stream)
+        public static void ToPdf(PrintedDocument doc, Stream stream)
         {
             List<byte[]> objects = new List<byte[]>();
-            List<Page> pages = doc.Pages.Count > 0 ? doc.Pages : new List<Page> { new Page() };
+            List<PrintedPage> pages = doc.Pages.Count > 0 ? doc.Pages : new List<PrintedPage> { new PrintedPage() };
             int pageCount = pages.Count;
             // 1 catalog, 2 pages, 3 font, 4 bold font, 5 info, then page/content pairs
             int firstPage = 6;
@@ -49,7 +49,7 @@ namespace DevExpress.XtraPrinting.Native
                 + (string.IsNullOrEmpty(doc.Author) ? "" : " /Author (" + PdfString(doc.Author) + ")")
                 + " /CreationDate (D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + ") >>"));
             float w = doc.PageWidthPoints, h = doc.PageHeightPoints;
-            foreach (Page page in pages)
+            foreach (PrintedPage page in pages)
             {
                 byte[] content = Latin(PageContent(doc, page));
                 int contentObj = objects.Count + 2;
@@ -85,7 +85,7 @@ namespace DevExpress.XtraPrinting.Native
             stream.Flush();
         }
 
-        static string PageContent(Document doc, Page page)
+        static string PageContent(PrintedDocument doc, PrintedPage page)
         {
             float u = doc.UnitToPoints, ph = doc.PageHeightPoints;
             StringBuilder sb = new StringBuilder();
@@ -191,21 +191,21 @@ namespace DevExpress.XtraPrinting.Native
 
         #region Rows: XLSX, CSV, HTML
 
-        static IEnumerable<string[]> AllRows(Document doc)
+        static IEnumerable<string[]> AllRows(PrintedDocument doc)
         {
-            foreach (Page p in doc.Pages)
+            foreach (PrintedPage p in doc.Pages)
                 foreach (string[] row in p.GetRows())
                     yield return row;
         }
 
-        public static void ToXlsx(Document doc, string path, string sheetName)
+        public static void ToXlsx(PrintedDocument doc, string path, string sheetName)
         {
             using (FileStream fs = File.Create(path))
                 ToXlsx(doc, fs, sheetName);
         }
 
         /// <summary>One worksheet; each printed row of the document is a row, its texts in columns left to right.</summary>
-        public static void ToXlsx(Document doc, Stream stream, string sheetName)
+        public static void ToXlsx(PrintedDocument doc, Stream stream, string sheetName)
         {
             using (XLWorkbook wb = new XLWorkbook())
             {
@@ -236,13 +236,13 @@ namespace DevExpress.XtraPrinting.Native
             return s.Length == 0 ? "Sheet1" : s;
         }
 
-        public static void ToCsv(Document doc, string path, string separator)
+        public static void ToCsv(PrintedDocument doc, string path, string separator)
         {
             using (FileStream fs = File.Create(path))
                 ToCsv(doc, fs, separator);
         }
 
-        public static void ToCsv(Document doc, Stream stream, string separator)
+        public static void ToCsv(PrintedDocument doc, Stream stream, string separator)
         {
             if (string.IsNullOrEmpty(separator))
                 separator = ";";
@@ -260,17 +260,17 @@ namespace DevExpress.XtraPrinting.Native
             return v;
         }
 
-        public static void ToHtml(Document doc, string path)
+        public static void ToHtml(PrintedDocument doc, string path)
         {
             using (FileStream fs = File.Create(path))
                 ToHtml(doc, fs);
         }
 
-        public static void ToHtml(Document doc, Stream stream)
+        public static void ToHtml(PrintedDocument doc, Stream stream)
         {
             StreamWriter sw = new StreamWriter(stream, new UTF8Encoding(false));
             sw.WriteLine("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + System.Net.WebUtility.HtmlEncode(doc.Title ?? "") + "</title></head><body>");
-            foreach (Page p in doc.Pages)
+            foreach (PrintedPage p in doc.Pages)
             {
                 sw.WriteLine("<table class=\"page\" border=\"1\" cellspacing=\"0\">");
                 foreach (string[] row in p.GetRows())
@@ -286,14 +286,14 @@ namespace DevExpress.XtraPrinting.Native
         #region Image
 
         /// <summary>All pages drawn one under the other, at 96 dpi.</summary>
-        public static void ToImage(Document doc, Stream stream, ImageFormat format)
+        public static void ToImage(PrintedDocument doc, Stream stream, ImageFormat format)
         {
             using (Bitmap bmp = RenderPages(doc))
                 bmp.Save(stream, format ?? ImageFormat.Png);
             stream.Flush();
         }
 
-        public static Bitmap RenderPages(Document doc)
+        public static Bitmap RenderPages(PrintedDocument doc)
         {
             float scale = 96F / 72F;
             int pw = Math.Max(1, (int)(doc.PageWidthPoints * scale));
@@ -367,9 +367,9 @@ namespace DevExpress.XtraPrinting.Native
     /// <summary>Builds a document from plain rows (a link's component): a table with the first row repeated on each page.</summary>
     public static class DocumentBuilder
     {
-        public static Document FromRows(List<string[]> rows, bool landscape, Margins margins, PaperKind paperKind, float scaleFactor)
+        public static PrintedDocument FromRows(List<string[]> rows, bool landscape, Margins margins, PaperKind paperKind, float scaleFactor)
         {
-            Document doc = new Document { ScaleFactor = scaleFactor };
+            PrintedDocument doc = new PrintedDocument { ScaleFactor = scaleFactor };
             int w = paperKind == PaperKind.Letter ? 850 : 827, h = paperKind == PaperKind.Letter ? 1100 : 1169;
             if (landscape)
             {
@@ -383,7 +383,7 @@ namespace DevExpress.XtraPrinting.Native
             int columns = Math.Max(1, rows.Count == 0 ? 1 : rows.Max(r => r.Length));
             float colWidth = (w - m.Left - m.Right) / (float)columns;
             const float rowHeight = 20F;
-            Page page = null;
+            PrintedPage page = null;
             float y = 0;
             for (int i = 0; i < rows.Count; i++)
             {
@@ -405,7 +405,7 @@ namespace DevExpress.XtraPrinting.Native
             return doc;
         }
 
-        static void AddRow(Page page, string[] row, float left, float y, float colWidth, float rowHeight)
+        static void AddRow(PrintedPage page, string[] row, float left, float y, float colWidth, float rowHeight)
         {
             for (int c = 0; c < row.Length; c++)
                 page.Items.Add(new DocumentItem { Text = row[c] ?? "", X = left + c * colWidth, Y = y, Width = colWidth, Height = rowHeight, TextAlignment = TextAlignment.MiddleLeft, Borders = BorderSide.All });

@@ -8,9 +8,10 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using DevExpress.Utils;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-namespace DevExpress.XtraPrinting.Native
+namespace DevExpress.XtraReports.Native
 {
     /// <summary>The report layout as XML: page setup, then each band with its controls (tables with their rows and cells).</summary>
     public static class ReportLayout

@@ -16,12 +16,12 @@ namespace DevExpress.XtraReports.UI
     internal class ReportBuilder
     {
         readonly XtraReport report;
-        readonly Document doc = new Document();
+        readonly PrintedDocument doc = new PrintedDocument();
         readonly List<KeyValuePair<DocumentItem, XRPageInfo>> pageInfos = new List<KeyValuePair<DocumentItem, XRPageInfo>>();
         readonly Dictionary<Band, int> entries = new Dictionary<Band, int>();
         readonly List<KeyValuePair<GroupHeaderBand, XtraReportBase>> repeatHeaders = new List<KeyValuePair<GroupHeaderBand, XtraReportBase>>();
         readonly List<XRControl> bound = new List<XRControl>();
-        Page page;
+        PrintedPage page;
         float y, bodyTop, bodyLimit, bodyBottom, contentStart, bottomMarginHeight;
         bool pendingBreak;
         TopMarginBand topMargin;
@@ -34,7 +34,7 @@ namespace DevExpress.XtraReports.UI
             this.report = report;
         }
 
-        public Document Build()
+        public PrintedDocument Build()
         {
             float unit = report.ReportUnit == ReportUnit.TenthsOfAMillimeter ? 72F / 254F : 0.72F;
             doc.UnitToPoints = unit;
@@ -83,7 +83,7 @@ namespace DevExpress.XtraReports.UI
 
         int PageIndexOf(DocumentItem item)
         {
-            foreach (Page p in doc.Pages)
+            foreach (PrintedPage p in doc.Pages)
                 if (p.Items.Contains(item))
                     return p.Index;
             return 0;
@@ -193,6 +193,12 @@ namespace DevExpress.XtraReports.UI
         /// <summary>A field read from the band's report, or from the reports holding it.</summary>
         static object Lookup(XtraReportBase owner, string field)
         {
+            if (field.StartsWith("Parameters.", StringComparison.Ordinal))
+            {
+                XtraReport root = owner.RootReport;
+                DevExpress.XtraReports.Parameters.Parameter p = root == null ? null : root.Parameters[field.Substring("Parameters.".Length)];
+                return p == null ? null : p.Value;
+            }
             for (XtraReportBase rb = owner; rb != null; rb = rb.Parent as XtraReportBase)
             {
                 if (rb.HasField(field))

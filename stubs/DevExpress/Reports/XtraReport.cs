@@ -79,7 +79,7 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        /// <summary>Page sizes in hundredths of an inch (or tenths of a millimetre).</summary>
+        /// <summary>PrintedPage sizes in hundredths of an inch (or tenths of a millimetre).</summary>
         Size PaperSize(PaperKind kind)
         {
             bool mm = ReportUnit == ReportUnit.TenthsOfAMillimeter;
@@ -100,6 +100,14 @@ namespace DevExpress.XtraReports.UI
         public PageSettings DefaultPageSettings { get; set; }
 
         #endregion
+
+        readonly DevExpress.XtraReports.Parameters.ParameterCollection parameters = new DevExpress.XtraReports.Parameters.ParameterCollection();
+
+        /// <summary>Values the texts show as "[Parameters.Name]".</summary>
+        public DevExpress.XtraReports.Parameters.ParameterCollection Parameters
+        {
+            get { return parameters; }
+        }
 
         public XRControlStyleSheet StyleSheet
         {
@@ -133,7 +141,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Prints the report over its data into pages (raising the row, print and page events).</summary>
         public void CreateDocument()
         {
-            Document doc = new ReportBuilder(this).Build();
+            PrintedDocument doc = new ReportBuilder(this).Build();
             doc.Author = exportOptions.Pdf.DocumentOptions.Author;
             doc.Title = string.IsNullOrEmpty(exportOptions.Pdf.DocumentOptions.Title) ? DisplayName : exportOptions.Pdf.DocumentOptions.Title;
             printingSystem.Document = doc;
@@ -145,7 +153,7 @@ namespace DevExpress.XtraReports.UI
             CreateDocument();
         }
 
-        Document BuiltDocument()
+        PrintedDocument BuiltDocument()
         {
             if (!documentBuilt)
                 CreateDocument();
@@ -168,7 +176,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToPdf(string path, PdfExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToPdf(BuiltDocument(), path);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToPdf(BuiltDocument(), path);
         }
 
         public void ExportToPdf(Stream stream)
@@ -178,7 +186,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToPdf(Stream stream, PdfExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToPdf(BuiltDocument(), stream);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToPdf(BuiltDocument(), stream);
         }
 
         public void ExportToXlsx(string path)
@@ -188,7 +196,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToXlsx(string path, XlsxExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToXlsx(BuiltDocument(), path, options == null ? exportOptions.Xlsx.SheetName : options.SheetName);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToXlsx(BuiltDocument(), path, options == null ? exportOptions.Xlsx.SheetName : options.SheetName);
         }
 
         public void ExportToXlsx(Stream stream)
@@ -198,7 +206,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToXlsx(Stream stream, XlsxExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToXlsx(BuiltDocument(), stream, options == null ? exportOptions.Xlsx.SheetName : options.SheetName);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToXlsx(BuiltDocument(), stream, options == null ? exportOptions.Xlsx.SheetName : options.SheetName);
         }
 
         public void ExportToCsv(string path)
@@ -208,7 +216,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToCsv(string path, CsvExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToCsv(BuiltDocument(), path, (options ?? exportOptions.Csv).Separator);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToCsv(BuiltDocument(), path, (options ?? exportOptions.Csv).Separator);
         }
 
         public void ExportToCsv(Stream stream)
@@ -218,7 +226,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToCsv(Stream stream, CsvExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToCsv(BuiltDocument(), stream, (options ?? exportOptions.Csv).Separator);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToCsv(BuiltDocument(), stream, (options ?? exportOptions.Csv).Separator);
         }
 
         public void ExportToImage(string path)
@@ -244,7 +252,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToImage(Stream stream, ImageExportOptions options)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToImage(BuiltDocument(), stream, (options ?? exportOptions.Image).Format);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToImage(BuiltDocument(), stream, (options ?? exportOptions.Image).Format);
         }
 
         public void ExportToImage(Stream stream, System.Drawing.Imaging.ImageFormat format)
@@ -254,12 +262,12 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToHtml(string path)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToHtml(BuiltDocument(), path);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToHtml(BuiltDocument(), path);
         }
 
         public void ExportToHtml(Stream stream)
         {
-            DevExpress.XtraPrinting.Native.DocumentExport.ToHtml(BuiltDocument(), stream);
+            DevExpress.XtraPrinting.Export.DocumentExport.ToHtml(BuiltDocument(), stream);
         }
 
         #endregion
@@ -288,7 +296,7 @@ namespace DevExpress.XtraReports.UI
 
         public void SaveLayoutToXml(Stream stream)
         {
-            DevExpress.XtraPrinting.Native.ReportLayout.Save(this, stream);
+            DevExpress.XtraReports.Native.ReportLayout.Save(this, stream);
         }
 
         public void SaveLayout(string path)
@@ -309,7 +317,7 @@ namespace DevExpress.XtraReports.UI
 
         public void LoadLayoutFromXml(Stream stream)
         {
-            DevExpress.XtraPrinting.Native.ReportLayout.Load(this, stream);
+            DevExpress.XtraReports.Native.ReportLayout.Load(this, stream);
             documentBuilt = false;
         }
 
@@ -343,9 +351,9 @@ namespace DevExpress.XtraReports.UI
     /// <summary>The pages of a built report.</summary>
     public class ReportPages
     {
-        readonly Document document;
+        readonly PrintedDocument document;
 
-        internal ReportPages(Document document)
+        internal ReportPages(PrintedDocument document)
         {
             this.document = document;
         }
@@ -355,7 +363,7 @@ namespace DevExpress.XtraReports.UI
             get { return document.PageCount; }
         }
 
-        public Page this[int index]
+        public PrintedPage this[int index]
         {
             get { return document.Pages[index]; }
         }

@@ -27,8 +27,6 @@ namespace time.track
         private readonly ArrayList daysValues;
         private IContainer components;
         private DetailBand Detail;
-        private TopMarginBand TopMargin;
-        private XRTable xrTableFixed;
         private XRTableRow xrTableRow6;
         private XRTableCell xrTableCell72;
         private XRTableRow xrTableRow7;
@@ -139,7 +137,6 @@ namespace time.track
         private XRTableCell xrTableCellTotalVacancies;
         private XRTableCell xrTableCellTotalInjustAbsences;
         private XRTableCell xrTableCellTotalJustAbsences;
-        private BottomMarginBand BottomMargin;
         private ReportHeaderBand ReportHeader;
         private PageFooterBand PageFooter;
         private XRPictureBox xrPictureBox1;
@@ -153,10 +150,8 @@ namespace time.track
         private XRLabel xrLabel4;
         private XRLabel xrLabelUsername;
         private XRPageInfo xrPageInfo;
-        private XRLabel xrLabelMonth;
         private XRLabel xrLabel12;
 
-        private XRLabel xrLabelYear;
         private GroupHeaderBand GroupHeader1;
         private XRLabel xrLabel9;
         private XRLabel xrLabel7;

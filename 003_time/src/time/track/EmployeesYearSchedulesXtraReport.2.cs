@@ -12,7 +12,6 @@ namespace time.track
 {
     public partial class EmployeesYearSchedulesXtraReport : DevExpress.XtraReports.UI.XtraReport
     {
-        int year;
         /// <summary>
         /// Fills the report for one year. Shift rows go to the shift legend, reason rows to the
         /// reasons legend, and result rows (one per employee and month) become the data source once
