@@ -372,11 +372,27 @@ namespace DevExpress.XtraReports.UI
         {
             Match whole = fieldPattern.Match(template);
             if (whole.Success && whole.Index == 0 && whole.Length == template.Length)
+                return FieldText(whole.Groups[1].Value, field);
+            return fieldPattern.Replace(template, m => FieldText(m.Groups[1].Value, field));
+        }
+
+        /// <summary>A field's text; "[field!format]" formats the value with the given format.</summary>
+        string FieldText(string name, Func<string, object> field)
+        {
+            int bang = name.IndexOf('!');
+            if (bang <= 0)
+                return FormatValue(field(name));
+            object value = field(name.Substring(0, bang));
+            if (value == null || value == DBNull.Value)
+                return "";
+            try
             {
-                object value = field(whole.Groups[1].Value);
-                return FormatValue(value);
+                return string.Format("{0:" + name.Substring(bang + 1) + "}", value);
             }
-            return fieldPattern.Replace(template, m => FormatValue(field(m.Groups[1].Value)));
+            catch (FormatException)
+            {
+                return Convert.ToString(value);
+            }
         }
 
         internal string FormatValue(object value)

@@ -21,173 +21,35 @@ namespace DevExpress.XtraPrinting.Export
     {
         const float DefaultFontSize = 9.75F;
 
-        #region PDF
-
         public static void ToPdf(PrintedDocument doc, string path)
         {
-            using (FileStream fs = File.Create(path))
-                ToPdf(doc, fs);
+            Pdf.PdfDocumentWriter.Write(doc, path);
         }
 
-        /// <summary>A plain PDF 1.4: Helvetica text (WinAnsi), one content stream per page, lines as strokes.</summary>
         public static void ToPdf(PrintedDocument doc, Stream stream)
         {
-            List<byte[]> objects = new List<byte[]>();
-            List<PrintedPage> pages = doc.Pages.Count > 0 ? doc.Pages : new List<PrintedPage> { new PrintedPage() };
-            int pageCount = pages.Count;
-            // 1 catalog, 2 pages, 3 font, 4 bold font, 5 info, then page/content pairs
-            int firstPage = 6;
-            StringBuilder kids = new StringBuilder();
-            for (int i = 0; i < pageCount; i++)
-                kids.Append((firstPage + i * 2) + " 0 R ");
-            objects.Add(Latin("<< /Type /Catalog /Pages 2 0 R >>"));
-            objects.Add(Latin("<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + pageCount + " >>"));
-            objects.Add(Latin("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"));
-            objects.Add(Latin("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>"));
-            objects.Add(Latin("<< /Producer (" + PdfString("DevExpress.Reports stand-in") + ")"
-                + (string.IsNullOrEmpty(doc.Title) ? "" : " /Title (" + PdfString(doc.Title) + ")")
-                + (string.IsNullOrEmpty(doc.Author) ? "" : " /Author (" + PdfString(doc.Author) + ")")
-                + " /CreationDate (D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + ") >>"));
-            float w = doc.PageWidthPoints, h = doc.PageHeightPoints;
-            foreach (PrintedPage page in pages)
-            {
-                byte[] content = Latin(PageContent(doc, page));
-                int contentObj = objects.Count + 2;
-                objects.Add(Latin("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + Num(w) + " " + Num(h) + "] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents " + contentObj + " 0 R >>"));
-                MemoryStream cs = new MemoryStream();
-                byte[] head = Latin("<< /Length " + content.Length + " >>\nstream\n");
-                cs.Write(head, 0, head.Length);
-                cs.Write(content, 0, content.Length);
-                byte[] tail = Latin("\nendstream");
-                cs.Write(tail, 0, tail.Length);
-                objects.Add(cs.ToArray());
-            }
-
-            MemoryStream ms = new MemoryStream();
-            Write(ms, "%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
-            List<long> offsets = new List<long>();
-            for (int i = 0; i < objects.Count; i++)
-            {
-                offsets.Add(ms.Position);
-                Write(ms, (i + 1) + " 0 obj\n");
-                ms.Write(objects[i], 0, objects[i].Length);
-                Write(ms, "\nendobj\n");
-            }
-            long xref = ms.Position;
-            StringBuilder x = new StringBuilder();
-            x.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
-            foreach (long o in offsets)
-                x.Append(o.ToString("0000000000", CultureInfo.InvariantCulture) + " 00000 n \n");
-            x.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R /Info 5 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
-            Write(ms, x.ToString());
-            ms.Position = 0;
-            ms.CopyTo(stream);
-            stream.Flush();
+            Pdf.PdfDocumentWriter.Write(doc, stream);
         }
 
-        static string PageContent(PrintedDocument doc, PrintedPage page)
-        {
-            float u = doc.UnitToPoints, ph = doc.PageHeightPoints;
-            StringBuilder sb = new StringBuilder();
-            foreach (DocumentItem item in page.Items)
-            {
-                float x = item.X * u, top = item.Y * u, iw = item.Width * u, ih = item.Height * u;
-                if (item.IsLine)
-                {
-                    float ly = ph - (top + ih / 2);
-                    sb.Append("0.5 w " + Num(x) + " " + Num(ly) + " m " + Num(x + iw) + " " + Num(ly) + " l S\n");
-                    continue;
-                }
-                if (string.IsNullOrEmpty(item.Text))
-                    continue;
-                float size = item.Font != null ? item.Font.SizeInPoints : DefaultFontSize;
-                bool bold = item.Font != null && item.Font.Bold;
-                string[] lines = item.Text.Replace("\r\n", "\n").Split('\n');
-                float lineHeight = size * 1.15F;
-                float blockHeight = lines.Length * lineHeight;
-                float firstBaseline;
-                if (IsMiddle(item.TextAlignment))
-                    firstBaseline = top + (ih - blockHeight) / 2 + size;
-                else if (IsBottom(item.TextAlignment))
-                    firstBaseline = top + ih - blockHeight + size;
-                else
-                    firstBaseline = top + size;
-                for (int i = 0; i < lines.Length; i++)
-                {
-                    string line = lines[i];
-                    float textWidth = line.Length * size * 0.5F;
-                    float tx = x + 2;
-                    if (IsRight(item.TextAlignment))
-                        tx = Math.Max(x, x + iw - textWidth - 2);
-                    else if (IsCenter(item.TextAlignment))
-                        tx = Math.Max(x, x + (iw - textWidth) / 2);
-                    float by = ph - (firstBaseline + i * lineHeight);
-                    sb.Append("BT /" + (bold ? "F2 " : "F1 ") + Num(size) + " Tf " + Num(tx) + " " + Num(by) + " Td (" + PdfString(line) + ") Tj ET\n");
-                }
-            }
-            return sb.ToString();
-        }
-
-        static bool IsMiddle(TextAlignment a)
+        internal static bool IsMiddle(TextAlignment a)
         {
             return a == TextAlignment.MiddleLeft || a == TextAlignment.MiddleCenter || a == TextAlignment.MiddleRight || a == TextAlignment.MiddleJustify;
         }
 
-        static bool IsBottom(TextAlignment a)
+        internal static bool IsBottom(TextAlignment a)
         {
             return a == TextAlignment.BottomLeft || a == TextAlignment.BottomCenter || a == TextAlignment.BottomRight || a == TextAlignment.BottomJustify;
         }
 
-        static bool IsRight(TextAlignment a)
+        internal static bool IsRight(TextAlignment a)
         {
             return a == TextAlignment.TopRight || a == TextAlignment.MiddleRight || a == TextAlignment.BottomRight;
         }
 
-        static bool IsCenter(TextAlignment a)
+        internal static bool IsCenter(TextAlignment a)
         {
             return a == TextAlignment.TopCenter || a == TextAlignment.MiddleCenter || a == TextAlignment.BottomCenter;
         }
-
-        static string Num(float v)
-        {
-            return v.ToString("0.##", CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>Escapes a PDF literal string; characters outside Latin-1 become '?'.</summary>
-        static string PdfString(string s)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (char c in s)
-            {
-                if (c == '\\' || c == '(' || c == ')')
-                    sb.Append('\\').Append(c);
-                else if (c == '\t')
-                    sb.Append(' ');
-                else if (c < 32)
-                    continue;
-                else if (c > 255)
-                    sb.Append(c == '\u20ac' ? '\u0080' : '?');
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
-        }
-
-        static byte[] Latin(string s)
-        {
-            byte[] b = new byte[s.Length];
-            for (int i = 0; i < s.Length; i++)
-                b[i] = s[i] > 255 ? (byte)'?' : (byte)s[i];
-            return b;
-        }
-
-        static void Write(Stream s, string text)
-        {
-            byte[] b = Latin(text);
-            s.Write(b, 0, b.Length);
-        }
-
-        #endregion
 
         #region Rows: XLSX, CSV, HTML
 
@@ -363,7 +225,10 @@ namespace DevExpress.XtraPrinting.Export
 
         #endregion
     }
+}
 
+namespace DevExpress.XtraPrinting.Native
+{
     /// <summary>Builds a document from plain rows (a link's component): a table with the first row repeated on each page.</summary>
     public static class DocumentBuilder
     {
@@ -480,6 +345,162 @@ namespace DevExpress.XtraPrinting.Export
                     return g;
             }
             return null;
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Export.Pdf
+{
+    using DevExpress.XtraPrinting.Export;
+
+    /// <summary>Writes a plain PDF 1.4 of a document: Helvetica text (WinAnsi) at each item's place, one content stream per page, lines as strokes.</summary>
+    public static class PdfDocumentWriter
+    {
+        const float DefaultFontSize = 9.75F;
+
+
+        public static void Write(PrintedDocument doc, string path)
+        {
+            using (FileStream fs = File.Create(path))
+                Write(doc, fs);
+        }
+
+        /// <summary>A plain PDF 1.4: Helvetica text (WinAnsi), one content stream per page, lines as strokes.</summary>
+        public static void Write(PrintedDocument doc, Stream stream)
+        {
+            List<byte[]> objects = new List<byte[]>();
+            List<PrintedPage> pages = doc.Pages.Count > 0 ? doc.Pages : new List<PrintedPage> { new PrintedPage() };
+            int pageCount = pages.Count;
+            // 1 catalog, 2 pages, 3 font, 4 bold font, 5 info, then page/content pairs
+            int firstPage = 6;
+            StringBuilder kids = new StringBuilder();
+            for (int i = 0; i < pageCount; i++)
+                kids.Append((firstPage + i * 2) + " 0 R ");
+            objects.Add(Latin("<< /Type /Catalog /Pages 2 0 R >>"));
+            objects.Add(Latin("<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + pageCount + " >>"));
+            objects.Add(Latin("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"));
+            objects.Add(Latin("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>"));
+            objects.Add(Latin("<< /Producer (" + PdfString("DevExpress.Reports stand-in") + ")"
+                + (string.IsNullOrEmpty(doc.Title) ? "" : " /Title (" + PdfString(doc.Title) + ")")
+                + (string.IsNullOrEmpty(doc.Author) ? "" : " /Author (" + PdfString(doc.Author) + ")")
+                + " /CreationDate (D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + ") >>"));
+            float w = doc.PageWidthPoints, h = doc.PageHeightPoints;
+            foreach (PrintedPage page in pages)
+            {
+                byte[] content = Latin(PageContent(doc, page));
+                int contentObj = objects.Count + 2;
+                objects.Add(Latin("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + Num(w) + " " + Num(h) + "] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents " + contentObj + " 0 R >>"));
+                MemoryStream cs = new MemoryStream();
+                byte[] head = Latin("<< /Length " + content.Length + " >>\nstream\n");
+                cs.Write(head, 0, head.Length);
+                cs.Write(content, 0, content.Length);
+                byte[] tail = Latin("\nendstream");
+                cs.Write(tail, 0, tail.Length);
+                objects.Add(cs.ToArray());
+            }
+
+            MemoryStream ms = new MemoryStream();
+            Write(ms, "%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
+            List<long> offsets = new List<long>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(ms.Position);
+                Write(ms, (i + 1) + " 0 obj\n");
+                ms.Write(objects[i], 0, objects[i].Length);
+                Write(ms, "\nendobj\n");
+            }
+            long xref = ms.Position;
+            StringBuilder x = new StringBuilder();
+            x.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
+            foreach (long o in offsets)
+                x.Append(o.ToString("0000000000", CultureInfo.InvariantCulture) + " 00000 n \n");
+            x.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R /Info 5 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            Write(ms, x.ToString());
+            ms.Position = 0;
+            ms.CopyTo(stream);
+            stream.Flush();
+        }
+
+        static string PageContent(PrintedDocument doc, PrintedPage page)
+        {
+            float u = doc.UnitToPoints, ph = doc.PageHeightPoints;
+            StringBuilder sb = new StringBuilder();
+            foreach (DocumentItem item in page.Items)
+            {
+                float x = item.X * u, top = item.Y * u, iw = item.Width * u, ih = item.Height * u;
+                if (item.IsLine)
+                {
+                    float ly = ph - (top + ih / 2);
+                    sb.Append("0.5 w " + Num(x) + " " + Num(ly) + " m " + Num(x + iw) + " " + Num(ly) + " l S\n");
+                    continue;
+                }
+                if (string.IsNullOrEmpty(item.Text))
+                    continue;
+                float size = item.Font != null ? item.Font.SizeInPoints : DefaultFontSize;
+                bool bold = item.Font != null && item.Font.Bold;
+                string[] lines = item.Text.Replace("\r\n", "\n").Split('\n');
+                float lineHeight = size * 1.15F;
+                float blockHeight = lines.Length * lineHeight;
+                float firstBaseline;
+                if (DocumentExport.IsMiddle(item.TextAlignment))
+                    firstBaseline = top + (ih - blockHeight) / 2 + size;
+                else if (DocumentExport.IsBottom(item.TextAlignment))
+                    firstBaseline = top + ih - blockHeight + size;
+                else
+                    firstBaseline = top + size;
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    string line = lines[i];
+                    float textWidth = line.Length * size * 0.5F;
+                    float tx = x + 2;
+                    if (DocumentExport.IsRight(item.TextAlignment))
+                        tx = Math.Max(x, x + iw - textWidth - 2);
+                    else if (DocumentExport.IsCenter(item.TextAlignment))
+                        tx = Math.Max(x, x + (iw - textWidth) / 2);
+                    float by = ph - (firstBaseline + i * lineHeight);
+                    sb.Append("BT /" + (bold ? "F2 " : "F1 ") + Num(size) + " Tf " + Num(tx) + " " + Num(by) + " Td (" + PdfString(line) + ") Tj ET\n");
+                }
+            }
+            return sb.ToString();
+        }
+
+        static string Num(float v)
+        {
+            return v.ToString("0.##", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Escapes a PDF literal string; characters outside Latin-1 become '?'.</summary>
+        static string PdfString(string s)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in s)
+            {
+                if (c == '\\' || c == '(' || c == ')')
+                    sb.Append('\\').Append(c);
+                else if (c == '\t')
+                    sb.Append(' ');
+                else if (c < 32)
+                    continue;
+                else if (c > 255)
+                    sb.Append(c == '\u20ac' ? '\u0080' : '?');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
+        static byte[] Latin(string s)
+        {
+            byte[] b = new byte[s.Length];
+            for (int i = 0; i < s.Length; i++)
+                b[i] = s[i] > 255 ? (byte)'?' : (byte)s[i];
+            return b;
+        }
+
+        static void Write(Stream s, string text)
+        {
+            byte[] b = Latin(text);
+            s.Write(b, 0, b.Length);
         }
     }
 }
