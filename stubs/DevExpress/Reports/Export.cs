@@ -380,7 +380,7 @@ namespace DevExpress.XtraPrinting.Export.Pdf
             objects.Add(Latin("<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + pageCount + " >>"));
             objects.Add(Latin("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"));
             objects.Add(Latin("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>"));
-            objects.Add(Latin("<< /Producer (" + PdfString("DevExpress.Reports stand-in") + ")"
+            objects.Add(Latin("<< /Producer (" + PdfString("Program reports") + ")"
                 + (string.IsNullOrEmpty(doc.Title) ? "" : " /Title (" + PdfString(doc.Title) + ")")
                 + (string.IsNullOrEmpty(doc.Author) ? "" : " /Author (" + PdfString(doc.Author) + ")")
                 + " /CreationDate (D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + ") >>"));
