@@ -9,6 +9,8 @@ using DevExpress.XtraReports.UI;
 using time.track.logic;
 using time.track.logic.Resources;
 using time.track.utils;
+using Resources = time.track.logic.Resources;
+using Localization = time.track.logic.Resources.Localization;
 
 namespace time.track
 {

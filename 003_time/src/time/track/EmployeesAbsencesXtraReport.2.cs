@@ -37,8 +37,8 @@ namespace time.track
                         // background. If the value column is missing, the indexer throws and both
                         // colours stay as they were. ForeColor is set before BackColor, so if the
                         // second call throws, only the text colour has changed.
-                        xrTableCellDayValue1.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay1"].ToString(), false);
-                        xrTableCellDayValue1.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay1"].ToString(), true);
+                        xrTableCellDayValue1.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay1"].ToString(), false);
+                        xrTableCellDayValue1.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay1"].ToString(), true);
                     }
                     else
                     {
@@ -71,8 +71,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay2_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue2.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay2"].ToString(), false);
-                        xrTableCellDayValue2.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay2"].ToString(), true);
+                        xrTableCellDayValue2.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay2"].ToString(), false);
+                        xrTableCellDayValue2.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay2"].ToString(), true);
                     }
                     else
                     {
@@ -96,8 +96,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay3_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue3.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay3"].ToString(), false);
-                        xrTableCellDayValue3.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay3"].ToString(), true);
+                        xrTableCellDayValue3.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay3"].ToString(), false);
+                        xrTableCellDayValue3.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay3"].ToString(), true);
                     }
                     else
                     {
@@ -121,8 +121,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay4_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue4.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay4"].ToString(), false);
-                        xrTableCellDayValue4.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay4"].ToString(), true);
+                        xrTableCellDayValue4.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay4"].ToString(), false);
+                        xrTableCellDayValue4.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay4"].ToString(), true);
                     }
                     else
                     {
@@ -146,8 +146,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay5_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue5.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay5"].ToString(), false);
-                        xrTableCellDayValue5.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay5"].ToString(), true);
+                        xrTableCellDayValue5.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay5"].ToString(), false);
+                        xrTableCellDayValue5.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay5"].ToString(), true);
                     }
                     else
                     {
@@ -171,8 +171,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay6_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue6.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay6"].ToString(), false);
-                        xrTableCellDayValue6.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay6"].ToString(), true);
+                        xrTableCellDayValue6.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay6"].ToString(), false);
+                        xrTableCellDayValue6.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay6"].ToString(), true);
                     }
                     else
                     {
@@ -197,8 +197,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay7_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue7.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay7"].ToString(), false);
-                        xrTableCellDayValue7.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay7"].ToString(), true);
+                        xrTableCellDayValue7.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay7"].ToString(), false);
+                        xrTableCellDayValue7.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay7"].ToString(), true);
                     }
                     else
                     {
@@ -222,8 +222,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay8_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue8.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay8"].ToString(), false);
-                        xrTableCellDayValue8.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay8"].ToString(), true);
+                        xrTableCellDayValue8.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay8"].ToString(), false);
+                        xrTableCellDayValue8.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay8"].ToString(), true);
                     }
                     else
                     {
@@ -247,8 +247,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay9_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue9.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay9"].ToString(), false);
-                        xrTableCellDayValue9.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay9"].ToString(), true);
+                        xrTableCellDayValue9.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay9"].ToString(), false);
+                        xrTableCellDayValue9.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay9"].ToString(), true);
                     }
                     else
                     {
@@ -273,8 +273,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay10_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue10.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay10"].ToString(), false);
-                        xrTableCellDayValue10.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay10"].ToString(), true);
+                        xrTableCellDayValue10.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay10"].ToString(), false);
+                        xrTableCellDayValue10.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay10"].ToString(), true);
                     }
                     else
                     {
@@ -298,8 +298,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay11_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue11.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay11"].ToString(), false);
-                        xrTableCellDayValue11.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay11"].ToString(), true);
+                        xrTableCellDayValue11.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay11"].ToString(), false);
+                        xrTableCellDayValue11.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay11"].ToString(), true);
                     }
                     else
                     {
@@ -323,8 +323,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay12_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue12.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay12"].ToString(), false);
-                        xrTableCellDayValue12.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay12"].ToString(), true);
+                        xrTableCellDayValue12.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay12"].ToString(), false);
+                        xrTableCellDayValue12.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay12"].ToString(), true);
                     }
                     else
                     {
@@ -349,8 +349,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay13_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue13.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay13"].ToString(), false);
-                        xrTableCellDayValue13.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay13"].ToString(), true);
+                        xrTableCellDayValue13.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay13"].ToString(), false);
+                        xrTableCellDayValue13.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay13"].ToString(), true);
                     }
                     else
                     {
@@ -375,8 +375,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay14_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue14.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay14"].ToString(), false);
-                        xrTableCellDayValue14.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay14"].ToString(), true);
+                        xrTableCellDayValue14.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay14"].ToString(), false);
+                        xrTableCellDayValue14.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay14"].ToString(), true);
                     }
                     else
                     {
@@ -401,8 +401,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay15_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue15.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay15"].ToString(), false);
-                        xrTableCellDayValue15.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay15"].ToString(), true);
+                        xrTableCellDayValue15.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay15"].ToString(), false);
+                        xrTableCellDayValue15.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay15"].ToString(), true);
                     }
                     else
                     {
@@ -426,8 +426,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay16_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue16.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay16"].ToString(), false);
-                        xrTableCellDayValue16.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay16"].ToString(), true);
+                        xrTableCellDayValue16.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay16"].ToString(), false);
+                        xrTableCellDayValue16.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay16"].ToString(), true);
                     }
                     else
                     {
@@ -452,8 +452,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay17_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue17.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay17"].ToString(), false);
-                        xrTableCellDayValue17.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay17"].ToString(), true);
+                        xrTableCellDayValue17.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay17"].ToString(), false);
+                        xrTableCellDayValue17.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay17"].ToString(), true);
                     }
                     else
                     {
@@ -477,8 +477,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay18_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue18.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay18"].ToString(), false);
-                        xrTableCellDayValue18.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay18"].ToString(), true);
+                        xrTableCellDayValue18.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay18"].ToString(), false);
+                        xrTableCellDayValue18.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay18"].ToString(), true);
                     }
                     else
                     {
@@ -502,8 +502,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay19_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue19.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay19"].ToString(), false);
-                        xrTableCellDayValue19.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay19"].ToString(), true);
+                        xrTableCellDayValue19.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay19"].ToString(), false);
+                        xrTableCellDayValue19.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay19"].ToString(), true);
                     }
                     else
                     {
@@ -529,8 +529,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay20_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue20.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay20"].ToString(), false);
-                        xrTableCellDayValue20.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay20"].ToString(), true);
+                        xrTableCellDayValue20.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay20"].ToString(), false);
+                        xrTableCellDayValue20.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay20"].ToString(), true);
                     }
                     else
                     {
@@ -555,8 +555,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay21_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue21.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay21"].ToString(), false);
-                        xrTableCellDayValue21.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay21"].ToString(), true);
+                        xrTableCellDayValue21.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay21"].ToString(), false);
+                        xrTableCellDayValue21.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay21"].ToString(), true);
                     }
                     else
                     {
@@ -580,8 +580,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay22_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue22.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay22"].ToString(), false);
-                        xrTableCellDayValue22.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay22"].ToString(), true);
+                        xrTableCellDayValue22.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay22"].ToString(), false);
+                        xrTableCellDayValue22.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay22"].ToString(), true);
                     }
                     else
                     {
@@ -605,8 +605,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay23_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue23.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay23"].ToString(), false);
-                        xrTableCellDayValue23.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay23"].ToString(), true);
+                        xrTableCellDayValue23.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay23"].ToString(), false);
+                        xrTableCellDayValue23.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay23"].ToString(), true);
                     }
                     else
                     {
@@ -630,8 +630,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay24_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue24.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay24"].ToString(), false);
-                        xrTableCellDayValue24.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay24"].ToString(), true);
+                        xrTableCellDayValue24.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay24"].ToString(), false);
+                        xrTableCellDayValue24.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay24"].ToString(), true);
                     }
                     else
                     {
@@ -656,8 +656,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay25_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue25.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay25"].ToString(), false);
-                        xrTableCellDayValue25.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay25"].ToString(), true);
+                        xrTableCellDayValue25.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay25"].ToString(), false);
+                        xrTableCellDayValue25.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay25"].ToString(), true);
                     }
                     else
                     {
@@ -682,8 +682,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay26_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue26.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay26"].ToString(), false);
-                        xrTableCellDayValue26.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay26"].ToString(), true);
+                        xrTableCellDayValue26.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay26"].ToString(), false);
+                        xrTableCellDayValue26.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay26"].ToString(), true);
                     }
                     else
                     {
@@ -707,8 +707,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay27_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue27.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay27"].ToString(), false);
-                        xrTableCellDayValue27.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay27"].ToString(), true);
+                        xrTableCellDayValue27.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay27"].ToString(), false);
+                        xrTableCellDayValue27.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay27"].ToString(), true);
                     }
                     else
                     {
@@ -732,8 +732,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay28_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue28.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay28"].ToString(), false);
-                        xrTableCellDayValue28.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay28"].ToString(), true);
+                        xrTableCellDayValue28.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay28"].ToString(), false);
+                        xrTableCellDayValue28.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay28"].ToString(), true);
                     }
                     else
                     {
@@ -758,8 +758,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay29_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue29.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay29"].ToString(), false);
-                        xrTableCellDayValue29.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay29"].ToString(), true);
+                        xrTableCellDayValue29.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay29"].ToString(), false);
+                        xrTableCellDayValue29.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay29"].ToString(), true);
                     }
                     else
                     {
@@ -783,8 +783,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay30_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue30.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay30"].ToString(), false);
-                        xrTableCellDayValue30.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay30"].ToString(), true);
+                        xrTableCellDayValue30.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay30"].ToString(), false);
+                        xrTableCellDayValue30.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay30"].ToString(), true);
                     }
                     else
                     {
@@ -808,8 +808,8 @@ namespace time.track
                 {
                     if (currentRowView.Row["gridColumnEmployeeDay31_Color"].ToString() == "")
                     {
-                        xrTableCellDayValue31.ForeColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay31"].ToString(), false);
-                        xrTableCellDayValue31.BackColor = time.track.logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay31"].ToString(), true);
+                        xrTableCellDayValue31.ForeColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay31"].ToString(), false);
+                        xrTableCellDayValue31.BackColor = _logic.Core.GetColorForCell(currentRowView.Row["gridColumnEmployeeDay31"].ToString(), true);
                     }
                     else
                     {

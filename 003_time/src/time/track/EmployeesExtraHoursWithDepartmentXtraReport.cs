@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using time.track.logic;
+using Resources = time.track.logic.Resources;
 
 namespace time.track
 {

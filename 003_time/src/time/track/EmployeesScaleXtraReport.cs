@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Resources = time.track.logic.Resources;
 
 namespace time.track
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using time.track.logic;
+using Resources = time.track.logic.Resources;
 
 namespace time.track {
     /// <summary>
