@@ -11,7 +11,6 @@ using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Shape;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 

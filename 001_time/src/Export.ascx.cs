@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Web;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using System;
 using System.Data;
 using System.Text;

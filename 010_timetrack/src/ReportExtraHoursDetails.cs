@@ -14,7 +14,6 @@ using time.track.logic;
 using time.track.tools;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.LookAndFeel;
-using DevExpress.XtraReports.UI.PivotGrid;
 using time.track.utils;
 using time.track.framework;
 
