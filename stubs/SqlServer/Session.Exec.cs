@@ -174,10 +174,12 @@ namespace SqlServerStandIn
         static string NameAt(List<Tok> toks, ref int i)
         {
             string last = null;
-            while (i < toks.Count && (toks[i].IsName || toks[i].IsOp(".")))
+            bool expectName = true;
+            while (i < toks.Count)
             {
-                if (toks[i].IsName) last = toks[i].Text;
-                i++;
+                if (toks[i].IsName && expectName) { last = toks[i].Text; expectName = false; i++; }
+                else if (toks[i].IsOp(".")) { expectName = true; i++; }
+                else break;
             }
             if (last == null) throw new SqlError(102, "Incorrect syntax: a name was expected.");
             return last;

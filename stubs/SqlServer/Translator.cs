@@ -64,6 +64,9 @@ namespace SqlServerStandIn
 
         public static bool IsKeyword(Tok t) => t.Kind == TokKind.Ident && Keywords.Contains(t.Text);
 
+        /// <summary>Keywords that are also functions when a parenthesis follows (LEFT(x, n)).</summary>
+        static bool IsFunctionName(Tok t) => !IsKeyword(t) || t.Is("LEFT") || t.Is("RIGHT");
+
         #region statement entry points
 
         /// <summary>Translates one query/DML statement (tokens nested by parentheses).</summary>
@@ -392,7 +395,7 @@ namespace SqlServerStandIn
             {
                 int j = i + 1;
                 while (j + 1 < t.Count && t[j].IsOp(".") && (t[j + 1].IsName || t[j + 1].IsOp("."))) j += 2;
-                if (j < t.Count && t[j].Kind == TokKind.Group && !IsKeyword(t[j - 1])) j++;
+                if (j < t.Count && t[j].Kind == TokKind.Group && IsFunctionName(t[j - 1])) j++;
                 if (j < t.Count && t[j].Is("OVER") && j + 1 < t.Count && t[j + 1].Kind == TokKind.Group) j += 2;
                 return j;
             }
@@ -416,7 +419,7 @@ namespace SqlServerStandIn
             if (t[j].Kind == TokKind.Group)
             {
                 if (j >= 2 && t[j - 1].Is("OVER") && t[j - 2].Kind == TokKind.Group) j -= 2;
-                if (j > 0 && t[j - 1].IsName && !IsKeyword(t[j - 1])) j--;
+                if (j > 0 && t[j - 1].IsName && IsFunctionName(t[j - 1])) j--;
                 else return j;
             }
             while (j >= 2 && t[j - 1].IsOp(".") && (t[j - 2].IsName || t[j - 2].IsOp("."))) j -= 2;
@@ -735,7 +738,7 @@ namespace SqlServerStandIn
                     if (t.Is("COLLATE") && i + 1 < src.Count) { i++; continue; }
                     if (t.Is("CURRENT_TIMESTAMP")) { dst.Add(Id("tsql_getdate")); dst.Add(Tok.Group(new List<Tok>())); continue; }
                     if ((t.Is("SYSTEM_USER") || t.Is("CURRENT_USER") || t.Is("SESSION_USER")) && !(i + 1 < src.Count && src[i + 1].Kind == TokKind.Group)) { dst.Add(Str("sa")); continue; }
-                    if (i + 1 < src.Count && src[i + 1].Kind == TokKind.Group && !IsKeyword(t))
+                    if (i + 1 < src.Count && src[i + 1].Kind == TokKind.Group && IsFunctionName(t))
                     {
                         var r = Function(t.Text, src[i + 1].Items);
                         if (r != null) { dst.AddRange(r); i++; continue; }
