@@ -343,10 +343,11 @@ namespace SqlServerStandIn
                 if (it != null && it.NoName && name == it.Alias) name = "";
                 if (name.StartsWith("__noname")) name = "";
                 rs.Names.Add(name);
-                SqlType fromDecl = decl[c] != null && decl[c].Contains(' ') ? SqlType.FromDeclType(decl[c]) : (decl[c] == "INTEGER" ? SqlType.Int : null);
+                SqlType fromDecl = decl[c] != null && decl[c].Contains(' ') ? SqlType.FromDeclType(decl[c]) : null;
                 var candidates = new List<SqlType>();
                 if (fromDecl != null) candidates.Add(fromDecl);
                 if (it?.Type != null) candidates.Add(it.Type);
+                if (decl[c] == "INTEGER" && raw.All(x => x[c] == null || x[c] is long l && l <= int.MaxValue && l >= int.MinValue)) candidates.Add(SqlType.Int);
                 candidates.Add(ValueType(raw, c));
                 foreach (var ty in candidates)
                 {

@@ -70,8 +70,10 @@ namespace SqlServerStandIn
             if ((string.Equals(name, "national", StringComparison.OrdinalIgnoreCase)) && i < toks.Count) { name = "n" + toks[i].Text; i++; }
             if (i < toks.Count && toks[i].Is("varying")) { name = name.ToLowerInvariant() == "nchar" ? "nvarchar" : "varchar"; i++; }
             int len = 0, p = 0, s = 0;
+            bool sized = false;
             if (i < toks.Count && toks[i].Kind == TokKind.Group)
             {
+                sized = true;
                 var g = toks[i].Items;
                 i++;
                 if (g.Count > 0)
@@ -83,7 +85,7 @@ namespace SqlServerStandIn
             }
             var t = new SqlType(name);
             if (t.Name == "decimal") { t.Precision = p == 0 ? 18 : p; t.Scale = s; }
-            else if (t.Name == "time" || t.Name == "datetime2" || t.Name == "datetimeoffset") { t.Scale = len == 0 && p == 0 ? 7 : p; }
+            else if (t.Name == "time" || t.Name == "datetime2" || t.Name == "datetimeoffset") { t.Scale = sized ? p : 7; }
             else if (t.Name == "float") { t.Length = 0; }
             else if (t.IsString || t.IsBinary) { t.Length = len == 0 ? (t.Name.EndsWith("text") || t.Name == "image" ? -1 : (t.Name.StartsWith("var") || t.Name == "nvarchar" ? 30 : 1)) : len; if (t.Name == "ntext" || t.Name == "text" || t.Name == "image") t.Length = -1; }
             return t;
