@@ -37,7 +37,7 @@ namespace SqlServerStandIn
             return list;
         }
 
-        void SkipSemis() { while (_i < _t.Count && _t[_i].IsOp(";")) _i++; }
+        void SkipSemis() { while (_i < _t.Count && (_t[_i].IsOp(";") || _t[_i].Is("GO"))) _i++; }
 
         Tok Peek(int k = 0) => _i + k < _t.Count ? _t[_i + k] : null;
 
@@ -126,7 +126,7 @@ namespace SqlServerStandIn
             {
                 var t = _t[_i];
                 var prev = r.Count > 0 ? r[r.Count - 1] : null;
-                if (t.IsOp(";") && caseDepth == 0) break;
+                if ((t.IsOp(";") || t.Is("GO")) && caseDepth == 0) break;
                 if (t.Is("CASE")) caseDepth++;
                 else if (t.Is("END") && caseDepth > 0) { caseDepth--; r.Add(t); _i++; continue; }
                 else if (t.Kind == TokKind.Ident && Starters.Contains(t.Text) && caseDepth == 0 && !(prev != null && prev.IsOp(".")))
