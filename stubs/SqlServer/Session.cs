@@ -164,12 +164,58 @@ namespace SqlServerStandIn
 
         #region connection loop
 
-        public void Run()
+        readonly System.Collections.Concurrent.BlockingCollection<(byte type, byte status, byte[] payload)> _inbox = new System.Collections.Concurrent.BlockingCollection<(byte, byte, byte[])>();
+        volatile bool _busy, _attention, _closed;
+
+        /// <summary>Reads client messages on its own thread, so an attention (cancel) or a closed socket can interrupt a running statement.</summary>
+        void ReaderLoop()
         {
             try
             {
                 while (_io.ReadMessage(out var type, out var status, out var payload))
                 {
+                    if (type == PacketType.Attention && _busy)
+                    {
+                        _attention = true;
+                        Interrupt();
+                        continue;
+                    }
+                    _inbox.Add((type, status, payload));
+                }
+            }
+            catch (Exception) { }
+            _closed = true;
+            Interrupt();
+            _inbox.CompleteAdding();
+        }
+
+        void Interrupt()
+        {
+            try { var c = _conn; if (c?.Handle != null) SQLitePCL.raw.sqlite3_interrupt(c.Handle); } catch { }
+        }
+
+        void Send(byte[] reply)
+        {
+            if (_attention)
+            {
+                // the client cancelled: only the acknowledgement goes back
+                _attention = false;
+                var w = new TokenWriter();
+                w.Done(0xFD, DoneStatus.Attention, 0, 0);
+                reply = w.ToArray();
+            }
+            _io.SendMessage(PacketType.Reply, reply);
+        }
+
+        public void Run()
+        {
+            var reader = new System.Threading.Thread(ReaderLoop) { IsBackground = true };
+            reader.Start();
+            try
+            {
+                foreach (var (type, status, payload) in _inbox.GetConsumingEnumerable())
+                {
+                    if (_closed) break;
                     switch (type)
                     {
                         case PacketType.PreLogin: PreLogin(); break;
@@ -322,6 +368,13 @@ namespace SqlServerStandIn
 
         void Request(byte status, byte[] payload, bool rpc)
         {
+            _busy = true;
+            try { RequestCore(status, payload, rpc); }
+            finally { _busy = false; }
+        }
+
+        void RequestCore(byte status, byte[] payload, bool rpc)
+        {
             var w = new TokenWriter();
             if ((status & 0x08) != 0 || (status & 0x10) != 0)
             {
@@ -345,7 +398,7 @@ namespace SqlServerStandIn
                     w.Done(0xFE, DoneStatus.Error, 0, 0);
                 }
             }
-            _io.SendMessage(PacketType.Reply, w.ToArray());
+            Send(w.ToArray());
         }
 
         void Rpc(TdsReader r, TokenWriter w)
