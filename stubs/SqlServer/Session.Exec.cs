@@ -271,7 +271,7 @@ namespace SqlServerStandIn
                         Done(w, inProc, curCmd, _rowCount, true);
                         return;
                     }
-                    var rs = ReadResult(r, tr.Items);
+                    var rs = ReadResult(r, tr.Items, tr.NamedTypes);
                     while (r.NextResult()) { }
                     if (tr.Items != null && tr.Items.Any(i => i.AssignVariable != null))
                     {
@@ -308,7 +308,7 @@ namespace SqlServerStandIn
             foreach (var row in rs.Rows) w.Row(rs.Types, row);
         }
 
-        ResultSet ReadResult(SqliteDataReader r, List<SelectItem> items)
+        ResultSet ReadResult(SqliteDataReader r, List<SelectItem> items, Dictionary<string, SqlType> named = null)
         {
             int n = r.FieldCount;
             var rs = new ResultSet();
@@ -347,6 +347,7 @@ namespace SqlServerStandIn
                 var candidates = new List<SqlType>();
                 if (fromDecl != null) candidates.Add(fromDecl);
                 if (it?.Type != null) candidates.Add(it.Type);
+                if (named != null && named.TryGetValue(name, out var nt) && nt != null) candidates.Add(nt);
                 if (decl[c] == "INTEGER" && raw.All(x => x[c] == null || x[c] is long l && l <= int.MaxValue && l >= int.MinValue)) candidates.Add(SqlType.Int);
                 candidates.Add(ValueType(raw, c));
                 foreach (var ty in candidates)

@@ -41,6 +41,7 @@ namespace SqlServerStandIn
         public List<SelectItem> Items;
         public string IntoTable;
         public HashSet<string> Variables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, SqlType> NamedTypes;
     }
 
     public class Translator
@@ -73,7 +74,8 @@ namespace SqlServerStandIn
         public Translation Statement(List<Tok> toks)
         {
             CollectTables(toks);
-            var tr = new Translation();
+            CollectDerived(toks);
+            var tr = new Translation { NamedTypes = _derived };
             toks = new List<Tok>(toks);
             // INSERT without INTO, DELETE without FROM
             if (toks.Count > 1 && toks[0].Is("INSERT") && !toks[1].Is("INTO")) toks.Insert(1, new Tok(TokKind.Ident, "INTO"));
@@ -135,7 +137,38 @@ namespace SqlServerStandIn
             }
         }
 
+        readonly Dictionary<string, SqlType> _derived = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Types the columns of CTEs and derived tables (inner SELECT lists), so outer references and '*' get them.</summary>
+        void CollectDerived(List<Tok> toks)
+        {
+            foreach (var t in toks)
+            {
+                if (t.Kind != TokKind.Group) continue;
+                CollectDerived(t.Items);
+                if (t.Items.Count > 0 && t.Items[0].Is("SELECT"))
+                {
+                    var copy = t.Items.Select(x => x).ToList();
+                    var saved = new Dictionary<Tok, Tok>(_coerce);
+                    foreach (var it in AnalyseSelectList(copy, 0, out _))
+                    {
+                        if (it.Star || it.Type == null) continue;
+                        string name = it.NoName ? null : it.Alias;
+                        if (name == null) continue;
+                        if (!_derived.ContainsKey(name)) _derived[name] = it.Type;
+                    }
+                }
+            }
+        }
+
         SqlType LookupColumn(string qualifier, string column)
+        {
+            var r = LookupColumnCore(qualifier, column);
+            if (r == null && _derived.TryGetValue(column, out var d)) return d;
+            return r;
+        }
+
+        SqlType LookupColumnCore(string qualifier, string column)
         {
             if (qualifier != null)
             {
@@ -312,6 +345,7 @@ namespace SqlServerStandIn
                     var exprToks = toks.GetRange(s, exprEnd - s);
                     it.Type = TypeOfExpr(exprToks);
                     bool simpleColumn = IsColumnChain(exprToks);
+                    if (simpleColumn && it.Alias == null) it.Alias = exprToks.Last().Text;
                     if (it.Alias == null && !simpleColumn && it.AssignVariable == null)
                     {
                         it.NoName = true;
