@@ -4,12 +4,20 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+mkdir -p tests/results
 
 dotnet build Program.sln -nologo -v q -clp:ErrorsOnly
 
+# The SQL Server stand-in for the tests that need a database (stopped again on exit).
+export SQLSERVER_PORT=${SQLSERVER_PORT:-14330}
+sqldata=$(mktemp -d)
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$SQLSERVER_PORT" --data "$sqldata" > tests/results/sqlserver.log 2>&1 &
+sqlpid=$!
+trap 'kill $sqlpid 2>/dev/null; rm -rf "$sqldata"' EXIT
+for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null && break; sleep 0.2; done
+
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-mkdir -p tests/results
 status=0
 mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
 
