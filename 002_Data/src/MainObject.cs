@@ -449,6 +449,51 @@ namespace Data
         }
 
         /// <summary>
+        /// A parameter for the helpers above. Null, a date before SQL Server's first datetime
+        /// (DateTime.MinValue stands for "no date" in the callers) and an empty key ("@id...")
+        /// are stored as NULL.
+        /// </summary>
+        protected static SqlParameter Param(string name, object value)
+        {
+            if (value == null || (value is DateTime && (DateTime)value < System.Data.SqlTypes.SqlDateTime.MinValue.Value) ||
+                (value is string && (string)value == "" && name.StartsWith("@id")))
+            {
+                return new SqlParameter(name, DBNull.Value);
+            }
+            return new SqlParameter(name, value);
+        }
+
+        protected static SqlParameter Param(string name, byte[] value)
+        {
+            return new SqlParameter(name, SqlDbType.VarBinary, -1) { Value = (object)value ?? DBNull.Value };
+        }
+
+        /// <summary>
+        /// Inserts one row with a new GUID key; each parameter names its column (@name gives
+        /// [name]) and createdAt is set. Returns the new key, or "-1" on failure.
+        /// </summary>
+        protected string InsertWithParameters(string table, string keyColumn, params SqlParameter[] values)
+        {
+            var id = Guid.NewGuid().ToString();
+            var sql = "INSERT INTO " + table + " (" + keyColumn + ", " +
+                string.Join(", ", values.Select(p => "[" + p.ParameterName.Substring(1) + "]")) + ", createdAt) VALUES (@" + keyColumn + ", " +
+                string.Join(", ", values.Select(p => p.ParameterName)) + ", GETDATE())";
+            return ExecuteScalarWithParameters(sql, values.Concat(new[] { Param("@" + keyColumn, id) }).ToArray()) > 0 ? id : "-1";
+        }
+
+        /// <summary>
+        /// Sets the given columns and updatedAt on the row whose keyColumn is key. Returns the
+        /// rows changed, or -1 on failure.
+        /// </summary>
+        protected int UpdateWithParameters(string table, string keyColumn, string key, params SqlParameter[] values)
+        {
+            var sql = "UPDATE " + table + " SET " +
+                string.Join(", ", values.Select(p => "[" + p.ParameterName.Substring(1) + "] = " + p.ParameterName)) +
+                ", updatedAt = GETDATE() WHERE " + keyColumn + " = @key_";
+            return ExecuteScalarWithParameters(sql, values.Concat(new[] { Param("@key_", key) }).ToArray());
+        }
+
+        /// <summary>
         /// Writes each parameter's value into the text as a literal, longest names first so @id
         /// does not cut into @idEmployees.
         /// </summary>

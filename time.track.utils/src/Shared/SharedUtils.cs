@@ -51,12 +51,12 @@ namespace time.track.utils.Shared
 
         #region Dates
 
-        public static string DateTimeToString(DateTime date, string format)
+        public static string DateTimeToString(DateTime date, string format = "yyyy-MM-dd HH:mm:ss")
         {
             return date.ToString(format, CultureInfo.InvariantCulture);
         }
 
-        public static string DateTimeNowToString(string format, bool utc = false)
+        public static string DateTimeNowToString(string format = "yyyy-MM-dd HH:mm:ss", bool utc = false)
         {
             return DateTimeToString(utc ? DateTime.UtcNow : DateTime.Now, format);
         }
