@@ -1,0 +1,2635 @@
+-- ==== Employees, devices and the 002 classes ====
+-- Update: the tables of sql.sql that an older database lacks (each is created only when absent).
+-- Tables named by the SQL of 002_Data (Moviments, Alerts, Users, TaskManagement, Payroll, ...), by
+-- Data.Employees and Data.Devices, with the columns their callers read. Each table is created only when
+-- absent, so a table that another section also defines is made once.
+ GO 
+IF OBJECT_ID(N'Alarm') IS NULL
+CREATE TABLE [Alarm] (
+    [idAlarm] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [allDevices] bit NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [daysToRepeat] nvarchar(255) NULL,
+    [deletedAt] datetime NULL,
+    [devicesIds] nvarchar(255) NULL,
+    [name] nvarchar(255) NULL,
+    [relay] int NULL,
+    [repeat] bit NULL,
+    [secondsToPlay] int NULL,
+    [time] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Alerts') IS NULL
+CREATE TABLE [Alerts] (
+    [idAlerts] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [associateWithNewEmployees] bit NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [dayOfMonth] int NULL,
+    [daysToRepeat] nvarchar(255) NULL,
+    [deletedAt] datetime NULL,
+    [employeesBodyTemplate] nvarchar(max) NULL,
+    [employeesSubjectTemplate] nvarchar(255) NULL,
+    [idAlertType] uniqueidentifier NULL,
+    [lastProcess] datetime NULL,
+    [mergeEmailsIntoOne] bit NULL,
+    [name] nvarchar(255) NULL,
+    [oneTimePerMonth] bit NULL,
+    [onlySendIfEmployeeHasFingerPrint] bit NULL,
+    [onlySendOnScheduledTime] bit NULL,
+    [properties] nvarchar(max) NULL,
+    [repeat] bit NULL,
+    [sendToEmployees] bit NULL,
+    [sendToEmployeesSMS] bit NULL,
+    [sendToSpecificEmail] nvarchar(255) NULL,
+    [sendToSpecificSMS] nvarchar(255) NULL,
+    [sendToSuperior] bit NULL,
+    [sendToSuperiorSMS] bit NULL,
+    [superiorBodyTemplate] nvarchar(max) NULL,
+    [superiorSubjectTemplate] nvarchar(255) NULL,
+    [time] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AlertsEmail') IS NULL
+CREATE TABLE [AlertsEmail] (
+    [idAlertsEmail] uniqueidentifier NOT NULL PRIMARY KEY,
+    [attachPath] nvarchar(max) NULL,
+    [bodyToSend] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [dateSend] datetime NULL,
+    [deletedAt] datetime NULL,
+    [emailsToSend] nvarchar(max) NULL,
+    [idEmployeesAlerts] uniqueidentifier NULL,
+    [subjecToSend] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AlertsEmailTemplates') IS NULL
+CREATE TABLE [AlertsEmailTemplates] (
+    [idAlertsEmailTemplates] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [subject] nvarchar(255) NULL,
+    [body] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AlertsSMS') IS NULL
+CREATE TABLE [AlertsSMS] (
+    [idAlertsSMS] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [dateConfirmation] datetime NULL,
+    [dateSend] datetime NULL,
+    [deletedAt] datetime NULL,
+    [id] nvarchar(255) NULL,
+    [idEmployeesAlerts] uniqueidentifier NULL,
+    [messageToSend] nvarchar(max) NULL,
+    [numberToSend] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AlertsType') IS NULL
+CREATE TABLE [AlertsType] (
+    [idAlertType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AuthenticationPathDevices') IS NULL
+CREATE TABLE [AuthenticationPathDevices] (
+    [idAuthenticationPathDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idAuthenticationPath] uniqueidentifier NULL,
+    [idDevices] uniqueidentifier NULL,
+    [deviceType] nvarchar(255) NULL,
+    [orderPath] int NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CHECKINOUT') IS NULL
+CREATE TABLE [CHECKINOUT] (
+    [idCHECKINOUT_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [CHECKTIME] datetime NULL,
+    [CHECKTYPE] int NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [id] int NULL,
+    [MACHINE] nvarchar(255) NULL,
+    [Memoinfo] nvarchar(max) NULL,
+    [SENSORID] int NULL,
+    [TRATED] bit NULL,
+    [updatedAt] datetime NULL,
+    [USERID] int NULL,
+    [VERIFYCODE] int NULL,
+    [WorkCode] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'CompensatoryBreakManualAdjustments') IS NULL
+CREATE TABLE [CompensatoryBreakManualAdjustments] (
+    [idCompensatoryBreakManualAdjustments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [balance] int NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'ConstructionCostCenter') IS NULL
+CREATE TABLE [ConstructionCostCenter] (
+    [idConstructionCostCenter_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idCostCenter] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'ConstructionDevices') IS NULL
+CREATE TABLE [ConstructionDevices] (
+    [idConstructionDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [beginDate] datetime NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] datetime NULL,
+    [idConstructions] uniqueidentifier NULL,
+    [idDevices] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'ConstructionEmployees') IS NULL
+CREATE TABLE [ConstructionEmployees] (
+    [idConstructionEmployees] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idConstructions] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'Constructions') IS NULL
+CREATE TABLE [Constructions] (
+    [idConstructions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [beginDate] datetime NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] datetime NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [number] int NULL,
+    [place] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CostCenter') IS NULL
+CREATE TABLE [CostCenter] (
+    [idCostCenter] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] int NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [idParent] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Department') IS NULL
+CREATE TABLE [Department] (
+    [idDepartment] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [idFather] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Devices') IS NULL
+CREATE TABLE [Devices] (
+    [idDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] int NULL,
+    [deletedAt] datetime NULL,
+    [exclusiveTaskDevice] bit NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [location] nvarchar(255) NULL,
+    [name] nvarchar(255) NULL,
+    [number] int NULL,
+    [ethernet] bit NULL,
+    [password] int NULL,
+    [ipAddress] nvarchar(255) NULL,
+    [port] int NULL,
+    [portNumber] int NULL,
+    [baundRate] int NULL,
+    [type] nvarchar(255) NULL,
+    [enable] bit NULL,
+    [isGPRS] bit NULL,
+    [gprsPort] int NULL,
+    [importFingerPrints] bit NULL,
+    [timerInterval] int NULL,
+    [serialNumber] nvarchar(255) NULL,
+    [enrollNumber] int NULL,
+    [versionFingerPrint] int NULL,
+    [deviceTimeZone] int NULL,
+    [communicationLogin] nvarchar(255) NULL,
+    [communicationPassword] nvarchar(255) NULL,
+    [importFaces] bit NULL,
+    [anvizMode] int NULL,
+    [supremaMode] int NULL,
+    [isTimeDevice] bit NULL,
+    [isAccessDevice] bit NULL,
+    [isAdms] bit NULL,
+    [importPalm] bit NULL,
+    [deleteMovimentsAfterImport] bit NULL,
+    [idDevicesTypeBrand] uniqueidentifier NULL,
+    [idDevicesTypeModel] uniqueidentifier NULL,
+    [allMovsTimeAndAccess] bit NULL,
+    [valueAddInSummerTime] int NULL,
+    [timeAndAccessMovementDefinedInDevice] bit NULL,
+    [timezonePushDevices] int NULL,
+    [fleetActive] bit NULL,
+    [fleetURL] nvarchar(255) NULL,
+    [fleetUsername] nvarchar(255) NULL,
+    [fleetPassword] nvarchar(255) NULL,
+    [fleetImei] nvarchar(255) NULL,
+    [supremaTimezone] int NULL,
+    [supremaSyncTime] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [lastEmailSend] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'DevicesInbioConfigurations') IS NULL
+CREATE TABLE [DevicesInbioConfigurations] (
+    [idDevicesInbioConfigurations_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [doorName] nvarchar(255) NULL,
+    [doorNumber] int NULL,
+    [idDevices] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeProfile') IS NULL
+CREATE TABLE [EmployeeProfile] (
+    [idEmployeeProfile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [dataEnd] datetime NULL,
+    [dataInit] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idProfile] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Employees') IS NULL
+CREATE TABLE [Employees] (
+    [idEmployees] uniqueidentifier NOT NULL PRIMARY KEY,
+    [activeDirName] nvarchar(255) NULL,
+    [address] nvarchar(255) NULL,
+    [bloodType] nvarchar(255) NULL,
+    [city] nvarchar(255) NULL,
+    [companyEmail] nvarchar(255) NULL,
+    [companyMobilePhone] nvarchar(255) NULL,
+    [companyNumber] nvarchar(255) NULL,
+    [companyPhone] nvarchar(255) NULL,
+    [country] nvarchar(255) NULL,
+    [dateBirth] datetime NULL,
+    [deficiency] int NULL,
+    [deletedAt] datetime NULL,
+    [deviceName] nvarchar(255) NULL,
+    [devicePrivilege] int NULL,
+    [differentParameters] bit NULL,
+    [emergencyName1] nvarchar(255) NULL,
+    [emergencyName2] nvarchar(255) NULL,
+    [emergencyPhone1] nvarchar(255) NULL,
+    [emergencyPhone2] nvarchar(255) NULL,
+    [enable] bit NULL,
+    [exitDate] datetime NULL,
+    [fiscalnumber] nvarchar(255) NULL,
+    [gender] int NULL,
+    [hoursPackage] int NULL,
+    [id_ScalesServices] uniqueidentifier NULL,
+    [idAcademicDegree] uniqueidentifier NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [idEmployeePreferences] uniqueidentifier NULL,
+    [identityTicket] uniqueidentifier NULL,
+    [identityTicketCity] uniqueidentifier NULL,
+    [identityTicketDate] datetime NULL,
+    [idProfile] uniqueidentifier NULL,
+    [idSuperior] uniqueidentifier NULL,
+    [ignoreHolidays] bit NULL,
+    [imported] int NULL,
+    [initials] nvarchar(255) NULL,
+    [joinDate] datetime NULL,
+    [maritalStatus] int NULL,
+    [minWeekHours] nvarchar(50) NULL,
+    [name] nvarchar(255) NULL,
+    [nationality] nvarchar(255) NULL,
+    [notes] nvarchar(max) NULL,
+    [number] int NULL,
+    [oldEmployee] bit NULL,
+    [passportCountry] nvarchar(255) NULL,
+    [passportNumber] nvarchar(255) NULL,
+    [password] nvarchar(255) NULL,
+    [personalEmail] nvarchar(255) NULL,
+    [personalHousePhone] nvarchar(255) NULL,
+    [personalMobilePhone] nvarchar(255) NULL,
+    [photo] nvarchar(max) NULL,
+    [postalCode] nvarchar(255) NULL,
+    [price] nvarchar(50) NULL,
+    [quadro] bit NULL,
+    [recicleDate] datetime NULL,
+    [rhEmployeeNumber] nvarchar(255) NULL,
+    [showdata] int NULL,
+    [socialSecurity] nvarchar(255) NULL,
+    [typeOfApproval] int NULL,
+    [workCity] nvarchar(255) NULL,
+    [workType] nvarchar(255) NULL,
+    [vigilantNumber] nvarchar(255) NULL,
+    [nib] nvarchar(255) NULL,
+    [typeID1] int NULL,
+    [typeID2] int NULL,
+    [dependenceNumber] int NULL,
+    [removeLunchHour] int NULL,
+    [removeLunchHourWithoutMoviments] int NULL,
+    [nib2] nvarchar(255) NULL,
+    [nib3] nvarchar(255) NULL,
+    [nib4] nvarchar(255) NULL,
+    [publicFunctionJoinDate] datetime NULL,
+    [professionalSituation] nvarchar(255) NULL,
+    [numberProfessionalSituation] nvarchar(255) NULL,
+    [ignoreExtraHours] bit NULL,
+    [taskManagementDifferentValue] bit NULL,
+    [taskManagementIndexType] int NULL,
+    [taskManagementIndexValue] int NULL,
+    [differentPackageHoursConfigurations] bit NULL,
+    [deviceNumber] nvarchar(50) NULL,
+    [allowAllZones] bit NULL,
+    [allowAllTasks] bit NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [pharmaceuticalAssociationRegistrationNumber] nvarchar(255) NULL,
+    [pharmaceuticalAssociationProfessionalCard] nvarchar(255) NULL,
+    [insuranceType] nvarchar(255) NULL,
+    [insuranceCompany] nvarchar(255) NULL,
+    [insurancePolicy] nvarchar(255) NULL,
+    [insuranceStartDate] datetime NULL,
+    [insuranceEndDate] datetime NULL,
+    [a1] datetime NULL,
+    [differentTypeExtraHours] bit NULL,
+    [dislocated] bit NULL,
+    [measure] nvarchar(255) NULL,
+    [measureDescription] nvarchar(255) NULL,
+    [humanResourcesArea] nvarchar(255) NULL,
+    [humanResourcesAreaDescription] nvarchar(255) NULL,
+    [humanResourcesSubarea] nvarchar(255) NULL,
+    [humanResourcesSubareaDescription] nvarchar(255) NULL,
+    [employeeGroup] nvarchar(255) NULL,
+    [employeeGroupDescription] nvarchar(255) NULL,
+    [employeeSubgroup] nvarchar(255) NULL,
+    [employeeSubgroupDescription] nvarchar(255) NULL,
+    [processingArea] nvarchar(255) NULL,
+    [processingAreaDescription] nvarchar(255) NULL,
+    [position] nvarchar(255) NULL,
+    [positionDescription] nvarchar(255) NULL,
+    [profession] nvarchar(255) NULL,
+    [professionDescription] nvarchar(255) NULL,
+    [isPensioner] bit NULL,
+    [isDeceased] bit NULL,
+    [needConfirmData] bit NULL,
+    [syncDatabase] nvarchar(255) NULL,
+    [allowAllDocumentsType] bit NULL,
+    [fixedCostCenter] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [auxiliar] datetime NULL,
+    [idScalesServices] uniqueidentifier NULL,
+    [yearVacationDays] int NULL,
+    [descGrupoProfissional] nvarchar(255) NULL,
+    [idGrupoProfissional] uniqueidentifier NULL,
+    [deleted] bit NULL,
+    [hasAccess] bit NULL,
+    [paymentDate] datetime NULL,
+    [lunchAllowed] int NULL,
+    [lunchEntryAllowed] int NULL,
+    [companyName] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesAlerts') IS NULL
+CREATE TABLE [EmployeesAlerts] (
+    [idEmployeesAlerts] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idAlerts] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [lastProcess] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeSkill') IS NULL
+CREATE TABLE [EmployeeSkill] (
+    [idEmployeeSkill] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idSkill] uniqueidentifier NULL,
+    [recicleDate] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesScalesServices') IS NULL
+CREATE TABLE [EmployeesScalesServices] (
+    [idEmployeesScalesServices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] datetime NULL,
+    [id_ScalesServices] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [percentage] float NULL,
+    [startDate] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeSuperior') IS NULL
+CREATE TABLE [EmployeeSuperior] (
+    [idEmployeeSuperior] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idEmployeesSuperior] uniqueidentifier NULL,
+    [nivel] int NULL,
+    [typeOfLevel] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeWarnings') IS NULL
+CREATE TABLE [EmployeeWarnings] (
+    [idEmployeeWarnings] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [createdAt] datetime NULL,
+    [dateDownload] datetime NULL,
+    [dateReaded] datetime NULL,
+    [deletedAt] datetime NULL,
+    [download] bit NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idWarnings] uniqueidentifier NULL,
+    [idWarningsDocuments] uniqueidentifier NULL,
+    [readed] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmpWorkFunctions') IS NULL
+CREATE TABLE [EmpWorkFunctions] (
+    [idEmpWorkFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idWorkFunctions] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Exceptions') IS NULL
+CREATE TABLE [Exceptions] (
+    [idException] uniqueidentifier NOT NULL PRIMARY KEY,
+    [comments] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [day] int NULL,
+    [deletedAt] datetime NULL,
+    [exceptionType] nvarchar(255) NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idMoviment] uniqueidentifier NULL,
+    [ignored] bit NULL,
+    [month] int NULL,
+    [priority] int NULL,
+    [trated] bit NULL,
+    [updatedAt] datetime NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'Functions') IS NULL
+CREATE TABLE [Functions] (
+    [idFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'HoursPackage') IS NULL
+CREATE TABLE [HoursPackage] (
+    [idHoursPackage] uniqueidentifier NOT NULL PRIMARY KEY,
+    [balance] int NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [month] int NULL,
+    [updatedAt] datetime NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'HoursPackageManualAdjustments') IS NULL
+CREATE TABLE [HoursPackageManualAdjustments] (
+    [idHoursPackageManualAdjustments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [balance] int NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [month] int NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'HoursPackageRealTime') IS NULL
+CREATE TABLE [HoursPackageRealTime] (
+    [idHoursPackageRealTime] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idType] uniqueidentifier NULL,
+    [nMinutes] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'HoursPackageRealTimeResume') IS NULL
+CREATE TABLE [HoursPackageRealTimeResume] (
+    [idHoursPackageRealResume] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idType] uniqueidentifier NULL,
+    [month] int NULL,
+    [Total] int NULL,
+    [updatedAt] datetime NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'HoursPackageResume') IS NULL
+CREATE TABLE [HoursPackageResume] (
+    [idHoursPackageResume] uniqueidentifier NOT NULL PRIMARY KEY,
+    [approved] bit NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [day] int NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idTypeHourPackageReal] uniqueidentifier NULL,
+    [justificationByEmployee] nvarchar(255) NULL,
+    [locked] bit NULL,
+    [manual] bit NULL,
+    [month] int NULL,
+    [notesByEmployee] nvarchar(255) NULL,
+    [total] int NULL,
+    [totalManual] int NULL,
+    [updatedAt] datetime NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'JustificationLog') IS NULL
+CREATE TABLE [JustificationLog] (
+    [idJustificationLog_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [changeDate] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idJustLog] uniqueidentifier NULL,
+    [idUser] uniqueidentifier NULL,
+    [justification] nvarchar(max) NULL,
+    [type] int NULL
+)
+ GO 
+IF OBJECT_ID(N'LprInfoReceived') IS NULL
+CREATE TABLE [LprInfoReceived] (
+    [idLprInfoReceived] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idDevices] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idMoviments] uniqueidentifier NULL,
+    [idVisitors] uniqueidentifier NULL,
+    [imageBytes] varbinary(max) NULL,
+    [imageName] nvarchar(max) NULL,
+    [plate] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'Machines') IS NULL
+CREATE TABLE [Machines] (
+    [idMachines] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [canWorkWithoutEmployee] bit NULL,
+    [card] nvarchar(255) NULL,
+    [code] int NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [done] bit NULL,
+    [iconBytes] varbinary(max) NULL,
+    [iconName] nvarchar(255) NULL,
+    [idEmployeesThatStarted] uniqueidentifier NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [nameDevice] nvarchar(255) NULL,
+    [price] int NULL,
+    [serialNumber] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MailBox') IS NULL
+CREATE TABLE [MailBox] (
+    [idMailBox] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idEmployeesSuperior] uniqueidentifier NULL,
+    [message] nvarchar(max) NULL,
+    [occurrenceDate] datetime NULL,
+    [readed] bit NULL,
+    [typeMailBox] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ManualSMS') IS NULL
+CREATE TABLE [ManualSMS] (
+    [idManualSMS] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [dateConfirmation] datetime NULL,
+    [dateSend] datetime NULL,
+    [deletedAt] datetime NULL,
+    [id] nvarchar(255) NULL,
+    [number] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ManualSMSResponses') IS NULL
+CREATE TABLE [ManualSMSResponses] (
+    [idManualSMSResponses] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [dateReceived] datetime NULL,
+    [idManualSMS] uniqueidentifier NULL,
+    [message] nvarchar(max) NULL,
+    [number] int NULL
+)
+ GO 
+IF OBJECT_ID(N'MovementJustification') IS NULL
+CREATE TABLE [MovementJustification] (
+    [idMovementJustification] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [justification] nvarchar(max) NULL,
+    [type] int NULL
+)
+ GO 
+IF OBJECT_ID(N'Moviments') IS NULL
+CREATE TABLE [Moviments] (
+    [idMoviments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [approved] bit NULL,
+    [approvedBySuperior] bit NULL,
+    [aprovmentLevel] int NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [day] int NULL,
+    [deletedAt] datetime NULL,
+    [descriptionA] nvarchar(255) NULL,
+    [descriptionB] nvarchar(255) NULL,
+    [descriptionC] nvarchar(255) NULL,
+    [descriptionD] nvarchar(255) NULL,
+    [descriptionE] nvarchar(255) NULL,
+    [device] nvarchar(255) NULL,
+    [done] bit NULL,
+    [doorId] int NULL,
+    [driveMovement] bit NULL,
+    [exported] bit NULL,
+    [idDoor] uniqueidentifier NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idMovimentsDirection] uniqueidentifier NULL,
+    [idUser] uniqueidentifier NULL,
+    [idUserJust] uniqueidentifier NULL,
+    [IdZones] uniqueidentifier NULL,
+    [ignored] bit NULL,
+    [ignoreToBreakTime] bit NULL,
+    [insertType] int NULL,
+    [isAccessMoviment] bit NULL,
+    [isTimeMoviment] bit NULL,
+    [justification] nvarchar(max) NULL,
+    [latitude] nvarchar(255) NULL,
+    [longitude] nvarchar(255) NULL,
+    [manualyClassified] bit NULL,
+    [month] int NULL,
+    [movimentType] nvarchar(50) NULL,
+    [photo] nvarchar(max) NULL,
+    [sentToEticadata] bit NULL,
+    [streetName] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [workcode] nvarchar(50) NULL,
+    [year] int NULL,
+    [manuallyClassified] bit NULL,
+    [justificationObs] nvarchar(255) NULL,
+    [dateAdd] datetime NULL,
+    [automaticInOut] int NULL,
+    [infoString] nvarchar(max) NULL,
+    [eventType] int NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentsFromDevice') IS NULL
+CREATE TABLE [MovimentsFromDevice] (
+    [idMovimentsFromDevice] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [doorID] int NULL,
+    [dwDate] datetime NULL,
+    [dwEnrollNumber] int NULL,
+    [dwInOUTMode] int NULL,
+    [dwVerifyMode] int NULL,
+    [dwWorkCode] int NULL,
+    [eventType] int NULL,
+    [idDevices] uniqueidentifier NULL,
+    [imported] bit NULL,
+    [tnaEvent] int NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentsFromMobile') IS NULL
+CREATE TABLE [MovimentsFromMobile] (
+    [idMovimentsFromMobile_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [activeDirName] nvarchar(255) NULL,
+    [deletedAt] datetime NULL,
+    [device] nvarchar(255) NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [movimentType] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentsLogs') IS NULL
+CREATE TABLE [MovimentsLogs] (
+    [idMovimentsLogs] uniqueidentifier NOT NULL PRIMARY KEY,
+    [accessMethod] int NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [day] int NULL,
+    [deletedAt] datetime NULL,
+    [idDevice] uniqueidentifier NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [ignored] bit NULL,
+    [month] int NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentsType') IS NULL
+CREATE TABLE [MovimentsType] (
+    [idMovimentsType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [code] nvarchar(50) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentSuggested') IS NULL
+CREATE TABLE [MovimentSuggested] (
+    [idMovimentSuggested] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [day] int NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idException] uniqueidentifier NULL,
+    [month] int NULL,
+    [movimentType] nvarchar(255) NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentsVisitors') IS NULL
+CREATE TABLE [MovimentsVisitors] (
+    [idMovimentsVisitos] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [device] nvarchar(255) NULL,
+    [doorID] int NULL,
+    [idMovimentsDirection] uniqueidentifier NULL,
+    [idVisitors] uniqueidentifier NULL,
+    [ignored] bit NULL,
+    [infoString] nvarchar(max) NULL,
+    [movimentType] nvarchar(255) NULL,
+    [date] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MovmentsChangeLogs') IS NULL
+CREATE TABLE [MovmentsChangeLogs] (
+    [idMovmentsChangeLogs_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [changeType] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [datechange] datetime NULL,
+    [dateMov] datetime NULL,
+    [idEmployeeMov] uniqueidentifier NULL,
+    [idUserChange] uniqueidentifier NULL,
+    [movType] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'OperationalRequirements') IS NULL
+CREATE TABLE [OperationalRequirements] (
+    [idOperationalRequirements] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'OperatRequirementsService') IS NULL
+CREATE TABLE [OperatRequirementsService] (
+    [idOperatRequirementsService] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idOperationalRequirements] uniqueidentifier NULL,
+    [idService] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Profile') IS NULL
+CREATE TABLE [Profile] (
+    [idProfile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [code] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_EmployeeMonthSalary') IS NULL
+CREATE TABLE [RH_EmployeeMonthSalary] (
+    [idRH_EmployeeMonthSalary_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [baseSalary] nvarchar(255) NULL,
+    [christmasAllowance] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [endDate] datetime NULL,
+    [extraHours] datetime NULL,
+    [extraHoursReal] nvarchar(255) NULL,
+    [faults] nvarchar(255) NULL,
+    [faultsReal] nvarchar(255) NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idEmployeeMonthSalary] uniqueidentifier NULL,
+    [loan] nvarchar(255) NULL,
+    [lock] bit NULL,
+    [nib] nvarchar(255) NULL,
+    [paymentMethod] nvarchar(255) NULL,
+    [startDate] datetime NULL,
+    [totalDiscount] nvarchar(255) NULL,
+    [totalGross] nvarchar(255) NULL,
+    [totalNet] nvarchar(255) NULL,
+    [transporteAllowance] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [vacations] nvarchar(255) NULL,
+    [vacationsAllowance] nvarchar(255) NULL,
+    [vacationsReal] nvarchar(255) NULL,
+    [workingDays] nvarchar(255) NULL,
+    [workingDaysReal] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_EmployeePayroll') IS NULL
+CREATE TABLE [RH_EmployeePayroll] (
+    [idRH_EmployeePayroll_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [Dependents] nvarchar(255) NULL,
+    [GrossSalary] nvarchar(255) NULL,
+    [Holders] nvarchar(255) NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [ManageSS] nvarchar(255) NULL,
+    [payIRT] nvarchar(255) NULL,
+    [RateFoodAllowance] float NULL,
+    [RateIRS] float NULL,
+    [SyndicateRate] nvarchar(255) NULL,
+    [ValueHour] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_EmployeeSalary') IS NULL
+CREATE TABLE [RH_EmployeeSalary] (
+    [idRH_EmployeeSalary_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [Code] nvarchar(255) NULL,
+    [Description] nvarchar(255) NULL,
+    [endDate] datetime NULL,
+    [formula] nvarchar(max) NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idEmployeeSalary] uniqueidentifier NULL,
+    [idPerfilEmployee] uniqueidentifier NULL,
+    [Ord] int NULL,
+    [startDate] datetime NULL,
+    [Type] int NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_EmployeeTemplate') IS NULL
+CREATE TABLE [RH_EmployeeTemplate] (
+    [idRH_EmployeeTemplate_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [allowanceValue] float NULL,
+    [createdAt] datetime NULL,
+    [discountValue] float NULL,
+    [endDate] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idEmployeeTemplate] uniqueidentifier NULL,
+    [idTemplatePayroll] uniqueidentifier NULL,
+    [incidence] nvarchar(255) NULL,
+    [lock] bit NULL,
+    [percentage] float NULL,
+    [qtd] int NULL,
+    [startDate] datetime NULL,
+    [unitValue] float NULL,
+    [updatedAt] datetime NULL,
+    [visible] bit NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_ManageIRS') IS NULL
+CREATE TABLE [RH_ManageIRS] (
+    [idRH_ManageIRS_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [_fixed] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [disabledPerson] nvarchar(255) NULL,
+    [fixed] bit NULL,
+    [holders] nvarchar(255) NULL,
+    [idManageIRS] uniqueidentifier NULL,
+    [incomeValue] float NULL,
+    [maritalStatus] int NULL,
+    [Ord] int NULL,
+    [taxAbove] float NULL,
+    [taxDependent0] float NULL,
+    [taxDependent1] float NULL,
+    [taxDependent2] float NULL,
+    [taxDependent3] float NULL,
+    [taxDependent4] float NULL,
+    [taxDependent5] float NULL,
+    [updatedAt] datetime NULL,
+    [zone] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_ManageSS') IS NULL
+CREATE TABLE [RH_ManageSS] (
+    [idRH_ManageSS_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [code] int NULL,
+    [companyTax] float NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [employeeTax] float NULL,
+    [enable] bit NULL,
+    [idManageSS] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_TaxGuide') IS NULL
+CREATE TABLE [RH_TaxGuide] (
+    [idTaxGuide] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [value] float NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'RH_TemplatePayroll') IS NULL
+CREATE TABLE [RH_TemplatePayroll] (
+    [idRH_TemplatePayroll_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [Code] nvarchar(255) NULL,
+    [Description] nvarchar(255) NULL,
+    [Formula] nvarchar(max) NULL,
+    [idPerfilEmployee] uniqueidentifier NULL,
+    [idTemplatePayroll] uniqueidentifier NULL,
+    [optional] bit NULL,
+    [Ord] int NULL,
+    [Type] int NULL
+)
+ GO 
+IF OBJECT_ID(N'Roles') IS NULL
+CREATE TABLE [Roles] (
+    [idRoles] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [system] bit NULL
+)
+ GO 
+IF OBJECT_ID(N'Scale') IS NULL
+CREATE TABLE [Scale] (
+    [idScale_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [id_scalesServices] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idSchedules] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'ScalesRules') IS NULL
+CREATE TABLE [ScalesRules] (
+    [idScalesRules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'ScalesServices') IS NULL
+CREATE TABLE [ScalesServices] (
+    [id_ScalesServices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [abbreviation] nvarchar(255) NULL,
+    [characterizationPhysicalSpace] nvarchar(max) NULL,
+    [clientMail] nvarchar(255) NULL,
+    [clientName] nvarchar(255) NULL,
+    [clientPhone] nvarchar(255) NULL,
+    [code] int NULL,
+    [contactPerson] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [deliverReport] bit NULL,
+    [description] nvarchar(max) NULL,
+    [endDate] datetime NULL,
+    [financeData] nvarchar(max) NULL,
+    [id_Father] uniqueidentifier NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [inspPeriod] nvarchar(255) NULL,
+    [maxEmpQuant] int NULL,
+    [minEmpQuant] int NULL,
+    [name] nvarchar(255) NULL,
+    [numberOfHoursPerWorkingDay] nvarchar(255) NULL,
+    [observations] nvarchar(max) NULL,
+    [otherText] nvarchar(max) NULL,
+    [preferenceTimeLimit] nvarchar(255) NULL,
+    [reportFrequency] nvarchar(255) NULL,
+    [serviceLocal] nvarchar(255) NULL,
+    [servicePeriod] nvarchar(255) NULL,
+    [serviceResp] nvarchar(255) NULL,
+    [servType] nvarchar(255) NULL,
+    [startDate] datetime NULL,
+    [switchTimeLimit] nvarchar(255) NULL,
+    [unitary] bit NULL,
+    [updatedAt] datetime NULL,
+    [xmlRules] nvarchar(max) NULL
+)
+ GO 
+IF OBJECT_ID(N'ScalesServicesRules') IS NULL
+CREATE TABLE [ScalesServicesRules] (
+    [idScalesServicesRules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [backColor] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idScalesRules] uniqueidentifier NULL,
+    [idScalesServices] uniqueidentifier NULL,
+    [restrictions] nvarchar(max) NULL,
+    [textColor] int NULL
+)
+ GO 
+IF OBJECT_ID(N'ScalesServicesSchedules') IS NULL
+CREATE TABLE [ScalesServicesSchedules] (
+    [idScalesServicesSchedules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [aFer] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [dom] bit NULL,
+    [fer] bit NULL,
+    [id_ScalesServices] uniqueidentifier NULL,
+    [idSchedules] uniqueidentifier NULL,
+    [numberOfEmpl] int NULL,
+    [numberOfHoursCompensation] int NULL,
+    [qua] bit NULL,
+    [qui] bit NULL,
+    [sab] bit NULL,
+    [seg] bit NULL,
+    [sex] bit NULL,
+    [ter] bit NULL,
+    [vFer] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ScalesServicesSkills') IS NULL
+CREATE TABLE [ScalesServicesSkills] (
+    [idScalesServicesSkills] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [id_ScalesServices] uniqueidentifier NULL,
+    [idSkill] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ScalesServicesWarnings') IS NULL
+CREATE TABLE [ScalesServicesWarnings] (
+    [idScalesServicesWarnings] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [id_ScalesServices] uniqueidentifier NULL,
+    [idWarnings] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'Schedules') IS NULL
+CREATE TABLE [Schedules] (
+    [idSchedules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [abbreviation] nvarchar(255) NULL,
+    [color] int NULL,
+    [deletedAt] datetime NULL,
+    [entryHour] datetime NULL,
+    [exitHour] datetime NULL,
+    [isento] bit NULL,
+    [maxEmpQuant] int NULL,
+    [minEmpQuant] int NULL,
+    [minWorkHours] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [scaleSchedule] nvarchar(255) NULL,
+    [startEntryHour] datetime NULL,
+    [startExitHour] datetime NULL,
+    [stopEntryHour] datetime NULL,
+    [stopExitHour] datetime NULL,
+    [textColor] int NULL,
+    [expectedWorkHours] datetime NULL,
+    [ignoreBreakHours] bit NULL,
+    [weekSchedule] bit NULL,
+    [minWeekWorkHours] datetime NULL,
+    [hourToChangeDay] datetime NULL,
+    [code] int NULL,
+    [scheduleOrder] int NULL,
+    [startPreviousDay] bit NULL,
+    [fixed1] bit NULL,
+    [fixed2] bit NULL,
+    [weeklyComplementaryBreak] bit NULL,
+    [weeklyRequiredBreak] bit NULL,
+    [monthIsento] bit NULL,
+    [isentoBreakTime] datetime NULL,
+    [fixedStart1] datetime NULL,
+    [fixedStop1] datetime NULL,
+    [fixedStart2] datetime NULL,
+    [fixedStop2] datetime NULL,
+    [notDiscountBreakIfWorkLessThan] datetime NULL,
+    [countAsNightHours] bit NULL,
+    [availableToAllDepartments] bit NULL,
+    [enabled] bit NULL,
+    [toleranceWeekIsento] datetime NULL,
+    [minMonthWorkHours] datetime NULL,
+    [toleranceMonthIsento] datetime NULL,
+    [startOfDay] datetime NULL,
+    [endOfDay] datetime NULL,
+    [entryHourDate] datetime NULL,
+    [exitHourDate] datetime NULL,
+    [startEntryHourDate] datetime NULL,
+    [stopEntryHourDate] datetime NULL,
+    [startExitHourDate] datetime NULL,
+    [stopExitHourDate] datetime NULL,
+    [fixedStart1Date] datetime NULL,
+    [fixedStop1Date] datetime NULL,
+    [fixedStart2Date] datetime NULL,
+    [fixedStop2Date] datetime NULL,
+    [tsExpectedWorkHours] nvarchar(255) NULL,
+    [tsIsentoBreakTime] nvarchar(255) NULL,
+    [notDiscountBreakIfWorkLessThanMinutes] int NULL,
+    [breaksList] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'Sectors') IS NULL
+CREATE TABLE [Sectors] (
+    [idSectors] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [codeEticadata] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [lastSector] bit NULL,
+    [name] nvarchar(255) NULL,
+    [number] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SectorsDependent') IS NULL
+CREATE TABLE [SectorsDependent] (
+    [idSectorsDependent] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idSectorsMain] uniqueidentifier NULL,
+    [idSectorsSecondary] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'SectorsMachines') IS NULL
+CREATE TABLE [SectorsMachines] (
+    [idSectorsMachines] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idMachines] uniqueidentifier NULL,
+    [idSectors] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'Skill') IS NULL
+CREATE TABLE [Skill] (
+    [idSkill] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SkillsWarnings') IS NULL
+CREATE TABLE [SkillsWarnings] (
+    [idSkillsWarnings] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idSkills] uniqueidentifier NULL,
+    [idWarnings] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'SyncToServer') IS NULL
+CREATE TABLE [SyncToServer] (
+    [oid] uniqueidentifier NOT NULL PRIMARY KEY,
+    [crt_at] nvarchar(255) NULL,
+    [query] nvarchar(max) NULL,
+    [state] int NULL,
+    [upl_at] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagement') IS NULL
+CREATE TABLE [TaskManagement] (
+    [idTaskManagement] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [barcodeNumber] nvarchar(255) NULL,
+    [card] nvarchar(255) NULL,
+    [closedOnSgm] bit NULL,
+    [code] int NULL,
+    [codeAuxiliar] nvarchar(255) NULL,
+    [codExercicio] nvarchar(255) NULL,
+    [codExercicio_encomenda] nvarchar(255) NULL,
+    [codSeccao] nvarchar(255) NULL,
+    [codSeccao_encomenda] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [expectedHours] datetime NULL,
+    [iconBytes] varbinary(max) NULL,
+    [iconName] nvarchar(255) NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idMachine] uniqueidentifier NULL,
+    [idParent] uniqueidentifier NULL,
+    [idTaskManagementProfile] uniqueidentifier NULL,
+    [idTaskManagementUnits] uniqueidentifier NULL,
+    [ignoreToSgm] bit NULL,
+    [maxNumberEmployees] int NULL,
+    [minNumberEmployees] int NULL,
+    [name] nvarchar(255) NULL,
+    [nameDevice] nvarchar(255) NULL,
+    [numDoc] nvarchar(255) NULL,
+    [numDoc_encomenda] nvarchar(255) NULL,
+    [observations] nvarchar(max) NULL,
+    [sendedEticadata] bit NULL,
+    [taskManagementIndexType] int NULL,
+    [taskManagementIndexValue] nvarchar(255) NULL,
+    [taskNumber] int NULL,
+    [tipoDoc] nvarchar(255) NULL,
+    [tipoDoc_encomenda] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementEmployeesOrMachinesMovements') IS NULL
+CREATE TABLE [TaskManagementEmployeesOrMachinesMovements] (
+    [idTaskManagementEmployeesOrMachinesMovements] uniqueidentifier NOT NULL PRIMARY KEY,
+    [approved] bit NULL,
+    [breakHours] datetime NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [Done] bit NULL,
+    [driveHours] datetime NULL,
+    [endDate] datetime NULL,
+    [extraHours] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idEmployeesThatFinished] uniqueidentifier NULL,
+    [idEmployeesThatStarted] uniqueidentifier NULL,
+    [idMachines] uniqueidentifier NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [idTaskManagementSectors] uniqueidentifier NULL,
+    [isAvailable] bit NULL,
+    [normalHours] datetime NULL,
+    [observations] nvarchar(max) NULL,
+    [onBreak] bit NULL,
+    [startDate] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementMoviments') IS NULL
+CREATE TABLE [TaskManagementMoviments] (
+    [idTaskManagementMoviments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [imported] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementProfile') IS NULL
+CREATE TABLE [TaskManagementProfile] (
+    [idTaskManagementProfile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementSectors') IS NULL
+CREATE TABLE [TaskManagementSectors] (
+    [idTaskManagementSectors] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [done] bit NULL,
+    [endDate] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idEmployeesThatFinished] uniqueidentifier NULL,
+    [idEmployeesThatStarted] uniqueidentifier NULL,
+    [idMachines] uniqueidentifier NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [idTaskManagementEmployeesOrMachinesMovements] uniqueidentifier NULL,
+    [isAvailable] bit NULL,
+    [onBreak] bit NULL,
+    [orderSectors] int NULL,
+    [startDate] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TeleworkPictures') IS NULL
+CREATE TABLE [TeleworkPictures] (
+    [idTeleworkPictures] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idMoviments] uniqueidentifier NULL,
+    [picture] varbinary(max) NULL,
+    [createdAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Users') IS NULL
+CREATE TABLE [Users] (
+    [idUsers] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [email] nvarchar(255) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [password] int NULL,
+    [phone] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [username] nvarchar(255) NULL,
+    [usernameAD] nvarchar(255) NULL,
+    [automaticApproval] bit NULL,
+    [changePasswordNextLogin] bit NULL,
+    [adminApproval] int NULL,
+    [need2FA] bit NULL,
+    [allReasonsAvailable] bit NULL,
+    [allScalesAvailable] bit NULL,
+    [allSectorsAvailable] bit NULL,
+    [allowCloseTasks] bit NULL,
+    [showAllTasks] bit NULL,
+    [showAllSectorOnSectorsAddMovements] bit NULL,
+    [notAppearOnSectorsAddMovements] bit NULL,
+    [refreshToken] nvarchar(255) NULL,
+    [accessToken] nvarchar(255) NULL,
+    [expireInSeconds] int NULL,
+    [client] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersDepartment') IS NULL
+CREATE TABLE [UsersDepartment] (
+    [idUsersDepartment_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [idDepartment] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersExternal') IS NULL
+CREATE TABLE [UsersExternal] (
+    [idUsersExternal_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [key] nvarchar(255) NULL,
+    [login] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersRoles') IS NULL
+CREATE TABLE [UsersRoles] (
+    [idUsersRoles_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idRoles] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersSectors') IS NULL
+CREATE TABLE [UsersSectors] (
+    [idUsersSectors_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'Visitors') IS NULL
+CREATE TABLE [Visitors] (
+    [idVisitors] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [number] int NULL,
+    [company] nvarchar(255) NULL,
+    [observations] nvarchar(255) NULL,
+    [idDocuments] uniqueidentifier NULL,
+    [docNumber] nvarchar(255) NULL,
+    [password] nvarchar(255) NULL,
+    [template] nvarchar(max) NULL,
+    [allowAcess] bit NULL,
+    [idUsers] uniqueidentifier NULL,
+    [active] bit NULL,
+    [gender] int NULL,
+    [idCardProfile] uniqueidentifier NULL,
+    [master] int NULL,
+    [dateBirth] datetime NULL,
+    [profession] nvarchar(255) NULL,
+    [address] nvarchar(255) NULL,
+    [fiscalNumber] nvarchar(255) NULL,
+    [maritalStatus] nvarchar(255) NULL,
+    [phone] nvarchar(255) NULL,
+    [cellphone] nvarchar(255) NULL,
+    [email] nvarchar(255) NULL,
+    [protocol] nvarchar(255) NULL,
+    [package] nvarchar(255) NULL,
+    [family] nvarchar(255) NULL,
+    [dateRegistration] datetime NULL,
+    [healthObservations] nvarchar(255) NULL,
+    [emergencyName] nvarchar(255) NULL,
+    [emergencyPhone] nvarchar(255) NULL,
+    [weight] nvarchar(255) NULL,
+    [goals] nvarchar(255) NULL,
+    [preferences] nvarchar(255) NULL,
+    [personalTrainerName] nvarchar(255) NULL,
+    [personalTrainerSchedule] nvarchar(255) NULL,
+    [lastPayment] datetime NULL,
+    [annuity] datetime NULL,
+    [monthlyPayment] datetime NULL,
+    [allowNegativeBalance] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'VisitorsAlerts') IS NULL
+CREATE TABLE [VisitorsAlerts] (
+    [idVisitorsAlerts] uniqueidentifier NOT NULL PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idAlerts] uniqueidentifier NULL,
+    [lastProcess] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Warnings') IS NULL
+CREATE TABLE [Warnings] (
+    [idWarnings] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [entryDate] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [publishDate] datetime NULL,
+    [title] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'WarningsDepartments') IS NULL
+CREATE TABLE [WarningsDepartments] (
+    [idWarningsDepartments_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [deletedAt] datetime NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [idWarnings] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'WarningsDocuments') IS NULL
+CREATE TABLE [WarningsDocuments] (
+    [idWarningsDocuments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [documentBytes] varbinary(max) NULL,
+    [documentName] nvarchar(255) NULL,
+    [idWarnings] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'WarningsDocumentsEmployees') IS NULL
+CREATE TABLE [WarningsDocumentsEmployees] (
+    [idWarningsDocumentsEmployees_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [dateDownload] datetime NULL,
+    [dateReaded] datetime NULL,
+    [deletedAt] datetime NULL,
+    [download] bit NULL,
+    [id] nvarchar(255) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idWarningsDocuments] uniqueidentifier NULL,
+    [readed] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'WorkFunctions') IS NULL
+CREATE TABLE [WorkFunctions] (
+    [idWorkFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'WorkResume') IS NULL
+CREATE TABLE [WorkResume] (
+    [idWorkResume] uniqueidentifier NOT NULL PRIMARY KEY,
+    [compensatoryBreakSeconds] int NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [employeeName] nvarchar(255) NULL,
+    [minWorkHours] nvarchar(50) NULL,
+    [effectiveWorkHours] nvarchar(255) NULL,
+    [extraHours] nvarchar(50) NULL,
+    [balanceHours] nvarchar(255) NULL,
+    [packageHours] nvarchar(255) NULL,
+    [ignoredHours] nvarchar(255) NULL,
+    [lateTimeHours] nvarchar(255) NULL,
+    [compensationHours] nvarchar(255) NULL,
+    [approved] bit NULL,
+    [validated] bit NULL,
+    [hasErrors] bit NULL,
+    [recalculated] bit NULL,
+    [month] int NULL,
+    [year] int NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Absences') IS NULL
+CREATE TABLE [Absences] (
+    [idAbsences] uniqueidentifier NOT NULL PRIMARY KEY,
+    [startDate] datetime NULL,
+    [endDate] datetime NULL,
+    [numberDays] int NULL,
+    [idReasons] uniqueidentifier NULL,
+    [comments] nvarchar(255) NULL,
+    [approved] bit NULL,
+    [hours] int NULL,
+    [minutes] int NULL,
+    [approvedBySuperior] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [observations] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeAbsences') IS NULL
+CREATE TABLE [EmployeeAbsences] (
+    [idEmployeeAbsences] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idAbsences] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AbsencesJustification') IS NULL
+CREATE TABLE [AbsencesJustification] (
+    [idAbsencesJustification] uniqueidentifier NOT NULL PRIMARY KEY,
+    [fileName] nvarchar(255) NULL,
+    [file] varbinary(max) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idAbsences] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Vacations') IS NULL
+CREATE TABLE [Vacations] (
+    [idVacations] uniqueidentifier NOT NULL PRIMARY KEY,
+    [startDate] datetime NULL,
+    [endDate] datetime NULL,
+    [numberDays] float NULL,
+    [comments] nvarchar(255) NULL,
+    [approved] bit NULL,
+    [idVacationsType] uniqueidentifier NULL,
+    [approvedBySuperior] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [observations] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeVacations') IS NULL
+CREATE TABLE [EmployeeVacations] (
+    [idEmployeeVacations] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idVacations] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesNotAllowVacations') IS NULL
+CREATE TABLE [EmployeesNotAllowVacations] (
+    [idEmployeesNotAllowVacations] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [startDate] datetime NULL,
+    [endDate] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'VacationsResume') IS NULL
+CREATE TABLE [VacationsResume] (
+    [idVacationsResume] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [year] int NULL,
+    [total] float NULL,
+    [used] float NULL,
+    [older] float NULL,
+    [code] nvarchar(255) NULL,
+    [notes] nvarchar(255) NULL,
+    [olderApproved] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [manualyClassified] bit NULL
+)
+ GO 
+IF OBJECT_ID(N'FingerPrint') IS NULL
+CREATE TABLE [FingerPrint] (
+    [idFingerPrint] uniqueidentifier NOT NULL PRIMARY KEY,
+    [index] int NULL,
+    [template] nvarchar(max) NULL,
+    [active] bit NULL,
+    [password] int NULL,
+    [idFingerPrintType] uniqueidentifier NULL,
+    [templateBytes] varbinary(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeFingerPrint') IS NULL
+CREATE TABLE [EmployeeFingerPrint] (
+    [idEmployeeFingerPrint] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idFingerPrint] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Face') IS NULL
+CREATE TABLE [Face] (
+    [idFace] uniqueidentifier NOT NULL PRIMARY KEY,
+    [index] int NULL,
+    [template] nvarchar(max) NULL,
+    [active] bit NULL,
+    [templateBytes] varbinary(max) NULL,
+    [numOfTemplate] int NULL,
+    [flag] int NULL,
+    [imageLen] int NULL,
+    [imageData] varbinary(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeFace') IS NULL
+CREATE TABLE [EmployeeFace] (
+    [idEmployeeFace] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idFace] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Palm') IS NULL
+CREATE TABLE [Palm] (
+    [idPalm] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [index] int NULL,
+    [template] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'RfidCard') IS NULL
+CREATE TABLE [RfidCard] (
+    [idRfidCard] uniqueidentifier NOT NULL PRIMARY KEY,
+    [number] nvarchar(255) NULL,
+    [active] bit NULL,
+    [customID] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeRfidCards') IS NULL
+CREATE TABLE [EmployeeRfidCards] (
+    [idEmployeeRfidCards] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idRfidCard] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesPictures') IS NULL
+CREATE TABLE [EmployeesPictures] (
+    [idEmployeesPictures] uniqueidentifier NOT NULL PRIMARY KEY,
+    [fileName] nvarchar(255) NULL,
+    [picture] varbinary(max) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesQRCode') IS NULL
+CREATE TABLE [EmployeesQRCode] (
+    [idEmployeesQRCode] uniqueidentifier NOT NULL PRIMARY KEY,
+    [text] nvarchar(255) NULL,
+    [picture] varbinary(max) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeContracts') IS NULL
+CREATE TABLE [EmployeeContracts] (
+    [idEmployeeContracts] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idContracts] uniqueidentifier NULL,
+    [dateInit] datetime NULL,
+    [dateEnd] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AptitudeExamsEmployee') IS NULL
+CREATE TABLE [AptitudeExamsEmployee] (
+    [idAptitudeExamsEmployee] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idAptitudeExams] uniqueidentifier NULL,
+    [date] datetime NULL,
+    [exameDate] datetime NULL,
+    [description] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeCareerFunction') IS NULL
+CREATE TABLE [EmployeeCareerFunction] (
+    [idEmployeeCareerFunction] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idCareerFunction] uniqueidentifier NULL,
+    [startDate] datetime NULL,
+    [endDate] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeOperationalSkill') IS NULL
+CREATE TABLE [EmployeeOperationalSkill] (
+    [idEmployeeOperationalSkill] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idSkill] uniqueidentifier NULL,
+    [date] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeActivation') IS NULL
+CREATE TABLE [EmployeeActivation] (
+    [idEmployeeActivation] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [activation] nvarchar(255) NULL,
+    [startDate] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Training') IS NULL
+CREATE TABLE [Training] (
+    [idTraining] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [trainingName] nvarchar(255) NULL,
+    [trainingDate] datetime NULL,
+    [trainingDescription] nvarchar(255) NULL,
+    [numberOfHours] int NULL,
+    [presence] bit NULL,
+    [efficiency] bit NULL,
+    [area] nvarchar(255) NULL,
+    [initiative] nvarchar(255) NULL,
+    [schedule] nvarchar(255) NULL,
+    [entity] nvarchar(255) NULL,
+    [certified] nvarchar(255) NULL,
+    [theme] nvarchar(255) NULL,
+    [entityName] nvarchar(255) NULL,
+    [valueTraining] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesContingent') IS NULL
+CREATE TABLE [EmployeesContingent] (
+    [idEmployeesContingent] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idContingent] uniqueidentifier NULL,
+    [startDate] datetime NULL,
+    [endDate] datetime NULL,
+    [calcValues] int NULL,
+    [fixedValue] float NULL,
+    [period] int NULL,
+    [daysOrHours] int NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesContingentValues') IS NULL
+CREATE TABLE [EmployeesContingentValues] (
+    [idEmployeesContingentValues] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployeesContingent] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idContingent] uniqueidentifier NULL,
+    [startDate] datetime NULL,
+    [endDate] datetime NULL,
+    [balanceDays] int NULL,
+    [balanceHours] float NULL,
+    [usedDays] int NULL,
+    [usedHours] float NULL,
+    [manual] int NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesDataChanged') IS NULL
+CREATE TABLE [EmployeesDataChanged] (
+    [idEmployeesDataChanged] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [value] nvarchar(max) NULL,
+    [approved] bit NULL,
+    [oldValue] nvarchar(255) NULL,
+    [idUsers] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesComplaints') IS NULL
+CREATE TABLE [EmployeesComplaints] (
+    [idEmployeesComplaints] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [date] datetime NULL,
+    [value] float NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesTaskManagementIndex') IS NULL
+CREATE TABLE [EmployeesTaskManagementIndex] (
+    [idEmployeesTaskManagementIndex] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [taskManagementIndexType] int NULL,
+    [taskManagementIndexValue] float NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesTaskManagement') IS NULL
+CREATE TABLE [EmployeesTaskManagement] (
+    [idEmployeesTaskManagement] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TrackingRequests') IS NULL
+CREATE TABLE [TrackingRequests] (
+    [idTrackingRequests] uniqueidentifier NOT NULL PRIMARY KEY,
+    [typeOfTracking] nvarchar(255) NULL,
+    [idGeneral] uniqueidentifier NULL,
+    [idEmployeesRequest] uniqueidentifier NULL,
+    [dateRequest] datetime NULL,
+    [idEmployeesWhoMadeTheRequest] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [approvedRejected] nvarchar(255) NULL,
+    [idEmployeesApprovedRejected] uniqueidentifier NULL,
+    [dateApprovedRejected] datetime NULL,
+    [deleted] nvarchar(255) NULL,
+    [idEmployeesDeleted] uniqueidentifier NULL,
+    [dateDeleted] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Approvals') IS NULL
+CREATE TABLE [Approvals] (
+    [idApprovals] uniqueidentifier NOT NULL PRIMARY KEY,
+    [typeOfApproval] nvarchar(255) NULL,
+    [idGeneral] uniqueidentifier NULL,
+    [idEmployeesWhoApproved] uniqueidentifier NULL,
+    [numberOfApprovals] int NULL,
+    [levelOfApproval] int NULL,
+    [approved] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesProofOfLife') IS NULL
+CREATE TABLE [EmployeesProofOfLife] (
+    [idEmployeesProofOfLife] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [dateProofOfLife] datetime NULL,
+    [dateNextProofOfLife] datetime NULL,
+    [dateRealProofOfLife] datetime NULL,
+    [notes] nvarchar(255) NULL,
+    [valid] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesSalary') IS NULL
+CREATE TABLE [EmployeesSalary] (
+    [idEmployeesSalary] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idSalaryType] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [date] datetime NULL,
+    [value] float NULL,
+    [fileName] nvarchar(255) NULL,
+    [fileBytes] varbinary(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesMonthBalance') IS NULL
+CREATE TABLE [EmployeesMonthBalance] (
+    [idEmployeesMonthBalance] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [balance] int NULL,
+    [month] int NULL,
+    [year] int NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesPackageHours') IS NULL
+CREATE TABLE [EmployeesPackageHours] (
+    [idEmployeesPackageHours] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [hoursPackageAutomaticallyApproved] bit NULL,
+    [hoursPackageNegativeValues] bit NULL,
+    [hourPackageDayToUse] nvarchar(255) NULL,
+    [hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork] bit NULL,
+    [hourPackageUseAutomaticallyAbsences] bit NULL,
+    [hourPackageUseAutomaticallyDelays] bit NULL,
+    [hourPackagePermitDiscountFullDayOfAbsence] bit NULL,
+    [hourPackageMaxDayMinutes] nvarchar(255) NULL,
+    [hourPackageMaxMonthMinutes] nvarchar(255) NULL,
+    [hourPackageMaxMonthPass] nvarchar(255) NULL,
+    [hourPackageMinDayMinutes] nvarchar(255) NULL,
+    [hourPackageFullDayHoliday] bit NULL,
+    [hourPackageDayToUseNegative] nvarchar(255) NULL,
+    [hourPackageNotCountNightWork] bit NULL,
+    [hourPackageFirstToExtraHours] nvarchar(255) NULL,
+    [hourPackageFirstToPackageHours] nvarchar(255) NULL,
+    [hoursPackagePercent] nvarchar(255) NULL,
+    [hourPackageMaxQuarterPass] nvarchar(255) NULL,
+    [hourPackageMaxDayMinutesNegative] nvarchar(255) NULL,
+    [hourPackageMaxMonthMinutesNegative] nvarchar(255) NULL,
+    [hourPackageNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
+    [hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
+    [hourPackageOnlyUnroundedTimeOfExtraHoursCounts] bit NULL,
+    [hourPackageFirstHourPercentage] nvarchar(255) NULL,
+    [hourPackageSecondHourPercentage] nvarchar(255) NULL,
+    [hourPackageThirdHourPercentage] nvarchar(255) NULL,
+    [hourPackageSaturdayPercentage] nvarchar(255) NULL,
+    [hourPackageSundayPercentage] nvarchar(255) NULL,
+    [hourPackageHolidayPercentage] nvarchar(255) NULL,
+    [hourPackageNeedEmployeeJustification] bit NULL,
+    [hourPackageHolidayFixedValue] nvarchar(255) NULL,
+    [hourPackageHolidayMinTimeToUseFixedValue] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesParameters') IS NULL
+CREATE TABLE [EmployeesParameters] (
+    [idEmployeesParameters] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [extraHourNightShift] nvarchar(255) NULL,
+    [extraHourNightShiftEnd] nvarchar(255) NULL,
+    [minExtraHoursToExport] nvarchar(255) NULL,
+    [allowMobileMovement] bit NULL,
+    [allowPortalMovement] bit NULL,
+    [allowTeleworkMovement] bit NULL,
+    [allowDrag] bit NULL,
+    [notAllowRemoveSendPosition] bit NULL,
+    [needToSendDetails] bit NULL,
+    [gmtTime] nvarchar(255) NULL,
+    [requiredApprovalMovementsOutsideSchedule] bit NULL,
+    [rejectedMovementsOutsideScheduleCreateMovementOnSchedule] bit NULL,
+    [allowOfflineMovements] bit NULL,
+    [mandatoryToMake2Movements] bit NULL,
+    [mandatoryToMake4Movements] bit NULL,
+    [sendDriveStatus] bit NULL,
+    [mandatoryChooseTask] bit NULL,
+    [oneMoveADay] bit NULL,
+    [twoMovesADay] bit NULL,
+    [fourMovesADay] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [differentTypeExtraHours] bit NULL,
+    [differentParameters] bit NULL,
+    [differentPackageHoursConfigurations] bit NULL,
+    [hoursPackage] bit NULL,
+    [hoursPackageAutomaticallyApproved] bit NULL,
+    [hoursPackageNegativeValues] bit NULL,
+    [hourPackageDayToUse] nvarchar(255) NULL,
+    [hourPackageDayToUseNegative] nvarchar(255) NULL,
+    [hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork] bit NULL,
+    [hourPackageUseAutomaticallyAbsences] bit NULL,
+    [hourPackageUseAutomaticallyDelays] bit NULL,
+    [hourPackagePermitDiscountFullDayOfAbsence] bit NULL,
+    [hourPackageMaxDayMinutes] int NULL,
+    [hourPackageMaxMonthMinutes] int NULL,
+    [hourPackageMaxMonthPass] int NULL,
+    [hourPackageMinDayMinutes] int NULL,
+    [hourPackageFullDayHoliday] bit NULL,
+    [hourPackageNotCountNightWork] bit NULL,
+    [hourPackageFirstToExtraHours] int NULL,
+    [hourPackageFirstToPackageHours] int NULL,
+    [hoursPackagePercent] int NULL,
+    [hourPackageMaxQuarterPass] int NULL,
+    [hourPackageMaxDayMinutesNegative] int NULL,
+    [hourPackageMaxMonthMinutesNegative] int NULL,
+    [hourPackageNumberOfMinutesToAccumulateForEachExtraHours] int NULL,
+    [hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
+    [hourPackageOnlyUnroundedTimeOfExtraHoursCounts] bit NULL,
+    [hourPackageFirstHourPercentage] int NULL,
+    [hourPackageSecondHourPercentage] int NULL,
+    [hourPackageThirdHourPercentage] int NULL,
+    [hourPackageSaturdayPercentage] int NULL,
+    [hourPackageSundayPercentage] int NULL,
+    [hourPackageHolidayPercentage] int NULL,
+    [hourPackageNeedEmployeeJustification] bit NULL,
+    [hourPackageHolidayFixedValue] int NULL,
+    [hourPackageHolidayMinTimeToUseFixedValue] int NULL,
+    [packageHourDay] bit NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesZones') IS NULL
+CREATE TABLE [EmployeesZones] (
+    [idEmployeesZones] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idZones] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesCostCenter') IS NULL
+CREATE TABLE [EmployeesCostCenter] (
+    [idEmployeesCostCenter] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesDocumentsType') IS NULL
+CREATE TABLE [EmployeesDocumentsType] (
+    [idEmployeesDocumentsType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idDocumentsType] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeDocuments') IS NULL
+CREATE TABLE [EmployeeDocuments] (
+    [idDocuments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [path] nvarchar(255) NULL,
+    [documentBytes] varbinary(max) NULL,
+    [expirationDate] datetime NULL,
+    [idDocumentsType] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesAutomaticInsOuts') IS NULL
+CREATE TABLE [EmployeesAutomaticInsOuts] (
+    [idEmployeesAutomaticInsOuts] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [accordingToSchedule] int NULL,
+    [movimentType] nvarchar(255) NULL,
+    [time] nvarchar(255) NULL,
+    [beginDate] datetime NULL,
+    [endDate] datetime NULL,
+    [active] int NULL,
+    [repeat] int NULL,
+    [daysToRepeat] nvarchar(255) NULL,
+    [lastRun] datetime NULL,
+    [onlyAddIfHaveMovements] bit NULL,
+    [randomTime] datetime NULL,
+    [addBreakMovements] bit NULL,
+    [addEntryExitMovements] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'DeviceUsers') IS NULL
+CREATE TABLE [DeviceUsers] (
+    [idDeviceUsers] uniqueidentifier NOT NULL PRIMARY KEY,
+    [pin] nvarchar(255) NULL,
+    [idDevice] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [privilege] nvarchar(255) NULL,
+    [password] nvarchar(255) NULL,
+    [card] nvarchar(255) NULL,
+    [grp] nvarchar(255) NULL,
+    [tz] nvarchar(255) NULL,
+    [serialNumber] nvarchar(255) NULL,
+    [cardNumber] nvarchar(255) NULL,
+    [idDevices] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'DeviceUsersFP') IS NULL
+CREATE TABLE [DeviceUsersFP] (
+    [idDeviceUsersFP] uniqueidentifier NOT NULL PRIMARY KEY,
+    [pin] nvarchar(255) NULL,
+    [fpid] nvarchar(255) NULL,
+    [idDevice] uniqueidentifier NULL,
+    [valid] nvarchar(255) NULL,
+    [TMP] nvarchar(255) NULL,
+    [serialNumber] nvarchar(255) NULL,
+    [idDevices] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'VisitorsNotification') IS NULL
+CREATE TABLE [VisitorsNotification] (
+    [idVisitorsNotification] uniqueidentifier NOT NULL PRIMARY KEY,
+    [notified] bit NULL,
+    [dateNotified] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idVisitors] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL
+)
+ GO 
+IF OBJECT_ID(N'DevicesLog') IS NULL
+CREATE TABLE [DevicesLog] (
+    [idDevicesLog] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idDevices] uniqueidentifier NULL,
+    [deviceName] nvarchar(255) NULL,
+    [dateConected] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesInMobile') IS NULL
+CREATE TABLE [EmployeesInMobile] (
+    [idEmployeesInMobile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idDevices] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesInGPRS') IS NULL
+CREATE TABLE [EmployeesInGPRS] (
+    [idEmployeesInGPRS] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idDevices] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'PcMovementsTemp') IS NULL
+CREATE TABLE [PcMovementsTemp] (
+    [idPcMovementsTemp] uniqueidentifier NOT NULL PRIMARY KEY,
+    [date] datetime NULL,
+    [movementType] int NULL,
+    [idDevices] uniqueidentifier NULL,
+    [enrollNumber] int NULL,
+    [obs] nvarchar(255) NULL,
+    [activeDirName] nvarchar(255) NULL,
+    [imported] bit NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Parameters') IS NULL
+CREATE TABLE [Parameters] (
+    [idParameters] uniqueidentifier NOT NULL PRIMARY KEY,
+    [syncDevicesDate] int NULL,
+    [verifyDataBaseConnection] int NULL,
+    [authenticationTryPermited] int NULL,
+    [webAccess] bit NULL,
+    [defaultLookAndFeel] nvarchar(255) NULL,
+    [discountExtraHoursOnWorkHours] bit NULL,
+    [companyLogo] nvarchar(255) NULL,
+    [companyName] nvarchar(255) NULL,
+    [companyNIF] nvarchar(255) NULL,
+    [companyAddress] nvarchar(255) NULL,
+    [companyZipCode] nvarchar(255) NULL,
+    [companyCity] nvarchar(255) NULL,
+    [companyPhone] nvarchar(255) NULL,
+    [companyFax] nvarchar(255) NULL,
+    [companyCountry] nvarchar(255) NULL,
+    [companyEmail] nvarchar(255) NULL,
+    [manageIRS] nvarchar(255) NULL,
+    [ignoreHolidays] bit NULL,
+    [automaticAnalyseMovs] bit NULL,
+    [automaticOutOnDayEnd] bit NULL,
+    [sundayFaultsFD] bit NULL,
+    [gprsModule] bit NULL,
+    [generateExceptionsOnExtraHours] bit NULL,
+    [scheduleEntryAndExitHourFixed] bit NULL,
+    [hiddeExtraHoursOnDayWithSchedule] bit NULL,
+    [roundExtraHours] bit NULL,
+    [removeLunchHour] bit NULL,
+    [removeLunchHourIsent] bit NULL,
+    [checkMovsOnInit] bit NULL,
+    [automaticRecalcData] bit NULL,
+    [showOnlyOneMovDay] bit NULL,
+    [allVacationsMarked] bit NULL,
+    [preferenceTimeLimit] int NULL,
+    [switchTimeLimit] int NULL,
+    [defaultHourPackage] bit NULL,
+    [useHourPackage] bit NULL,
+    [hourPackageMaxDayMinutes] int NULL,
+    [hourPackageMaxMonthMinutes] int NULL,
+    [hourPackageMaxMonthPass] int NULL,
+    [hourPackageMaxQuarterPass] int NULL,
+    [hourPackageUseAutomaticallyAbsences] bit NULL,
+    [hourPackageUseAutomaticallyDelays] bit NULL,
+    [hourPackageDifferentValueSunday] bit NULL,
+    [hourPackageFullDaySunday] bit NULL,
+    [hourPackageHalfDaySunday] bit NULL,
+    [hourPackageFixedValueSunday] bit NULL,
+    [hourPackageFixedValueSundayMinutes] int NULL,
+    [hourPackageMinDayMinutes] int NULL,
+    [hourPackageRoundValues] bit NULL,
+    [hourPackageRoundValuesBlock] int NULL,
+    [hourPackageRoundLower] bit NULL,
+    [hourPackageRoundHigher] bit NULL,
+    [hourPackagePermitDiscountFullDayOfAbsence] bit NULL,
+    [hourPackageShowExtraHours] bit NULL,
+    [hourPackageFullDayHoliday] bit NULL,
+    [extraHoursDiscountTolerancePeriod] bit NULL,
+    [absenceInNotFullWork] bit NULL,
+    [ignoreExtraHours] bit NULL,
+    [faultInCaseOfLateEntryOrEarlyExit] bit NULL,
+    [faultInCaseOfLateEntryOrEarlyExitBreaks] bit NULL,
+    [faultInCaseOfMissingFixedSchedule] bit NULL,
+    [toleranceCountToLateEntry] bit NULL,
+    [breakCountToLateTime] bit NULL,
+    [allDaysInReports] bit NULL,
+    [discountOneHourDinnerAfter20h] bit NULL,
+    [discountAbsencesFromExpectedHours] bit NULL,
+    [showAddMovimentsPage] bit NULL,
+    [discountVacationsIfWork] bit NULL,
+    [hoursPackageAutomaticallyApproved] bit NULL,
+    [hoursPackageNegativeValues] bit NULL,
+    [maxLateMonth] int NULL,
+    [showAbsencesColor] bit NULL,
+    [vacationsWithoutSchedule] bit NULL,
+    [needApprovedBySuperior] bit NULL,
+    [maxExtraHoursWorkDays] int NULL,
+    [maxExtraHoursNotWorkDays] int NULL,
+    [maxExtraHoursWeek] int NULL,
+    [maxExtraHoursMonth] int NULL,
+    [maxExtraHoursYear] int NULL,
+    [extraHoursSundayFullTime] bit NULL,
+    [taskManagementIndexType] int NULL,
+    [taskManagementIndexValue] int NULL,
+    [playSounds] bit NULL,
+    [roundParamExtraHours] bit NULL,
+    [autoLoadUSBfingers] bit NULL,
+    [alwaysDiscountLateTime] bit NULL,
+    [minTimeForExtraHours] int NULL,
+    [hourPackageFirstToExtraHours] int NULL,
+    [hourPackageFirstToPackageHours] int NULL,
+    [hoursPackagePercent] int NULL,
+    [extraHoursOnSundayGoesNormal] bit NULL,
+    [extraHoursOnSaturdayGoesNormal] bit NULL,
+    [extraHoursOnHolidaysGoesNormal] bit NULL,
+    [tasksAreExportedAsEmployees] bit NULL,
+    [toleranceForAssigningTasksToEmployees] int NULL,
+    [useLocalTime] bit NULL,
+    [allowTaskMode] bit NULL,
+    [hourPackageMaxDayMinutesNegative] int NULL,
+    [hourPackageMaxMonthMinutesNegative] int NULL,
+    [allowMultiSelect] bit NULL,
+    [compensatoryBreakCalculatedThroughRestHoursBetweenShifts] bit NULL,
+    [valueToDiscountFromExtraHours] int NULL,
+    [ignoreCoordinates] bit NULL,
+    [requiredApprovalMovementsOutsideSchedule] bit NULL,
+    [rejectedMovementsOutsideScheduleCreateMovementOnSchedule] bit NULL,
+    [hourPackageNumberOfMinutesToAccumulateForEachExtraHours] int NULL,
+    [hourPackageOnlyUnroundedTimeOfExtraHoursCounts] bit NULL,
+    [hourPackageFirstHourPercentage] int NULL,
+    [hourPackageSecondHourPercentage] int NULL,
+    [hourPackageThirdHourPercentage] int NULL,
+    [hourPackageSaturdayPercentage] int NULL,
+    [hourPackageSundayPercentage] int NULL,
+    [hourPackageHolidayPercentage] int NULL,
+    [allWorkingTimeOutsideTheSchedulePeriodIsConsideredExtraHours] bit NULL,
+    [hourPackageNeedEmployeeJustification] bit NULL,
+    [toleranceNightWork] int NULL,
+    [timeToRemoveOnDayWithoutSchedule] int NULL,
+    [minWorkTimeOnDayWithoutScheduleToRemoveTime] int NULL,
+    [machinesSelectedInSectorsMovements] bit NULL,
+    [hourPackageHolidayFixedValue] int NULL,
+    [hourPackageHolidayMinTimeToUseFixedValue] int NULL,
+    [roundExtraHoursUp] bit NULL,
+    [holidayAsNormalDayIfEmployeeHasSchedule] bit NULL,
+    [onlyShowToRolesOnlyIsDataDaysWithErrors] bit NULL,
+    [needTaskManagementSectorsMovementsApproval] bit NULL,
+    [needMobileTaskManagementMovementsApproval] bit NULL,
+    [automaticallyApproveTaskManagementMovementsAfterXDays] int NULL,
+    [timeBeforeOrAfterScheduleAsDayOff] bit NULL,
+    [requiredObservationOnMobile] bit NULL,
+    [allowCanteenMode] bit NULL,
+    [addAbsenceIfNoBreakMovements] bit NULL,
+    [automaticMovements] bit NULL,
+    [automaticTaskMovements] bit NULL,
+    [automaticMovementsInBackGround] bit NULL,
+    [minimumDistanceCheckAutomaticMovements] int NULL,
+    [minimumTimeCheckAutomaticMovements] int NULL,
+    [minimumWokTimeToCountMeal] int NULL,
+    [minimumWokTimeOnDayOffToCountMeal] int NULL,
+    [addAbsenceIfBreakLongerThanDuration] bit NULL,
+    [approvalByLevels] bit NULL,
+    [approvalByLevelsVacations] bit NULL,
+    [approvalByLevelsAbsences] bit NULL,
+    [approvalByLevelsMoviments] bit NULL,
+    [numberDaysRaiseApprovalLevel] int NULL,
+    [requiredNumberOfApprovals] bit NULL,
+    [numberOfApprovals] int NULL,
+    [approvalVacationsRequired] bit NULL,
+    [approvalAbsencesRequired] bit NULL,
+    [approvalMovimentsRequired] bit NULL,
+    [approvalExtraHoursRequired] bit NULL,
+    [approvalNewEmployeesRequired] bit NULL,
+    [approvalEditEmployeesRequired] bit NULL,
+    [approvalDeleteEmployeesRequired] bit NULL,
+    [timeBetweenAccessMovs] int NULL,
+    [automaticApproveSystemFaults] bit NULL,
+    [workHoursOnlyInScheduleTime] bit NULL,
+    [approvalLevelUp] bit NULL,
+    [absenceInNotApprove] bit NULL,
+    [accessTimeMovimentWithWorkCode] bit NULL,
+    [timeIgnoreTaskMovs] int NULL,
+    [automaticCloseTask] bit NULL,
+    [automaticStartAssiduity] bit NULL,
+    [hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork] bit NULL,
+    [fullEffectiveHours] bit NULL,
+    [ignoreMovimentsDateGreaterThanToday] bit NULL,
+    [needToBeInZoneForMovimentsBeAccepted] bit NULL,
+    [ignoreSecondsOfMovements] bit NULL,
+    [loginAD] bit NULL,
+    [sendToCloud] bit NULL,
+    [useMonitor] bit NULL,
+    [hourPackageNotCountNightWork] bit NULL,
+    [minExtraHoursWorkDays] int NULL,
+    [maxAbsencesWorkDays] int NULL,
+    [typologyExtraHoursOnlyOnDaysWithoutSchedule] bit NULL,
+    [addMonthlyAbsence] bit NULL,
+    [movimentsDashboardShowOnlyLastMov] bit NULL,
+    [movimentsDashBoardNumberDays] int NULL,
+    [startDayOfPeriod] int NULL,
+    [numberOfDaysToChangePeriod] int NULL,
+    [allowEmployeesChangeBackVacations] bit NULL,
+    [smtpSsl] bit NULL,
+    [smtpUseCredentials] bit NULL,
+    [smtpTimeout] int NULL,
+    [need2FA] bit NULL,
+    [numberMinutes2FA] int NULL,
+    [send2FAByEmail] bit NULL,
+    [send2FABySMS] bit NULL,
+    [smtpRelay] bit NULL,
+    [sendEmailsInHtml] bit NULL,
+    [portalUseDemo] bit NULL,
+    [portalHideExtraHours] bit NULL,
+    [portalHalfDayVacations] bit NULL,
+    [portalUnmarkVacations] bit NULL,
+    [portalShowBirthdays] bit NULL,
+    [portalShow3NamesBirthday] bit NULL,
+    [portalOnlyViewPersonalData] bit NULL,
+    [portalDateBirthAutomaticApprove] bit NULL,
+    [portalGenderAutomaticApprove] bit NULL,
+    [portalMaritalStatusAutomaticApprove] bit NULL,
+    [portalIdentityTicketAutomaticApprove] bit NULL,
+    [portalIdentityTicketDateAutomaticApprove] bit NULL,
+    [portalIdentityTicketCityAutomaticApprove] bit NULL,
+    [portalFiscalNumberAutomaticApprove] bit NULL,
+    [portalSocialSecurityAutomaticApprove] bit NULL,
+    [portalPassportNumberAutomaticApprove] bit NULL,
+    [portalDependenceNumberAutomaticApprove] bit NULL,
+    [portalNumberOfChildsAutomaticApprove] bit NULL,
+    [portalNationalityAutomaticApprove] bit NULL,
+    [portalAcademicDegreeAutomaticApprove] bit NULL,
+    [portalNibAutomaticApprove] bit NULL,
+    [portalAddressAutomaticApprove] bit NULL,
+    [portalPostalCodeAutomaticApprove] bit NULL,
+    [portalCityAutomaticApprove] bit NULL,
+    [portalPersonalHousePhoneAutomaticApprove] bit NULL,
+    [portalPersonalMobilePhoneAutomaticApprove] bit NULL,
+    [portalPersonalEmailAutomaticApprove] bit NULL,
+    [portalEmergencyName1AutomaticApprove] bit NULL,
+    [portalEmergencyPhone1AutomaticApprove] bit NULL,
+    [portalEmergencyName2AutomaticApprove] bit NULL,
+    [portalEmergencyPhone2AutomaticApprove] bit NULL,
+    [portalShowInfoHumanResources] bit NULL,
+    [portalShowWidgetAlerts] bit NULL,
+    [portalShowWidgetNews] bit NULL,
+    [portalShowWidgetMoviments] bit NULL,
+    [portalShowWidgetOccupation] bit NULL,
+    [portalShowWidgetContingents] bit NULL,
+    [portalShowWidgetDevices] bit NULL,
+    [portalShowWidgetMail] bit NULL,
+    [portalShowWidgetAudit] bit NULL,
+    [portalShowWidgetComms] bit NULL,
+    [portalShowWidgetOccupationDevice] bit NULL,
+    [portalShowWidgetExceptions] bit NULL,
+    [portalShowWidgetOccupationZones] bit NULL,
+    [limitDepartmentVacations] int NULL,
+    [timeMovementsClassifiedWithWorkCode] bit NULL,
+    [approvalOlderVacationsRequired] bit NULL,
+    [vacationsDifferentColorsWhenMovements] bit NULL,
+    [vacationsAlertsWhenMovements] bit NULL,
+    [dontAllowCancelApprovedVacations] bit NULL,
+    [approvalByLevelsExtraHours] bit NULL,
+    [movementsInToleranceCountToWork] bit NULL,
+    [showExpectedHoursInAllReportDays] bit NULL,
+    [movementsInBreakToleranceCountToWork] bit NULL,
+    [allowSelectAllEmployeesInMobileMultipleMovements] bit NULL,
+    [addAbsencesAndExtraHoursInExemptSchedules] bit NULL,
+    [numberOfMonthsToKeepInEticadataTasksIntegration] int NULL,
+    [ignoreAllMovimentsBetweenSeconds] int NULL,
+    [showDetailedInformationInOutMobileMovements] bit NULL,
+    [useScheduleTimeIfMovementsInTolerancePeriod] bit NULL,
+    [removeToleranceTimeFromExtraHours] bit NULL,
+    [roundEffectiveWork] bit NULL,
+    [roundEffectiveWorkUp] bit NULL,
+    [roundEffectiveWorkTime] int NULL,
+    [roundTaskWork] bit NULL,
+    [roundTaskWorkUp] bit NULL,
+    [roundTaskWorkTime] int NULL,
+    [showActiveDirectoryLoginPage] bit NULL,
+    [showRhNumberInsteadNumberOnReports] bit NULL,
+    [allowToSendWarningsToAll] bit NULL,
+    [employeesOnlyEditWarningsCreatedByThem] bit NULL,
+    [onlyAppearWarningsCreatedAndSentToEmployee] bit NULL,
+    [toleranceTimeDoesNotCountToEffectiveHours] bit NULL,
+    [showEmployeesDepartmentInAllReports] bit NULL,
+    [allowMultipleTasksSimultaneously] bit NULL,
+    [requiredMaterialRequestOptions] bit NULL,
+    [numberDaysToJustifyAbsences] int NULL,
+    [addFullDayAbsenceOnMaxLate] bit NULL,
+    [timeBetweenMovs] int NULL,
+    [vacationsDays] int NULL,
+    [vacationsCode] nvarchar(255) NULL,
+    [gprsPort] int NULL,
+    [timeCheckMovs] datetime NULL,
+    [hourToChangeDay] datetime NULL,
+    [nrTryConnectionDevices] int NULL,
+    [scalesPublishDay] int NULL,
+    [serverPort] int NULL,
+    [hourPackageDayToUse] nvarchar(255) NULL,
+    [hourPackageDayToUseNegative] nvarchar(255) NULL,
+    [balanceType] nvarchar(255) NULL,
+    [nightWorkCode] nvarchar(255) NULL,
+    [doNotCountExtraHoursBefore] datetime NULL,
+    [extraHourNightShift] datetime NULL,
+    [extraHourNightShiftEnd] datetime NULL,
+    [ipServer] nvarchar(255) NULL,
+    [timeToCheckOnStart] int NULL,
+    [pathBackupDB] nvarchar(255) NULL,
+    [dBName] nvarchar(255) NULL,
+    [gmtTime] nvarchar(255) NULL,
+    [defaultSchedule] nvarchar(255) NULL,
+    [hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
+    [vacationsTextColor] nvarchar(255) NULL,
+    [vacationsBackColor] nvarchar(255) NULL,
+    [descriptionToAppearInDaysWithoutSchedule] nvarchar(255) NULL,
+    [weekendsBackColor] nvarchar(255) NULL,
+    [weekendsTextColor] nvarchar(255) NULL,
+    [holidaysBackColor] nvarchar(255) NULL,
+    [holidaysTextColor] nvarchar(255) NULL,
+    [exceptionsBackColor] nvarchar(255) NULL,
+    [exceptionsTextColor] nvarchar(255) NULL,
+    [approvalsBackColor] nvarchar(255) NULL,
+    [approvalsTextColor] nvarchar(255) NULL,
+    [smtpPort] int NULL,
+    [smtpServer] nvarchar(255) NULL,
+    [smtpLogin] nvarchar(255) NULL,
+    [smtpPassword] nvarchar(255) NULL,
+    [smtpEmail] nvarchar(255) NULL,
+    [smtpName] nvarchar(255) NULL,
+    [portalPasswordRegex] nvarchar(255) NULL,
+    [vacationsTextColorWhenMovements] nvarchar(255) NULL,
+    [vacationsBackColorWhenMovements] nvarchar(255) NULL,
+    [customReportHeaderText] nvarchar(255) NULL,
+    [dateOfNextProofOfLife] datetime NULL,
+    [defaultDomainName] nvarchar(255) NULL,
+    [showBirthdayInformation] bit NULL,
+    [defaultShowPopupsVacations] bit NULL,
+    [firstDayOfProcessingExtraHoursUntilAndAfterLimit] int NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesDependencies') IS NULL
+CREATE TABLE [EmployeesDependencies] (
+    [idEmployeesDependencies] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [idEmployeesChild] uniqueidentifier NULL,
+    [relationship] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeBioPhoto') IS NULL
+CREATE TABLE [EmployeeBioPhoto] (
+    [idEmployeeBioPhoto] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [photo] varbinary(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeFaceVisibleLight') IS NULL
+CREATE TABLE [EmployeeFaceVisibleLight] (
+    [idEmployeeFaceVisibleLight] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [template] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Contracts') IS NULL
+CREATE TABLE [Contracts] (
+    [idContracts] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AptitudeExams') IS NULL
+CREATE TABLE [AptitudeExams] (
+    [idAptitudeExams] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CareerFunctions') IS NULL
+CREATE TABLE [CareerFunctions] (
+    [idCareerFunction] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SalaryType') IS NULL
+CREATE TABLE [SalaryType] (
+    [idSalaryType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
