@@ -267,10 +267,13 @@ CREATE TABLE [Devices] (
  GO 
 IF OBJECT_ID(N'DevicesInbioConfigurations') IS NULL
 CREATE TABLE [DevicesInbioConfigurations] (
-    [idDevicesInbioConfigurations_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [idDevicesInbioConfigurations] uniqueidentifier NOT NULL PRIMARY KEY,
     [doorName] nvarchar(255) NULL,
     [doorNumber] int NULL,
-    [idDevices] uniqueidentifier NULL
+    [idDevices] uniqueidentifier NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
 )
  GO 
 IF OBJECT_ID(N'EmployeeProfile') IS NULL
@@ -1556,7 +1559,8 @@ CREATE TABLE [Absences] (
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL,
-    [observations] nvarchar(255) NULL
+    [observations] nvarchar(255) NULL,
+    [justification] nvarchar(max) NULL
 )
  GO 
 IF OBJECT_ID(N'EmployeeAbsences') IS NULL
@@ -1594,7 +1598,8 @@ CREATE TABLE [Vacations] (
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL,
-    [observations] nvarchar(255) NULL
+    [observations] nvarchar(255) NULL,
+    [justification] nvarchar(max) NULL
 )
  GO 
 IF OBJECT_ID(N'EmployeeVacations') IS NULL
@@ -2628,6 +2633,18 @@ IF OBJECT_ID(N'SalaryType') IS NULL
 CREATE TABLE [SalaryType] (
     [idSalaryType] uniqueidentifier NOT NULL PRIMARY KEY,
     [name] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Contingent') IS NULL
+CREATE TABLE [Contingent] (
+    [idContingent] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [code] nvarchar(50) NULL,
+    [description] nvarchar(max) NULL,
+    [travelBreak] bit NULL,
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL
