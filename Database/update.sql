@@ -1599,7 +1599,8 @@ CREATE TABLE [Vacations] (
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL,
     [observations] nvarchar(255) NULL,
-    [justification] nvarchar(max) NULL
+    [justification] nvarchar(max) NULL,
+    [old] bit NOT NULL DEFAULT 0
 )
  GO 
 IF OBJECT_ID(N'EmployeeVacations') IS NULL
@@ -1978,113 +1979,6 @@ CREATE TABLE [EmployeesMonthBalance] (
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL
-)
- GO 
-IF OBJECT_ID(N'EmployeesPackageHours') IS NULL
-CREATE TABLE [EmployeesPackageHours] (
-    [idEmployeesPackageHours] uniqueidentifier NOT NULL PRIMARY KEY,
-    [idEmployees] uniqueidentifier NULL,
-    [hoursPackageAutomaticallyApproved] bit NULL,
-    [hoursPackageNegativeValues] bit NULL,
-    [hourPackageDayToUse] nvarchar(255) NULL,
-    [hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork] bit NULL,
-    [hourPackageUseAutomaticallyAbsences] bit NULL,
-    [hourPackageUseAutomaticallyDelays] bit NULL,
-    [hourPackagePermitDiscountFullDayOfAbsence] bit NULL,
-    [hourPackageMaxDayMinutes] nvarchar(255) NULL,
-    [hourPackageMaxMonthMinutes] nvarchar(255) NULL,
-    [hourPackageMaxMonthPass] nvarchar(255) NULL,
-    [hourPackageMinDayMinutes] nvarchar(255) NULL,
-    [hourPackageFullDayHoliday] bit NULL,
-    [hourPackageDayToUseNegative] nvarchar(255) NULL,
-    [hourPackageNotCountNightWork] bit NULL,
-    [hourPackageFirstToExtraHours] nvarchar(255) NULL,
-    [hourPackageFirstToPackageHours] nvarchar(255) NULL,
-    [hoursPackagePercent] nvarchar(255) NULL,
-    [hourPackageMaxQuarterPass] nvarchar(255) NULL,
-    [hourPackageMaxDayMinutesNegative] nvarchar(255) NULL,
-    [hourPackageMaxMonthMinutesNegative] nvarchar(255) NULL,
-    [hourPackageNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
-    [hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
-    [hourPackageOnlyUnroundedTimeOfExtraHoursCounts] bit NULL,
-    [hourPackageFirstHourPercentage] nvarchar(255) NULL,
-    [hourPackageSecondHourPercentage] nvarchar(255) NULL,
-    [hourPackageThirdHourPercentage] nvarchar(255) NULL,
-    [hourPackageSaturdayPercentage] nvarchar(255) NULL,
-    [hourPackageSundayPercentage] nvarchar(255) NULL,
-    [hourPackageHolidayPercentage] nvarchar(255) NULL,
-    [hourPackageNeedEmployeeJustification] bit NULL,
-    [hourPackageHolidayFixedValue] nvarchar(255) NULL,
-    [hourPackageHolidayMinTimeToUseFixedValue] nvarchar(255) NULL,
-    [createdAt] datetime NULL,
-    [updatedAt] datetime NULL,
-    [deletedAt] datetime NULL
-)
- GO 
-IF OBJECT_ID(N'EmployeesParameters') IS NULL
-CREATE TABLE [EmployeesParameters] (
-    [idEmployeesParameters] uniqueidentifier NOT NULL PRIMARY KEY,
-    [idEmployees] uniqueidentifier NULL,
-    [extraHourNightShift] nvarchar(255) NULL,
-    [extraHourNightShiftEnd] nvarchar(255) NULL,
-    [minExtraHoursToExport] nvarchar(255) NULL,
-    [allowMobileMovement] bit NULL,
-    [allowPortalMovement] bit NULL,
-    [allowTeleworkMovement] bit NULL,
-    [allowDrag] bit NULL,
-    [notAllowRemoveSendPosition] bit NULL,
-    [needToSendDetails] bit NULL,
-    [gmtTime] nvarchar(255) NULL,
-    [requiredApprovalMovementsOutsideSchedule] bit NULL,
-    [rejectedMovementsOutsideScheduleCreateMovementOnSchedule] bit NULL,
-    [allowOfflineMovements] bit NULL,
-    [mandatoryToMake2Movements] bit NULL,
-    [mandatoryToMake4Movements] bit NULL,
-    [sendDriveStatus] bit NULL,
-    [mandatoryChooseTask] bit NULL,
-    [oneMoveADay] bit NULL,
-    [twoMovesADay] bit NULL,
-    [fourMovesADay] bit NULL,
-    [createdAt] datetime NULL,
-    [updatedAt] datetime NULL,
-    [deletedAt] datetime NULL,
-    [differentTypeExtraHours] bit NULL,
-    [differentParameters] bit NULL,
-    [differentPackageHoursConfigurations] bit NULL,
-    [hoursPackage] bit NULL,
-    [hoursPackageAutomaticallyApproved] bit NULL,
-    [hoursPackageNegativeValues] bit NULL,
-    [hourPackageDayToUse] nvarchar(255) NULL,
-    [hourPackageDayToUseNegative] nvarchar(255) NULL,
-    [hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork] bit NULL,
-    [hourPackageUseAutomaticallyAbsences] bit NULL,
-    [hourPackageUseAutomaticallyDelays] bit NULL,
-    [hourPackagePermitDiscountFullDayOfAbsence] bit NULL,
-    [hourPackageMaxDayMinutes] int NULL,
-    [hourPackageMaxMonthMinutes] int NULL,
-    [hourPackageMaxMonthPass] int NULL,
-    [hourPackageMinDayMinutes] int NULL,
-    [hourPackageFullDayHoliday] bit NULL,
-    [hourPackageNotCountNightWork] bit NULL,
-    [hourPackageFirstToExtraHours] int NULL,
-    [hourPackageFirstToPackageHours] int NULL,
-    [hoursPackagePercent] int NULL,
-    [hourPackageMaxQuarterPass] int NULL,
-    [hourPackageMaxDayMinutesNegative] int NULL,
-    [hourPackageMaxMonthMinutesNegative] int NULL,
-    [hourPackageNumberOfMinutesToAccumulateForEachExtraHours] int NULL,
-    [hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours] nvarchar(255) NULL,
-    [hourPackageOnlyUnroundedTimeOfExtraHoursCounts] bit NULL,
-    [hourPackageFirstHourPercentage] int NULL,
-    [hourPackageSecondHourPercentage] int NULL,
-    [hourPackageThirdHourPercentage] int NULL,
-    [hourPackageSaturdayPercentage] int NULL,
-    [hourPackageSundayPercentage] int NULL,
-    [hourPackageHolidayPercentage] int NULL,
-    [hourPackageNeedEmployeeJustification] bit NULL,
-    [hourPackageHolidayFixedValue] int NULL,
-    [hourPackageHolidayMinTimeToUseFixedValue] int NULL,
-    [packageHourDay] bit NULL
 )
  GO 
 IF OBJECT_ID(N'EmployeesZones') IS NULL
@@ -2633,6 +2527,28 @@ IF OBJECT_ID(N'SalaryType') IS NULL
 CREATE TABLE [SalaryType] (
     [idSalaryType] uniqueidentifier NOT NULL PRIMARY KEY,
     [name] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesParameters') IS NULL
+CREATE TABLE [EmployeesParameters] (
+    [idEmployeesParameters] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [value] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeesPackageHours') IS NULL
+CREATE TABLE [EmployeesPackageHours] (
+    [idEmployeesPackageHours] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idEmployees] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [value] nvarchar(max) NULL,
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL

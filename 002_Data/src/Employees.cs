@@ -533,7 +533,12 @@ namespace Data
 
         #region Employees Absences
 
-        private const string AbsenceSelect = "SELECT a.*, a.idReasons AS idReason, ea.idEmployees, ea.idEmployees AS idEmployee, r.name AS nameReason, r.name AS reasonName, r.code AS codeReason, e.name AS emplName, e.number FROM Absences AS a INNER JOIN EmployeeAbsences AS ea ON ea.idAbsences = a.idAbsences AND ea.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ea.idEmployees LEFT JOIN Reasons AS r ON r.idReasons = a.idReasons WHERE a.deletedAt IS NULL ";
+        /// <summary>
+        /// An absence with its employee and its reason: the reason's own columns (colours, what
+        /// it discounts, its approval rules) come after the absence's, so a name both tables
+        /// have keeps the absence's value.
+        /// </summary>
+        private const string AbsenceSelect = "SELECT a.*, a.idReasons AS idReason, ea.idEmployees, ea.idEmployees AS idEmployee, r.name AS nameReason, r.name AS reasonName, r.name AS reason, r.code AS codeReason, e.name AS emplName, e.number, e.rhEmployeeNumber, e.companyNumber, e.numberProfessionalSituation, e.idDepartment, dp.name AS depName, dp.description AS depDescription, r.* FROM Absences AS a INNER JOIN EmployeeAbsences AS ea ON ea.idAbsences = a.idAbsences AND ea.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ea.idEmployees LEFT JOIN Department AS dp ON dp.idDepartment = e.idDepartment LEFT JOIN Reasons AS r ON r.idReasons = a.idReasons WHERE a.deletedAt IS NULL ";
 
         private DataSet AbsencesWhere(string filter, params SqlParameter[] parameters)
         {
@@ -653,17 +658,16 @@ namespace Data
 
         /// <summary>
         /// Absences touching [startDate, endDate] (or the day date when the period is empty);
-        /// isento keeps only reasons that exempt from the schedule, approved only approved ones,
-        /// all ignores both flags.
+        /// approved keeps only approved ones unless all is set. isento (an exempt schedule) does
+        /// not change which absences there are.
         /// </summary>
         public DataSet GetEmployeeAbsencesFromDate(string idEmployee, DateTime startDate, DateTime endDate, DateTime date, bool isento, bool all, bool approved)
         {
             if (startDate == DateTime.MinValue) { startDate = date.Date; endDate = date.Date.AddDays(1).AddSeconds(-1); }
             var filter = "AND ea.idEmployees = @id AND a.startDate <= @end AND a.endDate >= @start";
-            if (!all)
+            if (!all && approved)
             {
-                if (isento) filter += " AND ISNULL(r.isento, 0) = 1";
-                if (approved) filter += " AND a.approved = 1";
+                filter += " AND a.approved = 1";
             }
             return AbsencesWhere(filter, Param("@id", idEmployee), Param("@start", startDate), Param("@end", endDate));
         }
@@ -708,7 +712,7 @@ namespace Data
 
         public DataSet GetEmployeeDatePeriodAbsencesAll(string idEmployee, DateTime startDate, DateTime endDate, bool onlyToExport)
         {
-            return PeriodAbsences(idEmployee, startDate, endDate, onlyToExport ? "AND a.approved = 1 AND ISNULL(r.exportable, 1) = 1" : "");
+            return PeriodAbsences(idEmployee, startDate, endDate, onlyToExport ? "AND a.approved = 1" : "");
         }
 
         public DataSet GetEmployeeDatePeriodAbsencesAbsenteeism(string idEmployee, DateTime startDate, DateTime endDate)
@@ -834,7 +838,7 @@ namespace Data
 
         public DataTable getJustificationNameFromDatabase(string idAbsences)
         {
-            return Select("SELECT idAbsencesJustification, fileName FROM AbsencesJustification WHERE deletedAt IS NULL AND idAbsences = @id", Param("@id", idAbsences));
+            return Select("SELECT idAbsencesJustification, fileName, fileName AS justificationName FROM AbsencesJustification WHERE deletedAt IS NULL AND idAbsences = @id", Param("@id", idAbsences));
         }
 
         public int deleteJustificationFromDatabase(string idAbsencesJustification)
@@ -846,7 +850,7 @@ namespace Data
 
         #region Employees Vacations
 
-        private const string VacationSelect = "SELECT v.*, ev.idEmployees, ev.idEmployees AS idEmployee, vt.name AS nameType, e.name AS emplName, e.number, e.idDepartment FROM Vacations AS v INNER JOIN EmployeeVacations AS ev ON ev.idVacations = v.idVacations AND ev.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ev.idEmployees LEFT JOIN VacationsType AS vt ON vt.idVacationsType = v.idVacationsType WHERE v.deletedAt IS NULL ";
+        private const string VacationSelect = "SELECT v.*, ev.idEmployees, ev.idEmployees AS idEmployee, vt.name AS nameType, e.name, e.name AS emplName, e.number, e.idDepartment, e.rhEmployeeNumber, e.companyNumber, e.numberProfessionalSituation FROM Vacations AS v INNER JOIN EmployeeVacations AS ev ON ev.idVacations = v.idVacations AND ev.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ev.idEmployees LEFT JOIN VacationsType AS vt ON vt.idVacationsType = v.idVacationsType WHERE v.deletedAt IS NULL ";
 
         private DataSet VacationsWhere(string filter, params SqlParameter[] parameters)
         {
@@ -1085,7 +1089,7 @@ namespace Data
 
         public DataSet GetEmployeeYearVacationsResumeSAP(string idEmployee, int year)
         {
-            return GetFromDBWithParameters("SELECT * FROM VacationsResume WHERE deletedAt IS NULL AND idEmployees = @id AND year = @year AND code IS NOT NULL AND code <> ''", Param("@id", idEmployee), Param("@year", year));
+            return GetFromDBWithParameters("SELECT vr.*, e.joinDate, e.rhEmployeeNumber FROM VacationsResume AS vr INNER JOIN Employees AS e ON e.idEmployees = vr.idEmployees WHERE vr.deletedAt IS NULL AND vr.idEmployees = @id AND vr.year = @year", Param("@id", idEmployee), Param("@year", year));
         }
 
         public DataTable GetEmployeeVacationsResumeYear(string idEmployee, int year)
@@ -1282,7 +1286,7 @@ namespace Data
             return GetFromDBWithParameters("SELECT * FROM RfidCard WHERE idRfidCard = @id", Param("@id", idRfidCard));
         }
 
-        private const string CardSelect = "SELECT c.*, erc.idEmployees FROM RfidCard AS c INNER JOIN EmployeeRfidCards AS erc ON erc.idRfidCard = c.idRfidCard AND erc.deletedAt IS NULL WHERE c.deletedAt IS NULL ";
+        private const string CardSelect = "SELECT c.*, c.idRfidCard AS idRfidCards, erc.idEmployees FROM RfidCard AS c INNER JOIN EmployeeRfidCards AS erc ON erc.idRfidCard = c.idRfidCard AND erc.deletedAt IS NULL WHERE c.deletedAt IS NULL ";
 
         public DataSet GetEmployeeRfidCards(string idEmployee, bool onlyActive)
         {
@@ -1360,7 +1364,7 @@ namespace Data
 
         #region Employees Superior
 
-        private const string SuperiorSelect = "SELECT es.*, e.number, e.name, s.number AS numberSuperior, s.name AS nameSuperior, s.name AS superior, d.name AS department FROM EmployeeSuperior AS es INNER JOIN Employees AS e ON e.idEmployees = es.idEmployees LEFT JOIN Employees AS s ON s.idEmployees = es.idEmployeesSuperior LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE es.deletedAt IS NULL ";
+        private const string SuperiorSelect = "SELECT es.*, es.nivel AS level, e.number, e.name, s.number AS numberSuperior, s.name AS nameSuperior, s.name AS superiorName, s.name AS superior, d.name AS department FROM EmployeeSuperior AS es INNER JOIN Employees AS e ON e.idEmployees = es.idEmployees LEFT JOIN Employees AS s ON s.idEmployees = es.idEmployeesSuperior LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE es.deletedAt IS NULL ";
 
         public int addEmployeeSuperior(string idEmployee, string idEmployeeSuperior, int nivel, string typeOfLevel)
         {
@@ -1505,7 +1509,7 @@ namespace Data
 
         public DataTable GetEmployeeExpiredContractsByDate(string idEmployee, DateTime startDate, DateTime endDate)
         {
-            return Select("SELECT ec.*, c.name, e.name AS emplName, e.number FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContracts = ec.idContracts INNER JOIN Employees AS e ON e.idEmployees = ec.idEmployees WHERE ec.deletedAt IS NULL AND (@id IS NULL OR ec.idEmployees = @id) AND ec.dateEnd >= @start AND ec.dateEnd <= @end ORDER BY ec.dateEnd",
+            return Select("SELECT ec.*, ec.idContracts AS idContract, ec.dateInit AS startDate, ec.dateEnd AS endDate, c.name, e.name AS emplName, e.number FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContracts = ec.idContracts INNER JOIN Employees AS e ON e.idEmployees = ec.idEmployees WHERE ec.deletedAt IS NULL AND (@id IS NULL OR ec.idEmployees = @id) AND ec.dateEnd >= @start AND ec.dateEnd <= @end ORDER BY ec.dateEnd",
                 Param("@id", Ref(idEmployee)), Param("@start", startDate), Param("@end", endDate));
         }
 
@@ -1739,7 +1743,11 @@ namespace Data
             return ExecuteScalarWithParameters("UPDATE EmployeesContingentValues SET deletedAt = GETDATE() WHERE deletedAt IS NULL AND idEmployeesContingent = @idContingent AND idEmployees = @idEmployees", Param("@idContingent", idEmployeesContingent), Param("@idEmployees", idEmployees));
         }
 
-        private const string ContingentValuesSelect = "SELECT ecv.*, c.name, c.code FROM EmployeesContingentValues AS ecv LEFT JOIN Contingent AS c ON c.idContingent = ecv.idContingent WHERE ecv.deletedAt IS NULL ";
+        /// <summary>
+        /// balance and balanceUsed are left empty for the caller, which fills them from the day
+        /// or hour columns as daysOrHours says.
+        /// </summary>
+        private const string ContingentValuesSelect = "SELECT ecv.*, ec.daysOrHours, CAST(NULL AS float) AS balance, CAST(NULL AS float) AS balanceUsed, c.name, c.code, e.name AS emplName, e.number, e.humanResourcesArea FROM EmployeesContingentValues AS ecv LEFT JOIN EmployeesContingent AS ec ON ec.idEmployeesContingent = ecv.idEmployeesContingent LEFT JOIN Contingent AS c ON c.idContingent = ecv.idContingent LEFT JOIN Employees AS e ON e.idEmployees = ecv.idEmployees WHERE ecv.deletedAt IS NULL ";
 
         public DataTable getEmployeeContingentValues(string idEmployee)
         {
@@ -1972,7 +1980,10 @@ namespace Data
             return SoftDelete("EmployeesProofOfLife", "idEmployeesProofOfLife", id);
         }
 
-        private const string ProofOfLifeSelect = "SELECT p.*, e.name, e.number, d.name AS department FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE p.deletedAt IS NULL ";
+        /// <summary>
+        /// status: 0 not done yet, 1 done and valid, 2 done and not valid (as ProofOfLifeStatus).
+        /// </summary>
+        private const string ProofOfLifeSelect = "SELECT p.*, p.idEmployeesProofOfLife AS id, CASE WHEN p.dateRealProofOfLife IS NULL THEN 0 WHEN p.valid = 1 THEN 1 ELSE 2 END AS status, e.name, e.number, e.rhEmployeeNumber, d.name AS department FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE p.deletedAt IS NULL ";
 
         public DataTable GetEmployeesProofOfLife(string idEmployees)
         {
@@ -2119,26 +2130,45 @@ namespace Data
         #region Employees Package Hours and Parameters
 
         /// <summary>
-        /// One row per employee: the employee's old row is replaced.
+        /// The employee's settings are kept one per row as name/value (callers read the rows as
+        /// ["name"] and ["value"]); the employee's old rows are replaced.
         /// </summary>
+        private int AddNameValues(string table, string keyColumn, string idEmployees, Dictionary<string, object> values)
+        {
+            ExecuteScalarWithParameters("UPDATE " + table + " SET deletedAt = GETDATE() WHERE deletedAt IS NULL AND idEmployees = @id", Param("@id", idEmployees));
+            int result = 1;
+            foreach (var item in values)
+            {
+                if (InsertWithParameters(table, keyColumn, Param("@idEmployees", idEmployees), Param("@name", item.Key), Param("@value", Convert.ToString(item.Value, System.Globalization.CultureInfo.InvariantCulture))) == "-1")
+                {
+                    result = -1;
+                }
+            }
+            return result;
+        }
+
         public int AddEmployeesPackageHours(string idEmployees, bool hoursPackageAutomaticallyApproved, bool hoursPackageNegativeValues, string hourPackageDayToUse, bool hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork, bool hourPackageUseAutomaticallyAbsences, bool hourPackageUseAutomaticallyDelays, bool hourPackagePermitDiscountFullDayOfAbsence, string hourPackageMaxDayMinutes, string hourPackageMaxMonthMinutes, string hourPackageMaxMonthPass, string hourPackageMinDayMinutes, bool hourPackageFullDayHoliday, string hourPackageDayToUseNegative, bool hourPackageNotCountNightWork, string hourPackageFirstToExtraHours, string hourPackageFirstToPackageHours, string hoursPackagePercent, string hourPackageMaxQuarterPass, string hourPackageMaxDayMinutesNegative, string hourPackageMaxMonthMinutesNegative, string hourPackageNumberOfMinutesToAccumulateForEachExtraHours, string hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours, bool hourPackageOnlyUnroundedTimeOfExtraHoursCounts, string hourPackageFirstHourPercentage, string hourPackageSecondHourPercentage, string hourPackageThirdHourPercentage, string hourPackageSaturdayPercentage, string hourPackageSundayPercentage, string hourPackageHolidayPercentage, bool hourPackageNeedEmployeeJustification, string hourPackageHolidayFixedValue, string hourPackageHolidayMinTimeToUseFixedValue)
         {
-            DeleteEmployeesPackageHours(idEmployees);
-            return Result(InsertWithParameters("EmployeesPackageHours", "idEmployeesPackageHours", Param("@idEmployees", idEmployees), Param("@hoursPackageAutomaticallyApproved", hoursPackageAutomaticallyApproved),
-                Param("@hoursPackageNegativeValues", hoursPackageNegativeValues), Param("@hourPackageDayToUse", hourPackageDayToUse), Param("@hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork", hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork),
-                Param("@hourPackageUseAutomaticallyAbsences", hourPackageUseAutomaticallyAbsences), Param("@hourPackageUseAutomaticallyDelays", hourPackageUseAutomaticallyDelays),
-                Param("@hourPackagePermitDiscountFullDayOfAbsence", hourPackagePermitDiscountFullDayOfAbsence), Param("@hourPackageMaxDayMinutes", hourPackageMaxDayMinutes), Param("@hourPackageMaxMonthMinutes", hourPackageMaxMonthMinutes),
-                Param("@hourPackageMaxMonthPass", hourPackageMaxMonthPass), Param("@hourPackageMinDayMinutes", hourPackageMinDayMinutes), Param("@hourPackageFullDayHoliday", hourPackageFullDayHoliday),
-                Param("@hourPackageDayToUseNegative", hourPackageDayToUseNegative), Param("@hourPackageNotCountNightWork", hourPackageNotCountNightWork), Param("@hourPackageFirstToExtraHours", hourPackageFirstToExtraHours),
-                Param("@hourPackageFirstToPackageHours", hourPackageFirstToPackageHours), Param("@hoursPackagePercent", hoursPackagePercent), Param("@hourPackageMaxQuarterPass", hourPackageMaxQuarterPass),
-                Param("@hourPackageMaxDayMinutesNegative", hourPackageMaxDayMinutesNegative), Param("@hourPackageMaxMonthMinutesNegative", hourPackageMaxMonthMinutesNegative),
-                Param("@hourPackageNumberOfMinutesToAccumulateForEachExtraHours", hourPackageNumberOfMinutesToAccumulateForEachExtraHours),
-                Param("@hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours", hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours),
-                Param("@hourPackageOnlyUnroundedTimeOfExtraHoursCounts", hourPackageOnlyUnroundedTimeOfExtraHoursCounts), Param("@hourPackageFirstHourPercentage", hourPackageFirstHourPercentage),
-                Param("@hourPackageSecondHourPercentage", hourPackageSecondHourPercentage), Param("@hourPackageThirdHourPercentage", hourPackageThirdHourPercentage),
-                Param("@hourPackageSaturdayPercentage", hourPackageSaturdayPercentage), Param("@hourPackageSundayPercentage", hourPackageSundayPercentage), Param("@hourPackageHolidayPercentage", hourPackageHolidayPercentage),
-                Param("@hourPackageNeedEmployeeJustification", hourPackageNeedEmployeeJustification), Param("@hourPackageHolidayFixedValue", hourPackageHolidayFixedValue),
-                Param("@hourPackageHolidayMinTimeToUseFixedValue", hourPackageHolidayMinTimeToUseFixedValue)));
+            return AddNameValues("EmployeesPackageHours", "idEmployeesPackageHours", idEmployees, new Dictionary<string, object>
+            {
+                { "hoursPackageAutomaticallyApproved", hoursPackageAutomaticallyApproved }, { "hoursPackageNegativeValues", hoursPackageNegativeValues },
+                { "hourPackageDayToUse", hourPackageDayToUse }, { "hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork", hourPackagePermitDiscountEffectiveWorkLessThanExpectedWork },
+                { "hourPackageUseAutomaticallyAbsences", hourPackageUseAutomaticallyAbsences }, { "hourPackageUseAutomaticallyDelays", hourPackageUseAutomaticallyDelays },
+                { "hourPackagePermitDiscountFullDayOfAbsence", hourPackagePermitDiscountFullDayOfAbsence }, { "HourPackageMaxDayMinutes", hourPackageMaxDayMinutes },
+                { "HourPackageMaxMonthMinutes", hourPackageMaxMonthMinutes }, { "HourPackageMaxMonthPass", hourPackageMaxMonthPass },
+                { "hourPackageMinDayMinutes", hourPackageMinDayMinutes }, { "hourPackageFullDayHoliday", hourPackageFullDayHoliday },
+                { "hourPackageDayToUseNegative", hourPackageDayToUseNegative }, { "hourPackageNotCountNightWork", hourPackageNotCountNightWork },
+                { "hourPackageFirstToExtraHours", hourPackageFirstToExtraHours }, { "hourPackageFirstToPackageHours", hourPackageFirstToPackageHours },
+                { "hoursPackagePercent", hoursPackagePercent }, { "hourPackageMaxQuarterPass", hourPackageMaxQuarterPass },
+                { "hourPackageMaxDayMinutesNegative", hourPackageMaxDayMinutesNegative }, { "hourPackageMaxMonthMinutesNegative", hourPackageMaxMonthMinutesNegative },
+                { "hourPackageNumberOfMinutesToAccumulateForEachExtraHours", hourPackageNumberOfMinutesToAccumulateForEachExtraHours },
+                { "hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours", hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours },
+                { "hourPackageOnlyUnroundedTimeOfExtraHoursCounts", hourPackageOnlyUnroundedTimeOfExtraHoursCounts }, { "hourPackageFirstHourPercentage", hourPackageFirstHourPercentage },
+                { "hourPackageSecondHourPercentage", hourPackageSecondHourPercentage }, { "hourPackageThirdHourPercentage", hourPackageThirdHourPercentage },
+                { "hourPackageSaturdayPercentage", hourPackageSaturdayPercentage }, { "hourPackageSundayPercentage", hourPackageSundayPercentage },
+                { "hourPackageHolidayPercentage", hourPackageHolidayPercentage }, { "hourPackageNeedEmployeeJustification", hourPackageNeedEmployeeJustification },
+                { "hourPackageHolidayFixedValue", hourPackageHolidayFixedValue }, { "hourPackageHolidayMinTimeToUseFixedValue", hourPackageHolidayMinTimeToUseFixedValue }
+            });
         }
 
         public int DeleteEmployeesPackageHours(string idEmployees)
@@ -2151,18 +2181,18 @@ namespace Data
             return Select("SELECT * FROM EmployeesPackageHours WHERE deletedAt IS NULL AND idEmployees = @id", Param("@id", idEmployee));
         }
 
-        /// <summary>
-        /// One row per employee: the employee's old row is replaced.
-        /// </summary>
         public int AddEmployeesParameters(string idEmployees, String initHourNightShift, string endHourNightShift, string minExtraHoursToExport, bool allowMobileMovement, bool allowPortalMovement, bool allowTeleworkMovement, bool allowDrag, bool notAllowRemoveSendPosition, bool needToSendDetails, String gmtTime, bool requiredApprovalMovementsOutsideSchedule, bool rejectedMovementsOutsideScheduleCreateMovementOnSchedule, bool allowOfflineMovements, bool mandatoryToMake2Movements, bool mandatoryToMake4Movements, bool sendDriveStatus, bool mandatoryChooseTask, bool oneMoveADay, bool twoMovesADay, bool fourMovesADay)
         {
-            DeleteEmployeesParameters(idEmployees);
-            return Result(InsertWithParameters("EmployeesParameters", "idEmployeesParameters", Param("@idEmployees", idEmployees), Param("@extraHourNightShift", initHourNightShift), Param("@extraHourNightShiftEnd", endHourNightShift),
-                Param("@minExtraHoursToExport", minExtraHoursToExport), Param("@allowMobileMovement", allowMobileMovement), Param("@allowPortalMovement", allowPortalMovement), Param("@allowTeleworkMovement", allowTeleworkMovement),
-                Param("@allowDrag", allowDrag), Param("@notAllowRemoveSendPosition", notAllowRemoveSendPosition), Param("@needToSendDetails", needToSendDetails), Param("@gmtTime", gmtTime),
-                Param("@requiredApprovalMovementsOutsideSchedule", requiredApprovalMovementsOutsideSchedule), Param("@rejectedMovementsOutsideScheduleCreateMovementOnSchedule", rejectedMovementsOutsideScheduleCreateMovementOnSchedule),
-                Param("@allowOfflineMovements", allowOfflineMovements), Param("@mandatoryToMake2Movements", mandatoryToMake2Movements), Param("@mandatoryToMake4Movements", mandatoryToMake4Movements),
-                Param("@sendDriveStatus", sendDriveStatus), Param("@mandatoryChooseTask", mandatoryChooseTask), Param("@oneMoveADay", oneMoveADay), Param("@twoMovesADay", twoMovesADay), Param("@fourMovesADay", fourMovesADay)));
+            return AddNameValues("EmployeesParameters", "idEmployeesParameters", idEmployees, new Dictionary<string, object>
+            {
+                { "initHourNightShift", initHourNightShift }, { "endHourNightShift", endHourNightShift }, { "minExtraHoursToExport", minExtraHoursToExport },
+                { "allowMobileMovement", allowMobileMovement }, { "allowPortalMovement", allowPortalMovement }, { "allowTeleworkMovement", allowTeleworkMovement },
+                { "allowDrag", allowDrag }, { "notAllowRemoveSendPosition", notAllowRemoveSendPosition }, { "needToSendDetails", needToSendDetails }, { "gmtTime", gmtTime },
+                { "requiredApprovalMovementsOutsideSchedule", requiredApprovalMovementsOutsideSchedule },
+                { "rejectedMovementsOutsideScheduleCreateMovementOnSchedule", rejectedMovementsOutsideScheduleCreateMovementOnSchedule }, { "allowOfflineMovements", allowOfflineMovements },
+                { "mandatoryToMake2Movements", mandatoryToMake2Movements }, { "mandatoryToMake4Movements", mandatoryToMake4Movements }, { "sendDriveStatus", sendDriveStatus },
+                { "mandatoryChooseTask", mandatoryChooseTask }, { "oneMoveADay", oneMoveADay }, { "twoMovesADay", twoMovesADay }, { "fourMovesADay", fourMovesADay }
+            });
         }
 
         public int DeleteEmployeesParameters(string idEmployees)
