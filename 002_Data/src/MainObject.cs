@@ -383,6 +383,136 @@ namespace Data
             return result;
         }
 
+        /// <summary>
+        /// Same contract as GetFromDB (null on failure, logged), with the values passed as
+        /// parameters instead of written into the text.
+        /// </summary>
+        protected DataSet GetFromDBWithParameters(string strSql, params SqlParameter[] parameters)
+        {
+            DataSet result = null;
+            try
+            {
+                if (!strSql.Contains("SET DATEFORMAT") && !strSql.StartsWith("WITH"))
+                {
+                    strSql = "SET DATEFORMAT ymd " + strSql;
+                }
+
+                using (SqlConnection cn = new SqlConnection(_connectionString))
+                {
+                    result = SqlHelper.ExecuteDataset(cn, CommandType.Text, strSql, parameters);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("GetFromDBWithParameters: " + SafeConnectionString(_connectionString));
+                Log.Error("GetFromDBWithParameters: " + strSql);
+                Log.Error("GetFromDBWithParameters: " + ex.Message, ex);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Same contract as ExecuteScalar (rows affected, -1 on failure), with the values passed
+        /// as parameters. The cloud queue gets the text with the values written in, as it gets
+        /// every other statement.
+        /// </summary>
+        protected int ExecuteScalarWithParameters(string strSql, params SqlParameter[] parameters)
+        {
+            var result = 1;
+            try
+            {
+                if (!strSql.Contains("SET DATEFORMAT"))
+                {
+                    strSql = "SET DATEFORMAT ymd " + strSql;
+                }
+
+                using (SqlConnection cn = new SqlConnection(_connectionString))
+                {
+                    cn.Open();
+                    result = SqlHelper.ExecuteNonQuery(cn, CommandType.Text, strSql, parameters);
+                }
+
+                if (_sendToCloud)
+                {
+                    sendToCloud(WriteParameterValues(strSql, parameters));
+                }
+            }
+            catch (Exception ex)
+            {
+                result = -1;
+                Log.Error("ExecuteScalarWithParameters: " + SafeConnectionString(_connectionString));
+                Log.Error("ExecuteScalarWithParameters: " + strSql);
+                Log.Error("ExecuteScalarWithParameters: " + ex.Message, ex);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// A parameter for the helpers above. Null, a date before SQL Server's first datetime
+        /// (DateTime.MinValue stands for "no date" in the callers) and an empty key ("@id...")
+        /// are stored as NULL.
+        /// </summary>
+        protected static SqlParameter Param(string name, object value)
+        {
+            if (value == null || (value is DateTime && (DateTime)value < System.Data.SqlTypes.SqlDateTime.MinValue.Value) ||
+                (value is string && (string)value == "" && name.StartsWith("@id")))
+            {
+                return new SqlParameter(name, DBNull.Value);
+            }
+            return new SqlParameter(name, value);
+        }
+
+        protected static SqlParameter Param(string name, byte[] value)
+        {
+            return new SqlParameter(name, SqlDbType.VarBinary, -1) { Value = (object)value ?? DBNull.Value };
+        }
+
+        /// <summary>
+        /// Inserts one row with a new GUID key; each parameter names its column (@name gives
+        /// [name]) and createdAt is set. Returns the new key, or "-1" on failure.
+        /// </summary>
+        protected string InsertWithParameters(string table, string keyColumn, params SqlParameter[] values)
+        {
+            var id = Guid.NewGuid().ToString();
+            var sql = "INSERT INTO " + table + " (" + keyColumn + ", " +
+                string.Join(", ", values.Select(p => "[" + p.ParameterName.Substring(1) + "]")) + ", createdAt) VALUES (@" + keyColumn + ", " +
+                string.Join(", ", values.Select(p => p.ParameterName)) + ", GETDATE())";
+            return ExecuteScalarWithParameters(sql, values.Concat(new[] { Param("@" + keyColumn, id) }).ToArray()) > 0 ? id : "-1";
+        }
+
+        /// <summary>
+        /// Sets the given columns and updatedAt on the row whose keyColumn is key. Returns the
+        /// rows changed, or -1 on failure.
+        /// </summary>
+        protected int UpdateWithParameters(string table, string keyColumn, string key, params SqlParameter[] values)
+        {
+            var sql = "UPDATE " + table + " SET " +
+                string.Join(", ", values.Select(p => "[" + p.ParameterName.Substring(1) + "] = " + p.ParameterName)) +
+                ", updatedAt = GETDATE() WHERE " + keyColumn + " = @key_";
+            return ExecuteScalarWithParameters(sql, values.Concat(new[] { Param("@key_", key) }).ToArray());
+        }
+
+        /// <summary>
+        /// Writes each parameter's value into the text as a literal, longest names first so @id
+        /// does not cut into @idEmployees.
+        /// </summary>
+        private static string WriteParameterValues(string strSql, SqlParameter[] parameters)
+        {
+            foreach (var p in parameters.OrderByDescending(x => x.ParameterName.Length))
+            {
+                string literal;
+                if (p.Value == null || p.Value == DBNull.Value) literal = "NULL";
+                else if (p.Value is DateTime) literal = "'" + ((DateTime)p.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                else if (p.Value is bool) literal = (bool)p.Value ? "1" : "0";
+                else if (p.Value is byte[]) literal = "0x" + BitConverter.ToString((byte[])p.Value).Replace("-", "");
+                else if (p.Value is int || p.Value is long || p.Value is double || p.Value is decimal) literal = Convert.ToString(p.Value, System.Globalization.CultureInfo.InvariantCulture);
+                else literal = "'" + p.Value.ToString().Replace("'", "''") + "'";
+                strSql = strSql.Replace(p.ParameterName, literal);
+            }
+            return strSql;
+        }
+
         protected void sendToCloud(String strSql)
         {
             try
