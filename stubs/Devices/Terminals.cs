@@ -1,0 +1,266 @@
+// Stand-in for the clocking terminals and their SDKs, written from the project's callers: the simulated terminals.
+// Each terminal is one JSON file <ip>_<port>.json in a data folder on this machine; it holds what a terminal
+// keeps (users, fingerprints, faces, work codes, clock, attendance logs, relays) and the connections read and
+// write it. A terminal not declared there does not answer.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace DeviceConnections
+{
+    /// <summary>
+    /// The data folder of the simulated terminals: the environment variable DEVICE_SIMULATOR_DIR, else the
+    /// appSettings key "DeviceSimulatorDir" of the running program, else the folder "Terminals" beside it.
+    /// </summary>
+    public static class Terminals
+    {
+        public const string FolderVariable = "DEVICE_SIMULATOR_DIR";
+        public const string FolderSetting = "DeviceSimulatorDir";
+
+        private static readonly JsonSerializerSettings JsonSettings = new JsonSerializerSettings
+        {
+            Formatting = Formatting.Indented,
+            DateFormatString = "yyyy-MM-dd HH:mm:ss",
+            DateTimeZoneHandling = DateTimeZoneHandling.Local,
+            NullValueHandling = NullValueHandling.Ignore,
+            Converters = { new StringEnumConverter() }
+        };
+
+        public static string Folder
+        {
+            get
+            {
+                string dir = Environment.GetEnvironmentVariable(FolderVariable);
+                if (string.IsNullOrEmpty(dir))
+                {
+                    try { dir = ConfigurationManager.AppSettings[FolderSetting]; }
+                    catch { dir = null; }
+                }
+                if (string.IsNullOrEmpty(dir))
+                    dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Terminals");
+                return dir;
+            }
+        }
+
+        /// <summary>
+        /// File of the terminal at ip:port; a connection without an address (USB) uses "usb".
+        /// </summary>
+        public static string PathOf(string ip, int port)
+        {
+            string key = string.IsNullOrEmpty(ip) ? "usb" : ip.Trim() + "_" + port;
+            return Path.Combine(Folder, key + ".json");
+        }
+
+        public static bool Exists(string ip, int port)
+        {
+            return File.Exists(PathOf(ip, port));
+        }
+
+        /// <summary>
+        /// Writes a terminal's file, creating the data folder if needed.
+        /// </summary>
+        public static void Declare(SimulatedTerminal terminal)
+        {
+            Directory.CreateDirectory(Folder);
+            using (FileStream fs = Open(PathOf(terminal.Ip, terminal.Port), FileMode.OpenOrCreate))
+                Save(fs, terminal);
+        }
+
+        /// <summary>
+        /// Reads the terminal at ip:port, or null when none is declared there.
+        /// </summary>
+        public static SimulatedTerminal Read(string ip, int port)
+        {
+            string path = PathOf(ip, port);
+            if (!File.Exists(path))
+                return null;
+            using (FileStream fs = Open(path, FileMode.Open))
+                return Load(fs);
+        }
+
+        /// <summary>
+        /// Runs a change on the stored terminal under an exclusive lock of its file and saves it. Returns
+        /// default(T) without running the change when the terminal is not declared.
+        /// </summary>
+        public static T Update<T>(string ip, int port, Func<SimulatedTerminal, T> change)
+        {
+            string path = PathOf(ip, port);
+            if (!File.Exists(path))
+                return default(T);
+            using (FileStream fs = Open(path, FileMode.Open))
+            {
+                SimulatedTerminal t = Load(fs) ?? new SimulatedTerminal();
+                T result = change(t);
+                Save(fs, t);
+                return result;
+            }
+        }
+
+        private static void Save(FileStream fs, SimulatedTerminal t)
+        {
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(t, JsonSettings));
+            fs.SetLength(0);
+            fs.Position = 0;
+            fs.Write(data, 0, data.Length);
+        }
+
+        /// <summary>
+        /// All declared terminals, in file name order.
+        /// </summary>
+        public static List<SimulatedTerminal> All()
+        {
+            List<SimulatedTerminal> list = new List<SimulatedTerminal>();
+            if (!Directory.Exists(Folder))
+                return list;
+            foreach (string path in Directory.GetFiles(Folder, "*.json").OrderBy(p => p, StringComparer.Ordinal))
+            {
+                try
+                {
+                    using (FileStream fs = Open(path, FileMode.Open))
+                    {
+                        SimulatedTerminal t = Load(fs);
+                        if (t != null)
+                            list.Add(t);
+                    }
+                }
+                catch (JsonException) { }
+            }
+            return list;
+        }
+
+        private static SimulatedTerminal Load(FileStream fs)
+        {
+            if (fs.Length == 0)
+                return null;
+            fs.Position = 0;
+            StreamReader reader = new StreamReader(fs, System.Text.Encoding.UTF8, true, 4096, true);
+            return JsonConvert.DeserializeObject<SimulatedTerminal>(reader.ReadToEnd(), JsonSettings);
+        }
+
+        /// <summary>
+        /// Opens a terminal file exclusively, waiting up to five seconds while another program holds it.
+        /// </summary>
+        private static FileStream Open(string path, FileMode mode)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    return new FileStream(path, mode, FileAccess.ReadWrite, FileShare.None);
+                }
+                catch (IOException) when (i < 100 && !(mode == FileMode.Open && !File.Exists(path)))
+                {
+                    Thread.Sleep(50);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// What a simulated terminal keeps.
+    /// </summary>
+    public class SimulatedTerminal
+    {
+        /// <summary>Family of the terminal: ZK, Suprema, Anviz, KMTronic, FK, PC, Mobile or USB. Empty answers any connector.</summary>
+        public string Family { get; set; }
+        /// <summary>Optional kind the terminal reports to the ZK connectors (a TimeTrackDevicesType name, e.g. Bioface_G).</summary>
+        public string Model { get; set; }
+        /// <summary>Optional reader model (a TypeDevicesModels name).</summary>
+        public string ReaderModel { get; set; }
+        public string Name { get; set; }
+        public string Ip { get; set; }
+        public int Port { get; set; }
+        /// <summary>Suprema/Anviz terminal id (serial number); 0 accepts any.</summary>
+        public uint DeviceId { get; set; }
+        /// <summary>Model code answered to the Suprema LAN search (0 BioStation, 1 BioEntry Plus, 2 BioLite Net, ...).</summary>
+        public int SupremaType { get; set; }
+        /// <summary>Communication password (ZK, FK); 0 means none.</summary>
+        public int CommPassword { get; set; }
+        /// <summary>Login and password of a relay board (KMTronic); empty means none.</summary>
+        public string Login { get; set; }
+        public string Password { get; set; }
+        /// <summary>Seconds the terminal's clock is ahead of this machine's clock.</summary>
+        public double ClockOffsetSeconds { get; set; }
+        public DateTime? ClockSetAt { get; set; }
+        public List<TerminalUser> Users { get; set; } = new List<TerminalUser>();
+        public List<TerminalWorkCode> WorkCodes { get; set; } = new List<TerminalWorkCode>();
+        public List<TerminalLog> Logs { get; set; } = new List<TerminalLog>();
+        public List<TerminalRelay> Relays { get; set; } = new List<TerminalRelay>();
+        /// <summary>Things done at the terminal that a connected program is told of (finger placed, enrolment).</summary>
+        public List<TerminalEvent> Events { get; set; } = new List<TerminalEvent>();
+
+        [JsonIgnore]
+        public DateTime Clock => DateTime.Now.AddSeconds(ClockOffsetSeconds);
+    }
+
+    public class TerminalUser
+    {
+        public int Number { get; set; }
+        public string Name { get; set; }
+        public string Password { get; set; }
+        public int Privilege { get; set; }
+        public bool Enabled { get; set; } = true;
+        public string Card { get; set; }
+        public string Group { get; set; }
+        public string TimeZones { get; set; }
+        public List<TerminalFinger> Fingers { get; set; } = new List<TerminalFinger>();
+        /// <summary>Face template, base64.</summary>
+        public string Face { get; set; }
+    }
+
+    public class TerminalFinger
+    {
+        /// <summary>Finger index 0-9.</summary>
+        public int Index { get; set; }
+        /// <summary>Template, base64.</summary>
+        public string Template { get; set; }
+        /// <summary>Template kind (1 normal, 2 backup; 31/32 duress).</summary>
+        public int Flag { get; set; } = 1;
+    }
+
+    public class TerminalWorkCode
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// One attendance record, with the fields the callers read (dwEnrollNumber, dwVerifyMode, ...).
+    /// </summary>
+    public class TerminalLog
+    {
+        public int User { get; set; }
+        public DateTime Date { get; set; }
+        public int VerifyMode { get; set; } = 1;
+        public int InOutMode { get; set; }
+        public string WorkCode { get; set; } = "0";
+        public int DoorId { get; set; }
+        public int TnaEvent { get; set; }
+        public int EventType { get; set; }
+        /// <summary>Set once a program has downloaded the record (GetNewRecords gives only unread ones).</summary>
+        public bool Read { get; set; }
+    }
+
+    public class TerminalRelay
+    {
+        public int Relay { get; set; }
+        public DateTime OpenedAt { get; set; }
+        public int Seconds { get; set; }
+    }
+
+    public class TerminalEvent
+    {
+        /// <summary>"swipe" (a finger placed to identify), "finger" (a finger read) or "enroll" (a finger enrolled).</summary>
+        public string Kind { get; set; }
+        public int User { get; set; }
+        public int Finger { get; set; }
+        /// <summary>Template, base64 (enrol: stored on the user too).</summary>
+        public string Template { get; set; }
+        public int Flag { get; set; } = 1;
+    }
+}
