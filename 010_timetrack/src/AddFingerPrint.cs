@@ -462,7 +462,7 @@ public partial class AddFingerPrint : XtraUserControl
 	{
 		// A Suprema device that captures on the hand goes straight to the next finger's handler
 		// instead of ending enrolment.
-		if (dev is SupremaServer { CaptureFingerOnHand: true })
+		if (dev is SupremaServer.SupremaServer { CaptureFingerOnHand: true })
 		{
 			button3_Click(sender, e);
 		}

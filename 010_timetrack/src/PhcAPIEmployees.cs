@@ -10,7 +10,6 @@ using DeviceConnections;
 using PushServer.Enums;
 using QRCoder.Extensions;
 using SupremaServer;
-using SuportedDevices;
 using time.track.logic.Devices.Suprema;
 using time.track.logic.Devices.ZK;
 using time.track.logic.PhcApi;

@@ -80,7 +80,7 @@ namespace DeviceConnections
         public string Ip { get; internal set; }
         public int Port { get; internal set; }
         public bool Enable { get; set; }
-        public bool Connected { get; private set; }
+        public bool Connected { get; set; }
         public TimeTrackDevicesType TimeTrackDeviceType { get; internal set; }
         public bool IsTimeDevice { get; internal set; }
         public bool IsAccessDevice { get; internal set; }
