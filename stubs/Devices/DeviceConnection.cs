@@ -427,6 +427,9 @@ namespace DeviceConnections
             List<TerminalEvent> events = null;
             try
             {
+                SimulatedTerminal now = Terminals.Read(Ip, Port);
+                if (now == null || now.Events.Count == 0)
+                    return;
                 events = Terminals.Update(Ip, Port, t =>
                 {
                     List<TerminalEvent> list = t.Events.ToList();
