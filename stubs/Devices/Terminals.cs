@@ -67,8 +67,8 @@ namespace DeviceConnections
         public static void Declare(SimulatedTerminal terminal)
         {
             Directory.CreateDirectory(Folder);
-            using (FileStream fs = Open(PathOf(terminal.Ip, terminal.Port), FileMode.OpenOrCreate))
-                Save(fs, terminal);
+            using (TerminalFile f = Open(PathOf(terminal.Ip, terminal.Port), FileMode.OpenOrCreate))
+                Save(f.Stream, terminal);
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace DeviceConnections
             string path = PathOf(ip, port);
             if (!File.Exists(path))
                 return null;
-            using (FileStream fs = Open(path, FileMode.Open))
-                return Load(fs);
+            using (TerminalFile f = Open(path, FileMode.Open))
+                return Load(f.Stream);
         }
 
         /// <summary>
@@ -92,11 +92,11 @@ namespace DeviceConnections
             string path = PathOf(ip, port);
             if (!File.Exists(path))
                 return default(T);
-            using (FileStream fs = Open(path, FileMode.Open))
+            using (TerminalFile f = Open(path, FileMode.Open))
             {
-                SimulatedTerminal t = Load(fs) ?? new SimulatedTerminal();
+                SimulatedTerminal t = Load(f.Stream) ?? new SimulatedTerminal();
                 T result = change(t);
-                Save(fs, t);
+                Save(f.Stream, t);
                 return result;
             }
         }
@@ -121,9 +121,9 @@ namespace DeviceConnections
             {
                 try
                 {
-                    using (FileStream fs = Open(path, FileMode.Open))
+                    using (TerminalFile f = Open(path, FileMode.Open))
                     {
-                        SimulatedTerminal t = Load(fs);
+                        SimulatedTerminal t = Load(f.Stream);
                         if (t != null)
                             list.Add(t);
                     }
@@ -143,20 +143,61 @@ namespace DeviceConnections
         }
 
         /// <summary>
-        /// Opens a terminal file exclusively, waiting up to five seconds while another program holds it.
+        /// Opens a terminal file for one program at a time: the file &lt;name&gt;.lock, created only when absent, is
+        /// the lock, so that other processes wait too (up to five seconds; an older lock is taken as left over).
         /// </summary>
-        private static FileStream Open(string path, FileMode mode)
+        private static TerminalFile Open(string path, FileMode mode)
         {
+            string lockPath = path + ".lock";
             for (int i = 0; ; i++)
             {
                 try
                 {
-                    return new FileStream(path, mode, FileAccess.ReadWrite, FileShare.None);
+                    FileStream held = new FileStream(lockPath, FileMode.CreateNew, FileAccess.Write, FileShare.None);
+                    try
+                    {
+                        return new TerminalFile(new FileStream(path, mode, FileAccess.ReadWrite, FileShare.None), held, lockPath);
+                    }
+                    catch
+                    {
+                        held.Dispose();
+                        File.Delete(lockPath);
+                        throw;
+                    }
                 }
-                catch (IOException) when (i < 100 && !(mode == FileMode.Open && !File.Exists(path)))
+                catch (IOException) when (File.Exists(lockPath))
                 {
+                    if (i >= 100)
+                    {
+                        try { File.Delete(lockPath); } catch (IOException) { }
+                        i = 0;
+                    }
                     Thread.Sleep(50);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A terminal file held under its lock.
+        /// </summary>
+        private sealed class TerminalFile : IDisposable
+        {
+            public readonly FileStream Stream;
+            private readonly FileStream held;
+            private readonly string lockPath;
+
+            public TerminalFile(FileStream stream, FileStream held, string lockPath)
+            {
+                Stream = stream;
+                this.held = held;
+                this.lockPath = lockPath;
+            }
+
+            public void Dispose()
+            {
+                Stream.Dispose();
+                held.Dispose();
+                try { File.Delete(lockPath); } catch (IOException) { }
             }
         }
     }
