@@ -76,14 +76,14 @@ namespace DeviceConnections
 
         public string IdDevice { get; internal set; }
         public string Name { get; internal set; }
-        public string Location { get; internal set; }
+        internal string Location;
         public string Ip { get; internal set; }
-        public int Port { get; internal set; }
+        internal int Port;
         public bool Enable { get; set; }
         public bool Connected { get; set; }
         public TimeTrackDevicesType TimeTrackDeviceType { get; internal set; }
         public bool IsTimeDevice { get; internal set; }
-        public bool IsAccessDevice { get; internal set; }
+        internal bool IsAccessDevice;
         public bool IsAdms { get; internal set; }
         public bool DeleteMovimentsAfterImport { get; internal set; }
         /// <summary>Person being enrolled or identified.</summary>
@@ -100,8 +100,6 @@ namespace DeviceConnections
         internal uint SerialNumber;
         internal string Login;
         internal string Password;
-        internal int MachineNumber;
-        internal int TimeZone;
 
         private bool capturing;
         private Timer eventTimer;
