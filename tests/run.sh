@@ -9,11 +9,11 @@ mkdir -p tests/results
 dotnet build Program.sln -nologo -v q -clp:ErrorsOnly
 
 # The SQL Server stand-in for the tests that need a database (stopped again on exit).
-export SQLSERVER_PORT=${SQLSERVER_PORT:-14330}
+export SQLSERVER_PORT=${SQLSERVER_PORT:-$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')}
 sqldata=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$SQLSERVER_PORT" --data "$sqldata" > tests/results/sqlserver.log 2>&1 &
 sqlpid=$!
-trap 'kill $sqlpid 2>/dev/null; rm -rf "$sqldata"' EXIT
+trap 'kill $sqlpid 2>/dev/null || true; rm -rf "$sqldata"' EXIT
 for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null && break; sleep 0.2; done
 
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
