@@ -25,6 +25,26 @@ namespace SqlServerStandIn
             string F(DateTime d) => d.ToString(SqlType.DateFormat, Inv);
 
             c.CreateFunction("tsql_getdate", () => F(DateTime.Now), false);
+            c.CreateFunction("tsql_dtnorm", (object v, object type) =>
+            {
+                if (IsNull(v)) return null;
+                var d = D(v);
+                if (SqlType.ToText(type) == "date") d = d.Date;
+                return F(d);
+            }, true);
+            c.CreateFunction("tsql_bitnorm", (object v) =>
+            {
+                if (IsNull(v)) return (object)null;
+                if (v is string s)
+                {
+                    s = s.Trim();
+                    if (s.Equals("true", StringComparison.OrdinalIgnoreCase)) return (object)1L;
+                    if (s.Equals("false", StringComparison.OrdinalIgnoreCase)) return (object)0L;
+                    if (double.TryParse(s, NumberStyles.Float, Inv, out var n)) return (object)(n != 0 ? 1L : 0L);
+                    throw new SqlError(245, "Conversion failed when converting the varchar value '" + s + "' to data type bit.");
+                }
+                return (object)(SqlType.ToDouble(v) != 0 ? 1L : 0L);
+            }, true);
             c.CreateFunction("tsql_getutcdate", () => F(DateTime.UtcNow), false);
             c.CreateFunction("tsql_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             c.CreateFunction("tsql_len", (object v) => IsNull(v) ? (object)null : (long)SqlType.ToText(v).TrimEnd(' ').Length, true);

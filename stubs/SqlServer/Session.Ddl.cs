@@ -197,6 +197,7 @@ namespace SqlServerStandIn
             }
             if (cols.Count == 0) throw new SqlError(102, "Incorrect syntax: a table needs columns.");
             Exec(TableSql(Q(name), temp, cols, pk, uniques));
+            NormalizeTriggers(name, cols);
             _server.SchemaChanged();
         }
 
@@ -235,6 +236,22 @@ namespace SqlServerStandIn
             }
             foreach (var u in extra) parts.Add("UNIQUE (" + string.Join(", ", u.Select(Q)) + ")");
             return "CREATE " + (temp ? "TEMP " : "") + "TABLE " + quotedName + " (" + string.Join(", ", parts) + ")";
+        }
+
+        /// <summary>Triggers that keep datetime columns in the sortable text form and bit columns as 0/1, whatever path writes them.</summary>
+        void NormalizeTriggers(string table, IEnumerable<ColumnDef> cols)
+        {
+            foreach (var c in cols)
+            {
+                string expr, when;
+                if (c.Type.IsDateLike) { expr = "tsql_dtnorm(" + Q(c.Name) + ", '" + c.Type.Name + "')"; when = "length(NEW." + Q(c.Name) + ") <> 23"; }
+                else if (c.Type.Name == "bit") { expr = "tsql_bitnorm(" + Q(c.Name) + ")"; when = "typeof(NEW." + Q(c.Name) + ") <> 'integer'"; }
+                else continue;
+                string cond = "NEW." + Q(c.Name) + " IS NOT NULL AND " + when;
+                string body = " BEGIN UPDATE " + Q(table) + " SET " + Q(c.Name) + " = " + expr + " WHERE rowid = NEW.rowid; END";
+                Exec("CREATE TRIGGER IF NOT EXISTS " + Q("tsqlnorm_" + table + "_" + c.Name + "_i") + " AFTER INSERT ON " + Q(table) + " WHEN " + cond + body);
+                Exec("CREATE TRIGGER IF NOT EXISTS " + Q("tsqlnorm_" + table + "_" + c.Name + "_u") + " AFTER UPDATE OF " + Q(c.Name) + " ON " + Q(table) + " WHEN " + cond + body);
+            }
         }
 
         /// <summary>Reads back the column definitions of a table this server created.</summary>
@@ -289,6 +306,7 @@ namespace SqlServerStandIn
                 Exec("DROP TABLE " + Q(table));
                 Exec("ALTER TABLE " + Q(tmp) + " RENAME TO " + Q(table));
                 foreach (var ix in indexes) { try { Exec(ix); } catch (SqliteException) { } }
+                NormalizeTriggers(table, cols);
                 if (outer) Exec("COMMIT");
             }
             catch
@@ -333,6 +351,7 @@ namespace SqlServerStandIn
                         if (simple)
                         {
                             foreach (var c in newCols) Exec("ALTER TABLE " + Q(table) + " ADD COLUMN " + c.ToSql(false));
+                            NormalizeTriggers(table, newCols);
                             _server.SchemaChanged();
                         }
                         else

@@ -214,6 +214,16 @@ namespace SqlServerStandIn
                 if (t.Kind == TokKind.Group) { var g = t.Clone(); g.Items = Structure(t.Items); toks.Add(g); }
                 else toks.Add(t);
             }
+            // parenthesised UNION members: (SELECT ...) UNION (SELECT ...)
+            for (int i = 0; i < toks.Count; i++)
+            {
+                if (toks[i].Kind != TokKind.Group || toks[i].Items.Count == 0 || !toks[i].Items[0].Is("SELECT")) continue;
+                bool after = i > 0 && (toks[i - 1].Is("UNION") || toks[i - 1].Is("ALL") || toks[i - 1].Is("EXCEPT") || toks[i - 1].Is("INTERSECT"));
+                bool before = i == 0 && i + 1 < toks.Count && (toks[i + 1].Is("UNION") || toks[i + 1].Is("EXCEPT") || toks[i + 1].Is("INTERSECT"));
+                if (!after && !before) continue;
+                toks.InsertRange(i, new[] { new Tok(TokKind.Ident, "SELECT"), new Tok(TokKind.Op, "*"), new Tok(TokKind.Ident, "FROM") });
+                i += 3;
+            }
             // table hints: WITH (NOLOCK) / (NOLOCK)
             for (int i = 0; i < toks.Count; i++)
             {
