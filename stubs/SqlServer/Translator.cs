@@ -373,9 +373,12 @@ namespace SqlServerStandIn
             {
                 int j = intoAt + 1;
                 var nameParts = new List<string>();
-                while (j < toks.Count && (toks[j].IsName || toks[j].IsOp(".")))
+                bool expectName = true;
+                while (j < toks.Count)
                 {
-                    if (toks[j].IsName) nameParts.Add(toks[j].Text);
+                    if (toks[j].IsName && expectName) { nameParts.Add(toks[j].Text); expectName = false; }
+                    else if (toks[j].IsOp(".")) expectName = true;
+                    else break;
                     j++;
                 }
                 into = nameParts.Last();
@@ -664,7 +667,14 @@ namespace SqlServerStandIn
             // INSERT INTO name [(cols)] VALUES (...), (...)
             int i = 2;
             var parts = new List<string>();
-            while (i < t.Count && (t[i].IsName || t[i].IsOp("."))) { if (t[i].IsName) parts.Add(t[i].Text); i++; }
+            bool expectName = true;
+            while (i < t.Count)
+            {
+                if (t[i].IsName && expectName) { parts.Add(t[i].Text); expectName = false; }
+                else if (t[i].IsOp(".")) expectName = true;
+                else break;
+                i++;
+            }
             if (parts.Count == 0) return;
             string table = parts.Last();
             List<string> cols;
