@@ -65,10 +65,15 @@ namespace SqlServerStandIn
             }
         }
 
+        int _dropCount;
+        /// <summary>Counts dropped databases, so sessions reopen files that were dropped and made anew.</summary>
+        public int DropCount => Volatile.Read(ref _dropCount);
+
         public void DropDatabase(string name)
         {
             lock (_lock)
             {
+                Interlocked.Increment(ref _dropCount);
                 SqliteConnection.ClearAllPools();
                 foreach (var suffix in new[] { ".sqlite", ".sqlite-wal", ".sqlite-shm", ".name" })
                 {

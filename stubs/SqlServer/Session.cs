@@ -316,8 +316,21 @@ namespace SqlServerStandIn
             return true;
         }
 
+        int _dropCount;
+
+        /// <summary>After another session dropped a database, the files this session holds may be gone: open them again.</summary>
+        void CheckDropped()
+        {
+            if (_dropCount == _server.DropCount) return;
+            if (_tranCount > 0) return;
+            var db = _server.DatabaseExists(_db) ? _db : "master";
+            var old = _db;
+            OpenDatabase(db);
+        }
+
         void OpenDatabase(string db)
         {
+            _dropCount = _server.DropCount;
             var path = _server.DatabasePath(db);
             var conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 30 }.ToString());
             conn.Open();
@@ -375,6 +388,7 @@ namespace SqlServerStandIn
 
         void RequestCore(byte status, byte[] payload, bool rpc)
         {
+            CheckDropped();
             var w = new TokenWriter();
             if ((status & 0x08) != 0 || (status & 0x10) != 0)
             {
