@@ -115,7 +115,9 @@ namespace SqlServerStandIn
                     var what = Peek(k);
                     if (what != null && (what.Is("PROC") || what.Is("PROCEDURE") || what.Is("FUNCTION") || what.Is("TRIGGER") || what.Is("VIEW")))
                     {
-                        while (_i < _t.Count) r.Add(_t[_i++]);
+                        // a view ends at ';' too; a procedure body runs to the end of the batch
+                        bool view = what.Is("VIEW");
+                        while (_i < _t.Count && !(view && _t[_i].IsOp(";")) && !_t[_i].Is("GO")) r.Add(_t[_i++]);
                         return r;
                     }
                 }

@@ -304,7 +304,9 @@ namespace SqlServerStandIn
                 Exec(TableSql(Q(tmp), false, cols, pk.Where(p => cols.Any(c => c.Name.Equals(p, StringComparison.OrdinalIgnoreCase))).ToList(), uniques));
                 Exec("INSERT INTO " + Q(tmp) + " (" + string.Join(", ", keep) + ") SELECT " + string.Join(", ", keep) + " FROM " + Q(table));
                 Exec("DROP TABLE " + Q(table));
-                Exec("ALTER TABLE " + Q(tmp) + " RENAME TO " + Q(table));
+                Exec("PRAGMA legacy_alter_table=ON");
+                try { Exec("ALTER TABLE " + Q(tmp) + " RENAME TO " + Q(table)); }
+                finally { Exec("PRAGMA legacy_alter_table=OFF"); }
                 foreach (var ix in indexes) { try { Exec(ix); } catch (SqliteException) { } }
                 NormalizeTriggers(table, cols);
                 if (outer) Exec("COMMIT");

@@ -68,12 +68,16 @@ namespace SqlServerStandIn
                     foreach (var (name, schema) in names)
                     {
                         var cols = new List<(string, SqlType)>();
-                        using (var cmd = _conn.CreateCommand())
+                        try
                         {
-                            cmd.CommandText = "PRAGMA " + schema + ".table_info(\"" + name.Replace("\"", "\"\"") + "\")";
-                            using (var r = cmd.ExecuteReader())
-                                while (r.Read()) cols.Add((r.GetString(1), SqlType.FromDeclType(r.IsDBNull(2) ? null : r.GetString(2)) ?? (r.IsDBNull(2) || r.GetString(2) == "" ? null : SqlType.NVarCharMax)));
+                            using (var cmd = _conn.CreateCommand())
+                            {
+                                cmd.CommandText = "PRAGMA " + schema + ".table_info(\"" + name.Replace("\"", "\"\"") + "\")";
+                                using (var r = cmd.ExecuteReader())
+                                    while (r.Read()) cols.Add((r.GetString(1), SqlType.FromDeclType(r.IsDBNull(2) ? null : r.GetString(2)) ?? (r.IsDBNull(2) || r.GetString(2) == "" ? null : SqlType.NVarCharMax)));
+                            }
                         }
+                        catch (SqliteException) { } // a view whose tables are gone
                         if (!cat.ContainsKey(name)) cat[name] = cols;
                     }
                     _catalog = cat;
