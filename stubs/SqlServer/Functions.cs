@@ -13,8 +13,40 @@ namespace SqlServerStandIn
 
         static bool IsNull(object v) => v == null || v is DBNull;
 
+        /// <summary>SQL Server's default collation compares without case and ignores trailing spaces.</summary>
+        public static int CompareText(string a, string b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>T-SQL LIKE: %, _, [set], [^set], ESCAPE; without case.</summary>
+        public static bool Like(string pattern, string text, char? escape)
+        {
+            var rx = new StringBuilder("^");
+            for (int i = 0; i < pattern.Length; i++)
+            {
+                char ch = pattern[i];
+                if (escape.HasValue && ch == escape.Value && i + 1 < pattern.Length) { rx.Append(System.Text.RegularExpressions.Regex.Escape(pattern[++i].ToString())); continue; }
+                if (ch == '%') rx.Append(".*");
+                else if (ch == '_') rx.Append('.');
+                else if (ch == '[')
+                {
+                    int close = pattern.IndexOf(']', i + 1);
+                    if (close < 0) { rx.Append("\\["); continue; }
+                    var set = pattern.Substring(i + 1, close - i - 1);
+                    bool neg = set.StartsWith("^");
+                    if (neg) set = set.Substring(1);
+                    rx.Append('[').Append(neg ? "^" : "").Append(set.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                    i = close;
+                }
+                else rx.Append(System.Text.RegularExpressions.Regex.Escape(ch.ToString()));
+            }
+            rx.Append('$');
+            return System.Text.RegularExpressions.Regex.IsMatch(text, rx.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        }
+
         public static void Register(SqliteConnection c, Func<string> dateFormat)
         {
+            c.CreateCollation("TSQL", CompareText);
+            c.CreateFunction("like", (object p, object s) => IsNull(p) || IsNull(s) ? (object)null : Like(SqlType.ToText(p), SqlType.ToText(s), null) ? 1L : 0L, true);
+            c.CreateFunction("like", (object p, object s, object e) => IsNull(p) || IsNull(s) ? (object)null : Like(SqlType.ToText(p), SqlType.ToText(s), IsNull(e) || SqlType.ToText(e).Length == 0 ? (char?)null : SqlType.ToText(e)[0]) ? 1L : 0L, true);
             DateTime D(object v)
             {
                 if (v is long || v is double) return new DateTime(1900, 1, 1).AddDays(SqlType.ToDouble(v));

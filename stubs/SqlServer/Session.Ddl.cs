@@ -22,7 +22,7 @@ namespace SqlServerStandIn
                 var s = Q(Name) + " " + Type.ToDeclType();
                 if (NotNull) s += " NOT NULL";
                 if (Default != null) s += " DEFAULT (" + Default + ")";
-                if (Type.IsString || Type.Name == "uniqueidentifier") s += " COLLATE NOCASE";
+                if (Type.IsString || Type.Name == "uniqueidentifier") s += " COLLATE TSQL";
                 return s;
             }
         }

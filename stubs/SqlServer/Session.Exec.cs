@@ -413,7 +413,7 @@ namespace SqlServerStandIn
         void SelectInto(string table, ResultSet rs)
         {
             bool temp = table.StartsWith("#");
-            var cols = rs.Names.Select((nm, i) => Q(nm == "" ? "Column" + (i + 1) : nm) + " " + rs.Types[i].ToDeclType() + (rs.Types[i].IsString || rs.Types[i].Name == "uniqueidentifier" ? " COLLATE NOCASE" : "")).ToList();
+            var cols = rs.Names.Select((nm, i) => Q(nm == "" ? "Column" + (i + 1) : nm) + " " + rs.Types[i].ToDeclType() + (rs.Types[i].IsString || rs.Types[i].Name == "uniqueidentifier" ? " COLLATE TSQL" : "")).ToList();
             Exec("CREATE " + (temp ? "TEMP " : "") + "TABLE " + Q(table) + " (" + string.Join(", ", cols) + ")");
             _server.SchemaChanged();
             using (var cmd = _conn.CreateCommand())
