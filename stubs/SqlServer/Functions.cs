@@ -186,6 +186,20 @@ namespace SqlServerStandIn
                 if (b is long || b is double) return F(da.AddDays(SqlType.ToDouble(b)));
                 return F(da + (D(b) - baseDate));
             }, false);
+            c.CreateFunction("tsql_add", (object a, object b) =>
+            {
+                // '+' whose sides have no known type: numbers add, text concatenates, a datetime moves by days
+                if (IsNull(a) || IsNull(b)) return null;
+                bool na = a is long || a is double, nb = b is long || b is double;
+                if (na && nb)
+                {
+                    if (a is long la && b is long lb) return (object)(la + lb);
+                    return SqlType.ToDouble(a) + SqlType.ToDouble(b);
+                }
+                if (a is string sa && nb && IsCanonicalDate(sa)) return F(D(sa).AddDays(SqlType.ToDouble(b)));
+                if (b is string sb && na && IsCanonicalDate(sb)) return F(D(sb).AddDays(SqlType.ToDouble(a)));
+                return SqlType.ToText(a) + SqlType.ToText(b);
+            }, false);
             c.CreateFunction("tsql_dtsub", (object a, object b) => IsNull(a) || IsNull(b) ? null : F(new DateTime(1900, 1, 1) + (D(a) - D(b))), false);
             c.CreateFunction("tsql_dtminus", (object a, object b) => IsNull(a) || IsNull(b) ? null : F(D(a).AddDays(-SqlType.ToDouble(b))), false);
             c.CreateFunction("tsql_convert", (object type, object v, object style, object src) => Convert(SqlType.ToText(type), v, IsNull(style) ? -1 : (int)SqlType.ToLong(style), SqlType.ToText(src), dateFormat(), false), false);
@@ -223,6 +237,8 @@ namespace SqlServerStandIn
                 }
             }, true);
         }
+
+        static bool IsCanonicalDate(string s) => s.Length == 23 && s[4] == '-' && s[7] == '-' && s[10] == ' ' && s[13] == ':' && s[19] == '.';
 
         static string Left(string s, int n) => n <= 0 ? "" : (n >= s.Length ? s : s.Substring(0, n));
 

@@ -287,6 +287,7 @@ namespace SqlServerStandIn
                 case double d: return (long)Math.Truncate(d);
                 case string s:
                     s = s.Trim();
+                    if (s.Length == 0) return 0;
                     if (long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out var r)) return r;
                     if (s.Equals("true", StringComparison.OrdinalIgnoreCase)) return 1;
                     if (s.Equals("false", StringComparison.OrdinalIgnoreCase)) return 0;
@@ -301,7 +302,7 @@ namespace SqlServerStandIn
             {
                 case long l: return l;
                 case double d: return d;
-                case string s: return double.Parse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
+                case string s: return s.Trim().Length == 0 ? 0 : double.Parse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
                 default: return Convert.ToDouble(v, CultureInfo.InvariantCulture);
             }
         }
@@ -312,7 +313,7 @@ namespace SqlServerStandIn
             {
                 case long l: return l;
                 case double d: return (decimal)d;
-                case string s: return decimal.Parse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
+                case string s: return s.Trim().Length == 0 ? 0 : decimal.Parse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
                 default: return Convert.ToDecimal(v, CultureInfo.InvariantCulture);
             }
         }

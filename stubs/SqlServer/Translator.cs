@@ -770,12 +770,13 @@ namespace SqlServerStandIn
                                 dst.Add(new Tok(TokKind.Op, "||"));
                                 continue;
                             }
-                            if ((lt != null && (lt.IsDateLike)) || (rt != null && rt.IsDateLike && t.Text == "+"))
+                            bool unknown = lt == null && rt == null && t.Text == "+" && !IsMulOp(ls > 0 ? src[ls - 1] : null) && !IsMulOp(re < src.Count ? src[re] : null);
+                            if ((lt != null && (lt.IsDateLike)) || (rt != null && rt.IsDateLike && t.Text == "+") || unknown)
                             {
                                 var left = dst.GetRange(srcToDst[ls], dst.Count - srcToDst[ls]);
                                 dst.RemoveRange(srcToDst[ls], dst.Count - srcToDst[ls]);
                                 var right = Expr(src.GetRange(i + 1, re - i - 1));
-                                string fn = t.Text == "+" ? "tsql_dtadd" : (rt != null && rt.IsDateLike ? "tsql_dtsub" : "tsql_dtminus");
+                                string fn = unknown ? "tsql_add" : t.Text == "+" ? "tsql_dtadd" : (rt != null && rt.IsDateLike ? "tsql_dtsub" : "tsql_dtminus");
                                 dst.Add(Id(fn));
                                 dst.Add(Call(fn, left, right));
                                 for (int k = i; k < re; k++) srcToDst[k] = srcToDst[ls];
@@ -828,6 +829,8 @@ namespace SqlServerStandIn
             }
             return dst;
         }
+
+        static bool IsMulOp(Tok t) => t != null && t.Kind == TokKind.Op && (t.Text == "*" || t.Text == "/" || t.Text == "%" || t.Text == "-" || t.Text == "~");
 
         static bool IsOperandEnd(Tok t)
         {
