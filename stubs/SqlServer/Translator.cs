@@ -224,6 +224,9 @@ namespace SqlServerStandIn
                 toks.InsertRange(i, new[] { new Tok(TokKind.Ident, "SELECT"), new Tok(TokKind.Op, "*"), new Tok(TokKind.Ident, "FROM") });
                 i += 3;
             }
+            // OPTION (...) query hints
+            for (int i = 0; i + 1 < toks.Count; i++)
+                if (toks[i].Is("OPTION") && toks[i + 1].Kind == TokKind.Group) { toks.RemoveRange(i, 2); i--; }
             // table hints: WITH (NOLOCK) / (NOLOCK)
             for (int i = 0; i < toks.Count; i++)
             {
@@ -856,8 +859,9 @@ namespace SqlServerStandIn
                 case "@@LANGUAGE": return Str("us_english");
                 case "@@MAX_PRECISION": return new Tok(TokKind.Number, "38");
             }
-            Variables.Add(t.Text);
-            return new Tok(TokKind.Variable, t.Text);
+            // T-SQL variable names ignore case; SQLite parameter names do not
+            Variables.Add(t.Text.ToLowerInvariant());
+            return new Tok(TokKind.Variable, t.Text.ToLowerInvariant());
         }
 
         /// <summary>Maps a dotted name: drops dbo, attaches other databases, maps catalog views.</summary>
