@@ -64,6 +64,13 @@ namespace SqlServerStandIn
                 if (SqlType.ToText(type) == "date") d = d.Date;
                 return F(d);
             }, true);
+            c.CreateFunction("tsql_timenorm", (object v) =>
+            {
+                if (IsNull(v)) return (object)null;
+                var s = SqlType.ToText(v).Trim();
+                if (s.Length <= 16 && TimeSpan.TryParse(s, Inv, out var ts) && ts < TimeSpan.FromDays(1)) return SqlType.FormatTime(ts);
+                return SqlType.FormatTime(D(v).TimeOfDay);
+            }, true);
             c.CreateFunction("tsql_bitnorm", (object v) =>
             {
                 if (IsNull(v)) return (object)null;

@@ -709,6 +709,11 @@ namespace SqlServerStandIn
                 if (SqlType.TryParseDate(lit.Text, _host.DateFormat, out var d))
                     _coerce[lit] = new Tok(TokKind.String, (ty.Name == "date" ? d.Date : d).ToString(SqlType.DateFormat, CultureInfo.InvariantCulture));
             }
+            else if (ty.IsTime)
+            {
+                if (lit.Text.Length <= 16 && TimeSpan.TryParse(lit.Text, CultureInfo.InvariantCulture, out var ts) && ts < TimeSpan.FromDays(1))
+                    _coerce[lit] = new Tok(TokKind.String, SqlType.FormatTime(ts));
+            }
             else if (ty.Name == "uniqueidentifier")
             {
                 if (Guid.TryParse(lit.Text, out var g)) _coerce[lit] = new Tok(TokKind.String, g.ToString().ToUpperInvariant());
