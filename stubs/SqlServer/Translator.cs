@@ -83,6 +83,8 @@ namespace SqlServerStandIn
             if (toks.Count > 1 && toks[0].Is("DELETE") && toks[1].Is("TOP")) { toks.RemoveRange(1, 2); if (!toks[1].Is("FROM")) toks.Insert(1, new Tok(TokKind.Ident, "FROM")); }
             if (toks.Count > 1 && toks[0].Is("UPDATE") && toks[1].Is("TOP")) toks.RemoveRange(1, 2);
             MoveOutput(toks);
+            if (toks[0].Is("UPDATE")) UpdateFrom(toks);
+            if (toks[0].Is("DELETE")) toks = DeleteFrom(toks);
             if (toks[0].Is("INSERT")) MarkInsertCoercions(toks);
             // select list of the statement's main SELECT
             int sel = MainSelect(toks);
@@ -186,6 +188,86 @@ namespace SqlServerStandIn
         #endregion
 
         #region structure: TOP, OFFSET/FETCH, hints, OUTPUT
+
+        static int TopLevel(List<Tok> toks, string word, int from = 0)
+        {
+            for (int i = from; i < toks.Count; i++) if (toks[i].Is(word)) return i;
+            return -1;
+        }
+
+        /// <summary>UPDATE a SET ... FROM T a JOIN X ON c WHERE w  →  UPDATE T AS a SET ... FROM X WHERE c AND w.</summary>
+        void UpdateFrom(List<Tok> toks)
+        {
+            int set = TopLevel(toks, "SET");
+            int from = set < 0 ? -1 : TopLevel(toks, "FROM", set);
+            if (from < 0 || set != 2 || !toks[1].IsName) return;
+            string target = toks[1].Text;
+            int where = TopLevel(toks, "WHERE", from);
+            int end = where < 0 ? toks.Count : where;
+            // first FROM item: name [AS] [alias]
+            int i = from + 1;
+            int nameStart = i;
+            while (i + 1 < end && toks[i + 1].IsOp(".")) i += 2;
+            if (i >= end || !toks[i].IsName) return;
+            string table = toks[i].Text;
+            int nameEnd = i + 1;
+            int j = nameEnd;
+            if (j < end && toks[j].Is("AS")) j++;
+            string alias = null;
+            if (j < end && toks[j].IsName && !IsKeyword(toks[j])) { alias = toks[j].Text; j++; }
+            bool isTarget = table.Equals(target, StringComparison.OrdinalIgnoreCase) || (alias != null && alias.Equals(target, StringComparison.OrdinalIgnoreCase));
+            if (!isTarget) return;
+            // what follows the first item: ',' X ... or [INNER|LEFT ...] JOIN X ON cond ...
+            var conds = new List<Tok>();
+            var rest = new List<Tok>();
+            int k = j;
+            if (k < end && toks[k].IsOp(",")) rest.AddRange(toks.GetRange(k + 1, end - k - 1));
+            else if (k < end)
+            {
+                while (k < end && !toks[k].Is("JOIN")) k++;
+                int on = TopLevel(toks, "ON", k);
+                if (k >= end || on < 0 || on >= end) return;
+                rest.AddRange(toks.GetRange(k + 1, on - k - 1));
+                int condEnd = on + 1;
+                while (condEnd < end && !(toks[condEnd].Is("JOIN") || toks[condEnd].Is("INNER") || toks[condEnd].Is("LEFT") || toks[condEnd].Is("RIGHT") || toks[condEnd].Is("CROSS") || toks[condEnd].Is("FULL"))) condEnd++;
+                conds.AddRange(toks.GetRange(on + 1, condEnd - on - 1));
+                rest.AddRange(toks.GetRange(condEnd, end - condEnd));
+            }
+            var tail = where < 0 ? new List<Tok>() : toks.GetRange(where + 1, toks.Count - where - 1);
+            var head = new List<Tok> { toks[0] };
+            head.AddRange(toks.GetRange(nameStart, nameEnd - nameStart));
+            head.Add(new Tok(TokKind.Ident, "AS"));
+            head.Add(new Tok(TokKind.QuotedIdent, alias ?? table));
+            var result = new List<Tok>(head);
+            result.AddRange(toks.GetRange(set, from - set));
+            if (rest.Count > 0) { result.Add(toks[from]); result.AddRange(rest); }
+            if (conds.Count > 0 || tail.Count > 0)
+            {
+                result.Add(new Tok(TokKind.Ident, "WHERE"));
+                if (conds.Count > 0) result.Add(Tok.Group(conds));
+                if (conds.Count > 0 && tail.Count > 0) result.Add(new Tok(TokKind.Ident, "AND"));
+                if (tail.Count > 0) result.Add(Tok.Group(tail));
+            }
+            toks.Clear();
+            toks.AddRange(result);
+            if (alias != null) _aliases[alias] = table;
+        }
+
+        /// <summary>DELETE a FROM T a JOIN ... WHERE w  →  DELETE FROM T WHERE rowid IN (SELECT a.rowid FROM T a JOIN ... WHERE w).</summary>
+        List<Tok> DeleteFrom(List<Tok> toks)
+        {
+            // DELETE [FROM] x FROM ...
+            int first = toks.Count > 1 && toks[1].Is("FROM") ? 2 : 1;
+            int second = TopLevel(toks, "FROM", first);
+            if (second < 0) return toks;
+            string target = null;
+            for (int i = first; i < second; i++) if (toks[i].IsName) target = toks[i].Text;
+            if (target == null) return toks;
+            string table = _aliases.TryGetValue(target, out var t) ? t : target;
+            var sub = new List<Tok> { new Tok(TokKind.Ident, "SELECT"), new Tok(TokKind.QuotedIdent, target), new Tok(TokKind.Op, "."), new Tok(TokKind.Ident, "rowid") };
+            sub.AddRange(toks.GetRange(second, toks.Count - second));
+            return new List<Tok> { new Tok(TokKind.Ident, "DELETE"), new Tok(TokKind.Ident, "FROM"), new Tok(TokKind.QuotedIdent, table), new Tok(TokKind.Ident, "WHERE"), new Tok(TokKind.Ident, "rowid"), new Tok(TokKind.Ident, "IN"), Tok.Group(sub) };
+        }
 
         /// <summary>Moves INSERT ... OUTPUT INSERTED.x ... VALUES to RETURNING.</summary>
         static void MoveOutput(List<Tok> toks)
