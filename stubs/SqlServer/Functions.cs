@@ -99,7 +99,6 @@ namespace SqlServerStandIn
             c.CreateFunction("tsql_patindex", (object p, object s) =>
             {
                 if (IsNull(p) || IsNull(s)) return (object)null;
-                var rx = "^" + System.Text.RegularExpressions.Regex.Escape(SqlType.ToText(p)).Replace("%", ".*").Replace("_", ".").Replace("\\[", "[");
                 var str = SqlType.ToText(s);
                 var pat = SqlType.ToText(p).Trim('%');
                 var m = System.Text.RegularExpressions.Regex.Match(str, System.Text.RegularExpressions.Regex.Escape(pat).Replace("_", ".").Replace("\\[", "["), System.Text.RegularExpressions.RegexOptions.IgnoreCase);

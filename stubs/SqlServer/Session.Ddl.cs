@@ -13,7 +13,7 @@ namespace SqlServerStandIn
         {
             public string Name;
             public SqlType Type;
-            public bool NotNull, Identity, PrimaryKey, Unique;
+            public bool NotNull, Identity, PrimaryKey, Unique, WithValues;
             public string Default;   // SQLite expression text
 
             public string ToSql(bool identityPk)
@@ -79,6 +79,7 @@ namespace SqlServerStandIn
                 if (k.Is("FOREIGN")) { i += 2; continue; }
                 if (k.Is("CHECK")) { i++; if (i < t.Count && t[i].Kind == TokKind.Group) i++; continue; }
                 if (k.Is("COLLATE")) { i += 2; continue; }
+                if (k.Is("WITH") && i + 1 < t.Count && t[i + 1].Is("VALUES")) { c.WithValues = true; i += 2; continue; }
                 if (k.Is("WITH")) { i++; if (i < t.Count && t[i].Kind == TokKind.Group) i++; continue; }
                 if (k.Is("ON")) { i += 2; continue; }
                 i++;
@@ -372,12 +373,10 @@ namespace SqlServerStandIn
                                     if (cd != null) cd.Default = DefaultSql(expr, cd.Type);
                                 }
                             });
-                            // SQL Server fills existing rows of a new NOT NULL column with its default
-                            foreach (var c in newCols)
-                                if (c.Default != null && c.NotNull == false) { }
-                            foreach (var c in newCols.Where(c => c.Default != null))
-                                Exec("UPDATE " + Q(table) + " SET " + Q(c.Name) + " = (" + c.Default + ") WHERE " + Q(c.Name) + " IS NULL");
                         }
+                        // as in SQL Server, existing rows get the default of a new column only when it is NOT NULL or added WITH VALUES
+                        foreach (var c in newCols.Where(c => c.Default != null))
+                            Exec("UPDATE " + Q(table) + " SET " + Q(c.Name) + " = " + (c.NotNull || c.WithValues ? "(" + c.Default + ") WHERE " + Q(c.Name) + " IS NULL" : "NULL"));
                         if (uniques.Count > 0 || pk.Count > 0)
                         {
                             foreach (var u in uniques.Concat(pk.Count > 0 ? new[] { pk } : new List<string>[0]))

@@ -327,9 +327,7 @@ namespace SqlServerStandIn
         {
             if (_dropCount == _server.DropCount) return;
             if (_tranCount > 0) return;
-            var db = _server.DatabaseExists(_db) ? _db : "master";
-            var old = _db;
-            OpenDatabase(db);
+            OpenDatabase(_server.DatabaseExists(_db) ? _db : "master");
         }
 
         void OpenDatabase(string db)
@@ -358,7 +356,6 @@ namespace SqlServerStandIn
             _dateFormat = "mdy";
             _noCount = false;
             if (!_db.Equals(_loginDb, StringComparison.OrdinalIgnoreCase)) OpenDatabase(_loginDb);
-            try { Exec("DELETE FROM temp.sqlite_master WHERE 0"); } catch { }
             DropTempTables();
         }
 
@@ -481,7 +478,6 @@ namespace SqlServerStandIn
                         string defs = ps.Count > 1 ? ps[1].Value as string : null;
                         string sql = ps.Count > 2 ? ps[2].Value as string : null;
                         _prepared[handle] = (sql, defs);
-                        var hdl = new TokenWriter();
                         var saved = _vars;
                         _vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
                         foreach (var p in ps.Skip(3)) _vars[p.Name] = new Var { Type = p.Type, Value = p.Value };

@@ -477,7 +477,6 @@ namespace SqlServerStandIn
             m = Math.Round(m, scale, MidpointRounding.AwayFromZero);
             bool neg = m < 0;
             if (neg) m = -m;
-            var big = new System.Numerics.BigInteger(m * (decimal)Math.Pow(10, 0));
             // scale the value to an integer
             var scaled = System.Numerics.BigInteger.Parse(m.ToString("F" + scale, CultureInfo.InvariantCulture).Replace(".", ""), CultureInfo.InvariantCulture);
             var bytes = scaled.ToByteArray();

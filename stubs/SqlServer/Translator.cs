@@ -151,7 +151,6 @@ namespace SqlServerStandIn
                 if (t.Items.Count > 0 && t.Items[0].Is("SELECT"))
                 {
                     var copy = t.Items.Select(x => x).ToList();
-                    var saved = new Dictionary<Tok, Tok>(_coerce);
                     foreach (var it in AnalyseSelectList(copy, 0, out _))
                     {
                         if (it.Star || it.Type == null) continue;
@@ -924,7 +923,7 @@ namespace SqlServerStandIn
 
         static bool IsOperandEnd(Tok t)
         {
-            if (t.Kind == TokKind.Op) return t.Text == "*" && false;
+            if (t.Kind == TokKind.Op) return false;
             if (t.Kind == TokKind.Ident && IsKeyword(t) && !t.Is("END") && !t.Is("NULL")) return false;
             return true;
         }
