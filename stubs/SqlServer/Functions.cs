@@ -64,6 +64,13 @@ namespace SqlServerStandIn
                 if (SqlType.ToText(type) == "date") d = d.Date;
                 return F(d);
             }, true);
+            c.CreateFunction("tsql_guidnorm", (object v) =>
+            {
+                if (IsNull(v)) return (object)null;
+                if (v is byte[] b && b.Length == 16) return new Guid(b).ToString().ToUpperInvariant();
+                if (Guid.TryParse(SqlType.ToText(v).Trim(), out var g)) return g.ToString().ToUpperInvariant();
+                throw new SqlError(8169, "Conversion failed when converting from a character string to uniqueidentifier.");
+            }, true);
             c.CreateFunction("tsql_timenorm", (object v) =>
             {
                 if (IsNull(v)) return (object)null;

@@ -250,6 +250,7 @@ namespace SqlServerStandIn
                     expr = "tsql_dtnorm(" + Q(c.Name) + ", '" + c.Type.Name + "')";
                     when = "(length(NEW." + Q(c.Name) + ") <> 23" + (c.Type.Name == "date" ? " OR substr(NEW." + Q(c.Name) + ", 12) <> '00:00:00.000')" : ")");
                 }
+                else if (c.Type.Name == "uniqueidentifier") { expr = "tsql_guidnorm(" + Q(c.Name) + ")"; when = "NEW." + Q(c.Name) + " IS NOT upper(NEW." + Q(c.Name) + ") OR length(NEW." + Q(c.Name) + ") <> 36"; }
                 else if (c.Type.IsTime) { expr = "tsql_timenorm(" + Q(c.Name) + ")"; when = "NEW." + Q(c.Name) + " <> tsql_timenorm(NEW." + Q(c.Name) + ")"; }
                 else if (c.Type.Name == "bit") { expr = "tsql_bitnorm(" + Q(c.Name) + ")"; when = "typeof(NEW." + Q(c.Name) + ") <> 'integer'"; }
                 else continue;

@@ -565,7 +565,7 @@ namespace SqlServerStandIn
         {
             if (_tranCount == 0)
             {
-                Exec("BEGIN");
+                Exec("BEGIN IMMEDIATE");
                 _tranId++;
                 w.EnvChangeBytes(8, BitConverter.GetBytes(((long)_spid << 32) | _tranId), null);
             }
@@ -609,6 +609,10 @@ namespace SqlServerStandIn
                 if (inner.StartsWith("no such column: ")) return new SqlError(207, "Invalid column name '" + inner.Substring(16) + "'.");
                 if (inner.StartsWith("UNIQUE constraint failed")) return new SqlError(2627, "Violation of PRIMARY KEY or UNIQUE constraint. Cannot insert duplicate key. (" + inner + ")") { Class = 14 };
                 if (inner.StartsWith("NOT NULL constraint failed")) return new SqlError(515, "Cannot insert the value NULL into column '" + inner.Substring(inner.LastIndexOf('.') + 1) + "'; column does not allow nulls. INSERT fails.");
+                if (inner.StartsWith("Conversion failed when converting date")) return new SqlError(241, inner);
+                if (inner.StartsWith("Conversion failed") && inner.Contains("uniqueidentifier")) return new SqlError(8169, inner);
+                if (inner.StartsWith("Conversion failed")) return new SqlError(245, inner);
+                if (inner.Contains("is not a recognized datepart")) return new SqlError(155, inner);
                 if (inner.Contains("already exists")) return new SqlError(2714, "There is already an object named in the database: " + inner);
                 if (inner.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + inner);
                 return new SqlError(50000, inner);
