@@ -224,6 +224,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A text editor with buttons beside it.</summary>
     public class ButtonEdit : TextEdit
     {
+        static readonly Font ButtonFont = new Font(FontFamily.GenericSansSerif, 7f);
         readonly FlowLayoutPanel buttonPanel;
 
         public ButtonEdit()
@@ -257,7 +258,7 @@ namespace DevExpress.XtraEditors
                 eb.Index = i;
                 if (!eb.Visible) continue;
                 if (eb.IsDefault && Properties.Buttons.Any(o => o != eb && !o.IsDefault && o.Kind == eb.Kind)) continue;
-                var b = new Button { Text = eb.DisplayText, Width = 22, Height = Math.Max(18, Height), Margin = Padding.Empty, Padding = Padding.Empty, Enabled = eb.Enabled, Tag = eb, FlatStyle = FlatStyle.Standard };
+                var b = new Button { Text = eb.DisplayText, Width = 22, Height = Math.Max(18, Height), Margin = Padding.Empty, Padding = Padding.Empty, Enabled = eb.Enabled, Tag = eb, FlatStyle = FlatStyle.Standard, Font = ButtonFont };
                 b.Click += (s, e) => OnEditorButtonClick((EditorButton)((Button)s).Tag);
                 buttonPanel.Controls.Add(b);
             }
@@ -1226,9 +1227,15 @@ namespace DevExpress.XtraEditors
     /// <summary>A user control.</summary>
     public class XtraUserControl : UserControl
     {
-        public XtraUserControl() { LookAndFeel = new UserLookAndFeel(); }
+        public XtraUserControl()
+        {
+            LookAndFeel = new UserLookAndFeel();
+            Appearance = new AppearanceObject();
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
 
         public UserLookAndFeel LookAndFeel { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
     }
 
     /// <summary>Message boxes: the WinForms MessageBox.</summary>

@@ -378,6 +378,8 @@ namespace DevExpress.XtraLayout
                 else fixedHeight += r.Control.Height + Gap;
             }
             int stretchHeight = stretchCount == 0 ? 0 : Math.Max(120, (ClientSize.Height - 2 * Margin_ - fixedHeight - stretchCount * Gap) / stretchCount);
+            if (fixedHeight + stretchCount * (stretchHeight + Gap) + 2 * Margin_ > ClientSize.Height)
+                width -= SystemInformation.VerticalScrollBarWidth;
             int y = area.Top + Margin_;
             int x = area.Left + Margin_;
             foreach (Row r in rows)
