@@ -382,7 +382,7 @@ namespace DevExpress.XtraEditors
             get
             {
                 IList items = ListItems;
-                for (int i = 0; i < items.Count; i++) if (RepositoryItemLookUpEditBase_ValuesEqual(ItemValue(items[i]), EditValue)) return i;
+                for (int i = 0; i < items.Count; i++) if (ListHelper.ValuesEqual(ItemValue(items[i]), EditValue)) return i;
                 return -1;
             }
             set
@@ -397,8 +397,6 @@ namespace DevExpress.XtraEditors
             get { int i = SelectedIndex; return i >= 0 ? ListItems[i] : null; }
             set { int i = ListItems.IndexOf(value); SelectedIndex = i; }
         }
-
-        static bool RepositoryItemLookUpEditBase_ValuesEqual(object a, object b) { return ListHelper.ValuesEqual(a, b); }
 
         protected override void OnEditValueChanged(EventArgs e)
         {
