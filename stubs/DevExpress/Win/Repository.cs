@@ -71,13 +71,13 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class EditorButtonCollection : Collection<EditorButton>
+    public class EditorButtonCollection : NotifyingCollection<EditorButton>
     {
         public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) Add(b); }
     }
 
     /// <summary>A list that tells its owner when it changes.</summary>
-    public class Collection<T> : System.Collections.ObjectModel.Collection<T>
+    public class NotifyingCollection<T> : System.Collections.ObjectModel.Collection<T>
     {
         int updates;
 
@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>The items of a combo box: any objects, shown by ToString.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    public class ComboBoxItemCollection : NotifyingCollection<object>
     {
         public void AddRange(object[] items) { BeginUpdate(); foreach (object o in items) Add(o); EndUpdate(); }
         public void AddRange(ICollection items) { BeginUpdate(); foreach (object o in items) Add(o); EndUpdate(); }
@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description; }
     }
 
-    public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
+    public class ImageComboBoxItemCollection : NotifyingCollection<ImageComboBoxItem>
     {
         public void AddRange(ImageComboBoxItem[] items) { BeginUpdate(); foreach (ImageComboBoxItem i in items) Add(i); EndUpdate(); }
 
@@ -147,7 +147,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? (Value == null ? string.Empty : Value.ToString()); }
     }
 
-    public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
+    public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
     {
         public void Add(object value) { base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
@@ -185,7 +185,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description; }
     }
 
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    public class RadioGroupItemCollection : NotifyingCollection<RadioGroupItem>
     {
         public void AddRange(RadioGroupItem[] items) { BeginUpdate(); foreach (RadioGroupItem i in items) Add(i); EndUpdate(); }
 
@@ -218,7 +218,7 @@ namespace DevExpress.XtraEditors.Controls
         public HorzAlignment Alignment { get; set; }
     }
 
-    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
+    public class LookUpColumnInfoCollection : NotifyingCollection<LookUpColumnInfo>
     {
         public void AddRange(LookUpColumnInfo[] columns) { BeginUpdate(); foreach (LookUpColumnInfo c in columns) Add(c); EndUpdate(); }
 
@@ -655,7 +655,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit { }
 
     /// <summary>The repository items a grid holds for its columns.</summary>
-    public class RepositoryItemCollection : Collection<RepositoryItem>
+    public class RepositoryItemCollection : NotifyingCollection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) Add(i); }
     }
