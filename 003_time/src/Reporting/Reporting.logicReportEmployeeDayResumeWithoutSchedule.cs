@@ -1,4 +1,3 @@
-using DevExpress.XtraReports.UI;
 using time.track.logic;
 using time.track.utils.Shared;
 using System;

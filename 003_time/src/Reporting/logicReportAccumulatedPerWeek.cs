@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using SharedUtils = time.track.logic.Utils;
 
 using time.track.utils.Shared;
 using time.track.logic.Resources.Localization;
@@ -274,7 +273,7 @@ namespace Reporting
                                             dayStop = Convert.ToDateTime(schedule.Rows[0]["endOfDay"]);
                                             scheduleIsento = Convert.ToBoolean(schedule.Rows[0]["isento"]);
                                         }
-                                        dayAbsenceInfo = time.track.logic.Utils.BuildAbsenceInfo(pLogic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, dayStart, dayStop, iter, scheduleIsento), false, false);
+                                        dayAbsenceInfo = time.track.logic.Utils.BuildAbsenceInfo(pLogic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, dayStart, dayStop, iter, scheduleIsento, false, true), false, false);
                                     }
 
                                     // With only ShowExpectedHoursInAllReportDays on, days without
@@ -427,7 +426,7 @@ namespace Reporting
                             DateTime dMaxGetAbsences = date;
                             if (!startPreviousDay && start.Hour > 20)//hora de começar é depois das 20
                                 dMaxGetAbsences = dMaxGetAbsences.AddDays(1);
-                            DataTable absencesDt = pLogic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, start, stop, date, isento);
+                            DataTable absencesDt = pLogic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, start, stop, date, isento, false, true);
                             absenceInfo = time.track.logic.Utils.BuildAbsenceInfo(absencesDt, showColor);
                             // Colour priority is the first absence's own colours, then vacation,
                             // then holiday, then weekend. Anything else falls through to the
@@ -878,7 +877,7 @@ namespace Reporting
                                         stop = Convert.ToDateTime(schedule.Rows[0]["endOfDay"]);
                                         scheduleIsento = Convert.ToBoolean(schedule.Rows[0]["isento"]);
                                     }
-                                    absenceInfo = time.track.logic.Utils.BuildAbsenceInfo(pLogic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, start, stop, iter, scheduleIsento), false, false);
+                                    absenceInfo = time.track.logic.Utils.BuildAbsenceInfo(pLogic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, start, stop, iter, scheduleIsento, false, true), false, false);
                                 }
 
                                 // Without AllDaysInReports, days with no expected hours are

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using time.track.utils;
+using time.track.utils.Shared;
+using Shared = time.track.utils.Shared;
 
 namespace Reporting
 {

@@ -1,10 +1,8 @@
-using DevExpress.LookAndFeel;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using static time.track.utils.Enums;
 
 namespace Reporting
 {

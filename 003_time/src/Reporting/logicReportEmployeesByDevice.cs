@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using static time.track.utils.Enums;
 using logic = time.track.logic;
 
 namespace Reporting

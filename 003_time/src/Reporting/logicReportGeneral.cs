@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using time.track.logic;
-using time.track.utils.ShardLib;
 using time.track.utils;
 using time.track.utils.Shared;
 

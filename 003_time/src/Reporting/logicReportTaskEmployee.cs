@@ -5,6 +5,7 @@ using System.Data;
 using System.Collections;
 using log4net;  
 using System.Collections.Generic;
+using time.track.utils.Shared;
 
 namespace Reporting
 {

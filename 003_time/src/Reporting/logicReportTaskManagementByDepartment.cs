@@ -6,6 +6,7 @@ using System.Linq;
 using time.track.logic;
 using DataLayer;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace Reporting
 {

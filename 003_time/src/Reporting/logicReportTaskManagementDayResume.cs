@@ -5,6 +5,7 @@ using System.Linq;
 using time.track.logic;
 using time.track.utils;
 using DataLayer;
+using time.track.utils.Shared;
 
 namespace Reporting
 {

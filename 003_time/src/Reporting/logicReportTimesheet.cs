@@ -286,7 +286,7 @@ namespace Reporting
 						string weekDayName = string.Empty;
 
 						weekDayName = Utils.GetWeekDayName(Date, 0);
-						weekCalc = Utils.GetWeekCalc(Date);
+						weekCalc = Utils.GetWeekCalc(Date).ToString();
 
 						string movEntry1 = string.Empty;
 						string movEntry2 = string.Empty;

@@ -1,8 +1,4 @@
 using DataLayer;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Data;
 using System.Drawing;
@@ -11,6 +7,7 @@ using System.Windows.Forms;
 using time.track.logic;
 using time.track.utils;
 using Font = System.Drawing.Font;
+using time.track.utils.Shared;
 
 namespace Reporting
 {
@@ -430,7 +427,7 @@ namespace Reporting
                             {
                                 // A day's hour-bank entry overrides the computed extra time. When
                                 // the entry is flagged manual, totalManual replaces total.
-                                DataTable dtWHR = pLogic.DbMethods.GetHoursPackageResume(id, date.Date, date.Date.AddDays(1).AddSeconds(-1), true);
+                                DataTable dtWHR = pLogic.DbMethods.GetHoursPackageResume(id, date.Date, date.Date.AddDays(1).AddSeconds(-1), true, false);
                                 if (dtWHR != null && dtWHR.Rows.Count > 0)
                                 {
                                     int totalMinutes = Convert.ToInt32(dtWHR.Rows[0]["total"]);

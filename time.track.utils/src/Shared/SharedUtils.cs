@@ -68,7 +68,7 @@ namespace time.track.utils.Shared
         }
 
         /// <summary>The last instant of the day of the given date.</summary>
-        public static DateTime GetEndDay(DateTime date)
+        public static DateTime GetEndDay(this DateTime date)
         {
             return date.Date.AddDays(1).AddSeconds(-1);
         }
@@ -180,7 +180,7 @@ namespace time.track.utils.Shared
 
         #region Values from rows
 
-        public static double GetDouble(object value, int defaultValue = 0)
+        public static double GetDouble(object value, double defaultValue = 0)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -266,6 +266,23 @@ namespace time.track.utils.Shared
             else
             {
                 date = GetDateTimeFromString(value.ToString(), false);
+            }
+            return ignoreSeconds ? IgnoreSeconds(date) : date;
+        }
+
+        /// <summary>The value as a date, or defaultValue when it is empty or not a date.</summary>
+        public static DateTime GetDateTime(object value, DateTime defaultValue, bool ignoreSeconds)
+        {
+            DateTime date;
+            if (value is DateTime dt)
+            {
+                date = dt;
+            }
+            else if (value == null || value == DBNull.Value ||
+                (!DateTime.TryParse(value.ToString(), CultureInfo.CurrentCulture, DateTimeStyles.None, out date) &&
+                 !DateTime.TryParse(value.ToString(), CultureInfo.InvariantCulture, DateTimeStyles.None, out date)))
+            {
+                date = defaultValue;
             }
             return ignoreSeconds ? IgnoreSeconds(date) : date;
         }

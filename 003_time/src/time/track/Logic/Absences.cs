@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using time.track.utils.Shared;
 

@@ -7,7 +7,7 @@ using System.Configuration;
 using time.track.utils.Shared;
 using time.track.logic;
 
-namespace time.track.Logic
+namespace time.track.logic
 {
     /// <summary>
     /// Application-wide settings, loaded once in the constructor from files beside the executable.

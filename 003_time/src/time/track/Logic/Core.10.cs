@@ -8,7 +8,6 @@ namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
         public bool verifyAutomaticInsOuts(string idEmployee)
         {

@@ -8,10 +8,10 @@ namespace time.track.logic
     using System.Net.Http;
     using System.Windows.Forms;
     using time.track.utils;
+    using time.track.utils.Shared;
 
     public partial class Core
     {
-        private readonly Logic _logic;
 
         /// <summary>
         /// Método que vai verificar se não sao excedidos numero de dias, se o funcionario tem o contigente necessario e vai actualizar em conformidade

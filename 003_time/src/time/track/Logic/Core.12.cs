@@ -9,12 +9,12 @@ using System.Threading.Tasks;
 using time.track.logic;
 using time.track.logic.Dtos;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        readonly Logic _logic;
 
         public void needToSendAlert(string idEmployee, string idAlertsType, DateTime occurrenceDate, string movimentFailure, string alertLimit, string hoursTotal, string daysTotal, string documentType, string idGeneral, string strApprovedDeleted, string urlPath, string listOfDates, string timetrackPortalURL, string absencesVacationsMovements = "", string reasonName = "")
         {

@@ -7,12 +7,12 @@ using time.track.logic.Dtos;
 using DataLayer;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
         /// <summary>
         /// Process the Time and the movements from the breaks that are marked to be processed

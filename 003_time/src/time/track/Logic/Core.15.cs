@@ -4,22 +4,13 @@ using System.Drawing;
 using DataLayer;
 using time.track.utils.Shared;
 using System.Windows.Forms;
-using time.track.logic.Exceptions;
-using time.track.logic.Translations;
 using System.Data.SqlClient;
 using time.track.logic.Dtos;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraEditors;
 using System.Transactions;
-using DevExpress.XtraPrinting;
 using System.Net.Http;
 using Newtonsoft.Json;
 
-using time.track.logic.FaceRec.Dtos;
 using Ionic.Zip;
-using time.track.logic.Dtos.Localized;
-using ProcessEmployees = time.track.utils.Shared.ProcessEmployees;
-using TNALibrary;
 using Image = System.Drawing.Image;
 namespace time.track.logic
 {

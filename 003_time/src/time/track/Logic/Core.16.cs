@@ -569,7 +569,7 @@ public partial class Core
 
                         // Reached only when the previous type is none of the six known names. The
                         // record is not stored and false tells the caller it was rejected.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2109 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2109 . " + idEmployees, 1);
                         return false;
                     }
                     else if (movementDate < schedule.SchedulesDto.StartEntryHourDate)
@@ -666,7 +666,7 @@ public partial class Core
                         }
                         // An unknown previous type before the entry window stops here without
                         // storing anything.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2379 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2379 . " + idEmployees, 1);
                         return false;
                     }
                     else if (schedule.SchedulesDto.StartEntryHourDate <= movementDate && movementDate <= schedule.SchedulesDto.StopEntryHourDate)
@@ -708,7 +708,7 @@ public partial class Core
                                 {
                                     // Nothing is stored and false is returned. The information
                                     // line goes to the application log and not to the debug log.
-                                    Core.AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
+                                    AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
                                     return false;
                                 }
                             }
@@ -875,7 +875,7 @@ public partial class Core
                                 {
                                     // The record is dropped and false is returned, so the caller
                                     // sees it as not stored.
-                                    Core.AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
+                                    AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
                                     return false;
                                 }
                             }
@@ -925,7 +925,7 @@ public partial class Core
                         }
                         // Every known previous type returns above, so only an unknown type reaches
                         // this point.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2247 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2247 . " + idEmployees, 1);
                         return false;
                     }
                     else if (movementDate > schedule.SchedulesDto.StopEntryHourDate &&
@@ -1112,7 +1112,7 @@ public partial class Core
 
                         // Only unknown previous types reach this point, because every known type
                         // returns above.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2308 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2308 . " + idEmployees, 1);
                         return false;
                     }
                     else if (schedule.SchedulesDto.StartExitHourDate <= movementDate && movementDate <= schedule.SchedulesDto.StopExitHourDate)
@@ -1151,7 +1151,7 @@ public partial class Core
                                     // The forgotten-clock-out notice is written only on the add
                                     // path, and only when the open IN came at or after
                                     // StartEntryHourDate.
-                                    Core.AddLogInformation("Employee forgot clock OUT SCHEDULE EMPLOYEE-" + idEmployees, 1);
+                                    AddLogInformation("Employee forgot clock OUT SCHEDULE EMPLOYEE-" + idEmployees, 1);
                                 }
                             }
                             else
@@ -1220,7 +1220,7 @@ public partial class Core
                                 }
                                 else
                                 {
-                                    Core.AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
+                                    AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
                                     return false;
                                 }
                             }
@@ -1318,7 +1318,7 @@ public partial class Core
                             return true;
                         }
                         // Only unknown previous types reach this point.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2369 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2369 . " + idEmployees, 1);
                         return false;
                     }
                     else if (movementDate > schedule.SchedulesDto.StopExitHourDate)
@@ -1450,7 +1450,7 @@ public partial class Core
                     }
                     // Catch-all for the IN rules. In practice only an unknown previous type after
                     // the exit window gets here, because every other window returns on its own.
-                    Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2402 . " + idEmployees, 1);
+                    AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2402 . " + idEmployees, 1);
                     return false;
                 }
                 else if (attState == 1 || attState == 3)
@@ -1539,7 +1539,7 @@ public partial class Core
                         }
                         // An unknown previous type on an Isento schedule stops here without
                         // storing anything.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2458 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2458 . " + idEmployees, 1);
                         return false;
                     }
                     else if (movementDate < schedule.SchedulesDto.StartEntryHourDate)
@@ -1629,7 +1629,7 @@ public partial class Core
                             return true;
                         }
                         // An unknown previous type before the entry window stops here.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2948 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2948 . " + idEmployees, 1);
                         return false;
                     }
                     else if (schedule.SchedulesDto.StartEntryHourDate <= movementDate && movementDate <= schedule.SchedulesDto.StopEntryHourDate)
@@ -1668,7 +1668,7 @@ public partial class Core
                                 else
                                 {
                                     // Nothing is stored and false is returned.
-                                    Core.AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
+                                    AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
                                     return false;
                                 }
                             }
@@ -1695,7 +1695,7 @@ public partial class Core
                                 }
                                 else
                                 {
-                                    Core.AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
+                                    AddLogInformation("Application Core (NewMoviment) - Moviment ignored because parameter ScheduleEntryHourFixed is active and the employee already entry and can exit on the schedule entry hour. Employee(" + idEmployees + ")", -1);
                                     return false;
                                 }
                             }
@@ -1828,7 +1828,7 @@ public partial class Core
                         }
 
                         // Only unknown previous types reach this point.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2579 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2579 . " + idEmployees, 1);
                         return false;
                     }
                     else if (schedule.SchedulesDto.StartExitHourDate <= movementDate && movementDate <= schedule.SchedulesDto.StopExitHourDate)
@@ -1945,7 +1945,7 @@ public partial class Core
                             else
                             {
                                 // Nothing is stored. The caller receives false.
-                                Core.AddLogInformation("Application Core (NewMoviment) - moviment ignored because parameter scheduleEntryAndExitHourFixed!!", 1);
+                                AddLogInformation("Application Core (NewMoviment) - moviment ignored because parameter scheduleEntryAndExitHourFixed!!", 1);
                                 return false;
                             }
                         }
@@ -2099,7 +2099,7 @@ public partial class Core
                             return true;
                         }
                         // Only unknown previous types reach this point.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2678 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2678 . " + idEmployees, 1);
                         return false;
                     }
                     else if (movementDate > schedule.SchedulesDto.StopExitHourDate)
@@ -2191,7 +2191,7 @@ public partial class Core
                             return true;
                         }
                         // Only unknown previous types reach this point.
-                        Core.AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2707 . " + idEmployees, 1);
+                        AddLogInformation("UNABLE TO IDENTIFY MOVIMENT TYPE (" + lastMovType + ") line 2707 . " + idEmployees, 1);
                         return false;
                     }
                 }
@@ -2391,7 +2391,7 @@ public partial class Core
             // This is reached when attState is outside 0 to 3, or when the previous type is
             // unknown. That includes the "-1" set above when movimentType could not be read.
             // Nothing is stored.
-            Core.AddLogInformation("ERROR FINDING MOVIMENT TYPE... " + attState + " OR LAST moviment type " + lastMovType, 1);
+            AddLogInformation("ERROR FINDING MOVIMENT TYPE... " + attState + " OR LAST moviment type " + lastMovType, 1);
             return false;
         }
         // Reached only with an empty lastMovement that no branch accepted. That means a first

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using time.track.logic.Classes;
 using time.track.utils.Shared;
 
 namespace time.track.logic
@@ -13,7 +12,6 @@ namespace time.track.logic
         /// <summary>
         /// Main logic instance
         /// </summary>
-        private readonly Logic _logic;
 
         /// <summary>
         /// Check if enroll number is a task as employee

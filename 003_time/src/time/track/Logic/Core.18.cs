@@ -4,12 +4,12 @@ using time.track.logic.Dtos;
 using System.Data;
 using time.track.utils;
 using System.Linq;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        readonly Logic _logic;
         #region Done
 
         public string AddMovement(DateTime date, string idEmployee, string employeeName, string idSchedule, string moveType, string idDevice, string photo, string infoString, string workCode, int tnaEvent, DataTable dtReason, string justification = "")
@@ -61,7 +61,7 @@ namespace time.track.logic
                                 {
                                     // An empty string from CheckReasonsContingent is treated as
                                     // permission to file the absence.
-                                    if (CheckReasonsContingent(idEmployee, "", dtReason.Rows[0]["idReasons"].ToString(), entryDate, date, false, true) == "")
+                                    if (CheckReasonsContingent(idEmployee, "", dtReason.Rows[0]["idReasons"].ToString(), entryDate, date, false, true, false) == "")
                                     {
                                         ProcessAbsencesToDB(idEmployee, entryDate, date, dtReason.Rows[0]["idReasons"].ToString().ToString(), "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
                                     }
@@ -82,7 +82,7 @@ namespace time.track.logic
                                 var ba = _logic.DbMethods.GetEmployeeDatePeriodAbsencesWithInclude(idEmployee, marginPlus, marginLess);
                                 if (ba == null || ba.Rows.Count == 0) //No absences, apply contingency reason
                                 {
-                                    if (CheckReasonsContingent(idEmployee, "", dtReason.Rows[0]["idReasons"].ToString(), date, exitDate, false, true) == "")
+                                    if (CheckReasonsContingent(idEmployee, "", dtReason.Rows[0]["idReasons"].ToString(), date, exitDate, false, true, false) == "")
                                     {
                                         ProcessAbsencesToDB(idEmployee, date, exitDate, dtReason.Rows[0]["idReasons"].ToString().ToString(), "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
                                     }
@@ -368,7 +368,7 @@ namespace time.track.logic
 
 
                     // The new movement id is returned; "-1" means duplicate or error.
-                    var id = _logic.DbMethods.addMoviment(date, idEmployee, moveType, idDevice, photo, _logic.Parameters.UserAutentication.IdUser, "", workCode, "", "", isApproved, isTimeMovement, isAccessMovement, true, insertType);
+                    var id = _logic.DbMethods.addMoviment(date, idEmployee, moveType, idDevice, photo, _logic.Parameters.UserAutentication.IdUser, "", workCode, "", "", isApproved, isTimeMovement, isAccessMovement, true, insertType, false);
                     return id;
                 }
             }
@@ -475,7 +475,7 @@ namespace time.track.logic
                         var ba = _logic.DbMethods.GetEmployeeDatePeriodAbsencesWithInclude(idEmployees, schedule.SchedulesDto.EntryHourDate, movementDate);
                         if (ba == null || ba.Rows.Count == 0) //No absences, apply contingency reason
                         {
-                            if (CheckReasonsContingent(idEmployees, "", reasonID, schedule.SchedulesDto.EntryHourDate, movementDate, false, true) == "")
+                            if (CheckReasonsContingent(idEmployees, "", reasonID, schedule.SchedulesDto.EntryHourDate, movementDate, false, true, false) == "")
                             {
                                 ProcessAbsencesToDB(idEmployees, schedule.SchedulesDto.EntryHourDate, movementDate, reasonID, "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
                             }
@@ -490,7 +490,7 @@ namespace time.track.logic
                         var ba = _logic.DbMethods.GetEmployeeDatePeriodAbsencesWithInclude(idEmployees, movementDate, schedule.SchedulesDto.ExitHourDate);
                         if (ba == null || ba.Rows.Count == 0) //No absences, apply contingency reason
                         {
-                            if (CheckReasonsContingent(idEmployees, "", reasonID, movementDate, schedule.SchedulesDto.ExitHourDate, false, true) == "")
+                            if (CheckReasonsContingent(idEmployees, "", reasonID, movementDate, schedule.SchedulesDto.ExitHourDate, false, true, false) == "")
                             {
                                 ProcessAbsencesToDB(idEmployees, movementDate, schedule.SchedulesDto.ExitHourDate, reasonID, "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
                             }

@@ -7,8 +7,6 @@ namespace time.track.logic;
 
 public partial class Core
 {
-    private readonly Logic _logic;
-    private int idCoreSchedulesCount;
 
     /// <summary>
     /// Get all movement registered from a specific date till next day

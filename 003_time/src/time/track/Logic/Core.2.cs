@@ -32,7 +32,7 @@ namespace time.track.logic
                 if (employeeParameters == null)
                 {
                     employeeParameters = new EmployeeParameters(_logic);
-                    employeeParameters.GetEmployeeParameters(dtEmployee, idEmployee);
+                    employeeParameters.GetEmployeeParameters(dtEmployee, idEmployee, true, true);
                 }
                 // An empty employee table skips all work; row 0 is read later for the name in the
                 // log, so at least one row is required.

@@ -15,7 +15,6 @@ namespace time.track.logic
     {
         #region Fields and Properties
 
-        private readonly Logic _logic;
 
         #endregion
 

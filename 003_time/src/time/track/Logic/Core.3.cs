@@ -6,12 +6,12 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
         
         /// <summary>
         /// Only the first work summary row of the day is used. The whole calendar day is queried,
@@ -749,11 +749,11 @@ namespace time.track.logic
 
                     // The day before the range (searchStartDate) seeds the chain, so the first day
                     // can see its previous day's schedule.
-                    Schedules schedulesDayBefore = new Schedules(_logic, idEmployee, drEmployeeScheduleRows[0][string.Format("{0:yyyy-MM-dd}", searchStartDate)].ToString(), searchStartDate, null, scheduleChanges.Select(string.Format("day = '{0}' AND month = '{1}' AND year = '{2}'", searchStartDate.Day, searchStartDate.Month, searchStartDate.Year)).Length != 0);
+                    Schedules schedulesDayBefore = new Schedules(_logic, idEmployee, drEmployeeScheduleRows[0][string.Format("{0:yyyy-MM-dd}", searchStartDate)].ToString(), searchStartDate, null, scheduleChanges?.Any(r => r["day"].ToString() == searchStartDate.Day.ToString() && r["month"].ToString() == searchStartDate.Month.ToString() && r["year"].ToString() == searchStartDate.Year.ToString()) == true);
 
                     for (var day = startDate; day < endDate; day = day.AddDays(1))
                     {
-                        var s = new Schedules(_logic, idEmployee, drEmployeeScheduleRows[0][string.Format("{0:yyyy-MM-dd}", day)].ToString(), day, schedulesDayBefore, scheduleChanges.Select(string.Format("day = '{0}' AND month = '{1}' AND year = '{2}'", day.Day, day.Month, day.Year)).Length != 0);
+                        var s = new Schedules(_logic, idEmployee, drEmployeeScheduleRows[0][string.Format("{0:yyyy-MM-dd}", day)].ToString(), day, schedulesDayBefore, scheduleChanges?.Any(r => r["day"].ToString() == day.Day.ToString() && r["month"].ToString() == day.Month.ToString() && r["year"].ToString() == day.Year.ToString()) == true);
 
                         // Each day links to the one before it, and the previous day is linked
                         // forward to it. This builds a two-way chain across the range.
@@ -769,7 +769,7 @@ namespace time.track.logic
 
                     if (listEmployeeSchedules.Count > 0)
                     {
-                        Schedules schedulesDayAfter = new Schedules(_logic, idEmployee, drEmployeeScheduleRows[0][string.Format("{0:yyyy-MM-dd}", searchStartDate)].ToString(), searchStartDate, listEmployeeSchedules[listEmployeeSchedules.Count - 1], scheduleChanges.Select(string.Format("day = '{0}' AND month = '{1}' AND year = '{2}'", searchStartDate.Day, searchStartDate.Month, searchStartDate.Year)).Length != 0);
+                        Schedules schedulesDayAfter = new Schedules(_logic, idEmployee, drEmployeeScheduleRows[0][string.Format("{0:yyyy-MM-dd}", searchStartDate)].ToString(), searchStartDate, listEmployeeSchedules[listEmployeeSchedules.Count - 1], scheduleChanges?.Any(r => r["day"].ToString() == searchStartDate.Day.ToString() && r["month"].ToString() == searchStartDate.Month.ToString() && r["year"].ToString() == searchStartDate.Year.ToString()) == true);
 
                         listEmployeeSchedules[listEmployeeSchedules.Count - 1].SchedulesDayAfter = schedulesDayAfter;
                     }

@@ -6,12 +6,12 @@ using log4net;
 using Microsoft.ApplicationBlocks.Data;
 using time.track.logic.Dtos;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
         private void RecalcEmployeeData(string idEmployees, DateTime startDate, DateTime endDate, bool closeDays, bool recalcMovements, EmployeesWorkResumeInformation employeesWorkResumeInformation, DataTable dtAllAbsences, DataTable dtAllVacations, DataTable dtAllMovements, DataTable dtAllWorkResumes)
         {

@@ -6,6 +6,7 @@ using System.Data;
 
 using time.track.logic.Dtos;
 using time.track.utils;
+using time.track.utils.Shared;
 
 #endregion
 
@@ -15,7 +16,6 @@ namespace time.track.logic
 {
 	public partial class Core {
 
-		private readonly Logic _logic;
 
 		#region Verify
 
@@ -325,7 +325,7 @@ namespace time.track.logic
 						if (!IsDuplicatedMoviment(scheduleExitTime, idEmployee, false)) {
 							_logic.DbMethods.addMoviment(scheduleExitTime, idEmployee, "15fdeb65-f005-4af2-bce3-b65007b2044a", "1b427d1e-48e0-43b4-b960-30020af78eaa", string.Empty,
 								_logic.Parameters.UserAutentication.IdUser, "Saída automática de horário", "0",
-								isOut: true, isAutomatic: true); //add a out moviment
+								"", "", true, true, false, true, 0, false); //add a out moviment
 							Shared.Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "ApplicationCore (automaticOutEmployee) - automatic schedule out moviment added for employee (" + idEmployee + ")!");
 						}
 					}
@@ -351,7 +351,7 @@ namespace time.track.logic
 									var closeTaskDate = schedule.SchedulesDto.ExitHourDate.AddSeconds(-1);
 									if (!IsDuplicatedMoviment(closeTaskDate, idEmployee, false)) {
 										_logic.DbMethods.addMoviment(closeTaskDate, idEmployee, "414bd01e-d4f4-4873-a2f2-30b748b36440", "1b427d1e-48e0-43b4-b960-30020af78eaa", "",
-											"4a4ba34f-3395-4544-843c-db227dd9c1fb", "Fecho de tarefa automático com movimento de assiduidade", workCode);
+											"4a4ba34f-3395-4544-843c-db227dd9c1fb", "Fecho de tarefa automático com movimento de assiduidade", workCode, "", "", true, true, false, true, 0, false);
 									}
 								}
 							}
@@ -362,7 +362,7 @@ namespace time.track.logic
 					// guard above already checked ExitHourDate.
 					_logic.DbMethods.addMoviment(schedule.SchedulesDto.ExitHourDate, idEmployee, "15fdeb65-f005-4af2-bce3-b65007b2044a", "1b427d1e-48e0-43b4-b960-30020af78eaa", string.Empty,
 						_logic.Parameters.UserAutentication.IdUser, "Saída automática de horário", "0",
-						isOut: true, isAutomatic: true); //add a out moviment
+						"", "", true, true, false, true, 0, false); //add a out moviment
 
 					Shared.Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "ApplicationCore (automaticOutEmployee) - automatic schedule out moviment added for employee (" + idEmployee + ")!");
 				}

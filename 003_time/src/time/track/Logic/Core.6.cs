@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Security.Cryptography;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
         public bool SaveWorkResume(string idWorkResume, DataRow[] drWorkResumes, string idEmployees, DateTime date, bool onAbsences, bool onVacancies, TimeSpan tsExpectedWorkHours, TimeSpan tsEffectiveWorkHours, TimeSpan tsExpectedBreakHours, TimeSpan tsBreakHours, TimeSpan tsExtraHours, string comments, string resumeInfo, bool late, bool fault, TimeSpan lateTime, bool existExceptions, DataTable todayMoviments, bool removeBreakHour, TimeSpan tsFullEffectiveWorkHours, DataTable dtEmployee, TimeSpan discountFromCompensatoryBreakTime, bool extraHoursManual, DateTime extraHoursManualValue, bool isHoliday, bool halfHoliday, Schedules schedule, TimeSpan tsTotalAbsences, DataTable dtAbsencessAdded, EmployeeParameters employeeParameters, DataRow[] drAbsences, DataRow[] drMovements, bool hasSystemFault)
         {

@@ -10,7 +10,6 @@ namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
 		/// <summary>
 		/// Guarda os tempo em horas extraordinárias
@@ -668,7 +667,7 @@ namespace time.track.logic
                         // absence is added. On later days the earlier total is already past 60.
                         if (totalLateTime - lateTime.TotalMinutes < _logic.Parameters.ParametersDto.MaxLateMonth)
                         {
-                            addFaultToAbsences(idEmployees, date, true, schedule.SchedulesDto.TsExpectedWorkHours, todayMoviments, schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
+                            addFaultToAbsences(idEmployees, date, true, schedule.SchedulesDto.TsExpectedWorkHours, todayMoviments, schedule, ref dtAbsencessAdded, ref tsTotalAbsences, null);
                         }
                     }
                     else

@@ -1,8 +1,9 @@
+using time.track.utils.Shared;
+
 namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
         
         
         /// <summary>

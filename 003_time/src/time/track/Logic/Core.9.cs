@@ -9,13 +9,12 @@ using DataLayer;
 using Newtonsoft.Json;
 using time.track.logic.Dtos;
 using time.track.utils;
-using Exceptions = time.track.utils.Exceptions;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
 
         /// <summary>
@@ -407,7 +406,7 @@ namespace time.track.logic
                 var isHoliday = GetHolidayFromWorkResume(dayData != null && dayData.Length != 0 ? dayData[0] : null,
                     startDate.Date, idEmployee);
 
-                var schedule = new Schedules(_logic, idEmployee, currentDay, true, true);
+                var schedule = new Schedules(_logic, idEmployee, currentDay, true, true, true, false);
 
                 // Unless consecutive days were asked for, holidays with a schedule are skipped
                 // unless the reason allows them. Days with no schedule are always skipped.
@@ -956,7 +955,7 @@ namespace time.track.logic
 
             // The vacation resume is refreshed only for the start year, even when the span runs
             // into the next year.
-            RefreshVacationsResume(idEmployee, startDate.Year);
+            RefreshVacationsResume(idEmployee, startDate.Year, "-1");
 
             return jsonReceived;
         }
@@ -997,7 +996,7 @@ namespace time.track.logic
                 _logic.DbMethods.addMoviment(dateMove, idEmployee, movementType,
                     "1b427d1e-48e0-43b4-b960-30020af78eaa",
                     string.Empty, _logic.Parameters.UserAutentication.IdUser,
-                    "Marcação Automática", "0", "", "", true);
+                    "Marcação Automática", "0", "", "", true, true, false, true, 0, false);
                 if (_logic.Parameters.ParametersDto.AutomaticRecalcData)
                 {
                     RecalcData(null, idEmployee, dateMove, dateMove, false, false, null);

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using time.track.logic.Dtos;
 using time.track.logic.Enums;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic {
     public partial class Core {
-        private readonly Logic _logic;
 
         /// <summary>
         /// Returns true when the query yields at least one row; a null table counts as no absences.

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using time.track.logic.Dtos;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
@@ -28,7 +29,7 @@ namespace time.track.logic
 
             if (correctBreak != null)
             {
-                AdjustForFixedSchedule(schedule, date, ref dateMoviment);
+                AdjustForFixedSchedule(schedule, date, ref dateMoviment, false);
                 // The break exit is compared after the fixed-schedule adjustment. An exit before
                 // the break window opens is charged up to the break entry or the window start,
                 // depending on whether tolerance counts toward late entry.

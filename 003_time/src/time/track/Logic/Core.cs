@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using time.track.utils;
-using static time.track.utils.enums;
 
 namespace time.track.logic
 {

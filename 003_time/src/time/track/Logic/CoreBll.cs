@@ -12,7 +12,6 @@ namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
         public void CheckAbsencesAndExtraHoursOnWeekSchedule(string idEmployees, DateTime date, Schedules schedule, DataTable dtEmployee)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ClosedXML.Excel;
-using DevExpress.Data.Linq.Helpers;
 using time.track.logic.Dtos;
 using time.track.utils.Shared;
 

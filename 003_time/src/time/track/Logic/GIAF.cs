@@ -204,7 +204,7 @@ namespace time.track.logic
                           new DateTime(1900, 1, 1), "", "", _logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false,
                           false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", 
                           new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), dateOfEndContract, new DateTime(2100, 12, 31),  false,  false, "",
-                          "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, false, "",true,true);
+                          "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, false, "",true,true);
 
                     // "-1" is the only result treated as failure; any other string counts as a
                     // created employee.

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using log4net;
 using time.track.logic.Properties;
 using time.track.utils;
-using time.track.data;
 using time.track.logic.Resources.Localization;
 using DataLayer;
 using System.Linq;
@@ -14,6 +13,7 @@ using System.Reflection;
 using System.Data.SqlClient;
 using time.track.logic.Dtos;
 using System.Text;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
@@ -98,7 +98,7 @@ namespace time.track.logic
         /// <summary>
         /// Application Version Name.
         /// </summary>
-        public string AppVersionName => time.track.utils.Shared.ReplaceStrings(TimeTrackPermitions.AppVersionName);
+        public string AppVersionName => Shared.ReplaceStrings(TimeTrackPermitions.AppVersionName);
 
         /// <summary>
         /// Auxiliar Tables

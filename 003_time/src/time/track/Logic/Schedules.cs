@@ -7,6 +7,7 @@ using System.Linq;
 using time.track.logic.Dtos;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {

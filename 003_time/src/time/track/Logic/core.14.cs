@@ -9,7 +9,6 @@ namespace time.track.logic
 {
     public partial class Core
     {
-        private readonly Logic _logic;
 
 
         /// <summary>

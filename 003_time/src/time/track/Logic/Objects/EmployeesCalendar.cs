@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using time.track.logic.Objects;
 using time.track.utils;
+using time.track.utils.Shared;
 
 namespace time.track.logic.Objects
 {

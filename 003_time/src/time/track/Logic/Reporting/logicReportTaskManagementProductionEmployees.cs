@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using time.track.logic;
 using time.track.utils;
+using time.track.utils.Shared;
 
 
 namespace time.track.logic.Reporting
