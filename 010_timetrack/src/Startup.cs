@@ -96,7 +96,7 @@ namespace time.track
 
         time.track.utils.Shared.Log.Info("------ testar licenca-------" + hardwareKeyToVerify);
         Parametro.appLogic.Logic.DbMethods.UpdateAppsVersion("Time_Track_Pro", Parametro.appParameters.AssemblyVersion, hardwareKeyToVerify, time.track.logic.Utils.LocalIPAddress());
-        Parametro.appLogic.Logic.Core.addSystemAudit(Resx.Login, "", "", "", "", Resx.AppStart, Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
+        Parametro.appLogic.Logic.Core.addSystemAudit(Resx.Login, "", "", "", "", Resx.SystemAuditAppStart, Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
 
         //Traduz os dados da base de dados (de momento só Idioma) 
         if (Parametro.appParameters.AppLanguage == "")

@@ -1016,7 +1016,7 @@ namespace time.track.logic
             if (existnumber)
             {
                 // With warning false, existing employees are overwritten without asking.
-                if (warning == true && XtraMessageBox.Show(Resx.ThereAreOfficialsInTimeTrackWithTheSameNumberIfTheDataContinueToTimeTrackSeramReplacedWantToContinue, Resx.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (warning == true && XtraMessageBox.Show(Resx.ThereAreOfficialsInTimeTrackWithTheSameNumberIfTheDataContinueToTimeTrackPeltedorReplacedWantToContinue, Resx.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return -1;
                 }

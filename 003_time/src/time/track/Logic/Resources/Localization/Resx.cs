@@ -1740,5 +1740,23 @@ namespace time.track.logic.Resources.Localization {
                 return ResourceManager.GetString("Accumulated", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Database not encrypted.
+        /// </summary>
+        public static string DataBaseUnEncrypted {
+            get {
+                return ResourceManager.GetString("DataBaseUnEncrypted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to EOLA.
+        /// </summary>
+        public static string EOLA {
+            get {
+                return ResourceManager.GetString("EOLA", resourceCulture);
+            }
+        }
     }
 }
