@@ -173,7 +173,7 @@ public class FormLogin : System.Web.UI.Page
             }
 
 
-            if (_timeTrack.Logic.Parameters.TimeTrackPermitions.AppVersionType == time.track.logic.Version.VersionType.Block)
+            if (_timeTrack.Logic.Parameters.TimeTrackPermitions.AppVersionType == time.track.logic.Version.VersionType.BLOCK)
             {
 
                 Shared.Log.Debug("Licence BLOCK");

@@ -334,7 +334,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
                         // Hashtable.Add throws on a duplicate key. It is safe here only because
                         // the three branches are exclusive and each date is visited once per
                         // employee.
-                        weekInfo.Add(startDay.Date, Parameters.OutsTypes.Vacations);
+                        weekInfo.Add(startDay.Date, Parameters.OutsTypes.VACATION);
                         // This adds balanceExpected (8) per vacation day. The
                         // "Férias"/gridColumnVacations total is therefore in hours, not days,
                         // which keeps it in the same unit as the expected-hours formula.
@@ -344,13 +344,13 @@ public class ReportSchedulesMonthWithTotals : BasePage
                     {
                         //sum employee absences
                         result.Rows[k]["gridColumnEmployeeDay" + startDay.Day.ToString()] = "A- ";
-                        weekInfo.Add(startDay.Date, Parameters.OutsTypes.Absence);
+                        weekInfo.Add(startDay.Date, Parameters.OutsTypes.ABSENCE);
                     }
                     else if (isHoliday)
                     {
                         //sum holidays
                         result.Rows[k]["gridColumnEmployeeDay" + startDay.Day.ToString()] = "H- ";
-                        weekInfo.Add(startDay.Date, Parameters.OutsTypes.Holiday);
+                        weekInfo.Add(startDay.Date, Parameters.OutsTypes.HOLIDAY);
                     }
 
 

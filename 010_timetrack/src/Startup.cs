@@ -102,7 +102,7 @@ namespace time.track
         if (Parametro.appParameters.AppLanguage == "")
         {
           if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.pt_PT) Parametro.appParameters.AppLanguage = "pt_PT";
-          else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.en_US) Parametro.appParameters.AppLanguage = "en_US";
+          else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.en_GB) Parametro.appParameters.AppLanguage = "en_US";
           else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.fr_FR) Parametro.appParameters.AppLanguage = "fr_FR";
           else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.es_ES) Parametro.appParameters.AppLanguage = "es_ES";
         }

@@ -12,7 +12,7 @@ namespace time.track.logic
         /// Enum values are not consecutive; code that stores or compares them as numbers relies on
         /// these exact values.
         /// </summary>
-        public enum VersionType { EXPRESS = 1, PROFESSIONAL = 2, ENTERPRISE = 3, CORPORATE = 4, BLOCK = 25, PARTNER = 31, DEMO = 33, LITE = 34 };
+        public enum VersionType { EXPRESS = 1, PROFESSIONAL = 2, ENTERPRISE = 3, CORPORATE = 4, BLOCK = 25, PARTNER = 31, DEMO = 33, LITE = 34, VersionSubscription_Malformed = 35, VersionSubscription_Cancel_Subscription_And_Decentralize = 36 };
 
         private string _version;
         private VersionType _versionType;
