@@ -221,7 +221,7 @@ namespace time.track.logic
                     // versions 6.0 and 6.1 give false. Version 6.2, later 6.x minors and major 10
                     // give true. Any other major leaves the bool at its default false.
                     OperatingSystem os = Environment.OSVersion;
-                    Version version = os.Version;
+                    System.Version version = os.Version;
 
                     if (os.Platform == PlatformID.Win32Windows)
                         ShowWindowsToast = false;
@@ -370,7 +370,7 @@ namespace time.track.logic
                 // This is the same OS rule as in the file branch, written out twice. Both copies
                 // need to stay in step.
                 OperatingSystem os = Environment.OSVersion;
-                Version version = os.Version;
+                System.Version version = os.Version;
 
                 if (os.Platform == PlatformID.Win32Windows)
                     ShowWindowsToast = false;
