@@ -258,7 +258,7 @@ namespace time.track
 
                 gridControl1.DataSource = result;
 
-                logicImportExport.ExportPowerGest(result, path);
+                logicImportExport.GenerateFilePowerGest(path, result);
 
                 main.DisplayMessage(Language.Translate("Exportado com sucesso"), eMessageType.Success);
             }
