@@ -1,12 +1,13 @@
 namespace time.track.logic.Enums
 {
     /// <summary>
-    /// Status of the absences searched for by GetEmployeeAbsencesFromDateWithOptions:
-    /// the unjustified ones, or the ones marked for deletion (not approved).
+    /// Which absences GetEmployeeAbsencesFromDateWithOptions searches (its option): Unjustified
+    /// looks at every absence of the day, approved or not; Delete only at those not approved yet,
+    /// which a rejection deletes.
     /// </summary>
     public enum AbsenceEnumsStatus
     {
         Unjustified = 0,
-        Delete = 1
+        Delete = 2
     }
 }
