@@ -13,6 +13,17 @@ namespace time.track.logic
         public DataLayer.DataLayer DbMethods => dbMethods;
         public Parameters Parameters { get; set; }
         public Core Core => core;
+
+        /// <summary>
+        /// Set by the back office's report screens while their designer edits a rule report, and
+        /// read back by them.
+        /// </summary>
+        public static bool isRule { get; set; }
+
+        /// <summary>
+        /// Name of the report the designer saves (set by the report screens).
+        /// </summary>
+        public static string reportName { get; set; }
         #endregion
 
         #region Constructor

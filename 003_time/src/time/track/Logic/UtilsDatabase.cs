@@ -14,6 +14,20 @@ namespace time.track.logic
     public class UtilsDatabase
     {
         /// <summary>
+        /// The scripts RunScripts runs (its option): the tables, the base rows, the country rows
+        /// (by language), the update, the custom SQL and the custom update.
+        /// </summary>
+        public enum ScriptType
+        {
+            ALL_CREATION = 0,
+            INSERTIONS = 1,
+            INSERT_DATA_COUNTRY = 2,
+            UPDATE = 3,
+            PROCEDURES = 4,
+            UPDATE_DATA_COUNTRY = 5
+        }
+
+        /// <summary>
         /// Opens a connection to the specified SQL server and detects errors when opening the connection.
         /// </summary>
         /// <param name="masterConnection">Connection string to a SQL Server database.</param>
