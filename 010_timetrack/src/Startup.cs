@@ -96,13 +96,13 @@ namespace time.track
 
         time.track.utils.Shared.Log.Info("------ testar licenca-------" + hardwareKeyToVerify);
         Parametro.appLogic.Logic.DbMethods.UpdateAppsVersion("Time_Track_Pro", Parametro.appParameters.AssemblyVersion, hardwareKeyToVerify, time.track.logic.Utils.LocalIPAddress());
-        Parametro.appLogic.Logic.Core.addSystemAudit(Resx.Login, "", "", "", "", Resx.AppStart, Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
+        Parametro.appLogic.Logic.Core.addSystemAudit(Resx.Login, "", "", "", "", Resx.SystemAuditAppStart, Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
 
         //Traduz os dados da base de dados (de momento só Idioma) 
         if (Parametro.appParameters.AppLanguage == "")
         {
           if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.pt_PT) Parametro.appParameters.AppLanguage = "pt_PT";
-          else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.en_US) Parametro.appParameters.AppLanguage = "en_US";
+          else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.en_GB) Parametro.appParameters.AppLanguage = "en_US";
           else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.fr_FR) Parametro.appParameters.AppLanguage = "fr_FR";
           else if (Parametro.appLogic.Logic.Parameters.Language == logic.Parameters.AppLanguage.es_ES) Parametro.appParameters.AppLanguage = "es_ES";
         }
