@@ -383,6 +383,91 @@ namespace Data
             return result;
         }
 
+        /// <summary>
+        /// Same contract as GetFromDB (null on failure, logged), with the values passed as
+        /// parameters instead of written into the text.
+        /// </summary>
+        protected DataSet GetFromDBWithParameters(string strSql, params SqlParameter[] parameters)
+        {
+            DataSet result = null;
+            try
+            {
+                if (!strSql.Contains("SET DATEFORMAT") && !strSql.StartsWith("WITH"))
+                {
+                    strSql = "SET DATEFORMAT ymd " + strSql;
+                }
+
+                using (SqlConnection cn = new SqlConnection(_connectionString))
+                {
+                    result = SqlHelper.ExecuteDataset(cn, CommandType.Text, strSql, parameters);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("GetFromDBWithParameters: " + SafeConnectionString(_connectionString));
+                Log.Error("GetFromDBWithParameters: " + strSql);
+                Log.Error("GetFromDBWithParameters: " + ex.Message, ex);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Same contract as ExecuteScalar (rows affected, -1 on failure), with the values passed
+        /// as parameters. The cloud queue gets the text with the values written in, as it gets
+        /// every other statement.
+        /// </summary>
+        protected int ExecuteScalarWithParameters(string strSql, params SqlParameter[] parameters)
+        {
+            var result = 1;
+            try
+            {
+                if (!strSql.Contains("SET DATEFORMAT"))
+                {
+                    strSql = "SET DATEFORMAT ymd " + strSql;
+                }
+
+                using (SqlConnection cn = new SqlConnection(_connectionString))
+                {
+                    cn.Open();
+                    result = SqlHelper.ExecuteNonQuery(cn, CommandType.Text, strSql, parameters);
+                }
+
+                if (_sendToCloud)
+                {
+                    sendToCloud(WriteParameterValues(strSql, parameters));
+                }
+            }
+            catch (Exception ex)
+            {
+                result = -1;
+                Log.Error("ExecuteScalarWithParameters: " + SafeConnectionString(_connectionString));
+                Log.Error("ExecuteScalarWithParameters: " + strSql);
+                Log.Error("ExecuteScalarWithParameters: " + ex.Message, ex);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Writes each parameter's value into the text as a literal, longest names first so @id
+        /// does not cut into @idEmployees.
+        /// </summary>
+        private static string WriteParameterValues(string strSql, SqlParameter[] parameters)
+        {
+            foreach (var p in parameters.OrderByDescending(x => x.ParameterName.Length))
+            {
+                string literal;
+                if (p.Value == null || p.Value == DBNull.Value) literal = "NULL";
+                else if (p.Value is DateTime) literal = "'" + ((DateTime)p.Value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                else if (p.Value is bool) literal = (bool)p.Value ? "1" : "0";
+                else if (p.Value is byte[]) literal = "0x" + BitConverter.ToString((byte[])p.Value).Replace("-", "");
+                else if (p.Value is int || p.Value is long || p.Value is double || p.Value is decimal) literal = Convert.ToString(p.Value, System.Globalization.CultureInfo.InvariantCulture);
+                else literal = "'" + p.Value.ToString().Replace("'", "''") + "'";
+                strSql = strSql.Replace(p.ParameterName, literal);
+            }
+            return strSql;
+        }
+
         protected void sendToCloud(String strSql)
         {
             try

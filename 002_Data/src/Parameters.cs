@@ -89,6 +89,15 @@ namespace Data
             }
         }
 
+        /// <summary>
+        /// Without the flag, the user's own employee and the employees under him stay visible, as
+        /// in the callers' branch for a user with no departments.
+        /// </summary>
+        public static string AddUserDepartmentsPermissions(string query, DataTable idDepartments, string asTable, string idEmployees)
+        {
+            return AddUserDepartmentsPermissions(query, idDepartments, asTable, idEmployees, true);
+        }
+
         public static string AddUserCostCenterPermissions(string query, DataTable dtCostCenter, string asTable)
         {
             bool hasWhere = false;
