@@ -3,7 +3,6 @@ using System.IO;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;
-using Shared = time.track.utils.Shared;
 
 namespace time.track.logic
 {
