@@ -41,8 +41,8 @@ namespace Data
         private const string SQL_INSERT_CloudService = "SET DATEFORMAT ymd INSERT INTO CloudService (idCloudService, idCloudServiceType, name, time, date, active, repeat, daysToRepeat, numberDaysBack, repeatTime, timeToRepeat, repeatDuration, allEmployees, companyCode, onlyFromLastExport, fileName, sqlInstance, sqlDatabase, sqlLogin, sqlPass, apiUrl, createdAt) VALUES (@id, @idCloudServiceType, @name, @time, @date, @active, @repeat, @daysToRepeat, @numberDaysBack, @repeatTime, @timeToRepeat, @repeatDuration, @allEmployees, @companyCode, @onlyFromLastExport, @fileName, @sqlInstance, @sqlDatabase, @sqlLogin, @sqlPass, @apiUrl, @now)";
         private const string SQL_UPDATE_CloudService = "SET DATEFORMAT ymd UPDATE CloudService SET idCloudServiceType = @idCloudServiceType, name = @name, time = @time, date = @date, active = @active, repeat = @repeat, daysToRepeat = @daysToRepeat, numberDaysBack = @numberDaysBack, repeatTime = @repeatTime, timeToRepeat = @timeToRepeat, repeatDuration = @repeatDuration, allEmployees = @allEmployees, companyCode = @companyCode, onlyFromLastExport = @onlyFromLastExport, fileName = @fileName, sqlInstance = @sqlInstance, sqlDatabase = @sqlDatabase, sqlLogin = @sqlLogin, sqlPass = @sqlPass, apiUrl = @apiUrl, nextRun = NULL, updatedAt = @now WHERE idCloudService = @id";
         private const string SQL_GET_Commands = "SET DATEFORMAT ymd SELECT cd.*, d.name AS deviceName, u.name AS userName FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices LEFT JOIN Users u ON u.idUsers = cd.idUsers WHERE cd.deletedAt IS NULL";
-        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (@idZones = '' OR idZones = @idZones)";
-        private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (@id = '' OR cp.id = @id)";
+        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (@idZones = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
+        private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), cp.id) = @id)";
         private const string SQL_INSERT_CanteenMenuPlates = "SET DATEFORMAT ymd INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber, createdAt) VALUES (@id, @idCanteenMenu, @idCanteenPlates, @date, @submenuNumber, @now)";
         private const string SQL_GET_CanteenReservationsOfDay = "SET DATEFORMAT ymd SELECT r.id, CASE WHEN cp.idCanteenPlatesType = (SELECT p2.idCanteenPlatesType FROM CanteenMenuPlates m2 INNER JOIN CanteenPlates p2 ON p2.id = m2.idCanteenPlates WHERE m2.id = @idCanteenMenuPlates) THEN 1 ELSE 0 END AS sameType FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND ISNULL(r.canceled, 0) = 0 AND r.idEmployees = @idEmployees AND cmp.date = (SELECT m3.date FROM CanteenMenuPlates m3 WHERE m3.id = @idCanteenMenuPlates) AND cmp.idCanteenMenu = (SELECT m4.idCanteenMenu FROM CanteenMenuPlates m4 WHERE m4.id = @idCanteenMenuPlates)";
         private const string SQL_INSERT_CanteenMenuReservations = "SET DATEFORMAT ymd INSERT INTO CanteenMenuReservations (id, idEmployees, idCanteenMenuPlates, dateReservation, canceled, checkIn, confirmed, sendToPhc, createdAt) VALUES (@id, @idEmployees, @idCanteenMenuPlates, @dateReservation, 0, 0, 0, 0, @now)";
@@ -586,7 +586,7 @@ namespace Data
         #region Devices types
         private const string SQL_GET_AllDevicesType = "SET DATEFORMAT ymd SELECT * FROM DevicesType WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_AllDevicesTypeBrand = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeBrand WHERE deletedAt IS NULL ORDER BY name";
-        private const string SQL_GET_DevicesTypeModel = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeModel WHERE deletedAt IS NULL AND idDevicesTypeBrand = @idDevicesTypeBrand AND (@type = '' OR type = @type) ORDER BY name";
+        private const string SQL_GET_DevicesTypeModel = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeModel WHERE deletedAt IS NULL AND idDevicesTypeBrand = @idDevicesTypeBrand AND (@type = '' OR CONVERT(nvarchar(36), type) = @type) ORDER BY name";
 
         public DataTable GetAllDevicesType()
         {
@@ -1157,7 +1157,7 @@ namespace Data
         #endregion
 
         #region Departments
-        private const string SQL_GET_AllDepartments = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND (@idUser = '' OR EXISTS (SELECT 1 FROM UsersRoles ur WHERE ur.deletedAt IS NULL AND ur.idUsers = @idUser AND ur.idRoles = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d') OR idDepartment IN (SELECT ud.idDepartment FROM UsersDepartment ud WHERE ud.idUsers = @idUser)) ORDER BY name";
+        private const string SQL_GET_AllDepartments = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND (@idUsers = '' OR EXISTS (SELECT 1 FROM UsersRoles ur WHERE ur.deletedAt IS NULL AND CONVERT(nvarchar(36), ur.idUsers) = @idUsers AND ur.idRoles = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d') OR idDepartment IN (SELECT ud.idDepartment FROM UsersDepartment ud WHERE CONVERT(nvarchar(36), ud.idUsers) = @idUsers)) ORDER BY name";
         private const string SQL_GET_AllDepartmentsToMobile = "SET DATEFORMAT ymd SELECT idDepartment, name, idFather, description, code FROM Department WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_DepartmentName = "SET DATEFORMAT ymd SELECT name FROM Department WHERE deletedAt IS NULL AND idDepartment = @id";
         private const string SQL_GET_DepartmentsDetails = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND idDepartment = @idDepartment";
@@ -1176,7 +1176,7 @@ namespace Data
 
         public DataTable getAllDepartments(string idUsers)
         {
-            return GetTable(SQL_GET_AllDepartments);
+            return GetTable(SQL_GET_AllDepartments, Param("@idUsers", idUsers));
         }
 
         public DataSet getAllDepartmentsToMobile()
@@ -1261,7 +1261,7 @@ namespace Data
         private const string SQL_GET_IdUser = "SET DATEFORMAT ymd SELECT idUsers FROM Users WHERE deletedAt IS NULL AND username = @username";
         private const string SQL_GET_IdEmployee = "SET DATEFORMAT ymd SELECT idEmployees FROM Users WHERE deletedAt IS NULL AND idUsers = @idUsers";
         private const string SQL_GET_IdEmployeeByNumber = "SET DATEFORMAT ymd SELECT idEmployees FROM Employees WHERE deletedAt IS NULL AND number = @number";
-        private const string SQL_GET_AllUsers = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (@idUser = '' OR u.idUsers = @idUser) ORDER BY u.name";
+        private const string SQL_GET_AllUsers = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (@idUser = '' OR CONVERT(nvarchar(36), u.idUsers) = @idUser) ORDER BY u.name";
         private const string SQL_GET_AllUsersEnable = "SET DATEFORMAT ymd SELECT u.* FROM Users u WHERE u.deletedAt IS NULL AND u.active = 1 ORDER BY u.name";
         private const string SQL_GET_UserData = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number, e.idDepartment FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.idUsers = @idUser";
         private const string SQL_GET_UsersAdminApprovalInvalid = "SET DATEFORMAT ymd SELECT * FROM Users WHERE deletedAt IS NULL AND (adminApproval IS NULL OR adminApproval = -1)";
@@ -2364,15 +2364,15 @@ namespace Data
         #endregion
 
         #region Patrol
-        private const string SQL_GET_PatrolPoints = "SET DATEFORMAT ymd SELECT * FROM PatrolPoints WHERE deletedAt IS NULL AND (@idPatrolPoints = '' OR idPatrolPoints = @idPatrolPoints) ORDER BY name";
+        private const string SQL_GET_PatrolPoints = "SET DATEFORMAT ymd SELECT * FROM PatrolPoints WHERE deletedAt IS NULL AND (@idPatrolPoints = '' OR CONVERT(nvarchar(36), idPatrolPoints) = @idPatrolPoints) ORDER BY name";
         private const string SQL_INSERT_PatrolPoints = "SET DATEFORMAT ymd INSERT INTO [PatrolPoints] (idPatrolPoints, name, card, createdAt) VALUES (@id, @name, @card, @now)";
         private const string SQL_UPDATE_PatrolPoints = "SET DATEFORMAT ymd UPDATE [PatrolPoints] SET name = @name, card = @card, updatedAt = @now WHERE idPatrolPoints = @idPatrolPoints AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolPoints = "SET DATEFORMAT ymd UPDATE [PatrolPoints] SET deletedAt = @now WHERE idPatrolPoints = @idPatrolPoints AND deletedAt IS NULL";
-        private const string SQL_GET_PatrolEvents = "SET DATEFORMAT ymd SELECT * FROM PatrolEvents WHERE deletedAt IS NULL AND (@idPatrolEvents = '' OR idPatrolEvents = @idPatrolEvents) ORDER BY name";
+        private const string SQL_GET_PatrolEvents = "SET DATEFORMAT ymd SELECT * FROM PatrolEvents WHERE deletedAt IS NULL AND (@idPatrolEvents = '' OR CONVERT(nvarchar(36), idPatrolEvents) = @idPatrolEvents) ORDER BY name";
         private const string SQL_INSERT_PatrolEvents = "SET DATEFORMAT ymd INSERT INTO [PatrolEvents] (idPatrolEvents, name, card, createdAt) VALUES (@id, @name, @card, @now)";
         private const string SQL_UPDATE_PatrolEvents = "SET DATEFORMAT ymd UPDATE [PatrolEvents] SET name = @name, card = @card, updatedAt = @now WHERE idPatrolEvents = @idPatrolEvents AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolEvents = "SET DATEFORMAT ymd UPDATE [PatrolEvents] SET deletedAt = @now WHERE idPatrolEvents = @idPatrolEvents AND deletedAt IS NULL";
-        private const string SQL_GET_PatrolRoute = "SET DATEFORMAT ymd SELECT * FROM PatrolRoute WHERE deletedAt IS NULL AND (@idPatrolRoute = '' OR idPatrolRoute = @idPatrolRoute) ORDER BY name";
+        private const string SQL_GET_PatrolRoute = "SET DATEFORMAT ymd SELECT * FROM PatrolRoute WHERE deletedAt IS NULL AND (@idPatrolRoute = '' OR CONVERT(nvarchar(36), idPatrolRoute) = @idPatrolRoute) ORDER BY name";
         private const string SQL_INSERT_PatrolRoute = "SET DATEFORMAT ymd INSERT INTO [PatrolRoute] (idPatrolRoute, name, createdAt) VALUES (@id, @name, @now)";
         private const string SQL_UPDATE_PatrolRoute = "SET DATEFORMAT ymd UPDATE [PatrolRoute] SET name = @name, updatedAt = @now WHERE idPatrolRoute = @idPatrolRoute AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolRoute = "SET DATEFORMAT ymd UPDATE [PatrolRoute] SET deletedAt = @now WHERE idPatrolRoute = @idPatrolRoute AND deletedAt IS NULL";
@@ -2525,12 +2525,12 @@ namespace Data
         #endregion
 
         #region Canteen
-        private const string SQL_GET_CanteenMenu = "SET DATEFORMAT ymd SELECT * FROM CanteenMenu WHERE deletedAt IS NULL AND (@id = '' OR id = @id) ORDER BY name";
+        private const string SQL_GET_CanteenMenu = "SET DATEFORMAT ymd SELECT * FROM CanteenMenu WHERE deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
         private const string SQL_GET_CanteenMenuByName = "SET DATEFORMAT ymd SELECT * FROM CanteenMenu WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_CanteenMenu = "SET DATEFORMAT ymd INSERT INTO [CanteenMenu] (id, name, onlyOnePlateType, allowSelectIndividualPlates, startTime, endTime, reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation, minNumberOfDaysToCancel, createdAt) VALUES (@id, @name, @onlyOnePlateType, @allowSelectIndividualPlates, @startTime, @endTime, @reservationsNeedToBeInWeekBefore, @dayOfWeekUntilAllowReservation, @minNumberDaysToMakeReservation, @minNumberOfDaysToCancel, @now)";
         private const string SQL_UPDATE_CanteenMenu = "SET DATEFORMAT ymd UPDATE [CanteenMenu] SET name = @name, onlyOnePlateType = @onlyOnePlateType, allowSelectIndividualPlates = @allowSelectIndividualPlates, startTime = @startTime, endTime = @endTime, reservationsNeedToBeInWeekBefore = @reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation = @dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation = @minNumberDaysToMakeReservation, minNumberOfDaysToCancel = @minNumberOfDaysToCancel, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_CanteenMenu = "SET DATEFORMAT ymd UPDATE [CanteenMenu] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
-        private const string SQL_GET_CanteenPlatesType = "SET DATEFORMAT ymd SELECT * FROM CanteenPlatesType WHERE deletedAt IS NULL AND (@id = '' OR id = @id) ORDER BY name";
+        private const string SQL_GET_CanteenPlatesType = "SET DATEFORMAT ymd SELECT * FROM CanteenPlatesType WHERE deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
         private const string SQL_INSERT_CanteenPlatesType = "SET DATEFORMAT ymd INSERT INTO [CanteenPlatesType] (id, idFather, name, createdAt) VALUES (@id, @idFather, @name, @now)";
         private const string SQL_UPDATE_CanteenPlatesType = "SET DATEFORMAT ymd UPDATE [CanteenPlatesType] SET idFather = @idFather, name = @name, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_CanteenPlatesType = "SET DATEFORMAT ymd UPDATE [CanteenPlatesType] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";

@@ -1,0 +1,2016 @@
+-- ==== Auxiliary tables and schedules ====
+-- Tables named only by Data.AuxTables and Data.Schedules (lookups, schedules, breaks, month plans,
+-- holidays, scales, roles/functions of users, canteen, zones, patrol, device commands, ...), created
+-- when absent; the columns these classes use on tables that another section creates are added to
+-- them when missing. DBVersion holds the version first, as UtilsDatabase.GetDatabaseVersion reads it.
+ GO 
+IF OBJECT_ID(N'DBVersion') IS NULL
+CREATE TABLE [DBVersion] (
+    [version] nvarchar(50) NULL,
+    [app] nvarchar(50) NOT NULL PRIMARY KEY
+)
+ GO 
+IF OBJECT_ID(N'AcademicDegree') IS NULL
+CREATE TABLE [AcademicDegree] (
+    [idAcademicDegree] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AccessZones') IS NULL
+CREATE TABLE [AccessZones] (
+    [idAccessZones] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'AccessZonesDevices') IS NULL
+CREATE TABLE [AccessZonesDevices] (
+    [idAccessZonesDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idAccessZones] uniqueidentifier NULL,
+    [idDevices] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'AlertsEmail', N'dateSend') IS NULL ALTER TABLE [AlertsEmail] ADD [dateSend] datetime NULL
+ GO 
+IF COL_LENGTH(N'AlertsEmail', N'deletedAt') IS NULL ALTER TABLE [AlertsEmail] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'AlertsEmail', N'idEmployeesAlerts') IS NULL ALTER TABLE [AlertsEmail] ADD [idEmployeesAlerts] uniqueidentifier NULL
+ GO 
+IF OBJECT_ID(N'AppsVersion') IS NULL
+CREATE TABLE [AppsVersion] (
+    [idAppsVersion] uniqueidentifier NOT NULL PRIMARY KEY,
+    [app] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [hardwareID] nvarchar(255) NULL,
+    [ip] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [version] nvarchar(50) NULL
+)
+ GO 
+IF OBJECT_ID(N'AptitudeExams') IS NULL
+CREATE TABLE [AptitudeExams] (
+    [idAptitudeExams] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'AptitudeExams', N'idAptitudeExams') IS NULL ALTER TABLE [AptitudeExams] ADD [idAptitudeExams] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'AptitudeExams', N'createdAt') IS NULL ALTER TABLE [AptitudeExams] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'AptitudeExams', N'deletedAt') IS NULL ALTER TABLE [AptitudeExams] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'AptitudeExams', N'name') IS NULL ALTER TABLE [AptitudeExams] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'AptitudeExams', N'updatedAt') IS NULL ALTER TABLE [AptitudeExams] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'BreakType') IS NULL
+CREATE TABLE [BreakType] (
+    [idBreakType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [defaultDuration] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Breaks') IS NULL
+CREATE TABLE [Breaks] (
+    [idBreaks] uniqueidentifier NOT NULL PRIMARY KEY,
+    [countToRemoveLunchHour] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [duration] datetime NULL,
+    [entryHour] datetime NULL,
+    [exitHour] datetime NULL,
+    [idBreakType] uniqueidentifier NULL,
+    [proccessTimeAndMovs] bit NULL,
+    [startEntryHour] datetime NULL,
+    [startExitHour] datetime NULL,
+    [stopEntryHour] datetime NULL,
+    [stopExitHour] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CanteenMenu') IS NULL
+CREATE TABLE [CanteenMenu] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [allowSelectIndividualPlates] bit NULL,
+    [createdAt] datetime NULL,
+    [dayOfWeekUntilAllowReservation] int NULL,
+    [deletedAt] datetime NULL,
+    [endTime] datetime NULL,
+    [minNumberDaysToMakeReservation] int NULL,
+    [minNumberOfDaysToCancel] int NULL,
+    [name] nvarchar(255) NULL,
+    [onlyOnePlateType] bit NULL,
+    [reservationsNeedToBeInWeekBefore] bit NULL,
+    [startTime] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CanteenMenuPlates') IS NULL
+CREATE TABLE [CanteenMenuPlates] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCanteenMenu] uniqueidentifier NULL,
+    [idCanteenPlates] uniqueidentifier NULL,
+    [submenuNumber] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CanteenMenuReservations') IS NULL
+CREATE TABLE [CanteenMenuReservations] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [canceled] bit NULL,
+    [checkIn] bit NULL,
+    [confirmed] bit NULL,
+    [createdAt] datetime NULL,
+    [dateCancel] datetime NULL,
+    [dateCheckIn] datetime NULL,
+    [dateReservation] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCanteenMenuPlates] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [sendToPhc] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CanteenPlates') IS NULL
+CREATE TABLE [CanteenPlates] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCanteenPlatesType] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CanteenPlatesType') IS NULL
+CREATE TABLE [CanteenPlatesType] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idFather] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CareerFunctions') IS NULL
+CREATE TABLE [CareerFunctions] (
+    [idCareerFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'CareerFunctions', N'idCareerFunctions') IS NULL ALTER TABLE [CareerFunctions] ADD [idCareerFunctions] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'CareerFunctions', N'createdAt') IS NULL ALTER TABLE [CareerFunctions] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'CareerFunctions', N'deletedAt') IS NULL ALTER TABLE [CareerFunctions] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'CareerFunctions', N'description') IS NULL ALTER TABLE [CareerFunctions] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'CareerFunctions', N'name') IS NULL ALTER TABLE [CareerFunctions] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'CareerFunctions', N'updatedAt') IS NULL ALTER TABLE [CareerFunctions] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'Cities') IS NULL
+CREATE TABLE [Cities] (
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCity] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CloudService') IS NULL
+CREATE TABLE [CloudService] (
+    [idCloudService] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] nvarchar(255) NULL,
+    [allEmployees] nvarchar(255) NULL,
+    [apiUrl] nvarchar(255) NULL,
+    [companyCode] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [daysToRepeat] nvarchar(255) NULL,
+    [deletedAt] datetime NULL,
+    [fileName] nvarchar(255) NULL,
+    [idCloudServiceType] uniqueidentifier NULL,
+    [lastRun] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [nextRun] datetime NULL,
+    [numberDaysBack] nvarchar(255) NULL,
+    [onlyFromLastExport] nvarchar(255) NULL,
+    [repeat] nvarchar(255) NULL,
+    [repeatDuration] nvarchar(50) NULL,
+    [repeatTime] datetime NULL,
+    [sqlDatabase] nvarchar(255) NULL,
+    [sqlInstance] nvarchar(255) NULL,
+    [sqlLogin] nvarchar(max) NULL,
+    [sqlPass] nvarchar(255) NULL,
+    [time] nvarchar(50) NULL,
+    [timeToRepeat] nvarchar(50) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CloudServiceEmployees') IS NULL
+CREATE TABLE [CloudServiceEmployees] (
+    [idCloudServiceEmployees] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCloudService] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CloudServiceTask') IS NULL
+CREATE TABLE [CloudServiceTask] (
+    [idCloudServiceTask] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deleteData] bit NULL,
+    [deletedAt] datetime NULL,
+    [idCloudService] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CloudServiceType') IS NULL
+CREATE TABLE [CloudServiceType] (
+    [idCloudServiceType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'CommandsDevices') IS NULL
+CREATE TABLE [CommandsDevices] (
+    [idCommandsDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [command] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [done] int NULL,
+    [idCommandsDevicesType] uniqueidentifier NULL,
+    [idDevices] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [lastMessage] nvarchar(max) NULL,
+    [logMessage] nvarchar(max) NULL,
+    [serialNumber] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Contingent') IS NULL
+CREATE TABLE [Contingent] (
+    [idContingent] uniqueidentifier NOT NULL PRIMARY KEY,
+    [calcValues] int NULL,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [daysOrHours] int NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [fixedValue] float NULL,
+    [name] nvarchar(255) NULL,
+    [period] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Contingent', N'idContingent') IS NULL ALTER TABLE [Contingent] ADD [idContingent] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'calcValues') IS NULL ALTER TABLE [Contingent] ADD [calcValues] int NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'code') IS NULL ALTER TABLE [Contingent] ADD [code] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'createdAt') IS NULL ALTER TABLE [Contingent] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'daysOrHours') IS NULL ALTER TABLE [Contingent] ADD [daysOrHours] int NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'deletedAt') IS NULL ALTER TABLE [Contingent] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'description') IS NULL ALTER TABLE [Contingent] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'fixedValue') IS NULL ALTER TABLE [Contingent] ADD [fixedValue] float NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'name') IS NULL ALTER TABLE [Contingent] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'period') IS NULL ALTER TABLE [Contingent] ADD [period] int NULL
+ GO 
+IF COL_LENGTH(N'Contingent', N'updatedAt') IS NULL ALTER TABLE [Contingent] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'Contracts') IS NULL
+CREATE TABLE [Contracts] (
+    [idContract] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Contracts', N'idContract') IS NULL ALTER TABLE [Contracts] ADD [idContract] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Contracts', N'createdAt') IS NULL ALTER TABLE [Contracts] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Contracts', N'deletedAt') IS NULL ALTER TABLE [Contracts] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Contracts', N'name') IS NULL ALTER TABLE [Contracts] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Contracts', N'updatedAt') IS NULL ALTER TABLE [Contracts] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'CostCenter', N'code') IS NULL ALTER TABLE [CostCenter] ADD [code] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'CostCenter', N'deletedAt') IS NULL ALTER TABLE [CostCenter] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'CostCenter', N'idCostCenter') IS NULL ALTER TABLE [CostCenter] ADD [idCostCenter] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'CostCenter', N'name') IS NULL ALTER TABLE [CostCenter] ADD [name] nvarchar(255) NULL
+ GO 
+IF OBJECT_ID(N'CountPeopleRegister') IS NULL
+CREATE TABLE [CountPeopleRegister] (
+    [idCountPeopleRegister] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDevices] uniqueidentifier NULL,
+    [peopleIn] int NULL,
+    [peopleOut] int NULL,
+    [total] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Countries') IS NULL
+CREATE TABLE [Countries] (
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCountry] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Department') IS NULL
+CREATE TABLE [Department] (
+    [idDepartment] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [css] nvarchar(255) NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [idFather] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Department', N'idDepartment') IS NULL ALTER TABLE [Department] ADD [idDepartment] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Department', N'code') IS NULL ALTER TABLE [Department] ADD [code] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Department', N'createdAt') IS NULL ALTER TABLE [Department] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Department', N'css') IS NULL ALTER TABLE [Department] ADD [css] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Department', N'deletedAt') IS NULL ALTER TABLE [Department] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Department', N'description') IS NULL ALTER TABLE [Department] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Department', N'idFather') IS NULL ALTER TABLE [Department] ADD [idFather] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Department', N'name') IS NULL ALTER TABLE [Department] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Department', N'updatedAt') IS NULL ALTER TABLE [Department] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'idDevices') IS NULL ALTER TABLE [Devices] ADD [idDevices] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'ip') IS NULL ALTER TABLE [Devices] ADD [ip] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'name') IS NULL ALTER TABLE [Devices] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'serialNumber') IS NULL ALTER TABLE [Devices] ADD [serialNumber] nvarchar(255) NULL
+ GO 
+IF OBJECT_ID(N'DevicesType') IS NULL
+CREATE TABLE [DevicesType] (
+    [idDevicesType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'DevicesTypeBrand') IS NULL
+CREATE TABLE [DevicesTypeBrand] (
+    [idDevicesTypeBrand] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'DevicesTypeModel') IS NULL
+CREATE TABLE [DevicesTypeModel] (
+    [idDevicesTypeModel] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDevicesTypeBrand] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [type] nvarchar(50) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'DocumentsType') IS NULL
+CREATE TABLE [DocumentsType] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'EmployeeProfile') IS NULL
+CREATE TABLE [EmployeeProfile] (
+    [idEmployeeProfile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [dataEnd] datetime NULL,
+    [dataInit] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idProfile] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'idEmployeeProfile') IS NULL ALTER TABLE [EmployeeProfile] ADD [idEmployeeProfile] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'createdAt') IS NULL ALTER TABLE [EmployeeProfile] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'dataEnd') IS NULL ALTER TABLE [EmployeeProfile] ADD [dataEnd] datetime NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'dataInit') IS NULL ALTER TABLE [EmployeeProfile] ADD [dataInit] datetime NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'deletedAt') IS NULL ALTER TABLE [EmployeeProfile] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'idEmployee') IS NULL ALTER TABLE [EmployeeProfile] ADD [idEmployee] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'idProfile') IS NULL ALTER TABLE [EmployeeProfile] ADD [idProfile] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'EmployeeProfile', N'updatedAt') IS NULL ALTER TABLE [EmployeeProfile] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'deletedAt') IS NULL ALTER TABLE [Employees] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'enable') IS NULL ALTER TABLE [Employees] ADD [enable] bit NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'idDepartment') IS NULL ALTER TABLE [Employees] ADD [idDepartment] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'idEmployees') IS NULL ALTER TABLE [Employees] ADD [idEmployees] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'name') IS NULL ALTER TABLE [Employees] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'number') IS NULL ALTER TABLE [Employees] ADD [number] int NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'updatedAt') IS NULL ALTER TABLE [Employees] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'EmployeesAlerts', N'idEmployees') IS NULL ALTER TABLE [EmployeesAlerts] ADD [idEmployees] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'EmployeesAlerts', N'idEmployeesAlerts') IS NULL ALTER TABLE [EmployeesAlerts] ADD [idEmployeesAlerts] uniqueidentifier NULL
+ GO 
+IF OBJECT_ID(N'EmployeesTypeExtraHours') IS NULL
+CREATE TABLE [EmployeesTypeExtraHours] (
+    [idEmployeesTypeExtraHours] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [factor] nvarchar(255) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idTypeExtraHours] uniqueidentifier NULL,
+    [numberHours] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ExceptionType') IS NULL
+CREATE TABLE [ExceptionType] (
+    [idExceptionType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ExtraHours') IS NULL
+CREATE TABLE [ExtraHours] (
+    [idExtraHours] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [dateOfProccess] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idTypeExtraHours] uniqueidentifier NULL,
+    [idTypeExtraHoursByCountry] uniqueidentifier NULL,
+    [quantity] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Functions') IS NULL
+CREATE TABLE [Functions] (
+    [idFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Functions', N'idFunctions') IS NULL ALTER TABLE [Functions] ADD [idFunctions] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Functions', N'createdAt') IS NULL ALTER TABLE [Functions] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Functions', N'deletedAt') IS NULL ALTER TABLE [Functions] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Functions', N'description') IS NULL ALTER TABLE [Functions] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Functions', N'name') IS NULL ALTER TABLE [Functions] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Functions', N'updatedAt') IS NULL ALTER TABLE [Functions] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'FunctionsRoles') IS NULL
+CREATE TABLE [FunctionsRoles] (
+    [idFunctionsRoles] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idFunctions] uniqueidentifier NULL,
+    [idRoles] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Geofences') IS NULL
+CREATE TABLE [Geofences] (
+    [idGeofences] uniqueidentifier NOT NULL PRIMARY KEY,
+    [coordinates] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idPolygons] uniqueidentifier NULL,
+    [idZones] uniqueidentifier NULL,
+    [radius] nvarchar(255) NULL,
+    [type] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Holidays') IS NULL
+CREATE TABLE [Holidays] (
+    [idHolidays] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [day] int NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [fixe] bit NULL,
+    [halfDay] bit NULL,
+    [holidayCity] nvarchar(255) NULL,
+    [month] int NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'HoursPackageReasonsConfigurations') IS NULL
+CREATE TABLE [HoursPackageReasonsConfigurations] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [numberMinutes] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MaterialRequest') IS NULL
+CREATE TABLE [MaterialRequest] (
+    [idMaterialRequest] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [files] nvarchar(max) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idMaterialRequestOptions] uniqueidentifier NULL,
+    [quantity] nvarchar(255) NULL,
+    [size] nvarchar(255) NULL,
+    [status] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MaterialRequestFiles') IS NULL
+CREATE TABLE [MaterialRequestFiles] (
+    [idMaterialRequestFiles] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [fileBytes] varbinary(max) NULL,
+    [fileName] nvarchar(255) NULL,
+    [idMaterialRequest] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MaterialRequestMessages') IS NULL
+CREATE TABLE [MaterialRequestMessages] (
+    [idMaterialRequestMessages] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idMaterialRequest] uniqueidentifier NULL,
+    [message] nvarchar(max) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MaterialRequestOptions') IS NULL
+CREATE TABLE [MaterialRequestOptions] (
+    [id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [enable] bit NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MonthSchedules') IS NULL
+CREATE TABLE [MonthSchedules] (
+    [idMonthSchedules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [day1] nvarchar(36) NULL,
+    [day10] nvarchar(36) NULL,
+    [day11] nvarchar(36) NULL,
+    [day12] nvarchar(36) NULL,
+    [day13] nvarchar(36) NULL,
+    [day14] nvarchar(36) NULL,
+    [day15] nvarchar(36) NULL,
+    [day16] nvarchar(36) NULL,
+    [day17] nvarchar(36) NULL,
+    [day18] nvarchar(36) NULL,
+    [day19] nvarchar(36) NULL,
+    [day2] nvarchar(36) NULL,
+    [day20] nvarchar(36) NULL,
+    [day21] nvarchar(36) NULL,
+    [day22] nvarchar(36) NULL,
+    [day23] nvarchar(36) NULL,
+    [day24] nvarchar(36) NULL,
+    [day25] nvarchar(36) NULL,
+    [day26] nvarchar(36) NULL,
+    [day27] nvarchar(36) NULL,
+    [day28] nvarchar(36) NULL,
+    [day29] nvarchar(36) NULL,
+    [day3] nvarchar(36) NULL,
+    [day30] nvarchar(36) NULL,
+    [day31] nvarchar(36) NULL,
+    [day4] nvarchar(36) NULL,
+    [day5] nvarchar(36) NULL,
+    [day6] nvarchar(36) NULL,
+    [day7] nvarchar(36) NULL,
+    [day8] nvarchar(36) NULL,
+    [day9] nvarchar(36) NULL,
+    [deletedAt] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Moviments', N'IdZones') IS NULL ALTER TABLE [Moviments] ADD [IdZones] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Moviments', N'date') IS NULL ALTER TABLE [Moviments] ADD [date] datetime NULL
+ GO 
+IF COL_LENGTH(N'Moviments', N'deletedAt') IS NULL ALTER TABLE [Moviments] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Moviments', N'device') IS NULL ALTER TABLE [Moviments] ADD [device] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Moviments', N'idEmployee') IS NULL ALTER TABLE [Moviments] ADD [idEmployee] uniqueidentifier NULL
+ GO 
+IF OBJECT_ID(N'MovimentsReasons') IS NULL
+CREATE TABLE [MovimentsReasons] (
+    [idMovimentsReasons] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'MovimentsType') IS NULL
+CREATE TABLE [MovimentsType] (
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'MovimentsType', N'createdAt') IS NULL ALTER TABLE [MovimentsType] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'MovimentsType', N'deletedAt') IS NULL ALTER TABLE [MovimentsType] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'MovimentsType', N'name') IS NULL ALTER TABLE [MovimentsType] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'MovimentsType', N'updatedAt') IS NULL ALTER TABLE [MovimentsType] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'Nationalities') IS NULL
+CREATE TABLE [Nationalities] (
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idNationality] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'News') IS NULL
+CREATE TABLE [News] (
+    [idNews] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [idNewsType] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [start] datetime NULL,
+    [stop] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'NewsType') IS NULL
+CREATE TABLE [NewsType] (
+    [idNewsType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'OperationalRequirements') IS NULL
+CREATE TABLE [OperationalRequirements] (
+    [idOperationalRequirements] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'OperationalRequirements', N'idOperationalRequirements') IS NULL ALTER TABLE [OperationalRequirements] ADD [idOperationalRequirements] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'OperationalRequirements', N'createdAt') IS NULL ALTER TABLE [OperationalRequirements] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'OperationalRequirements', N'deletedAt') IS NULL ALTER TABLE [OperationalRequirements] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'OperationalRequirements', N'name') IS NULL ALTER TABLE [OperationalRequirements] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'OperationalRequirements', N'updatedAt') IS NULL ALTER TABLE [OperationalRequirements] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'Parameters') IS NULL
+CREATE TABLE [Parameters] (
+    [idParameters] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [defaultValue] nvarchar(max) NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [value] nvarchar(max) NULL
+)
+ GO 
+IF COL_LENGTH(N'Parameters', N'idParameters') IS NULL ALTER TABLE [Parameters] ADD [idParameters] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'createdAt') IS NULL ALTER TABLE [Parameters] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'defaultValue') IS NULL ALTER TABLE [Parameters] ADD [defaultValue] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'deletedAt') IS NULL ALTER TABLE [Parameters] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'description') IS NULL ALTER TABLE [Parameters] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'name') IS NULL ALTER TABLE [Parameters] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'updatedAt') IS NULL ALTER TABLE [Parameters] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Parameters', N'value') IS NULL ALTER TABLE [Parameters] ADD [value] nvarchar(max) NULL
+ GO 
+IF OBJECT_ID(N'PatrolEvents') IS NULL
+CREATE TABLE [PatrolEvents] (
+    [idPatrolEvents] uniqueidentifier NOT NULL PRIMARY KEY,
+    [card] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'PatrolLogs') IS NULL
+CREATE TABLE [PatrolLogs] (
+    [idPatrolLogs] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idPatrolEvents] uniqueidentifier NULL,
+    [idPatrolPoints] uniqueidentifier NULL,
+    [idPatrolRoute] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'PatrolPoints') IS NULL
+CREATE TABLE [PatrolPoints] (
+    [idPatrolPoints] uniqueidentifier NOT NULL PRIMARY KEY,
+    [card] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'PatrolRoute') IS NULL
+CREATE TABLE [PatrolRoute] (
+    [idPatrolRoute] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'PatrolRouteEvents') IS NULL
+CREATE TABLE [PatrolRouteEvents] (
+    [idPatrolRouteEvents] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idPatrolEvents] uniqueidentifier NULL,
+    [idPatrolRoute] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'PatrolRoutePoints') IS NULL
+CREATE TABLE [PatrolRoutePoints] (
+    [idPatrolRoutePoints] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idPatrolPoints] uniqueidentifier NULL,
+    [idPatrolRoute] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Profile') IS NULL
+CREATE TABLE [Profile] (
+    [idProfile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [availableToAllDepartments] bit NULL,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [enabled] bit NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [workType] nvarchar(255) NULL
+)
+ GO 
+IF COL_LENGTH(N'Profile', N'idProfile') IS NULL ALTER TABLE [Profile] ADD [idProfile] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'availableToAllDepartments') IS NULL ALTER TABLE [Profile] ADD [availableToAllDepartments] bit NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'code') IS NULL ALTER TABLE [Profile] ADD [code] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'createdAt') IS NULL ALTER TABLE [Profile] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'deletedAt') IS NULL ALTER TABLE [Profile] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'description') IS NULL ALTER TABLE [Profile] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'enabled') IS NULL ALTER TABLE [Profile] ADD [enabled] bit NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'name') IS NULL ALTER TABLE [Profile] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'updatedAt') IS NULL ALTER TABLE [Profile] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Profile', N'workType') IS NULL ALTER TABLE [Profile] ADD [workType] nvarchar(255) NULL
+ GO 
+IF OBJECT_ID(N'ProfileDepartments') IS NULL
+CREATE TABLE [ProfileDepartments] (
+    [idProfileDepartments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [idProfile] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ProfileMonthSchedules') IS NULL
+CREATE TABLE [ProfileMonthSchedules] (
+    [idProfileMonthSchedules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idMonthSchedules] uniqueidentifier NULL,
+    [idProfile] uniqueidentifier NULL,
+    [month] int NULL,
+    [updatedAt] datetime NULL,
+    [year] int NULL
+)
+ GO 
+IF OBJECT_ID(N'Reasons') IS NULL
+CREATE TABLE [Reasons] (
+    [idReasons] uniqueidentifier NOT NULL PRIMARY KEY,
+    [abbreviation] nvarchar(255) NULL,
+    [absenceTimeIsAddedToTheEffectiveHoursColumn] bit NULL,
+    [addAbsencesOnHolidaysIfHaveSchedule] bit NULL,
+    [addToEffectiveHours] bit NULL,
+    [adjustFixedPeriod] bit NULL,
+    [alertsWhenMovements] bit NULL,
+    [allSuperiorLevels] bit NULL,
+    [allowEditHours] bit NULL,
+    [backColor] nvarchar(255) NULL,
+    [backColorWhenMovements] nvarchar(255) NULL,
+    [backColorYellowExportGerhup] bit NULL,
+    [calendarDays] bit NULL,
+    [code] nvarchar(255) NULL,
+    [countAbsenteeism] bit NULL,
+    [countAsDayOff] bit NULL,
+    [countAsPresence] bit NULL,
+    [countBalanceReport] bit NULL,
+    [countToEffectiveHours] bit NULL,
+    [countToMealAllowance] bit NULL,
+    [createdAt] datetime NULL,
+    [customApprovalLevels] nvarchar(255) NULL,
+    [deleteVacationDay] bit NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [differentColorsWhenMovements] bit NULL,
+    [discountBalanceReport] bit NULL,
+    [discountFromCompensatoryBreak] bit NULL,
+    [discountFromExpectedHours] bit NULL,
+    [discountFromPackageHours] bit NULL,
+    [discountFromSalary] bit NULL,
+    [discountFromVacations] bit NULL,
+    [discountFromVacationsNextYear] bit NULL,
+    [discountMealAllowance] bit NULL,
+    [exportedInDays] bit NULL,
+    [groupOnExport] bit NULL,
+    [isExported] bit NULL,
+    [justifiedAbsences] bit NULL,
+    [mandatoryAddJustificationDocument] bit NULL,
+    [maxDuration] int NULL,
+    [maxDurationMinutes] int NULL,
+    [minDuration] int NULL,
+    [minDurationMinutes] int NULL,
+    [name] nvarchar(255) NULL,
+    [needContingent] bit NULL,
+    [numberOfApprovalsRequired] int NULL,
+    [separateFixedPeriod] bit NULL,
+    [showInVacations] bit NULL,
+    [standardReason] bit NULL,
+    [textColor] nvarchar(max) NULL,
+    [textColorWhenMovements] nvarchar(max) NULL,
+    [updatedAt] datetime NULL,
+    [workDays] bit NULL
+)
+ GO 
+IF OBJECT_ID(N'ReasonsContingent') IS NULL
+CREATE TABLE [ReasonsContingent] (
+    [idReasonsContingent] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idContingent] uniqueidentifier NULL,
+    [idReasons] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Roles') IS NULL
+CREATE TABLE [Roles] (
+    [idRoles] uniqueidentifier NOT NULL PRIMARY KEY,
+    [accessRole] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [onlyIsData] int NULL,
+    [system] bit NULL,
+    [timeRole] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Roles', N'idRoles') IS NULL ALTER TABLE [Roles] ADD [idRoles] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'accessRole') IS NULL ALTER TABLE [Roles] ADD [accessRole] bit NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'createdAt') IS NULL ALTER TABLE [Roles] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'deletedAt') IS NULL ALTER TABLE [Roles] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'description') IS NULL ALTER TABLE [Roles] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'name') IS NULL ALTER TABLE [Roles] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'onlyIsData') IS NULL ALTER TABLE [Roles] ADD [onlyIsData] int NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'system') IS NULL ALTER TABLE [Roles] ADD [system] bit NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'timeRole') IS NULL ALTER TABLE [Roles] ADD [timeRole] bit NULL
+ GO 
+IF COL_LENGTH(N'Roles', N'updatedAt') IS NULL ALTER TABLE [Roles] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'SSElement') IS NULL
+CREATE TABLE [SSElement] (
+    [idSSElement] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idScheduleSequence] uniqueidentifier NULL,
+    [idSchedules] uniqueidentifier NULL,
+    [number] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Scale') IS NULL
+CREATE TABLE [Scale] (
+    [idScale] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idSchedules] uniqueidentifier NULL,
+    [id_scalesServices] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Scale', N'idScale') IS NULL ALTER TABLE [Scale] ADD [idScale] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'createdAt') IS NULL ALTER TABLE [Scale] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'date') IS NULL ALTER TABLE [Scale] ADD [date] datetime NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'deletedAt') IS NULL ALTER TABLE [Scale] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'idEmployees') IS NULL ALTER TABLE [Scale] ADD [idEmployees] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'idSchedules') IS NULL ALTER TABLE [Scale] ADD [idSchedules] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'id_scalesServices') IS NULL ALTER TABLE [Scale] ADD [id_scalesServices] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Scale', N'updatedAt') IS NULL ALTER TABLE [Scale] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'ScalesServices', N'deletedAt') IS NULL ALTER TABLE [ScalesServices] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'ScalesServices', N'id_ScalesServices') IS NULL ALTER TABLE [ScalesServices] ADD [id_ScalesServices] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'ScalesServices', N'name') IS NULL ALTER TABLE [ScalesServices] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'ScalesServicesSchedules', N'deletedAt') IS NULL ALTER TABLE [ScalesServicesSchedules] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'ScalesServicesSchedules', N'idSchedules') IS NULL ALTER TABLE [ScalesServicesSchedules] ADD [idSchedules] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'ScalesServicesSchedules', N'id_ScalesServices') IS NULL ALTER TABLE [ScalesServicesSchedules] ADD [id_ScalesServices] uniqueidentifier NULL
+ GO 
+IF OBJECT_ID(N'ScheduleSequence') IS NULL
+CREATE TABLE [ScheduleSequence] (
+    [idScheduleSequence] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [enable] bit NULL,
+    [name] nvarchar(255) NULL,
+    [numberDays] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Schedules') IS NULL
+CREATE TABLE [Schedules] (
+    [idSchedules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [abbreviation] nvarchar(255) NULL,
+    [availableToAllDepartments] bit NULL,
+    [code] nvarchar(50) NULL,
+    [color] nvarchar(50) NULL,
+    [countAsNightHours] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [enabled] bit NULL,
+    [entryHour] datetime NULL,
+    [exitHour] datetime NULL,
+    [expectedWorkHours] datetime NULL,
+    [fixed1] bit NULL,
+    [fixed2] bit NULL,
+    [fixedStart1] datetime NULL,
+    [fixedStart2] datetime NULL,
+    [fixedStop1] datetime NULL,
+    [fixedStop2] datetime NULL,
+    [hourToChangeDay] datetime NULL,
+    [ignoreBreakHours] bit NULL,
+    [isento] bit NULL,
+    [isentoBreakTime] datetime NULL,
+    [maxEmpQuant] int NULL,
+    [minEmpQuant] int NULL,
+    [minMonthWorkHours] datetime NULL,
+    [minWeekWorkHours] datetime NULL,
+    [minWorkHours] datetime NULL,
+    [monthIsento] bit NULL,
+    [name] nvarchar(255) NULL,
+    [notDiscountBreakIfWorkLessThan] datetime NULL,
+    [scaleSchedule] bit NULL,
+    [scheduleOrder] int NULL,
+    [startEntryHour] datetime NULL,
+    [startExitHour] datetime NULL,
+    [startPreviousDay] bit NULL,
+    [stopEntryHour] datetime NULL,
+    [stopExitHour] datetime NULL,
+    [textColor] nvarchar(50) NULL,
+    [toleranceMonthIsento] datetime NULL,
+    [toleranceWeekIsento] datetime NULL,
+    [updatedAt] datetime NULL,
+    [weekSchedule] bit NULL,
+    [weeklyComplementaryBreak] bit NULL,
+    [weeklyRequiredBreak] bit NULL
+)
+ GO 
+IF COL_LENGTH(N'Schedules', N'idSchedules') IS NULL ALTER TABLE [Schedules] ADD [idSchedules] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'abbreviation') IS NULL ALTER TABLE [Schedules] ADD [abbreviation] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'availableToAllDepartments') IS NULL ALTER TABLE [Schedules] ADD [availableToAllDepartments] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'code') IS NULL ALTER TABLE [Schedules] ADD [code] nvarchar(50) NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'color') IS NULL ALTER TABLE [Schedules] ADD [color] nvarchar(50) NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'countAsNightHours') IS NULL ALTER TABLE [Schedules] ADD [countAsNightHours] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'createdAt') IS NULL ALTER TABLE [Schedules] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'deletedAt') IS NULL ALTER TABLE [Schedules] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'enabled') IS NULL ALTER TABLE [Schedules] ADD [enabled] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'entryHour') IS NULL ALTER TABLE [Schedules] ADD [entryHour] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'exitHour') IS NULL ALTER TABLE [Schedules] ADD [exitHour] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'expectedWorkHours') IS NULL ALTER TABLE [Schedules] ADD [expectedWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'fixed1') IS NULL ALTER TABLE [Schedules] ADD [fixed1] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'fixed2') IS NULL ALTER TABLE [Schedules] ADD [fixed2] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'fixedStart1') IS NULL ALTER TABLE [Schedules] ADD [fixedStart1] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'fixedStart2') IS NULL ALTER TABLE [Schedules] ADD [fixedStart2] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'fixedStop1') IS NULL ALTER TABLE [Schedules] ADD [fixedStop1] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'fixedStop2') IS NULL ALTER TABLE [Schedules] ADD [fixedStop2] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'hourToChangeDay') IS NULL ALTER TABLE [Schedules] ADD [hourToChangeDay] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'ignoreBreakHours') IS NULL ALTER TABLE [Schedules] ADD [ignoreBreakHours] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'isento') IS NULL ALTER TABLE [Schedules] ADD [isento] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'isentoBreakTime') IS NULL ALTER TABLE [Schedules] ADD [isentoBreakTime] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'maxEmpQuant') IS NULL ALTER TABLE [Schedules] ADD [maxEmpQuant] int NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'minEmpQuant') IS NULL ALTER TABLE [Schedules] ADD [minEmpQuant] int NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'minMonthWorkHours') IS NULL ALTER TABLE [Schedules] ADD [minMonthWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'minWeekWorkHours') IS NULL ALTER TABLE [Schedules] ADD [minWeekWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'minWorkHours') IS NULL ALTER TABLE [Schedules] ADD [minWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'monthIsento') IS NULL ALTER TABLE [Schedules] ADD [monthIsento] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'name') IS NULL ALTER TABLE [Schedules] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'notDiscountBreakIfWorkLessThan') IS NULL ALTER TABLE [Schedules] ADD [notDiscountBreakIfWorkLessThan] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'scaleSchedule') IS NULL ALTER TABLE [Schedules] ADD [scaleSchedule] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'scheduleOrder') IS NULL ALTER TABLE [Schedules] ADD [scheduleOrder] int NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'startEntryHour') IS NULL ALTER TABLE [Schedules] ADD [startEntryHour] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'startExitHour') IS NULL ALTER TABLE [Schedules] ADD [startExitHour] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'startPreviousDay') IS NULL ALTER TABLE [Schedules] ADD [startPreviousDay] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'stopEntryHour') IS NULL ALTER TABLE [Schedules] ADD [stopEntryHour] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'stopExitHour') IS NULL ALTER TABLE [Schedules] ADD [stopExitHour] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'textColor') IS NULL ALTER TABLE [Schedules] ADD [textColor] nvarchar(50) NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'toleranceMonthIsento') IS NULL ALTER TABLE [Schedules] ADD [toleranceMonthIsento] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'toleranceWeekIsento') IS NULL ALTER TABLE [Schedules] ADD [toleranceWeekIsento] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'updatedAt') IS NULL ALTER TABLE [Schedules] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'weekSchedule') IS NULL ALTER TABLE [Schedules] ADD [weekSchedule] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'weeklyComplementaryBreak') IS NULL ALTER TABLE [Schedules] ADD [weeklyComplementaryBreak] bit NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'weeklyRequiredBreak') IS NULL ALTER TABLE [Schedules] ADD [weeklyRequiredBreak] bit NULL
+ GO 
+IF OBJECT_ID(N'SchedulesBreaks') IS NULL
+CREATE TABLE [SchedulesBreaks] (
+    [idSchedulesBreaks] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idBreaks] uniqueidentifier NULL,
+    [idSchedules] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SchedulesChanges') IS NULL
+CREATE TABLE [SchedulesChanges] (
+    [idSchedulesChanges] uniqueidentifier NOT NULL PRIMARY KEY,
+    [comments] nvarchar(max) NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idScheduleAfter] uniqueidentifier NULL,
+    [idScheduleBefore] uniqueidentifier NULL,
+    [isBossJustification] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SchedulesDepartments') IS NULL
+CREATE TABLE [SchedulesDepartments] (
+    [idSchedulesDepartments] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [idSchedules] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SchedulingTasks') IS NULL
+CREATE TABLE [SchedulingTasks] (
+    [idSchedulingTasks] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] datetime NULL,
+    [fridayTasks] nvarchar(max) NULL,
+    [idDevices] uniqueidentifier NULL,
+    [mondayTasks] nvarchar(max) NULL,
+    [saturdayTasks] nvarchar(max) NULL,
+    [startDate] datetime NULL,
+    [sundayTasks] nvarchar(max) NULL,
+    [thursdayTasks] nvarchar(max) NULL,
+    [tuesdayTasks] nvarchar(max) NULL,
+    [updatedAt] datetime NULL,
+    [wednesdayTasks] nvarchar(max) NULL
+)
+ GO 
+IF OBJECT_ID(N'SchoolSchedules') IS NULL
+CREATE TABLE [SchoolSchedules] (
+    [idSchoolSchedules] uniqueidentifier NOT NULL PRIMARY KEY,
+    [academicGroup] nvarchar(255) NULL,
+    [classSection] nvarchar(255) NULL,
+    [course] nvarchar(255) NULL,
+    [courseNumber] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endTime] datetime NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [matter] nvarchar(255) NULL,
+    [model] nvarchar(255) NULL,
+    [name] nvarchar(255) NULL,
+    [number] nvarchar(255) NULL,
+    [startTime] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SchoolSchedulesScales') IS NULL
+CREATE TABLE [SchoolSchedulesScales] (
+    [idSchoolSchedulesScales] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] datetime NULL,
+    [fridaySchoolSchedules] nvarchar(255) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [mondaySchoolSchedules] nvarchar(255) NULL,
+    [saturdaySchoolSchedules] nvarchar(255) NULL,
+    [startDate] datetime NULL,
+    [sundaySchoolSchedules] nvarchar(255) NULL,
+    [thursdaySchoolSchedules] nvarchar(255) NULL,
+    [tuesdaySchoolSchedules] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [wednesdaySchoolSchedules] nvarchar(255) NULL
+)
+ GO 
+IF COL_LENGTH(N'Sectors', N'deletedAt') IS NULL ALTER TABLE [Sectors] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Sectors', N'idSectors') IS NULL ALTER TABLE [Sectors] ADD [idSectors] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Sectors', N'name') IS NULL ALTER TABLE [Sectors] ADD [name] nvarchar(255) NULL
+ GO 
+IF OBJECT_ID(N'Skill') IS NULL
+CREATE TABLE [Skill] (
+    [idSkill] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'Skill', N'idSkill') IS NULL ALTER TABLE [Skill] ADD [idSkill] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Skill', N'createdAt') IS NULL ALTER TABLE [Skill] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Skill', N'deletedAt') IS NULL ALTER TABLE [Skill] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Skill', N'name') IS NULL ALTER TABLE [Skill] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Skill', N'updatedAt') IS NULL ALTER TABLE [Skill] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'Statistics') IS NULL
+CREATE TABLE [Statistics] (
+    [idStatistics] uniqueidentifier NOT NULL PRIMARY KEY,
+    [connectedDevices] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [employeesAbsences] nvarchar(255) NULL,
+    [employeesExtraHours] nvarchar(255) NULL,
+    [employeesFault] nvarchar(255) NULL,
+    [employeesIn] nvarchar(255) NULL,
+    [employeesLate] nvarchar(255) NULL,
+    [employeesLateOut] nvarchar(255) NULL,
+    [employeesOnBreak] nvarchar(255) NULL,
+    [employeesOthers] nvarchar(255) NULL,
+    [employeesVacation] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SystemAudit') IS NULL
+CREATE TABLE [SystemAudit] (
+    [idSystemAudit] uniqueidentifier NOT NULL PRIMARY KEY,
+    [app] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [descriptionEN] nvarchar(max) NULL,
+    [descriptionES] nvarchar(max) NULL,
+    [descriptionFR] nvarchar(max) NULL,
+    [descriptionPT] nvarchar(max) NULL,
+    [idSystemAuditType] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'SystemAuditType') IS NULL
+CREATE TABLE [SystemAuditType] (
+    [idSystemAuditType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [resources] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'TaskManagement', N'code') IS NULL ALTER TABLE [TaskManagement] ADD [code] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'TaskManagement', N'deletedAt') IS NULL ALTER TABLE [TaskManagement] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'TaskManagement', N'idEmployees') IS NULL ALTER TABLE [TaskManagement] ADD [idEmployees] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'TaskManagement', N'idTaskManagement') IS NULL ALTER TABLE [TaskManagement] ADD [idTaskManagement] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'TaskManagement', N'name') IS NULL ALTER TABLE [TaskManagement] ADD [name] nvarchar(255) NULL
+ GO 
+IF OBJECT_ID(N'TaskManagementProduction') IS NULL
+CREATE TABLE [TaskManagementProduction] (
+    [idTaskManagementProduction] uniqueidentifier NOT NULL PRIMARY KEY,
+    [average] float NULL,
+    [countToPackageHours] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] datetime NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [idTaskManagementUnits] uniqueidentifier NULL,
+    [indexProduction] float NULL,
+    [numberMinutes] float NULL,
+    [observations] nvarchar(max) NULL,
+    [packageHours] float NULL,
+    [quantity] float NULL,
+    [startDate] datetime NULL,
+    [updatedAt] datetime NULL,
+    [waste] float NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementProductionUnfinished') IS NULL
+CREATE TABLE [TaskManagementProductionUnfinished] (
+    [idTaskManagementProductionUnfinished] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] nvarchar(255) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [idTaskManagementUnits] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [number] nvarchar(255) NULL,
+    [parent] nvarchar(255) NULL,
+    [pause] int NULL,
+    [quantity] float NULL,
+    [startDate] nvarchar(255) NULL,
+    [taskManagementName] nvarchar(255) NULL,
+    [units] nvarchar(255) NULL,
+    [updatedAt] datetime NULL,
+    [waste] float NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementProductionUnfinishedTime') IS NULL
+CREATE TABLE [TaskManagementProductionUnfinishedTime] (
+    [idTaskManagementProductionUnfinishedTime] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endDate] nvarchar(255) NULL,
+    [finished] nvarchar(255) NULL,
+    [idTaskManagementProductionUnfinished] uniqueidentifier NULL,
+    [startDate] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TaskManagementProfile') IS NULL
+CREATE TABLE [TaskManagementProfile] (
+    [idTaskManagementProfile] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'TaskManagementProfile', N'idTaskManagementProfile') IS NULL ALTER TABLE [TaskManagementProfile] ADD [idTaskManagementProfile] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'TaskManagementProfile', N'createdAt') IS NULL ALTER TABLE [TaskManagementProfile] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'TaskManagementProfile', N'deletedAt') IS NULL ALTER TABLE [TaskManagementProfile] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'TaskManagementProfile', N'name') IS NULL ALTER TABLE [TaskManagementProfile] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'TaskManagementProfile', N'updatedAt') IS NULL ALTER TABLE [TaskManagementProfile] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'TaskManagementUnits') IS NULL
+CREATE TABLE [TaskManagementUnits] (
+    [idTaskManagementUnits] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [name] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TemperatureRecord') IS NULL
+CREATE TABLE [TemperatureRecord] (
+    [idTemperatureRecord] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDevices] uniqueidentifier NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [temperature] float NULL,
+    [type] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TypeExtraHours') IS NULL
+CREATE TABLE [TypeExtraHours] (
+    [idTypeExtraHours] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(50) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(255) NULL,
+    [factor] nvarchar(50) NULL,
+    [name] nvarchar(255) NULL,
+    [numberHours] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'TypeExtraHoursByCountry') IS NULL
+CREATE TABLE [TypeExtraHoursByCountry] (
+    [idTypeExtraHoursByCountry] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [factor] nvarchar(255) NULL,
+    [idCountry] uniqueidentifier NULL,
+    [idTypeExtraHours] uniqueidentifier NULL,
+    [numberHours] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'Users') IS NULL
+CREATE TABLE [Users] (
+    [idUsers] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [adminApproval] int NULL,
+    [allReasonsAvailable] bit NULL,
+    [allScalesAvailable] bit NULL,
+    [allSectorsAvailable] bit NULL,
+    [allowCloseTasks] bit NULL,
+    [automaticApproval] bit NULL,
+    [changePasswordNextLogin] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [email] nvarchar(255) NULL,
+    [idEmployees] uniqueidentifier NULL,
+    [name] nvarchar(255) NULL,
+    [need2FA] bit NULL,
+    [notAppearOnSectorsAddMovements] bit NULL,
+    [password] nvarchar(255) NULL,
+    [phone] nvarchar(255) NULL,
+    [showAllSectorOnSectorsAddMovements] bit NULL,
+    [showAllTasks] bit NULL,
+    [updatedAt] datetime NULL,
+    [username] nvarchar(255) NULL,
+    [usernameAD] nvarchar(255) NULL
+)
+ GO 
+IF COL_LENGTH(N'Users', N'idUsers') IS NULL ALTER TABLE [Users] ADD [idUsers] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Users', N'active') IS NULL ALTER TABLE [Users] ADD [active] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'adminApproval') IS NULL ALTER TABLE [Users] ADD [adminApproval] int NULL
+ GO 
+IF COL_LENGTH(N'Users', N'allReasonsAvailable') IS NULL ALTER TABLE [Users] ADD [allReasonsAvailable] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'allScalesAvailable') IS NULL ALTER TABLE [Users] ADD [allScalesAvailable] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'allSectorsAvailable') IS NULL ALTER TABLE [Users] ADD [allSectorsAvailable] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'allowCloseTasks') IS NULL ALTER TABLE [Users] ADD [allowCloseTasks] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'automaticApproval') IS NULL ALTER TABLE [Users] ADD [automaticApproval] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'changePasswordNextLogin') IS NULL ALTER TABLE [Users] ADD [changePasswordNextLogin] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'createdAt') IS NULL ALTER TABLE [Users] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Users', N'deletedAt') IS NULL ALTER TABLE [Users] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Users', N'email') IS NULL ALTER TABLE [Users] ADD [email] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Users', N'idEmployees') IS NULL ALTER TABLE [Users] ADD [idEmployees] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'Users', N'name') IS NULL ALTER TABLE [Users] ADD [name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Users', N'need2FA') IS NULL ALTER TABLE [Users] ADD [need2FA] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'notAppearOnSectorsAddMovements') IS NULL ALTER TABLE [Users] ADD [notAppearOnSectorsAddMovements] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'password') IS NULL ALTER TABLE [Users] ADD [password] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Users', N'phone') IS NULL ALTER TABLE [Users] ADD [phone] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Users', N'showAllSectorOnSectorsAddMovements') IS NULL ALTER TABLE [Users] ADD [showAllSectorOnSectorsAddMovements] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'showAllTasks') IS NULL ALTER TABLE [Users] ADD [showAllTasks] bit NULL
+ GO 
+IF COL_LENGTH(N'Users', N'updatedAt') IS NULL ALTER TABLE [Users] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Users', N'username') IS NULL ALTER TABLE [Users] ADD [username] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Users', N'usernameAD') IS NULL ALTER TABLE [Users] ADD [usernameAD] nvarchar(255) NULL
+ GO 
+IF OBJECT_ID(N'UsersCostCenter') IS NULL
+CREATE TABLE [UsersCostCenter] (
+    [idUsersCostCenter] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idCostCenter] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersDepartment') IS NULL
+CREATE TABLE [UsersDepartment] (
+    [idUsersDepartment] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDepartment] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'UsersDepartment', N'idUsersDepartment') IS NULL ALTER TABLE [UsersDepartment] ADD [idUsersDepartment] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersDepartment', N'createdAt') IS NULL ALTER TABLE [UsersDepartment] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'UsersDepartment', N'deletedAt') IS NULL ALTER TABLE [UsersDepartment] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'UsersDepartment', N'idDepartment') IS NULL ALTER TABLE [UsersDepartment] ADD [idDepartment] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersDepartment', N'idUsers') IS NULL ALTER TABLE [UsersDepartment] ADD [idUsers] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersDepartment', N'updatedAt') IS NULL ALTER TABLE [UsersDepartment] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'UsersDevices') IS NULL
+CREATE TABLE [UsersDevices] (
+    [idUsersDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDevices] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersFunctions') IS NULL
+CREATE TABLE [UsersFunctions] (
+    [idUsersFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idFunctions] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersPasswordRequestChange') IS NULL
+CREATE TABLE [UsersPasswordRequestChange] (
+    [idUsersPasswordRequestChange] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idUsers] uniqueidentifier NULL,
+    [passwordChanged] bit NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersReasons') IS NULL
+CREATE TABLE [UsersReasons] (
+    [idUsersReasons] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idReasons] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersRoles') IS NULL
+CREATE TABLE [UsersRoles] (
+    [idUsersRoles] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idRoles] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'UsersRoles', N'idUsersRoles') IS NULL ALTER TABLE [UsersRoles] ADD [idUsersRoles] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersRoles', N'createdAt') IS NULL ALTER TABLE [UsersRoles] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'UsersRoles', N'deletedAt') IS NULL ALTER TABLE [UsersRoles] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'UsersRoles', N'idRoles') IS NULL ALTER TABLE [UsersRoles] ADD [idRoles] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersRoles', N'idUsers') IS NULL ALTER TABLE [UsersRoles] ADD [idUsers] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersRoles', N'updatedAt') IS NULL ALTER TABLE [UsersRoles] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'UsersScales') IS NULL
+CREATE TABLE [UsersScales] (
+    [idUsersScales] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idUsers] uniqueidentifier NULL,
+    [id_ScalesServices] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'UsersSectors') IS NULL
+CREATE TABLE [UsersSectors] (
+    [idUsersSectors] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'UsersSectors', N'idUsersSectors') IS NULL ALTER TABLE [UsersSectors] ADD [idUsersSectors] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersSectors', N'createdAt') IS NULL ALTER TABLE [UsersSectors] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'UsersSectors', N'deletedAt') IS NULL ALTER TABLE [UsersSectors] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'UsersSectors', N'idSectors') IS NULL ALTER TABLE [UsersSectors] ADD [idSectors] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersSectors', N'idUsers') IS NULL ALTER TABLE [UsersSectors] ADD [idUsers] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'UsersSectors', N'updatedAt') IS NULL ALTER TABLE [UsersSectors] ADD [updatedAt] datetime NULL
+ GO 
+IF OBJECT_ID(N'UsersVerificationCode') IS NULL
+CREATE TABLE [UsersVerificationCode] (
+    [idUsersVerificationCode] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idUsers] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'VacationsConfiguration') IS NULL
+CREATE TABLE [VacationsConfiguration] (
+    [idVacationsConfiguration] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [firstYear] int NULL,
+    [lastYear] int NULL,
+    [numberDaysToAdd] int NULL,
+    [oneDayForEachMonthOfWork] int NULL,
+    [twoDayForEachMonthOfWork] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'WorkResume') IS NULL
+CREATE TABLE [WorkResume] (
+    [idWorkResume] uniqueidentifier NOT NULL PRIMARY KEY,
+    [absenceDescription] nvarchar(max) NULL,
+    [absenceDescriptionCode] nvarchar(max) NULL,
+    [absenceDescriptionDetails] nvarchar(max) NULL,
+    [absenceDescriptionOnlyName] nvarchar(max) NULL,
+    [absenceHours] int NULL,
+    [absenceMinutes] int NULL,
+    [backColor] nvarchar(255) NULL,
+    [breakHours] datetime NULL,
+    [changedSchedule] bit NULL,
+    [closedState] bit NULL,
+    [closedToEmployeesState] bit NULL,
+    [comments] nvarchar(max) NULL,
+    [compensation] nvarchar(255) NULL,
+    [compensatoryBreak] datetime NULL,
+    [compensatoryBreakSeconds] int NULL,
+    [createdAt] datetime NULL,
+    [date] datetime NULL,
+    [deletedAt] datetime NULL,
+    [driveHour] bit NULL,
+    [efectiveWorkHours] datetime NULL,
+    [efectiveWorkHoursManual] bit NULL,
+    [efectiveWorkHoursManualValue] datetime NULL,
+    [endOfDay] datetime NULL,
+    [existExceptions] bit NULL,
+    [expectedBreakHours] datetime NULL,
+    [expectedWorkHours] datetime NULL,
+    [extraDiurnal] datetime NULL,
+    [extraEnd] datetime NULL,
+    [extraHours] datetime NULL,
+    [extraHoursAproved] bit NULL,
+    [extraHoursManual] bit NULL,
+    [extraHoursManualValue] datetime NULL,
+    [extraHoursToDisplay] nvarchar(255) NULL,
+    [extraNight] datetime NULL,
+    [extraNightEnd] datetime NULL,
+    [extraNightStart] datetime NULL,
+    [extraStart] datetime NULL,
+    [fault] bit NULL,
+    [fullEfectiveWorkHours] datetime NULL,
+    [fundament] nvarchar(255) NULL,
+    [hasAbsencesToApprove] bit NULL,
+    [hasExceptions] bit NULL,
+    [hasHoursPackageToApprove] bit NULL,
+    [hasMovementsToApprove] bit NULL,
+    [hasVacationsToApprove] bit NULL,
+    [holidayAfter8h] datetime NULL,
+    [holidayUntil8h] datetime NULL,
+    [hoursPackage] datetime NULL,
+    [idEmployee] uniqueidentifier NULL,
+    [idSchedule] uniqueidentifier NULL,
+    [isHoliday] bit NULL,
+    [isPackageHoursDay] bit NULL,
+    [isento] bit NULL,
+    [late] bit NULL,
+    [lateTime] datetime NULL,
+    [m1] datetime NULL,
+    [m10] datetime NULL,
+    [m2] datetime NULL,
+    [m3] datetime NULL,
+    [m4] datetime NULL,
+    [m5] datetime NULL,
+    [m6] datetime NULL,
+    [m7] datetime NULL,
+    [m8] datetime NULL,
+    [m9] datetime NULL,
+    [meal] int NULL,
+    [nightWork] datetime NULL,
+    [observations] nvarchar(max) NULL,
+    [onAbsences] bit NULL,
+    [onVacancies] bit NULL,
+    [removeBreakHour] bit NULL,
+    [resumeInfo] nvarchar(max) NULL,
+    [startOfDay] datetime NULL,
+    [textColor] nvarchar(max) NULL,
+    [updatedAt] datetime NULL,
+    [validatedForExport] bit NULL,
+    [validationObs] nvarchar(255) NULL,
+    [weeklyComplementaryBreakAfter8h] datetime NULL,
+    [weeklyComplementaryBreakUntil8h] datetime NULL,
+    [weeklyRequiredBreakAfter8h] datetime NULL,
+    [weeklyRequiredBreakUntil8h] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'WorkResume', N'idWorkResume') IS NULL ALTER TABLE [WorkResume] ADD [idWorkResume] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'absenceDescription') IS NULL ALTER TABLE [WorkResume] ADD [absenceDescription] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'absenceDescriptionCode') IS NULL ALTER TABLE [WorkResume] ADD [absenceDescriptionCode] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'absenceDescriptionDetails') IS NULL ALTER TABLE [WorkResume] ADD [absenceDescriptionDetails] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'absenceDescriptionOnlyName') IS NULL ALTER TABLE [WorkResume] ADD [absenceDescriptionOnlyName] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'absenceHours') IS NULL ALTER TABLE [WorkResume] ADD [absenceHours] int NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'absenceMinutes') IS NULL ALTER TABLE [WorkResume] ADD [absenceMinutes] int NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'backColor') IS NULL ALTER TABLE [WorkResume] ADD [backColor] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'breakHours') IS NULL ALTER TABLE [WorkResume] ADD [breakHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'changedSchedule') IS NULL ALTER TABLE [WorkResume] ADD [changedSchedule] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'closedState') IS NULL ALTER TABLE [WorkResume] ADD [closedState] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'closedToEmployeesState') IS NULL ALTER TABLE [WorkResume] ADD [closedToEmployeesState] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'comments') IS NULL ALTER TABLE [WorkResume] ADD [comments] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'compensation') IS NULL ALTER TABLE [WorkResume] ADD [compensation] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'compensatoryBreak') IS NULL ALTER TABLE [WorkResume] ADD [compensatoryBreak] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'compensatoryBreakSeconds') IS NULL ALTER TABLE [WorkResume] ADD [compensatoryBreakSeconds] int NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'createdAt') IS NULL ALTER TABLE [WorkResume] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'date') IS NULL ALTER TABLE [WorkResume] ADD [date] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'deletedAt') IS NULL ALTER TABLE [WorkResume] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'driveHour') IS NULL ALTER TABLE [WorkResume] ADD [driveHour] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'efectiveWorkHours') IS NULL ALTER TABLE [WorkResume] ADD [efectiveWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'efectiveWorkHoursManual') IS NULL ALTER TABLE [WorkResume] ADD [efectiveWorkHoursManual] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'efectiveWorkHoursManualValue') IS NULL ALTER TABLE [WorkResume] ADD [efectiveWorkHoursManualValue] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'endOfDay') IS NULL ALTER TABLE [WorkResume] ADD [endOfDay] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'existExceptions') IS NULL ALTER TABLE [WorkResume] ADD [existExceptions] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'expectedBreakHours') IS NULL ALTER TABLE [WorkResume] ADD [expectedBreakHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'expectedWorkHours') IS NULL ALTER TABLE [WorkResume] ADD [expectedWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraDiurnal') IS NULL ALTER TABLE [WorkResume] ADD [extraDiurnal] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraEnd') IS NULL ALTER TABLE [WorkResume] ADD [extraEnd] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraHours') IS NULL ALTER TABLE [WorkResume] ADD [extraHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraHoursAproved') IS NULL ALTER TABLE [WorkResume] ADD [extraHoursAproved] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraHoursManual') IS NULL ALTER TABLE [WorkResume] ADD [extraHoursManual] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraHoursManualValue') IS NULL ALTER TABLE [WorkResume] ADD [extraHoursManualValue] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraHoursToDisplay') IS NULL ALTER TABLE [WorkResume] ADD [extraHoursToDisplay] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraNight') IS NULL ALTER TABLE [WorkResume] ADD [extraNight] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraNightEnd') IS NULL ALTER TABLE [WorkResume] ADD [extraNightEnd] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraNightStart') IS NULL ALTER TABLE [WorkResume] ADD [extraNightStart] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'extraStart') IS NULL ALTER TABLE [WorkResume] ADD [extraStart] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'fault') IS NULL ALTER TABLE [WorkResume] ADD [fault] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'fullEfectiveWorkHours') IS NULL ALTER TABLE [WorkResume] ADD [fullEfectiveWorkHours] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'fundament') IS NULL ALTER TABLE [WorkResume] ADD [fundament] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'hasAbsencesToApprove') IS NULL ALTER TABLE [WorkResume] ADD [hasAbsencesToApprove] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'hasExceptions') IS NULL ALTER TABLE [WorkResume] ADD [hasExceptions] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'hasHoursPackageToApprove') IS NULL ALTER TABLE [WorkResume] ADD [hasHoursPackageToApprove] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'hasMovementsToApprove') IS NULL ALTER TABLE [WorkResume] ADD [hasMovementsToApprove] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'hasVacationsToApprove') IS NULL ALTER TABLE [WorkResume] ADD [hasVacationsToApprove] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'holidayAfter8h') IS NULL ALTER TABLE [WorkResume] ADD [holidayAfter8h] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'holidayUntil8h') IS NULL ALTER TABLE [WorkResume] ADD [holidayUntil8h] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'hoursPackage') IS NULL ALTER TABLE [WorkResume] ADD [hoursPackage] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'idEmployee') IS NULL ALTER TABLE [WorkResume] ADD [idEmployee] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'idSchedule') IS NULL ALTER TABLE [WorkResume] ADD [idSchedule] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'isHoliday') IS NULL ALTER TABLE [WorkResume] ADD [isHoliday] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'isPackageHoursDay') IS NULL ALTER TABLE [WorkResume] ADD [isPackageHoursDay] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'isento') IS NULL ALTER TABLE [WorkResume] ADD [isento] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'late') IS NULL ALTER TABLE [WorkResume] ADD [late] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'lateTime') IS NULL ALTER TABLE [WorkResume] ADD [lateTime] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm1') IS NULL ALTER TABLE [WorkResume] ADD [m1] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm10') IS NULL ALTER TABLE [WorkResume] ADD [m10] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm2') IS NULL ALTER TABLE [WorkResume] ADD [m2] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm3') IS NULL ALTER TABLE [WorkResume] ADD [m3] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm4') IS NULL ALTER TABLE [WorkResume] ADD [m4] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm5') IS NULL ALTER TABLE [WorkResume] ADD [m5] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm6') IS NULL ALTER TABLE [WorkResume] ADD [m6] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm7') IS NULL ALTER TABLE [WorkResume] ADD [m7] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm8') IS NULL ALTER TABLE [WorkResume] ADD [m8] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'm9') IS NULL ALTER TABLE [WorkResume] ADD [m9] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'meal') IS NULL ALTER TABLE [WorkResume] ADD [meal] int NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'nightWork') IS NULL ALTER TABLE [WorkResume] ADD [nightWork] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'observations') IS NULL ALTER TABLE [WorkResume] ADD [observations] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'onAbsences') IS NULL ALTER TABLE [WorkResume] ADD [onAbsences] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'onVacancies') IS NULL ALTER TABLE [WorkResume] ADD [onVacancies] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'removeBreakHour') IS NULL ALTER TABLE [WorkResume] ADD [removeBreakHour] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'resumeInfo') IS NULL ALTER TABLE [WorkResume] ADD [resumeInfo] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'startOfDay') IS NULL ALTER TABLE [WorkResume] ADD [startOfDay] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'textColor') IS NULL ALTER TABLE [WorkResume] ADD [textColor] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'updatedAt') IS NULL ALTER TABLE [WorkResume] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'validatedForExport') IS NULL ALTER TABLE [WorkResume] ADD [validatedForExport] bit NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'validationObs') IS NULL ALTER TABLE [WorkResume] ADD [validationObs] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'weeklyComplementaryBreakAfter8h') IS NULL ALTER TABLE [WorkResume] ADD [weeklyComplementaryBreakAfter8h] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'weeklyComplementaryBreakUntil8h') IS NULL ALTER TABLE [WorkResume] ADD [weeklyComplementaryBreakUntil8h] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'weeklyRequiredBreakAfter8h') IS NULL ALTER TABLE [WorkResume] ADD [weeklyRequiredBreakAfter8h] datetime NULL
+ GO 
+IF COL_LENGTH(N'WorkResume', N'weeklyRequiredBreakUntil8h') IS NULL ALTER TABLE [WorkResume] ADD [weeklyRequiredBreakUntil8h] datetime NULL
+ GO 
+IF OBJECT_ID(N'WorkResumeExtraHours') IS NULL
+CREATE TABLE [WorkResumeExtraHours] (
+    [idWorkResumeExtraHours] uniqueidentifier NOT NULL PRIMARY KEY,
+    [compensation] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [extraEnd] datetime NULL,
+    [extraHours] datetime NULL,
+    [extraHoursApproved] bit NULL,
+    [extraStart] datetime NULL,
+    [fundament] nvarchar(255) NULL,
+    [idWorkResume] uniqueidentifier NULL,
+    [updatedAt] datetime NULL,
+    [validationObs] nvarchar(255) NULL
+)
+ GO 
+IF OBJECT_ID(N'Zones') IS NULL
+CREATE TABLE [Zones] (
+    [idZones] uniqueidentifier NOT NULL PRIMARY KEY,
+    [active] bit NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [endHour] datetime NULL,
+    [idEmployees] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
+    [radius] nvarchar(50) NULL,
+    [startHour] datetime NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'ZonesTaskManagement') IS NULL
+CREATE TABLE [ZonesTaskManagement] (
+    [idZonesTaskManagement] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [idZones] uniqueidentifier NULL,
+    [updatedAt] datetime NULL
+)
