@@ -90,13 +90,13 @@ CREATE TABLE [BreakType] (
 IF OBJECT_ID(N'Breaks') IS NULL
 CREATE TABLE [Breaks] (
     [idBreaks] uniqueidentifier NOT NULL PRIMARY KEY,
+    [breakType] nvarchar(255) NULL,
     [countToRemoveLunchHour] bit NULL,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
     [duration] datetime NULL,
     [entryHour] datetime NULL,
     [exitHour] datetime NULL,
-    [idBreakType] uniqueidentifier NULL,
     [proccessTimeAndMovs] bit NULL,
     [startEntryHour] datetime NULL,
     [startExitHour] datetime NULL,
@@ -394,9 +394,33 @@ IF COL_LENGTH(N'Department', N'name') IS NULL ALTER TABLE [Department] ADD [name
  GO 
 IF COL_LENGTH(N'Department', N'updatedAt') IS NULL ALTER TABLE [Department] ADD [updatedAt] datetime NULL
  GO 
+IF OBJECT_ID(N'DeviceUsers') IS NULL
+CREATE TABLE [DeviceUsers] (
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [idDevices] uniqueidentifier NULL,
+    [pin] nvarchar(255) NULL,
+    [tz] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF COL_LENGTH(N'DeviceUsers', N'createdAt') IS NULL ALTER TABLE [DeviceUsers] ADD [createdAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'DeviceUsers', N'deletedAt') IS NULL ALTER TABLE [DeviceUsers] ADD [deletedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'DeviceUsers', N'idDevices') IS NULL ALTER TABLE [DeviceUsers] ADD [idDevices] uniqueidentifier NULL
+ GO 
+IF COL_LENGTH(N'DeviceUsers', N'pin') IS NULL ALTER TABLE [DeviceUsers] ADD [pin] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'DeviceUsers', N'tz') IS NULL ALTER TABLE [DeviceUsers] ADD [tz] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'DeviceUsers', N'updatedAt') IS NULL ALTER TABLE [DeviceUsers] ADD [updatedAt] datetime NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'deletedAt') IS NULL ALTER TABLE [Devices] ADD [deletedAt] datetime NULL
+ GO 
 IF COL_LENGTH(N'Devices', N'idDevices') IS NULL ALTER TABLE [Devices] ADD [idDevices] uniqueidentifier NULL
  GO 
-IF COL_LENGTH(N'Devices', N'ip') IS NULL ALTER TABLE [Devices] ADD [ip] nvarchar(255) NULL
+IF COL_LENGTH(N'Devices', N'ipAddress') IS NULL ALTER TABLE [Devices] ADD [ipAddress] nvarchar(255) NULL
  GO 
 IF COL_LENGTH(N'Devices', N'name') IS NULL ALTER TABLE [Devices] ADD [name] nvarchar(255) NULL
  GO 
@@ -479,6 +503,8 @@ IF COL_LENGTH(N'Employees', N'idEmployees') IS NULL ALTER TABLE [Employees] ADD 
 IF COL_LENGTH(N'Employees', N'name') IS NULL ALTER TABLE [Employees] ADD [name] nvarchar(255) NULL
  GO 
 IF COL_LENGTH(N'Employees', N'number') IS NULL ALTER TABLE [Employees] ADD [number] int NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'rhEmployeeNumber') IS NULL ALTER TABLE [Employees] ADD [rhEmployeeNumber] nvarchar(255) NULL
  GO 
 IF COL_LENGTH(N'Employees', N'updatedAt') IS NULL ALTER TABLE [Employees] ADD [updatedAt] datetime NULL
  GO 
@@ -1018,8 +1044,8 @@ CREATE TABLE [SSElement] (
     [idSSElement] uniqueidentifier NOT NULL PRIMARY KEY,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
+    [idSchedule] uniqueidentifier NULL,
     [idScheduleSequence] uniqueidentifier NULL,
-    [idSchedules] uniqueidentifier NULL,
     [number] int NULL,
     [updatedAt] datetime NULL
 )
@@ -1224,7 +1250,7 @@ CREATE TABLE [SchedulesBreaks] (
  GO 
 IF OBJECT_ID(N'SchedulesChanges') IS NULL
 CREATE TABLE [SchedulesChanges] (
-    [idSchedulesChanges] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idSchedulesChange] uniqueidentifier NOT NULL PRIMARY KEY,
     [comments] nvarchar(max) NULL,
     [createdAt] datetime NULL,
     [date] datetime NULL,

@@ -29,8 +29,8 @@ namespace Data
         private const string SQL_INSERT_DatabaseEncrypted = "SET DATEFORMAT ymd INSERT INTO Parameters (idParameters, name, value, defaultValue, createdAt) VALUES (@id, 'DatabaseEncrypted', 'True', 'False', @now)";
         private const string SQL_UPDATE_AppsVersion = "SET DATEFORMAT ymd UPDATE AppsVersion SET version = @version, ip = @ip, updatedAt = @now WHERE app = @app AND hardwareID = @hardwareID";
         private const string SQL_INSERT_AppsVersion = "SET DATEFORMAT ymd INSERT INTO AppsVersion (idAppsVersion, app, version, hardwareID, ip, createdAt, updatedAt) VALUES (@id, @app, @version, @hardwareID, @ip, @now, @now)";
-        private const string SQL_GET_SystemAudit = "SET DATEFORMAT ymd SELECT sa.*, sat.name AS systemAuditTypeName, u.name AS userName FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
-        private const string SQL_GET_SystemAuditTop = "SET DATEFORMAT ymd SELECT TOP (@numberOfRegisters) sa.*, sat.name AS systemAuditTypeName, u.name AS userName FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
+        private const string SQL_GET_SystemAudit = "SET DATEFORMAT ymd SELECT sa.*, sat.name, u.name AS nameUser, u.username FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
+        private const string SQL_GET_SystemAuditTop = "SET DATEFORMAT ymd SELECT TOP (@numberOfRegisters) sa.*, sat.name, u.name AS nameUser, u.username FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
         private const string SQL_GET_AllProfiles = "SET DATEFORMAT ymd SELECT * FROM Profile WHERE deletedAt IS NULL";
         private const string SQL_GET_UsersLogin = "SET DATEFORMAT ymd SELECT u.*, ISNULL(e.enable, 1) AS enable FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.username = @login AND u.password = @password";
         private const string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, usernameAD, automaticApproval, changePasswordNextLogin, adminApproval, need2FA, allReasonsAvailable, allSectorsAvailable, allowCloseTasks, allScalesAvailable, showAllTasks, showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements, createdAt) VALUES (@id, @name, @email, @login, @password, @active, @phone, @idEmployee, @usernameAD, @automaticApproval, @changePasswordNextLogin, @adminApproval, @need2FA, @allReasonsAvailable, @allSectorsAvailable, @allowCloseTasks, @allScalesAvailable, @showAllTasks, @showAllSectorOnSectorsAddMovements, @notAppearOnSectorsAddMovements, @now)";
@@ -40,7 +40,7 @@ namespace Data
         private const string SQL_GET_MaterialRequestByEmployees = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND mr.idEmployees IN ({0}) AND mr.createdAt >= @startDate AND mr.createdAt <= @endDate";
         private const string SQL_INSERT_CloudService = "SET DATEFORMAT ymd INSERT INTO CloudService (idCloudService, idCloudServiceType, name, time, date, active, repeat, daysToRepeat, numberDaysBack, repeatTime, timeToRepeat, repeatDuration, allEmployees, companyCode, onlyFromLastExport, fileName, sqlInstance, sqlDatabase, sqlLogin, sqlPass, apiUrl, createdAt) VALUES (@id, @idCloudServiceType, @name, @time, @date, @active, @repeat, @daysToRepeat, @numberDaysBack, @repeatTime, @timeToRepeat, @repeatDuration, @allEmployees, @companyCode, @onlyFromLastExport, @fileName, @sqlInstance, @sqlDatabase, @sqlLogin, @sqlPass, @apiUrl, @now)";
         private const string SQL_UPDATE_CloudService = "SET DATEFORMAT ymd UPDATE CloudService SET idCloudServiceType = @idCloudServiceType, name = @name, time = @time, date = @date, active = @active, repeat = @repeat, daysToRepeat = @daysToRepeat, numberDaysBack = @numberDaysBack, repeatTime = @repeatTime, timeToRepeat = @timeToRepeat, repeatDuration = @repeatDuration, allEmployees = @allEmployees, companyCode = @companyCode, onlyFromLastExport = @onlyFromLastExport, fileName = @fileName, sqlInstance = @sqlInstance, sqlDatabase = @sqlDatabase, sqlLogin = @sqlLogin, sqlPass = @sqlPass, apiUrl = @apiUrl, nextRun = NULL, updatedAt = @now WHERE idCloudService = @id";
-        private const string SQL_GET_Commands = "SET DATEFORMAT ymd SELECT cd.*, d.name AS deviceName, u.name AS userName FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices LEFT JOIN Users u ON u.idUsers = cd.idUsers WHERE cd.deletedAt IS NULL";
+        private const string SQL_GET_Commands = "SET DATEFORMAT ymd SELECT cd.*, d.name AS device, u.name AS userName, cd.createdAt AS requestDate, cd.updatedAt AS conclusionDate FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices LEFT JOIN Users u ON u.idUsers = cd.idUsers WHERE cd.deletedAt IS NULL";
         private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (@idZones = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
         private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), cp.id) = @id)";
         private const string SQL_INSERT_CanteenMenuPlates = "SET DATEFORMAT ymd INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber, createdAt) VALUES (@id, @idCanteenMenu, @idCanteenPlates, @date, @submenuNumber, @now)";
@@ -88,7 +88,7 @@ namespace Data
         /// <summary>
         /// Last moment to book or cancel a canteen reservation: startTime on the day that lies
         /// minNumberDays before the reservation; with reservationsNeedToBeInWeekBefore, no later
-        /// than that time on weekday dayOfWeekUntilAllowReservation (0 Sunday ... 6 Saturday) of
+        /// than that time on weekday dayOfWeekUntilAllowReservation (1 Sunday ... 7 Saturday) of
         /// the week before.
         /// </summary>
         private static DateTime CanteenDeadline(DateTime dateReservation, DateTime startTime, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberDays)
@@ -97,7 +97,7 @@ namespace Data
             if (reservationsNeedToBeInWeekBefore)
             {
                 DateTime weekStart = dateReservation.Date.AddDays(-(int)dateReservation.DayOfWeek);
-                DateTime weekDeadline = weekStart.AddDays(-7 + dayOfWeekUntilAllowReservation).Add(startTime.TimeOfDay);
+                DateTime weekDeadline = weekStart.AddDays(-7 + dayOfWeekUntilAllowReservation - 1).Add(startTime.TimeOfDay);
                 if (weekDeadline < deadline)
                 {
                     deadline = weekDeadline;
@@ -1485,7 +1485,7 @@ namespace Data
         private const string SQL_GET_UsersCostCenter = "SET DATEFORMAT ymd SELECT cc.idCostCenter, cc.name, cc.code, ucc.idUsersCostCenter FROM UsersCostCenter ucc INNER JOIN CostCenter cc ON cc.idCostCenter = ucc.idCostCenter WHERE ucc.deletedAt IS NULL AND cc.deletedAt IS NULL AND ucc.idUsers = @idUsers";
         private const string SQL_INSERT_UsersCostCenter = "SET DATEFORMAT ymd INSERT INTO [UsersCostCenter] (idUsersCostCenter, idUsers, idCostCenter, createdAt) VALUES (@id, @idUser, @idCostCenter, @now)";
         private const string SQL_EXEC_UsersCostCenter = "SET DATEFORMAT ymd UPDATE UsersCostCenter SET deletedAt = @now WHERE idUsers = @idUsers AND deletedAt IS NULL";
-        private const string SQL_GET_UsersDevices = "SET DATEFORMAT ymd SELECT ud.idDevices, ud.idUsersDevices, d.name, d.ip FROM UsersDevices ud LEFT JOIN Devices d ON d.idDevices = ud.idDevices WHERE ud.deletedAt IS NULL AND ud.idUsers = @idUsers";
+        private const string SQL_GET_UsersDevices = "SET DATEFORMAT ymd SELECT ud.idDevices, ud.idUsersDevices, d.name, d.ipAddress FROM UsersDevices ud LEFT JOIN Devices d ON d.idDevices = ud.idDevices WHERE ud.deletedAt IS NULL AND ud.idUsers = @idUsers";
         private const string SQL_INSERT_UsersDevices = "SET DATEFORMAT ymd INSERT INTO [UsersDevices] (idUsersDevices, idUsers, idDevices, createdAt) VALUES (@id, @idUser, @idDevices, @now)";
         private const string SQL_EXEC_UsersDevices = "SET DATEFORMAT ymd UPDATE UsersDevices SET deletedAt = @now WHERE idUsers = @idUsers AND deletedAt IS NULL";
         private const string SQL_GET_UsersSectors = "SET DATEFORMAT ymd SELECT us.idSectors, us.idUsersSectors, s.name FROM UsersSectors us INNER JOIN Sectors s ON s.idSectors = us.idSectors WHERE us.deletedAt IS NULL AND s.deletedAt IS NULL AND us.idUsers = @idUsers";
@@ -1629,7 +1629,7 @@ namespace Data
 
         #region News
         private const string SQL_GET_AllNews = "SET DATEFORMAT ymd SELECT n.*, nt.name AS newsTypeName FROM News n LEFT JOIN NewsType nt ON nt.idNewsType = n.idNewsType WHERE n.deletedAt IS NULL ORDER BY n.start DESC";
-        private const string SQL_GET_NewsByDate = "SET DATEFORMAT ymd SELECT n.*, nt.name AS newsTypeName FROM News n LEFT JOIN NewsType nt ON nt.idNewsType = n.idNewsType WHERE n.deletedAt IS NULL AND n.start <= @date AND n.stop >= @date ORDER BY n.start DESC";
+        private const string SQL_GET_NewsByDate = "SET DATEFORMAT ymd SELECT n.*, nt.name AS type FROM News n LEFT JOIN NewsType nt ON nt.idNewsType = n.idNewsType WHERE n.deletedAt IS NULL AND n.start <= @date AND n.stop >= @date ORDER BY n.start DESC";
         private const string SQL_GET_NewsDetails = "SET DATEFORMAT ymd SELECT * FROM News WHERE deletedAt IS NULL AND idNews = @idNews";
         private const string SQL_GET_NewsType = "SET DATEFORMAT ymd SELECT * FROM NewsType WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_INSERT_News = "SET DATEFORMAT ymd INSERT INTO [News] (idNews, name, description, idNewsType, start, stop, createdAt) VALUES (@id, @name, @description, @idNewsType, @start, @stop, @now)";
@@ -2001,7 +2001,7 @@ namespace Data
         private const string SQL_GET_AllServiceTask = "SET DATEFORMAT ymd SELECT cst.*, cs.name, cs.idCloudServiceType FROM CloudServiceTask cst INNER JOIN CloudService cs ON cs.idCloudService = cst.idCloudService WHERE cst.deletedAt IS NULL ORDER BY cst.createdAt";
         private const string SQL_EXEC_ServiceTask = "SET DATEFORMAT ymd UPDATE CloudServiceTask SET deletedAt = @now WHERE idCloudServiceTask = @idCloudServiceTask AND deleteData = @delete";
         private const string SQL_GET_CloudServiceTask = "SET DATEFORMAT ymd SELECT * FROM CloudServiceTask WHERE deletedAt IS NULL AND idCloudService = @idCloudService ORDER BY createdAt";
-        private const string SQL_GET_CloudServiceTaskByName = "SET DATEFORMAT ymd SELECT cst.* FROM CloudServiceTask cst INNER JOIN CloudService cs ON cs.idCloudService = cst.idCloudService WHERE cst.deletedAt IS NULL AND cs.deletedAt IS NULL AND cs.name = @name ORDER BY cst.createdAt";
+        private const string SQL_GET_CloudServiceTaskByName = "SET DATEFORMAT ymd SELECT cst.*, cs.name FROM CloudServiceTask cst INNER JOIN CloudService cs ON cs.idCloudService = cst.idCloudService WHERE cst.deletedAt IS NULL AND cs.deletedAt IS NULL AND cs.name = @name ORDER BY cst.createdAt";
         private const string SQL_INSERT_CloudServiceEmployees = "SET DATEFORMAT ymd INSERT INTO [CloudServiceEmployees] (idCloudServiceEmployees, idEmployees, idCloudService, createdAt) VALUES (@id, @idEmployee, @idCloudService, @now)";
         private const string SQL_EXEC_CloudServiceEmployees = "SET DATEFORMAT ymd DELETE FROM CloudServiceEmployees WHERE idCloudService = @idCloudService";
         private const string SQL_GET_CloudServiceEmployees = "SET DATEFORMAT ymd SELECT cse.*, e.name, e.number FROM CloudServiceEmployees cse INNER JOIN Employees e ON e.idEmployees = cse.idEmployees WHERE cse.idCloudService = @idCloudService";
@@ -2525,7 +2525,7 @@ namespace Data
         #endregion
 
         #region Canteen
-        private const string SQL_GET_CanteenMenu = "SET DATEFORMAT ymd SELECT * FROM CanteenMenu WHERE deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
+        private const string SQL_GET_CanteenMenu = "SET DATEFORMAT ymd SELECT *, N'' AS weekDay FROM CanteenMenu WHERE deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
         private const string SQL_GET_CanteenMenuByName = "SET DATEFORMAT ymd SELECT * FROM CanteenMenu WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_CanteenMenu = "SET DATEFORMAT ymd INSERT INTO [CanteenMenu] (id, name, onlyOnePlateType, allowSelectIndividualPlates, startTime, endTime, reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation, minNumberOfDaysToCancel, createdAt) VALUES (@id, @name, @onlyOnePlateType, @allowSelectIndividualPlates, @startTime, @endTime, @reservationsNeedToBeInWeekBefore, @dayOfWeekUntilAllowReservation, @minNumberDaysToMakeReservation, @minNumberOfDaysToCancel, @now)";
         private const string SQL_UPDATE_CanteenMenu = "SET DATEFORMAT ymd UPDATE [CanteenMenu] SET name = @name, onlyOnePlateType = @onlyOnePlateType, allowSelectIndividualPlates = @allowSelectIndividualPlates, startTime = @startTime, endTime = @endTime, reservationsNeedToBeInWeekBefore = @reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation = @dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation = @minNumberDaysToMakeReservation, minNumberOfDaysToCancel = @minNumberOfDaysToCancel, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
