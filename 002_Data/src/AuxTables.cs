@@ -23,106 +23,15 @@ namespace Data
             SetConnection(conn);
         }
 
+        #region Database
         private const string SQL_BACKUP_Database = "BACKUP DATABASE @dbName TO DISK = @path WITH INIT";
         private const string SQL_RESTORE_Database = "DECLARE @sql nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(@dbName) + N' SET SINGLE_USER WITH ROLLBACK IMMEDIATE'; EXEC(@sql); RESTORE DATABASE @dbName FROM DISK = @path WITH REPLACE; SET @sql = N'ALTER DATABASE ' + QUOTENAME(@dbName) + N' SET MULTI_USER'; EXEC(@sql);";
+        private const string SQL_GET_isDatabaseEncrypted = "SET DATEFORMAT ymd SELECT value FROM Parameters WHERE name = 'DatabaseEncrypted' AND value = 'True'";
         private const string SQL_UPDATE_DatabaseEncrypted = "SET DATEFORMAT ymd UPDATE Parameters SET value = 'True', updatedAt = @now WHERE name = 'DatabaseEncrypted'";
         private const string SQL_INSERT_DatabaseEncrypted = "SET DATEFORMAT ymd INSERT INTO Parameters (idParameters, name, value, defaultValue, createdAt) VALUES (@id, 'DatabaseEncrypted', 'True', 'False', @now)";
+        private const string SQL_GET_AppsVersion = "SET DATEFORMAT ymd SELECT * FROM AppsVersion WHERE app = @app ORDER BY updatedAt DESC";
         private const string SQL_UPDATE_AppsVersion = "SET DATEFORMAT ymd UPDATE AppsVersion SET version = @version, ip = @ip, updatedAt = @now WHERE app = @app AND hardwareID = @hardwareID";
         private const string SQL_INSERT_AppsVersion = "SET DATEFORMAT ymd INSERT INTO AppsVersion (idAppsVersion, app, version, hardwareID, ip, createdAt, updatedAt) VALUES (@id, @app, @version, @hardwareID, @ip, @now, @now)";
-        private const string SQL_GET_SystemAudit = "SET DATEFORMAT ymd SELECT sa.*, sat.name, u.name AS nameUser, u.username FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
-        private const string SQL_GET_SystemAuditTop = "SET DATEFORMAT ymd SELECT TOP (@numberOfRegisters) sa.*, sat.name, u.name AS nameUser, u.username FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
-        private const string SQL_GET_AllProfiles = "SET DATEFORMAT ymd SELECT * FROM Profile WHERE deletedAt IS NULL";
-        private const string SQL_GET_UsersLogin = "SET DATEFORMAT ymd SELECT u.*, ISNULL(e.enable, 1) AS enable FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.username = @login AND u.password = @password";
-        private const string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, usernameAD, automaticApproval, changePasswordNextLogin, adminApproval, need2FA, allReasonsAvailable, allSectorsAvailable, allowCloseTasks, allScalesAvailable, showAllTasks, showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements, createdAt) VALUES (@id, @name, @email, @login, @password, @active, @phone, @idEmployee, @usernameAD, @automaticApproval, @changePasswordNextLogin, @adminApproval, @need2FA, @allReasonsAvailable, @allSectorsAvailable, @allowCloseTasks, @allScalesAvailable, @showAllTasks, @showAllSectorOnSectorsAddMovements, @notAppearOnSectorsAddMovements, @now)";
-        private const string SQL_UPDATE_UsersPass = "SET DATEFORMAT ymd UPDATE [Users] SET password = @password, updatedAt = @now WHERE idUsers = @idUsers";
-        private const string SQL_GET_AllDocumentsType = "SET DATEFORMAT ymd SELECT * FROM DocumentsType WHERE deletedAt IS NULL";
-        private const string SQL_GET_AllMaterialRequestOptions = "SET DATEFORMAT ymd SELECT * FROM MaterialRequestOptions WHERE deletedAt IS NULL";
-        private const string SQL_GET_MaterialRequestByEmployees = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND mr.idEmployees IN ({0}) AND mr.createdAt >= @startDate AND mr.createdAt <= @endDate";
-        private const string SQL_INSERT_CloudService = "SET DATEFORMAT ymd INSERT INTO CloudService (idCloudService, idCloudServiceType, name, time, date, active, repeat, daysToRepeat, numberDaysBack, repeatTime, timeToRepeat, repeatDuration, allEmployees, companyCode, onlyFromLastExport, fileName, sqlInstance, sqlDatabase, sqlLogin, sqlPass, apiUrl, createdAt) VALUES (@id, @idCloudServiceType, @name, @time, @date, @active, @repeat, @daysToRepeat, @numberDaysBack, @repeatTime, @timeToRepeat, @repeatDuration, @allEmployees, @companyCode, @onlyFromLastExport, @fileName, @sqlInstance, @sqlDatabase, @sqlLogin, @sqlPass, @apiUrl, @now)";
-        private const string SQL_UPDATE_CloudService = "SET DATEFORMAT ymd UPDATE CloudService SET idCloudServiceType = @idCloudServiceType, name = @name, time = @time, date = @date, active = @active, repeat = @repeat, daysToRepeat = @daysToRepeat, numberDaysBack = @numberDaysBack, repeatTime = @repeatTime, timeToRepeat = @timeToRepeat, repeatDuration = @repeatDuration, allEmployees = @allEmployees, companyCode = @companyCode, onlyFromLastExport = @onlyFromLastExport, fileName = @fileName, sqlInstance = @sqlInstance, sqlDatabase = @sqlDatabase, sqlLogin = @sqlLogin, sqlPass = @sqlPass, apiUrl = @apiUrl, nextRun = NULL, updatedAt = @now WHERE idCloudService = @id";
-        private const string SQL_GET_Commands = "SET DATEFORMAT ymd SELECT cd.*, d.name AS device, u.name AS userName, cd.createdAt AS requestDate, cd.updatedAt AS conclusionDate FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices LEFT JOIN Users u ON u.idUsers = cd.idUsers WHERE cd.deletedAt IS NULL";
-        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (@idZones = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
-        private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), cp.id) = @id)";
-        private const string SQL_INSERT_CanteenMenuPlates = "SET DATEFORMAT ymd INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber, createdAt) VALUES (@id, @idCanteenMenu, @idCanteenPlates, @date, @submenuNumber, @now)";
-        private const string SQL_GET_CanteenReservationsOfDay = "SET DATEFORMAT ymd SELECT r.id, CASE WHEN cp.idCanteenPlatesType = (SELECT p2.idCanteenPlatesType FROM CanteenMenuPlates m2 INNER JOIN CanteenPlates p2 ON p2.id = m2.idCanteenPlates WHERE m2.id = @idCanteenMenuPlates) THEN 1 ELSE 0 END AS sameType FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND ISNULL(r.canceled, 0) = 0 AND r.idEmployees = @idEmployees AND cmp.date = (SELECT m3.date FROM CanteenMenuPlates m3 WHERE m3.id = @idCanteenMenuPlates) AND cmp.idCanteenMenu = (SELECT m4.idCanteenMenu FROM CanteenMenuPlates m4 WHERE m4.id = @idCanteenMenuPlates)";
-        private const string SQL_INSERT_CanteenMenuReservations = "SET DATEFORMAT ymd INSERT INTO CanteenMenuReservations (id, idEmployees, idCanteenMenuPlates, dateReservation, canceled, checkIn, confirmed, sendToPhc, createdAt) VALUES (@id, @idEmployees, @idCanteenMenuPlates, @dateReservation, 0, 0, 0, 0, @now)";
-        private const string SQL_CANCEL_CanteenMenuReservations = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET canceled = 1, dateCancel = @now, updatedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
-        private const string SQL_GET_ListCanteenMenuReservations = "SET DATEFORMAT ymd SELECT r.id, e.number, e.name, cmp.date AS dateReservation, DATEPART(weekday, cmp.date) AS weekDay, cp.name AS plates, r.createdAt, r.canceled, r.dateCancel, r.checkIn, r.dateCheckIn, r.confirmed FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
-        private const string SQL_GET_CanteenMenuReservationsPlates = "SET DATEFORMAT ymd SELECT cmp.date AS dateReservation, cmp.submenuNumber, cp.name AS plates, COUNT(r.id) AS total, SUM(CASE WHEN r.checkIn = 1 THEN 1 ELSE 0 END) AS checkIn FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
-
-
-        /// <summary>
-        /// The same server reached through its master database, where databases are created,
-        /// checked, backed up and restored.
-        /// </summary>
-        private String MasterConnection()
-        {
-            var builder = new SqlConnectionStringBuilder(GetConnection());
-            builder.InitialCatalog = "master";
-            return builder.ConnectionString;
-        }
-
-        private int ExecuteOnMaster(String sql, params SqlParameter[] parameters)
-        {
-            try
-            {
-                using (SqlConnection cn = new SqlConnection(MasterConnection()))
-                {
-                    cn.Open();
-                    using (SqlCommand command = new SqlCommand(sql, cn) { CommandTimeout = 0 })
-                    {
-                        command.Parameters.AddRange(parameters);
-                        command.ExecuteNonQuery();
-                    }
-                }
-                return 1;
-            }
-            catch (Exception ex)
-            {
-                Log.Error("ExecuteOnMaster: " + sql);
-                Log.Error("ExecuteOnMaster: " + ex.Message, ex);
-                return -1;
-            }
-        }
-
-        /// <summary>
-        /// Last moment to book or cancel a canteen reservation: startTime on the day that lies
-        /// minNumberDays before the reservation; with reservationsNeedToBeInWeekBefore, no later
-        /// than that time on weekday dayOfWeekUntilAllowReservation (1 Sunday ... 7 Saturday) of
-        /// the week before.
-        /// </summary>
-        private static DateTime CanteenDeadline(DateTime dateReservation, DateTime startTime, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberDays)
-        {
-            DateTime deadline = dateReservation.Date.AddDays(-minNumberDays).Add(startTime.TimeOfDay);
-            if (reservationsNeedToBeInWeekBefore)
-            {
-                DateTime weekStart = dateReservation.Date.AddDays(-(int)dateReservation.DayOfWeek);
-                DateTime weekDeadline = weekStart.AddDays(-7 + dayOfWeekUntilAllowReservation - 1).Add(startTime.TimeOfDay);
-                if (weekDeadline < deadline)
-                {
-                    deadline = weekDeadline;
-                }
-            }
-            return deadline;
-        }
-
-        /// <summary>
-        /// option: 1 active reservations, 2 cancelled, 3 checked in; any other value lists all.
-        /// </summary>
-        private static String CanteenReservationFilter(int option)
-        {
-            switch (option)
-            {
-                case 1: return " AND ISNULL(r.canceled, 0) = 0";
-                case 2: return " AND r.canceled = 1";
-                case 3: return " AND r.checkIn = 1";
-                default: return "";
-            }
-        }
-
-        #region Database
-        private const string SQL_GET_isDatabaseEncrypted = "SET DATEFORMAT ymd SELECT value FROM Parameters WHERE name = 'DatabaseEncrypted' AND value = 'True'";
-        private const string SQL_GET_AppsVersion = "SET DATEFORMAT ymd SELECT * FROM AppsVersion WHERE app = @app ORDER BY updatedAt DESC";
 
         public bool CheckDatabaseExists()
         {
@@ -609,6 +518,8 @@ namespace Data
         private const string SQL_GET_AllExceptionType = "SET DATEFORMAT ymd SELECT * FROM ExceptionType WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_AllSystemAuditType = "SET DATEFORMAT ymd SELECT * FROM SystemAuditType WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_INSERT_insertSystemAudit = "SET DATEFORMAT ymd INSERT INTO [SystemAudit] (idSystemAudit, idUsers, idSystemAuditType, date, descriptionPT, descriptionEN, descriptionFR, descriptionES, app, createdAt) VALUES (@id, @idUsers, @idSystemAuditType, @date, @descriptionPT, @descriptionEN, @descriptionFR, @descriptionES, @app, @now)";
+        private const string SQL_GET_SystemAuditTop = "SET DATEFORMAT ymd SELECT TOP (@numberOfRegisters) sa.*, sat.name, u.name AS nameUser, u.username FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
+        private const string SQL_GET_SystemAudit = "SET DATEFORMAT ymd SELECT sa.*, sat.name, u.name AS nameUser, u.username FROM SystemAudit sa LEFT JOIN SystemAuditType sat ON sat.idSystemAuditType = sa.idSystemAuditType LEFT JOIN Users u ON u.idUsers = sa.idUsers WHERE sa.date >= @startDate AND sa.date <= @endDate";
 
         public DataTable GetAllMovimentsType()
         {
@@ -702,6 +613,7 @@ namespace Data
         #endregion
 
         #region Profiles
+        private const string SQL_GET_AllProfiles = "SET DATEFORMAT ymd SELECT * FROM Profile WHERE deletedAt IS NULL";
         private const string SQL_GET_ProfilebyID = "SET DATEFORMAT ymd SELECT * FROM Profile WHERE deletedAt IS NULL AND idProfile = @IdProfile";
         private const string SQL_GET_ProfilebyCode = "SET DATEFORMAT ymd SELECT * FROM Profile WHERE deletedAt IS NULL AND code = @code";
         private const string SQL_GET_ProfileByName = "SET DATEFORMAT ymd SELECT * FROM Profile WHERE deletedAt IS NULL AND name = @name";
@@ -1258,6 +1170,7 @@ namespace Data
 
         #region Users
         private const string SQL_GET_Users_1 = "SET DATEFORMAT ymd SELECT u.*, ISNULL(e.enable, 1) AS enable FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (u.usernameAD = @login OR u.username = @login)";
+        private const string SQL_GET_UsersLogin = "SET DATEFORMAT ymd SELECT u.*, ISNULL(e.enable, 1) AS enable FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.username = @login AND u.password = @password";
         private const string SQL_GET_IdUser = "SET DATEFORMAT ymd SELECT idUsers FROM Users WHERE deletedAt IS NULL AND username = @username";
         private const string SQL_GET_IdEmployee = "SET DATEFORMAT ymd SELECT idEmployees FROM Users WHERE deletedAt IS NULL AND idUsers = @idUsers";
         private const string SQL_GET_IdEmployeeByNumber = "SET DATEFORMAT ymd SELECT idEmployees FROM Employees WHERE deletedAt IS NULL AND number = @number";
@@ -1265,8 +1178,10 @@ namespace Data
         private const string SQL_GET_AllUsersEnable = "SET DATEFORMAT ymd SELECT u.* FROM Users u WHERE u.deletedAt IS NULL AND u.active = 1 ORDER BY u.name";
         private const string SQL_GET_UserData = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number, e.idDepartment FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.idUsers = @idUser";
         private const string SQL_GET_UsersAdminApprovalInvalid = "SET DATEFORMAT ymd SELECT * FROM Users WHERE deletedAt IS NULL AND (adminApproval IS NULL OR adminApproval = -1)";
+        private const string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, usernameAD, automaticApproval, changePasswordNextLogin, adminApproval, need2FA, allReasonsAvailable, allSectorsAvailable, allowCloseTasks, allScalesAvailable, showAllTasks, showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements, createdAt) VALUES (@id, @name, @email, @login, @password, @active, @phone, @idEmployee, @usernameAD, @automaticApproval, @changePasswordNextLogin, @adminApproval, @need2FA, @allReasonsAvailable, @allSectorsAvailable, @allowCloseTasks, @allScalesAvailable, @showAllTasks, @showAllSectorOnSectorsAddMovements, @notAppearOnSectorsAddMovements, @now)";
         private const string SQL_UPDATE_Users = "SET DATEFORMAT ymd UPDATE [Users] SET name = @name, email = @email, username = @login, active = @active, phone = @phone, idEmployees = @idEmployee, usernameAD = @usernameAD, automaticApproval = @automaticApproval, changePasswordNextLogin = @changePasswordNextLogin, adminApproval = @adminApproval, need2FA = @need2FA, allReasonsAvailable = @allReasonsAvailable, allSectorsAvailable = @allSectorsAvailable, allowCloseTasks = @allowCloseTasks, allScalesAvailable = @allScalesAvailable, showAllTasks = @showAllTasks, showAllSectorOnSectorsAddMovements = @showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements = @notAppearOnSectorsAddMovements, updatedAt = @now WHERE idUsers = @idUser AND deletedAt IS NULL";
         private const string SQL_UPDATE_UserAdminApproval = "SET DATEFORMAT ymd UPDATE [Users] SET adminApproval = @adminApproval, updatedAt = @now WHERE idUsers = @idUsers AND deletedAt IS NULL";
+        private const string SQL_UPDATE_UsersPass = "SET DATEFORMAT ymd UPDATE [Users] SET password = @password, updatedAt = @now WHERE idUsers = @idUsers";
         private const string SQL_UPDATE_UserLogin = "SET DATEFORMAT ymd UPDATE [Users] SET username = @username, usernameAD = @usernameAD, updatedAt = @now WHERE idUsers = @idUser AND deletedAt IS NULL";
         private const string SQL_DEL_Users = "SET DATEFORMAT ymd UPDATE [Users] SET deletedAt = @now WHERE idUsers = @idUsers AND deletedAt IS NULL";
 
@@ -1702,10 +1617,12 @@ namespace Data
         #endregion
 
         #region Documents types, material requests and hour bank reasons
+        private const string SQL_GET_AllDocumentsType = "SET DATEFORMAT ymd SELECT * FROM DocumentsType WHERE deletedAt IS NULL";
         private const string SQL_GET_DocumentsType = "SET DATEFORMAT ymd SELECT * FROM DocumentsType WHERE deletedAt IS NULL AND id = @id";
         private const string SQL_INSERT_DocumentsType = "SET DATEFORMAT ymd INSERT INTO [DocumentsType] (id, name, createdAt) VALUES (@id, @name, @now)";
         private const string SQL_UPDATE_DocumentsType = "SET DATEFORMAT ymd UPDATE [DocumentsType] SET name = @name, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_DocumentsType = "SET DATEFORMAT ymd UPDATE [DocumentsType] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
+        private const string SQL_GET_AllMaterialRequestOptions = "SET DATEFORMAT ymd SELECT * FROM MaterialRequestOptions WHERE deletedAt IS NULL";
         private const string SQL_GET_MaterialRequestOptions = "SET DATEFORMAT ymd SELECT * FROM MaterialRequestOptions WHERE deletedAt IS NULL AND id = @id";
         private const string SQL_INSERT_MaterialRequestOptions = "SET DATEFORMAT ymd INSERT INTO [MaterialRequestOptions] (id, name, enable, createdAt) VALUES (@id, @name, @enable, @now)";
         private const string SQL_UPDATE_MaterialRequestOptions = "SET DATEFORMAT ymd UPDATE [MaterialRequestOptions] SET name = @name, enable = @enable, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
@@ -1715,6 +1632,7 @@ namespace Data
         private const string SQL_UPDATE_MaterialRequestStatus = "SET DATEFORMAT ymd UPDATE [MaterialRequest] SET status = @status, updatedAt = @now WHERE idMaterialRequest = @idMaterialRequest AND deletedAt IS NULL";
         private const string SQL_GET_MaterialRequest = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND mr.idMaterialRequest = @idMaterialRequest";
         private const string SQL_GET_MaterialRequestAll = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL ORDER BY mr.createdAt DESC";
+        private const string SQL_GET_MaterialRequestByEmployees = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND mr.idEmployees IN ({0}) AND mr.createdAt >= @startDate AND mr.createdAt <= @endDate";
         private const string SQL_INSERT_MaterialRequestFiles = "SET DATEFORMAT ymd INSERT INTO [MaterialRequestFiles] (idMaterialRequestFiles, fileName, fileBytes, idMaterialRequest, createdAt) VALUES (@id, @fileName, @fileBytes, @idMaterialRequest, @now)";
         private const string SQL_EXEC_MaterialRequestFiles = "SET DATEFORMAT ymd UPDATE MaterialRequestFiles SET deletedAt = @now WHERE deletedAt IS NULL AND idMaterialRequest IN (SELECT idMaterialRequest FROM MaterialRequest WHERE idEmployees = @idEmployee)";
         private const string SQL_GET_MaterialRequestFiles = "SET DATEFORMAT ymd SELECT * FROM MaterialRequestFiles WHERE deletedAt IS NULL AND idMaterialRequest = @idMaterialRequest";
@@ -1893,13 +1811,13 @@ namespace Data
         private const string SQL_GET_SchoolSchedulesScalesByEmployeeAndDate = "SET DATEFORMAT ymd SELECT * FROM SchoolSchedulesScales WHERE deletedAt IS NULL AND idEmployees = @idEmployees AND startDate <= @date AND endDate >= CONVERT(date, @date)";
         private const string SQL_GET_SchoolSchedulesScalesByListEmployeeAndPeriod = "SET DATEFORMAT ymd SELECT * FROM SchoolSchedulesScales WHERE deletedAt IS NULL AND idEmployees IN ({0}) AND startDate <= @endDate AND endDate >= @startDate";
         private const string SQL_INSERT_SchoolSchedulesScales = "SET DATEFORMAT ymd INSERT INTO [SchoolSchedulesScales] (idSchoolSchedulesScales, idEmployees, startDate, endDate, mondaySchoolSchedules, tuesdaySchoolSchedules, wednesdaySchoolSchedules, thursdaySchoolSchedules, fridaySchoolSchedules, saturdaySchoolSchedules, sundaySchoolSchedules, createdAt) VALUES (@id, @idEmployees, @startDate, @endDate, @mondaySchoolSchedules, @tuesdaySchoolSchedules, @wednesdaySchoolSchedules, @thursdaySchoolSchedules, @fridaySchoolSchedules, @saturdaySchoolSchedules, @sundaySchoolSchedules, @now)";
+        private const string SQL_UPDATE_SchoolSchedulesScales = "SET DATEFORMAT ymd UPDATE [SchoolSchedulesScales] SET updatedAt = @now WHERE idSchoolSchedulesScales = @idSchoolSchedulesScales AND deletedAt IS NULL";
         private const string SQL_DEL_SchoolSchedulesScales = "SET DATEFORMAT ymd UPDATE [SchoolSchedulesScales] SET deletedAt = @now WHERE idSchoolSchedulesScales = @idSchoolSchedulesScales AND deletedAt IS NULL";
-        private const string SQL_DEL_deleteSchoolSchedulesScales = "SET DATEFORMAT ymd UPDATE [SchoolSchedulesScales] SET deletedAt = @now WHERE idSchoolSchedulesScales = @idSchoolSchedulesScales AND deletedAt IS NULL";
         private const string SQL_GET_AllSchedulingTasks = "SET DATEFORMAT ymd SELECT st.*, d.name AS deviceName FROM SchedulingTasks st LEFT JOIN Devices d ON d.idDevices = st.idDevices WHERE st.deletedAt IS NULL ORDER BY st.startDate";
         private const string SQL_GET_AllSchedulingTasksByDate = "SET DATEFORMAT ymd SELECT * FROM SchedulingTasks WHERE deletedAt IS NULL AND startDate <= @date AND endDate >= @date";
         private const string SQL_INSERT_SchedulingTasks = "SET DATEFORMAT ymd INSERT INTO [SchedulingTasks] (idSchedulingTasks, idDevices, startDate, endDate, mondayTasks, tuesdayTasks, wednesdayTasks, thursdayTasks, fridayTasks, saturdayTasks, sundayTasks, createdAt) VALUES (@id, @idDevices, @startDate, @endDate, @mondayTasks, @tuesdayTasks, @wednesdayTasks, @thursdayTasks, @fridayTasks, @saturdayTasks, @sundayTasks, @now)";
+        private const string SQL_UPDATE_SchedulingTasks = "SET DATEFORMAT ymd UPDATE [SchedulingTasks] SET updatedAt = @now WHERE idSchedulingTasks = @idSchedulingTasks AND deletedAt IS NULL";
         private const string SQL_DEL_SchedulingTasks = "SET DATEFORMAT ymd UPDATE [SchedulingTasks] SET deletedAt = @now WHERE idSchedulingTasks = @idSchedulingTasks AND deletedAt IS NULL";
-        private const string SQL_DEL_deleteSchedulingTasks = "SET DATEFORMAT ymd UPDATE [SchedulingTasks] SET deletedAt = @now WHERE idSchedulingTasks = @idSchedulingTasks AND deletedAt IS NULL";
 
         public DataTable GetAllSchoolSchedules()
         {
@@ -1952,12 +1870,12 @@ namespace Data
 
         public int changeSchoolSchedulesScales(string idSchoolSchedulesScales)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now));
         }
 
         public int deleteSchoolSchedulesScales(string idSchoolSchedulesScales)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_deleteSchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now));
         }
 
         public DataTable GetAllSchedulingTasks()
@@ -1978,12 +1896,12 @@ namespace Data
 
         public int changeSchedulingTasks(string idSchedulingTasks)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now));
         }
 
         public int deleteSchedulingTasks(string idSchedulingTasks)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_deleteSchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now));
         }
         #endregion
 
@@ -1994,6 +1912,8 @@ namespace Data
         private const string SQL_GET_ServiceByID = "SET DATEFORMAT ymd SELECT * FROM CloudService WHERE deletedAt IS NULL AND idCloudService = @idCloudService";
         private const string SQL_GET_ServiceByName = "SET DATEFORMAT ymd SELECT * FROM CloudService WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_GET_ServiceType = "SET DATEFORMAT ymd SELECT * FROM CloudServiceType WHERE deletedAt IS NULL ORDER BY name";
+        private const string SQL_INSERT_CloudService = "SET DATEFORMAT ymd INSERT INTO CloudService (idCloudService, idCloudServiceType, name, time, date, active, repeat, daysToRepeat, numberDaysBack, repeatTime, timeToRepeat, repeatDuration, allEmployees, companyCode, onlyFromLastExport, fileName, sqlInstance, sqlDatabase, sqlLogin, sqlPass, apiUrl, createdAt) VALUES (@id, @idCloudServiceType, @name, @time, @date, @active, @repeat, @daysToRepeat, @numberDaysBack, @repeatTime, @timeToRepeat, @repeatDuration, @allEmployees, @companyCode, @onlyFromLastExport, @fileName, @sqlInstance, @sqlDatabase, @sqlLogin, @sqlPass, @apiUrl, @now)";
+        private const string SQL_UPDATE_CloudService = "SET DATEFORMAT ymd UPDATE CloudService SET idCloudServiceType = @idCloudServiceType, name = @name, time = @time, date = @date, active = @active, repeat = @repeat, daysToRepeat = @daysToRepeat, numberDaysBack = @numberDaysBack, repeatTime = @repeatTime, timeToRepeat = @timeToRepeat, repeatDuration = @repeatDuration, allEmployees = @allEmployees, companyCode = @companyCode, onlyFromLastExport = @onlyFromLastExport, fileName = @fileName, sqlInstance = @sqlInstance, sqlDatabase = @sqlDatabase, sqlLogin = @sqlLogin, sqlPass = @sqlPass, apiUrl = @apiUrl, nextRun = NULL, updatedAt = @now WHERE idCloudService = @id";
         private const string SQL_UPDATE_ServiceLastRun = "SET DATEFORMAT ymd UPDATE [CloudService] SET lastRun = @lastRun, updatedAt = @now WHERE idCloudService = @idCloudService AND deletedAt IS NULL";
         private const string SQL_UPDATE_ServiceNextRun = "SET DATEFORMAT ymd UPDATE [CloudService] SET nextRun = @nextRun, updatedAt = @now WHERE idCloudService = @idCloudService AND deletedAt IS NULL";
         private const string SQL_DEL_Service = "SET DATEFORMAT ymd UPDATE [CloudService] SET deletedAt = @now WHERE idCloudService = @idService AND deletedAt IS NULL";
@@ -2114,6 +2034,7 @@ namespace Data
         private const string SQL_GET_CommandsToGet = "SET DATEFORMAT ymd SELECT cd.* FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices WHERE cd.deletedAt IS NULL AND cd.done = 0 AND (cd.serialNumber = @serialNumber OR d.serialNumber = @serialNumber) ORDER BY cd.createdAt";
         private const string SQL_UPDATE_Command = "SET DATEFORMAT ymd UPDATE [CommandsDevices] SET done = @done, lastMessage = @lastMessage, logMessage = @logMessage, updatedAt = @now WHERE idCommandsDevices = @idCommandsDevices AND deletedAt IS NULL";
         private const string SQL_UPDATE_DeleteCommand = "SET DATEFORMAT ymd UPDATE [CommandsDevices] SET done = @done, lastMessage = @lastMessage, logMessage = @logMessage, deletedAt = @now, updatedAt = @now WHERE idCommandsDevices = @idCommandsDevices AND deletedAt IS NULL";
+        private const string SQL_GET_Commands = "SET DATEFORMAT ymd SELECT cd.*, d.name AS device, u.name AS userName, cd.createdAt AS requestDate, cd.updatedAt AS conclusionDate FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices LEFT JOIN Users u ON u.idUsers = cd.idUsers WHERE cd.deletedAt IS NULL";
         private const string SQL_GET_LastCountPeopleRegisterByDevices = "SET DATEFORMAT ymd SELECT cpr.* FROM CountPeopleRegister cpr WHERE cpr.idDevices IN ({0}) AND cpr.date = (SELECT MAX(c2.date) FROM CountPeopleRegister c2 WHERE c2.idDevices = cpr.idDevices)";
         private const string SQL_GET_TemperatureRecord = "SET DATEFORMAT ymd SELECT tr.*, e.name, e.number FROM TemperatureRecord tr LEFT JOIN Employees e ON e.idEmployees = tr.idEmployees WHERE tr.type = @type AND tr.date >= @startDate AND tr.date <= @endDate ORDER BY tr.date";
         private const string SQL_GET_TotalDistinctEntriesByDevices = "SET DATEFORMAT ymd SELECT d.idDevices, d.name, COUNT(DISTINCT m.idEmployee) AS total FROM Moviments m INNER JOIN Devices d ON d.idDevices = m.device WHERE m.deletedAt IS NULL AND m.date >= @startDate AND m.date <= @endDate GROUP BY d.idDevices, d.name ORDER BY d.name";
@@ -2237,6 +2158,7 @@ namespace Data
         #endregion
 
         #region Zones
+        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (@idZones = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
         private const string SQL_GET_ZonesByIdEmployees = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND idEmployees LIKE '%' + @idEmployee + '%'";
         private const string SQL_INSERT_Zones = "SET DATEFORMAT ymd INSERT INTO [Zones] (idZones, name, startHour, endHour, idEmployees, active, createdAt) VALUES (@id, @name, @startHour, @endHour, @idEmployees, 1, @now)";
         private const string SQL_UPDATE_Zones = "SET DATEFORMAT ymd UPDATE [Zones] SET name = @name, startHour = @startHour, endHour = @endHour, idEmployees = @idEmployees, updatedAt = @now WHERE idZones = @idZones AND deletedAt IS NULL";
@@ -2534,14 +2456,21 @@ namespace Data
         private const string SQL_INSERT_CanteenPlatesType = "SET DATEFORMAT ymd INSERT INTO [CanteenPlatesType] (id, idFather, name, createdAt) VALUES (@id, @idFather, @name, @now)";
         private const string SQL_UPDATE_CanteenPlatesType = "SET DATEFORMAT ymd UPDATE [CanteenPlatesType] SET idFather = @idFather, name = @name, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_CanteenPlatesType = "SET DATEFORMAT ymd UPDATE [CanteenPlatesType] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
+        private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), cp.id) = @id)";
         private const string SQL_GET_CanteenPlatesByName = "SET DATEFORMAT ymd SELECT * FROM CanteenPlates WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_CanteenPlates = "SET DATEFORMAT ymd INSERT INTO [CanteenPlates] (id, idCanteenPlatesType, name, createdAt) VALUES (@id, @idCanteenPlatesType, @name, @now)";
         private const string SQL_UPDATE_CanteenPlates = "SET DATEFORMAT ymd UPDATE [CanteenPlates] SET idCanteenPlatesType = @idCanteenPlatesType, name = @name, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_CanteenPlates = "SET DATEFORMAT ymd UPDATE [CanteenPlates] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
+        private const string SQL_INSERT_CanteenMenuPlates = "SET DATEFORMAT ymd INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber, createdAt) VALUES (@id, @idCanteenMenu, @idCanteenPlates, @date, @submenuNumber, @now)";
         private const string SQL_EXEC_CanteenMenuPlates = "SET DATEFORMAT ymd UPDATE CanteenMenuPlates SET deletedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
         private const string SQL_GET_CanteenMenuPlates = "SET DATEFORMAT ymd SELECT cmp.*, cp.name, cp.idCanteenPlatesType, cpt.name AS plateTypeName FROM CanteenMenuPlates cmp INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cmp.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate ORDER BY cmp.date, cmp.submenuNumber";
         private const string SQL_GET_CanteenMenuReservations = "SET DATEFORMAT ymd SELECT cmp.id, cmp.date, cmp.submenuNumber, cp.name, cp.idCanteenPlatesType, cpt.name AS plateTypeName, cm.onlyOnePlateType, cm.allowSelectIndividualPlates, cm.startTime, cm.endTime, cm.reservationsNeedToBeInWeekBefore, cm.dayOfWeekUntilAllowReservation, cm.minNumberDaysToMakeReservation, cm.minNumberOfDaysToCancel, (SELECT TOP 1 r.id FROM CanteenMenuReservations r WHERE r.deletedAt IS NULL AND r.idCanteenMenuPlates = cmp.id AND r.idEmployees = @idEmployees) AS reservation FROM CanteenMenuPlates cmp INNER JOIN CanteenMenu cm ON cm.id = cmp.idCanteenMenu INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cmp.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate ORDER BY cmp.date, cmp.submenuNumber";
+        private const string SQL_GET_CanteenReservationsOfDay = "SET DATEFORMAT ymd SELECT r.id, CASE WHEN cp.idCanteenPlatesType = (SELECT p2.idCanteenPlatesType FROM CanteenMenuPlates m2 INNER JOIN CanteenPlates p2 ON p2.id = m2.idCanteenPlates WHERE m2.id = @idCanteenMenuPlates) THEN 1 ELSE 0 END AS sameType FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND ISNULL(r.canceled, 0) = 0 AND r.idEmployees = @idEmployees AND cmp.date = (SELECT m3.date FROM CanteenMenuPlates m3 WHERE m3.id = @idCanteenMenuPlates) AND cmp.idCanteenMenu = (SELECT m4.idCanteenMenu FROM CanteenMenuPlates m4 WHERE m4.id = @idCanteenMenuPlates)";
+        private const string SQL_INSERT_CanteenMenuReservations = "SET DATEFORMAT ymd INSERT INTO CanteenMenuReservations (id, idEmployees, idCanteenMenuPlates, dateReservation, canceled, checkIn, confirmed, sendToPhc, createdAt) VALUES (@id, @idEmployees, @idCanteenMenuPlates, @dateReservation, 0, 0, 0, 0, @now)";
+        private const string SQL_CANCEL_CanteenMenuReservations = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET canceled = 1, dateCancel = @now, updatedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
         private const string SQL_EXEC_ConfirmCanteenMenuReservations = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET confirmed = 1, updatedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
+        private const string SQL_GET_ListCanteenMenuReservations = "SET DATEFORMAT ymd SELECT r.id, e.number, e.name, cmp.date AS dateReservation, DATEPART(weekday, cmp.date) AS weekDay, cp.name AS plates, r.createdAt, r.canceled, r.dateCancel, r.checkIn, r.dateCheckIn, r.confirmed FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
+        private const string SQL_GET_CanteenMenuReservationsPlates = "SET DATEFORMAT ymd SELECT cmp.date AS dateReservation, cmp.submenuNumber, cp.name AS plates, COUNT(r.id) AS total, SUM(CASE WHEN r.checkIn = 1 THEN 1 ELSE 0 END) AS checkIn FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
         private const string SQL_GET_CanteenMenuReservationsToPhc = "SET DATEFORMAT ymd SELECT r.id, r.idEmployees, e.number, e.name, cmp.date, cp.name AS plateName, cm.name AS menuName FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates INNER JOIN CanteenMenu cm ON cm.id = cmp.idCanteenMenu WHERE r.deletedAt IS NULL AND ISNULL(r.sendToPhc, 0) = 0 AND r.idEmployees IN ({0}) AND cmp.date >= @startDate AND cmp.date <= @endDate ORDER BY cmp.date";
         private const string SQL_EXEC_CanteenMenuReservationsSendToPhc = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET sendToPhc = 1, updatedAt = @now WHERE id = @id";
 
@@ -2773,6 +2702,75 @@ namespace Data
                 return dt.Rows[0][0].ToString();
             }
             return "";
+        }
+
+        /// <summary>
+        /// The same server reached through its master database, where databases are created,
+        /// checked, backed up and restored.
+        /// </summary>
+        private String MasterConnection()
+        {
+            var builder = new SqlConnectionStringBuilder(GetConnection());
+            builder.InitialCatalog = "master";
+            return builder.ConnectionString;
+        }
+
+        private int ExecuteOnMaster(String sql, params SqlParameter[] parameters)
+        {
+            try
+            {
+                using (SqlConnection cn = new SqlConnection(MasterConnection()))
+                {
+                    cn.Open();
+                    using (SqlCommand command = new SqlCommand(sql, cn) { CommandTimeout = 0 })
+                    {
+                        command.Parameters.AddRange(parameters);
+                        command.ExecuteNonQuery();
+                    }
+                }
+                return 1;
+            }
+            catch (Exception ex)
+            {
+                Log.Error("ExecuteOnMaster: " + sql);
+                Log.Error("ExecuteOnMaster: " + ex.Message, ex);
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Last moment to book or cancel a canteen reservation: startTime on the day that lies
+        /// minNumberDays before the reservation; with reservationsNeedToBeInWeekBefore, no later
+        /// than that time on weekday dayOfWeekUntilAllowReservation (1 Sunday ... 7 Saturday) of
+        /// the week before.
+        /// </summary>
+        private static DateTime CanteenDeadline(DateTime dateReservation, DateTime startTime, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberDays)
+        {
+            DateTime deadline = dateReservation.Date.AddDays(-minNumberDays).Add(startTime.TimeOfDay);
+            if (reservationsNeedToBeInWeekBefore)
+            {
+                DateTime weekStart = dateReservation.Date.AddDays(-(int)dateReservation.DayOfWeek);
+                DateTime weekDeadline = weekStart.AddDays(-7 + dayOfWeekUntilAllowReservation - 1).Add(startTime.TimeOfDay);
+                if (weekDeadline < deadline)
+                {
+                    deadline = weekDeadline;
+                }
+            }
+            return deadline;
+        }
+
+        /// <summary>
+        /// option: 1 active reservations, 2 cancelled, 3 checked in; any other value lists all.
+        /// </summary>
+        private static String CanteenReservationFilter(int option)
+        {
+            switch (option)
+            {
+                case 1: return " AND ISNULL(r.canceled, 0) = 0";
+                case 2: return " AND r.canceled = 1";
+                case 3: return " AND r.checkIn = 1";
+                default: return "";
+            }
         }
         #endregion
     }
