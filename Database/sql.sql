@@ -347,9 +347,9 @@ CREATE TABLE [CountPeopleRegister] (
     [createdAt] datetime NULL,
     [date] datetime NULL,
     [deletedAt] datetime NULL,
+    [entryValue] int NULL,
+    [exitValue] int NULL,
     [idDevices] uniqueidentifier NULL,
-    [peopleIn] int NULL,
-    [peopleOut] int NULL,
     [total] int NULL,
     [updatedAt] datetime NULL
 )
@@ -494,6 +494,10 @@ IF COL_LENGTH(N'EmployeeProfile', N'updatedAt') IS NULL ALTER TABLE [EmployeePro
  GO 
 IF COL_LENGTH(N'Employees', N'deletedAt') IS NULL ALTER TABLE [Employees] ADD [deletedAt] datetime NULL
  GO 
+IF COL_LENGTH(N'Employees', N'employeeGroup') IS NULL ALTER TABLE [Employees] ADD [employeeGroup] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'employeeGroupDescription') IS NULL ALTER TABLE [Employees] ADD [employeeGroupDescription] nvarchar(max) NULL
+ GO 
 IF COL_LENGTH(N'Employees', N'enable') IS NULL ALTER TABLE [Employees] ADD [enable] bit NULL
  GO 
 IF COL_LENGTH(N'Employees', N'idDepartment') IS NULL ALTER TABLE [Employees] ADD [idDepartment] uniqueidentifier NULL
@@ -503,6 +507,8 @@ IF COL_LENGTH(N'Employees', N'idEmployees') IS NULL ALTER TABLE [Employees] ADD 
 IF COL_LENGTH(N'Employees', N'name') IS NULL ALTER TABLE [Employees] ADD [name] nvarchar(255) NULL
  GO 
 IF COL_LENGTH(N'Employees', N'number') IS NULL ALTER TABLE [Employees] ADD [number] int NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'position') IS NULL ALTER TABLE [Employees] ADD [position] nvarchar(255) NULL
  GO 
 IF COL_LENGTH(N'Employees', N'rhEmployeeNumber') IS NULL ALTER TABLE [Employees] ADD [rhEmployeeNumber] nvarchar(255) NULL
  GO 
@@ -616,7 +622,7 @@ CREATE TABLE [HoursPackageReasonsConfigurations] (
     [id] uniqueidentifier NOT NULL PRIMARY KEY,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
-    [name] nvarchar(255) NULL,
+    [idReasons] uniqueidentifier NULL,
     [numberMinutes] int NULL,
     [updatedAt] datetime NULL
 )

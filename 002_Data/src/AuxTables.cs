@@ -1175,7 +1175,7 @@ namespace Data
         private const string SQL_GET_IdEmployee = "SET DATEFORMAT ymd SELECT idEmployees FROM Users WHERE deletedAt IS NULL AND idUsers = @idUsers";
         private const string SQL_GET_IdEmployeeByNumber = "SET DATEFORMAT ymd SELECT idEmployees FROM Employees WHERE deletedAt IS NULL AND number = @number";
         private const string SQL_GET_AllUsers = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (@idUser = '' OR CONVERT(nvarchar(36), u.idUsers) = @idUser) ORDER BY u.name";
-        private const string SQL_GET_AllUsersEnable = "SET DATEFORMAT ymd SELECT u.* FROM Users u WHERE u.deletedAt IS NULL AND u.active = 1 ORDER BY u.name";
+        private const string SQL_GET_AllUsersEnable = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.active = 1 ORDER BY u.name";
         private const string SQL_GET_UserData = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number, e.idDepartment FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.idUsers = @idUser";
         private const string SQL_GET_UsersAdminApprovalInvalid = "SET DATEFORMAT ymd SELECT * FROM Users WHERE deletedAt IS NULL AND (adminApproval IS NULL OR adminApproval = -1)";
         private const string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, usernameAD, automaticApproval, changePasswordNextLogin, adminApproval, need2FA, allReasonsAvailable, allSectorsAvailable, allowCloseTasks, allScalesAvailable, showAllTasks, showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements, createdAt) VALUES (@id, @name, @email, @login, @password, @active, @phone, @idEmployee, @usernameAD, @automaticApproval, @changePasswordNextLogin, @adminApproval, @need2FA, @allReasonsAvailable, @allSectorsAvailable, @allowCloseTasks, @allScalesAvailable, @showAllTasks, @showAllSectorOnSectorsAddMovements, @notAppearOnSectorsAddMovements, @now)";
@@ -1638,8 +1638,8 @@ namespace Data
         private const string SQL_GET_MaterialRequestFiles = "SET DATEFORMAT ymd SELECT * FROM MaterialRequestFiles WHERE deletedAt IS NULL AND idMaterialRequest = @idMaterialRequest";
         private const string SQL_INSERT_MaterialRequestMessages = "SET DATEFORMAT ymd INSERT INTO [MaterialRequestMessages] (idMaterialRequestMessages, idMaterialRequest, idEmployees, message, createdAt) VALUES (@id, @idMaterialRequest, @idEmployees, @message, @now)";
         private const string SQL_GET_MaterialRequestMessages = "SET DATEFORMAT ymd SELECT mrm.*, e.name AS employeeName FROM MaterialRequestMessages mrm LEFT JOIN Employees e ON e.idEmployees = mrm.idEmployees WHERE mrm.deletedAt IS NULL AND mrm.idMaterialRequest = @idMaterialRequest ORDER BY mrm.createdAt";
-        private const string SQL_GET_AllHoursPackageReasonsConfigurations = "SET DATEFORMAT ymd SELECT * FROM HoursPackageReasonsConfigurations WHERE deletedAt IS NULL ORDER BY name";
-        private const string SQL_INSERT_HoursPackageReasonsConfigurations = "SET DATEFORMAT ymd INSERT INTO [HoursPackageReasonsConfigurations] (id, name, numberMinutes, createdAt) VALUES (@id, @name, @numberMinutes, @now)";
+        private const string SQL_GET_AllHoursPackageReasonsConfigurations = "SET DATEFORMAT ymd SELECT * FROM HoursPackageReasonsConfigurations WHERE deletedAt IS NULL";
+        private const string SQL_INSERT_HoursPackageReasonsConfigurations = "SET DATEFORMAT ymd INSERT INTO [HoursPackageReasonsConfigurations] (id, idReasons, numberMinutes, createdAt) VALUES (@id, @name, @numberMinutes, @now)";
         private const string SQL_UPDATE_HoursPackageReasonsConfigurations = "SET DATEFORMAT ymd UPDATE [HoursPackageReasonsConfigurations] SET numberMinutes = @numberMinutes, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_HoursPackageReasonsConfigurations = "SET DATEFORMAT ymd UPDATE [HoursPackageReasonsConfigurations] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
 
@@ -2172,7 +2172,7 @@ namespace Data
         private const string SQL_GET_TasksByIdEmployees = "SET DATEFORMAT ymd SELECT * FROM TaskManagement WHERE deletedAt IS NULL AND idEmployees = @idEmployee";
         private const string SQL_INSERT_Geofences = "SET DATEFORMAT ymd INSERT INTO [Geofences] (idGeofences, idPolygons, idZones, type, radius, coordinates, createdAt) VALUES (@id, @idPolygons, @idZones, @type, @radius, @coordinates, @now)";
         private const string SQL_EXEC_Geofences = "SET DATEFORMAT ymd DELETE FROM Geofences WHERE idZones = @idZones";
-        private const string SQL_GET_Geofences = "SET DATEFORMAT ymd SELECT * FROM Geofences WHERE idZones = @idZones";
+        private const string SQL_GET_Geofences = "SET DATEFORMAT ymd SELECT g.*, z.name FROM Geofences g LEFT JOIN Zones z ON z.idZones = g.idZones WHERE g.idZones = @idZones ORDER BY g.createdAt";
         private const string SQL_GET_AllAcessZones = "SET DATEFORMAT ymd SELECT * FROM AccessZones WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_AllAccessZonesDevices = "SET DATEFORMAT ymd SELECT azd.*, d.name FROM AccessZonesDevices azd INNER JOIN Devices d ON d.idDevices = azd.idDevices WHERE azd.deletedAt IS NULL AND azd.idAccessZones = @idAccessZones";
         private const string SQL_GET_TotalDistinctEntriesByZones = "SET DATEFORMAT ymd SELECT z.idZones, z.name, COUNT(DISTINCT m.idEmployee) AS total FROM Moviments m INNER JOIN Zones z ON z.idZones = m.IdZones WHERE m.deletedAt IS NULL AND m.date >= @startDate AND m.date <= @endDate GROUP BY z.idZones, z.name ORDER BY z.name";
@@ -2471,7 +2471,7 @@ namespace Data
         private const string SQL_EXEC_ConfirmCanteenMenuReservations = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET confirmed = 1, updatedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
         private const string SQL_GET_ListCanteenMenuReservations = "SET DATEFORMAT ymd SELECT r.id, e.number, e.name, cmp.date AS dateReservation, DATEPART(weekday, cmp.date) AS weekDay, cp.name AS plates, r.createdAt, r.canceled, r.dateCancel, r.checkIn, r.dateCheckIn, r.confirmed FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
         private const string SQL_GET_CanteenMenuReservationsPlates = "SET DATEFORMAT ymd SELECT cmp.date AS dateReservation, cmp.submenuNumber, cp.name AS plates, COUNT(r.id) AS total, SUM(CASE WHEN r.checkIn = 1 THEN 1 ELSE 0 END) AS checkIn FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
-        private const string SQL_GET_CanteenMenuReservationsToPhc = "SET DATEFORMAT ymd SELECT r.id, r.idEmployees, e.number, e.name, cmp.date, cp.name AS plateName, cm.name AS menuName FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates INNER JOIN CanteenMenu cm ON cm.id = cmp.idCanteenMenu WHERE r.deletedAt IS NULL AND ISNULL(r.sendToPhc, 0) = 0 AND r.idEmployees IN ({0}) AND cmp.date >= @startDate AND cmp.date <= @endDate ORDER BY cmp.date";
+        private const string SQL_GET_CanteenMenuReservationsToPhc = "SET DATEFORMAT ymd SELECT r.id, r.idEmployees, e.number, e.name, e.employeeGroup, e.employeeGroupDescription, e.position, cmp.date, cp.name AS plate, cm.name AS menuName FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates INNER JOIN CanteenMenu cm ON cm.id = cmp.idCanteenMenu WHERE r.deletedAt IS NULL AND ISNULL(r.canceled, 0) = 0 AND ISNULL(r.sendToPhc, 0) = 0 AND cmp.date >= @startDate AND cmp.date <= @endDate";
         private const string SQL_EXEC_CanteenMenuReservationsSendToPhc = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET sendToPhc = 1, updatedAt = @now WHERE id = @id";
 
         public DataTable GetCanteenMenu(string id)
@@ -2644,9 +2644,14 @@ namespace Data
 
         public DataTable GetCanteenMenuReservationsToPhc(string listIdEmployees, DateTime startDate, DateTime endDate)
         {
+            // Reservations not yet sent to PHC; an empty list takes every employee.
             var parameters = new List<SqlParameter> { Param("@startDate", startDate), Param("@endDate", endDate) };
-            String sql = string.Format(SQL_GET_CanteenMenuReservationsToPhc, InList("@listIdEmployees", listIdEmployees, parameters));
-            return GetTable(sql, parameters.ToArray());
+            String sql = SQL_GET_CanteenMenuReservationsToPhc;
+            if (!string.IsNullOrEmpty(listIdEmployees))
+            {
+                sql += string.Format(" AND r.idEmployees IN ({0})", InList("@idEmployees", listIdEmployees, parameters));
+            }
+            return GetTable(sql + " ORDER BY cmp.date", parameters.ToArray());
         }
 
         public int UpdateCanteenMenuReservationsSendToPhc(string id)
