@@ -1069,7 +1069,7 @@ namespace Data
         #endregion
 
         #region Departments
-        private const string SQL_GET_AllDepartments = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND (@idUsers = '' OR EXISTS (SELECT 1 FROM UsersRoles ur WHERE ur.deletedAt IS NULL AND CONVERT(nvarchar(36), ur.idUsers) = @idUsers AND ur.idRoles = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d') OR idDepartment IN (SELECT ud.idDepartment FROM UsersDepartment ud WHERE CONVERT(nvarchar(36), ud.idUsers) = @idUsers)) ORDER BY name";
+        private const string SQL_GET_AllDepartments = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND (ISNULL(@idUsers, '') = '' OR EXISTS (SELECT 1 FROM UsersRoles ur WHERE ur.deletedAt IS NULL AND CONVERT(nvarchar(36), ur.idUsers) = @idUsers AND ur.idRoles = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d') OR idDepartment IN (SELECT ud.idDepartment FROM UsersDepartment ud WHERE CONVERT(nvarchar(36), ud.idUsers) = @idUsers)) ORDER BY name";
         private const string SQL_GET_AllDepartmentsToMobile = "SET DATEFORMAT ymd SELECT idDepartment, name, idFather, description, code FROM Department WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_DepartmentName = "SET DATEFORMAT ymd SELECT name FROM Department WHERE deletedAt IS NULL AND idDepartment = @id";
         private const string SQL_GET_DepartmentsDetails = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND idDepartment = @idDepartment";
@@ -1174,7 +1174,7 @@ namespace Data
         private const string SQL_GET_IdUser = "SET DATEFORMAT ymd SELECT idUsers FROM Users WHERE deletedAt IS NULL AND username = @username";
         private const string SQL_GET_IdEmployee = "SET DATEFORMAT ymd SELECT idEmployees FROM Users WHERE deletedAt IS NULL AND idUsers = @idUsers";
         private const string SQL_GET_IdEmployeeByNumber = "SET DATEFORMAT ymd SELECT idEmployees FROM Employees WHERE deletedAt IS NULL AND number = @number";
-        private const string SQL_GET_AllUsers = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (@idUser = '' OR CONVERT(nvarchar(36), u.idUsers) = @idUser) ORDER BY u.name";
+        private const string SQL_GET_AllUsers = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (ISNULL(@idUser, '') = '' OR CONVERT(nvarchar(36), u.idUsers) = @idUser) ORDER BY u.name";
         private const string SQL_GET_AllUsersEnable = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.active = 1 ORDER BY u.name";
         private const string SQL_GET_UserData = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number, e.idDepartment FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.idUsers = @idUser";
         private const string SQL_GET_UsersAdminApprovalInvalid = "SET DATEFORMAT ymd SELECT * FROM Users WHERE deletedAt IS NULL AND (adminApproval IS NULL OR adminApproval = -1)";
@@ -2158,7 +2158,7 @@ namespace Data
         #endregion
 
         #region Zones
-        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (@idZones = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
+        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (ISNULL(@idZones, '') = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
         private const string SQL_GET_ZonesByIdEmployees = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND idEmployees LIKE '%' + @idEmployee + '%'";
         private const string SQL_INSERT_Zones = "SET DATEFORMAT ymd INSERT INTO [Zones] (idZones, name, startHour, endHour, idEmployees, active, createdAt) VALUES (@id, @name, @startHour, @endHour, @idEmployees, 1, @now)";
         private const string SQL_UPDATE_Zones = "SET DATEFORMAT ymd UPDATE [Zones] SET name = @name, startHour = @startHour, endHour = @endHour, idEmployees = @idEmployees, updatedAt = @now WHERE idZones = @idZones AND deletedAt IS NULL";
@@ -2286,15 +2286,15 @@ namespace Data
         #endregion
 
         #region Patrol
-        private const string SQL_GET_PatrolPoints = "SET DATEFORMAT ymd SELECT * FROM PatrolPoints WHERE deletedAt IS NULL AND (@idPatrolPoints = '' OR CONVERT(nvarchar(36), idPatrolPoints) = @idPatrolPoints) ORDER BY name";
+        private const string SQL_GET_PatrolPoints = "SET DATEFORMAT ymd SELECT * FROM PatrolPoints WHERE deletedAt IS NULL AND (ISNULL(@idPatrolPoints, '') = '' OR CONVERT(nvarchar(36), idPatrolPoints) = @idPatrolPoints) ORDER BY name";
         private const string SQL_INSERT_PatrolPoints = "SET DATEFORMAT ymd INSERT INTO [PatrolPoints] (idPatrolPoints, name, card, createdAt) VALUES (@id, @name, @card, @now)";
         private const string SQL_UPDATE_PatrolPoints = "SET DATEFORMAT ymd UPDATE [PatrolPoints] SET name = @name, card = @card, updatedAt = @now WHERE idPatrolPoints = @idPatrolPoints AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolPoints = "SET DATEFORMAT ymd UPDATE [PatrolPoints] SET deletedAt = @now WHERE idPatrolPoints = @idPatrolPoints AND deletedAt IS NULL";
-        private const string SQL_GET_PatrolEvents = "SET DATEFORMAT ymd SELECT * FROM PatrolEvents WHERE deletedAt IS NULL AND (@idPatrolEvents = '' OR CONVERT(nvarchar(36), idPatrolEvents) = @idPatrolEvents) ORDER BY name";
+        private const string SQL_GET_PatrolEvents = "SET DATEFORMAT ymd SELECT * FROM PatrolEvents WHERE deletedAt IS NULL AND (ISNULL(@idPatrolEvents, '') = '' OR CONVERT(nvarchar(36), idPatrolEvents) = @idPatrolEvents) ORDER BY name";
         private const string SQL_INSERT_PatrolEvents = "SET DATEFORMAT ymd INSERT INTO [PatrolEvents] (idPatrolEvents, name, card, createdAt) VALUES (@id, @name, @card, @now)";
         private const string SQL_UPDATE_PatrolEvents = "SET DATEFORMAT ymd UPDATE [PatrolEvents] SET name = @name, card = @card, updatedAt = @now WHERE idPatrolEvents = @idPatrolEvents AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolEvents = "SET DATEFORMAT ymd UPDATE [PatrolEvents] SET deletedAt = @now WHERE idPatrolEvents = @idPatrolEvents AND deletedAt IS NULL";
-        private const string SQL_GET_PatrolRoute = "SET DATEFORMAT ymd SELECT * FROM PatrolRoute WHERE deletedAt IS NULL AND (@idPatrolRoute = '' OR CONVERT(nvarchar(36), idPatrolRoute) = @idPatrolRoute) ORDER BY name";
+        private const string SQL_GET_PatrolRoute = "SET DATEFORMAT ymd SELECT * FROM PatrolRoute WHERE deletedAt IS NULL AND (ISNULL(@idPatrolRoute, '') = '' OR CONVERT(nvarchar(36), idPatrolRoute) = @idPatrolRoute) ORDER BY name";
         private const string SQL_INSERT_PatrolRoute = "SET DATEFORMAT ymd INSERT INTO [PatrolRoute] (idPatrolRoute, name, createdAt) VALUES (@id, @name, @now)";
         private const string SQL_UPDATE_PatrolRoute = "SET DATEFORMAT ymd UPDATE [PatrolRoute] SET name = @name, updatedAt = @now WHERE idPatrolRoute = @idPatrolRoute AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolRoute = "SET DATEFORMAT ymd UPDATE [PatrolRoute] SET deletedAt = @now WHERE idPatrolRoute = @idPatrolRoute AND deletedAt IS NULL";
@@ -2447,16 +2447,16 @@ namespace Data
         #endregion
 
         #region Canteen
-        private const string SQL_GET_CanteenMenu = "SET DATEFORMAT ymd SELECT *, N'' AS weekDay FROM CanteenMenu WHERE deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
+        private const string SQL_GET_CanteenMenu = "SET DATEFORMAT ymd SELECT *, N'' AS weekDay FROM CanteenMenu WHERE deletedAt IS NULL AND (ISNULL(@id, '') = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
         private const string SQL_GET_CanteenMenuByName = "SET DATEFORMAT ymd SELECT * FROM CanteenMenu WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_CanteenMenu = "SET DATEFORMAT ymd INSERT INTO [CanteenMenu] (id, name, onlyOnePlateType, allowSelectIndividualPlates, startTime, endTime, reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation, minNumberOfDaysToCancel, createdAt) VALUES (@id, @name, @onlyOnePlateType, @allowSelectIndividualPlates, @startTime, @endTime, @reservationsNeedToBeInWeekBefore, @dayOfWeekUntilAllowReservation, @minNumberDaysToMakeReservation, @minNumberOfDaysToCancel, @now)";
         private const string SQL_UPDATE_CanteenMenu = "SET DATEFORMAT ymd UPDATE [CanteenMenu] SET name = @name, onlyOnePlateType = @onlyOnePlateType, allowSelectIndividualPlates = @allowSelectIndividualPlates, startTime = @startTime, endTime = @endTime, reservationsNeedToBeInWeekBefore = @reservationsNeedToBeInWeekBefore, dayOfWeekUntilAllowReservation = @dayOfWeekUntilAllowReservation, minNumberDaysToMakeReservation = @minNumberDaysToMakeReservation, minNumberOfDaysToCancel = @minNumberOfDaysToCancel, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_CanteenMenu = "SET DATEFORMAT ymd UPDATE [CanteenMenu] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
-        private const string SQL_GET_CanteenPlatesType = "SET DATEFORMAT ymd SELECT * FROM CanteenPlatesType WHERE deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
+        private const string SQL_GET_CanteenPlatesType = "SET DATEFORMAT ymd SELECT * FROM CanteenPlatesType WHERE deletedAt IS NULL AND (ISNULL(@id, '') = '' OR CONVERT(nvarchar(36), id) = @id) ORDER BY name";
         private const string SQL_INSERT_CanteenPlatesType = "SET DATEFORMAT ymd INSERT INTO [CanteenPlatesType] (id, idFather, name, createdAt) VALUES (@id, @idFather, @name, @now)";
         private const string SQL_UPDATE_CanteenPlatesType = "SET DATEFORMAT ymd UPDATE [CanteenPlatesType] SET idFather = @idFather, name = @name, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
         private const string SQL_DEL_CanteenPlatesType = "SET DATEFORMAT ymd UPDATE [CanteenPlatesType] SET deletedAt = @now WHERE id = @id AND deletedAt IS NULL";
-        private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (@id = '' OR CONVERT(nvarchar(36), cp.id) = @id)";
+        private const string SQL_GET_CanteenPlates = "SET DATEFORMAT ymd SELECT cp.*, cpt.name AS plateTypeName FROM CanteenPlates cp LEFT JOIN CanteenPlatesType cpt ON cpt.id = cp.idCanteenPlatesType WHERE cp.deletedAt IS NULL AND (ISNULL(@id, '') = '' OR CONVERT(nvarchar(36), cp.id) = @id)";
         private const string SQL_GET_CanteenPlatesByName = "SET DATEFORMAT ymd SELECT * FROM CanteenPlates WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_CanteenPlates = "SET DATEFORMAT ymd INSERT INTO [CanteenPlates] (id, idCanteenPlatesType, name, createdAt) VALUES (@id, @idCanteenPlatesType, @name, @now)";
         private const string SQL_UPDATE_CanteenPlates = "SET DATEFORMAT ymd UPDATE [CanteenPlates] SET idCanteenPlatesType = @idCanteenPlatesType, name = @name, updatedAt = @now WHERE id = @id AND deletedAt IS NULL";
@@ -2662,8 +2662,16 @@ namespace Data
 
 
         #region Helpers
+        /// <summary>
+        /// An empty id is sent as NULL: the key columns are uniqueidentifier, which holds no
+        /// empty text.
+        /// </summary>
         private static SqlParameter Param(String name, object value)
         {
+            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id"))
+            {
+                value = null;
+            }
             return new SqlParameter(name, value ?? DBNull.Value);
         }
 

@@ -518,7 +518,7 @@ namespace Data
         private const string SQL_EXEC_ExtraHoursFromEmployeeOnDate = "SET DATEFORMAT ymd UPDATE ExtraHours SET deletedAt = @now WHERE idEmployees = @idEmployees AND date >= @date AND date < DATEADD(day, 1, @date) AND deletedAt IS NULL";
         private const string SQL_EXEC_ExtraHoursFromEmployeeOnPeriod = "SET DATEFORMAT ymd UPDATE ExtraHours SET deletedAt = @now WHERE idEmployees = @idEmployees AND date >= @startDate AND date <= @endDate AND deletedAt IS NULL";
         private const string SQL_GET_EmployeeExtraHours = "SET DATEFORMAT ymd SELECT * FROM ExtraHours WHERE deletedAt IS NULL AND idEmployees = @idEmployees AND date >= @date AND date < DATEADD(day, 1, @date)";
-        private const string SQL_GET_EmployeeDatePeriodExtraHours = "SET DATEFORMAT ymd SELECT eh.*, teh.code, teh.description, teh.factor, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber FROM ExtraHours eh LEFT JOIN TypeExtraHours teh ON teh.idTypeExtraHours = eh.idTypeExtraHours LEFT JOIN Employees e ON e.idEmployees = eh.idEmployees WHERE eh.deletedAt IS NULL AND eh.idEmployees = @idEmployees AND eh.date >= @startDate AND eh.date <= @endDate AND (@idTypeExtraHours = '' OR CONVERT(nvarchar(36), eh.idTypeExtraHours) = @idTypeExtraHours) ORDER BY eh.date";
+        private const string SQL_GET_EmployeeDatePeriodExtraHours = "SET DATEFORMAT ymd SELECT eh.*, teh.code, teh.description, teh.factor, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber FROM ExtraHours eh LEFT JOIN TypeExtraHours teh ON teh.idTypeExtraHours = eh.idTypeExtraHours LEFT JOIN Employees e ON e.idEmployees = eh.idEmployees WHERE eh.deletedAt IS NULL AND eh.idEmployees = @idEmployees AND eh.date >= @startDate AND eh.date <= @endDate AND (ISNULL(@idTypeExtraHours, '') = '' OR CONVERT(nvarchar(36), eh.idTypeExtraHours) = @idTypeExtraHours) ORDER BY eh.date";
 
         public int AddExtraHours(DateTime date, string quantity, string idTypeExtrahours, string idEmployees, string idTypeExtraHoursByCountry, DateTime dateOfProccess)
         {
@@ -751,8 +751,16 @@ namespace Data
 
 
         #region Helpers
+        /// <summary>
+        /// An empty id is sent as NULL: the key columns are uniqueidentifier, which holds no
+        /// empty text.
+        /// </summary>
         private static SqlParameter Param(String name, object value)
         {
+            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id"))
+            {
+                value = null;
+            }
             return new SqlParameter(name, value ?? DBNull.Value);
         }
 
