@@ -2,7 +2,7 @@
 -- Base rows of those tables: the database version row that CheckDatabaseVersion stamps, the roles
 -- and functions whose GUIDs the code names (006_timetracklogic/src/Oids.cs; the administrator role
 -- holds every function), break types, exception types, extra-hour types, service types, the
--- reasons the code names, document types, the default country and nationality, the day-off
+-- reasons the code names, document and vacation types, the default country and nationality, the day-off
 -- schedule and the DatabaseEncrypted parameter.
  GO 
 IF NOT EXISTS (SELECT * FROM [DBVersion] WHERE [app] = 'time')
@@ -2429,76 +2429,76 @@ IF NOT EXISTS (SELECT * FROM [TypeExtraHours] WHERE [idTypeExtraHours] = '20bc09
 INSERT INTO [TypeExtraHours] ([idTypeExtraHours], [name], [code], [description], [factor], [numberHours], [createdAt]) VALUES ('20bc091b-dfce-43d9-b09d-d45a989ff219', N'On Day Off Night', N'OnDayOffNight', N'On Day Off Night', N'1', 0, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e2fc')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2fc', N'Recalc Statistics', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2fc', N'Recalc Statistics', N'Recalc Statistics', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = 'f596eae8-9ebd-40fe-b2e3-6cb2762b0a9a')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('f596eae8-9ebd-40fe-b2e3-6cb2762b0a9a', N'Sync Time', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('f596eae8-9ebd-40fe-b2e3-6cb2762b0a9a', N'Sync Time', N'Sync Time', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '6873f7f2-e8c2-4629-8b64-caa930dbdcb8')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('6873f7f2-e8c2-4629-8b64-caa930dbdcb8', N'Import Moviments', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('6873f7f2-e8c2-4629-8b64-caa930dbdcb8', N'Import Moviments', N'Import Moviments', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '7d01f826-bdfd-41da-b566-d086514c4c6c')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('7d01f826-bdfd-41da-b566-d086514c4c6c', N'Recalc Data', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('7d01f826-bdfd-41da-b566-d086514c4c6c', N'Recalc Data', N'Recalc Data', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '98f5304b-b660-484f-b31b-e81493ccd8cc')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('98f5304b-b660-484f-b31b-e81493ccd8cc', N'Export Files', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('98f5304b-b660-484f-b31b-e81493ccd8cc', N'Export Files', N'Export Files', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '99f5304b-b660-484f-b31b-e81493ccd8cc')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('99f5304b-b660-484f-b31b-e81493ccd8cc', N'Alerts', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('99f5304b-b660-484f-b31b-e81493ccd8cc', N'Alerts', N'Alerts', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '88f5304b-b660-484f-b31b-e81493ccd8cd')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('88f5304b-b660-484f-b31b-e81493ccd8cd', N'Recalc Movimets', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('88f5304b-b660-484f-b31b-e81493ccd8cd', N'Recalc Movimets', N'Recalc Movimets', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '5fca278c-2f7c-467c-bc20-094aa4d92826')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('5fca278c-2f7c-467c-bc20-094aa4d92826', N'Backup Database', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('5fca278c-2f7c-467c-bc20-094aa4d92826', N'Backup Database', N'Backup Database', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e2fd')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2fd', N'Send Task To Devices', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2fd', N'Send Task To Devices', N'Send Task To Devices', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e2fe')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2fe', N'Restart Devices', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2fe', N'Restart Devices', N'Restart Devices', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e2ff')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2ff', N'Sync Employees Data', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e2ff', N'Sync Employees Data', N'Sync Employees Data', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e300')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e300', N'Sync Reservations', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e300', N'Sync Reservations', N'Sync Reservations', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e301')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e301', N'Import Phc Taks', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e301', N'Import Phc Taks', N'Import Phc Taks', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e302')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e302', N'Export Tasks SGM', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e302', N'Export Tasks SGM', N'Export Tasks SGM', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e303')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e303', N'Import Phc Canteen', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e303', N'Import Phc Canteen', N'Import Phc Canteen', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e304')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e304', N'Export Phc Canteen', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e304', N'Export Phc Canteen', N'Export Phc Canteen', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e305')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e305', N'Import Phc Employees Canteen', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e305', N'Import Phc Employees Canteen', N'Import Phc Employees Canteen', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e306')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e306', N'Delete Device Movements', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e306', N'Delete Device Movements', N'Delete Device Movements', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e307')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e307', N'Import Phc Machines Sectors', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e307', N'Import Phc Machines Sectors', N'Import Phc Machines Sectors', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e308')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e308', N'Export Movements CSV', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e308', N'Export Movements CSV', N'Export Movements CSV', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e309')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e309', N'Import Employees Talentia', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e309', N'Import Employees Talentia', N'Import Employees Talentia', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e310')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e310', N'Export Movements Talentia', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e310', N'Export Movements Talentia', N'Export Movements Talentia', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e312')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e312', N'Import Employees Giaf', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e312', N'Import Employees Giaf', N'Import Employees Giaf', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [CloudServiceType] WHERE [idCloudServiceType] = '23b969b5-500c-4d36-9922-059586f2e313')
-INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e313', N'Export Absences Extra Hours Giaf', GETDATE())
+INSERT INTO [CloudServiceType] ([idCloudServiceType], [name], [description], [createdAt]) VALUES ('23b969b5-500c-4d36-9922-059586f2e313', N'Export Absences Extra Hours Giaf', N'Export Absences Extra Hours Giaf', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Reasons] WHERE [idReasons] = '64696ecc-4ffd-4e76-b646-67b947444cbb')
 INSERT INTO [Reasons] ([idReasons], [name], [code], [description], [workDays], [justifiedAbsences], [createdAt]) VALUES ('64696ecc-4ffd-4e76-b646-67b947444cbb', N'Fault', N'Fault', N'Fault', 1, 0, GETDATE())
@@ -2532,6 +2532,15 @@ INSERT INTO [DocumentsType] ([id], [name], [createdAt]) VALUES ('fae3a929-502f-4
  GO 
 IF NOT EXISTS (SELECT * FROM [DocumentsType] WHERE [id] = 'ac19ce30-9bb2-4996-8194-eb1c27f5b192')
 INSERT INTO [DocumentsType] ([id], [name], [createdAt]) VALUES ('ac19ce30-9bb2-4996-8194-eb1c27f5b192', N'Driver Licence', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [VacationsType] WHERE [idVacationsType] = '146ed7d9-3108-4b71-a3e1-7cef7698e43a')
+INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdAt]) VALUES ('146ed7d9-3108-4b71-a3e1-7cef7698e43a', N'Day', N'Day', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [VacationsType] WHERE [idVacationsType] = '7e09f287-2864-4e59-9fe6-39569fce063f')
+INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdAt]) VALUES ('7e09f287-2864-4e59-9fe6-39569fce063f', N'Morning', N'Morning', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [VacationsType] WHERE [idVacationsType] = '578db406-e5c7-45ed-b918-f88c85667185')
+INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdAt]) VALUES ('578db406-e5c7-45ed-b918-f88c85667185', N'Afternoon', N'Afternoon', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Countries] WHERE [idCountry] = '45eebe60-f844-40e1-92d5-c1cc1527b450')
 INSERT INTO [Countries] ([idCountry], [name], [createdAt]) VALUES ('45eebe60-f844-40e1-92d5-c1cc1527b450', N'Portugal', GETDATE())

@@ -173,7 +173,7 @@ CREATE TABLE [CanteenPlatesType] (
  GO 
 IF OBJECT_ID(N'CareerFunctions') IS NULL
 CREATE TABLE [CareerFunctions] (
-    [idCareerFunctions] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idCareerFunction] uniqueidentifier NOT NULL PRIMARY KEY,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
     [description] nvarchar(max) NULL,
@@ -181,7 +181,7 @@ CREATE TABLE [CareerFunctions] (
     [updatedAt] datetime NULL
 )
  GO 
-IF COL_LENGTH(N'CareerFunctions', N'idCareerFunctions') IS NULL ALTER TABLE [CareerFunctions] ADD [idCareerFunctions] uniqueidentifier NULL
+IF COL_LENGTH(N'CareerFunctions', N'idCareerFunction') IS NULL ALTER TABLE [CareerFunctions] ADD [idCareerFunction] uniqueidentifier NULL
  GO 
 IF COL_LENGTH(N'CareerFunctions', N'createdAt') IS NULL ALTER TABLE [CareerFunctions] ADD [createdAt] datetime NULL
  GO 
@@ -256,6 +256,7 @@ CREATE TABLE [CloudServiceType] (
     [idCloudServiceType] uniqueidentifier NOT NULL PRIMARY KEY,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
     [name] nvarchar(255) NULL,
     [updatedAt] datetime NULL
 )
@@ -1754,6 +1755,16 @@ CREATE TABLE [VacationsConfiguration] (
     [numberDaysToAdd] int NULL,
     [oneDayForEachMonthOfWork] int NULL,
     [twoDayForEachMonthOfWork] int NULL,
+    [updatedAt] datetime NULL
+)
+ GO 
+IF OBJECT_ID(N'VacationsType') IS NULL
+CREATE TABLE [VacationsType] (
+    [idVacationsType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [description] nvarchar(max) NULL,
+    [name] nvarchar(255) NULL,
     [updatedAt] datetime NULL
 )
  GO 

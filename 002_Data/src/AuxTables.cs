@@ -409,9 +409,9 @@ namespace Data
         #endregion
 
         #region CareerFunctions
-        private const string SQL_INSERT_CareerFunctions = "SET DATEFORMAT ymd INSERT INTO [CareerFunctions] (idCareerFunctions, name, description, createdAt) VALUES (@id, @name, @description, @now)";
-        private const string SQL_UPDATE_CareerFunctions = "SET DATEFORMAT ymd UPDATE [CareerFunctions] SET name = @name, updatedAt = @now WHERE idCareerFunctions = @idCareerFunctions AND deletedAt IS NULL";
-        private const string SQL_DEL_CareerFunctions = "SET DATEFORMAT ymd UPDATE [CareerFunctions] SET deletedAt = @now WHERE idCareerFunctions = @idCareerFunctions AND deletedAt IS NULL";
+        private const string SQL_INSERT_CareerFunctions = "SET DATEFORMAT ymd INSERT INTO [CareerFunctions] (idCareerFunction, name, description, createdAt) VALUES (@id, @name, @description, @now)";
+        private const string SQL_UPDATE_CareerFunctions = "SET DATEFORMAT ymd UPDATE [CareerFunctions] SET name = @name, updatedAt = @now WHERE idCareerFunction = @idCareerFunctions AND deletedAt IS NULL";
+        private const string SQL_DEL_CareerFunctions = "SET DATEFORMAT ymd UPDATE [CareerFunctions] SET deletedAt = @now WHERE idCareerFunction = @idCareerFunctions AND deletedAt IS NULL";
 
         public string addCareerFunctions(string name, string description)
         {
