@@ -132,7 +132,7 @@ CREATE TABLE [CanteenMenuPlates] (
     [deletedAt] datetime NULL,
     [idCanteenMenu] uniqueidentifier NULL,
     [idCanteenPlates] uniqueidentifier NULL,
-    [submenuNumber] nvarchar(255) NULL,
+    [submenuNumber] int NULL,
     [updatedAt] datetime NULL
 )
  GO 
@@ -207,11 +207,12 @@ CREATE TABLE [Cities] (
 IF OBJECT_ID(N'CloudService') IS NULL
 CREATE TABLE [CloudService] (
     [idCloudService] uniqueidentifier NOT NULL PRIMARY KEY,
-    [active] nvarchar(255) NULL,
-    [allEmployees] nvarchar(255) NULL,
+    [active] bit NULL,
+    [allEmployees] bit NULL,
     [apiUrl] nvarchar(255) NULL,
     [companyCode] nvarchar(255) NULL,
     [createdAt] datetime NULL,
+    [date] datetime NULL,
     [daysToRepeat] nvarchar(255) NULL,
     [deletedAt] datetime NULL,
     [fileName] nvarchar(255) NULL,
@@ -219,14 +220,14 @@ CREATE TABLE [CloudService] (
     [lastRun] datetime NULL,
     [name] nvarchar(255) NULL,
     [nextRun] datetime NULL,
-    [numberDaysBack] nvarchar(255) NULL,
-    [onlyFromLastExport] nvarchar(255) NULL,
-    [repeat] nvarchar(255) NULL,
+    [numberDaysBack] int NULL,
+    [onlyFromLastExport] bit NULL,
+    [repeat] bit NULL,
     [repeatDuration] nvarchar(50) NULL,
-    [repeatTime] datetime NULL,
+    [repeatTime] bit NULL,
     [sqlDatabase] nvarchar(255) NULL,
     [sqlInstance] nvarchar(255) NULL,
-    [sqlLogin] nvarchar(max) NULL,
+    [sqlLogin] nvarchar(255) NULL,
     [sqlPass] nvarchar(255) NULL,
     [time] nvarchar(50) NULL,
     [timeToRepeat] nvarchar(50) NULL,
