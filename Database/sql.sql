@@ -610,7 +610,7 @@ CREATE TABLE [Holidays] (
     [day] int NULL,
     [deletedAt] datetime NULL,
     [description] nvarchar(max) NULL,
-    [fixe] bit NULL,
+    [fixed] bit NULL,
     [halfDay] bit NULL,
     [holidayCity] nvarchar(255) NULL,
     [month] int NULL,

@@ -563,11 +563,11 @@ namespace Data
         #region Holidays
         private const string SQL_GET_AllHolidays = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL ORDER BY month, day";
         private const string SQL_GET_HolidaysByID = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND idHolidays = @idHoliday";
-        private const string SQL_GET_HolidaysByYear = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND (fixe = 1 OR year = @year) ORDER BY month, day";
-        private const string SQL_GET_HolidaysByYearAndWorkCity = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND (fixe = 1 OR year = @year) AND (holidayCity IS NULL OR holidayCity = '' OR holidayCity = @idCity) ORDER BY month, day";
-        private const string SQL_GET_HolidayFromDate = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND day = DATEPART(day, @date) AND month = DATEPART(month, @date) AND (fixe = 1 OR year = DATEPART(year, @date))";
-        private const string SQL_INSERT_Holidays = "SET DATEFORMAT ymd INSERT INTO [Holidays] (idHolidays, day, month, year, fixe, name, description, holidayCity, halfDay, createdAt) VALUES (@id, @day, @month, @year, @fixe, @name, @description, @holidayCity, @halfDay, @now)";
-        private const string SQL_UPDATE_Holidays = "SET DATEFORMAT ymd UPDATE [Holidays] SET day = @day, month = @month, year = @year, fixe = @fixe, name = @name, description = @description, holidayCity = @holidayCity, halfDay = @halfDay, updatedAt = @now WHERE idHolidays = @idHolidays AND deletedAt IS NULL";
+        private const string SQL_GET_HolidaysByYear = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND (fixed = 1 OR year = @year) ORDER BY month, day";
+        private const string SQL_GET_HolidaysByYearAndWorkCity = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND (fixed = 1 OR year = @year) AND (holidayCity IS NULL OR holidayCity = '' OR holidayCity = @idCity) ORDER BY month, day";
+        private const string SQL_GET_HolidayFromDate = "SET DATEFORMAT ymd SELECT * FROM Holidays WHERE deletedAt IS NULL AND day = DATEPART(day, @date) AND month = DATEPART(month, @date) AND (fixed = 1 OR year = DATEPART(year, @date))";
+        private const string SQL_INSERT_Holidays = "SET DATEFORMAT ymd INSERT INTO [Holidays] (idHolidays, day, month, year, fixed, name, description, holidayCity, halfDay, createdAt) VALUES (@id, @day, @month, @year, @fixe, @name, @description, @holidayCity, @halfDay, @now)";
+        private const string SQL_UPDATE_Holidays = "SET DATEFORMAT ymd UPDATE [Holidays] SET day = @day, month = @month, year = @year, fixed = @fixe, name = @name, description = @description, holidayCity = @holidayCity, halfDay = @halfDay, updatedAt = @now WHERE idHolidays = @idHolidays AND deletedAt IS NULL";
         private const string SQL_DEL_Holidays = "SET DATEFORMAT ymd UPDATE [Holidays] SET deletedAt = @now WHERE idHolidays = @idHolidays AND deletedAt IS NULL";
 
         public DataTable GetAllHolidays()
