@@ -1076,7 +1076,7 @@ namespace Data
         private const string SQL_GET_DepartmentByCode = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND code = @code";
         private const string SQL_GET_DepartmentByName = "SET DATEFORMAT ymd SELECT idDepartment FROM Department WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_GET_DepartmentDataTableByName = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND name = @name";
-        private const string SQL_GET_DepartmentByNameAndFather = "SET DATEFORMAT ymd SELECT idDepartment FROM Department WHERE deletedAt IS NULL AND name = @name AND idFather = @father";
+        private const string SQL_GET_DepartmentByNameAndFather = "SET DATEFORMAT ymd SELECT idDepartment FROM Department WHERE deletedAt IS NULL AND name = @name AND ISNULL(CONVERT(nvarchar(36), idFather), '') = ISNULL(@father, '')";
         private const string SQL_INSERT_Department = "SET DATEFORMAT ymd INSERT INTO [Department] (idDepartment, idFather, name, description, code, css, createdAt) VALUES (@id, @idFather, @name, @description, @code, @css, @now)";
         private const string SQL_UPDATE_Department = "SET DATEFORMAT ymd UPDATE [Department] SET idFather = @idFather, name = @name, description = @description, code = @code, css = @css, updatedAt = @now WHERE idDepartment = @idDepartment AND deletedAt IS NULL";
         private const string SQL_UPDATE_DepartmentName = "SET DATEFORMAT ymd UPDATE [Department] SET name = @name, updatedAt = @now WHERE idDepartment = @idDepartment AND deletedAt IS NULL";
@@ -2668,7 +2668,7 @@ namespace Data
         /// </summary>
         private static SqlParameter Param(String name, object value)
         {
-            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id"))
+            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
             {
                 value = null;
             }

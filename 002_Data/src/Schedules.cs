@@ -167,7 +167,7 @@ namespace Data
         private const string SQL_GET_AllProfileYearMonthSchedules = "SET DATEFORMAT ymd SELECT pms.*, ms.* FROM ProfileMonthSchedules pms INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules WHERE pms.deletedAt IS NULL AND pms.idProfile = @idProfile AND pms.year = @year ORDER BY pms.month";
         private const string SQL_GET_ProfileMonthSchedules = "SET DATEFORMAT ymd SELECT pms.*, ms.* FROM ProfileMonthSchedules pms INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules WHERE pms.deletedAt IS NULL AND pms.idProfile = @idProfile AND pms.month = @month AND pms.year = @year";
         private const string SQL_GET_ProfileMonthSchedulesID = "SET DATEFORMAT ymd SELECT pms.*, ms.* FROM ProfileMonthSchedules pms INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules WHERE pms.deletedAt IS NULL AND pms.idMonthSchedules = @idMonthSchedules";
-        private const string SQL_GET_AllSchedulesOfOneMonthAndProfile = "SET DATEFORMAT ymd SELECT pms.*, ms.* FROM ProfileMonthSchedules pms INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules INNER JOIN Profile p ON p.idProfile = pms.idProfile WHERE pms.deletedAt IS NULL AND p.code = @profile AND pms.month = @month AND pms.year = @year";
+        private const string SQL_GET_AllSchedulesOfOneMonthAndProfile = "SET DATEFORMAT ymd SELECT pms.*, ms.* FROM ProfileMonthSchedules pms INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules INNER JOIN Profile p ON p.idProfile = pms.idProfile WHERE pms.deletedAt IS NULL AND p.code = CONVERT(nvarchar(50), @profile) AND pms.month = @month AND pms.year = @year";
         private const string SQL_GET_IdMonthSchedule = "SET DATEFORMAT ymd SELECT idMonthSchedules FROM ProfileMonthSchedules WHERE deletedAt IS NULL AND idProfile = @idProfile AND year = DATEPART(year, @date) AND month = DATEPART(month, @date)";
         private const string SQL_GET_TodayIdMonthSchedules = "SET DATEFORMAT ymd SELECT idProfile, idMonthSchedules FROM ProfileMonthSchedules WHERE deletedAt IS NULL AND year = DATEPART(year, @date) AND month = DATEPART(month, @date)";
         private const string SQL_GET_ProfileIdScheduleAndIdMonthSchedule = "SET DATEFORMAT ymd SELECT pms.idProfile, pms.idMonthSchedules, ms.{0} AS idSchedule FROM ProfileMonthSchedules pms INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules WHERE pms.deletedAt IS NULL AND pms.idProfile = @idProfile AND pms.year = @year AND pms.month = @month";
@@ -757,7 +757,7 @@ namespace Data
         /// </summary>
         private static SqlParameter Param(String name, object value)
         {
-            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id"))
+            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
             {
                 value = null;
             }
