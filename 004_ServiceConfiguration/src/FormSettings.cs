@@ -1,16 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Exceptions;
 using log4net;
 using System.Security;
-using WinFormsExtensions;
-using ServiceUtils.Extensions;
-using Task;
-using Languages;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using ServicesConfiguration = ServiceUtils.Extensions.ServicesConfiguration;
 
 namespace ServiceConfiguration
 {
