@@ -353,7 +353,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; private set; }
         public string NullValuePrompt { get; set; }
         public int MaxLength { get; set; }
-        public char PasswordChar { get; set; }
+        char passwordChar;
+        public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
         public CharacterCasing CharacterCasing { get; set; }
 
         public override string GetDisplayText(object value)
