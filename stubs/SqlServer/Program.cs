@@ -84,6 +84,12 @@ namespace SqlServerStandIn
         }
 
         public int NextSpid() => Interlocked.Increment(ref _nextSpid);
+
+        /// <summary>The password of the login sa; when set, only sa with it logs in, as on a server with that one login.</summary>
+        public string SaPassword { get; set; }
+
+        public bool LoginAccepted(string user, string password) =>
+            string.IsNullOrEmpty(SaPassword) || (string.Equals(user, "sa", StringComparison.OrdinalIgnoreCase) && password == SaPassword);
     }
 
     public static class Program
@@ -93,6 +99,7 @@ namespace SqlServerStandIn
             Console.WriteLine("SqlServer stand-in: a TDS 7.4 server on 127.0.0.1 over SQLite files.");
             Console.WriteLine("  --port N      TCP port (default 1433; env SQLSERVER_PORT)");
             Console.WriteLine("  --data DIR    folder of the database files (default ./data; env SQLSERVER_DATA)");
+            Console.WriteLine("  --sa-password P   the password of the login sa; others are refused (default: any login; env SQLSERVER_SA_PASSWORD)");
         }
 
         public static int Main(string[] args)
@@ -101,18 +108,20 @@ namespace SqlServerStandIn
             int port = int.TryParse(Environment.GetEnvironmentVariable("SQLSERVER_PORT"), out var p) ? p : 1433;
             string data = Environment.GetEnvironmentVariable("SQLSERVER_DATA");
             if (string.IsNullOrEmpty(data)) data = "data";
+            string saPassword = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD");
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
                 {
                     case "--port": port = int.Parse(args[++i]); break;
                     case "--data": data = args[++i]; break;
+                    case "--sa-password": saPassword = args[++i]; break;
                     case "-h": case "--help": Usage(); return 0;
                     default: Console.Error.WriteLine("unknown argument " + args[i]); Usage(); return 2;
                 }
             }
             SQLitePCL.Batteries_V2.Init();
-            var server = new Server(data);
+            var server = new Server(data) { SaPassword = saPassword };
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("SqlServer stand-in listening on 127.0.0.1:" + port + ", data in " + server.DataDir);

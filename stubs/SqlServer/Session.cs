@@ -281,6 +281,19 @@ namespace SqlServerStandIn
             _io.SendMessage(PacketType.Reply, ms.ToArray());
         }
 
+        /// <summary>The LOGIN7 password: each byte XOR 0xA5, then its two halves swapped back.</summary>
+        static string Password(byte[] p)
+        {
+            int off = BitConverter.ToUInt16(p, 44), len = BitConverter.ToUInt16(p, 46) * 2;
+            var b = new byte[len];
+            for (int i = 0; i < len; i++)
+            {
+                int x = p[off + i] ^ 0xA5;
+                b[i] = (byte)(((x << 4) | (x >> 4)) & 0xFF);
+            }
+            return Encoding.Unicode.GetString(b);
+        }
+
         bool Login(byte[] p)
         {
             var r = new TdsReader(p);
@@ -295,6 +308,13 @@ namespace SqlServerStandIn
             string database = Field(68);
             if (string.IsNullOrEmpty(database)) database = "master";
             var w = new TokenWriter();
+            if (!_server.LoginAccepted(user, Password(p)))
+            {
+                w.Message(true, 18456, 1, 14, "Login failed for user '" + user + "'.", "localhost", 1);
+                w.Done(0xFD, DoneStatus.Error, 0, 0);
+                _io.SendMessage(PacketType.Reply, w.ToArray());
+                return false;
+            }
             if (!_server.DatabaseExists(database))
             {
                 w.Message(true, 4060, 1, 11, "Cannot open database \"" + database + "\" requested by the login. The login failed.", "localhost", 1);
