@@ -10,8 +10,10 @@ dotnet build Program.sln -nologo -v q -clp:ErrorsOnly
 
 # The SQL Server stand-in for the tests that need a database (stopped again on exit).
 export SQLSERVER_PORT=${SQLSERVER_PORT:-$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')}
+# The login sa with this password (SqlServerFixture's); other logins are refused.
+export SQLSERVER_SA_PASSWORD=${SQLSERVER_SA_PASSWORD:-sa}
 sqldata=$(mktemp -d)
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$SQLSERVER_PORT" --data "$sqldata" > tests/results/sqlserver.log 2>&1 &
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$SQLSERVER_PORT" --data "$sqldata" --sa-password "$SQLSERVER_SA_PASSWORD" > tests/results/sqlserver.log 2>&1 &
 sqlpid=$!
 trap 'kill $sqlpid 2>/dev/null || true; rm -rf "$sqldata"' EXIT
 for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null && break; sleep 0.2; done
@@ -19,7 +21,8 @@ for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
+# Under a virtual display: the WinForms programs' tests show their forms.
+xvfb-run -a mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
 
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

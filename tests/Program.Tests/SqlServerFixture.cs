@@ -11,9 +11,12 @@ namespace Program.Tests
     {
         public string Port { get; } = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
 
+        /// <summary>The password of the login sa (tests/run.sh starts the stand-in with it).</summary>
+        public string Password { get; } = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "sa";
+
         public string ConnectionString(string database)
         {
-            return "Data Source=127.0.0.1," + Port + ";Initial Catalog=" + database + ";User ID=sa;Password=sa;";
+            return "Data Source=127.0.0.1," + Port + ";Initial Catalog=" + database + ";User ID=sa;Password=" + Password + ";";
         }
 
         public string NewDatabaseName(string prefix)
