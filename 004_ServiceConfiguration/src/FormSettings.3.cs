@@ -97,9 +97,9 @@ namespace ServiceConfiguration
                             Log.Debug("needToUpdate");
 
                             // The country update and the version stamp run only when the update
-                            // script returns exactly 0, so a failed update leaves the old version
-                            // and is attempted again on the next save.
-                            if (UtilsDatabase.RunScripts(connectionString, (int)UtilsDatabase.ScriptType.UPDATE, this.pathDirectory, lookUpEditLanguage.EditValue.ToString(), textEditDatabase.Text) == 0)
+                            // script does not fail (RunScripts returns 0 or more), so a failed update
+                            // leaves the old version and is attempted again on the next save.
+                            if (UtilsDatabase.RunScripts(connectionString, (int)UtilsDatabase.ScriptType.UPDATE, this.pathDirectory, lookUpEditLanguage.EditValue.ToString(), textEditDatabase.Text) >= 0)
                             {
                                 // The result of the country script is not checked; the version is
                                 // stamped even if it fails.

@@ -97,6 +97,20 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void UpdatesAndStampsADatabaseNeverStamped()
+        {
+            string database = _sql.NewDatabaseName("settings");
+            SettingsRun.Start(DatabaseEdits(database, _sql.Password), true, DialogResult.Yes);
+            string connectionString = _sql.ConnectionString(database);
+            UtilsDatabase.UpdateDatabaseVersion(connectionString, "VERSION_NUMBER");
+
+            SettingsRun run = SettingsRun.Start(new string[0], true, DialogResult.OK);
+
+            Assert.Equal(new[] { "Dados guardados com sucesso!" }, run.Messages);
+            Assert.Equal(run.Version, UtilsDatabase.GetDatabaseVersion(connectionString));
+        }
+
+        [Fact]
         public void WrongPasswordIsRefusedAndNothingSaved()
         {
             string database = _sql.NewDatabaseName("settings");
