@@ -18,7 +18,7 @@ namespace Program.Tests
     /// form driven from Application.Idle: editors read and filled, OK clicked, message boxes answered.
     /// Needs a display (tests/run.sh runs under xvfb-run) and the SQL Server stand-in.
     /// </summary>
-    [Collection("SqlServer")]
+    [Collection("SettingsProgram")]
     public class SettingsFormTests : IDisposable
     {
         private readonly SqlServerFixture _sql;
@@ -121,6 +121,12 @@ namespace Program.Tests
             Assert.False(File.Exists(SettingsFile));
             Assert.False(UtilsDatabase.CheckDatabaseExists(_sql.ConnectionString("master"), database));
         }
+    }
+
+    /// <summary>Run alone: the tests change the process's current directory, where the program keeps AppSettings.txt.</summary>
+    [CollectionDefinition("SettingsProgram", DisableParallelization = true)]
+    public class SettingsProgramCollection : ICollectionFixture<SqlServerFixture>
+    {
     }
 
     /// <summary>One start of ServiceConfiguration.exe in its own application domain, driven through its form.</summary>
