@@ -141,7 +141,7 @@ namespace Program.Tests
         {
             string folder = Path.GetDirectoryName(typeof(SettingsRun).Assembly.Location);
             var setup = new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = Path.Combine(folder, "ServiceConfiguration.exe.config") };
-            AppDomain domain = AppDomain.CreateDomain("ServiceConfiguration-" + Guid.NewGuid().ToString("N"), null, setup);
+            AppDomain domain = AppDomain.CreateDomain("ServiceConfiguration", null, setup);
             try
             {
                 domain.SetData("edits", edits);
