@@ -345,7 +345,7 @@ namespace DevExpress.Web
 
     #region Spin, date and time editors
 
-    public abstract class ASPxSpinEditBase : ASPxTextEdit
+    public abstract class ASPxSpinEditBase : ASPxTextBoxBase
     {
         protected ASPxSpinEditBase() { }
     }
@@ -423,7 +423,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>A date editor; Date is DateTime.MinValue while the box is empty.</summary>
-    public class ASPxDateEdit : ASPxTextEdit
+    public class ASPxDateEdit : ASPxDropDownEditBase
     {
         private static readonly object EventDateChanged = new object();
 

@@ -533,7 +533,7 @@ namespace DevExpress.Web
 
     #region Drop-down editors
 
-    public abstract class ASPxDropDownEditBase : ASPxTextEdit
+    public abstract class ASPxDropDownEditBase : ASPxTextBoxBase
     {
         protected ASPxDropDownEditBase() { }
     }
