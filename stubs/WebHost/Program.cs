@@ -35,7 +35,8 @@ namespace WebHost
                 return 2;
             }
             folder = Path.GetFullPath(folder);
-            Host host = Host.Create(folder);
+            portalFolder = folder;
+            current = Host.Create(folder);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -43,12 +44,42 @@ namespace WebHost
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Serve(host, context, port));
+                ThreadPool.QueueUserWorkItem(_ => Serve(context, port));
+            }
+        }
+
+        private static readonly object hostLock = new object();
+        private static string portalFolder;
+        private static Host current;
+
+        /// <summary>
+        /// Runs a request in the portal's domain. ASP.NET ends the domain when bin/ or web.config
+        /// change (as under IIS); the next request then starts a new one.
+        /// </summary>
+        private static object[] Process(string verb, string rawUrl, string protocol, string[] names, string[] values, byte[] body,
+            string remoteAddress, int remotePort, int port)
+        {
+            Host host;
+            lock (hostLock)
+                host = current;
+            try
+            {
+                return host.Process(verb, rawUrl, protocol, names, values, body, remoteAddress, remotePort, port);
+            }
+            catch (AppDomainUnloadedException)
+            {
+                lock (hostLock)
+                {
+                    if (current == host)
+                        current = Host.Create(portalFolder);
+                    host = current;
+                }
+                return host.Process(verb, rawUrl, protocol, names, values, body, remoteAddress, remotePort, port);
             }
         }
 
         /// <summary>Passes one request to the portal's domain and writes its answer back.</summary>
-        private static void Serve(Host host, HttpListenerContext context, int port)
+        private static void Serve(HttpListenerContext context, int port)
         {
             HttpListenerRequest request = context.Request;
             HttpListenerResponse response = context.Response;
@@ -68,7 +99,7 @@ namespace WebHost
                     names[i] = request.Headers.GetKey(i);
                     values[i] = request.Headers.Get(i);
                 }
-                object[] answer = host.Process(request.HttpMethod, request.RawUrl, "HTTP/" + request.ProtocolVersion,
+                object[] answer = Process(request.HttpMethod, request.RawUrl, "HTTP/" + request.ProtocolVersion,
                     names, values, body, request.RemoteEndPoint.Address.ToString(), request.RemoteEndPoint.Port, port);
                 response.StatusCode = (int)answer[0];
                 response.StatusDescription = (string)answer[1];
@@ -120,6 +151,7 @@ namespace WebHost
     /// <summary>Lives in the portal's application domain and runs its requests through HttpRuntime.</summary>
     public class Host : MarshalByRefObject
     {
+        private static int domains;
         private string physicalDir;
 
         public Host()
@@ -159,7 +191,7 @@ namespace WebHost
             setup.CachePath = dynamicBase;
             // The domain's compiler output folder is a folder below the base named after the application.
             Directory.CreateDirectory(setup.DynamicBase);
-            AppDomain domain = AppDomain.CreateDomain(id, null, setup);
+            AppDomain domain = AppDomain.CreateDomain(id + "-" + Interlocked.Increment(ref domains), null, setup);
             domain.SetData(".appDomain", "*");
             domain.SetData(".appPath", physicalDir);
             domain.SetData(".appVPath", "/");

@@ -45,7 +45,6 @@ namespace DevExpress.Web
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
             base.AddAttributesToRender(writer);
             if (!ClientVisible)
                 writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
