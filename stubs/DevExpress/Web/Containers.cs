@@ -119,12 +119,17 @@ namespace DevExpress.Web
 
         public ContentControl this[int index] { get { return owner; } }
 
+        /// <summary>Takes the controls of a markup content element into the tab page.</summary>
+        public void Add(ContentControl content)
+        {
+            if (content != null)
+                while (content.Controls.Count > 0)
+                    owner.Controls.Add(content.Controls[0]);
+        }
+
         int IList.Add(object value)
         {
-            var c = value as ContentControl;
-            if (c != null)
-                while (c.Controls.Count > 0)
-                    owner.Controls.Add(c.Controls[0]);
+            Add(value as ContentControl);
             return 0;
         }
 
