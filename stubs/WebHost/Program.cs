@@ -185,13 +185,27 @@ namespace WebHost
                 PrivateBinPathProbe = "*",
                 ApplicationName = id
             };
-            string dynamicBase = Path.Combine(Path.GetTempPath(), Environment.UserName + "-temp-aspnet-" + Math.Abs(physicalDir.GetHashCode()).ToString("x"));
+            // Each domain compiles and shadow-copies into its own folder: a new domain must not
+            // overwrite the files the ended one still has mapped.
+            int n = Interlocked.Increment(ref domains);
+            string root = Path.Combine(Path.GetTempPath(), Environment.UserName + "-temp-aspnet-" + Math.Abs(physicalDir.GetHashCode()).ToString("x"));
+            if (n == 1 && Directory.Exists(root))
+            {
+                try
+                {
+                    Directory.Delete(root, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+            string dynamicBase = Path.Combine(root, n.ToString());
             Directory.CreateDirectory(dynamicBase);
             setup.DynamicBase = dynamicBase;
             setup.CachePath = dynamicBase;
             // The domain's compiler output folder is a folder below the base named after the application.
             Directory.CreateDirectory(setup.DynamicBase);
-            AppDomain domain = AppDomain.CreateDomain(id + "-" + Interlocked.Increment(ref domains), null, setup);
+            AppDomain domain = AppDomain.CreateDomain(id + "-" + n, null, setup);
             domain.SetData(".appDomain", "*");
             domain.SetData(".appPath", physicalDir);
             domain.SetData(".appVPath", "/");

@@ -595,23 +595,37 @@ namespace DevExpress.Web
         /// </summary>
         private void BuildContainers(bool bind)
         {
-            Controls.Clear();
             containersFor = PageSignature();
             var templated = columns.OfType<GridViewDataColumn>().Where(c => c.DataItemTemplate != null).ToList();
-            if (templated.Count == 0)
-                return;
+            var wanted = new List<KeyValuePair<int, GridViewDataColumn>>();
             foreach (int row in PageRows())
                 foreach (var col in templated)
+                    wanted.Add(new KeyValuePair<int, GridViewDataColumn>(row, col));
+            // A container already standing for the same cell is kept (bound again), so a control
+            // posted from it keeps its place and name while its event is raised.
+            for (int i = Controls.Count - 1; i >= 0; i--)
+            {
+                var old = Controls[i] as GridViewDataItemTemplateContainer;
+                if (old == null || !wanted.Any(w => w.Key == old.VisibleIndex && w.Value == old.Column))
+                    Controls.RemoveAt(i);
+            }
+            for (int i = 0; i < wanted.Count; i++)
+            {
+                int row = wanted[i].Key;
+                GridViewDataColumn col = wanted[i].Value;
+                var container = ContainerOf(row, col);
+                if (container == null)
                 {
-                    var container = new GridViewDataItemTemplateContainer(this, col, row)
+                    container = new GridViewDataItemTemplateContainer(this, col, row)
                     {
                         ID = "T" + row.ToString(CultureInfo.InvariantCulture) + "_" + col.Index.ToString(CultureInfo.InvariantCulture)
                     };
                     col.DataItemTemplate.InstantiateIn(container);
-                    Controls.Add(container);
-                    if (bind)
-                        container.DataBind();
+                    Controls.AddAt(i, container);
                 }
+                if (bind)
+                    container.DataBind();
+            }
         }
 
         private void EnsureContainersForPage()
