@@ -139,23 +139,6 @@ namespace Geekees.Common.Controls
             }
         }
 
-        public List<ASTreeViewNode> GetCheckedNodes()
-        {
-            var list = new List<ASTreeViewNode>();
-            foreach (var kv in All(root, ""))
-                if (kv.Value.CheckedState == ASTreeViewCheckboxState.Checked)
-                    list.Add(kv.Value);
-            return list;
-        }
-
-        public ASTreeViewNode GetSelectedNode()
-        {
-            foreach (var kv in All(root, ""))
-                if (kv.Value.Selected)
-                    return kv.Value;
-            return null;
-        }
-
         protected override object SaveViewState()
         {
             return new Pair(base.SaveViewState(), root.SaveState());

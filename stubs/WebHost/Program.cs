@@ -20,12 +20,19 @@ namespace WebHost
         {
             string folder = null;
             int port = 8080;
+            bool worker = false;
+            int parent = 0;
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--port" && i + 1 < args.Length)
                     port = int.Parse(args[++i]);
                 else if (args[i].StartsWith("--port="))
                     port = int.Parse(args[i].Substring(7));
+                else if (args[i] == "--worker" && i + 1 < args.Length)
+                {
+                    worker = true;
+                    parent = int.Parse(args[++i]);
+                }
                 else
                     folder = args[i];
             }
@@ -35,6 +42,63 @@ namespace WebHost
                 return 2;
             }
             folder = Path.GetFullPath(folder);
+            return worker ? Work(folder, port, parent) : Supervise(folder, port);
+        }
+
+        /// <summary>
+        /// Runs the server in a worker process and starts it again when it stops by a fault, as
+        /// IIS starts a failed worker again (Mono can fail while it makes a new application domain).
+        /// </summary>
+        private static int Supervise(string folder, int port)
+        {
+            string self = typeof(Program).Assembly.Location;
+            string runtime = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            bool viaRuntime = !string.Equals(Path.GetFileName(runtime), Path.GetFileName(self), StringComparison.OrdinalIgnoreCase);
+            string arguments = "\"" + folder + "\" --port " + port + " --worker " + System.Diagnostics.Process.GetCurrentProcess().Id;
+            int quickFailures = 0;
+            while (true)
+            {
+                var info = new System.Diagnostics.ProcessStartInfo(viaRuntime ? runtime : self, viaRuntime ? "\"" + self + "\" " + arguments : arguments)
+                {
+                    UseShellExecute = false
+                };
+                DateTime started = DateTime.Now;
+                using (var process = System.Diagnostics.Process.Start(info))
+                {
+                    process.WaitForExit();
+                    if (process.ExitCode == 0 || process.ExitCode == 2)
+                        return process.ExitCode;
+                    Console.Error.WriteLine("The worker stopped (exit code " + process.ExitCode + "); starting it again.");
+                }
+                quickFailures = DateTime.Now - started < TimeSpan.FromSeconds(5) ? quickFailures + 1 : 0;
+                if (quickFailures >= 5)
+                {
+                    Console.Error.WriteLine("The worker keeps failing at start; giving up.");
+                    return 1;
+                }
+                Thread.Sleep(500);
+            }
+        }
+
+        private static int Work(string folder, int port, int parent)
+        {
+            // The worker ends with the process that started it.
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(1000);
+                    try
+                    {
+                        if (System.Diagnostics.Process.GetProcessById(parent).HasExited)
+                            Environment.Exit(0);
+                    }
+                    catch (ArgumentException)
+                    {
+                        Environment.Exit(0);
+                    }
+                }
+            }) { IsBackground = true }.Start();
             portalFolder = folder;
             current = Host.Create(folder);
             var listener = new HttpListener();

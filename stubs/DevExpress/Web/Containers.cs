@@ -67,12 +67,6 @@ namespace DevExpress.Web
             remove { Events.RemoveHandler(EventCallback, value); }
         }
 
-        /// <summary>The client script that performs the callback with the given parameter.</summary>
-        public string GetPerformCallbackScript(string parameter)
-        {
-            return PostBackScript(parameter);
-        }
-
         void IPostBackEventHandler.RaisePostBackEvent(string eventArgument)
         {
             (Events[EventCallback] as CallbackEventHandlerBase)?.Invoke(this, new CallbackEventArgsBase(eventArgument));

@@ -389,12 +389,6 @@ namespace DevExpress.Web
             }
         }
 
-        public decimal Number
-        {
-            get { return Value == null ? 0m : (decimal)Value; }
-            set { Value = value; }
-        }
-
         private decimal Limit(decimal d)
         {
             if (MaxValue > MinValue || MinValue != 0m)

@@ -491,11 +491,6 @@ namespace DevExpress.Web
             return fieldNames.Select(f => rows.GetValue(visibleIndex, f)).ToArray();
         }
 
-        public object GetRowValuesByKeyValue(object keyValue, params string[] fieldNames)
-        {
-            return GetRowValues(IndexOfKey(Convert.ToString(keyValue, CultureInfo.InvariantCulture)), fieldNames);
-        }
-
         public List<object> GetSelectedFieldValues(params string[] fieldNames)
         {
             var result = new List<object>();
@@ -791,12 +786,6 @@ namespace DevExpress.Web
             }
         }
 
-        /// <summary>The script that performs the grid's custom callback with the given parameters.</summary>
-        public string GetCustomCallbackScript(string parameters)
-        {
-            return PostBackScript("CB|" + parameters);
-        }
-
         private object Posted(GridViewDataColumn col, Type type)
         {
             string text = Page?.Request.Form[UniqueID + "$E" + col.Index.ToString(CultureInfo.InvariantCulture)];
@@ -1015,7 +1004,7 @@ namespace DevExpress.Web
                 if (row == FocusedRowIndex && SettingsBehavior.AllowFocusedRow)
                     tr.Font.Bold = true;
                 if (SettingsBehavior.AllowFocusedRow || SettingsBehavior.AllowSelectByRowClick)
-                    tr.Attributes["ondblclick"] = PostBackScript("FOCUS|" + row.ToString(CultureInfo.InvariantCulture));
+                    tr.Attributes["onclick"] = "var t=(event.target||event.srcElement).tagName;if(t!='INPUT'&&t!='A'&&t!='SELECT'&&t!='IMG'){" + PostBackScript("FOCUS|" + row.ToString(CultureInfo.InvariantCulture)) + "}";
                 if (!tr.Visible)
                     continue;
                 tr.RenderBeginTag(writer);

@@ -469,11 +469,6 @@ namespace DevExpress.Web
             get { return new List<ListEditItem>(System.Linq.Enumerable.Where(Items, i => i.Selected)); }
         }
 
-        public List<object> SelectedValues
-        {
-            get { return SelectedItems.ConvertAll(i => i.Value); }
-        }
-
         protected override void RenderContents(HtmlTextWriter writer)
         {
             if (SelectionMode == ListEditSelectionMode.CheckColumn)
@@ -516,11 +511,6 @@ namespace DevExpress.Web
         public List<ListEditItem> SelectedItems
         {
             get { return new List<ListEditItem>(System.Linq.Enumerable.Where(Items, i => i.Selected)); }
-        }
-
-        public List<object> SelectedValues
-        {
-            get { return SelectedItems.ConvertAll(i => i.Value); }
         }
 
         protected override void RenderContents(HtmlTextWriter writer)

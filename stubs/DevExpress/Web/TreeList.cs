@@ -491,11 +491,6 @@ namespace DevExpress.Web.ASPxTreeList
             return All().Where(n => SelectedKeys.Contains(n.Key)).ToList();
         }
 
-        public List<TreeListNode> GetAllNodes()
-        {
-            return All().ToList();
-        }
-
         public void UnselectAll()
         {
             SelectedKeys.Clear();
@@ -510,12 +505,6 @@ namespace DevExpress.Web.ASPxTreeList
             }
             foreach (var n in Shown())
                 SelectedKeys.Remove(n.Key);
-        }
-
-        public void SelectAll()
-        {
-            foreach (var n in All())
-                SelectedKeys.Add(n.Key);
         }
 
         public void ExpandAll()
