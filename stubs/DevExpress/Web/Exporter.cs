@@ -71,8 +71,17 @@ namespace DevExpress.Web
     {
         private static readonly object EventRenderBrick = new object();
         private ASPxGridView grid;
+        private string gridViewID;
 
-        public string GridViewID { get; set; }
+        public string GridViewID
+        {
+            get { return gridViewID; }
+            set
+            {
+                gridViewID = value;
+                grid = null;
+            }
+        }
         public string FileName { get; set; }
         public int MaxColumnWidth { get; set; }
         public bool Landscape { get; set; }
@@ -89,8 +98,9 @@ namespace DevExpress.Web
         {
             get
             {
-                if (grid == null && !string.IsNullOrEmpty(GridViewID))
-                    grid = (NamingContainer?.FindControl(GridViewID) ?? Page?.FindControl(GridViewID)) as ASPxGridView;
+                // The grid is looked for in this control's naming container, then in each one above it.
+                for (Control nc = NamingContainer; grid == null && nc != null && !string.IsNullOrEmpty(GridViewID); nc = nc.NamingContainer)
+                    grid = nc.FindControl(GridViewID) as ASPxGridView;
                 return grid;
             }
         }
