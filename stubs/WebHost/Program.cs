@@ -290,6 +290,7 @@ namespace WebHost
         public void Init(string physicalDir)
         {
             this.physicalDir = physicalDir;
+            WorkerRequest.ReadDefaultDocuments(physicalDir);
         }
 
         /// <summary>Runs one request; the answer is status, description, header name/value pairs and body.</summary>

@@ -16,7 +16,32 @@ namespace WebHost
     /// </summary>
     internal class WorkerRequest : HttpWorkerRequest
     {
-        private static readonly string[] DefaultDocuments = { "Default.aspx", "default.aspx", "index.aspx", "index.html", "default.htm" };
+        private static readonly string[] StandardDocuments = { "Default.aspx", "index.aspx", "index.html", "default.htm" };
+
+        /// <summary>The folder's default pages: web.config's system.webServer/defaultDocument first, as IIS reads them.</summary>
+        internal static string[] DefaultDocuments = StandardDocuments;
+
+        internal static void ReadDefaultDocuments(string physicalDir)
+        {
+            var list = new List<string>();
+            string config = Path.Combine(physicalDir, "web.config");
+            if (File.Exists(config))
+            {
+                var doc = System.Xml.Linq.XDocument.Load(config);
+                var files = doc.Root?.Element("system.webServer")?.Element("defaultDocument")?.Element("files");
+                if (files != null)
+                    foreach (var e in files.Elements())
+                    {
+                        string value = (string)e.Attribute("value");
+                        if (e.Name.LocalName == "clear")
+                            list.Clear();
+                        else if (e.Name.LocalName == "add" && !string.IsNullOrEmpty(value))
+                            list.Add(value.Replace('\\', '/'));
+                    }
+            }
+            list.AddRange(StandardDocuments);
+            DefaultDocuments = list.ToArray();
+        }
 
         private readonly string physicalDir, verb, rawUrl, protocol, query, remoteAddress;
         private readonly int remotePort, localPort;
@@ -108,8 +133,11 @@ namespace WebHost
             if (!Directory.Exists(dir))
                 return null;
             foreach (string doc in DefaultDocuments)
-                if (File.Exists(Path.Combine(dir, doc)))
-                    return filePath.TrimEnd('/') + "/" + doc + (query.Length > 0 ? "?" + query : "");
+            {
+                string target = filePath.TrimEnd('/') + "/" + doc;
+                if (File.Exists(MapPath(target)))
+                    return Resolve(target, out bool exists) + (query.Length > 0 ? "?" + query : "");
+            }
             return null;
         }
 
