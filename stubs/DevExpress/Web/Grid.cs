@@ -382,8 +382,9 @@ namespace DevExpress.Web
             bound = true;
             if (dataSource == null)
             {
-                // Binding without a source keeps the rows listed before (DataBind after CancelEdit and the like).
-                if (rows == null)
+                // Binding without a source keeps the rows listed before (DataBind after CancelEdit
+                // and the like); a source set to null empties the grid.
+                if (rows == null || dataSourceSet)
                     SetRows(TableSnapshot.From(null));
             }
             else

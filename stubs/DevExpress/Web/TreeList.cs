@@ -422,7 +422,12 @@ namespace DevExpress.Web.ASPxTreeList
             base.OnDataBinding(e);
             bound = true;
             if (dataSource == null)
+            {
+                // A source set to null empties the tree; binding without one keeps its nodes.
+                if (dataSourceSet)
+                    ClearNodes();
                 return;
+            }
             DataTable table = ToTable(dataSource);
             ClearNodes();
             if (table == null)
