@@ -16,7 +16,6 @@ using time.track.logic.offline_rest_api;
 using time.track.logic.abstracts;
 using ZkFingerVerify.Classes;
 using static Util.General;
-using DevExpress.Web.Demos;
 using log4net;
 using System.Data.Common;
 using Wiegand;

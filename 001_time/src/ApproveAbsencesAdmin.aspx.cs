@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 
 using DevExpress.Web;
 
-using DevExpress.Web.Internal;
 
 using DevExpress.Web.ASPxTreeList;
 

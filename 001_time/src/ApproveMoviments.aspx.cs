@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
-using DevExpress.Web.Internal;
 
 using log4net;
 

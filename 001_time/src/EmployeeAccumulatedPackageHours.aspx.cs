@@ -19,7 +19,6 @@ using time.track.utils;
 using log4net.Config;
 using time.track.portal.logic;
 using DevExpress.Export;
-using DevExpress.XtraReports.Web.ReportDesigner.Native;
 using time.track.portal.logic.Controller.Alias;
 using DevExpress.XtraReports.UI;
 using time.track.logic.Controller_Logic;

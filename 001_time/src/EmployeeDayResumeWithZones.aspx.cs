@@ -19,7 +19,6 @@ using time.track.utils;
 using DevExpress.Web;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Web;
-using DevExpress.XtraReports.Web.Extensions;
 
 /// <summary>
 /// Report page for the daily hours summary with zones. The manager picks employees from the

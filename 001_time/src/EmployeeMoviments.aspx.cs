@@ -18,7 +18,6 @@ using time.track.utils;
 using DevExpress.Web;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Web;
-using DevExpress.XtraReports.Web.Extensions;
 
 
 

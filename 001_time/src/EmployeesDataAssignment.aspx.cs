@@ -21,7 +21,6 @@ using DevExpress.XtraExport;
 
 using System.Windows.Forms;
 using ClosedXML.Excel;
-using DevExpress.Web.Internal;
 using System.Web.Script.Serialization;
 using time.track.portal.logic.DAL;
 using time.track.logic.Resources.Localization;

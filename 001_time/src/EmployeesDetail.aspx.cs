@@ -8,7 +8,6 @@ using time.track.logic;
 using time.track.utils;
 using System.Drawing;
 using System.Drawing.Imaging;
-using DevExpress.XtraReports.Web.WebDocumentViewer;
 using DevExpress.XtraReports.Web;
 using Shared = time.track.logic.Shared;
 

@@ -7,7 +7,6 @@ using DevExpress.Web;
 using System.IO;
 using System.Data;
 using time.track.logic.Resources.Localization;
-using DevExpress.Web.Rendering;
 using Newtonsoft.Json;
 using static time.track.portal.logic.LocationsVTDto;
 using static System.Collections.Specialized.BitVector32;

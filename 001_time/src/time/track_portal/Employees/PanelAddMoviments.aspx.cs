@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
 using DevExpress.Web;
-using DevExpress.Web.ASPxHtmlEditor.Internal;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;

@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using DevExpress.Web;
-using DevExpress.Web.Internal;
-using DevExpress.Web.Rendering;
 using time.track.logic.Resources.Localization;
 using TrackAbsence;
 using DevExpress.XtraReports.UI;

@@ -6,7 +6,6 @@ using System.Security.Principal;
 using System.Web;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using DevExpress.Web.Internal;
 using Newtonsoft.Json;
 using RestSharp;
 
