@@ -14,7 +14,6 @@ using System.Web.Script.Serialization;
 using time.track.logic.BusinessLogic.HRManagement.Benefits;
 
 using time.track.logic.BusinessLogic.DataProcessor;
-using time.track.framework.Utils;
 
 public partial class Configurations_AddDevice : BasePage
 {

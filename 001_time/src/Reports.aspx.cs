@@ -32,7 +32,6 @@ using DevExpress.XtraRichEdit.Model;
 using Time_Track;
 using System.Net.Mail;
 using DevExpress.XtraScheduler.Commands;
-using time.track.framework.Logic;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.Pdf;
 using time.track.portal.logic.Model.Alias;

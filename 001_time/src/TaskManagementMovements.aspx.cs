@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
-using time.track.framework.Objects.Reports;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DataLayer;
