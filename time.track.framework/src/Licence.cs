@@ -145,8 +145,7 @@ namespace time.track.framework
         /// </summary>
         public time.track.logic.Version GetLicenceInfo(string product)
         {
-            string edition = GetKey(_dtLicenceKeys, "Version");
-            _appVersion = new time.track.logic.Version(edition == "" ? UnregisteredEdition : edition, GetKeyInt("DevicesLimit", -1), GetKeyInt("UsersLimit", -1), product);
+            _appVersion = NewVersion(product);
             return _appVersion;
         }
 
@@ -272,12 +271,18 @@ namespace time.track.framework
         /// </summary>
         public int CloudDemoMovsLimit
         {
-            get { return (_appVersion ?? GetLicenceInfo("")).QuantMovsLimit; }
+            get { return (_appVersion ?? NewVersion("")).QuantMovsLimit; }
         }
 
         #endregion
 
         #region Licence file
+
+        private time.track.logic.Version NewVersion(string product)
+        {
+            string edition = GetKey(_dtLicenceKeys, "Version");
+            return new time.track.logic.Version(edition == "" ? UnregisteredEdition : edition, GetKeyInt("DevicesLimit", -1), GetKeyInt("UsersLimit", -1), product);
+        }
 
         /// <summary>
         /// The program folder and its bin folder (the portal keeps its licence in bin).
