@@ -43,7 +43,7 @@ namespace Program.Tests
                 Licence licence = new Licence();
                 foreach (string file in files)
                 {
-                    foreach (string name in new[] { Licence.LicenceFileName, Licence.DataBaseLicenceFileName })
+                    foreach (string name in new[] { "timetrack.license", Licence.DataBaseLicenceFileName })
                     {
                         File.Copy(file, Path.Combine(folder, name), true);
                         Assert.False(licence.UpdateLicence(folder + Path.DirectorySeparatorChar), file);

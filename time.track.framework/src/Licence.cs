@@ -27,7 +27,7 @@ namespace time.track.framework
         /// <summary>
         /// The licence file the portal, the service and the back-office program look for.
         /// </summary>
-        public const string LicenceFileName = "timetrack.license";
+        private const string LicenceFileName = "timetrack.license";
 
         /// <summary>
         /// Edition name given to Version when no licence names one: an unregistered installation runs
