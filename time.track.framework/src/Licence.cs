@@ -278,10 +278,15 @@ namespace time.track.framework
 
         #region Licence file
 
+        /// <summary>
+        /// The edition and its permissions (AppPermitions) as the licence keys give them.
+        /// </summary>
         private time.track.logic.Version NewVersion(string product)
         {
             string edition = GetKey(_dtLicenceKeys, "Version");
-            return new time.track.logic.Version(edition == "" ? UnregisteredEdition : edition, GetKeyInt("DevicesLimit", -1), GetKeyInt("UsersLimit", -1), product);
+            return new time.track.logic.AppPermitions(edition == "" ? UnregisteredEdition : edition,
+                GetKeyBool("Elroro").ToString(), GetKeyBool("ReportGO").ToString(), GetKeyBool("AllRolesAccess").ToString(),
+                GetKeyInt("DevicesLimit", -1), GetKeyInt("UsersLimit", -1), product);
         }
 
         /// <summary>
