@@ -9,43 +9,43 @@ IF NOT EXISTS (SELECT * FROM [DBVersion] WHERE [app] = 'time')
 INSERT INTO [DBVersion] ([version], [app]) VALUES ('VERSION_NUMBER', 'time')
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d', N'Admin', N'Admin', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d', N'Admin', N'Admin', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'b6c925d1-3dba-4679-9679-a6ab90d85930')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('b6c925d1-3dba-4679-9679-a6ab90d85930', N'Employee', N'Employee', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('b6c925d1-3dba-4679-9679-a6ab90d85930', N'Employee', N'Employee', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = '1a59de1f-1038-4d53-8480-4c89d6f717dc')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('1a59de1f-1038-4d53-8480-4c89d6f717dc', N'Manager', N'Manager', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('1a59de1f-1038-4d53-8480-4c89d6f717dc', N'Manager', N'Manager', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'b09a5b71-488c-49bf-8946-0c667cf3cabd')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('b09a5b71-488c-49bf-8946-0c667cf3cabd', N'Manager RH', N'Manager RH', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('b09a5b71-488c-49bf-8946-0c667cf3cabd', N'Manager RH', N'Manager RH', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = '740ed4fa-ce88-4733-bc31-ca111dc4a972')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('740ed4fa-ce88-4733-bc31-ca111dc4a972', N'Manager Absences', N'Manager Absences', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('740ed4fa-ce88-4733-bc31-ca111dc4a972', N'Manager Absences', N'Manager Absences', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'ad689c02-5d35-4a97-ace3-5189e063800c')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e063800c', N'Manager Employees', N'Manager Employees', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e063800c', N'Manager Employees', N'Manager Employees', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'ad689c02-5d35-4a97-ace3-5189e0638000')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638000', N'Access Manager', N'Access Manager', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638000', N'Access Manager', N'Access Manager', 1, 1, 1, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'ad689c02-5d35-4a97-ace3-5189e0638001')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638001', N'Register Manager', N'Register Manager', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638001', N'Register Manager', N'Register Manager', 1, 1, 1, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'ad689c02-5d35-4a97-ace3-5189e0638002')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638002', N'Employee USB', N'Employee USB', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638002', N'Employee USB', N'Employee USB', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'ad689c02-5d35-4a97-ace3-5189e0638003')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638003', N'Visitor Manager', N'Visitor Manager', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638003', N'Visitor Manager', N'Visitor Manager', 1, 1, 1, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'ad689c02-5d35-4a97-ace3-5189e0638004')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638004', N'Techician', N'Techician', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('ad689c02-5d35-4a97-ace3-5189e0638004', N'Techician', N'Techician', 1, 1, 1, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'c6c925d1-3dba-4679-9679-a6ab90d85930')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('c6c925d1-3dba-4679-9679-a6ab90d85930', N'Employee Marketing', N'Employee Marketing', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('c6c925d1-3dba-4679-9679-a6ab90d85930', N'Employee Marketing', N'Employee Marketing', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Roles] WHERE [idRoles] = 'c6c925d1-3dba-4679-9679-a6ab90d85931')
-INSERT INTO [Roles] ([idRoles], [name], [description], [system], [onlyIsData], [createdAt]) VALUES ('c6c925d1-3dba-4679-9679-a6ab90d85931', N'Sport Manager', N'Sport Manager', 1, -1, GETDATE())
+INSERT INTO [Roles] ([idRoles], [name], [description], [system], [timeRole], [accessRole], [onlyIsData], [createdAt]) VALUES ('c6c925d1-3dba-4679-9679-a6ab90d85931', N'Sport Manager', N'Sport Manager', 1, 1, 0, -1, GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Functions] WHERE [idFunctions] = 'b747f53c-2d7c-48df-be4f-5648aa5807dd')
 INSERT INTO [Functions] ([idFunctions], [name], [description], [createdAt]) VALUES ('b747f53c-2d7c-48df-be4f-5648aa5807dd', N'Total', N'Total', GETDATE())

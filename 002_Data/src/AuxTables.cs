@@ -1177,7 +1177,7 @@ namespace Data
         private const string SQL_GET_AllUsers = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND (ISNULL(@idUser, '') = '' OR CONVERT(nvarchar(36), u.idUsers) = @idUser) ORDER BY u.name";
         private const string SQL_GET_AllUsersEnable = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.active = 1 ORDER BY u.name";
         private const string SQL_GET_UserData = "SET DATEFORMAT ymd SELECT u.*, e.name AS employeeName, e.number, e.idDepartment FROM Users u LEFT JOIN Employees e ON e.idEmployees = u.idEmployees WHERE u.deletedAt IS NULL AND u.idUsers = @idUser";
-        private const string SQL_GET_UsersAdminApprovalInvalid = "SET DATEFORMAT ymd SELECT * FROM Users WHERE deletedAt IS NULL AND (adminApproval IS NULL OR adminApproval = -1)";
+        private const string SQL_GET_UsersAdminApprovalInvalid = "SET DATEFORMAT ymd SELECT u.*, u.idUsers AS Id, CASE WHEN EXISTS (SELECT 1 FROM UsersRoles ur WHERE ur.deletedAt IS NULL AND ur.idUsers = u.idUsers AND ur.idRoles = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d') THEN 'True' ELSE 'False' END AS Approved FROM Users u WHERE u.deletedAt IS NULL AND (u.adminApproval IS NULL OR u.adminApproval = -1)";
         private const string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, usernameAD, automaticApproval, changePasswordNextLogin, adminApproval, need2FA, allReasonsAvailable, allSectorsAvailable, allowCloseTasks, allScalesAvailable, showAllTasks, showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements, createdAt) VALUES (@id, @name, @email, @login, @password, @active, @phone, @idEmployee, @usernameAD, @automaticApproval, @changePasswordNextLogin, @adminApproval, @need2FA, @allReasonsAvailable, @allSectorsAvailable, @allowCloseTasks, @allScalesAvailable, @showAllTasks, @showAllSectorOnSectorsAddMovements, @notAppearOnSectorsAddMovements, @now)";
         private const string SQL_UPDATE_Users = "SET DATEFORMAT ymd UPDATE [Users] SET name = @name, email = @email, username = @login, active = @active, phone = @phone, idEmployees = @idEmployee, usernameAD = @usernameAD, automaticApproval = @automaticApproval, changePasswordNextLogin = @changePasswordNextLogin, adminApproval = @adminApproval, need2FA = @need2FA, allReasonsAvailable = @allReasonsAvailable, allSectorsAvailable = @allSectorsAvailable, allowCloseTasks = @allowCloseTasks, allScalesAvailable = @allScalesAvailable, showAllTasks = @showAllTasks, showAllSectorOnSectorsAddMovements = @showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements = @notAppearOnSectorsAddMovements, updatedAt = @now WHERE idUsers = @idUser AND deletedAt IS NULL";
         private const string SQL_UPDATE_UserAdminApproval = "SET DATEFORMAT ymd UPDATE [Users] SET adminApproval = @adminApproval, updatedAt = @now WHERE idUsers = @idUsers AND deletedAt IS NULL";
@@ -1230,6 +1230,8 @@ namespace Data
 
         public DataTable getUsersAdminApprovalInvalid()
         {
+            // Users whose adminApproval is unset (-1 or NULL). The back office stores Approved for them (by
+            // Id); as at the portal's login, an unset value means approval only for administrators.
             return GetTable(SQL_GET_UsersAdminApprovalInvalid);
         }
 
@@ -1273,7 +1275,7 @@ namespace Data
         #endregion
 
         #region Roles and functions
-        private const string SQL_GET_AllRoles = "SET DATEFORMAT ymd SELECT * FROM Roles WHERE deletedAt IS NULL ORDER BY name";
+        private const string SQL_GET_AllRoles = "SET DATEFORMAT ymd SELECT *, idRoles AS Id, description AS Claim, timeRole AS AdminView FROM Roles WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_RolesByName = "SET DATEFORMAT ymd SELECT * FROM Roles WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_Roles = "SET DATEFORMAT ymd INSERT INTO [Roles] (idRoles, name, description, timeRole, accessRole, onlyIsData, system, createdAt) VALUES (@id, @name, @description, @timeRole, @accessRole, @onlyIsData, 0, @now)";
         private const string SQL_UPDATE_Roles = "SET DATEFORMAT ymd UPDATE [Roles] SET name = @name, description = @description, timeRole = @timeRole, accessRole = @accessRole, onlyIsData = @onlyIsData, updatedAt = @now WHERE idRoles = @idRoles AND deletedAt IS NULL";
@@ -1295,6 +1297,9 @@ namespace Data
 
         public DataTable GetAllRoles()
         {
+            // The back office reads the same rows as Id, Name, Claim and AdminView and writes them back
+            // through changeRoles(Id, Name, Claim, AdminView, ...), that is idRoles, name, description and
+            // timeRole.
             return GetTable(SQL_GET_AllRoles);
         }
 
