@@ -150,17 +150,17 @@ namespace Data
 
         public int changeParameters(string idParametro, string value)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_Parameters, Param("@idParametro", idParametro), Param("@value", value), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_Parameters, Param("@idParametro", idParametro), Param("@value", value), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeParametersByName(string name, string value)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ParametersByName, Param("@name", name), Param("@value", value), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ParametersByName, Param("@name", name), Param("@value", value), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int setParametersDefault(string idParametro)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ParametersDefault, Param("@idParametro", idParametro), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ParametersDefault, Param("@idParametro", idParametro), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -184,17 +184,17 @@ namespace Data
         public int addAcademicDegree(string name, string description)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_AcademicDegree, Param("@id", id), Param("@name", name), Param("@description", description), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_AcademicDegree, Param("@id", id), Param("@name", name), Param("@description", description), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeAcademicDegree(string idAcademicDegree, string name, string description)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_AcademicDegree, Param("@idAcademicDegree", idAcademicDegree), Param("@name", name), Param("@description", description), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_AcademicDegree, Param("@idAcademicDegree", idAcademicDegree), Param("@name", name), Param("@description", description), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delAcademicDegree(string idAcademicDegree)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_AcademicDegree, Param("@idAcademicDegree", idAcademicDegree), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_AcademicDegree, Param("@idAcademicDegree", idAcademicDegree), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -212,17 +212,17 @@ namespace Data
         public int addAptitudeExams(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_AptitudeExams, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_AptitudeExams, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeAptitudeExams(string idAptitudeExams, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_AptitudeExams, Param("@idAptitudeExams", idAptitudeExams), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_AptitudeExams, Param("@idAptitudeExams", idAptitudeExams), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delAptitudeExams(string idAptitudeExams)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_AptitudeExams, Param("@idAptitudeExams", idAptitudeExams), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_AptitudeExams, Param("@idAptitudeExams", idAptitudeExams), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -246,17 +246,17 @@ namespace Data
         public int addBreakType(string name, string description, DateTime defaultDuration)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_BreakType, Param("@id", id), Param("@name", name), Param("@description", description), Param("@defaultDuration", defaultDuration), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_BreakType, Param("@id", id), Param("@name", name), Param("@description", description), Param("@defaultDuration", defaultDuration), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeBreakType(string idBreakType, string name, string description, DateTime defaultDuration)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_BreakType, Param("@idBreakType", idBreakType), Param("@name", name), Param("@description", description), Param("@defaultDuration", defaultDuration), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_BreakType, Param("@idBreakType", idBreakType), Param("@name", name), Param("@description", description), Param("@defaultDuration", defaultDuration), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delBreakType(string idBreakType)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_BreakType, Param("@idBreakType", idBreakType), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_BreakType, Param("@idBreakType", idBreakType), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -286,17 +286,17 @@ namespace Data
         public int addCity(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_City, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_City, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeCity(string idCity, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_City, Param("@idCity", idCity), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_City, Param("@idCity", idCity), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delCity(string idCity)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_City, Param("@idCity", idCity), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_City, Param("@idCity", idCity), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -326,17 +326,17 @@ namespace Data
         public int addCountry(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Country, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Country, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeCountry(string idCountry, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Country, Param("@idCountry", idCountry), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Country, Param("@idCountry", idCountry), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delCountry(string idCountry)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Country, Param("@idCountry", idCountry), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Country, Param("@idCountry", idCountry), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -366,17 +366,17 @@ namespace Data
         public int addNationality(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Nationality, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Nationality, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeNationality(string idNationality, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Nationality, Param("@idNationality", idNationality), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Nationality, Param("@idNationality", idNationality), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delNationality(string idNationality)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Nationality, Param("@idNationality", idNationality), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Nationality, Param("@idNationality", idNationality), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -394,17 +394,17 @@ namespace Data
         public int addContracts(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Contracts, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Contracts, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeContracts(string idContract, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Contracts, Param("@idContract", idContract), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Contracts, Param("@idContract", idContract), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delContracts(string idContract)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Contracts, Param("@idContract", idContract), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Contracts, Param("@idContract", idContract), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -421,12 +421,12 @@ namespace Data
 
         public int changeCareerFunctions(string idCareerFunctions, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_CareerFunctions, Param("@idCareerFunctions", idCareerFunctions), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_CareerFunctions, Param("@idCareerFunctions", idCareerFunctions), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delCareerFunctions(string idCareerFunctions)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_CareerFunctions, Param("@idCareerFunctions", idCareerFunctions), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_CareerFunctions, Param("@idCareerFunctions", idCareerFunctions), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -444,17 +444,17 @@ namespace Data
         public int addSkills(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Skills, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Skills, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeSkills(string idSkills, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Skills, Param("@idSkills", idSkills), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Skills, Param("@idSkills", idSkills), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delSkills(string idSkills)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Skills, Param("@idSkills", idSkills), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Skills, Param("@idSkills", idSkills), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -478,17 +478,17 @@ namespace Data
         public int addOperationalRequirements(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_OperationalRequirements, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_OperationalRequirements, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeOperationalRequirements(string idOperationalRequirements, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_OperationalRequirements, Param("@idOperationalRequirements", idOperationalRequirements), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_OperationalRequirements, Param("@idOperationalRequirements", idOperationalRequirements), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delOperationalRequirements(string idOperationalRequirements)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_OperationalRequirements, Param("@idOperationalRequirements", idOperationalRequirements), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_OperationalRequirements, Param("@idOperationalRequirements", idOperationalRequirements), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -539,7 +539,7 @@ namespace Data
         public int insertSystemAudit(string idUsers, string idSystemAuditType, DateTime date, string descriptionPT, string descriptionEN, string descriptionFR, string descriptionES, string app)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_insertSystemAudit, Param("@id", id), Param("@idUsers", idUsers), Param("@idSystemAuditType", idSystemAuditType), Param("@date", date), Param("@descriptionPT", descriptionPT), Param("@descriptionEN", descriptionEN), Param("@descriptionFR", descriptionFR), Param("@descriptionES", descriptionES), Param("@app", app), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_insertSystemAudit, Param("@id", id), Param("@idUsers", idUsers), Param("@idSystemAuditType", idSystemAuditType), Param("@date", date), Param("@descriptionPT", descriptionPT), Param("@descriptionEN", descriptionEN), Param("@descriptionFR", descriptionFR), Param("@descriptionES", descriptionES), Param("@app", app), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetSystemAuditByDate(DateTime startDate, DateTime endDate, string listEmployees, int numberOfRegisters)
@@ -603,12 +603,12 @@ namespace Data
 
         public int changeHolidays(string idHolidays, int day, int month, int year, bool fixe, string name, string description, string holidayCity, bool halfDay)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Holidays, Param("@idHolidays", idHolidays), Param("@day", day), Param("@month", month), Param("@year", year), Param("@fixe", fixe), Param("@name", name), Param("@description", description), Param("@holidayCity", holidayCity), Param("@halfDay", halfDay), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Holidays, Param("@idHolidays", idHolidays), Param("@day", day), Param("@month", month), Param("@year", year), Param("@fixe", fixe), Param("@name", name), Param("@description", description), Param("@holidayCity", holidayCity), Param("@halfDay", halfDay), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delHolidays(string idHolidays)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Holidays, Param("@idHolidays", idHolidays), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Holidays, Param("@idHolidays", idHolidays), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -663,12 +663,12 @@ namespace Data
 
         public int changeProfile(string idProfile, string name, string description, string workType, string code, bool availableToAllDepartments, bool enabled)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Profile, Param("@idProfile", idProfile), Param("@name", name), Param("@description", description), Param("@workType", workType), Param("@code", code), Param("@availableToAllDepartments", availableToAllDepartments), Param("@enabled", enabled), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Profile, Param("@idProfile", idProfile), Param("@name", name), Param("@description", description), Param("@workType", workType), Param("@code", code), Param("@availableToAllDepartments", availableToAllDepartments), Param("@enabled", enabled), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delProfile(string idProfile)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Profile, Param("@idProfile", idProfile), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Profile, Param("@idProfile", idProfile), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -708,22 +708,22 @@ namespace Data
 
         public int changeReasons(string idReasons, string name, string description, string code, string backColor, string textColor, int minDuration, int maxDuration, bool workDays, bool calendarDays, bool needContingent, bool countAbsenteeism, bool discountFromExpectedHours, bool adjustFixedPeriod, bool separateFixedPeriod, bool discountFromPackageHours, bool addToEffectiveHours, bool discountFromVacations, bool countAsPresence, bool countToMealAllowance, bool discountFromSalary, bool justifiedAbsences, bool discountMealAllowance, bool countBalanceReport, bool discountBalanceReport, bool countToEffectiveHours, bool discountFromCompensatoryBreak, bool isExported, bool discountFromVacationsNextYear, bool showInVacations, bool backColorYellowExportGerhup, bool differentColorsWhenMovements, string backColorWhenMovements, string textColorWhenMovements, bool alertsWhenMovements, bool allowEditHours, bool standardReason, int numberOfApprovalsRequired, bool allSuperiorLevels, string customApprovalLevels, int minDurationMinutes, int maxDurationMinutes, bool groupOnExport, bool exportedInDays, string abbreviation, bool deleteVacationDay, bool mandatoryAddJustificationDocument, bool absenceTimeIsAddedToTheEffectiveHoursColumn, bool addAbsencesOnHolidaysIfHaveSchedule, bool countAsDayOff)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Reasons, Param("@idReasons", idReasons), Param("@name", name), Param("@description", description), Param("@code", code), Param("@backColor", backColor), Param("@textColor", textColor), Param("@minDuration", minDuration), Param("@maxDuration", maxDuration), Param("@workDays", workDays), Param("@calendarDays", calendarDays), Param("@needContingent", needContingent), Param("@countAbsenteeism", countAbsenteeism), Param("@discountFromExpectedHours", discountFromExpectedHours), Param("@adjustFixedPeriod", adjustFixedPeriod), Param("@separateFixedPeriod", separateFixedPeriod), Param("@discountFromPackageHours", discountFromPackageHours), Param("@addToEffectiveHours", addToEffectiveHours), Param("@discountFromVacations", discountFromVacations), Param("@countAsPresence", countAsPresence), Param("@countToMealAllowance", countToMealAllowance), Param("@discountFromSalary", discountFromSalary), Param("@justifiedAbsences", justifiedAbsences), Param("@discountMealAllowance", discountMealAllowance), Param("@countBalanceReport", countBalanceReport), Param("@discountBalanceReport", discountBalanceReport), Param("@countToEffectiveHours", countToEffectiveHours), Param("@discountFromCompensatoryBreak", discountFromCompensatoryBreak), Param("@isExported", isExported), Param("@discountFromVacationsNextYear", discountFromVacationsNextYear), Param("@showInVacations", showInVacations), Param("@backColorYellowExportGerhup", backColorYellowExportGerhup), Param("@differentColorsWhenMovements", differentColorsWhenMovements), Param("@backColorWhenMovements", backColorWhenMovements), Param("@textColorWhenMovements", textColorWhenMovements), Param("@alertsWhenMovements", alertsWhenMovements), Param("@allowEditHours", allowEditHours), Param("@standardReason", standardReason), Param("@numberOfApprovalsRequired", numberOfApprovalsRequired), Param("@allSuperiorLevels", allSuperiorLevels), Param("@customApprovalLevels", customApprovalLevels), Param("@minDurationMinutes", minDurationMinutes), Param("@maxDurationMinutes", maxDurationMinutes), Param("@groupOnExport", groupOnExport), Param("@exportedInDays", exportedInDays), Param("@abbreviation", abbreviation), Param("@deleteVacationDay", deleteVacationDay), Param("@mandatoryAddJustificationDocument", mandatoryAddJustificationDocument), Param("@absenceTimeIsAddedToTheEffectiveHoursColumn", absenceTimeIsAddedToTheEffectiveHoursColumn), Param("@addAbsencesOnHolidaysIfHaveSchedule", addAbsencesOnHolidaysIfHaveSchedule), Param("@countAsDayOff", countAsDayOff), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Reasons, Param("@idReasons", idReasons), Param("@name", name), Param("@description", description), Param("@code", code), Param("@backColor", backColor), Param("@textColor", textColor), Param("@minDuration", minDuration), Param("@maxDuration", maxDuration), Param("@workDays", workDays), Param("@calendarDays", calendarDays), Param("@needContingent", needContingent), Param("@countAbsenteeism", countAbsenteeism), Param("@discountFromExpectedHours", discountFromExpectedHours), Param("@adjustFixedPeriod", adjustFixedPeriod), Param("@separateFixedPeriod", separateFixedPeriod), Param("@discountFromPackageHours", discountFromPackageHours), Param("@addToEffectiveHours", addToEffectiveHours), Param("@discountFromVacations", discountFromVacations), Param("@countAsPresence", countAsPresence), Param("@countToMealAllowance", countToMealAllowance), Param("@discountFromSalary", discountFromSalary), Param("@justifiedAbsences", justifiedAbsences), Param("@discountMealAllowance", discountMealAllowance), Param("@countBalanceReport", countBalanceReport), Param("@discountBalanceReport", discountBalanceReport), Param("@countToEffectiveHours", countToEffectiveHours), Param("@discountFromCompensatoryBreak", discountFromCompensatoryBreak), Param("@isExported", isExported), Param("@discountFromVacationsNextYear", discountFromVacationsNextYear), Param("@showInVacations", showInVacations), Param("@backColorYellowExportGerhup", backColorYellowExportGerhup), Param("@differentColorsWhenMovements", differentColorsWhenMovements), Param("@backColorWhenMovements", backColorWhenMovements), Param("@textColorWhenMovements", textColorWhenMovements), Param("@alertsWhenMovements", alertsWhenMovements), Param("@allowEditHours", allowEditHours), Param("@standardReason", standardReason), Param("@numberOfApprovalsRequired", numberOfApprovalsRequired), Param("@allSuperiorLevels", allSuperiorLevels), Param("@customApprovalLevels", customApprovalLevels), Param("@minDurationMinutes", minDurationMinutes), Param("@maxDurationMinutes", maxDurationMinutes), Param("@groupOnExport", groupOnExport), Param("@exportedInDays", exportedInDays), Param("@abbreviation", abbreviation), Param("@deleteVacationDay", deleteVacationDay), Param("@mandatoryAddJustificationDocument", mandatoryAddJustificationDocument), Param("@absenceTimeIsAddedToTheEffectiveHoursColumn", absenceTimeIsAddedToTheEffectiveHoursColumn), Param("@addAbsencesOnHolidaysIfHaveSchedule", addAbsencesOnHolidaysIfHaveSchedule), Param("@countAsDayOff", countAsDayOff), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeReasonNameCode(string idReasons, string name, string code)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ReasonNameCode, Param("@idReasons", idReasons), Param("@name", name), Param("@code", code), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ReasonNameCode, Param("@idReasons", idReasons), Param("@name", name), Param("@code", code), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateReasonsCode(string idReasons, string name, string description, string code, string abbreviation)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ReasonsCode, Param("@idReasons", idReasons), Param("@name", name), Param("@description", description), Param("@code", code), Param("@abbreviation", abbreviation), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ReasonsCode, Param("@idReasons", idReasons), Param("@name", name), Param("@description", description), Param("@code", code), Param("@abbreviation", abbreviation), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteReason(string idReasons)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Reason, Param("@idReasons", idReasons), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Reason, Param("@idReasons", idReasons), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetUsersReasons(string idUsers)
@@ -734,12 +734,12 @@ namespace Data
         public int AddUsersReasons(string idUser, string idReasons)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UsersReasons, Param("@id", id), Param("@idUser", idUser), Param("@idReasons", idReasons), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UsersReasons, Param("@id", id), Param("@idUser", idUser), Param("@idReasons", idReasons), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteUsersReasons(string idUsers)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UsersReasons, Param("@idUsers", idUsers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_UsersReasons, Param("@idUsers", idUsers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -767,28 +767,28 @@ namespace Data
         public int addContingent(string name, string code, string description, int calcValues, double fixedValue, int period, int daysOrHours)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Contingent, Param("@id", id), Param("@name", name), Param("@code", code), Param("@description", description), Param("@calcValues", calcValues), Param("@fixedValue", fixedValue), Param("@period", period), Param("@daysOrHours", daysOrHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Contingent, Param("@id", id), Param("@name", name), Param("@code", code), Param("@description", description), Param("@calcValues", calcValues), Param("@fixedValue", fixedValue), Param("@period", period), Param("@daysOrHours", daysOrHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeContingent(string idContingent, string name, string code, string description, int calcValues, double fixedValue, int period, int daysOrHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Contingent, Param("@idContingent", idContingent), Param("@name", name), Param("@code", code), Param("@description", description), Param("@calcValues", calcValues), Param("@fixedValue", fixedValue), Param("@period", period), Param("@daysOrHours", daysOrHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Contingent, Param("@idContingent", idContingent), Param("@name", name), Param("@code", code), Param("@description", description), Param("@calcValues", calcValues), Param("@fixedValue", fixedValue), Param("@period", period), Param("@daysOrHours", daysOrHours), Param("@now", DateTime.Now)) < 0 ? -1 : 1;
         }
 
         public int deleteContingent(string idContingent)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Contingent, Param("@idContingent", idContingent), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Contingent, Param("@idContingent", idContingent), Param("@now", DateTime.Now)) < 0 ? -1 : 1;
         }
 
         public int addReasonsContingent(string idReasons, string idContingent)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_ReasonsContingent, Param("@id", id), Param("@idReasons", idReasons), Param("@idContingent", idContingent), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_ReasonsContingent, Param("@id", id), Param("@idReasons", idReasons), Param("@idContingent", idContingent), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteReasonsContingent(string idContingent)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ReasonsContingent, Param("@idContingent", idContingent), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ReasonsContingent, Param("@idContingent", idContingent), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable getReasonsContingent(string idReasons)
@@ -822,17 +822,17 @@ namespace Data
         public int AddMovimentsReasons(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_MovimentsReasons, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_MovimentsReasons, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeMovimentsReasons(string idMovimentsReasons, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_MovimentsReasons, Param("@idMovimentsReasons", idMovimentsReasons), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_MovimentsReasons, Param("@idMovimentsReasons", idMovimentsReasons), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteMovimentsReasons(string idMovimentsReasons)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_MovimentsReasons, Param("@idMovimentsReasons", idMovimentsReasons), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_MovimentsReasons, Param("@idMovimentsReasons", idMovimentsReasons), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -855,7 +855,7 @@ namespace Data
 
         public int ChangeTypeExtraHours(string idTypeExtraHours, string code, string factor, int numberHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_TypeExtraHours, Param("@idTypeExtraHours", idTypeExtraHours), Param("@code", code), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_TypeExtraHours, Param("@idTypeExtraHours", idTypeExtraHours), Param("@code", code), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetTypeExtraHoursByCountry(string idCountry)
@@ -866,17 +866,17 @@ namespace Data
         public int AddTypeExtraHoursByCountry(string idTypeExtraHours, string idCountry, string code, string description, string factor)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_TypeExtraHoursByCountry, Param("@id", id), Param("@idTypeExtraHours", idTypeExtraHours), Param("@idCountry", idCountry), Param("@code", code), Param("@description", description), Param("@factor", factor), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_TypeExtraHoursByCountry, Param("@id", id), Param("@idTypeExtraHours", idTypeExtraHours), Param("@idCountry", idCountry), Param("@code", code), Param("@description", description), Param("@factor", factor), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeTypeExtraHoursByCountry(string idTypeExtraHoursByCountry, string code, string factor, int numberHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_TypeExtraHoursByCountry, Param("@idTypeExtraHoursByCountry", idTypeExtraHoursByCountry), Param("@code", code), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_TypeExtraHoursByCountry, Param("@idTypeExtraHoursByCountry", idTypeExtraHoursByCountry), Param("@code", code), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteTypeExtraHoursByCountry(string idCountry)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_TypeExtraHoursByCountry, Param("@idCountry", idCountry), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_TypeExtraHoursByCountry, Param("@idCountry", idCountry), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetEmployeesTypeExtraHours(string idEmployees)
@@ -887,17 +887,17 @@ namespace Data
         public int AddEmployeesTypeExtraHours(string idTypeExtraHours, string idEmployees, string code, string description, string factor, int numberHours)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_EmployeesTypeExtraHours, Param("@id", id), Param("@idTypeExtraHours", idTypeExtraHours), Param("@idEmployees", idEmployees), Param("@code", code), Param("@description", description), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_EmployeesTypeExtraHours, Param("@id", id), Param("@idTypeExtraHours", idTypeExtraHours), Param("@idEmployees", idEmployees), Param("@code", code), Param("@description", description), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeEmployeesTypeExtraHours(string idEmployeesTypeExtraHours, string code, string factor, int numberHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_EmployeesTypeExtraHours, Param("@idEmployeesTypeExtraHours", idEmployeesTypeExtraHours), Param("@code", code), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_EmployeesTypeExtraHours, Param("@idEmployeesTypeExtraHours", idEmployeesTypeExtraHours), Param("@code", code), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteEmployeesTypeExtraHours(string idEmployees)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_EmployeesTypeExtraHours, Param("@idEmployees", idEmployees), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_EmployeesTypeExtraHours, Param("@idEmployees", idEmployees), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -942,17 +942,17 @@ namespace Data
         public int addTaskManagementProfile(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_TaskManagementProfile, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_TaskManagementProfile, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeTaskManagementProfile(string idTaskManagementProfile, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementProfile, Param("@idTaskManagementProfile", idTaskManagementProfile), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementProfile, Param("@idTaskManagementProfile", idTaskManagementProfile), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteTaskManagementProfile(string idTaskManagementProfile)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementProfile, Param("@idTaskManagementProfile", idTaskManagementProfile), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementProfile, Param("@idTaskManagementProfile", idTaskManagementProfile), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable getAllTaskManagementUnits()
@@ -968,17 +968,17 @@ namespace Data
         public int addTaskManagementUnits(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_TaskManagementUnits, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_TaskManagementUnits, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeTaskManagementUnits(string idTaskManagementUnits, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementUnits, Param("@idTaskManagementUnits", idTaskManagementUnits), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementUnits, Param("@idTaskManagementUnits", idTaskManagementUnits), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteTaskManagementUnits(string idTaskManagementUnits)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementUnits, Param("@idTaskManagementUnits", idTaskManagementUnits), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementUnits, Param("@idTaskManagementUnits", idTaskManagementUnits), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet getAllTaskManagementProduction()
@@ -1022,12 +1022,12 @@ namespace Data
 
         public int changeTaskManagementProduction(string idTaskManagementProduction, double indexProduction, double packageHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementProduction, Param("@idTaskManagementProduction", idTaskManagementProduction), Param("@indexProduction", indexProduction), Param("@packageHours", packageHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementProduction, Param("@idTaskManagementProduction", idTaskManagementProduction), Param("@indexProduction", indexProduction), Param("@packageHours", packageHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteTaskManagementProduction(string idTaskManagementProduction)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementProduction, Param("@idTaskManagementProduction", idTaskManagementProduction), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementProduction, Param("@idTaskManagementProduction", idTaskManagementProduction), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet getAllTaskManagementProductionUnfinished()
@@ -1043,23 +1043,23 @@ namespace Data
 
         public int changeTaskManagementProductionUnfinished(string idTaskManagementProductionUnfinished, string idEmployees, double quantity, string endDate, int pause, double waste)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementProductionUnfinished, Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@idEmployees", idEmployees), Param("@quantity", quantity), Param("@endDate", endDate), Param("@pause", pause), Param("@waste", waste), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_TaskManagementProductionUnfinished, Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@idEmployees", idEmployees), Param("@quantity", quantity), Param("@endDate", endDate), Param("@pause", pause), Param("@waste", waste), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteTaskManagementProductionUnfinished(string idTaskManagementProductionUnfinished)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementProductionUnfinished, Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_TaskManagementProductionUnfinished, Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int addTaskManagementProductionUnfinishedTime(string idTaskManagementProductionUnfinished, string startDate, string endDate, string finished)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_TaskManagementProductionUnfinishedTime, Param("@id", id), Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@startDate", startDate), Param("@endDate", endDate), Param("@finished", finished), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_TaskManagementProductionUnfinishedTime, Param("@id", id), Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@startDate", startDate), Param("@endDate", endDate), Param("@finished", finished), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int updateTaskManagementProductionUnfinishedTime(string idTaskManagementProductionUnfinished, string endDate, string finished)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_TaskManagementProductionUnfinishedTime, Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@endDate", endDate), Param("@finished", finished), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_TaskManagementProductionUnfinishedTime, Param("@idTaskManagementProductionUnfinished", idTaskManagementProductionUnfinished), Param("@endDate", endDate), Param("@finished", finished), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet getTaskManagementProductionUnfinishedTime(string idTaskManagementProductionUnfinished)
@@ -1113,7 +1113,8 @@ namespace Data
 
         public string GetDepartmentByName(string name)
         {
-            return GetValue(SQL_GET_DepartmentByName, Param("@name", name));
+            String value = GetValue(SQL_GET_DepartmentByName, Param("@name", name));
+            return value == "" ? "-1" : value;
         }
 
         public DataTable GetDepartmentDataTableByName(string name)
@@ -1123,7 +1124,8 @@ namespace Data
 
         public string GetDepartmentByNameAndFather(string name, string father)
         {
-            return GetValue(SQL_GET_DepartmentByNameAndFather, Param("@name", name), Param("@father", father));
+            String value = GetValue(SQL_GET_DepartmentByNameAndFather, Param("@name", name), Param("@father", father));
+            return value == "" ? "-1" : value;
         }
 
         public string addDepartment(string idFather, string name, string description, string code, string css)
@@ -1134,17 +1136,17 @@ namespace Data
 
         public int changeDepartment(string idDepartment, string idFather, string name, string description, string code, string css)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Department, Param("@idDepartment", idDepartment), Param("@idFather", idFather), Param("@name", name), Param("@description", description), Param("@code", code), Param("@css", css), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Department, Param("@idDepartment", idDepartment), Param("@idFather", idFather), Param("@name", name), Param("@description", description), Param("@code", code), Param("@css", css), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeDepartmentName(string idDepartment, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_DepartmentName, Param("@idDepartment", idDepartment), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_DepartmentName, Param("@idDepartment", idDepartment), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delDepartment(string idDepartment)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Department, Param("@idDepartment", idDepartment), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Department, Param("@idDepartment", idDepartment), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public string hasuser(string idDepart)
@@ -1159,12 +1161,12 @@ namespace Data
 
         public int unboundEmployeesDepart(string id)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_unboundEmployeesDepart, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_unboundEmployeesDepart, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int unboundUsersDepart(string id)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_unboundUsersDepart, Param("@id", id));
+            return ExecuteScalarWithParameters(SQL_EXEC_unboundUsersDepart, Param("@id", id)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1250,12 +1252,12 @@ namespace Data
 
         public int changeUsers(string name, string email, string login, bool active, string phone, string idEmployee, string idUser, string usernameAD, bool automaticApproval, bool changePasswordNextLogin, bool adminApproval, bool need2FA, bool allReasonsAvailable, bool allSectorsAvailable, bool allowCloseTasks, bool allScalesAvailable, bool showAllTasks, bool showAllSectorOnSectorsAddMovements, bool notAppearOnSectorsAddMovements)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Users, Param("@name", name), Param("@email", email), Param("@login", login), Param("@active", active), Param("@phone", phone), Param("@idEmployee", idEmployee), Param("@idUser", idUser), Param("@usernameAD", usernameAD), Param("@automaticApproval", automaticApproval), Param("@changePasswordNextLogin", changePasswordNextLogin), Param("@adminApproval", adminApproval), Param("@need2FA", need2FA), Param("@allReasonsAvailable", allReasonsAvailable), Param("@allSectorsAvailable", allSectorsAvailable), Param("@allowCloseTasks", allowCloseTasks), Param("@allScalesAvailable", allScalesAvailable), Param("@showAllTasks", showAllTasks), Param("@showAllSectorOnSectorsAddMovements", showAllSectorOnSectorsAddMovements), Param("@notAppearOnSectorsAddMovements", notAppearOnSectorsAddMovements), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Users, Param("@name", name), Param("@email", email), Param("@login", login), Param("@active", active), Param("@phone", phone), Param("@idEmployee", idEmployee), Param("@idUser", idUser), Param("@usernameAD", usernameAD), Param("@automaticApproval", automaticApproval), Param("@changePasswordNextLogin", changePasswordNextLogin), Param("@adminApproval", adminApproval), Param("@need2FA", need2FA), Param("@allReasonsAvailable", allReasonsAvailable), Param("@allSectorsAvailable", allSectorsAvailable), Param("@allowCloseTasks", allowCloseTasks), Param("@allScalesAvailable", allScalesAvailable), Param("@showAllTasks", showAllTasks), Param("@showAllSectorOnSectorsAddMovements", showAllSectorOnSectorsAddMovements), Param("@notAppearOnSectorsAddMovements", notAppearOnSectorsAddMovements), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeUserAdminApproval(string idUsers, int adminApproval)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_UserAdminApproval, Param("@idUsers", idUsers), Param("@adminApproval", adminApproval), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_UserAdminApproval, Param("@idUsers", idUsers), Param("@adminApproval", adminApproval), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeUsersPass(string idUsers, string password)
@@ -1265,12 +1267,12 @@ namespace Data
 
         public int UpdateUserLogin(string idUser, string username, string usernameAD)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_UserLogin, Param("@idUser", idUser), Param("@username", username), Param("@usernameAD", usernameAD), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_UserLogin, Param("@idUser", idUser), Param("@username", username), Param("@usernameAD", usernameAD), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delUsers(string idUsers)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Users, Param("@idUsers", idUsers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Users, Param("@idUsers", idUsers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1316,12 +1318,12 @@ namespace Data
 
         public int changeRoles(string idRoles, string name, string description, bool timeRole, bool accessRole, bool onlyIsData)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Roles, Param("@idRoles", idRoles), Param("@name", name), Param("@description", description), Param("@timeRole", timeRole), Param("@accessRole", accessRole), Param("@onlyIsData", onlyIsData), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Roles, Param("@idRoles", idRoles), Param("@name", name), Param("@description", description), Param("@timeRole", timeRole), Param("@accessRole", accessRole), Param("@onlyIsData", onlyIsData), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delRoles(string idRoles)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Roles, Param("@idRoles", idRoles), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Roles, Param("@idRoles", idRoles), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetAllFunctions()
@@ -1347,17 +1349,17 @@ namespace Data
         public int addFunctionsRoles(string idFunction, string idRole)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_FunctionsRoles, Param("@id", id), Param("@idFunction", idFunction), Param("@idRole", idRole), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_FunctionsRoles, Param("@id", id), Param("@idFunction", idFunction), Param("@idRole", idRole), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delFunctionsRoles(string idFunctionsRoles)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_FunctionsRoles, Param("@idFunctionsRoles", idFunctionsRoles), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_FunctionsRoles, Param("@idFunctionsRoles", idFunctionsRoles), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteFunctionsRolesByRole(string idRoles)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_FunctionsRolesByRole, Param("@idRoles", idRoles), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_FunctionsRolesByRole, Param("@idRoles", idRoles), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetUserRoles(string idUser)
@@ -1368,17 +1370,17 @@ namespace Data
         public int addUserRoles(string idUser, string idRole)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UserRoles, Param("@id", id), Param("@idUser", idUser), Param("@idRole", idRole), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UserRoles, Param("@id", id), Param("@idUser", idUser), Param("@idRole", idRole), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delUserRoles(string idUserRoles)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_UserRoles, Param("@idUserRoles", idUserRoles), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_UserRoles, Param("@idUserRoles", idUserRoles), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelAllUserRoles(string idUser)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_AllUserRoles, Param("@idUser", idUser), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_AllUserRoles, Param("@idUser", idUser), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetUserFunctions(string idUser)
@@ -1389,12 +1391,12 @@ namespace Data
         public int AddUserFunctions(string idUser, string idFunctions)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UserFunctions, Param("@id", id), Param("@idUser", idUser), Param("@idFunctions", idFunctions), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UserFunctions, Param("@id", id), Param("@idUser", idUser), Param("@idFunctions", idFunctions), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelUserFunctions(string idUser)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UserFunctions, Param("@idUser", idUser), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_UserFunctions, Param("@idUser", idUser), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1423,12 +1425,12 @@ namespace Data
         public int addUsersDepartment(string idUser, string idDepartment)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UsersDepartment, Param("@id", id), Param("@idUser", idUser), Param("@idDepartment", idDepartment), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UsersDepartment, Param("@id", id), Param("@idUser", idUser), Param("@idDepartment", idDepartment), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delUsersDepartment(string idUsersDepartment)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UsersDepartment, Param("@idUsersDepartment", idUsersDepartment));
+            return ExecuteScalarWithParameters(SQL_EXEC_UsersDepartment, Param("@idUsersDepartment", idUsersDepartment)) < 0 ? -1 : 0;
         }
 
         public DataSet getUsersCostCenter(string idUsers)
@@ -1439,12 +1441,12 @@ namespace Data
         public int addUsersCostCenter(string idUser, string idCostCenter)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UsersCostCenter, Param("@id", id), Param("@idUser", idUser), Param("@idCostCenter", idCostCenter), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UsersCostCenter, Param("@id", id), Param("@idUser", idUser), Param("@idCostCenter", idCostCenter), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteUsersCostCenter(string idUsers)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UsersCostCenter, Param("@idUsers", idUsers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_UsersCostCenter, Param("@idUsers", idUsers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet getUsersDevices(string idUsers)
@@ -1455,12 +1457,12 @@ namespace Data
         public int addUsersDevices(string idUser, string idDevices)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UsersDevices, Param("@id", id), Param("@idUser", idUser), Param("@idDevices", idDevices), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UsersDevices, Param("@id", id), Param("@idUser", idUser), Param("@idDevices", idDevices), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteUsersDevices(string idUsers)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UsersDevices, Param("@idUsers", idUsers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_UsersDevices, Param("@idUsers", idUsers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetUsersSectors(string idUsers)
@@ -1471,12 +1473,12 @@ namespace Data
         public int AddUsersSectors(string idUser, string idSectors)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UsersSectors, Param("@id", id), Param("@idUser", idUser), Param("@idSectors", idSectors), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UsersSectors, Param("@id", id), Param("@idUser", idUser), Param("@idSectors", idSectors), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteUsersSectors(string idUsers)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UsersSectors, Param("@idUsers", idUsers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_UsersSectors, Param("@idUsers", idUsers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetUsersScales(string idUsers)
@@ -1487,12 +1489,12 @@ namespace Data
         public int AddUsersScales(string idUser, string id_ScalesServices)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_UsersScales, Param("@id", id), Param("@idUser", idUser), Param("@id_ScalesServices", id_ScalesServices), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_UsersScales, Param("@id", id), Param("@idUser", idUser), Param("@id_ScalesServices", id_ScalesServices), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteUsersScales(string idUsers)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_UsersScales, Param("@idUsers", idUsers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_UsersScales, Param("@idUsers", idUsers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1510,7 +1512,7 @@ namespace Data
 
         public int UpdateUsersPasswordRequestChange(string idUsersPasswordRequestChange, bool passwordChanged)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_UsersPasswordRequestChange, Param("@idUsersPasswordRequestChange", idUsersPasswordRequestChange), Param("@passwordChanged", passwordChanged), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_UsersPasswordRequestChange, Param("@idUsersPasswordRequestChange", idUsersPasswordRequestChange), Param("@passwordChanged", passwordChanged), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetUsersPasswordRequestChange(string idUsersPasswordRequestChange)
@@ -1521,7 +1523,7 @@ namespace Data
         public int CreateUsersVerificationCode(string idUsers, string code)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_CreateUsersVerificationCode, Param("@id", id), Param("@idUsers", idUsers), Param("@code", code), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_CreateUsersVerificationCode, Param("@id", id), Param("@idUsers", idUsers), Param("@code", code), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1538,12 +1540,12 @@ namespace Data
         public int addStatistic(DateTime date, string employeesIn, string employeesLate, string employeesLateOut, string employeesOnBreak, string employeesFault, string employeesVacation, string employeesAbsences, string employeesExtraHours, string connectedDevices, string employeesOthers)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Statistic, Param("@id", id), Param("@date", date), Param("@employeesIn", employeesIn), Param("@employeesLate", employeesLate), Param("@employeesLateOut", employeesLateOut), Param("@employeesOnBreak", employeesOnBreak), Param("@employeesFault", employeesFault), Param("@employeesVacation", employeesVacation), Param("@employeesAbsences", employeesAbsences), Param("@employeesExtraHours", employeesExtraHours), Param("@connectedDevices", connectedDevices), Param("@employeesOthers", employeesOthers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Statistic, Param("@id", id), Param("@date", date), Param("@employeesIn", employeesIn), Param("@employeesLate", employeesLate), Param("@employeesLateOut", employeesLateOut), Param("@employeesOnBreak", employeesOnBreak), Param("@employeesFault", employeesFault), Param("@employeesVacation", employeesVacation), Param("@employeesAbsences", employeesAbsences), Param("@employeesExtraHours", employeesExtraHours), Param("@connectedDevices", connectedDevices), Param("@employeesOthers", employeesOthers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeStatistics(string idStatistics, DateTime date, string employeesIn, string employeesLate, string employeesLateOut, string employeesOnBreak, string employeesFault, string employeesVacation, string employeesAbsences, string employeesExtraHours, string connectedDevices, string employeesOthers)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Statistics, Param("@idStatistics", idStatistics), Param("@date", date), Param("@employeesIn", employeesIn), Param("@employeesLate", employeesLate), Param("@employeesLateOut", employeesLateOut), Param("@employeesOnBreak", employeesOnBreak), Param("@employeesFault", employeesFault), Param("@employeesVacation", employeesVacation), Param("@employeesAbsences", employeesAbsences), Param("@employeesExtraHours", employeesExtraHours), Param("@connectedDevices", connectedDevices), Param("@employeesOthers", employeesOthers), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Statistics, Param("@idStatistics", idStatistics), Param("@date", date), Param("@employeesIn", employeesIn), Param("@employeesLate", employeesLate), Param("@employeesLateOut", employeesLateOut), Param("@employeesOnBreak", employeesOnBreak), Param("@employeesFault", employeesFault), Param("@employeesVacation", employeesVacation), Param("@employeesAbsences", employeesAbsences), Param("@employeesExtraHours", employeesExtraHours), Param("@connectedDevices", connectedDevices), Param("@employeesOthers", employeesOthers), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1584,12 +1586,12 @@ namespace Data
 
         public int changeNews(string idNews, string name, string description, string idNewsType, DateTime start, DateTime stop)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_News, Param("@idNews", idNews), Param("@name", name), Param("@description", description), Param("@idNewsType", idNewsType), Param("@start", start), Param("@stop", stop), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_News, Param("@idNews", idNews), Param("@name", name), Param("@description", description), Param("@idNewsType", idNewsType), Param("@start", start), Param("@stop", stop), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteNews(string idNews)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_News, Param("@idNews", idNews), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_News, Param("@idNews", idNews), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1607,17 +1609,17 @@ namespace Data
         public int addVacationsConfiguration(int firstYear, int lastYear, int numberDaysToAdd, int twoDayForEachMonthOfWork, int oneDayForEachMonthOfWork)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_VacationsConfiguration, Param("@id", id), Param("@firstYear", firstYear), Param("@lastYear", lastYear), Param("@numberDaysToAdd", numberDaysToAdd), Param("@twoDayForEachMonthOfWork", twoDayForEachMonthOfWork), Param("@oneDayForEachMonthOfWork", oneDayForEachMonthOfWork), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_VacationsConfiguration, Param("@id", id), Param("@firstYear", firstYear), Param("@lastYear", lastYear), Param("@numberDaysToAdd", numberDaysToAdd), Param("@twoDayForEachMonthOfWork", twoDayForEachMonthOfWork), Param("@oneDayForEachMonthOfWork", oneDayForEachMonthOfWork), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeVacationsConfiguration(string idVacationsConfiguration, int firstYear, int lastYear, int numberDaysToAdd, int twoDayForEachMonthOfWork, int oneDayForEachMonthOfWork)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_VacationsConfiguration, Param("@idVacationsConfiguration", idVacationsConfiguration), Param("@firstYear", firstYear), Param("@lastYear", lastYear), Param("@numberDaysToAdd", numberDaysToAdd), Param("@twoDayForEachMonthOfWork", twoDayForEachMonthOfWork), Param("@oneDayForEachMonthOfWork", oneDayForEachMonthOfWork), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_VacationsConfiguration, Param("@idVacationsConfiguration", idVacationsConfiguration), Param("@firstYear", firstYear), Param("@lastYear", lastYear), Param("@numberDaysToAdd", numberDaysToAdd), Param("@twoDayForEachMonthOfWork", twoDayForEachMonthOfWork), Param("@oneDayForEachMonthOfWork", oneDayForEachMonthOfWork), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteVacationsConfiguration(string idVacationsConfiguration)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_VacationsConfiguration, Param("@idVacationsConfiguration", idVacationsConfiguration), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_VacationsConfiguration, Param("@idVacationsConfiguration", idVacationsConfiguration), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1635,7 +1637,7 @@ namespace Data
         private const string SQL_INSERT_MaterialRequest = "SET DATEFORMAT ymd INSERT INTO [MaterialRequest] (idMaterialRequest, idEmployees, description, status, files, idMaterialRequestOptions, size, quantity, createdAt) VALUES (@id, @idEmployees, @description, @status, @files, @idMaterialRequestOptions, @size, @quantity, @now)";
         private const string SQL_UPDATE_MaterialRequest = "SET DATEFORMAT ymd UPDATE [MaterialRequest] SET idEmployees = @idEmployees, description = @description, status = @status, files = @files, idMaterialRequestOptions = @idMaterialRequestOptions, size = @size, quantity = @quantity, updatedAt = @now WHERE idMaterialRequest = @idMaterialRequest AND deletedAt IS NULL";
         private const string SQL_UPDATE_MaterialRequestStatus = "SET DATEFORMAT ymd UPDATE [MaterialRequest] SET status = @status, updatedAt = @now WHERE idMaterialRequest = @idMaterialRequest AND deletedAt IS NULL";
-        private const string SQL_GET_MaterialRequest = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND mr.idMaterialRequest = @idMaterialRequest";
+        private const string SQL_GET_MaterialRequest = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND (ISNULL(@idMaterialRequest, '') = '' OR CONVERT(nvarchar(36), mr.idMaterialRequest) = @idMaterialRequest) ORDER BY mr.createdAt DESC";
         private const string SQL_GET_MaterialRequestAll = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL ORDER BY mr.createdAt DESC";
         private const string SQL_GET_MaterialRequestByEmployees = "SET DATEFORMAT ymd SELECT mr.*, e.name AS employeeName, e.number, mro.name AS optionName FROM MaterialRequest mr LEFT JOIN Employees e ON e.idEmployees = mr.idEmployees LEFT JOIN MaterialRequestOptions mro ON mro.id = mr.idMaterialRequestOptions WHERE mr.deletedAt IS NULL AND mr.idEmployees IN ({0}) AND mr.createdAt >= @startDate AND mr.createdAt <= @endDate";
         private const string SQL_INSERT_MaterialRequestFiles = "SET DATEFORMAT ymd INSERT INTO [MaterialRequestFiles] (idMaterialRequestFiles, fileName, fileBytes, idMaterialRequest, createdAt) VALUES (@id, @fileName, @fileBytes, @idMaterialRequest, @now)";
@@ -1667,17 +1669,17 @@ namespace Data
         public int AddDocumentsType(string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_DocumentsType, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_DocumentsType, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateDocumentsType(string id, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_DocumentsType, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_DocumentsType, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteDocumentsType(string id)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_DocumentsType, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_DocumentsType, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetAllMaterialRequestOptions(string listIdMaterialRequestOptions, bool all)
@@ -1704,17 +1706,17 @@ namespace Data
         public int AddMaterialRequestOptions(string name, bool enable)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_MaterialRequestOptions, Param("@id", id), Param("@name", name), Param("@enable", enable), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_MaterialRequestOptions, Param("@id", id), Param("@name", name), Param("@enable", enable), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateMaterialRequestOptions(string id, string name, bool enable)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_MaterialRequestOptions, Param("@id", id), Param("@name", name), Param("@enable", enable), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_MaterialRequestOptions, Param("@id", id), Param("@name", name), Param("@enable", enable), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteMaterialRequestOptions(string id)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_MaterialRequestOptions, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_MaterialRequestOptions, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public string AddMaterialRequest(string idEmployees, string description, int status, string files, string idMaterialRequestOptions, string size, string quantity)
@@ -1725,12 +1727,12 @@ namespace Data
 
         public int UpdateMaterialRequest(string idMaterialRequest, string idEmployees, string description, int status, string files, string idMaterialRequestOptions, string size, string quantity)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_MaterialRequest, Param("@idMaterialRequest", idMaterialRequest), Param("@idEmployees", idEmployees), Param("@description", description), Param("@status", status), Param("@files", files), Param("@idMaterialRequestOptions", idMaterialRequestOptions), Param("@size", size), Param("@quantity", quantity), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_MaterialRequest, Param("@idMaterialRequest", idMaterialRequest), Param("@idEmployees", idEmployees), Param("@description", description), Param("@status", status), Param("@files", files), Param("@idMaterialRequestOptions", idMaterialRequestOptions), Param("@size", size), Param("@quantity", quantity), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateMaterialRequestStatus(string idMaterialRequest, int status)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_MaterialRequestStatus, Param("@idMaterialRequest", idMaterialRequest), Param("@status", status), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_MaterialRequestStatus, Param("@idMaterialRequest", idMaterialRequest), Param("@status", status), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetMaterialRequest(string idMaterialRequest)
@@ -1760,12 +1762,12 @@ namespace Data
         public int AddMaterialRequestFiles(string fileName, byte[] fileBytes, string idMaterialRequest)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_MaterialRequestFiles, Param("@id", id), Param("@fileName", fileName), Param("@fileBytes", fileBytes), Param("@idMaterialRequest", idMaterialRequest), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_MaterialRequestFiles, Param("@id", id), Param("@fileName", fileName), Param("@fileBytes", fileBytes), Param("@idMaterialRequest", idMaterialRequest), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteMaterialRequestFiles(string idEmployee)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_MaterialRequestFiles, Param("@idEmployee", idEmployee), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_MaterialRequestFiles, Param("@idEmployee", idEmployee), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetMaterialRequestFiles(string idMaterialRequest)
@@ -1776,7 +1778,7 @@ namespace Data
         public int AddMaterialRequestMessages(string idMaterialRequest, string idEmployees, string message)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_MaterialRequestMessages, Param("@id", id), Param("@idMaterialRequest", idMaterialRequest), Param("@idEmployees", idEmployees), Param("@message", message), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_MaterialRequestMessages, Param("@id", id), Param("@idMaterialRequest", idMaterialRequest), Param("@idEmployees", idEmployees), Param("@message", message), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetMaterialRequestMessages(string idMaterialRequest)
@@ -1792,17 +1794,17 @@ namespace Data
         public int AddHoursPackageReasonsConfigurations(string name, int numberMinutes)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_HoursPackageReasonsConfigurations, Param("@id", id), Param("@name", name), Param("@numberMinutes", numberMinutes), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_HoursPackageReasonsConfigurations, Param("@id", id), Param("@name", name), Param("@numberMinutes", numberMinutes), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateHoursPackageReasonsConfigurations(string id, int numberMinutes)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_HoursPackageReasonsConfigurations, Param("@id", id), Param("@numberMinutes", numberMinutes), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_HoursPackageReasonsConfigurations, Param("@id", id), Param("@numberMinutes", numberMinutes), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteHoursPackageReasonsConfigurations(string id)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_HoursPackageReasonsConfigurations, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_HoursPackageReasonsConfigurations, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1842,12 +1844,12 @@ namespace Data
 
         public int changeSchoolSchedules(string idSchoolSchedules, string idCostCenter, string number, string name, string courseNumber, string academicGroup, string matter, DateTime startTime, DateTime endTime, string classSection, string model, string course)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_SchoolSchedules, Param("@idSchoolSchedules", idSchoolSchedules), Param("@idCostCenter", idCostCenter), Param("@number", number), Param("@name", name), Param("@courseNumber", courseNumber), Param("@academicGroup", academicGroup), Param("@matter", matter), Param("@startTime", startTime), Param("@endTime", endTime), Param("@classSection", classSection), Param("@model", model), Param("@course", course), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SchoolSchedules, Param("@idSchoolSchedules", idSchoolSchedules), Param("@idCostCenter", idCostCenter), Param("@number", number), Param("@name", name), Param("@courseNumber", courseNumber), Param("@academicGroup", academicGroup), Param("@matter", matter), Param("@startTime", startTime), Param("@endTime", endTime), Param("@classSection", classSection), Param("@model", model), Param("@course", course), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteSchoolSchedules(string idSchoolSchedules)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SchoolSchedules, Param("@idSchoolSchedules", idSchoolSchedules), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SchoolSchedules, Param("@idSchoolSchedules", idSchoolSchedules), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetAllSchoolSchedulesScales()
@@ -1875,12 +1877,12 @@ namespace Data
 
         public int changeSchoolSchedulesScales(string idSchoolSchedulesScales)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteSchoolSchedulesScales(string idSchoolSchedulesScales)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SchoolSchedulesScales, Param("@idSchoolSchedulesScales", idSchoolSchedulesScales), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetAllSchedulingTasks()
@@ -1896,17 +1898,17 @@ namespace Data
         public int addSchedulingTasks(string idDevices, DateTime startDate, DateTime endDate, string mondayTasks, string tuesdayTasks, string wednesdayTasks, string thursdayTasks, string fridayTasks, string saturdayTasks, string sundayTasks)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_SchedulingTasks, Param("@id", id), Param("@idDevices", idDevices), Param("@startDate", startDate), Param("@endDate", endDate), Param("@mondayTasks", mondayTasks), Param("@tuesdayTasks", tuesdayTasks), Param("@wednesdayTasks", wednesdayTasks), Param("@thursdayTasks", thursdayTasks), Param("@fridayTasks", fridayTasks), Param("@saturdayTasks", saturdayTasks), Param("@sundayTasks", sundayTasks), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_SchedulingTasks, Param("@id", id), Param("@idDevices", idDevices), Param("@startDate", startDate), Param("@endDate", endDate), Param("@mondayTasks", mondayTasks), Param("@tuesdayTasks", tuesdayTasks), Param("@wednesdayTasks", wednesdayTasks), Param("@thursdayTasks", thursdayTasks), Param("@fridayTasks", fridayTasks), Param("@saturdayTasks", saturdayTasks), Param("@sundayTasks", sundayTasks), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeSchedulingTasks(string idSchedulingTasks)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteSchedulingTasks(string idSchedulingTasks)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SchedulingTasks, Param("@idSchedulingTasks", idSchedulingTasks), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -1977,17 +1979,17 @@ namespace Data
 
         public int UpdateServiceLastRun(string idCloudService, DateTime lastRun)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ServiceLastRun, Param("@idCloudService", idCloudService), Param("@lastRun", lastRun), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ServiceLastRun, Param("@idCloudService", idCloudService), Param("@lastRun", lastRun), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateServiceNextRun(string idCloudService, DateTime nextRun)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ServiceNextRun, Param("@idCloudService", idCloudService), Param("@nextRun", nextRun), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ServiceNextRun, Param("@idCloudService", idCloudService), Param("@nextRun", nextRun), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteService(string idService)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Service, Param("@idService", idService), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Service, Param("@idService", idService), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public string AddServiceTask(string idCloudService, bool delete)
@@ -2003,7 +2005,7 @@ namespace Data
 
         public int deleteServiceTask(string idCloudServiceTask, bool delete)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ServiceTask, Param("@idCloudServiceTask", idCloudServiceTask), Param("@delete", delete), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ServiceTask, Param("@idCloudServiceTask", idCloudServiceTask), Param("@delete", delete), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetCloudServiceTask(string idCloudService)
@@ -2019,12 +2021,12 @@ namespace Data
         public int AddCloudServiceEmployees(string idEmployee, string idCloudService)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_CloudServiceEmployees, Param("@id", id), Param("@idEmployee", idEmployee), Param("@idCloudService", idCloudService), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_CloudServiceEmployees, Param("@id", id), Param("@idEmployee", idEmployee), Param("@idCloudService", idCloudService), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteCloudServiceEmployees(string idCloudService)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_CloudServiceEmployees, Param("@idCloudService", idCloudService));
+            return ExecuteScalarWithParameters(SQL_EXEC_CloudServiceEmployees, Param("@idCloudService", idCloudService)) < 0 ? -1 : 0;
         }
 
         public DataTable GetCloudServiceEmployees(string idCloudService)
@@ -2047,13 +2049,13 @@ namespace Data
         public int AddCommand(string command, string serialNumber, string idDevice, string idUser)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Command, Param("@id", id), Param("@command", command), Param("@serialNumber", serialNumber), Param("@idDevice", idDevice), Param("@idUser", idUser), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Command, Param("@id", id), Param("@command", command), Param("@serialNumber", serialNumber), Param("@idDevice", idDevice), Param("@idUser", idUser), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int CreateCommand(string idDevices, string idCommandsDevicesType, string command, string idUsers, string description)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_CreateCommand, Param("@id", id), Param("@idDevices", idDevices), Param("@idCommandsDevicesType", idCommandsDevicesType), Param("@command", command), Param("@idUsers", idUsers), Param("@description", description), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_CreateCommand, Param("@id", id), Param("@idDevices", idDevices), Param("@idCommandsDevicesType", idCommandsDevicesType), Param("@command", command), Param("@idUsers", idUsers), Param("@description", description), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable getCommandsToGet(string serialNumber)
@@ -2063,12 +2065,12 @@ namespace Data
 
         public int UpdateCommand(string idCommandsDevices, int done, string lastMessage, string logMessage)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Command, Param("@idCommandsDevices", idCommandsDevices), Param("@done", done), Param("@lastMessage", lastMessage), Param("@logMessage", logMessage), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Command, Param("@idCommandsDevices", idCommandsDevices), Param("@done", done), Param("@lastMessage", lastMessage), Param("@logMessage", logMessage), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteCommand(string idCommandsDevices, int done, string lastMessage, string logMessage)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_DeleteCommand, Param("@idCommandsDevices", idCommandsDevices), Param("@done", done), Param("@lastMessage", lastMessage), Param("@logMessage", logMessage), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_DeleteCommand, Param("@idCommandsDevices", idCommandsDevices), Param("@done", done), Param("@lastMessage", lastMessage), Param("@logMessage", logMessage), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetCommands(int option, DateTime startDate, DateTime endDate, string idDevices, string idUsers, bool byUpdatedAt, string listIdDevices, string order)
@@ -2207,33 +2209,33 @@ namespace Data
 
         public int UpdateZones(string idZones, string name, DateTime startHour, DateTime endHour, string idEmployees)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Zones, Param("@idZones", idZones), Param("@name", name), Param("@startHour", startHour), Param("@endHour", endHour), Param("@idEmployees", idEmployees), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Zones, Param("@idZones", idZones), Param("@name", name), Param("@startHour", startHour), Param("@endHour", endHour), Param("@idEmployees", idEmployees), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateZonesActive(string idZones, bool active)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ZonesActive, Param("@idZones", idZones), Param("@active", active), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ZonesActive, Param("@idZones", idZones), Param("@active", active), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateZonesEmployees(string idZones, string idEmployees)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ZonesEmployees, Param("@idZones", idZones), Param("@idEmployees", idEmployees), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ZonesEmployees, Param("@idZones", idZones), Param("@idEmployees", idEmployees), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteZones(string idZones)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Zones, Param("@idZones", idZones), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Zones, Param("@idZones", idZones), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int AddZonesTaskManagement(string idZones, string idTaskManagement)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_ZonesTaskManagement, Param("@id", id), Param("@idZones", idZones), Param("@idTaskManagement", idTaskManagement), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_ZonesTaskManagement, Param("@id", id), Param("@idZones", idZones), Param("@idTaskManagement", idTaskManagement), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteZonesTaskManagementByZone(string idZones)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ZonesTaskManagementByZone, Param("@idZones", idZones), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ZonesTaskManagementByZone, Param("@idZones", idZones), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetZonesTaskManagementByZone(string idZones)
@@ -2254,12 +2256,12 @@ namespace Data
         public int AddGeofences(string idPolygons, string idZones, string type, string radius, string coordinates)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_Geofences, Param("@id", id), Param("@idPolygons", idPolygons), Param("@idZones", idZones), Param("@type", type), Param("@radius", radius), Param("@coordinates", coordinates), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_Geofences, Param("@id", id), Param("@idPolygons", idPolygons), Param("@idZones", idZones), Param("@type", type), Param("@radius", radius), Param("@coordinates", coordinates), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteGeofences(string idZones)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_Geofences, Param("@idZones", idZones));
+            return ExecuteScalarWithParameters(SQL_EXEC_Geofences, Param("@idZones", idZones)) < 0 ? -1 : 0;
         }
 
         public DataTable GetGeofences(string idZones)
@@ -2300,6 +2302,7 @@ namespace Data
         private const string SQL_UPDATE_PatrolEvents = "SET DATEFORMAT ymd UPDATE [PatrolEvents] SET name = @name, card = @card, updatedAt = @now WHERE idPatrolEvents = @idPatrolEvents AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolEvents = "SET DATEFORMAT ymd UPDATE [PatrolEvents] SET deletedAt = @now WHERE idPatrolEvents = @idPatrolEvents AND deletedAt IS NULL";
         private const string SQL_GET_PatrolRoute = "SET DATEFORMAT ymd SELECT * FROM PatrolRoute WHERE deletedAt IS NULL AND (ISNULL(@idPatrolRoute, '') = '' OR CONVERT(nvarchar(36), idPatrolRoute) = @idPatrolRoute) ORDER BY name";
+        private const string SQL_GET_PatrolRouteByName = "SET DATEFORMAT ymd SELECT idPatrolRoute FROM PatrolRoute WHERE deletedAt IS NULL AND name = @name";
         private const string SQL_INSERT_PatrolRoute = "SET DATEFORMAT ymd INSERT INTO [PatrolRoute] (idPatrolRoute, name, createdAt) VALUES (@id, @name, @now)";
         private const string SQL_UPDATE_PatrolRoute = "SET DATEFORMAT ymd UPDATE [PatrolRoute] SET name = @name, updatedAt = @now WHERE idPatrolRoute = @idPatrolRoute AND deletedAt IS NULL";
         private const string SQL_DEL_PatrolRoute = "SET DATEFORMAT ymd UPDATE [PatrolRoute] SET deletedAt = @now WHERE idPatrolRoute = @idPatrolRoute AND deletedAt IS NULL";
@@ -2325,17 +2328,17 @@ namespace Data
         public int AddPatrolPoints(string name, string card)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_PatrolPoints, Param("@id", id), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_PatrolPoints, Param("@id", id), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangePatrolPoints(string idPatrolPoints, string name, string card)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_PatrolPoints, Param("@idPatrolPoints", idPatrolPoints), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_PatrolPoints, Param("@idPatrolPoints", idPatrolPoints), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolPoints(string idPatrolPoints)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_PatrolPoints, Param("@idPatrolPoints", idPatrolPoints), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_PatrolPoints, Param("@idPatrolPoints", idPatrolPoints), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetPatrolEvents(string idPatrolEvents)
@@ -2346,17 +2349,17 @@ namespace Data
         public int AddPatrolEvents(string name, string card)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_PatrolEvents, Param("@id", id), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_PatrolEvents, Param("@id", id), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangePatrolEvents(string idPatrolEvents, string name, string card)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_PatrolEvents, Param("@idPatrolEvents", idPatrolEvents), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_PatrolEvents, Param("@idPatrolEvents", idPatrolEvents), Param("@name", name), Param("@card", card), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolEvents(string idPatrolEvents)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_PatrolEvents, Param("@idPatrolEvents", idPatrolEvents), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_PatrolEvents, Param("@idPatrolEvents", idPatrolEvents), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetPatrolRoute(string idPatrolRoute)
@@ -2366,18 +2369,23 @@ namespace Data
 
         public string AddPatrolRoute(string name)
         {
+            // "0" when a route with that name already exists, "-1" on error, else the new id.
+            if (GetTable(SQL_GET_PatrolRouteByName, Param("@name", name))?.Rows.Count > 0)
+            {
+                return "0";
+            }
             String id = Guid.NewGuid().ToString();
             return ExecuteScalarWithParameters(SQL_INSERT_PatrolRoute, Param("@id", id), Param("@name", name), Param("@now", DateTime.Now)) > 0 ? id : "-1";
         }
 
         public int ChangePatrolRoute(string idPatrolRoute, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_PatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_PatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolRoute(string idPatrolRoute)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_PatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_PatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetPatrolRoutePoints(string idPatrolRoute)
@@ -2393,17 +2401,17 @@ namespace Data
         public int AddPatrolRoutePoints(string idPatrolRoute, string idPatrolPoints)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_PatrolRoutePoints, Param("@id", id), Param("@idPatrolRoute", idPatrolRoute), Param("@idPatrolPoints", idPatrolPoints), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_PatrolRoutePoints, Param("@id", id), Param("@idPatrolRoute", idPatrolRoute), Param("@idPatrolPoints", idPatrolPoints), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolRoutePoints(string idPatrolRoutePoints)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_PatrolRoutePoints, Param("@idPatrolRoutePoints", idPatrolRoutePoints), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_PatrolRoutePoints, Param("@idPatrolRoutePoints", idPatrolRoutePoints), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolRoutePointsByPatrolRoute(string idPatrolRoute)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_PatrolRoutePointsByPatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_PatrolRoutePointsByPatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetPatrolRouteEvents(string idPatrolRoute)
@@ -2419,23 +2427,23 @@ namespace Data
         public int AddPatrolRouteEvents(string idPatrolRoute, string idPatrolEvents)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_PatrolRouteEvents, Param("@id", id), Param("@idPatrolRoute", idPatrolRoute), Param("@idPatrolEvents", idPatrolEvents), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_PatrolRouteEvents, Param("@id", id), Param("@idPatrolRoute", idPatrolRoute), Param("@idPatrolEvents", idPatrolEvents), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolRouteEvents(string idPatrolRouteEvents)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_PatrolRouteEvents, Param("@idPatrolRouteEvents", idPatrolRouteEvents), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_PatrolRouteEvents, Param("@idPatrolRouteEvents", idPatrolRouteEvents), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeletePatrolRouteEventsByPatrolRoute(string idPatrolRoute)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_PatrolRouteEventsByPatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_PatrolRouteEventsByPatrolRoute, Param("@idPatrolRoute", idPatrolRoute), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int AddPatrolLogs(string idEmployees, string idPatrolPoints, string idPatrolEvents, string idPatrolRoute, DateTime date)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_PatrolLogs, Param("@id", id), Param("@idEmployees", idEmployees), Param("@idPatrolPoints", idPatrolPoints), Param("@idPatrolEvents", idPatrolEvents), Param("@idPatrolRoute", idPatrolRoute), Param("@date", date), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_PatrolLogs, Param("@id", id), Param("@idEmployees", idEmployees), Param("@idPatrolPoints", idPatrolPoints), Param("@idPatrolEvents", idPatrolEvents), Param("@idPatrolRoute", idPatrolRoute), Param("@date", date), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable CheckDuplicatePatrolLogs(string idEmployees, DateTime date)
@@ -2492,17 +2500,17 @@ namespace Data
         public int AddCanteenMenu(string name, bool onlyOnePlateType, bool allowSelectIndividualPlates, DateTime startTime, DateTime endTime, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberDaysToMakeReservation, int minNumberOfDaysToCancel)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_CanteenMenu, Param("@id", id), Param("@name", name), Param("@onlyOnePlateType", onlyOnePlateType), Param("@allowSelectIndividualPlates", allowSelectIndividualPlates), Param("@startTime", startTime), Param("@endTime", endTime), Param("@reservationsNeedToBeInWeekBefore", reservationsNeedToBeInWeekBefore), Param("@dayOfWeekUntilAllowReservation", dayOfWeekUntilAllowReservation), Param("@minNumberDaysToMakeReservation", minNumberDaysToMakeReservation), Param("@minNumberOfDaysToCancel", minNumberOfDaysToCancel), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_CanteenMenu, Param("@id", id), Param("@name", name), Param("@onlyOnePlateType", onlyOnePlateType), Param("@allowSelectIndividualPlates", allowSelectIndividualPlates), Param("@startTime", startTime), Param("@endTime", endTime), Param("@reservationsNeedToBeInWeekBefore", reservationsNeedToBeInWeekBefore), Param("@dayOfWeekUntilAllowReservation", dayOfWeekUntilAllowReservation), Param("@minNumberDaysToMakeReservation", minNumberDaysToMakeReservation), Param("@minNumberOfDaysToCancel", minNumberOfDaysToCancel), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int EditCanteenMenu(string id, string name, bool onlyOnePlateType, bool allowSelectIndividualPlates, DateTime startTime, DateTime endTime, bool reservationsNeedToBeInWeekBefore, int dayOfWeekUntilAllowReservation, int minNumberDaysToMakeReservation, int minNumberOfDaysToCancel)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_CanteenMenu, Param("@id", id), Param("@name", name), Param("@onlyOnePlateType", onlyOnePlateType), Param("@allowSelectIndividualPlates", allowSelectIndividualPlates), Param("@startTime", startTime), Param("@endTime", endTime), Param("@reservationsNeedToBeInWeekBefore", reservationsNeedToBeInWeekBefore), Param("@dayOfWeekUntilAllowReservation", dayOfWeekUntilAllowReservation), Param("@minNumberDaysToMakeReservation", minNumberDaysToMakeReservation), Param("@minNumberOfDaysToCancel", minNumberOfDaysToCancel), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_CanteenMenu, Param("@id", id), Param("@name", name), Param("@onlyOnePlateType", onlyOnePlateType), Param("@allowSelectIndividualPlates", allowSelectIndividualPlates), Param("@startTime", startTime), Param("@endTime", endTime), Param("@reservationsNeedToBeInWeekBefore", reservationsNeedToBeInWeekBefore), Param("@dayOfWeekUntilAllowReservation", dayOfWeekUntilAllowReservation), Param("@minNumberDaysToMakeReservation", minNumberDaysToMakeReservation), Param("@minNumberOfDaysToCancel", minNumberOfDaysToCancel), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteCanteenMenu(string id)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_CanteenMenu, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_CanteenMenu, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetCanteenPlatesType(string id)
@@ -2513,17 +2521,17 @@ namespace Data
         public int AddCanteenPlatesType(string idFather, string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_CanteenPlatesType, Param("@id", id), Param("@idFather", idFather), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_CanteenPlatesType, Param("@id", id), Param("@idFather", idFather), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int EditCanteenPlatesType(string id, string idFather, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_CanteenPlatesType, Param("@id", id), Param("@idFather", idFather), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_CanteenPlatesType, Param("@id", id), Param("@idFather", idFather), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteCanteenPlatesType(string id)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_CanteenPlatesType, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_CanteenPlatesType, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetCanteenPlates(string id, string listIdCanteenPlatesType)
@@ -2545,17 +2553,17 @@ namespace Data
         public int AddCanteenPlates(string idCanteenPlatesType, string name)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_CanteenPlates, Param("@id", id), Param("@idCanteenPlatesType", idCanteenPlatesType), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_CanteenPlates, Param("@id", id), Param("@idCanteenPlatesType", idCanteenPlatesType), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int EditCanteenPlates(string id, string idCanteenPlatesType, string name)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_CanteenPlates, Param("@id", id), Param("@idCanteenPlatesType", idCanteenPlatesType), Param("@name", name), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_CanteenPlates, Param("@id", id), Param("@idCanteenPlatesType", idCanteenPlatesType), Param("@name", name), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteCanteenPlates(string id)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_CanteenPlates, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_CanteenPlates, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int AddCanteenMenuPlates(string idCanteenMenu, List<string> idCanteenPlates, DateTime date, int submenuNumber)
@@ -2578,7 +2586,7 @@ namespace Data
         {
             var parameters = new List<SqlParameter> { Param("@now", DateTime.Now) };
             String sql = string.Format(SQL_EXEC_CanteenMenuPlates, InList("@listIds", listIds, parameters));
-            return ExecuteScalarWithParameters(sql, parameters.ToArray());
+            return ExecuteScalarWithParameters(sql, parameters.ToArray()) < 0 ? -1 : 0;
         }
 
         public DataTable GetCanteenMenuPlates(string idCanteenMenu, DateTime startDate, DateTime endDate)
@@ -2632,7 +2640,7 @@ namespace Data
         {
             var parameters = new List<SqlParameter> { Param("@now", DateTime.Now) };
             String sql = string.Format(SQL_EXEC_ConfirmCanteenMenuReservations, InList("@listIds", listIds, parameters));
-            return ExecuteScalarWithParameters(sql, parameters.ToArray());
+            return ExecuteScalarWithParameters(sql, parameters.ToArray()) < 0 ? -1 : 0;
         }
 
         public DataTable GetListCanteenMenuReservations(string idCanteenMenu, DateTime startDate, DateTime endDate, int option)
@@ -2661,7 +2669,7 @@ namespace Data
 
         public int UpdateCanteenMenuReservationsSendToPhc(string id)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_CanteenMenuReservationsSendToPhc, Param("@id", id), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_CanteenMenuReservationsSendToPhc, Param("@id", id), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 

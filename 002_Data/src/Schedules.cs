@@ -76,12 +76,12 @@ namespace Data
 
         public int UpdateSchedules(string idSchedules, string name, DateTime minWorkHours, DateTime entryHour, DateTime exitHour, DateTime startEntryHour, DateTime stopEntryHour, DateTime startExitHour, DateTime stopExitHour, bool isento, string colorHtml, int minEmpQuant, int maxEmpQuant, string abbrev, string textColor, bool ignoreBreakHours, bool weekIsento, DateTime minWeekWorkHours, DateTime hourToChangeDay, bool startPreviousDay, string code, DateTime isentoBreakTime, bool fixed1, DateTime fixedStart1, DateTime fixedStop1, bool fixed2, DateTime fixedStart2, DateTime fixedStop2, DateTime notDiscountBreakIfWorkLessThan, bool availableToAllDepartments, bool enabled, bool weeklyComplementaryBreak, bool weeklyRequiredBreak, DateTime toleranceWeekIsento, bool monthIsento, DateTime minMonthWorkHours, DateTime toleranceMonthIsento, bool countAsNightHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Schedules, Param("@idSchedules", idSchedules), Param("@name", name), Param("@minWorkHours", minWorkHours), Param("@entryHour", entryHour), Param("@exitHour", exitHour), Param("@startEntryHour", startEntryHour), Param("@stopEntryHour", stopEntryHour), Param("@startExitHour", startExitHour), Param("@stopExitHour", stopExitHour), Param("@isento", isento), Param("@colorHtml", colorHtml), Param("@minEmpQuant", minEmpQuant), Param("@maxEmpQuant", maxEmpQuant), Param("@abbrev", abbrev), Param("@textColor", textColor), Param("@ignoreBreakHours", ignoreBreakHours), Param("@weekIsento", weekIsento), Param("@minWeekWorkHours", minWeekWorkHours), Param("@hourToChangeDay", hourToChangeDay), Param("@startPreviousDay", startPreviousDay), Param("@code", code), Param("@isentoBreakTime", isentoBreakTime), Param("@fixed1", fixed1), Param("@fixedStart1", fixedStart1), Param("@fixedStop1", fixedStop1), Param("@fixed2", fixed2), Param("@fixedStart2", fixedStart2), Param("@fixedStop2", fixedStop2), Param("@notDiscountBreakIfWorkLessThan", notDiscountBreakIfWorkLessThan), Param("@availableToAllDepartments", availableToAllDepartments), Param("@enabled", enabled), Param("@weeklyComplementaryBreak", weeklyComplementaryBreak), Param("@weeklyRequiredBreak", weeklyRequiredBreak), Param("@toleranceWeekIsento", toleranceWeekIsento), Param("@monthIsento", monthIsento), Param("@minMonthWorkHours", minMonthWorkHours), Param("@toleranceMonthIsento", toleranceMonthIsento), Param("@countAsNightHours", countAsNightHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Schedules, Param("@idSchedules", idSchedules), Param("@name", name), Param("@minWorkHours", minWorkHours), Param("@entryHour", entryHour), Param("@exitHour", exitHour), Param("@startEntryHour", startEntryHour), Param("@stopEntryHour", stopEntryHour), Param("@startExitHour", startExitHour), Param("@stopExitHour", stopExitHour), Param("@isento", isento), Param("@colorHtml", colorHtml), Param("@minEmpQuant", minEmpQuant), Param("@maxEmpQuant", maxEmpQuant), Param("@abbrev", abbrev), Param("@textColor", textColor), Param("@ignoreBreakHours", ignoreBreakHours), Param("@weekIsento", weekIsento), Param("@minWeekWorkHours", minWeekWorkHours), Param("@hourToChangeDay", hourToChangeDay), Param("@startPreviousDay", startPreviousDay), Param("@code", code), Param("@isentoBreakTime", isentoBreakTime), Param("@fixed1", fixed1), Param("@fixedStart1", fixedStart1), Param("@fixedStop1", fixedStop1), Param("@fixed2", fixed2), Param("@fixedStart2", fixedStart2), Param("@fixedStop2", fixedStop2), Param("@notDiscountBreakIfWorkLessThan", notDiscountBreakIfWorkLessThan), Param("@availableToAllDepartments", availableToAllDepartments), Param("@enabled", enabled), Param("@weeklyComplementaryBreak", weeklyComplementaryBreak), Param("@weeklyRequiredBreak", weeklyRequiredBreak), Param("@toleranceWeekIsento", toleranceWeekIsento), Param("@monthIsento", monthIsento), Param("@minMonthWorkHours", minMonthWorkHours), Param("@toleranceMonthIsento", toleranceMonthIsento), Param("@countAsNightHours", countAsNightHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelSchedule(string idSchedule)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Schedule, Param("@idSchedule", idSchedule), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Schedule, Param("@idSchedule", idSchedule), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetSchedulesDepartments(string idSchedules)
@@ -128,12 +128,12 @@ namespace Data
 
         public int UpdateBreaks(string idBreak, string breakType, DateTime duration, DateTime startHour, DateTime stopHour, DateTime startExitHour, DateTime stopExitHour, DateTime startEntryHour, DateTime stopEntryHour, bool countToRemoveLunchHour, bool proccessTimeAndMovs)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_Breaks, Param("@idBreak", idBreak), Param("@breakType", breakType), Param("@duration", duration), Param("@startHour", startHour), Param("@stopHour", stopHour), Param("@startExitHour", startExitHour), Param("@stopExitHour", stopExitHour), Param("@startEntryHour", startEntryHour), Param("@stopEntryHour", stopEntryHour), Param("@countToRemoveLunchHour", countToRemoveLunchHour), Param("@proccessTimeAndMovs", proccessTimeAndMovs), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_Breaks, Param("@idBreak", idBreak), Param("@breakType", breakType), Param("@duration", duration), Param("@startHour", startHour), Param("@stopHour", stopHour), Param("@startExitHour", startExitHour), Param("@stopExitHour", stopExitHour), Param("@startEntryHour", startEntryHour), Param("@stopEntryHour", stopEntryHour), Param("@countToRemoveLunchHour", countToRemoveLunchHour), Param("@proccessTimeAndMovs", proccessTimeAndMovs), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelBreak(string idBreak)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_Break, Param("@idBreak", idBreak), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_Break, Param("@idBreak", idBreak), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public string addSchedulesBreaks(string idSchedules, string idBreak)
@@ -144,12 +144,12 @@ namespace Data
 
         public int DelSchedulesBreaks(string idSchedule)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_SchedulesBreaks_1, Param("@idSchedule", idSchedule), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_SchedulesBreaks_1, Param("@idSchedule", idSchedule), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelSchedulesBreaks(string idSchedule, string idBreak)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_SchedulesBreaks_2, Param("@idSchedule", idSchedule), Param("@idBreak", idBreak), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_SchedulesBreaks_2, Param("@idSchedule", idSchedule), Param("@idBreak", idBreak), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
         #endregion
 
@@ -181,7 +181,7 @@ namespace Data
 
         public int updateMonthSchedules(string idMonthSchedules, string day1, string day2, string day3, string day4, string day5, string day6, string day7, string day8, string day9, string day10, string day11, string day12, string day13, string day14, string day15, string day16, string day17, string day18, string day19, string day20, string day21, string day22, string day23, string day24, string day25, string day26, string day27, string day28, string day29, string day30, string day31)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_MonthSchedules, Param("@idMonthSchedules", idMonthSchedules), Param("@day1", day1), Param("@day2", day2), Param("@day3", day3), Param("@day4", day4), Param("@day5", day5), Param("@day6", day6), Param("@day7", day7), Param("@day8", day8), Param("@day9", day9), Param("@day10", day10), Param("@day11", day11), Param("@day12", day12), Param("@day13", day13), Param("@day14", day14), Param("@day15", day15), Param("@day16", day16), Param("@day17", day17), Param("@day18", day18), Param("@day19", day19), Param("@day20", day20), Param("@day21", day21), Param("@day22", day22), Param("@day23", day23), Param("@day24", day24), Param("@day25", day25), Param("@day26", day26), Param("@day27", day27), Param("@day28", day28), Param("@day29", day29), Param("@day30", day30), Param("@day31", day31), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_MonthSchedules, Param("@idMonthSchedules", idMonthSchedules), Param("@day1", day1), Param("@day2", day2), Param("@day3", day3), Param("@day4", day4), Param("@day5", day5), Param("@day6", day6), Param("@day7", day7), Param("@day8", day8), Param("@day9", day9), Param("@day10", day10), Param("@day11", day11), Param("@day12", day12), Param("@day13", day13), Param("@day14", day14), Param("@day15", day15), Param("@day16", day16), Param("@day17", day17), Param("@day18", day18), Param("@day19", day19), Param("@day20", day20), Param("@day21", day21), Param("@day22", day22), Param("@day23", day23), Param("@day24", day24), Param("@day25", day25), Param("@day26", day26), Param("@day27", day27), Param("@day28", day28), Param("@day29", day29), Param("@day30", day30), Param("@day31", day31), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateMonthSchedulesDay(string idMonthSchedules, string day, string daySchedule)
@@ -200,7 +200,7 @@ namespace Data
 
         public int DelMonthSchedule(string idMonthSchedule)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_MonthSchedule, Param("@idMonthSchedule", idMonthSchedule), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_MonthSchedule, Param("@idMonthSchedule", idMonthSchedule), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetAllMonthSchedules()
@@ -217,17 +217,17 @@ namespace Data
         public int addProfileMonthSchedules(int year, int month, string idProfile, string idMonthSchedule)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_ProfileMonthSchedules, Param("@id", id), Param("@year", year), Param("@month", month), Param("@idProfile", idProfile), Param("@idMonthSchedule", idMonthSchedule), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_ProfileMonthSchedules, Param("@id", id), Param("@year", year), Param("@month", month), Param("@idProfile", idProfile), Param("@idMonthSchedule", idMonthSchedule), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelProfileMonthSchedule(string idProfile, string idMonthSchedule)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ProfileMonthSchedule, Param("@idProfile", idProfile), Param("@idMonthSchedule", idMonthSchedule), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ProfileMonthSchedule, Param("@idProfile", idProfile), Param("@idMonthSchedule", idMonthSchedule), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteProfileMonthScheduleID(string idMonthSchedules)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ProfileMonthScheduleID, Param("@idMonthSchedules", idMonthSchedules), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ProfileMonthScheduleID, Param("@idMonthSchedules", idMonthSchedules), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetAllProfileMonthSchedules(string idProfile)
@@ -257,7 +257,9 @@ namespace Data
 
         public string GetIdMonthSchedule(string idProfile, DateTime date)
         {
-            return GetValue(SQL_GET_IdMonthSchedule, Param("@idProfile", idProfile), Param("@date", date));
+            // "-1" when the profile has no month plan for that month.
+            String idMonthSchedules = GetValue(SQL_GET_IdMonthSchedule, Param("@idProfile", idProfile), Param("@date", date));
+            return idMonthSchedules == "" ? "-1" : idMonthSchedules;
         }
 
         public DataSet GetTodayIdMonthSchedules(DateTime date)
@@ -289,17 +291,17 @@ namespace Data
         public int addEmployeeProfile(string idEmployee, string idProfile, DateTime startDate, DateTime endDate)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_EmployeeProfile, Param("@id", id), Param("@idEmployee", idEmployee), Param("@idProfile", idProfile), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_EmployeeProfile, Param("@id", id), Param("@idEmployee", idEmployee), Param("@idProfile", idProfile), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int updateEmployeeProfile(string idEmployeeProfile, string idProfile, DateTime startDate, DateTime endDate)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_EmployeeProfile, Param("@idEmployeeProfile", idEmployeeProfile), Param("@idProfile", idProfile), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_EmployeeProfile, Param("@idEmployeeProfile", idEmployeeProfile), Param("@idProfile", idProfile), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int deleteEmployeeProfile(string idEmployeeProfile)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_EmployeeProfile, Param("@idEmployeeProfile", idEmployeeProfile), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_EmployeeProfile, Param("@idEmployeeProfile", idEmployeeProfile), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetEmployeeProfileByDate(string idEmployee, DateTime day)
@@ -384,12 +386,12 @@ namespace Data
         public int SetScaleFromEmployeeDate(string idEmp, string idShift, string idScalesServices, DateTime day)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_ScaleFromEmployeeDate, Param("@id", id), Param("@idEmp", idEmp), Param("@idShift", idShift), Param("@idScalesServices", idScalesServices), Param("@day", day), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_ScaleFromEmployeeDate, Param("@id", id), Param("@idEmp", idEmp), Param("@idShift", idShift), Param("@idScalesServices", idScalesServices), Param("@day", day), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelAllScalesFromEmployeeDate(string idEmp, DateTime day)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_AllScalesFromEmployeeDate, Param("@idEmp", idEmp), Param("@day", day), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_AllScalesFromEmployeeDate, Param("@idEmp", idEmp), Param("@day", day), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetScalesFromEmployeeBetweenDate(string idEmp, DateTime init, DateTime end)
@@ -421,12 +423,12 @@ namespace Data
 
         public int UpdateSchedulesChanges(string idSchedulesChanges, DateTime date, string idEmployee, string idScheduleAfter, string idSchedueBefore, string comments)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_SchedulesChanges, Param("@idSchedulesChanges", idSchedulesChanges), Param("@date", date), Param("@idEmployee", idEmployee), Param("@idScheduleAfter", idScheduleAfter), Param("@idSchedueBefore", idSchedueBefore), Param("@comments", comments), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SchedulesChanges, Param("@idSchedulesChanges", idSchedulesChanges), Param("@date", date), Param("@idEmployee", idEmployee), Param("@idScheduleAfter", idScheduleAfter), Param("@idSchedueBefore", idSchedueBefore), Param("@comments", comments), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelSchedulesChanges(string idSchedulesChanges)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SchedulesChanges, Param("@idSchedulesChanges", idSchedulesChanges), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SchedulesChanges, Param("@idSchedulesChanges", idSchedulesChanges), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetEmployeeScheduleChangeFromDate(string idEmployee, DateTime date)
@@ -467,12 +469,12 @@ namespace Data
 
         public int UpdateScheduleSequence(string idScheduleSequence, string code, string name, int numberDays, bool enable)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_ScheduleSequence, Param("@idScheduleSequence", idScheduleSequence), Param("@code", code), Param("@name", name), Param("@numberDays", numberDays), Param("@enable", enable), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_ScheduleSequence, Param("@idScheduleSequence", idScheduleSequence), Param("@code", code), Param("@name", name), Param("@numberDays", numberDays), Param("@enable", enable), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelScheduleSequence(string idScheduleSequence)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_ScheduleSequence, Param("@idScheduleSequence", idScheduleSequence), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_ScheduleSequence, Param("@idScheduleSequence", idScheduleSequence), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetAllScheduleSequence()
@@ -493,17 +495,17 @@ namespace Data
 
         public int UpdateSSElement(string idSSElement, string idScheduleSequence, int number, string idSchedule)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_SSElement, Param("@idSSElement", idSSElement), Param("@idScheduleSequence", idScheduleSequence), Param("@number", number), Param("@idSchedule", idSchedule), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_SSElement, Param("@idSSElement", idSSElement), Param("@idScheduleSequence", idScheduleSequence), Param("@number", number), Param("@idSchedule", idSchedule), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelSSElement(string idSSElement)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_SSElement, Param("@idSSElement", idSSElement), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_SSElement, Param("@idSSElement", idSSElement), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelAllSSElementFromScheduleSequence(string idScheduleSequence)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_AllSSElementFromScheduleSequence, Param("@idScheduleSequence", idScheduleSequence), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_AllSSElementFromScheduleSequence, Param("@idScheduleSequence", idScheduleSequence), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetAllSSElementFromScheduleSequence(string idScheduleSequence)
@@ -523,22 +525,22 @@ namespace Data
         public int AddExtraHours(DateTime date, string quantity, string idTypeExtrahours, string idEmployees, string idTypeExtraHoursByCountry, DateTime dateOfProccess)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_ExtraHours, Param("@id", id), Param("@date", date), Param("@quantity", quantity), Param("@idTypeExtrahours", idTypeExtrahours), Param("@idEmployees", idEmployees), Param("@idTypeExtraHoursByCountry", idTypeExtraHoursByCountry), Param("@dateOfProccess", dateOfProccess), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_ExtraHours, Param("@id", id), Param("@date", date), Param("@quantity", quantity), Param("@idTypeExtrahours", idTypeExtrahours), Param("@idEmployees", idEmployees), Param("@idTypeExtraHoursByCountry", idTypeExtraHoursByCountry), Param("@dateOfProccess", dateOfProccess), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelExtraHours(string idExtraHours)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_ExtraHours, Param("@idExtraHours", idExtraHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_ExtraHours, Param("@idExtraHours", idExtraHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DelExtraHoursFromEmployeeOnDate(string idEmployees, DateTime date)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ExtraHoursFromEmployeeOnDate, Param("@idEmployees", idEmployees), Param("@date", date), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ExtraHoursFromEmployeeOnDate, Param("@idEmployees", idEmployees), Param("@date", date), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteExtraHoursFromEmployeeOnPeriod(string idEmployees, DateTime startDate, DateTime endDate)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_ExtraHoursFromEmployeeOnPeriod, Param("@idEmployees", idEmployees), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_ExtraHoursFromEmployeeOnPeriod, Param("@idEmployees", idEmployees), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataSet GetEmployeeExtraHours(string idEmployees, DateTime date)
@@ -590,87 +592,87 @@ namespace Data
 
         public int changeWorkResume(string idWorkResume, string idEmployee, DateTime date, string idSchedule, bool onAbsences, bool onVacancies, bool changedSchedule, bool isento, DateTime expectedWorkHours, DateTime efectiveWorkHours, DateTime extraHours, string comments, string resumeInfo, bool late, bool fault, DateTime lateTime, bool existExceptions, DateTime expectedBreakHours, DateTime breakHours, int absenceHours, int absenceMinutes, bool removeBreakHour, DateTime fullEfectiveWorkHours, DateTime hoursPackage, DateTime m1, DateTime m2, DateTime m3, DateTime m4, DateTime m5, DateTime m6, DateTime m7, DateTime m8, DateTime m9, DateTime m10, DateTime extraDiurnal, DateTime extraStart, DateTime extraEnd, DateTime extraNight, DateTime extraNightStart, DateTime extraNightEnd, DateTime weeklyComplementaryBreakUntil8h, DateTime weeklyComplementaryBreakAfter8h, DateTime holidayUntil8h, DateTime holidayAfter8h, DateTime compensatoryBreak, DateTime weeklyRequiredBreakUntil8h, DateTime weeklyRequiredBreakAfter8h, int meal, int compensatoryBreakSeconds, bool isPackageHoursDay, bool hasExceptions, string extraHoursToDisplay, string textColor, string backColor, string absenceDescription, string absenceDescriptionDetails, string absenceDescriptionCode, string absenceDescriptionOnlyName, DateTime startOfDay, DateTime endOfDay, DateTime nightWork, bool extraHoursManual, DateTime extraHoursManualValue, bool hasMovementsToApprove, bool hasAbsencesToApprove, bool hasVacationsToApprove, bool hasHoursPackageToApprove, bool isHoliday)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResume, Param("@idWorkResume", idWorkResume), Param("@idEmployee", idEmployee), Param("@date", date), Param("@idSchedule", idSchedule), Param("@onAbsences", onAbsences), Param("@onVacancies", onVacancies), Param("@changedSchedule", changedSchedule), Param("@isento", isento), Param("@expectedWorkHours", expectedWorkHours), Param("@efectiveWorkHours", efectiveWorkHours), Param("@extraHours", extraHours), Param("@comments", comments), Param("@resumeInfo", resumeInfo), Param("@late", late), Param("@fault", fault), Param("@lateTime", lateTime), Param("@existExceptions", existExceptions), Param("@expectedBreakHours", expectedBreakHours), Param("@breakHours", breakHours), Param("@absenceHours", absenceHours), Param("@absenceMinutes", absenceMinutes), Param("@removeBreakHour", removeBreakHour), Param("@fullEfectiveWorkHours", fullEfectiveWorkHours), Param("@hoursPackage", hoursPackage), Param("@m1", m1), Param("@m2", m2), Param("@m3", m3), Param("@m4", m4), Param("@m5", m5), Param("@m6", m6), Param("@m7", m7), Param("@m8", m8), Param("@m9", m9), Param("@m10", m10), Param("@extraDiurnal", extraDiurnal), Param("@extraStart", extraStart), Param("@extraEnd", extraEnd), Param("@extraNight", extraNight), Param("@extraNightStart", extraNightStart), Param("@extraNightEnd", extraNightEnd), Param("@weeklyComplementaryBreakUntil8h", weeklyComplementaryBreakUntil8h), Param("@weeklyComplementaryBreakAfter8h", weeklyComplementaryBreakAfter8h), Param("@holidayUntil8h", holidayUntil8h), Param("@holidayAfter8h", holidayAfter8h), Param("@compensatoryBreak", compensatoryBreak), Param("@weeklyRequiredBreakUntil8h", weeklyRequiredBreakUntil8h), Param("@weeklyRequiredBreakAfter8h", weeklyRequiredBreakAfter8h), Param("@meal", meal), Param("@compensatoryBreakSeconds", compensatoryBreakSeconds), Param("@isPackageHoursDay", isPackageHoursDay), Param("@hasExceptions", hasExceptions), Param("@extraHoursToDisplay", extraHoursToDisplay), Param("@textColor", textColor), Param("@backColor", backColor), Param("@absenceDescription", absenceDescription), Param("@absenceDescriptionDetails", absenceDescriptionDetails), Param("@absenceDescriptionCode", absenceDescriptionCode), Param("@absenceDescriptionOnlyName", absenceDescriptionOnlyName), Param("@startOfDay", startOfDay), Param("@endOfDay", endOfDay), Param("@nightWork", nightWork), Param("@extraHoursManual", extraHoursManual), Param("@extraHoursManualValue", extraHoursManualValue), Param("@hasMovementsToApprove", hasMovementsToApprove), Param("@hasAbsencesToApprove", hasAbsencesToApprove), Param("@hasVacationsToApprove", hasVacationsToApprove), Param("@hasHoursPackageToApprove", hasHoursPackageToApprove), Param("@isHoliday", isHoliday), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResume, Param("@idWorkResume", idWorkResume), Param("@idEmployee", idEmployee), Param("@date", date), Param("@idSchedule", idSchedule), Param("@onAbsences", onAbsences), Param("@onVacancies", onVacancies), Param("@changedSchedule", changedSchedule), Param("@isento", isento), Param("@expectedWorkHours", expectedWorkHours), Param("@efectiveWorkHours", efectiveWorkHours), Param("@extraHours", extraHours), Param("@comments", comments), Param("@resumeInfo", resumeInfo), Param("@late", late), Param("@fault", fault), Param("@lateTime", lateTime), Param("@existExceptions", existExceptions), Param("@expectedBreakHours", expectedBreakHours), Param("@breakHours", breakHours), Param("@absenceHours", absenceHours), Param("@absenceMinutes", absenceMinutes), Param("@removeBreakHour", removeBreakHour), Param("@fullEfectiveWorkHours", fullEfectiveWorkHours), Param("@hoursPackage", hoursPackage), Param("@m1", m1), Param("@m2", m2), Param("@m3", m3), Param("@m4", m4), Param("@m5", m5), Param("@m6", m6), Param("@m7", m7), Param("@m8", m8), Param("@m9", m9), Param("@m10", m10), Param("@extraDiurnal", extraDiurnal), Param("@extraStart", extraStart), Param("@extraEnd", extraEnd), Param("@extraNight", extraNight), Param("@extraNightStart", extraNightStart), Param("@extraNightEnd", extraNightEnd), Param("@weeklyComplementaryBreakUntil8h", weeklyComplementaryBreakUntil8h), Param("@weeklyComplementaryBreakAfter8h", weeklyComplementaryBreakAfter8h), Param("@holidayUntil8h", holidayUntil8h), Param("@holidayAfter8h", holidayAfter8h), Param("@compensatoryBreak", compensatoryBreak), Param("@weeklyRequiredBreakUntil8h", weeklyRequiredBreakUntil8h), Param("@weeklyRequiredBreakAfter8h", weeklyRequiredBreakAfter8h), Param("@meal", meal), Param("@compensatoryBreakSeconds", compensatoryBreakSeconds), Param("@isPackageHoursDay", isPackageHoursDay), Param("@hasExceptions", hasExceptions), Param("@extraHoursToDisplay", extraHoursToDisplay), Param("@textColor", textColor), Param("@backColor", backColor), Param("@absenceDescription", absenceDescription), Param("@absenceDescriptionDetails", absenceDescriptionDetails), Param("@absenceDescriptionCode", absenceDescriptionCode), Param("@absenceDescriptionOnlyName", absenceDescriptionOnlyName), Param("@startOfDay", startOfDay), Param("@endOfDay", endOfDay), Param("@nightWork", nightWork), Param("@extraHoursManual", extraHoursManual), Param("@extraHoursManualValue", extraHoursManualValue), Param("@hasMovementsToApprove", hasMovementsToApprove), Param("@hasAbsencesToApprove", hasAbsencesToApprove), Param("@hasVacationsToApprove", hasVacationsToApprove), Param("@hasHoursPackageToApprove", hasHoursPackageToApprove), Param("@isHoliday", isHoliday), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeWorkResumeIsPackageHoursDay(string idWorkResume, bool isPackageHoursDay)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeIsPackageHoursDay, Param("@idWorkResume", idWorkResume), Param("@isPackageHoursDay", isPackageHoursDay), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeIsPackageHoursDay, Param("@idWorkResume", idWorkResume), Param("@isPackageHoursDay", isPackageHoursDay), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeWorkResumeClosedState(string idWorkResume, bool closedState)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeClosedState, Param("@idWorkResume", idWorkResume), Param("@closedState", closedState), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeClosedState, Param("@idWorkResume", idWorkResume), Param("@closedState", closedState), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeWorkResumeExtraHoursManual(string idWorkResume, bool extraHoursManual, DateTime extraHoursManualValue)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursManual, Param("@idWorkResume", idWorkResume), Param("@extraHoursManual", extraHoursManual), Param("@extraHoursManualValue", extraHoursManualValue), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursManual, Param("@idWorkResume", idWorkResume), Param("@extraHoursManual", extraHoursManual), Param("@extraHoursManualValue", extraHoursManualValue), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeWorkResumeExtraHoursToDisplay(string idWorkResume, DateTime extraHours, string extraHoursToDisplay)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursToDisplay, Param("@idWorkResume", idWorkResume), Param("@extraHours", extraHours), Param("@extraHoursToDisplay", extraHoursToDisplay), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursToDisplay, Param("@idWorkResume", idWorkResume), Param("@extraHours", extraHours), Param("@extraHoursToDisplay", extraHoursToDisplay), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeWorkResumeAbsenceInfo(string idWorkResume, string absenceDescription, string absenceDescriptionDetails, string absenceDescriptionCode, string absenceDescriptionOnlyName, string textColor, string backColor)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeAbsenceInfo, Param("@idWorkResume", idWorkResume), Param("@absenceDescription", absenceDescription), Param("@absenceDescriptionDetails", absenceDescriptionDetails), Param("@absenceDescriptionCode", absenceDescriptionCode), Param("@absenceDescriptionOnlyName", absenceDescriptionOnlyName), Param("@textColor", textColor), Param("@backColor", backColor), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeAbsenceInfo, Param("@idWorkResume", idWorkResume), Param("@absenceDescription", absenceDescription), Param("@absenceDescriptionDetails", absenceDescriptionDetails), Param("@absenceDescriptionCode", absenceDescriptionCode), Param("@absenceDescriptionOnlyName", absenceDescriptionOnlyName), Param("@textColor", textColor), Param("@backColor", backColor), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int changeWorkResumeExtraHoursApprovedAndComents(string idWorkResume, bool extraHoursAproved, string validationObs, string compensation, string fundament)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursApprovedAndComents, Param("@idWorkResume", idWorkResume), Param("@extraHoursAproved", extraHoursAproved), Param("@validationObs", validationObs), Param("@compensation", compensation), Param("@fundament", fundament), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursApprovedAndComents, Param("@idWorkResume", idWorkResume), Param("@extraHoursAproved", extraHoursAproved), Param("@validationObs", validationObs), Param("@compensation", compensation), Param("@fundament", fundament), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeClosedToEmployeesState(string idWorkResume, bool closeclosedToEmployeesStateState)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeClosedToEmployeesState, Param("@idWorkResume", idWorkResume), Param("@closeclosedToEmployeesStateState", closeclosedToEmployeesStateState), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeClosedToEmployeesState, Param("@idWorkResume", idWorkResume), Param("@closeclosedToEmployeesStateState", closeclosedToEmployeesStateState), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeDriveHour(string idWorkResume, bool driveHour)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeDriveHour, Param("@idWorkResume", idWorkResume), Param("@driveHour", driveHour), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeDriveHour, Param("@idWorkResume", idWorkResume), Param("@driveHour", driveHour), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeEfectiveWorkHoursManual(string idWorkResume, bool efectiveWorkHoursManual)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeEfectiveWorkHoursManual, Param("@idWorkResume", idWorkResume), Param("@efectiveWorkHoursManual", efectiveWorkHoursManual), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeEfectiveWorkHoursManual, Param("@idWorkResume", idWorkResume), Param("@efectiveWorkHoursManual", efectiveWorkHoursManual), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeEfectiveWorkHoursManualValue(string idWorkResume, DateTime efectiveWorkHoursManualValue)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeEfectiveWorkHoursManualValue, Param("@idWorkResume", idWorkResume), Param("@efectiveWorkHoursManualValue", efectiveWorkHoursManualValue), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeEfectiveWorkHoursManualValue, Param("@idWorkResume", idWorkResume), Param("@efectiveWorkHoursManualValue", efectiveWorkHoursManualValue), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeObservations(string idWorkResume, string observations)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeObservations, Param("@idWorkResume", idWorkResume), Param("@observations", observations), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeObservations, Param("@idWorkResume", idWorkResume), Param("@observations", observations), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeValidatedForExport(string idWorkResume, bool validatedForExport)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeValidatedForExport, Param("@idWorkResume", idWorkResume), Param("@validatedForExport", validatedForExport), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeValidatedForExport, Param("@idWorkResume", idWorkResume), Param("@validatedForExport", validatedForExport), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateWorkResumeIsHoliday(string idWorkResume, bool isHoliday)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeIsHoliday, Param("@idWorkResume", idWorkResume), Param("@isHoliday", isHoliday), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeIsHoliday, Param("@idWorkResume", idWorkResume), Param("@isHoliday", isHoliday), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateWorkResumeClosedStateByDate(string idEmployees, bool closedState, DateTime startDate, DateTime endDate)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_WorkResumeClosedStateByDate, Param("@idEmployees", idEmployees), Param("@closedState", closedState), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_WorkResumeClosedStateByDate, Param("@idEmployees", idEmployees), Param("@closedState", closedState), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int UpdateWorkResumeClosedToEmployeesStateByDate(string idEmployees, bool closedState, DateTime startDate, DateTime endDate)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_WorkResumeClosedToEmployeesStateByDate, Param("@idEmployees", idEmployees), Param("@closedState", closedState), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_WorkResumeClosedToEmployeesStateByDate, Param("@idEmployees", idEmployees), Param("@closedState", closedState), Param("@startDate", startDate), Param("@endDate", endDate), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int delWorkResume(string idWorkResume)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_WorkResume, Param("@idWorkResume", idWorkResume), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_WorkResume, Param("@idWorkResume", idWorkResume), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public bool CheckIfDayIsLocked(string idEmployees, DateTime date)
@@ -725,22 +727,22 @@ namespace Data
         public int AddWorkResumeExtraHours(string idWorkResume, DateTime extraStart, DateTime extraEnd, DateTime extraHours, bool extraHoursApproved)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_WorkResumeExtraHours, Param("@id", id), Param("@idWorkResume", idWorkResume), Param("@extraStart", extraStart), Param("@extraEnd", extraEnd), Param("@extraHours", extraHours), Param("@extraHoursApproved", extraHoursApproved), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_INSERT_WorkResumeExtraHours, Param("@id", id), Param("@idWorkResume", idWorkResume), Param("@extraStart", extraStart), Param("@extraEnd", extraEnd), Param("@extraHours", extraHours), Param("@extraHoursApproved", extraHoursApproved), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeWorkResumeExtraHoursDetailsApprovedAndComents(string idWorkResumeExtraHours, bool extraHoursAproved, string validationObs, string compensation, string fundament, DateTime extraHours)
         {
-            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursDetailsApprovedAndComents, Param("@idWorkResumeExtraHours", idWorkResumeExtraHours), Param("@extraHoursAproved", extraHoursAproved), Param("@validationObs", validationObs), Param("@compensation", compensation), Param("@fundament", fundament), Param("@extraHours", extraHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_UPDATE_WorkResumeExtraHoursDetailsApprovedAndComents, Param("@idWorkResumeExtraHours", idWorkResumeExtraHours), Param("@extraHoursAproved", extraHoursAproved), Param("@validationObs", validationObs), Param("@compensation", compensation), Param("@fundament", fundament), Param("@extraHours", extraHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteWorkResumeExtraHours(string idWorkResume)
         {
-            return ExecuteScalarWithParameters(SQL_EXEC_WorkResumeExtraHours, Param("@idWorkResume", idWorkResume), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_EXEC_WorkResumeExtraHours, Param("@idWorkResume", idWorkResume), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int DeleteWorkResumeExtraHoursById(string idWorkResumeExtraHours)
         {
-            return ExecuteScalarWithParameters(SQL_DEL_WorkResumeExtraHoursById, Param("@idWorkResumeExtraHours", idWorkResumeExtraHours), Param("@now", DateTime.Now));
+            return ExecuteScalarWithParameters(SQL_DEL_WorkResumeExtraHoursById, Param("@idWorkResumeExtraHours", idWorkResumeExtraHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public DataTable GetWorkResumeExtraHoursDetails(string idWorkResume)
