@@ -1815,7 +1815,7 @@ namespace Data
         private const string SQL_UPDATE_SchoolSchedules = "SET DATEFORMAT ymd UPDATE [SchoolSchedules] SET idCostCenter = @idCostCenter, number = @number, name = @name, courseNumber = @courseNumber, academicGroup = @academicGroup, matter = @matter, startTime = @startTime, endTime = @endTime, classSection = @classSection, model = @model, course = @course, updatedAt = @now WHERE idSchoolSchedules = @idSchoolSchedules AND deletedAt IS NULL";
         private const string SQL_DEL_SchoolSchedules = "SET DATEFORMAT ymd UPDATE [SchoolSchedules] SET deletedAt = @now WHERE idSchoolSchedules = @idSchoolSchedules AND deletedAt IS NULL";
         private const string SQL_GET_AllSchoolSchedulesScales = "SET DATEFORMAT ymd SELECT sss.*, e.name AS employeeName, e.number FROM SchoolSchedulesScales sss LEFT JOIN Employees e ON e.idEmployees = sss.idEmployees WHERE sss.deletedAt IS NULL ORDER BY sss.startDate";
-        private const string SQL_GET_SchoolSchedulesScalesByEmployeeAndDate = "SET DATEFORMAT ymd SELECT * FROM SchoolSchedulesScales WHERE deletedAt IS NULL AND idEmployees = @idEmployees AND startDate <= @date AND endDate >= CONVERT(date, @date)";
+        private const string SQL_GET_SchoolSchedulesScalesByEmployeeAndDate = "SET DATEFORMAT ymd SELECT * FROM SchoolSchedulesScales WHERE deletedAt IS NULL AND idEmployees = @idEmployees AND startDate <= @date AND endDate >= CONVERT(date, @date) ORDER BY startDate DESC";
         private const string SQL_GET_SchoolSchedulesScalesByListEmployeeAndPeriod = "SET DATEFORMAT ymd SELECT * FROM SchoolSchedulesScales WHERE deletedAt IS NULL AND idEmployees IN ({0}) AND startDate <= @endDate AND endDate >= @startDate";
         private const string SQL_INSERT_SchoolSchedulesScales = "SET DATEFORMAT ymd INSERT INTO [SchoolSchedulesScales] (idSchoolSchedulesScales, idEmployees, startDate, endDate, mondaySchoolSchedules, tuesdaySchoolSchedules, wednesdaySchoolSchedules, thursdaySchoolSchedules, fridaySchoolSchedules, saturdaySchoolSchedules, sundaySchoolSchedules, createdAt) VALUES (@id, @idEmployees, @startDate, @endDate, @mondaySchoolSchedules, @tuesdaySchoolSchedules, @wednesdaySchoolSchedules, @thursdaySchoolSchedules, @fridaySchoolSchedules, @saturdaySchoolSchedules, @sundaySchoolSchedules, @now)";
         private const string SQL_UPDATE_SchoolSchedulesScales = "SET DATEFORMAT ymd UPDATE [SchoolSchedulesScales] SET updatedAt = @now WHERE idSchoolSchedulesScales = @idSchoolSchedulesScales AND deletedAt IS NULL";
@@ -1927,8 +1927,8 @@ namespace Data
         private const string SQL_INSERT_ServiceTask = "SET DATEFORMAT ymd INSERT INTO [CloudServiceTask] (idCloudServiceTask, idCloudService, deleteData, createdAt) VALUES (@id, @idCloudService, @delete, @now)";
         private const string SQL_GET_AllServiceTask = "SET DATEFORMAT ymd SELECT cst.*, cs.name, cs.idCloudServiceType FROM CloudServiceTask cst INNER JOIN CloudService cs ON cs.idCloudService = cst.idCloudService WHERE cst.deletedAt IS NULL ORDER BY cst.createdAt";
         private const string SQL_EXEC_ServiceTask = "SET DATEFORMAT ymd UPDATE CloudServiceTask SET deletedAt = @now WHERE idCloudServiceTask = @idCloudServiceTask AND deleteData = @delete";
-        private const string SQL_GET_CloudServiceTask = "SET DATEFORMAT ymd SELECT * FROM CloudServiceTask WHERE deletedAt IS NULL AND idCloudService = @idCloudService ORDER BY createdAt";
-        private const string SQL_GET_CloudServiceTaskByName = "SET DATEFORMAT ymd SELECT cst.*, cs.name FROM CloudServiceTask cst INNER JOIN CloudService cs ON cs.idCloudService = cst.idCloudService WHERE cst.deletedAt IS NULL AND cs.deletedAt IS NULL AND cs.name = @name ORDER BY cst.createdAt";
+        private const string SQL_GET_CloudServiceTask = "SET DATEFORMAT ymd SELECT * FROM CloudServiceTask WHERE deletedAt IS NULL AND idCloudService = @idCloudService ORDER BY createdAt DESC";
+        private const string SQL_GET_CloudServiceTaskByName = "SET DATEFORMAT ymd SELECT cst.*, cs.name FROM CloudServiceTask cst INNER JOIN CloudService cs ON cs.idCloudService = cst.idCloudService WHERE cst.deletedAt IS NULL AND cs.deletedAt IS NULL AND cs.name = @name ORDER BY cst.createdAt DESC";
         private const string SQL_INSERT_CloudServiceEmployees = "SET DATEFORMAT ymd INSERT INTO [CloudServiceEmployees] (idCloudServiceEmployees, idEmployees, idCloudService, createdAt) VALUES (@id, @idEmployee, @idCloudService, @now)";
         private const string SQL_EXEC_CloudServiceEmployees = "SET DATEFORMAT ymd DELETE FROM CloudServiceEmployees WHERE idCloudService = @idCloudService";
         private const string SQL_GET_CloudServiceEmployees = "SET DATEFORMAT ymd SELECT cse.*, e.name, e.number FROM CloudServiceEmployees cse INNER JOIN Employees e ON e.idEmployees = cse.idEmployees WHERE cse.idCloudService = @idCloudService";
@@ -2015,6 +2015,7 @@ namespace Data
 
         public DataTable GetCloudServiceTaskByName(string name)
         {
+            // Newest first: the service takes rows 0 and 1 as the last two exports.
             return GetTable(SQL_GET_CloudServiceTaskByName, Param("@name", name));
         }
 
