@@ -340,11 +340,11 @@ namespace DevExpress.XtraGrid.Columns
             {
                 ColumnView view = column.View;
                 if (view == null || SummaryType == SummaryItemType.None) return null;
-                string field = string.IsNullOrEmpty(FieldName) ? column.FieldName : FieldName;
+                string fieldName = string.IsNullOrEmpty(FieldName) ? column.FieldName : FieldName;
                 var values = new List<object>();
                 for (int r = 0; r < view.RowCount; r++)
                 {
-                    object v = view.GetRowCellValue(r, field);
+                    object v = view.GetRowCellValue(r, fieldName);
                     if (v != null && v != DBNull.Value) values.Add(v);
                 }
                 switch (SummaryType)
