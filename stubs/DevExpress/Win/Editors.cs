@@ -48,6 +48,12 @@ namespace DevExpress.XtraEditors
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
         public bool IsModified { get; set; }
 
+        public EditValueChangedFiringMode EditValueChangedFiringMode
+        {
+            get { return properties.EditValueChangedFiringMode; }
+            set { properties.EditValueChangedFiringMode = value; }
+        }
+
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
@@ -221,8 +227,8 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
 
-        public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
+        /// <summary>Raised with ButtonPressedEventArgs when a button is clicked.</summary>
+        public event EventHandler ButtonClick;
 
         protected override void OnPropertiesChanged()
         {
@@ -248,9 +254,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditorButtonClick(EditorButton button)
         {
-            var args = new ButtonPressedEventArgs(button);
-            if (ButtonPressed != null) ButtonPressed(this, args);
-            if (ButtonClick != null) ButtonClick(this, args);
+            if (ButtonClick != null) ButtonClick(this, new ButtonPressedEventArgs(button));
         }
 
         public void PerformClick(EditorButton button) { OnEditorButtonClick(button); }
@@ -768,6 +772,9 @@ namespace DevExpress.XtraEditors
 
         public PopupContainerEdit OwnerEdit { get; internal set; }
         public AppearanceObject Appearance { get; private set; }
+
+        /// <summary>Whether the popup's "all" choice is on.</summary>
+        public bool selectAll { get; set; }
 
         /// <summary>Drops the data bindings of the panel and of the controls on it.</summary>
         public void ClearBindings()

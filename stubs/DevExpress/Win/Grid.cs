@@ -506,6 +506,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get { return name ?? (Site != null ? Site.Name : null); } set { name = value; } }
         public object Tag { get; set; }
 
+        /// <summary>The text shown when the view cannot be edited.</summary>
+        public string ReadOnlyMessage { get; set; }
+
         public GridControl GridControl
         {
             get { return gridControl; }

@@ -174,7 +174,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutItemCollection Items { get; private set; }
         public bool GroupBordersVisible { get; set; }
-        public bool EnableIndentsWithoutBorders { get; set; }
+        public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public ExpandButtonMode ExpandButtonMode { get; set; }
         public bool Expanded { get; set; } = true;
 

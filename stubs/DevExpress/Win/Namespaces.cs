@@ -5,6 +5,11 @@ namespace DevExpress.XtraEditors.Registrator
     internal static class NamespaceMarker { }
 }
 
+namespace DevExpress.XtraEditors.Registry
+{
+    internal static class NamespaceMarker { }
+}
+
 namespace DevExpress.XtraEditors.ViewInfo
 {
     internal static class NamespaceMarker { }

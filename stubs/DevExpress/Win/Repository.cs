@@ -244,8 +244,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton Button { get; private set; }
     }
 
-    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
-
     public class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
@@ -419,7 +417,7 @@ namespace DevExpress.XtraEditors.Repository
     public class VistaTimeProperties
     {
         public ShowDropDown ShowDropDown { get; set; }
-        public bool DropDownAutoSize { get; set; }
+        public DefaultBoolean DropDownAutoSize { get; set; }
         public bool AllowEdit { get; set; } = true;
     }
 

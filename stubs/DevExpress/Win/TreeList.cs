@@ -243,6 +243,13 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public bool Focused { get { return TreeList != null && TreeList.FocusedNode == this; } }
 
+        /// <summary>The menu shown when the node is right-clicked.</summary>
+        public ContextMenuStrip ContextMenuStrip
+        {
+            get { return ViewNode.ContextMenuStrip; }
+            set { ViewNode.ContextMenuStrip = value; }
+        }
+
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; ViewNode.ImageIndex = value; } }
         public int SelectImageIndex { get { return selectImageIndex; } set { selectImageIndex = value; ViewNode.SelectedImageIndex = value; } }
 
@@ -362,6 +369,12 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int IndexOf(TreeListNode node) { return list.IndexOf(node); }
         public bool Contains(TreeListNode node) { return list.Contains(node); }
+
+        /// <summary>How many of these nodes are checked.</summary>
+        public int CheckedNodesCount { get { return list.Count(n => n.Checked); } }
+
+        public bool AllChecked() { return list.Count > 0 && list.All(n => n.Checked); }
+        public bool HasChecked() { return list.Any(n => n.Checked); }
 
         public IEnumerator<TreeListNode> GetEnumerator() { return list.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -989,7 +1002,7 @@ namespace DevExpress.XtraTreeList
 
         public List<TreeListNode> GetAllCheckedNodes() { return GetNodeList().Where(n => n.CheckState == CheckState.Checked).ToList(); }
 
-        public IEnumerable<TreeListNode> FindNodes(Func<TreeListNode, bool> match) { return GetNodeList().Where(match).ToArray(); }
+        public TreeListNode[] FindNodes(Func<TreeListNode, bool> match) { return GetNodeList().Where(match).ToArray(); }
 
         public TreeListNode FindNode(Predicate<TreeListNode> match) { return GetNodeList().FirstOrDefault(n => match(n)); }
 
@@ -1152,6 +1165,9 @@ namespace DevExpress.XtraTreeList
         }
 
         public void SetNodeCheckState(TreeListNode node, CheckState state) { SetNodeCheckState(node, state, false); }
+
+        public void SetChecked(TreeListNode node, bool value) { if (node != null) node.Checked = value; }
+        public void CheckNode(TreeListNode node) { SetChecked(node, true); }
 
         public void CheckAll() { foreach (TreeListNode n in GetNodeList()) n.CheckState = CheckState.Checked; }
         public void UncheckAll() { foreach (TreeListNode n in GetNodeList()) n.CheckState = CheckState.Unchecked; }

@@ -290,7 +290,31 @@ namespace DevExpress.Skins
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
+    using System.Windows.Forms;
+
+    /// <summary>The sort order of a column; a WinForms SortOrder converts to it.</summary>
+    public struct ColumnSortOrder : IEquatable<ColumnSortOrder>
+    {
+        readonly int value;
+
+        ColumnSortOrder(int value) { this.value = value; }
+
+        public static readonly ColumnSortOrder None = new ColumnSortOrder(0);
+        public static readonly ColumnSortOrder Ascending = new ColumnSortOrder(1);
+        public static readonly ColumnSortOrder Descending = new ColumnSortOrder(2);
+
+        public static implicit operator ColumnSortOrder(SortOrder order)
+        {
+            return order == SortOrder.Ascending ? Ascending : order == SortOrder.Descending ? Descending : None;
+        }
+
+        public static bool operator ==(ColumnSortOrder a, ColumnSortOrder b) { return a.value == b.value; }
+        public static bool operator !=(ColumnSortOrder a, ColumnSortOrder b) { return a.value != b.value; }
+        public bool Equals(ColumnSortOrder other) { return value == other.value; }
+        public override bool Equals(object obj) { return obj is ColumnSortOrder && Equals((ColumnSortOrder)obj); }
+        public override int GetHashCode() { return value; }
+        public override string ToString() { return value == 1 ? "Ascending" : value == 2 ? "Descending" : "None"; }
+    }
 
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 
