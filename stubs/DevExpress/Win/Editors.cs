@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
     public enum VistaCalendarViewStyle { Default, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8, All = 15 }
 
     /// <summary>Base of the editors: a value (EditValue), its settings (Properties) and its change events.</summary>
-    public class BaseEdit : Control
+    public class BaseEdit : Control, ISupportInitialize
     {
         object editValue;
         RepositoryItem properties;
@@ -113,6 +113,9 @@ namespace DevExpress.XtraEditors
         public virtual string GetDisplayText(object value) { return properties.GetDisplayText(value); }
 
         public virtual void Reset() { EditValue = null; }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { OnPropertiesChanged(); }
 
         public bool DoValidate() { return true; }
     }
@@ -798,15 +801,15 @@ namespace DevExpress.XtraEditors
             get { return base.EditValue; }
             set
             {
+                SetChecksFromValue(value);
                 base.EditValue = value;
-                SetChecksFromValue();
             }
         }
 
         /// <summary>Checks the items named in the value text.</summary>
-        void SetChecksFromValue()
+        void SetChecksFromValue(object value)
         {
-            string text = EditValue == null ? string.Empty : EditValue.ToString();
+            string text = value == null ? string.Empty : value.ToString();
             var parts = new HashSet<string>();
             foreach (string p in text.Split(Properties.SeparatorChar)) parts.Add(p.Trim());
             foreach (CheckedListBoxItem item in Properties.Items)
@@ -1114,7 +1117,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A plain panel.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         public PanelControl()
         {
@@ -1124,13 +1127,16 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
         public BorderStyles BorderStyle { get; set; }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
     /// <summary>A panel with a caption: a GroupBox.</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl()
         {
@@ -1143,6 +1149,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceCaption { get; private set; }
         public bool ShowCaption { get; set; } = true;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     /// <summary>Two panels with a splitter between them.</summary>
@@ -1272,7 +1281,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The chart client of a range control (kept, not drawn).</summary>
-    public class DateTimeChartRangeControlClient : Component { }
+    public class DateTimeChartRangeControlClient : Component, ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider

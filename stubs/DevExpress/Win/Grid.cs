@@ -20,7 +20,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid
 {
     /// <summary>Shows the rows of DataSource through MainView's columns, in a DataGridView.</summary>
-    public class GridControl : Panel
+    public class GridControl : Panel, ISupportInitialize
     {
         public const int InvalidRowHandle = -2147483648;
 
@@ -113,6 +113,8 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { BeginUpdate(); }
         public void EndInit() { EndUpdate(); }
+        void ISupportInitialize.BeginInit() { BeginInit(); }
+        void ISupportInitialize.EndInit() { EndInit(); }
         public void ForceInitialize() { RefreshDataSource(); }
 
         /// <summary>Shows the rows again, with the view's visible columns.</summary>
@@ -498,7 +500,7 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>A view of a grid's data.</summary>
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         GridControl gridControl;
         string name;

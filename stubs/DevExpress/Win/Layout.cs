@@ -34,7 +34,7 @@ namespace DevExpress.XtraLayout.Localization
 namespace DevExpress.XtraLayout
 {
     /// <summary>An item of a layout: a caption and a place.</summary>
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         string name, text;
         LayoutVisibility visibility;
@@ -87,6 +87,9 @@ namespace DevExpress.XtraLayout
         }
 
         protected virtual void OnVisibilityChanged() { }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
 
         internal void Invalidate()
         {
@@ -252,7 +255,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Places its controls top-down: the ones its items name first (in item order, caption at the left), then the rest.</summary>
-    public class LayoutControl : Panel
+    public class LayoutControl : Panel, ISupportInitialize
     {
         const int Margin_ = 6, Gap = 4;
         LayoutControlGroup root;
@@ -312,6 +315,8 @@ namespace DevExpress.XtraLayout
 
         public void BeginInit() { BeginUpdate(); }
         public void EndInit() { EndUpdate(); }
+        void ISupportInitialize.BeginInit() { BeginInit(); }
+        void ISupportInitialize.EndInit() { EndInit(); }
         public void BestFit() { PerformLayout(); }
 
         public LayoutControlItem GetItemByControl(Control control)

@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors.Controls
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: case ButtonPredefines.Down: return "\u25BC";
+                    case ButtonPredefines.Combo: case ButtonPredefines.Down: return "v";
                     case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear: return "X";
                     case ButtonPredefines.Plus: return "+";
                     case ButtonPredefines.Minus: return "-";
@@ -147,7 +147,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
     {
-        public void Add(object value) { Add(new CheckedListBoxItem(value)); }
+        public void Add(object value) { base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
         public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
         public void AddRange(CheckedListBoxItem[] items) { BeginUpdate(); foreach (CheckedListBoxItem i in items) Add(i); EndUpdate(); }
@@ -294,7 +294,7 @@ namespace DevExpress.XtraEditors.Repository
     public enum CalendarView { Default, Classic, Vista, TouchUI }
 
     /// <summary>The settings an editor (or a grid column's in-place editor) carries.</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         string name;
 
@@ -319,6 +319,9 @@ namespace DevExpress.XtraEditors.Repository
         public BaseEdit OwnerEdit { get; internal set; }
 
         public event EventHandler PropertiesChanged;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { OnPropertiesChanged(); }
 
         internal void OnPropertiesChanged() { if (PropertiesChanged != null) PropertiesChanged(this, EventArgs.Empty); }
 

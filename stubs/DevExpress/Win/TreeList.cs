@@ -748,7 +748,7 @@ namespace DevExpress.XtraTreeList
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     /// <summary>A tree of nodes with a value per column, shown in a TreeView.</summary>
-    public class TreeList : Panel
+    public class TreeList : Panel, ISupportInitialize
     {
         readonly TreeView tree;
         readonly TreeListNode root;

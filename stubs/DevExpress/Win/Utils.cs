@@ -158,7 +158,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>A list of images (state and node images of trees, buttons).</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         readonly ImageList imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
 
@@ -166,6 +166,9 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) : this() { if (container != null) container.Add(this); }
 
         public ImageCollectionImages Images { get; private set; }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
 
         /// <summary>The WinForms list behind the collection, for the controls that show it.</summary>
         public ImageList ImageList { get { return imageList; } }
