@@ -1227,8 +1227,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Message boxes: the WinForms MessageBox.</summary>
     public static class XtraMessageBox
     {
-        /// <summary>The owner form of the message box being shown, if any.</summary>
-        public static Form MsgBoxReference { get; set; }
+        /// <summary>The message box form in use, when the program registers one; the boxes shown here are WinForms MessageBoxes.</summary>
+        public static object MsgBoxReference { get; set; }
 
         public static bool AllowHtmlText { get; set; }
 
@@ -1246,6 +1246,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
         public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return Owned(owner, text, caption, buttons, MessageBoxIcon.None); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxIcon icon) { return Owned(owner, text, caption, MessageBoxButtons.OK, icon); }
         public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Owned(owner, text, caption, buttons, icon); }
 
         static DialogResult Owned(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)

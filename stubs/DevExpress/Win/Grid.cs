@@ -806,8 +806,8 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 DataGridView g = Grid;
-                if (!IsShown || g == null || g.CurrentCell == null) return RowCount > 0 && IsShown && g != null && g.Rows.Count > 0 && g.CurrentRow != null ? g.CurrentRow.Index : GridControl.InvalidRowHandle;
-                return g.CurrentCell.RowIndex;
+                if (!IsShown || g == null || g.CurrentRow == null) return GridControl.InvalidRowHandle;
+                return g.CurrentRow.Index;
             }
             set
             {

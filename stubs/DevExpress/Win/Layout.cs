@@ -338,9 +338,12 @@ namespace DevExpress.XtraLayout
             var placed = new HashSet<Control>();
             AddRows(root, rows, placed);
             foreach (Control c in Controls)
-                if (!placed.Contains(c) && c.Visible) rows.Add(new Row { Control = c });
+                if (!placed.Contains(c) && Shown(c) && !(c is DevExpress.XtraEditors.PopupContainerControl)) rows.Add(new Row { Control = c });
             return rows;
         }
+
+        /// <summary>Whether a control is to be placed: its own Visible counts only once the layout is shown.</summary>
+        bool Shown(Control c) { return !Visible || c.Visible; }
 
         void AddRows(LayoutGroup group, List<Row> rows, HashSet<Control> placed)
         {
@@ -353,7 +356,7 @@ namespace DevExpress.XtraLayout
                 var ci = item as LayoutControlItem;
                 if (ci == null || ci.Control == null || !Controls.Contains(ci.Control)) continue;
                 placed.Add(ci.Control);
-                if (ci.Visibility == LayoutVisibility.Never || !ci.Control.Visible) continue;
+                if (ci.Visibility == LayoutVisibility.Never || !Shown(ci.Control)) continue;
                 rows.Add(new Row { Caption = ci.TextVisible ? ci.Text : null, Control = ci.Control });
             }
         }
@@ -373,10 +376,9 @@ namespace DevExpress.XtraLayout
             List<Row> rows = BuildRows();
             captions.Clear();
             int captionWidth = 0;
-            using (Graphics g = CreateGraphics())
-                foreach (Row r in rows)
-                    if (!r.Header && !string.IsNullOrEmpty(r.Caption))
-                        captionWidth = Math.Max(captionWidth, TextRenderer.MeasureText(g, r.Caption, Font).Width);
+            foreach (Row r in rows)
+                if (!r.Header && !string.IsNullOrEmpty(r.Caption))
+                    captionWidth = Math.Max(captionWidth, TextRenderer.MeasureText(r.Caption, Font).Width);
             if (captionWidth > 0) captionWidth += Gap;
             Rectangle area = DisplayRectangle;
             int width = Math.Max(50, ClientSize.Width - 2 * Margin_);
@@ -412,6 +414,12 @@ namespace DevExpress.XtraLayout
                 y += h + Gap;
             }
             Invalidate();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) PerformLayout();
         }
 
         protected override void OnPaint(PaintEventArgs e)
