@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -249,6 +250,7 @@ namespace DevExpress.XtraEditors
                 EditorButton eb = Properties.Buttons[i];
                 eb.Index = i;
                 if (!eb.Visible) continue;
+                if (eb.IsDefault && Properties.Buttons.Any(o => o != eb && !o.IsDefault && o.Kind == eb.Kind)) continue;
                 var b = new Button { Text = eb.DisplayText, Width = 22, Height = Math.Max(18, Height), Margin = Padding.Empty, Enabled = eb.Enabled, Tag = eb, FlatStyle = FlatStyle.System };
                 b.Click += (s, e) => OnEditorButtonClick((EditorButton)((Button)s).Tag);
                 buttonPanel.Controls.Add(b);
@@ -352,7 +354,7 @@ namespace DevExpress.XtraEditors
     {
         public ComboBoxEdit()
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true });
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
@@ -435,7 +437,7 @@ namespace DevExpress.XtraEditors
     {
         public LookUpEditBase()
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true });
             Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         }
 
@@ -529,7 +531,7 @@ namespace DevExpress.XtraEditors
     {
         public DateEdit()
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true });
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
@@ -626,8 +628,8 @@ namespace DevExpress.XtraEditors
     {
         public SpinEdit()
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Plus));
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Minus));
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Plus) { IsDefault = true });
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Minus) { IsDefault = true });
             base.EditValue = 0m;
             UpdateDisplay();
         }
@@ -709,7 +711,7 @@ namespace DevExpress.XtraEditors
     {
         public ColorEdit()
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true });
             Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         }
 
@@ -741,7 +743,7 @@ namespace DevExpress.XtraEditors
     {
         public PopupContainerEdit()
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true });
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }

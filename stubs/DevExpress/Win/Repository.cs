@@ -50,6 +50,9 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
         public int Index { get; internal set; }
 
+        /// <summary>A button the editor gives itself; one of the same kind added by the caller replaces it.</summary>
+        internal bool IsDefault { get; set; }
+
         /// <summary>The text shown on the button.</summary>
         internal string DisplayText
         {
