@@ -309,12 +309,16 @@ namespace DevExpress.XtraEditors.Repository
             set { name = value; }
         }
 
+        bool readOnly;
+        object nullText;
+        string caption;
+
         public object Tag { get; set; }
-        public bool ReadOnly { get; set; }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public object NullText { get; set; }
-        public string Caption { get; set; }
+        public object NullText { get { return nullText; } set { nullText = value; OnPropertiesChanged(); } }
+        public string Caption { get { return caption; } set { caption = value; OnPropertiesChanged(); } }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public AppearanceObject Appearance { get; private set; }
 
@@ -449,7 +453,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string GetDisplayText(object value)
         {
-            if (value is DateTime && string.IsNullOrEmpty(DisplayFormat.FormatString)) return ((DateTime)value).ToShortDateString();
+            if (value is DateTime && string.IsNullOrEmpty(DisplayFormat.FormatString))
+                return Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Mask.EditMask) ? ((DateTime)value).ToString(Mask.EditMask) : ((DateTime)value).ToShortDateString();
             return base.GetDisplayText(value);
         }
     }

@@ -256,7 +256,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public int StateImageIndex
         {
             get { return stateImageIndex; }
-            set { stateImageIndex = value; if (TreeList == null || !TreeList.UsesCheckBoxes) ViewNode.StateImageIndex = value; }
+            set { stateImageIndex = value; ViewNode.StateImageIndex = value; }
         }
 
         /// <summary>Records an expand or collapse done in the TreeView.</summary>
@@ -831,7 +831,19 @@ namespace DevExpress.XtraTreeList
         public ScrollVisibility VertScrollVisibility { get; set; }
         public LineStyle TreeLineStyle { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public object SelectImageList { get; set; }
+        object selectImageList;
+
+        /// <summary>Images shown as the nodes' own images (an ImageCollection or ImageList).</summary>
+        public object SelectImageList
+        {
+            get { return selectImageList; }
+            set { selectImageList = value; tree.ImageList = ToImageList(value); }
+        }
+
+        static ImageList ToImageList(object images)
+        {
+            return images is ImageCollection ? ((ImageCollection)images).ImageList : images as ImageList;
+        }
 
         public bool ShowHorzLines
         {
@@ -846,14 +858,10 @@ namespace DevExpress.XtraTreeList
             set
             {
                 stateImageList = value;
-                ImageList list = value is ImageCollection ? ((ImageCollection)value).ImageList : value as ImageList;
-                if (!UsesCheckBoxes) tree.StateImageList = list;
-                if (tree.ImageList == null) tree.ImageList = list;
+                tree.StateImageList = ToImageList(value);
                 RefreshStateImages();
             }
         }
-
-        internal bool UsesCheckBoxes { get { return OptionsView.ShowCheckBoxes; } }
 
         public event GetStateImageEventHandler GetStateImage;
         public event GetSelectImageEventHandler GetSelectImage;
@@ -1117,7 +1125,7 @@ namespace DevExpress.XtraTreeList
                 finally { settingCheck = false; }
             }
             node.ViewNode.ForeColor = node.CheckState == CheckState.Indeterminate ? SystemColors.GrayText : Color.Empty;
-            RefreshStateImage(node);
+            for (TreeListNode n = node; n != null; n = n.ParentNode) RefreshStateImage(n);
         }
 
         internal void ShowExpanded(TreeListNode node)
@@ -1184,8 +1192,7 @@ namespace DevExpress.XtraTreeList
             {
                 var args = new GetStateImageEventArgs(node, node.StateImageIndex);
                 GetStateImage(this, args);
-                if (!UsesCheckBoxes) node.ViewNode.StateImageIndex = args.NodeImageIndex;
-                else node.ViewNode.ImageIndex = args.NodeImageIndex;
+                node.ViewNode.StateImageIndex = args.NodeImageIndex;
             }
             if (GetSelectImage != null)
             {
@@ -1232,6 +1239,13 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode GetNodeAt(Point p) { return GetNodeAt(p.X, p.Y); }
         #endregion
+
+        /// <summary>Asks for the nodes' images again and repaints.</summary>
+        public override void Refresh()
+        {
+            RefreshStateImages();
+            base.Refresh();
+        }
 
         public override ContextMenuStrip ContextMenuStrip
         {
