@@ -56,10 +56,8 @@ namespace DevExpress.XtraBars
         bool down;
 
         public bool Down { get { return down; } set { down = value; OnChanged(); } }
-        public BarButtonStyle ButtonStyle { get; set; }
     }
 
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
 
     /// <summary>An item shown in a place (a ribbon group).</summary>
     public class BarItemLink
@@ -220,7 +218,6 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        public RibbonPage SelectedPage { get; set; }
 
         void ISupportInitialize.BeginInit() { inits++; }
         void ISupportInitialize.EndInit() { if (--inits <= 0) { inits = 0; Rebuild(); } }

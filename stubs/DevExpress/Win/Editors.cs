@@ -118,7 +118,6 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { OnPropertiesChanged(); }
 
-        public bool DoValidate() { return true; }
     }
 
     /// <summary>A one-line text editor: a TextBox inside.</summary>
@@ -251,7 +250,7 @@ namespace DevExpress.XtraEditors
                 eb.Index = i;
                 if (!eb.Visible) continue;
                 if (eb.IsDefault && Properties.Buttons.Any(o => o != eb && !o.IsDefault && o.Kind == eb.Kind)) continue;
-                var b = new Button { Text = eb.DisplayText, Width = 22, Height = Math.Max(18, Height), Margin = Padding.Empty, Enabled = eb.Enabled, Tag = eb, FlatStyle = FlatStyle.System };
+                var b = new Button { Text = eb.DisplayText, Width = 22, Height = Math.Max(18, Height), Margin = Padding.Empty, Padding = Padding.Empty, Enabled = eb.Enabled, Tag = eb, FlatStyle = FlatStyle.Standard };
                 b.Click += (s, e) => OnEditorButtonClick((EditorButton)((Button)s).Tag);
                 buttonPanel.Controls.Add(b);
             }
@@ -837,7 +836,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
-        public void SetEditValue(object value) { EditValue = value; }
 
         protected override Control CreatePopupContent()
         {
@@ -1164,7 +1162,6 @@ namespace DevExpress.XtraEditors
             get { return Orientation == Orientation.Vertical; }
             set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         }
-        public int SplitterPosition { get { return SplitterDistance; } set { if (value > 0) SplitterDistance = value; } }
     }
 
     /// <summary>A list of items with check boxes.</summary>
@@ -1215,7 +1212,6 @@ namespace DevExpress.XtraEditors
         public XtraForm() { LookAndFeel = new UserLookAndFeel(); }
 
         public UserLookAndFeel LookAndFeel { get; private set; }
-        public bool AllowFormSkin { get; set; }
     }
 
     /// <summary>A user control.</summary>
@@ -1232,7 +1228,6 @@ namespace DevExpress.XtraEditors
         /// <summary>The message box form in use, when the program registers one; the boxes shown here are WinForms MessageBoxes.</summary>
         public static object MsgBoxReference { get; set; }
 
-        public static bool AllowHtmlText { get; set; }
 
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
@@ -1328,12 +1323,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             provider.SetError(control, errorText ?? string.Empty);
             var edit = control as BaseEdit;
             if (edit != null) edit.ErrorText = errorText;
-        }
-
-        public string GetError(Control control)
-        {
-            string e;
-            return control != null && errors.TryGetValue(control, out e) ? e : string.Empty;
         }
 
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { provider.SetIconAlignment(control, alignment); }

@@ -95,7 +95,6 @@ namespace DevExpress.XtraGrid
 
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public RepositoryItemCollection RepositoryItems { get; private set; }
-        public bool UseEmbeddedNavigator { get; set; }
 
         internal List<BaseView> Views { get { return views; } }
 
@@ -320,7 +319,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool AllowSort { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
     }
 
@@ -536,7 +534,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class ColumnViewOptionsSelection
@@ -551,7 +548,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsFind
     {
         public string FindNullPrompt { get; set; }
-        public bool AlwaysVisible { get; set; }
     }
 
     public class OptionsColumnLayout
@@ -597,7 +593,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; private set; }
         public object Value { get; set; }
         public bool IsGetData { get; private set; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Row { get; internal set; }
     }
 
@@ -655,7 +650,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsSelection OptionsSelection { get; private set; }
         public ColumnViewOptionsFind OptionsFind { get; private set; }
         public OptionsLayoutGrid OptionsLayout { get; private set; }
-        public string ActiveFilterString { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -678,7 +672,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount { get { return Rows.Count; } }
         public int DataRowCount { get { return Rows.Count; } }
 
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
 
         public object GetRow(int rowHandle)
         {
@@ -749,7 +742,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column != null) SetRowCellValue(rowHandle, column.FieldName, value);
         }
 
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
 
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
@@ -770,11 +762,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!rows.IsReadOnly && !rows.IsFixedSize) rows.RemoveAt(rowHandle);
             }
             RefreshData();
-        }
-
-        public void DeleteSelectedRows()
-        {
-            foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h);
         }
 
         /// <summary>The first row from startRowHandle whose column shows the text; InvalidRowHandle when none.</summary>
@@ -857,7 +844,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
 
-        public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
 
         public void SelectRow(int rowHandle)
         {
@@ -865,19 +851,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = true;
         }
 
-        public void UnselectRow(int rowHandle)
-        {
-            DataGridView g = Grid;
-            if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = false;
-        }
-
         public void SelectAll() { if (Grid != null && OptionsSelection.MultiSelect) Grid.SelectAll(); }
         public void ClearSelection() { if (Grid != null) Grid.ClearSelection(); }
 
         public void MoveFirst() { if (RowCount > 0) FocusedRowHandle = 0; }
-        public void MoveLast() { if (RowCount > 0) FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { if (FocusedRowHandle + 1 < RowCount) FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
         #endregion
 
         #region Columns
@@ -998,11 +975,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
     }
 
     public class GridOptionsPrint
@@ -1035,13 +1009,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 
     public class RowStyleEventArgs : EventArgs
@@ -1127,9 +1099,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void CloseEditor() { if (GridControl != null) GridControl.InnerGrid.EndEdit(); }
         public bool PostEditor() { CloseEditor(); return true; }
-        public void ShowEditor() { if (GridControl != null) GridControl.InnerGrid.BeginEdit(true); }
         public void CollapseAllGroups() { }
-        public void ExpandAllGroups() { }
 
         public void ExportToXlsx(string filePath) { if (GridControl != null) GridControl.ExportToXlsx(filePath); }
         public void ExportToXls(string filePath) { if (GridControl != null) GridControl.ExportToXls(filePath); }

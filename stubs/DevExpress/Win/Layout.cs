@@ -245,13 +245,6 @@ namespace DevExpress.XtraLayout
         public int SelectedTabPageIndex { get; set; }
 
         public LayoutItemCollection TabPages { get { return Items; } }
-
-        public LayoutControlGroup AddTabPage(string text)
-        {
-            LayoutControlGroup g = AddGroup(text);
-            if (SelectedTabPage == null) SelectedTabPage = g;
-            return g;
-        }
     }
 
     /// <summary>Places its controls top-down: the ones its items name first (in item order, caption at the left), then the rest.</summary>
@@ -318,11 +311,6 @@ namespace DevExpress.XtraLayout
         void ISupportInitialize.BeginInit() { BeginInit(); }
         void ISupportInitialize.EndInit() { EndInit(); }
         public void BestFit() { PerformLayout(); }
-
-        public LayoutControlItem GetItemByControl(Control control)
-        {
-            return Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
-        }
 
         /// <summary>One row of the layout: a caption and a control, or a group header.</summary>
         class Row
@@ -440,7 +428,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage(string text) : base(text) { }
 
         public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
     }
 
     /// <summary>Tab pages.</summary>

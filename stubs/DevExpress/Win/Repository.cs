@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; } = true;
         public bool SaveLiteral { get; set; } = true;
         public bool UseMaskAsDisplayFormat { get; set; }
-        public char PlaceHolder { get; set; } = '_';
     }
 }
 
@@ -353,7 +352,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; private set; }
         public FormatInfo EditFormat { get; private set; }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public int MaxLength { get; set; }
         public char PasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
@@ -391,7 +389,6 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormMinSize { get; set; }
         public Size PopupFormSize { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool ShowPopupCloseButton { get; set; } = true;
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -415,7 +412,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public new ImageComboBoxItemCollection Items { get; private set; }
-        public object SmallImages { get; set; }
 
         public override string GetDisplayText(object value)
         {
@@ -598,7 +594,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get { return displayMember; } set { displayMember = value; OnPropertiesChanged(); } }
         public string ValueMember { get { return valueMember; } set { valueMember = value; OnPropertiesChanged(); } }
         public object NullValue { get; set; }
-        public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
 
         /// <summary>The rows of the data source, in order.</summary>
@@ -643,13 +638,6 @@ namespace DevExpress.XtraEditors.Repository
             IList rows = GetRows();
             if (rowIndex < 0 || rowIndex >= rows.Count) return null;
             return ListHelper.GetValue(rows[rowIndex], fieldName);
-        }
-
-        public int GetDataSourceRowIndex(string fieldName, object value)
-        {
-            IList rows = GetRows();
-            for (int i = 0; i < rows.Count; i++) if (ListHelper.ValuesEqual(ListHelper.GetValue(rows[i], fieldName), value)) return i;
-            return -1;
         }
     }
 

@@ -104,7 +104,6 @@ namespace DevExpress.XtraScheduler
             }
         }
 
-        public SchedulerStorage Storage { get { return DataStorage; } set { DataStorage = value; } }
 
         public override void Refresh()
         {

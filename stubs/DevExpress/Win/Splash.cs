@@ -193,12 +193,6 @@ namespace DevExpress.XtraSplashScreen
             if (form != null) form.Refresh();
         }
 
-        public void SetWaitFormCaption(string caption)
-        {
-            var wait = form as DevExpress.XtraWaitForm.WaitForm;
-            if (wait != null) { wait.SetCaption(caption); wait.Refresh(); }
-        }
-
         public void SetWaitFormDescription(string description)
         {
             var wait = form as DevExpress.XtraWaitForm.WaitForm;

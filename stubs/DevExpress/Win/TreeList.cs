@@ -53,7 +53,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool HasChildren { get { return Nodes.Count > 0; } }
         public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
         public TreeListNode LastNode { get { return Nodes.LastNode; } }
-        public TreeListNode RootNode { get { TreeListNode n = this; while (n.ParentNode != null) n = n.ParentNode; return n; } }
 
         public TreeListNode NextNode
         {
@@ -84,17 +83,6 @@ namespace DevExpress.XtraTreeList.Nodes
                 for (TreeListNode n = this; n != null; n = n.ParentNode)
                     if (n.NextNode != null) return n.NextNode;
                 return null;
-            }
-        }
-
-        public TreeListNode PrevVisibleNode
-        {
-            get
-            {
-                TreeListNode prev = PrevNode;
-                if (prev == null) return ParentNode;
-                while (prev.Expanded && prev.HasChildren) prev = prev.Nodes.LastNode;
-                return prev;
             }
         }
 
@@ -271,11 +259,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public void Expand() { Expanded = true; }
         public void Collapse() { Expanded = false; }
 
-        public bool HasAsParent(TreeListNode node)
-        {
-            for (TreeListNode p = ParentNode; p != null; p = p.ParentNode) if (p == node) return true;
-            return false;
-        }
         #endregion
 
         internal void Attach(TreeList owner)
@@ -402,14 +385,6 @@ namespace DevExpress.XtraTreeList.Nodes
             foreach (TreeListNode n in tree.GetNodeList()) operation(n);
         }
 
-        public void DoLocalOperation(TreeListOperation operation, TreeListNodes nodes)
-        {
-            foreach (TreeListNode n in nodes)
-            {
-                operation.Execute(n);
-                if (operation.NeedsVisitChildren(n)) DoLocalOperation(operation, n.Nodes);
-            }
-        }
     }
 }
 
@@ -433,7 +408,6 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSort { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     /// <summary>A column of a tree list: the field its nodes hold a value for.</summary>
@@ -574,10 +548,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowIndentAsRowStyle { get; set; }
         public bool ShowColumns { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
     }
 
     public class TreeListOptionsBehavior
@@ -585,9 +556,7 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AllowRecursiveNodeChecking { get; set; }
-        public bool AllowIndeterminateCheckState { get; set; }
         public bool ReadOnly { get; set; }
-        public bool EnableFiltering { get; set; }
     }
 
     public class TreeListOptionsSelection
@@ -672,10 +641,7 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; internal set; }
         public HitInfoType HitInfoType { get; internal set; }
         public Rectangle HitTestRectangle { get; internal set; }
-        public Point MousePoint { get; internal set; }
         public bool InSelectRow { get { return Node != null && Node.Selected; } }
-        public bool InRow { get { return Node != null; } }
-        public bool InRowCell { get { return Node != null && HitInfoType == HitInfoType.Cell; } }
     }
 
     public class NodeEventArgs : EventArgs
@@ -685,32 +651,6 @@ namespace DevExpress.XtraTreeList
     }
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
-
-    public class CheckNodeEventArgs : NodeEventArgs
-    {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; }
-        public CheckState PrevState { get; private set; }
-        public CheckState State { get; set; }
-        public bool CanCheck { get; set; } = true;
-    }
-
-    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
-
-    public class BeforeExpandEventArgs : NodeEventArgs
-    {
-        public BeforeExpandEventArgs(TreeListNode node) : base(node) { CanExpand = true; }
-        public bool CanExpand { get; set; }
-    }
-
-    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
-
-    public class BeforeCollapseEventArgs : NodeEventArgs
-    {
-        public BeforeCollapseEventArgs(TreeListNode node) : base(node) { CanCollapse = true; }
-        public bool CanCollapse { get; set; }
-    }
-
-    public delegate void BeforeCollapseEventHandler(object sender, BeforeCollapseEventArgs e);
 
     public class FocusedNodeChangedEventArgs : NodeEventArgs
     {
@@ -729,14 +669,6 @@ namespace DevExpress.XtraTreeList
     }
 
     public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
-
-    public class GetSelectImageEventArgs : GetStateImageEventArgs
-    {
-        public GetSelectImageEventArgs(TreeListNode node, int nodeImageIndex, bool focusedNode) : base(node, nodeImageIndex) { FocusedNode = focusedNode; }
-        public bool FocusedNode { get; private set; }
-    }
-
-    public delegate void GetSelectImageEventHandler(object sender, GetSelectImageEventArgs e);
 
     public class CellValueChangedEventArgs : NodeEventArgs
     {
@@ -777,24 +709,8 @@ namespace DevExpress.XtraTreeList
 
             tree.AfterCheck += Tree_AfterCheck;
             tree.AfterSelect += (s, e) => OnFocusChanged();
-            tree.AfterExpand += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(true); RaiseNode(AfterExpand, n); RefreshStateImage(n); } };
-            tree.AfterCollapse += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(false); RaiseNode(AfterCollapse, n); RefreshStateImage(n); } };
-            tree.BeforeExpand += (s, e) =>
-            {
-                var n = e.Node.Tag as TreeListNode;
-                if (n == null || BeforeExpand == null) return;
-                var args = new BeforeExpandEventArgs(n);
-                BeforeExpand(this, args);
-                e.Cancel = !args.CanExpand;
-            };
-            tree.BeforeCollapse += (s, e) =>
-            {
-                var n = e.Node.Tag as TreeListNode;
-                if (n == null || BeforeCollapse == null) return;
-                var args = new BeforeCollapseEventArgs(n);
-                BeforeCollapse(this, args);
-                e.Cancel = !args.CanCollapse;
-            };
+            tree.AfterExpand += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(true); RefreshStateImage(n); } };
+            tree.AfterCollapse += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(false); RefreshStateImage(n); } };
             tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) tree.SelectedNode = e.Node; };
             tree.MouseClick += (s, e) => OnMouseClick(e);
             tree.MouseDown += (s, e) => OnMouseDown(e);
@@ -828,18 +744,8 @@ namespace DevExpress.XtraTreeList
         public object RootValue { get; set; }
         public string DataMember { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
         public LineStyle TreeLineStyle { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        object selectImageList;
-
-        /// <summary>Images shown as the nodes' own images (an ImageCollection or ImageList).</summary>
-        public object SelectImageList
-        {
-            get { return selectImageList; }
-            set { selectImageList = value; tree.ImageList = ToImageList(value); }
-        }
-
         static ImageList ToImageList(object images)
         {
             return images is ImageCollection ? ((ImageCollection)images).ImageList : images as ImageList;
@@ -864,14 +770,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public event GetStateImageEventHandler GetStateImage;
-        public event GetSelectImageEventHandler GetSelectImage;
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterCheckNode;
-        public event CheckNodeEventHandler BeforeCheckNode;
-        public event NodeEventHandler AfterExpand;
-        public event NodeEventHandler AfterCollapse;
-        public event BeforeExpandEventHandler BeforeExpand;
-        public event BeforeCollapseEventHandler BeforeCollapse;
         public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler SelectionChanged;
 
@@ -930,7 +830,6 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        public object GetDataRecordByNode(TreeListNode node) { return node == null ? null : node.DataRow; }
 
         public object GetRowCellValue(TreeListNode node, TreeListColumn column) { return node == null ? null : node.GetValue(column); }
         public object GetRowCellValue(TreeListNode node, string fieldName) { return node == null ? null : node.GetValue(fieldName); }
@@ -989,7 +888,6 @@ namespace DevExpress.XtraTreeList
             if (node != null && node.Owner != null) node.Owner.Insert(index, node);
         }
 
-        public int GetNodeIndex(TreeListNode node) { return node == null || node.Owner == null ? -1 : node.Owner.IndexOf(node); }
 
         /// <summary>All nodes, parents before their children.</summary>
         public List<TreeListNode> GetNodeList()
@@ -1012,7 +910,6 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode[] FindNodes(Func<TreeListNode, bool> match) { return GetNodeList().Where(match).ToArray(); }
 
-        public TreeListNode FindNode(Predicate<TreeListNode> match) { return GetNodeList().FirstOrDefault(n => match(n)); }
 
         public TreeListNode FindNodeByID(int nodeId) { return GetNodeList().FirstOrDefault(n => n.Id == nodeId); }
 
@@ -1041,7 +938,6 @@ namespace DevExpress.XtraTreeList
             return visibleIndex >= 0 && visibleIndex < list.Count ? list[visibleIndex] : null;
         }
 
-        public int GetVisibleIndexByNode(TreeListNode node) { return VisibleNodes().IndexOf(node); }
 
         public TreeListNode FocusedNode
         {
@@ -1146,13 +1042,6 @@ namespace DevExpress.XtraTreeList
             var node = e.Node.Tag as TreeListNode;
             if (node == null) return;
             CheckState state = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
-            if (BeforeCheckNode != null)
-            {
-                var args = new CheckNodeEventArgs(node, node.CheckState, state);
-                BeforeCheckNode(this, args);
-                if (!args.CanCheck) { ShowCheckState(node); return; }
-                state = args.State;
-            }
             SetNodeCheckState(node, state, OptionsBehavior.AllowRecursiveNodeChecking);
             RaiseNode(AfterCheckNode, node);
         }
@@ -1194,13 +1083,6 @@ namespace DevExpress.XtraTreeList
                 GetStateImage(this, args);
                 node.ViewNode.StateImageIndex = args.NodeImageIndex;
             }
-            if (GetSelectImage != null)
-            {
-                var args = new GetSelectImageEventArgs(node, node.ImageIndex, node == FocusedNode);
-                GetSelectImage(this, args);
-                node.ViewNode.ImageIndex = args.NodeImageIndex;
-                node.ViewNode.SelectedImageIndex = args.NodeImageIndex;
-            }
         }
 
         void RaiseNode(NodeEventHandler handler, TreeListNode node)
@@ -1212,7 +1094,7 @@ namespace DevExpress.XtraTreeList
         #region Hit test
         public TreeListHitInfo CalcHitInfo(Point point)
         {
-            var info = new TreeListHitInfo { MousePoint = point, HitInfoType = HitInfoType.Empty };
+            var info = new TreeListHitInfo { HitInfoType = HitInfoType.Empty };
             TreeViewHitTestInfo hit = tree.HitTest(point);
             if (hit.Node == null) return info;
             info.Node = hit.Node.Tag as TreeListNode;

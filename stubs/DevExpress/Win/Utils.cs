@@ -27,14 +27,11 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Text layout of an appearance.</summary>
     public class TextOptions
     {
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
     }
@@ -215,22 +212,13 @@ namespace DevExpress.Utils
     public class ToolTipController : Component
     {
         static readonly ToolTipController defaultController = new ToolTipController();
-        readonly ToolTip toolTip = new ToolTip();
-
         public ToolTipController() { }
         public ToolTipController(IContainer container) : this() { if (container != null) container.Add(this); }
 
         public static ToolTipController DefaultController { get { return defaultController; } }
 
-        public object ActiveObject { get; private set; }
-
-        public void ShowHint(ToolTipControlInfo info, Control control)
-        {
-            ActiveObject = info;
-            if (control != null && info != null) toolTip.SetToolTip(control, info.Text);
-        }
-
-        public void HideHint() { ActiveObject = null; toolTip.RemoveAll(); }
+        /// <summary>What the shown tooltip belongs to; the stand-in shows none, so null.</summary>
+        public object ActiveObject { get { return null; } }
     }
 }
 
@@ -259,7 +247,6 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public string SkinName { get; set; } = "DevExpress Style";
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
 
         public string ActiveSkinName { get { return UseDefaultLookAndFeel && this != defaultLookAndFeel ? defaultLookAndFeel.SkinName : SkinName; } }
 
@@ -287,7 +274,6 @@ namespace DevExpress.Skins
         public static bool FormSkinsEnabled { get; private set; }
 
         public static void EnableFormSkins() { FormSkinsEnabled = true; }
-        public static void EnableMdiFormSkins() { }
     }
 }
 
