@@ -115,6 +115,16 @@ namespace DevExpress.XtraEditors
 
         public virtual void Reset() { EditValue = null; }
 
+        /// <summary>Hands the focus to the inner control that takes the input.</summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (InputControl != null && InputControl.CanFocus) InputControl.Focus();
+        }
+
+        /// <summary>The inner control that takes the input.</summary>
+        protected virtual Control InputControl { get { return null; } }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { OnPropertiesChanged(); }
 
@@ -138,16 +148,13 @@ namespace DevExpress.XtraEditors
             textBox.Click += (s, e) => OnClick(e);
             textBox.DoubleClick += (s, e) => OnDoubleClick(e);
             textBox.Leave += (s, e) => OnTextLeave();
-            textBox.GotFocus += (s, e) => OnGotFocus(e);
-            textBox.LostFocus += (s, e) => OnLostFocus(e);
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
 
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
 
-        /// <summary>The box the text is typed in.</summary>
-        protected TextBox MaskBox { get { return textBox; } }
+        protected override Control InputControl { get { return textBox; } }
 
         public override string Text
         {
@@ -875,6 +882,8 @@ namespace DevExpress.XtraEditors
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
+
+        protected override Control InputControl { get { return checkBox; } }
 
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
 
