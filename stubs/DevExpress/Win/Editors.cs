@@ -1079,7 +1079,7 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlString { get; set; }
 
         LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
             set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
@@ -1115,7 +1115,7 @@ namespace DevExpress.XtraEditors
         }
 
         public SimpleButtonImageOptions ImageOptions { get; private set; }
-        public new AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
         public object StyleController { get; set; }
 
         public string ToolTip
