@@ -93,11 +93,11 @@ namespace pelveRo
 
         private void setLanguage()
         {
-            this.groupControlMain.Text = this.main._groupControlMainSuprema;
-            this.layoutControlGroupTo.Text = this.main._layoutControlGroupToSuprema;
-            this.gridColumnName.Caption = this.main._gridColumnName;
-            this.simpleButtonModify.Text = this.main._simpleButtonModifySuprema;
-            this.simpleButtonSearch.Text = this.main._simpleButtonSearchSuprema;
+            if (this.main._groupControlMainSuprema != null) this.groupControlMain.Text = this.main._groupControlMainSuprema;
+            if (this.main._layoutControlGroupToSuprema != null) this.layoutControlGroupTo.Text = this.main._layoutControlGroupToSuprema;
+            if (this.main._gridColumnName != null) this.gridColumnName.Caption = this.main._gridColumnName;
+            if (this.main._simpleButtonModifySuprema != null) this.simpleButtonModify.Text = this.main._simpleButtonModifySuprema;
+            if (this.main._simpleButtonSearchSuprema != null) this.simpleButtonSearch.Text = this.main._simpleButtonSearchSuprema;
         }
 
         /// <summary>

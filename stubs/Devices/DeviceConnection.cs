@@ -241,6 +241,75 @@ namespace DeviceConnections
             });
         }
 
+        /// <summary>
+        /// Reads the terminal's clock; false when not connected.
+        /// </summary>
+        public bool GetDeviceTime(ref DateTime time)
+        {
+            if (!Connected)
+                return false;
+            SimulatedTerminal t = Terminals.Read(Ip, Port);
+            if (t == null)
+                return false;
+            time = t.Clock;
+            return true;
+        }
+
+        #endregion
+
+        #region Network settings
+
+        /// <summary>
+        /// Reads the terminal's network settings (IP, mask, gateway, MAC, firmware version); false when not connected.
+        /// </summary>
+        public bool GetNetworkSettings(ref string ip, ref string mask, ref string gateway, ref string mac, ref string version)
+        {
+            if (!Connected)
+                return false;
+            SimulatedTerminal t = Terminals.Read(Ip, Port);
+            if (t == null)
+                return false;
+            ip = t.Ip;
+            mask = t.Mask;
+            gateway = t.Gateway;
+            mac = t.Mac;
+            version = t.Version;
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the terminal's IP, mask and gateway. The terminal restarts on its new address, so the connection
+        /// is closed; false when not connected, an address is not valid or another terminal has the new address.
+        /// </summary>
+        public bool SetNetworkSettings(string ip, string mask, string gateway)
+        {
+            System.Net.IPAddress parsed;
+            if (!Connected || !System.Net.IPAddress.TryParse(ip ?? "", out parsed) || !System.Net.IPAddress.TryParse(mask ?? "", out parsed)
+                || (!string.IsNullOrEmpty(gateway) && !System.Net.IPAddress.TryParse(gateway, out parsed)))
+                return false;
+            bool done;
+            try
+            {
+                done = OnTerminal(t =>
+                {
+                    t.Ip = ip;
+                    t.Mask = mask;
+                    t.Gateway = gateway;
+                    return true;
+                });
+            }
+            catch (System.IO.IOException)
+            {
+                return false;
+            }
+            if (done)
+            {
+                Disconnect();
+                Ip = ip;
+            }
+            return done;
+        }
+
         #endregion
 
         #region Attendance logs

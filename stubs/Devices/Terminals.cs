@@ -66,9 +66,22 @@ namespace DeviceConnections
         /// </summary>
         public static void Declare(SimulatedTerminal terminal)
         {
+            if (string.IsNullOrEmpty(terminal.Mac))
+                terminal.Mac = MacFor(terminal.Ip, terminal.Port);
             Directory.CreateDirectory(Folder);
             using (TerminalFile f = Open(PathOf(terminal.Ip, terminal.Port), FileMode.OpenOrCreate))
                 Save(f.Stream, terminal);
+        }
+
+        /// <summary>
+        /// A locally administered MAC address that stays the same for the same first address.
+        /// </summary>
+        public static string MacFor(string ip, int port)
+        {
+            byte[] h;
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                h = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes((ip ?? "usb") + "_" + port));
+            return string.Format("02:00:{0:X2}:{1:X2}:{2:X2}:{3:X2}", h[0], h[1], h[2], h[3]);
         }
 
         /// <summary>
@@ -85,7 +98,8 @@ namespace DeviceConnections
 
         /// <summary>
         /// Runs a change on the stored terminal under an exclusive lock of its file and saves it. Returns
-        /// default(T) without running the change when the terminal is not declared.
+        /// default(T) without running the change when the terminal is not declared. A change of the terminal's
+        /// address (Ip, Port) moves its file to the new address; it fails when another terminal answers there.
         /// </summary>
         public static T Update<T>(string ip, int port, Func<SimulatedTerminal, T> change)
         {
@@ -96,7 +110,12 @@ namespace DeviceConnections
             {
                 SimulatedTerminal t = Load(f.Stream) ?? new SimulatedTerminal();
                 T result = change(t);
+                string moved = PathOf(t.Ip, t.Port);
+                if (moved != path && File.Exists(moved))
+                    throw new IOException("another terminal answers at " + t.Ip + ":" + t.Port);
                 Save(f.Stream, t);
+                if (moved != path)
+                    File.Move(path, moved);
                 return result;
             }
         }
@@ -225,6 +244,18 @@ namespace DeviceConnections
         /// <summary>Login and password of a relay board (KMTronic); empty means none.</summary>
         public string Login { get; set; }
         public string Password { get; set; }
+        /// <summary>Network settings: MAC address (the LAN search and changes by broadcast name it), mask, gateway,
+        /// DHCP, the server the terminal reports to and whether it takes its clock from it.</summary>
+        public string Mac { get; set; }
+        public string Mask { get; set; } = "255.255.255.0";
+        public string Gateway { get; set; }
+        public bool Dhcp { get; set; }
+        public bool UseServer { get; set; }
+        public string ServerIp { get; set; }
+        public int ServerPort { get; set; }
+        public bool SyncTime { get; set; }
+        /// <summary>Firmware version.</summary>
+        public string Version { get; set; }
         /// <summary>Seconds the terminal's clock is ahead of this machine's clock.</summary>
         public double ClockOffsetSeconds { get; set; }
         public DateTime? ClockSetAt { get; set; }

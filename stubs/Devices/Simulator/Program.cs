@@ -14,6 +14,7 @@ namespace DeviceSimulator
         private const string Usage = @"DeviceSimulator COMMAND [--data DIR] [--ip IP] [--port PORT] [options]
   declare  --family ZK|Suprema|Anviz|KMTronic|FK|PC|Mobile|USB [--name N] [--model KIND] [--reader-model M]
            [--id N] [--suprema-type N] [--password N] [--login L --pwd P] [--clock-offset SECONDS]
+           [--mac M] [--mask M] [--gateway G] [--version V]
   punch    --user N [--date ""yyyy-MM-dd HH:mm:ss""] [--inout N] [--verify N] [--workcode C] [--door N]
   enroll   --user N [--finger 0-9] --template BASE64 [--flag N]
   finger   --template BASE64 [--user N]        (a finger placed on the reader)
@@ -54,7 +55,11 @@ The data folder is --data, else DEVICE_SIMULATOR_DIR; a terminal is keyed by --i
                             CommPassword = int.Parse(Get(o, "password", "0")),
                             Login = Get(o, "login", null),
                             Password = Get(o, "pwd", null),
-                            ClockOffsetSeconds = double.Parse(Get(o, "clock-offset", "0"), CultureInfo.InvariantCulture)
+                            ClockOffsetSeconds = double.Parse(Get(o, "clock-offset", "0"), CultureInfo.InvariantCulture),
+                            Mac = Get(o, "mac", null),
+                            Mask = Get(o, "mask", "255.255.255.0"),
+                            Gateway = Get(o, "gateway", null),
+                            Version = Get(o, "version", null)
                         });
                         break;
                     case "punch":
@@ -87,7 +92,7 @@ The data folder is --data, else DEVICE_SIMULATOR_DIR; a terminal is keyed by --i
                         break;
                     case "list":
                         foreach (SimulatedTerminal t in Terminals.All())
-                            Console.WriteLine("{0}:{1}\t{2}\t{3}\t{4} users, {5} records", t.Ip ?? "usb", t.Port, t.Family, t.Name, t.Users.Count, t.Logs.Count);
+                            Console.WriteLine("{0}:{1}\t{2}\t{3}\t{4} users, {5} records\t{6}", t.Ip ?? "usb", t.Port, t.Family, t.Name, t.Users.Count, t.Logs.Count, t.Mac);
                         break;
                     default:
                         Console.Error.WriteLine(Usage);
