@@ -352,13 +352,16 @@ namespace pelveRo
             this.layoutControlItem19.Control = this.simpleButtonClose;
             this.layoutControlItem19.Name = "layoutControlItem19";
             this.layoutControlItem19.TextVisible = false;
-            // Terminal: what the search found and its clock
+            // Terminal: what the search found, its clock and whether it takes its time from the server
+            this.groupControl2.AppearanceCaption.Font = new Font("Tahoma", 8.25f);
+            this.groupControl2.AppearanceCaption.Options.UseFont = true;
             this.groupControl2.Controls.Add(this.layoutControl2);
             this.groupControl2.Name = "groupControl2";
             this.groupControl2.Text = "Terminal";
             this.layoutControl2.Controls.Add(this.textEditID);
             this.layoutControl2.Controls.Add(this.textEditModel);
             this.layoutControl2.Controls.Add(this.textEditTime);
+            this.layoutControl2.Controls.Add(this.checkEditSynchTime);
             this.layoutControl2.Dock = DockStyle.Fill;
             this.layoutControl2.Name = "layoutControl2";
             this.layoutControl2.Root = this.layoutControlGroup2;
@@ -366,7 +369,8 @@ namespace pelveRo
             {
                 this.layoutControlItem5Suprema,
                 this.layoutControlItem1Suprema,
-                this.layoutControlItem2Suprema
+                this.layoutControlItem2Suprema,
+                this.layoutControlItem9
             });
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlGroup2.TextVisible = false;
@@ -386,6 +390,8 @@ namespace pelveRo
             this.layoutControlItem2Suprema.Name = "layoutControlItem2Suprema";
             this.layoutControlItem2Suprema.Text = "Hora";
             // Network settings
+            this.groupControl1.AppearanceCaption.Font = new Font("Tahoma", 8.25f);
+            this.groupControl1.AppearanceCaption.Options.UseFont = true;
             this.groupControl1.Controls.Add(this.layoutControl1);
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Text = "Rede";
@@ -396,7 +402,6 @@ namespace pelveRo
             this.layoutControl1.Controls.Add(this.textEditPort);
             this.layoutControl1.Controls.Add(this.checkEditUserServer);
             this.layoutControl1.Controls.Add(this.textEditServerIP);
-            this.layoutControl1.Controls.Add(this.checkEditSynchTime);
             this.layoutControl1.Dock = DockStyle.Fill;
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup3;
@@ -408,8 +413,7 @@ namespace pelveRo
                 this.layoutControlItem12,
                 this.layoutControlItem13,
                 this.layoutControlItem8,
-                this.layoutControlItem14,
-                this.layoutControlItem9
+                this.layoutControlItem14
             });
             this.layoutControlGroup3.Name = "layoutControlGroup3";
             this.layoutControlGroup3.TextVisible = false;

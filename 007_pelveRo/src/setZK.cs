@@ -220,9 +220,9 @@ namespace pelveRo
             this.textEditPort.Name = "textEditPort";
             this.textEditPort.StyleController = this.layoutControlMain;
             this.textEditPort.TabIndex = 2;
+            this.textEditPassword.Properties.PasswordChar = '*';
             this.textEditPassword.EditValue = "0";
             this.textEditPassword.Name = "textEditPassword";
-            this.textEditPassword.Properties.PasswordChar = '*';
             this.textEditPassword.StyleController = this.layoutControlMain;
             this.textEditPassword.TabIndex = 3;
             this.simpleButtonConnect.Name = "simpleButtonConnect";
