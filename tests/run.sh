@@ -19,7 +19,8 @@ for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
+# Under Xvfb: the device tool's tests open its WinForms window.
+xvfb-run -a mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
 
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
