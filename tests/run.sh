@@ -21,7 +21,7 @@ for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-# Under a virtual display: the WinForms programs' tests show their forms.
+# Under Xvfb: the tests of the WinForms programs (device tool, settings) open their windows.
 xvfb-run -a mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
 
 python3 - <<'PY'
