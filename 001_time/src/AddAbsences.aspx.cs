@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.utils.Shared;
 
 public class AddAbsences : BasePage {
 

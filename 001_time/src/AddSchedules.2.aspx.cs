@@ -4,10 +4,9 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using TimeTrackLogic.Logic;
-using TimeTrackLogic.Logic.Parameters;
 using time.track.logic;
 using time.track_portal.Schedules;
+using Resources = time.track.logic.Resources;
 
 public partial class Schedules_AddSchedules : BasePage
 {

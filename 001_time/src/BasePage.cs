@@ -108,6 +108,18 @@ public class BasePage : Page
         set { Session.Add("timeTrackLogic", value); }
     }
 
+    // Shorthands of the session's logic, as the pages write them
+    public DataLayer.DataLayer DbMethods => TimeTrackLogic.Logic.DbMethods;
+    public Core Core => TimeTrackLogic.Logic.Core;
+    public Parameters Parameters => TimeTrackLogic.Logic.Parameters;
+    public AutUser UserAutentication => TimeTrackLogic.Logic.Parameters.UserAutentication;
+
+    public DataTable finalresult
+    {
+        get { return (DataTable)Session["finalresult"]; }
+        set { Session.Add("finalresult", value); }
+    }
+
     public string sResult
     {
         get { return (string)Session["sResult"]; }

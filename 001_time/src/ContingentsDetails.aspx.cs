@@ -5,8 +5,9 @@ using time.track.logic;
 using time.track.utils;
 using System.Linq;
 using System.Web.UI;
-using time.track.logic.Classes;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
+using time.track.utils.Shared;
 
 public partial class AuxiliaryTables_ContingentsDetails : BasePage {
     public string idContingents = "-1";

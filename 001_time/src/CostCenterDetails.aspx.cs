@@ -3,6 +3,7 @@ using System.Data;
 using time.track.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 public partial class AuxiliaryTables_CostCenterDetails : BasePage
 {

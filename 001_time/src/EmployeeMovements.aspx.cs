@@ -14,6 +14,7 @@ using DevExpress.Web.ASPxTreeList;
 using ClosedXML.Excel;
 using Image = System.Web.UI.WebControls.Image;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class Employees_EmployeeMovements : BasePage
 {

@@ -10,6 +10,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using DevExpress.XtraReports.Web;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
+using time.track.utils.Shared;
 
 /// <summary>
 /// Report page listing changes made to the selected employees between two dates. The selection, the

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using DevExpress.XtraReports.Web;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 /// <summary>
 /// Report page showing details for the selected employees. Access requires the function id checked

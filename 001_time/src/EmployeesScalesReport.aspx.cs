@@ -8,6 +8,7 @@ using time.track.logic;
 using time.track.logic.Resources;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Localization = time.track.logic.Resources.Localization;
 
 /// <summary>
 /// Report page for employee work schedules over a date range. Users limited to their own data

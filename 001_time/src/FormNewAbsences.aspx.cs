@@ -6,11 +6,11 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using System.Collections;
 using System.IO;
-using time.track.logic.Controlo_Horario;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using DevExpress.Web.ASPxTreeList;
 using time.track.utils.Shared;
+using Localization = time.track.logic.Resources.Localization;
 
 public partial class WorkFlow_FormNewAbsences : BasePage
 {

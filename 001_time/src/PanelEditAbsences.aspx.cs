@@ -11,9 +11,9 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class PanelEditAbsences : BasePage
 {

@@ -8,6 +8,7 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using time.track.logic;
 using time.track.logic.Resources;
+using Localization = time.track.logic.Resources.Localization;
 
 public partial class Profile : BasePage
 {

@@ -9,6 +9,7 @@ using DevExpress.XtraPrinting;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
 using System.Web.UI.WebControls;
+using Resources = time.track.logic.Resources;
 
 /// <summary>
 /// Page to show services

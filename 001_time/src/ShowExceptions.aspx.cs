@@ -11,6 +11,7 @@ using DevExpress.Web.ASPxTreeList;
 using time.track.framework;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using Resources = time.track.logic.Resources;
 
 public partial class Schedules_ShowExceptions : BasePage
 {

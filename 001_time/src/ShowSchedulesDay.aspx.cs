@@ -11,6 +11,7 @@ using time.track.logic.Resources.Localization;
 using DevExpress.Web;
 using ASPxLabel = DevExpress.Web.ASPxLabel;
 using System.Diagnostics.Eventing.Reader;
+using Resources = time.track.logic.Resources;
 
 public class Schedules_ShowSchedulesDay : BasePage
 {

@@ -8,7 +8,6 @@ using DevExpress.Web;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DataLayer;
-using time.track.portal.Classes.Reports;
 using time.track.utils;
 using System.IO;
 using DevExpress.XtraReports.UI;
@@ -19,6 +18,7 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using ClosedXML.Excel;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 
 public partial class TaskManagement_TaskManagementMovements : BasePage

@@ -14,6 +14,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using time.track.utils;
+using Shared = time.track.utils.Shared;
+using time.track.utils.Shared;
 
 public class WorkFlow_Vacations : BasePage
 {

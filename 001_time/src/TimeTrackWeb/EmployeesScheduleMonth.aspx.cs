@@ -12,6 +12,7 @@ using DevExpress.Web.ASPxTreeList;
 using DevExpress.XtraReports.UI;
 using time.track;
 using DevExpress.Web;
+using Resources = time.track.logic.Resources;
 namespace TimeTrackWeb
 {
     public class EmployeesScheduleMonth : BasePage

@@ -13,6 +13,8 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Resources = time.track.logic.Resources;
+using time.track.utils.Shared;
 namespace Time_Track
 {
     public partial class WorkFlow_VacationsByDepartment : BasePage

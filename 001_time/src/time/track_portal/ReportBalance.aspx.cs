@@ -2,10 +2,9 @@ using System;
 using System.Data;
 using System.Web.UI;
 
-using time.track.logic.Localization;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using TimeTrack;
+using Shared = time.track.utils.Shared;
 
 namespace time.track_portal
 {

@@ -13,6 +13,7 @@ namespace time.track.portal
     using log4net;
     using utils;
     using time.track.logic.Resources.Localization;
+using Shared = time.track.utils.Shared;
 
     public class ApproveEmployeesDataChanged : BasePage
     {

@@ -3,6 +3,7 @@ using time.track.logic;
 using time.track.logic.Resources.Localization;
 using DevExpress.Web;
 using System.Data;
+using Localization = time.track.logic.Resources.Localization;
 
 
 namespace time.track_portal.EmployeesDataAssignment

@@ -7,8 +7,8 @@ using DevExpress.Web;
 
 using time.track.logic;
 using System.Data;
-using time.track.data;
 using DevExpress.XtraReports.UI;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

@@ -9,9 +9,9 @@ namespace time.track_portal.ImportExport
     using DevExpress.Web;
     using DevExpress.Web.ASPxTreeList;
     using time.track.logic;
-    using time.track.logic.DataAccess;
     using time.track.utils.Shared;
     using System.IO;
+using Resources = time.track.logic.Resources;
 
     public class Calvafen : BasePage
     {

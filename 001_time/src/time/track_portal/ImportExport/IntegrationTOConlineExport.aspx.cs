@@ -15,6 +15,7 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.ImportExport
 {

@@ -9,6 +9,7 @@ using System.Web;
 using System.Web.UI;
 using time.track.logic;
 using time.track.logic.Resources;
+using Localization = time.track.logic.Resources.Localization;
 
 namespace time.track_portal.ImportExport
 {

@@ -7,8 +7,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
-using time.track.portal.logic;
 using time.track.logic;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.ImportExport
 {

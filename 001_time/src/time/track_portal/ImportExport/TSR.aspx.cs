@@ -7,15 +7,15 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.Util;
 using time.track.utils;
 using DataLayer;
 using Shared = time.track.logic.Shared;
 using Localization = time.track.logic.Resources.Localization.Resx;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {
-    public partial class TSR : time.track_portal.BasePage
+    public partial class TSR : BasePage
     {
         private DevExpress.Web.ASPxTreeList.ASPxTreeList TreeDeps;
 

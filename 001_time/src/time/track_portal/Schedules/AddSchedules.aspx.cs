@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DevExpress.Web;
-using TimeTrackLogic.Logic.Parameters;
 using DevExpress.Web.ASPxTreeList;
 using System.Linq;
 using System.Web.UI.WebControls;
