@@ -1,0 +1,29 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="FormLoginActiveDirectory" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <meta charset="utf-8" />
+    <title>Portal</title>
+    <link href="portal.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="alerts.js"></script>
+</head>
+<body>
+    <div id="alertBox"></div>
+    <form id="form1" runat="server" defaultbutton="ButtonOk">
+        <div class="login">
+            <div class="languages">
+                <asp:LinkButton ID="LinkButtonPT" runat="server" Text="PT" OnClick="LinkButtonPT_Click" />
+                <asp:LinkButton ID="LinkButtonEN" runat="server" Text="EN" OnClick="LinkButtonEN_Click" />
+                <asp:LinkButton ID="LinkButtonFR" runat="server" Text="FR" OnClick="LinkButtonFR_Click" />
+                <asp:LinkButton ID="LinkButtonES" runat="server" Text="ES" OnClick="LinkButtonES_Click" />
+            </div>
+            <dx:ASPxImage ID="imageClient" runat="server" Visible="false" />
+            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxDomain" runat="server" NullText="Domínio" /></div>
+            <div class="field"><dx:ASPxTextBox ID="txtBoxLogin1" runat="server" CssClass="defTitle login_utilizador_text" OnTextChanged="TextBoxLogin_TextChanged" /></div>
+            <div class="field"><dx:ASPxTextBox ID="txtBoxPassword1" runat="server" Password="true" CssClass="defTitle login_password_text" OnTextChanged="TextBoxPassword_TextChanged" /></div>
+            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" OnClick="cmdLogin_Click" /></div>
+            <asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl="FormLogin.aspx?manual=true" />
+        </div>
+    </form>
+</body>
+</html>
