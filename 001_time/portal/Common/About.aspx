@@ -9,6 +9,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <asp:Panel ID="MainPanel" runat="server" CssClass="content">
             <asp:Panel ID="Panel1" runat="server">
                 <p><dx:ASPxLabel ID="ASPxLabelNumberVersion" runat="server" /></p>

@@ -10,6 +10,7 @@
 <body>
     <div id="alertBox"></div>
     <form id="form1" runat="server" defaultbutton="ButtonOk">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <div class="login">
             <div class="languages">
                 <asp:LinkButton ID="LinkButtonPT" runat="server" Text="PT" OnClick="LinkButtonPT_Click" />
