@@ -20,7 +20,7 @@
             </div>
             <div class="field"><dx:ASPxTextBox ID="txtNewPassword1" runat="server" Password="true" /></div>
             <div class="field"><dx:ASPxTextBox ID="txtNewPassword2" runat="server" Password="true" /></div>
-            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" OnClick="cmdLogin_Click" /></div>
+            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" Text="Entrar" OnClick="cmdLogin_Click" /></div>
         </div>
     </form>
 </body>

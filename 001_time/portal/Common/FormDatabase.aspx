@@ -21,13 +21,13 @@
             <dx:ASPxImage ID="imageClient" runat="server" Visible="false" />
             <div class="field"><dx:ASPxLabel ID="ASPxLabel1" runat="server" /></div>
             <div class="field"><dx:ASPxComboBox ID="ASPxComboBoxServers" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxServers_ValueChanged" /></div>
-            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxServer" runat="server" OnTextChanged="ASPxTextBoxServer_TextChanged" /></div>
-            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxLogin" runat="server" OnTextChanged="TextBoxLogin_TextChanged" /></div>
-            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxPassword" runat="server" Password="true" OnTextChanged="TextBoxPassword_TextChanged" /></div>
+            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxServer" runat="server" NullText="Servidor" OnTextChanged="ASPxTextBoxServer_TextChanged" /></div>
+            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxLogin" runat="server" NullText="Login" OnTextChanged="TextBoxLogin_TextChanged" /></div>
+            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxPassword" runat="server" NullText="Password" Password="true" OnTextChanged="TextBoxPassword_TextChanged" /></div>
             <div class="field"><dx:ASPxLabel ID="ASPxLabelName" runat="server" /></div>
             <div class="field"><dx:ASPxComboBox ID="ASPxComboBoxDatabase" runat="server" /></div>
-            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxDatabase" runat="server" /></div>
-            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" OnClick="cmdLogin_Click" /></div>
+            <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxDatabase" runat="server" NullText="Base de dados" /></div>
+            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" Text="Entrar" OnClick="cmdLogin_Click" /></div>
         </div>
     </form>
 </body>

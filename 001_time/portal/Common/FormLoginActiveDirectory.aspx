@@ -20,9 +20,9 @@
             </div>
             <dx:ASPxImage ID="imageClient" runat="server" Visible="false" />
             <div class="field"><dx:ASPxTextBox ID="ASPxTextBoxDomain" runat="server" NullText="Domínio" /></div>
-            <div class="field"><dx:ASPxTextBox ID="txtBoxLogin1" runat="server" CssClass="defTitle login_utilizador_text" OnTextChanged="TextBoxLogin_TextChanged" /></div>
-            <div class="field"><dx:ASPxTextBox ID="txtBoxPassword1" runat="server" Password="true" CssClass="defTitle login_password_text" OnTextChanged="TextBoxPassword_TextChanged" /></div>
-            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" OnClick="cmdLogin_Click" /></div>
+            <div class="field"><dx:ASPxTextBox ID="txtBoxLogin1" runat="server" NullText="Utilizador" CssClass="defTitle login_utilizador_text" OnTextChanged="TextBoxLogin_TextChanged" /></div>
+            <div class="field"><dx:ASPxTextBox ID="txtBoxPassword1" runat="server" NullText="Palavra-passe" Password="true" CssClass="defTitle login_password_text" OnTextChanged="TextBoxPassword_TextChanged" /></div>
+            <div class="field"><dx:ASPxButton ID="ButtonOk" runat="server" Text="Entrar" OnClick="cmdLogin_Click" /></div>
             <asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl="FormLogin.aspx?manual=true" />
         </div>
     </form>
