@@ -62,6 +62,16 @@ public partial class MasterPage : System.Web.UI.MasterPage
     {
     }
 
+    /// <summary>The application's title of the session's engine (the brand), else "Portal".</summary>
+    protected string TitleApplication
+    {
+        get
+        {
+            TimeLogic.TimeTrack timeTrack = Session["timeTrackLogic"] as TimeLogic.TimeTrack;
+            return HttpUtility.HtmlEncode(string.IsNullOrEmpty(timeTrack?.TitleApplication) ? "Portal" : timeTrack.TitleApplication);
+        }
+    }
+
     /// <summary>The logged user's name, as the login left it in the session.</summary>
     protected string UserDetail
     {
