@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 public class AddAbsences : BasePage {
 
@@ -288,7 +289,7 @@ public class AddAbsences : BasePage {
                             endDate = endDate.AddHours(workPeriodStartDate.Hour).AddMinutes(workPeriodStartDate.Minute);
                         }
 
-                        if (TimeTrackLogic.Logic.Core.IsEmployeeOnAbsenceForDate(idEmployeeOnCicle, startDate, ref dtAbsencesEmployee, startDate, endDate, startPreviousDay))
+                        if (TimeTrackLogic.Logic.Core.IsEmployeeOnAbsenceForDate(idEmployeeOnCicle, startDate, out dtAbsencesEmployee, startDate, endDate, startPreviousDay))
                         {
                             for (int j = 0; j < dtAbsencesEmployee.Rows.Count; j++)
                             {
@@ -320,7 +321,7 @@ public class AddAbsences : BasePage {
                             TimeTrackLogic.Logic.Core.CheckApprovedOrNot(TimeTrackLogic.Logic.Parameters.UserAutentication.OnlyIsData, "absences", idAbsencesTreatment, TimeTrackLogic.Logic.Parameters.UserAutentication.IdEmployee, idEmployeeOnCicle, TimeTrackLogic.Logic.Parameters.UserAutentication.AutomaticApproval, isManual, true);
                         }
 
-                        System.Collections.ArrayList process = TimeTrackLogic.Logic.Core.ProcessAbsencesToDB(idEmployeeOnCicle, startDate, endDate, reason, comments, true, isManual, idAbsencesTreatment, AllDaysChecked, fileName, true, true, ref processMessage, "", "");
+                        System.Collections.ArrayList process = TimeTrackLogic.Logic.Core.ProcessAbsencesToDB(idEmployeeOnCicle, startDate, endDate, reason, comments, true, isManual, idAbsencesTreatment, AllDaysChecked, fileName, true, true, out processMessage, "", "");
 
                         if (process.Count == 0)
                         {
@@ -456,7 +457,7 @@ public class AddAbsences : BasePage {
                             endDate = endDate.AddHours(workPeriodStartDate.Hour).AddMinutes(workPeriodStartDate.Minute);
                         }
 
-                        if (TimeTrackLogic.Logic.Core.IsEmployeeOnAbsenceForDate(idEmployeeOnCicle, startDate, ref dtAbsencesEmployee, startDate, endDate, startPreviousDay))
+                        if (TimeTrackLogic.Logic.Core.IsEmployeeOnAbsenceForDate(idEmployeeOnCicle, startDate, out dtAbsencesEmployee, startDate, endDate, startPreviousDay))
                         {
                             for (int j = 0; j < dtAbsencesEmployee.Rows.Count; j++)
                             {
@@ -505,7 +506,7 @@ public class AddAbsences : BasePage {
                             TimeTrackLogic.Logic.Core.CheckApprovedOrNot(TimeTrackLogic.Logic.Parameters.UserAutentication.OnlyIsData, "absences", idAbsencesTreatment, TimeTrackLogic.Logic.Parameters.UserAutentication.IdEmployee, idEmployeeOnCicle, TimeTrackLogic.Logic.Parameters.UserAutentication.AutomaticApproval, isManual, true);
                         }
 
-                        System.Collections.ArrayList process = TimeTrackLogic.Logic.Core.ProcessAbsencesToDB(idEmployeeOnCicle, startDate, endDate, reason, comments, true, isManual, idAbsencesTreatment, AllDaysChecked, fileName, true, true, ref processMessage, "", "");
+                        System.Collections.ArrayList process = TimeTrackLogic.Logic.Core.ProcessAbsencesToDB(idEmployeeOnCicle, startDate, endDate, reason, comments, true, isManual, idAbsencesTreatment, AllDaysChecked, fileName, true, true, out processMessage, "", "");
 
                         if (process.Count == 0)
                         {

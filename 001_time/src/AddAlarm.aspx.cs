@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using time.track.logic;
-using time.track.logic.Access;
-using time.track.logic.Binaries;
-using time.track.logic.Business;
 using time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
 using DevExpress.Web;

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using DevExpress.Web;
 
-using time.track.utils.Classes;
-using time.track.logic.Classes;
-using time.track.portal.Logic;
 using System.Web;
 using time.track.logic.Resources.Localization;
 using System.Security.Principal;

@@ -2,7 +2,6 @@ using System;
 using DevExpress.Web;
 using time.track.logic;
 using time.track.utils;
-using TimeTrackLogic;
 using Log = time.track.utils.Shared.Log;
 
 public partial class Configurations_AddDevice : BasePage

@@ -1,6 +1,5 @@
 using System.Web.UI;
 using DevExpress.Web;
-using time.track.utils.admin;
 
 public partial class Configurations_AddDevice : BasePage {
     /// <summary>

@@ -3,22 +3,14 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Util;
 using DataLayer;
 using time.track.framework;
 using time.track.logic;
 using System.Web.UI.WebControls;
-using time.track.logic.Converters;
 using RestSharp;
 using Newtonsoft.Json;
-using time.track.logic.rest_api;
-using time.track.logic.offline_rest_api;
-using time.track.logic.abstracts;
-using ZkFingerVerify.Classes;
-using static Util.General;
 using log4net;
 using System.Data.Common;
-using Wiegand;
 using System.Security.Cryptography;
 
 

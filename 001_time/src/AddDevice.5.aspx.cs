@@ -1,8 +1,7 @@
 using DevExpress.Web;
 using System;
-using time.track.logic.Models;
 using time.track.utils;
-using TimeTrackLogic.Logic;
+using Shared = time.track.logic.Shared;
 
 public partial class Configurations_AddDevice : BasePage
 {

@@ -3,17 +3,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
 using DevExpress.XtraReports.Web;
-using time.track.logic.Handlers;
-using time.track.logic.Services.Dtos;
-using time.track.logic.Services.Logs;
-using time.track.logic.Services.Models;
-using time.track.logic.BusinessLogic.Extensions;
 
 using System.Web.Script.Serialization;
 
-using time.track.logic.BusinessLogic.HRManagement.Benefits;
 
-using time.track.logic.BusinessLogic.DataProcessor;
 
 public partial class Configurations_AddDevice : BasePage
 {

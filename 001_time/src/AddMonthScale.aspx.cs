@@ -5,10 +5,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic.Scheduling;
 using System.Data;
 using DevExpress.Web.ASPxTreeList;
-using time.track.portal.logic;
 using DevExpress.Web;
 
 public partial class Schedules_AddMonthScale : BasePage

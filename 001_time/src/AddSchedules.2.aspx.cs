@@ -4,8 +4,6 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using TimeTrackLogic.Logic;
-using TimeTrackLogic.Logic.Parameters;
 using time.track.logic;
 using time.track_portal.Schedules;
 

@@ -12,10 +12,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Errors;
 using DataLayer;
 using System.Data.SqlClient;
-using time.track.logic.BD.Table;
 using ExcelDataReader.Core.OpenXmlFormat;
 
 public partial class Schedules_AddSchedules : BasePage

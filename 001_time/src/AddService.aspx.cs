@@ -1,19 +1,11 @@
 using System;
 using System.Data;
-using DevExpress.Data.ODataLinq.Helpers;
 using time.track.logic;
-using time.track.logic.Layers.Parameters;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
-using time.track.portal.logic.DbLayers.Parameters;
-using time.track.portal.logic.DbLayers.Parameters.LogicDB;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using System.Collections.Generic;
-using time.track.portal.logic.Layers.Messages.Email.Types;
-using time.track.portal.Pages.Utilities;
 using time.track.utils;
-using time.track.portal.logic.DbLayers;
 
 public partial class Configurations_AddService : BasePage
 {

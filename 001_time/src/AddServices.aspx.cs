@@ -7,9 +7,9 @@ using System.Web.UI;
 using DevExpress.Web;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 
 public class ServiceScales_AddServices : BasePage

@@ -5,9 +5,9 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using TimeTrackLogic.Logic;
 using DevExpress.Web.ASPxTreeList;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class AddVacations : BasePage
 {

@@ -22,6 +22,7 @@ using ClosedXML.Excel;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using static time.track.logic.Shared;
+using Shared = time.track.logic.Shared;
 
 
 public partial class ApproveAbsencesAdmin : BasePage

@@ -16,10 +16,8 @@ using time.track.utils;
 using ClosedXML.Excel;
 using ClosedXML;
 using time.track.logic;
-using TimeTrackLogic = time.track.logic.TimeTrackLogic;
 using Shared = time.track.logic.Shared;
 using DevExpress.Web.ASPxTreeList;
-using Export = TimeTrackPortal.Export;
 using Utils = time.track.logic.Utils;
 
 public class ApproveDriveHour : BasePage

@@ -12,12 +12,9 @@ using System.IO;
 using ClosedXML.Excel;
 
 using time.track.logic;
-using time.track.portal.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
-using TimeTrackLogic = time.track.portal.logic.TimeTrackLogic;
 using Shared = time.track.utils.Shared;
-using ASP;
 
 public partial class ApproveMovimentsAdmin : BasePage
 {

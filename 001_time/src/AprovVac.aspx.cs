@@ -12,11 +12,11 @@ using System.Web.UI.WebControls.WebParts;
 
 using time.track.logic;
 using time.track.logic.Enums;
-using time.track.logic.Events;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
 using System.Drawing;
+using time.track.utils.Shared;
 
 public partial class WorkFlow_AprovVac : BasePage
 {

@@ -8,13 +8,9 @@ using System.Resources;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.Class;
-using time.track.logic.Helpers;
-using time.track.logic.Model;
-using time.track.logic.Models;
-using time.track.logic.Parameters;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using time.track.utils.Shared;
 
 public partial class ConsultSequentialScales : BasePage
 {

@@ -8,10 +8,10 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using time.track.utils;
-using time.track.portal.logic;
 using ClosedXML.Excel;
 using System.IO;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 public partial class AuxiliaryTables_Contingents : BasePage
 {

@@ -5,8 +5,8 @@ using time.track.logic;
 using time.track.utils;
 using System.Linq;
 using System.Web.UI;
-using time.track.logic.Classes;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class AuxiliaryTables_ContingentsDetails : BasePage {
     public string idContingents = "-1";

@@ -7,6 +7,7 @@ using ClosedXML.Excel;
 using DevExpress.Web;
 using time.track.utils;
 using Resources = time.track.logic.Resources;
+using Shared = time.track.logic.Shared;
 
 public partial class AuxiliaryTables_Contracts : BasePage
 {

@@ -3,6 +3,7 @@ using System.Data;
 using DevExpress.Web;
 using time.track.utils;
 using Resources = time.track.logic.Resources;
+using Shared = time.track.logic.Shared;
 
 public partial class AuxiliaryTables_ContractsDetails : BasePage
 {

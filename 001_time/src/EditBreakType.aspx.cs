@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using time.track.logic.Utils;
 using Shared = time.track.logic.Shared;
 
 public partial class Configurations_EditBreakType : BasePage

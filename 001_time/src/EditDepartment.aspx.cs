@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using time.track.logic.Utils;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 

@@ -7,6 +7,7 @@ using System.Web;
 using System.Data;
 using DevExpress.Web;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 public partial class Configurations_EditDevice : BasePage
 {

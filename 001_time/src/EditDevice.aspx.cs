@@ -1,7 +1,4 @@
 using System;
-using TimeTrackLogic.Logic;
-using time.track.portal.logic;
-using time.track.logic.Models;
 
 public partial class Configurations_AddDevice : BasePage
 {

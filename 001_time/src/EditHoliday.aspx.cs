@@ -7,6 +7,7 @@ using DevExpress.Web;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
+using Shared = time.track.logic.Shared;
 
 public partial class Configurations_EditHoliday : BasePage
 {

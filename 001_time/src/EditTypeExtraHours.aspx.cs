@@ -8,7 +8,6 @@ using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using System.Data;
-using DevExpress.Data.Mask;
 using DevExpress.Web;
 using DevExpress.Web.Data;
 using ClosedXML.Excel;

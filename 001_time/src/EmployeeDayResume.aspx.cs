@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using DevExpress.XtraReports.UI;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 public partial class EmployeeDayResume : BasePage
 {

@@ -12,7 +12,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
 using log4net;
 using time.track.logic;
-using time.track.logic.Parameters;
 using System.Data.SqlClient;
 using DevExpress.Web.ASPxTreeList;
 using time.track.utils;

@@ -14,6 +14,7 @@ using DevExpress.Web.ASPxTreeList;
 using ClosedXML.Excel;
 using Image = System.Web.UI.WebControls.Image;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class Employees_EmployeeMovements : BasePage
 {
@@ -578,7 +579,7 @@ public partial class Employees_EmployeeMovements : BasePage
                     }
                     else
                     {
-                        HourCalc = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(employee, dtBefore, HourCalc, ref found);
+                        HourCalc = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(employee, dtBefore, HourCalc, out found);
                     }
 
                     dtBefore = new DateTime(dtBefore.Year, dtBefore.Month, dtBefore.Day, 0, 0, 0);
@@ -591,7 +592,7 @@ public partial class Employees_EmployeeMovements : BasePage
                     dtAfter = dtBefore.AddDays(1).AddSeconds(-1);
 
                     DateTime scheduleEndOfDay = default(DateTime);
-                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(employee, dtBefore, ref dayAfterSchedule, ref scheduleEndOfDay);
+                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(employee, dtBefore, out dayAfterSchedule, out scheduleEndOfDay);
                     if (dayAfterSchedule)
                     {
                         if (dtAfter > scheduleEndOfDay)

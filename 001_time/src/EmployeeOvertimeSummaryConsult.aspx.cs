@@ -14,6 +14,7 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
+using time.track.utils.Shared;
 
 #endregion Imports
 

@@ -14,10 +14,9 @@ using DevExpress.Utils;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using time.track.logic;
-using time.track.logic.Helper;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using System.Data.SqlClient;
+using time.track.utils.Shared;
 
 
 public class Employees_EmployeeOvertimeSummaryDetails : BasePage

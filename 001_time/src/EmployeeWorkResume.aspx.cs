@@ -10,13 +10,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.DirectoryServices.AccountManagement;
-using time.track.portal.logic.Common;
-using time.track.portal.logic.Logic;
 using time.track.utils;
-using time.track.portal.logic.Common.PortalLogic;
 using DevExpress.Web;
 using DevExpress.Web.Data;
-using time.track.portal.Admin;
 
 public class EmployeeWorkResume : BasePage
 {

@@ -11,7 +11,6 @@ using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.Classes.App_Modules;
 using time.track.utils.Shared;
 using Image = System.Web.UI.WebControls.Image;
 using Resources = time.track.logic.Resources;

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing.Imaging;
 using time.track.utils;
-using TimeTrackLogic;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 using Shared = time.track.logic.Shared;

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using DevExpress.XtraReports.Web;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 /// <summary>
 /// Report page listing changes made to the selected employees between two dates. The selection, the

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using System.Configuration;
 
-using time.track.portal.Logic;
 using time.track.logic;
 using System.Linq;
 using Geekees.Common.Controls;
@@ -16,13 +15,11 @@ using DevExpress.Web.ASPxTreeList;
 using time.track.utils;
 using DevExpress.Export;
 using System.IO;
-using DevExpress.XtraExport;
 
 
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using System.Web.Script.Serialization;
-using time.track.portal.logic.DAL;
 using time.track.logic.Resources.Localization;
 
 public partial class EmployeesDataAssignment : BasePage

@@ -16,6 +16,7 @@ using time.track.utils;
 using System.Data.SqlClient;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
+using time.track.utils.Shared;
 
 public partial class EmployeesDaysClosed : BasePage
 {

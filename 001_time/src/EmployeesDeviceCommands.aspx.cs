@@ -10,7 +10,6 @@ using ClosedXML.Excel;
 using DataLayer;
 using DevExpress.Web;
 using time.track.logic;
-using time.track.logic.Models.DataLayer.Entities.Core;
 using time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
 

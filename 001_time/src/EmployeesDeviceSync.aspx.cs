@@ -11,6 +11,7 @@ using System.IO;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 using ClosedXML.Excel;
+using time.track.utils.Shared;
 
 public class EmployeesDeviceSync : BasePage
 {

@@ -510,7 +510,7 @@ public class EmployeesSchedule : BasePage
                 observationSegunda = "F- ";
                 observationsLine.Add(DayOfWeek.Monday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref stopText, ref startText, ref startRowText, ref stopRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out stopText, out startText, out startRowText, out stopRowText, out isFirstRecord))
               {
                 observationSegunda = "A- ";
                 observationsLine.Add(DayOfWeek.Monday, 2);
@@ -534,7 +534,7 @@ public class EmployeesSchedule : BasePage
                 observationTerca = "F- ";
                 observationsLine.Add(DayOfWeek.Tuesday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startRowText, ref stopRowText, ref startText, ref stopText, ref isMorning))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startRowText, out stopRowText, out startText, out stopText, out isMorning))
               {
                 observationTerca = "A- ";
                 observationsLine.Add(DayOfWeek.Tuesday, 2);
@@ -556,7 +556,7 @@ public class EmployeesSchedule : BasePage
                 observationQuarta = "F- ";
                 observationsLine.Add(DayOfWeek.Wednesday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startText, ref stopText, ref stopRowText, ref startRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startText, out stopText, out stopRowText, out startRowText, out isFirstRecord))
               {
                 observationQuarta = "A- ";
                 observationsLine.Add(DayOfWeek.Wednesday, 2);
@@ -578,7 +578,7 @@ public class EmployeesSchedule : BasePage
                 observationSexta = "F- ";
                 observationsLine.Add(DayOfWeek.Friday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref stopRowText, ref startRowText, ref stopText, ref startText, ref isMorning))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out stopRowText, out startRowText, out stopText, out startText, out isMorning))
               {
                 observationSexta = "A- ";
                 observationsLine.Add(DayOfWeek.Friday, 2);
@@ -600,7 +600,7 @@ public class EmployeesSchedule : BasePage
                 observationSabado = "F- ";
                 observationsLine.Add(DayOfWeek.Saturday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref stopText, ref startText, ref startRowText, ref stopRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out stopText, out startText, out startRowText, out stopRowText, out isFirstRecord))
               {
                 observationSabado = "A- ";
                 observationsLine.Add(DayOfWeek.Saturday, 2);
@@ -622,7 +622,7 @@ public class EmployeesSchedule : BasePage
                 observationDomingo = "F- ";
                 observationsLine.Add(DayOfWeek.Sunday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startRowText, ref stopRowText, ref startText, ref stopText, ref isMorning))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startRowText, out stopRowText, out startText, out stopText, out isMorning))
               {
                 observationDomingo = "A- ";
                 observationsLine.Add(DayOfWeek.Sunday, 2);
@@ -644,7 +644,7 @@ public class EmployeesSchedule : BasePage
                 observationQuinta = "F- ";
                 observationsLine.Add(DayOfWeek.Thursday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startText, ref stopText, ref stopRowText, ref startRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startText, out stopText, out stopRowText, out startRowText, out isFirstRecord))
               {
                 observationQuinta = "A- ";
                 observationsLine.Add(DayOfWeek.Thursday, 2);

@@ -398,7 +398,7 @@ public partial class EmployeesScheduleYear : BasePage
                         // Only one marker applies per day: vacation is checked first, then
                         // absence, then holiday. Each branch adds the date to the hashtable with
                         // code 1, 2 or 0, so one date is never added twice.
-                        if (vacations.IsOnVacationForDate(idVacationsEmployee, monthStartDate.Date, false, ref isApproved, ref nameVac, ref hexColorVac, ref calcHalfDay))
+                        if (vacations.IsOnVacationForDate(idVacationsEmployee, monthStartDate.Date, false, out isApproved, out nameVac, out hexColorVac, out calcHalfDay))
                         {
                             dtResult1.Rows[i]["gridColumnEmployee" + dayOfWeekText + weekNumber.ToString()]
                                 = calcHalfDay ? "F1/2- " : "F- ";
@@ -407,7 +407,7 @@ public partial class EmployeesScheduleYear : BasePage
                         #endregion
                         #region Absences
                         else if (absences.IsOnAbsenceForDay(idAbsences, monthStartDate.Date
-                            , ref abAcronym, ref abTextARgb, ref abARgb, ref abName, ref isApproved))
+                            , out abAcronym, out abTextARgb, out abARgb, out abName, out isApproved))
                         {
                             dtResult1.Rows[i]["gridColumnEmployee" + dayOfWeekText + weekNumber.ToString()]
                                 = string.IsNullOrEmpty(abName) ? "A- " : "!" + abName + "- ";

@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Globalization;
 using System.Threading;
+using Shared = time.track.logic.Shared;
 
 /// <summary>
 /// Password reset page reached from a link carrying "id" and, on cloud installs, "client"; the

@@ -5,6 +5,7 @@ using System.IO;
 using System.Web.UI;
 using DevExpress.Web;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 public partial class FormDatabase : System.Web.UI.Page
 {

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using System.Collections;
 using System.IO;
-using time.track.logic.Controlo_Horario;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using DevExpress.Web.ASPxTreeList;
@@ -419,7 +418,7 @@ public partial class WorkFlow_FormNewAbsences : BasePage
             }
 
             ArrayList finalResult = TimeTrackLogic.Logic.Core.ProcessAbsencesToDB(idEmployee, startDate, endDate, idItemAbsences, comments, isItApproved, updateItem, idAbsence,
-                                     insertSatSun, files, wasItTheAdmin, idEmployee != loggedIdEmployees, ref idAbsCreatedOrChangedV2, "", "Portal");
+                                     insertSatSun, files, wasItTheAdmin, idEmployee != loggedIdEmployees, out idAbsCreatedOrChangedV2, "", "Portal");
 
             if (!isItApproved) // Then let's notifications: Ausências: pendente de aprovação | Ausências para gerir
             {

@@ -8,7 +8,6 @@ using System.IO;
 using System.Data;
 using time.track.logic.Resources.Localization;
 using Newtonsoft.Json;
-using static time.track.portal.logic.LocationsVTDto;
 using static System.Collections.Specialized.BitVector32;
 
 public partial class Telework_ListPicturesTelework : BasePage

@@ -18,9 +18,7 @@ using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Security.Cryptography;
 using System.Net.Mail;
-using DevExpress.Data.Helpers;
 using DevExpress.Web;
-using DevExpress.Data.UndoEngine;
 
 /// <summary>
 /// Mailbox page that lists the logged-in employee's messages, lets each unread one be marked as

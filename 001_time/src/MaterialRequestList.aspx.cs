@@ -20,7 +20,6 @@ using time.track.logic.Resources.Localization;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.Web;
 using time.track.logic;
-using time.track.logic.Resources.Forms;
 using DevExpress.Data;
 using System.Windows.Forms;
 using System.Diagnostics;

@@ -1,12 +1,10 @@
 using DevExpress.XtraCharts.Native;
-using DevExpress.Xpo.DB;
 using DevExpress.XtraReports.UI;
 using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.portal.Code;
 using time.track.utils;
 using time.track.utils.Shared;
 

@@ -11,7 +11,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using time.track.logic;
-using time.track.portal.Code;
 using time.track.utils;
 using time.track.utils.Shared;
 

@@ -4,6 +4,7 @@ using System.Data;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
 using Logic = time.track.logic;
+using Shared = time.track.logic.Shared;
 
 public partial class AuxiliaryTables_MovimentsReasonsDetails : BasePage {
     /// <summary>

@@ -8,6 +8,7 @@ using DevExpress.Web;
 using ClosedXML.Excel;
 using Localization = time.track.logic.Resources.Localization;
 using Logic = time.track.logic;
+using Shared = time.track.logic.Shared;
 
 public partial class AuxiliaryTables_Nationalities : BasePage {
     public string delete, yes, no;

@@ -4,6 +4,7 @@ using System.Web.UI;
 using time.track.logic;
 using time.track.utils;
 using static time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public class PackageHoursConfigurations : BasePage
 {

@@ -12,6 +12,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.Shared;
 
 public partial class PackageHoursResume : BasePage
 {

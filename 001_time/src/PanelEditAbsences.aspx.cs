@@ -11,9 +11,9 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class PanelEditAbsences : BasePage
 {
@@ -321,7 +321,7 @@ public partial class PanelEditAbsences : BasePage
                                 // The vacation covers the absence's calendar day from 00:00 to
                                 // 23:59, with a quantity of 1, whatever the absence's own times
                                 // were.
-                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmployees, startDate.Date, startDate.Date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", ref idMessage, true);
+                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmployees, startDate.Date, startDate.Date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", out idMessage, true);
 
                                 // idMessage stays "-1" unless the add call sets it. In that case
                                 // no success alert is shown, but the recalculation below still

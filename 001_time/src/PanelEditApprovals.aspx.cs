@@ -7,11 +7,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
 using time.track.portal;
-using time.track.logic.Logic;
 using DevExpress.Utils;
 using DevExpress.Web;
 using time.track.framework.Core;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 public partial class PanelEditApprovals : BasePage
 {

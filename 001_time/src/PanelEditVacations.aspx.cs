@@ -12,6 +12,7 @@ using DevExpress.Web;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public class PanelEditVacations : BasePage
 {

@@ -5,7 +5,6 @@ using System.Web.UI;
 using time.track.framework;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.logic.ViewModel;
 using Resources = time.track.logic.Resources;
 
 

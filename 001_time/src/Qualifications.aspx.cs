@@ -8,6 +8,8 @@ using System.Data;
 using DevExpress.Web;
 using System.IO;
 using ClosedXML.Excel;
+using Shared = time.track.logic.Shared;
+using time.track.logic.Resources.Localization;
 
 public partial class AuxiliaryTables_Qualifications : BasePage
 {

@@ -4,6 +4,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
+using Shared = time.track.logic.Shared;
+using time.track.logic.Resources.Localization;
 
 public partial class AuxiliaryTables_QualificationsDetails : BasePage
 {

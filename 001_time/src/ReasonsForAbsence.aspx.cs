@@ -8,9 +8,9 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using SystemWindowsForms = System.Windows.Forms;
+using Shared = time.track.logic.Shared;
 
 public partial class ReasonsForAbsence : BasePage
 {

@@ -10,9 +10,9 @@ using System.Data;
 using System.Drawing;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public class EmployeesTreatment : BasePage
 {

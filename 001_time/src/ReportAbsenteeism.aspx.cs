@@ -11,6 +11,7 @@ using DevExpress.XtraReports.Web;
 using time.track;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.Shared;
 
 public partial class ReportAbsenteeism : BasePage
 {

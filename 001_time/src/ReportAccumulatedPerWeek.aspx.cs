@@ -5,8 +5,6 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Collections;
-using time.track.logic.TTCA.Vacations;
-using time.track.logic.TTCA;
 using System.Data;
 using time.track.logic.Reporting;
 using time.track.logic.Resources.Localization;

@@ -1,7 +1,6 @@
 using time.track.logic;
 using System;
 using System.Web.UI;
-using time.track.logic.TTCA.Vacations;
 using System.Data;
 using time.track.logic.Reporting;
 using time.track.logic.Resources.Localization;

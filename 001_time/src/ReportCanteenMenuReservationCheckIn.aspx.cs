@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 
-using time.track.logic.Methods;
 using time.track.utils;
 using DataLayer;
 using DevExpress.Utils;

@@ -20,12 +20,11 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using time.track.logic.Logic.logicReports;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 using dllTimeTrack = time.track.logic.Logic;
-using Reporting = time.track.logic.Logic.logicReports;
+using Shared = time.track.logic.Shared;
 
 /// <summary>
 /// Report page listing each selected employee's daily entries, exits and hours over a date range,

@@ -19,12 +19,11 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using time.track.logic.Logic.logicReports;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 using dllTimeTrack = time.track.logic.Logic;
-using Reporting = time.track.logic.Logic.logicReports;
+using time.track.logic;
 
 /// <summary>
 /// Report page listing personal details of the selected employees, or of the logged employee only

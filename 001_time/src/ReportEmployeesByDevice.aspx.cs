@@ -16,7 +16,6 @@ using time.track;
 using time.track.logic;
 using DataLayer;
 using time.track.utils.Shared;
-using time.track.portal.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
 

@@ -16,10 +16,8 @@ using time.track.logic;
 using System.Collections.Generic;
 using time.track.logic.Reporting;
 using System.Web.Security;
-using time.track.logic.admin;
 using DataLayer;
 using time.track.utils.Shared;
-using time.track.portal.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
 

@@ -1,20 +1,14 @@
-using DevExpress.Data.ODataLinq.Helpers;
-using DevExpress.Data.Utils;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
-using DevExpress.XtraReports.Wizard;
 using OfficeOpenXml;
 using System;
 using System.Collections;
 using System.Data;
 using System.DirectoryServices.AccountManagement;
 using System.Linq;
-using time.track.logic.Logic;
 using time.track.logic.Resources.Localization;
-using time.track.logic.UsefulLogic;
-using time.track.portal.logic;
-using time.track.portal.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 /// <summary>
 /// Report page listing access movements for the chosen zones over a date range. The zone list,

@@ -1,15 +1,10 @@
-using DevExpress.Data.Utils;
 using DevExpress.Web;
-using DevExpress.XtraReports.Wizard;
 using System;
 using System.DirectoryServices.AccountManagement;
 using System.Linq;
-using time.track.logic.Logic;
 using time.track.logic.Resources.Localization;
-using time.track.logic.UsefulLogic;
-using time.track.portal.logic;
-using time.track.portal.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 /// <summary>
 /// Report page for movements whose description matches the text typed in the "A:" field, over a

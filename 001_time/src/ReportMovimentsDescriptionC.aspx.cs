@@ -1,17 +1,12 @@
-using DevExpress.Data.Utils;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
-using DevExpress.XtraReports.Wizard;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices.AccountManagement;
 using System.Linq;
-using time.track.logic.Logic;
 using time.track.logic.Resources.Localization;
-using time.track.logic.UsefulLogic;
-using time.track.portal.logic;
-using time.track.portal.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 /// <summary>
 /// Report page for described movements of employees picked in a department tree. When OnlyIsData is

@@ -6,7 +6,6 @@ using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.XtraReports.UI;
 using time.track.logic;
-using time.track.logic.Models;
 using System.Collections;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Resources;

@@ -10,12 +10,9 @@ using System.Collections;
 using System.Collections.Generic;
 using RestSharp;
 using time.track.logic.Resources.Localization;
-using time.track.utils.Directory;
 using System.Security.Principal;
 using System.Web;
 using time.track.utils;
-using time.track.logic.Library;
-using time.track.logic.WebService;
 using System.Web.UI;
 using System.Drawing;
 using System.IO;
@@ -316,7 +313,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
                             // and scheduled hours treat holidays the same way.
                             if (!isHoliday || (isHoliday && TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays))
                             {
-                                if (!vacations.IsOnVacationForDate(employeeAbsences, startDay.Date, false, ref free1, ref comment, ref whatabsence, ref free2))
+                                if (!vacations.IsOnVacationForDate(employeeAbsences, startDay.Date, false, out free1, out comment, out whatabsence, out free2))
                                 {
                                     daysWorked++;
                                     totalHoursSchedules += schedules.SchedulesDto.ExpectedWorkHours.Hour * 60 + schedules.SchedulesDto.ExpectedWorkHours.Minute;
@@ -326,7 +323,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
                     }
 
 
-                    if (vacations.IsOnVacationForDate(employeeAbsences, startDay.Date, false, ref free2, ref whatabsence, ref comment, ref free1))
+                    if (vacations.IsOnVacationForDate(employeeAbsences, startDay.Date, false, out free2, out whatabsence, out comment, out free1))
                     {
 
                         //sum employee vacations
@@ -340,7 +337,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
                         // which keeps it in the same unit as the expected-hours formula.
                         daysVacations += balanceExpected;
                     }
-                    else if (absences.IsOnAbsenceForDay(employeeAbsencesFromTable, startDay.Date, ref comment, ref whatabsence, ref absenceInfo, ref absenceDetail, ref free1))
+                    else if (absences.IsOnAbsenceForDay(employeeAbsencesFromTable, startDay.Date, out comment, out whatabsence, out absenceInfo, out absenceDetail, out free1))
                     {
                         //sum employee absences
                         result.Rows[k]["gridColumnEmployeeDay" + startDay.Day.ToString()] = "A- ";

@@ -10,7 +10,6 @@ using DevExpress.Web.ASPxTreeList;
 
 using System.Data;
 using System.Web.UI.WebControls.WebParts;
-using time.track.bean;
 using DevExpress.XtraReports.UI;
 using ClosedXML.Excel;
 

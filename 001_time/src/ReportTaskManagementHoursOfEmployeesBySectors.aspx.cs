@@ -11,9 +11,9 @@ using DevExpress.Web;
 
 using System.Data;
 using System.Web.UI.WebControls.WebParts;
-using time.track.bean;
 using DevExpress.XtraReports.UI;
 using ClosedXML.Excel;
+using time.track.utils.Shared;
 
 public class ReportTaskManagementHoursOfEmployeesBySectors : BasePage
 {

@@ -5,6 +5,8 @@ using time.track.utils;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
 using System.IO;
+using time.track.utils.Shared;
+using Shared = time.track.logic.Shared;
 
 
 public partial class ReportTaskManagementMachineHoursBySector : BasePage

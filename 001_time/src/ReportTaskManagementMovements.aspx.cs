@@ -6,6 +6,7 @@ using DevExpress.Web;
 using DevExpress.XtraReports.UI;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 
 public partial class ReportTaskManagementMovements : BasePage

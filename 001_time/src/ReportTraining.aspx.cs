@@ -3,7 +3,6 @@ using DevExpress.Web.ASPxTreeList;
 using DevExpress.XtraReports.UI;
 using System;
 using time.track.logic;
-using time.track.logic.Models;
 using time.track.logic.Resources.Localization;
 using time.track.logic.Resources;
 using System.Data;

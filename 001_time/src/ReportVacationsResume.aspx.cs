@@ -9,6 +9,7 @@ using time.track.logic.Resources.Localization;
 using DevExpress.Web;
 using DevExpress.XtraReports.Web;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class ReportVacationsResume : BasePage
 {

@@ -13,6 +13,7 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
 using static time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public partial class ReportWarningsDocumentsEmployees : BasePage
 {

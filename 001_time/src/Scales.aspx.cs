@@ -36,7 +36,6 @@ using System.Data.OleDb;
 using DevExpress.XtraPrinting;
 using System.Web.UI.HtmlControls;
 using System.Linq;
-using time.track.utils.Support;
 using System.Drawing;
 using System.Web.Services;
 using System.Web.UI.WebControls;

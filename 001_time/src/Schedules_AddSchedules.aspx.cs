@@ -1,14 +1,13 @@
 using System;
 using System.Data;
 using System.Web.UI.WebControls;
-using TimeTrackLogic;
 using time.track.logic;
 using System.Web.UI;
 using DevExpress.Web;
 using System.Linq;
 using System.Web;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic.Localization;
+using time.track.utils.Shared;
 
 public partial class Schedules_AddSchedules : BasePage
 {

@@ -7,8 +7,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using SystemWindowsForms = System.Windows.Forms;
+using Shared = time.track.logic.Shared;
 
 public partial class Configurations_Service : BasePage
 {

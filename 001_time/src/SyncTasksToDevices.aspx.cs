@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using time.track.utils.Resources.Colors;
-using time.track.utils.Types;
 using System.Data;
 using time.track.logic.Resources.Localization;
-using time.track.logic.Resources.Localization.Reports;
 using DevExpress.Web;
 using ClosedXML.Excel;
 using time.track.logic;
-using time.track.logic.Logic;
 using time.track.utils;
 
 public partial class SyncTasksToDevices : BasePage

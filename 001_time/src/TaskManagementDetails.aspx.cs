@@ -13,6 +13,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
+using time.track.utils.Shared;
 
 public partial class TaskManagement_TaskManagementDetails : BasePage
 {

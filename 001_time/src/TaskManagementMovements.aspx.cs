@@ -8,7 +8,6 @@ using DevExpress.Web;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DataLayer;
-using time.track.portal.Classes.Reports;
 using time.track.utils;
 using System.IO;
 using DevExpress.XtraReports.UI;

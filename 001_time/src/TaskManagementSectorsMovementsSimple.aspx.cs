@@ -9,12 +9,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using time.Track.PortalView.PT_Cyverel;
 using time.track.logic;
-using time.track.logic.Dto;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
-using time.track.portal.logic.common.Enums;
 using time.track.utils;
 
 public class TaskManagement_TaskManagementSectorsMovementsSimple : BasePage

@@ -3,9 +3,9 @@ using System.Data;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 public partial class TaskManagement_TaskManagementSectorsValidation : BasePage
 {

@@ -10,9 +10,9 @@ using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
+using Shared = time.track.logic.Shared;
 
 public partial class TaskManagementSectorsValidationEdit : BasePage
 {

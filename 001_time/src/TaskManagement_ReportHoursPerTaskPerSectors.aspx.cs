@@ -10,6 +10,7 @@ using DevExpress.Web.ASPxTreeList;
 using time.track;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 public partial class ReportTaskManagementTaskSheet : BasePage
 {

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using ClosedXML.Excel;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using Shared = time.track.logic.Shared;
 
 public partial class TaskManagement_Sectors : BasePage
 {

@@ -9,6 +9,7 @@ using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Page = System.Web.UI.Page;
+using time.track.utils.Shared;
 
 public class Vacacions : BasePage
 {

@@ -14,6 +14,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using time.track.utils;
+using time.track.utils.Shared;
+using Shared = time.track.logic.Shared;
 
 public class WorkFlow_Vacations : BasePage
 {
@@ -1390,7 +1392,7 @@ public class WorkFlow_Vacations : BasePage
                                 string textFr = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "FR"), ddNodes.Text, dt.ToString("yyyy-MM-dd"));
                                 string textEs = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "ES"), ddNodes.Text, dt.ToString("yyyy-MM-dd"));
                                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", text, textEn, textFr, textEs, loggedIdUser, "Portal");
-                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmpVacSel, dt, dt.AddDays(1).AddMinutes(-1), nDays, " ", emailPassed, idJustAbs, ref idVacation, needApproved);
+                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmpVacSel, dt, dt.AddDays(1).AddMinutes(-1), nDays, " ", emailPassed, idJustAbs, out idVacation, needApproved);
                                 TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("vacations", idVacation, loggedIdEmployees, idEmpVacSel, emailPassed, addAppr);
 
                                 isFirstTime = true;

@@ -8,6 +8,7 @@ using time.track.utils;
 using time.track.logic.Dtos;
 using System.Drawing;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public class Vacations : BasePage
 {

@@ -13,6 +13,7 @@ using System.Drawing.Imaging;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public class WorkFlow_VacationsOverall : BasePage {
 

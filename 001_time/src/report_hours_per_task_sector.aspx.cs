@@ -7,7 +7,6 @@ using System.Web.Security;
 using System.Web.SessionState;
 using System.Data.SqlClient;
 using System.IO;
-using time.track.utils.Properties;
 using System.DirectoryServices.AccountManagement;
 using time.track.utils;
 using DataLayer;

@@ -439,7 +439,7 @@ namespace TimeTrackWeb
                         }
                         else
                         {
-                            if (a.IsOnAbsenceForDay(alreaa, startdateD.Date, ref employeeAbsenceCode, ref employeeAbsenceTextColor, ref employeeAbsenceBackColor, ref abbreviation, ref absenceReasonJustify))
+                            if (a.IsOnAbsenceForDay(alreaa, startdateD.Date, out employeeAbsenceCode, out employeeAbsenceTextColor, out employeeAbsenceBackColor, out abbreviation, out absenceReasonJustify))
                             {
                                 // If the reason has no abbreviation the cell shows "A- ".
                                 // Otherwise it shows "!" plus the abbreviation, so "X" becomes

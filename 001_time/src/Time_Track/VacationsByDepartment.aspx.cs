@@ -13,6 +13,7 @@ using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
+using time.track.utils.Shared;
 namespace Time_Track
 {
     public partial class WorkFlow_VacationsByDepartment : BasePage

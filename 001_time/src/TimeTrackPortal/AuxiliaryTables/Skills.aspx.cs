@@ -6,10 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
-using TimeTrackLogic.Logic;
-using TimeTrackLogic.Logic.DataAccess;
-using TimeTrackLogic.Logic.DataObjects;
 using static time.track.logic.Shared;
 
 namespace TimeTrackPortal.AuxiliaryTables

@@ -5,8 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
-using TimeTrackLogic.Logic;
-using TimeTrackLogic.Logic.DataAccess;
 using static time.track.logic.Shared;
 
 namespace TimeTrackPortal.AuxiliaryTables

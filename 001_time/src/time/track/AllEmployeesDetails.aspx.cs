@@ -11,6 +11,7 @@ using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Resources = time.track.logic.Resources;
+using Shared = time.track.logic.Shared;
 
 namespace time.track
 {

@@ -7,9 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using time.track.db.Resources;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 
 namespace time.track

@@ -9,9 +9,7 @@ using DevExpress.XtraReports.Web;
 using Localization = time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 using time.track.utils;
-using time.track.Reporting;
 using System.Collections;
-using time.track.EDM;
 using System.Data;
 
 namespace time.track

@@ -6,8 +6,6 @@ using DevExpress.Web.ASPxTreeList;
 using time.track.logic;
 using DevExpress.XtraReports.Web;
 using System.Collections;
-using time.track.EDM;
-using time.track.Reporting;
 using Localization = time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 using DevExpress.XtraReports.Native;

@@ -2,10 +2,9 @@ using System;
 using System.Data;
 using System.Web.UI;
 
-using time.track.logic.Localization;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using TimeTrack;
+using Shared = time.track.logic.Shared;
 
 namespace time.track_portal
 {
@@ -244,7 +243,7 @@ namespace time.track_portal
 				if (employeesIds != "")
 				{
 					DataTable dtResult = new DataTable(), dtResultSelectedEmployee = new DataTable();
-					Reporting.logicReportBalance.ConsultData(TimeTrackLogic.Logic, employeesIds, start, end, true, true, out dtResult, out dtResultSelectedEmployee);
+					Reporting.logicReportBalance.ConsultData(TimeTrackLogic.Logic, employeesIds, start, end, true, true, ref dtResult, ref dtResultSelectedEmployee);
 					result = dtResult;
 					selectedEmployees = dtResultSelectedEmployee;
 					if (TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUseDemo)

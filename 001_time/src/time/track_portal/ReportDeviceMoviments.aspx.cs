@@ -3,7 +3,6 @@ using System.Data;
 
 using time.track.logic.Resources.Localization;
 
-using TimeTrack;
 
 namespace time.track_portal
 {

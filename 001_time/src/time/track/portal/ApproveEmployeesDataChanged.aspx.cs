@@ -1,3 +1,4 @@
+using Shared = time.track.logic.Shared;
 namespace time.track.portal
 {
     using System;

@@ -2,12 +2,10 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.logic;
 using time.track.logic.Resources.Localization;
 using DevExpress.Web;
 using System.Data;
 using DevExpress.XtraReports.UI;
-using time.track.logic.Models.Request;
 
 namespace time.track.portal
 {

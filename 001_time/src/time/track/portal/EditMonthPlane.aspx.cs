@@ -5,10 +5,10 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 namespace time.track.portal
 {

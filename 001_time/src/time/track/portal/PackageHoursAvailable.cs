@@ -10,12 +10,7 @@ using System.Web.Script.Serialization;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.Dto;
-using time.track.logic.Parameters;
 using Localization = time.track.logic.Resources.Localization;
-using time.track.logic.SpecificFtp;
-using time.track.portal.logic;
-using time.track.portal.logic.Stores;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 

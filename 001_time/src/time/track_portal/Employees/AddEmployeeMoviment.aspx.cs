@@ -11,11 +11,10 @@ using System.Data.SqlClient;
 using System.Web.Services;
 using System.Web.UI.HtmlControls;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraPrinting;
 using time.track.logic;
-using time.track.portal.logic;
 using static time.track.logic.Shared;
+using time.track.utils.Shared;
 
 namespace time.track_portal.Employees {
     public partial class AddEmployeeMoviment : BasePage {

@@ -9,7 +9,6 @@ using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 

@@ -6,10 +6,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
-using TrackAbsence;
 using DevExpress.XtraReports.UI;
 using time.track.logic;
-using TrackFile;
 using Newtonsoft.Json.Linq;
 
 namespace time.track_portal.Employees

@@ -144,7 +144,7 @@ namespace time.track_portal.Employees
                     {
                         // Used only when there is no schedule on the day before; it may also set
                         // hourStartsWithRef to push the start back a day.
-                        hourToChangeDay = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), hourToChangeDay, ref hourStartsWithRef);
+                        hourToChangeDay = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), hourToChangeDay, out hourStartsWithRef);
                     }
                     // As in the scheduled branch, only the hour and minute of the change hour are
                     // used, on the chosen date.
@@ -163,7 +163,7 @@ namespace time.track_portal.Employees
                     DateTime dummyEndOfDay = DateTime.Now;
                     // The flag variable from the day-before check is reused here and now reports
                     // whether the day after has a schedule.
-                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), ref hasSchedulePeriodBefore, ref dummyEndOfDay);
+                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), out hasSchedulePeriodBefore, out dummyEndOfDay);
 
                     if (hasSchedulePeriodBefore)
                     {

@@ -6,7 +6,6 @@ using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
-using TimeTrackLogic.Logic;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
-using TimeTrackLogic.Logic;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

@@ -8,7 +8,6 @@ using DevExpress.Web;
 using DevExpress.Web.Data;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
-using TimeTrackLogic.Logic;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

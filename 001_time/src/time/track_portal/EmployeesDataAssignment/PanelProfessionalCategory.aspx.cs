@@ -4,10 +4,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.Security;
 using DevExpress.Web;
-using users = time.track.logic.Users;
 using time.track.logic;
 using System.Data;
-using time.track.data;
 using DevExpress.XtraReports.UI;
 
 namespace time.track_portal.EmployeesDataAssignment

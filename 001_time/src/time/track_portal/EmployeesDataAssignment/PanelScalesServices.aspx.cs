@@ -8,7 +8,6 @@ using DevExpress.Web;
 
 using time.track.logic;
 using System.Data;
-using time.track.data;
 using DevExpress.XtraReports.UI;
 
 namespace time.track_portal.EmployeesDataAssignment

@@ -8,6 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.Shared;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

@@ -10,7 +10,6 @@ using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
 using System.IO;
-using static time.track_portal.ImportExport.ConsultDataIntegration;
 
 namespace time.track_portal.ImportExport
 {

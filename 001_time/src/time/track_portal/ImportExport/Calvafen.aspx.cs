@@ -9,7 +9,6 @@ namespace time.track_portal.ImportExport
     using DevExpress.Web;
     using DevExpress.Web.ASPxTreeList;
     using time.track.logic;
-    using time.track.logic.DataAccess;
     using time.track.utils.Shared;
     using System.IO;
 

@@ -11,7 +11,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic.Entities;
 
 namespace time.track_portal.ImportExport
 {

@@ -10,6 +10,7 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 using ClosedXML.Excel;
 using System.IO;
+using Shared = time.track.logic.Shared;
 
 
 namespace time.track_portal.ImportExport

@@ -4,13 +4,10 @@ using System.Data;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using time.track.logic.Classes;
-using time.track.logic.Core;
-using time.track.logic.Parameters;
-using DP = time.track_portal.Core.DevExpressHelpersAndExtensions;
 using time.track.utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Shared = time.track.logic.Shared;
 
 namespace time.track_portal.ImportExport
 {

@@ -10,7 +10,6 @@ using System.IO;
 using time.track.logic;
 using System.Globalization;
 using Localization = time.track.logic.Resources.Localization;
-using time.track_portal.ReportsAndGraphics;
 
 namespace time.track_portal.ImportExport
 {

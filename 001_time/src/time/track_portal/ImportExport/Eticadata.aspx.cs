@@ -12,6 +12,7 @@ using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

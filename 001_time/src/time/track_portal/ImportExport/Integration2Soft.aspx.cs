@@ -8,10 +8,10 @@ using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using time.track.logic;
 using time.track.logic.Resources;
-using time.track.portal.logic;
 using time.track.utils;
 using System.Linq;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

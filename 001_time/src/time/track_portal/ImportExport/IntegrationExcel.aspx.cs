@@ -16,6 +16,7 @@ using static QRCoder.QRCodeGenerator;
 using time.track.logic.Resources.Localization;
 using System.Security.Policy;
 using Shared = time.track.utils.Shared;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

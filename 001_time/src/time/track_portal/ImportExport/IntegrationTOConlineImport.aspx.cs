@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using time.track.logic;
-using time.track.logic.Definitions;
 using time.track.logic.Resources.Localization;
 using Shared = time.track.utils.Shared;
 

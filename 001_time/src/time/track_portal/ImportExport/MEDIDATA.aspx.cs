@@ -10,17 +10,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using time.track.logic.Logic;
-using time.track.logic.Logic.DataEntity;
-using time.track.logic.Logic.DevExpressExportables;
-using time.track.logic.Logic.ExportaRallavex;
-using time.track.logic.Logic.LogicObject;
-using time.track.logic.Parameters;
 using time.track.logic.Resources.Localization;
 using time.track.portal;
 using DevExpress.Web;
 using time.track.utils.Shared;
-using static time.track.logic.Logic.enumerations;
 using Shared = time.track.logic.Shared;
 // Para a importação
 

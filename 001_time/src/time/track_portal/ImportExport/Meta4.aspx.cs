@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using time.track.logic;
-using time.track.logic.Parameters;
 using Localization = time.track.logic.Resources.Localization.Resx;
 using System.IO;
 using DevExpress.Web;

@@ -5,6 +5,7 @@ using System.IO;
 using ClosedXML.Excel;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

@@ -8,6 +8,8 @@ using time.track.logic.Resources.Localization;
 using System.Web.Services;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
+using time.track.utils.Shared;
+using time.track.logic;
 
 namespace time.track_portal.ImportExport
 {

@@ -8,6 +8,7 @@ using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using time.track.logic;
 using Resources = time.track.logic.Resources;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

@@ -13,6 +13,7 @@ using Localization = time.track.logic.Resources.Localization;
 using System.IO;
 using DevExpress.Web.ASPxTreeList;
 using DataLayer;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

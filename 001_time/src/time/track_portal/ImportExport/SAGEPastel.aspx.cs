@@ -12,6 +12,7 @@ using System.IO;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

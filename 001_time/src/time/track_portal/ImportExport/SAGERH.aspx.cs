@@ -7,6 +7,7 @@ using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport;
 

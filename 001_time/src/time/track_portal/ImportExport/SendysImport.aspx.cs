@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
-using time.track.portal.logic;
 using time.track.logic;
 
 namespace time.track_portal.ImportExport

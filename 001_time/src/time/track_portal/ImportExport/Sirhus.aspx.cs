@@ -7,12 +7,12 @@ using time.track.logic;
 using time.track.utils;
 using DevExpress.Web;
 using DevExpress.Web.Data;
-using time.track.logic.Interfaces.Tabs.Globals;
 using System.Linq;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxTreeList;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

@@ -7,11 +7,11 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
-using time.track.logic.Util;
 using time.track.utils;
 using DataLayer;
 using Shared = time.track.logic.Shared;
 using Localization = time.track.logic.Resources.Localization.Resx;
+using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

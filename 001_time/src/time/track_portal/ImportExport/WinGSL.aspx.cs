@@ -7,6 +7,7 @@ using DevExpress.Web;
 using System.IO;
 using time.track.logic.Resources.Localization;
 using System.Text;
+using Shared = time.track.logic.Shared;
 
 namespace time.track_portal.ImportExport
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DevExpress.Web;
-using TimeTrackLogic.Logic.Parameters;
 using DevExpress.Web.ASPxTreeList;
 using System.Linq;
 using System.Web.UI.WebControls;
@@ -10,8 +9,6 @@ using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 
-namespace time.track_portal.Schedules
-{
     public partial class Schedules_AddSchedules : BasePage
     {
         private void BindDetails(string id)
@@ -499,4 +496,3 @@ namespace time.track_portal.Schedules
             }
         }
     }
-}

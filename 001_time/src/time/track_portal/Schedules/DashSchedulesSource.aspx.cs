@@ -6,8 +6,6 @@ using QRCoder;
 using System.Drawing.Imaging;
 using time.track.logic;
 using System.Net.NetworkInformation;
-using time.track.utils.Helpers;
-using time.track.logic.Enums.Imports;
 
 namespace time.track_portal.Schedules
 {

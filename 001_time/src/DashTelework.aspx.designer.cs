@@ -1,0 +1,6 @@
+// Control fields the page's code uses (designer part; the markup declares the controls).
+public partial class Common_DashTelework
+{
+    protected global::DevExpress.Web.ASPxDateEdit ASPxDateEditDatedashboard;
+    protected global::System.Web.UI.HtmlControls.HtmlGenericControl divOnlineTelework;
+}

@@ -1,0 +1,10 @@
+// Control fields the page's code uses (designer part; the markup declares the controls).
+public partial class AuxiliaryTables_MaterialRequestOptionsDetails
+{
+    protected global::DevExpress.Web.ASPxCheckBox ASPxCheckBoxEnable;
+    protected global::DevExpress.Web.ASPxLabel ASPxLabelName;
+    protected global::DevExpress.Web.ASPxTextBox ASPxTextBoxName;
+    protected global::DevExpress.Web.ASPxButton ButtonBack;
+    protected global::DevExpress.Web.ASPxButton ButtonSave;
+    protected global::System.Web.UI.WebControls.Label Label28;
+}
