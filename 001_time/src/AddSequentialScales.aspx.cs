@@ -752,4 +752,12 @@ public partial class SequentialScales_AddSequentialScales : BasePage
     }
 
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+    }
 }

@@ -1394,4 +1394,26 @@ public class ServiceScales_AddServices : BasePage
             }
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ButtonSave.Text = Resx.Save;
+        ASPxLabelName.Text = Resx.Name;
+        ASPxCheckBoxMonday.Text = Resx.Monday;
+        ASPxCheckBoxThursday.Text = Resx.Thursday;
+        ASPxCheckBoxSunday.Text = Resx.Sunday;
+        ASPxLabelSchedule.Text = Resx.Schedule;
+        ASPxCheckBoxTuesday.Text = Resx.Tuesday;
+        ASPxCheckBoxFriday.Text = Resx.Friday;
+        ASPxCheckBoxHoliday.Text = Resx.Holiday;
+        ASPxCheckBoxWednesday.Text = Resx.Wednesday;
+        ASPxCheckBoxSaturday.Text = Resx.Saturday;
+        ButtonDeleteSchedule.Text = Resx.DeleteSchedule;
+        LabelRules.Text = Resx.Rules;
+        ASPxLabelTextColor.Text = Resx.TextColor;
+    }
 }

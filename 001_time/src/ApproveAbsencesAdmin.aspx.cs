@@ -848,4 +848,13 @@ public partial class ApproveAbsencesAdmin : BasePage
             Shared.Log.Error("", ex);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

@@ -355,4 +355,14 @@ public class ApproveDriveHour : BasePage
     }
 
     public new MasterPage Master => (MasterPage) base.Master;
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelFilter.Text = Resx.Filter;
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

@@ -574,4 +574,12 @@ public class ApproveEmployees : BasePage
             time.track.utils.Shared.Log.Error("", ex);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+    }
 }

@@ -888,4 +888,14 @@ public partial class ApproveMovimentsAdmin : BasePage
 
     #endregion
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonNew.Text = Resx.New;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

@@ -670,4 +670,14 @@ public partial class ApproveMoviments : BasePage {
         get { return ((MasterPage)(base.Master)); }
     }
     #endregion
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonNew.Text = Resx.New;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

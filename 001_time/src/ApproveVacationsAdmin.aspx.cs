@@ -872,4 +872,13 @@ public class ApproveVacationsAdmin : BasePage
         }
 
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

@@ -226,4 +226,14 @@ public partial class CanteenPlatesTypeList : BasePage
         ScriptManager.RegisterStartupScript(this, this.GetType(), "AlertSuccess", "AlertSuccess(\"<div>Departamentos atualizados com sucesso</div>\"); ", true);
 
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ButtonNew.Text = Resx.New;
+        ButtonSave.Text = Resx.Save;
+    }
 }

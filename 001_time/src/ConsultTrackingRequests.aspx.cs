@@ -384,4 +384,12 @@ public class ConsultTrackingRequests : BasePage
             return (MasterPage)base.Master;
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+    }
 }

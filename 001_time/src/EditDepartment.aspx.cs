@@ -281,4 +281,16 @@ public partial class Configurations_EditDepartment : BasePage
         }
 
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        Label28.Text = Resx.EditDepartment;
+        ButtonNew.Text = Resx.New;
+        ButtonSave.Text = Resx.Save;
+        ASPxLabelDepartments.Text = Resx.Departments;
+    }
 }

@@ -211,4 +211,13 @@ public partial class Warnings_EditWarning : BasePage
         ImageApproved.Visible = false;
     }
     #endregion
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ButtonNew.Text = Resx.New;
+    }
 }

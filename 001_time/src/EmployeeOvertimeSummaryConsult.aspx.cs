@@ -681,4 +681,14 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
   }
 
   # endregion Methods
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+        ASPxButtonSave.Text = Resx.Save;
+    }
 }

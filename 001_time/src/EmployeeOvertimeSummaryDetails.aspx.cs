@@ -427,4 +427,14 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
         }
     }
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+        ASPxButtonSave.Text = Resx.Save;
+    }
 }

@@ -466,4 +466,14 @@ public class Employees : BasePage
             time.track.utils.Shared.Log.Error("", ex);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxCheckBoxDisable.Text = Resx.Disable;
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

@@ -323,4 +323,12 @@ public partial class EmployeesCustomExport : BasePage
     }
 
     public MasterPage Master { get { return (MasterPage)base.Master; } }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+    }
 }

@@ -291,4 +291,14 @@ public partial class EmployeesDaysClosed : BasePage
     }
 
     public MasterPage Master { get { return (MasterPage)base.Master; } }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelStartDate.Text = Resx.StartDate;
+        ASPxLabelEndDate.Text = Resx.EndDate;
+    }
 }

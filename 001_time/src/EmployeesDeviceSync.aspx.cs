@@ -632,4 +632,15 @@ public class EmployeesDeviceSync : BasePage
             time.track.utils.Shared.Log.Error("", ex);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxCheckBoxConvert.Text = Resx.Convert;
+        ASPxCheckBoxDelete.Text = Resx.Delete;
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

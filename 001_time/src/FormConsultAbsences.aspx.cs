@@ -929,4 +929,14 @@ public class FormConsultAbsences : BasePage
             time.track.utils.Shared.Log.Error("", ex);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonNew.Text = Resx.New;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

@@ -266,4 +266,13 @@ public partial class Telework_ListMovementsTelework : BasePage
         }
     }
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelDep.Text = Resx.Dep;
+    }
 }

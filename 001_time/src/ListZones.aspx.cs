@@ -244,4 +244,14 @@ public partial class Zones_ListZones : BasePage
             disableImageButton.Visible = false;
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+        ButtonNew.Text = Resx.New;
+    }
 }

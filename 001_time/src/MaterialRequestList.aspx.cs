@@ -340,4 +340,15 @@ public partial class MaterialRequestList : BasePage
     {
         get { return (MasterPage)base.Master; }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelFilter.Text = Resx.Filter;
+        ASPxButtonConsult.Text = Resx.Consult;
+        ASPxButtonNew.Text = Resx.New;
+    }
 }

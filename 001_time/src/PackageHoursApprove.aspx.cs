@@ -582,4 +582,13 @@ public partial class PackageHoursApprove : BasePage
     #endregion
 
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

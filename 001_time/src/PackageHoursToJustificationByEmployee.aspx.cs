@@ -558,4 +558,13 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 	protected void ASPxGridView1_RowInserting(object sender, ASPxDataInsertingEventArgs e)
 	{
 	}
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

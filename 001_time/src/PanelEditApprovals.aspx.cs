@@ -1307,4 +1307,14 @@ public partial class PanelEditApprovals : BasePage
             }
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+        ButtonSave.Text = Resx.Save;
+    }
 }

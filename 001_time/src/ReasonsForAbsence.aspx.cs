@@ -212,4 +212,14 @@ public partial class ReasonsForAbsence : BasePage
         }
     }
     #endregion
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        Label28.Text = Resx.ReasonsForAbsence;
+        ButtonNew.Text = Resx.New;
+    }
 }

@@ -797,4 +797,13 @@ public class EmployeesTreatment : BasePage
     {
         return value == null ? "" : value.Replace("'", "''");
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

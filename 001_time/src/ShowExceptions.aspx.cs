@@ -404,4 +404,13 @@ public partial class Schedules_ShowExceptions : BasePage
             time.track.utils.Shared.Log.Error("", x);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

@@ -350,4 +350,13 @@ public partial class WebShowSchedules : BasePage
         }
     }
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ButtonNew.Text = Resx.New;
+    }
 }

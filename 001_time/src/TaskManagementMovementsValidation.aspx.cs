@@ -449,4 +449,13 @@ public partial class TaskManagementMovementsValidation : BasePage
             time.track.utils.Shared.Log.Error("", err);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

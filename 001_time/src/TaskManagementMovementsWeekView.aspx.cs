@@ -528,4 +528,12 @@ public partial class TaskManagementMovementsWeekView : BasePage
             time.track.utils.Shared.Log.Error("", err);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+    }
 }

@@ -369,4 +369,15 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
     {
         RefreshData();
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelStartDate.Text = Resx.StartDate;
+        ASPxLabelEndDate.Text = Resx.EndDate;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

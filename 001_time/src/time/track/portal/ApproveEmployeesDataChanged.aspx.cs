@@ -366,5 +366,13 @@ namespace time.track.portal
             }
         }
         #endregion
+
+        /// <summary>
+        /// Sets the texts of the page's labels and buttons in the session's language.
+        /// </summary>
+        private void loadLanguageResources()
+        {
+            setLanguageFromSelect();
+        }
     }
 }

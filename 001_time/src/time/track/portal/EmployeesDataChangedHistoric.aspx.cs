@@ -416,5 +416,13 @@ namespace time.track.portal
         {
             get { return (MasterPage)base.Master; }
         }
+
+        /// <summary>
+        /// Sets the texts of the page's labels and buttons in the session's language.
+        /// </summary>
+        private void loadLanguageResources()
+        {
+            setLanguageFromSelect();
+        }
     }
 }
