@@ -1,7 +1,7 @@
 using DevExpress.Web;
 using System;
 using time.track.utils;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class Configurations_AddDevice : BasePage
 {

@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic;
 using time.track_portal.Schedules;
+using Resources = time.track.logic.Resources;
 
 public partial class Schedules_AddSchedules : BasePage
 {

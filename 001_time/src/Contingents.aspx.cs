@@ -11,7 +11,7 @@ using time.track.utils;
 using ClosedXML.Excel;
 using System.IO;
 using time.track.logic.Resources.Localization;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class AuxiliaryTables_Contingents : BasePage
 {

@@ -6,6 +6,7 @@ using time.track.utils;
 using System.Linq;
 using System.Web.UI;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 using time.track.utils.Shared;
 
 public partial class AuxiliaryTables_ContingentsDetails : BasePage {

@@ -5,7 +5,7 @@ using System.IO;
 using System.Web.UI;
 using DevExpress.Web;
 using time.track.utils;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class FormDatabase : System.Web.UI.Page
 {

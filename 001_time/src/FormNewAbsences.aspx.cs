@@ -10,6 +10,7 @@ using time.track.logic;
 using time.track.logic.Resources.Localization;
 using DevExpress.Web.ASPxTreeList;
 using time.track.utils.Shared;
+using Localization = time.track.logic.Resources.Localization;
 
 public partial class WorkFlow_FormNewAbsences : BasePage
 {

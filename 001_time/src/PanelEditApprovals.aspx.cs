@@ -11,7 +11,7 @@ using DevExpress.Utils;
 using DevExpress.Web;
 using time.track.framework.Core;
 using time.track.logic.Resources.Localization;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class PanelEditApprovals : BasePage
 {

@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using SystemWindowsForms = System.Windows.Forms;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class ReasonsForAbsence : BasePage
 {

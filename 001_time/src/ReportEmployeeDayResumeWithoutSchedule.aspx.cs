@@ -24,7 +24,7 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 using dllTimeTrack = time.track.logic.Logic;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 /// <summary>
 /// Report page listing each selected employee's daily entries, exits and hours over a date range,

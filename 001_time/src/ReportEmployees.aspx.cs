@@ -23,7 +23,6 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 using dllTimeTrack = time.track.logic.Logic;
-using time.track.logic;
 
 /// <summary>
 /// Report page listing personal details of the selected employees, or of the logged employee only

@@ -8,7 +8,7 @@ using System.DirectoryServices.AccountManagement;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 /// <summary>
 /// Report page listing access movements for the chosen zones over a date range. The zone list,

@@ -4,7 +4,7 @@ using System.DirectoryServices.AccountManagement;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 /// <summary>
 /// Report page for movements whose description matches the text typed in the "A:" field, over a

@@ -6,7 +6,7 @@ using System.DirectoryServices.AccountManagement;
 using System.Linq;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 /// <summary>
 /// Report page for described movements of employees picked in a department tree. When OnlyIsData is

@@ -9,6 +9,7 @@ using DevExpress.Web;
 using ClosedXML.Excel;
 using time.track.logic;
 using time.track.utils;
+using Localization = time.track.logic.Resources.Localization;
 
 public partial class SyncTasksToDevices : BasePage
 {

@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using ClosedXML.Excel;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 
 public partial class TaskManagement_TaskManagementMovements : BasePage

@@ -5,7 +5,7 @@ using DevExpress.Web;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class TaskManagement_TaskManagementSectorsValidation : BasePage
 {

@@ -12,7 +12,7 @@ using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 public partial class TaskManagementSectorsValidationEdit : BasePage
 {

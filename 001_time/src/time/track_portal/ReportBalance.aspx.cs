@@ -4,7 +4,7 @@ using System.Web.UI;
 
 using time.track.logic.Resources.Localization;
 using time.track.utils;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 namespace time.track_portal
 {

@@ -8,6 +8,7 @@ using DevExpress.Web;
 using time.track.logic;
 using System.Data;
 using DevExpress.XtraReports.UI;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.EmployeesDataAssignment
 {

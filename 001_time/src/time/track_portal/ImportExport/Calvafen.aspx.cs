@@ -11,6 +11,7 @@ namespace time.track_portal.ImportExport
     using time.track.logic;
     using time.track.utils.Shared;
     using System.IO;
+using Resources = time.track.logic.Resources;
 
     public class Calvafen : BasePage
     {

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using time.track.utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Shared = time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {

@@ -11,6 +11,7 @@ using time.track.logic.Resources;
 using time.track.utils;
 using System.Linq;
 using Shared = time.track.logic.Shared;
+using Localization = time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport

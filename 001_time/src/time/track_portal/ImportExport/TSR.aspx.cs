@@ -15,7 +15,7 @@ using time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
 {
-    public partial class TSR : time.track_portal.BasePage
+    public partial class TSR : BasePage
     {
         private DevExpress.Web.ASPxTreeList.ASPxTreeList TreeDeps;
 
