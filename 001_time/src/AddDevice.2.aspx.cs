@@ -14,7 +14,7 @@ public partial class Configurations_AddDevice : BasePage
     private void BindDetails(string idDevice)
     {
         // Only row 0 is read below, so if the id matches several rows, the others are ignored.
-        dtDevice = Logic.DbMethods.getDevicesById(idDevice);
+        dtDevice = TimeTrackLogic.Logic.DbMethods.getDevicesById(idDevice);
         if (dtDevice != null && dtDevice.Rows.Count > 0)
         {
             // The localized "Device" text is joined with " {0}" before formatting, so the whole
@@ -32,7 +32,7 @@ public partial class Configurations_AddDevice : BasePage
             
             // The audit entry is written on every call that finds the terminal, before any field
             // is filled. It is recorded even if filling the form fails afterwards.
-            Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditRefPT, auditRefEN, auditRefFR, auditRefES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditRefPT, auditRefEN, auditRefFR, auditRefES, loggedIdUser, "Portal");
             
             ASPxTextBoxName.Text = dtDevice.Rows[0]["name"].ToString();
             ASPxTextBoxLocation.Text = dtDevice.Rows[0]["location"].ToString();
@@ -55,7 +55,7 @@ public partial class Configurations_AddDevice : BasePage
             {
                 ASPxComboBoxModel.Enabled = true;
                 dtDevicesTypeModel =
-                    Logic.DbMethods.GetDevicesTypeModel(ASPxComboBoxBrand.SelectedItem.Value.ToString(), "0");
+                    TimeTrackLogic.Logic.DbMethods.GetDevicesTypeModel(ASPxComboBoxBrand.SelectedItem.Value.ToString(), "0");
                 // ValueField must be set before DataBind so each item carries its model id. The
                 // Value assignment after binding matches on that id.
                 ASPxComboBoxModel.ValueField = "idDevicesTypeModel";

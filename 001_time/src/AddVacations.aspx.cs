@@ -461,11 +461,11 @@ public partial class AddVacations : BasePage
                                     // same day, with 1 day counted.
                                     if (numberVacations < 1)
                                     {
-                                        returned = DbMethods.addEmployeeVacations(idEmployee, date, endDat, numberVacations, description, approved, idVacType, ref idVac, true);
+                                        returned = DbMethods.addEmployeeVacations(idEmployee, date, endDat, numberVacations, description, approved, idVacType, out idVac, true);
                                     }
                                     else
                                     {
-                                        returned = DbMethods.addEmployeeVacations(idEmployee, date, date.AddDays(1).AddMinutes(-1), 1, description, approved, idVacType, ref idVac, true);
+                                        returned = DbMethods.addEmployeeVacations(idEmployee, date, date.AddDays(1).AddMinutes(-1), 1, description, approved, idVacType, out idVac, true);
                                     }
 
                                     // Approval and tracking are recorded against idVac, which

@@ -296,7 +296,7 @@ public partial class ApproveMovimentsAdmin : BasePage
             TimeTrackLogic.Logic.DbMethods.updateMovimentApprovedAdmin(idMoviments, true);
 
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
             TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, true, false, loggedIdEmployees);
 
@@ -360,7 +360,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                     TimeTrackLogic.Logic.Core.CheckRejectedMovementsOutsideScheduleCreateMovementOnSchedule(idEmployee, idMoviments, dtApproveMovimentsAdmin);
 
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, false, true, loggedIdEmployees);
 
@@ -723,7 +723,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                         TimeTrackLogic.Logic.DbMethods.updateMovimentApprovedAdmin(idMoviments, true);
 
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                            TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                            TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
                         TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, true, false, loggedIdEmployees);
 
@@ -797,7 +797,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                         TimeTrackLogic.Logic.Core.CheckRejectedMovementsOutsideScheduleCreateMovementOnSchedule(idEmployee, idMoviments, dtApproveMovimentsAdmin);
 
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, false, true, loggedIdEmployees);
 

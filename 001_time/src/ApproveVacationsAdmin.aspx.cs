@@ -20,6 +20,7 @@ using DevExpress.Web.Data;
 using DevExpress.Data;
 using System.Net.Mail;
 using ClosedXML.Excel;
+using time.track.logic.Resources.Localization;
 
 
 // Esta pagina serve para aprovar várias férias, como administrador
@@ -299,7 +300,7 @@ public class ApproveVacationsAdmin : BasePage
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                 {
                     //Recalcular vacationsdays, especialmente usado por ex. quando utilizadores importam data directo para a bd em Clockings.
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data, false, false, null);
                 }
 
                 #region CheckTrackingRequests
@@ -369,7 +370,7 @@ public class ApproveVacationsAdmin : BasePage
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                     {
                         //Recalcular vacationsdays,especialmente usado por ex. quando utilizadores importam data directo para a bd em Clockings.
-                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data);
+                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data, false, false, null);
                     }
 
                     #region CheckTrackingRequests
@@ -719,7 +720,7 @@ public class ApproveVacationsAdmin : BasePage
 
                         //Recalcular vacationsdays,especialmente usado por ex. quando utilizadores importam data directo para a bd em Clockings.
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                        { TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data); }
+                        { TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data, false, false, null); }
 
 
                         // Auditoria
@@ -785,7 +786,7 @@ public class ApproveVacationsAdmin : BasePage
 
                     //Recalcular vacationsdays,especialmente usado por ex. quando utilizadores importam data directo para a bd em Clockings.
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                    { TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data); }
+                    { TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, data, data, false, false, null); }
 
                     #region CheckTrackingRequests
 

@@ -6,4 +6,5 @@ public partial class Common_DashTemperature
     protected global::System.Web.UI.WebControls.Label Label28;
     protected global::System.Web.UI.HtmlControls.HtmlGenericControl divOnlineTemperatureElevated;
     protected global::System.Web.UI.HtmlControls.HtmlGenericControl divOnlineTemperatureNormal;
+    protected global::DevExpress.Web.ASPxRadioButtonList ASPxRadioButtonList;
 }

@@ -424,7 +424,7 @@ public class Default : BasePage
                 TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(idMoviment, true);
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                 {
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, dtDate, dtDate);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, dtDate, dtDate, false, false, null);
                 }
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviment, "moviments", idEmployee, false, true, loggedIdEmployees);
                 GetTable();
@@ -444,29 +444,5 @@ public class Default : BasePage
     {
         setLanguageFromSelect();
         ASPxButtonConsult.Text = Resx.Consult;
-        Label28.Text = Resx.Default;
-        ASPxButtonAdd.Text = Resx.Add;
-        ASPxButtonConsult.Text = Resx.Consult;
-        ButtonSave.Text = Resx.Save;
-        ASPxCheckBoxCopyDay.Text = Resx.CopyDay;
-        ASPxLabelName.Text = Resx.Name;
-        ASPxLabelSchedule.Text = Resx.Schedule;
-        ASPxCheckBoxIgnoreHolidays.Text = Resx.IgnoreHolidays;
-        ASPxButtonApply.Text = Resx.Apply;
-        ASPxLabelMonday2.Text = Resx.Monday2;
-        ASPxLabelTuesday2.Text = Resx.Tuesday2;
-        ASPxLabelWednesday2.Text = Resx.Wednesday2;
-        ASPxLabelThursday2.Text = Resx.Thursday2;
-        ASPxLabelFriday2.Text = Resx.Friday2;
-        ASPxLabelSaturday2.Text = Resx.Saturday2;
-        ASPxLabelSunday2.Text = Resx.Sunday2;
-        ASPxLabelMonday3.Text = Resx.Monday3;
-        ASPxLabelTuesday3.Text = Resx.Tuesday3;
-        ASPxLabelWednesday3.Text = Resx.Wednesday3;
-        ASPxLabelThursday3.Text = Resx.Thursday3;
-        ASPxLabelFriday3.Text = Resx.Friday3;
-        ASPxLabelSaturday3.Text = Resx.Saturday3;
-        ASPxLabelSunday3.Text = Resx.Sunday3;
-        ASPxButtonClear.Text = Resx.Clear;
     }
 }

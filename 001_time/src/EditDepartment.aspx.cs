@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.logic.Resources.Localization;
 
 public partial class Configurations_EditDepartment : BasePage
 {

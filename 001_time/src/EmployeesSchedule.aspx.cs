@@ -447,7 +447,7 @@ public class EmployeesSchedule : BasePage
         Hashtable observationsLine = new Hashtable();
 
         //Dados de Entrada e Saida dos Colaboradores
-        Vacations vacationsObj = new Vacations(TimeTrackLogic.Logic);
+        time.track.logic.Vacations vacationsObj = new time.track.logic.Vacations(TimeTrackLogic.Logic);
         Absences absensesObj = new Absences(TimeTrackLogic.Logic);
 
         ArrayList arrayListVacations = new ArrayList();
@@ -505,7 +505,7 @@ public class EmployeesSchedule : BasePage
               // match marks the day. The observationsLine codes are 1 for vacation, 2 for absence
               // and 0 for holiday. Each day key is added at most once because each weekday occurs
               // once in the loop.
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref startText, ref stopText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out startText, out stopText, out isFirstRecord))
               {
                 observationSegunda = "F- ";
                 observationsLine.Add(DayOfWeek.Monday, 1);
@@ -529,7 +529,7 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Tuesday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isFirstRecord, ref stopRowText, ref startRowText, ref isMorning))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isFirstRecord, out stopRowText, out startRowText, out isMorning))
               {
                 observationTerca = "F- ";
                 observationsLine.Add(DayOfWeek.Tuesday, 1);
@@ -551,7 +551,7 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Wednesday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref stopText, ref startText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out stopText, out startText, out isFirstRecord))
               {
                 observationQuarta = "F- ";
                 observationsLine.Add(DayOfWeek.Wednesday, 1);
@@ -573,7 +573,7 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Friday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isFirstRecord, ref startRowText, ref stopRowText, ref isMorning))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isFirstRecord, out startRowText, out stopRowText, out isMorning))
               {
                 observationSexta = "F- ";
                 observationsLine.Add(DayOfWeek.Friday, 1);
@@ -595,7 +595,7 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Saturday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref startText, ref stopText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out startText, out stopText, out isFirstRecord))
               {
                 observationSabado = "F- ";
                 observationsLine.Add(DayOfWeek.Saturday, 1);
@@ -617,7 +617,7 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Sunday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isFirstRecord, ref stopRowText, ref startRowText, ref isMorning))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isFirstRecord, out stopRowText, out startRowText, out isMorning))
               {
                 observationDomingo = "F- ";
                 observationsLine.Add(DayOfWeek.Sunday, 1);
@@ -639,7 +639,7 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Thursday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref stopText, ref startText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out stopText, out startText, out isFirstRecord))
               {
                 observationQuinta = "F- ";
                 observationsLine.Add(DayOfWeek.Thursday, 1);

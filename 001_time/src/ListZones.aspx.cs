@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.Data;
 using DevExpress.Web;
 using time.track.logic;
+using time.track.logic.Resources.Localization;
 
 public partial class Zones_ListZones : BasePage
 {

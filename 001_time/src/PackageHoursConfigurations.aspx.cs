@@ -1039,7 +1039,7 @@ public class PackageHoursConfigurations : BasePage
             // The new values are written to a deep copy of the loaded parameters. The live object
             // keeps the old values until the save succeeds, and SaveParameters receives both the
             // old and the new object.
-            Dtos.ParametersDto parms = SharedUtils.DeepCopy(TimeTrackLogic.Logic.Parameters.ParametersDto);
+            time.track.logic.Dtos.ParametersDto parms = SharedUtils.DeepCopy(TimeTrackLogic.Logic.Parameters.ParametersDto);
 
             parms.UseHourPackage = ASPxCheckBoxUsePackageHours.Checked;
             // These fallbacks apply only when the text is empty. The maximum day minutes default

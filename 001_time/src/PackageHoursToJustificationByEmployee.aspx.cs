@@ -13,6 +13,7 @@ using DevExpress.Web.Data;
 using log4net;
 using time.track.logic;
 using Localization = time.track.logic.Resources.Localization;
+using time.track.logic.Resources.Localization;
 
 public partial class PackageHoursToJustificationByEmployee : BasePage
 {
@@ -308,7 +309,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 			DataRow[] array2 = dtPackageHours.Select("idHoursPackageResume = '" + text + "'");
 			if (array2 != null && array2.Length != 0)
 			{
-				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, isJustificationByEmployeeApproved: true, array2[0]["notesByEmployee"].ToString());
+				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, justificationByEmployee: true, array2[0]["notesByEmployee"].ToString());
 			}
 			// The audit has its own try block, so an audit failure is only logged and does not
 			// stop the grid reload after the update.
@@ -350,7 +351,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 			DataRow[] array2 = dtPackageHours.Select("idHoursPackageResume = '" + text + "'");
 			if (array2 != null && array2.Length != 0)
 			{
-				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, isJustificationByEmployeeApproved: false, array2[0]["notesByEmployee"].ToString());
+				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, justificationByEmployee: false, array2[0]["notesByEmployee"].ToString());
 			}
 			try
 			{
@@ -425,7 +426,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 					ShowAlertBox(Localization.Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
 					continue;
 				}
-				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, isJustificationByEmployeeApproved: true, array[0]["notesByEmployee"].ToString());
+				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, justificationByEmployee: true, array[0]["notesByEmployee"].ToString());
 				string text3 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "PT"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text4 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "EN"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text5 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "FR"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -469,7 +470,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 					ShowAlertBox(Localization.Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
 					continue;
 				}
-				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, isJustificationByEmployeeApproved: false, array[0]["notesByEmployee"].ToString());
+				TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeJustificationAndNotesByEmployee(text, justificationByEmployee: false, array[0]["notesByEmployee"].ToString());
 				string text3 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "PT"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text4 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "EN"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text5 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "FR"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));

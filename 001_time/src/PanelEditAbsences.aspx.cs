@@ -222,7 +222,7 @@ public partial class PanelEditAbsences : BasePage
                 {
                     // The recalculation uses the page's edited employee and day rather than the
                     // values from the deleted row. It is skipped for users with the listed role.
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true, null);
                 }
 
                 LoadInitData();
@@ -358,7 +358,7 @@ public partial class PanelEditAbsences : BasePage
             // not once per row.
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true, null);
             }
 
             LoadInitData();

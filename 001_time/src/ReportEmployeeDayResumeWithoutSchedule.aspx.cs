@@ -112,13 +112,13 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
             string logStringEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "EN"));
             string logStringFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "FR"));
             string logStringES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit(logStringPT: logStringPT, 
-                logStringEN: logStringEN, 
-                logStringFR: logStringFR, 
-                logStringES: logStringES, 
-                logStringTypeKey: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
-                idEmployeeDoer: loggedIdUser, 
-                typeAudit: "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(descriptionPT: logStringPT, 
+                descriptionEN: logStringEN, 
+                descriptionFR: logStringFR, 
+                descriptionES: logStringES, 
+                oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+                user: loggedIdUser, 
+                app: "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             this.Session["dt"] = null;
@@ -350,12 +350,12 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
         string logStringEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "EN"), check_names, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string logStringFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "FR"), check_names, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string logStringES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "ES"), check_names, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit(logStringPT: logStringPT, 
-            logStringEN: logStringEN, 
-            logStringFR: logStringFR, 
-            logStringES: logStringES, 
-            logStringTypeKey: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
-            idEmployeeDoer: loggedIdUser,typeAudit: "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(descriptionPT: logStringPT, 
+            descriptionEN: logStringEN, 
+            descriptionFR: logStringFR, 
+            descriptionES: logStringES, 
+            oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+            user: loggedIdUser,app: "Portal");
 
         // Start after end stops the request before any data is queried.
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

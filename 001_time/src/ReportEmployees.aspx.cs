@@ -23,6 +23,7 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 using dllTimeTrack = time.track.logic.Logic;
+using time.track.logic;
 
 /// <summary>
 /// Report page listing personal details of the selected employees, or of the logged employee only
@@ -100,13 +101,13 @@ public class ReportEmployees : BasePage
             string logStringEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportEmployees", "EN"));
             string logStringFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportEmployees", "FR"));
             string logStringES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportEmployees", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit(logStringPT: logStringPT, 
-                logStringEN: logStringEN, 
-                logStringFR: logStringFR, 
-                logStringES: logStringES, 
-                logStringTypeKey: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
-                idEmployeeDoer: loggedIdUser, 
-                typeAudit: "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(descriptionPT: logStringPT, 
+                descriptionEN: logStringEN, 
+                descriptionFR: logStringFR, 
+                descriptionES: logStringES, 
+                oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+                user: loggedIdUser, 
+                app: "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             this.Session["dt"] = null;
@@ -296,13 +297,13 @@ public class ReportEmployees : BasePage
         string logStringEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport2", "EN"), time.track.logic.Shared.Rm_GetString("ReportEmployees", "EN"), check_names);
         string logStringFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport2", "FR"), time.track.logic.Shared.Rm_GetString("ReportEmployees", "FR"), check_names);
         string logStringES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport2", "ES"), time.track.logic.Shared.Rm_GetString("ReportEmployees", "ES"), check_names);
-        TimeTrackLogic.Logic.Core.addSystemAudit(logStringPT: logStringPT, 
-            logStringEN: logStringEN, 
-            logStringFR: logStringFR, 
-            logStringES: logStringES, 
-            logStringTypeKey: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
-            idEmployeeDoer: loggedIdUser, 
-            typeAudit: "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(descriptionPT: logStringPT, 
+            descriptionEN: logStringEN, 
+            descriptionFR: logStringFR, 
+            descriptionES: logStringES, 
+            oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+            user: loggedIdUser, 
+            app: "Portal");
 
         DataTable employeesReport = new DataTable();
         employeesReport.Columns.Add("idEmployees", System.Type.GetType("System.String"));

@@ -144,7 +144,7 @@ public partial class WebShowSchedules : BasePage
         if (img == null) return;
         img.Visible = false;
         // Non-boolean or missing values count as false, so the image stays hidden.
-        if (global::SharedUtils.GetBool(grid.GetRowValues(e.VisibleIndex, "isento"), false))
+        if (global::time.track.utils.Shared.SharedUtils.GetBool(grid.GetRowValues(e.VisibleIndex, "isento"), false))
         {
             img.Visible = true;
         }

@@ -372,7 +372,7 @@ namespace TimeTrackWeb
 
                     Hashtable week = new Hashtable();
 
-                    Vacations v = new Vacations(TimeTrackLogic.Logic);
+                    time.track.logic.Vacations v = new time.track.logic.Vacations(TimeTrackLogic.Logic);
                     Absences a = new Absences(TimeTrackLogic.Logic);
 
                     ArrayList valueV = new System.Collections.ArrayList();
@@ -413,7 +413,7 @@ namespace TimeTrackWeb
 
                         // Precedence per day is vacation, then absence, then holiday, then
                         // weekend; only the first match sets the cell prefix and colours.
-                        if (v.IsOnVacationForDate(valueV, startdateD.Date, false, ref on_vacations, ref vacationsTextColor, ref vacationsBackColor, ref vacationHalfDay))
+                        if (v.IsOnVacationForDate(valueV, startdateD.Date, false, out on_vacations, out vacationsTextColor, out vacationsBackColor, out vacationHalfDay))
                         {
                             // A vacation cell starts with "F1/2- " for a half day or "F- " for a
                             // full day, and the check further down depends on those exact

@@ -248,7 +248,7 @@ namespace time.track_portal
 					selectedEmployees = dtResultSelectedEmployee;
 					if (TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUseDemo)
 					{
-						ShowAlertBox(Resx.PortalInDemoModeTheDataPresentedMayNotComplyWithTheFiltersApplied);
+						ShowAlertBox(Resx.PortalInDemoModeTheDataPresentedMayNotComplyWithTheFiltersApplied, "Info");
 					}
 				}
 			}

@@ -2050,7 +2050,7 @@ namespace time.track_portal.Common
                             if (dtDocsEmployees != null && dtDocsEmployees.Rows.Count > 0)
                             {
                                 idWarningDocEmployee = dtDocsEmployees.Rows[0]["id"].ToString();
-                                readed = logic.Utils.GetBoolFromString(dtDocsEmployees.Rows[0]["readed"].ToString(), true);
+                                readed = SharedUtils.GetBoolFromString(dtDocsEmployees.Rows[0]["readed"].ToString(), true);
                                 docClass = "DocWithRead";
                             }
 
@@ -2141,7 +2141,7 @@ namespace time.track_portal.Common
                             warningReadedVisible = "visible";
                             warningReadedDisplay = "block";
                             idEmployeeWarnings = dt.Rows[i]["idEmployeeWarnings"].ToString();
-                            bool readed = logic.Utils.GetBoolFromString(dt.Rows[i]["readed"].ToString(), true);
+                            bool readed = SharedUtils.GetBoolFromString(dt.Rows[i]["readed"].ToString(), true);
                             warningReadedClass = readed ? "WarningConfirmReadGreen" : "WarningConfirmRead";
                             warningReadedText = readed ? "Leitura Confirmada" : "Confirmar Leitura";
                         }

@@ -231,7 +231,7 @@ namespace time.track_portal.Employees
                 // against itself.
                 if (!String.IsNullOrEmpty(idMovimentsEdit))
                 {
-                    TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(idMovimentsEdit);
+                    TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(idMovimentsEdit, true);
                 }
 
                 // The duplicate search window is centred on the new time and spans TimeBetweenMovs
@@ -244,7 +244,7 @@ namespace time.track_portal.Employees
                     // A new movement gets its approval state from the approval rules. An edit
                     // keeps whatever the approval checkbox shows, and that checkbox is made
                     // visible only when an existing movement is loaded.
-                    bool approved = String.IsNullOrEmpty(idMovimentsEdit) ? TimeTrackLogic.Logic.Core.CheckApprovedOrNot(OnlyIsData, "moviments", "-1", loggedIdEmployees, idEmployeeEdit, AutomaticApproval) : ASPxCheckBoxApproved.Checked;
+                    bool approved = String.IsNullOrEmpty(idMovimentsEdit) ? TimeTrackLogic.Logic.Core.CheckApprovedOrNot(OnlyIsData, "moviments", "-1", loggedIdEmployees, idEmployeeEdit, AutomaticApproval, true, true) : ASPxCheckBoxApproved.Checked;
                     bool approvedBySuperior = true;
                     // When superior approval is not required, the movement is saved as already
                     // approved by a superior.
@@ -284,7 +284,7 @@ namespace time.track_portal.Employees
                     // movement checks are skipped.
                     if (idMoviments != "-1")
                     {
-                        TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("moviments", idMoviments, loggedIdEmployees, idEmployeeEdit, approved);
+                        TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("moviments", idMoviments, loggedIdEmployees, idEmployeeEdit, approved, true);
 
                         // This audit text uses the logged-in employee's name, not the name of the
                         // employee the movement is for.
@@ -328,7 +328,7 @@ namespace time.track_portal.Employees
                     // The recalculation covers only the day of the movement, from date to date.
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                     {
-                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, date, date);
+                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, date, date, false, false, null);
                     }
 
                     #endregion

@@ -254,7 +254,7 @@ namespace time.track_portal.Employees
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                         {
                             // Recalculation covers only the movement's own day.
-                            TimeTrackLogic.Logic.Core.RecalcData(null, node.Key, dia, dia);
+                            TimeTrackLogic.Logic.Core.RecalcData(null, node.Key, dia, dia, false, false, null);
                         }
 
                         // Rebinding resets the type, task code, date and time to their defaults

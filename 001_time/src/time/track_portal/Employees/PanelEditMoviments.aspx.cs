@@ -1204,7 +1204,7 @@ namespace time.track_portal.Employees
             // are the same date.
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, false, null);
             }
             // Reloads after saving and recalculating, so the rows show the stored state.
             refreshData();
@@ -1333,7 +1333,7 @@ namespace time.track_portal.Employees
             // Same scope as after saving: only this employee and the edited date.
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, false, null);
             }
 
             // Reloads so that the ignored movement leaves the list and the rows after it move up

@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
+using time.track.utils.Shared;
 
 namespace time.track_portal.EmployeesDataAssignment
 {
@@ -41,7 +42,7 @@ namespace time.track_portal.EmployeesDataAssignment
                     // If the logged employee may see all document types, an empty filter lists
                     // them all; otherwise the list is limited to the types linked to the logged
                     // employees.
-                    bool allDocumentsTypeEmployee = Utils.GetBoolFromString(loggedEmployeeDataTable.Rows[0]["allowAllDocumentsType"].ToString(), true);
+                    bool allDocumentsTypeEmployee = SharedUtils.GetBoolFromString(loggedEmployeeDataTable.Rows[0]["allowAllDocumentsType"].ToString(), true);
                     var dt = DbMethods.GetAllDocumentsType(allDocumentsTypeEmployee ? "" : DbMethods.GetListOfIdsEmployeesDocumentsType(loggedIdEmployees));
 
                     listBoxContainerDocumentsType.DataSource = dt;

@@ -37,7 +37,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 ASPxComboBoxEditScheduleMain.Items.Clear();
                 // Only profiles with enabled = 1 are offered. Value is set to null afterwards so
                 // the user has to pick one.
-                ASPxComboBoxEditScheduleMain.DataSource = Logic.Utils.FilterTable(TimeTrackLogic.Logic.Parameters.AllAuxTab.Profiles, "enabled = 1 ");
+                ASPxComboBoxEditScheduleMain.DataSource = Utils.FilterTable(TimeTrackLogic.Logic.Parameters.AllAuxTab.Profiles, "enabled = 1 ");
                 ASPxComboBoxEditScheduleMain.TextField = "name";
                 ASPxComboBoxEditScheduleMain.ValueField = "idProfile";
                 ASPxComboBoxEditScheduleMain.DataBind();

@@ -44,7 +44,7 @@ namespace time.track_portal.EmployeesDataAssignment
             // callbacks neither log a second view nor rebind and lose the user's selection.
             if (!IsCallback && !IsPostBack)
             {
-                var P = string.Format(Shared.Rm_GetString("ViewPage"), Shared.Rm_GetString("TasksPanel"));
+                var P = string.Format(Shared.Rm_GetString("ViewPage", ""), Shared.Rm_GetString("TasksPanel", ""));
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("TasksPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TasksPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TasksPanel", "ES"));

@@ -64,7 +64,7 @@ namespace time.track_portal.EmployeesDataAssignment
             // overwrite the date the user picked.
             if (!IsCallback && !IsPostBack)
             {
-                var P = string.Format(Shared.Rm_GetString("ViewPage"), Shared.Rm_GetString("TrainingPanel"));
+                var P = string.Format(Shared.Rm_GetString("ViewPage", ""), Shared.Rm_GetString("TrainingPanel", ""));
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("TrainingPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TrainingPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TrainingPanel", "ES"));
@@ -153,14 +153,14 @@ namespace time.track_portal.EmployeesDataAssignment
             // empty when neither box is checked.
             if (ASPxCheckBox1.Checked)
             {
-                sVal_PT += Shared.Rm_GetString("Present") + ", ";
+                sVal_PT += Shared.Rm_GetString("Present", "") + ", ";
                 sVal_EN += Shared.Rm_GetString("Present", "EN") + ", ";
                 sVal_FR += Shared.Rm_GetString("Present", "FR") + ", ";
                 sVal_ES += Shared.Rm_GetString("Present", "ES") + ", ";
             }
             if (ASPxCheckBoxSchedule.Checked)
             {
-                sVal_PT += Shared.Rm_GetString("Efficiency") + ", ";
+                sVal_PT += Shared.Rm_GetString("Efficiency", "") + ", ";
                 sVal_EN += Shared.Rm_GetString("Efficiency", "EN") + ", ";
                 sVal_FR += Shared.Rm_GetString("Efficiency", "FR") + ", ";
                 sVal_ES += Shared.Rm_GetString("Efficiency", "ES") + ", ";
@@ -168,7 +168,7 @@ namespace time.track_portal.EmployeesDataAssignment
 
             // Arguments 0..13 fill the "DataAttribsTraining" placeholders. The date and hours are
             // logged as the text the user saw, not as the parsed values.
-            var P1 = string.Format(Shared.Rm_GetString("DataAttribsTraining"), name, descr, sVal_PT, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4,v5,v6,v7,v8,sVal);
+            var P1 = string.Format(Shared.Rm_GetString("DataAttribsTraining", ""), name, descr, sVal_PT, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4,v5,v6,v7,v8,sVal);
             var P1_EN = string.Format(Shared.Rm_GetString("DataAttribsTraining", "EN"), name, descr, sVal_EN, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4, v5, v6, v7, v8, sVal);
             var P1_FR = string.Format(Shared.Rm_GetString("DataAttribsTraining", "FR"), name, descr, sVal_FR, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4, v5, v6, v7, v8, sVal);
             var P1_ES = string.Format(Shared.Rm_GetString("DataAttribsTraining", "ES"), name, descr, sVal_ES, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4, v5, v6, v7, v8, sVal);

@@ -47,7 +47,7 @@ namespace time.track_portal.EmployeesDataAssignment
 
             if (!IsCallback && !IsPostBack)
             {
-                var P = string.Format(Shared.Rm_GetString("ViewPage"), Shared.Rm_GetString("VacationsPanel"));
+                var P = string.Format(Shared.Rm_GetString("ViewPage", ""), Shared.Rm_GetString("VacationsPanel", ""));
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("VacationsPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("VacationsPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("VacationsPanel", "ES"));
@@ -123,7 +123,7 @@ namespace time.track_portal.EmployeesDataAssignment
 
             // The audit logs the spin edits' text as shown, with arguments 0..5 in the order of
             // the "DataAttribsVacations" placeholders.
-            var P1 = string.Format(Shared.Rm_GetString("DataAttribsVacations"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
+            var P1 = string.Format(Shared.Rm_GetString("DataAttribsVacations", ""), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
             var P1_EN = string.Format(Shared.Rm_GetString("DataAttribsVacations", "EN"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
             var P1_FR = string.Format(Shared.Rm_GetString("DataAttribsVacations", "FR"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
             var P1_ES = string.Format(Shared.Rm_GetString("DataAttribsVacations", "ES"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);

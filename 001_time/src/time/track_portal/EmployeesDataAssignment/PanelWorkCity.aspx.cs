@@ -37,7 +37,7 @@ namespace time.track_portal.EmployeesDataAssignment
             if (!IsCallback && !IsPostBack)
             {
                 // This view audit uses the "GenderPanel" text key.
-                var P = string.Format(Shared.Rm_GetString("ViewPage"), Shared.Rm_GetString("GenderPanel"));
+                var P = string.Format(Shared.Rm_GetString("ViewPage", ""), Shared.Rm_GetString("GenderPanel", ""));
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("GenderPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("GenderPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("GenderPanel", "ES"));

@@ -44,7 +44,7 @@ namespace time.track_portal.EmployeesDataAssignment
 
             if (!IsCallback && !IsPostBack)
             {
-                var P = string.Format(Shared.Rm_GetString("ViewPage"), Shared.Rm_GetString("ZonesPanel"));
+                var P = string.Format(Shared.Rm_GetString("ViewPage", ""), Shared.Rm_GetString("ZonesPanel", ""));
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ZonesPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ZonesPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ZonesPanel", "ES"));

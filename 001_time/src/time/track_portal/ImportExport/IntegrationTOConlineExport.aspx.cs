@@ -152,7 +152,6 @@ namespace time.track_portal.ImportExport
             try
             {
                 FileInfo excelFilePath = new FileInfo(fullPathTocExport);
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 using (ExcelPackage package = new ExcelPackage(excelFilePath))
                 {
                     foreach (ExcelWorksheet worksheet in package.Workbook.Worksheets)
@@ -568,7 +567,6 @@ namespace time.track_portal.ImportExport
                 System.IO.File.Copy(fullPathTocExport, pathUrl);
                 FileInfo excelFilePath = new FileInfo(pathUrl);
 
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 using (ExcelPackage package = new ExcelPackage(excelFilePath))
                 {
                     ExcelWorkbook wb = package.Workbook;

@@ -9,6 +9,7 @@ using System.Web.Services;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
 using time.track.utils.Shared;
+using time.track.logic;
 
 namespace time.track_portal.ImportExport
 {
