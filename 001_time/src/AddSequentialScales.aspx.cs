@@ -759,5 +759,6 @@ public partial class SequentialScales_AddSequentialScales : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxCheckBoxAtive.Text = Resx.ActiveM;
     }
 }

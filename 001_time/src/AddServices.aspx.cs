@@ -1401,6 +1401,7 @@ public class ServiceScales_AddServices : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ButtonBack.Text = Resx.Return;
         ButtonSave.Text = Resx.Save;
         ASPxLabelName.Text = Resx.Name;
         ASPxCheckBoxMonday.Text = Resx.Monday;

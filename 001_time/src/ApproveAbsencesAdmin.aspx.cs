@@ -855,6 +855,7 @@ public partial class ApproveAbsencesAdmin : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

@@ -363,6 +363,7 @@ public class ApproveDriveHour : BasePage
     {
         setLanguageFromSelect();
         ASPxLabelFilter.Text = Resx.Filter;
+        ASPxLabel000.Text = Resx.Month;
         ASPxButtonConsult.Text = Resx.Consult;
     }
 }

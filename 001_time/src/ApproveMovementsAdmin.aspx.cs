@@ -895,6 +895,7 @@ public partial class ApproveMovimentsAdmin : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonNew.Text = Resx.New;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }

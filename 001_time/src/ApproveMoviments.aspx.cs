@@ -677,6 +677,7 @@ public partial class ApproveMoviments : BasePage {
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonNew.Text = Resx.New;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }

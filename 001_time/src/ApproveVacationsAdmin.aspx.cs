@@ -880,6 +880,7 @@ public class ApproveVacationsAdmin : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

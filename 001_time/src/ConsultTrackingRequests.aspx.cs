@@ -17,6 +17,7 @@ using time.track.utils;
 using log4net;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
+using time.track.logic.Resources.Localization;
 
 public class ConsultTrackingRequests : BasePage
 {
@@ -391,5 +392,6 @@ public class ConsultTrackingRequests : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
     }
 }

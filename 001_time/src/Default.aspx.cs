@@ -443,6 +443,7 @@ public class Default : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
         ASPxButtonConsult.Text = Resx.Consult;
     }
 }

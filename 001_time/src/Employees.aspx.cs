@@ -473,6 +473,7 @@ public class Employees : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
         ASPxCheckBoxDisable.Text = Resx.Disable;
         ASPxButtonConsult.Text = Resx.Consult;
     }

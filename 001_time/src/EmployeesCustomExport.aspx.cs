@@ -330,5 +330,6 @@ public partial class EmployeesCustomExport : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
     }
 }

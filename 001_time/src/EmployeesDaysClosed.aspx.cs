@@ -300,5 +300,6 @@ public partial class EmployeesDaysClosed : BasePage
         setLanguageFromSelect();
         ASPxLabelStartDate.Text = Resx.StartDate;
         ASPxLabelEndDate.Text = Resx.EndDate;
+        ASPxButton2.Text = Resx.Consult;
     }
 }

@@ -639,6 +639,7 @@ public class EmployeesDeviceSync : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
         ASPxCheckBoxConvert.Text = Resx.Convert;
         ASPxCheckBoxDelete.Text = Resx.Delete;
         ASPxButtonConsult.Text = Resx.Consult;

@@ -936,6 +936,7 @@ public class FormConsultAbsences : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonNew.Text = Resx.New;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }

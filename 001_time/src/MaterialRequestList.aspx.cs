@@ -347,6 +347,7 @@ public partial class MaterialRequestList : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
         ASPxLabelFilter.Text = Resx.Filter;
         ASPxButtonConsult.Text = Resx.Consult;
         ASPxButtonNew.Text = Resx.New;

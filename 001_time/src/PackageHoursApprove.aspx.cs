@@ -589,6 +589,7 @@ public partial class PackageHoursApprove : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

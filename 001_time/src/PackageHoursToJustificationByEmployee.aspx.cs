@@ -566,6 +566,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

@@ -456,6 +456,7 @@ public partial class TaskManagementMovementsValidation : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
         ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

@@ -535,5 +535,6 @@ public partial class TaskManagementMovementsWeekView : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
     }
 }
