@@ -339,7 +339,7 @@ public partial class EmployeeDayResume : BasePage
         {
             if (nightWork)
             {
-                time.track.XtraReportEmployeesNightWork x1 = new time.track.XtraReportEmployeesNightWork(TimeTrackLogic.Logic);
+                time.track.XtraReportExtraHoursNight x1 = new time.track.XtraReportExtraHoursNight(TimeTrackLogic.Logic);
                 x1.addData(selectedEmployees, result, ASPxDateEdit1.Date, ASPxDateEdit2.Date, TimeTrackLogic.Logic.Parameters.ParametersDto.CompanyName, "", TimeTrackLogic.BrandConfig);
                 ASPxWebDocumentViewer1.Visible = true;
                 ASPxWebDocumentViewer1.OpenReport(x1);

@@ -182,8 +182,8 @@ public class EmployeesSchedule : BasePage
         }
         else
         {
-          EmployeesSchedulesXtraReport report = new EmployeesSchedulesXtraReport(TimeTrackLogic.Logic);
-          report.addData(result2, ASPxComboBoxWeek.SelectedItem.Text, year, daysDescription, TimeTrackLogic.BrandConfig);
+          EmployeesWeekSchedulesXtraReport report = new EmployeesWeekSchedulesXtraReport(TimeTrackLogic.Logic);
+          report.addData(result2, ASPxComboBoxWeek.SelectedItem.Text, year, daysDescription, "", TimeTrackLogic.BrandConfig);
 
           ASPxWebDocumentViewer1.Visible = true;
 
