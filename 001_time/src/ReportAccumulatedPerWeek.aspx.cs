@@ -8,6 +8,7 @@ using System.Collections;
 using System.Data;
 using time.track.logic.Reporting;
 using time.track.logic.Resources.Localization;
+using Reporting;
 
 #region Region logic.cs
 public partial class ReportAccumulatedPerWeek : BasePage

@@ -5,6 +5,7 @@ using System.Data;
 using time.track.logic.Reporting;
 using time.track.logic.Resources.Localization;
 using System.Collections;
+using Reporting;
 
 #region Region logic.cs
 public partial class ReportAccumulatedPerZone : BasePage

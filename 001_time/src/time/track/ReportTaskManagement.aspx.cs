@@ -12,6 +12,7 @@ using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.UI;
 using ClosedXML.Excel;
 using time.track.utils;
+using Reporting;
 
 namespace time.track
 {
