@@ -17,6 +17,7 @@ using time.track.logic.Resources.Localization;
 using System.Security.Policy;
 using Shared = time.track.utils.Shared;
 using time.track.utils.Shared;
+using ExcelDataReader;
 
 namespace time.track_portal.ImportExport
 {
