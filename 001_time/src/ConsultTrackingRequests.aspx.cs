@@ -17,6 +17,7 @@ using time.track.utils;
 using log4net;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
+using time.track.logic.Resources.Localization;
 
 public class ConsultTrackingRequests : BasePage
 {
@@ -383,5 +384,14 @@ public class ConsultTrackingRequests : BasePage
         {
             return (MasterPage)base.Master;
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
     }
 }

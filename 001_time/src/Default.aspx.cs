@@ -424,7 +424,7 @@ public class Default : BasePage
                 TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(idMoviment, true);
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                 {
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, dtDate, dtDate);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, dtDate, dtDate, false, false, null);
                 }
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviment, "moviments", idEmployee, false, true, loggedIdEmployees);
                 GetTable();
@@ -436,4 +436,14 @@ public class Default : BasePage
         }
     }
     #endregion events
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.logic.Resources.Localization;
 
 public partial class Configurations_EditDepartment : BasePage
 {
@@ -280,5 +281,17 @@ public partial class Configurations_EditDepartment : BasePage
             ScriptManager.RegisterStartupScript(this, this.GetType(), "AlertSuccess", "AlertSuccess(\"<div>Departamentos atualizados com sucesso</div>\"); ", true);
         }
 
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        Label28.Text = Resx.EditDepartment;
+        ButtonNew.Text = Resx.New;
+        ButtonSave.Text = Resx.Save;
+        ASPxLabelDepartments.Text = Resx.Departments;
     }
 }

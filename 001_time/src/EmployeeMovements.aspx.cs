@@ -579,7 +579,7 @@ public partial class Employees_EmployeeMovements : BasePage
                     }
                     else
                     {
-                        HourCalc = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(employee, dtBefore, HourCalc, ref found);
+                        HourCalc = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(employee, dtBefore, HourCalc, out found);
                     }
 
                     dtBefore = new DateTime(dtBefore.Year, dtBefore.Month, dtBefore.Day, 0, 0, 0);
@@ -592,7 +592,7 @@ public partial class Employees_EmployeeMovements : BasePage
                     dtAfter = dtBefore.AddDays(1).AddSeconds(-1);
 
                     DateTime scheduleEndOfDay = default(DateTime);
-                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(employee, dtBefore, ref dayAfterSchedule, ref scheduleEndOfDay);
+                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(employee, dtBefore, out dayAfterSchedule, out scheduleEndOfDay);
                     if (dayAfterSchedule)
                     {
                         if (dtAfter > scheduleEndOfDay)

@@ -466,4 +466,15 @@ public class Employees : BasePage
             time.track.utils.Shared.Log.Error("", ex);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
+        ASPxCheckBoxDisable.Text = Resx.Disable;
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

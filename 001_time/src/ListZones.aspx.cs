@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.Data;
 using DevExpress.Web;
 using time.track.logic;
+using time.track.logic.Resources.Localization;
 
 public partial class Zones_ListZones : BasePage
 {
@@ -243,5 +244,15 @@ public partial class Zones_ListZones : BasePage
             imageVisible.Visible = false;
             disableImageButton.Visible = false;
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+        ButtonNew.Text = Resx.New;
     }
 }

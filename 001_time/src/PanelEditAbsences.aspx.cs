@@ -222,7 +222,7 @@ public partial class PanelEditAbsences : BasePage
                 {
                     // The recalculation uses the page's edited employee and day rather than the
                     // values from the deleted row. It is skipped for users with the listed role.
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true, null);
                 }
 
                 LoadInitData();
@@ -321,7 +321,7 @@ public partial class PanelEditAbsences : BasePage
                                 // The vacation covers the absence's calendar day from 00:00 to
                                 // 23:59, with a quantity of 1, whatever the absence's own times
                                 // were.
-                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmployees, startDate.Date, startDate.Date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", ref idMessage, true);
+                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmployees, startDate.Date, startDate.Date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", out idMessage, true);
 
                                 // idMessage stays "-1" unless the add call sets it. In that case
                                 // no success alert is shown, but the recalculation below still
@@ -358,7 +358,7 @@ public partial class PanelEditAbsences : BasePage
             // not once per row.
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, true, null);
             }
 
             LoadInitData();

@@ -528,4 +528,13 @@ public partial class TaskManagementMovementsWeekView : BasePage
             time.track.utils.Shared.Log.Error("", err);
         }
     }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
+    }
 }

@@ -243,12 +243,12 @@ namespace time.track_portal
 				if (employeesIds != "")
 				{
 					DataTable dtResult = new DataTable(), dtResultSelectedEmployee = new DataTable();
-					Reporting.logicReportBalance.ConsultData(TimeTrackLogic.Logic, employeesIds, start, end, true, true, out dtResult, out dtResultSelectedEmployee);
+					Reporting.logicReportBalance.ConsultData(TimeTrackLogic.Logic, employeesIds, start, end, true, true, ref dtResult, ref dtResultSelectedEmployee);
 					result = dtResult;
 					selectedEmployees = dtResultSelectedEmployee;
 					if (TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUseDemo)
 					{
-						ShowAlertBox(Resx.PortalInDemoModeTheDataPresentedMayNotComplyWithTheFiltersApplied);
+						ShowAlertBox(Resx.PortalInDemoModeTheDataPresentedMayNotComplyWithTheFiltersApplied, "Info");
 					}
 				}
 			}

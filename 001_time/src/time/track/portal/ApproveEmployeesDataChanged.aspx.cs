@@ -1,3 +1,4 @@
+using Shared = time.track.logic.Shared;
 namespace time.track.portal
 {
     using System;
@@ -366,5 +367,13 @@ using Shared = time.track.utils.Shared;
             }
         }
         #endregion
+
+        /// <summary>
+        /// Sets the texts of the page's labels and buttons in the session's language.
+        /// </summary>
+        private void loadLanguageResources()
+        {
+            setLanguageFromSelect();
+        }
     }
 }

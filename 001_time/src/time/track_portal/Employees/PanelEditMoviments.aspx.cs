@@ -144,7 +144,7 @@ namespace time.track_portal.Employees
                     {
                         // Used only when there is no schedule on the day before; it may also set
                         // hourStartsWithRef to push the start back a day.
-                        hourToChangeDay = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), hourToChangeDay, ref hourStartsWithRef);
+                        hourToChangeDay = TimeTrackLogic.Logic.Core.VerifyHourToChangeDayWithoutSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), hourToChangeDay, out hourStartsWithRef);
                     }
                     // As in the scheduled branch, only the hour and minute of the change hour are
                     // used, on the chosen date.
@@ -163,7 +163,7 @@ namespace time.track_portal.Employees
                     DateTime dummyEndOfDay = DateTime.Now;
                     // The flag variable from the day-before check is reused here and now reports
                     // whether the day after has a schedule.
-                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), ref hasSchedulePeriodBefore, ref dummyEndOfDay);
+                    TimeTrackLogic.Logic.Core.VerifyDayAfterSchedule(idEmployeeEdit, Convert.ToDateTime(dateEmployeeEdit), out hasSchedulePeriodBefore, out dummyEndOfDay);
 
                     if (hasSchedulePeriodBefore)
                     {
@@ -1204,7 +1204,7 @@ namespace time.track_portal.Employees
             // are the same date.
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, false, null);
             }
             // Reloads after saving and recalculating, so the rows show the stored state.
             refreshData();
@@ -1333,7 +1333,7 @@ namespace time.track_portal.Employees
             // Same scope as after saving: only this employee and the edited date.
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeEdit, dateEmployeeEdit, dateEmployeeEdit, false, false, null);
             }
 
             // Reloads so that the ignored movement leaves the list and the rows after it move up

@@ -9,8 +9,6 @@ using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 
-namespace time.track_portal.Schedules
-{
     public partial class Schedules_AddSchedules : BasePage
     {
         private void BindDetails(string id)
@@ -498,4 +496,3 @@ namespace time.track_portal.Schedules
             }
         }
     }
-}
