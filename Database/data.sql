@@ -3,7 +3,7 @@
 -- department, cost center and profile whose GUIDs the code names (006_timetracklogic/src/Oids.cs).
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40')
-INSERT INTO [Parameters] ([idParameters], [ipServer]) VALUES ('0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40', N'127.0.0.1')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40', N'IpServer', N'127.0.0.1', N'127.0.0.1', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [MovimentsType] WHERE [idMovimentsType] = '47dbbf47-5a16-4c7b-85eb-f85f88e83cce')
 INSERT INTO [MovimentsType] ([idMovimentsType], [name], [description], [createdAt]) VALUES ('47dbbf47-5a16-4c7b-85eb-f85f88e83cce', N'Entry Work', N'Entry Work', GETDATE())

@@ -169,7 +169,7 @@ namespace Data
         /// </summary>
         public string GetIpServer()
         {
-            return SelectString("SELECT ipServer FROM Parameters");
+            return SelectString("SELECT value FROM Parameters WHERE name = 'IpServer'");
         }
 
         public DataTable GetDevicesInbioConfigurations(string idDevices)

@@ -108,7 +108,7 @@ namespace Data
 
         #region Employee
 
-        private const string EmployeeSelect = "SELECT e.*, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
+        private const string EmployeeSelect = "SELECT e.*, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
 
         public int GetEnrollNumber(string activeDirName)
         {
@@ -1484,7 +1484,7 @@ namespace Data
 
         public DataTable getContractById(string idContract)
         {
-            return Select("SELECT * FROM Contracts WHERE idContracts = @id", Param("@id", idContract));
+            return Select("SELECT * FROM Contracts WHERE idContract = @id", Param("@id", idContract));
         }
 
         public int addEmployeeContracts(string idEmployee, string idContract, DateTime dateInit, DateTime dateEnd)
@@ -1504,12 +1504,12 @@ namespace Data
 
         public DataTable GetEmployeeContracts(string idEmployee)
         {
-            return Select("SELECT ec.*, c.name, c.idContracts AS idContract FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContracts = ec.idContracts WHERE ec.deletedAt IS NULL AND ec.idEmployees = @id ORDER BY ec.dateInit", Param("@id", idEmployee));
+            return Select("SELECT ec.*, c.name, c.idContract FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContract = ec.idContracts WHERE ec.deletedAt IS NULL AND ec.idEmployees = @id ORDER BY ec.dateInit", Param("@id", idEmployee));
         }
 
         public DataTable GetEmployeeExpiredContractsByDate(string idEmployee, DateTime startDate, DateTime endDate)
         {
-            return Select("SELECT ec.*, ec.idContracts AS idContract, ec.dateInit AS startDate, ec.dateEnd AS endDate, c.name, e.name AS emplName, e.number FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContracts = ec.idContracts INNER JOIN Employees AS e ON e.idEmployees = ec.idEmployees WHERE ec.deletedAt IS NULL AND (@id IS NULL OR ec.idEmployees = @id) AND ec.dateEnd >= @start AND ec.dateEnd <= @end ORDER BY ec.dateEnd",
+            return Select("SELECT ec.*, ec.idContracts AS idContract, ec.dateInit AS startDate, ec.dateEnd AS endDate, c.name, e.name AS emplName, e.number FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContract = ec.idContracts INNER JOIN Employees AS e ON e.idEmployees = ec.idEmployees WHERE ec.deletedAt IS NULL AND (@id IS NULL OR ec.idEmployees = @id) AND ec.dateEnd >= @start AND ec.dateEnd <= @end ORDER BY ec.dateEnd",
                 Param("@id", Ref(idEmployee)), Param("@start", startDate), Param("@end", endDate));
         }
 
@@ -2251,7 +2251,7 @@ namespace Data
 
         public DataTable GetEmployeesDocumentsType(string idEmployees)
         {
-            return Select("SELECT edt.*, dt.name FROM EmployeesDocumentsType AS edt INNER JOIN DocumentsType AS dt ON dt.idDocumentsType = edt.idDocumentsType WHERE edt.deletedAt IS NULL AND edt.idEmployees = @id ORDER BY dt.name", Param("@id", idEmployees));
+            return Select("SELECT edt.*, dt.name FROM EmployeesDocumentsType AS edt INNER JOIN DocumentsType AS dt ON dt.id = edt.idDocumentsType WHERE edt.deletedAt IS NULL AND edt.idEmployees = @id ORDER BY dt.name", Param("@id", idEmployees));
         }
 
         /// <summary>
@@ -2285,7 +2285,7 @@ namespace Data
         public DataTable GetEmployeeDocuments(string idEmployee, string listIdDocumentsType)
         {
             var list = new List<SqlParameter> { Param("@id", idEmployee) };
-            var sql = "SELECT d.idDocuments, d.idEmployees, d.name, d.path, d.expirationDate, d.idDocumentsType, d.createdAt, dt.name AS documentsType FROM EmployeeDocuments AS d LEFT JOIN DocumentsType AS dt ON dt.idDocumentsType = d.idDocumentsType WHERE d.deletedAt IS NULL AND d.idEmployees = @id";
+            var sql = "SELECT d.idDocuments, d.idEmployees, d.name, d.path, d.expirationDate, d.idDocumentsType, d.createdAt, dt.name AS documentsType FROM EmployeeDocuments AS d LEFT JOIN DocumentsType AS dt ON dt.id = d.idDocumentsType WHERE d.deletedAt IS NULL AND d.idEmployees = @id";
             if (!string.IsNullOrEmpty(listIdDocumentsType)) sql += " AND d.idDocumentsType IN " + InList(listIdDocumentsType, "t", list);
             return Select(sql + " ORDER BY d.createdAt DESC", list.ToArray());
         }
@@ -2302,7 +2302,7 @@ namespace Data
         public DataTable GetAllEmployeesMovements(string listIdEmployees, DateTime startDate, DateTime endDate)
         {
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select("SELECT * FROM Moviments WHERE deletedAt IS NULL AND date >= @start AND date <= @end AND idEmployee IN " + InList(listIdEmployees, "e", list) + " ORDER BY idEmployee, date", list.ToArray());
+            return Select("SELECT m.*, e.idEmployees, e.number, e.name FROM Moviments AS m INNER JOIN Employees AS e ON e.idEmployees = m.idEmployee WHERE m.deletedAt IS NULL AND m.date >= @start AND m.date <= @end AND m.idEmployee IN " + InList(listIdEmployees, "e", list) + " ORDER BY m.idEmployee, m.date", list.ToArray());
         }
 
         /// <summary>

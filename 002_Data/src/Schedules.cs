@@ -323,7 +323,7 @@ namespace Data
         #region Employee schedule on a date
         private const string SQL_GET_EmployeeScheduleFromDate = "SET DATEFORMAT ymd SELECT s.*, ep.idProfile, pms.idMonthSchedules FROM EmployeeProfile ep INNER JOIN ProfileMonthSchedules pms ON pms.idProfile = ep.idProfile INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules INNER JOIN Schedules s ON CONVERT(nvarchar(36), s.idSchedules) = ms.{0} WHERE ep.deletedAt IS NULL AND pms.deletedAt IS NULL AND s.deletedAt IS NULL AND ep.idEmployee = @idEmployee AND pms.year = @year AND pms.month = @month AND ep.dataInit < @nextDay AND (ep.dataEnd IS NULL OR ep.dataEnd >= @day)";
         private const string SQL_GET_EmployeeShiftScheduleFromDate = "SET DATEFORMAT ymd SELECT s.*, sc.date FROM Scale sc INNER JOIN Schedules s ON s.idSchedules = sc.idSchedules WHERE sc.deletedAt IS NULL AND sc.idEmployees = @idEmployee AND sc.date >= CONVERT(date, @date) AND sc.date < DATEADD(day, 1, CONVERT(date, @date)) ORDER BY sc.createdAt DESC";
-        private const string SQL_GET_EmployeeScheduleFromInterval = "SET DATEFORMAT ymd SELECT wr.date, wr.idSchedule AS idSchedules, s.name, s.abbreviation, s.entryHour, s.exitHour, s.color, s.textColor FROM WorkResume wr LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.idEmployee = @idEmployee AND wr.date >= @startDate AND wr.date <= @endDate ORDER BY wr.date";
+        private const string SQL_GET_EmployeeScheduleFromInterval = "SET DATEFORMAT ymd SELECT ep.idEmployee, ep.dataInit, ep.dataEnd, pms.year, pms.month, ms.* FROM EmployeeProfile ep INNER JOIN ProfileMonthSchedules pms ON pms.idProfile = ep.idProfile INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules WHERE ep.deletedAt IS NULL AND pms.deletedAt IS NULL AND ep.idEmployee IN ({0}) AND ep.dataInit <= @endDate AND (ep.dataEnd IS NULL OR ep.dataEnd >= @startDate) AND pms.year * 100 + pms.month BETWEEN @startMonth AND @endMonth";
         private const string SQL_GET_EmployeeScheduleFromLastSevenDays = "SET DATEFORMAT ymd SELECT wr.date, wr.idSchedule AS idSchedules, s.* FROM WorkResume wr LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.idEmployee = @idEmployee AND wr.date >= DATEADD(day, -7, @date) AND wr.date < @date ORDER BY wr.date DESC";
         private const string SQL_GET_EmployeeByEnrollNumber = "SET DATEFORMAT ymd SELECT idEmployees FROM Employees WHERE deletedAt IS NULL AND number = @enrollNumber";
         private const string SQL_GET_ScheduleJustificationName_3 = "SET DATEFORMAT ymd SELECT TOP 1 comments FROM SchedulesChanges WHERE deletedAt IS NULL AND idEmployee = @idEmployee AND idScheduleAfter = @idSchedule AND date >= CONVERT(date, @dateTime) AND date < DATEADD(day, 1, CONVERT(date, @dateTime))";
@@ -341,9 +341,46 @@ namespace Data
             return GetTable(SQL_GET_EmployeeShiftScheduleFromDate, Param("@idEmployee", idEmployee), Param("@date", date));
         }
 
+        /// <summary>
+        /// One row per employee of the list (quoted ids joined by ", ", as Core.RecalcData builds
+        /// it): idEmployees and a column per day (yyyy-MM-dd) holding the id of that day's schedule
+        /// from the month plan of the employee's profile, the all-zero id where there is none.
+        /// </summary>
         public DataTable GetEmployeeScheduleFromInterval(string idEmployee, DateTime startDate, DateTime endDate)
         {
-            return GetTable(SQL_GET_EmployeeScheduleFromInterval, Param("@idEmployee", idEmployee), Param("@startDate", startDate), Param("@endDate", endDate));
+            var parameters = new List<SqlParameter> { Param("@startDate", startDate.Date), Param("@endDate", endDate),
+                Param("@startMonth", startDate.Year * 100 + startDate.Month), Param("@endMonth", endDate.Year * 100 + endDate.Month) };
+            DataTable plans = GetTable(string.Format(SQL_GET_EmployeeScheduleFromInterval, InList("@listIdEmployees", idEmployee, parameters)), parameters.ToArray());
+            if (plans == null) return null;
+
+            DataTable result = new DataTable();
+            result.Columns.Add("idEmployees", typeof(string));
+            for (DateTime day = startDate.Date; day <= endDate; day = day.AddDays(1))
+            {
+                result.Columns.Add(day.ToString("yyyy-MM-dd"), typeof(Guid));
+            }
+            foreach (string id in idEmployee.Replace("'", "").Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                DataRow row = result.NewRow();
+                row["idEmployees"] = id;
+                for (DateTime day = startDate.Date; day <= endDate; day = day.AddDays(1))
+                {
+                    Guid idSchedule = Guid.Empty;
+                    foreach (DataRow plan in plans.Rows)
+                    {
+                        if (string.Equals(plan["idEmployee"].ToString(), id, StringComparison.OrdinalIgnoreCase) && Convert.ToInt32(plan["year"]) == day.Year && Convert.ToInt32(plan["month"]) == day.Month &&
+                            Convert.ToDateTime(plan["dataInit"]).Date <= day && (plan["dataEnd"] == DBNull.Value || Convert.ToDateTime(plan["dataEnd"]) >= day) &&
+                            Guid.TryParse(plan[DayColumn(day.Day)].ToString(), out idSchedule))
+                        {
+                            break;
+                        }
+                        idSchedule = Guid.Empty;
+                    }
+                    row[day.ToString("yyyy-MM-dd")] = idSchedule;
+                }
+                result.Rows.Add(row);
+            }
+            return result;
         }
 
         public DataTable GetEmployeeScheduleFromLastSevenDays(string idEmployee, DateTime date)
@@ -575,7 +612,7 @@ namespace Data
         private const string SQL_DEL_WorkResume = "SET DATEFORMAT ymd UPDATE [WorkResume] SET deletedAt = @now WHERE idWorkResume = @idWorkResume AND deletedAt IS NULL";
         private const string SQL_GET_CheckIfDayIsLocked = "SET DATEFORMAT ymd SELECT idWorkResume FROM WorkResume WHERE deletedAt IS NULL AND idEmployee = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND closedState = 1";
         private const string SQL_GET_CheckIfDayIsLockedToEmployees = "SET DATEFORMAT ymd SELECT idWorkResume FROM WorkResume WHERE deletedAt IS NULL AND idEmployee = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND closedToEmployeesState = 1";
-        private const string SQL_GET_WorkResume = "SET DATEFORMAT ymd SELECT wr.*, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, d.name AS depName, s.name AS scheduleName, s.minWorkHours, s.hourToChangeDay, s.startPreviousDay, s.weekSchedule, s.monthIsento FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee LEFT JOIN Department d ON d.idDepartment = e.idDepartment LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.date >= @startDate AND wr.date <= @endDate";
+        private const string SQL_GET_WorkResume = "SET DATEFORMAT ymd SELECT wr.*, wr.idEmployee AS idEmployees, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, d.name AS depName, s.name AS scheduleName, s.minWorkHours, s.hourToChangeDay, s.startPreviousDay, s.weekSchedule, s.monthIsento FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee LEFT JOIN Department d ON d.idDepartment = e.idDepartment LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.date >= @startDate AND wr.date <= @endDate";
         private const string SQL_GET_WorkResumeMealAllowanceTotal = "SET DATEFORMAT ymd SELECT wr.idEmployee, e.name, e.number, SUM(ISNULL(wr.meal, 0)) AS total FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee WHERE wr.deletedAt IS NULL AND wr.idEmployee IN ({0}) AND wr.date >= @startDate AND wr.date <= @endDate GROUP BY wr.idEmployee, e.name, e.number";
         private const string SQL_GET_TotalWorkResumeExtraHours = "SET DATEFORMAT ymd SELECT COUNT(*) FROM WorkResumeExtraHours weh INNER JOIN WorkResume wr ON wr.idWorkResume = weh.idWorkResume WHERE weh.deletedAt IS NULL AND wr.deletedAt IS NULL AND wr.idEmployee IN ({0}) AND wr.date >= @startDate AND wr.date <= @endDate";
         private const string SQL_INSERT_WorkResumeExtraHours = "SET DATEFORMAT ymd INSERT INTO [WorkResumeExtraHours] (idWorkResumeExtraHours, idWorkResume, extraStart, extraEnd, extraHours, extraHoursApproved, createdAt) VALUES (@id, @idWorkResume, @extraStart, @extraEnd, @extraHours, @extraHoursApproved, @now)";

@@ -1,0 +1,72 @@
+using System.Data;
+using System.Linq;
+using time.track.logic;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Data.Employees and Data.Devices through DataLayer, on a database the code created.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class EmployeesDataTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public EmployeesDataTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void EmployeeIsAddedReadByIdAndDepartmentChangedAndDeleted()
+        {
+            DataLayer.DataLayer db = Create(_sql, "emp").DbMethods;
+            string sales = db.addDepartment("", "Sales", "", "S", "");
+            string idEmployee = (string)Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", sales), ("enable", true), ("insert", true));
+
+            Assert.Equal("Ana", db.getEmployee(idEmployee).Rows[0]["name"]);
+            Assert.Equal(idEmployee, db.GetEmployeesByDepartments(sales).Rows.Cast<DataRow>().Single()["idEmployees"].ToString());
+            // The same number twice is refused.
+            Assert.Equal("-2", Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Rui"), ("enable", true), ("insert", true)));
+
+            db.UpdateEmployee(idEmployee, 8, "Ana Lima", true);
+            DataRow row = db.getEmployee(idEmployee).Rows[0];
+            Assert.Equal("Ana Lima", row["name"]);
+            Assert.Equal(8, System.Convert.ToInt32(row["number"]));
+
+            db.delEmployee(idEmployee, true);
+            Assert.NotEqual(System.DBNull.Value, db.getEmployee(idEmployee).Rows[0]["deletedAt"]);
+            Assert.Equal(0, db.GetEmployeesByDepartments(sales).Rows.Count);
+        }
+
+        [Fact]
+        public void DeviceIsAddedAndListed()
+        {
+            DataLayer.DataLayer db = Create(_sql, "dev").DbMethods;
+            string idDevice = (string)Call(db, "addDevices", ("name", "Entrance"), ("ipAddress", "127.0.0.1"), ("port", 4370), ("enable", true), ("number", 3), ("serialNumber", "SN-1"));
+
+            DataRow row = db.getAllDevices().Rows.Cast<DataRow>().Single(r => r["idDevices"].ToString() == idDevice);
+            Assert.Equal("Entrance", row["name"]);
+            Assert.Equal("127.0.0.1", row["ipAddress"]);
+            Assert.Equal("SN-1", row["serialNumber"]);
+        }
+
+        [Fact]
+        public void UserSeesOnlyTheEmployeesOfHisDepartments()
+        {
+            DataLayer.DataLayer db = Create(_sql, "perm").DbMethods;
+            string sales = db.addDepartment("", "Sales", "", "S", "");
+            string stock = db.addDepartment("", "Stock", "", "T", "");
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            Call(db, "AddOrUpdateEmployee", ("number", 2), ("name", "Rui"), ("idDepartment", stock), ("enable", true), ("insert", true));
+            string idUser = (string)Call(db, "addUsers", ("name", "Boss"), ("login", "boss"), ("password", "x"), ("active", true));
+
+            Assert.Equal(0, db.addUsersDepartment(idUser, sales));
+
+            Assert.Equal(new[] { ana }, db.getAllEmployeesDetails(idUser).Rows.Cast<DataRow>().Select(r => r["idEmployees"].ToString()).ToArray());
+            Assert.Equal(2, db.getAllEmployeesDetails("").Rows.Count);
+        }
+    }
+}
