@@ -579,7 +579,7 @@ CREATE TABLE [HoursPackageResume] (
     [deletedAt] datetime NULL,
     [idEmployee] uniqueidentifier NULL,
     [idTypeHourPackageReal] uniqueidentifier NULL,
-    [justificationByEmployee] nvarchar(255) NULL,
+    [justificationByEmployee] bit NULL,
     [locked] bit NULL,
     [manual] bit NULL,
     [month] int NULL,

@@ -79,11 +79,13 @@ namespace time.track.utils.Shared
         }
 
         /// <summary>
-        /// Places a time of the working day between the day's start and end: a time before the
-        /// start belongs to the next calendar day, one after the end to the day before.
+        /// Places a time of the working day between the day's start and end: the time of day
+        /// (schedules store it on any date) is put on the start's date; a time before the start
+        /// belongs to the next calendar day, one after the end to the day before.
         /// </summary>
         public static DateTime CorrectDate(DateTime date, DateTime startOfDay, DateTime endOfDay)
         {
+            date = startOfDay.Date.Add(date.TimeOfDay);
             if (date < startOfDay)
             {
                 return date.AddDays(1);

@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using time.track.logic;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// 003's rules through Core against a database the code created: the day's work resume,
+    /// the hour bank, absence and vacation days, and the payroll export.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class CoreTests
+    {
+        private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
+        private const string ExitWork = "15fdeb65-f005-4af2-bce3-b65007b2044a";
+        private const string AllCities = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+        private readonly SqlServerFixture _sql;
+
+        public CoreTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        /// <summary>
+        /// An employee of a department whose profile plans a 9:00-18:00 schedule (8 hours, entry
+        /// tolerance 15 minutes) on every day of the month.
+        /// </summary>
+        private static string EmployeeOnDaySchedule(Logic logic, DateTime month, int number)
+        {
+            DataLayer.DataLayer db = logic.DbMethods;
+            DateTime t = new DateTime(1900, 1, 1);
+            string idSchedule = (string)Call(db, "addSchedules", ("name", "Day"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)),
+                ("startEntryHour", t.AddHours(2)), ("stopEntryHour", t.AddMinutes(15)), ("startExitHour", t.AddHours(2)), ("stopExitHour", t.AddHours(4)),
+                ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", "D"), ("code", "D" + number), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+            string idProfile = db.addProfile("Profile " + number, "", "", "P" + number, true, true);
+            string idMonth = (string)Call(db, "addMonthSchedules", Enumerable.Range(1, 31).Select(d => ("day" + d, (object)idSchedule)).ToArray());
+            db.addProfileMonthSchedule(month.Year, month.Month, idProfile, idMonth);
+            string idDepartment = db.addDepartment("", "Department " + number, "", "D" + number, "");
+            string idEmployee = (string)Call(db, "AddOrUpdateEmployee", ("number", number), ("name", "Employee " + number), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", month.AddYears(-1)));
+            db.addEmployeeProfile(idEmployee, idProfile, month.AddYears(-1), month.AddYears(1));
+            logic.Parameters.AllAuxTab.Employees = db.getAllEmployeesDetails("");
+            return idEmployee;
+        }
+
+        private static DataRow WorkResume(Logic logic, string idEmployee, DateTime day)
+        {
+            return logic.DbMethods.GetWorkResume(day, day.AddDays(1).AddSeconds(-1), idEmployee).Rows.Cast<DataRow>().Single();
+        }
+
+        private static TimeSpan Time(DataRow row, string column)
+        {
+            return Convert.ToDateTime(row[column]).TimeOfDay;
+        }
+
+        [Fact]
+        public void RecalcDataStoresTheDayWithWorkedTimeExtraHoursLatenessAndFaults()
+        {
+            Logic logic = Create(_sql, "core");
+            DateTime day = new DateTime(2026, 3, 4);
+            string idEmployee = EmployeeOnDaySchedule(logic, day, 1);
+            string idDevice = (string)Call(logic.DbMethods, "addDevices", ("name", "Entrance"), ("enable", true), ("number", 1), ("isTimeDevice", true));
+            // The terminal's punches, typed entry/exit by the automatic analysis of the day.
+            foreach (DateTime punch in new[] { day.AddHours(9).AddMinutes(30), day.AddHours(19) })
+            {
+                Call(logic.DbMethods, "addMoviment", ("date", punch), ("idEmp", idEmployee), ("movimentType", ""), ("device", idDevice), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            }
+            logic.Parameters.ParametersDto.AutomaticAnalyseMovs = true;
+
+            logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
+
+            Assert.Equal(new[] { EntryWork, ExitWork }, logic.DbMethods.GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployee, day, day.AddDays(1)).Rows.Cast<DataRow>().Select(r => r["movimentType"].ToString()).ToArray());
+            // 9:30 to 19:00: the 8 expected hours, 1:30 extra, 15 minutes late past the tolerance.
+            DataRow worked = WorkResume(logic, idEmployee, day);
+            Assert.Equal(TimeSpan.FromHours(8), Time(worked, "expectedWorkHours"));
+            Assert.Equal(TimeSpan.FromHours(8), Time(worked, "efectiveWorkHours"));
+            Assert.Equal(TimeSpan.FromMinutes(90), Time(worked, "extraHours"));
+            Assert.True((bool)worked["late"]);
+            Assert.Equal(TimeSpan.FromMinutes(15), Time(worked, "lateTime"));
+            Assert.False((bool)worked["fault"]);
+            // The next day has the schedule and no punches: a fault.
+            DataRow missed = WorkResume(logic, idEmployee, day.AddDays(1));
+            Assert.True((bool)missed["fault"]);
+            Assert.Equal(TimeSpan.Zero, Time(missed, "efectiveWorkHours"));
+        }
+
+        [Fact]
+        public void HourBankBalanceCarriesTheCappedLastMonthAndAddsTheApprovedDays()
+        {
+            Logic logic = Create(_sql, "bank");
+            DateTime month = new DateTime(2026, 3, 1);
+            string idEmployee = EmployeeOnDaySchedule(logic, month, 2);
+            DataLayer.DataLayer db = logic.DbMethods;
+            const string packageHours = "28e78659-e182-484f-9a16-3db0aaffd012";
+            db.InsertHoursPackage(idEmployee, month.AddMonths(-1), 300);
+            db.InsertHoursPackageResume(idEmployee, 90, month.AddDays(3), true, packageHours, true);
+            db.InsertHoursPackageResume(idEmployee, -30, month.AddDays(4), true, packageHours, true);
+            db.InsertHoursPackageResume(idEmployee, 45, month.AddDays(5), false, packageHours, true);
+            logic.Parameters.ParametersDto.HourPackageMaxMonthPass = 120;
+
+            logic.Core.updateHoursPackageTable(idEmployee, month.AddDays(9), null, null);
+
+            Assert.Equal(120 + 90 - 30, Convert.ToInt32(db.GetAllHoursPackageFiltrerByIdEmployeeAndDate(idEmployee, 3, 2026).Rows[0]["balance"]));
+        }
+
+        [Fact]
+        public void AbsenceAndVacationDaysLeaveOutHolidays()
+        {
+            Logic logic = Create(_sql, "days");
+            DateTime monday = new DateTime(2026, 3, 2);
+            string idEmployee = EmployeeOnDaySchedule(logic, monday, 3);
+            logic.DbMethods.addHolidays(4, 3, 2026, false, "Local", "", AllCities, false);
+            logic.Parameters.AllAuxTab.Holidays = logic.DbMethods.getAllHolidays();
+
+            Assert.Equal(4, new Absences(logic).CalculateNumbDays(idEmployee, monday, monday.AddDays(4)));
+
+            foreach (DateTime day in new[] { monday.AddDays(1), monday.AddDays(2) })
+            {
+                logic.DbMethods.addEmployeeVacations(idEmployee, day, day, 1, "", true, "", out _, true);
+            }
+            logic.Core.RecalcData(null, idEmployee, monday, monday.AddDays(3), false, false, null);
+
+            // No punches on any of the three days: a fault, a vacation day, a holiday.
+            Assert.True((bool)WorkResume(logic, idEmployee, monday)["fault"]);
+            DataRow vacation = WorkResume(logic, idEmployee, monday.AddDays(1));
+            Assert.True((bool)vacation["onVacancies"]);
+            Assert.False((bool)vacation["fault"]);
+            Assert.Equal(TimeSpan.Zero, Time(vacation, "expectedWorkHours"));
+            DataRow holiday = WorkResume(logic, idEmployee, monday.AddDays(2));
+            Assert.True((bool)holiday["isHoliday"]);
+            Assert.False((bool)holiday["fault"]);
+        }
+
+        [Fact]
+        public void PrimaveraFileHoldsOneFixedWidthLinePerAbsenceRow()
+        {
+            DataTable rows = new DataTable();
+            foreach (string column in new[] { "HorasFaltas", "Funcionario", "Data", "Codigo", "Duracao", "Horas", "Subs.Alimentacao", "Subs.Turno", "ExcluiEstatisticas", "ExcluiProcessamento" })
+            {
+                rows.Columns.Add(column);
+            }
+            rows.Rows.Add("F", "42", new DateTime(2026, 3, 5).ToString(), "001", "8.5", "H", "S", "N", "0", "1");
+            rows.Rows.Add("", "", new DateTime(2026, 3, 6).ToString(), "", "1", "H", "S", "N", "0", "1");
+            rows.Rows.Add("F", "1234567", new DateTime(2026, 3, 9).ToString(), "002", "4", "H", "N", "N", "0", "0");
+            string folder = Path.Combine(Path.GetTempPath(), "primavera-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                new Primavera().generateFile(rows, "faltas.txt", folder, "", false);
+
+                Assert.Equal(new[] { "F        4205032026001 8.5HSN1", "F   123456709032026002   4HNN0" }, File.ReadAllLines(Path.Combine(folder, "faltas.txt")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
