@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using time.track.logic;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// 003's reports fed by their Reporting.logicReport* builders from rows in the database stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ReportsTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public ReportsTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void VacationsOverallPdfHoldsTheEmployeesAndTheirVacationDays()
+        {
+            Logic logic = Create(_sql, "rep");
+            DataLayer.DataLayer db = logic.DbMethods;
+            string sales = db.addDepartment("", "Sales", "", "S", "");
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 41), ("name", "Ana Lima"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            string rui = (string)Call(db, "AddOrUpdateEmployee", ("number", 42), ("name", "Rui Costa"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            db.addEmployeeVacations(ana, new DateTime(2026, 3, 3), new DateTime(2026, 3, 5), 3, "", true, "", out _, true);
+
+            DataTable result = null, totals = null, months = null;
+            Reporting.logicReportVacationsOverall.ConsultData(logic, new ArrayList { ana, rui }, null, 2026, 0, 3, ref result, ref totals, ref months);
+            Assert.Single(result.Select("idEmployees = '" + ana + "' AND day3 = 'F' AND day4 = 'F' AND day5 = 'F' AND day6 = ''"));
+
+            // The layout the portal's ReportVacationsOverall opens with departments shown, for the
+            // logged-in user (printed on it) with the default logo.
+            logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+            logic.Parameters.ParametersDto.CompanyLogo = "logologic.png";
+            var report = new time.track.XtraReportVacationsOverallWithDepartment(logic);
+            report.addData(months, result, totals, false);
+            string pdf = Path.Combine(Path.GetTempPath(), "vacations-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                report.ExportToPdf(pdf);
+
+                string text = PdfText(pdf);
+                Assert.Contains("Ana Lima", text);
+                Assert.Contains("Rui Costa", text);
+                Assert.Contains("March", text);
+                Assert.Contains("boss", text);
+                // Ana's three vacation days, marked on the days and counted in the approved totals.
+                Assert.Contains("F\n\nF\n\nF", text);
+                Assert.Contains("0\n\n0\n\n1\n\n1\n\n1\n\n0", text);
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
+        /// <summary>The text of a PDF, by pdftotext (poppler-utils).</summary>
+        private static string PdfText(string pdf)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+                return text;
+            }
+        }
+    }
+}
