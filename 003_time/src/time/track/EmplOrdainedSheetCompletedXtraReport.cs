@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using time.track.logic;
+using time.track.utils.Shared;
 
 namespace time.track {
     public partial class EmplOrdainedSheetCompletedXtraReport : DevExpress.XtraReports.UI.XtraReport {

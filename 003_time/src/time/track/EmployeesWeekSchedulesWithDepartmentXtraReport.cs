@@ -192,7 +192,7 @@ namespace time.track
             }
             catch (Exception e)
             {
-                Shared.Log.Error("addData: " + e.Message, e);
+                utils.Shared.Log.Error("addData: " + e.Message, e);
             }
             // An empty title keeps the localized WeekReport title.
             if (title != "")
