@@ -168,9 +168,9 @@ public partial class EmployeeDayResumeLate : BasePage
 
 
             Reporting.logicReportGeneral.ConsultData(TimeTrackLogic.Logic, aloEmployees, ASPxDateEdit1.Date, ASPxDateEdit2.Date, this.TimeTrackLogic.Logic.Parameters.ParametersDto.ShowAbsencesColor, ASPxCheckBoxShowJustification.Checked, false, false, false,
-                ASPxCheckBoxShowMovementsDetailsInObservations.Checked, out dtAux, out dtEmployeeDiffExpectedEffective_Aux,
-                out dtEmployeeResumeDelaysEarlyLeave_Aux, out dtResumeLateTime, out dtResumeLate, out dtSelectedEmployees_Aux,
-                out dtEmployeeDayResume_Aux, out dtEmployeeDayResumeComplete, out dtEmployeeResumeMovements, out selectedEmployees,
+                ASPxCheckBoxShowMovementsDetailsInObservations.Checked, ref dtAux, ref dtEmployeeDiffExpectedEffective_Aux,
+                ref dtEmployeeResumeDelaysEarlyLeave_Aux, ref dtResumeLateTime, ref dtResumeLate, ref dtSelectedEmployees_Aux,
+                ref dtEmployeeDayResume_Aux, ref dtEmployeeDayResumeComplete, ref dtEmployeeResumeMovements, ref selectedEmployees,
                 false, false, false, false, false, false);
 
 

@@ -225,9 +225,9 @@ public partial class EmployeeDayResumeMovements : BasePage
 
 
             Reporting.logicReportGeneral.ConsultData(TimeTrackLogic.Logic, aloEmployees, ASPxDateEdit1.Date, ASPxDateEdit2.Date, this.TimeTrackLogic.Logic.Parameters.ParametersDto.ShowAbsencesColor,
-                false, false, false, false, false, out dtAux, out dtEmployeeDiffExpectedEffective_Aux,
-                out dtEmployeeResumeDelaysEarlyLeave_Aux, out dtResumeLateTime, out dtResumeLate, out dtSelectedEmployees_Aux,
-                out dtEmployeeDayResume_Aux, out dtEmployeeDayResumeComplete, out dtEmployeeResumeMovements, out selectedEmployees,
+                false, false, false, false, false, ref dtAux, ref dtEmployeeDiffExpectedEffective_Aux,
+                ref dtEmployeeResumeDelaysEarlyLeave_Aux, ref dtResumeLateTime, ref dtResumeLate, ref dtSelectedEmployees_Aux,
+                ref dtEmployeeDayResume_Aux, ref dtEmployeeDayResumeComplete, ref dtEmployeeResumeMovements, ref selectedEmployees,
                 false, false, false, false, false, false);
 
 

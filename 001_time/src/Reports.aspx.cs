@@ -312,8 +312,8 @@ public class EfectiveWork : BasePage
             DataTable _dttableMarcations = new DataTable();
 
             Reporting.logicReportGeneral.ConsultData(TimeTrackLogic.Logic, emp, ASPxDateEdit1.Date, ASPxDateEdit2.Date, TimeTrackLogic.Logic.Parameters.ParametersDto.ShowAbsencesColor, false, false, false, false, false,
-                                                                        out dtProcessamento, out dtEmpsProc, out dtConsolidatedMarcations, out dttableconsolidatedabsencevacations, out dttableconsolidatedmealvouchers, out dtEmpsProcIds, out _dtEmpsFiltered, out _dttableMarcations, out _dttableMarcationsEFetivas,
-                                                                        out dttablePackageinfo, false, ASPxCheckBoxParamExtraHours.Checked, false, false, false, false);
+                                                                        ref dtProcessamento, ref dtEmpsProc, ref dtConsolidatedMarcations, ref dttableconsolidatedabsencevacations, ref dttableconsolidatedmealvouchers, ref dtEmpsProcIds, ref _dtEmpsFiltered, ref _dttableMarcations, ref _dttableMarcationsEFetivas,
+                                                                        ref dttablePackageinfo, false, ASPxCheckBoxParamExtraHours.Checked, false, false, false, false);
             // Copies decouple result and selectedEmployees from the tables ConsultData returned.
             // On an exception both keep their old values, because the catch only logs.
             result = dtProcessamento.Copy();

@@ -85,6 +85,14 @@ namespace Program.Tests
             DataRow missed = WorkResume(logic, idEmployee, day.AddDays(1));
             Assert.True((bool)missed["fault"]);
             Assert.Equal(TimeSpan.Zero, Time(missed, "efectiveWorkHours"));
+
+            // The day resume the portal's pages and the service's report read from it.
+            DataTable result = new DataTable(), selected = new DataTable(), other = new DataTable();
+            Reporting.logicReportGeneral.ConsultData(logic, new System.Collections.ArrayList { idEmployee }, day, day.AddDays(1), false, false, false, false, false, false,
+                ref result, ref other, ref other, ref other, ref other, ref selected, ref other, ref other, ref other, ref other, false, false, false, false, false, false);
+            Assert.Equal("Employee 1", selected.Rows.Cast<DataRow>().Single()["name"]);
+            Assert.Equal(new[] { "2026-03-04 09:30 19:00 08:00 00:15 01:30 0", "2026-03-05   00:00  00:00 1" },
+                result.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["date"], r["movEntry1"], r["movExit1"], r["efectiveHours"], r["late"], r["extraHoursOriginalValue"], r["fault"])).ToArray());
         }
 
         [Fact]

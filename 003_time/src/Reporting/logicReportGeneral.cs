@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using System.Data;
 using time.track.logic;
@@ -38,6 +39,123 @@ namespace Reporting
                 }
             }
             return location;
+        }
+
+        /// <summary>
+        /// The day resume of the selected employees between two dates, as the portal's day-resume
+        /// pages, the treatment grid, the reports page and the service's fortnight report read it.
+        /// result gets one row per employee and day of the stored work resume (number, name,
+        /// depName, date, schedule, movEntry1..5/movExit1..5 as HH:mm, expectedHours, efectiveHours,
+        /// late, lateTime, fault, extraHoursOriginalValue, extraHoursManualValue,
+        /// packageHoursBalanceDayOriginal, packageHoursBalanceDayManual, absenceInfo, observations,
+        /// closed, closedToEmployees); selectedEmployees one row per employee (idEmployees, number,
+        /// name, depName). The other tables are left as the caller passed them. With
+        /// showMovementsLocation each movement time carries its tag from GetMovementLocation.
+        /// Errors are logged and swallowed, so callers may get partly filled tables.
+        /// </summary>
+        public static void ConsultData(Logic pLogic, ArrayList selectedIdEmployees, DateTime searchStart, DateTime searchStop, bool showAbsencesColor,
+            bool showJustification, bool option1, bool option2, bool option3, bool showMovementsDetailsInObservations,
+            ref DataTable result, ref DataTable table2, ref DataTable table3, ref DataTable table4, ref DataTable table5,
+            ref DataTable selectedEmployees, ref DataTable table7, ref DataTable table8, ref DataTable table9, ref DataTable table10,
+            bool option4, bool extraHours, bool showMovementsLocation, bool zones, bool includeLateOnFault, bool option5)
+        {
+            try
+            {
+                result = new DataTable();
+                foreach (string column in new[] { "idEmployees", "number", "name", "depName", "date", "schedule" })
+                {
+                    result.Columns.Add(column, typeof(string));
+                }
+                for (int i = 1; i <= 5; i++)
+                {
+                    result.Columns.Add("movEntry" + i, typeof(string));
+                    result.Columns.Add("movExit" + i, typeof(string));
+                }
+                foreach (string column in new[] { "expectedHours", "efectiveHours", "late", "lateTime", "fault", "extraHoursOriginalValue", "extraHoursManualValue",
+                    "packageHoursBalanceDayOriginal", "packageHoursBalanceDayManual", "absenceInfo", "observations", "closed", "closedToEmployees" })
+                {
+                    result.Columns.Add(column, typeof(string));
+                }
+                selectedEmployees = new DataTable();
+                foreach (string column in new[] { "idEmployees", "number", "name", "depName" })
+                {
+                    selectedEmployees.Columns.Add(column, typeof(string));
+                }
+                if (selectedIdEmployees == null || selectedIdEmployees.Count == 0)
+                {
+                    return;
+                }
+
+                string listIdEmployees = string.Join(", ", selectedIdEmployees.Cast<object>().Select(id => "'" + id + "'"));
+                DataTable resume = pLogic.DbMethods.GetWorkResume(searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1), "", listIdEmployees);
+                DataTable movements = showMovementsLocation ? pLogic.DbMethods.GetAllEmployeesMovements(listIdEmployees, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1)) : null;
+
+                foreach (object idEmployee in selectedIdEmployees)
+                {
+                    DataRow[] days = resume == null ? new DataRow[0] : resume.Select(string.Format("idEmployees = '{0}'", idEmployee.ToString().Replace("'", "''")), "date");
+                    DataRow employee = days.Length > 0 ? days[0] : null;
+                    if (employee == null)
+                    {
+                        DataTable dtEmployee = pLogic.DbMethods.getEmployee(idEmployee.ToString());
+                        if (dtEmployee == null || dtEmployee.Rows.Count == 0)
+                        {
+                            continue;
+                        }
+                        employee = dtEmployee.Rows[0];
+                    }
+                    selectedEmployees.Rows.Add(idEmployee.ToString(), employee["number"].ToString(), employee["name"].ToString(),
+                        employee.Table.Columns.Contains("depName") ? employee["depName"].ToString() : employee["department"].ToString());
+
+                    foreach (DataRow day in days)
+                    {
+                        DataRow row = result.NewRow();
+                        row["idEmployees"] = idEmployee.ToString();
+                        row["number"] = day["number"].ToString();
+                        row["name"] = day["name"].ToString();
+                        row["depName"] = day["depName"].ToString();
+                        row["date"] = SharedUtils.GetDateTime(day["date"]).ToString("yyyy-MM-dd");
+                        row["schedule"] = day["scheduleName"].ToString();
+                        // m1..m10 hold the day's movements in order, entry then exit; an unused one
+                        // keeps the 1900 date.
+                        for (int i = 1; i <= 10; i++)
+                        {
+                            DateTime movement = SharedUtils.GetDateTime(day["m" + i]);
+                            row[(i % 2 == 1 ? "movEntry" : "movExit") + ((i + 1) / 2)] = movement.Year <= 1900 ? "" : movement.ToString("HH:mm") + (showMovementsLocation ? " " + GetMovementLocation(movements, movement) : "");
+                        }
+                        row["expectedHours"] = Hours(day["expectedWorkHours"]);
+                        row["efectiveHours"] = Hours(day["efectiveWorkHours"]);
+                        row["late"] = SharedUtils.GetBool(day["late"], false) ? Hours(day["lateTime"]) : "";
+                        row["lateTime"] = Hours(day["lateTime"]);
+                        row["fault"] = SharedUtils.GetBool(day["fault"], false) || (includeLateOnFault && SharedUtils.GetBool(day["late"], false)) ? "1" : "0";
+                        row["extraHoursOriginalValue"] = Hours(day["extraHours"]);
+                        row["extraHoursManualValue"] = SharedUtils.GetBool(day["extraHoursManual"], false) ? Hours(day["extraHoursManualValue"]) : "";
+                        row["packageHoursBalanceDayOriginal"] = Hours(day["hoursPackage"]);
+                        row["packageHoursBalanceDayManual"] = "";
+                        row["absenceInfo"] = day["absenceDescription"].ToString();
+                        string observations = day["observations"].ToString();
+                        if (showJustification && day["comments"].ToString() != "")
+                        {
+                            observations = (observations + " " + day["comments"]).Trim();
+                        }
+                        row["observations"] = observations;
+                        row["closed"] = SharedUtils.GetBool(day["closedState"], false) ? "1" : "0";
+                        row["closedToEmployees"] = SharedUtils.GetBool(day["closedToEmployeesState"], false) ? "1" : "0";
+                        result.Rows.Add(row);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("logicReportGeneral.ConsultData", ex);
+            }
+        }
+
+        /// <summary>
+        /// A time stored as a date (1900-01-01 plus the time) as HH:mm; empty when there is none.
+        /// </summary>
+        private static string Hours(object value)
+        {
+            return value == null || value == DBNull.Value ? "" : SharedUtils.GetDateTime(value).ToString("HH:mm");
         }
     }
 }
