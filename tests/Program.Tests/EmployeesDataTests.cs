@@ -31,6 +31,17 @@ namespace Program.Tests
             // The same number twice is refused.
             Assert.Equal("-2", Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Rui"), ("enable", true), ("insert", true)));
 
+            // Her contract and document types, joined on the keys their lists are read by.
+            db.addContracts("Permanent");
+            string idContract = db.getAllContracts().Rows.Cast<DataRow>().Single()["idContract"].ToString();
+            Assert.Equal("Permanent", db.getContractById(idContract).Rows[0]["name"]);
+            db.addEmployeeContracts(idEmployee, idContract, new System.DateTime(2026, 1, 1), new System.DateTime(2026, 12, 31));
+            Assert.Equal("Permanent", db.GetEmployeeContracts(idEmployee).Rows.Cast<DataRow>().Single()["name"]);
+            db.AddDocumentsType("Passport");
+            string idDocumentsType = db.GetAllDocumentsType().Rows.Cast<DataRow>().Single(r => r["name"].ToString() == "Passport")["id"].ToString();
+            db.AddEmployeesDocumentsType(idEmployee, idDocumentsType);
+            Assert.Equal("Passport", db.GetEmployeesDocumentsType(idEmployee).Rows.Cast<DataRow>().Single()["name"]);
+
             db.UpdateEmployee(idEmployee, 8, "Ana Lima", true);
             DataRow row = db.getEmployee(idEmployee).Rows[0];
             Assert.Equal("Ana Lima", row["name"]);
