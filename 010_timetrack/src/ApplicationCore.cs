@@ -6,7 +6,6 @@ using DataLayer;
 using DeviceConnections;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using time.track.Core.API;
 using time.track.logic;
 using time.track.utils;
 using PersonaTO = DataLayer.UserTO;

@@ -18,7 +18,6 @@ using DeviceConnections;
 using time.track.Properties;
 using time.track.utils;
 using Timer = System.Timers.Timer;
-using time.track.exceptions;
 using System.Data.SqlClient;
 using static DataLayer.LogicLayer;
 

@@ -22,7 +22,6 @@ using time.track.logic;
 using time.track.utils;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using DevExpress.XtraEditors;
-using time.track.utils.pushAPI;
 
 namespace time.track
 {

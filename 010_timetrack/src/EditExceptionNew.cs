@@ -20,9 +20,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Time22.Tools;
 using time.track.logic;
-using WindowsFormsApplication7;
 
 #pragma warning disable RCS1090
 

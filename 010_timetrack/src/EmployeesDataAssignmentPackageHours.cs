@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Controls;
 using DevExpress.XtraLayout.Utils;
-using time.track.dal;
 using time.track.logic;
-using time.track.library;
 using DevExpress.XtraEditors.Controls;
 using time.track.utils;
 

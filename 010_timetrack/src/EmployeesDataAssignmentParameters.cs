@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils.Controls;
 using time.track.logic;
 using time.track.utils;
-using time.track.dal;
 
 namespace time.track
 {

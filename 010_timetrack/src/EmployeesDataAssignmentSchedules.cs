@@ -2,18 +2,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using time.track.framework.Classes.Enumerations;
-using time.track.framework.Classes.Functions;
-using time.track.framework.Classes.Logic;
-using time.track.logic.Classes.Functions;
 using DevExpress.Data;
-using time.track.framework.Classes;
-using time.track.utils.Classes.Logic;
-using time.track.utils.Classes.Enumerations;
-using time.track.framework.Classes.EventArgs;
-using time.track.framework.Classes.WinForms;
-using time.track.framework.Classes.Controls;
-using time.track.utils.Classes.Functions;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
@@ -21,9 +10,7 @@ using ClosedXML;
 using DevExpress.XtraTreeList.Nodes;
 using ClosedXML.Excel;
 using log4net;
-using time.track.logic.Logic;
 using System.Security.Cryptography.X509Certificates;
-using aldetec_logic;
 
 namespace time.track
 {

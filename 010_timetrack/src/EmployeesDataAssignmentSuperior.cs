@@ -15,23 +15,9 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Drawing;
 
-using time.track.framework.Classes;
-using time.track.framework.Classes.Constructor;
-using time.track.framework.Classes.Functions;
-using time.track.framework.Classes.WinForms;
-using time.track.framework.Classes.Enumerations;
-using time.track.framework.Classes.EventArgs;
-using time.track.framework.Classes.Controls;
-using time.track.framework.Classes.Factory;
 
-using time.track.logic.Classes.Functions;
-using time.track.logic.Logic;
 
-using time.track.utils.Classes.Enumerations;
-using time.track.utils.Classes.Functions;
-using time.track.utils.Classes.Logic;
 
-using aldetec_logic;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ClosedXML.Excel;
@@ -42,15 +28,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting.Export.Pdf;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
-using time.track.framework.Classes.Settings;
-using time.track.framework.Classes.SystemConfigurationDB;
 using ClosedXML;
 using DevExpress.XtraCharts.Native;
 using System.Security.Cryptography.X509Certificates;
-using aldetec_logic.Classes;
 using log4net;
 using DevExpress.XtraPrinting.Native;
-using aldetec_logic.Classes.Settings;
 
 namespace time.track
 {

@@ -17,24 +17,10 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using aldetec_logic;
 using ClosedXML.Excel;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using time.track.framework.Classes.Functions;
-using time.track.framework.Classes;
-using time.track.framework.Classes.Constructor;
-using time.track.framework.Classes.Controls;
-using time.track.framework.Classes.Enumerations;
-using time.track.framework.Classes.Factory;
-using time.track.framework.Classes.SystemConfigurationDB;
-using time.track.framework.Classes.WinForms;
-using time.track.logic.Classes.Functions;
-using time.track.logic.Logic;
-using time.track.utils.Classes.Enumerations;
-using time.track.utils.Classes.Functions;
-using time.track.utils.Classes.Logic;
 
 namespace time.track
 {

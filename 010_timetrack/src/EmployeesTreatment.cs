@@ -10,8 +10,6 @@ namespace time.track
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
     using Microsoft.CSharp.RuntimeBinder;
-    using Nexus;
-    using onlyconnect;
     using System;
     using System.Collections;
     using System.ComponentModel;

@@ -6,7 +6,6 @@ namespace time.track
     using DevExpress.XtraLayout;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
-    using Nexus;
     using System;
     using System.ComponentModel;
     using System.Data;

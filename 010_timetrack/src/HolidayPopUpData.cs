@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Collections;
-using Time_Track_Class;
 using time.track.logic;
 using time.track.utils;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using System.Data;
-using DalbeVia.Modules.Security.Database;
-using DalbeVia.Modules.Security.DBModel;
 using RestSharp;
 using Newtonsoft.Json.Linq;
 using System.Linq;
@@ -13,10 +11,8 @@ using Microsoft.ApplicationBlocks.Data;
 using System.IO;
 using DevExpress.XtraSplashScreen;
 using DataTable = System.Data.DataTable;
-using DalbeVia.Modules.Security.Extra;
 using System.Runtime.ExceptionServices;
 using DevExpress.XtraCharts;
-using DalbeVia.Modules.Security.Migration;
 
 namespace time.track
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.logic;
-using time.track.utility;
 using DevExpress.XtraEditors;
 
 

@@ -11,13 +11,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.utils;
 using DevExpress.XtraSplashScreen;
-using DalbeVia.Modules.Security.Database;
-using DalbeVia.Modules.Security.DBModel;
 using Newtonsoft.Json.Linq;
-using DalbeVia.Modules.Security.Migration;
-using dalbevia.persistence;
 using System.Runtime.ExceptionServices;
-using DalbeVia.Modules.Security.Extra;
 using System.Threading;
 
 namespace time.track

@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DataLayer;
-using time.track.utility;
 using DevExpress.XtraEditors.Mask;
 
 namespace time.track

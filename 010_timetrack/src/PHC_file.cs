@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
-using DataLayer.Extensions;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
@@ -15,10 +14,7 @@ using System.Data.SqlClient;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using log4net;
-using time.track.framework.db;
-using time.track.Settings;
 using System.Threading.Tasks;
-using AutoClosingMessageBox;
 using time.track.logic;
 
 namespace time.track

@@ -9,11 +9,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using PushServer.Enums;
 using SupremaServer;
-using time.track.logic.Devices.Suprema;
-using time.track.logic.Devices.ZK.BioStation;
-using time.track.logic.PhcApi;
 using time.track.utils;
 
 namespace time.track

@@ -7,14 +7,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using DeviceConnections;
-using PushServer.Enums;
 using QRCoder.Extensions;
 using SupremaServer;
-using time.track.logic.Devices.Suprema;
-using time.track.logic.Devices.ZK;
-using time.track.logic.PhcApi;
 using time.track.utils;
-using UserManagement.Controls;
 
 namespace time.track
 {

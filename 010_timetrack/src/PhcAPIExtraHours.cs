@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using time.track.logic.PhcApi;
 using time.track.utils;
 
 namespace time.track

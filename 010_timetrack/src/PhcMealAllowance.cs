@@ -11,12 +11,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using time.track.framework.db;
 using time.track.logic;
-using time.track.reports;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
-using time.track.Settings;
 
 namespace time.track
 {

@@ -5,10 +5,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Windows.Forms;
-using time.track.framework.db;
 using time.track.logic;
 using DevExpress.XtraGrid.Views.Grid;
-using time.track.Settings;
 
 namespace time.track
 {

@@ -17,7 +17,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.Utils;
 using time.track.logic;
-using time.track.util;
 using DevExpress.LookAndFeel;
 
 

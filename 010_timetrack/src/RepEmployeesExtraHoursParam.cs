@@ -20,7 +20,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
 using DevExpress.XtraLayout.Utils;
 using time.track.logic;
-using time.track.util;
 using DevExpress.LookAndFeel;
 
 namespace time.track

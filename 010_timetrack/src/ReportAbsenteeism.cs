@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Collections;
 using time.track.utils;
 using time.track.logic;
-using time.track.tools;
 using DataLayer;
 
 namespace time.track

@@ -11,7 +11,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using time.track.logic;
-using time.track.tools;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.LookAndFeel;
 using time.track.utils;

@@ -12,11 +12,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using time.track.classes;
-using time.track.errors;
 using time.track.logic;
 using time.track.utils;
-using time.track.framework.Forms;
 using static time.track.MainMenu;
 
 namespace time.track {

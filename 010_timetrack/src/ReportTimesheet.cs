@@ -5,7 +5,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.utils;
-using AutoClosingMessageBoxFactory;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
@@ -14,7 +13,6 @@ using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.utils;
 using System.Data;
-using time.track_client;
 
 namespace time.track
 {

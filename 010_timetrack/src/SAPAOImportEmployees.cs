@@ -10,14 +10,11 @@ using System.Windows.Forms;
 using System;
 using System.ComponentModel;
 using time.track.framework;
-using time.track.logic.Globals;
 using DevExpress.Utils.Extensions;
 using time.track.logic;
-using time.track.logic.RuleBase;
 using log4net.Repository.Hierarchy;
 using System.Security.Cryptography;
 using System.Data;
-using dalbeviaTimeTrack;
 
 namespace time.track
 {

@@ -11,10 +11,6 @@ using DevExpress.XtraTreeList.Nodes;
 using time.track.framework;
 using time.track.logic;
 using time.track.utils;
-using TimeTrack.Utils;
-using TimeTrack.UI;
-using TimeTrack;
-using TimeTrack.UIControls;
 
 namespace time.track
 {

@@ -15,7 +15,6 @@ using time.track.framework;
 using time.track.logic;
 using time.track.utils;
 using System.Threading;
-using time.track.logic.hw;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace time.track

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using time.track.Resources;
 
 namespace time.track
 {

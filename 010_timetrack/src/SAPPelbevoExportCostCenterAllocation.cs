@@ -27,11 +27,9 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.framework;
 using time.track.logic;
-using time.track.devexpress.reports;
 using time.track.utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraLayout.Helpers;
-using TMService;
 
 
 namespace time.track

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using time.track.logic;
-using time.track.ReportsLocal;
 using time.track.utils;
 
 namespace time.track

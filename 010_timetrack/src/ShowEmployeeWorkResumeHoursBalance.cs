@@ -15,7 +15,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using time.track.logic;
-using time.track.ReportsLocal;
 
 namespace time.track
 {

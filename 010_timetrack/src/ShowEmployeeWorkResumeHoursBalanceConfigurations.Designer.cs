@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using time.track.framework;
-using time.track.framework.DTO;
 
 namespace time.track
 {

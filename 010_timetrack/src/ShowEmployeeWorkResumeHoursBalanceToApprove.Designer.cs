@@ -11,9 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.framework;
-using time.track.framework.DTO;
 using time.track.logic;
-using Utils;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 
 namespace time.track

@@ -9,7 +9,6 @@ using time.track.utils;
 using System.ComponentModel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using time.track.logic.PhcApi;
 using System.Net.Http;
 
 namespace time.track

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using time.track.HysEventLogTableAdapters;
 using time.track.utils;
 
 namespace time.track.Construction

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using dalbevia.time.track;
 using DevExpress.XtraTreeList.Columns;
 
 

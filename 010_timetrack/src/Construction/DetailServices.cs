@@ -12,11 +12,8 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
-using dalbevia.time.track;
 using RestSharp;
 using RestSharp.Authenticators;
-using time.track.LogicaNegocio;
-using time.track.Utils;
 namespace time.track.Construction
 {
     public partial class DetailServices : UserControl

@@ -1,7 +1,6 @@
 using System.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WMPLib;
 
 namespace time.track.Core
 {

@@ -1,0 +1,313 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
+
+namespace time.track
+{
+    /// <summary>
+    /// The main window of the back office: the menu of the screens (the entries of ListMenus whose
+    /// screen is part of the program) and the tabs where each screen opens. The screens reach the
+    /// data, the resources and the messages through it.
+    /// </summary>
+    public partial class FormMain : XtraForm
+    {
+        #region Menu
+
+        /// <summary>
+        /// The screen class (in time.track) each menu entry opens. An entry shows in the menu only when
+        /// its class is part of the program.
+        /// </summary>
+        private static readonly Dictionary<ListMenus, string> menuScreens = new Dictionary<ListMenus, string>
+        {
+            { ListMenus.MovimentsDashboard, "MovimentsDashboard" },
+            { ListMenus.EmployeesSchedule, "EmployeesSchedules" },
+            { ListMenus.EmployeeSuperior, "EmployeesSuperior" },
+            { ListMenus.EmployeesWorkResume, "ShowEmployeeWorkResume" },
+            { ListMenus.EmployeesWorkResumeExtraHours, "ShowEmployeeWorkResumeExtraHours" },
+            { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ShowEmployeeWorkResumeExtraHoursDetails" },
+            { ListMenus.EmployeesTreatment, "EmployeesTreatment" },
+            { ListMenus.PackageHoursReportDayResume, "RepEmplDayResumeMovsWithPackageHours" },
+            { ListMenus.PackageHoursReportTotalsPeriod, "ReportPackageHoursTotalsPeriod" },
+            { ListMenus.PackageHoursReportDetailsPeriod, "ReportPackageHoursDetailsPeriod" },
+            { ListMenus.PackageHoursToJustificationByEmployee, "PackageHoursToJustificationByEmployee" },
+            { ListMenus.ConsultSchedule, "ShowSchedulesEmployees" },
+            { ListMenus.ApplySequentialWorkPlane, "SequencialWorkPlaneApply" },
+            { ListMenus.Holidays, "HolidayPopUp" },
+            { ListMenus.ReportScales, "ReportEmployeesScales" },
+            { ListMenus.ReportMonthSchedule, "RepEmployeesSchedulesMonth" },
+            { ListMenus.ReportYearSchedule, "RepEmployeesSchedulesYear" },
+            { ListMenus.SearchAndEditDevices, "DevicesInfo" },
+            { ListMenus.DevicesMovements, "DeviceLogsSynchronize" },
+            { ListMenus.DevicesEmployees, "DeviceUserDifusion" },
+            { ListMenus.Alerts, "ShowAlerts" },
+            { ListMenus.Buzzer, "ShowAlarm" },
+            { ListMenus.Constructions, "ShowConstruction" },
+            { ListMenus.ConstructionsDevices, "DevicesConstruction" },
+            { ListMenus.ReportConstructionsCostCenter, "ReportConstructionsPerCostCenter" },
+            { ListMenus.ReportConstructionsEmployees, "ReportEmployeesPerConstruction" },
+            { ListMenus.TaskManagement, "ShowTaskManagement" },
+            { ListMenus.TaskManagementExceptions, "EditExceptionTaskManagement" },
+            { ListMenus.TaskManagementReportProduction, "ReportTaskManagementProduction" },
+            { ListMenus.TaskManagementReportEmployees, "ReportTaskManagementProductionEmployees" },
+            { ListMenus.TaskManagementReportTask, "ReportTaskManagement" },
+            { ListMenus.SocialSecurity, "ManageSS" },
+            { ListMenus.IRS, "ManageIRS" },
+            { ListMenus.ReportMealAllowance, "ReportMealAllowance" },
+            { ListMenus.ReportExtraHours, "RepAllEmployeesExtraHours" },
+            { ListMenus.ReportExtraHoursTyped, "RepEmployeesExtraHoursParam" },
+            { ListMenus.ReportNightShift, "ReportExtraHoursNight" },
+            { ListMenus.ReportExtraHoursSpecial, "ReportExtraHoursSpecial" },
+            { ListMenus.ReportExtraHoursDetails, "ReportExtraHoursDetails" },
+            { ListMenus.ReportAbsenteeism, "ReportAbsenteeism" },
+            { ListMenus.ReportAllMovs, "RepEmployeesListAllMovs" },
+            { ListMenus.ReportWorkResume, "RepEmplDayResumeMovs" },
+            { ListMenus.ReportEfectiveWork, "RepEmplEfectiveWork" },
+            { ListMenus.Parameters, "Configurations" },
+            { ListMenus.VacationsConfigurations, "VacationsConfiguration" },
+            { ListMenus.ReportEmployeeDayResumeWithoutSchedule, "ReportEmployeeDayResumeWithoutSchedule" },
+            { ListMenus.ReportEmployeeDayResumeFilterByDevices, "ReportEmployeeDayResumeFilterByDevices" },
+            { ListMenus.PatrolRoute, "DetailPatrolRoute" },
+            { ListMenus.Sectors, "DetailSectors" },
+            { ListMenus.ReportTaskSector, "ReportTaskSector" },
+            { ListMenus.ReportEmployeesSector, "ReportEmployeeSector" },
+            { ListMenus.ReportMachinesSector, "ReportMachinesSector" },
+            { ListMenus.ReportSectorTime, "ReportSectorTime" },
+            { ListMenus.ProofOfLifeReportStatistics, "ProofOfLifeReportStatistics" },
+            { ListMenus.ProofOfLifeReport, "ProofOfLifeReport" },
+            { ListMenus.ProofOfLifeReportEmployees, "ProofOfLifeReportEmployees" },
+            { ListMenus.Timesheet, "ReportTimesheet" },
+            { ListMenus.ReportTaskEmployee, "ReportTaskEmployee" },
+            { ListMenus.ReportMonthlyTimeSheet, "ReportMonthlyTimeSheet" },
+        };
+
+        /// <summary>
+        /// The menu of the screens: one node per ListMenus entry whose screen is in the program, the
+        /// entry in its Tag.
+        /// </summary>
+        public TreeView treeViewMenu;
+
+        /// <summary>
+        /// The tabs where the screens open, one page per screen.
+        /// </summary>
+        public XtraTabControl xtraTabControlMain;
+
+        /// <summary>
+        /// The page the screen selected last opened in.
+        /// </summary>
+        public XtraTabPage XtraTabPageTimeTrackNew;
+
+        private SplitContainer splitContainerMain;
+
+        /// <summary>
+        /// The screen class of a menu entry, or null when the entry has no screen in the program.
+        /// </summary>
+        public static Type GetScreenType(ListMenus menu)
+        {
+            string name;
+            if (!menuScreens.TryGetValue(menu, out name)) return null;
+            return typeof(FormMain).Assembly.GetType("time.track." + name) ?? typeof(FormMain).Assembly.GetType("time.track.Construction." + name);
+        }
+
+        /// <summary>
+        /// Fills the menu with the entries of ListMenus, in their order, that open a screen.
+        /// </summary>
+        private void LoadMenu()
+        {
+            treeViewMenu.BeginUpdate();
+            treeViewMenu.Nodes.Clear();
+            foreach (ListMenus menu in Enum.GetValues(typeof(ListMenus)))
+            {
+                if (GetScreenType(menu) == null) continue;
+                string text = Resx.ResourceManager.GetString(menu.ToString(), culture);
+                TreeNode node = new TreeNode(string.IsNullOrEmpty(text) ? menu.ToString() : text);
+                node.Name = menu.ToString();
+                node.Tag = menu;
+                treeViewMenu.Nodes.Add(node);
+            }
+            treeViewMenu.EndUpdate();
+        }
+
+        private void treeViewMenu_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Node.Tag is ListMenus) OpenScreen((ListMenus)e.Node.Tag);
+        }
+
+        private void treeViewMenu_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && treeViewMenu.SelectedNode != null && treeViewMenu.SelectedNode.Tag is ListMenus)
+            {
+                OpenScreen((ListMenus)treeViewMenu.SelectedNode.Tag);
+            }
+        }
+
+        /// <summary>
+        /// Opens the screen of a menu entry in a page of its own (or selects its page when it is
+        /// open already) and gives it this form's reference.
+        /// </summary>
+        public Control OpenScreen(ListMenus menu)
+        {
+            Type type = GetScreenType(menu);
+            if (type == null) return null;
+
+            foreach (XtraTabPage page in xtraTabControlMain.TabPages)
+            {
+                if (page.Tag is ListMenus && (ListMenus)page.Tag == menu)
+                {
+                    xtraTabControlMain.SelectedTabPage = page;
+                    XtraTabPageTimeTrackNew = page;
+                    return page.Controls.Count > 0 ? page.Controls[0] : null;
+                }
+            }
+
+            switchCursor(Cursors.WaitCursor);
+            try
+            {
+                Control screen = CreateScreen(type);
+                TreeNode node = treeViewMenu.Nodes[menu.ToString()];
+                if (node != null) treeViewMenu.SelectedNode = node;
+
+                XtraTabPage page = new XtraTabPage(node != null ? node.Text : menu.ToString());
+                page.Tag = menu;
+                screen.Dock = DockStyle.Fill;
+                if (screen is Form)
+                {
+                    Form form = (Form)screen;
+                    form.TopLevel = false;
+                    form.FormBorderStyle = FormBorderStyle.None;
+                }
+                page.Controls.Add(screen);
+                xtraTabControlMain.TabPages.Add(page);
+                xtraTabControlMain.SelectedTabPage = page;
+                XtraTabPageTimeTrackNew = page;
+                screen.Visible = true;
+                return screen;
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex, menu.ToString(), "");
+                return null;
+            }
+            finally
+            {
+                switchCursor(Cursors.Default);
+            }
+        }
+
+        /// <summary>
+        /// Builds a screen the way its class takes the main form: a constructor with the form, or
+        /// a plain one followed by its setFormMainReference.
+        /// </summary>
+        private Control CreateScreen(Type type)
+        {
+            ConstructorInfo withMain = type.GetConstructor(new[] { typeof(FormMain) });
+            if (withMain != null) return (Control)withMain.Invoke(new object[] { this });
+
+            Control screen = (Control)Activator.CreateInstance(type);
+            foreach (string name in new[] { "setFormMainReference", "SetFormMainReference", "SetFormReference", "setFormMain" })
+            {
+                MethodInfo set = type.GetMethod(name, BindingFlags.Public | BindingFlags.Instance, null, new[] { typeof(FormMain) }, null);
+                if (set != null)
+                {
+                    set.Invoke(screen, new object[] { this });
+                    break;
+                }
+            }
+            return screen;
+        }
+
+        /// <summary>
+        /// Closes the page of a screen.
+        /// </summary>
+        public void CloseScreen(Control screen)
+        {
+            XtraTabPage page = screen.Parent as XtraTabPage;
+            if (page == null) return;
+            xtraTabControlMain.TabPages.Remove(page);
+            page.Dispose();
+        }
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// The main window over the program's logic (the database, the parameters and the user
+        /// logged in).
+        /// </summary>
+        public FormMain(Logic logic)
+        {
+            logicLayer = logic;
+            InitializeComponent();
+            InitializeLanguageResource();
+            LoadMenu();
+        }
+
+        /// <summary>
+        /// Sets the culture and the texts of the window from the program's language.
+        /// </summary>
+        public void InitializeLanguageResource()
+        {
+            string language = logicLayer.Parameters.Language.ToString().Replace('_', '-');
+            try
+            {
+                culture = new CultureInfo(language);
+            }
+            catch (CultureNotFoundException)
+            {
+                culture = CultureInfo.CurrentUICulture;
+            }
+            languageCodeName = culture.Name;
+            Text = Globals.GetApplicationName(false, "");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private IContainer components;
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.splitContainerMain = new SplitContainer();
+            this.treeViewMenu = new TreeView();
+            this.xtraTabControlMain = new XtraTabControl();
+            this.splitContainerMain.SuspendLayout();
+            this.SuspendLayout();
+            this.splitContainerMain.Dock = DockStyle.Fill;
+            this.splitContainerMain.Name = "splitContainerMain";
+            this.splitContainerMain.SplitterDistance = 260;
+            this.splitContainerMain.Panel1.Controls.Add(this.treeViewMenu);
+            this.splitContainerMain.Panel2.Controls.Add(this.xtraTabControlMain);
+            this.treeViewMenu.Dock = DockStyle.Fill;
+            this.treeViewMenu.Name = "treeViewMenu";
+            this.treeViewMenu.HideSelection = false;
+            this.treeViewMenu.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.treeViewMenu_NodeMouseDoubleClick);
+            this.treeViewMenu.KeyDown += new KeyEventHandler(this.treeViewMenu_KeyDown);
+            this.xtraTabControlMain.Dock = DockStyle.Fill;
+            this.xtraTabControlMain.Name = "xtraTabControlMain";
+            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.Controls.Add(this.splitContainerMain);
+            this.Name = "FormMain";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.WindowState = FormWindowState.Normal;
+            this.splitContainerMain.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
