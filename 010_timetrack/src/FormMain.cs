@@ -104,7 +104,7 @@ namespace time.track
         /// </summary>
         public XtraTabPage XtraTabPageTimeTrackNew;
 
-        private SplitContainer splitContainerMain;
+        private Splitter splitterMenu;
 
         /// <summary>
         /// The screen class of a menu entry, or null when the entry has no screen in the program.
@@ -245,6 +245,7 @@ namespace time.track
         public FormMain(Logic logic)
         {
             logicLayer = logic;
+            connectionString = logic.DbMethods.ConnectionString;
             InitializeComponent();
             InitializeLanguageResource();
             LoadMenu();
@@ -282,29 +283,26 @@ namespace time.track
         private void InitializeComponent()
         {
             this.components = new Container();
-            this.splitContainerMain = new SplitContainer();
             this.treeViewMenu = new TreeView();
+            this.splitterMenu = new Splitter();
             this.xtraTabControlMain = new XtraTabControl();
-            this.splitContainerMain.SuspendLayout();
             this.SuspendLayout();
-            this.splitContainerMain.Dock = DockStyle.Fill;
-            this.splitContainerMain.Name = "splitContainerMain";
-            this.splitContainerMain.SplitterDistance = 260;
-            this.splitContainerMain.Panel1.Controls.Add(this.treeViewMenu);
-            this.splitContainerMain.Panel2.Controls.Add(this.xtraTabControlMain);
-            this.treeViewMenu.Dock = DockStyle.Fill;
+            this.treeViewMenu.Dock = DockStyle.Left;
             this.treeViewMenu.Name = "treeViewMenu";
+            this.treeViewMenu.Width = 260;
             this.treeViewMenu.HideSelection = false;
             this.treeViewMenu.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.treeViewMenu_NodeMouseDoubleClick);
             this.treeViewMenu.KeyDown += new KeyEventHandler(this.treeViewMenu_KeyDown);
+            this.splitterMenu.Dock = DockStyle.Left;
+            this.splitterMenu.Name = "splitterMenu";
             this.xtraTabControlMain.Dock = DockStyle.Fill;
             this.xtraTabControlMain.Name = "xtraTabControlMain";
             this.ClientSize = new System.Drawing.Size(1200, 760);
-            this.Controls.Add(this.splitContainerMain);
+            this.Controls.Add(this.xtraTabControlMain);
+            this.Controls.Add(this.splitterMenu);
+            this.Controls.Add(this.treeViewMenu);
             this.Name = "FormMain";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.WindowState = FormWindowState.Normal;
-            this.splitContainerMain.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
