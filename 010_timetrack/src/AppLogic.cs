@@ -34,11 +34,13 @@ namespace time.track
         }
 
         /// <summary>
-        /// Both fields are readonly, so only a constructor can assign them. Logic and FLicence
-        /// return whatever it stored, or null if it stored nothing.
+        /// Builds the logic on the database of sqlConnectionString (its scripts in path\Database create
+        /// or update it to this program's version) and reads the licence.
         /// </summary>
         public AppLogic(string clientID, string picturesLocattion, string sqlConnectionString, bool useCloud, string path, string language)
         {
+            this.dl = new Logic(clientID, picturesLocattion, sqlConnectionString, useCloud, path, language, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            this.dm = new framework.Licence();
         }
     }
 }

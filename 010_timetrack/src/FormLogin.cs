@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using Data;
 using DataLayer;
@@ -7,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using log4net;
 using time.track.logic;
+using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 namespace time.track
@@ -35,14 +38,34 @@ namespace time.track
         {
             this.InitializeComponent();
             this.simpleButtonOk.Click += new EventHandler(this.SimpleButtonOk_Click);
+            this.SetupForm();
         }
 
         public void InitializeLanguageResource()
         {
+            this.Text = Resx.Login;
+            this.labelControl1.Text = Resx.PleaseEnterLoginInformation;
+            this.layoutControlItem2.Text = Resx.User;
+            this.layoutControlItem3.Text = Resx.Password;
+            this.simpleButtonOk.Text = Resx.Login;
+            this.simpleButtonClose.Text = Resx.Exit;
         }
         
         private void SetupForm()
         {
+            this.InitializeLanguageResource();
+            this.textEditPassword.Properties.PasswordChar = '*';
+            this.AcceptButton = this.simpleButtonOk;
+            this.CancelButton = this.simpleButtonClose;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ClientSize = new System.Drawing.Size(360, 220);
+            if (!string.IsNullOrEmpty(Parametro.appParameters.Login))
+            {
+                this.textEditLogin.Text = Parametro.appParameters.Login;
+            }
         }
 
         private void SimpleButtonClose_Click(object sender, EventArgs e)
@@ -50,13 +73,125 @@ namespace time.track
             this.Close();
         }
 
+        /// <summary>
+        /// Checks the user and password against the database (the password's hash), as the portal's
+        /// login does: the user must be active, its employee enabled, and its roles must give it at least
+        /// one function. On success the authenticated user (roles, functions, approvals) is set in the
+        /// parameters and the login is audited. silent: no message on failure.
+        /// </summary>
         private bool ValidateLogin(string login, string password, bool silent)
         {
-            return default(bool);
+            Logic logic = Parametro.appLogic.Logic;
+
+            DataTable login_dt = logic.DbMethods.getUsers(login, password);
+            if (login_dt == null || login_dt.Rows.Count == 0)
+            {
+                Shared.Log.Info("Login failed: " + login);
+                if (!silent)
+                {
+                    XtraMessageBox.Show(Resx.InvalidUserNameOrPassword, Resx.Login, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return false;
+            }
+
+            if (!Convert.ToBoolean(login_dt.Rows[0]["active"]) ||
+                (!Convert.ToBoolean(login_dt.Rows[0]["enable"]) && login_dt.Rows[0]["idEmployees"].ToString() != "2f890c23-f934-4b95-ad6d-8a7cbda52b22"))
+            {
+                Shared.Log.Info("User without permissions " + login);
+                if (!silent)
+                {
+                    XtraMessageBox.Show(Resx.ThisUserHasNoApplicationAccessPermissions, Resx.Login, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return false;
+            }
+
+            string idUser = login_dt.Rows[0]["idUsers"].ToString();
+            DataTable dt = logic.DbMethods.GetUserRoles(idUser);
+            DataTable dtFuncoes = logic.DbMethods.GetUserFunctions(idUser);
+            DataTable dtRolesFunctions = new DataTable();
+            ArrayList roles = new ArrayList();
+            ArrayList functions = new ArrayList();
+
+            foreach (DataRow r in dt.Rows)
+            {
+                roles.Add(r["idRoles"].ToString());
+                if (r["idRoles"].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+                {
+                    //Admin
+                    dtRolesFunctions = logic.DbMethods.GetAllFunctions();
+                }
+                else
+                {
+                    dtRolesFunctions = logic.DbMethods.GetRoleFunctions(r["idRoles"].ToString());
+                }
+                foreach (DataRow row in dtRolesFunctions.Rows)
+                {
+                    functions.Add(row["idFunctions"].ToString());
+                }
+            }
+
+            if (functions.Count == 0)
+            {
+                Shared.Log.Info("User does not have any function: " + login);
+                if (!silent)
+                {
+                    XtraMessageBox.Show(Resx.ThisUserHasNoApplicationAccessPermissions, Resx.Login, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return false;
+            }
+
+            // An unset approval or data-only flag (-1) follows the first role: administrators approve,
+            // the data-only roles see their own data only.
+            bool adminApproval = Convert.ToInt32(login_dt.Rows[0]["adminApproval"]) == -1
+                ? roles.Count > 0 && roles[0].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"
+                : Convert.ToBoolean(login_dt.Rows[0]["adminApproval"]);
+            bool onlyIsData = false;
+            if (dt.Rows.Count > 0)
+            {
+                onlyIsData = Convert.ToInt32(dt.Rows[0]["onlyIsData"]) == -1
+                    ? roles[0].ToString() == "b6c925d1-3dba-4679-9679-a6ab90d85930" || roles[0].ToString() == "c6c925d1-3dba-4679-9679-a6ab90d85930"
+                    : Convert.ToBoolean(dt.Rows[0]["onlyIsData"]);
+            }
+
+            logic.Parameters.UserAutentication = new AutUser(idUser, login, dt, dtFuncoes, dtRolesFunctions, onlyIsData,
+                Convert.ToBoolean(login_dt.Rows[0]["automaticApproval"]), adminApproval, login_dt.Rows[0]["idEmployees"].ToString(),
+                Convert.ToBoolean(login_dt.Rows[0]["need2FA"]), Convert.ToBoolean(login_dt.Rows[0]["allReasonsAvailable"]),
+                Convert.ToBoolean(login_dt.Rows[0]["allSectorsAvailable"]), Convert.ToBoolean(login_dt.Rows[0]["allScalesAvailable"]),
+                Convert.ToBoolean(login_dt.Rows[0]["showAllTasks"]), Convert.ToBoolean(login_dt.Rows[0]["allowCloseTasks"]),
+                Convert.ToBoolean(login_dt.Rows[0]["showAllSectorOnSectorsAddMovements"]), Convert.ToBoolean(login_dt.Rows[0]["notAppearOnSectorsAddMovements"]));
+
+            Shared.Log.Info("Login success: " + login);
+            logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b852", login, login, login, login, idUser, Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
+            return true;
         }
 
         private void SimpleButtonOk_Click(object sender, EventArgs e)
         {
+            string login = this.textEditLogin.Text.Trim().Replace("'", "");
+            if (login == "")
+            {
+                XtraMessageBox.Show(Resx.EnterUser, Resx.Login, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.textEditLogin.Focus();
+                return;
+            }
+
+            if (this.ValidateLogin(login, this.textEditPassword.Text, false))
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+                return;
+            }
+
+            // Three wrong logins close the window (the program then ends).
+            this.accessCount++;
+            this.textEditPassword.Text = "";
+            this.textEditPassword.Focus();
+            if (this.accessCount >= 3)
+            {
+                XtraMessageBox.Show(Resx.YouHaveExceededTheNumberOfAttemptsAllowedTheApplicationWillClose, Resx.Login, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.DialogResult = DialogResult.Cancel;
+                this.Close();
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -12,7 +12,6 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using time.track.logic.Resources.Localization;
-using time.track.Dto;
 using time.track.framework;
 using time.track.logic;
 using time.track.utils;

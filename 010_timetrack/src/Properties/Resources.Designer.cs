@@ -149,6 +149,13 @@ namespace time.track.Properties {
             }
         }
         
+        internal static global::System.Drawing.Bitmap app_loading {
+            get {
+                object obj = global::time.track.Properties.Resources.ResourceManager.GetObject("app_loading", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static bool axZKFPEngX1_Locked {
             get {
                 object obj = global::time.track.Properties.Resources.ResourceManager.GetObject("axZKFPEngX1.Locked", resourceCulture);

@@ -319,6 +319,12 @@ namespace DevExpress.Data
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    /// <summary>The data controllers' switch for checking cross-thread use (the grids here don't check).</summary>
+    public static class CurrencyDataController
+    {
+        public static bool DisableThreadingProblemsDetection { get; set; }
+    }
 }
 
 namespace DevExpress.Export
