@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The back office's login (010), begun where Startup.Main goes on once past its licence gate: the
+    /// logic built on a database made by the code's own scripts, its parameters loaded, then FormLogin
+    /// with a user created through the DataLayer.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficeLoginTests
+    {
+        private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
+
+        private readonly SqlServerFixture _sql;
+
+        public BackOfficeLoginTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void LoginAcceptsTheUserAndRejectsAWrongPassword()
+        {
+            // Unlicensed, Main stops at the licence window: what follows is what it runs past it.
+            Assert.True(Licence.NeedToRegister());
+
+            // AppParameters reads the files beside the entry program (here the test runner's): the
+            // settings the login reads are set as the back office's own files would give them.
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.Login = "";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName("backoffice")), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string idUser = db.addUsers("Ana Gestora", "ana@example.com", "ana", "S3gredo!", true, "", "", "", true, false, true, false, true, true, true, true, true, true, false);
+            Assert.Equal(0, db.addUserRoles(idUser, AdminRole));
+
+            Assert.Equal(DialogResult.OK, Login("ana", "S3gredo!"));
+            Assert.Equal(idUser, Parametro.appLogic.Logic.Parameters.UserAutentication.IdUser);
+
+            Parametro.appLogic.Logic.Parameters.UserAutentication = null;
+            Assert.NotEqual(DialogResult.OK, Login("ana", "s3gredo!"));
+            Assert.Null(Parametro.appLogic.Logic.Parameters.UserAutentication);
+        }
+
+        /// <summary>
+        /// Shows FormLogin as Main does, types the login and password and presses OK; a message box it
+        /// shows is closed, and the window is closed if it is still open. Returns its DialogResult.
+        /// </summary>
+        private static DialogResult Login(string login, string password)
+        {
+            DialogResult result = DialogResult.None;
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    using (FormLogin form = new FormLogin())
+                    {
+                        bool pressed = false;
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                        timer.Tick += (s, e) =>
+                        {
+                            Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                            if (message != null)
+                            {
+                                message.Close();
+                            }
+                            else if (!pressed && form.Visible)
+                            {
+                                pressed = true;
+                                form.Controls.Find("textEditLogin", true)[0].Text = login;
+                                form.Controls.Find("textEditPassword", true)[0].Text = password;
+                                // Pressed after this tick, so the timer goes on while a message shows.
+                                form.BeginInvoke((Action)(() => ((Button)form.Controls.Find("simpleButtonOk", true)[0]).PerformClick()));
+                            }
+                            else if (pressed && form.Visible)
+                            {
+                                form.Close();
+                            }
+                        };
+                        timer.Start();
+                        result = form.ShowDialog();
+                        timer.Stop();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(60)), "FormLogin did not close");
+            if (error != null)
+            {
+                throw new Exception("FormLogin failed", error);
+            }
+            return result;
+        }
+    }
+}
