@@ -77,6 +77,33 @@ namespace time.track
 
         #endregion
 
+        #region Session
+
+        /// <summary>
+        /// The program's parameters the window was opened with.
+        /// </summary>
+        public Parametro parametro;
+
+        /// <summary>
+        /// The window that runs the session (the login through the Active Directory starts it).
+        /// </summary>
+        public FormMain main1
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// The user logged in through the Active Directory ("name - ip").
+        /// </summary>
+        public string UserIPAndNameStr = "";
+
+        /// <summary>
+        /// Set once the session was started by the Active Directory login.
+        /// </summary>
+        public bool bool_0;
+
+        #endregion
+
         #region Data access
 
         /// <summary>

@@ -5,8 +5,10 @@ using System.Globalization;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
+using time.track.framework;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 
@@ -105,6 +107,11 @@ namespace time.track
         public XtraTabPage XtraTabPageTimeTrackNew;
 
         private Splitter splitterMenu;
+
+        /// <summary>
+        /// The look of the window and of the messages it shows.
+        /// </summary>
+        public DefaultLookAndFeel defaultLookAndFeel1;
 
         /// <summary>
         /// The screen class of a menu entry, or null when the entry has no screen in the program.
@@ -239,34 +246,37 @@ namespace time.track
         #region Constructor
 
         /// <summary>
-        /// The main window over the program's logic (the database, the parameters and the user
-        /// logged in).
+        /// The main window of the user logged in, over the program's logic (Parametro.appLogic: the
+        /// database, the parameters and that user).
         /// </summary>
-        public FormMain(Logic logic)
+        public FormMain(Parametro p)
         {
-            logicLayer = logic;
-            connectionString = logic.DbMethods.ConnectionString;
+            parametro = p;
+            logicLayer = Parametro.appLogic.Logic;
+            connectionString = logicLayer.DbMethods.ConnectionString;
             InitializeComponent();
+            MainBase.MainWindowReference = this;
+            FirstRun();
+        }
+
+        /// <summary>
+        /// Prepares the window for the user logged in: its language and the menu of the screens.
+        /// </summary>
+        public void FirstRun()
+        {
             InitializeLanguageResource();
             LoadMenu();
         }
 
         /// <summary>
-        /// Sets the culture and the texts of the window from the program's language.
+        /// Sets the culture and the texts of the window from the program's language (the one
+        /// Parametro.InitializeLanguageResource chose).
         /// </summary>
         public void InitializeLanguageResource()
         {
-            string language = logicLayer.Parameters.Language.ToString().Replace('_', '-');
-            try
-            {
-                culture = new CultureInfo(language);
-            }
-            catch (CultureNotFoundException)
-            {
-                culture = CultureInfo.CurrentUICulture;
-            }
+            culture = Resx.Culture ?? CultureInfo.CurrentUICulture;
             languageCodeName = culture.Name;
-            Text = Globals.GetApplicationName(false, "");
+            Text = Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName);
         }
 
         protected override void Dispose(bool disposing)
@@ -283,6 +293,7 @@ namespace time.track
         private void InitializeComponent()
         {
             this.components = new Container();
+            this.defaultLookAndFeel1 = new DefaultLookAndFeel(this.components);
             this.treeViewMenu = new TreeView();
             this.splitterMenu = new Splitter();
             this.xtraTabControlMain = new XtraTabControl();
