@@ -190,6 +190,13 @@ namespace Data {
             ExecuteScalar(sqlCmd, false, false);
             return 0;
         }
+        /// <summary>
+        /// True when no employee's payroll uses the social security profile, so it can be deleted.
+        /// </summary>
+        public bool CanDeleteManageSS(string idManageSS) {
+            DataSet dataSet = GetFromDBWithParameters("SELECT COUNT(*) AS used FROM RH_EmployeePayroll WHERE ManageSS = @idManageSS", Param("@idManageSS", idManageSS));
+            return dataSet != null && dataSet.Tables.Count > 0 && Convert.ToInt32(dataSet.Tables[0].Rows[0]["used"]) == 0;
+        }
         public DataSet GetAllManageSS() {
             string sql = "SET DATEFORMAT ymd SELECT [idManageSS], [code], [description], [companyTax], [employeeTax], [enable] FROM [RH_ManageSS] WHERE deletedAt IS NULL ";
             DataSet dataSet = GetFromDB(sql);

@@ -489,6 +489,11 @@ namespace DataLayer
             return dbPayroll.DelManageSS(idManageSS);
         }
 
+        public bool CanDeleteManageSS(string idManageSS)
+        {
+            return dbPayroll.CanDeleteManageSS(idManageSS);
+        }
+
         public DataTable GetAllManageSS()
         {
             // The SS getters return the first table of the store's DataSet. They give null when no

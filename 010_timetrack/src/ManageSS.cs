@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using System.Collections.Generic;
+using System.Globalization;
 using DevExpress.XtraGrid.Views.Grid;
 
 using time.track.logic;
@@ -68,7 +69,7 @@ namespace time.track {
         /// the grid shows, because the duplicate check and the row lookup read from it.
         /// </summary>
         public override void Refresh() {
-            DataTable dt = DataAccess.Instance.GetManageSS();
+            DataTable dt = Parametro.appLogic.Logic.DbMethods.GetAllManageSS();
             allSS = dt;
             gridControl1.DataSource = dt;
         }
@@ -76,7 +77,7 @@ namespace time.track {
         // Construtor da classe
         public ManageSS() {
             InitializeComponent();
-            DataTable dt = DataAccess.Instance.GetManageSS();
+            DataTable dt = Parametro.appLogic.Logic.DbMethods.GetAllManageSS();
             allSS = dt;            
             gridControl1.DataSource = dt;            
             layoutControlMain_Resize(null, null);
@@ -110,10 +111,10 @@ namespace time.track {
                 if ( string.IsNullOrEmpty(idSelectedSS) ) {
                     // The code goes through Convert.ToDecimal, so a code containing non-numeric
                     // text throws here. Enable is sent as 1 or 0.
-                    bool valid = DataAccess.Instance.InsertManageSS(Convert.ToDecimal(textEditCompanyTax.EditValue), Convert.ToDecimal(textEditEmployeeTax.EditValue), Convert.ToDecimal(textEditCode.EditValue), textEditDescription.Text, Convert.ToInt32( checkEditEnable.Checked ) );
+                    bool valid = allSS.Select("code = " + Convert.ToDecimal(textEditCode.EditValue)).Length == 0 && Parametro.appLogic.Logic.DbMethods.AddManageSS(Convert.ToDecimal(textEditCode.EditValue).ToString(), textEditDescription.Text, Convert.ToDecimal(textEditCompanyTax.EditValue).ToString(CultureInfo.InvariantCulture), Convert.ToDecimal(textEditEmployeeTax.EditValue).ToString(CultureInfo.InvariantCulture), checkEditEnable.Checked) != null;
                     // Falha se a segurança social já existir
                     if ( valid ){
-                        DataTable dt = DataAccess.Instance.GetManageSS();
+                        DataTable dt = Parametro.appLogic.Logic.DbMethods.GetAllManageSS();
                         allSS = dt;
                         gridControl1.DataSource = dt;
                         // Clearing the form also empties idSelectedSS, which returns the form to
@@ -145,9 +146,9 @@ namespace time.track {
                     }
                     else {
                        // idSelectedSS is parsed back to int to identify the row being updated.
-                       DataAccess.Instance.UpdateManageSS(Convert.ToDecimal(textEditCompanyTax.EditValue), Convert.ToDecimal(textEditEmployeeTax.EditValue), Convert.ToDecimal(textEditCode.EditValue), textEditDescription.Text,Convert.ToInt32( checkEditEnable.Checked), Convert.ToInt32(idSelectedSS));
+                       Parametro.appLogic.Logic.DbMethods.UpdateManageSS(idSelectedSS, Convert.ToDecimal(textEditCode.EditValue).ToString(), textEditDescription.Text, Convert.ToDecimal(textEditCompanyTax.EditValue).ToString(CultureInfo.InvariantCulture), Convert.ToDecimal(textEditEmployeeTax.EditValue).ToString(CultureInfo.InvariantCulture), checkEditEnable.Checked);
 
-                        DataTable dt = DataAccess.Instance.GetManageSS();
+                        DataTable dt = Parametro.appLogic.Logic.DbMethods.GetAllManageSS();
                         allSS = dt;
                         gridControl1.DataSource = dt;
                         simpleButtonClean_Click(null, null);
@@ -178,7 +179,7 @@ namespace time.track {
                 // The filter is built from the id text, which works while ids are numeric.
                 // DataRows[0] relies on the clicked row being in allSS, which holds because the
                 // grid is bound to that same table.
-                DataRow[] DataRows = allSS.Select("idManageSS = " + id);
+                DataRow[] DataRows = allSS.Select("idManageSS = '" + id + "'");
                 string code = DataRows[0]["Code"].ToString();
                 string description = DataRows[0]["Description"].ToString();
                 string companyTax = DataRows[0]["CompanyTax"].ToString();
@@ -220,7 +221,7 @@ namespace time.track {
             if (dialogResult == DialogResult.Yes)
             {
                 //se for usado em algum dado
-                if ( !DataAccess.Instance.CanDeleteRecord("idManageSS", id) )
+                if ( !Parametro.appLogic.Logic.DbMethods.CanDeleteManageSS(id) )
                 {
                     // A code still referenced elsewhere is kept, and only this message is shown.
                     DevExpress.XtraEditors.XtraMessageBox.Show(
@@ -232,8 +233,8 @@ namespace time.track {
                 }
                 else
                 {
-                    DataAccess.Instance.DeleteManageSS(Convert.ToInt32(id));
-                     DataTable dt = DataAccess.Instance.GetManageSS();
+                    Parametro.appLogic.Logic.DbMethods.DelManageSS(id);
+                     DataTable dt = Parametro.appLogic.Logic.DbMethods.GetAllManageSS();
                     allSS = dt;
                     gridControl1.DataSource = dt;
 
