@@ -155,9 +155,7 @@ namespace time.track
 
             SetupTimeColumn();
 
-            // Passes this control to FileREWR, which is why it cannot be built in a field
-            // initializer.
-            file = new FileREWR(this);
+            file = new FileREWR();
 
             // Index 0 assumes the designer has added at least one item. An empty list makes this
             // throw.
