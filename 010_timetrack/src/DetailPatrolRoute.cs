@@ -93,7 +93,7 @@ namespace time.track
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
         {
-            main.onChildFormDispose(2);
+            main.removeXtraUserControl(this);
         }
 
         /// <summary>

@@ -128,7 +128,7 @@ namespace time.track
         private void popupContainerControl1_Leave( object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e ) {
             returnSelectedEmpDep();
             if( selectedEmployeesID.Count == 0 ) {
-                XtraMessageBox.Show( main.Main_res_man.GetString( "errorSelectEmployees" ), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                XtraMessageBox.Show( main.resourceManager.GetString( "errorSelectEmployees" ), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
             }
             else {
                 // Assumes the tree has at least one selected node; with no selection, Selection[0]
@@ -180,8 +180,8 @@ namespace time.track
         public void setFormMainReference( FormMain fm ) {
             main = fm;
             repositoryItemImageComboBox3.Items.Clear();
-            repositoryItemImageComboBox3.Items.Add( new DevExpress.XtraEditors.Controls.ImageComboBoxItem( main.Main_res_man.GetString( "input" ), "1", 0 ) );
-            repositoryItemImageComboBox3.Items.Add( new DevExpress.XtraEditors.Controls.ImageComboBoxItem( main.Main_res_man.GetString( "output" ), "0", 0 ) );
+            repositoryItemImageComboBox3.Items.Add( new DevExpress.XtraEditors.Controls.ImageComboBoxItem( main.resourceManager.GetString( "input" ), "1", 0 ) );
+            repositoryItemImageComboBox3.Items.Add( new DevExpress.XtraEditors.Controls.ImageComboBoxItem( main.resourceManager.GetString( "output" ), "0", 0 ) );
             // The device column shows when either device option is on. Load repeats this so a
             // later change to the options is picked up.
             gridColumnDevice.Visible = main.cbGeralParametrosMostrarDispE.Checked || main.cbGeralParametrosMostrarDispS.Checked;
@@ -194,7 +194,7 @@ namespace time.track
 
         public void InitializeLanguageResource() {
             FormMain.printControlFont( this );
-            this.Text = main.Main_res_man.GetString( "menuEditExceptionTaskManagement" );
+            this.Text = main.resourceManager.GetString( "menuEditExceptionTaskManagement" );
         }
 
         #endregion
@@ -479,7 +479,7 @@ namespace time.track
                     _xb = Convert.ToDateTime( dateEditBeginDate.Text );
                     _xe = Convert.ToDateTime( dateEditEndDate.Text );
                     if( DateTime.Compare( _xb , _xe ) > 0 ) {
-                        XtraMessageBox.Show( main.Main_res_man.GetString( "invalidDates" ) , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+                        XtraMessageBox.Show( main.resourceManager.GetString( "invalidDates" ) , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Error );
                         main.switchCursor( Cursors.Default );
                         return;
                     }
@@ -540,7 +540,7 @@ namespace time.track
                     }
                     // Input (1) when TYPE holds the localized "input" text or "1"; anything else
                     // is output (0).
-                    Int32 xIO = dr["TYPE"].ToString() == main.Main_res_man.GetString( "input" ) || dr["TYPE"].ToString() == "1" ? 1 : 0;
+                    Int32 xIO = dr["TYPE"].ToString() == main.resourceManager.GetString( "input" ) || dr["TYPE"].ToString() == "1" ? 1 : 0;
                     Int32 xTC = dr["ID_TIME_COUNTER"].ToString() == "" ? 0 : Int32.Parse( dr["ID_TIME_COUNTER"].ToString() );
                     // Before writing, every input moviment of the employee on that day is reset to
                     // '0'. The date is matched with SQL Server style 103 (dd/mm/yyyy), so
@@ -624,7 +624,7 @@ namespace time.track
 
                                     // Uses the numeric TYPE here; a localized type text in the row
                                     // would make int.Parse throw.
-                                    drNew["Type"] = main.Main_res_man.GetString( int.Parse( dr["TYPE"].ToString() ) == 1 ? "input" : "output" );
+                                    drNew["Type"] = main.resourceManager.GetString( int.Parse( dr["TYPE"].ToString() ) == 1 ? "input" : "output" );
 
                                     ( (DataTable)gc.DataSource ).Rows.Add( drNew );
                                 }
@@ -701,7 +701,7 @@ namespace time.track
             // Runs once after all days, so the recalculation queue is reset only after every
             // write.
             main.trackingDataAccess.resetEmployeesToBeRecalculatedByArraysDates();
-            XtraMessageBox.Show( main.Main_res_man.GetString( "recordSaved" ) , "Info" , MessageBoxButtons.OK , MessageBoxIcon.Information );
+            XtraMessageBox.Show( main.resourceManager.GetString( "recordSaved" ) , "Info" , MessageBoxButtons.OK , MessageBoxIcon.Information );
             main.XtraTabPageExceptionTaskManagement.PageVisible = false;
             if( main.TabControlPreviewEmployee.SelectedTabPage != null ) {
                 main.TabControlPreviewEmployee.TabPages.Remove( main.TabControlPreviewEmployee.SelectedTabPage );
@@ -794,7 +794,7 @@ namespace time.track
                     newRow["ID_EMPLOYEES"] = item[0];
                     newRow["Date"] = dateEditBeginDate.Text;
                     newRow["Time"] = new TimeSpan();
-                    newRow["Justification"] = main.Main_res_man.GetString( "exceptionsNotJustified" );
+                    newRow["Justification"] = main.resourceManager.GetString( "exceptionsNotJustified" );
                     newRow["Device"] = "-1";
                     newRow["Type"] = "-1";
                     moviments.Rows.Add( newRow );

@@ -336,7 +336,7 @@ namespace time.track
             // The shortcut is recorded through FormMain.Instance, while closing goes through the
             // main reference. Both must refer to a live main form.
             FormMain.Instance.itemShowEmployeesSchedules.ItemShortcutRecord();
-            main.CloseForms(main);
+            main.removeXtraUserControl(this);
 		}
 
 

@@ -284,7 +284,7 @@ namespace time.track
 
         private void simpleButtonExit_Click(object sender, EventArgs e)
         {
-			this.main.CloseForms(main);
+			this.main.removeXtraUserControl(this);
         }
 
         #endregion

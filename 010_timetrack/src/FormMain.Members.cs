@@ -45,6 +45,158 @@ namespace time.track
         /// </summary>
         public string languageCodeName;
 
+        /// <summary>
+        /// A text of the program's resources in the window's culture; the key itself when there is
+        /// none.
+        /// </summary>
+        public string GetLanguageMessage(string key)
+        {
+            string text = resourceManager.GetString(key, culture);
+            return string.IsNullOrEmpty(text) ? key : text;
+        }
+
+        /// <summary>
+        /// Puts the texts of the program's resources on a screen: each control whose name is a key
+        /// of the resources gets that text.
+        /// </summary>
+        public void Localize(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                string text = resourceManager.GetString(child.Name, culture);
+                if (!string.IsNullOrEmpty(text)) child.Text = text;
+                Localize(child);
+            }
+        }
+
+        #endregion
+
+        #region Reports
+
+        /// <summary>
+        /// The font of the reports and exports the screens make.
+        /// </summary>
+        public string clReportFontName = "Tahoma";
+
+        public float clReportFontSize = 8F;
+
+        /// <summary>
+        /// The folder where the screens write the reports they export.
+        /// </summary>
+        public string clReportFolder
+        {
+            get
+            {
+                string folder = Path.Combine(AppLocalDataPath, "Reports");
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+
+        /// <summary>
+        /// The colours of the report headers.
+        /// </summary>
+        public static System.Drawing.Color reportBackground = System.Drawing.Color.MediumPurple;
+
+        public static System.Drawing.Color reportForeground = System.Drawing.Color.DarkSlateBlue;
+
+        /// <summary>
+        /// The tables the export screens fill for their reports.
+        /// </summary>
+        public static DataSet DataRelatorios = new DataSet();
+
+        /// <summary>
+        /// The grid or tree the report screen shown last prints and exports.
+        /// </summary>
+        public object currentControl;
+
+        #endregion
+
+        #region Folders
+
+        /// <summary>
+        /// The program's folder (ends with the separator).
+        /// </summary>
+        public static string appPath
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        /// <summary>
+        /// The user's desktop, where the screens propose to save files.
+        /// </summary>
+        public static string Desktop
+        {
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory); }
+        }
+
+        /// <summary>
+        /// The folder of the program's files for this user.
+        /// </summary>
+        public string AppLocalDataPath
+        {
+            get
+            {
+                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "time.track");
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+
+        /// <summary>
+        /// The folder of the logs the integrations write.
+        /// </summary>
+        public static string defaultLogsPath
+        {
+            get { return Path.Combine(appPath, "Logs"); }
+        }
+
+        /// <summary>
+        /// The CSV file the export screens wrote last.
+        /// </summary>
+        public string CsvFilePath = "";
+
+        #endregion
+
+        #region Dates
+
+        /// <summary>
+        /// The time now, for the screens' default dates.
+        /// </summary>
+        public static DateTime Now
+        {
+            get { return DateTime.Now; }
+        }
+
+        /// <summary>
+        /// Puts a screen's period back to the default: the day given, at both ends.
+        /// </summary>
+        public static void resetControlsDate(DateTime today, DateEdit start, DateEdit stop)
+        {
+            start.DateTime = today.Date;
+            stop.DateTime = today.Date;
+        }
+
+        /// <summary>
+        /// The first day of the week of the program's culture as SQL Server's DATEFIRST counts it
+        /// (1 Monday ... 7 Sunday).
+        /// </summary>
+        public static int FirstDayOfWeek
+        {
+            get
+            {
+                DayOfWeek first = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+                return first == DayOfWeek.Sunday ? 7 : (int)first;
+            }
+        }
+
+        /// <summary>
+        /// The period the employee screens checked last.
+        /// </summary>
+        public DateTime startDateTimeLastCheck = DateTime.Today;
+
+        public DateTime stopDateTimeLastCheck = DateTime.Today;
+
         #endregion
 
         #region Messages
@@ -64,6 +216,14 @@ namespace time.track
         public void XtraMessageBoxShow(string message)
         {
             XtraMessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Writes a warning to the program's log.
+        /// </summary>
+        public void writeMsgLogDataWarn(string message)
+        {
+            time.track.utils.Shared.Log.Warn(message);
         }
 
         /// <summary>
@@ -117,6 +277,53 @@ namespace time.track
         public DataLayer.DataLayer database
         {
             get { return logicLayer.DbMethods; }
+        }
+
+        /// <summary>
+        /// The server, database and login of the program's database, as the integrations that
+        /// connect on their own take them.
+        /// </summary>
+        public static string Server
+        {
+            get { return new SqlConnectionStringBuilder(connectionString).DataSource; }
+        }
+
+        public static string Database
+        {
+            get { return new SqlConnectionStringBuilder(connectionString).InitialCatalog; }
+        }
+
+        public static string DBUser
+        {
+            get { return new SqlConnectionStringBuilder(connectionString).UserID; }
+        }
+
+        public static string DBPassword
+        {
+            get { return new SqlConnectionStringBuilder(connectionString).Password; }
+        }
+
+        /// <summary>
+        /// The employees the user logged in may see (id, name...), read once.
+        /// </summary>
+        public DataTable EmployeesData;
+
+        /// <summary>
+        /// Reads the employees the user logged in may see into EmployeesData.
+        /// </summary>
+        public void LoadEmployees()
+        {
+            AutUser user = logicLayer.Parameters.UserAutentication;
+            EmployeesData = logicLayer.DbMethods.getAllEmployeesDetails(user != null ? user.IdUser : "");
+        }
+
+        /// <summary>
+        /// The employees the user logged in may see.
+        /// </summary>
+        public DataTable getEmployees()
+        {
+            if (EmployeesData == null) LoadEmployees();
+            return EmployeesData;
         }
 
         /// <summary>

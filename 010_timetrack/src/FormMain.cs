@@ -231,13 +231,32 @@ namespace time.track
         }
 
         /// <summary>
-        /// Closes the page of a screen.
+        /// Shows a screen that opened itself (a report once it has its data) in a page of its own
+        /// and selects it.
         /// </summary>
-        public void CloseScreen(Control screen)
+        public void addXtraUserControl(Control screen)
+        {
+            XtraTabPage page = screen.Parent as XtraTabPage;
+            if (page == null)
+            {
+                page = new XtraTabPage(screen.Text);
+                screen.Dock = DockStyle.Fill;
+                page.Controls.Add(screen);
+                xtraTabControlMain.TabPages.Add(page);
+            }
+            xtraTabControlMain.SelectedTabPage = page;
+            XtraTabPageTimeTrackNew = page;
+        }
+
+        /// <summary>
+        /// Closes the page of a screen (its exit button).
+        /// </summary>
+        public void removeXtraUserControl(Control screen)
         {
             XtraTabPage page = screen.Parent as XtraTabPage;
             if (page == null) return;
             xtraTabControlMain.TabPages.Remove(page);
+            if (XtraTabPageTimeTrackNew == page) XtraTabPageTimeTrackNew = xtraTabControlMain.SelectedTabPage;
             page.Dispose();
         }
 

@@ -391,7 +391,7 @@ namespace time.track
                     }
                     catch (Exception ex)
                     {
-                        main.handlingException(ex, "Medidata create CSV file");
+                        main.HandleException(ex, "Medidata create CSV file");
                     }
                     finally
                     {
@@ -405,7 +405,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                main.handlingException(ex, "Medidata create CSV file");
+                main.HandleException(ex, "Medidata create CSV file");
             }
         }
 
@@ -485,7 +485,7 @@ namespace time.track
             }
             catch(Exception ex)
             {
-                main.handlingException(ex);
+                main.HandleException(ex);
             }
         }
 

@@ -426,7 +426,7 @@ namespace time.track
                     }
                     catch(Exception ex)
                     {
-                        main.handlingException(ex, "siRHUS create CSV file");
+                        main.HandleException(ex, "siRHUS create CSV file");
                     }
                     finally
                     {
@@ -440,7 +440,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                main.handlingException(ex, "siRHUS create CSV file");
+                main.HandleException(ex, "siRHUS create CSV file");
             }
         }
 
@@ -524,7 +524,7 @@ namespace time.track
             }
             catch(Exception ex)
             {
-                main.handlingException(ex);
+                main.HandleException(ex);
             }
         }
 

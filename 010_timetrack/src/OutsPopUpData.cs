@@ -177,7 +177,7 @@ namespace time.track
             {
                 case OperationType.ADD_ABSENCE:
                     _formDefault = new FormDefault(700, 590);
-                    _formDefault.Text = main.resourceForm.GetString("AbsenceData.Text") + " - " + main.resourceForm.GetString("strAdd");
+                    _formDefault.Text = main.resourceManager.GetString("AbsenceData.Text") + " - " + main.resourceManager.GetString("strAdd");
                     _formDefault.FormMain = main;
                     // Inside each case the ternary always yields that case's own type, so init
                     // receives the value of c unchanged.
@@ -185,19 +185,19 @@ namespace time.track
                     break;
                 case OperationType.EDIT_ABSENCE:
                     _formDefault = new FormDefault(700, 590);
-                    _formDefault.Text = main.resourceForm.GetString("AbsenceData.Text") + " - " + main.resourceForm.GetString("strEdit");
+                    _formDefault.Text = main.resourceManager.GetString("AbsenceData.Text") + " - " + main.resourceManager.GetString("strEdit");
                     _formDefault.FormMain = main;
                     _formDefault.init(c == OperationType.ADD_ABSENCE ? OperationType.ADD_ABSENCE : OperationType.EDIT_ABSENCE, this);
                     break;
                 case OperationType.ADD_VACATION:
                     _formDefault = new FormDefault(700, 590);
-                    _formDefault.Text = main.resourceForm.GetString("VacationData.Text") + " - " + main.resourceForm.GetString("strAdd");
+                    _formDefault.Text = main.resourceManager.GetString("VacationData.Text") + " - " + main.resourceManager.GetString("strAdd");
                     _formDefault.FormMain = main;
                     _formDefault.init(c == OperationType.ADD_VACATION ? OperationType.ADD_VACATION : OperationType.EDIT_VACATION, this);
                     break;
                 case OperationType.EDIT_VACATION:
                     _formDefault = new FormDefault(700, 590);
-                    _formDefault.Text = main.resourceForm.GetString("VacationData.Text") + " - " + main.resourceForm.GetString("strEdit");
+                    _formDefault.Text = main.resourceManager.GetString("VacationData.Text") + " - " + main.resourceManager.GetString("strEdit");
                     _formDefault.FormMain = main;
                     _formDefault.init(c == OperationType.ADD_VACATION ? OperationType.ADD_VACATION : OperationType.EDIT_VACATION, this);
                     break;
@@ -216,7 +216,7 @@ namespace time.track
                     // before this method runs for EDIT_ABSENCE or EDIT_VACATION.
                     empAbsences.fillObject(id);
                     AddAbsenceDataToForm(id, empAbsences.iidemployee, 
-                        main.resourceForm.GetString("strEmployee"), 
+                        main.resourceManager.GetString("strEmployee"), 
                         empAbsences.inumber, empAbsences.dstartdate, empAbsences.dstopdate, 
                         empAbsences.scomments, empAbsences.sautojust,
                         Path.Combine(empAbsences.sdocpath != null ? empAbsences.sdocpath : "", empAbsences.sdoc != null ? empAbsences.sdoc : ""),
@@ -228,7 +228,7 @@ namespace time.track
                     EmployeesVacationsController empVacations = new EmployeesVacationsController();
                     empVacations.fillObject(id);
                     AddVacationsDataToForm(id, empVacations.iidemployee,
-                        main.resourceForm.GetString("strEmployee"),
+                        main.resourceManager.GetString("strEmployee"),
                         empVacations.inumber, empVacations.dstartdate, empVacations.dstopdate,
                         empVacations.scomments, empVacations.ivalueday);
                     break;
@@ -239,48 +239,48 @@ namespace time.track
 
         /// <summary>
         /// Sets the title and captions from the main form's resource set, so main and
-        /// main.resourceForm must be valid before this runs.
+        /// main.resourceManager must be valid before this runs.
         /// </summary>
         public void InitializeLanguageResource()
         {
             switch (this._opType)
             {
                 case OperationType.ADD_ABSENCE:
-                    this.Text = main.resourceForm.GetString("AbsenceData.Text") + " - " + main.resourceForm.GetString("strAdd");
+                    this.Text = main.resourceManager.GetString("AbsenceData.Text") + " - " + main.resourceManager.GetString("strAdd");
                     break;
                 case OperationType.EDIT_ABSENCE:
-                    this.Text = main.resourceForm.GetString("AbsenceData.Text") + " - " + main.resourceForm.GetString("strEdit");
+                    this.Text = main.resourceManager.GetString("AbsenceData.Text") + " - " + main.resourceManager.GetString("strEdit");
                     break;
                 case OperationType.ADD_VACATION:
-                    this.Text = main.resourceForm.GetString("VacationData.Text") + " - " + main.resourceForm.GetString("strAdd");
+                    this.Text = main.resourceManager.GetString("VacationData.Text") + " - " + main.resourceManager.GetString("strAdd");
                     break;
                 case OperationType.EDIT_VACATION:
-                    this.Text = main.resourceForm.GetString("VacationData.Text") + " - " + main.resourceForm.GetString("strEdit");
+                    this.Text = main.resourceManager.GetString("VacationData.Text") + " - " + main.resourceManager.GetString("strEdit");
                     break;
             }
 
-            layoutControl1.Text = main.resourceForm.GetString("strMainData");
-            layoutControlGroup1.Text = main.resourceForm.GetString("strMainData");
-            layoutControlGroup2.Text = main.resourceForm.GetString("strEmployees");
+            layoutControl1.Text = main.resourceManager.GetString("strMainData");
+            layoutControlGroup1.Text = main.resourceManager.GetString("strMainData");
+            layoutControlGroup2.Text = main.resourceManager.GetString("strEmployees");
 
-            layoutControlItem2.Text = main.resourceForm.GetString("strStartDate");
-            layoutControlItem6.Text = main.resourceForm.GetString("strStopDate");
+            layoutControlItem2.Text = main.resourceManager.GetString("strStartDate");
+            layoutControlItem6.Text = main.resourceManager.GetString("strStopDate");
 
-            layoutControlItem14.Text = main.resourceForm.GetString("strReason");
+            layoutControlItem14.Text = main.resourceManager.GetString("strReason");
 
             // Only the add-absence screen shows the all/selected radio choice with captions; its
             // layout item captions are blanked so the controls show without labels.
             if (_opType == OperationType.ADD_ABSENCE)
             {
-                this.radioGroup1.Properties.Items[0].Description = main.resourceForm.GetString("strAllEmpl");
-                this.radioGroup1.Properties.Items[1].Description = main.resourceForm.GetString("strSelectEmpl");
+                this.radioGroup1.Properties.Items[0].Description = main.resourceManager.GetString("strAllEmpl");
+                this.radioGroup1.Properties.Items[1].Description = main.resourceManager.GetString("strSelectEmpl");
                 layoutControlItem5.Text = "";
                 layoutControlItem4.Text = "";
                 layoutControlItem3.Text = "";
             }
             else
             {
-                layoutControlItem5.Text = main.resourceForm.GetString("strEmployee");
+                layoutControlItem5.Text = main.resourceManager.GetString("strEmployee");
             }
         }
 
@@ -453,7 +453,7 @@ namespace time.track
             // The absence count comes from checkChargingWorkHours for the start and stop moments
             // and is shown after the localized "day" word.
             int totaldays = checkChargingWorkHours(start, stop);
-            layoutControlItemNumDays.Text = $"{main.resourceForm.GetString("strDay")} {totaldays}";
+            layoutControlItemNumDays.Text = $"{main.resourceManager.GetString("strDay")} {totaldays}";
         }
 
         /// <summary>
@@ -585,11 +585,11 @@ namespace time.track
                     nDays = Convert.ToInt32((dateStop.Subtract(dateStart).TotalDays + 1));
             }
 
-            layoutControlItemNumDays.Text = main.resourceForm.GetString("strDay") + " " + nDays;
-            labelControlAvaliableDays.Text = main.resourceForm.GetString("strAvailableDays") + ": " + availableVacations.ToString();
-            labelControlTotalDays.Text = main.resourceForm.GetString("strTotalDaysVacations") + " : " + Convert.ToString(totalVacations);
-            labelControlUsedDays.Text = main.resourceForm.GetString("strConsumedVacationDays") + " : " + consumedVacations.ToString();
-            labelControlNumDays.Text = main.resourceForm.GetString("strVacationsDays") + " : " + nDays;
+            layoutControlItemNumDays.Text = main.resourceManager.GetString("strDay") + " " + nDays;
+            labelControlAvaliableDays.Text = main.resourceManager.GetString("strAvailableDays") + ": " + availableVacations.ToString();
+            labelControlTotalDays.Text = main.resourceManager.GetString("strTotalDaysVacations") + " : " + Convert.ToString(totalVacations);
+            labelControlUsedDays.Text = main.resourceManager.GetString("strConsumedVacationDays") + " : " + consumedVacations.ToString();
+            labelControlNumDays.Text = main.resourceManager.GetString("strVacationsDays") + " : " + nDays;
         }
 
         /// <summary>
@@ -645,21 +645,21 @@ namespace time.track
         {
             switch (d)
             {
-                case 1: return main.resourceForm.GetString("strDay");
-                case 2: return main.resourceForm.GetString("strDays");
-                case 3: return main.resourceForm.GetString("strDays");
-                case 4: return main.resourceForm.GetString("strDays");
-                case 5: return main.resourceForm.GetString("strDays");
-                case 6: return main.resourceForm.GetString("strDays");
-                case 7: return main.resourceForm.GetString("strDays");
-                case 8: return main.resourceForm.GetString("strDays");
-                case 9: return main.resourceForm.GetString("strDays");
-                case 10: return main.resourceForm.GetString("strDays");
-                case 11: return main.resourceForm.GetString("strDays");
-                case 12: return main.resourceForm.GetString("strDays");
-                case 13: return main.resourceForm.GetString("strDays");
+                case 1: return main.resourceManager.GetString("strDay");
+                case 2: return main.resourceManager.GetString("strDays");
+                case 3: return main.resourceManager.GetString("strDays");
+                case 4: return main.resourceManager.GetString("strDays");
+                case 5: return main.resourceManager.GetString("strDays");
+                case 6: return main.resourceManager.GetString("strDays");
+                case 7: return main.resourceManager.GetString("strDays");
+                case 8: return main.resourceManager.GetString("strDays");
+                case 9: return main.resourceManager.GetString("strDays");
+                case 10: return main.resourceManager.GetString("strDays");
+                case 11: return main.resourceManager.GetString("strDays");
+                case 12: return main.resourceManager.GetString("strDays");
+                case 13: return main.resourceManager.GetString("strDays");
                 default:
-                    return main.resourceForm.GetString("strDays");
+                    return main.resourceManager.GetString("strDays");
             }
         }
 
@@ -963,13 +963,13 @@ namespace time.track
                 dtEnd = Convert.ToDateTime(dateEditEnd.Text.ToString().Substring(0, 10) + " " + timeEditEnd.Text + ":00.000");
                 if (dtStart > dtEnd)
                 {
-                    XtraMessageBox.Show(main.resourceForm.GetString("strStartDateLaterEndDate"), main.resourceForm.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show(main.resourceManager.GetString("strStartDateLaterEndDate"), main.resourceManager.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
             else
             {
-                XtraMessageBox.Show(main.resourceForm.GetString("strErrorInDateTime"), main.resourceForm.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show(main.resourceManager.GetString("strErrorInDateTime"), main.resourceManager.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 

@@ -237,7 +237,7 @@ namespace time.track
             }
             else 
             {
-                XtraMessageBox.Show(main.main.rm.GetString("msgAlreadyGenerated"));                
+                XtraMessageBox.Show(main.resourceManager.GetString("msgAlreadyGenerated"));                
             }
         }
 

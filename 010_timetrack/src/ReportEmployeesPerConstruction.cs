@@ -201,7 +201,7 @@ namespace time.track
             // A null or empty-string EditValue counts as no choice.
             if (comboBoxEditMonth.EditValue == null || comboBoxEditMonth.EditValue.Equals(""))
             {
-                comboBoxEditMonth.ErrorText = main.main.rm.GetString("emptyMonth");
+                comboBoxEditMonth.ErrorText = main.resourceManager.GetString("emptyMonth");
                 errors = true;
             }
 
@@ -210,7 +210,7 @@ namespace time.track
 
             if (comboBoxEditYear.EditValue == null || comboBoxEditYear.EditValue.Equals(""))
             {
-                comboBoxEditYear.ErrorText = main.main.rm.GetString("emptyYear");
+                comboBoxEditYear.ErrorText = main.resourceManager.GetString("emptyYear");
                 errors = true;
             }
 
@@ -218,7 +218,7 @@ namespace time.track
             // busy guard below disables it.
             if (errors == true)
             {
-                XtraMessageBox.Show(main.main.rm.GetString("msgFillAllData"), main.main.rm.GetString("txtError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.resourceManager.GetString("msgFillAllData"), main.resourceManager.GetString("txtError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 simpleButtonGenerateReport.Enabled = true;
                 return;
             }

@@ -125,7 +125,7 @@ namespace time.track {
         /// called first.
         /// </summary>
         private void ShowReport() {
-            this.main.LoadUserControl(this);
+            this.main.addXtraUserControl(this);
         }
 
         private void SimpleButtonSearch_Click(object sender, EventArgs e) {

@@ -265,7 +265,7 @@ namespace time.track {
             dateEditStart.DateTime = FormMain.ActiveInvoiceEnd == 0 ? new DateTime(2020, 01, 01) : new DateTime(FormMain.ActiveInvoiceEnd - 1, 12, 1); ;
             dateEditStop.DateTime = new DateTime(FormMain.ActiveInvoiceEnd == 0 ? 2020 : FormMain.ActiveInvoiceEnd, 12, 31);
             this.isAction = action;
-            this.main.LoadUserControl(this);
+            this.main.addXtraUserControl(this);
         }
 
         private void SimpleButtonSearch_Click(object sender, EventArgs e) {

@@ -267,7 +267,7 @@ namespace time.track
 
         private void simpleButtonExit_Click(object sender, EventArgs e)
         {
-            main.onChildFormDispose(3);
+            main.removeXtraUserControl(this);
         }
         
         private void bttGenerateReport_Click(object sender, EventArgs e)

@@ -282,7 +282,7 @@ namespace time.track
 
         private void simpleButtonExit_Click(object sender, EventArgs e)
         {
-            main.onChildFormDispose(3);
+            main.removeXtraUserControl(this);
         }
 
         /// <summary>

@@ -297,7 +297,7 @@ namespace time.track
             // An error shows only while the task selector is enabled and empty. Search also
             // requires the stop date to carry no error.
             if( popupContainerEdit1.Enabled && popupContainerEdit1.Text == "" ) {
-                popupContainerEdit1.ErrorText = main.Main_res_man.GetString( "selectTypeActivity" );
+                popupContainerEdit1.ErrorText = main.resourceManager.GetString( "selectTypeActivity" );
             } else {
                 popupContainerEdit1.ErrorText = null;
             }
@@ -341,8 +341,8 @@ namespace time.track
             gridColumnIdTaskManagement.Visible = gridColumnIdTaskManagementProduction.Visible = gridColumnIdEmployees.Visible = gridColumnIdTaskManagementUnits.Visible = false;
             // File name: report path + two localized labels + start and stop dates with '/'
             // replaced by '_', for example d_m_y, + ".xlsx".
-            gridView1.ExportToXlsx( main.DefaultReportPath + main.Main_res_man.GetString("hdPropertyTypesTaskManagement") + "_" + 
-                main.Main_res_man.GetString( "reportTaskManagementProduction" ) +
+            gridView1.ExportToXlsx( main.DefaultReportPath + main.resourceManager.GetString("hdPropertyTypesTaskManagement") + "_" + 
+                main.resourceManager.GetString( "reportTaskManagementProduction" ) +
                 dateEditStart.Text.Replace( '/' , '_' ) + "_" + dateEditStop.Text.Replace( '/' , '_' ) + ".xlsx" );
             gridColumnIdTaskManagement.Visible = _isVisible;
             gridColumnIdTaskManagementProduction.Visible = _isVisible2;

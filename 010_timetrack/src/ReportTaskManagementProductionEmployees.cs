@@ -121,96 +121,96 @@ namespace time.track
             // Inicializar os recursos as mensagens
             // CAPTIONS
             this.groupControl1.Text = main.resourceManager.GetString("groupControl1.Text",
-                                                                                                main.cultureInfo);
+                                                                                                main.culture);
 
             // COLUMNS GRID 1
             this.gridColumnIdTaskManagementProduction.Caption = main.resourceManager.GetString("gridColumnIdTaskManagementProduction.Caption",
-                                                                                               main.cultureInfo);
+                                                                                               main.culture);
 
             // Each key is the control name plus the property. A key missing from the resources,
             // after culture fallback, makes GetString return null, and that null is assigned as
             // the caption.
             this.gridColumnIdTaskManagement.Caption = main.resourceManager.GetString("gridColumnIdTaskManagement.Caption",
-                                                                                               main.cultureInfo);
+                                                                                               main.culture);
 
             this.gridColumnIdTaskManagementUnits.Caption = main.resourceManager.GetString("gridColumnIdTaskManagementUnits.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnIdEmployees.Caption = main.resourceManager.GetString("gridColumnIdEmployees.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnStartDate.Caption = main.resourceManager.GetString("gridColumnStartDate.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnEndDate.Caption = main.resourceManager.GetString("gridColumnEndDate.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnQuantity.Caption = main.resourceManager.GetString("gridColumnQuantity.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnTaskManagementName.Caption = main.resourceManager.GetString("gridColumnTaskManagementName.Caption",
-                                                                               main.cultureInfo);
+                                                                               main.culture);
 
 
             this.gridColumnName.Caption = main.resourceManager.GetString("gridColumnName.Caption",
-                                                                                  main.cultureInfo);
+                                                                                  main.culture);
             this.gridColumnNumber.Caption = main.resourceManager.GetString("gridColumnNumber.Caption",
-                                                                                 main.cultureInfo);
+                                                                                 main.culture);
 
             this.gridColumnTaskManagementUnitsName.Caption = main.resourceManager.GetString("gridColumnTaskManagementUnitsName.Caption",
-                                                                              main.cultureInfo);
+                                                                              main.culture);
 
             this.gridColumnNumberMinutes.Caption = main.resourceManager.GetString("gridColumnNumberMinutes.Caption",
-                                                                              main.cultureInfo);
+                                                                              main.culture);
 
             this.gridColumnAverage.Caption = main.resourceManager.GetString("gridColumnAverage.Caption",
-                                                                             main.cultureInfo);
+                                                                             main.culture);
 
             this.gridColumnIndex.Caption = main.resourceManager.GetString("gridColumnIndex.Caption",
-                                                                              main.cultureInfo);
+                                                                              main.culture);
 
             this.gridColumnPackageHours.Caption = main.resourceManager.GetString("gridColumnPackageHours.Caption",
-                                                                         main.cultureInfo);
+                                                                         main.culture);
 
             this.gridColumnObservations.Caption = main.resourceManager.GetString("gridColumnObservations.Caption",
-                                                                      main.cultureInfo);
+                                                                      main.culture);
 
 
             this.gridColumnAccumulated.Caption = main.resourceManager.GetString("gridColumnAccumulated.Caption",
-                                                                    main.cultureInfo);
+                                                                    main.culture);
 
 
             this.simpleButtonSearch.Text = main.resourceManager.GetString("simpleButtonSearch.Text",
-                                                                           main.cultureInfo);
+                                                                           main.culture);
 
             this.simpleButtonDelete.Text = main.resourceManager.GetString("simpleButtonDelete.Text",
-                                                                          main.cultureInfo);
+                                                                          main.culture);
 
             this.bttGenerateReport.Text = main.resourceManager.GetString("bttGenerateReport.Text",
-                                                                          main.cultureInfo);
+                                                                          main.culture);
 
             this.bt_designerReport.Text = main.resourceManager.GetString("bt_designerReport.Text",
-                                                                          main.cultureInfo);
+                                                                          main.culture);
             this.simpleButtonExport.Text = main.resourceManager.GetString("simpleButtonExport.Text",
-                                                                          main.cultureInfo);
+                                                                          main.culture);
 
             this.simpleButtonExit.Text = main.resourceManager.GetString("simpleButtonExit.Text",
-                                                                         main.cultureInfo);
+                                                                         main.culture);
 
             this.treeListColumnId.Caption = main.resourceManager.GetString("treeListColumnId.Caption",
-                                                                                            main.cultureInfo);
+                                                                                            main.culture);
 
             this.treeListColumnType.Caption = main.resourceManager.GetString("treeListColumnType.Caption",
-                                                                                            main.cultureInfo);
+                                                                                            main.culture);
 
             this.treeListColumnName.Caption = main.resourceManager.GetString("treeListColumnName.Caption",
-                                                                                            main.cultureInfo);
+                                                                                            main.culture);
 
             this.treeListColumnNumber.Caption = main.resourceManager.GetString("treeListColumnNumber.Caption",
-                                                                                                main.cultureInfo);
+                                                                                                main.culture);
 
             this.checkEditRecalcularIndex.Text = main.resourceManager.GetString("checkEditRecalcularIndex.Text",
-                                                                    main.cultureInfo);
+                                                                    main.culture);
 
         }
 

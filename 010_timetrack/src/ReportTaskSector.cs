@@ -107,61 +107,61 @@ namespace time.track
             // Inicializar os recursos as mensagens
             // CAPTIONS
             this.groupControl1.Text = main.resourceManager.GetString("groupControl1.Text",
-                                                                                                main.cultureInfo);
+                                                                                                main.culture);
 
             // COLUMNS GRID 1
             this.gridColumnTask.Caption = main.resourceManager.GetString("gridColumnTask.Caption",
-                                                                                               main.cultureInfo);
+                                                                                               main.culture);
 
             // A key missing from the resources, after culture fallback, makes GetString return
             // null, and that null is assigned as the caption.
             this.gridColumnSector.Caption = main.resourceManager.GetString("gridColumnSector.Caption",
-                                                                                               main.cultureInfo);
+                                                                                               main.culture);
 
             this.gridColumnEmployeeNumber.Caption = main.resourceManager.GetString("gridColumnEmployeeNumber.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnEmployee.Caption = main.resourceManager.GetString("gridColumnEmployee.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnMachine.Caption = main.resourceManager.GetString("gridColumnMachine.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnTotal.Caption = main.resourceManager.GetString("gridColumnTotal.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnCost.Caption = main.resourceManager.GetString("gridColumnCost.Caption",
-                                                                                        main.cultureInfo);
+                                                                                        main.culture);
 
             this.gridColumnStartDate.Caption = main.resourceManager.GetString("gridColumnStartDate.Caption",
-                                                                               main.cultureInfo);
+                                                                               main.culture);
 
 
             this.gridColumnEndDate.Caption = main.resourceManager.GetString("gridColumnEndDate.Caption",
-                                                                                  main.cultureInfo);
+                                                                                  main.culture);
             this.gridColumnDone.Caption = main.resourceManager.GetString("gridColumnDone.Caption",
-                                                                                 main.cultureInfo);
+                                                                                 main.culture);
 
             this.simpleButtonSearch.Text = main.resourceManager.GetString("simpleButtonSearch.Text",
-                                                                           main.cultureInfo);
+                                                                           main.culture);
 
             this.simpleButtonExport.Text = main.resourceManager.GetString("simpleButtonExport.Text",
-                                                                          main.cultureInfo);
+                                                                          main.culture);
 
             this.simpleButtonExit.Text = main.resourceManager.GetString("simpleButtonExit.Text",
-                                                                         main.cultureInfo);
+                                                                         main.culture);
 
             this.treeListColumnId.Caption = main.resourceManager.GetString("treeListColumnId.Caption",
-                                                                                            main.cultureInfo);
+                                                                                            main.culture);
 
             this.treeListColumnType.Caption = main.resourceManager.GetString("treeListColumnType.Caption",
-                                                                                            main.cultureInfo);
+                                                                                            main.culture);
 
             this.treeListColumnName.Caption = main.resourceManager.GetString("treeListColumnName.Caption",
-                                                                                            main.cultureInfo);
+                                                                                            main.culture);
 
             this.treeListColumnNumber.Caption = main.resourceManager.GetString("treeListColumnNumber.Caption",
-                                                                                                main.cultureInfo);
+                                                                                                main.culture);
         }
 
         private void ApplySkin() //Skin

@@ -124,13 +124,13 @@ namespace time.track
             this.dateEditStart.EditValue = main.startDateTimeLastCheck;
             this.dateEditEnd.EditValue = DateTime.Now;
 
-            this.layoutControlGroup1.Text = main.resourceForm.GetString("strMainData");
-            this.layoutControlItem1.Text = main.resourceForm.GetString("strStartDate");
-            this.layoutControlItem2.Text = main.resourceForm.GetString("strEndDate");
-            this.layoutControlItem3.Text = main.resourceForm.GetString("strEmployees");
-            this.simpleButtonRefresh.Text = main.resourceForm.GetString("strRefresh");
-            this.layoutControlItem4.Text = main.resourceForm.GetString("strDepartments");
-            this.layoutControlItem5.Text = main.resourceForm.GetString("strResult");
+            this.layoutControlGroup1.Text = main.resourceManager.GetString("strMainData");
+            this.layoutControlItem1.Text = main.resourceManager.GetString("strStartDate");
+            this.layoutControlItem2.Text = main.resourceManager.GetString("strEndDate");
+            this.layoutControlItem3.Text = main.resourceManager.GetString("strEmployees");
+            this.simpleButtonRefresh.Text = main.resourceManager.GetString("strRefresh");
+            this.layoutControlItem4.Text = main.resourceManager.GetString("strDepartments");
+            this.layoutControlItem5.Text = main.resourceManager.GetString("strResult");
         }
 
         /// <summary>
@@ -481,13 +481,13 @@ namespace time.track
                     dateStop = Convert.ToDateTime(dateEditEnd.Text.ToString().Substring(0, 10));
                     if (dateStart > dateStop)
                     {
-                        XtraMessageBox.Show(main.resourceForm.GetString("strStartDateLaterEndDate"), main.resourceForm.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        XtraMessageBox.Show(main.resourceManager.GetString("strStartDateLaterEndDate"), main.resourceManager.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
                 else
                 {
-                    XtraMessageBox.Show(main.resourceForm.GetString("strErrorInDateTime"), main.resourceForm.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show(main.resourceManager.GetString("strErrorInDateTime"), main.resourceManager.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 

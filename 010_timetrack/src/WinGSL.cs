@@ -388,7 +388,7 @@ namespace time.track
                     }
                     catch (Exception ex)
                     {
-                        main.handlingException(ex, "GSL create CSV file");
+                        main.HandleException(ex, "GSL create CSV file");
                     }
                     finally
                     {
@@ -402,7 +402,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                main.handlingException(ex, "GSL create CSV file");
+                main.HandleException(ex, "GSL create CSV file");
             }
         }
 
@@ -479,7 +479,7 @@ namespace time.track
             }
             catch(Exception ex)
             {
-                main.handlingException(ex);
+                main.HandleException(ex);
             }
         }
     }
