@@ -74,6 +74,7 @@ namespace time.track
             { ListMenus.ReportEfectiveWork, "RepEmplEfectiveWork" },
             { ListMenus.Parameters, "Configurations" },
             { ListMenus.VacationsConfigurations, "VacationsConfiguration" },
+            { ListMenus.ImportExport, "ImportExport" },
             { ListMenus.ReportEmployeeDayResumeWithoutSchedule, "ReportEmployeeDayResumeWithoutSchedule" },
             { ListMenus.ReportEmployeeDayResumeFilterByDevices, "ReportEmployeeDayResumeFilterByDevices" },
             { ListMenus.PatrolRoute, "DetailPatrolRoute" },
