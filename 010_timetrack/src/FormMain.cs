@@ -34,6 +34,8 @@ namespace time.track
             { ListMenus.EmployeeSuperior, "EmployeesSuperior" },
             { ListMenus.EmployeesWorkResume, "ShowEmployeeWorkResume" },
             { ListMenus.EmployeesWorkResumeExtraHours, "ShowEmployeeWorkResumeExtraHours" },
+            { ListMenus.PackageHours, "ShowEmployeeWorkResumeHours" },
+            { ListMenus.ReportBalances, "ShowEmployeeWorkResumeHoursBalance" },
             { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ShowEmployeeWorkResumeExtraHoursDetails" },
             { ListMenus.EmployeesTreatment, "EmployeesTreatment" },
             { ListMenus.PackageHoursReportDayResume, "RepEmplDayResumeMovsWithPackageHours" },
