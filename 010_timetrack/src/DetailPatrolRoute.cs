@@ -105,7 +105,7 @@ namespace time.track
         {
             if (string.IsNullOrEmpty(textEditName.Text))
             {
-                dxErrorProvider1.SetError(textEditName, main.rh.GetString("descriptionCostCenterField"), ErrorType.Critical);
+                dxErrorProvider1.SetError(textEditName, main.resourceManager.GetString("descriptionCostCenterField"), ErrorType.Critical);
                 textEditName.Select();
             }
         }

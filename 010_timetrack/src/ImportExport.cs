@@ -68,6 +68,7 @@ namespace time.track
             Type type = typeof(ImportExport).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && IsIntegration(t));
             if (type == null) return null;
 
+            ClearControl(0);
             ConstructorInfo withMain = type.GetConstructor(new[] { typeof(FormMain) });
             Control integration = withMain != null ? (Control)withMain.Invoke(new object[] { main }) : (Control)Activator.CreateInstance(type);
             MethodInfo setMain = type.GetMethod("setFormMainReference", new[] { typeof(FormMain) });
@@ -75,14 +76,23 @@ namespace time.track
             IntegrationControl = integration;
             type.GetMethod("SetFormReference", new[] { typeof(ImportExport) }).Invoke(integration, new object[] { this });
 
-            foreach (Control shown in panelControlIntegration.Controls.Cast<Control>().ToList())
-            {
-                panelControlIntegration.Controls.Remove(shown);
-                shown.Dispose();
-            }
             integration.Dock = DockStyle.Fill;
             panelControlIntegration.Controls.Add(integration);
             return integration;
+        }
+
+        /// <summary>
+        /// Closes the integration shown (an integration calls it with 0 when it closes) and
+        /// returns to the list alone.
+        /// </summary>
+        public void ClearControl(int type)
+        {
+            foreach (Control shown in panelControlIntegration.Controls.Cast<Control>().ToList())
+            {
+                panelControlIntegration.Controls.Remove(shown);
+                if (!shown.Disposing && !shown.IsDisposed) shown.Dispose();
+            }
+            IntegrationControl = null;
         }
 
         private void listBoxIntegrations_DoubleClick(object sender, EventArgs e)
