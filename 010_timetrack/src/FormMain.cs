@@ -80,7 +80,7 @@ namespace time.track
             { ListMenus.ReportEmployeeDayResumeWithoutSchedule, "ReportEmployeeDayResumeWithoutSchedule" },
             { ListMenus.ReportEmployeeDayResumeFilterByDevices, "ReportEmployeeDayResumeFilterByDevices" },
             { ListMenus.PatrolRoute, "DetailPatrolRoute" },
-            { ListMenus.Sectors, "DetailSectors" },
+            { ListMenus.Services, "DetailServices" },
             { ListMenus.ReportTaskSector, "ReportTaskSector" },
             { ListMenus.ReportEmployeesSector, "ReportEmployeeSector" },
             { ListMenus.ReportMachinesSector, "ReportMachinesSector" },
@@ -117,13 +117,16 @@ namespace time.track
         public DefaultLookAndFeel defaultLookAndFeel1;
 
         /// <summary>
-        /// The screen class of a menu entry, or null when the entry has no screen in the program.
+        /// The screen class of a menu entry, or null when the entry has no screen in the program
+        /// that opens on its own (built without arguments or with the main form).
         /// </summary>
         public static Type GetScreenType(ListMenus menu)
         {
             string name;
             if (!menuScreens.TryGetValue(menu, out name)) return null;
-            return typeof(FormMain).Assembly.GetType("time.track." + name) ?? typeof(FormMain).Assembly.GetType("time.track.Construction." + name);
+            Type type = typeof(FormMain).Assembly.GetType("time.track." + name) ?? typeof(FormMain).Assembly.GetType("time.track.Construction." + name);
+            if (type == null || (type.GetConstructor(Type.EmptyTypes) == null && type.GetConstructor(new[] { typeof(FormMain) }) == null)) return null;
+            return type;
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace time.track.Construction
             idSectors = oid;
             //Retrive data from database for sectors
 
-            DataTable dt = GeneralView.getDataTable(idSectors);
+            DataTable dt = Parametro.appLogic.Logic.DbMethods.GetSectors(idSectors, -1);
 
             // ToString turns a DBNull column into an empty string, so a missing name or code
             // clears the editor rather than throwing.

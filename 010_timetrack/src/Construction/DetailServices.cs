@@ -180,7 +180,7 @@ namespace time.track.Construction
                 {
                     // The table must hold at least one row, or Rows[0] throws and the remaining
                     // editors are not filled.
-                    DataTable dt = GeneralView.getDataTable(idScalesServices);
+                    DataTable dt = Parametro.appLogic.Logic.DbMethods.GetScalesServices(idScalesServices);
 
                     // The raw column value is assigned as EditValue, so a DBNull value reaches the
                     // spin editors unchanged.
