@@ -55,11 +55,55 @@ namespace Program.Tests
             Assert.Null(Parametro.appLogic.Logic.Parameters.UserAutentication);
         }
 
+        [Fact]
+        public void UnlicensedTheLicenceWindowHoldsTheStartWhenTheKeyIsRefused()
+        {
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", AppDomain.CurrentDomain.BaseDirectory + "Images", "", false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Parametro.appLogic.Logic.Parameters.TimeTrackPermitions = Parametro.appLogic.FLicence.GetLicenceInfo("Time_Track_Pro");
+
+            // As Main shows it while the program needs to be registered; a key is typed and registered
+            // (the activation service refuses it), then the window is closed.
+            string hardwareId = null;
+            DialogResult result = ShowDialog(() =>
+            {
+                FormDefault formDefault = new FormDefault();
+                LicenceForm form = new LicenceForm(formDefault);
+                form.LoadLicenceData();
+                formDefault.setMainParametro("Licence", 750, 610, form);
+                formDefault.SetControlBox(false);
+                return formDefault;
+            }, form =>
+            {
+                hardwareId = form.Controls.Find("textEditHardwareId", true)[0].Text;
+                form.Controls.Find("textEditKey", true)[0].Text = "ABCD-1234-EFGH";
+            }, "simpleButtonRegister");
+
+            Assert.Equal(Licence.GetHardwareID(), hardwareId);
+            Assert.Equal(DialogResult.Abort, result);
+            Assert.True(Licence.NeedToRegister());
+        }
+
         /// <summary>
-        /// Shows FormLogin as Main does, types the login and password and presses OK; a message box it
-        /// shows is closed, and the window is closed if it is still open. Returns its DialogResult.
+        /// Shows FormLogin as Main does, types the login and password and presses OK (see ShowDialog).
         /// </summary>
         private static DialogResult Login(string login, string password)
+        {
+            return ShowDialog(() => new FormLogin(), form =>
+            {
+                form.Controls.Find("textEditLogin", true)[0].Text = login;
+                form.Controls.Find("textEditPassword", true)[0].Text = password;
+            }, "simpleButtonOk");
+        }
+
+        /// <summary>
+        /// Shows a window as a dialog on a UI thread of its own, fills it in and presses a button; a
+        /// message box it shows is closed, and the window is closed if it is still open. Returns its
+        /// DialogResult.
+        /// </summary>
+        private static DialogResult ShowDialog(Func<Form> create, Action<Form> fill, string button)
         {
             DialogResult result = DialogResult.None;
             Exception error = null;
@@ -67,7 +111,7 @@ namespace Program.Tests
             {
                 try
                 {
-                    using (FormLogin form = new FormLogin())
+                    using (Form form = create())
                     {
                         bool pressed = false;
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -81,10 +125,9 @@ namespace Program.Tests
                             else if (!pressed && form.Visible)
                             {
                                 pressed = true;
-                                form.Controls.Find("textEditLogin", true)[0].Text = login;
-                                form.Controls.Find("textEditPassword", true)[0].Text = password;
+                                fill(form);
                                 // Pressed after this tick, so the timer goes on while a message shows.
-                                form.BeginInvoke((Action)(() => ((Button)form.Controls.Find("simpleButtonOk", true)[0]).PerformClick()));
+                                form.BeginInvoke((Action)(() => ((Button)form.Controls.Find(button, true)[0]).PerformClick()));
                             }
                             else if (pressed && form.Visible)
                             {
@@ -104,10 +147,10 @@ namespace Program.Tests
             ui.IsBackground = true;
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromSeconds(60)), "FormLogin did not close");
+            Assert.True(ui.Join(TimeSpan.FromSeconds(60)), "The window did not close");
             if (error != null)
             {
-                throw new Exception("FormLogin failed", error);
+                throw new Exception("The window failed", error);
             }
             return result;
         }
