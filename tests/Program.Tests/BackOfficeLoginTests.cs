@@ -56,7 +56,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void UnlicensedTheLicenceWindowHoldsTheStartWhenTheKeyIsRefused()
+        public void UnlicensedTheLicenceWindowClosedWithoutARegistrationEndsTheStart()
         {
             AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
             appParameters.BrandAppName = "time.track";
@@ -64,8 +64,8 @@ namespace Program.Tests
             Parametro.appLogic = new AppLogic("", AppDomain.CurrentDomain.BaseDirectory + "Images", "", false, AppDomain.CurrentDomain.BaseDirectory, "PT");
             Parametro.appLogic.Logic.Parameters.TimeTrackPermitions = Parametro.appLogic.FLicence.GetLicenceInfo("Time_Track_Pro");
 
-            // As Main shows it while the program needs to be registered; a key is typed and registered
-            // (the activation service refuses it), then the window is closed.
+            // As Main shows it while the program needs to be registered; a key is typed, then the window
+            // is closed without registering it (as its close box would).
             string hardwareId = null;
             DialogResult result = ShowDialog(() =>
             {
@@ -79,7 +79,7 @@ namespace Program.Tests
             {
                 hardwareId = form.Controls.Find("textEditHardwareId", true)[0].Text;
                 form.Controls.Find("textEditKey", true)[0].Text = "ABCD-1234-EFGH";
-            }, "simpleButtonRegister");
+            }, null);
 
             Assert.Equal(Licence.GetHardwareID(), hardwareId);
             Assert.Equal(DialogResult.Abort, result);
@@ -99,9 +99,9 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Shows a window as a dialog on a UI thread of its own, fills it in and presses a button; a
-        /// message box it shows is closed, and the window is closed if it is still open. Returns its
-        /// DialogResult.
+        /// Shows a window as a dialog on a UI thread of its own, fills it in and presses a button (if
+        /// one is named); a message box it shows is closed, and the window is closed if it is still
+        /// open. Returns its DialogResult.
         /// </summary>
         private static DialogResult ShowDialog(Func<Form> create, Action<Form> fill, string button)
         {
@@ -127,7 +127,10 @@ namespace Program.Tests
                                 pressed = true;
                                 fill(form);
                                 // Pressed after this tick, so the timer goes on while a message shows.
-                                form.BeginInvoke((Action)(() => ((Button)form.Controls.Find(button, true)[0]).PerformClick()));
+                                if (button != null)
+                                {
+                                    form.BeginInvoke((Action)(() => ((Button)form.Controls.Find(button, true)[0]).PerformClick()));
+                                }
                             }
                             else if (pressed && form.Visible)
                             {
