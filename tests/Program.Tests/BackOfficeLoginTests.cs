@@ -117,7 +117,8 @@ namespace Program.Tests
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                         timer.Tick += (s, e) =>
                         {
-                            Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                            // A message box of this window (the windows of tests running beside it belong to other threads).
+                            Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible && !f.InvokeRequired);
                             if (message != null)
                             {
                                 message.Close();
