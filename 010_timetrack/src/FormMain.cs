@@ -5,8 +5,10 @@ using System.Globalization;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
+using time.track.framework;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 
@@ -32,6 +34,8 @@ namespace time.track
             { ListMenus.EmployeeSuperior, "EmployeesSuperior" },
             { ListMenus.EmployeesWorkResume, "ShowEmployeeWorkResume" },
             { ListMenus.EmployeesWorkResumeExtraHours, "ShowEmployeeWorkResumeExtraHours" },
+            { ListMenus.PackageHours, "ShowEmployeeWorkResumeHours" },
+            { ListMenus.ReportBalances, "ShowEmployeeWorkResumeHoursBalance" },
             { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ShowEmployeeWorkResumeExtraHoursDetails" },
             { ListMenus.EmployeesTreatment, "EmployeesTreatment" },
             { ListMenus.PackageHoursReportDayResume, "RepEmplDayResumeMovsWithPackageHours" },
@@ -72,6 +76,7 @@ namespace time.track
             { ListMenus.ReportEfectiveWork, "RepEmplEfectiveWork" },
             { ListMenus.Parameters, "Configurations" },
             { ListMenus.VacationsConfigurations, "VacationsConfiguration" },
+            { ListMenus.ImportExport, "ImportExport" },
             { ListMenus.ReportEmployeeDayResumeWithoutSchedule, "ReportEmployeeDayResumeWithoutSchedule" },
             { ListMenus.ReportEmployeeDayResumeFilterByDevices, "ReportEmployeeDayResumeFilterByDevices" },
             { ListMenus.PatrolRoute, "DetailPatrolRoute" },
@@ -104,7 +109,12 @@ namespace time.track
         /// </summary>
         public XtraTabPage XtraTabPageTimeTrackNew;
 
-        private SplitContainer splitContainerMain;
+        private Splitter splitterMenu;
+
+        /// <summary>
+        /// The look of the window and of the messages it shows.
+        /// </summary>
+        public DefaultLookAndFeel defaultLookAndFeel1;
 
         /// <summary>
         /// The screen class of a menu entry, or null when the entry has no screen in the program.
@@ -224,13 +234,32 @@ namespace time.track
         }
 
         /// <summary>
-        /// Closes the page of a screen.
+        /// Shows a screen that opened itself (a report once it has its data) in a page of its own
+        /// and selects it.
         /// </summary>
-        public void CloseScreen(Control screen)
+        public void addXtraUserControl(Control screen)
+        {
+            XtraTabPage page = screen.Parent as XtraTabPage;
+            if (page == null)
+            {
+                page = new XtraTabPage(screen.Text);
+                screen.Dock = DockStyle.Fill;
+                page.Controls.Add(screen);
+                xtraTabControlMain.TabPages.Add(page);
+            }
+            xtraTabControlMain.SelectedTabPage = page;
+            XtraTabPageTimeTrackNew = page;
+        }
+
+        /// <summary>
+        /// Closes the page of a screen (its exit button).
+        /// </summary>
+        public void removeXtraUserControl(Control screen)
         {
             XtraTabPage page = screen.Parent as XtraTabPage;
             if (page == null) return;
             xtraTabControlMain.TabPages.Remove(page);
+            if (XtraTabPageTimeTrackNew == page) XtraTabPageTimeTrackNew = xtraTabControlMain.SelectedTabPage;
             page.Dispose();
         }
 
@@ -239,33 +268,37 @@ namespace time.track
         #region Constructor
 
         /// <summary>
-        /// The main window over the program's logic (the database, the parameters and the user
-        /// logged in).
+        /// The main window of the user logged in, over the program's logic (Parametro.appLogic: the
+        /// database, the parameters and that user).
         /// </summary>
-        public FormMain(Logic logic)
+        public FormMain(Parametro p)
         {
-            logicLayer = logic;
+            parametro = p;
+            logicLayer = Parametro.appLogic.Logic;
+            connectionString = logicLayer.DbMethods.ConnectionString;
             InitializeComponent();
+            MainBase.MainWindowReference = this;
+            FirstRun();
+        }
+
+        /// <summary>
+        /// Prepares the window for the user logged in: its language and the menu of the screens.
+        /// </summary>
+        public void FirstRun()
+        {
             InitializeLanguageResource();
             LoadMenu();
         }
 
         /// <summary>
-        /// Sets the culture and the texts of the window from the program's language.
+        /// Sets the culture and the texts of the window from the program's language (the one
+        /// Parametro.InitializeLanguageResource chose).
         /// </summary>
         public void InitializeLanguageResource()
         {
-            string language = logicLayer.Parameters.Language.ToString().Replace('_', '-');
-            try
-            {
-                culture = new CultureInfo(language);
-            }
-            catch (CultureNotFoundException)
-            {
-                culture = CultureInfo.CurrentUICulture;
-            }
+            culture = Resx.Culture ?? CultureInfo.CurrentUICulture;
             languageCodeName = culture.Name;
-            Text = Globals.GetApplicationName(false, "");
+            Text = Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName);
         }
 
         protected override void Dispose(bool disposing)
@@ -282,29 +315,27 @@ namespace time.track
         private void InitializeComponent()
         {
             this.components = new Container();
-            this.splitContainerMain = new SplitContainer();
+            this.defaultLookAndFeel1 = new DefaultLookAndFeel(this.components);
             this.treeViewMenu = new TreeView();
+            this.splitterMenu = new Splitter();
             this.xtraTabControlMain = new XtraTabControl();
-            this.splitContainerMain.SuspendLayout();
             this.SuspendLayout();
-            this.splitContainerMain.Dock = DockStyle.Fill;
-            this.splitContainerMain.Name = "splitContainerMain";
-            this.splitContainerMain.SplitterDistance = 260;
-            this.splitContainerMain.Panel1.Controls.Add(this.treeViewMenu);
-            this.splitContainerMain.Panel2.Controls.Add(this.xtraTabControlMain);
-            this.treeViewMenu.Dock = DockStyle.Fill;
+            this.treeViewMenu.Dock = DockStyle.Left;
             this.treeViewMenu.Name = "treeViewMenu";
+            this.treeViewMenu.Width = 260;
             this.treeViewMenu.HideSelection = false;
             this.treeViewMenu.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.treeViewMenu_NodeMouseDoubleClick);
             this.treeViewMenu.KeyDown += new KeyEventHandler(this.treeViewMenu_KeyDown);
+            this.splitterMenu.Dock = DockStyle.Left;
+            this.splitterMenu.Name = "splitterMenu";
             this.xtraTabControlMain.Dock = DockStyle.Fill;
             this.xtraTabControlMain.Name = "xtraTabControlMain";
             this.ClientSize = new System.Drawing.Size(1200, 760);
-            this.Controls.Add(this.splitContainerMain);
+            this.Controls.Add(this.xtraTabControlMain);
+            this.Controls.Add(this.splitterMenu);
+            this.Controls.Add(this.treeViewMenu);
             this.Name = "FormMain";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.WindowState = FormWindowState.Normal;
-            this.splitContainerMain.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
