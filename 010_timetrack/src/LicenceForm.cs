@@ -225,6 +225,7 @@ namespace time.track
             this.textEditHardwareId.Name = "textEditHardwareId";
             this.textEditHardwareId.Properties.ReadOnly = true;
             this.textEditHardwareId.Size = new Size(300, 22);
+            this.textEditHardwareId.TabStop = false;
 
             this.labelControlKey.Location = new Point(24, 250);
             this.labelControlKey.Name = "labelControlKey";
@@ -232,6 +233,7 @@ namespace time.track
             this.textEditKey.Location = new Point(210, 247);
             this.textEditKey.Name = "textEditKey";
             this.textEditKey.Size = new Size(500, 22);
+            this.textEditKey.TabIndex = 0;
 
             this.labelControlInfo2.AutoSize = false;
             this.labelControlInfo2.Location = new Point(24, 300);

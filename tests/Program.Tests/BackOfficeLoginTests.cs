@@ -11,11 +11,20 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
+    /// The back-office tests show modal windows: under Mono a modal window disables the windows of
+    /// every thread, so they run on their own, after the tests that run side by side.
+    /// </summary>
+    [CollectionDefinition("BackOffice", DisableParallelization = true)]
+    public class BackOfficeCollection : ICollectionFixture<SqlServerFixture>
+    {
+    }
+
+    /// <summary>
     /// The back office's login (010), begun where Startup.Main goes on once past its licence gate: the
     /// logic built on a database made by the code's own scripts, its parameters loaded, then FormLogin
     /// with a user created through the DataLayer.
     /// </summary>
-    [Collection("SqlServer")]
+    [Collection("BackOffice")]
     public class BackOfficeLoginTests
     {
         private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
