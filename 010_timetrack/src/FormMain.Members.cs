@@ -227,6 +227,24 @@ namespace time.track
         }
 
         /// <summary>
+        /// Gives the window back to the user once a screen's pop-up closes.
+        /// </summary>
+        public void releaseModal()
+        {
+            Enabled = true;
+            Activate();
+        }
+
+        /// <summary>
+        /// Shows (true) or hides the menu beside the screens, so a report can take the whole window.
+        /// </summary>
+        public void ShowAndCollapseBars(bool show)
+        {
+            treeViewMenu.Visible = show;
+            splitterMenu.Visible = show;
+        }
+
+        /// <summary>
         /// Switches the cursor of the window (the wait cursor while a screen works).
         /// </summary>
         public void switchCursor(Cursor cursor)
@@ -261,6 +279,18 @@ namespace time.track
         /// Set once the session was started by the Active Directory login.
         /// </summary>
         public bool bool_0;
+
+        /// <summary>
+        /// True when the user logged in has the administrator's role.
+        /// </summary>
+        public bool AdminMode
+        {
+            get
+            {
+                AutUser user = logicLayer.Parameters.UserAutentication;
+                return user != null && user.UserRoles != null && user.UserRoles.ContainsKey(Oids.oidRolesAdmin);
+            }
+        }
 
         #endregion
 
