@@ -10,13 +10,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.utils;
 using DevExpress.XtraSplashScreen;
-using DalbeVia.Modules.Security.Database;
-using DalbeVia.Modules.Security.DBModel;
 using Newtonsoft.Json.Linq;
-using DalbeVia.Modules.Security.Migration;
-using dalbevia.persistence;
 using System.Runtime.ExceptionServices;
-using DalbeVia.Modules.Security.Extra;
 using System.Threading;
 
 namespace time.track
@@ -396,7 +391,7 @@ namespace time.track
                     }
                     catch (Exception ex)
                     {
-                        main.handlingException(ex, "Medidata create CSV file");
+                        main.HandleException(ex, "Medidata create CSV file");
                     }
                     finally
                     {
@@ -410,7 +405,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                main.handlingException(ex, "Medidata create CSV file");
+                main.HandleException(ex, "Medidata create CSV file");
             }
         }
 
@@ -490,7 +485,7 @@ namespace time.track
             }
             catch(Exception ex)
             {
-                main.handlingException(ex);
+                main.HandleException(ex);
             }
         }
 

@@ -12,11 +12,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using time.track.classes;
-using time.track.errors;
 using time.track.logic;
 using time.track.utils;
-using time.track.framework.Forms;
 using static time.track.MainMenu;
 
 namespace time.track {
@@ -268,7 +265,7 @@ namespace time.track {
             dateEditStart.DateTime = FormMain.ActiveInvoiceEnd == 0 ? new DateTime(2020, 01, 01) : new DateTime(FormMain.ActiveInvoiceEnd - 1, 12, 1); ;
             dateEditStop.DateTime = new DateTime(FormMain.ActiveInvoiceEnd == 0 ? 2020 : FormMain.ActiveInvoiceEnd, 12, 31);
             this.isAction = action;
-            this.main.LoadUserControl(this);
+            this.main.addXtraUserControl(this);
         }
 
         private void SimpleButtonSearch_Click(object sender, EventArgs e) {

@@ -12,11 +12,8 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
-using dalbevia.time.track;
 using RestSharp;
 using RestSharp.Authenticators;
-using time.track.LogicaNegocio;
-using time.track.Utils;
 namespace time.track.Construction
 {
     public partial class DetailServices : UserControl
@@ -183,7 +180,7 @@ namespace time.track.Construction
                 {
                     // The table must hold at least one row, or Rows[0] throws and the remaining
                     // editors are not filled.
-                    DataTable dt = GeneralView.getDataTable(idScalesServices);
+                    DataTable dt = Parametro.appLogic.Logic.DbMethods.GetScalesServices(idScalesServices);
 
                     // The raw column value is assigned as EditValue, so a DBNull value reaches the
                     // spin editors unchanged.
