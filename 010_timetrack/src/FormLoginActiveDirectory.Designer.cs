@@ -64,6 +64,7 @@ namespace time.track
             this.simpleButtonOk.Click += new EventHandler(this.simpleButtonOk_Click);
             this.simpleButtonClose.Name = "simpleButtonClose";
             this.simpleButtonClose.Click += new EventHandler(this.simpleButtonClose_Click);
+            this.simpleButtonClose.DialogResult = DialogResult.Cancel;
             // Login with the program's own user and password: Startup then shows FormLogin.
             this.simpleButtonLoginManual.Name = "simpleButtonLoginManual";
             this.simpleButtonLoginManual.DialogResult = DialogResult.No;
@@ -93,10 +94,16 @@ namespace time.track
 
         /// <summary>
         /// The window's look: a fixed dialog in the middle of the screen, the password hidden, Enter
-        /// logs in, and the texts in the program's language.
+        /// logs in, and the texts in the program's language. Closing it (Cancel) ends the program;
+        /// the manual login (No) goes on to FormLogin.
         /// </summary>
         private void InitializeFormGraphicLayout()
         {
+            // The program's message box, the one the handlers close before showing the next.
+            if (XtraMessageBox.MsgBoxReference == null)
+            {
+                XtraMessageBox.MsgBoxReference = new time.track.framework.FormMessageBox();
+            }
             this.textEditPassword.Properties.PasswordChar = '*';
             this.AcceptButton = this.simpleButtonOk;
             this.StartPosition = FormStartPosition.CenterScreen;

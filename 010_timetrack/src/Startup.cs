@@ -1007,6 +1007,8 @@ namespace time.track
 
             if (Parametro.appLogic.Logic.Parameters.ParametersDto.ShowActiveDirectoryLoginPage)
             {
+              // The Active Directory login works on the main window (MainBase.MainWindowReference) and shows it itself.
+              new FormMain(p);
               FormLoginActiveDirectory formLoginAD = new FormLoginActiveDirectory();
               resultForm = formLoginAD.ShowDialog();
             }

@@ -95,6 +95,14 @@ namespace Program.Tests
             Assert.True(Licence.NeedToRegister());
         }
 
+        [Fact]
+        public void ActiveDirectoryLoginPassesToTheProgramsOwnLogin()
+        {
+            // Main shows it first when the parameters ask for it: its manual login answers No, and Main
+            // then shows FormLogin.
+            Assert.Equal(DialogResult.No, ShowDialog(() => new FormLoginActiveDirectory(), form => { }, "simpleButtonLoginManual"));
+        }
+
         /// <summary>
         /// Shows FormLogin as Main does, types the login and password and presses OK (see ShowDialog).
         /// </summary>
