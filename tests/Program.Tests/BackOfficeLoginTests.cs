@@ -100,7 +100,7 @@ namespace Program.Tests
         {
             // Main shows it first when the parameters ask for it: its manual login answers No, and Main
             // then shows FormLogin.
-            Assert.Equal(DialogResult.No, ShowDialog(() => new FormLoginActiveDirectory(), form => { }, "simpleButtonLoginManual"));
+            Assert.Equal(DialogResult.No, ShowDialog(() => new time.track.FormLoginActiveDirectory(), form => { }, "simpleButtonLoginManual"));
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Program.Tests
         /// </summary>
         private static DialogResult Login(string login, string password)
         {
-            return ShowDialog(() => new FormLogin(), form =>
+            return ShowDialog(() => new time.track.FormLogin(), form =>
             {
                 form.Controls.Find("textEditLogin", true)[0].Text = login;
                 form.Controls.Find("textEditPassword", true)[0].Text = password;
