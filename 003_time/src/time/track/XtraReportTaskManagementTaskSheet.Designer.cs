@@ -1,0 +1,404 @@
+namespace time.track
+{
+    partial class XtraReportTaskManagementTaskSheet
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            this.xrPictureBox1 = new DevExpress.XtraReports.UI.XRPictureBox();
+            this.xrLabelReportTitle = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelPeriod = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCellHeaderday = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderemployee = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadertask = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadercodeAuxiliar = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadersector = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadertotalNormalHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadertotalExtraHOurs = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadertotalDriveHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderobservations = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCellday = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellemployee = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelltask = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellcodeAuxiliar = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellsector = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelltotalNormalHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelltotalExtraHOurs = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelltotalDriveHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellobservations = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
+            this.xrLabelUser = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelUsername = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrPageInfo = new DevExpress.XtraReports.UI.XRPageInfo();
+            // 
+            // xrPictureBox1
+            // 
+            this.xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrPictureBox1.Name = "xrPictureBox1";
+            this.xrPictureBox1.SizeF = new System.Drawing.SizeF(150F, 50F);
+            this.xrPictureBox1.Sizing = DevExpress.XtraPrinting.ImageSizeMode.ZoomImage;
+            // 
+            // xrLabelReportTitle
+            // 
+            this.xrLabelReportTitle.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.xrLabelReportTitle.LocationFloat = new DevExpress.Utils.PointFloat(160F, 0F);
+            this.xrLabelReportTitle.Name = "xrLabelReportTitle";
+            this.xrLabelReportTitle.SizeF = new System.Drawing.SizeF(940F, 30F);
+            this.xrLabelReportTitle.Text = "Report";
+            // 
+            // xrLabelPeriod
+            // 
+            this.xrLabelPeriod.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.xrLabelPeriod.LocationFloat = new DevExpress.Utils.PointFloat(160F, 30F);
+            this.xrLabelPeriod.Name = "xrLabelPeriod";
+            this.xrLabelPeriod.SizeF = new System.Drawing.SizeF(940F, 23F);
+            this.xrLabelPeriod.Text = "";
+            // 
+            // ReportHeader
+            // 
+            this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrPictureBox1,
+            this.xrLabelReportTitle,
+            this.xrLabelPeriod});
+            this.ReportHeader.HeightF = 80F;
+            this.ReportHeader.Name = "ReportHeader";
+            // 
+            // xrTableHeader
+            // 
+            this.xrTableHeader.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
+            this.xrTableHeader.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrTableHeader.Name = "xrTableHeader";
+            this.xrTableHeader.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRowHeader});
+            this.xrTableHeader.SizeF = new System.Drawing.SizeF(1100F, 20F);
+            // 
+            // xrTableRowHeader
+            // 
+            this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCellHeaderday,
+            this.xrTableCellHeaderemployee,
+            this.xrTableCellHeadertask,
+            this.xrTableCellHeadercodeAuxiliar,
+            this.xrTableCellHeadername,
+            this.xrTableCellHeadersector,
+            this.xrTableCellHeadertotalNormalHours,
+            this.xrTableCellHeadertotalExtraHOurs,
+            this.xrTableCellHeadertotalDriveHours,
+            this.xrTableCellHeaderobservations});
+            this.xrTableRowHeader.Name = "xrTableRowHeader";
+            this.xrTableRowHeader.Weight = 1D;
+            // 
+            // xrTableCellHeaderday
+            // 
+            this.xrTableCellHeaderday.Name = "xrTableCellHeaderday";
+            this.xrTableCellHeaderday.Text = "Day";
+            this.xrTableCellHeaderday.Weight = 1D;
+            // 
+            // xrTableCellHeaderemployee
+            // 
+            this.xrTableCellHeaderemployee.Name = "xrTableCellHeaderemployee";
+            this.xrTableCellHeaderemployee.Text = "Employee";
+            this.xrTableCellHeaderemployee.Weight = 1D;
+            // 
+            // xrTableCellHeadertask
+            // 
+            this.xrTableCellHeadertask.Name = "xrTableCellHeadertask";
+            this.xrTableCellHeadertask.Text = "Task";
+            this.xrTableCellHeadertask.Weight = 1D;
+            // 
+            // xrTableCellHeadercodeAuxiliar
+            // 
+            this.xrTableCellHeadercodeAuxiliar.Name = "xrTableCellHeadercodeAuxiliar";
+            this.xrTableCellHeadercodeAuxiliar.Text = "Code Auxiliar";
+            this.xrTableCellHeadercodeAuxiliar.Weight = 1D;
+            // 
+            // xrTableCellHeadername
+            // 
+            this.xrTableCellHeadername.Name = "xrTableCellHeadername";
+            this.xrTableCellHeadername.Text = "Name";
+            this.xrTableCellHeadername.Weight = 1D;
+            // 
+            // xrTableCellHeadersector
+            // 
+            this.xrTableCellHeadersector.Name = "xrTableCellHeadersector";
+            this.xrTableCellHeadersector.Text = "Sector";
+            this.xrTableCellHeadersector.Weight = 1D;
+            // 
+            // xrTableCellHeadertotalNormalHours
+            // 
+            this.xrTableCellHeadertotalNormalHours.Name = "xrTableCellHeadertotalNormalHours";
+            this.xrTableCellHeadertotalNormalHours.Text = "Total Normal Hours";
+            this.xrTableCellHeadertotalNormalHours.Weight = 1D;
+            // 
+            // xrTableCellHeadertotalExtraHOurs
+            // 
+            this.xrTableCellHeadertotalExtraHOurs.Name = "xrTableCellHeadertotalExtraHOurs";
+            this.xrTableCellHeadertotalExtraHOurs.Text = "Total Extra HOurs";
+            this.xrTableCellHeadertotalExtraHOurs.Weight = 1D;
+            // 
+            // xrTableCellHeadertotalDriveHours
+            // 
+            this.xrTableCellHeadertotalDriveHours.Name = "xrTableCellHeadertotalDriveHours";
+            this.xrTableCellHeadertotalDriveHours.Text = "Total Drive Hours";
+            this.xrTableCellHeadertotalDriveHours.Weight = 1D;
+            // 
+            // xrTableCellHeaderobservations
+            // 
+            this.xrTableCellHeaderobservations.Name = "xrTableCellHeaderobservations";
+            this.xrTableCellHeaderobservations.Text = "Observations";
+            this.xrTableCellHeaderobservations.Weight = 1D;
+            // 
+            // xrTableData
+            // 
+            this.xrTableData.Font = new System.Drawing.Font("Arial", 8F);
+            this.xrTableData.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrTableData.Name = "xrTableData";
+            this.xrTableData.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRowData});
+            this.xrTableData.SizeF = new System.Drawing.SizeF(1100F, 20F);
+            // 
+            // xrTableRowData
+            // 
+            this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCellday,
+            this.xrTableCellemployee,
+            this.xrTableCelltask,
+            this.xrTableCellcodeAuxiliar,
+            this.xrTableCellname,
+            this.xrTableCellsector,
+            this.xrTableCelltotalNormalHours,
+            this.xrTableCelltotalExtraHOurs,
+            this.xrTableCelltotalDriveHours,
+            this.xrTableCellobservations});
+            this.xrTableRowData.Name = "xrTableRowData";
+            this.xrTableRowData.Weight = 1D;
+            // 
+            // xrTableCellday
+            // 
+            this.xrTableCellday.Name = "xrTableCellday";
+            this.xrTableCellday.Text = "[day]";
+            this.xrTableCellday.Weight = 1D;
+            // 
+            // xrTableCellemployee
+            // 
+            this.xrTableCellemployee.Name = "xrTableCellemployee";
+            this.xrTableCellemployee.Text = "[employee]";
+            this.xrTableCellemployee.Weight = 1D;
+            // 
+            // xrTableCelltask
+            // 
+            this.xrTableCelltask.Name = "xrTableCelltask";
+            this.xrTableCelltask.Text = "[task]";
+            this.xrTableCelltask.Weight = 1D;
+            // 
+            // xrTableCellcodeAuxiliar
+            // 
+            this.xrTableCellcodeAuxiliar.Name = "xrTableCellcodeAuxiliar";
+            this.xrTableCellcodeAuxiliar.Text = "[codeAuxiliar]";
+            this.xrTableCellcodeAuxiliar.Weight = 1D;
+            // 
+            // xrTableCellname
+            // 
+            this.xrTableCellname.Name = "xrTableCellname";
+            this.xrTableCellname.Text = "[name]";
+            this.xrTableCellname.Weight = 1D;
+            // 
+            // xrTableCellsector
+            // 
+            this.xrTableCellsector.Name = "xrTableCellsector";
+            this.xrTableCellsector.Text = "[sector]";
+            this.xrTableCellsector.Weight = 1D;
+            // 
+            // xrTableCelltotalNormalHours
+            // 
+            this.xrTableCelltotalNormalHours.Name = "xrTableCelltotalNormalHours";
+            this.xrTableCelltotalNormalHours.Text = "[totalNormalHours]";
+            this.xrTableCelltotalNormalHours.Weight = 1D;
+            // 
+            // xrTableCelltotalExtraHOurs
+            // 
+            this.xrTableCelltotalExtraHOurs.Name = "xrTableCelltotalExtraHOurs";
+            this.xrTableCelltotalExtraHOurs.Text = "[totalExtraHOurs]";
+            this.xrTableCelltotalExtraHOurs.Weight = 1D;
+            // 
+            // xrTableCelltotalDriveHours
+            // 
+            this.xrTableCelltotalDriveHours.Name = "xrTableCelltotalDriveHours";
+            this.xrTableCelltotalDriveHours.Text = "[totalDriveHours]";
+            this.xrTableCelltotalDriveHours.Weight = 1D;
+            // 
+            // xrTableCellobservations
+            // 
+            this.xrTableCellobservations.Name = "xrTableCellobservations";
+            this.xrTableCellobservations.Text = "[observations]";
+            this.xrTableCellobservations.Weight = 1D;
+            // 
+            // PageHeader
+            // 
+            this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTableHeader});
+            this.PageHeader.HeightF = 20F;
+            this.PageHeader.Name = "PageHeader";
+            // 
+            // Detail
+            // 
+            this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTableData});
+            this.Detail.HeightF = 20F;
+            this.Detail.Name = "Detail";
+            // 
+            // xrLabel_report
+            // 
+            this.xrLabel_report.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabel_report.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
+            this.xrLabel_report.Name = "xrLabel_report";
+            this.xrLabel_report.SizeF = new System.Drawing.SizeF(80F, 23F);
+            this.xrLabel_report.Text = "Relatório";
+            // 
+            // xrLabel_DateHour
+            // 
+            this.xrLabel_DateHour.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabel_DateHour.LocationFloat = new DevExpress.Utils.PointFloat(90F, 5F);
+            this.xrLabel_DateHour.Name = "xrLabel_DateHour";
+            this.xrLabel_DateHour.SizeF = new System.Drawing.SizeF(90F, 23F);
+            this.xrLabel_DateHour.Text = "Data / Hora:";
+            // 
+            // xrPageInfo1
+            // 
+            this.xrPageInfo1.LocationFloat = new DevExpress.Utils.PointFloat(180F, 5F);
+            this.xrPageInfo1.Name = "xrPageInfo1";
+            this.xrPageInfo1.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.xrPageInfo1.SizeF = new System.Drawing.SizeF(200F, 23F);
+            this.xrPageInfo1.TextFormatString = "{0:dd-MM-yyyy HH:mm:ss}";
+            // 
+            // xrLabelUser
+            // 
+            this.xrLabelUser.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelUser.LocationFloat = new DevExpress.Utils.PointFloat(390F, 5F);
+            this.xrLabelUser.Name = "xrLabelUser";
+            this.xrLabelUser.SizeF = new System.Drawing.SizeF(80F, 23F);
+            this.xrLabelUser.Text = "Utilizador:";
+            // 
+            // xrLabelUsername
+            // 
+            this.xrLabelUsername.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.xrLabelUsername.LocationFloat = new DevExpress.Utils.PointFloat(470F, 5F);
+            this.xrLabelUsername.Name = "xrLabelUsername";
+            this.xrLabelUsername.SizeF = new System.Drawing.SizeF(180F, 23F);
+            this.xrLabelUsername.Text = "";
+            // 
+            // xrPageInfo
+            // 
+            this.xrPageInfo.LocationFloat = new DevExpress.Utils.PointFloat(1000F, 5F);
+            this.xrPageInfo.Name = "xrPageInfo";
+            this.xrPageInfo.SizeF = new System.Drawing.SizeF(100F, 23F);
+            this.xrPageInfo.TextFormatString = "Página {0} de {1}";
+            // 
+            // PageFooter
+            // 
+            this.PageFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrLabel_report,
+            this.xrLabel_DateHour,
+            this.xrPageInfo1,
+            this.xrLabelUser,
+            this.xrLabelUsername,
+            this.xrPageInfo});
+            this.PageFooter.HeightF = 30F;
+            this.PageFooter.Name = "PageFooter";
+            // 
+            // TopMargin
+            // 
+            this.TopMargin.HeightF = 20F;
+            this.TopMargin.Name = "TopMargin";
+            // 
+            // BottomMargin
+            // 
+            this.BottomMargin.HeightF = 20F;
+            this.BottomMargin.Name = "BottomMargin";
+            // 
+            // XtraReportTaskManagementTaskSheet
+            // 
+            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.TopMargin,
+            this.ReportHeader,
+            this.PageHeader,
+            this.Detail,
+            this.PageFooter,
+            this.BottomMargin});
+            this.Landscape = true;
+            this.PageHeight = 827;
+            this.PageWidth = 1169;
+            this.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);
+            this.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            this.Version = "20.1";
+        }
+
+        #endregion
+
+        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
+        private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
+        private DevExpress.XtraReports.UI.DetailBand Detail;
+        private DevExpress.XtraReports.UI.PageFooterBand PageFooter;
+        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
+        private DevExpress.XtraReports.UI.XRPictureBox xrPictureBox1;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelReportTitle;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelPeriod;
+        private DevExpress.XtraReports.UI.XRTable xrTableHeader;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderday;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderemployee;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertask;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadercodeAuxiliar;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadersector;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertotalNormalHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertotalExtraHOurs;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertotalDriveHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderobservations;
+        private DevExpress.XtraReports.UI.XRTable xrTableData;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellday;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellemployee;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltask;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellcodeAuxiliar;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellsector;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltotalNormalHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltotalExtraHOurs;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltotalDriveHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellobservations;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
+        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelUser;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelUsername;
+        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo;
+    }
+}
