@@ -235,7 +235,7 @@ namespace time.track
                 // The end date is stretched to 23:59:59 of that day so the whole last day counts.
                 // For example, a range of 1–3 March queries up to 3 March 23:59:59. The start is
                 // truncated to midnight.
-                logicReportHoursByEmployeesWhitoutSchedule.ConsultData(TimeTrackLogic.Logic, EmployeesIds, ASPxDateEdit1.Date.Date, ASPxDateEdit2.Date.Date.AddDays(1).AddSeconds(-1), ref result, ref selectedEmployees);
+                Reporting.logicReportHoursByEmployeesWhitoutSchedule.ConsultData(TimeTrackLogic.Logic, EmployeesIds, ASPxDateEdit1.Date.Date, ASPxDateEdit2.Date.Date.AddDays(1).AddSeconds(-1), ref result, ref selectedEmployees);
 
                 // The locals shadow the page fields, and copies are stored so the fields do not
                 // share rows with tables the query filled.

@@ -45,12 +45,12 @@ namespace time.track
 
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
             xrLabelPeriod.Text = start.ToString("dd-MM-yyyy") + " - " + stop.ToString("dd-MM-yyyy");
-            xrLabelTotalMinHours.Text = totalMinHours.ToString();
-            xrLabelTotalAbs.Text = totalAbs.ToString();
-            xrLabelTotalFault.Text = totalFault.ToString();
-            xrLabelTotalDelays.Text = totalDelays.ToString();
-            xrLabelTotalAbsences.Text = totalAbsences.ToString();
-            xrLabelAverageAbsenteeism.Text = averageAbsenteeism.ToString();
+            xrLabelTotalMinHours.Text = totalMinHours;
+            xrLabelTotalAbs.Text = totalAbs;
+            xrLabelTotalFault.Text = totalFault;
+            xrLabelTotalDelays.Text = totalDelays;
+            xrLabelTotalAbsences.Text = totalAbsences;
+            xrLabelAverageAbsenteeism.Text = averageAbsenteeism;
 
             DataSource = data;
         }

@@ -48,11 +48,11 @@ namespace time.track
                 xrLabelReportTitle.Text = title;
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
             xrLabelPeriod.Text = start.ToString("dd-MM-yyyy") + " - " + stop.ToString("dd-MM-yyyy");
-            xrLabelTotalVacations.Text = totalVacations.ToString();
-            xrLabelTotalWorkDays.Text = totalWorkDays.ToString();
-            xrLabelTotalAbsenceTime.Text = totalAbsenceTime.ToString();
-            xrLabelTotalInjustifiedAbsenceTime.Text = totalInjustifiedAbsenceTime.ToString();
-            xrLabelTotalJustifiedAbsenceTime.Text = totalJustifiedAbsenceTime.ToString();
+            xrLabelTotalVacations.Text = totalVacations;
+            xrLabelTotalWorkDays.Text = totalWorkDays;
+            xrLabelTotalAbsenceTime.Text = totalAbsenceTime;
+            xrLabelTotalInjustifiedAbsenceTime.Text = totalInjustifiedAbsenceTime;
+            xrLabelTotalJustifiedAbsenceTime.Text = totalJustifiedAbsenceTime;
 
             DataSource = data;
         }

@@ -30,12 +30,19 @@ namespace time.track
             this.xrLabelReportTitle = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelPeriod = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelName = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelNumber = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelMonday = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelTuesday = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelWednesday = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelThursday = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelFriday = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelSaturday = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelSunday = new DevExpress.XtraReports.UI.XRLabel();
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdepName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderweek = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadermondayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadertuesdayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderwednesdayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
@@ -43,12 +50,12 @@ namespace time.track
             this.xrTableCellHeaderfridayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadersaturdayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadersundayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadertotalStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldepName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellweek = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellmondayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelltuesdayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellwednesdayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
@@ -56,6 +63,7 @@ namespace time.track
             this.xrTableCellfridayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellsaturdayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellsundayMovsStr = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelltotalStr = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabelCaptionTotal = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelTotal = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
@@ -102,13 +110,85 @@ namespace time.track
             this.xrLabelName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.xrLabelName.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
             this.xrLabelName.Name = "xrLabelName";
-            this.xrLabelName.SizeF = new System.Drawing.SizeF(1100F, 23F);
+            this.xrLabelName.SizeF = new System.Drawing.SizeF(122F, 23F);
             this.xrLabelName.Text = "[name]";
+            // 
+            // xrLabelNumber
+            // 
+            this.xrLabelNumber.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelNumber.LocationFloat = new DevExpress.Utils.PointFloat(122F, 5F);
+            this.xrLabelNumber.Name = "xrLabelNumber";
+            this.xrLabelNumber.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelNumber.Text = "[number]";
+            // 
+            // xrLabelMonday
+            // 
+            this.xrLabelMonday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelMonday.LocationFloat = new DevExpress.Utils.PointFloat(244F, 5F);
+            this.xrLabelMonday.Name = "xrLabelMonday";
+            this.xrLabelMonday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelMonday.Text = "[monday]";
+            // 
+            // xrLabelTuesday
+            // 
+            this.xrLabelTuesday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelTuesday.LocationFloat = new DevExpress.Utils.PointFloat(366F, 5F);
+            this.xrLabelTuesday.Name = "xrLabelTuesday";
+            this.xrLabelTuesday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelTuesday.Text = "[tuesday]";
+            // 
+            // xrLabelWednesday
+            // 
+            this.xrLabelWednesday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelWednesday.LocationFloat = new DevExpress.Utils.PointFloat(488F, 5F);
+            this.xrLabelWednesday.Name = "xrLabelWednesday";
+            this.xrLabelWednesday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelWednesday.Text = "[wednesday]";
+            // 
+            // xrLabelThursday
+            // 
+            this.xrLabelThursday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelThursday.LocationFloat = new DevExpress.Utils.PointFloat(610F, 5F);
+            this.xrLabelThursday.Name = "xrLabelThursday";
+            this.xrLabelThursday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelThursday.Text = "[thursday]";
+            // 
+            // xrLabelFriday
+            // 
+            this.xrLabelFriday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelFriday.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
+            this.xrLabelFriday.Name = "xrLabelFriday";
+            this.xrLabelFriday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelFriday.Text = "[friday]";
+            // 
+            // xrLabelSaturday
+            // 
+            this.xrLabelSaturday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelSaturday.LocationFloat = new DevExpress.Utils.PointFloat(854F, 5F);
+            this.xrLabelSaturday.Name = "xrLabelSaturday";
+            this.xrLabelSaturday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelSaturday.Text = "[saturday]";
+            // 
+            // xrLabelSunday
+            // 
+            this.xrLabelSunday.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelSunday.LocationFloat = new DevExpress.Utils.PointFloat(976F, 5F);
+            this.xrLabelSunday.Name = "xrLabelSunday";
+            this.xrLabelSunday.SizeF = new System.Drawing.SizeF(122F, 23F);
+            this.xrLabelSunday.Text = "[sunday]";
             // 
             // Detail
             // 
             this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabelName});
+            this.xrLabelName,
+            this.xrLabelNumber,
+            this.xrLabelMonday,
+            this.xrLabelTuesday,
+            this.xrLabelWednesday,
+            this.xrLabelThursday,
+            this.xrLabelFriday,
+            this.xrLabelSaturday,
+            this.xrLabelSunday});
             this.Detail.HeightF = 30F;
             this.Detail.Name = "Detail";
             // 
@@ -127,14 +207,14 @@ namespace time.track
             this.xrTableCellHeadernumber,
             this.xrTableCellHeadername,
             this.xrTableCellHeaderdepName,
-            this.xrTableCellHeaderweek,
             this.xrTableCellHeadermondayMovsStr,
             this.xrTableCellHeadertuesdayMovsStr,
             this.xrTableCellHeaderwednesdayMovsStr,
             this.xrTableCellHeaderthursdayMovsStr,
             this.xrTableCellHeaderfridayMovsStr,
             this.xrTableCellHeadersaturdayMovsStr,
-            this.xrTableCellHeadersundayMovsStr});
+            this.xrTableCellHeadersundayMovsStr,
+            this.xrTableCellHeadertotalStr});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -155,12 +235,6 @@ namespace time.track
             this.xrTableCellHeaderdepName.Name = "xrTableCellHeaderdepName";
             this.xrTableCellHeaderdepName.Text = "Dep Name";
             this.xrTableCellHeaderdepName.Weight = 1D;
-            // 
-            // xrTableCellHeaderweek
-            // 
-            this.xrTableCellHeaderweek.Name = "xrTableCellHeaderweek";
-            this.xrTableCellHeaderweek.Text = "Week";
-            this.xrTableCellHeaderweek.Weight = 1D;
             // 
             // xrTableCellHeadermondayMovsStr
             // 
@@ -204,6 +278,12 @@ namespace time.track
             this.xrTableCellHeadersundayMovsStr.Text = "Sunday Movs Str";
             this.xrTableCellHeadersundayMovsStr.Weight = 1D;
             // 
+            // xrTableCellHeadertotalStr
+            // 
+            this.xrTableCellHeadertotalStr.Name = "xrTableCellHeadertotalStr";
+            this.xrTableCellHeadertotalStr.Text = "Total Str";
+            this.xrTableCellHeadertotalStr.Weight = 1D;
+            // 
             // xrTableData
             // 
             this.xrTableData.Font = new System.Drawing.Font("Arial", 8F);
@@ -219,14 +299,14 @@ namespace time.track
             this.xrTableCellnumber,
             this.xrTableCellname,
             this.xrTableCelldepName,
-            this.xrTableCellweek,
             this.xrTableCellmondayMovsStr,
             this.xrTableCelltuesdayMovsStr,
             this.xrTableCellwednesdayMovsStr,
             this.xrTableCellthursdayMovsStr,
             this.xrTableCellfridayMovsStr,
             this.xrTableCellsaturdayMovsStr,
-            this.xrTableCellsundayMovsStr});
+            this.xrTableCellsundayMovsStr,
+            this.xrTableCelltotalStr});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -247,12 +327,6 @@ namespace time.track
             this.xrTableCelldepName.Name = "xrTableCelldepName";
             this.xrTableCelldepName.Text = "[depName]";
             this.xrTableCelldepName.Weight = 1D;
-            // 
-            // xrTableCellweek
-            // 
-            this.xrTableCellweek.Name = "xrTableCellweek";
-            this.xrTableCellweek.Text = "[week]";
-            this.xrTableCellweek.Weight = 1D;
             // 
             // xrTableCellmondayMovsStr
             // 
@@ -295,6 +369,12 @@ namespace time.track
             this.xrTableCellsundayMovsStr.Name = "xrTableCellsundayMovsStr";
             this.xrTableCellsundayMovsStr.Text = "[sundayMovsStr]";
             this.xrTableCellsundayMovsStr.Weight = 1D;
+            // 
+            // xrTableCelltotalStr
+            // 
+            this.xrTableCelltotalStr.Name = "xrTableCelltotalStr";
+            this.xrTableCelltotalStr.Text = "[totalStr]";
+            this.xrTableCelltotalStr.Weight = 1D;
             // 
             // GroupHeader1
             // 
@@ -445,12 +525,19 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRLabel xrLabelReportTitle;
         private DevExpress.XtraReports.UI.XRLabel xrLabelPeriod;
         private DevExpress.XtraReports.UI.XRLabel xrLabelName;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelNumber;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelMonday;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelTuesday;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelWednesday;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelThursday;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelFriday;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelSaturday;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelSunday;
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderweek;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermondayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertuesdayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderwednesdayMovsStr;
@@ -458,12 +545,12 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderfridayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadersaturdayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadersundayMovsStr;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertotalStr;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellweek;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmondayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelltuesdayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellwednesdayMovsStr;
@@ -471,6 +558,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellfridayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellsaturdayMovsStr;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellsundayMovsStr;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltotalStr;
         private DevExpress.XtraReports.UI.XRLabel xrLabelCaptionTotal;
         private DevExpress.XtraReports.UI.XRLabel xrLabelTotal;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;

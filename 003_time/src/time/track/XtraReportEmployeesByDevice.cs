@@ -41,7 +41,7 @@ namespace time.track
         /// <summary>
         /// Fills the header and binds the rows; call once before the report is generated.
         /// </summary>
-        public void addData(DataTable devices, DataTable data, string total, DateTime start, DateTime stop, string title, bool brandConfig)
+        public void addData(DataTable devices, DataTable data, int total, DateTime start, DateTime stop, string title, bool brandConfig)
         {
             setLogo(brandConfig);
 
@@ -92,6 +92,8 @@ namespace time.track
                 return;
             }
             string filter = string.Format("idDevices = '{0}'", row["idDevices"].ToString().Replace("'", "''"));
+            // A device has one master row per week: the week number picks its rows.
+            filter += string.Format(" AND week = '{0}'", row["number"]);
             DetailReport.DataSource = Utils.FilterTable(result.Copy(), filter);
         }
     }

@@ -41,7 +41,7 @@ namespace time.track
         /// <summary>
         /// Fills the header and binds the rows; call once before the report is generated.
         /// </summary>
-        public void addData(DataTable costCenters, DataTable data, string total, DateTime start, DateTime stop, string title, bool brandConfig)
+        public void addData(DataTable costCenters, DataTable data, int total, DateTime start, DateTime stop, string title, bool brandConfig)
         {
             setLogo(brandConfig);
 
@@ -50,7 +50,7 @@ namespace time.track
                 xrLabelReportTitle.Text = title;
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
             xrLabelPeriod.Text = start.ToString("dd-MM-yyyy") + " - " + stop.ToString("dd-MM-yyyy");
-            xrLabelTotal.Text = total.ToString();
+            xrLabelTotal.Text = string.Format("{0}:{1:00}", total / 60, total % 60);
 
             // The rows are copied, so later changes by the caller do not alter what the report prints.
             result = data.Copy();
@@ -92,6 +92,8 @@ namespace time.track
                 return;
             }
             string filter = string.Format("idCostCenter = '{0}'", row["idCostCenter"].ToString().Replace("'", "''"));
+            // A cost centre has one master row per week: the week number picks its rows.
+            filter += string.Format(" AND week = '{0}'", row["number"]);
             DetailReport.DataSource = Utils.FilterTable(result.Copy(), filter);
         }
     }
