@@ -30,18 +30,18 @@ namespace time.track
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdepName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadertime = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadermtName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdeviceName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderextraInfo = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldepName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelltime = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellmtName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldeviceName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellextraInfo = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
@@ -97,9 +97,9 @@ namespace time.track
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeadernumber,
             this.xrTableCellHeadername,
-            this.xrTableCellHeaderdepartment,
+            this.xrTableCellHeaderdepName,
             this.xrTableCellHeaderdate,
-            this.xrTableCellHeadertime,
+            this.xrTableCellHeadermtName,
             this.xrTableCellHeaderdeviceName,
             this.xrTableCellHeaderextraInfo});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
@@ -117,11 +117,11 @@ namespace time.track
             this.xrTableCellHeadername.Text = "Name";
             this.xrTableCellHeadername.Weight = 1D;
             // 
-            // xrTableCellHeaderdepartment
+            // xrTableCellHeaderdepName
             // 
-            this.xrTableCellHeaderdepartment.Name = "xrTableCellHeaderdepartment";
-            this.xrTableCellHeaderdepartment.Text = "Department";
-            this.xrTableCellHeaderdepartment.Weight = 1D;
+            this.xrTableCellHeaderdepName.Name = "xrTableCellHeaderdepName";
+            this.xrTableCellHeaderdepName.Text = "Dep Name";
+            this.xrTableCellHeaderdepName.Weight = 1D;
             // 
             // xrTableCellHeaderdate
             // 
@@ -129,11 +129,11 @@ namespace time.track
             this.xrTableCellHeaderdate.Text = "Date";
             this.xrTableCellHeaderdate.Weight = 1D;
             // 
-            // xrTableCellHeadertime
+            // xrTableCellHeadermtName
             // 
-            this.xrTableCellHeadertime.Name = "xrTableCellHeadertime";
-            this.xrTableCellHeadertime.Text = "Time";
-            this.xrTableCellHeadertime.Weight = 1D;
+            this.xrTableCellHeadermtName.Name = "xrTableCellHeadermtName";
+            this.xrTableCellHeadermtName.Text = "Mt Name";
+            this.xrTableCellHeadermtName.Weight = 1D;
             // 
             // xrTableCellHeaderdeviceName
             // 
@@ -161,9 +161,9 @@ namespace time.track
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellnumber,
             this.xrTableCellname,
-            this.xrTableCelldepartment,
+            this.xrTableCelldepName,
             this.xrTableCelldate,
-            this.xrTableCelltime,
+            this.xrTableCellmtName,
             this.xrTableCelldeviceName,
             this.xrTableCellextraInfo});
             this.xrTableRowData.Name = "xrTableRowData";
@@ -181,11 +181,11 @@ namespace time.track
             this.xrTableCellname.Text = "[name]";
             this.xrTableCellname.Weight = 1D;
             // 
-            // xrTableCelldepartment
+            // xrTableCelldepName
             // 
-            this.xrTableCelldepartment.Name = "xrTableCelldepartment";
-            this.xrTableCelldepartment.Text = "[department]";
-            this.xrTableCelldepartment.Weight = 1D;
+            this.xrTableCelldepName.Name = "xrTableCelldepName";
+            this.xrTableCelldepName.Text = "[depName]";
+            this.xrTableCelldepName.Weight = 1D;
             // 
             // xrTableCelldate
             // 
@@ -193,11 +193,11 @@ namespace time.track
             this.xrTableCelldate.Text = "[date]";
             this.xrTableCelldate.Weight = 1D;
             // 
-            // xrTableCelltime
+            // xrTableCellmtName
             // 
-            this.xrTableCelltime.Name = "xrTableCelltime";
-            this.xrTableCelltime.Text = "[time]";
-            this.xrTableCelltime.Weight = 1D;
+            this.xrTableCellmtName.Name = "xrTableCellmtName";
+            this.xrTableCellmtName.Text = "[mtName]";
+            this.xrTableCellmtName.Weight = 1D;
             // 
             // xrTableCelldeviceName
             // 
@@ -323,18 +323,18 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertime;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermtName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdeviceName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraInfo;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltime;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellmtName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldeviceName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraInfo;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;

@@ -29,17 +29,21 @@ namespace time.track
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderemplName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdescription = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderoldValue = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadervalue = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderuserName = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadercreatedAt = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellemplName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldescription = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelloldValue = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellvalue = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelluserName = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellcreatedAt = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -92,10 +96,12 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeadernumber,
+            this.xrTableCellHeaderemplName,
             this.xrTableCellHeadername,
-            this.xrTableCellHeaderdepartment,
-            this.xrTableCellHeaderdate,
-            this.xrTableCellHeaderdescription});
+            this.xrTableCellHeaderoldValue,
+            this.xrTableCellHeadervalue,
+            this.xrTableCellHeaderuserName,
+            this.xrTableCellHeadercreatedAt});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -105,29 +111,41 @@ namespace time.track
             this.xrTableCellHeadernumber.Text = "Number";
             this.xrTableCellHeadernumber.Weight = 1D;
             // 
+            // xrTableCellHeaderemplName
+            // 
+            this.xrTableCellHeaderemplName.Name = "xrTableCellHeaderemplName";
+            this.xrTableCellHeaderemplName.Text = "Empl Name";
+            this.xrTableCellHeaderemplName.Weight = 1D;
+            // 
             // xrTableCellHeadername
             // 
             this.xrTableCellHeadername.Name = "xrTableCellHeadername";
             this.xrTableCellHeadername.Text = "Name";
             this.xrTableCellHeadername.Weight = 1D;
             // 
-            // xrTableCellHeaderdepartment
+            // xrTableCellHeaderoldValue
             // 
-            this.xrTableCellHeaderdepartment.Name = "xrTableCellHeaderdepartment";
-            this.xrTableCellHeaderdepartment.Text = "Department";
-            this.xrTableCellHeaderdepartment.Weight = 1D;
+            this.xrTableCellHeaderoldValue.Name = "xrTableCellHeaderoldValue";
+            this.xrTableCellHeaderoldValue.Text = "Old Value";
+            this.xrTableCellHeaderoldValue.Weight = 1D;
             // 
-            // xrTableCellHeaderdate
+            // xrTableCellHeadervalue
             // 
-            this.xrTableCellHeaderdate.Name = "xrTableCellHeaderdate";
-            this.xrTableCellHeaderdate.Text = "Date";
-            this.xrTableCellHeaderdate.Weight = 1D;
+            this.xrTableCellHeadervalue.Name = "xrTableCellHeadervalue";
+            this.xrTableCellHeadervalue.Text = "Value";
+            this.xrTableCellHeadervalue.Weight = 1D;
             // 
-            // xrTableCellHeaderdescription
+            // xrTableCellHeaderuserName
             // 
-            this.xrTableCellHeaderdescription.Name = "xrTableCellHeaderdescription";
-            this.xrTableCellHeaderdescription.Text = "Description";
-            this.xrTableCellHeaderdescription.Weight = 1D;
+            this.xrTableCellHeaderuserName.Name = "xrTableCellHeaderuserName";
+            this.xrTableCellHeaderuserName.Text = "User Name";
+            this.xrTableCellHeaderuserName.Weight = 1D;
+            // 
+            // xrTableCellHeadercreatedAt
+            // 
+            this.xrTableCellHeadercreatedAt.Name = "xrTableCellHeadercreatedAt";
+            this.xrTableCellHeadercreatedAt.Text = "Created At";
+            this.xrTableCellHeadercreatedAt.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -142,10 +160,12 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellnumber,
+            this.xrTableCellemplName,
             this.xrTableCellname,
-            this.xrTableCelldepartment,
-            this.xrTableCelldate,
-            this.xrTableCelldescription});
+            this.xrTableCelloldValue,
+            this.xrTableCellvalue,
+            this.xrTableCelluserName,
+            this.xrTableCellcreatedAt});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -155,29 +175,41 @@ namespace time.track
             this.xrTableCellnumber.Text = "[number]";
             this.xrTableCellnumber.Weight = 1D;
             // 
+            // xrTableCellemplName
+            // 
+            this.xrTableCellemplName.Name = "xrTableCellemplName";
+            this.xrTableCellemplName.Text = "[emplName]";
+            this.xrTableCellemplName.Weight = 1D;
+            // 
             // xrTableCellname
             // 
             this.xrTableCellname.Name = "xrTableCellname";
             this.xrTableCellname.Text = "[name]";
             this.xrTableCellname.Weight = 1D;
             // 
-            // xrTableCelldepartment
+            // xrTableCelloldValue
             // 
-            this.xrTableCelldepartment.Name = "xrTableCelldepartment";
-            this.xrTableCelldepartment.Text = "[department]";
-            this.xrTableCelldepartment.Weight = 1D;
+            this.xrTableCelloldValue.Name = "xrTableCelloldValue";
+            this.xrTableCelloldValue.Text = "[oldValue]";
+            this.xrTableCelloldValue.Weight = 1D;
             // 
-            // xrTableCelldate
+            // xrTableCellvalue
             // 
-            this.xrTableCelldate.Name = "xrTableCelldate";
-            this.xrTableCelldate.Text = "[date]";
-            this.xrTableCelldate.Weight = 1D;
+            this.xrTableCellvalue.Name = "xrTableCellvalue";
+            this.xrTableCellvalue.Text = "[value]";
+            this.xrTableCellvalue.Weight = 1D;
             // 
-            // xrTableCelldescription
+            // xrTableCelluserName
             // 
-            this.xrTableCelldescription.Name = "xrTableCelldescription";
-            this.xrTableCelldescription.Text = "[description]";
-            this.xrTableCelldescription.Weight = 1D;
+            this.xrTableCelluserName.Name = "xrTableCelluserName";
+            this.xrTableCelluserName.Text = "[userName]";
+            this.xrTableCelluserName.Weight = 1D;
+            // 
+            // xrTableCellcreatedAt
+            // 
+            this.xrTableCellcreatedAt.Name = "xrTableCellcreatedAt";
+            this.xrTableCellcreatedAt.Text = "[createdAt]";
+            this.xrTableCellcreatedAt.Weight = 1D;
             // 
             // PageHeader
             // 
@@ -290,17 +322,21 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderemplName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescription;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderoldValue;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadervalue;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderuserName;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadercreatedAt;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellemplName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescription;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelloldValue;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellvalue;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelluserName;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellcreatedAt;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

@@ -29,17 +29,17 @@ namespace time.track
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderemplName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderprofile = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdataInit = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdataEnd = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellemplName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellprofile = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldataInit = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldataEnd = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -92,10 +92,10 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeadernumber,
+            this.xrTableCellHeaderemplName,
             this.xrTableCellHeadername,
-            this.xrTableCellHeaderdepartment,
-            this.xrTableCellHeaderdate,
-            this.xrTableCellHeaderprofile});
+            this.xrTableCellHeaderdataInit,
+            this.xrTableCellHeaderdataEnd});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -105,29 +105,29 @@ namespace time.track
             this.xrTableCellHeadernumber.Text = "Number";
             this.xrTableCellHeadernumber.Weight = 1D;
             // 
+            // xrTableCellHeaderemplName
+            // 
+            this.xrTableCellHeaderemplName.Name = "xrTableCellHeaderemplName";
+            this.xrTableCellHeaderemplName.Text = "Empl Name";
+            this.xrTableCellHeaderemplName.Weight = 1D;
+            // 
             // xrTableCellHeadername
             // 
             this.xrTableCellHeadername.Name = "xrTableCellHeadername";
             this.xrTableCellHeadername.Text = "Name";
             this.xrTableCellHeadername.Weight = 1D;
             // 
-            // xrTableCellHeaderdepartment
+            // xrTableCellHeaderdataInit
             // 
-            this.xrTableCellHeaderdepartment.Name = "xrTableCellHeaderdepartment";
-            this.xrTableCellHeaderdepartment.Text = "Department";
-            this.xrTableCellHeaderdepartment.Weight = 1D;
+            this.xrTableCellHeaderdataInit.Name = "xrTableCellHeaderdataInit";
+            this.xrTableCellHeaderdataInit.Text = "Data Init";
+            this.xrTableCellHeaderdataInit.Weight = 1D;
             // 
-            // xrTableCellHeaderdate
+            // xrTableCellHeaderdataEnd
             // 
-            this.xrTableCellHeaderdate.Name = "xrTableCellHeaderdate";
-            this.xrTableCellHeaderdate.Text = "Date";
-            this.xrTableCellHeaderdate.Weight = 1D;
-            // 
-            // xrTableCellHeaderprofile
-            // 
-            this.xrTableCellHeaderprofile.Name = "xrTableCellHeaderprofile";
-            this.xrTableCellHeaderprofile.Text = "Profile";
-            this.xrTableCellHeaderprofile.Weight = 1D;
+            this.xrTableCellHeaderdataEnd.Name = "xrTableCellHeaderdataEnd";
+            this.xrTableCellHeaderdataEnd.Text = "Data End";
+            this.xrTableCellHeaderdataEnd.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -142,10 +142,10 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellnumber,
+            this.xrTableCellemplName,
             this.xrTableCellname,
-            this.xrTableCelldepartment,
-            this.xrTableCelldate,
-            this.xrTableCellprofile});
+            this.xrTableCelldataInit,
+            this.xrTableCelldataEnd});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -155,29 +155,29 @@ namespace time.track
             this.xrTableCellnumber.Text = "[number]";
             this.xrTableCellnumber.Weight = 1D;
             // 
+            // xrTableCellemplName
+            // 
+            this.xrTableCellemplName.Name = "xrTableCellemplName";
+            this.xrTableCellemplName.Text = "[emplName]";
+            this.xrTableCellemplName.Weight = 1D;
+            // 
             // xrTableCellname
             // 
             this.xrTableCellname.Name = "xrTableCellname";
             this.xrTableCellname.Text = "[name]";
             this.xrTableCellname.Weight = 1D;
             // 
-            // xrTableCelldepartment
+            // xrTableCelldataInit
             // 
-            this.xrTableCelldepartment.Name = "xrTableCelldepartment";
-            this.xrTableCelldepartment.Text = "[department]";
-            this.xrTableCelldepartment.Weight = 1D;
+            this.xrTableCelldataInit.Name = "xrTableCelldataInit";
+            this.xrTableCelldataInit.Text = "[dataInit]";
+            this.xrTableCelldataInit.Weight = 1D;
             // 
-            // xrTableCelldate
+            // xrTableCelldataEnd
             // 
-            this.xrTableCelldate.Name = "xrTableCelldate";
-            this.xrTableCelldate.Text = "[date]";
-            this.xrTableCelldate.Weight = 1D;
-            // 
-            // xrTableCellprofile
-            // 
-            this.xrTableCellprofile.Name = "xrTableCellprofile";
-            this.xrTableCellprofile.Text = "[profile]";
-            this.xrTableCellprofile.Weight = 1D;
+            this.xrTableCelldataEnd.Name = "xrTableCelldataEnd";
+            this.xrTableCelldataEnd.Text = "[dataEnd]";
+            this.xrTableCelldataEnd.Weight = 1D;
             // 
             // PageHeader
             // 
@@ -290,17 +290,17 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderemplName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderprofile;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdataInit;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdataEnd;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellemplName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellprofile;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldataInit;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldataEnd;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

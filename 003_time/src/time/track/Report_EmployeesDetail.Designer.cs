@@ -31,17 +31,15 @@ namespace time.track
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderprofile = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdateBirth = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderemail = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderphone = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellprofile = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldateBirth = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellemail = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellphone = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -96,9 +94,8 @@ namespace time.track
             this.xrTableCellHeadernumber,
             this.xrTableCellHeadername,
             this.xrTableCellHeaderdepartment,
-            this.xrTableCellHeaderdateBirth,
-            this.xrTableCellHeaderemail,
-            this.xrTableCellHeaderphone});
+            this.xrTableCellHeaderprofile,
+            this.xrTableCellHeaderdateBirth});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -120,23 +117,17 @@ namespace time.track
             this.xrTableCellHeaderdepartment.Text = "Department";
             this.xrTableCellHeaderdepartment.Weight = 1D;
             // 
+            // xrTableCellHeaderprofile
+            // 
+            this.xrTableCellHeaderprofile.Name = "xrTableCellHeaderprofile";
+            this.xrTableCellHeaderprofile.Text = "Profile";
+            this.xrTableCellHeaderprofile.Weight = 1D;
+            // 
             // xrTableCellHeaderdateBirth
             // 
             this.xrTableCellHeaderdateBirth.Name = "xrTableCellHeaderdateBirth";
             this.xrTableCellHeaderdateBirth.Text = "Date Birth";
             this.xrTableCellHeaderdateBirth.Weight = 1D;
-            // 
-            // xrTableCellHeaderemail
-            // 
-            this.xrTableCellHeaderemail.Name = "xrTableCellHeaderemail";
-            this.xrTableCellHeaderemail.Text = "Email";
-            this.xrTableCellHeaderemail.Weight = 1D;
-            // 
-            // xrTableCellHeaderphone
-            // 
-            this.xrTableCellHeaderphone.Name = "xrTableCellHeaderphone";
-            this.xrTableCellHeaderphone.Text = "Phone";
-            this.xrTableCellHeaderphone.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -153,9 +144,8 @@ namespace time.track
             this.xrTableCellnumber,
             this.xrTableCellname,
             this.xrTableCelldepartment,
-            this.xrTableCelldateBirth,
-            this.xrTableCellemail,
-            this.xrTableCellphone});
+            this.xrTableCellprofile,
+            this.xrTableCelldateBirth});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -177,23 +167,17 @@ namespace time.track
             this.xrTableCelldepartment.Text = "[department]";
             this.xrTableCelldepartment.Weight = 1D;
             // 
+            // xrTableCellprofile
+            // 
+            this.xrTableCellprofile.Name = "xrTableCellprofile";
+            this.xrTableCellprofile.Text = "[profile]";
+            this.xrTableCellprofile.Weight = 1D;
+            // 
             // xrTableCelldateBirth
             // 
             this.xrTableCelldateBirth.Name = "xrTableCelldateBirth";
             this.xrTableCelldateBirth.Text = "[dateBirth]";
             this.xrTableCelldateBirth.Weight = 1D;
-            // 
-            // xrTableCellemail
-            // 
-            this.xrTableCellemail.Name = "xrTableCellemail";
-            this.xrTableCellemail.Text = "[email]";
-            this.xrTableCellemail.Weight = 1D;
-            // 
-            // xrTableCellphone
-            // 
-            this.xrTableCellphone.Name = "xrTableCellphone";
-            this.xrTableCellphone.Text = "[phone]";
-            this.xrTableCellphone.Weight = 1D;
             // 
             // PageHeader
             // 
@@ -308,17 +292,15 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderprofile;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdateBirth;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderemail;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderphone;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellprofile;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldateBirth;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellemail;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellphone;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

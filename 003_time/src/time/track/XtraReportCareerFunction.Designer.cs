@@ -30,19 +30,15 @@ namespace time.track
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderemplName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadercareerName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderfunctionName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderstartDate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderendDate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellemplName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellcareerName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellfunctionName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellstartDate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellendDate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
@@ -106,10 +102,8 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeadernumber,
+            this.xrTableCellHeaderemplName,
             this.xrTableCellHeadername,
-            this.xrTableCellHeaderdepartment,
-            this.xrTableCellHeadercareerName,
-            this.xrTableCellHeaderfunctionName,
             this.xrTableCellHeaderstartDate,
             this.xrTableCellHeaderendDate});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
@@ -121,29 +115,17 @@ namespace time.track
             this.xrTableCellHeadernumber.Text = "Number";
             this.xrTableCellHeadernumber.Weight = 1D;
             // 
+            // xrTableCellHeaderemplName
+            // 
+            this.xrTableCellHeaderemplName.Name = "xrTableCellHeaderemplName";
+            this.xrTableCellHeaderemplName.Text = "Empl Name";
+            this.xrTableCellHeaderemplName.Weight = 1D;
+            // 
             // xrTableCellHeadername
             // 
             this.xrTableCellHeadername.Name = "xrTableCellHeadername";
             this.xrTableCellHeadername.Text = "Name";
             this.xrTableCellHeadername.Weight = 1D;
-            // 
-            // xrTableCellHeaderdepartment
-            // 
-            this.xrTableCellHeaderdepartment.Name = "xrTableCellHeaderdepartment";
-            this.xrTableCellHeaderdepartment.Text = "Department";
-            this.xrTableCellHeaderdepartment.Weight = 1D;
-            // 
-            // xrTableCellHeadercareerName
-            // 
-            this.xrTableCellHeadercareerName.Name = "xrTableCellHeadercareerName";
-            this.xrTableCellHeadercareerName.Text = "Career Name";
-            this.xrTableCellHeadercareerName.Weight = 1D;
-            // 
-            // xrTableCellHeaderfunctionName
-            // 
-            this.xrTableCellHeaderfunctionName.Name = "xrTableCellHeaderfunctionName";
-            this.xrTableCellHeaderfunctionName.Text = "Function Name";
-            this.xrTableCellHeaderfunctionName.Weight = 1D;
             // 
             // xrTableCellHeaderstartDate
             // 
@@ -170,10 +152,8 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellnumber,
+            this.xrTableCellemplName,
             this.xrTableCellname,
-            this.xrTableCelldepartment,
-            this.xrTableCellcareerName,
-            this.xrTableCellfunctionName,
             this.xrTableCellstartDate,
             this.xrTableCellendDate});
             this.xrTableRowData.Name = "xrTableRowData";
@@ -185,29 +165,17 @@ namespace time.track
             this.xrTableCellnumber.Text = "[number]";
             this.xrTableCellnumber.Weight = 1D;
             // 
+            // xrTableCellemplName
+            // 
+            this.xrTableCellemplName.Name = "xrTableCellemplName";
+            this.xrTableCellemplName.Text = "[emplName]";
+            this.xrTableCellemplName.Weight = 1D;
+            // 
             // xrTableCellname
             // 
             this.xrTableCellname.Name = "xrTableCellname";
             this.xrTableCellname.Text = "[name]";
             this.xrTableCellname.Weight = 1D;
-            // 
-            // xrTableCelldepartment
-            // 
-            this.xrTableCelldepartment.Name = "xrTableCelldepartment";
-            this.xrTableCelldepartment.Text = "[department]";
-            this.xrTableCelldepartment.Weight = 1D;
-            // 
-            // xrTableCellcareerName
-            // 
-            this.xrTableCellcareerName.Name = "xrTableCellcareerName";
-            this.xrTableCellcareerName.Text = "[careerName]";
-            this.xrTableCellcareerName.Weight = 1D;
-            // 
-            // xrTableCellfunctionName
-            // 
-            this.xrTableCellfunctionName.Name = "xrTableCellfunctionName";
-            this.xrTableCellfunctionName.Text = "[functionName]";
-            this.xrTableCellfunctionName.Weight = 1D;
             // 
             // xrTableCellstartDate
             // 
@@ -333,19 +301,15 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderemplName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadercareerName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderfunctionName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderstartDate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderendDate;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellemplName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellcareerName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellfunctionName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellstartDate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellendDate;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;

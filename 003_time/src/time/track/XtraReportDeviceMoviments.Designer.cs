@@ -29,17 +29,19 @@ namespace time.track
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeaderdeviceName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadertime = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdwEnrollNumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdwDate = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdwInOUTMode = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdwVerifyMode = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdwWorkCode = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCelldeviceName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelltime = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldwEnrollNumber = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldwDate = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldwInOUTMode = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldwVerifyMode = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldwWorkCode = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -92,10 +94,11 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeaderdeviceName,
-            this.xrTableCellHeadernumber,
-            this.xrTableCellHeadername,
-            this.xrTableCellHeaderdate,
-            this.xrTableCellHeadertime});
+            this.xrTableCellHeaderdwEnrollNumber,
+            this.xrTableCellHeaderdwDate,
+            this.xrTableCellHeaderdwInOUTMode,
+            this.xrTableCellHeaderdwVerifyMode,
+            this.xrTableCellHeaderdwWorkCode});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -105,29 +108,35 @@ namespace time.track
             this.xrTableCellHeaderdeviceName.Text = "Device Name";
             this.xrTableCellHeaderdeviceName.Weight = 1D;
             // 
-            // xrTableCellHeadernumber
+            // xrTableCellHeaderdwEnrollNumber
             // 
-            this.xrTableCellHeadernumber.Name = "xrTableCellHeadernumber";
-            this.xrTableCellHeadernumber.Text = "Number";
-            this.xrTableCellHeadernumber.Weight = 1D;
+            this.xrTableCellHeaderdwEnrollNumber.Name = "xrTableCellHeaderdwEnrollNumber";
+            this.xrTableCellHeaderdwEnrollNumber.Text = "Dw Enroll Number";
+            this.xrTableCellHeaderdwEnrollNumber.Weight = 1D;
             // 
-            // xrTableCellHeadername
+            // xrTableCellHeaderdwDate
             // 
-            this.xrTableCellHeadername.Name = "xrTableCellHeadername";
-            this.xrTableCellHeadername.Text = "Name";
-            this.xrTableCellHeadername.Weight = 1D;
+            this.xrTableCellHeaderdwDate.Name = "xrTableCellHeaderdwDate";
+            this.xrTableCellHeaderdwDate.Text = "Dw Date";
+            this.xrTableCellHeaderdwDate.Weight = 1D;
             // 
-            // xrTableCellHeaderdate
+            // xrTableCellHeaderdwInOUTMode
             // 
-            this.xrTableCellHeaderdate.Name = "xrTableCellHeaderdate";
-            this.xrTableCellHeaderdate.Text = "Date";
-            this.xrTableCellHeaderdate.Weight = 1D;
+            this.xrTableCellHeaderdwInOUTMode.Name = "xrTableCellHeaderdwInOUTMode";
+            this.xrTableCellHeaderdwInOUTMode.Text = "Dw In OUTMode";
+            this.xrTableCellHeaderdwInOUTMode.Weight = 1D;
             // 
-            // xrTableCellHeadertime
+            // xrTableCellHeaderdwVerifyMode
             // 
-            this.xrTableCellHeadertime.Name = "xrTableCellHeadertime";
-            this.xrTableCellHeadertime.Text = "Time";
-            this.xrTableCellHeadertime.Weight = 1D;
+            this.xrTableCellHeaderdwVerifyMode.Name = "xrTableCellHeaderdwVerifyMode";
+            this.xrTableCellHeaderdwVerifyMode.Text = "Dw Verify Mode";
+            this.xrTableCellHeaderdwVerifyMode.Weight = 1D;
+            // 
+            // xrTableCellHeaderdwWorkCode
+            // 
+            this.xrTableCellHeaderdwWorkCode.Name = "xrTableCellHeaderdwWorkCode";
+            this.xrTableCellHeaderdwWorkCode.Text = "Dw Work Code";
+            this.xrTableCellHeaderdwWorkCode.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -142,10 +151,11 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCelldeviceName,
-            this.xrTableCellnumber,
-            this.xrTableCellname,
-            this.xrTableCelldate,
-            this.xrTableCelltime});
+            this.xrTableCelldwEnrollNumber,
+            this.xrTableCelldwDate,
+            this.xrTableCelldwInOUTMode,
+            this.xrTableCelldwVerifyMode,
+            this.xrTableCelldwWorkCode});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -155,29 +165,35 @@ namespace time.track
             this.xrTableCelldeviceName.Text = "[deviceName]";
             this.xrTableCelldeviceName.Weight = 1D;
             // 
-            // xrTableCellnumber
+            // xrTableCelldwEnrollNumber
             // 
-            this.xrTableCellnumber.Name = "xrTableCellnumber";
-            this.xrTableCellnumber.Text = "[number]";
-            this.xrTableCellnumber.Weight = 1D;
+            this.xrTableCelldwEnrollNumber.Name = "xrTableCelldwEnrollNumber";
+            this.xrTableCelldwEnrollNumber.Text = "[dwEnrollNumber]";
+            this.xrTableCelldwEnrollNumber.Weight = 1D;
             // 
-            // xrTableCellname
+            // xrTableCelldwDate
             // 
-            this.xrTableCellname.Name = "xrTableCellname";
-            this.xrTableCellname.Text = "[name]";
-            this.xrTableCellname.Weight = 1D;
+            this.xrTableCelldwDate.Name = "xrTableCelldwDate";
+            this.xrTableCelldwDate.Text = "[dwDate]";
+            this.xrTableCelldwDate.Weight = 1D;
             // 
-            // xrTableCelldate
+            // xrTableCelldwInOUTMode
             // 
-            this.xrTableCelldate.Name = "xrTableCelldate";
-            this.xrTableCelldate.Text = "[date]";
-            this.xrTableCelldate.Weight = 1D;
+            this.xrTableCelldwInOUTMode.Name = "xrTableCelldwInOUTMode";
+            this.xrTableCelldwInOUTMode.Text = "[dwInOUTMode]";
+            this.xrTableCelldwInOUTMode.Weight = 1D;
             // 
-            // xrTableCelltime
+            // xrTableCelldwVerifyMode
             // 
-            this.xrTableCelltime.Name = "xrTableCelltime";
-            this.xrTableCelltime.Text = "[time]";
-            this.xrTableCelltime.Weight = 1D;
+            this.xrTableCelldwVerifyMode.Name = "xrTableCelldwVerifyMode";
+            this.xrTableCelldwVerifyMode.Text = "[dwVerifyMode]";
+            this.xrTableCelldwVerifyMode.Weight = 1D;
+            // 
+            // xrTableCelldwWorkCode
+            // 
+            this.xrTableCelldwWorkCode.Name = "xrTableCelldwWorkCode";
+            this.xrTableCelldwWorkCode.Text = "[dwWorkCode]";
+            this.xrTableCelldwWorkCode.Weight = 1D;
             // 
             // PageHeader
             // 
@@ -290,17 +306,19 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdeviceName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertime;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdwEnrollNumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdwDate;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdwInOUTMode;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdwVerifyMode;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdwWorkCode;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldeviceName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltime;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldwEnrollNumber;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldwDate;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldwInOUTMode;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldwVerifyMode;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldwWorkCode;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

@@ -21,10 +21,6 @@ namespace time.track
             InitializeLanguageResource();
 
             _logic = logic;
-
-            // The employee number is shown as the HR number when the parameters say so.
-            if (_logic.Parameters.ParametersDto.ShowRhNumberInsteadNumberOnReports)
-                xrTableCellnumber.Text = "[rhEmployeeNumber]";
         }
 
         public void InitializeLanguageResource()

@@ -30,18 +30,26 @@ namespace time.track
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadernumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadertime = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdeviceName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdescription = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadercoordinates = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionB = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionC = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionD = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionE = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelltime = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldeviceName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldescription = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellcoordinates = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionB = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionC = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionD = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionE = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -61,7 +69,7 @@ namespace time.track
             this.xrLabelReportTitle.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
             this.xrLabelReportTitle.LocationFloat = new DevExpress.Utils.PointFloat(160F, 0F);
             this.xrLabelReportTitle.Name = "xrLabelReportTitle";
-            this.xrLabelReportTitle.SizeF = new System.Drawing.SizeF(590F, 30F);
+            this.xrLabelReportTitle.SizeF = new System.Drawing.SizeF(940F, 30F);
             this.xrLabelReportTitle.Text = "Report";
             // 
             // xrLabelPeriod
@@ -69,7 +77,7 @@ namespace time.track
             this.xrLabelPeriod.Font = new System.Drawing.Font("Arial", 9.75F);
             this.xrLabelPeriod.LocationFloat = new DevExpress.Utils.PointFloat(160F, 30F);
             this.xrLabelPeriod.Name = "xrLabelPeriod";
-            this.xrLabelPeriod.SizeF = new System.Drawing.SizeF(590F, 23F);
+            this.xrLabelPeriod.SizeF = new System.Drawing.SizeF(940F, 23F);
             this.xrLabelPeriod.Text = "";
             // 
             // ReportHeader
@@ -88,17 +96,21 @@ namespace time.track
             this.xrTableHeader.Name = "xrTableHeader";
             this.xrTableHeader.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
             this.xrTableRowHeader});
-            this.xrTableHeader.SizeF = new System.Drawing.SizeF(750F, 20F);
+            this.xrTableHeader.SizeF = new System.Drawing.SizeF(1100F, 20F);
             // 
             // xrTableRowHeader
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeadernumber,
             this.xrTableCellHeadername,
+            this.xrTableCellHeaderdepartment,
             this.xrTableCellHeaderdate,
-            this.xrTableCellHeadertime,
-            this.xrTableCellHeaderdeviceName,
-            this.xrTableCellHeaderdescription});
+            this.xrTableCellHeadercoordinates,
+            this.xrTableCellHeaderdescriptionA,
+            this.xrTableCellHeaderdescriptionB,
+            this.xrTableCellHeaderdescriptionC,
+            this.xrTableCellHeaderdescriptionD,
+            this.xrTableCellHeaderdescriptionE});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -114,29 +126,53 @@ namespace time.track
             this.xrTableCellHeadername.Text = "Name";
             this.xrTableCellHeadername.Weight = 1D;
             // 
+            // xrTableCellHeaderdepartment
+            // 
+            this.xrTableCellHeaderdepartment.Name = "xrTableCellHeaderdepartment";
+            this.xrTableCellHeaderdepartment.Text = "Department";
+            this.xrTableCellHeaderdepartment.Weight = 1D;
+            // 
             // xrTableCellHeaderdate
             // 
             this.xrTableCellHeaderdate.Name = "xrTableCellHeaderdate";
             this.xrTableCellHeaderdate.Text = "Date";
             this.xrTableCellHeaderdate.Weight = 1D;
             // 
-            // xrTableCellHeadertime
+            // xrTableCellHeadercoordinates
             // 
-            this.xrTableCellHeadertime.Name = "xrTableCellHeadertime";
-            this.xrTableCellHeadertime.Text = "Time";
-            this.xrTableCellHeadertime.Weight = 1D;
+            this.xrTableCellHeadercoordinates.Name = "xrTableCellHeadercoordinates";
+            this.xrTableCellHeadercoordinates.Text = "Coordinates";
+            this.xrTableCellHeadercoordinates.Weight = 1D;
             // 
-            // xrTableCellHeaderdeviceName
+            // xrTableCellHeaderdescriptionA
             // 
-            this.xrTableCellHeaderdeviceName.Name = "xrTableCellHeaderdeviceName";
-            this.xrTableCellHeaderdeviceName.Text = "Device Name";
-            this.xrTableCellHeaderdeviceName.Weight = 1D;
+            this.xrTableCellHeaderdescriptionA.Name = "xrTableCellHeaderdescriptionA";
+            this.xrTableCellHeaderdescriptionA.Text = "Description A";
+            this.xrTableCellHeaderdescriptionA.Weight = 1D;
             // 
-            // xrTableCellHeaderdescription
+            // xrTableCellHeaderdescriptionB
             // 
-            this.xrTableCellHeaderdescription.Name = "xrTableCellHeaderdescription";
-            this.xrTableCellHeaderdescription.Text = "Description";
-            this.xrTableCellHeaderdescription.Weight = 1D;
+            this.xrTableCellHeaderdescriptionB.Name = "xrTableCellHeaderdescriptionB";
+            this.xrTableCellHeaderdescriptionB.Text = "Description B";
+            this.xrTableCellHeaderdescriptionB.Weight = 1D;
+            // 
+            // xrTableCellHeaderdescriptionC
+            // 
+            this.xrTableCellHeaderdescriptionC.Name = "xrTableCellHeaderdescriptionC";
+            this.xrTableCellHeaderdescriptionC.Text = "Description C";
+            this.xrTableCellHeaderdescriptionC.Weight = 1D;
+            // 
+            // xrTableCellHeaderdescriptionD
+            // 
+            this.xrTableCellHeaderdescriptionD.Name = "xrTableCellHeaderdescriptionD";
+            this.xrTableCellHeaderdescriptionD.Text = "Description D";
+            this.xrTableCellHeaderdescriptionD.Weight = 1D;
+            // 
+            // xrTableCellHeaderdescriptionE
+            // 
+            this.xrTableCellHeaderdescriptionE.Name = "xrTableCellHeaderdescriptionE";
+            this.xrTableCellHeaderdescriptionE.Text = "Description E";
+            this.xrTableCellHeaderdescriptionE.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -145,17 +181,21 @@ namespace time.track
             this.xrTableData.Name = "xrTableData";
             this.xrTableData.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
             this.xrTableRowData});
-            this.xrTableData.SizeF = new System.Drawing.SizeF(750F, 20F);
+            this.xrTableData.SizeF = new System.Drawing.SizeF(1100F, 20F);
             // 
             // xrTableRowData
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellnumber,
             this.xrTableCellname,
+            this.xrTableCelldepartment,
             this.xrTableCelldate,
-            this.xrTableCelltime,
-            this.xrTableCelldeviceName,
-            this.xrTableCelldescription});
+            this.xrTableCellcoordinates,
+            this.xrTableCelldescriptionA,
+            this.xrTableCelldescriptionB,
+            this.xrTableCelldescriptionC,
+            this.xrTableCelldescriptionD,
+            this.xrTableCelldescriptionE});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -171,29 +211,53 @@ namespace time.track
             this.xrTableCellname.Text = "[name]";
             this.xrTableCellname.Weight = 1D;
             // 
+            // xrTableCelldepartment
+            // 
+            this.xrTableCelldepartment.Name = "xrTableCelldepartment";
+            this.xrTableCelldepartment.Text = "[department]";
+            this.xrTableCelldepartment.Weight = 1D;
+            // 
             // xrTableCelldate
             // 
             this.xrTableCelldate.Name = "xrTableCelldate";
             this.xrTableCelldate.Text = "[date]";
             this.xrTableCelldate.Weight = 1D;
             // 
-            // xrTableCelltime
+            // xrTableCellcoordinates
             // 
-            this.xrTableCelltime.Name = "xrTableCelltime";
-            this.xrTableCelltime.Text = "[time]";
-            this.xrTableCelltime.Weight = 1D;
+            this.xrTableCellcoordinates.Name = "xrTableCellcoordinates";
+            this.xrTableCellcoordinates.Text = "[coordinates]";
+            this.xrTableCellcoordinates.Weight = 1D;
             // 
-            // xrTableCelldeviceName
+            // xrTableCelldescriptionA
             // 
-            this.xrTableCelldeviceName.Name = "xrTableCelldeviceName";
-            this.xrTableCelldeviceName.Text = "[deviceName]";
-            this.xrTableCelldeviceName.Weight = 1D;
+            this.xrTableCelldescriptionA.Name = "xrTableCelldescriptionA";
+            this.xrTableCelldescriptionA.Text = "[descriptionA]";
+            this.xrTableCelldescriptionA.Weight = 1D;
             // 
-            // xrTableCelldescription
+            // xrTableCelldescriptionB
             // 
-            this.xrTableCelldescription.Name = "xrTableCelldescription";
-            this.xrTableCelldescription.Text = "[description]";
-            this.xrTableCelldescription.Weight = 1D;
+            this.xrTableCelldescriptionB.Name = "xrTableCelldescriptionB";
+            this.xrTableCelldescriptionB.Text = "[descriptionB]";
+            this.xrTableCelldescriptionB.Weight = 1D;
+            // 
+            // xrTableCelldescriptionC
+            // 
+            this.xrTableCelldescriptionC.Name = "xrTableCelldescriptionC";
+            this.xrTableCelldescriptionC.Text = "[descriptionC]";
+            this.xrTableCelldescriptionC.Weight = 1D;
+            // 
+            // xrTableCelldescriptionD
+            // 
+            this.xrTableCelldescriptionD.Name = "xrTableCelldescriptionD";
+            this.xrTableCelldescriptionD.Text = "[descriptionD]";
+            this.xrTableCelldescriptionD.Weight = 1D;
+            // 
+            // xrTableCelldescriptionE
+            // 
+            this.xrTableCelldescriptionE.Name = "xrTableCelldescriptionE";
+            this.xrTableCelldescriptionE.Text = "[descriptionE]";
+            this.xrTableCelldescriptionE.Weight = 1D;
             // 
             // PageHeader
             // 
@@ -251,7 +315,7 @@ namespace time.track
             // 
             // xrPageInfo
             // 
-            this.xrPageInfo.LocationFloat = new DevExpress.Utils.PointFloat(650F, 5F);
+            this.xrPageInfo.LocationFloat = new DevExpress.Utils.PointFloat(1000F, 5F);
             this.xrPageInfo.Name = "xrPageInfo";
             this.xrPageInfo.SizeF = new System.Drawing.SizeF(100F, 23F);
             this.xrPageInfo.TextFormatString = "Página {0} de {1}";
@@ -287,6 +351,9 @@ namespace time.track
             this.Detail,
             this.PageFooter,
             this.BottomMargin});
+            this.Landscape = true;
+            this.PageHeight = 827;
+            this.PageWidth = 1169;
             this.Margins = new System.Drawing.Printing.Margins(20, 20, 20, 20);
             this.PaperKind = System.Drawing.Printing.PaperKind.A4;
             this.Version = "20.1";
@@ -307,18 +374,26 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertime;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdeviceName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescription;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadercoordinates;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionA;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionB;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionC;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionD;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionE;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltime;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldeviceName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescription;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellcoordinates;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionA;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionB;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionC;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionD;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionE;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

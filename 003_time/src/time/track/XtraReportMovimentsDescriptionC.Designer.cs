@@ -34,15 +34,21 @@ namespace time.track
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadertime = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdeviceName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderdescription = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadercoordinates = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionB = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionC = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionD = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdescriptionE = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelltime = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldeviceName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCelldescription = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellcoordinates = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionB = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionC = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionD = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldescriptionE = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -128,9 +134,12 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeaderdate,
-            this.xrTableCellHeadertime,
-            this.xrTableCellHeaderdeviceName,
-            this.xrTableCellHeaderdescription});
+            this.xrTableCellHeadercoordinates,
+            this.xrTableCellHeaderdescriptionA,
+            this.xrTableCellHeaderdescriptionB,
+            this.xrTableCellHeaderdescriptionC,
+            this.xrTableCellHeaderdescriptionD,
+            this.xrTableCellHeaderdescriptionE});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -140,23 +149,41 @@ namespace time.track
             this.xrTableCellHeaderdate.Text = "Date";
             this.xrTableCellHeaderdate.Weight = 1D;
             // 
-            // xrTableCellHeadertime
+            // xrTableCellHeadercoordinates
             // 
-            this.xrTableCellHeadertime.Name = "xrTableCellHeadertime";
-            this.xrTableCellHeadertime.Text = "Time";
-            this.xrTableCellHeadertime.Weight = 1D;
+            this.xrTableCellHeadercoordinates.Name = "xrTableCellHeadercoordinates";
+            this.xrTableCellHeadercoordinates.Text = "Coordinates";
+            this.xrTableCellHeadercoordinates.Weight = 1D;
             // 
-            // xrTableCellHeaderdeviceName
+            // xrTableCellHeaderdescriptionA
             // 
-            this.xrTableCellHeaderdeviceName.Name = "xrTableCellHeaderdeviceName";
-            this.xrTableCellHeaderdeviceName.Text = "Device Name";
-            this.xrTableCellHeaderdeviceName.Weight = 1D;
+            this.xrTableCellHeaderdescriptionA.Name = "xrTableCellHeaderdescriptionA";
+            this.xrTableCellHeaderdescriptionA.Text = "Description A";
+            this.xrTableCellHeaderdescriptionA.Weight = 1D;
             // 
-            // xrTableCellHeaderdescription
+            // xrTableCellHeaderdescriptionB
             // 
-            this.xrTableCellHeaderdescription.Name = "xrTableCellHeaderdescription";
-            this.xrTableCellHeaderdescription.Text = "Description";
-            this.xrTableCellHeaderdescription.Weight = 1D;
+            this.xrTableCellHeaderdescriptionB.Name = "xrTableCellHeaderdescriptionB";
+            this.xrTableCellHeaderdescriptionB.Text = "Description B";
+            this.xrTableCellHeaderdescriptionB.Weight = 1D;
+            // 
+            // xrTableCellHeaderdescriptionC
+            // 
+            this.xrTableCellHeaderdescriptionC.Name = "xrTableCellHeaderdescriptionC";
+            this.xrTableCellHeaderdescriptionC.Text = "Description C";
+            this.xrTableCellHeaderdescriptionC.Weight = 1D;
+            // 
+            // xrTableCellHeaderdescriptionD
+            // 
+            this.xrTableCellHeaderdescriptionD.Name = "xrTableCellHeaderdescriptionD";
+            this.xrTableCellHeaderdescriptionD.Text = "Description D";
+            this.xrTableCellHeaderdescriptionD.Weight = 1D;
+            // 
+            // xrTableCellHeaderdescriptionE
+            // 
+            this.xrTableCellHeaderdescriptionE.Name = "xrTableCellHeaderdescriptionE";
+            this.xrTableCellHeaderdescriptionE.Text = "Description E";
+            this.xrTableCellHeaderdescriptionE.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -171,9 +198,12 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCelldate,
-            this.xrTableCelltime,
-            this.xrTableCelldeviceName,
-            this.xrTableCelldescription});
+            this.xrTableCellcoordinates,
+            this.xrTableCelldescriptionA,
+            this.xrTableCelldescriptionB,
+            this.xrTableCelldescriptionC,
+            this.xrTableCelldescriptionD,
+            this.xrTableCelldescriptionE});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -183,23 +213,41 @@ namespace time.track
             this.xrTableCelldate.Text = "[date]";
             this.xrTableCelldate.Weight = 1D;
             // 
-            // xrTableCelltime
+            // xrTableCellcoordinates
             // 
-            this.xrTableCelltime.Name = "xrTableCelltime";
-            this.xrTableCelltime.Text = "[time]";
-            this.xrTableCelltime.Weight = 1D;
+            this.xrTableCellcoordinates.Name = "xrTableCellcoordinates";
+            this.xrTableCellcoordinates.Text = "[coordinates]";
+            this.xrTableCellcoordinates.Weight = 1D;
             // 
-            // xrTableCelldeviceName
+            // xrTableCelldescriptionA
             // 
-            this.xrTableCelldeviceName.Name = "xrTableCelldeviceName";
-            this.xrTableCelldeviceName.Text = "[deviceName]";
-            this.xrTableCelldeviceName.Weight = 1D;
+            this.xrTableCelldescriptionA.Name = "xrTableCelldescriptionA";
+            this.xrTableCelldescriptionA.Text = "[descriptionA]";
+            this.xrTableCelldescriptionA.Weight = 1D;
             // 
-            // xrTableCelldescription
+            // xrTableCelldescriptionB
             // 
-            this.xrTableCelldescription.Name = "xrTableCelldescription";
-            this.xrTableCelldescription.Text = "[description]";
-            this.xrTableCelldescription.Weight = 1D;
+            this.xrTableCelldescriptionB.Name = "xrTableCelldescriptionB";
+            this.xrTableCelldescriptionB.Text = "[descriptionB]";
+            this.xrTableCelldescriptionB.Weight = 1D;
+            // 
+            // xrTableCelldescriptionC
+            // 
+            this.xrTableCelldescriptionC.Name = "xrTableCelldescriptionC";
+            this.xrTableCelldescriptionC.Text = "[descriptionC]";
+            this.xrTableCelldescriptionC.Weight = 1D;
+            // 
+            // xrTableCelldescriptionD
+            // 
+            this.xrTableCelldescriptionD.Name = "xrTableCelldescriptionD";
+            this.xrTableCelldescriptionD.Text = "[descriptionD]";
+            this.xrTableCelldescriptionD.Weight = 1D;
+            // 
+            // xrTableCelldescriptionE
+            // 
+            this.xrTableCelldescriptionE.Name = "xrTableCelldescriptionE";
+            this.xrTableCelldescriptionE.Text = "[descriptionE]";
+            this.xrTableCelldescriptionE.Weight = 1D;
             // 
             // GroupHeader1
             // 
@@ -326,15 +374,21 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadertime;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdeviceName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescription;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadercoordinates;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionA;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionB;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionC;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionD;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdescriptionE;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelltime;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldeviceName;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescription;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellcoordinates;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionA;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionB;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionC;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionD;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldescriptionE;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

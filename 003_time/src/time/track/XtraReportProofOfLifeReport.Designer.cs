@@ -32,16 +32,20 @@ namespace time.track
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdepartment = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdateProofOfLife = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderdateNextProofOfLife = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderdateRealProofOfLife = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeadervalid = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeadernotes = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderstatus = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldateProofOfLife = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCelldateNextProofOfLife = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldateRealProofOfLife = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellvalid = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellnotes = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellstatus = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -97,8 +101,10 @@ namespace time.track
             this.xrTableCellHeadername,
             this.xrTableCellHeaderdepartment,
             this.xrTableCellHeaderdateProofOfLife,
+            this.xrTableCellHeaderdateNextProofOfLife,
             this.xrTableCellHeaderdateRealProofOfLife,
-            this.xrTableCellHeadervalid});
+            this.xrTableCellHeadernotes,
+            this.xrTableCellHeaderstatus});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -126,17 +132,29 @@ namespace time.track
             this.xrTableCellHeaderdateProofOfLife.Text = "Date Proof Of Life";
             this.xrTableCellHeaderdateProofOfLife.Weight = 1D;
             // 
+            // xrTableCellHeaderdateNextProofOfLife
+            // 
+            this.xrTableCellHeaderdateNextProofOfLife.Name = "xrTableCellHeaderdateNextProofOfLife";
+            this.xrTableCellHeaderdateNextProofOfLife.Text = "Date Next Proof Of Life";
+            this.xrTableCellHeaderdateNextProofOfLife.Weight = 1D;
+            // 
             // xrTableCellHeaderdateRealProofOfLife
             // 
             this.xrTableCellHeaderdateRealProofOfLife.Name = "xrTableCellHeaderdateRealProofOfLife";
             this.xrTableCellHeaderdateRealProofOfLife.Text = "Date Real Proof Of Life";
             this.xrTableCellHeaderdateRealProofOfLife.Weight = 1D;
             // 
-            // xrTableCellHeadervalid
+            // xrTableCellHeadernotes
             // 
-            this.xrTableCellHeadervalid.Name = "xrTableCellHeadervalid";
-            this.xrTableCellHeadervalid.Text = "Valid";
-            this.xrTableCellHeadervalid.Weight = 1D;
+            this.xrTableCellHeadernotes.Name = "xrTableCellHeadernotes";
+            this.xrTableCellHeadernotes.Text = "Notes";
+            this.xrTableCellHeadernotes.Weight = 1D;
+            // 
+            // xrTableCellHeaderstatus
+            // 
+            this.xrTableCellHeaderstatus.Name = "xrTableCellHeaderstatus";
+            this.xrTableCellHeaderstatus.Text = "Status";
+            this.xrTableCellHeaderstatus.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -154,8 +172,10 @@ namespace time.track
             this.xrTableCellname,
             this.xrTableCelldepartment,
             this.xrTableCelldateProofOfLife,
+            this.xrTableCelldateNextProofOfLife,
             this.xrTableCelldateRealProofOfLife,
-            this.xrTableCellvalid});
+            this.xrTableCellnotes,
+            this.xrTableCellstatus});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -183,17 +203,29 @@ namespace time.track
             this.xrTableCelldateProofOfLife.Text = "[dateProofOfLife]";
             this.xrTableCelldateProofOfLife.Weight = 1D;
             // 
+            // xrTableCelldateNextProofOfLife
+            // 
+            this.xrTableCelldateNextProofOfLife.Name = "xrTableCelldateNextProofOfLife";
+            this.xrTableCelldateNextProofOfLife.Text = "[dateNextProofOfLife]";
+            this.xrTableCelldateNextProofOfLife.Weight = 1D;
+            // 
             // xrTableCelldateRealProofOfLife
             // 
             this.xrTableCelldateRealProofOfLife.Name = "xrTableCelldateRealProofOfLife";
             this.xrTableCelldateRealProofOfLife.Text = "[dateRealProofOfLife]";
             this.xrTableCelldateRealProofOfLife.Weight = 1D;
             // 
-            // xrTableCellvalid
+            // xrTableCellnotes
             // 
-            this.xrTableCellvalid.Name = "xrTableCellvalid";
-            this.xrTableCellvalid.Text = "[valid]";
-            this.xrTableCellvalid.Weight = 1D;
+            this.xrTableCellnotes.Name = "xrTableCellnotes";
+            this.xrTableCellnotes.Text = "[notes]";
+            this.xrTableCellnotes.Weight = 1D;
+            // 
+            // xrTableCellstatus
+            // 
+            this.xrTableCellstatus.Name = "xrTableCellstatus";
+            this.xrTableCellstatus.Text = "[status]";
+            this.xrTableCellstatus.Weight = 1D;
             // 
             // PageHeader
             // 
@@ -309,16 +341,20 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdepartment;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdateProofOfLife;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdateNextProofOfLife;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdateRealProofOfLife;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadervalid;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadernotes;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderstatus;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldateProofOfLife;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCelldateNextProofOfLife;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldateRealProofOfLife;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellvalid;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellnotes;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellstatus;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
