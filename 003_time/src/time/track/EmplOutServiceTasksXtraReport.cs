@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
@@ -24,7 +23,7 @@ namespace time.track
             result = new DataTable();
             _logic = logic;
 
-            // The title given at creation is the default; a non-empty title given to addData replaces it.
+            // The title given at creation is the default.
             if (!string.IsNullOrEmpty(title))
                 xrLabelReportTitle.Text = title;
         }
