@@ -31,7 +31,7 @@ namespace time.track
             this.xrLabelCompany = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelNumber = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelName = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabelDepartment = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelDepName = new DevExpress.XtraReports.UI.XRLabel();
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
@@ -118,20 +118,20 @@ namespace time.track
             this.xrLabelName.SizeF = new System.Drawing.SizeF(366F, 23F);
             this.xrLabelName.Text = "[name]";
             // 
-            // xrLabelDepartment
+            // xrLabelDepName
             // 
-            this.xrLabelDepartment.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabelDepartment.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
-            this.xrLabelDepartment.Name = "xrLabelDepartment";
-            this.xrLabelDepartment.SizeF = new System.Drawing.SizeF(366F, 23F);
-            this.xrLabelDepartment.Text = "[department]";
+            this.xrLabelDepName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelDepName.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
+            this.xrLabelDepName.Name = "xrLabelDepName";
+            this.xrLabelDepName.SizeF = new System.Drawing.SizeF(366F, 23F);
+            this.xrLabelDepName.Text = "[depName]";
             // 
             // Detail
             // 
             this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrLabelNumber,
             this.xrLabelName,
-            this.xrLabelDepartment});
+            this.xrLabelDepName});
             this.Detail.HeightF = 30F;
             this.Detail.Name = "Detail";
             // 
@@ -416,7 +416,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRLabel xrLabelCompany;
         private DevExpress.XtraReports.UI.XRLabel xrLabelNumber;
         private DevExpress.XtraReports.UI.XRLabel xrLabelName;
-        private DevExpress.XtraReports.UI.XRLabel xrLabelDepartment;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelDepName;
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;

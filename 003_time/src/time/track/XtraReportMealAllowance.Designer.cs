@@ -31,7 +31,9 @@ namespace time.track
             this.xrLabelCompany = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelNumber = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelName = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabelDepartment = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelDepName = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelTotalDiscounts = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelTotalCredit = new DevExpress.XtraReports.UI.XRLabel();
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
@@ -105,31 +107,49 @@ namespace time.track
             this.xrLabelNumber.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.xrLabelNumber.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
             this.xrLabelNumber.Name = "xrLabelNumber";
-            this.xrLabelNumber.SizeF = new System.Drawing.SizeF(250F, 23F);
+            this.xrLabelNumber.SizeF = new System.Drawing.SizeF(150F, 23F);
             this.xrLabelNumber.Text = "[number]";
             // 
             // xrLabelName
             // 
             this.xrLabelName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabelName.LocationFloat = new DevExpress.Utils.PointFloat(250F, 5F);
+            this.xrLabelName.LocationFloat = new DevExpress.Utils.PointFloat(150F, 5F);
             this.xrLabelName.Name = "xrLabelName";
-            this.xrLabelName.SizeF = new System.Drawing.SizeF(250F, 23F);
+            this.xrLabelName.SizeF = new System.Drawing.SizeF(150F, 23F);
             this.xrLabelName.Text = "[name]";
             // 
-            // xrLabelDepartment
+            // xrLabelDepName
             // 
-            this.xrLabelDepartment.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabelDepartment.LocationFloat = new DevExpress.Utils.PointFloat(500F, 5F);
-            this.xrLabelDepartment.Name = "xrLabelDepartment";
-            this.xrLabelDepartment.SizeF = new System.Drawing.SizeF(250F, 23F);
-            this.xrLabelDepartment.Text = "[department]";
+            this.xrLabelDepName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelDepName.LocationFloat = new DevExpress.Utils.PointFloat(300F, 5F);
+            this.xrLabelDepName.Name = "xrLabelDepName";
+            this.xrLabelDepName.SizeF = new System.Drawing.SizeF(150F, 23F);
+            this.xrLabelDepName.Text = "[depName]";
+            // 
+            // xrLabelTotalDiscounts
+            // 
+            this.xrLabelTotalDiscounts.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelTotalDiscounts.LocationFloat = new DevExpress.Utils.PointFloat(450F, 5F);
+            this.xrLabelTotalDiscounts.Name = "xrLabelTotalDiscounts";
+            this.xrLabelTotalDiscounts.SizeF = new System.Drawing.SizeF(150F, 23F);
+            this.xrLabelTotalDiscounts.Text = "[totalDiscounts]";
+            // 
+            // xrLabelTotalCredit
+            // 
+            this.xrLabelTotalCredit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelTotalCredit.LocationFloat = new DevExpress.Utils.PointFloat(600F, 5F);
+            this.xrLabelTotalCredit.Name = "xrLabelTotalCredit";
+            this.xrLabelTotalCredit.SizeF = new System.Drawing.SizeF(150F, 23F);
+            this.xrLabelTotalCredit.Text = "[totalCredit]";
             // 
             // Detail
             // 
             this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrLabelNumber,
             this.xrLabelName,
-            this.xrLabelDepartment});
+            this.xrLabelDepName,
+            this.xrLabelTotalDiscounts,
+            this.xrLabelTotalCredit});
             this.Detail.HeightF = 30F;
             this.Detail.Name = "Detail";
             // 
@@ -397,7 +417,9 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRLabel xrLabelCompany;
         private DevExpress.XtraReports.UI.XRLabel xrLabelNumber;
         private DevExpress.XtraReports.UI.XRLabel xrLabelName;
-        private DevExpress.XtraReports.UI.XRLabel xrLabelDepartment;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelDepName;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelTotalDiscounts;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelTotalCredit;
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
