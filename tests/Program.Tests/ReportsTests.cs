@@ -1,69 +1,122 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
-using System.Text;
-using System.Text.RegularExpressions;
-using time.track;
 using time.track.logic;
 using Xunit;
+using static Program.Tests.LogicDatabase;
 
 namespace Program.Tests
 {
     /// <summary>
-    /// The reports the portal and the service print (003): fed with rows as their callers build
-    /// them, the exported document holds them.
+    /// 003's reports fed by their Reporting.logicReport* builders from rows in the database stand-in.
     /// </summary>
+    [Collection("SqlServer")]
     public class ReportsTests
     {
+        private readonly SqlServerFixture _sql;
+
+        public ReportsTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void VacationsOverallPdfHoldsTheEmployeesAndTheirVacationDays()
+        {
+            Logic logic = Create(_sql, "rep");
+            DataLayer.DataLayer db = logic.DbMethods;
+            string sales = db.addDepartment("", "Sales", "", "S", "");
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 41), ("name", "Ana Lima"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            string rui = (string)Call(db, "AddOrUpdateEmployee", ("number", 42), ("name", "Rui Costa"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            db.addEmployeeVacations(ana, new DateTime(2026, 3, 3), new DateTime(2026, 3, 5), 3, "", true, "", out _, true);
+
+            DataTable result = null, totals = null, months = null;
+            Reporting.logicReportVacationsOverall.ConsultData(logic, new ArrayList { ana, rui }, null, 2026, 0, 3, ref result, ref totals, ref months);
+            Assert.Single(result.Select("idEmployees = '" + ana + "' AND day3 = 'F' AND day4 = 'F' AND day5 = 'F' AND day6 = ''"));
+
+            // The layout the portal's ReportVacationsOverall opens with departments shown, for the
+            // logged-in user (printed on it) with the default logo.
+            logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+            logic.Parameters.ParametersDto.CompanyLogo = "logologic.png";
+            var report = new time.track.XtraReportVacationsOverallWithDepartment(logic);
+            report.addData(months, result, totals, false);
+            string pdf = Path.Combine(Path.GetTempPath(), "vacations-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                report.ExportToPdf(pdf);
+
+                string text = PdfText(pdf);
+                Assert.Contains("Ana Lima", text);
+                Assert.Contains("Rui Costa", text);
+                Assert.Contains("March", text);
+                Assert.Contains("boss", text);
+                // Ana's three vacation days, marked on the days and counted in the approved totals.
+                Assert.Contains("F\n\nF\n\nF", text);
+                Assert.Contains("0\n\n0\n\n1\n\n1\n\n1\n\n0", text);
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
         /// <summary>
-        /// The daily summary (portal's day resume pages, service's fortnight export) lists each
-        /// employee with that employee's days only: the detail rows follow their employee.
+        /// The daily summary (the portal's day resume pages, the service's fortnight export) lists
+        /// each employee with that employee's days only: the detail rows follow their employee.
         /// </summary>
         [Fact]
-        public void DayResumeReportExportsEachEmployeeWithOwnDays()
+        public void DayResumeReportPrintsEachEmployeeWithOwnDays()
         {
             Logic logic = new Logic("", "", "", false, "", "PT", "6.0.0.0");
-            logic.Parameters.UserAutentication = new AutUser("1", "tester", null, null, null, false, false, false, "", false, false, false, false, false, false, false, false);
+            logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
 
             DataTable employees = new DataTable();
             employees.Columns.Add("idEmployees", typeof(string));
             employees.Columns.Add("number", typeof(int));
             employees.Columns.Add("name", typeof(string));
             employees.Columns.Add("department", typeof(string));
-            employees.Rows.Add("a", 1001, "Ana Exemplo", "Producao");
-            employees.Rows.Add("b", 1002, "Rui Modelo", "Armazem");
+            employees.Rows.Add("a", 1001, "Ana Lima", "Sales");
+            employees.Rows.Add("b", 1002, "Rui Costa", "Stock");
 
             DataTable days = new DataTable();
             foreach (string column in new[] { "idEmployee", "number", "name", "depName", "date", "weekDayName", "movEntry1", "movExit1", "expectedHours", "efectiveHours" })
             {
                 days.Columns.Add(column, typeof(string));
             }
-            days.Rows.Add("a", "1001", "Ana Exemplo", "Producao", "01-12-2026", "Ter", "08:01", "17:02", "08:00", "08:01");
-            days.Rows.Add("b", "1002", "Rui Modelo", "Armazem", "01-12-2026", "Ter", "09:13", "18:14", "08:00", "08:01");
+            days.Rows.Add("a", "1001", "Ana Lima", "Sales", "01-12-2026", "Tue", "08:01", "17:02", "08:00", "08:01");
+            days.Rows.Add("b", "1002", "Rui Costa", "Stock", "01-12-2026", "Tue", "09:13", "18:14", "08:00", "08:01");
 
-            EmplDayResumeMovsXtraReport report = new EmplDayResumeMovsXtraReport(logic);
+            var report = new time.track.EmplDayResumeMovsXtraReport(logic);
             report.addData(employees, days, new DateTime(2026, 12, 1), new DateTime(2026, 12, 1), "", false);
-
             string pdf = Path.Combine(Path.GetTempPath(), "dayresume-" + Guid.NewGuid().ToString("N") + ".pdf");
             try
             {
                 report.ExportToPdf(pdf);
-                List<string> texts = new List<string>();
-                foreach (Match m in Regex.Matches(Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdf)), @"\(((?:\\.|[^\\)])*)\) Tj"))
-                {
-                    texts.Add(m.Groups[1].Value);
-                }
 
-                int ana = texts.IndexOf("Ana Exemplo"), rui = texts.IndexOf("Rui Modelo");
+                string text = PdfText(pdf);
+                int ana = text.IndexOf("Ana Lima"), rui = text.IndexOf("Rui Costa");
                 Assert.True(ana >= 0 && rui > ana);
-                Assert.InRange(texts.IndexOf("08:01"), ana, rui);
-                Assert.True(texts.IndexOf("09:13") > rui);
-                Assert.Equal(1, texts.FindAll(t => t == "09:13").Count);
+                Assert.InRange(text.IndexOf("17:02"), ana, rui);
+                Assert.True(text.IndexOf("18:14") > rui);
+                Assert.Equal(text.IndexOf("18:14"), text.LastIndexOf("18:14"));
             }
             finally
             {
                 File.Delete(pdf);
+            }
+        }
+
+        /// <summary>The text of a PDF, by pdftotext (poppler-utils).</summary>
+        private static string PdfText(string pdf)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+                return text;
             }
         }
     }
