@@ -76,7 +76,7 @@ namespace Program.Tests
             employees.Columns.Add("idEmployees", typeof(string));
             employees.Columns.Add("number", typeof(int));
             employees.Columns.Add("name", typeof(string));
-            employees.Columns.Add("department", typeof(string));
+            employees.Columns.Add("depName", typeof(string));
             employees.Rows.Add("a", 1001, "Ana Lima", "Sales");
             employees.Rows.Add("b", 1002, "Rui Costa", "Stock");
 

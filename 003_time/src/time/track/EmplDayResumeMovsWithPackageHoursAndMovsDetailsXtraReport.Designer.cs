@@ -31,11 +31,11 @@ namespace time.track
             this.xrLabelCompany = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelNumber = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelName = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabelDepartment = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelDepName = new DevExpress.XtraReports.UI.XRLabel();
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderweekDayName = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderschedule = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadermovEntry1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadermovExit1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadermovEntry2 = new DevExpress.XtraReports.UI.XRTableCell();
@@ -46,14 +46,15 @@ namespace time.track
             this.xrTableCellHeadermovExit4 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderexpectedHours = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderefectiveHours = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderextraHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderextraHoursOriginalValue = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderlate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderabsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderextraInfo = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderpackageHoursBalanceDayOriginal = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderobservations = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellweekDayName = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellschedule = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellmovEntry1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellmovExit1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellmovEntry2 = new DevExpress.XtraReports.UI.XRTableCell();
@@ -64,10 +65,11 @@ namespace time.track
             this.xrTableCellmovExit4 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellexpectedHours = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellefectiveHours = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellextraHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellextraHoursOriginalValue = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelllate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellabsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellextraInfo = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellpackageHoursBalanceDayOriginal = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellobservations = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -132,20 +134,20 @@ namespace time.track
             this.xrLabelName.SizeF = new System.Drawing.SizeF(366F, 23F);
             this.xrLabelName.Text = "[name]";
             // 
-            // xrLabelDepartment
+            // xrLabelDepName
             // 
-            this.xrLabelDepartment.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabelDepartment.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
-            this.xrLabelDepartment.Name = "xrLabelDepartment";
-            this.xrLabelDepartment.SizeF = new System.Drawing.SizeF(366F, 23F);
-            this.xrLabelDepartment.Text = "[department]";
+            this.xrLabelDepName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelDepName.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
+            this.xrLabelDepName.Name = "xrLabelDepName";
+            this.xrLabelDepName.SizeF = new System.Drawing.SizeF(366F, 23F);
+            this.xrLabelDepName.Text = "[depName]";
             // 
             // Detail
             // 
             this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrLabelNumber,
             this.xrLabelName,
-            this.xrLabelDepartment});
+            this.xrLabelDepName});
             this.Detail.HeightF = 30F;
             this.Detail.Name = "Detail";
             // 
@@ -162,7 +164,7 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeaderdate,
-            this.xrTableCellHeaderweekDayName,
+            this.xrTableCellHeaderschedule,
             this.xrTableCellHeadermovEntry1,
             this.xrTableCellHeadermovExit1,
             this.xrTableCellHeadermovEntry2,
@@ -173,10 +175,11 @@ namespace time.track
             this.xrTableCellHeadermovExit4,
             this.xrTableCellHeaderexpectedHours,
             this.xrTableCellHeaderefectiveHours,
-            this.xrTableCellHeaderextraHours,
+            this.xrTableCellHeaderextraHoursOriginalValue,
             this.xrTableCellHeaderlate,
             this.xrTableCellHeaderabsenceInfo,
-            this.xrTableCellHeaderextraInfo});
+            this.xrTableCellHeaderpackageHoursBalanceDayOriginal,
+            this.xrTableCellHeaderobservations});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -186,11 +189,11 @@ namespace time.track
             this.xrTableCellHeaderdate.Text = "Date";
             this.xrTableCellHeaderdate.Weight = 1D;
             // 
-            // xrTableCellHeaderweekDayName
+            // xrTableCellHeaderschedule
             // 
-            this.xrTableCellHeaderweekDayName.Name = "xrTableCellHeaderweekDayName";
-            this.xrTableCellHeaderweekDayName.Text = "Week Day Name";
-            this.xrTableCellHeaderweekDayName.Weight = 1D;
+            this.xrTableCellHeaderschedule.Name = "xrTableCellHeaderschedule";
+            this.xrTableCellHeaderschedule.Text = "Schedule";
+            this.xrTableCellHeaderschedule.Weight = 1D;
             // 
             // xrTableCellHeadermovEntry1
             // 
@@ -252,11 +255,11 @@ namespace time.track
             this.xrTableCellHeaderefectiveHours.Text = "Efective Hours";
             this.xrTableCellHeaderefectiveHours.Weight = 1D;
             // 
-            // xrTableCellHeaderextraHours
+            // xrTableCellHeaderextraHoursOriginalValue
             // 
-            this.xrTableCellHeaderextraHours.Name = "xrTableCellHeaderextraHours";
-            this.xrTableCellHeaderextraHours.Text = "Extra Hours";
-            this.xrTableCellHeaderextraHours.Weight = 1D;
+            this.xrTableCellHeaderextraHoursOriginalValue.Name = "xrTableCellHeaderextraHoursOriginalValue";
+            this.xrTableCellHeaderextraHoursOriginalValue.Text = "Extra Hours Original Value";
+            this.xrTableCellHeaderextraHoursOriginalValue.Weight = 1D;
             // 
             // xrTableCellHeaderlate
             // 
@@ -270,11 +273,17 @@ namespace time.track
             this.xrTableCellHeaderabsenceInfo.Text = "Absence Info";
             this.xrTableCellHeaderabsenceInfo.Weight = 1D;
             // 
-            // xrTableCellHeaderextraInfo
+            // xrTableCellHeaderpackageHoursBalanceDayOriginal
             // 
-            this.xrTableCellHeaderextraInfo.Name = "xrTableCellHeaderextraInfo";
-            this.xrTableCellHeaderextraInfo.Text = "Extra Info";
-            this.xrTableCellHeaderextraInfo.Weight = 1D;
+            this.xrTableCellHeaderpackageHoursBalanceDayOriginal.Name = "xrTableCellHeaderpackageHoursBalanceDayOriginal";
+            this.xrTableCellHeaderpackageHoursBalanceDayOriginal.Text = "Package Hours Balance Day Original";
+            this.xrTableCellHeaderpackageHoursBalanceDayOriginal.Weight = 1D;
+            // 
+            // xrTableCellHeaderobservations
+            // 
+            this.xrTableCellHeaderobservations.Name = "xrTableCellHeaderobservations";
+            this.xrTableCellHeaderobservations.Text = "Observations";
+            this.xrTableCellHeaderobservations.Weight = 1D;
             // 
             // xrTableData
             // 
@@ -289,7 +298,7 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCelldate,
-            this.xrTableCellweekDayName,
+            this.xrTableCellschedule,
             this.xrTableCellmovEntry1,
             this.xrTableCellmovExit1,
             this.xrTableCellmovEntry2,
@@ -300,10 +309,11 @@ namespace time.track
             this.xrTableCellmovExit4,
             this.xrTableCellexpectedHours,
             this.xrTableCellefectiveHours,
-            this.xrTableCellextraHours,
+            this.xrTableCellextraHoursOriginalValue,
             this.xrTableCelllate,
             this.xrTableCellabsenceInfo,
-            this.xrTableCellextraInfo});
+            this.xrTableCellpackageHoursBalanceDayOriginal,
+            this.xrTableCellobservations});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -313,11 +323,11 @@ namespace time.track
             this.xrTableCelldate.Text = "[date]";
             this.xrTableCelldate.Weight = 1D;
             // 
-            // xrTableCellweekDayName
+            // xrTableCellschedule
             // 
-            this.xrTableCellweekDayName.Name = "xrTableCellweekDayName";
-            this.xrTableCellweekDayName.Text = "[weekDayName]";
-            this.xrTableCellweekDayName.Weight = 1D;
+            this.xrTableCellschedule.Name = "xrTableCellschedule";
+            this.xrTableCellschedule.Text = "[schedule]";
+            this.xrTableCellschedule.Weight = 1D;
             // 
             // xrTableCellmovEntry1
             // 
@@ -379,11 +389,11 @@ namespace time.track
             this.xrTableCellefectiveHours.Text = "[efectiveHours]";
             this.xrTableCellefectiveHours.Weight = 1D;
             // 
-            // xrTableCellextraHours
+            // xrTableCellextraHoursOriginalValue
             // 
-            this.xrTableCellextraHours.Name = "xrTableCellextraHours";
-            this.xrTableCellextraHours.Text = "[extraHours]";
-            this.xrTableCellextraHours.Weight = 1D;
+            this.xrTableCellextraHoursOriginalValue.Name = "xrTableCellextraHoursOriginalValue";
+            this.xrTableCellextraHoursOriginalValue.Text = "[extraHoursOriginalValue]";
+            this.xrTableCellextraHoursOriginalValue.Weight = 1D;
             // 
             // xrTableCelllate
             // 
@@ -397,11 +407,17 @@ namespace time.track
             this.xrTableCellabsenceInfo.Text = "[absenceInfo]";
             this.xrTableCellabsenceInfo.Weight = 1D;
             // 
-            // xrTableCellextraInfo
+            // xrTableCellpackageHoursBalanceDayOriginal
             // 
-            this.xrTableCellextraInfo.Name = "xrTableCellextraInfo";
-            this.xrTableCellextraInfo.Text = "[extraInfo]";
-            this.xrTableCellextraInfo.Weight = 1D;
+            this.xrTableCellpackageHoursBalanceDayOriginal.Name = "xrTableCellpackageHoursBalanceDayOriginal";
+            this.xrTableCellpackageHoursBalanceDayOriginal.Text = "[packageHoursBalanceDayOriginal]";
+            this.xrTableCellpackageHoursBalanceDayOriginal.Weight = 1D;
+            // 
+            // xrTableCellobservations
+            // 
+            this.xrTableCellobservations.Name = "xrTableCellobservations";
+            this.xrTableCellobservations.Text = "[observations]";
+            this.xrTableCellobservations.Weight = 1D;
             // 
             // GroupHeader1
             // 
@@ -528,11 +544,11 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRLabel xrLabelCompany;
         private DevExpress.XtraReports.UI.XRLabel xrLabelNumber;
         private DevExpress.XtraReports.UI.XRLabel xrLabelName;
-        private DevExpress.XtraReports.UI.XRLabel xrLabelDepartment;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelDepName;
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderweekDayName;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderschedule;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovEntry1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovExit1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovEntry2;
@@ -543,14 +559,15 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovExit4;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderexpectedHours;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderefectiveHours;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraHoursOriginalValue;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderlate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderabsenceInfo;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraInfo;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderpackageHoursBalanceDayOriginal;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderobservations;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellweekDayName;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellschedule;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovEntry1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovExit1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovEntry2;
@@ -561,10 +578,11 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovExit4;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellexpectedHours;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellefectiveHours;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraHoursOriginalValue;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelllate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellabsenceInfo;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraInfo;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellpackageHoursBalanceDayOriginal;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellobservations;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;

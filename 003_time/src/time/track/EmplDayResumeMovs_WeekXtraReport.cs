@@ -8,7 +8,7 @@ using time.track.logic.Resources.Localization;
 namespace time.track
 {
     /// <summary>
-    /// Daily summary per employee with the week of each day.
+    /// Daily summary per employee, as the day resume page opens it for a week.
     /// </summary>
     public partial class EmplDayResumeMovs_WeekXtraReport : DevExpress.XtraReports.UI.XtraReport
     {

@@ -30,11 +30,10 @@ namespace time.track
             this.xrLabelPeriod = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelNumber = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabelName = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabelDepartment = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabelDepName = new DevExpress.XtraReports.UI.XRLabel();
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeaderdate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderweekDayName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderschedule = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadermovEntry1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeadermovExit1 = new DevExpress.XtraReports.UI.XRTableCell();
@@ -42,12 +41,11 @@ namespace time.track
             this.xrTableCellHeadermovExit2 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderexpectedHours = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderefectiveHours = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellHeaderextraHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderextraHoursOriginalValue = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderabsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellweekDayName = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellschedule = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellmovEntry1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellmovExit1 = new DevExpress.XtraReports.UI.XRTableCell();
@@ -55,7 +53,7 @@ namespace time.track
             this.xrTableCellmovExit2 = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellexpectedHours = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellefectiveHours = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCellextraHours = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellextraHoursOriginalValue = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellabsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
@@ -112,20 +110,20 @@ namespace time.track
             this.xrLabelName.SizeF = new System.Drawing.SizeF(366F, 23F);
             this.xrLabelName.Text = "[name]";
             // 
-            // xrLabelDepartment
+            // xrLabelDepName
             // 
-            this.xrLabelDepartment.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabelDepartment.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
-            this.xrLabelDepartment.Name = "xrLabelDepartment";
-            this.xrLabelDepartment.SizeF = new System.Drawing.SizeF(366F, 23F);
-            this.xrLabelDepartment.Text = "[department]";
+            this.xrLabelDepName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.xrLabelDepName.LocationFloat = new DevExpress.Utils.PointFloat(732F, 5F);
+            this.xrLabelDepName.Name = "xrLabelDepName";
+            this.xrLabelDepName.SizeF = new System.Drawing.SizeF(366F, 23F);
+            this.xrLabelDepName.Text = "[depName]";
             // 
             // Detail
             // 
             this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrLabelNumber,
             this.xrLabelName,
-            this.xrLabelDepartment});
+            this.xrLabelDepName});
             this.Detail.HeightF = 30F;
             this.Detail.Name = "Detail";
             // 
@@ -142,7 +140,6 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeaderdate,
-            this.xrTableCellHeaderweekDayName,
             this.xrTableCellHeaderschedule,
             this.xrTableCellHeadermovEntry1,
             this.xrTableCellHeadermovExit1,
@@ -150,7 +147,7 @@ namespace time.track
             this.xrTableCellHeadermovExit2,
             this.xrTableCellHeaderexpectedHours,
             this.xrTableCellHeaderefectiveHours,
-            this.xrTableCellHeaderextraHours,
+            this.xrTableCellHeaderextraHoursOriginalValue,
             this.xrTableCellHeaderabsenceInfo});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
@@ -160,12 +157,6 @@ namespace time.track
             this.xrTableCellHeaderdate.Name = "xrTableCellHeaderdate";
             this.xrTableCellHeaderdate.Text = "Date";
             this.xrTableCellHeaderdate.Weight = 1D;
-            // 
-            // xrTableCellHeaderweekDayName
-            // 
-            this.xrTableCellHeaderweekDayName.Name = "xrTableCellHeaderweekDayName";
-            this.xrTableCellHeaderweekDayName.Text = "Week Day Name";
-            this.xrTableCellHeaderweekDayName.Weight = 1D;
             // 
             // xrTableCellHeaderschedule
             // 
@@ -209,11 +200,11 @@ namespace time.track
             this.xrTableCellHeaderefectiveHours.Text = "Efective Hours";
             this.xrTableCellHeaderefectiveHours.Weight = 1D;
             // 
-            // xrTableCellHeaderextraHours
+            // xrTableCellHeaderextraHoursOriginalValue
             // 
-            this.xrTableCellHeaderextraHours.Name = "xrTableCellHeaderextraHours";
-            this.xrTableCellHeaderextraHours.Text = "Extra Hours";
-            this.xrTableCellHeaderextraHours.Weight = 1D;
+            this.xrTableCellHeaderextraHoursOriginalValue.Name = "xrTableCellHeaderextraHoursOriginalValue";
+            this.xrTableCellHeaderextraHoursOriginalValue.Text = "Extra Hours Original Value";
+            this.xrTableCellHeaderextraHoursOriginalValue.Weight = 1D;
             // 
             // xrTableCellHeaderabsenceInfo
             // 
@@ -234,7 +225,6 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCelldate,
-            this.xrTableCellweekDayName,
             this.xrTableCellschedule,
             this.xrTableCellmovEntry1,
             this.xrTableCellmovExit1,
@@ -242,7 +232,7 @@ namespace time.track
             this.xrTableCellmovExit2,
             this.xrTableCellexpectedHours,
             this.xrTableCellefectiveHours,
-            this.xrTableCellextraHours,
+            this.xrTableCellextraHoursOriginalValue,
             this.xrTableCellabsenceInfo});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
@@ -252,12 +242,6 @@ namespace time.track
             this.xrTableCelldate.Name = "xrTableCelldate";
             this.xrTableCelldate.Text = "[date]";
             this.xrTableCelldate.Weight = 1D;
-            // 
-            // xrTableCellweekDayName
-            // 
-            this.xrTableCellweekDayName.Name = "xrTableCellweekDayName";
-            this.xrTableCellweekDayName.Text = "[weekDayName]";
-            this.xrTableCellweekDayName.Weight = 1D;
             // 
             // xrTableCellschedule
             // 
@@ -301,11 +285,11 @@ namespace time.track
             this.xrTableCellefectiveHours.Text = "[efectiveHours]";
             this.xrTableCellefectiveHours.Weight = 1D;
             // 
-            // xrTableCellextraHours
+            // xrTableCellextraHoursOriginalValue
             // 
-            this.xrTableCellextraHours.Name = "xrTableCellextraHours";
-            this.xrTableCellextraHours.Text = "[extraHours]";
-            this.xrTableCellextraHours.Weight = 1D;
+            this.xrTableCellextraHoursOriginalValue.Name = "xrTableCellextraHoursOriginalValue";
+            this.xrTableCellextraHoursOriginalValue.Text = "[extraHoursOriginalValue]";
+            this.xrTableCellextraHoursOriginalValue.Weight = 1D;
             // 
             // xrTableCellabsenceInfo
             // 
@@ -437,11 +421,10 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRLabel xrLabelPeriod;
         private DevExpress.XtraReports.UI.XRLabel xrLabelNumber;
         private DevExpress.XtraReports.UI.XRLabel xrLabelName;
-        private DevExpress.XtraReports.UI.XRLabel xrLabelDepartment;
+        private DevExpress.XtraReports.UI.XRLabel xrLabelDepName;
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderdate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderweekDayName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderschedule;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovEntry1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovExit1;
@@ -449,12 +432,11 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadermovExit2;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderexpectedHours;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderefectiveHours;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraHoursOriginalValue;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderabsenceInfo;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellweekDayName;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellschedule;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovEntry1;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovExit1;
@@ -462,7 +444,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellmovExit2;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellexpectedHours;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellefectiveHours;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraHours;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraHoursOriginalValue;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellabsenceInfo;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
