@@ -1,0 +1,8 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Alerts_ListAlerts" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <dx:ASPxButton ID="ButtonExportAlertsEmails" runat="server" OnClick="ButtonExportAlertsEmails_Click" />
+</asp:Content>

@@ -1,0 +1,24 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="CanteenMenuCreateEdit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxReservationsNeedToBeInWeekBefore" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDayOfWeekUntilAllowReservation" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDayOfWeekUntilAllowReservation" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelStartTime" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditStartTime" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckonlyOnePlateType" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMinNumberDaysToMakeReservation" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditMinNumberDaysToMakeReservation" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEndTime" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditEndTime" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxallowSelectIndividualPlates" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMinNumberOfDaysToCancel" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditMinNumberOfDaysToCancel" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
+</asp:Content>

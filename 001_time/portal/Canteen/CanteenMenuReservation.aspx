@@ -1,0 +1,27 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.CanteenMenuReservation" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMenu" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <asp:Label ID="LabelContact" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="reservation" Name="reservation" />
+        </Columns>
+    </dx:ASPxGridView>
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+</asp:Content>

@@ -1,0 +1,15 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="CanteenPlatesList" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+</asp:Content>

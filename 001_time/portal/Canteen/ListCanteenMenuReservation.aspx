@@ -1,0 +1,22 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ListCanteenMenuReservation" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMenu" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelFilter" runat="server" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+</asp:Content>

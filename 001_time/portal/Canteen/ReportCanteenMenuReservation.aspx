@@ -1,0 +1,17 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ReportCanteenMenuReservation" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMenu" runat="server" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabelStartDate" runat="server" />
+    <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" />
+    <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+</asp:Content>

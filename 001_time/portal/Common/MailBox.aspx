@@ -1,0 +1,15 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="MailBox" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="GridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowReaded" runat="server" OnCheckedChanged="ASPxCheckBoxShowReaded_CheckedChanged" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="readed" Name="readed" />
+        </Columns>
+    </dx:ASPxGridView>
+    <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
+</asp:Content>

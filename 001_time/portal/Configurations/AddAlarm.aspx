@@ -1,0 +1,27 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="AddAlarm" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxEnable" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxDateEdit ID="ASPxDateEditDate" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSecondsToPlay" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditSecondsToPlay" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxAllDevices" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelTime" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditTime" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
+    <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelRelay" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditRelay" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDevices" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
+    <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" OnSelectedIndexChanged="listBoxDaysToRepeat_SelectedIndexChanged" />
+</asp:Content>

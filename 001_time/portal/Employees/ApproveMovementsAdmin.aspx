@@ -1,0 +1,27 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ApproveMovimentsAdmin" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="GridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="alterarEstado" Name="alterarEstado" />
+        </Columns>
+    </dx:ASPxGridView>
+    <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonApproveSelected" runat="server" OnClick="ASPxButtonApproveSelected_Click" />
+    <dx:ASPxButton ID="ASPxButtonDeleteSelected" runat="server" OnClick="ASPxButtonDeleteSelected_Click" />
+    <dx:ASPxComboBox ID="ASPxComboBoxEmployee" runat="server" OnSelectedIndexChanged="ASPxComboBoxEmployee_SelectedIndexChanged" />
+    <asp:ImageButton ID="ImageButtonDelete" runat="server" OnClick="ImageButtonDelete_Click" />
+    <asp:ImageButton ID="ImageButtonEdit" runat="server" OnClick="ImageButtonEdit_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+</asp:Content>

@@ -1,0 +1,38 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Employees_EmployeeMovements" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBox1" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="Buttonback_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" />
+            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" />
+            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" />
+            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" />
+            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" />
+            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" />
+        </Columns>
+    </dx:ASPxGridView>
+    <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />
+    <dx:ASPxButton ID="ASPxButtonInvalid" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonValid" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonInvalidToEmployees" runat="server" OnClick="ASPxButtonInvalidToEmployees_Click" />
+    <dx:ASPxButton ID="ASPxButtonValidToEmployees" runat="server" OnClick="ASPxButtonValidToEmployees_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <dx:ASPxButton ID="ButtonRecalc" runat="server" OnClick="ButtonRecalc_Click" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
+    <dx:ASPxButton ID="ButtonValidar" runat="server" OnClick="ButtonValidar_Click" />
+    <dx:ASPxButton ID="ButtonDesValidar" runat="server" OnClick="ButtonDesValidar_Click" />
+</asp:Content>

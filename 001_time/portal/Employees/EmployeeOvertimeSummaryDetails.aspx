@@ -1,0 +1,22 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Employees_EmployeeOvertimeSummaryDetails" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="MainGridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
+    <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared" />
+    <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
+    <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />
+    <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
+    <dx:ASPxButton ID="ButtonRefreshData" runat="server" OnClick="ButtonRefreshData_Click" />
+</asp:Content>

@@ -1,0 +1,27 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="EmployeesDeviceSync" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="GridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxConvert" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxDelete" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPassword" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendCard" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFingerPrint" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFace" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendVisibleLight" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendBioPhoto" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPalm" runat="server" />
+    <dx:ASPxButton ID="Button1" runat="server" OnClick="ButtonSync_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+</asp:Content>

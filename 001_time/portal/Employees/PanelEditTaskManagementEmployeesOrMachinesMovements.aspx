@@ -1,0 +1,36 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="time.track_portal.Employees.PanelEditTaskManagementEmployeesOrMachinesMovements" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <meta charset="utf-8" />
+    <title>Portal</title>
+    <link href="../Common/portal.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../Common/alerts.js"></script>
+</head>
+<body>
+    <div id="alertBox"></div>
+    <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
+        <asp:Panel ID="MainPanel" runat="server" />
+        <asp:Panel ID="Panel1" runat="server" />
+        <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelNumber" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelNameText" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
+        <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
+        <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+        <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
+        <div id="divMov1" runat="server"></div>
+        <dx:ASPxLabel ID="ASPxLabelEntry" runat="server" />
+        <dx:ASPxDateEdit ID="ASPxDateEditEntry" runat="server" />
+        <dx:ASPxButton ID="ASPxButtonDeleteEntry" runat="server" />
+        <div id="divMov2" runat="server"></div>
+        <dx:ASPxLabel ID="ASPxLabelExit" runat="server" />
+        <dx:ASPxDateEdit ID="ASPxDateEditExit" runat="server" />
+        <dx:ASPxButton ID="ASPxButtonDeleteExit" runat="server" />
+        <dx:ASPxButton ID="ASPxButtonDelete1" runat="server" OnClick="ASPxButtonDelete1_Click" />
+        <dx:ASPxButton ID="ASPxButtonDelete2" runat="server" OnClick="ASPxButtonDelete2_Click" />
+    </form>
+</body>
+</html>

@@ -1,0 +1,23 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track_portal.ImportExport.TSRImport" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="MainGridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Button ID="ButtonUploadDocument" runat="server" />
+    <asp:FileUpload ID="FileUploadDocument" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <dx:ASPxButton ID="ASPxButton1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:Button ID="Button1" runat="server" />
+    <asp:FileUpload ID="FileUpload1" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
+    <dx:ASPxGridView ID="ASPxGridView2" runat="server" />
+    <dx:ASPxButton ID="ASPxButton3" runat="server" OnClick="ASPxButton3_Click" />
+    <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
+</asp:Content>

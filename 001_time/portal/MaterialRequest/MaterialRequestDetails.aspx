@@ -1,0 +1,33 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="MaterialRequestDetails" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="GridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSize" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxSize" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMaterialRequestOptions" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMaterialRequestOptions" runat="server" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabelQuantity" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxQuantity" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDescription" runat="server" />
+    <dx:ASPxMemo ID="ASPxMemoDescription" runat="server" />
+    <asp:Label ID="LabelMessages" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMessage" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTexTBoxMessage" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonAddMessage" runat="server" OnClick="ASPxButtonAddMessage_Click" />
+    <dx:ASPxGridView ID="ASPxGridViewMaterialRequestMessages" runat="server" />
+    <asp:Label ID="LabelFiles" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridViewMaterialRequestFiles" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" />
+    <asp:FileUpload ID="FileUpload1" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />
+</asp:Content>

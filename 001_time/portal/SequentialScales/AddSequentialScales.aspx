@@ -1,0 +1,16 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="SequentialScales_AddSequentialScales" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxCheckBox ID="ASPxCheckBoxAtive" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="idSchedule" Name="idSchedule" />
+        </Columns>
+    </dx:ASPxGridView>
+    <dx:ASPxSpinEdit ID="ASPxSpinEditNumberDays" runat="server" OnValueChanged="ASPxSpinEditNumberDays_ValueChanged" />
+    <dx:ASPxTextBox ID="ASPxTextBoxBreakEnd" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxBreakStart" runat="server" />
+    <dx:ASPxButton ID="ButtonClear" runat="server" OnClick="ButtonClear_Click" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />
+    <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
+</asp:Content>

@@ -1,0 +1,49 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ServiceScales_AddServices" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMinColab" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditMinColab" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDescr" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxDescr" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMaxColab" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditMaxColab" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxMonday" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxThursday" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSunday" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSchedule" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxSchedule" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxTuesday" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxFriday" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxHoliday" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEfetive" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditEfetive" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxWednesday" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSaturday" runat="server" />
+    <dx:ASPxButton ID="ButtonNewSchedule" runat="server" OnClick="ButtonNewSchedule_Click" />
+    <dx:ASPxButton ID="ButtonEditSchedule" runat="server" OnClick="ButtonEditSchedule_Click" />
+    <dx:ASPxButton ID="ButtonDeleteSchedule" runat="server" OnClick="ButtonDeleteSchedule_Click" />
+    <dx:ASPxGridView ID="ASPxGridViewSchedules" runat="server" OnHtmlRowPrepared="ASPxGridViewSchedules_HtmlRowPrepared" />
+    <asp:Label ID="LabelRules" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelRule" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxRule" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelBackColor" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxBackColor" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelValue1" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditValue1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelTextColor" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxTextColor" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelValue2" runat="server" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditValue2" runat="server" />
+    <dx:ASPxButton ID="ButtonNewRule" runat="server" OnClick="ButtonNewRule_Click" />
+    <dx:ASPxButton ID="ButtonEditRule" runat="server" OnClick="ButtonEditRule_Click" />
+    <dx:ASPxButton ID="ButtonDeleteRule" runat="server" OnClick="ButtonDeleteRule_Click" />
+    <dx:ASPxGridView ID="ASPxGridViewRules" runat="server" OnHtmlDataCellPrepared="ASPxGridViewRules_HtmlDataCellPrepared" />
+</asp:Content>

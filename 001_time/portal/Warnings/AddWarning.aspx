@@ -1,0 +1,30 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Warnings_AddWarning" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <uc:Loading ID="Loading1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="GridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxTitle" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendEmail" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxDateEdit ID="ASPxDateEditDatePublish" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
+    <dx:ASPxMemo ID="ASPxMemo1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel8" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxCat" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
+    <asp:RadioButtonList ID="RadioButtonList1" runat="server" OnSelectedIndexChanged="RadioButtonList1_SelectedIndexChanged" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" />
+    <asp:FileUpload ID="FileUpload1" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <dx:ASPxButton ID="ButtonAddNewWarning" runat="server" OnClick="ButtonAddNewWarning_Click" />
+</asp:Content>

@@ -1,0 +1,42 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="AddAbsences" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <meta charset="utf-8" />
+    <title>Portal</title>
+    <link href="../Common/portal.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../Common/alerts.js"></script>
+</head>
+<body>
+    <div id="alertBox"></div>
+    <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
+        <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+        <asp:Panel ID="MainPanel" runat="server" />
+        <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
+        <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDateStart" runat="server" />
+        <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelStartHour" runat="server" />
+        <dx:ASPxTimeEdit ID="ASPxTimeEditStartHour" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxDaysFollow" runat="server" />
+        <asp:Button ID="ButtonUploadDocument" runat="server" />
+        <asp:FileUpload ID="FileUploadDocument" runat="server" />
+        <asp:Label ID="Label1" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelReason" runat="server" />
+        <dx:ASPxComboBox ID="ASPxComboBoxMotivo" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDateEnd" runat="server" />
+        <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelEndHour" runat="server" />
+        <dx:ASPxTimeEdit ID="ASPxTimeEditEndHour" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDescription" runat="server" />
+        <dx:ASPxTextBox ID="ASPxTextBoxDescription" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelFilePath" runat="server" />
+        <dx:ASPxTextBox ID="ASPxTextBoxDocFile" runat="server" />
+        <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
+        <dx:ASPxButton ID="ButtonSave" runat="server" />
+        <dx:ASPxButton ID="ButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
+    </form>
+</body>
+</html>

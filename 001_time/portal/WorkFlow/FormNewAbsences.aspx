@@ -1,0 +1,31 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="WorkFlow_FormNewAbsences" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMotivo" runat="server" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" OnDateChanged="ASPxDateEdit1_DateChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" OnDateChanged="ASPxDateEdit2_DateChanged" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelBreakEnd" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelBreakStart" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelNumberDay" runat="server" />
+    <dx:ASPxMemo ID="ASPxMemoJustificacao" runat="server" />
+    <dx:ASPxMemo ID="ASPxMemoObservacoes" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditEnd" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditStart" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <asp:FileUpload ID="FileUpload1" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />
+</asp:Content>

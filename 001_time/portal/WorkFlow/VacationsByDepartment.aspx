@@ -1,0 +1,48 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Time_Track.WorkFlow_VacationsByDepartment" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel15" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxPeriod" runat="server" OnSelectedIndexChanged="ASPxComboBoxPeriod_SelectedIndexChanged" />
+    <dx:ASPxLabel ID="ASPxLabelPeriodOption" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxPeriodOption" runat="server" OnSelectedIndexChanged="ASPxComboBoxPeriodOption_SelectedIndexChanged" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxLabel ID="ASPxLabelGrid1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlDataCellPrepared="ASPxGridView1_HtmlDataCellPrepared" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnClientLayout="ASPxGridView1_ClientLayout" />
+    <dx:ASPxLabel ID="ASPxLabelGrid2" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView2" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid3" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid4" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView4" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid5" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView5" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid6" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView6" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid7" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView7" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid8" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView8" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid9" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView9" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid10" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView10" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid11" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView11" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelGrid12" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView12" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButtonPDF_Click" />
+    <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
+    <dx:ASPxButton ID="ASPxButtonCancel" runat="server" OnClick="ASPxButtonCancel_Click" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
+    <ct:ASTreeView ID="TreeDeps" runat="server" OnOnSelectedNodeChanged="TreeDeps_OnSelectedNodeChanged" />
+</asp:Content>

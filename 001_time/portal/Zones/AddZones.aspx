@@ -1,0 +1,21 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Zones_AddZones" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+    <dx:ASPxTreeList ID="TreeDepsEmployees" runat="server" />
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelStartHour" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditStartHour" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEndHour" runat="server" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditEndHour" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodesEmployees" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
+</asp:Content>
