@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Alerts_AddAlerts" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -24,9 +23,17 @@
     <dx:ASPxComboBox ID="ASPxComboBoxType" runat="server" OnValueChanged="ASPxComboBoxType_ValueChanged" OnSelectedIndexChanged="listBoxDaysToRepeat_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn" OnSelectedIndexChanged="listBoxDaysToRepeat_SelectedIndexChanged" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelPropertiesCheck" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditProperties" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditProperties" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxProperties" runat="server" SelectionMode="CheckColumn" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel11" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxSMS" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxSendToSuperior" runat="server" />
@@ -36,7 +43,14 @@
     <dx:ASPxLabel ID="ASPxLabel18" runat="server" />
     <dx:ASPxMemo ID="ASPxMemoBodySuperior" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsSelection Enabled="true" />
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxOneTimeMonth" runat="server" OnCheckedChanged="ASPxCheckBoxOneTimeMonth_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditDay" runat="server" />

@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="CanteenMenuBuild" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -20,7 +19,14 @@
     <dx:ASPxLabel ID="ASPxLabelSubmenuNumber" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditSubmenuNumber" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelPlates" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsSelection Enabled="true" />
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ASPxButtonAddMenu" runat="server" OnClick="ASPxButtonAddMenu_Click" />
     <dx:ASPxButton ID="ASPxButtonEditMenu" runat="server" OnClick="ASPxButtonEditMenu_Click" />
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="ASPxButtonClear_Click" />

@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.CanteenMenuReservation" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -14,7 +13,13 @@
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <asp:Label ID="LabelContact" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">

@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.CanteenPlatesCreateEdit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -8,7 +7,13 @@
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelFather" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
 </asp:Content>

@@ -16,12 +16,27 @@
     <dx:ASPxTimeEdit ID="ASPxTimeEditTime" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn" OnSelectedIndexChanged="listBoxDaysToRepeat_SelectedIndexChanged" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelRelay" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditRelay" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDevices" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn"><Items>
+                <dx:ListEditItem Value="0" />
+                <dx:ListEditItem Value="1" />
+                <dx:ListEditItem Value="2" />
+                <dx:ListEditItem Value="3" />
+                <dx:ListEditItem Value="4" />
+                <dx:ListEditItem Value="5" />
+                <dx:ListEditItem Value="6" />
+            </Items></dx:ASPxListBox>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
-    <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" OnSelectedIndexChanged="listBoxDaysToRepeat_SelectedIndexChanged" />
 </asp:Content>

@@ -60,7 +60,11 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditNumberOfApprovalsRequired" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAllSuperiorLevels" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelCustomApprovalLevels" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelHourPackageMinDayMinutes" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMinDayMinutes" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelMinDurationMinutes" runat="server" />

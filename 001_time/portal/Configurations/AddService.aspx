@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Configurations_AddService" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -20,7 +19,11 @@
     <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditDate" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxRepeatX" runat="server" OnCheckedChanged="ASPxCheckBoxRepeatX_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEdit1" runat="server" />
@@ -28,7 +31,14 @@
     <dx:ASPxTimeEdit ID="ASPxTimeEdit2" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAllEmployees" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsSelection Enabled="true" />
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelCompanyNumber" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxCompanyNumber" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxOnlyFromLastExport" runat="server" />

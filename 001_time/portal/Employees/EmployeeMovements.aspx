@@ -4,7 +4,13 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
@@ -30,7 +36,6 @@
     <dx:ASPxButton ID="ASPxButtonValidToEmployees" runat="server" OnClick="ASPxButtonValidToEmployees_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <dx:ASPxButton ID="ButtonRecalc" runat="server" OnClick="ButtonRecalc_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
     <dx:ASPxButton ID="ButtonValidar" runat="server" OnClick="ButtonValidar_Click" />

@@ -4,7 +4,13 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
@@ -15,5 +21,4 @@
     <dx:ASPxTextBox ID="ASPxTextBox1" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <asp:Button ID="ButtonEdit" runat="server" OnClick="ButtonEdit_Click" />
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
 </asp:Content>

@@ -11,12 +11,18 @@
     <div id="alertBox"></div>
     <form id="form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
-        <dx:ASPxTreeList ID="TreeDeps" runat="server" />
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
-        <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+        <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                    <SettingsSelection Enabled="true" />
+                    <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                </dx:ASPxTreeList>
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ASPxLabel ID="ASPxLabelDateText" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit" runat="server" />

@@ -11,16 +11,26 @@
     <div id="alertBox"></div>
     <form id="form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
-        <dx:ASPxTreeList ID="TreeDeps" runat="server" />
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
-        <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+        <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                    <SettingsSelection Enabled="true" />
+                    <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                </dx:ASPxTreeList>
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" />
         <dx:ASPxMemo ID="ASPxMemoobservations" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

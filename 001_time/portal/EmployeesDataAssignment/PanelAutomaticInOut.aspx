@@ -22,7 +22,19 @@
         <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn"><Items>
+                    <dx:ListEditItem Value="0" />
+                    <dx:ListEditItem Value="1" />
+                    <dx:ListEditItem Value="2" />
+                    <dx:ListEditItem Value="3" />
+                    <dx:ListEditItem Value="4" />
+                    <dx:ListEditItem Value="5" />
+                    <dx:ListEditItem Value="6" />
+                </Items></dx:ASPxListBox>
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxLabel ID="ASPxLabelType" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxEditType" runat="server" />
         <dx:ASPxLabel ID="ASPxLabel2" runat="server" />

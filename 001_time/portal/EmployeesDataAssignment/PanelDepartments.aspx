@@ -11,12 +11,20 @@
     <div id="alertBox"></div>
     <form id="form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
-        <dx:ASPxTreeList ID="TreeDeps" runat="server" />
+        <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+            <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+        </dx:ASPxTreeList>
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
-        <dx:ASPxDropDownEdit ID="ddNodes2" runat="server" />
+        <dx:ASPxDropDownEdit ID="ddNodes2" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxTreeList ID="TreeDeps2" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                    <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                </dx:ASPxTreeList>
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

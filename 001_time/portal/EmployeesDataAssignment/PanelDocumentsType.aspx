@@ -16,7 +16,11 @@
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxCheckBox ID="ASPxCheckBoxallowAllDocumentsType" runat="server" OnCheckedChanged="ASPxCheckBoxAllDocumentsType_CheckedChanged" />
         <dx:ASPxLabel ID="ASPxLabelDocumentsType" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditDocumentsType" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditDocumentsType" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBoxDocumentsType" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

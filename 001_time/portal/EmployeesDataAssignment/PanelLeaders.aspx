@@ -19,7 +19,11 @@
         <dx:ASPxLabel ID="ASPxLabelLevel" runat="server" />
         <dx:ASPxSpinEdit ID="ASPxSpinEditLeaders" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelTipoAprov" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditTypeOfLevel" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditTypeOfLevel" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="ASPxListBoxTypeOfLevel" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

@@ -18,10 +18,18 @@
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyApproved" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHours" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditPackagePos" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditPackagePos" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="packagePos" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxCheckBox ID="ASPxCheckBoxNegativeValues" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHoursNegative" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToUsePackageHoursNegative" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToUsePackageHoursNegative" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBoxDaysToUsePackageHoursNegative" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackagePermitDiscountEffectiveWorkLessThanExpectedWork" runat="server" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyUsePackageHoursAbsences" runat="server" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxPermitDiscountFullDayOfAbsence" runat="server" />
@@ -60,7 +68,11 @@
         <dx:ASPxLabel ID="ASPxLabelHourPackageMaxMonthMinutesNegative" runat="server" />
         <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMaxMonthMinutesNegative" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBoxHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageNeedEmployeeJustification" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelHourPackageSecondHourPercentage" runat="server" />
         <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageSecondHourPercentage" runat="server" />

@@ -16,7 +16,11 @@
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxCheckBox ID="ASPxCheckBoxAllTasks" runat="server" OnCheckedChanged="ASPxCheckBoxAllTasks_CheckedChanged" />
         <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditTasks" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditTasks" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBoxTasks" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

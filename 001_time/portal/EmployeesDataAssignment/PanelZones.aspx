@@ -16,7 +16,11 @@
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxCheckBox ID="ASPxCheckBoxAllZones" runat="server" OnCheckedChanged="ASPxCheckBoxAllZones_CheckedChanged" />
         <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
-        <dx:ASPxDropDownEdit ID="ASPxDropDownEditZones" runat="server" />
+        <dx:ASPxDropDownEdit ID="ASPxDropDownEditZones" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxListBox ID="listBoxZones" runat="server" SelectionMode="CheckColumn" />
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

@@ -6,7 +6,13 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelSize" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxSize" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelMaterialRequestOptions" runat="server" />
@@ -27,7 +33,6 @@
     <asp:Button ID="btnUpload" runat="server" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />
 </asp:Content>

@@ -9,11 +9,37 @@
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyApproved" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHours" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn"><Items>
+                <dx:ListEditItem Value="0" />
+                <dx:ListEditItem Value="1" />
+                <dx:ListEditItem Value="2" />
+                <dx:ListEditItem Value="3" />
+                <dx:ListEditItem Value="4" />
+                <dx:ListEditItem Value="5" />
+                <dx:ListEditItem Value="6" />
+                <dx:ListEditItem Value="7" />
+            </Items></dx:ASPxListBox>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackagePermitDiscountEffectiveWorkLessThanExpectedWork" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxNegativeValues" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHoursNegative" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToUsePackageHoursNegative" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToUsePackageHoursNegative" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxDaysToUsePackageHoursNegative" runat="server" SelectionMode="CheckColumn"><Items>
+                <dx:ListEditItem Value="0" />
+                <dx:ListEditItem Value="1" />
+                <dx:ListEditItem Value="2" />
+                <dx:ListEditItem Value="3" />
+                <dx:ListEditItem Value="4" />
+                <dx:ListEditItem Value="5" />
+                <dx:ListEditItem Value="6" />
+                <dx:ListEditItem Value="7" />
+            </Items></dx:ASPxListBox>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyUsePackageHoursAbsences" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxPermitDiscountFullDayOfAbsence" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxHolidayFullDay" runat="server" />
@@ -63,7 +89,20 @@
     <dx:ASPxLabel ID="ASPxLabelHourPackageHolidayFixedValue" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageHolidayFixedValue" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" SelectionMode="CheckColumn"><Items>
+                <dx:ListEditItem Value="0" />
+                <dx:ListEditItem Value="1" />
+                <dx:ListEditItem Value="2" />
+                <dx:ListEditItem Value="3" />
+                <dx:ListEditItem Value="4" />
+                <dx:ListEditItem Value="5" />
+                <dx:ListEditItem Value="6" />
+                <dx:ListEditItem Value="7" />
+            </Items></dx:ASPxListBox>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageNeedEmployeeJustification" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageSecondHourPercentage" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageSecondHourPercentage" runat="server" />
@@ -77,7 +116,11 @@
     <dx:ASPxLabel ID="ASPxLabelReasonsMinutes" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditReasonsMinutes" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelReasons" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditReasons" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditReasons" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxReasons" runat="server" SelectionMode="CheckColumn" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxVacations" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReasonsCreate" runat="server" OnClick="ASPxButtonReasonsCreate_Click" />
     <dx:ASPxButton ID="ASPxButtonReasonsEdit" runat="server" OnClick="ASPxButtonReasonsEdit_Click" />

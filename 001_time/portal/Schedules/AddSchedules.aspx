@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Schedules_AddSchedules" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Panel ID="MainGridPanel" runat="server" />
@@ -17,7 +16,14 @@
     <dx:ASPxTextBox ID="ASPxTextBoxHidden" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAvailableToAll" runat="server" OnCheckedChanged="ASPxCheckBoxAvailableToAll_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsSelection Enabled="true" />
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxWithoutH" runat="server" OnCheckedChanged="ASPxCheckBoxWithoutH_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelWorkHours" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditWorkHours" runat="server" />

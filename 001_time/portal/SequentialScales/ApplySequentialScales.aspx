@@ -17,7 +17,11 @@
     <dx:ASPxLabel ID="ASPxLabelNumber" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxNumber" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHours" runat="server" />
-    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxSequence" runat="server" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="Button2_Click" />
     <dx:ASPxTextBox ID="ASPxTextBoxHidden" runat="server" />

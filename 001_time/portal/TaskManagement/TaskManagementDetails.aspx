@@ -1,6 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="TaskManagement_TaskManagementDetails" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxTreeList ID="TreeDepsEmployees" runat="server" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -28,7 +27,13 @@
     <dx:ASPxLabel ID="ASPxLabelIndexType" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxIndexType" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodesEmployees" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodesEmployees" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDepsEmployees" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelMaxEmployees" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMaxEmployees" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSectors" runat="server" />

@@ -11,11 +11,17 @@
     <div id="alertBox"></div>
     <form id="form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
-        <dx:ASPxTreeList ID="TreeDeps" runat="server" />
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
-        <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+        <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+            <DropDownWindowTemplate>
+                <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                    <SettingsSelection Enabled="true" />
+                    <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                </dx:ASPxTreeList>
+            </DropDownWindowTemplate>
+        </dx:ASPxDropDownEdit>
         <dx:ASPxLabel ID="ASPxLabelDateStart" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" OnDateChanged="ASPxDateEdit1_DateChanged" />
         <dx:ASPxLabel ID="ASPxLabelType" runat="server" />

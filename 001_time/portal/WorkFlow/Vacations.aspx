@@ -4,7 +4,6 @@
     <dx:ASPxButton ID="button2" runat="server" />
     <dx:ASPxButton ID="button3" runat="server" />
     <dx:ASPxButton ID="button4" runat="server" />
-    <dx:ASPxTreeList ID="TreeDeps" runat="server" OnFocusedNodeChanged="treeList_FocusedNodeChanged" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -12,7 +11,13 @@
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabel19" runat="server" />
-    <dx:ASPxDropDownEdit ID="ddNodes" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel23" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxJustAbs" runat="server" />
     <dx:ASPxButton ID="ASPxButtonMarkVacations" runat="server" />
