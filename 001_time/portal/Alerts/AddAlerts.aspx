@@ -20,8 +20,8 @@
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
     <dx:ASPxMemo ID="ASPxMemoBodyEmployee" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelType" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxType" runat="server" OnValueChanged="ASPxComboBoxType_ValueChanged" OnSelectedIndexChanged="listBoxDaysToRepeat_SelectedIndexChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxType" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxType_ValueChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
         <DropDownWindowTemplate>
@@ -51,7 +51,7 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxOneTimeMonth" runat="server" OnCheckedChanged="ASPxCheckBoxOneTimeMonth_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxOneTimeMonth" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxOneTimeMonth_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditDay" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelProperties" runat="server" />

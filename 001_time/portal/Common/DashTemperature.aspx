@@ -1,9 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Common_DashTemperature" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxDateEdit ID="ASPxDateEditDatedashboard" runat="server" OnDateChanged="ASPxDateEditDateDashTemperature_DateChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEditDatedashboard" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEditDateDashTemperature_DateChanged" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <div id="divOnlineTemperatureElevated" runat="server"></div>
     <div id="divOnlineTemperatureNormal" runat="server"></div>
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" OnSelectedIndexChanged="ASPxRadioButtonList_SelectedIndexChanged" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList_SelectedIndexChanged" />
 </asp:Content>

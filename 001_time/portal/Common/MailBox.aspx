@@ -5,7 +5,7 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowReaded" runat="server" OnCheckedChanged="ASPxCheckBoxShowReaded_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowReaded" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowReaded_CheckedChanged" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="readed" Name="readed" />

@@ -14,6 +14,6 @@
     </dx:ASPxRadioButtonList>
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
     <div id="divSideBar" runat="server"></div>
-    <dx:ASPxDateEdit ID="ASPxDateEditDatedashboard" runat="server" OnDateChanged="ASPxDateEditDatedashboard_DateChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEditDatedashboard" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEditDatedashboard_DateChanged" />
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButton1_Click" />
 </asp:Content>

@@ -14,7 +14,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAllDevices" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTime" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditTime" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
         <DropDownWindowTemplate>

@@ -5,9 +5,9 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelDeviceBrand" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxBrand" runat="server" OnValueChanged="ASPxComboBoxBrand_ValueChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxBrand" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxBrand_ValueChanged" />
     <dx:ASPxLabel ID="ASPxLabelDeviceModel" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxModel" runat="server" OnValueChanged="ASPxComboBoxModel_ValueChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxModel" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxModel_ValueChanged" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
@@ -19,7 +19,7 @@
     <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelL" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxL" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxADMS" runat="server" OnCheckedChanged="ASPxCheckBoxADMS_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxADMS" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxADMS_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxImportFP" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />

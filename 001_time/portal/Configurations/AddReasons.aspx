@@ -16,7 +16,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxDiscountPackageHours" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDiscountOneHoliday" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDiscountOneHolidayNextYear" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxCountPositiveValue" runat="server" OnCheckedChanged="ASPxCheckBoxCountPositiveValue_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxCountPositiveValue" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxCountPositiveValue_CheckedChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAbsenceExport" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxPHCDiscountSalary" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxPHCdiscountMeal" runat="server" />
@@ -28,7 +28,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxEfectiveHours" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDiscountCompensatory" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAbsenceHolidayMap" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxNegativeReport" runat="server" OnCheckedChanged="ASPxCheckBoxNegativeReport_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxNegativeReport" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxNegativeReport_CheckedChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAbsenceExportIntegration" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxGroupOnExport" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxExportedInDays" runat="server" />
@@ -45,16 +45,16 @@
     <dx:ASPxButton ID="ButtonSave" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxHidden" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelBoxColor" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxColor" runat="server" OnSelectedIndexChanged="ASPxComboBoxColor_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxColor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxColor_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDifferentColorsWhenMovements" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelBackColorWhenMovements" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxBackColorWhenMovements" runat="server" OnSelectedIndexChanged="ASPxComboBoxBackColorWhenMovements_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxBackColorWhenMovements" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxBackColorWhenMovements_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAllowEditHours" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTextColor" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxTextColor" runat="server" OnSelectedIndexChanged="ASPxComboBoxTextColor_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxTextColor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxTextColor_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAlertsWhenMovements" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTextColorWhenMovements" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxTextColorWhenMovements" runat="server" OnSelectedIndexChanged="ASPxComboBoxTextColorWhenMovements_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxTextColorWhenMovements" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxTextColorWhenMovements_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxStandardReason" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelNumberOfApprovalsRequired" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditNumberOfApprovalsRequired" runat="server" />
@@ -69,15 +69,15 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMinDayMinutes" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelMinDurationMinutes" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMinDurationMinutes" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxDaysWork" runat="server" OnCheckedChanged="ASPxCheckBoxDaysWork_CheckedChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxNeedContingent" runat="server" OnCheckedChanged="ASPxCheckBoxNeedContingent_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxDaysWork" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxDaysWork_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxNeedContingent" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxNeedContingent_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
     <dx:ASPxCheckBoxList ID="ASPxCheckBoxList1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelMaxDurationMinutes" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMaxDurationMinutes" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxDaysCalendar" runat="server" OnCheckedChanged="ASPxCheckBoxDaysCalendar_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxDaysCalendar" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxDaysCalendar_CheckedChanged" />
     <dx:ASPxButton ID="Button2" runat="server" OnClick="Button2_Click" />
     <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
 </asp:Content>

@@ -15,7 +15,7 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditNumberDays" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditDate" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
@@ -24,7 +24,7 @@
             <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeatX" runat="server" OnCheckedChanged="ASPxCheckBoxRepeatX_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRepeatX" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRepeatX_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel10" runat="server" />

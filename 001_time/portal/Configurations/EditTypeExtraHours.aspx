@@ -5,7 +5,7 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelCountry" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxCountry" runat="server" OnValueChanged="ASPxComboBoxCountry_ValueChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxCountry" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxCountry_ValueChanged" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <dx:ASPxButton ID="ASPxButtonDelete" runat="server" OnClick="ASPxButtonDelete_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnRowUpdating="ASPxGridView1_RowUpdating" />

@@ -26,7 +26,7 @@
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ASPxButtonApproveSelected" runat="server" OnClick="ASPxButtonApproveSelected_Click" />
     <dx:ASPxButton ID="ASPxButtonDeleteSelected" runat="server" OnClick="ASPxButtonDeleteSelected_Click" />
-    <dx:ASPxComboBox ID="ASPxComboBoxEmployee" runat="server" OnSelectedIndexChanged="ASPxComboBoxEmployee_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxEmployee" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxEmployee_SelectedIndexChanged" />
     <asp:ImageButton ID="ImageButtonDelete" runat="server" OnClick="ImageButtonDelete_Click" />
     <asp:ImageButton ID="ImageButtonEdit" runat="server" OnClick="ImageButtonEdit_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />

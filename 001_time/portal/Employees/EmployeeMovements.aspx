@@ -37,7 +37,7 @@
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonRecalc" runat="server" OnClick="ButtonRecalc_Click" />
-    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
     <dx:ASPxButton ID="ButtonValidar" runat="server" OnClick="ButtonValidar_Click" />
     <dx:ASPxButton ID="ButtonDesValidar" runat="server" OnClick="ButtonDesValidar_Click" />
 </asp:Content>

@@ -14,7 +14,7 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowEmployeesWithoutSuperior" runat="server" OnCheckedChanged="ASPxCheckBoxFilter_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowEmployeesWithoutSuperior" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxFilter_CheckedChanged" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />

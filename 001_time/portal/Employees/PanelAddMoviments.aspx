@@ -21,7 +21,7 @@
         <dx:ASPxLabel ID="ASPxLabelType1" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelMovimentsReasons" runat="server" />
-        <dx:ASPxComboBox ID="ASPxComboBoxMovimentsReasons" runat="server" OnValueChanged="ASPxComboBoxMovimentsReasons_ValueChanged" />
+        <dx:ASPxComboBox ID="ASPxComboBoxMovimentsReasons" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxMovimentsReasons_ValueChanged" />
         <dx:ASPxLabel ID="ASPxLabelNameText" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelTime1" runat="server" />

@@ -29,7 +29,7 @@
         <dx:ASPxLabel ID="ASPxLabelType1" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelMovimentsReasons" runat="server" />
-        <dx:ASPxComboBox ID="ASPxComboBoxMovimentsReasons" runat="server" OnValueChanged="ASPxComboBoxMovimentsReasons_ValueChanged" />
+        <dx:ASPxComboBox ID="ASPxComboBoxMovimentsReasons" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxMovimentsReasons_ValueChanged" />
         <dx:ASPxLabel ID="ASPxLabelTime1" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelWorkCode" runat="server" />

@@ -15,13 +15,13 @@
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabelTasks" runat="server" />
-        <dx:ASPxComboBox ID="ASPxComboBoxTasks" runat="server" OnValueChanged="ASPxComboBoxTasks_ValueChanged" />
+        <dx:ASPxComboBox ID="ASPxComboBoxTasks" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxTasks_ValueChanged" />
         <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxEmployees" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelEntry" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEditEntry" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelSector" runat="server" />
-        <dx:ASPxComboBox ID="ASPxComboBoxSector" runat="server" OnValueChanged="ASPxComboBoxSector_ValueChanged" />
+        <dx:ASPxComboBox ID="ASPxComboBoxSector" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxSector_ValueChanged" />
         <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxMachines" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelExit" runat="server" />

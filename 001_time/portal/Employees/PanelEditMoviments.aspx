@@ -19,7 +19,7 @@
         <dx:ASPxLabel ID="ASPxLabelNameText" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDateText" runat="server" />
-        <dx:ASPxDateEdit ID="ASPxDateEdit" runat="server" OnDateChanged="ASPxDateEdit_DateChanged" />
+        <dx:ASPxDateEdit ID="ASPxDateEdit" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit_DateChanged" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxAccessMovements" runat="server" />
         <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />

@@ -15,7 +15,7 @@
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxCheckBox ID="ASPxCheckBoxOnlyAddIfHaveMovements" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxSchedule" runat="server" OnCheckedChanged="ASPxCheckBoxSchedule_CheckedChanged" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxSchedule" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSchedule_CheckedChanged" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxaddEntryExitMovements" runat="server" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxaddBreakMovements" runat="server" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />

@@ -14,7 +14,7 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxCheckBox ID="ASPxCheckBoxallowAllDocumentsType" runat="server" OnCheckedChanged="ASPxCheckBoxAllDocumentsType_CheckedChanged" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxallowAllDocumentsType" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxAllDocumentsType_CheckedChanged" />
         <dx:ASPxLabel ID="ASPxLabelDocumentsType" runat="server" />
         <dx:ASPxDropDownEdit ID="ASPxDropDownEditDocumentsType" runat="server">
             <DropDownWindowTemplate>

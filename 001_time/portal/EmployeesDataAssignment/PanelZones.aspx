@@ -14,7 +14,7 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxCheckBox ID="ASPxCheckBoxAllZones" runat="server" OnCheckedChanged="ASPxCheckBoxAllZones_CheckedChanged" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxAllZones" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxAllZones_CheckedChanged" />
         <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
         <dx:ASPxDropDownEdit ID="ASPxDropDownEditZones" runat="server">
             <DropDownWindowTemplate>

@@ -6,12 +6,12 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged">
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged">
         <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /><dx:ListEditItem Value="2" /><dx:ListEditItem Value="3" /></Items>
     </dx:ASPxRadioButtonList>
     <dx:ASPxCheckBox ID="ASPxCheckBoxCreate" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxExportHolidays" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxMonthToExport" runat="server" OnCheckedChanged="ASPxCheckBoxMonthToExport_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxMonthToExport" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxMonthToExport_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />

@@ -16,7 +16,7 @@
     <dx:ASPxLabel ID="ASPxLabelSize" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxSize" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelMaterialRequestOptions" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxMaterialRequestOptions" runat="server" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMaterialRequestOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelQuantity" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxQuantity" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" />

@@ -5,7 +5,7 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxUsePackageHours" runat="server" OnCheckedChanged="ASPxCheckBoxUsePackageHours_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxUsePackageHours" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxUsePackageHours_CheckedChanged" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyApproved" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHours" runat="server" />
@@ -43,13 +43,13 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyUsePackageHoursAbsences" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxPermitDiscountFullDayOfAbsence" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxHolidayFullDay" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayDiferent" runat="server" OnCheckedChanged="ASPxCheckBoxSundayDiferent_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayDiferent" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSundayDiferent_CheckedChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyUsePackageHoursDelays" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowExtraHours" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageNotCountNightWork" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayFullDay" runat="server" OnCheckedChanged="ASPxCheckBoxSundayFullDay_CheckedChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayFixedValue" runat="server" OnCheckedChanged="ASPxCheckBoxSundayFixedValue_CheckedChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayHalfDay" runat="server" OnCheckedChanged="ASPxCheckBoxSundayHalfDay_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayFullDay" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSundayFullDay_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayFixedValue" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSundayFixedValue_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSundayHalfDay" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSundayHalfDay_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelSundayFixedValue" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditSundayFixedValue" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageMinDayMinutes" runat="server" />
@@ -66,17 +66,17 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMaxDayMinutesNegative" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageMaxMonthMinutesNegative" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMaxMonthMinutesNegative" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxUseRoundValues" runat="server" OnCheckedChanged="ASPxCheckBoxUseRoundValues_CheckedChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxRoundLower" runat="server" OnCheckedChanged="ASPxCheckBoxRoundLower_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxUseRoundValues" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxUseRoundValues_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRoundLower" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRoundLower_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelRoundMinutes" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxRoundMinutes" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxRoundHigher" runat="server" OnCheckedChanged="ASPxCheckBoxRoundHigher_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxRoundHigher" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRoundHigher_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageFirstToExtraHours" runat="server" />
-    <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstToExtraHours" runat="server" OnValueChanged="ASPxSpinEditHourPackageFirstToExtraHours_ValueChanged" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstToExtraHours" runat="server" AutoPostBack="true" OnValueChanged="ASPxSpinEditHourPackageFirstToExtraHours_ValueChanged" />
     <dx:ASPxLabel ID="ASPxLabelHoursPackagePercent" runat="server" />
-    <dx:ASPxSpinEdit ID="ASPxSpinEditHoursPackagePercent" runat="server" OnValueChanged="ASPxSpinEditHoursPackagePercent_ValueChanged" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditHoursPackagePercent" runat="server" AutoPostBack="true" OnValueChanged="ASPxSpinEditHoursPackagePercent_ValueChanged" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageFirstToPackageHours" runat="server" />
-    <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstToPackageHours" runat="server" OnValueChanged="ASPxSpinEditHourPackageFirstToPackageHours_ValueChanged" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstToPackageHours" runat="server" AutoPostBack="true" OnValueChanged="ASPxSpinEditHourPackageFirstToPackageHours_ValueChanged" />
     <dx:ASPxLabel ID="ASPxLabelHourPackageNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageOnlyUnroundedTimeOfExtraHoursCounts" runat="server" />

@@ -17,7 +17,7 @@
     <dx:ASPxLabel ID="ASPxLabel15" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" OnUnload="ReportViewer1_Unload" />
-    <dx:ASPxComboBox ID="ASPxComboBoxPeriod" runat="server" OnSelectedIndexChanged="ASPxComboBoxPeriod_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxPeriod" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxPeriod_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelPeriodOption" runat="server" />

@@ -27,8 +27,8 @@
     <asp:Label ID="Label3" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelYearInitial" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditYearInitial" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBox1" runat="server" OnCheckedChanged="ASPxCheckBox1_CheckedChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBox2" runat="server" OnCheckedChanged="ASPxCheckBox2_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBox1" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBox1_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBox2" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBox2_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelYearFinal" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditYearFinal" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToAdd" runat="server" />

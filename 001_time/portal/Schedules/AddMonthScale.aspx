@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Schedules_AddMonthScale" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxCheckBox ID="ASPxCheckBoxAtive" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxAvailable" runat="server" OnCheckedChanged="ASPxCheckBoxAvailable_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxAvailable" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxAvailable_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />

@@ -14,7 +14,7 @@
     <dx:ASPxButton ID="ButtonBack" runat="server" />
     <dx:ASPxButton ID="ButtonSave" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxHidden" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxAvailableToAll" runat="server" OnCheckedChanged="ASPxCheckBoxAvailableToAll_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxAvailableToAll" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxAvailableToAll_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
@@ -24,18 +24,18 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxWithoutH" runat="server" OnCheckedChanged="ASPxCheckBoxWithoutH_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxWithoutH" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxWithoutH_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelWorkHours" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditWorkHours" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditHourChangeDay" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxPreviousDay" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxIsentWeek" runat="server" OnCheckedChanged="ASPxCheckBoxIsentWeek_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxIsentWeek" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxIsentWeek_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelWorkWeek" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditWeekWorkHours" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelToleranceWeekIsento" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditToleranceWeekIsento" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxMonthIsento" runat="server" OnCheckedChanged="ASPxCheckBoxMonthIsento_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxMonthIsento" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxMonthIsento_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelMinMonthWorkHours" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMinMonthWorkHours" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelToleranceMonthIsento" runat="server" />
@@ -52,12 +52,12 @@
     <dx:ASPxLabel ID="ASPxLabelTextColor" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxTextColor" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxRestRequired" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxFirstPeriod" runat="server" OnCheckedChanged="ASPxCheckBoxFirstPeriod_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxFirstPeriod" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxFirstPeriod_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelFirstDateFixed" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditFirstDateFixed" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSecondDateFixed" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditSecondDateFixed" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSecondPeriod" runat="server" OnCheckedChanged="ASPxCheckBoxSecondPeriod_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSecondPeriod" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSecondPeriod_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelSecondDateInitFixed" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditSecondDateInitFixed" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSecondDateEndFixed" runat="server" />
@@ -82,15 +82,15 @@
     <dx:ASPxTimeEdit ID="ASPxTimeEditToleranceAfterExit" runat="server" />
     <asp:Label ID="Label3" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelBreakStart" runat="server" />
-    <dx:ASPxTimeEdit ID="ASPxTimeEditBreakStart" runat="server" OnTextChanged="ASPxTimeEditBreakStart_TextChanged" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditBreakStart" runat="server" AutoPostBack="true" OnTextChanged="ASPxTimeEditBreakStart_TextChanged" />
     <dx:ASPxLabel ID="ASPxLabelBreakType" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxBreakType" runat="server" OnSelectedIndexChanged="ASPxComboBoxBreakType_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxBreakType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxBreakType_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelTolerance" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditBreakTolerance" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxCountToRemoveLunchHour" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxProccessTimeAndMovs" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelBreakEnd" runat="server" />
-    <dx:ASPxTimeEdit ID="ASPxTimeEditBreakEnd" runat="server" OnTextChanged="ASPxTimeEditBreakEnd_TextChanged" />
+    <dx:ASPxTimeEdit ID="ASPxTimeEditBreakEnd" runat="server" AutoPostBack="true" OnTextChanged="ASPxTimeEditBreakEnd_TextChanged" />
     <dx:ASPxLabel ID="ASPxLabelBreakDuration" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditBreakDuration" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelNotDiscount" runat="server" />

@@ -1,9 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.Schedules_ChangeWorkPlane" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxButton ID="ASPxButtonAddDaillyPlan" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxEmployee" runat="server" OnSelectedIndexChanged="ASPxComboBoxEmployee_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxEmployee" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxEmployee_SelectedIndexChanged" />
     <dx:ASPxComboBox ID="ASPxComboBoxNewSchedule" runat="server" />
-    <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" OnDateChanged="ASPxDateEdit1_DateChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit1_DateChanged" />
     <dx:ASPxLabel ID="ASPxLabelDate" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEmployee" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelNewSchedule" runat="server" />

@@ -5,19 +5,19 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelNum" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxEditProfile" runat="server" OnValueChanged="ASPxComboBoxEditProfile_ValueChanged" OnSelectedIndexChanged="ASPxComboBoxEditProfile_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxEditProfile" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxEditProfile_ValueChanged" OnSelectedIndexChanged="ASPxComboBoxEditProfile_SelectedIndexChanged" />
     <dx:ASPxButton ID="ASPxButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxButton ID="ButtonBack" runat="server" />
     <dx:ASPxButton ID="ButtonSave" runat="server" />
     <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
     <dx:ASPxLabel ID="Label1" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxAno" runat="server" OnValueChanged="ASPxComboBoxAno_ValueChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxEditAllYear" runat="server" OnCheckedChanged="ASPxCheckBoxEditAllYear_CheckedChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxAno" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxAno_ValueChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxEditAllYear" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxEditAllYear_CheckedChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxCopyDay" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
-    <dx:ASPxComboBox ID="comboBoxEditMonth" runat="server" OnValueChanged="comboBoxEditMonth_ValueChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxWithoutEnd" runat="server" OnCheckedChanged="ASPxCheckBoxWithoutEnd_CheckedChanged" />
+    <dx:ASPxComboBox ID="comboBoxEditMonth" runat="server" AutoPostBack="true" OnValueChanged="comboBoxEditMonth_ValueChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxWithoutEnd" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxWithoutEnd_CheckedChanged" />
     <dx:ASPxButton ID="ASPxButtonCopyScale" runat="server" OnClick="ASPxButtonCopyScale_Click" />
     <dx:ASPxLabel ID="ASPxLabelSchedule" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxEditScheduleMain" runat="server" />

@@ -6,9 +6,9 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelSchedule" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxSchedules" runat="server" OnSelectedIndexChanged="ASPxComboBoxSchedules_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxSchedules" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxSchedules_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelDate" runat="server" />
-    <dx:ASPxDateEdit ID="ASPxDateEdit" runat="server" OnDateChanged="ASPxDateEdit_DateChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEdit" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit_DateChanged" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="Button1_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -6,7 +6,7 @@
             <dx:GridViewDataTextColumn FieldName="idSchedule" Name="idSchedule" />
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxSpinEdit ID="ASPxSpinEditNumberDays" runat="server" OnValueChanged="ASPxSpinEditNumberDays_ValueChanged" />
+    <dx:ASPxSpinEdit ID="ASPxSpinEditNumberDays" runat="server" AutoPostBack="true" OnValueChanged="ASPxSpinEditNumberDays_ValueChanged" />
     <dx:ASPxTextBox ID="ASPxTextBoxBreakEnd" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxBreakStart" runat="server" />
     <dx:ASPxButton ID="ButtonClear" runat="server" OnClick="ButtonClear_Click" />

@@ -5,13 +5,13 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxScalesServices" runat="server" OnSelectedIndexChanged="ASPxComboBoxScalesServices_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxScalesServices" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxScalesServices_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAllowMoreOneMonth" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelStartDate" runat="server" />
-    <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" OnValueChanged="ASPxDateEditStartDate_ValueChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" AutoPostBack="true" OnValueChanged="ASPxDateEditStartDate_ValueChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowDetails" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" />
-    <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" OnValueChanged="ASPxDateEditEndDate_ValueChanged" />
+    <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" AutoPostBack="true" OnValueChanged="ASPxDateEditEndDate_ValueChanged" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxButton ID="ASPxButtonClearSchedule" runat="server" />
     <dx:ASPxButton ID="ASPxButtonSchedule1" runat="server" />

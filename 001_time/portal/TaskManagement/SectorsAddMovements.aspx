@@ -4,7 +4,7 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelSector" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxSector" runat="server" OnSelectedIndexChanged="ASPxComboBoxSector_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxSector" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxSector_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelEmployees" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
@@ -21,7 +21,7 @@
     <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" />
     <dx:ASPxMemo ID="ASPxMemoobservations" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTasks" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxTasks" runat="server" OnSelectedIndexChanged="ASPxComboBoxTasks_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxTasks" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxTasks_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelMachines" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
         <DropDownWindowTemplate>

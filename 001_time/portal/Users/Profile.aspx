@@ -14,6 +14,6 @@
     <dx:ASPxTreeView ID="ASPxTreeView1" runat="server" />
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonAdd" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboboxRoles" runat="server" OnSelectedIndexChanged="ASPxComboboxRoles_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboboxRoles" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboboxRoles_SelectedIndexChanged" />
     <dx:ASPxButton ID="ButtonSaveProfile" runat="server" OnClick="ButtonSaveProfile_Click" />
 </asp:Content>

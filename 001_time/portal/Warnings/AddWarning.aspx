@@ -25,7 +25,7 @@
     <dx:ASPxLabel ID="ASPxLabel8" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxCat" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
-    <asp:RadioButtonList ID="RadioButtonList1" runat="server" OnSelectedIndexChanged="RadioButtonList1_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="RadioButtonList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="RadioButtonList1_SelectedIndexChanged" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />

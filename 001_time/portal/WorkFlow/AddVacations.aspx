@@ -23,7 +23,7 @@
             </DropDownWindowTemplate>
         </dx:ASPxDropDownEdit>
         <dx:ASPxLabel ID="ASPxLabelDateStart" runat="server" />
-        <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" OnDateChanged="ASPxDateEdit1_DateChanged" />
+        <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit1_DateChanged" />
         <dx:ASPxLabel ID="ASPxLabelType" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelNumberDays" runat="server" />
@@ -33,7 +33,7 @@
         <dx:ASPxLabel ID="ASPxLabelDescription" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxDescription" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDateEnd" runat="server" />
-        <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" OnDateChanged="ASPxDateEdit2_DateChanged" />
+        <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit2_DateChanged" />
         <dx:ASPxLabel ID="ASPxLabelVacationDays" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelVacationDaysNumber" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelUsedDays" runat="server" />

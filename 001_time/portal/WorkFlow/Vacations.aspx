@@ -25,8 +25,8 @@
     <dx:ASPxButton ID="ASPxButtonUnMarkVacations" runat="server" />
     <dx:ASPxButton ID="ASPxButtonApproveVacations" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowPopups" runat="server" OnCheckedChanged="ASPxCheckBoxShowPopups_CheckedChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowPopups" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowPopups_CheckedChanged" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridViewScalesEdit" runat="server" OnHtmlDataCellPrepared="ASPxGridViewScalesEdit_HtmlDataCellPrepared" OnClientLayout="ASPxGridViewScalesEdit_ClientLayout" />
     <dx:ASPxTextBox ID="ASPxTextBoxAbsenceAsVacations" runat="server" />
@@ -97,6 +97,6 @@
     <div id="divHolidays" runat="server"></div>
     <div id="divWeekends" runat="server"></div>
     <dx:ASPxComboBox ID="ASPxComboBoxAction" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxDep" runat="server" OnSelectedIndexChanged="ASPxComboBoxDep_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDep" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDep_SelectedIndexChanged" />
     <dx:ASPxButton ID="ASPxButtonCancel" runat="server" OnClick="ASPxButtonCancel_Click" />
 </asp:Content>

@@ -14,13 +14,13 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel15" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxPeriod" runat="server" OnSelectedIndexChanged="ASPxComboBoxPeriod_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxPeriod" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxPeriod_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelPeriodOption" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxPeriodOption" runat="server" OnSelectedIndexChanged="ASPxComboBoxPeriodOption_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxPeriodOption" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxPeriodOption_SelectedIndexChanged" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid1" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlDataCellPrepared="ASPxGridView1_HtmlDataCellPrepared" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnClientLayout="ASPxGridView1_ClientLayout" />
@@ -63,5 +63,5 @@
     <asp:ImageButton ID="ImageButtonPDF" runat="server" OnClick="ImageButtonPDF_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxButton ID="ASPxButtonCancel" runat="server" OnClick="ASPxButtonCancel_Click" />
-    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
 </asp:Content>
