@@ -1,6 +1,14 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Alerts_ListAlerts" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
+            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" />
+            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditAlerts" runat="server" AlternateText="edit" OnCommand="ImageEditAlerts_Command" CommandArgument='<%# Eval("idAlerts") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteAlerts" runat="server" AlternateText="delete" OnCommand="ImageDeleteAlerts_Command" CommandArgument='<%# Eval("idAlerts") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:Label ID="Label28" runat="server" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -5,7 +5,20 @@
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" />
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" />
+            <dx:GridViewDataTextColumn FieldName="calcValuesText" Name="calcValuesText" />
+            <dx:GridViewDataTextColumn FieldName="daysOrHoursText" Name="daysOrHoursText" />
+            <dx:GridViewDataTextColumn FieldName="fixedValue" Name="fixedValue" />
+            <dx:GridViewDataTextColumn FieldName="periodText" Name="periodText" />
+            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="edit" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idContingent") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteContigents" runat="server" AlternateText="delete" OnCommand="ImageDeleteContigents_Command" CommandArgument='<%# Eval("idContingent") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -2,9 +2,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="btEnableDisable" Name="btEnableDisable" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
+            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="edit" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteMaterialRequestOptionsList" runat="server" AlternateText="delete" OnCommand="ImageDeleteMaterialRequestOptionsList_Command" CommandArgument='<%# Eval("id") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageButtonEnable"><DataItemTemplate><asp:ImageButton ID="ImageButtonEnable" runat="server" AlternateText="ImageButtonEnable" OnCommand="ImageButtonEnable_Command" CommandArgument='<%# Eval("id") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageButtonDisable"><DataItemTemplate><asp:ImageButton ID="ImageButtonDisable" runat="server" AlternateText="ImageButtonDisable" OnCommand="ImageButtonDisable_Command" CommandArgument='<%# Eval("id") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
+    <input type="hidden" id="confirm_value" name="confirm_value" />
+    <script type="text/javascript">function confirmValue() { document.getElementById("confirm_value").value = confirm("<%= delete %>") ? "<%= yes %>" : "<%= no %>"; }</script>
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:Label ID="Label28" runat="server" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -5,7 +5,21 @@
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
+            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" />
+            <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" />
+            <dx:GridViewDataTextColumn FieldName="price" Name="price" />
+            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageMachinesList" runat="server" AlternateText="edit" OnCommand="ImageMachinesList_Command" CommandArgument='<%# Eval("idMachines") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDelete" runat="server" AlternateText="delete" OnCommand="ImageDelete_Command" CommandArgument='<%# Eval("idMachines") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageButtonEnable"><DataItemTemplate><asp:ImageButton ID="ImageButtonEnable" runat="server" AlternateText="ImageButtonEnable" OnCommand="ImageButtonEnable_Command" CommandArgument='<%# Eval("idMachines") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageButtonDisable"><DataItemTemplate><asp:ImageButton ID="ImageButtonDisable" runat="server" AlternateText="ImageButtonDisable" OnCommand="ImageButtonDisable_Command" CommandArgument='<%# Eval("idMachines") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
+    <input type="hidden" id="confirm_value" name="confirm_value" />
+    <script type="text/javascript">function confirmValue() { document.getElementById("confirm_value").value = confirm("<%= delete %>") ? "<%= yes %>" : "<%= no %>"; }</script>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>
