@@ -2,10 +2,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditAlerts" runat="server" AlternateText="edit" OnCommand="ImageEditAlerts_Command" CommandArgument='<%# Eval("idAlerts") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteAlerts" runat="server" AlternateText="delete" OnCommand="ImageDeleteAlerts_Command" CommandArgument='<%# Eval("idAlerts") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" Caption="activeText" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditAlerts" runat="server" AlternateText="Editar" OnCommand="ImageEditAlerts_Command" CommandArgument='<%# Eval("idAlerts") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteAlerts" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteAlerts_Command" CommandArgument='<%# Eval("idAlerts") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />

@@ -2,9 +2,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="edit" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idCity") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteCities" runat="server" AlternateText="delete" OnCommand="ImageDeleteCities_Command" CommandArgument='<%# Eval("idCity") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="Editar" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idCity") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteCities" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteCities_Command" CommandArgument='<%# Eval("idCity") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />

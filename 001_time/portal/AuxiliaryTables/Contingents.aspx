@@ -7,15 +7,15 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="code" Name="code" />
-            <dx:GridViewDataTextColumn FieldName="description" Name="description" />
-            <dx:GridViewDataTextColumn FieldName="calcValuesText" Name="calcValuesText" />
-            <dx:GridViewDataTextColumn FieldName="daysOrHoursText" Name="daysOrHoursText" />
-            <dx:GridViewDataTextColumn FieldName="fixedValue" Name="fixedValue" />
-            <dx:GridViewDataTextColumn FieldName="periodText" Name="periodText" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="edit" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idContingent") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteContigents" runat="server" AlternateText="delete" OnCommand="ImageDeleteContigents_Command" CommandArgument='<%# Eval("idContingent") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="code" />
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />
+            <dx:GridViewDataTextColumn FieldName="calcValuesText" Name="calcValuesText" Caption="calcValuesText" />
+            <dx:GridViewDataTextColumn FieldName="daysOrHoursText" Name="daysOrHoursText" Caption="daysOrHoursText" />
+            <dx:GridViewDataTextColumn FieldName="fixedValue" Name="fixedValue" Caption="fixedValue" />
+            <dx:GridViewDataTextColumn FieldName="periodText" Name="periodText" Caption="periodText" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="Editar" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idContingent") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteContigents" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteContigents_Command" CommandArgument='<%# Eval("idContingent") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />

@@ -7,10 +7,10 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="description" Name="description" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="edit" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idCostCenter") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteCostCenter" runat="server" AlternateText="delete" OnCommand="ImageDeleteCostCenter_Command" CommandArgument='<%# Eval("idCostCenter") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="Editar" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("idCostCenter") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteCostCenter" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteCostCenter_Command" CommandArgument='<%# Eval("idCostCenter") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />

@@ -24,7 +24,7 @@
     <asp:Label ID="LabelContact" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="reservation" Name="reservation" />
+            <dx:GridViewDataTextColumn FieldName="reservation" Name="reservation" Caption="reservation" />
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -8,7 +8,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowReaded" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowReaded_CheckedChanged" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="readed" Name="readed" />
+            <dx:GridViewDataTextColumn FieldName="readed" Name="readed" Caption="readed" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />

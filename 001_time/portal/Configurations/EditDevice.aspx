@@ -8,14 +8,14 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="ipAddress" Name="ipAddress" />
-            <dx:GridViewDataTextColumn FieldName="serialNumber" Name="serialNumber" />
-            <dx:GridViewDataTextColumn FieldName="lastCommunication" Name="lastCommunication" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditDevice" runat="server" AlternateText="edit" OnCommand="ImageEditDevice_Command" CommandArgument='<%# Eval("idDevices") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="ImageRestartDevice"><DataItemTemplate><asp:ImageButton ID="ImageRestartDevice" runat="server" AlternateText="ImageRestartDevice" OnCommand="ImageRestartDevice_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="ImageImportMovements"><DataItemTemplate><asp:ImageButton ID="ImageImportMovements" runat="server" AlternateText="ImageImportMovements" OnCommand="ImageImportMovements_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="ImageImportEmployees"><DataItemTemplate><asp:ImageButton ID="ImageImportEmployees" runat="server" AlternateText="ImageImportEmployees" OnCommand="ImageImportEmployees_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="ipAddress" Name="ipAddress" Caption="ipAddress" />
+            <dx:GridViewDataTextColumn FieldName="serialNumber" Name="serialNumber" Caption="serialNumber" />
+            <dx:GridViewDataTextColumn FieldName="lastCommunication" Name="lastCommunication" Caption="lastCommunication" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditDevice" runat="server" AlternateText="Editar" OnCommand="ImageEditDevice_Command" CommandArgument='<%# Eval("idDevices") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageRestartDevice" Caption="ImageRestartDevice"><DataItemTemplate><asp:ImageButton ID="ImageRestartDevice" runat="server" AlternateText="RestartDevice" OnCommand="ImageRestartDevice_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageImportMovements" Caption="ImageImportMovements"><DataItemTemplate><asp:ImageButton ID="ImageImportMovements" runat="server" AlternateText="ImportMovements" OnCommand="ImageImportMovements_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageImportEmployees" Caption="ImageImportEmployees"><DataItemTemplate><asp:ImageButton ID="ImageImportEmployees" runat="server" AlternateText="ImportEmployees" OnCommand="ImageImportEmployees_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -9,11 +9,11 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="day" Name="day" />
-            <dx:GridViewDataTextColumn FieldName="MonthText" Name="MonthText" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditHoliday" runat="server" AlternateText="edit" OnCommand="ImageEditHoliday_Command" CommandArgument='<%# Eval("idHolidays") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteHoliday" runat="server" AlternateText="delete" OnCommand="ImageDeleteHoliday_Command" CommandArgument='<%# Eval("idHolidays") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" />
+            <dx:GridViewDataTextColumn FieldName="MonthText" Name="MonthText" Caption="MonthText" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditHoliday" runat="server" AlternateText="Editar" OnCommand="ImageEditHoliday_Command" CommandArgument='<%# Eval("idHolidays") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteHoliday" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteHoliday_Command" CommandArgument='<%# Eval("idHolidays") + ";" + Eval("name") %>' OnClientClick="confirmValue();" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />

@@ -7,10 +7,10 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditAlarm" runat="server" AlternateText="edit" OnCommand="ImageEditAlarm_Command" CommandArgument='<%# Eval("idAlarm") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeleteAlarm" runat="server" AlternateText="delete" OnCommand="ImageDeleteAlarm_Command" CommandArgument='<%# Eval("idAlarm") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" Caption="activeText" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditAlarm" runat="server" AlternateText="Editar" OnCommand="ImageEditAlarm_Command" CommandArgument='<%# Eval("idAlarm") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteAlarm" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteAlarm_Command" CommandArgument='<%# Eval("idAlarm") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />

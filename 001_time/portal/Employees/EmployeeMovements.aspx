@@ -21,12 +21,12 @@
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="Buttonback_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" />
-            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" />
-            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" />
-            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" />
-            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" />
-            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" />
+            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="mov5" />
+            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="mov6" />
+            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="mov7" />
+            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="mov8" />
+            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="mov9" />
+            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="mov10" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />

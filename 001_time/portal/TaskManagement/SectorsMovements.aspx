@@ -10,7 +10,7 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="Editar" Name="Editar" />
+            <dx:GridViewDataTextColumn FieldName="Editar" Name="Editar" Caption="Editar" />
         </Columns>
     </dx:ASPxGridView>
     <uc:Export ID="btnExport" runat="server" />

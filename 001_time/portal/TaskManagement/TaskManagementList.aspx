@@ -8,21 +8,20 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" />
-            <dx:GridViewDataTextColumn FieldName="active" Name="active" />
-            <dx:GridViewDataTextColumn FieldName="code" Name="code" />
-            <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" />
-            <dx:GridViewDataTextColumn FieldName="costCenter" Name="costCenter" />
-            <dx:GridViewDataTextColumn FieldName="profile" Name="profile" />
-            <dx:GridViewDataTextColumn FieldName="units" Name="units" />
-            <dx:GridViewDataTextColumn FieldName="indexName" Name="indexName" />
-            <dx:GridViewDataTextColumn FieldName="taskManagementIndexValue" Name="taskManagementIndexValue" />
-            <dx:GridViewDataTextColumn FieldName="minNumberEmployees" Name="minNumberEmployees" />
-            <dx:GridViewDataTextColumn FieldName="inmaxNumberEmployeesdexName" Name="inmaxNumberEmployeesdexName" />
-            <dx:GridViewDataTextColumn Name="edit"><DataItemTemplate><asp:ImageButton ID="ImageTaskManagementList" runat="server" AlternateText="edit" OnCommand="ImageTaskManagementList_Command" CommandArgument='<%# Eval("idTaskManagement") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="delete"><DataItemTemplate><asp:ImageButton ID="ImageDelete" runat="server" AlternateText="delete" OnCommand="ImageDelete_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="ImageButtonEnable"><DataItemTemplate><asp:ImageButton ID="ImageButtonEnable" runat="server" AlternateText="ImageButtonEnable" OnCommand="ImageButtonEnable_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="ImageButtonDisable"><DataItemTemplate><asp:ImageButton ID="ImageButtonDisable" runat="server" AlternateText="ImageButtonDisable" OnCommand="ImageButtonDisable_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="active" Name="active" Caption="active" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="code" />
+            <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" Caption="nameDevice" />
+            <dx:GridViewDataTextColumn FieldName="costCenter" Name="costCenter" Caption="costCenter" />
+            <dx:GridViewDataTextColumn FieldName="profile" Name="profile" Caption="profile" />
+            <dx:GridViewDataTextColumn FieldName="units" Name="units" Caption="units" />
+            <dx:GridViewDataTextColumn FieldName="indexName" Name="indexName" Caption="indexName" />
+            <dx:GridViewDataTextColumn FieldName="taskManagementIndexValue" Name="taskManagementIndexValue" Caption="taskManagementIndexValue" />
+            <dx:GridViewDataTextColumn FieldName="minNumberEmployees" Name="minNumberEmployees" Caption="minNumberEmployees" />
+            <dx:GridViewDataTextColumn FieldName="inmaxNumberEmployeesdexName" Name="inmaxNumberEmployeesdexName" Caption="inmaxNumberEmployeesdexName" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageTaskManagementList" runat="server" AlternateText="Editar" OnCommand="ImageTaskManagementList_Command" CommandArgument='<%# Eval("idTaskManagement") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDelete" runat="server" AlternateText="Apagar" OnCommand="ImageDelete_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="enable" Caption="Ativar/Desativar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEnable" runat="server" AlternateText="Enable" OnCommand="ImageButtonEnable_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /><asp:ImageButton ID="ImageButtonDisable" runat="server" AlternateText="Disable" OnCommand="ImageButtonDisable_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <input type="hidden" id="confirm_value" name="confirm_value" />
