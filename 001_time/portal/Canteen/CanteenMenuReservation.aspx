@@ -24,7 +24,11 @@
     <asp:Label ID="LabelContact" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="edit" Name="edit" Caption="edit" />
+            <dx:GridViewDataTextColumn FieldName="delete" Name="delete" Caption="delete" />
             <dx:GridViewDataTextColumn FieldName="reservation" Name="reservation" Caption="reservation" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotReserved" runat="server" AlternateText="NotReserved" /><asp:Image ID="ImageReserved" runat="server" AlternateText="Reserved" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -21,12 +21,21 @@
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="Buttonback_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" />
+            <dx:GridViewDataTextColumn FieldName="sheduleName" Name="sheduleName" Caption="sheduleName" />
+            <dx:GridViewDataTextColumn FieldName="totHoursScales" Name="totHoursScales" Caption="totHoursScales" />
+            <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
+            <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
+            <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
+            <dx:GridViewDataTextColumn FieldName="Editar" Name="Editar" Caption="Editar" />
+            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
             <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="mov5" />
             <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="mov6" />
             <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="mov7" />
             <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="mov8" />
             <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="mov9" />
             <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="mov10" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />

@@ -19,7 +19,11 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><dx:ASPxCheckBox ID="chk" runat="server" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />

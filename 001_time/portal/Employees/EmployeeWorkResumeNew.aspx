@@ -19,7 +19,28 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="emplName" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
+            <dx:GridViewDataTextColumn FieldName="isOnVacancies" Name="isOnVacancies" Caption="isOnVacancies" />
+            <dx:GridViewDataTextColumn FieldName="isOnAbsences" Name="isOnAbsences" Caption="isOnAbsences" />
+            <dx:GridViewDataTextColumn FieldName="changedSchedule" Name="changedSchedule" Caption="changedSchedule" />
+            <dx:GridViewDataTextColumn FieldName="isento" Name="isento" Caption="isento" />
+            <dx:GridViewDataTextColumn FieldName="minWorkHours" Name="minWorkHours" Caption="minWorkHours" />
+            <dx:GridViewDataTextColumn FieldName="efectiveWorkHours" Name="efectiveWorkHours" Caption="efectiveWorkHours" />
+            <dx:GridViewDataTextColumn FieldName="extraHours" Name="extraHours" Caption="extraHours" />
+            <dx:GridViewDataTextColumn FieldName="late" Name="late" Caption="late" />
+            <dx:GridViewDataTextColumn FieldName="lateTime" Name="lateTime" Caption="lateTime" />
+            <dx:GridViewDataTextColumn FieldName="fault" Name="fault" Caption="fault" />
+            <dx:GridViewDataTextColumn FieldName="expectedBreakHours" Name="expectedBreakHours" Caption="expectedBreakHours" />
+            <dx:GridViewDataTextColumn FieldName="breakHours" Name="breakHours" Caption="breakHours" />
+            <dx:GridViewDataTextColumn FieldName="notTratedExceptions" Name="notTratedExceptions" Caption="notTratedExceptions" />
+            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
+            <dx:GridViewDataTextColumn FieldName="Aprovar" Name="Aprovar" Caption="Aprovar" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotOnVacancies" runat="server" AlternateText="NotOnVacancies" /><asp:Image ID="ImageOnVacancies" runat="server" AlternateText="OnVacancies" /><asp:Image ID="ImageNotOnAbsence" runat="server" AlternateText="NotOnAbsence" /><asp:Image ID="ImageOnAbsence" runat="server" AlternateText="OnAbsence" /><asp:Image ID="ImageNotChangedSchedule" runat="server" AlternateText="NotChangedSchedule" /><asp:Image ID="ImageChangedSchedule" runat="server" AlternateText="ChangedSchedule" /><asp:Image ID="ImageNotIsento" runat="server" AlternateText="NotIsento" /><asp:Image ID="ImageIsento" runat="server" AlternateText="Isento" /><asp:Image ID="ImageNotLate" runat="server" AlternateText="NotLate" /><asp:Image ID="ImageLate" runat="server" AlternateText="Late" /><asp:Image ID="ImageNotFault" runat="server" AlternateText="NotFault" /><asp:Image ID="ImageFault" runat="server" AlternateText="Fault" /><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /><asp:Image ID="ImageButtonApp" runat="server" AlternateText="App" /><asp:Image ID="ImageButtonNotApp" runat="server" AlternateText="NotApp" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalcData" runat="server" OnClick="ButtonRecalcData_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />

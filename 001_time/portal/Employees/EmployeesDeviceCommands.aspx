@@ -18,7 +18,16 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="device" Name="device" Caption="device" />
+            <dx:GridViewDataTextColumn FieldName="requestDate" Name="requestDate" Caption="requestDate" />
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />
+            <dx:GridViewDataTextColumn FieldName="hasDone" Name="hasDone" Caption="hasDone" />
+            <dx:GridViewDataTextColumn FieldName="conclusionDate" Name="conclusionDate" Caption="conclusionDate" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="NotHasDone" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ASPxButtonDeleteSelected" runat="server" OnClick="ASPxButtonDeleteSelected_Click" />

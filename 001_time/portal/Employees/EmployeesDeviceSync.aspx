@@ -31,7 +31,11 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxSendPalm" runat="server" />
     <dx:ASPxButton ID="Button1" runat="server" OnClick="ButtonSync_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating">
+        <Columns>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasPassword" runat="server" AlternateText="HasPassword" /><asp:Image ID="ImageNotHasPassword" runat="server" AlternateText="NotHasPassword" /><asp:Image ID="ImageHasCard" runat="server" AlternateText="HasCard" /><asp:Image ID="ImageNotHasCard" runat="server" AlternateText="NotHasCard" /><asp:Image ID="ImageHasFP" runat="server" AlternateText="HasFP" /><asp:Image ID="ImageNotHasFP" runat="server" AlternateText="NotHasFP" /><asp:Image ID="ImageHasFace" runat="server" AlternateText="HasFace" /><asp:Image ID="ImageNotHasFace" runat="server" AlternateText="NotHasFace" /><asp:Image ID="ImageHasFaceVisibleLight" runat="server" AlternateText="HasFaceVisibleLight" /><asp:Image ID="ImageNotHasFaceVisibleLight" runat="server" AlternateText="NotHasFaceVisibleLight" /><asp:Image ID="ImageBioPhoto" runat="server" AlternateText="BioPhoto" /><asp:Image ID="ImageNotBioPhoto" runat="server" AlternateText="NotBioPhoto" /><asp:Image ID="ImageHasPalm" runat="server" AlternateText="HasPalm" /><asp:Image ID="ImageNotHasPalm" runat="server" AlternateText="NotHasPalm" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -19,7 +19,19 @@
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditEnd" runat="server" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnCustomColumnDisplayText="ASPxGridView1_CustomColumnDisplayText" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnCustomColumnDisplayText="ASPxGridView1_CustomColumnDisplayText" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="typeOfTracking" Name="typeOfTracking" Caption="typeOfTracking" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="total" Name="total" Caption="total" />
+            <dx:GridViewDataTextColumn FieldName="totalHours" Name="totalHours" Caption="totalHours" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
+            <dx:GridViewDataTextColumn FieldName="approved" Name="approved" Caption="approved" />
+            <dx:GridViewDataTextColumn FieldName="AlterarEstado" Name="AlterarEstado" Caption="AlterarEstado" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />

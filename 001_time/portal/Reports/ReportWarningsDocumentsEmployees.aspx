@@ -8,7 +8,12 @@
             <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="task" Name="task" Caption="task" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDownload" runat="server" AlternateText="HasDownload" /><asp:Image ID="ImageNotHasDownload" runat="server" AlternateText="NotHasDownload" /><asp:Image ID="ImageHasReaded" runat="server" AlternateText="HasReaded" /><asp:Image ID="ImageNotHasReaded" runat="server" AlternateText="NotHasReaded" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">

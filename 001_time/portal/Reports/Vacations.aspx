@@ -35,6 +35,15 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditDaysToAdd" runat="server" />
     <dx:ASPxButton ID="ASPxButton1" runat="server" OnClick="ASPxButton1_Click" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="firstYear" Name="firstYear" Caption="firstYear" />
+            <dx:GridViewDataTextColumn FieldName="lastYear" Name="lastYear" Caption="lastYear" />
+            <dx:GridViewDataTextColumn FieldName="numberDaysToAdd" Name="numberDaysToAdd" Caption="numberDaysToAdd" />
+            <dx:GridViewDataTextColumn FieldName="twoDayForEachMonthOfWork" Name="twoDayForEachMonthOfWork" Caption="twoDayForEachMonthOfWork" />
+            <dx:GridViewDataTextColumn FieldName="oneDayForEachMonthOfWork" Name="oneDayForEachMonthOfWork" Caption="oneDayForEachMonthOfWork" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasEnable" runat="server" AlternateText="HasEnable" /><asp:Image ID="ImageNotHasEnable" runat="server" AlternateText="NotHasEnable" /><asp:Image ID="ImageHasOneDay" runat="server" AlternateText="HasOneDay" /><asp:Image ID="ImageNotHasOneDay" runat="server" AlternateText="NotHasOneDay" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
 </asp:Content>

@@ -16,7 +16,16 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="task" Name="task" Caption="task" />
+            <dx:GridViewDataTextColumn FieldName="sector" Name="sector" Caption="sector" />
+            <dx:GridViewDataTextColumn FieldName="hasDone" Name="hasDone" Caption="hasDone" />
+            <dx:GridViewDataTextColumn FieldName="totalMinutes" Name="totalMinutes" Caption="totalMinutes" />
+            <dx:GridViewDataTextColumn FieldName="cost" Name="cost" Caption="cost" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="NotHasDone" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -1,6 +1,17 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.Schedules_EditMonthPlane" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="code" />
+            <dx:GridViewDataTextColumn FieldName="availableToAll" Name="availableToAll" Caption="availableToAll" />
+            <dx:GridViewDataTextColumn FieldName="active" Name="active" Caption="active" />
+            <dx:GridViewDataTextColumn FieldName="edit" Name="edit" Caption="edit" />
+            <dx:GridViewDataTextColumn FieldName="delete" Name="delete" Caption="delete" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasAvailable" runat="server" AlternateText="HasAvailable" /><asp:Image ID="ImageNotHasAvailable" runat="server" AlternateText="NotHasAvailable" /><asp:Image ID="ImageHasActive" runat="server" AlternateText="HasActive" /><asp:Image ID="ImageNotHasActive" runat="server" AlternateText="NotHasActive" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
 </asp:Content>

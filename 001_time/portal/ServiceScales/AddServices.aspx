@@ -30,7 +30,11 @@
     <dx:ASPxButton ID="ButtonNewSchedule" runat="server" OnClick="ButtonNewSchedule_Click" />
     <dx:ASPxButton ID="ButtonEditSchedule" runat="server" OnClick="ButtonEditSchedule_Click" />
     <dx:ASPxButton ID="ButtonDeleteSchedule" runat="server" OnClick="ButtonDeleteSchedule_Click" />
-    <dx:ASPxGridView ID="ASPxGridViewSchedules" runat="server" OnHtmlRowPrepared="ASPxGridViewSchedules_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridViewSchedules" runat="server" OnHtmlRowPrepared="ASPxGridViewSchedules_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasMonday" runat="server" AlternateText="HasMonday" /><asp:Image ID="ImageNotHasMonday" runat="server" AlternateText="NotHasMonday" /><asp:Image ID="ImageHasTuesday" runat="server" AlternateText="HasTuesday" /><asp:Image ID="ImageNotHasTuesday" runat="server" AlternateText="NotHasTuesday" /><asp:Image ID="ImageHasWednesday" runat="server" AlternateText="HasWednesday" /><asp:Image ID="ImageNotHasWednesday" runat="server" AlternateText="NotHasWednesday" /><asp:Image ID="ImageHasThursday" runat="server" AlternateText="HasThursday" /><asp:Image ID="ImageNotHasThursday" runat="server" AlternateText="NotHasThursday" /><asp:Image ID="ImageHasFriday" runat="server" AlternateText="HasFriday" /><asp:Image ID="ImageNotHasFriday" runat="server" AlternateText="NotHasFriday" /><asp:Image ID="ImageHasSaturday" runat="server" AlternateText="HasSaturday" /><asp:Image ID="ImageNotHasSaturday" runat="server" AlternateText="NotHasSaturday" /><asp:Image ID="ImageHasSunday" runat="server" AlternateText="HasSunday" /><asp:Image ID="ImageNotHasSunday" runat="server" AlternateText="NotHasSunday" /><asp:Image ID="ImageHasHoliday" runat="server" AlternateText="HasHoliday" /><asp:Image ID="ImageNotHasHoliday" runat="server" AlternateText="NotHasHoliday" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:Label ID="LabelRules" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelRule" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxRule" runat="server" />

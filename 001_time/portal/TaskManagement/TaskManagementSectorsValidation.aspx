@@ -6,5 +6,22 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowApproved" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowApproved_CheckedChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowAll" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowAll_CheckedChanged" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="active" Name="active" Caption="active" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="code" />
+            <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" Caption="nameDevice" />
+            <dx:GridViewDataTextColumn FieldName="costCenter" Name="costCenter" Caption="costCenter" />
+            <dx:GridViewDataTextColumn FieldName="profile" Name="profile" Caption="profile" />
+            <dx:GridViewDataTextColumn FieldName="units" Name="units" Caption="units" />
+            <dx:GridViewDataTextColumn FieldName="indexName" Name="indexName" Caption="indexName" />
+            <dx:GridViewDataTextColumn FieldName="taskManagementIndexValue" Name="taskManagementIndexValue" Caption="taskManagementIndexValue" />
+            <dx:GridViewDataTextColumn FieldName="minNumberEmployees" Name="minNumberEmployees" Caption="minNumberEmployees" />
+            <dx:GridViewDataTextColumn FieldName="inmaxNumberEmployeesdexName" Name="inmaxNumberEmployeesdexName" Caption="inmaxNumberEmployeesdexName" />
+            <dx:GridViewDataTextColumn FieldName="edit" Name="edit" Caption="edit" />
+            <dx:GridViewDataTextColumn FieldName="delete" Name="delete" Caption="delete" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="NotApproved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
 </asp:Content>

@@ -19,7 +19,13 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ButtonNew_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="alterarEstado" Name="alterarEstado" Caption="alterarEstado" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="depName" />
+            <dx:GridViewDataTextColumn FieldName="year" Name="year" Caption="year" />
+            <dx:GridViewDataTextColumn FieldName="older" Name="older" Caption="older" />
+            <dx:GridViewDataTextColumn FieldName="AlterarEstado" Name="AlterarEstado" Caption="AlterarEstado" />
+            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="alterarEstado"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />

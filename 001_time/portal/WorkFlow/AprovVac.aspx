@@ -2,7 +2,17 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="verDetalhes" Name="verDetalhes" Caption="verDetalhes" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="nDiasMarcados" Name="nDiasMarcados" Caption="nDiasMarcados" />
+            <dx:GridViewDataTextColumn FieldName="totalDias" Name="totalDias" Caption="totalDias" />
+            <dx:GridViewDataTextColumn FieldName="valImg" Name="valImg" Caption="valImg" />
+            <dx:GridViewDataTextColumn FieldName="appImg" Name="appImg" Caption="appImg" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageButtonApp" runat="server" AlternateText="App" /><asp:Image ID="ImageButtonNotApp" runat="server" AlternateText="NotApp" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
     <dx:ASPxButton ID="ButtonLoad" runat="server" OnClick="ButtonLoad_Click" />
