@@ -1,0 +1,52 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Employees_EmployeeMovements" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label28" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
+    <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBox1" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="Buttonback_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" />
+            <dx:GridViewDataTextColumn FieldName="sheduleName" Name="sheduleName" Caption="sheduleName" />
+            <dx:GridViewDataTextColumn FieldName="totHoursScales" Name="totHoursScales" Caption="totHoursScales" />
+            <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
+            <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
+            <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
+            <dx:GridViewDataTextColumn FieldName="Editar" Name="Editar" Caption="Editar" />
+            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
+            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="mov5" />
+            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="mov6" />
+            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="mov7" />
+            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="mov8" />
+            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="mov9" />
+            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="mov10" />
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
+    <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />
+    <dx:ASPxButton ID="ASPxButtonInvalid" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonValid" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonInvalidToEmployees" runat="server" OnClick="ASPxButtonInvalidToEmployees_Click" />
+    <dx:ASPxButton ID="ASPxButtonValidToEmployees" runat="server" OnClick="ASPxButtonValidToEmployees_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+    <dx:ASPxButton ID="ButtonRecalc" runat="server" OnClick="ButtonRecalc_Click" />
+    <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
+    <dx:ASPxButton ID="ButtonValidar" runat="server" OnClick="ButtonValidar_Click" />
+    <dx:ASPxButton ID="ButtonDesValidar" runat="server" OnClick="ButtonDesValidar_Click" />
+</asp:Content>

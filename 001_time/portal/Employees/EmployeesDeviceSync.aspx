@@ -1,0 +1,41 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="EmployeesDeviceSync" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Panel ID="MainPanel" runat="server" />
+    <asp:Panel ID="GridPanel" runat="server" />
+    <asp:Image ID="ImageTitle" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsSelection Enabled="true" />
+                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            </dx:ASPxTreeList>
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
+        <DropDownWindowTemplate>
+            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
+        </DropDownWindowTemplate>
+    </dx:ASPxDropDownEdit>
+    <dx:ASPxCheckBox ID="ASPxCheckBoxConvert" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxDelete" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPassword" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendCard" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFingerPrint" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFace" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendVisibleLight" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendBioPhoto" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPalm" runat="server" />
+    <dx:ASPxButton ID="Button1" runat="server" OnClick="ButtonSync_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating">
+        <Columns>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasPassword" runat="server" AlternateText="HasPassword" /><asp:Image ID="ImageNotHasPassword" runat="server" AlternateText="NotHasPassword" /><asp:Image ID="ImageHasCard" runat="server" AlternateText="HasCard" /><asp:Image ID="ImageNotHasCard" runat="server" AlternateText="NotHasCard" /><asp:Image ID="ImageHasFP" runat="server" AlternateText="HasFP" /><asp:Image ID="ImageNotHasFP" runat="server" AlternateText="NotHasFP" /><asp:Image ID="ImageHasFace" runat="server" AlternateText="HasFace" /><asp:Image ID="ImageNotHasFace" runat="server" AlternateText="NotHasFace" /><asp:Image ID="ImageHasFaceVisibleLight" runat="server" AlternateText="HasFaceVisibleLight" /><asp:Image ID="ImageNotHasFaceVisibleLight" runat="server" AlternateText="NotHasFaceVisibleLight" /><asp:Image ID="ImageBioPhoto" runat="server" AlternateText="BioPhoto" /><asp:Image ID="ImageNotBioPhoto" runat="server" AlternateText="NotBioPhoto" /><asp:Image ID="ImageHasPalm" runat="server" AlternateText="HasPalm" /><asp:Image ID="ImageNotHasPalm" runat="server" AlternateText="NotHasPalm" /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <uc:Export ID="btnExport" runat="server" />
+</asp:Content>
