@@ -69,7 +69,7 @@ namespace time.track
                                     // reflects yesterday's latest clockings.
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out Schedules dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             // The window is yesterday minus 30 days up to the end
@@ -116,7 +116,7 @@ namespace time.track
                                 case "3aea44ce-39e5-4fba-b13c-4493a5fb3071":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DateTime startDate = yesterday.AddDays(-30);
@@ -218,7 +218,7 @@ namespace time.track
                                 case "85c40452-0eb8-40b8-a3b1-2ab9791e5391":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             // The month window runs from the 1st of yesterday's
@@ -268,7 +268,7 @@ namespace time.track
                                 case "85651ab8-fb3b-4f41-b106-16970aef36bf":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, yesterday.Month, 1, 0, 0, 0);
@@ -301,7 +301,7 @@ namespace time.track
                                 case "99212d54-b58a-46dd-9ea5-1459cf96f003":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, yesterday.Month, 1, 0, 0, 0);
@@ -382,7 +382,7 @@ namespace time.track
                                 case "3610e268-2b8a-44ae-9ece-647569501c4a":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             // The year window runs from January 1st of yesterday's
@@ -420,7 +420,7 @@ namespace time.track
                                 case "27e955cd-6bda-4490-96e9-c1e7c53a4f1d":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, 1, 1, 0, 0, 0);
@@ -464,7 +464,7 @@ namespace time.track
                                                     // the check below sees the added movement.
                                                     if (Logic.Parameters.ParametersDto.AutomaticOutOnDayEnd && dtMoviment.Rows.Count % 2 != 0 && !dayChecker.SchedulesDto.Isento)
                                                     {
-                                                        Logic.Core.AutomaticCloseDays(idEmployee, dtMoviment, dayChecker);
+                                                        Logic.Core.AutomaticCloseDays(idEmployee, dtMoviment, dayChecker, false);
                                                         dtMoviment = Logic.DbMethods.GetAllLastEmployeeMovimentsFrominterval(idEmployee, dayChecker.SchedulesDto.StartOfDay, dayChecker.SchedulesDto.EndOfDay);
                                                     }
 
@@ -493,7 +493,7 @@ namespace time.track
                                 case "27e955cd-6bda-4490-96e9-c1e7c53a4f1f":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, yesterday.Month, 1, 0, 0, 0);
@@ -557,7 +557,7 @@ namespace time.track
                                 case "cc298845-8754-4c4b-9227-28c1364be6db":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DataTable dtResume = Logic.DbMethods.GetWorkResume(yesterday.Date, yesterday.Date.AddDays(1).AddSeconds(-1), idEmployee);
@@ -624,7 +624,7 @@ namespace time.track
                                 case "ffcf7be3-257b-488b-bca7-2fea19a3353e":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DataTable dtResume = Logic.DbMethods.GetWorkResume(yesterday.Date, yesterday.Date.AddDays(1).AddSeconds(-1), idEmployee);
@@ -690,7 +690,7 @@ namespace time.track
                                                             }
                                                         }
                                                         int vacationYear = 0;
-                                                        if (Logic.Core.IsEmployeeOnVacations(idEmployee, i, ref vacationYear))
+                                                        if (Logic.Core.IsEmployeeOnVacations(idEmployee, i, out vacationYear))
                                                         {
                                                             // Vacation and holiday deductions are independent of
                                                             // the absence deduction. A single day that matches
@@ -882,7 +882,7 @@ namespace time.track
                                 case "08d8268f-7d1f-4cc5-9380-0238302a9f14":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         try
                                         {
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 0, 0, 0);
@@ -1013,7 +1013,7 @@ namespace time.track
                                 case "08d8268f-7d1f-4cc5-9380-0238302a9f22":
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayChecker, today))
                                     {
-                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday);
+                                        Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
                                         if (Logic.Core.EmployeeHasScheduleAndIsNotHolidaysVacationOrAbsence(yesterday, idEmployee, ref dayChecker))
                                         {
                                             DataTable dtMoviment = Logic.DbMethods.GetAllLastEmployeeMovimentsFrominterval(idEmployee, dayChecker.SchedulesDto.StartOfDay, dayChecker.SchedulesDto.EndOfDay);
@@ -1194,7 +1194,7 @@ namespace time.track
                                         // schedule and is not a vacation day. HasEmployeeSchedule
                                         // fills dtSchedule, whose first row gives the window. An
                                         // empty or missing movement table then fires the alert.
-                                        if (!Logic.Core.VerifyHolidays(yesterday, idEmployee) && Logic.Core.HasEmployeeSchedule(idEmployee, yesterday, ref dtSchedule, ref Isento, ref HasShifts) && !Logic.Core.IsEmployeeOnVacations(idEmployee, yesterday, ref vacationYearRand))
+                                        if (!Logic.Core.VerifyHolidays(yesterday, idEmployee) && Logic.Core.HasEmployeeSchedule(idEmployee, yesterday, out dtSchedule, out Isento, out HasShifts) && !Logic.Core.IsEmployeeOnVacations(idEmployee, yesterday, out vacationYearRand))
                                         {
                                             DateTime startDate = Convert.ToDateTime(dtSchedule.Rows[0]["startOfDay"]);
                                             DateTime endDate = Convert.ToDateTime(dtSchedule.Rows[0]["endOfDay"]);

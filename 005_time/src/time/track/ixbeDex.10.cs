@@ -7,9 +7,7 @@ using System.Net.Mail;
 using time.track.utils;
 using time.track.logic;
 using RestSharp;
-using DataLayer.AccessControlDataSetTableAdapters;
 using System.Linq;
-using time.track.logic.ExportFiles;
 using ClosedXML.Excel;
 
 namespace time.track
@@ -407,7 +405,7 @@ namespace time.track
         /// are gathered into row 0 of _dtEmployeesMissingSchedule instead, so they can be sent
         /// later as one message.
         /// </summary>
-        private void NeedToSendEmails(DataRow drAlert, DateTime occurrenceDate, string movimentFailure, string alertLimit, string hoursTotal, string daysTotal, string attachPath, bool checkOnlyEmail, bool checkEmailSendOnDate, string documentType = "", bool sendEmailScheduleFailure = true, string deviceName = "", string lateTotalTime = "")
+        private void NeedToSendEmails(DataRow drAlert, DateTime occurrenceDate, string movimentFailure = "", string alertLimit = "", string hoursTotal = "", string daysTotal = "", string attachPath = "", bool checkOnlyEmail = false, bool checkEmailSendOnDate = false, string documentType = "", bool sendEmailScheduleFailure = true, string deviceName = "", string lateTotalTime = "")
         {
             try
             {
@@ -456,7 +454,7 @@ namespace time.track
                     {
                         if (!string.IsNullOrEmpty(phone) && phone.Length > 5)
                         {
-                            Logic.DbMethods.AddAlertsSMS(drAlert["idEmployeesAlerts"].ToString(), phone, body, checkEmailSendOnDate: checkEmailSendOnDate);
+                            Logic.DbMethods.AddAlertsSMS(drAlert["idEmployeesAlerts"].ToString(), phone, body, checkSMSSendOnDate: checkEmailSendOnDate);
                         }
                     }
                 }
@@ -505,7 +503,7 @@ namespace time.track
                                     }
                                     if (phoneSuperior != "" && phoneSuperior.Length > 5)
                                     {
-                                        Logic.DbMethods.AddAlertsSMS(drAlert["idEmployeesAlerts"].ToString(), phoneSuperior, body, checkEmailSendOnDate: checkEmailSendOnDate);
+                                        Logic.DbMethods.AddAlertsSMS(drAlert["idEmployeesAlerts"].ToString(), phoneSuperior, body, checkSMSSendOnDate: checkEmailSendOnDate);
                                     }
                                 }
                             }
@@ -622,7 +620,7 @@ namespace time.track
                             {
                                 if (ssms1 != "")
                                 {
-                                    Logic.DbMethods.AddAlertsSMS(drAlert["idEmployeesAlerts"].ToString(), ssms1, bodySuperior, checkEmailSendOnDate: checkEmailSendOnDate);
+                                    Logic.DbMethods.AddAlertsSMS(drAlert["idEmployeesAlerts"].ToString(), ssms1, bodySuperior, checkSMSSendOnDate: checkEmailSendOnDate);
                                 }
                             }
                         }

@@ -6,7 +6,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Xml.Linq;
-using time.track.Reporting;
+using Reporting;
+using time.track.framework;
 using time.track.utils;
 
 namespace time.track
@@ -781,7 +782,7 @@ namespace time.track
             if (lastApproveTaskManagementMovementsAfterXDays < DateTime.Now)
             {
 
-                this.Logic.LoadParameters();
+                this.Logic.LoadParameters("");
 
                 // Zero or negative disables auto-approval, but the next-run date is still
                 // advanced.

@@ -111,9 +111,9 @@ namespace time.track
                                         {
                                      
                                             string emailSubject = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", dtVisitorsToNotify2.Rows[index2], "", "", "", "",
-                                                PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
                                             string emailBody = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", dtVisitorsToNotify2.Rows[index2], "", "", "", "",
-                                                PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
 
                                             // Nothing is queued when either template resolves to
                                             // empty text.
@@ -198,9 +198,9 @@ namespace time.track
                                                 
 
                                                 string emailSubject = Utils.replaceStringTemplates(dtEmployee, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", deviceName, "",
-                                                   PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                   TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
                                                 string emailBody = Utils.replaceStringTemplates(dtEmployee, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", deviceName, "",
-                                                    PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                    TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
 
                                                 if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" && emailSubject != "" && emailBody != "")
                                                 {
@@ -246,9 +246,9 @@ namespace time.track
                                             if (dtEmployee != null && dtEmployee.Rows.Count > 0)
                                             {
                                                 string emailSubject = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", dtEmployee.Rows[0], "", "", "", "",
-                                                    PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                    TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
                                                 string emailBody = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", dtEmployee.Rows[0], "", "", "", "",
-                                                    PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                    TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
 
                                                 if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" && emailSubject != "" && emailBody != "")
                                                 {
@@ -361,9 +361,9 @@ namespace time.track
                                                     if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" || dt.Rows[index]["sendToSpecificSMS"].ToString() != "")
                                                     {
                                                         string emailSubject = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "",
-                                                            row["name"].ToString(), "", PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                            row["name"].ToString(), "", TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
                                                         string emailBody = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "",
-                                                            row["name"].ToString(), "", PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                            row["name"].ToString(), "", TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
 
                                                         if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" && emailSubject != "" && emailBody != "")
                                                         {
@@ -409,9 +409,9 @@ namespace time.track
                                         if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" || dt.Rows[index]["sendToSpecificSMS"].ToString() != "")
                                         {
                                             string emailSubject = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorSubjectTemplate"].ToString(),
-                                                DateTime.Now, "", "", "", "", "", null, "", "", dtEntryRecord.Rows[index2]["device"].ToString(), "", PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                DateTime.Now, "", "", "", "", "", null, "", "", dtEntryRecord.Rows[index2]["device"].ToString(), "", TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
                                             string emailBody = Utils.replaceStringTemplates(null, dt.Rows[index]["superiorBodyTemplate"].ToString(),
-                                                DateTime.Now, "", "", "", "", "", null, "", "", dtEntryRecord.Rows[index2]["device"].ToString(), "", PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                DateTime.Now, "", "", "", "", "", null, "", "", dtEntryRecord.Rows[index2]["device"].ToString(), "", TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
 
                                             if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" && emailSubject != "" && emailBody != "")
                                             {
@@ -497,7 +497,7 @@ namespace time.track
                                                 DataRow[] alerts = dtEmployeeAlertsOutSchedule.Select(String.Format("idEmployees = '{0}' ",  row["idEmployees"].ToString()));
                                                 if (alerts.Length > 0)
                                                 {
-                                                    if (!Logic.Core.VerifyHolidays(dateAlert, row["idEmployees"].ToString()) && Logic.Core.HasEmployeeSchedule(row["idEmployees"].ToString(), dateAlert, ref dtEmployeeScheduleList, ref hasOverwork, ref hasMarking))
+                                                    if (!Logic.Core.VerifyHolidays(dateAlert, row["idEmployees"].ToString()) && Logic.Core.HasEmployeeSchedule(row["idEmployees"].ToString(), dateAlert, out dtEmployeeScheduleList, out hasOverwork, out hasMarking))
                                                     {
                                                         // When isento is set, no schedule windows are
                                                         // checked and no alert is sent.
@@ -632,7 +632,7 @@ namespace time.track
                                             continue;
                                         }
 
-                                        if (!Logic.Core.VerifyHolidays(dateAlert, row["idEmployees"].ToString()) && Logic.Core.HasEmployeeSchedule(row["idEmployees"].ToString(), dateAlert, ref dtEmployeeSchedule, ref hasMarking, ref hasOverwork))
+                                        if (!Logic.Core.VerifyHolidays(dateAlert, row["idEmployees"].ToString()) && Logic.Core.HasEmployeeSchedule(row["idEmployees"].ToString(), dateAlert, out dtEmployeeSchedule, out hasMarking, out hasOverwork))
                                         {
                                             if (!Convert.ToBoolean(dtEmployeeSchedule.Rows[0]["isento"]))
                                             {
@@ -753,8 +753,8 @@ namespace time.track
                                         Log.Debug((UseCloud ? ClientId : "") + " idEmployees: "+ idEmployee);
 
                                         //Check if employee is on vacations
-                                        if (!Logic.Core.VerifyHolidays(dateAlert, idEmployee) && Logic.Core.HasEmployeeSchedule(row["idEmployees"].ToString(), dateAlert, ref workingSchedule, ref hasOverwork, ref hasMarking) &&
-                                            !Logic.Core.IsEmployeeOnVacations(idEmployee, dateAlert, ref vacationPeriod))
+                                        if (!Logic.Core.VerifyHolidays(dateAlert, idEmployee) && Logic.Core.HasEmployeeSchedule(row["idEmployees"].ToString(), dateAlert, out workingSchedule, out hasOverwork, out hasMarking) &&
+                                            !Logic.Core.IsEmployeeOnVacations(idEmployee, dateAlert, out vacationPeriod))
                                         {
                                             Log.Debug((UseCloud ? ClientId : "") + " proccess");
                                             if (!Convert.ToBoolean(workingSchedule.Rows[0]["isento"]))
@@ -1017,10 +1017,10 @@ namespace time.track
                                                 {
                                                     string emailSubject = Utils.replaceStringTemplates(null,
                                                         dt.Rows[index]["superiorSubjectTemplate"].ToString(),
-                                                        DateTime.Now, "", "", "", "", "", null, "", "", "", "", PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                        DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
                                                     string emailBody = Utils.replaceStringTemplates(null,
                                                         dt.Rows[index]["superiorBodyTemplate"].ToString(),
-                                                        DateTime.Now, "", "", "", "", "", null, "", "", "", "", PrinedexPortalURL, "", "", "", "", "", "", "", "", "");
+                                                        DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", "", "", "", "", "", "", "", "");
 
                                                     if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" && emailSubject != "" && emailBody != "")
                                                     {
@@ -1071,18 +1071,18 @@ namespace time.track
                                         }
 
                                         //Check if employee is on vacations
-                                        if (Logic.Core.VerifyHolidays(dateAlert, idEmployee) || Logic.Core.IsEmployeeOnVacations(idEmployee, dateAlert, ref vacationPeriod))
+                                        if (Logic.Core.VerifyHolidays(dateAlert, idEmployee) || Logic.Core.IsEmployeeOnVacations(idEmployee, dateAlert, out vacationPeriod))
                                         {
                                             continue;
                                         }
 
                                         // The schedule is resolved for dateAlert. Its properties
                                         // give the day bounds and entry times used below.
-                                        Schedules schOfEmployee = new Schedules(Logic, idEmployee, dateAlert,true);
+                                        Schedules schOfEmployee = new Schedules(Logic, idEmployee, dateAlert, true, false, true, false);
                                         if(schOfEmployee.EmployeeHasSchedule && !schOfEmployee.SchedulesDto.Isento)
                                         {
                                             //check if is absence 
-                                            if(Logic.Core.IsEmployeeOnAbsenceForDate(idEmployee, dateAlert, ref absencesList, schOfEmployee.SchedulesDto.StartOfDay, schOfEmployee.SchedulesDto.EndOfDay, false))
+                                            if(Logic.Core.IsEmployeeOnAbsenceForDate(idEmployee, dateAlert, out absencesList, schOfEmployee.SchedulesDto.StartOfDay, schOfEmployee.SchedulesDto.EndOfDay, false))
                                             {
                                                 continue;
                                             }
@@ -1154,8 +1154,8 @@ namespace time.track
                                                     string doorid2 = row["doorID"].ToString();
                                                     // doorID "1" selects the entry wording. Every other
                                                     // value selects the exit wording.
-                                                    string emailSubject = Utils.replaceStringTemplates(dependencesEmployee2, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", PrinedexPortalURL, "", doorid2 == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
-                                                    string emailBody = Utils.replaceStringTemplates(dependencesEmployee2, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", PrinedexPortalURL, "", doorid2 == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
+                                                    string emailSubject = Utils.replaceStringTemplates(dependencesEmployee2, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", doorid2 == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
+                                                    string emailBody = Utils.replaceStringTemplates(dependencesEmployee2, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", doorid2 == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
                                                     if (emailBody != "")
                                                     {
                                                         string emailTo = "";

@@ -142,7 +142,7 @@ namespace time.track
 
         bool AlertCanBeProcessed(string idEmployees, DateTime dateProcess, out Schedules schedules, DateTime dateNow)
         {
-            schedules = new Schedules(Logic, idEmployees, dateProcess, forceReload: true);
+            schedules = new Schedules(Logic, idEmployees, dateProcess, true, false, true, false);
             // The alert is only processed after the employee's working day has ended. The schedule
             // is always reloaded, so the end time reflects current data.
             if (dateNow > schedules.SchedulesDto.EndOfDay) //apenas se a hora atual for superior ao fim do dia do colaborador

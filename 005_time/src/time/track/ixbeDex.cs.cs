@@ -128,7 +128,7 @@ namespace time.track
                 Shared.Log.Debug((UseCloud ? ClientId : "") + " Total employees: " + dtEmployees.Rows.Count);
                 Shared.Log.Debug((UseCloud ? ClientId : "") + " startDate: " + startDate);
                 Shared.Log.Debug((UseCloud ? ClientId : "") + " stopDate: " + stopDate);
-                Logic.Core.RecalcData(dtEmployees, "", startDate, stopDate, CloseDays, false);
+                Logic.Core.RecalcData(dtEmployees, "", startDate, stopDate, CloseDays, false, null);
             }
             catch (Exception e)
             {
