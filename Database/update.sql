@@ -735,7 +735,7 @@ CREATE TABLE [Moviments] (
  GO 
 IF OBJECT_ID(N'MovimentsFromDevice') IS NULL
 CREATE TABLE [MovimentsFromDevice] (
-    [idMovimentsFromDevice] uniqueidentifier NOT NULL PRIMARY KEY,
+    [idMovimentsFromDevice] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
     [doorID] int NULL,
@@ -4629,3 +4629,26 @@ CREATE TABLE [ZonesTaskManagement] (
     [idZones] uniqueidentifier NULL,
     [updatedAt] datetime NULL
 )
+-- ==== Service (005) ====
+-- Columns the service reads that the sections above lack: the terminal options LoadDevices reads from
+-- Devices, the note it leaves on each imported terminal record, and the date the untreated task
+-- movements are read in order of.
+ GO 
+IF COL_LENGTH(N'Devices', N'isIntegrated') IS NULL ALTER TABLE [Devices] ADD [isIntegrated] bit NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'needCardConversion') IS NULL ALTER TABLE [Devices] ADD [needCardConversion] bit NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'needSentTwoCards') IS NULL ALTER TABLE [Devices] ADD [needSentTwoCards] bit NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'useGroups') IS NULL ALTER TABLE [Devices] ADD [useGroups] bit NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'addHoursInDaylightSavings') IS NULL ALTER TABLE [Devices] ADD [addHoursInDaylightSavings] bit NULL
+ GO 
+IF COL_LENGTH(N'Devices', N'numberToAddTwoCards') IS NULL ALTER TABLE [Devices] ADD [numberToAddTwoCards] int NULL
+ GO 
+IF COL_LENGTH(N'TaskManagementMoviments', N'date') IS NULL ALTER TABLE [TaskManagementMoviments] ADD [date] datetime NULL
+ GO 
+IF COL_LENGTH(N'MovimentsFromDevice', N'description') IS NULL ALTER TABLE [MovimentsFromDevice] ADD [description] nvarchar(max) NULL
+ GO 
+IF COL_LENGTH(N'MovimentsFromDevice', N'updatedAt') IS NULL ALTER TABLE [MovimentsFromDevice] ADD [updatedAt] datetime NULL
+ GO 

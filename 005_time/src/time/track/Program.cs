@@ -22,7 +22,9 @@ namespace time.track
         [STAThread]
         private static void Main()
         {
-            if (!Environment.UserInteractive)
+            // Mono reports every process as not interactive and has no service control manager:
+            // there the service runs in console mode.
+            if (!Environment.UserInteractive && Type.GetType("Mono.Runtime") == null)
             {
                 using (var service = new Service())
                     ServiceBase.Run(service);
