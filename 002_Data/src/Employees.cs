@@ -1804,7 +1804,7 @@ namespace Data
         public DataSet getEmployeesDataChanged(bool approved, bool deleted, string order)
         {
             var direction = string.Equals(order, "ASC", StringComparison.OrdinalIgnoreCase) ? "ASC" : "DESC";
-            return GetFromDBWithParameters("SELECT dc.*, e.name AS emplName, e.number FROM EmployeesDataChanged AS dc INNER JOIN Employees AS e ON e.idEmployees = dc.idEmployees WHERE dc.deletedAt IS " + (deleted ? "NOT NULL" : "NULL") + " AND dc.approved = @approved ORDER BY dc.createdAt " + direction, Param("@approved", approved));
+            return GetFromDBWithParameters("SELECT dc.*, e.name AS emplName, e.number, e.name AS employeeName, e.address, e.city, e.postalCode, e.personalMobilePhone, e.personalHousePhone, e.maritalStatus, e.dependenceNumber, e.vigilantNumber FROM EmployeesDataChanged AS dc INNER JOIN Employees AS e ON e.idEmployees = dc.idEmployees WHERE dc.deletedAt IS " + (deleted ? "NOT NULL" : "NULL") + " AND dc.approved = @approved ORDER BY dc.createdAt " + direction, Param("@approved", approved));
         }
 
         public DataSet getEmployeesDataChangedByName(string name, string idEmployees)

@@ -28,10 +28,11 @@ namespace Program.Tests
         public readonly string Database;
         public readonly string Master;
         public readonly int SmtpPort = FreePort();
-        public readonly int SmsPort = FreePort();
+        public readonly int SmsPort = 18742;
         public string Terminals => Path.Combine(Work, "terminals");
         public string Mails => Path.Combine(Work, "mails");
         public string Sms => Path.Combine(Work, "sms");
+        public string Sap => Path.Combine(Work, "sap");
         public object Service;
         private readonly Process[] _standIns;
 
@@ -52,6 +53,8 @@ namespace Program.Tests
             {
                 StandIn("SmtpServer/smtp_server.py", SmtpPort, Mails),
                 StandIn("SmsGateway/sms_gateway.py", SmsPort, Sms),
+                // At the address of the SAP web-service setting (ixbeDex.Properties.Settings).
+                StandIn("SapWebService/sap_web_service.py", 8741, Sap),
             };
             SetParameter("SmtpServer", "127.0.0.1");
             SetParameter("SmtpPort", SmtpPort.ToString());
@@ -164,6 +167,11 @@ namespace Program.Tests
             return Service.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Service, args);
         }
 
+        public void Set(string property, object value)
+        {
+            Service.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Service, value);
+        }
+
         public time.track.logic.Logic Logic => (time.track.logic.Logic)Service.GetType().GetField("Logic", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Service);
 
         /// <summary>
@@ -217,6 +225,13 @@ namespace Program.Tests
                 catch (InvalidOperationException)
                 {
                 }
+            }
+            try
+            {
+                Directory.Delete(Work, true);
+            }
+            catch (IOException)
+            {
             }
         }
     }
