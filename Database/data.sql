@@ -2783,3 +2783,14 @@ INSERT INTO [Schedules] ([idSchedules], [name], [abbreviation], [isento], [enabl
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '5d0c7a2e-3b8f-4f61-9d2e-7c1a4b9e0f11')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5d0c7a2e-3b8f-4f61-9d2e-7c1a4b9e0f11', N'DatabaseEncrypted', N'False', N'False', GETDATE())
+ GO 
+-- ==== Service (005) ====
+-- The user the service works under (the fixed id in ixbeDex.LoadParameters and its employee queries),
+-- an administrator, so its tasks see every employee.
+ GO 
+IF NOT EXISTS (SELECT * FROM [Users] WHERE [idUsers] = '4a4ba34f-3395-4544-843c-db227dd9c1fb')
+INSERT INTO [Users] ([idUsers], [name], [active], [createdAt]) VALUES ('4a4ba34f-3395-4544-843c-db227dd9c1fb', N'service', 1, GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [UsersRoles] WHERE [idUsers] = '4a4ba34f-3395-4544-843c-db227dd9c1fb' AND [idRoles] = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d')
+INSERT INTO [UsersRoles] ([idRoles], [idUsers]) VALUES ('d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d', '4a4ba34f-3395-4544-843c-db227dd9c1fb')
+ GO 

@@ -103,6 +103,9 @@ namespace Program.Tests
             fields[19] = "True";
             fields[20] = "True";
             fields[21] = "30";
+            string[] names = { "3_ausencias.txt", "2_AltHorario.txt", "2_Subst.txt", "6_TrabalhoSuplementar.txt", "9_IDs.txt", "8_marcacoes.txt", "7_TrabalhoNocturno.txt", "4_presencas.txt", "5_contingentes.txt" };
+            names.CopyTo(fields, 27);
+            fields[40] = "Drarilin.txt";
             fields[63] = "True";
             fields[64] = "client1";
             EncryptDecryptFiles.Keys = null;
@@ -209,7 +212,7 @@ namespace Program.Tests
         public string AddEmployee(int number, string name)
         {
             string id = Guid.NewGuid().ToString();
-            Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, createdAt) VALUES (@id, @number, @name, 1, 0, GETDATE())",
+            Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, @number, @name, 1, 0, (SELECT TOP 1 idDepartment FROM Department), GETDATE())",
                 P("@id", id), P("@number", number), P("@name", name));
             return id;
         }
