@@ -23,7 +23,8 @@ namespace Program.Tests
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
         public readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
-        public readonly string Work = Path.Combine(Path.GetTempPath(), "service-" + Guid.NewGuid().ToString("N"));
+        // No "dd" in it: the CSV export puts the date into yyyy/MM/dd/HH/mm/ss of its whole path.
+        public readonly string Work = Path.Combine(Path.GetTempPath(), "service-" + Guid.NewGuid().ToString("N").Replace("d", "x"));
         public readonly string Connection;
         public readonly string Database;
         public readonly string Master;

@@ -581,7 +581,7 @@ namespace time.track
                                     // The update matches only on device, enroll number and date,
                                     // so every stored copy of that punch with other mode or work
                                     // code fields is marked as well.
-                                    sqlUpdate += string.Format("UPDATE [MovimentsFromDevice] SET imported = 1, description = '{0}', updatedAt = '{1}' WHERE idDevices = '{2}' AND dwEnrollNumber = '{3}' AND dwDate = '{4}';\\n", "Movimento importado com sucesso", logic.Utils.DateTimeNowToString(), EscapeSql(device.IdDevice), EscapeSql(deviceMovs.Rows[j]["dwEnrollNumber"]), logic.Utils.DateTimeToString(Convert.ToDateTime(deviceMovs.Rows[j]["dwDate"])));
+                                    sqlUpdate += string.Format("UPDATE [MovimentsFromDevice] SET imported = 1, description = '{0}', updatedAt = '{1}' WHERE idDevices = '{2}' AND dwEnrollNumber = '{3}' AND dwDate = '{4}';\n", "Movimento importado com sucesso", logic.Utils.DateTimeNowToString(), EscapeSql(device.IdDevice), EscapeSql(deviceMovs.Rows[j]["dwEnrollNumber"]), logic.Utils.DateTimeToString(Convert.ToDateTime(deviceMovs.Rows[j]["dwDate"])));
                                 }
                             }
                             catch (Exception e)
