@@ -70,6 +70,37 @@ namespace Program.Tests
             Service = NewService();
         }
 
+        private string _phc;
+
+        /// <summary>
+        /// The PHC database stand-in (stubs/PhcDatabase/phc.sql) beside the service's, made once.
+        /// </summary>
+        public string Phc()
+        {
+            if (_phc == null)
+            {
+                string name = new SqlServerFixture().NewDatabaseName("phc");
+                UtilsDatabase.CreateDatabase(Master, name);
+                string connection = new SqlServerFixture().ConnectionString(name);
+                foreach (string batch in File.ReadAllText(Path.Combine(Root, "stubs", "PhcDatabase", "phc.sql")).Split(new[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    SqlHelper.ExecuteNonQuery(connection, CommandType.Text, batch);
+                }
+                _phc = name;
+            }
+            return _phc;
+        }
+
+        public int PhcSql(string sql, params SqlParameter[] parameters)
+        {
+            return SqlHelper.ExecuteNonQuery(new SqlServerFixture().ConnectionString(Phc()), CommandType.Text, sql, parameters);
+        }
+
+        public string AddDuePhcTask(string type)
+        {
+            return AddDueTask(type, sqlInstance: "127.0.0.1," + new SqlServerFixture().Port, sqlDatabase: Phc(), sqlLogin: "sa", sqlPass: "sa");
+        }
+
         public object NewService()
         {
             return Activator.CreateInstance(Type.GetType("time.track.ixbeDex, ixbeDex", true), "");
