@@ -31,11 +31,13 @@ namespace Program.Tests
         public readonly int SmtpPort = FreePort();
         public readonly int SmsPort = 18742;
         public readonly int TalentiaPort = FreePort();
+        public readonly int SgmPort = FreePort();
         public string Terminals => Path.Combine(Work, "terminals");
         public string Mails => Path.Combine(Work, "mails");
         public string Sms => Path.Combine(Work, "sms");
         public string Sap => Path.Combine(Work, "sap");
         public string Talentia => Path.Combine(Work, "talentia");
+        public string Sgm => Path.Combine(Work, "sgm");
         public object Service;
         private readonly Process[] _standIns;
 
@@ -59,6 +61,7 @@ namespace Program.Tests
                 // At the address of the SAP web-service setting (ixbeDex.Properties.Settings).
                 StandIn("SapWebService/sap_web_service.py", 8741, Sap),
                 StandIn("TalentiaApi/talentia_api.py", TalentiaPort, Talentia),
+                StandIn("SgmApi/sgm_api.py", SgmPort, Sgm),
             };
             SetParameter("SmtpServer", "127.0.0.1");
             SetParameter("SmtpPort", SmtpPort.ToString());
