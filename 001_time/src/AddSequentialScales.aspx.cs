@@ -1,5 +1,4 @@
 using DevExpress.Web;
-using DevExpress.Web.Internal;
 using System;
 using System.Collections;
 using System.Data;
@@ -753,4 +752,13 @@ public partial class SequentialScales_AddSequentialScales : BasePage
     }
 
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxCheckBoxAtive.Text = Resx.ActiveM;
+    }
 }

@@ -7,9 +7,9 @@ using System.Web.UI;
 using DevExpress.Web;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 
 public class ServiceScales_AddServices : BasePage
@@ -1393,5 +1393,28 @@ public class ServiceScales_AddServices : BasePage
                 e.Cell.BackColor = System.Drawing.ColorTranslator.FromHtml(backColor);
             }
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ButtonBack.Text = Resx.Return;
+        ButtonSave.Text = Resx.Save;
+        ASPxLabelName.Text = Resx.Name;
+        ASPxCheckBoxMonday.Text = Resx.Monday;
+        ASPxCheckBoxThursday.Text = Resx.Thursday;
+        ASPxCheckBoxSunday.Text = Resx.Sunday;
+        ASPxLabelSchedule.Text = Resx.Schedule;
+        ASPxCheckBoxTuesday.Text = Resx.Tuesday;
+        ASPxCheckBoxFriday.Text = Resx.Friday;
+        ASPxCheckBoxHoliday.Text = Resx.Holiday;
+        ASPxCheckBoxWednesday.Text = Resx.Wednesday;
+        ASPxCheckBoxSaturday.Text = Resx.Saturday;
+        ButtonDeleteSchedule.Text = Resx.DeleteSchedule;
+        LabelRules.Text = Resx.Rules;
+        ASPxLabelTextColor.Text = Resx.TextColor;
     }
 }

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 
 using DevExpress.Web;
 
-using DevExpress.Web.Internal;
 
 using DevExpress.Web.ASPxTreeList;
 
@@ -23,6 +22,7 @@ using ClosedXML.Excel;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using static time.track.logic.Shared;
+using Shared = time.track.utils.Shared;
 
 
 public partial class ApproveAbsencesAdmin : BasePage
@@ -847,5 +847,15 @@ public partial class ApproveAbsencesAdmin : BasePage
         {
             Shared.Log.Error("", ex);
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

@@ -16,10 +16,8 @@ using time.track.utils;
 using ClosedXML.Excel;
 using ClosedXML;
 using time.track.logic;
-using TimeTrackLogic = time.track.logic.TimeTrackLogic;
 using Shared = time.track.logic.Shared;
 using DevExpress.Web.ASPxTreeList;
-using Export = TimeTrackPortal.Export;
 using Utils = time.track.logic.Utils;
 
 public class ApproveDriveHour : BasePage
@@ -357,4 +355,15 @@ public class ApproveDriveHour : BasePage
     }
 
     public new MasterPage Master => (MasterPage) base.Master;
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelFilter.Text = Resx.Filter;
+        ASPxLabel000.Text = Resx.Month;
+        ASPxButtonConsult.Text = Resx.Consult;
+    }
 }

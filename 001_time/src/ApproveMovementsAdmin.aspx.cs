@@ -12,12 +12,9 @@ using System.IO;
 using ClosedXML.Excel;
 
 using time.track.logic;
-using time.track.portal.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
-using TimeTrackLogic = time.track.portal.logic.TimeTrackLogic;
 using Shared = time.track.utils.Shared;
-using ASP;
 
 public partial class ApproveMovimentsAdmin : BasePage
 {
@@ -299,7 +296,7 @@ public partial class ApproveMovimentsAdmin : BasePage
             TimeTrackLogic.Logic.DbMethods.updateMovimentApprovedAdmin(idMoviments, true);
 
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
             TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, true, false, loggedIdEmployees);
 
@@ -363,7 +360,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                     TimeTrackLogic.Logic.Core.CheckRejectedMovementsOutsideScheduleCreateMovementOnSchedule(idEmployee, idMoviments, dtApproveMovimentsAdmin);
 
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                    TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, false, true, loggedIdEmployees);
 
@@ -726,7 +723,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                         TimeTrackLogic.Logic.DbMethods.updateMovimentApprovedAdmin(idMoviments, true);
 
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                            TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                            TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
                         TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, true, false, loggedIdEmployees);
 
@@ -800,7 +797,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                         TimeTrackLogic.Logic.Core.CheckRejectedMovementsOutsideScheduleCreateMovementOnSchedule(idEmployee, idMoviments, dtApproveMovimentsAdmin);
 
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
-                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date);
+                        TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, false, true, loggedIdEmployees);
 
@@ -891,4 +888,15 @@ public partial class ApproveMovimentsAdmin : BasePage
 
     #endregion
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
+        ASPxButtonNew.Text = Resx.New;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
-using DevExpress.Web.Internal;
 
 using log4net;
 
@@ -671,4 +670,15 @@ public partial class ApproveMoviments : BasePage {
         get { return ((MasterPage)(base.Master)); }
     }
     #endregion
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButton2.Text = Resx.Consult;
+        ASPxButtonNew.Text = Resx.New;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
+    }
 }

@@ -12,14 +12,12 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
 using log4net;
 using time.track.logic;
-using time.track.logic.Parameters;
 using System.Data.SqlClient;
 using DevExpress.Web.ASPxTreeList;
 using time.track.utils;
 using DevExpress.Web;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Web;
-using DevExpress.XtraReports.Web.Extensions;
 
 /// <summary>
 /// Report page for the daily hours summary with zones. The manager picks employees from the

@@ -14,6 +14,8 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
+using Localization = time.track.logic.Resources.Localization;
+using time.track.utils.Shared;
 
 #endregion Imports
 
@@ -680,4 +682,14 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
   }
 
   # endregion Methods
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+        ASPxButtonSave.Text = Resx.Save;
+    }
 }

@@ -14,10 +14,9 @@ using DevExpress.Utils;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using time.track.logic;
-using time.track.logic.Helper;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using System.Data.SqlClient;
+using time.track.utils.Shared;
 
 
 public class Employees_EmployeeOvertimeSummaryDetails : BasePage
@@ -428,4 +427,14 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
         }
     }
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
+        ASPxButtonSave.Text = Resx.Save;
+    }
 }

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing.Imaging;
 using time.track.utils;
-using TimeTrackLogic;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 using Shared = time.track.logic.Shared;
@@ -466,5 +465,16 @@ public class Employees : BasePage
         {
             time.track.utils.Shared.Log.Error("", ex);
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
+        ASPxCheckBoxDisable.Text = Resx.Disable;
+        ASPxButtonConsult.Text = Resx.Consult;
     }
 }

@@ -16,6 +16,7 @@ using time.track.utils;
 using System.Data.SqlClient;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
+using time.track.utils.Shared;
 
 public partial class EmployeesDaysClosed : BasePage
 {
@@ -290,4 +291,15 @@ public partial class EmployeesDaysClosed : BasePage
     }
 
     public MasterPage Master { get { return (MasterPage)base.Master; } }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelStartDate.Text = Resx.StartDate;
+        ASPxLabelEndDate.Text = Resx.EndDate;
+        ASPxButton2.Text = Resx.Consult;
+    }
 }

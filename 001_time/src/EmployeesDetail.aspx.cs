@@ -8,9 +8,9 @@ using time.track.logic;
 using time.track.utils;
 using System.Drawing;
 using System.Drawing.Imaging;
-using DevExpress.XtraReports.Web.WebDocumentViewer;
 using DevExpress.XtraReports.Web;
 using Shared = time.track.logic.Shared;
+using Resources = time.track.logic.Resources;
 
 /// <summary>
 /// Report page showing details for the selected employees. Access requires the function id checked

@@ -11,6 +11,7 @@ using System.IO;
 using time.track.logic.Resources.Localization;
 using time.track.logic;
 using ClosedXML.Excel;
+using time.track.utils.Shared;
 
 public class EmployeesDeviceSync : BasePage
 {
@@ -630,5 +631,17 @@ public class EmployeesDeviceSync : BasePage
         {
             time.track.utils.Shared.Log.Error("", ex);
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
+        ASPxCheckBoxConvert.Text = Resx.Convert;
+        ASPxCheckBoxDelete.Text = Resx.Delete;
+        ASPxButtonConsult.Text = Resx.Consult;
     }
 }

@@ -182,8 +182,8 @@ public class EmployeesSchedule : BasePage
         }
         else
         {
-          EmployeesSchedulesXtraReport report = new EmployeesSchedulesXtraReport(TimeTrackLogic.Logic);
-          report.addData(result2, ASPxComboBoxWeek.SelectedItem.Text, year, daysDescription, TimeTrackLogic.BrandConfig);
+          EmployeesWeekSchedulesXtraReport report = new EmployeesWeekSchedulesXtraReport(TimeTrackLogic.Logic);
+          report.addData(result2, ASPxComboBoxWeek.SelectedItem.Text, year, daysDescription, "", TimeTrackLogic.BrandConfig);
 
           ASPxWebDocumentViewer1.Visible = true;
 
@@ -447,7 +447,7 @@ public class EmployeesSchedule : BasePage
         Hashtable observationsLine = new Hashtable();
 
         //Dados de Entrada e Saida dos Colaboradores
-        Vacations vacationsObj = new Vacations(TimeTrackLogic.Logic);
+        time.track.logic.Vacations vacationsObj = new time.track.logic.Vacations(TimeTrackLogic.Logic);
         Absences absensesObj = new Absences(TimeTrackLogic.Logic);
 
         ArrayList arrayListVacations = new ArrayList();
@@ -505,12 +505,12 @@ public class EmployeesSchedule : BasePage
               // match marks the day. The observationsLine codes are 1 for vacation, 2 for absence
               // and 0 for holiday. Each day key is added at most once because each weekday occurs
               // once in the loop.
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref startText, ref stopText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out startText, out stopText, out isFirstRecord))
               {
                 observationSegunda = "F- ";
                 observationsLine.Add(DayOfWeek.Monday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref stopText, ref startText, ref startRowText, ref stopRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out stopText, out startText, out startRowText, out stopRowText, out isFirstRecord))
               {
                 observationSegunda = "A- ";
                 observationsLine.Add(DayOfWeek.Monday, 2);
@@ -529,12 +529,12 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Tuesday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isFirstRecord, ref stopRowText, ref startRowText, ref isMorning))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isFirstRecord, out stopRowText, out startRowText, out isMorning))
               {
                 observationTerca = "F- ";
                 observationsLine.Add(DayOfWeek.Tuesday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startRowText, ref stopRowText, ref startText, ref stopText, ref isMorning))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startRowText, out stopRowText, out startText, out stopText, out isMorning))
               {
                 observationTerca = "A- ";
                 observationsLine.Add(DayOfWeek.Tuesday, 2);
@@ -551,12 +551,12 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Wednesday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref stopText, ref startText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out stopText, out startText, out isFirstRecord))
               {
                 observationQuarta = "F- ";
                 observationsLine.Add(DayOfWeek.Wednesday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startText, ref stopText, ref stopRowText, ref startRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startText, out stopText, out stopRowText, out startRowText, out isFirstRecord))
               {
                 observationQuarta = "A- ";
                 observationsLine.Add(DayOfWeek.Wednesday, 2);
@@ -573,12 +573,12 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Friday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isFirstRecord, ref startRowText, ref stopRowText, ref isMorning))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isFirstRecord, out startRowText, out stopRowText, out isMorning))
               {
                 observationSexta = "F- ";
                 observationsLine.Add(DayOfWeek.Friday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref stopRowText, ref startRowText, ref stopText, ref startText, ref isMorning))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out stopRowText, out startRowText, out stopText, out startText, out isMorning))
               {
                 observationSexta = "A- ";
                 observationsLine.Add(DayOfWeek.Friday, 2);
@@ -595,12 +595,12 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Saturday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref startText, ref stopText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out startText, out stopText, out isFirstRecord))
               {
                 observationSabado = "F- ";
                 observationsLine.Add(DayOfWeek.Saturday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref stopText, ref startText, ref startRowText, ref stopRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out stopText, out startText, out startRowText, out stopRowText, out isFirstRecord))
               {
                 observationSabado = "A- ";
                 observationsLine.Add(DayOfWeek.Saturday, 2);
@@ -617,12 +617,12 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Sunday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isFirstRecord, ref stopRowText, ref startRowText, ref isMorning))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isFirstRecord, out stopRowText, out startRowText, out isMorning))
               {
                 observationDomingo = "F- ";
                 observationsLine.Add(DayOfWeek.Sunday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startRowText, ref stopRowText, ref startText, ref stopText, ref isMorning))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startRowText, out stopRowText, out startText, out stopText, out isMorning))
               {
                 observationDomingo = "A- ";
                 observationsLine.Add(DayOfWeek.Sunday, 2);
@@ -639,12 +639,12 @@ public class EmployeesSchedule : BasePage
 
             case DayOfWeek.Thursday:
 
-              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, ref isMorning, ref stopText, ref startText, ref isFirstRecord))
+              if (vacationsObj.IsOnVacationForDate(arrayListVacations, weekDay.Date, false, out isMorning, out stopText, out startText, out isFirstRecord))
               {
                 observationQuinta = "F- ";
                 observationsLine.Add(DayOfWeek.Thursday, 1);
               }
-              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, ref startText, ref stopText, ref stopRowText, ref startRowText, ref isFirstRecord))
+              else if (absensesObj.IsOnAbsenceForDay(arrayListAbsences, weekDay.Date, out startText, out stopText, out stopRowText, out startRowText, out isFirstRecord))
               {
                 observationQuinta = "A- ";
                 observationsLine.Add(DayOfWeek.Thursday, 2);

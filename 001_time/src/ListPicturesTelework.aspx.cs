@@ -7,9 +7,7 @@ using DevExpress.Web;
 using System.IO;
 using System.Data;
 using time.track.logic.Resources.Localization;
-using DevExpress.Web.Rendering;
 using Newtonsoft.Json;
-using static time.track.portal.logic.LocationsVTDto;
 using static System.Collections.Specialized.BitVector32;
 
 public partial class Telework_ListPicturesTelework : BasePage
@@ -200,4 +198,12 @@ public partial class Telework_ListPicturesTelework : BasePage
 
 		ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + url + "','_blank');", true);
 	}
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+    }
 }

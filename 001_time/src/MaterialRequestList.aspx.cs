@@ -20,7 +20,6 @@ using time.track.logic.Resources.Localization;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.Web;
 using time.track.logic;
-using time.track.logic.Resources.Forms;
 using DevExpress.Data;
 using System.Windows.Forms;
 using System.Diagnostics;
@@ -340,5 +339,17 @@ public partial class MaterialRequestList : BasePage
     public MasterPage Master
     {
         get { return (MasterPage)base.Master; }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabel000.Text = Resx.Month;
+        ASPxLabelFilter.Text = Resx.Filter;
+        ASPxButtonConsult.Text = Resx.Consult;
+        ASPxButtonNew.Text = Resx.New;
     }
 }

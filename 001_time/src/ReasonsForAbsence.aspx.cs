@@ -8,9 +8,9 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using SystemWindowsForms = System.Windows.Forms;
+using Shared = time.track.utils.Shared;
 
 public partial class ReasonsForAbsence : BasePage
 {
@@ -212,4 +212,14 @@ public partial class ReasonsForAbsence : BasePage
         }
     }
     #endregion
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        Label28.Text = Resx.ReasonsForAbsence;
+        ButtonNew.Text = Resx.New;
+    }
 }

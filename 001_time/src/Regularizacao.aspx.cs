@@ -10,9 +10,9 @@ using System.Data;
 using System.Drawing;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
+using time.track.utils.Shared;
 
 public class EmployeesTreatment : BasePage
 {
@@ -796,5 +796,14 @@ public class EmployeesTreatment : BasePage
     private static string EscapeFilterValue(string value)
     {
         return value == null ? "" : value.Replace("'", "''");
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
     }
 }

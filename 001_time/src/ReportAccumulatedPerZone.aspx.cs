@@ -1,11 +1,11 @@
 using time.track.logic;
 using System;
 using System.Web.UI;
-using time.track.logic.TTCA.Vacations;
 using System.Data;
 using time.track.logic.Reporting;
 using time.track.logic.Resources.Localization;
 using System.Collections;
+using Reporting;
 
 #region Region logic.cs
 public partial class ReportAccumulatedPerZone : BasePage

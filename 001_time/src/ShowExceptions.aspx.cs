@@ -11,6 +11,7 @@ using DevExpress.Web.ASPxTreeList;
 using time.track.framework;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
+using Resources = time.track.logic.Resources;
 
 public partial class Schedules_ShowExceptions : BasePage
 {
@@ -403,5 +404,14 @@ public partial class Schedules_ShowExceptions : BasePage
         {
             time.track.utils.Shared.Log.Error("", x);
         }
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxButtonConsult.Text = Resx.Consult;
     }
 }

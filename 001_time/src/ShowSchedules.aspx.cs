@@ -2,14 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Data.SqlClient;
-using DevExpress.Printing.ExportHelpers;
 using DevExpress.Web;
 using DevExpress.Web.Data;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.model;
-using time.track.model.Classes;
-using time.track.model.Lite;
 using time.track.utils;
 using ClosedXML.Excel;
 using System.IO;
@@ -148,7 +144,7 @@ public partial class WebShowSchedules : BasePage
         if (img == null) return;
         img.Visible = false;
         // Non-boolean or missing values count as false, so the image stays hidden.
-        if (global::SharedUtils.GetBool(grid.GetRowValues(e.VisibleIndex, "isento"), false))
+        if (global::time.track.utils.Shared.SharedUtils.GetBool(grid.GetRowValues(e.VisibleIndex, "isento"), false))
         {
             img.Visible = true;
         }
@@ -354,4 +350,13 @@ public partial class WebShowSchedules : BasePage
         }
     }
 
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ButtonNew.Text = Resx.New;
+    }
 }

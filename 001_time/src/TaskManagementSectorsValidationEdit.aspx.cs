@@ -10,9 +10,9 @@ using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
+using Shared = time.track.utils.Shared;
 
 public partial class TaskManagementSectorsValidationEdit : BasePage
 {
@@ -368,5 +368,16 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
     protected void ASPxDateEdit_DateChanged(object sender, EventArgs e)
     {
         RefreshData();
+    }
+
+    /// <summary>
+    /// Sets the texts of the page's labels and buttons in the session's language.
+    /// </summary>
+    private void loadLanguageResources()
+    {
+        setLanguageFromSelect();
+        ASPxLabelStartDate.Text = Resx.StartDate;
+        ASPxLabelEndDate.Text = Resx.EndDate;
+        ASPxButtonDeleteSelected.Text = Resx.DeleteSelected;
     }
 }

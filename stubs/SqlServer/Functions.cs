@@ -13,8 +13,40 @@ namespace SqlServerStandIn
 
         static bool IsNull(object v) => v == null || v is DBNull;
 
+        /// <summary>SQL Server's default collation compares without case and ignores trailing spaces.</summary>
+        public static int CompareText(string a, string b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>T-SQL LIKE: %, _, [set], [^set], ESCAPE; without case.</summary>
+        public static bool Like(string pattern, string text, char? escape)
+        {
+            var rx = new StringBuilder("^");
+            for (int i = 0; i < pattern.Length; i++)
+            {
+                char ch = pattern[i];
+                if (escape.HasValue && ch == escape.Value && i + 1 < pattern.Length) { rx.Append(System.Text.RegularExpressions.Regex.Escape(pattern[++i].ToString())); continue; }
+                if (ch == '%') rx.Append(".*");
+                else if (ch == '_') rx.Append('.');
+                else if (ch == '[')
+                {
+                    int close = pattern.IndexOf(']', i + 1);
+                    if (close < 0) { rx.Append("\\["); continue; }
+                    var set = pattern.Substring(i + 1, close - i - 1);
+                    bool neg = set.StartsWith("^");
+                    if (neg) set = set.Substring(1);
+                    rx.Append('[').Append(neg ? "^" : "").Append(set.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                    i = close;
+                }
+                else rx.Append(System.Text.RegularExpressions.Regex.Escape(ch.ToString()));
+            }
+            rx.Append('$');
+            return System.Text.RegularExpressions.Regex.IsMatch(text, rx.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        }
+
         public static void Register(SqliteConnection c, Func<string> dateFormat)
         {
+            c.CreateCollation("TSQL", CompareText);
+            c.CreateFunction("like", (object p, object s) => IsNull(p) || IsNull(s) ? (object)null : Like(SqlType.ToText(p), SqlType.ToText(s), null) ? 1L : 0L, true);
+            c.CreateFunction("like", (object p, object s, object e) => IsNull(p) || IsNull(s) ? (object)null : Like(SqlType.ToText(p), SqlType.ToText(s), IsNull(e) || SqlType.ToText(e).Length == 0 ? (char?)null : SqlType.ToText(e)[0]) ? 1L : 0L, true);
             DateTime D(object v)
             {
                 if (v is long || v is double) return new DateTime(1900, 1, 1).AddDays(SqlType.ToDouble(v));
@@ -25,6 +57,40 @@ namespace SqlServerStandIn
             string F(DateTime d) => d.ToString(SqlType.DateFormat, Inv);
 
             c.CreateFunction("tsql_getdate", () => F(DateTime.Now), false);
+            c.CreateFunction("tsql_dtnorm", (object v, object type) =>
+            {
+                if (IsNull(v)) return null;
+                var d = D(v);
+                if (SqlType.ToText(type) == "date") d = d.Date;
+                return F(d);
+            }, true);
+            c.CreateFunction("tsql_guidnorm", (object v) =>
+            {
+                if (IsNull(v)) return (object)null;
+                if (v is byte[] b && b.Length == 16) return new Guid(b).ToString().ToUpperInvariant();
+                if (Guid.TryParse(SqlType.ToText(v).Trim(), out var g)) return g.ToString().ToUpperInvariant();
+                throw new SqlError(8169, "Conversion failed when converting from a character string to uniqueidentifier.");
+            }, true);
+            c.CreateFunction("tsql_timenorm", (object v) =>
+            {
+                if (IsNull(v)) return (object)null;
+                var s = SqlType.ToText(v).Trim();
+                if (s.Length <= 16 && TimeSpan.TryParse(s, Inv, out var ts) && ts < TimeSpan.FromDays(1)) return SqlType.FormatTime(ts);
+                return SqlType.FormatTime(D(v).TimeOfDay);
+            }, true);
+            c.CreateFunction("tsql_bitnorm", (object v) =>
+            {
+                if (IsNull(v)) return (object)null;
+                if (v is string s)
+                {
+                    s = s.Trim();
+                    if (s.Equals("true", StringComparison.OrdinalIgnoreCase)) return (object)1L;
+                    if (s.Equals("false", StringComparison.OrdinalIgnoreCase)) return (object)0L;
+                    if (double.TryParse(s, NumberStyles.Float, Inv, out var n)) return (object)(n != 0 ? 1L : 0L);
+                    throw new SqlError(245, "Conversion failed when converting the varchar value '" + s + "' to data type bit.");
+                }
+                return (object)(SqlType.ToDouble(v) != 0 ? 1L : 0L);
+            }, true);
             c.CreateFunction("tsql_getutcdate", () => F(DateTime.UtcNow), false);
             c.CreateFunction("tsql_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             c.CreateFunction("tsql_len", (object v) => IsNull(v) ? (object)null : (long)SqlType.ToText(v).TrimEnd(' ').Length, true);
@@ -40,7 +106,6 @@ namespace SqlServerStandIn
             c.CreateFunction("tsql_patindex", (object p, object s) =>
             {
                 if (IsNull(p) || IsNull(s)) return (object)null;
-                var rx = "^" + System.Text.RegularExpressions.Regex.Escape(SqlType.ToText(p)).Replace("%", ".*").Replace("_", ".").Replace("\\[", "[");
                 var str = SqlType.ToText(s);
                 var pat = SqlType.ToText(p).Trim('%');
                 var m = System.Text.RegularExpressions.Regex.Match(str, System.Text.RegularExpressions.Regex.Escape(pat).Replace("_", ".").Replace("\\[", "["), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -134,6 +199,20 @@ namespace SqlServerStandIn
                 if (b is long || b is double) return F(da.AddDays(SqlType.ToDouble(b)));
                 return F(da + (D(b) - baseDate));
             }, false);
+            c.CreateFunction("tsql_add", (object a, object b) =>
+            {
+                // '+' whose sides have no known type: numbers add, text concatenates, a datetime moves by days
+                if (IsNull(a) || IsNull(b)) return null;
+                bool na = a is long || a is double, nb = b is long || b is double;
+                if (na && nb)
+                {
+                    if (a is long la && b is long lb) return (object)(la + lb);
+                    return SqlType.ToDouble(a) + SqlType.ToDouble(b);
+                }
+                if (a is string sa && nb && IsCanonicalDate(sa)) return F(D(sa).AddDays(SqlType.ToDouble(b)));
+                if (b is string sb && na && IsCanonicalDate(sb)) return F(D(sb).AddDays(SqlType.ToDouble(a)));
+                return SqlType.ToText(a) + SqlType.ToText(b);
+            }, false);
             c.CreateFunction("tsql_dtsub", (object a, object b) => IsNull(a) || IsNull(b) ? null : F(new DateTime(1900, 1, 1) + (D(a) - D(b))), false);
             c.CreateFunction("tsql_dtminus", (object a, object b) => IsNull(a) || IsNull(b) ? null : F(D(a).AddDays(-SqlType.ToDouble(b))), false);
             c.CreateFunction("tsql_convert", (object type, object v, object style, object src) => Convert(SqlType.ToText(type), v, IsNull(style) ? -1 : (int)SqlType.ToLong(style), SqlType.ToText(src), dateFormat(), false), false);
@@ -171,6 +250,8 @@ namespace SqlServerStandIn
                 }
             }, true);
         }
+
+        static bool IsCanonicalDate(string s) => s.Length == 23 && s[4] == '-' && s[7] == '-' && s[10] == ' ' && s[13] == ':' && s[19] == '.';
 
         static string Left(string s, int n) => n <= 0 ? "" : (n >= s.Length ? s : s.Substring(0, n));
 

@@ -13,7 +13,7 @@ namespace SqlServerStandIn
         {
             public string Name;
             public SqlType Type;
-            public bool NotNull, Identity, PrimaryKey, Unique;
+            public bool NotNull, Identity, PrimaryKey, Unique, WithValues;
             public string Default;   // SQLite expression text
 
             public string ToSql(bool identityPk)
@@ -22,7 +22,7 @@ namespace SqlServerStandIn
                 var s = Q(Name) + " " + Type.ToDeclType();
                 if (NotNull) s += " NOT NULL";
                 if (Default != null) s += " DEFAULT (" + Default + ")";
-                if (Type.IsString || Type.Name == "uniqueidentifier") s += " COLLATE NOCASE";
+                if (Type.IsString || Type.Name == "uniqueidentifier") s += " COLLATE TSQL";
                 return s;
             }
         }
@@ -79,6 +79,7 @@ namespace SqlServerStandIn
                 if (k.Is("FOREIGN")) { i += 2; continue; }
                 if (k.Is("CHECK")) { i++; if (i < t.Count && t[i].Kind == TokKind.Group) i++; continue; }
                 if (k.Is("COLLATE")) { i += 2; continue; }
+                if (k.Is("WITH") && i + 1 < t.Count && t[i + 1].Is("VALUES")) { c.WithValues = true; i += 2; continue; }
                 if (k.Is("WITH")) { i++; if (i < t.Count && t[i].Kind == TokKind.Group) i++; continue; }
                 if (k.Is("ON")) { i += 2; continue; }
                 i++;
@@ -197,6 +198,7 @@ namespace SqlServerStandIn
             }
             if (cols.Count == 0) throw new SqlError(102, "Incorrect syntax: a table needs columns.");
             Exec(TableSql(Q(name), temp, cols, pk, uniques));
+            NormalizeTriggers(name, cols);
             _server.SchemaChanged();
         }
 
@@ -235,6 +237,28 @@ namespace SqlServerStandIn
             }
             foreach (var u in extra) parts.Add("UNIQUE (" + string.Join(", ", u.Select(Q)) + ")");
             return "CREATE " + (temp ? "TEMP " : "") + "TABLE " + quotedName + " (" + string.Join(", ", parts) + ")";
+        }
+
+        /// <summary>Triggers that keep datetime columns in the sortable text form and bit columns as 0/1, whatever path writes them.</summary>
+        void NormalizeTriggers(string table, IEnumerable<ColumnDef> cols)
+        {
+            foreach (var c in cols)
+            {
+                string expr, when;
+                if (c.Type.IsDateLike)
+                {
+                    expr = "tsql_dtnorm(" + Q(c.Name) + ", '" + c.Type.Name + "')";
+                    when = "(length(NEW." + Q(c.Name) + ") <> 23" + (c.Type.Name == "date" ? " OR substr(NEW." + Q(c.Name) + ", 12) <> '00:00:00.000')" : ")");
+                }
+                else if (c.Type.Name == "uniqueidentifier") { expr = "tsql_guidnorm(" + Q(c.Name) + ")"; when = "NEW." + Q(c.Name) + " IS NOT upper(NEW." + Q(c.Name) + ") OR length(NEW." + Q(c.Name) + ") <> 36"; }
+                else if (c.Type.IsTime) { expr = "tsql_timenorm(" + Q(c.Name) + ")"; when = "NEW." + Q(c.Name) + " <> tsql_timenorm(NEW." + Q(c.Name) + ")"; }
+                else if (c.Type.Name == "bit") { expr = "tsql_bitnorm(" + Q(c.Name) + ")"; when = "typeof(NEW." + Q(c.Name) + ") <> 'integer'"; }
+                else continue;
+                string cond = "NEW." + Q(c.Name) + " IS NOT NULL AND " + when;
+                string body = " BEGIN UPDATE " + Q(table) + " SET " + Q(c.Name) + " = " + expr + " WHERE rowid = NEW.rowid; END";
+                Exec("CREATE TRIGGER IF NOT EXISTS " + Q("tsqlnorm_" + table + "_" + c.Name + "_i") + " AFTER INSERT ON " + Q(table) + " WHEN " + cond + body);
+                Exec("CREATE TRIGGER IF NOT EXISTS " + Q("tsqlnorm_" + table + "_" + c.Name + "_u") + " AFTER UPDATE OF " + Q(c.Name) + " ON " + Q(table) + " WHEN " + cond + body);
+            }
         }
 
         /// <summary>Reads back the column definitions of a table this server created.</summary>
@@ -287,8 +311,11 @@ namespace SqlServerStandIn
                 Exec(TableSql(Q(tmp), false, cols, pk.Where(p => cols.Any(c => c.Name.Equals(p, StringComparison.OrdinalIgnoreCase))).ToList(), uniques));
                 Exec("INSERT INTO " + Q(tmp) + " (" + string.Join(", ", keep) + ") SELECT " + string.Join(", ", keep) + " FROM " + Q(table));
                 Exec("DROP TABLE " + Q(table));
-                Exec("ALTER TABLE " + Q(tmp) + " RENAME TO " + Q(table));
+                Exec("PRAGMA legacy_alter_table=ON");
+                try { Exec("ALTER TABLE " + Q(tmp) + " RENAME TO " + Q(table)); }
+                finally { Exec("PRAGMA legacy_alter_table=OFF"); }
                 foreach (var ix in indexes) { try { Exec(ix); } catch (SqliteException) { } }
+                NormalizeTriggers(table, cols);
                 if (outer) Exec("COMMIT");
             }
             catch
@@ -333,6 +360,7 @@ namespace SqlServerStandIn
                         if (simple)
                         {
                             foreach (var c in newCols) Exec("ALTER TABLE " + Q(table) + " ADD COLUMN " + c.ToSql(false));
+                            NormalizeTriggers(table, newCols);
                             _server.SchemaChanged();
                         }
                         else
@@ -346,12 +374,10 @@ namespace SqlServerStandIn
                                     if (cd != null) cd.Default = DefaultSql(expr, cd.Type);
                                 }
                             });
-                            // SQL Server fills existing rows of a new NOT NULL column with its default
-                            foreach (var c in newCols)
-                                if (c.Default != null && c.NotNull == false) { }
-                            foreach (var c in newCols.Where(c => c.Default != null))
-                                Exec("UPDATE " + Q(table) + " SET " + Q(c.Name) + " = (" + c.Default + ") WHERE " + Q(c.Name) + " IS NULL");
                         }
+                        // as in SQL Server, existing rows get the default of a new column only when it is NOT NULL or added WITH VALUES
+                        foreach (var c in newCols.Where(c => c.Default != null))
+                            Exec("UPDATE " + Q(table) + " SET " + Q(c.Name) + " = " + (c.NotNull || c.WithValues ? "(" + c.Default + ") WHERE " + Q(c.Name) + " IS NULL" : "NULL"));
                         if (uniques.Count > 0 || pk.Count > 0)
                         {
                             foreach (var u in uniques.Concat(pk.Count > 0 ? new[] { pk } : new List<string>[0]))

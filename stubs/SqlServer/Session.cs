@@ -68,12 +68,16 @@ namespace SqlServerStandIn
                     foreach (var (name, schema) in names)
                     {
                         var cols = new List<(string, SqlType)>();
-                        using (var cmd = _conn.CreateCommand())
+                        try
                         {
-                            cmd.CommandText = "PRAGMA " + schema + ".table_info(\"" + name.Replace("\"", "\"\"") + "\")";
-                            using (var r = cmd.ExecuteReader())
-                                while (r.Read()) cols.Add((r.GetString(1), SqlType.FromDeclType(r.IsDBNull(2) ? null : r.GetString(2)) ?? (r.IsDBNull(2) || r.GetString(2) == "" ? null : SqlType.NVarCharMax)));
+                            using (var cmd = _conn.CreateCommand())
+                            {
+                                cmd.CommandText = "PRAGMA " + schema + ".table_info(\"" + name.Replace("\"", "\"\"") + "\")";
+                                using (var r = cmd.ExecuteReader())
+                                    while (r.Read()) cols.Add((r.GetString(1), SqlType.FromDeclType(r.IsDBNull(2) ? null : r.GetString(2)) ?? (r.IsDBNull(2) || r.GetString(2) == "" ? null : SqlType.NVarCharMax)));
+                            }
                         }
+                        catch (SqliteException) { } // a view whose tables are gone
                         if (!cat.ContainsKey(name)) cat[name] = cols;
                     }
                     _catalog = cat;
@@ -277,6 +281,19 @@ namespace SqlServerStandIn
             _io.SendMessage(PacketType.Reply, ms.ToArray());
         }
 
+        /// <summary>The LOGIN7 password: each byte XOR 0xA5, then its two halves swapped back.</summary>
+        static string Password(byte[] p)
+        {
+            int off = BitConverter.ToUInt16(p, 44), len = BitConverter.ToUInt16(p, 46) * 2;
+            var b = new byte[len];
+            for (int i = 0; i < len; i++)
+            {
+                int x = p[off + i] ^ 0xA5;
+                b[i] = (byte)(((x << 4) | (x >> 4)) & 0xFF);
+            }
+            return Encoding.Unicode.GetString(b);
+        }
+
         bool Login(byte[] p)
         {
             var r = new TdsReader(p);
@@ -291,6 +308,13 @@ namespace SqlServerStandIn
             string database = Field(68);
             if (string.IsNullOrEmpty(database)) database = "master";
             var w = new TokenWriter();
+            if (!_server.LoginAccepted(user, Password(p)))
+            {
+                w.Message(true, 18456, 1, 14, "Login failed for user '" + user + "'.", "localhost", 1);
+                w.Done(0xFD, DoneStatus.Error, 0, 0);
+                _io.SendMessage(PacketType.Reply, w.ToArray());
+                return false;
+            }
             if (!_server.DatabaseExists(database))
             {
                 w.Message(true, 4060, 1, 11, "Cannot open database \"" + database + "\" requested by the login. The login failed.", "localhost", 1);
@@ -316,8 +340,19 @@ namespace SqlServerStandIn
             return true;
         }
 
+        int _dropCount;
+
+        /// <summary>After another session dropped a database, the files this session holds may be gone: open them again.</summary>
+        void CheckDropped()
+        {
+            if (_dropCount == _server.DropCount) return;
+            if (_tranCount > 0) return;
+            OpenDatabase(_server.DatabaseExists(_db) ? _db : "master");
+        }
+
         void OpenDatabase(string db)
         {
+            _dropCount = _server.DropCount;
             var path = _server.DatabasePath(db);
             var conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 30 }.ToString());
             conn.Open();
@@ -341,7 +376,6 @@ namespace SqlServerStandIn
             _dateFormat = "mdy";
             _noCount = false;
             if (!_db.Equals(_loginDb, StringComparison.OrdinalIgnoreCase)) OpenDatabase(_loginDb);
-            try { Exec("DELETE FROM temp.sqlite_master WHERE 0"); } catch { }
             DropTempTables();
         }
 
@@ -375,6 +409,7 @@ namespace SqlServerStandIn
 
         void RequestCore(byte status, byte[] payload, bool rpc)
         {
+            CheckDropped();
             var w = new TokenWriter();
             if ((status & 0x08) != 0 || (status & 0x10) != 0)
             {
@@ -463,7 +498,6 @@ namespace SqlServerStandIn
                         string defs = ps.Count > 1 ? ps[1].Value as string : null;
                         string sql = ps.Count > 2 ? ps[2].Value as string : null;
                         _prepared[handle] = (sql, defs);
-                        var hdl = new TokenWriter();
                         var saved = _vars;
                         _vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
                         foreach (var p in ps.Skip(3)) _vars[p.Name] = new Var { Type = p.Type, Value = p.Value };
@@ -551,7 +585,7 @@ namespace SqlServerStandIn
         {
             if (_tranCount == 0)
             {
-                Exec("BEGIN");
+                Exec("BEGIN IMMEDIATE");
                 _tranId++;
                 w.EnvChangeBytes(8, BitConverter.GetBytes(((long)_spid << 32) | _tranId), null);
             }
@@ -595,6 +629,10 @@ namespace SqlServerStandIn
                 if (inner.StartsWith("no such column: ")) return new SqlError(207, "Invalid column name '" + inner.Substring(16) + "'.");
                 if (inner.StartsWith("UNIQUE constraint failed")) return new SqlError(2627, "Violation of PRIMARY KEY or UNIQUE constraint. Cannot insert duplicate key. (" + inner + ")") { Class = 14 };
                 if (inner.StartsWith("NOT NULL constraint failed")) return new SqlError(515, "Cannot insert the value NULL into column '" + inner.Substring(inner.LastIndexOf('.') + 1) + "'; column does not allow nulls. INSERT fails.");
+                if (inner.StartsWith("Conversion failed when converting date")) return new SqlError(241, inner);
+                if (inner.StartsWith("Conversion failed") && inner.Contains("uniqueidentifier")) return new SqlError(8169, inner);
+                if (inner.StartsWith("Conversion failed")) return new SqlError(245, inner);
+                if (inner.Contains("is not a recognized datepart")) return new SqlError(155, inner);
                 if (inner.Contains("already exists")) return new SqlError(2714, "There is already an object named in the database: " + inner);
                 if (inner.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + inner);
                 return new SqlError(50000, inner);

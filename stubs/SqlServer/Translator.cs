@@ -83,6 +83,8 @@ namespace SqlServerStandIn
             if (toks.Count > 1 && toks[0].Is("DELETE") && toks[1].Is("TOP")) { toks.RemoveRange(1, 2); if (!toks[1].Is("FROM")) toks.Insert(1, new Tok(TokKind.Ident, "FROM")); }
             if (toks.Count > 1 && toks[0].Is("UPDATE") && toks[1].Is("TOP")) toks.RemoveRange(1, 2);
             MoveOutput(toks);
+            if (toks[0].Is("UPDATE")) UpdateFrom(toks);
+            if (toks[0].Is("DELETE")) toks = DeleteFrom(toks);
             if (toks[0].Is("INSERT")) MarkInsertCoercions(toks);
             // select list of the statement's main SELECT
             int sel = MainSelect(toks);
@@ -149,7 +151,6 @@ namespace SqlServerStandIn
                 if (t.Items.Count > 0 && t.Items[0].Is("SELECT"))
                 {
                     var copy = t.Items.Select(x => x).ToList();
-                    var saved = new Dictionary<Tok, Tok>(_coerce);
                     foreach (var it in AnalyseSelectList(copy, 0, out _))
                     {
                         if (it.Star || it.Type == null) continue;
@@ -187,6 +188,86 @@ namespace SqlServerStandIn
 
         #region structure: TOP, OFFSET/FETCH, hints, OUTPUT
 
+        static int TopLevel(List<Tok> toks, string word, int from = 0)
+        {
+            for (int i = from; i < toks.Count; i++) if (toks[i].Is(word)) return i;
+            return -1;
+        }
+
+        /// <summary>UPDATE a SET ... FROM T a JOIN X ON c WHERE w  →  UPDATE T AS a SET ... FROM X WHERE c AND w.</summary>
+        void UpdateFrom(List<Tok> toks)
+        {
+            int set = TopLevel(toks, "SET");
+            int from = set < 0 ? -1 : TopLevel(toks, "FROM", set);
+            if (from < 0 || set != 2 || !toks[1].IsName) return;
+            string target = toks[1].Text;
+            int where = TopLevel(toks, "WHERE", from);
+            int end = where < 0 ? toks.Count : where;
+            // first FROM item: name [AS] [alias]
+            int i = from + 1;
+            int nameStart = i;
+            while (i + 1 < end && toks[i + 1].IsOp(".")) i += 2;
+            if (i >= end || !toks[i].IsName) return;
+            string table = toks[i].Text;
+            int nameEnd = i + 1;
+            int j = nameEnd;
+            if (j < end && toks[j].Is("AS")) j++;
+            string alias = null;
+            if (j < end && toks[j].IsName && !IsKeyword(toks[j])) { alias = toks[j].Text; j++; }
+            bool isTarget = table.Equals(target, StringComparison.OrdinalIgnoreCase) || (alias != null && alias.Equals(target, StringComparison.OrdinalIgnoreCase));
+            if (!isTarget) return;
+            // what follows the first item: ',' X ... or [INNER|LEFT ...] JOIN X ON cond ...
+            var conds = new List<Tok>();
+            var rest = new List<Tok>();
+            int k = j;
+            if (k < end && toks[k].IsOp(",")) rest.AddRange(toks.GetRange(k + 1, end - k - 1));
+            else if (k < end)
+            {
+                while (k < end && !toks[k].Is("JOIN")) k++;
+                int on = TopLevel(toks, "ON", k);
+                if (k >= end || on < 0 || on >= end) return;
+                rest.AddRange(toks.GetRange(k + 1, on - k - 1));
+                int condEnd = on + 1;
+                while (condEnd < end && !(toks[condEnd].Is("JOIN") || toks[condEnd].Is("INNER") || toks[condEnd].Is("LEFT") || toks[condEnd].Is("RIGHT") || toks[condEnd].Is("CROSS") || toks[condEnd].Is("FULL"))) condEnd++;
+                conds.AddRange(toks.GetRange(on + 1, condEnd - on - 1));
+                rest.AddRange(toks.GetRange(condEnd, end - condEnd));
+            }
+            var tail = where < 0 ? new List<Tok>() : toks.GetRange(where + 1, toks.Count - where - 1);
+            var head = new List<Tok> { toks[0] };
+            head.AddRange(toks.GetRange(nameStart, nameEnd - nameStart));
+            head.Add(new Tok(TokKind.Ident, "AS"));
+            head.Add(new Tok(TokKind.QuotedIdent, alias ?? table));
+            var result = new List<Tok>(head);
+            result.AddRange(toks.GetRange(set, from - set));
+            if (rest.Count > 0) { result.Add(toks[from]); result.AddRange(rest); }
+            if (conds.Count > 0 || tail.Count > 0)
+            {
+                result.Add(new Tok(TokKind.Ident, "WHERE"));
+                if (conds.Count > 0) result.Add(Tok.Group(conds));
+                if (conds.Count > 0 && tail.Count > 0) result.Add(new Tok(TokKind.Ident, "AND"));
+                if (tail.Count > 0) result.Add(Tok.Group(tail));
+            }
+            toks.Clear();
+            toks.AddRange(result);
+            if (alias != null) _aliases[alias] = table;
+        }
+
+        /// <summary>DELETE a FROM T a JOIN ... WHERE w  →  DELETE FROM T WHERE rowid IN (SELECT a.rowid FROM T a JOIN ... WHERE w).</summary>
+        List<Tok> DeleteFrom(List<Tok> toks)
+        {
+            // DELETE [FROM] x FROM ...
+            int first = toks.Count > 1 && toks[1].Is("FROM") ? 2 : 1;
+            int second = TopLevel(toks, "FROM", first);
+            if (second < 0) return toks;
+            string target = null;
+            for (int i = first; i < second; i++) if (toks[i].IsName) target = toks[i].Text;
+            if (target == null) return toks;
+            string table = _aliases.TryGetValue(target, out var t) ? t : target;
+            var sub = new List<Tok> { new Tok(TokKind.Ident, "SELECT"), new Tok(TokKind.QuotedIdent, target), new Tok(TokKind.Op, "."), new Tok(TokKind.Ident, "rowid") };
+            sub.AddRange(toks.GetRange(second, toks.Count - second));
+            return new List<Tok> { new Tok(TokKind.Ident, "DELETE"), new Tok(TokKind.Ident, "FROM"), new Tok(TokKind.QuotedIdent, table), new Tok(TokKind.Ident, "WHERE"), new Tok(TokKind.Ident, "rowid"), new Tok(TokKind.Ident, "IN"), Tok.Group(sub) };
+        }
+
         /// <summary>Moves INSERT ... OUTPUT INSERTED.x ... VALUES to RETURNING.</summary>
         static void MoveOutput(List<Tok> toks)
         {
@@ -214,6 +295,19 @@ namespace SqlServerStandIn
                 if (t.Kind == TokKind.Group) { var g = t.Clone(); g.Items = Structure(t.Items); toks.Add(g); }
                 else toks.Add(t);
             }
+            // parenthesised UNION members: (SELECT ...) UNION (SELECT ...)
+            for (int i = 0; i < toks.Count; i++)
+            {
+                if (toks[i].Kind != TokKind.Group || toks[i].Items.Count == 0 || !toks[i].Items[0].Is("SELECT")) continue;
+                bool after = i > 0 && (toks[i - 1].Is("UNION") || toks[i - 1].Is("ALL") || toks[i - 1].Is("EXCEPT") || toks[i - 1].Is("INTERSECT"));
+                bool before = i == 0 && i + 1 < toks.Count && (toks[i + 1].Is("UNION") || toks[i + 1].Is("EXCEPT") || toks[i + 1].Is("INTERSECT"));
+                if (!after && !before) continue;
+                toks.InsertRange(i, new[] { new Tok(TokKind.Ident, "SELECT"), new Tok(TokKind.Op, "*"), new Tok(TokKind.Ident, "FROM") });
+                i += 3;
+            }
+            // OPTION (...) query hints
+            for (int i = 0; i + 1 < toks.Count; i++)
+                if (toks[i].Is("OPTION") && toks[i + 1].Kind == TokKind.Group) { toks.RemoveRange(i, 2); i--; }
             // table hints: WITH (NOLOCK) / (NOLOCK)
             for (int i = 0; i < toks.Count; i++)
             {
@@ -363,9 +457,12 @@ namespace SqlServerStandIn
             {
                 int j = intoAt + 1;
                 var nameParts = new List<string>();
-                while (j < toks.Count && (toks[j].IsName || toks[j].IsOp(".")))
+                bool expectName = true;
+                while (j < toks.Count)
                 {
-                    if (toks[j].IsName) nameParts.Add(toks[j].Text);
+                    if (toks[j].IsName && expectName) { nameParts.Add(toks[j].Text); expectName = false; }
+                    else if (toks[j].IsOp(".")) expectName = true;
+                    else break;
                     j++;
                 }
                 into = nameParts.Last();
@@ -654,7 +751,14 @@ namespace SqlServerStandIn
             // INSERT INTO name [(cols)] VALUES (...), (...)
             int i = 2;
             var parts = new List<string>();
-            while (i < t.Count && (t[i].IsName || t[i].IsOp("."))) { if (t[i].IsName) parts.Add(t[i].Text); i++; }
+            bool expectName = true;
+            while (i < t.Count)
+            {
+                if (t[i].IsName && expectName) { parts.Add(t[i].Text); expectName = false; }
+                else if (t[i].IsOp(".")) expectName = true;
+                else break;
+                i++;
+            }
             if (parts.Count == 0) return;
             string table = parts.Last();
             List<string> cols;
@@ -685,6 +789,11 @@ namespace SqlServerStandIn
             {
                 if (SqlType.TryParseDate(lit.Text, _host.DateFormat, out var d))
                     _coerce[lit] = new Tok(TokKind.String, (ty.Name == "date" ? d.Date : d).ToString(SqlType.DateFormat, CultureInfo.InvariantCulture));
+            }
+            else if (ty.IsTime)
+            {
+                if (lit.Text.Length <= 16 && TimeSpan.TryParse(lit.Text, CultureInfo.InvariantCulture, out var ts) && ts < TimeSpan.FromDays(1))
+                    _coerce[lit] = new Tok(TokKind.String, SqlType.FormatTime(ts));
             }
             else if (ty.Name == "uniqueidentifier")
             {
@@ -750,12 +859,13 @@ namespace SqlServerStandIn
                                 dst.Add(new Tok(TokKind.Op, "||"));
                                 continue;
                             }
-                            if ((lt != null && (lt.IsDateLike)) || (rt != null && rt.IsDateLike && t.Text == "+"))
+                            bool unknown = lt == null && rt == null && t.Text == "+" && !IsMulOp(ls > 0 ? src[ls - 1] : null) && !IsMulOp(re < src.Count ? src[re] : null);
+                            if ((lt != null && (lt.IsDateLike)) || (rt != null && rt.IsDateLike && t.Text == "+") || unknown)
                             {
                                 var left = dst.GetRange(srcToDst[ls], dst.Count - srcToDst[ls]);
                                 dst.RemoveRange(srcToDst[ls], dst.Count - srcToDst[ls]);
                                 var right = Expr(src.GetRange(i + 1, re - i - 1));
-                                string fn = t.Text == "+" ? "tsql_dtadd" : (rt != null && rt.IsDateLike ? "tsql_dtsub" : "tsql_dtminus");
+                                string fn = unknown ? "tsql_add" : t.Text == "+" ? "tsql_dtadd" : (rt != null && rt.IsDateLike ? "tsql_dtsub" : "tsql_dtminus");
                                 dst.Add(Id(fn));
                                 dst.Add(Call(fn, left, right));
                                 for (int k = i; k < re; k++) srcToDst[k] = srcToDst[ls];
@@ -809,9 +919,11 @@ namespace SqlServerStandIn
             return dst;
         }
 
+        static bool IsMulOp(Tok t) => t != null && t.Kind == TokKind.Op && (t.Text == "*" || t.Text == "/" || t.Text == "%" || t.Text == "-" || t.Text == "~");
+
         static bool IsOperandEnd(Tok t)
         {
-            if (t.Kind == TokKind.Op) return t.Text == "*" && false;
+            if (t.Kind == TokKind.Op) return false;
             if (t.Kind == TokKind.Ident && IsKeyword(t) && !t.Is("END") && !t.Is("NULL")) return false;
             return true;
         }
@@ -833,8 +945,9 @@ namespace SqlServerStandIn
                 case "@@LANGUAGE": return Str("us_english");
                 case "@@MAX_PRECISION": return new Tok(TokKind.Number, "38");
             }
-            Variables.Add(t.Text);
-            return new Tok(TokKind.Variable, t.Text);
+            // T-SQL variable names ignore case; SQLite parameter names do not
+            Variables.Add(t.Text.ToLowerInvariant());
+            return new Tok(TokKind.Variable, t.Text.ToLowerInvariant());
         }
 
         /// <summary>Maps a dotted name: drops dbo, attaches other databases, maps catalog views.</summary>

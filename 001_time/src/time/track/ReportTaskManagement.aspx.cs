@@ -6,14 +6,13 @@ using DevExpress.Web.ASPxTreeList;
 using time.track.logic;
 using DevExpress.XtraReports.Web;
 using System.Collections;
-using time.track.EDM;
-using time.track.Reporting;
 using Localization = time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.UI;
 using ClosedXML.Excel;
 using time.track.utils;
+using Reporting;
 
 namespace time.track
 {

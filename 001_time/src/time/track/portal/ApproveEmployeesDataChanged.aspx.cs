@@ -1,3 +1,4 @@
+using Shared = time.track.logic.Shared;
 namespace time.track.portal
 {
     using System;
@@ -13,6 +14,7 @@ namespace time.track.portal
     using log4net;
     using utils;
     using time.track.logic.Resources.Localization;
+using Shared = time.track.utils.Shared;
 
     public class ApproveEmployeesDataChanged : BasePage
     {
@@ -365,5 +367,13 @@ namespace time.track.portal
             }
         }
         #endregion
+
+        /// <summary>
+        /// Sets the texts of the page's labels and buttons in the session's language.
+        /// </summary>
+        private void loadLanguageResources()
+        {
+            setLanguageFromSelect();
+        }
     }
 }

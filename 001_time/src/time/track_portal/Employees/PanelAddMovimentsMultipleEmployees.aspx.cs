@@ -9,7 +9,6 @@ using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
-using time.track.portal.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 
@@ -255,7 +254,7 @@ namespace time.track_portal.Employees
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                         {
                             // Recalculation covers only the movement's own day.
-                            TimeTrackLogic.Logic.Core.RecalcData(null, node.Key, dia, dia);
+                            TimeTrackLogic.Logic.Core.RecalcData(null, node.Key, dia, dia, false, false, null);
                         }
 
                         // Rebinding resets the type, task code, date and time to their defaults

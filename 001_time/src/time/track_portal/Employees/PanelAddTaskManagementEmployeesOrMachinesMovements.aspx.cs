@@ -4,13 +4,9 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using DevExpress.Web;
-using DevExpress.Web.Internal;
-using DevExpress.Web.Rendering;
 using time.track.logic.Resources.Localization;
-using TrackAbsence;
 using DevExpress.XtraReports.UI;
 using time.track.logic;
-using TrackFile;
 using Newtonsoft.Json.Linq;
 
 namespace time.track_portal.Employees

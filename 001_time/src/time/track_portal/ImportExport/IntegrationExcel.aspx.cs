@@ -16,6 +16,8 @@ using static QRCoder.QRCodeGenerator;
 using time.track.logic.Resources.Localization;
 using System.Security.Policy;
 using Shared = time.track.utils.Shared;
+using time.track.utils.Shared;
+using ExcelDataReader;
 
 namespace time.track_portal.ImportExport
 {

@@ -7,8 +7,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using time.track.utils;
-using time.track.portal.logic;
 using time.track.logic;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.ImportExport
 {
@@ -321,7 +321,7 @@ namespace time.track_portal.ImportExport
                                                                            string.Empty,
                                                                            string.Empty,
                                                                            string.Empty,
-                                                                           _IsEmployeeActive: true,
+                                                                           enable: true,
                                                                            string.Empty,
                                                                            idEmployee,
                                                                            isNewEmployee,
@@ -355,9 +355,9 @@ namespace time.track_portal.ImportExport
                                                                            "",
                                                                            TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreExtraHours,
                                                                            false,
-                                                                           0.00,
-                                                                           0.00,
-                                                                           0.00,
+                                                                           0,
+                                                                           0,
+                                                                           0,
                                                                            false,
                                                                            false,
                                                                            "",
