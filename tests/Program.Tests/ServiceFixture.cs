@@ -40,6 +40,10 @@ namespace Program.Tests
         public string Sgm => Path.Combine(Work, "sgm");
         public object Service;
         private readonly Process[] _standIns;
+        // Under Mono the web-service client (System.Web) replaces the configuration of the whole
+        // domain with the web one; the tests' own is put back when the service tests end.
+        private static readonly FieldInfo ConfigSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object _configSystem = ConfigSystem?.GetValue(null);
 
         public ServiceFixture()
         {
@@ -257,6 +261,7 @@ namespace Program.Tests
 
         public void Dispose()
         {
+            ConfigSystem?.SetValue(null, _configSystem);
             foreach (var process in _standIns)
             {
                 try

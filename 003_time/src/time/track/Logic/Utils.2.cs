@@ -96,10 +96,9 @@ namespace time.track.logic
             public string client { get; set; }
         }
 
-        private static string SmsGatewayUrl
-        {
-            get { return (ConfigurationManager.AppSettings["SmsGatewayUrl"] ?? "").TrimEnd('/'); }
-        }
+        // Read once, when Utils is first used: under Mono the web-service client (System.Web)
+        // replaces the program's configuration with the web one, which has no such key.
+        private static readonly string SmsGatewayUrl = (ConfigurationManager.AppSettings["SmsGatewayUrl"] ?? "").TrimEnd('/');
 
         private static string SmsGatewayCall(string method, string path, object body)
         {
