@@ -11,13 +11,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.utils;
 using DevExpress.XtraSplashScreen;
-using DalbeVia.Modules.Security.Database;
-using DalbeVia.Modules.Security.DBModel;
 using Newtonsoft.Json.Linq;
-using DalbeVia.Modules.Security.Migration;
-using dalbevia.persistence;
 using System.Runtime.ExceptionServices;
-using DalbeVia.Modules.Security.Extra;
 using System.Threading;
 
 namespace time.track
@@ -431,7 +426,7 @@ namespace time.track
                     }
                     catch(Exception ex)
                     {
-                        main.handlingException(ex, "siRHUS create CSV file");
+                        main.HandleException(ex, "siRHUS create CSV file");
                     }
                     finally
                     {
@@ -445,7 +440,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                main.handlingException(ex, "siRHUS create CSV file");
+                main.HandleException(ex, "siRHUS create CSV file");
             }
         }
 
@@ -529,7 +524,7 @@ namespace time.track
             }
             catch(Exception ex)
             {
-                main.handlingException(ex);
+                main.HandleException(ex);
             }
         }
 

@@ -11,11 +11,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using time.track.classes;
-using time.track.errors;
 using time.track.logic;
 using time.track.utils;
-using time.track.framework.Forms;
 using static time.track.MainMenu;
 
 namespace time.track {
@@ -128,7 +125,7 @@ namespace time.track {
         /// called first.
         /// </summary>
         private void ShowReport() {
-            this.main.LoadUserControl(this);
+            this.main.addXtraUserControl(this);
         }
 
         private void SimpleButtonSearch_Click(object sender, EventArgs e) {

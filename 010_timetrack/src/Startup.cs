@@ -12,7 +12,6 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using time.track.logic.Resources.Localization;
-using time.track.Dto;
 using time.track.framework;
 using time.track.logic;
 using time.track.utils;
@@ -1008,6 +1007,8 @@ namespace time.track
 
             if (Parametro.appLogic.Logic.Parameters.ParametersDto.ShowActiveDirectoryLoginPage)
             {
+              // The Active Directory login works on the main window (MainBase.MainWindowReference) and shows it itself.
+              new FormMain(p);
               FormLoginActiveDirectory formLoginAD = new FormLoginActiveDirectory();
               resultForm = formLoginAD.ShowDialog();
             }

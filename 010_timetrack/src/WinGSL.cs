@@ -10,13 +10,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.utils;
 using DevExpress.XtraSplashScreen;
-using DalbeVia.Modules.Security.Database;
-using DalbeVia.Modules.Security.DBModel;
 using Newtonsoft.Json.Linq;
-using DalbeVia.Modules.Security.Migration;
-using dalbevia.persistence;
 using System.Runtime.ExceptionServices;
-using DalbeVia.Modules.Security.Extra;
 using System.Threading;
 
 namespace time.track
@@ -393,7 +388,7 @@ namespace time.track
                     }
                     catch (Exception ex)
                     {
-                        main.handlingException(ex, "GSL create CSV file");
+                        main.HandleException(ex, "GSL create CSV file");
                     }
                     finally
                     {
@@ -407,7 +402,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                main.handlingException(ex, "GSL create CSV file");
+                main.HandleException(ex, "GSL create CSV file");
             }
         }
 
@@ -484,7 +479,7 @@ namespace time.track
             }
             catch(Exception ex)
             {
-                main.handlingException(ex);
+                main.HandleException(ex);
             }
         }
     }
