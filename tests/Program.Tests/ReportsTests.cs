@@ -62,6 +62,52 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>
+        /// The daily summary (the portal's day resume pages, the service's fortnight export) lists
+        /// each employee with that employee's days only: the detail rows follow their employee.
+        /// </summary>
+        [Fact]
+        public void DayResumeReportPrintsEachEmployeeWithOwnDays()
+        {
+            Logic logic = new Logic("", "", "", false, "", "PT", "6.0.0.0");
+            logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+
+            DataTable employees = new DataTable();
+            employees.Columns.Add("idEmployees", typeof(string));
+            employees.Columns.Add("number", typeof(int));
+            employees.Columns.Add("name", typeof(string));
+            employees.Columns.Add("depName", typeof(string));
+            employees.Rows.Add("a", 1001, "Ana Lima", "Sales");
+            employees.Rows.Add("b", 1002, "Rui Costa", "Stock");
+
+            DataTable days = new DataTable();
+            foreach (string column in new[] { "idEmployee", "number", "name", "depName", "date", "weekDayName", "movEntry1", "movExit1", "expectedHours", "efectiveHours" })
+            {
+                days.Columns.Add(column, typeof(string));
+            }
+            days.Rows.Add("a", "1001", "Ana Lima", "Sales", "01-12-2026", "Tue", "08:01", "17:02", "08:00", "08:01");
+            days.Rows.Add("b", "1002", "Rui Costa", "Stock", "01-12-2026", "Tue", "09:13", "18:14", "08:00", "08:01");
+
+            var report = new time.track.EmplDayResumeMovsXtraReport(logic);
+            report.addData(employees, days, new DateTime(2026, 12, 1), new DateTime(2026, 12, 1), "", false);
+            string pdf = Path.Combine(Path.GetTempPath(), "dayresume-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                report.ExportToPdf(pdf);
+
+                string text = PdfText(pdf);
+                int ana = text.IndexOf("Ana Lima"), rui = text.IndexOf("Rui Costa");
+                Assert.True(ana >= 0 && rui > ana);
+                Assert.InRange(text.IndexOf("17:02"), ana, rui);
+                Assert.True(text.IndexOf("18:14") > rui);
+                Assert.Equal(text.IndexOf("18:14"), text.LastIndexOf("18:14"));
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
         /// <summary>The text of a PDF, by pdftotext (poppler-utils).</summary>
         private static string PdfText(string pdf)
         {
