@@ -665,10 +665,18 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>Formatted text given as HTML or RTF; it prints as its plain text.</summary>
-    public class XRRichText : XRControl
+    public class XRRichText : XRControl, ISupportInitialize
     {
         string html;
         string rtf;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public string Html
         {
