@@ -108,6 +108,42 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>
+        /// The portal's system audit report keeps the logo of its .resx (the default logo, no brand):
+        /// it is created from its embedded resources and prints the audit rows.
+        /// </summary>
+        [Fact]
+        public void SystemAuditReportWithItsResxLogoPrintsTheAuditRows()
+        {
+            Logic logic = new Logic("", "", "", false, "", "PT", "6.0.0.0");
+            logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+            logic.Parameters.ParametersDto.CompanyLogo = "logologic.png";
+
+            DataTable audit = new DataTable();
+            audit.Columns.Add("description", typeof(string));
+            audit.Columns.Add("date", typeof(DateTime));
+            audit.Columns.Add("name", typeof(string));
+            audit.Columns.Add("app", typeof(string));
+            audit.Rows.Add("Consultou o relatório de férias", new DateTime(2026, 12, 2, 9, 30, 5), "Ana Lima", "Portal");
+
+            var report = new time.track.SystemAuditXtraReport(logic);
+            report.addReportData(audit, "01-12-2026 a 02-12-2026", false);
+            string pdf = Path.Combine(Path.GetTempPath(), "audit-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                report.ExportToPdf(pdf);
+
+                string text = PdfText(pdf);
+                Assert.Contains("Consultou o relatório de férias", text);
+                Assert.Contains("02-12-2026 09:30:05", text);
+                Assert.Contains("01-12-2026 a 02-12-2026", text);
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
         /// <summary>The text of a PDF, by pdftotext (poppler-utils).</summary>
         private static string PdfText(string pdf)
         {
