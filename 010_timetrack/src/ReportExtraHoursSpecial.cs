@@ -16,7 +16,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using time.track.logic;
 using time.track.utils;
-using Resources = time.track.Resources;
+using Resources = time.track.Properties.Resources;
 
 namespace time.track
 {
