@@ -1,0 +1,68 @@
+using System.Windows.Forms;
+using time.track.framework;
+using time.track.logic;
+
+namespace time.track
+{
+    /// <summary>
+    /// The members of the main window that the employee and report screens use besides those of
+    /// FormMain.Members.
+    /// </summary>
+    public partial class FormMain
+    {
+        #region Pages
+
+        /// <summary>
+        /// The pages a screen asks for to know whether it is the one shown.
+        /// </summary>
+        public enum PagesIndex
+        {
+            None,
+            Employees_Schedules
+        }
+
+        /// <summary>
+        /// The main window of the program (the one MainBase holds).
+        /// </summary>
+        public static FormMain Instance
+        {
+            get { return MainBase.MainWindowReference as FormMain; }
+        }
+
+        /// <summary>
+        /// The page of the screen shown in the selected tab.
+        /// </summary>
+        public PagesIndex actualPage
+        {
+            get
+            {
+                object menu = xtraTabControlMain.SelectedTabPage != null ? xtraTabControlMain.SelectedTabPage.Tag : null;
+                return menu is ListMenus && (ListMenus)menu == ListMenus.EmployeesSchedule ? PagesIndex.Employees_Schedules : PagesIndex.None;
+            }
+        }
+
+        /// <summary>
+        /// The menu entry of the employees' schedules.
+        /// </summary>
+        public TreeNode itemShowEmployeesSchedules
+        {
+            get { return treeViewMenu.Nodes[ListMenus.EmployeesSchedule.ToString()]; }
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// What the screens do with the menu entries of the main window.
+    /// </summary>
+    public static class FormMainMenuItems
+    {
+        /// <summary>
+        /// Records a menu entry as the one last used: the menu selects it.
+        /// </summary>
+        public static void ItemShortcutRecord(this TreeNode item)
+        {
+            if (item != null && item.TreeView != null) item.TreeView.SelectedNode = item;
+        }
+    }
+}
