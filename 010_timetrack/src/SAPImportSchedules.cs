@@ -20,7 +20,7 @@ namespace time.track
         /// before a preview.
         /// </summary>
         private DataTable result = null;
-        private readonly logic.SAP sap = new logic.SAP();
+        private readonly logic.SAP sap = new logic.SAP(Parametro.appLogic.Logic);
         private readonly FormMain main;
 
         public SAPImportSchedules(FormMain main)
@@ -45,7 +45,7 @@ namespace time.track
 
         public void InitializeLanguageResource()
         {
-            layoutControlItem1.Text = Resources.Language.translate(this.Name, layoutControlItem1.Name, layoutControlItem1.Text);
+            layoutControlItem1.Text = main.resourceManager.GetString(this.Name + "_" + layoutControlItem1.Name, main.culture) ?? layoutControlItem1.Text;
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace time.track
                 return;
             }
 
-            result = importFile(filePath);
+            result = sap.importFileSchedules(filePath);
 
             // BeginUpdate and EndUpdate wrap the rebinding so the grid redraws once.
             gridControl1.BeginUpdate();
@@ -81,7 +81,7 @@ namespace time.track
             if (result == null) { return; }
             // The schedule count is stored on the host before Close so it is available once the
             // form closes.
-            int imported = sap.importSchedules(result);
+            int imported = sap.importDataTableSchedules(result);
             this.patternForm.resultImportSchedules = imported;
             // The host's own FormClosing handler is detached so this programmatic close does not
             // run it.
