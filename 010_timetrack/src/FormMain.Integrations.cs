@@ -8,6 +8,18 @@ namespace time.track
         /// </summary>
         public string SubClass { get; set; } = "";
 
+        /// <summary>
+        /// The login of the user logged in (the imports sign the rows they write with it).
+        /// </summary>
+        public static string UserCode
+        {
+            get
+            {
+                var user = Parametro.appLogic == null || Parametro.appLogic.Logic == null ? null : Parametro.appLogic.Logic.Parameters.UserAutentication;
+                return user == null ? "" : user.Login;
+            }
+        }
+
         private RegistryCache registryCache;
 
         /// <summary>

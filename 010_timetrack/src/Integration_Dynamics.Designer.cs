@@ -177,8 +177,9 @@ namespace time.track
             this.layoutControlGroup1.AddItem(this.layoutControlItem10);
             this.layoutControlGroup1.AddItem(this.emptySpaceItem2);
             this.layoutControlGroup1.AddItem(this.emptySpaceItem1);
-            this.treeList1.MouseDownEvent += this.treeList1_MouseDownEvent;
-            this.treeList1.KeyDownEvent += this.treeList1_KeyDownEvent;
+            this.treeList1.MouseDown += this.treeList1_MouseDownEvent;
+            this.treeList1.KeyDown += this.treeList1_KeyDownEvent;
+            this.treeList1.GetStateImage += this.SetTreeViewImages;
             this.folderBrowserDialog1.HelpRequest += this.folderBrowserDialog1_HelpRequest;
             this.radioGroup1.EditValueChanged += this.radioGroup1_EditValueChanged;
             this.simpleButton1.Click += this.simpleButton1_Click;

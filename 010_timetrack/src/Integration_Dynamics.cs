@@ -139,8 +139,8 @@ namespace time.track
 
             #region Funcionarios
 
-            treeListColumnName.Caption = main.StringsTreeView.GetString("employee");
-            treeListColumnNumber.Caption = main.StringsTreeView.GetString("employeenumber");
+            treeListColumnName.Caption = main.resourceManager.GetString("employee");
+            treeListColumnNumber.Caption = main.resourceManager.GetString("employeenumber");
             #endregion
 
             gridColumnCode.Caption = main.RegistryCache.LanguagesTypeString.GetString(LanguageTypeString.CODE);

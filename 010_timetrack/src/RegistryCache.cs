@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using time.track.logic;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {

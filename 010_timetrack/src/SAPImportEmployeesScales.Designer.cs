@@ -114,6 +114,7 @@ namespace time.track
             this.simpleButtonRefresh.Click += this.SimpleButtonRefresh_Click;
             this.simpleButtonChooseLocation.Click += this.SimpleButtonChooseLocation_Click;
             this.Controls.Add(this.layoutControl1);
+            this.textEditFilePath.TextChanged += this.FilePath_TextChanged;
             this.Name = "SAPImportEmployeesScales";
             this.Size = new System.Drawing.Size(900, 600);
             this.ResumeLayout(false);

@@ -156,6 +156,7 @@ namespace time.track
             this.simpleButtonRefresh.Click += this.SimpleButtonRefresh_Click;
             this.simpleButtonChooseLocation.Click += this.SimpleButtonChooseLocation_Click;
             this.Controls.Add(this.layoutControl1);
+            this.textEditFilePath.TextChanged += this.FilePath_TextChanged;
             this.Name = "SAPImportSchedules";
             this.Size = new System.Drawing.Size(900, 600);
             this.ResumeLayout(false);
