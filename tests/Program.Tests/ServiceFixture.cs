@@ -160,7 +160,7 @@ namespace Program.Tests
             {
                 UseShellExecute = false,
             });
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < 300; i++)
             {
                 try
                 {
