@@ -206,14 +206,14 @@ namespace time.track
             DataTable dt;
             int transferidos;
 
-            if (Path.GetFileName(fileName).ToLower().Equals(string.Format("Funcionarios{0:MMdd}.txt", DateTime.Now)))
+            if (Path.GetFileName(fileName).ToLower().Equals(string.Format("funcionarios{0:MMdd}.txt", DateTime.Now)))
             {
                 Log.Debug((UseCloud ? ClientId : "") + " Proccess Employees");
                 dt = sap.importFileEmployeesAO(fileName);
                 transferidos = sap.importDataTableEmployeesAO(dt);
                 Log.Debug((UseCloud ? ClientId : "") + " End process Employees. total number of imports: " + transferidos);
             }
-            else if (Path.GetFileName(fileName).ToLower().Equals(string.Format("Hierarquias{0:MMdd}.txt", DateTime.Now)))
+            else if (Path.GetFileName(fileName).ToLower().Equals(string.Format("hierarquias{0:MMdd}.txt", DateTime.Now)))
             {
                 Log.Debug((UseCloud ? ClientId : "") + " Proccess Hierarquias");
                 dt = sap.importFileHierarchiesAO(fileName);
