@@ -251,7 +251,7 @@ namespace time.track.logic
                         DataRow drWorkRes = drWorkResume[0];
                         idWorkResume = drWorkRes["idWorkResume"].ToString();
                         comentarios = "RECALCULATED ||";
-                        closedDay = SharedUtils.GetBoolFromString(drWorkRes["closed"].ToString(), false);
+                        closedDay = SharedUtils.GetBoolFromString(drWorkRes["closedState"].ToString(), false);
                         driveHour = SharedUtils.GetBoolFromString(drWorkRes["driveHour"].ToString(), false);
                     
                     extraHoursManual = SharedUtils.GetBoolFromString(drWorkRes["extraHoursManual"].ToString(), false);
