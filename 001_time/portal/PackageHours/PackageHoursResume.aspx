@@ -28,8 +28,8 @@
             <dx:GridViewDataTextColumn FieldName="totalHours" Name="totalHours" Caption="totalHours" />
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
             <dx:GridViewDataTextColumn FieldName="approved" Name="approved" Caption="approved" />
-            <dx:GridViewDataTextColumn FieldName="AlterarEstado" Name="AlterarEstado" Caption="AlterarEstado" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idHoursPackageResume") + ";" + Eval("idEmployee") + ";" + Eval("date") + ";" + Eval("number") + ";" + Eval("name") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idHoursPackageResume") + ";" + Eval("idEmployee") + ";" + Eval("date") + ";" + Eval("number") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />

@@ -1,5 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ApproveOlderVacations" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Panel ID="GridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
@@ -24,8 +25,8 @@
             <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="depName" />
             <dx:GridViewDataTextColumn FieldName="year" Name="year" Caption="year" />
             <dx:GridViewDataTextColumn FieldName="older" Name="older" Caption="older" />
-            <dx:GridViewDataTextColumn FieldName="AlterarEstado" Name="AlterarEstado" Caption="AlterarEstado" />
-            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="alterarEstado"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            
+            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="alterarEstado"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idVacationsResume") + ";" + Eval("idEmployee") + ";" + Eval("name") + ";" + Eval("year") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idVacationsResume") + ";" + Eval("idEmployee") + ";" + Eval("name") + ";" + Eval("year") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
