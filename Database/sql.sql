@@ -213,12 +213,12 @@ CREATE TABLE [Department] (
 IF OBJECT_ID(N'Devices') IS NULL
 CREATE TABLE [Devices] (
     [idDevices] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
     [code] int NULL,
     [deletedAt] datetime NULL,
     [exclusiveTaskDevice] bit NULL,
     [idCostCenter] uniqueidentifier NULL,
     [location] nvarchar(255) NULL,
-    [name] nvarchar(255) NULL,
     [number] int NULL,
     [ethernet] bit NULL,
     [password] int NULL,

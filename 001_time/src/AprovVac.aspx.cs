@@ -287,7 +287,7 @@ public partial class WorkFlow_AprovVac : BasePage
         ASPxGridView1.DataBind();
     }
 
-    private void GridView_CustomColumnDisplayText(object sender, DevExpress.Web.ASPxGridViewColumnDisplayTextEventArgs e)
+    protected void GridView_CustomColumnDisplayText(object sender, DevExpress.Web.ASPxGridViewColumnDisplayTextEventArgs e)
     {
         switch (e.Column.Name)
         {

@@ -62,6 +62,7 @@ public class EmployeeWorkResume : BasePage
     private void InitializeComponent()
     {
         this.Load += new System.EventHandler(this.Page_Load);
+        this.ASPxGridView1.CustomColumnDisplayText += new ASPxGridViewColumnDisplayTextEventHandler(this.GridView_CustomColumnDisplayText);
     }
 
     private void Page_Load(object sender, System.EventArgs e)
