@@ -1055,7 +1055,7 @@ namespace Data
         public DataSet GetOlderVacationsToApprove(string idEmployees, int year)
         {
             var list = new List<SqlParameter> { Param("@year", year) };
-            return GetFromDBWithParameters("SELECT vr.*, e.name, e.number FROM VacationsResume AS vr INNER JOIN Employees AS e ON e.idEmployees = vr.idEmployees WHERE vr.deletedAt IS NULL AND vr.year = @year AND vr.older > 0 AND ISNULL(vr.olderApproved, 0) = 0 AND vr.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray());
+            return GetFromDBWithParameters("SELECT vr.*, vr.idEmployees AS idEmployee, e.name, e.number FROM VacationsResume AS vr INNER JOIN Employees AS e ON e.idEmployees = vr.idEmployees WHERE vr.deletedAt IS NULL AND vr.year = @year AND vr.older > 0 AND ISNULL(vr.olderApproved, 0) = 0 AND vr.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray());
         }
 
         public String AddEmployeesNotAllowVacations(String idEmployees, DateTime startDate, DateTime endDate)
