@@ -22,6 +22,7 @@
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="emplName" />
+            <dx:GridViewDataTextColumn FieldName="SeeDetails" Name="SeeDetails" Caption="SeeDetails"><DataItemTemplate><asp:ImageButton ID="ImageButtonDetails" runat="server" AlternateText="Details" OnCommand="ImageButtonDetails_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

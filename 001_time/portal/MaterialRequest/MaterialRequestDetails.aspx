@@ -29,7 +29,13 @@
     <dx:ASPxButton ID="ASPxButtonAddMessage" runat="server" OnClick="ASPxButtonAddMessage_Click" />
     <dx:ASPxGridView ID="ASPxGridViewMaterialRequestMessages" runat="server" />
     <asp:Label ID="LabelFiles" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridViewMaterialRequestFiles" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridViewMaterialRequestFiles" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="fileName" Name="fileName" Caption="fileName" />
+            <dx:GridViewDataTextColumn Name="files" Caption="files"><DataItemTemplate><asp:ImageButton ID="ImageButtonDownload" runat="server" AlternateText="Download" OnCommand="ImageButtonDownload_Command" CommandArgument='<%# Eval("idMaterialRequestFiles") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="Apagar" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageButtonDelete" runat="server" AlternateText="Apagar" OnCommand="ImageButtonDelete_Command" CommandArgument='<%# Eval("idMaterialRequestFiles") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:Button ID="btnUpload" runat="server" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
