@@ -27,7 +27,7 @@
             <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
             <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
             <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
-            <dx:GridViewDataTextColumn FieldName="Editar" Name="Editar" Caption="Editar" />
+            <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("day") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
             <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="mov5" />
             <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="mov6" />

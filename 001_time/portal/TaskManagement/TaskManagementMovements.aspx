@@ -5,7 +5,17 @@
     <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" />
+            <dx:GridViewDataTextColumn FieldName="sheduleName" Name="sheduleName" Caption="sheduleName" />
+            <dx:GridViewDataTextColumn FieldName="totHoursScales" Name="totHoursScales" Caption="totHoursScales" />
+            <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
+            <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
+            <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
+            <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("day") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
