@@ -4,13 +4,13 @@
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnCustomColumnDisplayText="GridView_CustomColumnDisplayText">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="verDetalhes" Name="verDetalhes" Caption="verDetalhes" />
+            <dx:GridViewDataTextColumn Name="verDetalhes" Caption="verDetalhes"><DataItemTemplate><asp:ImageButton ID="ImageButtonDetails" runat="server" AlternateText="Details" OnCommand="ImageButtonDetails_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
             <dx:GridViewDataTextColumn FieldName="nDiasMarcados" Name="nDiasMarcados" Caption="nDiasMarcados" />
             <dx:GridViewDataTextColumn FieldName="totalDias" Name="totalDias" Caption="totalDias" />
             <dx:GridViewDataTextColumn FieldName="valImg" Name="valImg" Caption="valImg" />
             <dx:GridViewDataTextColumn FieldName="appImg" Name="appImg" Caption="appImg" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageButtonApp" runat="server" AlternateText="App" /><asp:Image ID="ImageButtonNotApp" runat="server" AlternateText="NotApp" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:ImageButton ID="ImageButtonApp" runat="server" AlternateText="App" OnCommand="ImageButtonApp_Command" CommandArgument='<%# Eval("idEmployee") %>' /><asp:ImageButton ID="ImageButtonNotApp" runat="server" AlternateText="NotApp" OnCommand="ImageButtonNotApp_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
