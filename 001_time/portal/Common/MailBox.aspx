@@ -8,7 +8,8 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowReaded" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowReaded_CheckedChanged" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="readed" Name="readed" Caption="readed" />
+            <dx:GridViewDataTextColumn FieldName="message" Name="message" Caption="message" />
+            <dx:GridViewDataTextColumn Name="readed" Caption="readed"><DataItemTemplate><asp:ImageButton ID="ButtonReaded" runat="server" AlternateText="Readed" OnCommand="ButtonReaded_Command" CommandArgument='<%# Eval("idMailBox") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
