@@ -224,6 +224,9 @@ namespace Program.Tests
         /// </summary>
         public string AddDueTask(string type, int daysBack = 1, string fileName = "", bool allEmployees = true, string apiUrl = "", string sqlInstance = "", string sqlDatabase = "", string sqlLogin = "", string sqlPass = "")
         {
+            // The earlier tests' task rows are retired, so the service's own timer can't run one of
+            // them (a CSV export marks every movement exported) beside this test's task.
+            Sql("UPDATE CloudService SET active = 0");
             string id = Logic.DbMethods.AddOrUpdateService("", type, "task " + type, DateTime.Now.ToString("HH:mm"), DateTime.Now.AddMinutes(-1), true, false, "", daysBack, false, "", "", allEmployees, "", false, fileName, sqlInstance, sqlDatabase, sqlLogin, sqlPass, apiUrl);
             Logic.DbMethods.UpdateServiceNextRun(id, DateTime.Now.AddMinutes(-1));
             return id;
