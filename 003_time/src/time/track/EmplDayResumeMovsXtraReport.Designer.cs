@@ -507,7 +507,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader1;
         private DevExpress.XtraReports.UI.DetailBand Detail1;
         private DevExpress.XtraReports.UI.XRPictureBox xrPictureBox1;
-        private DevExpress.XtraReports.UI.XRLabel xrLabelReportTitle;
+        protected DevExpress.XtraReports.UI.XRLabel xrLabelReportTitle;
         private DevExpress.XtraReports.UI.XRLabel xrLabelPeriod;
         private DevExpress.XtraReports.UI.XRLabel xrLabelCompany;
         private DevExpress.XtraReports.UI.XRLabel xrLabelNumber;
