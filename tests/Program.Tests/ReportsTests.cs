@@ -52,6 +52,9 @@ namespace Program.Tests
                 Assert.Contains("Rui Costa", text);
                 Assert.Contains("March", text);
                 Assert.Contains("boss", text);
+                // Its captions read as words, its page numbers with their values.
+                Assert.Contains("Vacation by group", text);
+                Assert.Contains("Page 1 of 1", text);
                 // Ana's three vacation days, marked on the days and counted in the approved totals.
                 Assert.Contains("F\n\nF\n\nF", text);
                 Assert.Contains("0\n\n0\n\n1\n\n1\n\n1\n\n0", text);

@@ -1,0 +1,104 @@
+#!/usr/bin/env python3
+"""Gives Resx.resx's values that are their own key a text of words, once (run from the repository root).
+
+A key whose Designer property keeps a doc comment ("Looks up a localized string similar to ...") takes
+that text; any other key takes its own words, spaced and in sentence case ("InvalidUserNameOrPassword"
+-> "Invalid user name or password"). A text that its callers format (string.Format(Resx.X, a, b), a
+report's page info Format) holds the placeholders they fill, in their order: the key's numbers become
+them ("Page0Of1" -> "Page {0} of {1}", a grid pager's "Page02Records" -> "Page {0} of {1} ({2} records)"), the
+rest follow at the end. Keys that stand for ids (GUIDs) stay.
+"""
+import glob, html, os, re
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+RESX = os.path.join(HERE, "Resx.resx")
+GUID = re.compile(r"^[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}$")
+WORD = re.compile(r"[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+")
+
+
+def doc_texts():
+    texts = {}
+    for path in glob.glob(os.path.join(HERE, "Resx*.cs")):
+        source = open(path, encoding="utf-8-sig").read()
+        for m in re.finditer(r"similar to ((?:(?!</summary>).)*?)\s*/// </summary>\s*(?:\[[^\]]*\]\s*)*public static string\s+(\w+)", source, re.S):
+            text = re.sub(r"\s*\r?\n\s*///\s*", "\n", m.group(1))
+            if "[rest of string was truncated]" not in text:
+                texts[m.group(2)] = html.unescape(text[:-1] if text.endswith(".") else text)
+    return texts
+
+
+def format_arguments(root):
+    """The number of values each key's callers fill in."""
+    counts = {}
+    for path in glob.glob(os.path.join(root, "**", "*.cs"), recursive=True):
+        if "/bin/" in path or "/obj/" in path or path.startswith(HERE):
+            continue
+        source = open(path, encoding="utf-8-sig", errors="replace").read()
+        for m in re.finditer(r"[Ff]ormat\(\s*(?:[\w.]*\.)?Resx\.(\w+)\s*,", source):
+            depth, args, i = 1, 1, m.end()
+            while i < len(source) and depth:
+                c = source[i]
+                if c in "([{":
+                    depth += 1
+                elif c in ")]}":
+                    depth -= 1
+                elif c == "," and depth == 1:
+                    args += 1
+                elif c == '"':
+                    i = source.index('"', i + 1)
+                i += 1
+            counts[m.group(1)] = max(counts.get(m.group(1), 0), args)
+        for m in re.finditer(r"\.Format\s*=\s*(?:[\w.]*\.)?Resx\.(\w+)", source):
+            counts.setdefault(m.group(1), 2)  # page info: page number, page count
+        for m in re.finditer(r"Summary\.\w*Text\s*=\s*(?:[\w.]*\.)?Resx\.(\w+)", source):
+            counts.setdefault(m.group(1), 3)  # grid pager: page, page count, row count
+    return counts
+
+
+def words(key):
+    parts = WORD.findall(key)
+    out = []
+    for i, w in enumerate(parts):
+        if len(w) > 1 and w.isupper() or w.isdigit():
+            out.append(w)
+        else:
+            out.append(w.capitalize() if i == 0 else w.lower())
+    return " ".join(out)
+
+
+def with_placeholders(text, count):
+    n = 0
+    pager = re.match(r"(.*?) ?\b0%d\b ?(.*)$" % (count - 1), text) if count == 3 else None
+    if pager:
+        # "Page02Records": page {0} of {1}, {2} rows
+        return "%s {0} of {1} ({2} %s)" % (pager.group(1), pager.group(2))
+    if count and "{0}" not in text:
+        def number(m):
+            nonlocal n
+            if n >= count:
+                return m.group(0)
+            n += 1
+            return "{%d}" % (n - 1)
+        text = re.sub(r"\b\d\b", number, text)
+        text += "".join(" {%d}" % i for i in range(n, count))
+    return text
+
+
+def main():
+    root = os.path.normpath(os.path.join(HERE, *[".."] * 7))
+    docs, counts = doc_texts(), format_arguments(root)
+    content = open(RESX, encoding="utf-8-sig").read()
+
+    def value(m):
+        key = m.group(2)
+        if m.group(4) != key or GUID.match(key):
+            return m.group(0)
+        text = with_placeholders(docs.get(key) or words(key), counts.get(key, 0))
+        return m.group(1) + m.group(3) + html.escape(text, quote=False) + m.group(5)
+
+    content = re.sub(r'(<data name="([^"]+)" xml:space="preserve">\s*)(<value>)([^<]*)(</value>)', value, content)
+    open(RESX, "w", encoding="utf-8").write(content)
+
+
+if __name__ == "__main__":
+    main()
