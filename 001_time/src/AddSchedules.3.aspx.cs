@@ -295,7 +295,7 @@ public partial class Schedules_AddSchedules : BasePage
                     // Departments are saved only after every break has been added. A break failure
                     // returns before this line.
                     saveSchedulesDepartments(idSchedule);
-                    ShowAlertBox(Resx.DailyPlanChangedSuccessfully, "Success", "WebShowSchedules.aspx");
+                    ShowAlertBox(Resx.DailyPlanChangedSuccessfully, "Success", "ShowSchedules.aspx");
                     return;
                 }
                 else
@@ -459,7 +459,7 @@ public partial class Schedules_AddSchedules : BasePage
                     }
                     // Departments are saved only when every break insert succeeded.
                     saveSchedulesDepartments(x);
-                    ShowAlertBox(Resx.DailyPlanSuccessfullyAdded, "Success", "WebShowSchedules.aspx");
+                    ShowAlertBox(Resx.DailyPlanSuccessfullyAdded, "Success", "ShowSchedules.aspx");
                     return;
                 }
                 else

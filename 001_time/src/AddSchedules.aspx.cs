@@ -237,7 +237,7 @@ public partial class Schedules_AddSchedules : BasePage
             }
             catch (Exception)
             {
-                Page.Response.Redirect("WebShowSchedules.aspx");
+                Page.Response.Redirect("ShowSchedules.aspx");
             }
         }
 

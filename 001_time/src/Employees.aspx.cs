@@ -126,7 +126,7 @@ public class Employees : BasePage
             allEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(loggedIdUser, true, false);
 
             if (allEmployees != null)
-                allEmployees.PrimaryKey = new DataColumn[] { allEmployees.Columns["id"] };
+                allEmployees.PrimaryKey = new DataColumn[] { allEmployees.Columns["idEmployees"] };
 
             if (allEmployees != null)
             {

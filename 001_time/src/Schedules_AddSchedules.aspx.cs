@@ -13,7 +13,7 @@ public partial class Schedules_AddSchedules : BasePage
 {
     protected void Button1_Click(object sender, EventArgs e)
     {
-        Page.Response.Redirect("WebShowSchedules.aspx");
+        Page.Response.Redirect("ShowSchedules.aspx");
     }
 
     /// <summary>

@@ -229,6 +229,16 @@ namespace Data
                 Param("@initials", initials), Param("@idSuperior", Ref(idSup)), Param("@workCity", Ref(workCity)), Param("@showdata", showdata));
         }
 
+        /// <summary>
+        /// The portal's employee page (AddNewEmployee): the fields it shows, on an existing employee.
+        /// </summary>
+        public int ChangeEmployeeWeb(string idEmployee, int number, string name, string idDepartment, string idProfile, DateTime dateBirth, DateTime joinDate, DateTime exitDate, string address, string postalCode, string personalHousePhone, string personalMobilePhone, string personalEmail, string companyEmail)
+        {
+            return UpdateWithParameters("Employees", "idEmployees", idEmployee, Param("@number", number), Param("@name", name), Param("@idDepartment", Ref(idDepartment)), Param("@idProfile", Ref(idProfile)),
+                Param("@dateBirth", dateBirth), Param("@joinDate", joinDate), Param("@exitDate", exitDate), Param("@address", address), Param("@postalCode", postalCode),
+                Param("@personalHousePhone", personalHousePhone), Param("@personalMobilePhone", personalMobilePhone), Param("@personalEmail", personalEmail), Param("@companyEmail", companyEmail));
+        }
+
         public int UpdateEmployeeAuxiliar(DateTime date, string idEmployee)
         {
             return UpdateWithParameters("Employees", "idEmployees", idEmployee, Param("@auxiliar", date));
@@ -314,15 +324,12 @@ namespace Data
         }
 
         /// <summary>
-        /// delete = true removes the employee (soft delete); false only disables him.
+        /// delete = true disables the employee (the list's disable button, the service's removal);
+        /// false enables him again (the list's enable button, shown on the disabled ones).
         /// </summary>
         public int delEmployee(string idEmp, bool delete)
         {
-            if (delete)
-            {
-                return deleteEmployee(idEmp);
-            }
-            return inactiveEmployee(idEmp);
+            return UpdateWithParameters("Employees", "idEmployees", idEmp, Param("@enable", !delete));
         }
 
         public int deleteEmployee(string idEmployees)

@@ -1091,6 +1091,15 @@ namespace DataLayer
             return dbEmployees.UpdateEmployeeWeb(number, name, gender, dateBirth, idDepartment, fiscalNumber, identityTicket, identityTicketDate, identityTicketCity, passportNumber, nationality, address, postalCode, city, personalHousePhone, personalMobilePhone, personalEmail, photo, enable, idEmployee, idProfile, socialSecurity, idAcademicDegree, workType, minWeekHours, codePrimavera, initials, idSup, workCity,showdata);
         }
 
+        /// <summary>
+        /// Altera o funcionário com os campos da página AddNewEmployee do portal
+        /// </summary>
+        /// <returns>as linhas afetadas</returns>
+        public int ChangeEmployeeWeb(string idEmployee, int number, string name, string idDepartment, string idProfile, DateTime dateBirth, DateTime joinDate, DateTime exitDate, string address, string postalCode, string personalHousePhone, string personalMobilePhone, string personalEmail, string companyEmail)
+        {
+            return dbEmployees.ChangeEmployeeWeb(idEmployee, number, name, idDepartment, idProfile, dateBirth, joinDate, exitDate, address, postalCode, personalHousePhone, personalMobilePhone, personalEmail, companyEmail);
+        }
+
 
         public int UpdateEmpWorkFunctions(string idWorkFunctions, string idEmployees)
         {

@@ -1077,7 +1077,10 @@ namespace SqlServerStandIn
                         int k = 0;
                         var ty = SqlType.FromTokens(a[0], ref k);
                         var srcType = TypeOfExpr(a[1]);
-                        return Fn(name.ToUpperInvariant() == "CONVERT" ? "tsql_convert" : "tsql_tryconvert", L(Str(ty.ToString())), a[1], a.Count > 2 ? a[2] : L(new Tok(TokKind.Number, "-1")), L(Str(srcType?.Name ?? "")));
+                        var converted = Fn(name.ToUpperInvariant() == "CONVERT" ? "tsql_convert" : "tsql_tryconvert", L(Str(ty.ToString())), a[1], a.Count > 2 ? a[2] : L(new Tok(TokKind.Number, "-1")), L(Str(srcType?.Name ?? "")));
+                        // A text result compares as the server's default collation does (case-insensitively)
+                        if (ty.IsString) converted.AddRange(L(Id("COLLATE"), Id("TSQL")));
+                        return converted;
                     }
                 case "DATEADD": return Fn("tsql_dateadd", L(Str(DatePartName(a[0]))), a[1], a[2]);
                 case "DATEDIFF": case "DATEDIFF_BIG": return Fn("tsql_datediff", L(Str(DatePartName(a[0]))), a[1], a[2]);

@@ -48,7 +48,7 @@ namespace Program.Tests
             Assert.Equal(8, System.Convert.ToInt32(row["number"]));
 
             db.delEmployee(idEmployee, true);
-            Assert.NotEqual(System.DBNull.Value, db.getEmployee(idEmployee).Rows[0]["deletedAt"]);
+            Assert.False(System.Convert.ToBoolean(db.getEmployee(idEmployee).Rows[0]["enable"]));
             Assert.Equal(0, db.GetEmployeesByDepartments(sales).Rows.Count);
         }
 

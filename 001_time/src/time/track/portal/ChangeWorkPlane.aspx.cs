@@ -82,7 +82,7 @@ namespace time.track.portal
 
             for (int i = 0; i < employees.Rows.Count; i++)
             {
-                string id = employees.Rows[i]["id"].ToString();
+                string id = employees.Rows[i]["idEmployees"].ToString();
                 string name = "";
                 name += employees.Rows[i]["name"].ToString();
 

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The portal's employees through the web host, behind the licence gate: a user whose employee
+    /// is in a sub-department logs in, creates employees on AddNewEmployee, edits one, and the list
+    /// shows them with their profile.
+    /// </summary>
+    [Collection("EncodedSettings")]
+    public class PortalEmployeesTests : IClassFixture<PortalSite>
+    {
+        private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
+        private const string RootDepartment = "623e6c22-5f51-469d-851e-818b95d5bf33";
+        private const string P = "ctl00$ContentPlaceHolder1$";
+        private readonly PortalSite _site;
+
+        public PortalEmployeesTests(PortalSite site)
+        {
+            _site = site;
+        }
+
+        [Fact]
+        public void AUserOfASubDepartmentLogsIn()
+        {
+            Browser browser = LogIn(NewDepartment("Sub " + Guid.NewGuid().ToString("N").Substring(0, 6)));
+
+            Assert.EndsWith("/Common/EditAcount.aspx", browser.LastUrl);
+        }
+
+        [Fact]
+        public void AnEmployeeIsCreatedAndEditedAndTheListShowsItWithItsProfile()
+        {
+            string department = "Dep " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string profile = "Turno " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string idDepartment = NewDepartment(department);
+            Execute("INSERT INTO Profile (idProfile, name, availableToAllDepartments) VALUES (NEWID(), @name, 1)", "@name", profile);
+            Browser browser = LogIn(idDepartment);
+
+            // New, from the list's New button: the page offers the next number.
+            const string List = "Employees/Employees.aspx";
+            string page = browser.Post(List, browser.Get(List), P + "Button1", "");
+            Assert.EndsWith("/Employees/AddNewEmployee.aspx", browser.LastUrl);
+            page = browser.Post("Employees/AddNewEmployee.aspx", page, Form(page, "ASPxTextBoxName", "Rui Costa", "ASPxComboBoxDepartment", Option(page, "ASPxComboBoxDepartment", department),
+                "ASPxComboBoxProfile", Option(page, "ASPxComboBoxProfile", profile), "ASPxTextBoxCard", "7001", "ButtonSave", ""));
+            Assert.Contains("AlertSuccess(", page);
+            string idEmployee = Scalar("SELECT idEmployees FROM Employees WHERE name = 'Rui Costa'").ToString();
+            Assert.Equal(idDepartment, Scalar("SELECT idDepartment FROM Employees WHERE idEmployees = '" + idEmployee + "'").ToString());
+            Assert.Equal("7001", Scalar("SELECT c.number FROM RfidCard c INNER JOIN EmployeeRfidCards e ON e.idRfidCard = c.idRfidCard WHERE e.idEmployees = '" + idEmployee + "'"));
+
+            // The list shows it with its profile; its edit button opens it.
+            page = browser.Get(List);
+            Assert.Contains("Rui Costa</td><td>" + department + "</td><td>" + profile + "</td>", page);
+            string edit = Regex.Match(page, "name=\"([^\"]*ImageEditUsers)\" id=\"[^\"]*\" rowId=\"" + idEmployee + "\"").Groups[1].Value;
+            page = browser.Post(List, page, edit + ".x", "1", edit + ".y", "1");
+            Assert.EndsWith("/Employees/AddNewEmployee.aspx", browser.LastUrl);
+
+            // An empty name is refused; then a new name and e-mail are saved.
+            string url = "Employees/AddNewEmployee.aspx?idEmployee=" + idEmployee;
+            string refused = browser.Post(url, page, Form(page, "ASPxTextBoxName", "", "ButtonSave", ""));
+            Assert.Contains("AlertWarning(", refused);
+            Assert.Equal("Rui Costa", Scalar("SELECT name FROM Employees WHERE idEmployees = '" + idEmployee + "'"));
+            page = browser.Post(url, page, Form(page, "ASPxTextBoxName", "Rui M. Costa", "ASPxTextBoxEmail", "rui@example.com", "ButtonSave", ""));
+            Assert.Contains("AlertSuccess(", page);
+            Assert.Equal("rui@example.com", Scalar("SELECT personalEmail FROM Employees WHERE idEmployees = '" + idEmployee + "' AND name = 'Rui M. Costa'"));
+
+            // The work plan change lists it; the list's disable button disables it.
+            Assert.Contains("Rui M. Costa", browser.Get("Schedules/ChangeWorkPlane.aspx"));
+            page = browser.Get(List);
+            string disable = Regex.Match(page, "rowId=\"" + idEmployee + "\"[^<]*/></td><td><input type=\"image\" name=\"([^\"]*ImageButtonDisable)\"").Groups[1].Value;
+            browser.Post(List, page, disable + ".x", "1", disable + ".y", "1");
+            Assert.False(Convert.ToBoolean(Scalar("SELECT enable FROM Employees WHERE idEmployees = '" + idEmployee + "'")));
+        }
+
+        /// <summary>
+        /// The page's text boxes and combo boxes as a browser posts them, with the given ones changed.
+        /// </summary>
+        private static string[] Form(string page, params string[] changes)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(page, "<input name=\"" + Regex.Escape(P) + "(\\w+)\" type=\"text\" value=\"([^\"]*)\""))
+            {
+                fields[input.Groups[1].Value] = WebUtility.HtmlDecode(input.Groups[2].Value);
+            }
+            foreach (Match select in Regex.Matches(page, "<select name=\"" + Regex.Escape(P) + "(\\w+)\".*?</select>", RegexOptions.Singleline))
+            {
+                fields[select.Groups[1].Value] = Regex.Match(select.Value, "<option selected=\"selected\" value=\"([^\"]*)\"|<option value=\"([^\"]*)\" selected=\"selected\"") is Match m && m.Success ? m.Groups[1].Value + m.Groups[2].Value : "-1";
+            }
+            for (int i = 0; i < changes.Length; i += 2)
+            {
+                fields[changes[i]] = changes[i + 1];
+            }
+            return fields.SelectMany(f => new[] { P + f.Key, f.Value }).ToArray();
+        }
+
+        /// <summary>The value the combo box posts for the item with the given text.</summary>
+        private static string Option(string page, string combo, string text)
+        {
+            Match select = Regex.Match(page, "<select name=\"" + Regex.Escape(P + combo) + "\".*?</select>", RegexOptions.Singleline);
+            Match option = Regex.Match(select.Value, "<option (?:selected=\"selected\" )?value=\"([^\"]*)\"(?: selected=\"selected\")?>\\s*" + Regex.Escape(text) + "\\s*</option>");
+            Assert.True(option.Success, select.Value);
+            return option.Groups[1].Value;
+        }
+
+        private string NewDepartment(string name)
+        {
+            string id = Guid.NewGuid().ToString();
+            Execute("INSERT INTO Department (idDepartment, name, idFather) VALUES (@id, @name, @father)", "@id", new Guid(id), "@name", name, "@father", new Guid(RootDepartment));
+            return id;
+        }
+
+        /// <summary>
+        /// Logs in an administrator whose own employee works in the given department.
+        /// </summary>
+        private Browser LogIn(string idDepartment)
+        {
+            string idEmployee = Guid.NewGuid().ToString();
+            Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@id, 'Chefe', @number, @dep, 1)", "@id", new Guid(idEmployee), "@number", new Random().Next(90000, 99999), "@dep", new Guid(idDepartment));
+            string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", idEmployee, "", true, true,
+                true, false, true, true, true, true, true, false, false);
+            db.addUserRoles(idUser, AdminRole);
+
+            Browser browser = new Browser(_site.Url);
+            string page = browser.Get("Common/FormLoginBehindGate.aspx");
+            page = browser.Post("Common/FormLoginBehindGate.aspx", page, "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+            Assert.True(page.Contains("class=\"menu\""), page);
+            return browser;
+        }
+
+        private void Execute(string sql, params object[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                for (int i = 0; i < parameters.Length; i += 2)
+                {
+                    command.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private object Scalar(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                return new SqlCommand(sql, connection).ExecuteScalar();
+            }
+        }
+    }
+}
