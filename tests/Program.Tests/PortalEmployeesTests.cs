@@ -35,6 +35,16 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TheExcelImportPageOpensAndRefusesTheUnlicensedModule()
+        {
+            Browser browser = LogIn(NewDepartment("Sub " + Guid.NewGuid().ToString("N").Substring(0, 6)));
+
+            string page = browser.Get("ImportExport/IntegrationExcel.aspx");
+            Assert.EndsWith("/ImportExport/IntegrationExcel.aspx", browser.LastUrl);
+            Assert.Contains("AlertWarning(\"<div>" + time.track.logic.Resources.Localization.Resx.ModuleNotPurchased, page);
+        }
+
+        [Fact]
         public void AnEmployeeIsCreatedAndEditedAndTheListShowsItWithItsProfile()
         {
             string department = "Dep " + Guid.NewGuid().ToString("N").Substring(0, 6);
