@@ -153,7 +153,7 @@ public class AddNewEmployee : BasePage
         ASPxLabelPhone.Text = Resx.Phone + ":";
         ASPxLabelMobilePhone.Text = Resx.MobilePhone + ":";
         ASPxLabelEmail.Text = Resx.Email + ":";
-        ASPxLabelCompanyEmail.Text = Resx.Email + ":";
+        ASPxLabelCompanyEmail.Text = Resx.CompanyEmail + ":";
         ButtonSave.Text = Resx.Save;
         ButtonBack.Text = Resx.Cancel;
     }
@@ -291,7 +291,7 @@ public class AddNewEmployee : BasePage
         {
             { "Number", "number", ASPxTextBoxNumber.Text }, { "Name", "name", ASPxTextBoxName.Text.Trim() }, { "Department", "department", ASPxComboBoxDepartment.Text },
             { "Address", "address", ASPxTextBoxAddress.Text }, { "PostalCode", "postalCode", ASPxTextBoxPostalCode.Text }, { "Phone", "personalHousePhone", ASPxTextBoxPhone.Text },
-            { "MobilePhone", "personalMobilePhone", ASPxTextBoxMobilePhone.Text }, { "Email", "personalEmail", ASPxTextBoxEmail.Text }, { "Email", "companyEmail", ASPxTextBoxCompanyEmail.Text }
+            { "MobilePhone", "personalMobilePhone", ASPxTextBoxMobilePhone.Text }, { "Email", "personalEmail", ASPxTextBoxEmail.Text }, { "CompanyEmail", "companyEmail", ASPxTextBoxCompanyEmail.Text }
         };
         for (int i = 0; i < fields.GetLength(0); i++)
         {
