@@ -2166,7 +2166,8 @@ namespace Data
         #endregion
 
         #region Zones
-        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND (ISNULL(@idZones, '') = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
+        // The zone reports read the id and the name as the first two columns.
+        private const string SQL_GET_Zones = "SET DATEFORMAT ymd SELECT idZones, name, active, startHour, endHour, idEmployees, radius, createdAt, updatedAt, deletedAt FROM Zones WHERE deletedAt IS NULL AND (ISNULL(@idZones, '') = '' OR CONVERT(nvarchar(36), idZones) = @idZones)";
         private const string SQL_GET_ZonesByIdEmployees = "SET DATEFORMAT ymd SELECT * FROM Zones WHERE deletedAt IS NULL AND idEmployees LIKE '%' + @idEmployee + '%'";
         private const string SQL_INSERT_Zones = "SET DATEFORMAT ymd INSERT INTO [Zones] (idZones, name, startHour, endHour, idEmployees, active, createdAt) VALUES (@id, @name, @startHour, @endHour, @idEmployees, 1, @now)";
         private const string SQL_UPDATE_Zones = "SET DATEFORMAT ymd UPDATE [Zones] SET name = @name, startHour = @startHour, endHour = @endHour, idEmployees = @idEmployees, updatedAt = @now WHERE idZones = @idZones AND deletedAt IS NULL";

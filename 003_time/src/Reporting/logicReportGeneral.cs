@@ -49,8 +49,11 @@ namespace Reporting
         /// late, lateTime, fault, extraHoursOriginalValue, extraHoursManualValue,
         /// packageHoursBalanceDayOriginal, packageHoursBalanceDayManual, absenceInfo, observations,
         /// closed, closedToEmployees); selectedEmployees one row per employee (idEmployees, number,
-        /// name, depName). The other tables are left as the caller passed them. With
-        /// showMovementsLocation each movement time carries its tag from GetMovementLocation.
+        /// name, depName). The summaries of the day resume pages take result's days of one kind:
+        /// table3 the days with extra hours (their employees in table8), table4 the days with a
+        /// late, table5 the days with a fault (their employees in table9). The other tables are
+        /// left as the caller passed them. With showMovementsLocation each movement time carries
+        /// its tag from GetMovementLocation.
         /// Errors are logged and swallowed, so callers may get partly filled tables.
         /// </summary>
         public static void ConsultData(Logic pLogic, ArrayList selectedIdEmployees, DateTime searchStart, DateTime searchStop, bool showAbsencesColor,
@@ -143,11 +146,46 @@ namespace Reporting
                         result.Rows.Add(row);
                     }
                 }
+
+                // A day's extra hours are its manual value when it has one, else the calculated one.
+                table3 = Days(result, day => !new[] { "", "00:00" }.Contains(day["extraHoursManualValue"].ToString() != "" ? day["extraHoursManualValue"].ToString() : day["extraHoursOriginalValue"].ToString()));
+                table8 = EmployeesOf(selectedEmployees, table3);
+                table4 = Days(result, day => day["late"].ToString() != "");
+                table5 = Days(result, day => day["fault"].ToString() == "1");
+                table9 = EmployeesOf(selectedEmployees, table5);
             }
             catch (Exception ex)
             {
                 Log.Error("logicReportGeneral.ConsultData", ex);
             }
+        }
+
+        /// <summary>The days of the day resume that are of one kind.</summary>
+        private static DataTable Days(DataTable result, Func<DataRow, bool> kind)
+        {
+            DataTable days = result.Clone();
+            foreach (DataRow day in result.Rows)
+            {
+                if (kind(day))
+                {
+                    days.ImportRow(day);
+                }
+            }
+            return days;
+        }
+
+        /// <summary>The selected employees who have some of the given days.</summary>
+        private static DataTable EmployeesOf(DataTable selectedEmployees, DataTable days)
+        {
+            DataTable employees = selectedEmployees.Clone();
+            foreach (DataRow employee in selectedEmployees.Rows)
+            {
+                if (days.Select(string.Format("idEmployees = '{0}'", employee["idEmployees"].ToString().Replace("'", "''"))).Length > 0)
+                {
+                    employees.ImportRow(employee);
+                }
+            }
+            return employees;
         }
 
         /// <summary>

@@ -66,17 +66,23 @@ namespace DevExpress.XtraPrinting.Export
                 ToXlsx(doc, fs, sheetName);
         }
 
-        /// <summary>One worksheet; each printed row of the document is a row, its texts in columns left to right.</summary>
+        /// <summary>
+        /// One worksheet; each printed row of the document is a row, each text in the column of its
+        /// left edge (the document's distinct left edges, left to right), so that texts printed one
+        /// under the other share a column.
+        /// </summary>
         public static void ToXlsx(PrintedDocument doc, Stream stream, string sheetName)
         {
             using (XLWorkbook wb = new XLWorkbook())
             {
                 IXLWorksheet ws = wb.Worksheets.Add(SheetName(sheetName));
+                List<DocumentItem[]> rows = doc.Pages.SelectMany(p => p.GetRowItems()).ToList();
+                List<double> lefts = rows.SelectMany(row => row).Select(i => Math.Round(i.X, 1)).Distinct().OrderBy(x => x).ToList();
                 int r = 1;
-                foreach (string[] row in AllRows(doc))
+                foreach (DocumentItem[] row in rows)
                 {
-                    for (int c = 0; c < row.Length; c++)
-                        ws.Cell(r, c + 1).SetValue(row[c] ?? "");
+                    foreach (DocumentItem item in row)
+                        ws.Cell(r, lefts.IndexOf(Math.Round(item.X, 1)) + 1).SetValue(item.Text ?? "");
                     r++;
                 }
                 wb.SaveAs(stream);

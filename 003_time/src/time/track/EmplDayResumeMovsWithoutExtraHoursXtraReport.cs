@@ -205,9 +205,9 @@ namespace time.track
             DataSource = employeeDetails;
 
             // The data table must contain at least one row. This line is outside the try block, so
-            // an empty table throws here. The initial binding uses the first row's idEmployee, and
+            // an empty table throws here. The initial binding uses the first row's idEmployees, and
             // the row-changed handler rebinds by number afterwards.
-            string filter = string.Format("idEmployee = '{0}'", result.Rows[0]["idEmployee"].ToString());
+            string filter = string.Format("idEmployees = '{0}'", result.Rows[0]["idEmployees"].ToString());
             System.Data.DataTable dtFilter = Utils.FilterTable(result.Copy(), filter);
 
             DetailReport.DataSource = dtFilter;

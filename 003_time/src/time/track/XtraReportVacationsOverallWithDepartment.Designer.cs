@@ -324,6 +324,7 @@ namespace time.track
             this.xrTableRow1.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellNumber,
             this.xrTableCellName,
+            this.xrTableCell6,
             this.xrTableCell21,
             this.xrTableCell20,
             this.xrTableCell22,
@@ -363,6 +364,7 @@ namespace time.track
             this.xrTableRow2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellNumberValue,
             this.xrTableCellNameValue,
+            this.xrTableCell1,
             this.xrTableCellDayValue1,
             this.xrTableCellDayValue2,
             this.xrTableCellDayValue3,
@@ -675,7 +677,7 @@ namespace time.track
             //
             this.xrTableCellTotalApproved.Name = "xrTableCellTotalApproved";
             this.xrTableCellTotalApproved.Text = "Total aprovadas:";
-            this.xrTableCellTotalApproved.Weight = 0.989263711893986D;
+            this.xrTableCellTotalApproved.Weight = 1.4158606913806466D;
             //
             // xrTableCellTotalApproved1
             //
@@ -1083,7 +1085,7 @@ namespace time.track
             //
             this.xrTableCellTotalNotApproved.Name = "xrTableCellTotalNotApproved";
             this.xrTableCellTotalNotApproved.Text = "Total por aprovar:";
-            this.xrTableCellTotalNotApproved.Weight = 0.989263711893986D;
+            this.xrTableCellTotalNotApproved.Weight = 1.4158606913806466D;
             //
             // xrTableCellTotalNotApproved1
             //
@@ -1243,12 +1245,14 @@ namespace time.track
             // xrTableCell1
             //
             this.xrTableCell1.Name = "xrTableCell1";
-            this.xrTableCell1.Weight = 1D;
+            this.xrTableCell1.Text = "[depName]";
+            this.xrTableCell1.Weight = 0.2915938087622267D;
             //
             // xrTableCell6
             //
             this.xrTableCell6.Name = "xrTableCell6";
-            this.xrTableCell6.Weight = 1D;
+            this.xrTableCell6.Text = "Departamento";
+            this.xrTableCell6.Weight = 0.5486956703858761D;
             this.DetailReport.DataSourceRowChanged += new DevExpress.XtraReports.UI.DataSourceRowEventHandler(this.DetailReport_DataSourceRowChanged);
             this.DataSourceRowChanged += new DevExpress.XtraReports.UI.DataSourceRowEventHandler(this.XtraReportVacationsOverallWithDepartment_DataSourceRowChanged);
             this.xrTableCellDayValue1.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.xrTableCellDayValue1_BeforePrint);

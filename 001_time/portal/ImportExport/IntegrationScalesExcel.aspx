@@ -1,0 +1,13 @@
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track_portal.ImportExport.IntegrationScalesExcel" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
+    <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
+    <asp:Button ID="ButtonUploadDocument" runat="server" />
+    <asp:FileUpload ID="FileUploadDocument" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
+    <dx:ASPxButton ID="ASPxButtonExportTemplate" runat="server" OnClick="ASPxButtonExportTemplate_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+</asp:Content>
