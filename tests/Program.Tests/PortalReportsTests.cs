@@ -73,6 +73,53 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The vacations map in the layout with departments (ShowEmployeesDepartmentInAllReports):
+        /// each employee with the department and the vacation days.
+        /// </summary>
+        [Fact]
+        public void TheVacationsMapWithDepartmentsPrintsEachEmployeesDepartmentAndDays()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            db.addEmployeeVacations(employees[0], new DateTime(2026, 12, 1), new DateTime(2026, 12, 3), 3, "", true, "", out _, true);
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                new SqlCommand("INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES (NEWID(), N'ShowEmployeesDepartmentInAllReports', N'True', N'False', GETDATE())", connection).ExecuteNonQuery();
+            }
+            Browser browser = LogIn(AdminRole, out _);
+
+            const string Url = "Reports/ReportVacationsOverall.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$N", employees[1],
+                P + "ddNodes$TreeDeps$S", employees[0], P + "ddNodes$TreeDeps$S", employees[1],
+                P + "ASPxComboBoxYear", Option(page, "ASPxComboBoxYear", "2026"), P + "ASPxComboBoxPeriod", Options(page, "ASPxComboBoxPeriod")[0],
+                P + "ASPxComboBoxMonth", Options(page, "ASPxComboBoxMonth")[11], P + "ASPxButtonReport", "x");
+            string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
+
+            Assert.Contains("Departamento", document);
+            Assert.Matches("Ana Lima</td><td>Sales</td><td>F</td><td>F</td><td>F</td><td></td>", document);
+            Assert.Matches("Rui Costa</td><td>Sales</td><td></td>", document);
+        }
+
+        private static string[] Options(string page, string combo)
+        {
+            string select = Regex.Match(page, "<select name=\"" + Regex.Escape(P + combo) + "\"[\\s\\S]*?</select>").Value;
+            MatchCollection options = Regex.Matches(select, "<option (?:selected=\"selected\" )?value=\"([^\"]*)\"");
+            string[] values = new string[options.Count];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = options[i].Groups[1].Value;
+            }
+            return values;
+        }
+
+        private static string Option(string page, string combo, string text)
+        {
+            return Regex.Match(page, "<option (?:selected=\"selected\" )?value=\"([^\"]*)\"(?: selected=\"selected\")?>\\s*" + text + "\\s*</option>").Groups[1].Value;
+        }
+
+        /// <summary>
         /// The page with both employees checked in its tree and December's first two days, after its
         /// report button: the document its viewer shows (none when the page found no data).
         /// </summary>
