@@ -72,6 +72,24 @@ namespace Program.Tests
             Assert.InRange(page.IndexOf("19:00"), ana, rui);
         }
 
+        /// <summary>The treatment page lists the chosen employees' days, each with its movements.</summary>
+        [Fact]
+        public void TheTreatmentPageListsEachEmployeesDays()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            Browser browser = LogIn(AdminRole, out _);
+
+            const string Url = "Employees/Regularizacao.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$N", employees[1],
+                P + "ddNodes$TreeDeps$S", employees[0], P + "ddNodes$TreeDeps$S", employees[1],
+                P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-02", P + "ASPxButtonConsult", "x");
+            string grid = page.Substring(Math.Max(0, page.IndexOf("gridExceptionList")));
+
+            Assert.Matches("<td>2026-12-01</td><td>41</td><td>Ana Lima</td><td>Sales</td><td>09:15</td><td>19:00</td>", grid);
+            Assert.Matches("<td>2026-12-02</td><td>42</td><td>Rui Costa</td>", grid);
+        }
+
         /// <summary>
         /// The vacations map in the layout with departments (ShowEmployeesDepartmentInAllReports):
         /// each employee with the department and the vacation days.

@@ -48,7 +48,9 @@ namespace Reporting
         /// depName, date, schedule, movEntry1..5/movExit1..5 as HH:mm, expectedHours, efectiveHours,
         /// late, lateTime, fault, extraHoursOriginalValue, extraHoursManualValue,
         /// packageHoursBalanceDayOriginal, packageHoursBalanceDayManual, absenceInfo, observations,
-        /// closed, closedToEmployees); selectedEmployees one row per employee (idEmployees, number,
+        /// closed, closedToEmployees, and for the treatment grid idWorkResume, idEmployee, exists,
+        /// backColor, textColor, efectiveWorkHoursManual(Value), startOfDay, endOfDay and the stored
+        /// m1..m10); selectedEmployees one row per employee (idEmployees, number,
         /// name, depName). The summaries of the day resume pages take result's days of one kind:
         /// table3 the days with extra hours (their employees in table8), table4 the days with a
         /// late, table5 the days with a fault (their employees in table9). The other tables are
@@ -78,6 +80,16 @@ namespace Reporting
                     "packageHoursBalanceDayOriginal", "packageHoursBalanceDayManual", "absenceInfo", "observations", "closed", "closedToEmployees" })
                 {
                     result.Columns.Add(column, typeof(string));
+                }
+                // What the treatment grid edits the day by: its row, its employee, its bounds and
+                // stored movements, its colours and its manual worked time.
+                foreach (string column in new[] { "idWorkResume", "idEmployee", "exists", "backColor", "textColor", "idHoursPackageResume", "efectiveWorkHoursManual", "efectiveWorkHoursManualValue" })
+                {
+                    result.Columns.Add(column, typeof(string));
+                }
+                foreach (string column in new[] { "startOfDay", "endOfDay", "m1", "m2", "m3", "m4", "m5", "m6", "m7", "m8", "m9", "m10" })
+                {
+                    result.Columns.Add(column, typeof(DateTime));
                 }
                 selectedEmployees = new DataTable();
                 foreach (string column in new[] { "idEmployees", "number", "name", "depName" })
@@ -143,6 +155,20 @@ namespace Reporting
                         row["observations"] = observations;
                         row["closed"] = SharedUtils.GetBool(day["closedState"], false) ? "1" : "0";
                         row["closedToEmployees"] = SharedUtils.GetBool(day["closedToEmployeesState"], false) ? "1" : "0";
+                        row["idWorkResume"] = day["idWorkResume"].ToString();
+                        row["idEmployee"] = idEmployee.ToString();
+                        row["exists"] = bool.TrueString;
+                        row["backColor"] = day["backColor"].ToString();
+                        row["textColor"] = day["textColor"].ToString();
+                        row["idHoursPackageResume"] = "";
+                        row["efectiveWorkHoursManual"] = SharedUtils.GetBool(day["efectiveWorkHoursManual"], false).ToString();
+                        row["efectiveWorkHoursManualValue"] = Hours(day["efectiveWorkHoursManualValue"]);
+                        row["startOfDay"] = SharedUtils.GetDateTime(day["startOfDay"]);
+                        row["endOfDay"] = SharedUtils.GetDateTime(day["endOfDay"]);
+                        for (int i = 1; i <= 10; i++)
+                        {
+                            row["m" + i] = SharedUtils.GetDateTime(day["m" + i]);
+                        }
                         result.Rows.Add(row);
                     }
                 }
