@@ -48,9 +48,14 @@ namespace Reporting
         /// depName, date, schedule, movEntry1..5/movExit1..5 as HH:mm, expectedHours, efectiveHours,
         /// late, lateTime, fault, extraHoursOriginalValue, extraHoursManualValue,
         /// packageHoursBalanceDayOriginal, packageHoursBalanceDayManual, absenceInfo, observations,
-        /// closed, closedToEmployees); selectedEmployees one row per employee (idEmployees, number,
-        /// name, depName). The other tables are left as the caller passed them. With
-        /// showMovementsLocation each movement time carries its tag from GetMovementLocation.
+        /// closed, closedToEmployees, and for the treatment grid idWorkResume, idEmployee, exists,
+        /// backColor, textColor, efectiveWorkHoursManual(Value), startOfDay, endOfDay and the stored
+        /// m1..m10); selectedEmployees one row per employee (idEmployees, number,
+        /// name, depName). The summaries of the day resume pages take result's days of one kind:
+        /// table3 the days with extra hours (their employees in table8), table4 the days with a
+        /// late, table5 the days with a fault (their employees in table9). The other tables are
+        /// left as the caller passed them. With showMovementsLocation each movement time carries
+        /// its tag from GetMovementLocation.
         /// Errors are logged and swallowed, so callers may get partly filled tables.
         /// </summary>
         public static void ConsultData(Logic pLogic, ArrayList selectedIdEmployees, DateTime searchStart, DateTime searchStop, bool showAbsencesColor,
@@ -75,6 +80,16 @@ namespace Reporting
                     "packageHoursBalanceDayOriginal", "packageHoursBalanceDayManual", "absenceInfo", "observations", "closed", "closedToEmployees" })
                 {
                     result.Columns.Add(column, typeof(string));
+                }
+                // What the treatment grid edits the day by: its row, its employee, its bounds and
+                // stored movements, its colours and its manual worked time.
+                foreach (string column in new[] { "idWorkResume", "idEmployee", "exists", "backColor", "textColor", "idHoursPackageResume", "efectiveWorkHoursManual", "efectiveWorkHoursManualValue" })
+                {
+                    result.Columns.Add(column, typeof(string));
+                }
+                foreach (string column in new[] { "startOfDay", "endOfDay", "m1", "m2", "m3", "m4", "m5", "m6", "m7", "m8", "m9", "m10" })
+                {
+                    result.Columns.Add(column, typeof(DateTime));
                 }
                 selectedEmployees = new DataTable();
                 foreach (string column in new[] { "idEmployees", "number", "name", "depName" })
@@ -140,14 +155,63 @@ namespace Reporting
                         row["observations"] = observations;
                         row["closed"] = SharedUtils.GetBool(day["closedState"], false) ? "1" : "0";
                         row["closedToEmployees"] = SharedUtils.GetBool(day["closedToEmployeesState"], false) ? "1" : "0";
+                        row["idWorkResume"] = day["idWorkResume"].ToString();
+                        row["idEmployee"] = idEmployee.ToString();
+                        row["exists"] = bool.TrueString;
+                        row["backColor"] = day["backColor"].ToString();
+                        row["textColor"] = day["textColor"].ToString();
+                        row["idHoursPackageResume"] = "";
+                        row["efectiveWorkHoursManual"] = SharedUtils.GetBool(day["efectiveWorkHoursManual"], false).ToString();
+                        row["efectiveWorkHoursManualValue"] = Hours(day["efectiveWorkHoursManualValue"]);
+                        row["startOfDay"] = SharedUtils.GetDateTime(day["startOfDay"]);
+                        row["endOfDay"] = SharedUtils.GetDateTime(day["endOfDay"]);
+                        for (int i = 1; i <= 10; i++)
+                        {
+                            row["m" + i] = SharedUtils.GetDateTime(day["m" + i]);
+                        }
                         result.Rows.Add(row);
                     }
                 }
+
+                // A day's extra hours are its manual value when it has one, else the calculated one.
+                table3 = Days(result, day => !new[] { "", "00:00" }.Contains(day["extraHoursManualValue"].ToString() != "" ? day["extraHoursManualValue"].ToString() : day["extraHoursOriginalValue"].ToString()));
+                table8 = EmployeesOf(selectedEmployees, table3);
+                table4 = Days(result, day => day["late"].ToString() != "");
+                table5 = Days(result, day => day["fault"].ToString() == "1");
+                table9 = EmployeesOf(selectedEmployees, table5);
             }
             catch (Exception ex)
             {
                 Log.Error("logicReportGeneral.ConsultData", ex);
             }
+        }
+
+        /// <summary>The days of the day resume that are of one kind.</summary>
+        private static DataTable Days(DataTable result, Func<DataRow, bool> kind)
+        {
+            DataTable days = result.Clone();
+            foreach (DataRow day in result.Rows)
+            {
+                if (kind(day))
+                {
+                    days.ImportRow(day);
+                }
+            }
+            return days;
+        }
+
+        /// <summary>The selected employees who have some of the given days.</summary>
+        private static DataTable EmployeesOf(DataTable selectedEmployees, DataTable days)
+        {
+            DataTable employees = selectedEmployees.Clone();
+            foreach (DataRow employee in selectedEmployees.Rows)
+            {
+                if (days.Select(string.Format("idEmployees = '{0}'", employee["idEmployees"].ToString().Replace("'", "''"))).Length > 0)
+                {
+                    employees.ImportRow(employee);
+                }
+            }
+            return employees;
         }
 
         /// <summary>
