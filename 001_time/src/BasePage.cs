@@ -307,7 +307,8 @@ public class BasePage : Page
 
     public DateTime dateEmployeeEdit
     {
-        get { return (DateTime)Session["dateEmployeeEdit"]; }
+        // A panel opened before its page chose a day works on today.
+        get { if (Session["dateEmployeeEdit"] == null) return DateTime.Now; else return (DateTime)Session["dateEmployeeEdit"]; }
         set { Session.Add("dateEmployeeEdit", value); }
     }
 

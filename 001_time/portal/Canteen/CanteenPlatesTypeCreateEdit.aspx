@@ -10,6 +10,7 @@
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsBehavior AllowFocusedNode="true" />
                 <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>

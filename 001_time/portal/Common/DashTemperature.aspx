@@ -5,5 +5,9 @@
     <asp:Label ID="Label28" runat="server" />
     <div id="divOnlineTemperatureElevated" runat="server"></div>
     <div id="divOnlineTemperatureNormal" runat="server"></div>
+    <iframe id="frameDashTemperature" src="../Temperature/DashTemperatureSource.aspx" style="width: 100%; height: 400px; border: 0;"></iframe>
+    <script type="text/javascript">
+        function LoadDataUpdateCharts() { document.getElementById('frameDashTemperature').src = '../Temperature/DashTemperatureSource.aspx'; }
+    </script>
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList_SelectedIndexChanged" />
 </asp:Content>

@@ -1,5 +1,9 @@
-<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ApproveMoviments" %>
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="false" Inherits="ApproveMoviments" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function showPanelNew() { openPanel('PanelAddMoviments.aspx'); }
+        function showPanelAddMovements() { openPanel('PanelAddMovimentsMultipleEmployees.aspx'); }
+    </script>
     <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Panel ID="GridPanel" runat="server" />

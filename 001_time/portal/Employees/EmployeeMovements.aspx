@@ -1,5 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Employees_EmployeeMovements" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function showPanelNew() { openPanel('PanelAddMoviments.aspx'); }
+        function showPanel() { openPanel('PanelEditMoviments.aspx'); }
+    </script>
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -7,6 +11,7 @@
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsBehavior AllowFocusedNode="true" />
                 <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>

@@ -6,6 +6,10 @@
     <title>Portal</title>
     <link href="../Common/portal.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="../Common/alerts.js"></script>
+    <script type="text/javascript" src="../Common/panels.js"></script>
+    <script type="text/javascript">
+        function showPanelNew() { openPanel('PanelAddTaskManagementEmployeesOrMachinesMovements.aspx'); }
+    </script>
 </head>
 <body>
     <div id="alertBox"></div>

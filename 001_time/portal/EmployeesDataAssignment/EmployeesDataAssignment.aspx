@@ -1,5 +1,25 @@
-<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="EmployeesDataAssignment" %>
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="false" Inherits="EmployeesDataAssignment" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function showPanelDepartment() { openPanel('PanelDepartments.aspx'); }
+        function showPanelSchedule() { openPanel('PanelSchedules.aspx'); }
+        function showPanelAutomaticInOut() { openPanel('PanelAutomaticInOut.aspx'); }
+        function showPanelLeaders() { openPanel('PanelLeaders.aspx'); }
+        function showPanelVacations() { openPanel('PanelVacations.aspx'); }
+        function showPanelPackageHours() { openPanel('PanelPackageHours.aspx'); }
+        function showPanelProfessionalCategory() { openPanel('PanelProfessionalCategory.aspx'); }
+        function showPanelCompetences() { openPanel('PanelCompetences.aspx'); }
+        function showPanelTraining() { openPanel('PanelTraining.aspx'); }
+        function showPanelMaritalStatus() { openPanel('PanelMaritalStatus.aspx'); }
+        function showPanelGender() { openPanel('PanelGender.aspx'); }
+        function showPanelZones() { openPanel('PanelZones.aspx'); }
+        function showPanelTasks() { openPanel('PanelTasks.aspx'); }
+        function showPanelEmployeesTypeExtraHours() { openPanel('PanelEmployeesTypeExtraHours.aspx'); }
+        function showPanelWorkCity() { openPanel('PanelWorkCity.aspx'); }
+        function showPanelProofOfLife() { openPanel('PanelProofOfLife.aspx'); }
+        function showPanelDocumentsType() { openPanel('PanelDocumentsType.aspx'); }
+        function showPanelScalesServices() { openPanel('PanelScalesServices.aspx'); }
+    </script>
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Panel ID="GridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />

@@ -12,6 +12,7 @@
     <form id="form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+            <SettingsBehavior AllowFocusedNode="true" />
             <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
         </dx:ASPxTreeList>
         <asp:Panel ID="MainPanel" runat="server" />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="MaterialRequestDetails" %>
+<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="false" Inherits="MaterialRequestDetails" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="MainPanel" runat="server" />
@@ -9,6 +9,7 @@
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsBehavior AllowFocusedNode="true" />
                 <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>

@@ -1,5 +1,8 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Schedules_ShowExceptions" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function showPanel() { openPanel('../Employees/PanelEditMoviments.aspx'); }
+    </script>
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Panel ID="MainGridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />

@@ -30,6 +30,7 @@
     <dx:ASPxDropDownEdit ID="ddNodesEmployees" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDepsEmployees" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+                <SettingsBehavior AllowFocusedNode="true" />
                 <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>

@@ -1,5 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="TaskManagement_TaskManagementSectorsMovements" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function showPanelNew() { openPanel('../Employees/PanelAddTaskManagementEmployeesOrMachinesMovements.aspx'); }
+        function showPanel() { openPanel('../Employees/PanelEditTaskManagementEmployeesOrMachinesMovements.aspx'); }
+    </script>
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

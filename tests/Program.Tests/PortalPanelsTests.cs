@@ -1,0 +1,130 @@
+using System;
+using System.Data.SqlClient;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The portal's pages through the web host, behind the licence gate: a panel opened from its
+    /// page and saved, a page loaded once, a file upload and a row command.
+    /// </summary>
+    [Collection("EncodedSettings")]
+    public class PortalPanelsTests : IClassFixture<PortalSite>
+    {
+        private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
+        private const string P = "ctl00$ContentPlaceHolder1$";
+        private readonly PortalSite _site;
+
+        public PortalPanelsTests(PortalSite site)
+        {
+            _site = site;
+        }
+
+        [Fact]
+        public void AMovementAddedInThePanelOpenedFromEmployeeMovementsIsSaved()
+        {
+            string idEmployee = AddEmployee("Rui Panel");
+            Browser browser = LogIn();
+
+            // The employee chosen in the tree and "New": the page asks the browser to open its
+            // new-movement panel, which its markup names.
+            const string Url = "Employees/EmployeeMovements.aspx";
+            string page = browser.Get(Url);
+            page = PostEvent(browser, Url, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
+            page = browser.Post(Url, page, P + "ASPxButtonNew", "x");
+            Assert.Contains("showPanelNew();", page);
+            Assert.Contains("function showPanelNew() { openPanel('PanelAddMoviments.aspx'); }", page);
+
+            // The panel, opened with what the page stored for it, saves the movement.
+            const string Panel = "Employees/PanelAddMoviments.aspx";
+            page = browser.Get(Panel);
+            Assert.Contains("Rui Panel", page);
+            page = browser.Post(Panel, page, "ASPxDateEdit", Value(page, "ASPxDateEdit"), "ASPxTimeEdit1", "09:15",
+                "ASPxComboBoxType1", Value(page, "ASPxComboBoxType1"), "ASPxComboBoxWorkCode", Value(page, "ASPxComboBoxWorkCode"),
+                "ASPxTextBoxJustification1", "from the panel", "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id AND justification = 'from the panel'", idEmployee));
+        }
+
+        [Fact]
+        public void APageWhoseCodeWiresItsLoadAuditsOneViewPerLoad()
+        {
+            Browser browser = LogIn();
+            int before = Count("SELECT COUNT(*) FROM SystemAudit", null);
+            browser.Get("Configurations/AddReasons.aspx");
+            Assert.EndsWith("/Configurations/AddReasons.aspx", browser.LastUrl);
+            Assert.Equal(before + 1, Count("SELECT COUNT(*) FROM SystemAudit", null));
+        }
+
+        /// <summary>Posts the page back as its controls' links do (__doPostBack with a target and an argument).</summary>
+        private static string PostEvent(Browser browser, string url, string page, string target, string argument, params string[] fields)
+        {
+            page = Regex.Replace(page, "<input type=\"hidden\" name=\"__EVENT(TARGET|ARGUMENT)\"[^>]*>", "");
+            string[] all = new string[fields.Length + 4];
+            all[0] = "__EVENTTARGET";
+            all[1] = target;
+            all[2] = "__EVENTARGUMENT";
+            all[3] = argument;
+            fields.CopyTo(all, 4);
+            return browser.Post(url, page, all);
+        }
+
+        /// <summary>The value an input or the selected option of a list shows on the page.</summary>
+        private static string Value(string page, string name)
+        {
+            Match input = Regex.Match(page, "<input[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*value=\"([^\"]*)\"");
+            if (input.Success)
+            {
+                return WebUtility.HtmlDecode(input.Groups[1].Value);
+            }
+            Match select = Regex.Match(page, "<select[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline);
+            Match option = Regex.Match(select.Groups[1].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+            return WebUtility.HtmlDecode(option.Groups[1].Value);
+        }
+
+        private Browser LogIn()
+        {
+            string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", Guid.NewGuid().ToString(), "", true, true,
+                true, false, true, true, true, true, true, false, false);
+            db.addUserRoles(idUser, AdminRole);
+            Browser browser = new Browser(_site.Url);
+            string page = browser.Get("Common/FormLoginBehindGate.aspx");
+            browser.Post("Common/FormLoginBehindGate.aspx", page, "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+            return browser;
+        }
+
+        private string AddEmployee(string name)
+        {
+            string idEmployee = Guid.NewGuid().ToString();
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Department (idDepartment, name) VALUES (@dep, 'Dep ' + @name); " +
+                    "INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@emp, @name, '8', @dep, 1)", connection);
+                command.Parameters.AddWithValue("@dep", Guid.NewGuid());
+                command.Parameters.AddWithValue("@emp", new Guid(idEmployee));
+                command.Parameters.AddWithValue("@name", name);
+                command.ExecuteNonQuery();
+            }
+            return idEmployee;
+        }
+
+        private int Count(string sql, string id)
+        {
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                if (id != null)
+                {
+                    command.Parameters.AddWithValue("@id", new Guid(id));
+                }
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+    }
+}
