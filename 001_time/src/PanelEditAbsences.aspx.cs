@@ -125,9 +125,9 @@ public partial class PanelEditAbsences : BasePage
     {
         var startOfDay = new DateTime();
         var endOfDay = new DateTime();
-        // "-1" means no treated day is selected. Both bounds then stay at DateTime.MinValue and
+        // "-1" (or none) means no treated day is selected. Both bounds then stay at DateTime.MinValue and
         // the query gets that range.
-        if (idExceptionTrated != "-1")
+        if ((idExceptionTrated ?? "-1") != "-1")
         {
             // Only the first matching work-resume row supplies the day bounds.
             var dayException = dtResultTreatment.Select(string.Format("idWorkResume = '{0}'", idExceptionTrated));

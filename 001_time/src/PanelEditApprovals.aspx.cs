@@ -130,7 +130,7 @@ public partial class PanelEditApprovals : BasePage
 
         // Unless a treatment row is chosen, minDate, maxDate and dateTreatment stay at
         // DateTime.MinValue, and every query below runs with that value.
-        if (idExceptionTrated != "-1")
+        if ((idExceptionTrated ?? "-1") != "-1")
         {
             // The id is placed inside a quoted filter literal, so it must not contain a single
             // quote.

@@ -147,7 +147,7 @@ public class PanelEditVacations : BasePage
     {
         DateTime startDate = new DateTime(), endDate = new DateTime();
 
-        if (idExceptionTrated != "-1")
+        if ((idExceptionTrated ?? "-1") != "-1")
         {
             DataRow[] findWorkResume = dtResultTreatment.Select($"idWorkResume = '{idExceptionTrated}'");
             if (findWorkResume != null && findWorkResume.Length > 0)

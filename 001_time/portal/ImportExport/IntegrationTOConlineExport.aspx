@@ -5,8 +5,9 @@
     <asp:Panel ID="MainGridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
-    <asp:Button ID="ButtonUploadDocument" runat="server" />
+    <asp:Button ID="ButtonUploadDocument" runat="server" ClientIDMode="Static" OnClick="UploadFile" style="display: none" />
     <asp:FileUpload ID="FileUploadDocument" runat="server" />
+    <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelFile" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxFile" runat="server" />

@@ -6,8 +6,9 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:Button ID="ButtonUploadDocument" runat="server" />
+    <asp:Button ID="ButtonUploadDocument" runat="server" ClientIDMode="Static" OnClick="UploadFile" style="display: none" />
     <asp:FileUpload ID="FileUploadDocument" runat="server" />
+    <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <dx:ASPxButton ID="ASPxButton1" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />

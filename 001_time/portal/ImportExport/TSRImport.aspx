@@ -6,15 +6,17 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:Button ID="ButtonUploadDocument" runat="server" />
+    <asp:Button ID="ButtonUploadDocument" runat="server" ClientIDMode="Static" OnClick="UploadFile" style="display: none" />
     <asp:FileUpload ID="FileUploadDocument" runat="server" />
+    <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <dx:ASPxButton ID="ASPxButton1" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:Button ID="Button1" runat="server" />
+    <asp:Button ID="Button1" runat="server" ClientIDMode="Static" OnClick="UploadFile2" style="display: none" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
+    <script type="text/javascript">function UploadFile2(fileUpload) { if (fileUpload.value != '') { document.getElementById('Button1').click(); } }</script>
     <asp:Label ID="Label4" runat="server" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
     <dx:ASPxGridView ID="ASPxGridView2" runat="server" />

@@ -37,8 +37,10 @@
             <dx:GridViewDataTextColumn Name="Apagar" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageButtonDelete" runat="server" AlternateText="Apagar" OnCommand="ImageButtonDelete_Command" CommandArgument='<%# Eval("idMaterialRequestFiles") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <asp:Button ID="btnUpload" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" ClientIDMode="Static" OnClick="UploadFile" style="display: none" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
+    <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
+    <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
     <asp:Label ID="lblMessage" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />

@@ -18,6 +18,8 @@
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
     <asp:FileUpload ID="FileUploadIcon" runat="server" />
+    <asp:Button ID="ButtonUploadIcon" runat="server" ClientIDMode="Static" OnClick="UploadFileIcon" style="display: none" />
+    <script type="text/javascript">function UploadFileIcon(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadIcon').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxButton ID="ASPxButtonDeletePhoto" runat="server" OnClick="ASPxButtonDeletePhoto_Click" />

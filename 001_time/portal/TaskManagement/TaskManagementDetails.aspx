@@ -43,8 +43,9 @@
     <dx:ASPxCallbackPanel ID="ASPxCallbackPanel1" runat="server" OnCallback="ASPxCallbackPanel1_Callback" />
     <dx:ASPxImage ID="ASPxImagePhoto" runat="server" />
     <asp:Table ID="Table1" runat="server" />
-    <asp:Button ID="ButtonUploadIcon" runat="server" />
+    <asp:Button ID="ButtonUploadIcon" runat="server" ClientIDMode="Static" OnClick="UploadFileIcon" style="display: none" />
     <asp:FileUpload ID="FileUploadIcon" runat="server" />
+    <script type="text/javascript">function UploadFileIcon(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadIcon').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonGenerateBarcode" runat="server" OnClick="ASPxButtonGenerateBarcode_Click" />
     <dx:ASPxLabel ID="ASPxLabelExpectedHours" runat="server" />

@@ -29,8 +29,10 @@
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" ClientIDMode="Static" OnClick="UploadFile" style="display: none" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
+    <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
+    <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
     <asp:Label ID="lblMessage" runat="server" />
     <dx:ASPxButton ID="ButtonAddNewWarning" runat="server" OnClick="ButtonAddNewWarning_Click" />
 </asp:Content>

@@ -27,8 +27,9 @@
         <dx:ASPxLabel ID="ASPxLabelStartHour" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEditStartHour" runat="server" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxDaysFollow" runat="server" />
-        <asp:Button ID="ButtonUploadDocument" runat="server" />
+        <asp:Button ID="ButtonUploadDocument" runat="server" ClientIDMode="Static" OnClick="UploadFileDocument" style="display: none" />
         <asp:FileUpload ID="FileUploadDocument" runat="server" />
+        <script type="text/javascript">function UploadFileDocument(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
         <asp:Label ID="Label1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelReason" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxMotivo" runat="server" />

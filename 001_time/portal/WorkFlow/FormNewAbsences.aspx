@@ -21,8 +21,10 @@
     <dx:ASPxButton ID="ButtonBack" runat="server" />
     <dx:ASPxButton ID="ButtonSave" runat="server" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
+    <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
+    <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
     <asp:Label ID="Label28" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" ClientIDMode="Static" OnClick="UploadFile" style="display: none" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
