@@ -9,7 +9,7 @@
     <dx:ASPxLabel ID="ASPxLabelFather" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
-            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnNodeClick="TreeDeps_NodeClick">
                 <SettingsBehavior AllowFocusedNode="true" />
                 <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
             </dx:ASPxTreeList>

@@ -1,5 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.Schedules_EditMonthPlane" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <script type="text/javascript">
         function showPanel() { openPanel('AddMonthScale.aspx'); }
     </script>
@@ -10,8 +11,8 @@
             <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="code" />
             <dx:GridViewDataTextColumn FieldName="availableToAll" Name="availableToAll" Caption="availableToAll" />
             <dx:GridViewDataTextColumn FieldName="active" Name="active" Caption="active" />
-            <dx:GridViewDataTextColumn FieldName="edit" Name="edit" Caption="edit" />
-            <dx:GridViewDataTextColumn FieldName="delete" Name="delete" Caption="delete" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditProfile" runat="server" AlternateText="edit" OnCommand="ImageEditProfile_Command" CommandArgument='<%# Eval("idProfile") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeletePlane" runat="server" AlternateText="delete" OnCommand="ImageDeletePlane_Command" CommandArgument='<%# Eval("idProfile") + ";" + Eval("name") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasAvailable" runat="server" AlternateText="HasAvailable" /><asp:Image ID="ImageNotHasAvailable" runat="server" AlternateText="NotHasAvailable" /><asp:Image ID="ImageHasActive" runat="server" AlternateText="HasActive" /><asp:Image ID="ImageNotHasActive" runat="server" AlternateText="NotHasActive" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

@@ -14,13 +14,22 @@
 <body>
     <div id="alertBox"></div>
     <form id="form1" runat="server">
+        <input type="hidden" id="confirm_value" name="confirm_value" />
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
         <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+        <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+            <Columns>
+                <dx:GridViewDataTextColumn FieldName="startDate" Name="startDate" Caption="startDate" />
+                <dx:GridViewDataTextColumn FieldName="endDate" Name="endDate" Caption="endDate" />
+                <dx:GridViewDataTextColumn FieldName="numberDays" Name="numberDays" Caption="numberDays" />
+                <dx:GridViewDataTextColumn Name="edit" Caption="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditProfile" runat="server" AlternateText="edit" OnCommand="ImageEditProfile_Command" CommandArgument='<%# Eval("idVacations") + ";" + Eval("idEmployees") + ";" + Eval("startDate") + ";" + Eval("endDate") + ";" + Eval("numberDays") + ";" + Eval("comments") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+                <dx:GridViewDataTextColumn Name="delete" Caption="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeletePlane" runat="server" AlternateText="delete" OnCommand="ImageDeletePlane_Command" CommandArgument='<%# Eval("idVacations") + ";" + Eval("idEmployees") + ";" + Eval("numberDays") + ";" + Eval("startDate") + ";" + Eval("endDate") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            </Columns>
+        </dx:ASPxGridView>
     </form>
 </body>
 </html>

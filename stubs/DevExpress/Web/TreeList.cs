@@ -269,12 +269,15 @@ namespace DevExpress.Web.ASPxTreeList
         private static readonly object EventFocusedNodeChanged = new object();
         private static readonly object EventSelectionChanged = new object();
         private static readonly object EventCustomCallback = new object();
+        private static readonly object EventNodeClick = new object();
+        private static readonly object EventCheckedChanged = new object();
 
         private readonly TreeListNodeCollection roots = new TreeListNodeCollection();
         private readonly Dictionary<string, TreeListNode> byKey = new Dictionary<string, TreeListNode>();
         private readonly List<string> fields = new List<string>();
         internal readonly HashSet<string> SelectedKeys = new HashSet<string>();
         private readonly HashSet<string> expandedKeys = new HashSet<string>();
+        private readonly List<string> toggledKeys = new List<string>();
         private bool dataSourceSet, bound;
         private object dataSource;
 
@@ -382,6 +385,27 @@ namespace DevExpress.Web.ASPxTreeList
         {
             add { Events.AddHandler(EventCustomCallback, value); }
             remove { Events.RemoveHandler(EventCustomCallback, value); }
+        }
+
+        /// <summary>A node's text clicked, as the pages' tree-view handlers take it: the node's shown text and its key as name.</summary>
+        public event TreeViewNodeEventHandler NodeClick
+        {
+            add { Events.AddHandler(EventNodeClick, value); }
+            remove { Events.RemoveHandler(EventNodeClick, value); }
+        }
+
+        /// <summary>A node's check box changed, once per node, as the pages' tree-view handlers take it.</summary>
+        public event TreeViewNodeEventHandler CheckedChanged
+        {
+            add { Events.AddHandler(EventCheckedChanged, value); }
+            remove { Events.RemoveHandler(EventCheckedChanged, value); }
+        }
+
+        private TreeViewNode ViewNode(TreeListNode node)
+        {
+            var cols = DataColumns();
+            object text = cols.Count > 0 ? node.GetValue(cols[0].FieldName) : node.Key;
+            return new TreeViewNode(Convert.ToString(text, CultureInfo.CurrentCulture), node.Key) { Checked = node.Selected };
         }
 
         #endregion
@@ -627,6 +651,7 @@ namespace DevExpress.Web.ASPxTreeList
             var posted = new HashSet<string>(postCollection.GetValues(UniqueID + "$S") ?? new string[0]);
             var before = new HashSet<string>(SelectedKeys);
             var forced = new HashSet<string>();
+            toggledKeys.Clear();
             foreach (string key in shownKeys)
             {
                 TreeListNode n = FindNodeByKeyValue(key);
@@ -638,6 +663,7 @@ namespace DevExpress.Web.ASPxTreeList
                 if (want == before.Contains(key))
                     continue;
                 n.Selected = want;
+                toggledKeys.Add(key);
                 if (SettingsSelection.Recursive)
                     foreach (var d in new TreeListNodeIterator(n).Skip(1))
                     {
@@ -655,6 +681,14 @@ namespace DevExpress.Web.ASPxTreeList
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
             (Events[EventSelectionChanged] as EventHandler)?.Invoke(this, EventArgs.Empty);
+            var handler = Events[EventCheckedChanged] as TreeViewNodeEventHandler;
+            if (handler != null)
+                foreach (string key in toggledKeys)
+                {
+                    TreeListNode n = FindNodeByKeyValue(key);
+                    if (n != null)
+                        handler(this, new TreeViewNodeEventArgs(ViewNode(n)));
+                }
         }
 
         /// <summary>Commands posted by the tree list's links: EXP|key, FOCUS|key, EDIT|key, UPDATE, CANCEL, DELETE|key, DRAG|key|parentKey, CB|text.</summary>
@@ -675,6 +709,8 @@ namespace DevExpress.Web.ASPxTreeList
                         node.Focus();
                         (Events[EventFocusedNodeChanged] as EventHandler)?.Invoke(this, EventArgs.Empty);
                     }
+                    if (node != null)
+                        (Events[EventNodeClick] as TreeViewNodeEventHandler)?.Invoke(this, new TreeViewNodeEventArgs(ViewNode(node)));
                     break;
                 case "EDIT":
                     StartEdit(arg);
