@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
+using System.Text;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -56,6 +58,41 @@ namespace Program.Tests
             browser.Get("Configurations/AddReasons.aspx");
             Assert.EndsWith("/Configurations/AddReasons.aspx", browser.LastUrl);
             Assert.Equal(before + 1, Count("SELECT COUNT(*) FROM SystemAudit", null));
+        }
+
+        [Fact]
+        public void AFileChosenOnAddAbsencesIsUploadedThroughItsButton()
+        {
+            Browser browser = LogIn();
+            const string Url = "WorkFlow/AddAbsences.aspx";
+            string page = browser.Get(Url);
+            page = browser.PostFile(Url, page, "FileUploadDocument", "atestado.txt", Encoding.UTF8.GetBytes("doctor's note"), "ButtonUploadDocument", "x");
+
+            // The page keeps the saved file's path for the absence it adds.
+            string path = Value(page, "ASPxTextBoxDocFile");
+            Assert.EndsWith("atestado.txt", path);
+            Assert.Equal("doctor's note", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void TheDeleteButtonOfABreakTypesRowDeletesIt()
+        {
+            string id = Guid.NewGuid().ToString();
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO BreakType (idBreakType, name, description) VALUES (@id, 'Pausa do teste', 'row command')", connection);
+                command.Parameters.AddWithValue("@id", new Guid(id));
+                command.ExecuteNonQuery();
+            }
+            Browser browser = LogIn();
+            const string Url = "Configurations/EditBreakType.aspx";
+            string page = browser.Get(Url);
+            Match button = Regex.Match(page, "<tr[^>]*>(?:(?!</tr>).)*Pausa do teste(?:(?!</tr>).)*<input type=\"image\" name=\"([^\"]*ImageDeleteBreakType)\"", RegexOptions.Singleline);
+            Assert.True(button.Success, page);
+            browser.Post(Url, page, button.Groups[1].Value + ".x", "1", button.Groups[1].Value + ".y", "1");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM BreakType WHERE idBreakType = @id AND deletedAt IS NOT NULL", id));
         }
 
         /// <summary>Posts the page back as its controls' links do (__doPostBack with a target and an argument).</summary>
