@@ -5,7 +5,17 @@
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="time" Name="time" Caption="time" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
+            <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" Caption="activeText" />
+            <dx:GridViewDataTextColumn FieldName="repeatText" Name="repeatText" Caption="repeatText" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditService" runat="server" AlternateText="Editar" OnCommand="ImageEditBreakType_Command" CommandArgument='<%# Eval("idCloudService") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteService" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteDepartment_Command" CommandArgument='<%# Eval("idCloudService") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -98,7 +98,16 @@
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="ButtonClear_Click" />
     <dx:ASPxButton ID="ASPxButtonAddBreak" runat="server" />
     <dx:ASPxButton ID="ASPxButtonChangeBreak" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnCustomDataCallback="grid_CustomDataCallback" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnCustomDataCallback="grid_CustomDataCallback">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="breakTypeString" Name="breakTypeString" Caption="breakTypeString" />
+            <dx:GridViewDataTextColumn FieldName="exitHour" Name="exitHour" Caption="exitHour" />
+            <dx:GridViewDataTextColumn FieldName="entryHour" Name="entryHour" Caption="entryHour" />
+            <dx:GridViewDataTextColumn FieldName="duration" Name="duration" Caption="duration" />
+            <dx:GridViewDataTextColumn FieldName="tolerance" Name="tolerance" Caption="tolerance" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditEmployeeProfile" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditEmployeeProfile_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />
     <dx:ASPxButton ID="ButtonChange" runat="server" OnClick="ButtonChange_Click" />
     <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />

@@ -13,7 +13,7 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="Editar" Name="Editar" Caption="Editar" />
+            <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEntry" runat="server" AlternateText="Editar" OnCommand="ImageButtonEntry_Command" CommandArgument='<%# Eval("id") %>' /><asp:ImageButton ID="ImageButtonExit" runat="server" AlternateText="Editar" OnCommand="ImageButtonExit_Command" CommandArgument='<%# Eval("id") %>' /><asp:ImageButton ID="ImageButtonEnd" runat="server" AlternateText="Editar" OnCommand="ImageButtonEnd_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <uc:Export ID="btnExport" runat="server" />
