@@ -1,5 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Alerts_AddAlerts" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div id="panelInfo" class="panelInfo" style="display: none"><%= infoTemplates %></div>
+    <script type="text/javascript">
+        function showPanelInfo() { document.getElementById('panelInfo').style.display = 'block'; }
+    </script>
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />

@@ -1,5 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track.portal.CanteenMenuReservation" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -28,7 +29,7 @@
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
             <dx:GridViewDataTextColumn FieldName="edit" Name="edit" Caption="edit" />
             <dx:GridViewDataTextColumn FieldName="delete" Name="delete" Caption="delete" />
-            <dx:GridViewDataTextColumn FieldName="reservation" Name="reservation" Caption="reservation" />
+            <dx:GridViewDataTextColumn Name="reservation" Caption="reservation"><DataItemTemplate><asp:ImageButton ID="ImageMakereservation" runat="server" AlternateText="reservation" OnCommand="ImageMakereservation_Command" CommandArgument='<%# Eval("id") %>' /><asp:ImageButton ID="ImageCancelReservation" runat="server" AlternateText="reservation" OnCommand="ImageCancelReservation_Command" CommandArgument='<%# Eval("id") + ";" + Eval("reservation") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotReserved" runat="server" AlternateText="NotReserved" /><asp:Image ID="ImageReserved" runat="server" AlternateText="Reserved" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

@@ -1,5 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="TaskManagement_TaskManagementSectorsMovementsSimple" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <script type="text/javascript">
         function showPanel() { openPanel('../Employees/PanelAddSectorsMovementsSimple.aspx'); }
     </script>
@@ -23,7 +24,7 @@
             <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
             <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
             <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
-            <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEntryMovement" runat="server" AlternateText="EntryMovement" /><asp:ImageButton ID="ImageButtonExitMovement" runat="server" AlternateText="ExitMovement" /><asp:ImageButton ID="ImageButtonBreakMovement" runat="server" AlternateText="BreakMovement" /><asp:ImageButton ID="ImageButtonEndTask" runat="server" AlternateText="EndTask" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEntryMovement" runat="server" AlternateText="EntryMovement" OnCommand="ImageButtonEntryMovement_Command" CommandArgument='<%# Eval("idSectors") + ";" + Eval("idTaskManagement") + ";" + Eval("id") + ";" + Eval("taskName") + ";" + Eval("type") %>' /><asp:ImageButton ID="ImageButtonExitMovement" runat="server" AlternateText="ExitMovement" OnCommand="ImageButtonExitMovement_Command" CommandArgument='<%# Eval("idSectors") + ";" + Eval("idTaskManagement") + ";" + Eval("id") + ";" + Eval("taskName") + ";" + Eval("startDate") %>' /><asp:ImageButton ID="ImageButtonBreakMovement" runat="server" AlternateText="BreakMovement" OnCommand="ImageButtonBreakMovement_Command" CommandArgument='<%# Eval("idSectors") + ";" + Eval("idTaskManagement") + ";" + Eval("id") + ";" + Eval("taskName") + ";" + Eval("startDate") %>' /><asp:ImageButton ID="ImageButtonEndTask" runat="server" AlternateText="EndTask" OnCommand="ImageButtonEndTask_Command" CommandArgument='<%# Eval("idSectors") + ";" + Eval("idTaskManagement") + ";" + Eval("id") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
