@@ -39,7 +39,14 @@
     <dx:ASPxComboBox ID="ASPxComboBoxAction" runat="server" />
     <dx:ASPxButton ID="Button1" runat="server" OnClick="ButtonSync_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" SelectAllCheckboxMode="Page" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="departmentName" Name="departmentName" Caption="departmentName" />
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

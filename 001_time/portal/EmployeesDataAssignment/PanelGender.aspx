@@ -15,7 +15,9 @@
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
-        <dx:ASPxRadioButtonList ID="ASPxRadioButtonListGender" runat="server" />
+        <dx:ASPxRadioButtonList ID="ASPxRadioButtonListGender" runat="server">
+            <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /></Items>
+        </dx:ASPxRadioButtonList>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

@@ -15,7 +15,9 @@
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxLabel ID="ASPxLabelNumberText" runat="server" />
-        <dx:ASPxRadioButtonList ID="ASPxRadioButtonListMaritalStatus" runat="server" />
+        <dx:ASPxRadioButtonList ID="ASPxRadioButtonListMaritalStatus" runat="server">
+            <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /><dx:ListEditItem Value="2" /><dx:ListEditItem Value="3" /><dx:ListEditItem Value="4" /><dx:ListEditItem Value="5" /></Items>
+        </dx:ASPxRadioButtonList>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>
