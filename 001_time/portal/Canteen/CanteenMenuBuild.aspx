@@ -1,5 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="CanteenMenuBuild" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -30,7 +31,16 @@
     <dx:ASPxButton ID="ASPxButtonAddMenu" runat="server" OnClick="ASPxButtonAddMenu_Click" />
     <dx:ASPxButton ID="ASPxButtonEditMenu" runat="server" OnClick="ASPxButtonEditMenu_Click" />
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="ASPxButtonClear_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
+            <dx:GridViewDataTextColumn FieldName="submenuNumber" Name="submenuNumber" Caption="submenuNumber" />
+            <dx:GridViewDataTextColumn FieldName="plateTypeName" Name="plateTypeName" Caption="plateTypeName" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="Editar" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("id") + ";" + Eval("idCanteenPlates") + ";" + Eval("date") + ";" + Eval("submenuNumber") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteCanteenMenuBuild" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteCanteenMenuBuild_Command" CommandArgument='<%# Eval("id") + ";" + Eval("name") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />

@@ -1,7 +1,14 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Telework_ListPicturesTelework" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged" />
-    <dx:ASPxGridView ID="gridList" runat="server" />
+    <dx:ASPxGridView ID="gridList" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
+            <dx:GridViewDataTextColumn FieldName="imageName" Name="imageName" Caption="imageName" />
+            <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEdit" runat="server" AlternateText="Editar" OnCommand="ImageButtonEdit_Command" CommandArgument='<%# Eval("url") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ButtonRefreshData" runat="server" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxCheckBox ID="ASPxCheckBox_AllEmployee" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBox_AllEmployee_CheckedChanged" />
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="ASPxButtonBack_Click" />
