@@ -7,6 +7,6 @@
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxTreeList ID="ASPxTreeList1" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnProcessDragNode="ASPxTreeList1_ProcessDragNode" OnNodeUpdating="ASPxTreeList_NodeUpdating" OnNodeDeleting="ASPxTreeList_NodeDeleting" OnHtmlRowPrepared="tlData_HtmlRowPrepared">
-        <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+        <Columns><dx:TreeListDataColumn FieldName="name" /><dx:TreeListDataColumn Name="edit" Caption="Editar"><DataCellTemplate><asp:ImageButton ID="ImageCanteenPlatesTypeList" runat="server" AlternateText="Editar" OnCommand="ImageCanteenPlatesTypeList_Command" CommandArgument='<%# Eval("id") %>' /></DataCellTemplate></dx:TreeListDataColumn></Columns>
     </dx:ASPxTreeList>
 </asp:Content>

@@ -8,6 +8,6 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelDepartments" runat="server" />
     <dx:ASPxTreeList ID="ASPxTreeList1" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnProcessDragNode="ASPxTreeList1_ProcessDragNode" OnNodeUpdating="ASPxTreeList_NodeUpdating" OnNodeDeleting="ASPxTreeList_NodeDeleting" OnHtmlRowPrepared="tlData_HtmlRowPrepared">
-        <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+        <Columns><dx:TreeListDataColumn FieldName="name" /><dx:TreeListDataColumn Name="edit" Caption="Editar"><DataCellTemplate><asp:ImageButton ID="ImageEditDepartment" runat="server" AlternateText="Editar" OnCommand="ImageEditDepartment_Command" CommandArgument='<%# Eval("idDepartment") %>' /></DataCellTemplate></dx:TreeListDataColumn></Columns>
     </dx:ASPxTreeList>
 </asp:Content>

@@ -152,6 +152,31 @@ namespace DevExpress.Web.ASPxTreeList
     {
         public string FieldName { get; set; }
         public bool ReadOnly { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(TreeListDataCellTemplateContainer))]
+        public ITemplate DataCellTemplate { get; set; }
+    }
+
+    /// <summary>Holds a data column's DataCellTemplate for one node; Eval in the template reads the node's values.</summary>
+    public class TreeListDataCellTemplateContainer : Control, INamingContainer, IDataItemContainer
+    {
+        private readonly int index;
+
+        internal TreeListDataCellTemplateContainer(TreeListNode node, TreeListDataColumn column, int index)
+        {
+            Node = node;
+            Column = column;
+            this.index = index;
+        }
+
+        public TreeListNode Node { get; private set; }
+        public TreeListDataColumn Column { get; private set; }
+        public string NodeKey { get { return Node.Key; } }
+        public object DataItem { get { return Node.DataItem; } }
+
+        int IDataItemContainer.DataItemIndex { get { return index; } }
+        int IDataItemContainer.DisplayIndex { get { return index; } }
     }
 
     public class TreeListTextColumn : TreeListDataColumn
@@ -488,6 +513,42 @@ namespace DevExpress.Web.ASPxTreeList
             }
             if (SettingsBehavior.AutoExpandAllNodes)
                 ExpandAll();
+            BuildContainers();
+        }
+
+        /// <summary>
+        /// Creates the cell templates of every node, in node and column order, so that the same
+        /// controls stand in the same places on the post-back that follows.
+        /// </summary>
+        private void BuildContainers()
+        {
+            var templated = Columns.OfType<TreeListDataColumn>().Where(c => c.DataCellTemplate != null).ToList();
+            for (int i = Controls.Count - 1; i >= 0; i--)
+                if (Controls[i] is TreeListDataCellTemplateContainer)
+                    Controls.RemoveAt(i);
+            int index = 0;
+            foreach (var n in All())
+            {
+                foreach (var col in templated)
+                {
+                    var container = new TreeListDataCellTemplateContainer(n, col, index)
+                    {
+                        ID = "T" + index.ToString(CultureInfo.InvariantCulture) + "_" + Columns.IndexOf(col).ToString(CultureInfo.InvariantCulture)
+                    };
+                    col.DataCellTemplate.InstantiateIn(container);
+                    Controls.Add(container);
+                    container.DataBind();
+                }
+                index++;
+            }
+        }
+
+        private TreeListDataCellTemplateContainer ContainerOf(TreeListNode node, TreeListDataColumn col)
+        {
+            foreach (Control c in Controls)
+                if (c is TreeListDataCellTemplateContainer t && t.NodeKey == node.Key && t.Column == col)
+                    return t;
+            return null;
         }
 
         private static bool IsAncestor(TreeListNode node, TreeListNode of)
@@ -625,6 +686,7 @@ namespace DevExpress.Web.ASPxTreeList
             SelectedKeys.Clear();
             foreach (string k in (string[])a[3])
                 SelectedKeys.Add(k);
+            BuildContainers();
         }
 
         #endregion
@@ -778,7 +840,7 @@ namespace DevExpress.Web.ASPxTreeList
                 return;
             var e = new ASPxDataUpdatingEventArgs();
             e.Keys[KeyFieldName.Length > 0 ? KeyFieldName : "Key"] = node.Key;
-            foreach (var col in DataColumns().Where(c => !c.ReadOnly))
+            foreach (var col in DataColumns().Where(c => !c.ReadOnly && c.DataCellTemplate == null))
             {
                 e.OldValues[col.FieldName] = node.GetValue(col.FieldName);
                 e.NewValues[col.FieldName] = Page?.Request.Form[UniqueID + "$E$" + col.FieldName];
@@ -873,7 +935,9 @@ namespace DevExpress.Web.ASPxTreeList
                     }
                     object v = n.GetValue(cols[i].FieldName);
                     string text = v == null || v == DBNull.Value ? "" : Convert.ToString(v, CultureInfo.CurrentCulture);
-                    if (editing && !cols[i].ReadOnly)
+                    if (cols[i].DataCellTemplate != null)
+                        ContainerOf(n, cols[i])?.RenderControl(writer);
+                    else if (editing && !cols[i].ReadOnly)
                     {
                         writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
                         writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$E$" + cols[i].FieldName);
