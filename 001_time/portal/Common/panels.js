@@ -1,7 +1,8 @@
 // The portal's panels: a page's code asks the browser to open one (showPanel, showPanelNew, ...)
 // after storing in the session what the panel works on; the page's markup says which panel page
 // each of its functions opens, through openPanel. The panel page is shown in a frame over its page;
-// closing it posts the page back, so the page shows what the panel saved.
+// closing it posts the page back (through its consult button when it has one), so the page shows
+// what the panel saved.
 function openPanel(url) {
     var panel = document.getElementById('portalPanel');
     if (!panel) {
@@ -24,6 +25,14 @@ function openPanel(url) {
 }
 function closePanel() {
     document.getElementById('portalPanel').style.display = 'none';
+    // A page with a consult button consults again; any other page is posted back as it is.
+    var inputs = document.getElementsByTagName('input');
+    for (var i = 0; i < inputs.length; i++) {
+        if (inputs[i].type == 'submit' && /ASPxButtonConsult$/.test(inputs[i].name)) {
+            inputs[i].click();
+            return;
+        }
+    }
     if (document.forms.length > 0) {
         document.forms[0].submit();
     }
