@@ -1,5 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="TaskManagementSectorsValidationEdit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Panel ID="MainGridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
@@ -11,7 +12,24 @@
     <dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowAll" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowAll_CheckedChanged" />
-    <dx:ASPxGridView ID="gridExceptionList" runat="server" OnHtmlRowCreated="gridExceptionList_HtmlRowCreated" OnRowUpdating="gridExceptionList_RowUpdating" />
+    <dx:ASPxGridView ID="gridExceptionList" runat="server" KeyFieldName="idTaskManagementEmployeesOrMachinesMovements" OnHtmlRowCreated="gridExceptionList_HtmlRowCreated" OnRowUpdating="gridExceptionList_RowUpdating">
+        <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" ShowEditButton="true" />
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="employeeName" Name="employeeName" Caption="employeeName" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="sector" Name="sector" Caption="sector" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="startTime" Name="startTime" Caption="startTime" />
+            <dx:GridViewDataTextColumn FieldName="endTime" Name="endTime" Caption="endTime" />
+            <dx:GridViewDataTextColumn FieldName="normalHoursTime" Name="normalHoursTime" Caption="normalHoursTime" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="extraHoursTime" Name="extraHoursTime" Caption="extraHoursTime" />
+            <dx:GridViewDataTextColumn FieldName="breakHoursTime" Name="breakHoursTime" Caption="breakHoursTime" />
+            <dx:GridViewDataTextColumn FieldName="driveHoursTime" Name="driveHoursTime" Caption="driveHoursTime" />
+            <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="observations" />
+            <dx:GridViewDataTextColumn FieldName="approved" Name="approved" Caption="approved" />
+            <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageButtonDelete" runat="server" AlternateText="Apagar" OnCommand="ImageButtonDelete_Command" CommandArgument='<%# Eval("idTaskManagementEmployeesOrMachinesMovements") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxButton ID="ASPxButtonApproveSelected" runat="server" OnClick="ASPxButtonApproveSelected_Click" />
     <dx:ASPxButton ID="ASPxButtonDeleteSelected" runat="server" OnClick="ASPxButtonDeleteSelected_Click" />
