@@ -51,6 +51,18 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void PanelsOpenedByThemselvesOpenWithNothingChosen()
+        {
+            Browser browser = LogIn();
+            foreach (string panel in new[] { "Employees/PanelAddMoviments.aspx", "Employees/PanelEditMoviments.aspx", "WorkFlow/AddAbsences.aspx",
+                "WorkFlow/AddVacations.aspx", "WorkFlow/PanelEditAbsences.aspx", "WorkFlow/PanelEditApprovals.aspx", "WorkFlow/PanelEditVacations.aspx" })
+            {
+                string page = browser.Get(panel);
+                Assert.True(browser.LastUrl.EndsWith("/" + panel) && !page.Contains("Server Error"), panel + ": " + browser.LastUrl);
+            }
+        }
+
+        [Fact]
         public void APageWhoseCodeWiresItsLoadAuditsOneViewPerLoad()
         {
             Browser browser = LogIn();
