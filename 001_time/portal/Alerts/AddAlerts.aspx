@@ -1,5 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Alerts_AddAlerts" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div id="panelInfo" class="panelInfo" style="display: none"><%= infoTemplates %></div>
+    <script type="text/javascript">
+        function showPanelInfo() { document.getElementById('panelInfo').style.display = 'block'; }
+    </script>
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -45,7 +49,8 @@
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
-            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
+            <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnNodeClick="TreeDeps_NodeClick">
+                <SettingsBehavior AllowFocusedNode="true" />
                 <SettingsSelection Enabled="true" />
                 <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
             </dx:ASPxTreeList>
