@@ -1,5 +1,11 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="EmployeesTreatment" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function showPanel() { openPanel('../WorkFlow/PanelEditAbsences.aspx'); }
+        function showPanelVacations() { openPanel('../WorkFlow/PanelEditVacations.aspx'); }
+        function showPanelMoviments() { openPanel('PanelEditMoviments.aspx'); }
+        function showPanelApprovals() { openPanel('../WorkFlow/PanelEditApprovals.aspx'); }
+    </script>
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
