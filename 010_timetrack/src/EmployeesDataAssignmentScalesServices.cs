@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
+using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -72,6 +73,7 @@ namespace time.track
             _formDefault = formDefaultRef;
 
             SetMultilanguageControls();
+            loadLookUps();
             
             // Both dates start at today, so the mandatory and date checks pass unless the user
             // clears them.
@@ -175,6 +177,21 @@ namespace time.track
         private void checks_lookups()
         {
             idScalesServices = dxi.Ivalue(lookUpEditSchedule, "CODE").ToString();
+        }
+
+        /// <summary>
+        /// The rows the lookup offers, with the column the save reads.
+        /// </summary>
+        private void loadLookUps()
+        {
+            // The scales and services the user may give (all of them, or those of his scales).
+            DataTable table = formMain.logicLayer.Parameters.UserAutentication != null && !formMain.logicLayer.Parameters.UserAutentication.AllScalesAvailable
+                ? formMain.database.GetUsersScales(formMain.logicLayer.Parameters.UserAutentication.IdUser)
+                : formMain.database.GetAllscalesServices();
+            table.Columns.Add("CODE", typeof(string), "id_ScalesServices");
+            lookUpEditSchedule.Properties.DataSource = table;
+            lookUpEditSchedule.Properties.DisplayMember = "name";
+            lookUpEditSchedule.Properties.ValueMember = "CODE";
         }
 
         protected override void Dispose(bool disposing) => base.Dispose(disposing);

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
+using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -73,6 +74,7 @@ namespace time.track
             _formDefault = formDefaultRef;
 
             SetMultilanguageControls();
+            loadLookUps();
             
             // Both dates default to today, so the mandatory and date checks pass unless cleared.
             dateEditBeginDate.DateTime = DateTime.Now;
@@ -173,6 +175,21 @@ namespace time.track
             // The id comes from the ID_SCHEDULES column, the same column validated in the save
             // handler.
             idSchedules = dxi.Ivalue(lookUpEditSchedule, "ID_SCHEDULES").ToString();
+        }
+
+        /// <summary>
+        /// The rows the lookup offers, with the column the save reads.
+        /// </summary>
+        private void loadLookUps()
+        {
+            // The schedules given to employees are the enabled profiles.
+            DataTable table = formMain.database.getAllProfiles("");
+            table.DefaultView.RowFilter = "enabled = 1";
+            table = table.DefaultView.ToTable();
+            table.Columns.Add("ID_SCHEDULES", typeof(string), "idProfile");
+            lookUpEditSchedule.Properties.DataSource = table;
+            lookUpEditSchedule.Properties.DisplayMember = "name";
+            lookUpEditSchedule.Properties.ValueMember = "ID_SCHEDULES";
         }
 
         protected override void Dispose(bool disposing) => base.Dispose(disposing);

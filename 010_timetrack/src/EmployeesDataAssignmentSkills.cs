@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
+using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -59,6 +60,7 @@ namespace time.track
             this.main = main;
 
             SetMultilanguageControls();
+            loadLookUps();
             
             // The date starts at today, so the mandatory check passes unless the user clears it.
             dateEditBeginDate.DateTime = DateTime.Now;
@@ -127,6 +129,18 @@ namespace time.track
         private void checks_lookups()
         {
             idSkill = dxi.Ivalue(lookUpEditSkill, "ID_SKILL").ToString();
+        }
+
+        /// <summary>
+        /// The rows the lookup offers, with the column the save reads.
+        /// </summary>
+        private void loadLookUps()
+        {
+            DataTable table = main.database.getAllSkills();
+            table.Columns.Add("ID_SKILL", typeof(string), "idSkill");
+            lookUpEditSkill.Properties.DataSource = table;
+            lookUpEditSkill.Properties.DisplayMember = "name";
+            lookUpEditSkill.Properties.ValueMember = "ID_SKILL";
         }
 
         protected override void Dispose(bool disposing) => base.Dispose(disposing);

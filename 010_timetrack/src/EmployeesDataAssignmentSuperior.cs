@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -95,6 +96,7 @@ namespace time.track
             _formDefault = formDefaultRef;
 
             SetMultilanguageControls();
+            loadLookUps();
         }
 
         private void EmployeesDataAssignmentSuperior_Load(object c, EventArgs e)
@@ -185,6 +187,19 @@ namespace time.track
         private void checks_lookups()
         {
             idSuperior = dxi.Ivalue(lookUpEditSuperior, "CODE").ToString();
+        }
+
+        /// <summary>
+        /// The rows the lookup offers, with the column the save reads.
+        /// </summary>
+        private void loadLookUps()
+        {
+            // Any employee the user sees may be the superior.
+            DataTable table = formMain.getEmployees().Copy();
+            table.Columns.Add("CODE", typeof(string), "idEmployees");
+            lookUpEditSuperior.Properties.DataSource = table;
+            lookUpEditSuperior.Properties.DisplayMember = "name";
+            lookUpEditSuperior.Properties.ValueMember = "CODE";
         }
 
         protected override void Dispose(bool disposing) => base.Dispose(disposing);

@@ -32,6 +32,7 @@ namespace time.track
             { ListMenus.MovimentsDashboard, "MovimentsDashboard" },
             { ListMenus.EmployeesSchedule, "EmployeesSchedules" },
             { ListMenus.EmployeeSuperior, "EmployeesSuperior" },
+            { ListMenus.EmployeesDataAssignment, "EmployeesDataAssignment" },
             { ListMenus.EmployeesWorkResume, "ShowEmployeeWorkResume" },
             { ListMenus.EmployeesWorkResumeExtraHours, "ShowEmployeeWorkResumeExtraHours" },
             { ListMenus.PackageHours, "ShowEmployeeWorkResumeHours" },

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The back office's people screens (employees' data assignments, holidays...) opened from
+    /// FormMain's menu, begun behind the licence gate as FormMainTests begins FormMain.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficePeopleTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public BackOfficePeopleTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void DataAssignmentGivesTwoSkillsToTheEmployeesChosen()
+        {
+            Parametro p = Start("people");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            string rui = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 2), ("name", "Rui"), ("enable", true), ("insert", true));
+            db.addSkills("Welding");
+            db.addSkills("Driving");
+            DataTable skills = db.getAllSkills();
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.EmployeesDataAssignment);
+                GridView employees = (GridView)((GridControl)screen.Controls.Find("gridControlEmployees", true).Single()).MainView;
+                employees.SelectAll();
+                foreach (string skill in new[] { "Welding", "Driving" })
+                {
+                    string id = skills.Select("name = '" + skill + "'")[0]["idSkill"].ToString();
+                    Answer(dialog => ((LookUpEdit)dialog.Controls.Find("lookUpEditSkill", true).Single()).EditValue = id, messages);
+                    Click(screen, "simpleButtonSkills");
+                }
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControlAssignments", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Driving", "Welding" }, db.GetEmployeeSkills(ana).Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+            Assert.Equal(2, db.GetEmployeeSkills(rui).Rows.Count);
+            Assert.Equal(2, listed.Rows.Count);
+        }
+
+        [Fact]
+        public void DataAssignmentRefusesASkillLeftEmpty()
+        {
+            Parametro p = Start("people");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            db.addSkills("Welding");
+
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.EmployeesDataAssignment);
+                Answer(dialog => ((LookUpEdit)dialog.Controls.Find("lookUpEditSkill", true).Single()).EditValue = null, messages);
+                Click(screen, "simpleButtonSkills");
+            });
+
+            Assert.Contains("ALERT_SKILL_NAME", Assert.Single(messages));
+            Assert.Equal(0, db.GetEmployeeSkills(ana).Rows.Count);
+        }
+
+        #region FormMain
+
+        /// <summary>
+        /// What Startup.Main runs once past its licence gate and the login: the logic on a new
+        /// database, its parameters loaded.
+        /// </summary>
+        private Parametro Start(string prefix)
+        {
+            // Unlicensed, Main stops at the licence window: what follows is what it runs past it.
+            Assert.True(Licence.NeedToRegister());
+
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.DefaultLookAndFeel = "The Bezier";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(prefix)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+            return p;
+        }
+
+        private static void RunFormMain(Parametro p, Action<FormMain> use)
+        {
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    using (FormMain form = new FormMain(p))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        use(form);
+                        form.Close();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "FormMain is waiting (a message box?)");
+            if (error != null)
+            {
+                throw new Exception("FormMain failed", error);
+            }
+        }
+
+        private static void Click(Control screen, string button)
+        {
+            ((Button)screen.Controls.Find(button, true).Single()).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers the next dialog the screen shows: fills it and presses its Save once; a message
+        /// box shown is read and closed; the dialog, if still open then, is closed as Cancel does.
+        /// </summary>
+        private static void Answer(Action<Form> fill, List<string> messages)
+        {
+            Form filled = null;
+            bool refused = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired);
+                if (box != null)
+                {
+                    messages.Add(BoxText(box));
+                    refused = true;
+                    box.Close();
+                }
+                else if (filled == null)
+                {
+                    filled = Application.OpenForms.OfType<FormDefault>().FirstOrDefault(f => f.Visible && !f.InvokeRequired);
+                    if (filled == null) return;
+                    fill(filled);
+                    Form dialog = filled;
+                    dialog.BeginInvoke((Action)(() => ((Button)dialog.Controls.Find("simpleButtonSave", true).Single()).PerformClick()));
+                }
+                else if (filled.IsDisposed || !filled.Visible)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
+                else if (refused)
+                {
+                    filled.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        private static string BoxText(Form box)
+        {
+            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text);
+        }
+
+        #endregion
+    }
+}
