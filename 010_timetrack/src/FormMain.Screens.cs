@@ -50,6 +50,25 @@ namespace time.track
         }
 
         #endregion
+
+        #region Holidays
+
+        /// <summary>
+        /// The department the screens work on (empty: all of them).
+        /// </summary>
+        public string department = "";
+
+        /// <summary>
+        /// Reads the program's lookup tables again (the holidays among them) once a screen changed
+        /// them, as Parametro.LoadParametro first read them.
+        /// </summary>
+        public void resetAdClass()
+        {
+            DataLayer.AllAuxTables allAuxTables = logicLayer.DbMethods.getAllAuxTables(false, true, "", false);
+            if (allAuxTables != null) logicLayer.Parameters.AllAuxTab = allAuxTables;
+        }
+
+        #endregion
     }
 
     /// <summary>

@@ -9,7 +9,6 @@ namespace time.track
     public partial class HolidayPopUp : DevExpress.XtraEditors.XtraUserControl
     {
         private DataRow[] holidays;
-        public AddHolidays addHoly;
         private int selectedDay;
         private int selectedMonth;
         private int selectedYear;
@@ -40,24 +39,49 @@ namespace time.track
         }
 
         /// <summary>
-        /// Must run before Add Holiday is clicked or a tab is deleted: both use the date and
-        /// addHoly stored here. day, month and year are passed on unchanged to each new tab.
+        /// Must run before Add Holiday is clicked: it uses the date stored here. day, month and
+        /// year are passed on unchanged to each new tab; the holidays given show in tabs when the
+        /// screen loads.
         /// </summary>
-        public void AddDataToForm(DataRow[] holi, int day, int month, int year, AddHolidays aH)
+        public void AddDataToForm(DataRow[] holi, int day, int month, int year)
         {
             this.holidays = holi;
             this.selectedDay = day;
             this.selectedMonth = month;
             this.selectedYear = year;
-            this.addHoly = aH;
         }
 
         /// <summary>
-        /// addHoly is null until AddDataToForm has run.
+        /// Takes away the tab of a holiday deleted.
         /// </summary>
         public void delTabPage(DevExpress.XtraTab.XtraTabPage tabPage)
         {
-            this.addHoly.deleteTabPage(tabPage);            
+            this.xtraTabControl1.TabPages.Remove(tabPage);
+        }
+
+        /// <summary>
+        /// One tab per holiday: those given by AddDataToForm or, opened from the menu, all the
+        /// program's holidays.
+        /// </summary>
+        private void HolidayPopUp_Load(object sender, EventArgs e)
+        {
+            if (this.holidays == null)
+            {
+                this.holidays = this.main.database.getAllHolidays().Select();
+                this.selectedYear = Variables.globalHolidayTime;
+            }
+            foreach (DataRow holiday in this.holidays)
+            {
+                DevExpress.XtraTab.XtraTabPage tabPage = new DevExpress.XtraTab.XtraTabPage(holiday["name"].ToString());
+                HolidayPopUpData hpud = new HolidayPopUpData(this.main);
+                tabPage.Controls.Add(hpud);
+                this.xtraTabControl1.TabPages.Add(tabPage);
+                // The month is kept from 1 and the form's list counts from 0.
+                hpud.addDataToForm(holiday["idHolidays"].ToString(), Convert.ToInt32(holiday["day"] == DBNull.Value ? 0 : holiday["day"]),
+                    Convert.ToInt32(holiday["month"] == DBNull.Value ? 1 : holiday["month"]) - 1, Convert.ToInt32(holiday["year"] == DBNull.Value ? 0 : holiday["year"]),
+                    holiday["fixed"] != DBNull.Value && Convert.ToBoolean(holiday["fixed"]), holiday["name"].ToString(), holiday["description"].ToString(),
+                    holiday["halfDay"] != DBNull.Value && Convert.ToBoolean(holiday["halfDay"]), tabPage, this);
+            }
         }
 
         /// <summary>

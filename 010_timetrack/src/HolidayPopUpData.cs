@@ -67,9 +67,8 @@ namespace time.track
             this.lookUpEditAddCity.Properties.DisplayMember = "City";
             this.lookUpEditAddCity.Properties.ValueMember = "id";
 
-            // Stored as an int to match the id ValueMember; Save parses EditValue back with
-            // int.Parse.
-            this.lookUpEditAddCity.EditValue = int.Parse(this.lookUpEditAddCity.Properties.GetDataSourceValue(this.lookUpEditAddCity.Properties.ValueMember, 0).ToString());
+            // The city's id (its uniqueidentifier as text), which Save passes on as it is.
+            this.lookUpEditAddCity.EditValue = this.lookUpEditAddCity.Properties.GetDataSourceValue(this.lookUpEditAddCity.Properties.ValueMember, 0).ToString();
         }
 
         public void InitializeLanguageResource()
@@ -117,6 +116,8 @@ namespace time.track
             // A result with more than one element is a failure whose element 1 holds the log text.
             if (Ass.Count > 1)
                 new FormErrorMensage(Variables.getResourceMananger().GetString("errorExpClass")+"\n"+Variables.getResourceMananger().GetString("errorLog")+": "+Ass[1], Variables.getResourceMananger().GetString("ERRORS")).ShowDialog();
+            else
+                this.HoliPopUp.delTabPage(this.tabPage);
 
             // The popup is released after a failure too.
             this.main.releaseModal();
@@ -137,7 +138,7 @@ namespace time.track
                         this.textEditDay.Text, this.textEditYear.Text,
                         this.checkEditFixed.Checked == false ? 0 : (int)System.Windows.Forms.CheckState.Checked,
                         this.textEditName.Text, this.memoEditDescription.Text,
-                        this.checkEditHalfDay.Checked == false ? 0 : (int)System.Windows.Forms.CheckState.Checked, int.Parse(this.lookUpEditAddCity.EditValue.ToString())));
+                        this.checkEditHalfDay.Checked == false ? 0 : (int)System.Windows.Forms.CheckState.Checked, this.lookUpEditAddCity.EditValue.ToString()));
                 }
                 else
                 {
@@ -147,7 +148,7 @@ namespace time.track
                     this.comboBoxEditMonth.SelectedIndex + 1 + "", this.textEditDay.Text, this.textEditYear.Text,
                         this.checkEditFixed.Checked == false ? 0 : (int)System.Windows.Forms.CheckState.Checked,
                         this.textEditName.Text, this.memoEditDescription.Text,
-                        this.checkEditHalfDay.Checked == false ? 0 : (int)System.Windows.Forms.CheckState.Checked, int.Parse(this.lookUpEditAddCity.EditValue.ToString()));
+                        this.checkEditHalfDay.Checked == false ? 0 : (int)System.Windows.Forms.CheckState.Checked, this.lookUpEditAddCity.EditValue.ToString());
                 }
 
                 // On failure the popup stays open so the input can be corrected; resetAdClass and

@@ -83,6 +83,70 @@ namespace Program.Tests
             Assert.Equal(0, db.GetEmployeeSkills(ana).Rows.Count);
         }
 
+        [Fact]
+        public void HolidaysAddsTwoHolidaysAndListsThemInTabs()
+        {
+            Parametro p = Start("holidays");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            db.addCity("Lisboa");
+
+            int tabs = -1;
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Holidays);
+                foreach (var holiday in new[] { Tuple.Create("Carnival", "17", 1), Tuple.Create("Saint Anthony", "13", 5) })
+                {
+                    Click(screen, "simpleButtonAddHoliday");
+                    HolidayPopUpData data = Descendants(screen).OfType<HolidayPopUpData>().Last();
+                    ((CheckEdit)data.Controls.Find("checkEditFixed", true).Single()).Checked = true;
+                    data.Controls.Find("textEditName", true).Single().Text = holiday.Item1;
+                    data.Controls.Find("textEditDay", true).Single().Text = holiday.Item2;
+                    ((ComboBoxEdit)data.Controls.Find("comboBoxEditMonth", true).Single()).SelectedIndex = holiday.Item3;
+                    data.ValidateChildren();
+                    Click(data, "simpleButtonSave");
+                }
+            });
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Holidays);
+                Application.DoEvents();
+                tabs = Descendants(screen).OfType<HolidayPopUpData>().Count();
+            });
+
+            DataRow[] rows = db.getAllHolidays().Select("", "month");
+            Assert.Equal(new[] { "Carnival", "Saint Anthony" }, rows.Select(r => r["name"].ToString()));
+            Assert.Equal(new[] { 17, 13 }, rows.Select(r => Convert.ToInt32(r["day"])));
+            Assert.Equal(new[] { 2, 6 }, rows.Select(r => Convert.ToInt32(r["month"])));
+            Assert.True(rows.All(r => Convert.ToBoolean(r["fixed"]) && r["holidayCity"].ToString() != ""));
+            Assert.Equal(2, tabs);
+        }
+
+        [Fact]
+        public void HolidaysRefusesAHolidayWithoutADay()
+        {
+            Parametro p = Start("holidays");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            db.addCity("Lisboa");
+
+            bool warned = false;
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Holidays);
+                Click(screen, "simpleButtonAddHoliday");
+                HolidayPopUpData data = Descendants(screen).OfType<HolidayPopUpData>().Single();
+                data.Controls.Find("textEditName", true).Single().Text = "Carnival";
+                Control day = data.Controls.Find("textEditDay", true).Single();
+                day.Text = "";
+                // The day is left: its check runs, as WinForms runs it on leaving the field.
+                typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(day, new object[] { new System.ComponentModel.CancelEventArgs() });
+                Click(data, "simpleButtonSave");
+                warned = ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)typeof(HolidayPopUpData).GetField("dxErrorProvider1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(data)).HasErrors;
+            });
+
+            Assert.True(warned);
+            Assert.Equal(0, db.getAllHolidays().Rows.Count);
+        }
+
         #region FormMain
 
         /// <summary>
@@ -178,6 +242,18 @@ namespace Program.Tests
                 }
             };
             timer.Start();
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
         }
 
         private static string BoxText(Form box)
