@@ -136,7 +136,7 @@ namespace time.track
             image.ImageFormat = main.PrintReportSettings.ExportFormat;
 
             form.BackColor = Color.DarkGray;
-            form.Text = main.treeViewMenu.FocusNode.Text;
+            form.Text = main.treeViewMenu.SelectedNode.Text;
             // Bmp gets a 470x275 window, and every other export format gets 500x320.
             if (image.ImageFormat == ImageFormat.Bmp)
             {
@@ -427,18 +427,23 @@ namespace time.track
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             this.gridColumnEmpNumber.Name = "gridColumnEmpNumber";
+            this.gridColumnEmpNumber.FieldName = "number";
             this.gridColumnEmpNumber.Visible = true;
             this.gridColumnEmpNumber.VisibleIndex = 0;
             this.gridColumnEmpName.Name = "gridColumnEmpName";
+            this.gridColumnEmpName.FieldName = "name";
             this.gridColumnEmpName.Visible = true;
             this.gridColumnEmpName.VisibleIndex = 1;
             this.gridColumnEmpDep.Name = "gridColumnEmpDep";
+            this.gridColumnEmpDep.FieldName = "department";
             this.gridColumnEmpDep.Visible = true;
             this.gridColumnEmpDep.VisibleIndex = 2;
             this.gridColumnSupNumber.Name = "gridColumnSupNumber";
+            this.gridColumnSupNumber.FieldName = "numberSuperior";
             this.gridColumnSupNumber.Visible = true;
             this.gridColumnSupNumber.VisibleIndex = 3;
             this.gridColumnSupName.Name = "gridColumnSupName";
+            this.gridColumnSupName.FieldName = "nameSuperior";
             this.gridColumnSupName.Visible = true;
             this.gridColumnSupName.VisibleIndex = 4;
             // 

@@ -51,6 +51,43 @@ namespace time.track
 
         #endregion
 
+        #region Employees' superiors
+
+        /// <summary>
+        /// The kinds of the nodes of the department trees (the first element of a node's Tag).
+        /// </summary>
+        public static class Employee
+        {
+            public const int Type = 3;
+        }
+
+        /// <summary>
+        /// How the screens print what they show.
+        /// </summary>
+        public class PrintSettings
+        {
+            public System.Drawing.Imaging.ImageFormat ExportFormat = System.Drawing.Imaging.ImageFormat.Png;
+        }
+
+        public PrintSettings PrintReportSettings = new PrintSettings();
+
+        /// <summary>
+        /// The employees of the ids given (a comma-separated list; all the employees the user sees
+        /// when empty) with their superiors, or those of them without a superior.
+        /// </summary>
+        public System.Data.DataTable EmployeesSuperior_GetEmployees(string idsEmployees, System.Collections.ArrayList departments, bool withoutSuperior)
+        {
+            if (string.IsNullOrEmpty(idsEmployees))
+            {
+                System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+                foreach (System.Data.DataRow row in getEmployees().Rows) ids.Add(row["idEmployees"].ToString());
+                idsEmployees = string.Join(",", ids);
+            }
+            return withoutSuperior ? database.GetAllEmployeeWithoutSuperior(idsEmployees) : database.GetAllEmployeeSuperior(idsEmployees);
+        }
+
+        #endregion
+
         #region Holidays
 
         /// <summary>

@@ -19,6 +19,13 @@ namespace time.track
 		public static string Sincronizar => Text("Synchronize", "Sincronizar");
 		public static string Sair => Text("Exit", "Sair");
 		public static string Departamento => Text("Department", "Departamento");
+		public static string Chapa => Text("Number", "Chapa");
+		public static string ChapaSuperior => Text("SuperiorNumber", "Chapa do superior");
+		public static string NomeSuperior => Text("SuperiorName", "Nome do superior");
+		public static string MostrarFuncionariosSemSuperior => Text("ShowEmployeesWithoutSuperior", "Mostrar funcionários sem superior");
+		public static string Pesquisar => Text("Search", "Pesquisar");
+		public static string BotaoExportar => Text("Export", "Exportar");
+		public static string Fechar => Text("Close", "Fechar");
 		public static string Horario => Text("Schedule", "Horário");
 		public static string DataInicio => Text("StartDate", "Data de início");
 		public static string DataTermino => Text("EndDate", "Data de término");

@@ -84,6 +84,42 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SuperiorGivenInTheDataAssignmentIsListedByEmployeesSuperior()
+        {
+            Parametro p = Start("superior");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            string rui = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 2), ("name", "Rui"), ("enable", true), ("insert", true));
+
+            DataTable withSuperior = null, withoutSuperior = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.EmployeesDataAssignment);
+                // Ana is the focused row: Rui becomes her superior for absences and vacations.
+                Answer(dialog =>
+                {
+                    ((LookUpEdit)dialog.Controls.Find("lookUpEditSuperior", true).Single()).EditValue = rui;
+                    ((CheckedComboBoxEdit)dialog.Controls.Find("checkedComboBoxEditTypeOfLevel", true).Single()).EditValue = "0; 1";
+                }, messages);
+                Click(screen, "simpleButtonSuperior");
+
+                Control list = form.OpenScreen(ListMenus.EmployeeSuperior);
+                GridControl grid = (GridControl)list.Controls.Find("gridControl1", true).Single();
+                Click(list, "simpleButtonSearch");
+                withSuperior = (DataTable)grid.DataSource;
+                ((CheckEdit)list.Controls.Find("checkEditShowEmployeesWithoutSuperior", true).Single()).Checked = true;
+                Click(list, "simpleButtonSearch");
+                withoutSuperior = (DataTable)grid.DataSource;
+            });
+
+            Assert.Empty(messages);
+            DataRow row = Assert.Single(withSuperior.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Ana", "Rui", "0;1;" }, new[] { row["name"], row["nameSuperior"], row["typeOfLevel"] });
+            Assert.Equal("Rui", Assert.Single(withoutSuperior.Rows.Cast<DataRow>())["name"]);
+        }
+
+        [Fact]
         public void HolidaysAddsTwoHolidaysAndListsThemInTabs()
         {
             Parametro p = Start("holidays");
