@@ -37,6 +37,7 @@ namespace time.track
             { ListMenus.EmployeesWorkResumeExtraHours, "ShowEmployeeWorkResumeExtraHours" },
             { ListMenus.PackageHours, "ShowEmployeeWorkResumeHours" },
             { ListMenus.ReportBalances, "ShowEmployeeWorkResumeHoursBalance" },
+            { ListMenus.PackageHoursApprovals, "ShowEmployeeWorkResumeHoursBalanceToApprove" },
             { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ShowEmployeeWorkResumeExtraHoursDetails" },
             { ListMenus.EmployeesTreatment, "EmployeesTreatment" },
             { ListMenus.PackageHoursReportDayResume, "RepEmplDayResumeMovsWithPackageHours" },

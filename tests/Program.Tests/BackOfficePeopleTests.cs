@@ -183,6 +183,39 @@ namespace Program.Tests
             Assert.Equal(0, db.getAllHolidays().Rows.Count);
         }
 
+        [Fact]
+        public void HourBankApprovalsApprovesTheTwoRecordsListed()
+        {
+            Parametro p = Start("hourbank");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            DateTime day = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            db.InsertHoursPackageResume(ana, 90, day, false, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            db.InsertHoursPackageResume(ana, -30, day.AddDays(1), false, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+
+            string[] listed = null;
+            int refused = -1;
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.PackageHoursApprovals);
+                GridControl grid = (GridControl)screen.Controls.Find("gridControl1", true).Single();
+                DateEdit stop = (DateEdit)screen.Controls.Find("dateEditStop", true).Single();
+                // A period that ends before it starts lists nothing.
+                stop.DateTime = day.AddDays(-1);
+                Click(screen, "simpleButtonSearch");
+                refused = grid.DataSource == null ? 0 : ((DataTable)grid.DataSource).Rows.Count;
+                stop.DateTime = day.AddDays(1);
+                Click(screen, "simpleButtonSearch");
+                listed = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["totalHours"].ToString()).ToArray();
+                ((GridView)grid.MainView).SelectAll();
+                Click(screen, "buttonApprove");
+            });
+
+            Assert.Equal(0, refused);
+            Assert.Equal(new[] { "01:30", "-00:30" }, listed);
+            Assert.Equal(0, db.GetHoursPackageToApprove(ana, day, day.AddDays(2)).Rows.Count);
+        }
+
         #region FormMain
 
         /// <summary>
