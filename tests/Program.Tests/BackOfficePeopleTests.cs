@@ -64,6 +64,75 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DataAssignmentGivesTwoSchedulesOverTheirPeriods()
+        {
+            Parametro p = Start("people");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            string day = db.addProfile("Day", "", "", "D", true, true);
+            string night = db.addProfile("Night", "", "", "N", true, true);
+
+            List<string> messages = Assign(p, "simpleButtonSchedules",
+                dialog => Fill(dialog, ("lookUpEditSchedule", day), ("dateEditBeginDate", new DateTime(2026, 1, 1)), ("dateEditEndDate", new DateTime(2026, 1, 31))),
+                dialog => Fill(dialog, ("lookUpEditSchedule", night), ("dateEditBeginDate", new DateTime(2026, 2, 1)), ("dateEditEndDate", new DateTime(2026, 2, 28))));
+
+            Assert.Empty(messages);
+            Assert.Equal(day, db.GetEmployeeProfile(ana, new DateTime(2026, 1, 15)));
+            Assert.Equal(night, db.GetEmployeeProfile(ana, new DateTime(2026, 2, 15)));
+        }
+
+        [Fact]
+        public void DataAssignmentGivesTwoScalesServices()
+        {
+            Parametro p = Start("people");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            string sales = db.addDepartment("", "Sales", "", "S", "");
+            string reception = (string)LogicDatabase.Call(db, "AddScalesServices", ("id_Father", Guid.Empty.ToString()), ("name", "Reception"), ("code", "1"), ("deliverReport", "0"), ("idDep", sales), ("init", new DateTime(2026, 1, 1)), ("end", new DateTime(2026, 12, 31)));
+            string security = (string)LogicDatabase.Call(db, "AddScalesServices", ("id_Father", Guid.Empty.ToString()), ("name", "Security"), ("code", "2"), ("deliverReport", "0"), ("idDep", sales), ("init", new DateTime(2026, 1, 1)), ("end", new DateTime(2026, 12, 31)));
+
+            List<string> messages = Assign(p, "simpleButtonScalesServices",
+                dialog => Fill(dialog, ("lookUpEditSchedule", reception), ("dateEditBeginDate", new DateTime(2026, 3, 1)), ("dateEditEndDate", new DateTime(2026, 3, 31))),
+                dialog => Fill(dialog, ("lookUpEditSchedule", security), ("dateEditBeginDate", new DateTime(2026, 4, 1)), ("dateEditEndDate", new DateTime(2026, 4, 30))));
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Reception", "Security" }, db.GetScalesServicesOfEmployee(ana).Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void DataAssignmentRecordsTwoTrainings()
+        {
+            Parametro p = Start("people");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+
+            List<string> messages = Assign(p, "simpleButtonTraining",
+                dialog => Fill(dialog, ("textEditTrainingName", "First aid"), ("dateEditTraining", new DateTime(2026, 5, 4)), ("textEditTrainingHours", "8"), ("checkEditPresence", true)),
+                dialog => Fill(dialog, ("textEditTrainingName", "Forklift"), ("dateEditTraining", new DateTime(2026, 6, 8)), ("textEditTrainingHours", "16")));
+
+            Assert.Empty(messages);
+            DataRow[] trainings = db.getAllTraining(ana).Select("", "trainingName");
+            Assert.Equal(new[] { "First aid", "Forklift" }, trainings.Select(r => r["trainingName"].ToString()));
+            Assert.Equal(new[] { 480, 960 }, trainings.Select(r => Convert.ToInt32(r["numberOfHours"])));
+        }
+
+        [Fact]
+        public void DataAssignmentWritesTheYearsVacationsOverTheSummaryThereIs()
+        {
+            Parametro p = Start("people");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+
+            List<string> messages = Assign(p, "simpleButtonVacations",
+                dialog => Fill(dialog, ("dateEditVacationsResumeYear", new DateTime(2026, 1, 1)), ("textEditVacationsTotal", "22"), ("textEditVacationsOlder", "3")),
+                dialog => Fill(dialog, ("dateEditVacationsResumeYear", new DateTime(2026, 1, 1)), ("textEditVacationsTotal", "25"), ("textEditVacationsOlder", "2")));
+
+            Assert.Empty(messages);
+            DataRow year = Assert.Single(db.GetEmployeeAllVacationsResume(ana).Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 2026.0, 25.0, 2.0 }, new[] { Convert.ToDouble(year["year"]), Convert.ToDouble(year["total"]), Convert.ToDouble(year["older"]) });
+        }
+
+        [Fact]
         public void DataAssignmentRefusesASkillLeftEmpty()
         {
             Parametro p = Start("people");
@@ -265,6 +334,37 @@ namespace Program.Tests
             if (error != null)
             {
                 throw new Exception("FormMain failed", error);
+            }
+        }
+
+        /// <summary>
+        /// Opens the data assignments from the menu and gives each assignment filled in to all
+        /// the employees; the messages shown are given back.
+        /// </summary>
+        private static List<string> Assign(Parametro p, string button, params Action<Form>[] fills)
+        {
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.EmployeesDataAssignment);
+                ((GridView)((GridControl)screen.Controls.Find("gridControlEmployees", true).Single()).MainView).SelectAll();
+                foreach (Action<Form> fill in fills)
+                {
+                    Answer(fill, messages);
+                    Click(screen, button);
+                }
+            });
+            return messages;
+        }
+
+        private static void Fill(Form dialog, params (string name, object value)[] values)
+        {
+            foreach (var value in values)
+            {
+                Control control = dialog.Controls.Find(value.name, true).Single();
+                if (control is CheckEdit) ((CheckEdit)control).Checked = (bool)value.value;
+                else if (control is BaseEdit && !(control is TextEdit && value.value is string)) ((BaseEdit)control).EditValue = value.value;
+                else control.Text = (string)value.value;
             }
         }
 
