@@ -38,6 +38,7 @@ namespace time.track
             { ListMenus.PackageHours, "ShowEmployeeWorkResumeHours" },
             { ListMenus.ReportBalances, "ShowEmployeeWorkResumeHoursBalance" },
             { ListMenus.PackageHoursApprovals, "ShowEmployeeWorkResumeHoursBalanceToApprove" },
+            { ListMenus.PackageHoursConfigurations, "ShowEmployeeWorkResumeHoursBalanceConfigurations" },
             { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ShowEmployeeWorkResumeExtraHoursDetails" },
             { ListMenus.EmployeesTreatment, "EmployeesTreatment" },
             { ListMenus.PackageHoursReportDayResume, "RepEmplDayResumeMovsWithPackageHours" },

@@ -10,7 +10,7 @@ using time.track.framework;
 namespace time.track
 {
     [global::System.ComponentModel.ToolboxItem(false)]
-    public class ShowEmployeeWorkResumeHoursBalanceConfigurations : DevExpress.XtraEditors.XtraUserControl
+    public partial class ShowEmployeeWorkResumeHoursBalanceConfigurations : DevExpress.XtraEditors.XtraUserControl
     {
         private FormMain main = null;
 

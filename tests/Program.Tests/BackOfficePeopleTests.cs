@@ -285,6 +285,26 @@ namespace Program.Tests
             Assert.Equal(0, db.GetHoursPackageToApprove(ana, day, day.AddDays(2)).Rows.Count);
         }
 
+        [Fact]
+        public void HourBankSettingsAreSavedToTheProgramsParameters()
+        {
+            Parametro p = Start("hoursettings");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.PackageHoursConfigurations);
+                ((CheckEdit)screen.Controls.Find("checkEditUsePackageHours", true).Single()).Checked = true;
+                ((SpinEdit)screen.Controls.Find("spinEditHourPackageMaxDayMinutes", true).Single()).Value = 120;
+                ((CheckedComboBoxEdit)screen.Controls.Find("checkedComboBoxEditDaysToUsePackageHours", true).Single()).EditValue = "2; 3";
+                Click(screen, "simpleButtonSave");
+            });
+
+            DataRow[] saved = db.getAllParameters().Select("name IN ('UseHourPackage', 'HourPackageMaxDayMinutes', 'HourPackageDayToUse')", "name");
+            Assert.Equal(new[] { "2; 3", "120", "True" }, saved.Select(r => r["value"].ToString()));
+            Assert.Equal(120, Parametro.appLogic.Logic.Parameters.ParametersDto.HourPackageMaxDayMinutes);
+        }
+
         #region FormMain
 
         /// <summary>
