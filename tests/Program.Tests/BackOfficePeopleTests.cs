@@ -305,6 +305,43 @@ namespace Program.Tests
             Assert.Equal(120, Parametro.appLogic.Logic.Parameters.ParametersDto.HourPackageMaxDayMinutes);
         }
 
+        [Fact]
+        public void TaskManagementAddsTwoTasksAndRefusesAnAttendanceCode()
+        {
+            Parametro p = Start("tasks");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            db.addTaskManagementProfile("Production");
+            db.addTaskManagementUnits("Pieces");
+            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
+            string profile = db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString();
+            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
+            // The user logged in (as the login leaves him) sees the cost center given to him.
+            string idUser = (string)LogicDatabase.Call(db, "addUsers", ("name", "Boss"), ("login", "boss"), ("password", "x"), ("active", true));
+            db.addUsersCostCenter(idUser, costCenter);
+            AutUser user = (AutUser)FormatterServices.GetUninitializedObject(typeof(AutUser));
+            typeof(AutUser).GetField("_idUser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(user, idUser);
+            Parametro.appLogic.Logic.Parameters.UserAutentication = user;
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.TaskManagement);
+                foreach (string[] task in new[] { new[] { "11", "Assembly" }, new[] { "12", "Painting" }, new[] { "5", "Cleaning" } })
+                {
+                    Answer(dialog => Fill(dialog, ("textEditCode", task[0]), ("textEditName", task[1]), ("lookUpEditProfile", profile), ("lookUpEditUnit", unit), ("lookUpEditCostCenter", costCenter)), messages);
+                    Click(screen, "simpleButtonNew");
+                }
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControlSearchTaskManagements", true).Single()).DataSource;
+            });
+
+            // Codes 0 to 10 are the attendance's: the third task is refused.
+            Assert.Single(messages);
+            Assert.Equal(new[] { "Assembly", "Painting" }, listed.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+            Assert.Equal("Plant", listed.Rows[0]["costCenter"]);
+            Assert.Equal(0, db.getTaskManagementByCode("5").Rows.Count);
+        }
+
         #region FormMain
 
         /// <summary>
@@ -414,7 +451,7 @@ namespace Program.Tests
                 }
                 else if (filled == null)
                 {
-                    filled = Application.OpenForms.OfType<FormDefault>().FirstOrDefault(f => f.Visible && !f.InvokeRequired);
+                    filled = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !f.InvokeRequired && !(f is FormMain));
                     if (filled == null) return;
                     fill(filled);
                     Form dialog = filled;

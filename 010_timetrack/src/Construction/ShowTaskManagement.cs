@@ -19,6 +19,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
+using time.track.logic;
 
 namespace time.track.Construction
 {
@@ -90,12 +91,18 @@ namespace time.track.Construction
 
         public ShowTaskManagement()
         {
+            this.selectedCostCenterName = new System.Collections.ArrayList();
+            this.selectedCostCenterId = new System.Collections.ArrayList();
             InitializeComponent();
             InitializeLanguageResource();
         }
 
+        /// <summary>
+        /// Lists the tasks again (after the task form saved one).
+        /// </summary>
         public override void Refresh()
         {
+            searchTaskManagements();
         }
 
         public void InitializeLanguageResource()
@@ -205,8 +212,17 @@ namespace time.track.Construction
             checkNodes(this.treeList1.Nodes.LastNode, true);
         }
 
+        /// <summary>
+        /// Lists the tasks of the cost centers chosen (all when none is), the inactive ones too
+        /// when asked, as the user may see them.
+        /// </summary>
         private void searchTaskManagements()
         {
+            if (main == null) return;
+            string listCostCenter = string.Join(",", selectedCostCenterId.Cast<object>().Select(id => "'" + id + "'"));
+            AutUser user = main.logicLayer.Parameters.UserAutentication;
+            allTaskManagements = main.database.getAllTaskManagement(listCostCenter, checkEditInactive.Checked, user != null ? user.IdUser : "");
+            gridControlSearchTaskManagements.DataSource = allTaskManagements;
         }
 
         private void popupContainerControl1_Resize(object sender, EventArgs e)
@@ -291,16 +307,29 @@ namespace time.track.Construction
             }
         }
 
+        /// <summary>
+        /// Takes the tasks selected away (as the portal's list deletes them), once confirmed.
+        /// </summary>
         private void simpleButtonDelete_Click(object sender, EventArgs e)
         {
+            List<string> ids = getSelectedRowID();
+            if (ids.Count == 0) return;
+            if (XtraMessageBox.Show(main.GetLanguageMessage("Delete") + "?", main.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            foreach (string id in ids)
+            {
+                main.database.deleteTaskManagement(id, 0);
+            }
+            searchTaskManagements();
         }
 
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
+            Export.Xls(ref gridControlSearchTaskManagements);
         }
 
         private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
+            main.removeXtraUserControl(this);
         }
 
         protected override void Dispose(bool disposing)
@@ -314,8 +343,227 @@ namespace time.track.Construction
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// The search (cost centers, inactive too) above, the tasks' grid, the buttons below.
+        /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.groupControlSearch = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.popupContainerEdit1 = new DevExpress.XtraEditors.PopupContainerEdit();
+            this.popupContainerControl1 = new DevExpress.XtraEditors.PopupContainerControl();
+            this.treeList1 = new DevExpress.XtraTreeList.TreeList();
+            this.treeListColumnId = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnType = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.checkEditInactive = new DevExpress.XtraEditors.CheckEdit();
+            this.simpleButtonConsult = new DevExpress.XtraEditors.SimpleButton();
+            this.gridControlSearchTaskManagements = new DevExpress.XtraGrid.GridControl();
+            this.gridViewTaskManagements = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.repositoryItemPictureEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
+            this.repositoryItemRadioGroup1 = new DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
+            this.repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.simpleButtonNew = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonDelete = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonExport = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.gridColumnidTaskManagement = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnTaskManagementProfile = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnUnits = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnIndex = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnIndexValue = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnMin = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnMax = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnCostCenter = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnActive = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnNameDevice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
+            ((ISupportInitialize)this.layoutControl1).BeginInit();
+            ((ISupportInitialize)this.treeList1).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            this.SuspendLayout();
+
+            // The cost centers to search, in the pop-up of the cost centers' field.
+            this.treeListColumnId.FieldName = "Id";
+            this.treeListColumnId.Name = "treeListColumnId";
+            this.treeListColumnType.FieldName = "Type";
+            this.treeListColumnType.Name = "treeListColumnType";
+            this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.Name = "treeListColumnName";
+            this.treeListColumnName.Visible = true;
+            this.treeListColumnNumber.FieldName = "Number";
+            this.treeListColumnNumber.Name = "treeListColumnNumber";
+            this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
+            this.treeList1.Dock = DockStyle.Fill;
+            this.treeList1.Name = "treeList1";
+            this.treeList1.StateImageList = this.imageCollection1;
+            this.treeList1.GetStateImage += new GetStateImageEventHandler(this.treeList1_GetStateImage);
+            this.treeList1.KeyDown += new KeyEventHandler(this.treeList1_KeyDown);
+            this.treeList1.MouseDown += new MouseEventHandler(this.treeList1_MouseDown);
+            this.popupContainerControl1.Controls.Add(this.treeList1);
+            this.popupContainerControl1.Name = "popupContainerControl1";
+            this.popupContainerControl1.Size = new System.Drawing.Size(358, 260);
+            this.popupContainerControl1.Resize += new EventHandler(this.popupContainerControl1_Resize);
+            this.popupContainerEdit1.Name = "popupContainerEdit1";
+            this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
+            this.popupContainerEdit1.Closed += new ClosedEventHandler(this.popupContainerEdit1_Closed);
+
+            this.checkEditInactive.Name = "checkEditInactive";
+            this.checkEditInactive.Properties.Caption = "Inactive";
+            this.simpleButtonConsult.Name = "simpleButtonConsult";
+            this.simpleButtonConsult.Text = "Search";
+            this.simpleButtonConsult.Click += new EventHandler(this.simpleButtonConsult_Click);
+            this.simpleButtonNew.Name = "simpleButtonNew";
+            this.simpleButtonNew.Text = "New";
+            this.simpleButtonNew.Click += new EventHandler(this.simpleButtonNew_Click);
+            this.simpleButtonEdit.Name = "simpleButtonEdit";
+            this.simpleButtonEdit.Text = "Edit";
+            this.simpleButtonEdit.Click += new EventHandler(this.simpleButtonEdit_Click);
+            this.simpleButtonDelete.Name = "simpleButtonDelete";
+            this.simpleButtonDelete.Text = "Delete";
+            this.simpleButtonDelete.Click += new EventHandler(this.simpleButtonDelete_Click);
+            this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Text = "Export";
+            this.simpleButtonExport.Click += new EventHandler(this.simpleButtonExport_Click);
+            this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Text = "Close";
+            this.simpleButtonCancel.Click += new EventHandler(this.simpleButtonCancel_Click);
+
+            // The tasks: code, name, profile, employees (min, max), cost center, active, device name.
+            this.gridColumnidTaskManagement.FieldName = "idTaskManagement";
+            this.gridColumnidTaskManagement.Name = "gridColumnidTaskManagement";
+            this.gridColumnidTaskManagement.Caption = "idTaskManagement";
+            this.gridColumnidTaskManagement.Visible = false;
+            this.gridColumnCode.FieldName = "code";
+            this.gridColumnCode.Name = "gridColumnCode";
+            this.gridColumnCode.Caption = "code";
+            this.gridColumnCode.Visible = true;
+            this.gridColumnCode.VisibleIndex = 1;
+            this.gridColumnName.FieldName = "name";
+            this.gridColumnName.Name = "gridColumnName";
+            this.gridColumnName.Caption = "name";
+            this.gridColumnName.Visible = true;
+            this.gridColumnName.VisibleIndex = 2;
+            this.gridColumnTaskManagementProfile.FieldName = "profile";
+            this.gridColumnTaskManagementProfile.Name = "gridColumnTaskManagementProfile";
+            this.gridColumnTaskManagementProfile.Caption = "profile";
+            this.gridColumnTaskManagementProfile.Visible = true;
+            this.gridColumnTaskManagementProfile.VisibleIndex = 3;
+            this.gridColumnUnits.FieldName = "idTaskManagementUnits";
+            this.gridColumnUnits.Name = "gridColumnUnits";
+            this.gridColumnUnits.Caption = "idTaskManagementUnits";
+            this.gridColumnUnits.Visible = false;
+            this.gridColumnIndex.FieldName = "taskManagementIndexType";
+            this.gridColumnIndex.Name = "gridColumnIndex";
+            this.gridColumnIndex.Caption = "taskManagementIndexType";
+            this.gridColumnIndex.Visible = false;
+            this.gridColumnIndexValue.FieldName = "taskManagementIndexValue";
+            this.gridColumnIndexValue.Name = "gridColumnIndexValue";
+            this.gridColumnIndexValue.Caption = "taskManagementIndexValue";
+            this.gridColumnIndexValue.Visible = false;
+            this.gridColumnMin.FieldName = "minNumberEmployees";
+            this.gridColumnMin.Name = "gridColumnMin";
+            this.gridColumnMin.Caption = "minNumberEmployees";
+            this.gridColumnMin.Visible = true;
+            this.gridColumnMin.VisibleIndex = 7;
+            this.gridColumnMax.FieldName = "maxNumberEmployees";
+            this.gridColumnMax.Name = "gridColumnMax";
+            this.gridColumnMax.Caption = "maxNumberEmployees";
+            this.gridColumnMax.Visible = true;
+            this.gridColumnMax.VisibleIndex = 8;
+            this.gridColumnCostCenter.FieldName = "costCenter";
+            this.gridColumnCostCenter.Name = "gridColumnCostCenter";
+            this.gridColumnCostCenter.Caption = "costCenter";
+            this.gridColumnCostCenter.Visible = true;
+            this.gridColumnCostCenter.VisibleIndex = 9;
+            this.gridColumnActive.FieldName = "active";
+            this.gridColumnActive.Name = "gridColumnActive";
+            this.gridColumnActive.Caption = "active";
+            this.gridColumnActive.Visible = true;
+            this.gridColumnActive.VisibleIndex = 10;
+            this.gridColumnNameDevice.FieldName = "nameDevice";
+            this.gridColumnNameDevice.Name = "gridColumnNameDevice";
+            this.gridColumnNameDevice.Caption = "nameDevice";
+            this.gridColumnNameDevice.Visible = true;
+            this.gridColumnNameDevice.VisibleIndex = 11;
+            this.gridViewTaskManagements.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumnidTaskManagement, this.gridColumnCode, this.gridColumnName, this.gridColumnTaskManagementProfile, this.gridColumnUnits, this.gridColumnIndex, this.gridColumnIndexValue, this.gridColumnMin, this.gridColumnMax, this.gridColumnCostCenter, this.gridColumnActive, this.gridColumnNameDevice });
+            this.gridControlSearchTaskManagements.MainView = this.gridViewTaskManagements;
+            this.gridControlSearchTaskManagements.Name = "gridControlSearchTaskManagements";
+            this.gridControlSearchTaskManagements.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemPictureEdit1, this.repositoryItemRadioGroup1, this.repositoryItemImageComboBox1, this.repositoryItemComboBox1, this.repositoryItemTextEdit1 });
+            this.gridViewTaskManagements.GridControl = this.gridControlSearchTaskManagements;
+            this.gridViewTaskManagements.Name = "gridViewTaskManagements";
+            this.gridViewTaskManagements.OptionsBehavior.Editable = false;
+            this.gridViewTaskManagements.OptionsSelection.MultiSelect = true;
+
+            this.layoutControl1.Controls.AddRange(new Control[] { this.popupContainerEdit1, this.checkEditInactive, this.simpleButtonConsult, this.gridControlSearchTaskManagements, this.simpleButtonNew, this.simpleButtonEdit, this.simpleButtonDelete, this.simpleButtonExport, this.simpleButtonCancel, this.popupContainerControl1 });
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControlItem4.Control = this.popupContainerEdit1;
+            this.layoutControlItem4.Name = "layoutControlItem4";
+            this.layoutControlItem4.Text = "Cost centers";
+            this.layoutControlItem6.Control = this.checkEditInactive;
+            this.layoutControlItem6.Name = "layoutControlItem6";
+            this.layoutControlItem6.TextVisible = false;
+            this.layoutControlItem3.Control = this.simpleButtonConsult;
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlItem5.Control = this.gridControlSearchTaskManagements;
+            this.layoutControlItem5.Name = "layoutControlItem5";
+            this.layoutControlItem5.TextVisible = false;
+            this.layoutControlItem7.Control = this.simpleButtonNew;
+            this.layoutControlItem7.Name = "layoutControlItem7";
+            this.layoutControlItem7.TextVisible = false;
+            this.layoutControlItem8.Control = this.simpleButtonEdit;
+            this.layoutControlItem8.Name = "layoutControlItem8";
+            this.layoutControlItem8.TextVisible = false;
+            this.layoutControlItem9.Control = this.simpleButtonDelete;
+            this.layoutControlItem9.Name = "layoutControlItem9";
+            this.layoutControlItem9.TextVisible = false;
+            this.layoutControlItem10.Control = this.simpleButtonExport;
+            this.layoutControlItem10.Name = "layoutControlItem10";
+            this.layoutControlItem10.TextVisible = false;
+            this.layoutControlItem1.Control = this.simpleButtonCancel;
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem4, this.layoutControlItem6, this.layoutControlItem3, this.layoutControlItem5, this.emptySpaceItem1, this.layoutControlItem7, this.layoutControlItem8, this.layoutControlItem9, this.layoutControlItem10, this.emptySpaceItem2, this.layoutControlItem1 });
+            // Kept for the layout's other states: no control goes in it.
+            this.layoutControlItem2.Name = "layoutControlItem2";
+
+            this.groupControlSearch.Controls.Add(this.layoutControl1);
+            this.groupControlSearch.Dock = DockStyle.Fill;
+            this.groupControlSearch.Name = "groupControlSearch";
+            this.Controls.Add(this.groupControlSearch);
+            this.Name = "ShowTaskManagement";
+            this.Size = new System.Drawing.Size(900, 600);
+            this.Load += new EventHandler(this.ShowTaskManagement_Load);
+            ((ISupportInitialize)this.treeList1).EndInit();
+            ((ISupportInitialize)this.layoutControl1).EndInit();
+            this.layoutControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void InitializeLayout()
