@@ -108,7 +108,7 @@ namespace Data
 
         #region Employee
 
-        private const string EmployeeSelect = "SELECT e.*, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
+        private const string EmployeeSelect = "SELECT e.*, e.idEmployees AS id, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
 
         public int GetEnrollNumber(string activeDirName)
         {

@@ -29,7 +29,8 @@ namespace Program.Tests
         public readonly string Database;
         public readonly string Master;
         public readonly int SmtpPort = FreePort();
-        public readonly int SmsPort = 18742;
+        public readonly int SmsPort = FreePort();
+        public readonly int SapPort = FreePort();
         public readonly int TalentiaPort = FreePort();
         public readonly int SgmPort = FreePort();
         public string Terminals => Path.Combine(Work, "terminals");
@@ -62,8 +63,7 @@ namespace Program.Tests
             {
                 StandIn("SmtpServer/smtp_server.py", SmtpPort, Mails),
                 StandIn("SmsGateway/sms_gateway.py", SmsPort, Sms),
-                // At the address of the SAP web-service setting (ixbeDex.Properties.Settings).
-                StandIn("SapWebService/sap_web_service.py", 8741, Sap),
+                StandIn("SapWebService/sap_web_service.py", SapPort, Sap),
                 StandIn("TalentiaApi/talentia_api.py", TalentiaPort, Talentia),
                 StandIn("SgmApi/sgm_api.py", SgmPort, Sgm),
             };
@@ -71,12 +71,17 @@ namespace Program.Tests
             SetParameter("SmtpPort", SmtpPort.ToString());
             SetParameter("SmtpEmail", "service@example.org");
             SetParameter("SmtpName", "Service");
+            // The SMS gateway (appSettings SmsGatewayUrl, read by Utils when first used) and the SAP
+            // web service (setting of ixbeDex.Properties.Settings) at their stand-ins' free ports.
+            typeof(time.track.logic.Utils).GetField("SmsGatewayUrl", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "http://127.0.0.1:" + SmsPort);
 
             // The program's entry assembly names the folder of its settings: it is started once
             // without them, so its Main returns at once (no database), and ixbeDex.exe is the entry.
             File.Delete(Path.Combine(Folder, "AppSettings.txt"));
             AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Folder, "ixbeDex.exe"));
             WriteSettings(Folder, Connection, Work);
+            var settings = (System.Configuration.SettingsBase)Type.GetType("ixbeDex.Properties.Settings, ixbeDex", true).GetProperty("Default").GetValue(null);
+            settings["ixbeDex_TalrirelSAP_ZWS_HR_EMPLOYEE"] = "http://127.0.0.1:" + SapPort + "/sap/bc/srt/rfc/sap/zws_hr_employee";
             Service = NewService();
         }
 

@@ -94,7 +94,7 @@ namespace time.track
             {
                 // Any failure in a task is logged with its task id, so one bad task does not stop
                 // the scheduler.
-                Shared.Log.Error((UseCloud ? ClientId : "") + " Error process task: " + serviceRow["idCloudServiceTask"].ToString(), e);
+                Shared.Log.Error((UseCloud ? ClientId : "") + " Error process task: " + serviceRow["idCloudService"].ToString(), e);
             }
         }
 

@@ -531,6 +531,7 @@ namespace time.track.logic
                     }
 
                     // Carregar a informação para hoje!
+                    _logic.Core.DateToday = DateTime.Now;
                     _logic.Core.EmployeesIN = new ArrayList();
                     _logic.Core.EmployeesLATE = new ArrayList();
                     _logic.Core.EmployeesONBREAK = new ArrayList();

@@ -98,7 +98,7 @@ namespace time.track.logic
 
         // Read once, when Utils is first used: under Mono the web-service client (System.Web)
         // replaces the program's configuration with the web one, which has no such key.
-        private static readonly string SmsGatewayUrl = (ConfigurationManager.AppSettings["SmsGatewayUrl"] ?? "").TrimEnd('/');
+        private static string SmsGatewayUrl = (ConfigurationManager.AppSettings["SmsGatewayUrl"] ?? "").TrimEnd('/');
 
         private static string SmsGatewayCall(string method, string path, object body)
         {
