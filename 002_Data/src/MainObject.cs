@@ -450,13 +450,13 @@ namespace Data
 
         /// <summary>
         /// A parameter for the helpers above. Null, a date before SQL Server's first datetime
-        /// (DateTime.MinValue stands for "no date" in the callers) and an empty key ("@id...") or
-        /// one given as "NULL" (the callers' word for no key, as in their SQL text) are stored as NULL.
+        /// (DateTime.MinValue stands for "no date" in the callers) and an empty key ("@id...")
+        /// are stored as NULL.
         /// </summary>
         protected static SqlParameter Param(string name, object value)
         {
             if (value == null || (value is DateTime && (DateTime)value < System.Data.SqlTypes.SqlDateTime.MinValue.Value) ||
-                (value is string && ((string)value == "" || (string)value == "NULL") && name.StartsWith("@id")))
+                (value is string && (string)value == "" && name.StartsWith("@id")))
             {
                 return new SqlParameter(name, DBNull.Value);
             }

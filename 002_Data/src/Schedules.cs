@@ -791,12 +791,12 @@ namespace Data
 
         #region Helpers
         /// <summary>
-        /// An empty id is sent as NULL: the key columns are uniqueidentifier, which holds no
-        /// empty text.
+        /// An empty id, or one given as "NULL" (the callers' word for no key, as in their SQL
+        /// text), is sent as NULL: the key columns are uniqueidentifier, which holds no such text.
         /// </summary>
         private static SqlParameter Param(String name, object value)
         {
-            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
+            if (value is String && (((String)value).Length == 0 || (String)value == "NULL") && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
             {
                 value = null;
             }

@@ -172,7 +172,9 @@ namespace time.track
                             int verifyMethod = 0; //verifymethod
                             DateTime DateTime = Convert.ToDateTime(row["date"]); //Date
                             int enrollNumber = Convert.ToInt32(row["number"]); //number
-                            int attState = 0; // attState
+                            // The punch's direction as stored (an exit: 1, else 0), so that
+                            // without automatic analysis an exit is not typed again as an entry.
+                            int attState = SharedUtils.IsExitMovement(row["movimentType"].ToString()) ? 1 : 0; // attState
                             string workCode = row["workCode"].ToString(); //workCode
                             // Unclassified records are built again through NewMoviment; manually
                             // classified ones keep their classification and only have their
@@ -181,8 +183,8 @@ namespace time.track
                             {
                                 Shared.Log.Debug((UseCloud ? ClientId : "") + " main.Core.NewMoviment(idDevice, verifyMethod, date, enrollNumber, attState, false, workCode, true);");
                                 Shared.Log.Debug((UseCloud ? ClientId : "") + " " + idDevice + " " + verifyMethod + " " + DateTime + " " + enrollNumber + " " + attState + " " + false + " " + workCode + " " + true);
-                                // Verify method and attendance state are passed as 0, because a
-                                // recalculation has only the stored fields. The employee id and
+                                // Verify method is passed as 0, because a recalculation has only
+                                // the stored fields. The employee id and
                                 // name come from the row so no lookup by enroll number is needed.
                                 Logic.Core.NewMoviment(idDevice, verifyMethod, DateTime, enrollNumber, attState, false, workCode, true, -1, row["idEmployees"].ToString(), row["name"].ToString());
                             }

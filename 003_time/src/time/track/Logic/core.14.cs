@@ -132,7 +132,9 @@ namespace time.track.logic
                         int verifyMethod = 0;
                         DateTime date = Convert.ToDateTime(dr["date"]);
                         int enrollNumber = Convert.ToInt32(dr["number"]);
-                        int attState = 0;
+                        // The punch's direction as stored (an exit: 1, else 0), so that without
+                        // automatic analysis an exit is not typed again as an entry.
+                        int attState = SharedUtils.IsExitMovement(dr["movimentType"].ToString()) ? 1 : 0;
                         string workCode = dr["workCode"].ToString();
                         // Punches not manually classified are reprocessed from scratch. Manual
                         // ones keep their class and only have their parameters rechecked.

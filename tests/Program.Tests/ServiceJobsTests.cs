@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The service's day jobs as a new install runs them: started the README's way, the terminal's
+    /// punches imported and the days computed on a 9:00-18:00 schedule, statistics, the CSV export,
+    /// the database backup and the PHC canteen import.
+    /// </summary>
+    [Collection("Service")]
+    public class ServiceJobsTests : IClassFixture<ServiceFixture>
+    {
+        private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
+        private const string ExitWork = "15fdeb65-f005-4af2-bce3-b65007b2044a";
+        private readonly ServiceFixture _svc;
+
+        public ServiceJobsTests(ServiceFixture svc)
+        {
+            _svc = svc;
+        }
+
+        /// <summary>
+        /// A ZK terminal with the given punches (user, time) and its Devices row; the service is
+        /// built again, as it loads its devices when it starts.
+        /// </summary>
+        private void Terminal(int port, params (int user, DateTime date, int inOut)[] punches)
+        {
+            File.WriteAllText(Path.Combine(_svc.Terminals, "127.0.0.1_" + port + ".json"),
+                "{ \"Family\": \"ZK\", \"Model\": \"\", \"Name\": \"T" + port + "\", \"Ip\": \"127.0.0.1\", \"Port\": " + port + ", \"ClockOffsetSeconds\": 0, \"Users\": [], \"Logs\": [" +
+                string.Join(", ", punches.Select(p => "{ \"User\": " + p.user + ", \"Date\": \"" + p.date.ToString("yyyy-MM-dd HH:mm:ss") + "\", \"InOutMode\": " + p.inOut + ", \"VerifyMode\": 1, \"WorkCode\": \"0\" }")) + "] }");
+            Call(_svc.Logic.DbMethods, "addDevices", ("name", "T" + port), ("ethernet", true), ("ipAddress", "127.0.0.1"), ("port", port), ("type", "00df803b-453f-489a-a052-68c4a76d2991"),
+                ("number", port), ("enable", true), ("isTimeDevice", true));
+            _svc.Service = _svc.NewService();
+        }
+
+        /// <summary>
+        /// Employees on a profile that plans a 9:00-18:00 schedule (8 hours, 15 minutes of entry
+        /// tolerance) on every day of the given day's month.
+        /// </summary>
+        private string[] EmployeesOnDaySchedule(DateTime day, params int[] numbers)
+        {
+            DataLayer.DataLayer db = _svc.Logic.DbMethods;
+            DateTime t = new DateTime(1900, 1, 1);
+            string idSchedule = (string)Call(db, "addSchedules", ("name", "Dia"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)),
+                ("startEntryHour", t.AddHours(2)), ("stopEntryHour", t.AddMinutes(15)), ("startExitHour", t.AddHours(2)), ("stopExitHour", t.AddHours(4)),
+                ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", "D"), ("code", "D" + numbers[0]), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+            string idProfile = db.addProfile("Dia " + numbers[0], "", "", "P" + numbers[0], true, true);
+            string idMonth = (string)Call(db, "addMonthSchedules", Enumerable.Range(1, 31).Select(d => ("day" + d, (object)idSchedule)).ToArray());
+            db.addProfileMonthSchedule(day.Year, day.Month, idProfile, idMonth);
+            return numbers.Select(number =>
+            {
+                string idEmployee = _svc.AddEmployee(number, "Colaborador " + number);
+                db.addEmployeeProfile(idEmployee, idProfile, day.AddYears(-1), day.AddYears(1));
+                return idEmployee;
+            }).ToArray();
+        }
+
+        private DataRow WorkResume(string idEmployee, DateTime day)
+        {
+            return _svc.Logic.DbMethods.GetWorkResume(day, day.AddDays(1).AddSeconds(-1), idEmployee).Rows.Cast<DataRow>().Single();
+        }
+
+        private static string Time(DataRow row, string column)
+        {
+            return Convert.ToDateTime(row[column]).ToString("HH:mm");
+        }
+
+        [Fact]
+        public void ImportAndRecalcComputeTheScheduledDayOfTwoEmployees()
+        {
+            // The last weekday before today (a Saturday or Sunday stores its hours under its own types too).
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            while (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday) day = day.AddDays(-1);
+            int daysBack = (DateTime.Now.Date - day).Days;
+            string[] ids = EmployeesOnDaySchedule(day, 101, 102);
+            // The night shift as the back office's parameters give it.
+            _svc.SetParameter("initHourNightShift", "2000-01-01 22:00:00");
+            _svc.SetParameter("endHourNightShift", "2000-01-01 07:00:00");
+            Terminal(4411, (101, day.AddHours(8).AddMinutes(58), 0), (101, day.AddHours(18).AddMinutes(3), 1),
+                (102, day.AddHours(9).AddMinutes(40), 0), (102, day.AddHours(19).AddMinutes(30), 1));
+
+            _svc.RunDueTask(_svc.AddDueTask("6873f7f2-e8c2-4629-8b64-caa930dbdcb8", daysBack: daysBack + 1));
+            _svc.RunDueTask(_svc.AddDueTask("7d01f826-bdfd-41da-b566-d086514c4c6c", daysBack: daysBack));
+
+            // 8:58-18:03: the 8 hours and 1:05 extra; 9:40-19:30: 8 hours, 1:50 extra, 25 minutes late past the tolerance.
+            Assert.Equal(new[] { "08:00 01:05 False 00:00", "08:00 01:50 True 00:25" },
+                ids.Select(id => WorkResume(id, day)).Select(r => string.Join(" ", Time(r, "efectiveWorkHours"), Time(r, "extraHours"), r["late"], Time(r, "lateTime"))));
+            // The extra hours stored (in hours, text in the service's culture): the first hour and the rest.
+            Assert.Equal(new[] { 1.08, 1.83 }, ids.Select(id => Math.Round(_svc.Table("SELECT quantity FROM ExtraHours WHERE idEmployees = @id AND deletedAt IS NULL", ServiceFixture.P("@id", id)).Rows
+                .Cast<DataRow>().Sum(r => double.Parse(r[0].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)), 2)));
+        }
+    }
+}
