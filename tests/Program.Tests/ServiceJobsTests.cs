@@ -60,6 +60,16 @@ namespace Program.Tests
             }).ToArray();
         }
 
+        /// <summary>
+        /// The last weekday before today (a Saturday or Sunday stores its hours under its own types too).
+        /// </summary>
+        private static DateTime LastWeekday()
+        {
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            while (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday) day = day.AddDays(-1);
+            return day;
+        }
+
         private DataRow WorkResume(string idEmployee, DateTime day)
         {
             return _svc.Logic.DbMethods.GetWorkResume(day, day.AddDays(1).AddSeconds(-1), idEmployee).Rows.Cast<DataRow>().Single();
@@ -73,9 +83,7 @@ namespace Program.Tests
         [Fact]
         public void ImportAndRecalcComputeTheScheduledDayOfTwoEmployees()
         {
-            // The last weekday before today (a Saturday or Sunday stores its hours under its own types too).
-            DateTime day = DateTime.Now.Date.AddDays(-1);
-            while (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday) day = day.AddDays(-1);
+            DateTime day = LastWeekday();
             int daysBack = (DateTime.Now.Date - day).Days;
             string[] ids = EmployeesOnDaySchedule(day, 101, 102);
             // The night shift as the back office's parameters give it.
@@ -93,6 +101,25 @@ namespace Program.Tests
             // The extra hours stored (in hours, text in the service's culture): the first hour and the rest.
             Assert.Equal(new[] { 1.08, 1.83 }, ids.Select(id => Math.Round(_svc.Table("SELECT quantity FROM ExtraHours WHERE idEmployees = @id AND deletedAt IS NULL", ServiceFixture.P("@id", id)).Rows
                 .Cast<DataRow>().Sum(r => double.Parse(r[0].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)), 2)));
+        }
+
+        [Fact]
+        public void RecalcMovementsKeepsTheEntryAndExitOfTheScheduledDay()
+        {
+            DateTime day = LastWeekday();
+            int daysBack = (DateTime.Now.Date - day).Days;
+            string id = EmployeesOnDaySchedule(day, 103)[0];
+            Terminal(4412, (103, day.AddHours(8).AddMinutes(58), 0), (103, day.AddHours(18).AddMinutes(3), 1));
+            _svc.RunDueTask(_svc.AddDueTask("6873f7f2-e8c2-4629-8b64-caa930dbdcb8", daysBack: daysBack + 1));
+
+            string idTask = _svc.AddDueTask("88f5304b-b660-484f-b31b-e81493ccd8cd", daysBack: daysBack, allEmployees: false);
+            _svc.Logic.DbMethods.AddCloudServiceEmployees(id, idTask);
+            _svc.RunDueTask(idTask);
+            _svc.RunDueTask(_svc.AddDueTask("7d01f826-bdfd-41da-b566-d086514c4c6c", daysBack: daysBack));
+
+            Assert.Equal(new[] { EntryWork, ExitWork }, _svc.Table("SELECT movimentType FROM Moviments WHERE idEmployee = @id AND deletedAt IS NULL ORDER BY date", ServiceFixture.P("@id", id)).Rows
+                .Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("08:00", Time(WorkResume(id, day), "efectiveWorkHours"));
         }
     }
 }
