@@ -19,7 +19,7 @@ namespace SqlServerStandIn
         static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "SELECT","INSERT","UPDATE","DELETE","CREATE","ALTER","DROP","TRUNCATE","IF","ELSE","BEGIN","END","DECLARE","SET","USE","EXEC","EXECUTE",
-            "WITH","WHILE","PRINT","RETURN","MERGE","COMMIT","ROLLBACK","SAVE","GRANT","DENY","REVOKE","BREAK","CONTINUE","RAISERROR","THROW","GOTO","DBCC","CHECKPOINT","OPEN","CLOSE","FETCH","DEALLOCATE"
+            "WITH","WHILE","PRINT","RETURN","MERGE","COMMIT","ROLLBACK","SAVE","GRANT","DENY","REVOKE","BREAK","CONTINUE","RAISERROR","THROW","GOTO","DBCC","CHECKPOINT","OPEN","CLOSE","FETCH","DEALLOCATE","BACKUP","RESTORE"
         };
 
         public BatchParser(List<Tok> nested) { _t = nested; }

@@ -169,7 +169,10 @@ namespace SqlServerStandIn
                         _server.SchemaChanged();
                         return;
                     }
-                case "PROC": case "PROCEDURE": case "FUNCTION": case "TRIGGER": case "SCHEMA": case "TYPE": case "LOGIN": case "USER": case "ROLE": case "STATISTICS": case "SYNONYM": case "FULLTEXT":
+                case "PROC": case "PROCEDURE":
+                    CreateProcedure(toks, i);
+                    return;
+                case "FUNCTION": case "TRIGGER": case "SCHEMA": case "TYPE": case "LOGIN": case "USER": case "ROLE": case "STATISTICS": case "SYNONYM": case "FULLTEXT":
                     return;
             }
             throw new SqlError(102, "Incorrect syntax near '" + toks[i - 1].Text + "'.");
@@ -464,8 +467,11 @@ namespace SqlServerStandIn
                     }
                     _server.SchemaChanged();
                     return;
+                case "PROC": case "PROCEDURE":
+                    foreach (var n in names) DropProcedure(n.Last().Text);
+                    return;
                 default:
-                    return; // PROCEDURE, FUNCTION, TRIGGER, STATISTICS, ...: nothing was created for them
+                    return; // FUNCTION, TRIGGER, STATISTICS, ...: nothing was created for them
             }
         }
     }

@@ -121,6 +121,7 @@ namespace SqlServerStandIn
                         return;
                     }
                 case "EXEC": case "EXECUTE": ExecExec(toks, w, inProc); return;
+                case "BACKUP": case "RESTORE": BackupRestore(toks); return;
                 case "BEGIN": BeginTran(w); return;
                 case "COMMIT": CommitTran(w, false); return;
                 case "ROLLBACK":
@@ -565,6 +566,7 @@ namespace SqlServerStandIn
             }
             string retVar = null;
             if (i + 1 < toks.Count && toks[i].Kind == TokKind.Variable && toks[i + 1].IsOp("=")) { retVar = toks[i].Text; i += 2; }
+            int nameAt = i;
             string proc = NameAt(toks, ref i);
             var args = Translator.SplitCommas(toks.Skip(i).ToList());
             switch (proc.ToLowerInvariant())
@@ -619,6 +621,7 @@ namespace SqlServerStandIn
                 case "sp_configure": case "sp_addextendedproperty": case "sp_updateextendedproperty": case "sp_dboption": case "sp_changedbowner": case "sp_fulltext_database": case "sp_msforeachtable": case "sp_updatestats": case "sp_recompile":
                     return;
             }
+            if (ExecProcedure(toks, nameAt, w, inProc)) return;
             throw new SqlError(2812, "Could not find stored procedure '" + proc + "'.");
         }
 

@@ -101,10 +101,18 @@ namespace Program.Tests
                 {
                     SqlHelper.ExecuteNonQuery(connection, CommandType.Text, batch);
                 }
+                // The PHC canteen database beside it, under its own name (stubs/PhcDatabase/cantina.sql).
+                SqlHelper.ExecuteNonQuery(Master, CommandType.Text, "IF NOT EXISTS (SELECT * FROM sys.databases WHERE name = 'cantina') CREATE DATABASE cantina");
+                foreach (string batch in File.ReadAllText(Path.Combine(Root, "stubs", "PhcDatabase", "cantina.sql")).Split(new[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    SqlHelper.ExecuteNonQuery(Cantina, CommandType.Text, batch);
+                }
                 _phc = name;
             }
             return _phc;
         }
+
+        public string Cantina => new SqlServerFixture().ConnectionString("cantina");
 
         public int PhcSql(string sql, params SqlParameter[] parameters)
         {

@@ -121,5 +121,21 @@ namespace Program.Tests
                 .Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("08:00", Time(WorkResume(id, day), "efectiveWorkHours"));
         }
+
+        [Fact]
+        public void PhcCanteenTaskPutsTheDishesOnThePhcMenu()
+        {
+            string idTask = _svc.AddDuePhcTask("23b969b5-500c-4d36-9922-059586f2e303");
+            DateTime tomorrow = DateTime.Now.Date.AddDays(1);
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text, "INSERT INTO ementas (data, u_ementa) VALUES (@day, 'Bacalhau com natas'), (@old, 'Prato antigo')",
+                ServiceFixture.P("@day", tomorrow.AddHours(12)), ServiceFixture.P("@old", tomorrow.AddDays(-30)));
+
+            _svc.RunDueTask(idTask);
+
+            // Only the dishes of the last two weeks on, on their day of the menu "Menu - PHC".
+            DataTable plates = _svc.Table("SELECT p.name, mp.date FROM CanteenMenuPlates mp JOIN CanteenPlates p ON p.id = mp.idCanteenPlates JOIN CanteenMenu m ON m.id = mp.idCanteenMenu " +
+                "WHERE m.name = 'Menu - PHC' AND mp.deletedAt IS NULL");
+            Assert.Equal("Bacalhau com natas " + tomorrow.ToString("yyyy-MM-dd"), string.Join(";", plates.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDateTime(r[1]).ToString("yyyy-MM-dd"))));
+        }
     }
 }
