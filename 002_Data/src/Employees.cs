@@ -786,7 +786,8 @@ namespace Data
 
         public DataSet GetEmployeesOnAbsencesFromDate(DateTime date, string idUser)
         {
-            var sql = UserFilter(AbsenceSelect + "AND a.approved = 1 AND CAST(a.startDate AS date) <= @date AND CAST(a.endDate AS date) >= @date", idUser, "e");
+            // The employee first: the day's information (Core.LoadDayInformation) reads column 0.
+            var sql = UserFilter("SELECT ea.idEmployees AS idEmployeeOfDay, " + AbsenceSelect.Substring("SELECT ".Length) + "AND a.approved = 1 AND CAST(a.startDate AS date) <= @date AND CAST(a.endDate AS date) >= @date", idUser, "e");
             return GetFromDBWithParameters(sql + " ORDER BY e.name", Param("@date", date.Date));
         }
 
@@ -1015,7 +1016,8 @@ namespace Data
 
         public DataSet GetEmployeesOnVacationsFromDate(DateTime date, string idUser)
         {
-            var sql = UserFilter(VacationSelect + "AND v.approved = 1 AND CAST(v.startDate AS date) <= @date AND CAST(v.endDate AS date) >= @date", idUser, "e");
+            // The employee first: the day's information (Core.LoadDayInformation) reads column 0.
+            var sql = UserFilter("SELECT ev.idEmployees AS idEmployeeOfDay, " + VacationSelect.Substring("SELECT ".Length) + "AND v.approved = 1 AND CAST(v.startDate AS date) <= @date AND CAST(v.endDate AS date) >= @date", idUser, "e");
             return GetFromDBWithParameters(sql + " ORDER BY e.name", Param("@date", date.Date));
         }
 

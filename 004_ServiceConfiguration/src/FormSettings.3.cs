@@ -236,6 +236,10 @@ namespace ServiceConfiguration
                 NameFileAbsencesSapAO = textEditNameFileAbsencesSapAO.Text;
                 NameFileExtraHoursSapAO = textEditNameFileExtraHoursSapAO.Text;
 
+                // The backup folder is made as the install makes it beside the program: the
+                // service's backup task skips a folder that does not exist.
+                if (!string.IsNullOrEmpty(PathSaveBackupFiles)) Directory.CreateDirectory(PathSaveBackupFiles);
+
                 // Runs only after every value above has been assigned, so an exception during
                 // script execution or assignment prevents saving.
                 SaveAppParameters();

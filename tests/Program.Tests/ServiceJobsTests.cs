@@ -137,5 +137,24 @@ namespace Program.Tests
                 "WHERE m.name = 'Menu - PHC' AND mp.deletedAt IS NULL");
             Assert.Equal("Bacalhau com natas " + tomorrow.ToString("yyyy-MM-dd"), string.Join(";", plates.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDateTime(r[1]).ToString("yyyy-MM-dd"))));
         }
+
+        [Fact]
+        public void StatisticsTaskStoresWhoIsOnVacationAndWhoElse()
+        {
+            string idOnVacation = _svc.AddEmployee(104, "Ferias"), idOther = _svc.AddEmployee(105, "Outro");
+            string idVacation = Guid.NewGuid().ToString();
+            _svc.Sql("INSERT INTO Vacations (idVacations, startDate, endDate, numberDays, comments, approved, approvedBySuperior, createdAt) VALUES (@id, @start, @end, 3, '', 1, 1, GETDATE())",
+                ServiceFixture.P("@id", idVacation), ServiceFixture.P("@start", DateTime.Now.Date.AddDays(-1)), ServiceFixture.P("@end", DateTime.Now.Date.AddDays(1)));
+            _svc.Sql("INSERT INTO EmployeeVacations (idEmployeeVacations, idEmployees, idVacations, createdAt) VALUES (NEWID(), @employee, @id, GETDATE())",
+                ServiceFixture.P("@employee", idOnVacation), ServiceFixture.P("@id", idVacation));
+            _svc.Service = _svc.NewService();
+
+            _svc.RunDueTask(_svc.AddDueTask("23b969b5-500c-4d36-9922-059586f2e2fc"));
+
+            DataRow today = _svc.Table("SELECT employeesVacation, employeesOthers FROM Statistics WHERE date >= @today AND deletedAt IS NULL", ServiceFixture.P("@today", DateTime.Now.Date)).Rows.Cast<DataRow>().Single();
+            Assert.Contains(idOnVacation, today["employeesVacation"].ToString().Split(';'));
+            Assert.Contains(idOther, today["employeesOthers"].ToString().Split(';'));
+            Assert.DoesNotContain(idOnVacation, today["employeesOthers"].ToString().Split(';'));
+        }
     }
 }
