@@ -144,6 +144,8 @@ namespace SqlServerStandIn
                     else if ((k == "SET" || k == "DELETE" || k == "UPDATE") && prev != null && (prev.Is("ON") || prev.Is("DELETE") || prev.Is("UPDATE"))) cont = true;
                     else if (k == "SET" && effHead == "MERGE") cont = true;
                     else if (k == "WITH" && _i + 1 < _t.Count && (_t[_i + 1].Kind == TokKind.Group || _t[_i + 1].Is("CHECK") || _t[_i + 1].Is("NOCHECK") || _t[_i + 1].Is("TIES") || _t[_i + 1].Is("VALUES") || _t[_i + 1].Is("NOWAIT") || _t[_i + 1].Is("LOG"))) cont = true;
+                    else if (k == "WITH" && (effHead == "BACKUP" || effHead == "RESTORE")) cont = true;
+                    else if ((k == "SET" || k == "WITH" || k == "ROLLBACK") && effHead == "ALTER" && r.Count > 1 && r[1].Is("DATABASE")) cont = true;
                     else if ((k == "DROP" || k == "ALTER") && effHead == "ALTER" && r.Count > 1 && _i + 1 < _t.Count && (_t[_i + 1].Is("COLUMN") || _t[_i + 1].Is("CONSTRAINT"))) cont = true;
                     else if (k == "SET" && prev != null && prev.Is("DEFAULT")) cont = true;
                     else if (k == "DELETE" && effHead == "MERGE") cont = true;

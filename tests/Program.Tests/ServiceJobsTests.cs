@@ -156,5 +156,88 @@ namespace Program.Tests
             Assert.Contains(idOther, today["employeesOthers"].ToString().Split(';'));
             Assert.DoesNotContain(idOnVacation, today["employeesOthers"].ToString().Split(';'));
         }
+
+        [Fact]
+        public void CsvExportWritesTheImportedPunches()
+        {
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            string id = _svc.AddEmployee(106, "Exportado");
+            Terminal(4413, (106, day.AddHours(7).AddMinutes(45), 0), (106, day.AddHours(16).AddMinutes(10), 1));
+            _svc.RunDueTask(_svc.AddDueTask("6873f7f2-e8c2-4629-8b64-caa930dbdcb8", daysBack: 2));
+            string file = Path.Combine(_svc.Work, "imported.csv");
+            Directory.CreateDirectory(_svc.Work);
+
+            _svc.RunDueTask(_svc.AddDueTask("23b969b5-500c-4d36-9922-059586f2e308", fileName: file));
+
+            string written = File.ReadAllText(file);
+            Assert.Contains("\"106,\"\"" + day.ToString("yyyy-MM-dd") + " 07:45:00.000\"\"\"", written);
+            Assert.Contains("\"106,\"\"" + day.ToString("yyyy-MM-dd") + " 16:10:00.000\"\"\"", written);
+            Assert.Equal(2, _svc.Table("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id AND exported = 1", ServiceFixture.P("@id", id)).Rows[0][0]);
+        }
+
+        [Fact]
+        public void ServiceStartedTheReadmeWayBacksUpTheDatabase()
+        {
+            // The service's build output as it is (with its key file), in a folder of its own.
+            string folder = Path.Combine(_svc.Work, "ixbeDex");
+            string built = Path.Combine(ServiceFixture.Root, "005_time", "bin", "Debug", "net48");
+            foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(folder, file.Substring(built.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            Assert.True(File.Exists(Path.Combine(folder, "BrandingItens.dll")));
+
+            // The settings program run, the database given, OK; its AppSettings.txt copied beside ixbeDex.exe.
+            string settingsFolder = Path.Combine(_svc.Work, "settings-readme");
+            Directory.CreateDirectory(settingsFolder);
+            string previousDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = settingsFolder;
+            try
+            {
+                var sql = new SqlServerFixture();
+                SettingsRun.Start(new[] { "textEditServer=127.0.0.1," + sql.Port, "textEditDatabase=" + _svc.Database, "textEditLogin=sa", "textEditPassword=" + sql.Password },
+                    true, System.Windows.Forms.DialogResult.Yes);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previousDirectory;
+            }
+            File.Copy(Path.Combine(settingsFolder, "AppSettings.txt"), Path.Combine(folder, "AppSettings.txt"));
+            // The backup folder the settings program names: its own folder's BD.
+            string backups = Path.Combine(Path.GetDirectoryName(typeof(SettingsRun).Assembly.Location), "BD");
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            _svc.AddDueTask("5fca278c-2f7c-467c-bc20-094aa4d92826");
+
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "ixbeDex.exe") { WorkingDirectory = folder, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables["DEVICE_SIMULATOR_DIR"] = _svc.Terminals;
+            string zip;
+            using (var service = System.Diagnostics.Process.Start(start))
+            {
+                try
+                {
+                    // The first tick comes at second 0 of the next minute.
+                    Func<string> backup = () => Directory.Exists(backups) ? Directory.GetFiles(backups, "timetrackDB_*.zip").FirstOrDefault(f => File.GetLastWriteTime(f) >= started) : null;
+                    Assert.True(ServiceFixture.WaitFor(() => backup() != null, 100));
+                    Assert.False(service.HasExited);
+                    zip = backup();
+                }
+                finally
+                {
+                    service.Kill();
+                }
+            }
+            // The zip holds the database's copy (the SQL Server stand-in's file of it).
+            using (var archive = Ionic.Zip.ZipFile.Read(zip))
+            using (var bak = new MemoryStream())
+            {
+                Assert.EndsWith(".bak", Assert.Single(archive.Entries).FileName);
+                archive.Entries.Single().Extract(bak);
+                Assert.StartsWith("SQLite format 3", System.Text.Encoding.ASCII.GetString(bak.ToArray(), 0, 15));
+            }
+            File.Delete(zip);
+        }
     }
 }
