@@ -239,5 +239,41 @@ namespace Program.Tests
             }
             File.Delete(zip);
         }
+
+        [Fact]
+        public void PhcCanteenEmployeesTaskAddsTheCanteenUsers()
+        {
+            string idTask = _svc.AddDuePhcTask("23b969b5-500c-4d36-9922-059586f2e305");
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text,
+                "INSERT INTO utentes (no, nome, empresa, tipo, dstatus, inactivo) VALUES ('9001', 'Carla Cantina', 'EMP1', 'Interno', 'Ativo', 0), ('9002', 'Saiu Cantina', 'EMP1', 'Interno', 'Saiu', 1)");
+
+            _svc.RunDueTask(idTask);
+
+            DataTable added = _svc.Table("SELECT name, rhEmployeeNumber, employeeGroup, employeeGroupDescription FROM Employees WHERE name LIKE '% Cantina' AND deletedAt IS NULL");
+            Assert.Equal("Carla Cantina 9001 EMP1 Interno", string.Join(";", added.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
+        }
+
+        [Fact]
+        public void PhcCanteenExportWritesTheReservations()
+        {
+            string idEmployee = _svc.AddEmployee(107, "Reserva Cantina");
+            _svc.Sql("UPDATE Employees SET employeeGroup = 'EMP2', employeeGroupDescription = 'Externo', position = 'Ativo' WHERE idEmployees = @id", ServiceFixture.P("@id", idEmployee));
+            string idMenu = Guid.NewGuid().ToString(), idPlate = Guid.NewGuid().ToString(), idMenuPlate = Guid.NewGuid().ToString();
+            DateTime day = DateTime.Now.Date.AddDays(2);
+            _svc.Sql("INSERT INTO CanteenMenu (id, name, createdAt) VALUES (@id, 'Almoco', GETDATE())", ServiceFixture.P("@id", idMenu));
+            _svc.Sql("INSERT INTO CanteenPlates (id, name, createdAt) VALUES (@id, 'Arroz de pato', GETDATE())", ServiceFixture.P("@id", idPlate));
+            _svc.Sql("INSERT INTO CanteenMenuPlates (id, date, idCanteenMenu, idCanteenPlates, submenuNumber, createdAt) VALUES (@id, @day, @menu, @plate, 1, GETDATE())",
+                ServiceFixture.P("@id", idMenuPlate), ServiceFixture.P("@day", day), ServiceFixture.P("@menu", idMenu), ServiceFixture.P("@plate", idPlate));
+            _svc.Sql("INSERT INTO CanteenMenuReservations (id, idCanteenMenuPlates, idEmployees, dateReservation, canceled, sendToPhc, createdAt) VALUES (NEWID(), @plate, @employee, GETDATE(), 0, 0, GETDATE())",
+                ServiceFixture.P("@plate", idMenuPlate), ServiceFixture.P("@employee", idEmployee));
+            string idTask = _svc.AddDuePhcTask("23b969b5-500c-4d36-9922-059586f2e304");
+
+            _svc.RunDueTask(idTask);
+
+            DataTable sent = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(_svc.Cantina, CommandType.Text, "SELECT empresa, nome, no, dstatus, tipo, ementa, rdata, marcada FROM cmarcacoes WHERE nome = 'Reserva Cantina'").Tables[0];
+            Assert.Equal("EMP2 Reserva Cantina 107 Ativo Externo Arroz de pato " + day.ToString("yyyy-MM-dd") + " True",
+                string.Join(";", sent.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Take(6)) + " " + Convert.ToDateTime(r["rdata"]).ToString("yyyy-MM-dd") + " " + r["marcada"])));
+            Assert.Equal(1, _svc.Table("SELECT COUNT(*) FROM CanteenMenuReservations WHERE idEmployees = @id AND sendToPhc = 1", ServiceFixture.P("@id", idEmployee)).Rows[0][0]);
+        }
     }
 }
