@@ -244,6 +244,8 @@ namespace Program.Tests
         public void PhcCanteenEmployeesTaskAddsTheCanteenUsers()
         {
             string idTask = _svc.AddDuePhcTask("23b969b5-500c-4d36-9922-059586f2e305");
+            // The canteen database is one per server: an earlier run's rows go first.
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text, "DELETE FROM utentes WHERE nome LIKE '% Cantina'");
             Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text,
                 "INSERT INTO utentes (no, nome, empresa, tipo, dstatus, inactivo) VALUES ('9001', 'Carla Cantina', 'EMP1', 'Interno', 'Ativo', 0), ('9002', 'Saiu Cantina', 'EMP1', 'Interno', 'Saiu', 1)");
 
@@ -267,6 +269,7 @@ namespace Program.Tests
             _svc.Sql("INSERT INTO CanteenMenuReservations (id, idCanteenMenuPlates, idEmployees, dateReservation, canceled, sendToPhc, createdAt) VALUES (NEWID(), @plate, @employee, GETDATE(), 0, 0, GETDATE())",
                 ServiceFixture.P("@plate", idMenuPlate), ServiceFixture.P("@employee", idEmployee));
             string idTask = _svc.AddDuePhcTask("23b969b5-500c-4d36-9922-059586f2e304");
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text, "DELETE FROM cmarcacoes WHERE nome = 'Reserva Cantina'");
 
             _svc.RunDueTask(idTask);
 
