@@ -127,6 +127,8 @@ namespace Program.Tests
         {
             string idTask = _svc.AddDuePhcTask("23b969b5-500c-4d36-9922-059586f2e303");
             DateTime tomorrow = DateTime.Now.Date.AddDays(1);
+            // The canteen database is one per server: an earlier run's rows go first.
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text, "DELETE FROM ementas WHERE u_ementa IN ('Bacalhau com natas', 'Prato antigo')");
             Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_svc.Cantina, CommandType.Text, "INSERT INTO ementas (data, u_ementa) VALUES (@day, 'Bacalhau com natas'), (@old, 'Prato antigo')",
                 ServiceFixture.P("@day", tomorrow.AddHours(12)), ServiceFixture.P("@old", tomorrow.AddDays(-30)));
 
