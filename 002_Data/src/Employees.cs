@@ -108,7 +108,7 @@ namespace Data
 
         #region Employee
 
-        private const string EmployeeSelect = "SELECT e.*, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
+        private const string EmployeeSelect = "SELECT e.*, e.idEmployees AS id, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
 
         public int GetEnrollNumber(string activeDirName)
         {
@@ -793,7 +793,8 @@ namespace Data
 
         public DataSet GetEmployeesOnAbsencesFromDate(DateTime date, string idUser)
         {
-            var sql = UserFilter(AbsenceSelect + "AND a.approved = 1 AND CAST(a.startDate AS date) <= @date AND CAST(a.endDate AS date) >= @date", idUser, "e");
+            // The employee first: the day's information (Core.LoadDayInformation) reads column 0.
+            var sql = UserFilter("SELECT ea.idEmployees AS idEmployeeOfDay, " + AbsenceSelect.Substring("SELECT ".Length) + "AND a.approved = 1 AND CAST(a.startDate AS date) <= @date AND CAST(a.endDate AS date) >= @date", idUser, "e");
             return GetFromDBWithParameters(sql + " ORDER BY e.name", Param("@date", date.Date));
         }
 
@@ -1022,7 +1023,8 @@ namespace Data
 
         public DataSet GetEmployeesOnVacationsFromDate(DateTime date, string idUser)
         {
-            var sql = UserFilter(VacationSelect + "AND v.approved = 1 AND CAST(v.startDate AS date) <= @date AND CAST(v.endDate AS date) >= @date", idUser, "e");
+            // The employee first: the day's information (Core.LoadDayInformation) reads column 0.
+            var sql = UserFilter("SELECT ev.idEmployees AS idEmployeeOfDay, " + VacationSelect.Substring("SELECT ".Length) + "AND v.approved = 1 AND CAST(v.startDate AS date) <= @date AND CAST(v.endDate AS date) >= @date", idUser, "e");
             return GetFromDBWithParameters(sql + " ORDER BY e.name", Param("@date", date.Date));
         }
 
