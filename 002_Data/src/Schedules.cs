@@ -792,11 +792,16 @@ namespace Data
         #region Helpers
         /// <summary>
         /// An empty id is sent as NULL: the key columns are uniqueidentifier, which holds no
-        /// empty text.
+        /// empty text. So is a date before SQL Server's first datetime (DateTime.MinValue stands
+        /// for "no date" in the callers, as in MainObject.Param).
         /// </summary>
         private static SqlParameter Param(String name, object value)
         {
             if (value is String && ((String)value).Length == 0 && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
+            {
+                value = null;
+            }
+            if (value is DateTime && (DateTime)value < System.Data.SqlTypes.SqlDateTime.MinValue.Value)
             {
                 value = null;
             }

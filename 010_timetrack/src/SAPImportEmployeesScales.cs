@@ -132,9 +132,16 @@ namespace time.track
             catch { }
         }
 
+        /// <summary>
+        /// Asks for the file to import, starting in the folder of the one chosen before; empty
+        /// when the user cancels.
+        /// </summary>
         private string getDir()
         {
-            return null;
+            System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog();
+            if (File.Exists(textEditFilePath.Text))
+                dlg.InitialDirectory = Path.GetDirectoryName(textEditFilePath.Text);
+            return dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dlg.FileName : "";
         }
 
         protected override void Dispose(bool disposing)

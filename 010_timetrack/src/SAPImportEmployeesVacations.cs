@@ -68,14 +68,59 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// Reads the vacations file: RH number, begin date and end date (yyyyMMdd), 8 characters
+        /// each, as the employee rosters file.
+        /// </summary>
         public DataTable importFile(string path)
         {
-            return null;
+            DataTable dt = new DataTable();
+            dt.Columns.Add("number", typeof(string));
+            dt.Columns.Add("beginDate", typeof(string));
+            dt.Columns.Add("endDate", typeof(string));
+
+            using (StreamReader source = new StreamReader(path, System.Text.Encoding.GetEncoding("iso-8859-1")))
+            {
+                string line;
+                while ((line = source.ReadLine()) != null)
+                {
+                    if (line.Length > 0)
+                    {
+                        dt.Rows.Add(line.Substring(0, 8).Trim(), line.Substring(8, 8).Trim(), line.Substring(16, 8).Trim());
+                    }
+                }
+            }
+
+            return dt;
         }
 
+        /// <summary>
+        /// Adds each day of each row as an approved vacation day of the employee with that RH
+        /// number, as the portal stores them, skipping the days already taken. Returns the days
+        /// added.
+        /// </summary>
         public int importDataTable(DataTable dtResult)
         {
-            return 0;
+            int count = 0;
+            foreach (DataRow row in dtResult.Rows)
+            {
+                DataTable dtEmployee = Parametro.appLogic.Logic.DbMethods.GetEmployeeFromRHNumber(row["number"].ToString(), false);
+                if (dtEmployee == null || dtEmployee.Rows.Count <= 0) continue;
+                string idEmployee = dtEmployee.Rows[0]["idEmployees"].ToString();
+
+                DateTime begin = DateTime.ParseExact(row["beginDate"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime end = DateTime.ParseExact(row["endDate"].ToString(), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                for (DateTime date = begin; date <= end; date = date.AddDays(1))
+                {
+                    DataTable dtVacation = Parametro.appLogic.Logic.DbMethods.GetEmployeeVacationFromDate(idEmployee, date);
+                    if (dtVacation != null && dtVacation.Rows.Count > 0) continue;
+                    string idVacation;
+                    Parametro.appLogic.Logic.DbMethods.addEmployeeVacations(idEmployee, date, date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", out idVacation, true);
+                    count++;
+                }
+            }
+
+            return count;
         }
 
         private void simpleButtonExport_Click(object sender, EventArgs e)
@@ -132,9 +177,16 @@ namespace time.track
             catch { }
         }
 
+        /// <summary>
+        /// Asks for the file to import, starting in the folder of the one chosen before; empty
+        /// when the user cancels.
+        /// </summary>
         private string getDir()
         {
-            return null;
+            System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog();
+            if (File.Exists(textEditFilePath.Text))
+                dlg.InitialDirectory = Path.GetDirectoryName(textEditFilePath.Text);
+            return dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dlg.FileName : "";
         }
 
         protected override void Dispose(bool disposing)

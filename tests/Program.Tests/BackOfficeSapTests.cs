@@ -1,0 +1,142 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The SAP operations of the back office (010), begun behind the licence gate as FormMainTests does:
+    /// FormMain opens the import/export screen, its SAP hub and the operation's screen, on the SQL stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficeSapTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public BackOfficeSapTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void SchedulesImportKeepsEachSchedulesBreak()
+        {
+            string file = WriteFile(
+                "M001" + "Morning".PadRight(15) + "2026010120261231" + "8.00".PadRight(10) + "090000180000" + "P001" + "130000140000" + "1.00".PadRight(10),
+                "T001" + "Afternoon".PadRight(15) + "2026010120261231" + "7.50".PadRight(10) + "140000220000" + "P001" + "180000183000" + "0.50".PadRight(10));
+            Integration_SAP sap = null;
+            RunOperation("sapschedules", 7, (hub, screen) =>
+            {
+                sap = hub;
+                Import(screen, file);
+            });
+
+            Assert.Equal(2, sap.resultImportSchedules);
+            foreach (string code in new[] { "M001", "T001" })
+            {
+                string idSchedule = Parametro.appLogic.Logic.DbMethods.GetScheduleByCode(code).Rows[0]["idSchedules"].ToString();
+                Assert.Single(Parametro.appLogic.Logic.DbMethods.getSchedulesBreaks(idSchedule).Rows.Cast<DataRow>());
+            }
+        }
+
+        [Fact]
+        public void EmployeesVacationsImportAddsTheDaysOfTheFile()
+        {
+            Integration_SAP sap = null;
+            string[] ids = null;
+            RunOperation("sapvacations", 10, (hub, screen) =>
+            {
+                sap = hub;
+                ids = new[] { AddEmployee("00000101"), AddEmployee("00000102") };
+                Import(screen, WriteFile("00000101" + "20260302" + "20260303", "00000102" + "20260310" + "20260310"));
+            });
+
+            Assert.Equal(3, sap.resultImportEmployeeVacations);
+            Assert.Equal(2, Parametro.appLogic.Logic.DbMethods.getEmployeeVacationsByPeriod(ids[0], new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)).Rows.Count);
+            Assert.Single(Parametro.appLogic.Logic.DbMethods.getEmployeeVacationsByPeriod(ids[1], new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)).Rows.Cast<DataRow>());
+        }
+
+        private static string AddEmployee(string rhNumber)
+        {
+            return (string)LogicDatabase.Call(Parametro.appLogic.Logic.DbMethods, "AddOrUpdateEmployee", ("number", int.Parse(rhNumber)), ("name", "Employee " + rhNumber),
+                ("enable", true), ("insert", true), ("PrimaveraCode", rhNumber));
+        }
+
+        private static string WriteFile(params string[] lines)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sap_" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, string.Join("\r\n", lines) + "\r\n", System.Text.Encoding.GetEncoding("iso-8859-1"));
+            return file;
+        }
+
+        /// <summary>
+        /// An import screen as the user works it: the file's path typed, the preview refreshed, Import clicked.
+        /// </summary>
+        private static void Import(Control screen, string file)
+        {
+            Find<TextEdit>(screen, "textEditFilePath").Text = file;
+            screen.Refresh();
+            Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+            Application.DoEvents();
+        }
+
+        private static T Find<T>(Control screen, string name) where T : Control
+        {
+            return screen.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        /// <summary>
+        /// Past the licence gate, FormMain opens the import/export screen, the SAP hub and the operation
+        /// of the given index; the work runs on the UI thread.
+        /// </summary>
+        private void RunOperation(string database, int operation, Action<Integration_SAP, Control> work)
+        {
+            Assert.True(Licence.NeedToRegister());
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.DefaultLookAndFeel = "The Bezier";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(database)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    using (FormMain form = new FormMain(p))
+                    {
+                        form.Show();
+                        ImportExport importExport = (ImportExport)form.OpenScreen(ListMenus.ImportExport);
+                        Integration_SAP sap = (Integration_SAP)importExport.OpenIntegration("Integration_SAP");
+                        work(sap, sap.OpenOperation(operation));
+                        form.Close();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(120)), "the SAP operation is waiting (a message box?)");
+            if (error != null)
+            {
+                throw new Exception("the SAP operation failed", error);
+            }
+        }
+    }
+}
