@@ -85,8 +85,10 @@ namespace time.track
         public SAPAOImportEmployees(FormMain main)
         {
             this.main = main;
+            this.sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
 
             InitializeComponent();
+            InitializeLanguageResource();
         }
 
         public void SetPatternFormReference(Integration_SAP control)
@@ -101,37 +103,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
-            FormLP.changeControlLanguage(layoutControl1, this.Name);
-            FormLP.changeControlLanguage(layoutControlGroup1, this.Name);
-
-            FormLP.changeControlLanguage(simpleButtonRefresh, this.Name);
-            FormLP.changeControlLanguage(simpleButtonExport, this.Name);
-
-            FormLP.changeControlLanguage(gridColumnCodigo, this.Name);
-            FormLP.changeControlLanguage(gridColumnNome, this.Name);
-            FormLP.changeControlLanguage(gridColumnNmAbr, this.Name);
-            FormLP.changeControlLanguage(gridColumnCartao, this.Name);
-            FormLP.changeControlLanguage(gridColumnCargo, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsCargo, this.Name);
-            FormLP.changeControlLanguage(gridColumnArea, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsArea, this.Name);
-            FormLP.changeControlLanguage(gridColumnSubArea, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsSubArea, this.Name);
-            FormLP.changeControlLanguage(gridColumnGrupo, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsGrupo, this.Name);
-            FormLP.changeControlLanguage(gridColumnSubgrupo, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsSubgrupo, this.Name);
-            FormLP.changeControlLanguage(gridColumnCCst, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsCCst, this.Name);
-            FormLP.changeControlLanguage(gridColumnUnidOrg, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsUnidOrg, this.Name);
-            FormLP.changeControlLanguage(gridColumnSexo, this.Name);
-            FormLP.changeControlLanguage(gridColumnDependentes, this.Name);
-            FormLP.changeControlLanguage(gridColumnDiasFerias, this.Name);
-            FormLP.changeControlLanguage(gridColumnEmail, this.Name);
-            FormLP.changeControlLanguage(gridColumnDtIniAct, this.Name);
-            FormLP.changeControlLanguage(gridColumnDtFimAct, this.Name);
-            FormLP.changeControlLanguage(gridColumnDtNasc, this.Name);
+            main.Localize(this);
         }
 
 
@@ -146,19 +118,21 @@ namespace time.track
         /// </summary>
         public override void Refresh()
         {
+            // A blank path keeps the rows shown.
+            if (string.IsNullOrWhiteSpace(getpath())) return;
+
+            result = sap.importFileEmployeesAO(getpath());
+            gridControl1.DataSource = result;
         }
 
         // Events
 
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
-            // The path text is passed as read, empty or padded text included, with no check that
-            // the file exists.
-            string data1 = textEditFilePath.Text;
-            string data2 = textEditFilePath.Text;
-            // The same path goes in as both first and second argument. ImportEmployeeInSap runs
-            // first, since C# evaluates the arguments before calling EmployeeImport.
-            dalbeviaTimeTrack.Integration.SAP.EmployeeImport(data1, data2, dalbeviaTimeTrack.Integration.SAP.ImportEmployeeInSap());
+            // The path text is passed as read, with no check that the file exists: the file's
+            // employees are shown and imported.
+            Refresh();
+            if (result != null) sap.importDataTableEmployeesAO(result);
 
         }
 
@@ -318,54 +292,79 @@ namespace time.track
             // grid columns
             // 
             this.gridColumnCodigo.Name = "gridColumnCodigo";
+            this.gridColumnCodigo.FieldName = "Codigo";
             this.gridColumnCodigo.VisibleIndex = 0;
             this.gridColumnNome.Name = "gridColumnNome";
+            this.gridColumnNome.FieldName = "Nome";
             this.gridColumnNome.VisibleIndex = 1;
             this.gridColumnNmAbr.Name = "gridColumnNmAbr";
+            this.gridColumnNmAbr.FieldName = "NmAbr";
             this.gridColumnNmAbr.VisibleIndex = 2;
             this.gridColumnCartao.Name = "gridColumnCartao";
+            this.gridColumnCartao.FieldName = "Cartao";
             this.gridColumnCartao.VisibleIndex = 3;
             this.gridColumnCargo.Name = "gridColumnCargo";
+            this.gridColumnCargo.FieldName = "Cargo";
             this.gridColumnCargo.VisibleIndex = 4;
             this.gridColumnDsCargo.Name = "gridColumnDsCargo";
+            this.gridColumnDsCargo.FieldName = "DsCargo";
             this.gridColumnDsCargo.VisibleIndex = 5;
             this.gridColumnArea.Name = "gridColumnArea";
+            this.gridColumnArea.FieldName = "Area";
             this.gridColumnArea.VisibleIndex = 6;
             this.gridColumnDsArea.Name = "gridColumnDsArea";
+            this.gridColumnDsArea.FieldName = "DsArea";
             this.gridColumnDsArea.VisibleIndex = 7;
             this.gridColumnSubArea.Name = "gridColumnSubArea";
+            this.gridColumnSubArea.FieldName = "SubArea";
             this.gridColumnSubArea.VisibleIndex = 8;
             this.gridColumnDsSubArea.Name = "gridColumnDsSubArea";
+            this.gridColumnDsSubArea.FieldName = "DsSubArea";
             this.gridColumnDsSubArea.VisibleIndex = 9;
             this.gridColumnGrupo.Name = "gridColumnGrupo";
+            this.gridColumnGrupo.FieldName = "Grupo";
             this.gridColumnGrupo.VisibleIndex = 10;
             this.gridColumnDsGrupo.Name = "gridColumnDsGrupo";
+            this.gridColumnDsGrupo.FieldName = "DsGrupo";
             this.gridColumnDsGrupo.VisibleIndex = 11;
             this.gridColumnSubgrupo.Name = "gridColumnSubgrupo";
+            this.gridColumnSubgrupo.FieldName = "Subgrupo";
             this.gridColumnSubgrupo.VisibleIndex = 12;
             this.gridColumnDsSubgrupo.Name = "gridColumnDsSubgrupo";
+            this.gridColumnDsSubgrupo.FieldName = "DsSubgrupo";
             this.gridColumnDsSubgrupo.VisibleIndex = 13;
             this.gridColumnCCst.Name = "gridColumnCCst";
+            this.gridColumnCCst.FieldName = "CCst";
             this.gridColumnCCst.VisibleIndex = 14;
             this.gridColumnDsCCst.Name = "gridColumnDsCCst";
+            this.gridColumnDsCCst.FieldName = "DsCCst";
             this.gridColumnDsCCst.VisibleIndex = 15;
             this.gridColumnUnidOrg.Name = "gridColumnUnidOrg";
+            this.gridColumnUnidOrg.FieldName = "UnidOrg";
             this.gridColumnUnidOrg.VisibleIndex = 16;
             this.gridColumnDsUnidOrg.Name = "gridColumnDsUnidOrg";
+            this.gridColumnDsUnidOrg.FieldName = "DsUnidOrg";
             this.gridColumnDsUnidOrg.VisibleIndex = 17;
             this.gridColumnSexo.Name = "gridColumnSexo";
+            this.gridColumnSexo.FieldName = "Sexo";
             this.gridColumnSexo.VisibleIndex = 18;
             this.gridColumnDependentes.Name = "gridColumnDependentes";
+            this.gridColumnDependentes.FieldName = "Dependentes";
             this.gridColumnDependentes.VisibleIndex = 19;
             this.gridColumnDiasFerias.Name = "gridColumnDiasFerias";
+            this.gridColumnDiasFerias.FieldName = "DiasFerias";
             this.gridColumnDiasFerias.VisibleIndex = 20;
             this.gridColumnEmail.Name = "gridColumnEmail";
+            this.gridColumnEmail.FieldName = "Email";
             this.gridColumnEmail.VisibleIndex = 21;
             this.gridColumnDtIniAct.Name = "gridColumnDtIniAct";
+            this.gridColumnDtIniAct.FieldName = "DtIniAct";
             this.gridColumnDtIniAct.VisibleIndex = 22;
             this.gridColumnDtFimAct.Name = "gridColumnDtFimAct";
+            this.gridColumnDtFimAct.FieldName = "DtFimAct";
             this.gridColumnDtFimAct.VisibleIndex = 23;
             this.gridColumnDtNasc.Name = "gridColumnDtNasc";
+            this.gridColumnDtNasc.FieldName = "DtNasc";
             this.gridColumnDtNasc.VisibleIndex = 24;
             // 
             // repository items

@@ -65,8 +65,10 @@ namespace time.track
         public SAPAOImportHierarchies(FormMain main)
         {
             this.main = main;
+            this.sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
 
             InitializeComponent();
+            InitializeLanguageResource();
         }
 
         public void SetPatternFormReference(Integration_SAP control)
@@ -81,18 +83,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
-            FormLP.changeControlLanguage(layoutControl1, this.Name);
-            FormLP.changeControlLanguage(layoutControlGroup1, this.Name);
-
-            FormLP.changeControlLanguage(simpleButtonRefresh, this.Name);
-            FormLP.changeControlLanguage(simpleButtonExport, this.Name);
-
-            FormLP.changeControlLanguage(gridColumnCdHrq, this.Name);
-            FormLP.changeControlLanguage(gridColumnDsHrq, this.Name);
-            FormLP.changeControlLanguage(gridColumnCdRsp1, this.Name);
-            FormLP.changeControlLanguage(gridColumnCdRsp2, this.Name);
-            FormLP.changeControlLanguage(gridColumnCdHrqPai, this.Name);
-
+            main.Localize(this);
         }
 
 
@@ -107,6 +98,11 @@ namespace time.track
         /// </summary>
         public override void Refresh()
         {
+            // A blank path keeps the rows shown.
+            if (string.IsNullOrWhiteSpace(getpath())) return;
+
+            result = sap.importFileHierarchiesAO(getpath());
+            gridControl1.DataSource = result;
         }
 
 
@@ -114,6 +110,10 @@ namespace time.track
 
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
+            // Reads the file in the path box and imports its hierarchies, as the employees screen
+            // does.
+            Refresh();
+            if (result != null) sap.importDataTableHierarchiesAO(result);
         }
 
         private void widthEllipsisLabel2_Click(object sender, EventArgs e)
@@ -231,14 +231,19 @@ namespace time.track
             // grid columns
             // 
             this.gridColumnCdHrq.Name = "gridColumnCdHrq";
+            this.gridColumnCdHrq.FieldName = "CdHrq";
             this.gridColumnCdHrq.VisibleIndex = 0;
             this.gridColumnDsHrq.Name = "gridColumnDsHrq";
+            this.gridColumnDsHrq.FieldName = "DsHrq";
             this.gridColumnDsHrq.VisibleIndex = 1;
             this.gridColumnCdRsp1.Name = "gridColumnCdRsp1";
+            this.gridColumnCdRsp1.FieldName = "CdRsp1";
             this.gridColumnCdRsp1.VisibleIndex = 2;
             this.gridColumnCdRsp2.Name = "gridColumnCdRsp2";
+            this.gridColumnCdRsp2.FieldName = "CdRsp2";
             this.gridColumnCdRsp2.VisibleIndex = 3;
             this.gridColumnCdHrqPai.Name = "gridColumnCdHrqPai";
+            this.gridColumnCdHrqPai.FieldName = "CdHrqPai";
             this.gridColumnCdHrqPai.VisibleIndex = 4;
             // 
             // repository items

@@ -65,10 +65,41 @@ namespace Program.Tests
             Assert.Single(Parametro.appLogic.Logic.DbMethods.getEmployeeVacationsByPeriod(ids[1], new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)).Rows.Cast<DataRow>());
         }
 
-        private static string AddEmployee(string rhNumber)
+        [Fact]
+        public void AngolaEmployeesImportAddsTheFilesEmployees()
+        {
+            RunOperation("sapaoemployees", 14, (hub, screen) =>
+            {
+                Find<TextEdit>(screen, "textEditFilePath").Text = WriteFile("5001|Ana Lima|Ana|", "5002|Rui Costa|Rui|");
+                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+            });
+
+            Assert.Equal("Ana Lima", Parametro.appLogic.Logic.DbMethods.GetEmployeeFromRHNumber("5001").Rows[0]["name"].ToString());
+            Assert.Equal("Rui Costa", Parametro.appLogic.Logic.DbMethods.GetEmployeeFromRHNumber("5002").Rows[0]["name"].ToString());
+        }
+
+        [Fact]
+        public void AngolaHierarchiesImportGivesTheDepartmentsEmployeesTheirSuperiors()
+        {
+            string[] ids = null;
+            RunOperation("sapaohierarchies", 15, (hub, screen) =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                string shop = db.addDepartment("", "Shop", "", "D2", "");
+                ids = new[] { AddEmployee("00000101", sales), AddEmployee("00000102", shop), AddEmployee("00000103") };
+                Find<TextEdit>(screen, "textEditFilePath").Text = WriteFile("D1|Sales|00000103||", "D2|Shop|00000103|00000101|D1");
+                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+            });
+
+            Assert.Equal(ids[2], Parametro.appLogic.Logic.DbMethods.GetEmployeeSuperior(ids[0]).Rows[0]["idEmployeesSuperior"].ToString());
+            Assert.Equal(2, Parametro.appLogic.Logic.DbMethods.GetEmployeeSuperior(ids[1]).Rows.Count);
+        }
+
+        private static string AddEmployee(string rhNumber, string idDepartment = "")
         {
             return (string)LogicDatabase.Call(Parametro.appLogic.Logic.DbMethods, "AddOrUpdateEmployee", ("number", int.Parse(rhNumber)), ("name", "Employee " + rhNumber),
-                ("enable", true), ("insert", true), ("PrimaveraCode", rhNumber));
+                ("enable", true), ("insert", true), ("PrimaveraCode", rhNumber), ("idDepartment", idDepartment));
         }
 
         private static string WriteFile(params string[] lines)
@@ -109,6 +140,8 @@ namespace Program.Tests
             Parametro.appParameters = appParameters;
             Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(database)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
             Assert.True(Parametro.LoadParametro());
+            // The user FormLogin leaves logged in.
+            Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
 
             Exception error = null;
             Thread ui = new Thread(() =>
