@@ -88,7 +88,9 @@ namespace time.track
 
             InitializeComponent();
 
-            sap = new time.track.logic.SAP();
+            sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
+            InitializeLanguageResource();
+            LoadTree();
 
             // Both editors start at the current moment, time of day included, so the first query
             // covers the range from now to now.
@@ -115,22 +117,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
-            FormLP.changeControlLanguage(layoutControl1, this.Name);
-            FormLP.changeControlLanguage(layoutControlGroup1, this.Name);
-
-            FormLP.changeControlLanguage(simpleButtonRefresh, this.Name);
-            FormLP.changeControlLanguage(simpleButtonExport, this.Name);
-
-
-            FormLP.changeControlLanguage(gridColumnNumber, this.Name);
-            FormLP.changeControlLanguage(gridColumnName, this.Name);
-            FormLP.changeControlLanguage(gridColumnStartDate, this.Name);
-            FormLP.changeControlLanguage(gridColumnEndDate, this.Name);
-            FormLP.changeControlLanguage(gridColumnquantity, this.Name);
-            FormLP.changeControlLanguage(gridColumnstartTime, this.Name);
-            FormLP.changeControlLanguage(gridColumnendTime, this.Name);
-            FormLP.changeControlLanguage(gridColumnReasonName, this.Name);
-
+            main.Localize(this);
         }
 
 
@@ -278,12 +265,12 @@ namespace time.track
         private void LoadData()
         {
             ArrayList arrayList = new ArrayList();
-            // When no employee was collected, FormMain2.TargetServer becomes the only list entry,
-            // so the query never receives an empty list.
+            // When no employee was collected, an empty id becomes the only list entry, so the
+            // query never receives an empty list (it gives back the table without rows).
             bool flag = selectedEmployees.Count == 0;
             if (flag)
             {
-                arrayList.Add(FormMain2.TargetServer);
+                arrayList.Add(string.Empty);
             }
             foreach (var item in this.selectedEmployees)
             {
@@ -291,14 +278,55 @@ namespace time.track
             }
             // Both dates are passed with their time of day. The previous result table is replaced,
             // not merged.
-            result = sap.ObtemDadosAusenciasAtrasos(dateEditStart.DateTime, dateEditStop.DateTime, arrayList);
+            result = null;
+            foreach (var item in arrayList)
+            {
+                DataTable employeeRows = sap.getAbsencesAO(item.ToString(), dateEditStart.DateTime, dateEditStop.DateTime);
+                if (result == null) result = employeeRows; else result.Merge(employeeRows);
+            }
            
             gridControl1.DataSource = result;
         }
 
 
+        /// <summary>
+        /// Fills the popup tree: each department (type "1") with its employees (type "2") under
+        /// it, in the columns ID, Type, Name and Number.
+        /// </summary>
+        private void LoadTree()
+        {
+            DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+            if (departments == null) return;
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode node = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), "1", department["name"].ToString(), "" }, null);
+                DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(department["idDepartment"].ToString());
+                if (employees == null) continue;
+                foreach (DataRow employee in employees.Rows)
+                {
+                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), "2", employee["name"].ToString(), employee["number"].ToString() }, node);
+                }
+            }
+        }
+
         // Events
 
+        /// <summary>
+        /// Writes the rows listed to the file named by the folder and file name boxes. Without a
+        /// folder or a file name nothing is written, as the other SAP exports refuse an empty
+        /// path.
+        /// </summary>
+        private void simpleButtonExport_Click(object sender, EventArgs e)
+        {
+            if (textEditFilePath.Text == "" || textEditfileName.Text == "")
+            {
+                XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"));
+                return;
+            }
+            if (result == null) LoadData();
+            sap.generateFileAbsencesAO(System.IO.Path.Combine(textEditFilePath.Text, textEditfileName.Text), result);
+            XtraMessageBox.Show(main.GetLanguageMessage("SAPExportSuccess"));
+        }
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
         {
@@ -538,6 +566,7 @@ namespace time.track
             // simpleButtonExport
             // 
             this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Click += new System.EventHandler(this.simpleButtonExport_Click);
             // 
             // gridControl1
             // 
@@ -567,20 +596,28 @@ namespace time.track
             // grid columns
             // 
             this.gridColumnNumber.Name = "gridColumnNumber";
+            this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.VisibleIndex = 0;
             this.gridColumnName.Name = "gridColumnName";
+            this.gridColumnName.FieldName = "name";
             this.gridColumnName.VisibleIndex = 1;
             this.gridColumnStartDate.Name = "gridColumnStartDate";
+            this.gridColumnStartDate.FieldName = "startDate";
             this.gridColumnStartDate.VisibleIndex = 2;
             this.gridColumnEndDate.Name = "gridColumnEndDate";
+            this.gridColumnEndDate.FieldName = "endDate";
             this.gridColumnEndDate.VisibleIndex = 3;
             this.gridColumnquantity.Name = "gridColumnquantity";
+            this.gridColumnquantity.FieldName = "quantity";
             this.gridColumnquantity.VisibleIndex = 4;
             this.gridColumnstartTime.Name = "gridColumnstartTime";
+            this.gridColumnstartTime.FieldName = "startTime";
             this.gridColumnstartTime.VisibleIndex = 5;
             this.gridColumnendTime.Name = "gridColumnendTime";
+            this.gridColumnendTime.FieldName = "endTime";
             this.gridColumnendTime.VisibleIndex = 6;
             this.gridColumnReasonName.Name = "gridColumnReasonName";
+            this.gridColumnReasonName.FieldName = "code";
             this.gridColumnReasonName.VisibleIndex = 7;
             // 
             // repository items

@@ -96,6 +96,67 @@ namespace Program.Tests
             Assert.Equal(2, Parametro.appLogic.Logic.DbMethods.GetEmployeeSuperior(ids[1]).Rows.Count);
         }
 
+        [Fact]
+        public void AngolaAbsencesExportWritesTheEmployeesAbsencesAndRefusesAnEmptyFileName()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapao_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string[] messages = null, expected = null;
+            RunOperation("sapaoabsences", 16, (hub, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31);
+                // The popup tree closed: its employees are collected and their absences listed.
+                PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                employees.ShowPopup();
+                employees.ClosePopup();
+                Application.DoEvents();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                expected = new[] { hub.MainForm.GetLanguageMessage("NoFilePath"), hub.MainForm.GetLanguageMessage("SAPExportSuccess") };
+                messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+                Find<TextEdit>(screen, "textEditfileName").Text = "absences.txt";
+                messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                db.addEmployeeVacations(AddEmployee("00000101", sales), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, "", true, "", out _, true);
+                db.addEmployeeVacations(AddEmployee("00000102", sales), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
+            });
+
+            Assert.Equal(expected, messages);
+            string[] lines = File.ReadAllLines(Path.Combine(folder, "absences.txt"));
+            Directory.Delete(folder, true);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("00000101", lines.Single(l => l.Contains("02032026")));
+            Assert.StartsWith("00000102", lines.Single(l => l.Contains("09032026")));
+        }
+
+        /// <summary>
+        /// Runs the action, answering the message boxes it shows from a timer inside their loop; gives back their texts.
+        /// </summary>
+        private static string[] AnswerBoxes(Action action)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, a) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add(box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                            .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            return texts.ToArray();
+        }
+
         private static string AddEmployee(string rhNumber, string idDepartment = "")
         {
             return (string)LogicDatabase.Call(Parametro.appLogic.Logic.DbMethods, "AddOrUpdateEmployee", ("number", int.Parse(rhNumber)), ("name", "Employee " + rhNumber),
@@ -129,7 +190,7 @@ namespace Program.Tests
         /// Past the licence gate, FormMain opens the import/export screen, the SAP hub and the operation
         /// of the given index; the work runs on the UI thread.
         /// </summary>
-        private void RunOperation(string database, int operation, Action<Integration_SAP, Control> work)
+        private void RunOperation(string database, int operation, Action<Integration_SAP, Control> work, Action setup = null)
         {
             Assert.True(Licence.NeedToRegister());
             AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
@@ -142,6 +203,7 @@ namespace Program.Tests
             Assert.True(Parametro.LoadParametro());
             // The user FormLogin leaves logged in.
             Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+            setup?.Invoke();
 
             Exception error = null;
             Thread ui = new Thread(() =>
