@@ -20,6 +20,14 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// Opens the integration of that name in the import/export screen ("SAP" gives the SAP hub).
+        /// </summary>
+        public System.Windows.Forms.Control OpenForm2(string name)
+        {
+            return ((ImportExport)OpenScreen(time.track.logic.ListMenus.ImportExport)).OpenIntegration("Integration_" + name);
+        }
+
         private RegistryCache registryCache;
 
         /// <summary>

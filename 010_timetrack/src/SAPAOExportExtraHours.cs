@@ -84,7 +84,9 @@ namespace time.track
 
             InitializeComponent();
 
-            sap = new time.track.logic.SAP();
+            sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
+            InitializeLanguageResource();
+            LoadTree();
 
             // Both editors start at the current moment, time of day included, so the first query
             // spans from now to now.
@@ -116,21 +118,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
-            FormLP.changeControlLanguage(layoutControl1, this.Name);
-            FormLP.changeControlLanguage(layoutControlGroup1, this.Name);
-
-            FormLP.changeControlLanguage(simpleButtonRefresh, this.Name);
-            FormLP.changeControlLanguage(simpleButtonExport, this.Name);
-
-
-            FormLP.changeControlLanguage(gridColumnId, this.Name);
-            FormLP.changeControlLanguage(gridColumnNumber, this.Name);
-            FormLP.changeControlLanguage(gridColumnName, this.Name);
-            FormLP.changeControlLanguage(gridColumnDate, this.Name);
-            FormLP.changeControlLanguage(gridColumnNumberHours, this.Name);
-            FormLP.changeControlLanguage(gridColumnExtraHoursCode, this.Name);
-
-
+            main.Localize(this);
         }
 
 
@@ -277,12 +265,12 @@ namespace time.track
         {
 
             ArrayList arrayList = new ArrayList();
-            // An empty selection sends FormMain2.TargetServer as the single entry in place of
-            // employee IDs.
+            // An empty selection sends an empty id as the single entry in place of employee IDs
+            // (the query then gives back no rows).
             bool flag = selectedEmployees.Count == 0;
             if (flag)
             {
-                arrayList.Add(FormMain2.TargetServer);
+                arrayList.Add(string.Empty);
             }
             foreach (var item in this.selectedEmployees)
             {
@@ -291,11 +279,54 @@ namespace time.track
 
             // The dates keep their time of day when passed. The returned table replaces the old
             // one.
-            result = sap.RetornarHorasExtrasLista(dateEditStart.DateTime, dateEditStop.DateTime, arrayList);
+            result = null;
+            foreach (var item in arrayList)
+            {
+                DataTable employeeRows = sap.getExtraHoursAO(item.ToString(), dateEditStart.DateTime, dateEditStop.DateTime);
+                if (employeeRows == null) continue;
+                if (result == null) result = employeeRows; else result.Merge(employeeRows);
+            }
             
             gridControl1.DataSource = result;
         }
 
+
+        /// <summary>
+        /// Fills the popup tree: each department (type "1") with its employees (type "2") under
+        /// it, in the columns ID, Type, Name and Number.
+        /// </summary>
+        private void LoadTree()
+        {
+            DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+            if (departments == null) return;
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode node = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), "1", department["name"].ToString(), "" }, null);
+                DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(department["idDepartment"].ToString());
+                if (employees == null) continue;
+                foreach (DataRow employee in employees.Rows)
+                {
+                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), "2", employee["name"].ToString(), employee["number"].ToString() }, node);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the overtime listed to the file named in the path box; an empty path is refused,
+        /// as the other SAP exports do.
+        /// </summary>
+        private void simpleButtonExport_Click(object sender, EventArgs e)
+        {
+            if (textEditFilePath.Text == "")
+            {
+                XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"));
+                return;
+            }
+            if (result == null) LoadData();
+            if (result == null) return;
+            sap.generateFileExtraHoursAO(textEditFilePath.Text, result);
+            XtraMessageBox.Show(main.GetLanguageMessage("SAPExportSuccess"));
+        }
 
         // Events
 
@@ -525,6 +556,7 @@ namespace time.track
             // simpleButtonExport
             // 
             this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Click += new System.EventHandler(this.simpleButtonExport_Click);
             // 
             // gridControl1
             // 
@@ -552,16 +584,22 @@ namespace time.track
             // grid columns
             // 
             this.gridColumnId.Name = "gridColumnId";
+            this.gridColumnId.FieldName = "idEmployees";
             this.gridColumnId.VisibleIndex = 0;
             this.gridColumnNumber.Name = "gridColumnNumber";
+            this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.VisibleIndex = 1;
             this.gridColumnName.Name = "gridColumnName";
+            this.gridColumnName.FieldName = "name";
             this.gridColumnName.VisibleIndex = 2;
             this.gridColumnDate.Name = "gridColumnDate";
+            this.gridColumnDate.FieldName = "date";
             this.gridColumnDate.VisibleIndex = 3;
             this.gridColumnNumberHours.Name = "gridColumnNumberHours";
+            this.gridColumnNumberHours.FieldName = "quantity";
             this.gridColumnNumberHours.VisibleIndex = 4;
             this.gridColumnExtraHoursCode.Name = "gridColumnExtraHoursCode";
+            this.gridColumnExtraHoursCode.FieldName = "code";
             this.gridColumnExtraHoursCode.VisibleIndex = 5;
             // 
             // repository items

@@ -132,6 +132,39 @@ namespace Program.Tests
             Assert.StartsWith("00000102", lines.Single(l => l.Contains("09032026")));
         }
 
+        [Fact]
+        public void AngolaExtraHoursExportWritesTheEmployeesOvertime()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sapaoextra_" + Guid.NewGuid().ToString("N") + ".txt");
+            string[] messages = null, expected = null;
+            RunOperation("sapaoextrahours", 17, (hub, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31);
+                PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                employees.ShowPopup();
+                employees.ClosePopup();
+                Application.DoEvents();
+                expected = new[] { hub.MainForm.GetLanguageMessage("NoFilePath"), hub.MainForm.GetLanguageMessage("SAPExportSuccess") };
+                messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+                Find<TextEdit>(screen, "textEditFilePath").Text = file;
+                messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                db.AddExtraHours(new DateTime(2026, 3, 2), "1.5", "", AddEmployee("00000101", sales), "", new DateTime(2026, 3, 2));
+                db.AddExtraHours(new DateTime(2026, 3, 9), "2", "", AddEmployee("00000102", sales), "", new DateTime(2026, 3, 9));
+            });
+
+            Assert.Equal(expected, messages);
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("     101|02032026|", lines.Single(l => l.Contains("02032026")));
+            Assert.StartsWith("     102|09032026|", lines.Single(l => l.Contains("09032026")));
+        }
+
         /// <summary>
         /// Runs the action, answering the message boxes it shows from a timer inside their loop; gives back their texts.
         /// </summary>
