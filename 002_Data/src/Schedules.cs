@@ -793,10 +793,16 @@ namespace Data
         /// <summary>
         /// An empty id, or one given as "NULL" (the callers' word for no key, as in their SQL
         /// text), is sent as NULL: the key columns are uniqueidentifier, which holds no such text.
+        /// So is a date before SQL Server's first datetime (DateTime.MinValue stands for "no
+        /// date" in the callers, as in MainObject.Param).
         /// </summary>
         private static SqlParameter Param(String name, object value)
         {
             if (value is String && (((String)value).Length == 0 || (String)value == "NULL") && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
+            {
+                value = null;
+            }
+            if (value is DateTime && (DateTime)value < System.Data.SqlTypes.SqlDateTime.MinValue.Value)
             {
                 value = null;
             }
