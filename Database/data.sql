@@ -227,6 +227,9 @@ INSERT INTO [CostCenter] ([idCostCenter], [name], [description], [code], [create
 IF NOT EXISTS (SELECT * FROM [Profile] WHERE [idProfile] = '88ef540a-3a00-4187-9cd8-89bd5877e692')
 INSERT INTO [Profile] ([idProfile], [name]) VALUES ('88ef540a-3a00-4187-9cd8-89bd5877e692', N'Profile')
  GO 
+IF NOT EXISTS (SELECT * FROM [Devices] WHERE [idDevices] = '1b427d1e-48e0-43b4-b960-30020af78eaa')
+INSERT INTO [Devices] ([idDevices], [name], [createdAt]) VALUES ('1b427d1e-48e0-43b4-b960-30020af78eaa', N'Portal', GETDATE())
+ GO 
 
 -- ==== Auxiliary tables and schedules ====
 -- Base rows of those tables: the database version row that CheckDatabaseVersion stamps, the roles

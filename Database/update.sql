@@ -1638,7 +1638,7 @@ CREATE TABLE [VacationsResume] (
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL,
     [deletedAt] datetime NULL,
-    [manualyClassified] bit NULL
+    [manualyClassified] bit NULL DEFAULT 0
 )
  GO 
 IF OBJECT_ID(N'FingerPrint') IS NULL
@@ -3236,7 +3236,7 @@ CREATE TABLE [Reasons] (
     [groupOnExport] bit NULL,
     [isExported] bit NULL,
     [justifiedAbsences] bit NULL,
-    [mandatoryAddJustificationDocument] bit NULL,
+    [mandatoryAddJustificationDocument] bit NULL DEFAULT 0,
     [maxDuration] int NULL,
     [maxDurationMinutes] int NULL,
     [minDuration] int NULL,

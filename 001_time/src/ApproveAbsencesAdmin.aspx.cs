@@ -362,7 +362,7 @@ public partial class ApproveAbsencesAdmin : BasePage
             // above.
             if (dtAllAbsencesToApprove.Rows.Count == 0)
             {
-                ShowAlertBox(Resx.NoDataForEmployeesSelected, "Info", "");
+                ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Absences), "Info", "");
             }
         }
         catch (Exception ex)

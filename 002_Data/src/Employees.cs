@@ -538,7 +538,7 @@ namespace Data
         /// it discounts, its approval rules) come after the absence's, so a name both tables
         /// have keeps the absence's value.
         /// </summary>
-        private const string AbsenceSelect = "SELECT a.*, a.idReasons AS idReason, ea.idEmployees, ea.idEmployees AS idEmployee, r.name AS nameReason, r.name AS reasonName, r.name AS reason, r.code AS codeReason, e.name AS emplName, e.number, e.rhEmployeeNumber, e.companyNumber, e.numberProfessionalSituation, e.idDepartment, dp.name AS depName, dp.description AS depDescription, r.* FROM Absences AS a INNER JOIN EmployeeAbsences AS ea ON ea.idAbsences = a.idAbsences AND ea.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ea.idEmployees LEFT JOIN Department AS dp ON dp.idDepartment = e.idDepartment LEFT JOIN Reasons AS r ON r.idReasons = a.idReasons WHERE a.deletedAt IS NULL ";
+        private const string AbsenceSelect = "SELECT a.*, a.idReasons AS idReason, ea.idEmployees, ea.idEmployees AS idEmployee, r.name AS nameReason, r.name AS reasonName, r.name AS reason, r.code AS codeReason, e.name AS emplName, e.name AS nameEmployee, a.justification AS justify, e.number, e.rhEmployeeNumber, e.companyNumber, e.numberProfessionalSituation, e.idDepartment, dp.name AS depName, dp.description AS depDescription, r.* FROM Absences AS a INNER JOIN EmployeeAbsences AS ea ON ea.idAbsences = a.idAbsences AND ea.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ea.idEmployees LEFT JOIN Department AS dp ON dp.idDepartment = e.idDepartment LEFT JOIN Reasons AS r ON r.idReasons = a.idReasons WHERE a.deletedAt IS NULL ";
 
         private DataSet AbsencesWhere(string filter, params SqlParameter[] parameters)
         {
@@ -639,13 +639,13 @@ namespace Data
         public DataTable GetAbsencesToApproveAdmin(string idEmployees)
         {
             var list = new List<SqlParameter>();
-            return FirstTable(AbsencesWhere("AND a.approved = 1 AND ISNULL(a.approvedBySuperior, 0) = 0 AND ea.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
+            return FirstTable(AbsencesWhere("AND ISNULL(a.approvedBySuperior, 0) = 0 AND ea.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
         }
 
         public DataTable GetAbsencesToApproveAdminByDate(string idEmployees, DateTime startTime, DateTime endTime)
         {
             var list = new List<SqlParameter> { Param("@start", startTime), Param("@end", endTime) };
-            return FirstTable(AbsencesWhere("AND a.approved = 1 AND ISNULL(a.approvedBySuperior, 0) = 0 AND a.startDate <= @end AND a.endDate >= @start AND ea.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
+            return FirstTable(AbsencesWhere("AND ISNULL(a.approvedBySuperior, 0) = 0 AND a.startDate <= @end AND a.endDate >= @start AND ea.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
         }
 
         /// <summary>
@@ -1037,13 +1037,13 @@ namespace Data
         public DataTable GetVacationsToApproveAdmin(string idEmployees)
         {
             var list = new List<SqlParameter>();
-            return FirstTable(VacationsWhere("AND v.approved = 1 AND ISNULL(v.approvedBySuperior, 0) = 0 AND ev.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
+            return FirstTable(VacationsWhere("AND ISNULL(v.approvedBySuperior, 0) = 0 AND ev.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
         }
 
         public DataTable GetVacationsToApproveAdminByDate(string idEmployees, DateTime date)
         {
             var list = new List<SqlParameter> { Param("@date", date.Date) };
-            return FirstTable(VacationsWhere("AND v.approved = 1 AND ISNULL(v.approvedBySuperior, 0) = 0 AND v.endDate >= @date AND ev.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
+            return FirstTable(VacationsWhere("AND ISNULL(v.approvedBySuperior, 0) = 0 AND v.endDate >= @date AND ev.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray()));
         }
 
         public DataSet GetEmployeesVacationsOverall(string listIdEmployees, int year)

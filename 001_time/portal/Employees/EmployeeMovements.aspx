@@ -29,6 +29,10 @@
             <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
             <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("day") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
+            <dx:GridViewDataTextColumn FieldName="mov1" Name="mov1" Caption="mov1" />
+            <dx:GridViewDataTextColumn FieldName="mov2" Name="mov2" Caption="mov2" />
+            <dx:GridViewDataTextColumn FieldName="mov3" Name="mov3" Caption="mov3" />
+            <dx:GridViewDataTextColumn FieldName="mov4" Name="mov4" Caption="mov4" />
             <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="mov5" />
             <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="mov6" />
             <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="mov7" />

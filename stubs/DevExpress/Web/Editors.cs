@@ -416,7 +416,11 @@ namespace DevExpress.Web
         Integer
     }
 
-    /// <summary>A date editor; Date is DateTime.MinValue while the box is empty.</summary>
+    /// <summary>
+    /// A date editor; Date is DateTime.MinValue while the box is empty. As the real editor, it keeps the
+    /// whole value it was given: a text still showing it gives it back (with the part the format
+    /// hides), a time-only text takes the kept date part.
+    /// </summary>
     public class ASPxDateEdit : ASPxDropDownEditBase
     {
         private static readonly object EventDateChanged = new object();
@@ -441,12 +445,19 @@ namespace DevExpress.Web
             get
             {
                 DateTime d;
-                if (DateTime.TryParseExact(Text, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)
-                    || DateTime.TryParse(Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
-                    return d;
+                DateTime kept = (DateTime)(ViewState["Date"] ?? DateTime.Today);
+                if (Text.Length > 0 && Text == kept.ToString(Format, CultureInfo.CurrentCulture))
+                    return kept;
+                if (DateTime.TryParseExact(Text, Format, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out d)
+                    || DateTime.TryParse(Text, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out d))
+                    return d.Date == DateTime.MinValue ? kept.Date + d.TimeOfDay : d;
                 return DateTime.MinValue;
             }
-            set { Text = value == DateTime.MinValue ? "" : value.ToString(Format, CultureInfo.CurrentCulture); }
+            set
+            {
+                ViewState["Date"] = value;
+                Text = value == DateTime.MinValue ? "" : value.ToString(Format, CultureInfo.CurrentCulture);
+            }
         }
 
         public override object Value
@@ -487,7 +498,10 @@ namespace DevExpress.Web
         Custom
     }
 
-    /// <summary>A time editor; DateTime carries the time of day on today's date.</summary>
+    /// <summary>
+    /// A time editor; DateTime carries the time of day on the date part it keeps, as the real editor:
+    /// the date of the value it was given, else today's (an empty or disabled editor gives that date).
+    /// </summary>
     public class ASPxTimeEdit : ASPxSpinEditBase
     {
         public string EditFormatString { get; set; }
@@ -502,12 +516,17 @@ namespace DevExpress.Web
             get
             {
                 DateTime d;
+                DateTime kept = (DateTime)(ViewState["Date"] ?? System.DateTime.Today);
                 if (System.DateTime.TryParseExact(Text, Format, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out d)
                     || System.DateTime.TryParse(Text, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out d))
-                    return d;
-                return System.DateTime.MinValue;
+                    return kept.Date + d.TimeOfDay;
+                return kept.Date;
             }
-            set { Text = value.ToString(Format, CultureInfo.CurrentCulture); }
+            set
+            {
+                ViewState["Date"] = value.Date;
+                Text = value.ToString(Format, CultureInfo.CurrentCulture);
+            }
         }
 
         public override object Value
@@ -518,7 +537,7 @@ namespace DevExpress.Web
                 if (value == null || value == DBNull.Value)
                     Text = "";
                 else if (value is TimeSpan ts)
-                    DateTime = System.DateTime.MinValue.Add(ts);
+                    DateTime = ((DateTime)(ViewState["Date"] ?? System.DateTime.Today)).Add(ts);
                 else
                     DateTime = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
             }
