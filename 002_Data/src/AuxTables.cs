@@ -1070,7 +1070,7 @@ namespace Data
 
         #region Departments
         private const string SQL_GET_AllDepartments = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND (ISNULL(@idUsers, '') = '' OR EXISTS (SELECT 1 FROM UsersRoles ur WHERE ur.deletedAt IS NULL AND CONVERT(nvarchar(36), ur.idUsers) = @idUsers AND ur.idRoles = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d') OR idDepartment IN (SELECT ud.idDepartment FROM UsersDepartment ud WHERE CONVERT(nvarchar(36), ud.idUsers) = @idUsers)) ORDER BY name";
-        private const string SQL_GET_AllDepartmentsToMobile = "SET DATEFORMAT ymd SELECT idDepartment, name, idFather, description, code FROM Department WHERE deletedAt IS NULL ORDER BY name";
+        private const string SQL_GET_AllDepartmentsToMobile = "SET DATEFORMAT ymd SELECT idDepartment, name, idFather, description, code, css FROM Department WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_DepartmentName = "SET DATEFORMAT ymd SELECT name FROM Department WHERE deletedAt IS NULL AND idDepartment = @id";
         private const string SQL_GET_DepartmentsDetails = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND idDepartment = @idDepartment";
         private const string SQL_GET_DepartmentByCode = "SET DATEFORMAT ymd SELECT * FROM Department WHERE deletedAt IS NULL AND code = @code";

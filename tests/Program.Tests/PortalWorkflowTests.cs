@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -16,6 +17,9 @@ namespace Program.Tests
         private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
         private const string P = "ctl00$ContentPlaceHolder1$";
         private readonly PortalSite _site;
+
+        /// <summary>Today as the portal's date editors show it.</summary>
+        private static readonly string Today = DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
         public PortalWorkflowTests(PortalSite site)
         {
@@ -36,18 +40,89 @@ namespace Program.Tests
             Assert.Equal("09:00-18:00", Scalar("SELECT entryHour, exitHour FROM Schedules WHERE name = @p0", name, r => ((DateTime)r[0]).ToString("HH:mm") + "-" + ((DateTime)r[1]).ToString("HH:mm")));
         }
 
-        /// <summary>An administrator (employee of the default department) logged in through FormLogin's own login.</summary>
-        private Browser LogIn()
+        [Fact]
+        public void AnAbsenceWithAScriptedReasonIsRequestedAndApproved()
+        {
+            string idEmployee = AddEmployee("Rui Costa");
+            Browser browser = LogIn(idEmployee);
+
+            // The employee's request: the employee focused in the tree, the scripted reason "Fault Justify"
+            // for today, the whole day.
+            const string NewUrl = "WorkFlow/FormNewAbsences.aspx";
+            string page = browser.Get(NewUrl);
+            page = PostEvent(browser, NewUrl, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
+            string reason = Regex.Match(page, "<option value=\"(\\d+)\">Fault Justify</option>").Groups[1].Value;
+            page = browser.Post(NewUrl, page, P + "ASPxComboBoxMotivo", reason, P + "ButtonNew", "x");
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.False(Scalar("SELECT a.approved FROM Absences a INNER JOIN EmployeeAbsences ea ON ea.idAbsences = a.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
+
+            // The manager consults the employee's absences up to today and approves the row.
+            browser = LogIn();
+            const string Url = "WorkFlow/FormConsultAbsences.aspx";
+            page = browser.Get(Url);
+            string[] selection = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEdit2", Today };
+            page = browser.Post(Url, page, Concat(selection, P + "ASPxButton2", "x"));
+            Match button = Regex.Match(page, "<input type=\"image\" name=\"([^\"]*ButtonAprovar)\"");
+            Assert.True(button.Success, Alerts(page));
+            page = browser.Post(Url, page, Concat(selection, button.Groups[1].Value + ".x", "1", button.Groups[1].Value + ".y", "1"));
+
+            Assert.True(Scalar("SELECT a.approved FROM Absences a INNER JOIN EmployeeAbsences ea ON ea.idAbsences = a.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
+        }
+
+        /// <summary>
+        /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
+        /// day of this month and the next.
+        /// </summary>
+        private string AddEmployee(string name)
+        {
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string code = Guid.NewGuid().ToString("N").Substring(0, 4);
+            DateTime t = new DateTime(1900, 1, 1);
+            string idSchedule = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Day " + code), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)),
+                ("startEntryHour", t.AddHours(2)), ("stopEntryHour", t.AddMinutes(15)), ("startExitHour", t.AddHours(2)), ("stopExitHour", t.AddHours(4)),
+                ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", "D"), ("code", code), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+            string idProfile = db.addProfile("Profile " + code, "", "", code, true, true);
+            string idMonth = (string)LogicDatabase.Call(db, "addMonthSchedules", Enumerable.Range(1, 31).Select(d => ("day" + d, (object)idSchedule)).ToArray());
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            db.addProfileMonthSchedule(month.Year, month.Month, idProfile, idMonth);
+            db.addProfileMonthSchedule(month.AddMonths(1).Year, month.AddMonths(1).Month, idProfile, idMonth);
+            string idDepartment = db.addDepartment("", "Department " + code, "", code, "");
+            string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", new Random().Next(1000, 9999)), ("name", name), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", month.AddYears(-1)));
+            db.addEmployeeProfile(idEmployee, idProfile, month.AddYears(-1), month.AddYears(1));
+            return idEmployee;
+        }
+
+        /// <summary>Posts a control's post-back event (__EVENTTARGET, __EVENTARGUMENT) with the page's other hidden fields.</summary>
+        private static string PostEvent(Browser browser, string url, string page, string target, string argument)
+        {
+            page = Regex.Replace(page, "<input type=\"hidden\" name=\"__EVENT(TARGET|ARGUMENT)\"[^>]*>", "");
+            return browser.Post(url, page, "__EVENTTARGET", target, "__EVENTARGUMENT", argument);
+        }
+
+        private static string[] Concat(string[] fields, params string[] more)
+        {
+            string[] all = new string[fields.Length + more.Length];
+            fields.CopyTo(all, 0);
+            more.CopyTo(all, fields.Length);
+            return all;
+        }
+
+        /// <summary>
+        /// An administrator logged in through FormLogin's own login: the manager (whose own requests
+        /// are approved at once), or the given employee (whose requests wait for approval).
+        /// </summary>
+        private Browser LogIn(string idEmployee = null)
         {
             string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
-            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", Guid.NewGuid().ToString(), "", true, true,
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", idEmployee ?? Guid.NewGuid().ToString(), "", idEmployee == null, true,
                 true, false, true, true, true, true, true, false, false);
             Assert.NotEqual("-1", idUser);
             db.addUserRoles(idUser, AdminRole);
             Browser browser = new Browser(_site.Url);
             string page = browser.Get("Common/FormLoginBehindGate.aspx");
-            browser.Post("Common/FormLoginBehindGate.aspx", page, "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+            page = browser.Post("Common/FormLoginBehindGate.aspx", page, "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+            Assert.True(browser.LastUrl.EndsWith("/Common/EditAcount.aspx"), browser.LastUrl + Alerts(page));
             return browser;
         }
 
