@@ -937,7 +937,7 @@ namespace Data
 
         public DataTable GetEmployeeAllVacationsYearByUpdatedAt(string idEmployee, int year, DateTime updatedAt)
         {
-            return FirstTable(VacationsWhere("AND ev.idEmployees = @id AND YEAR(v.startDate) = @year AND ISNULL(v.updatedAt, v.createdAt) >= @updatedAt", Param("@id", idEmployee), Param("@year", year), Param("@updatedAt", updatedAt)));
+            return FirstTable(VacationsWhere("AND ev.idEmployees = @id AND YEAR(v.startDate) = @year AND ISNULL(v.updatedAt, v.createdAt) < @updatedAt", Param("@id", idEmployee), Param("@year", year), Param("@updatedAt", updatedAt)));
         }
 
         private DataSet PeriodVacations(string idEmployee, DateTime start, DateTime stop, string extra)

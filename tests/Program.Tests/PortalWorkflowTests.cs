@@ -69,6 +69,39 @@ namespace Program.Tests
             Assert.True(Scalar("SELECT a.approved FROM Absences a INNER JOIN EmployeeAbsences ea ON ea.idAbsences = a.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
         }
 
+        [Fact]
+        public void AVacationIsRequestedAndApprovedOnAprovVac()
+        {
+            string idEmployee = AddEmployee("Sara Lopes");
+            Browser browser = LogIn(idEmployee);
+
+            // The employee marks today as a vacation day ("3": marked, not approved) in the
+            // month's list of day states and saves (the pop-ups box stays checked).
+            DateTime day = DateTime.Today;
+            string url = "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + day.Year;
+            string page = browser.Get(url);
+            string field = P + "ASPxTextBoxMonth" + day.Month + "Vacations";
+            string[] states = Regex.Match(page, "name=\"" + Regex.Escape(field) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value.Split(',');
+            Assert.True(states.Length >= day.Day, page);
+            states[day.Day - 1] = "3";
+            page = browser.Post(url, page, field, string.Join(",", states), P + "ASPxCheckBoxShowPopups", "on", P + "ButtonSave", "x");
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.False(Scalar("SELECT v.approved FROM Vacations v INNER JOIN EmployeeVacations ev ON ev.idVacations = v.idVacations WHERE ev.idEmployees = @p0 AND v.deletedAt IS NULL", new Guid(idEmployee), r => r.GetBoolean(0)));
+
+            // The manager consults the year's vacations of the employee and approves them.
+            browser = LogIn();
+            const string Url = "WorkFlow/AprovVac.aspx";
+            page = browser.Get(Url);
+            string year = Regex.Match(page, "<option (?:selected=\"selected\" )?value=\"(\\d+)\"(?: selected=\"selected\")?>\\s*" + day.Year + "\\s*</option>").Groups[1].Value;
+            string[] selection = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxComboBoxYear", year };
+            page = browser.Post(Url, page, Concat(selection, P + "ASPxButtonConsult", "x"));
+            Match button = Regex.Match(page, "<input type=\"image\" name=\"([^\"]*ImageButtonApp)\"");
+            Assert.True(button.Success && page.Contains("Sara Lopes"), Alerts(page));
+            page = browser.Post(Url, page, Concat(selection, button.Groups[1].Value + ".x", "1", button.Groups[1].Value + ".y", "1"));
+
+            Assert.True(Scalar("SELECT v.approved FROM Vacations v INNER JOIN EmployeeVacations ev ON ev.idVacations = v.idVacations WHERE ev.idEmployees = @p0 AND v.deletedAt IS NULL", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
+        }
+
         /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
         /// day of this month and the next.

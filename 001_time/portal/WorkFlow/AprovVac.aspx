@@ -5,7 +5,7 @@
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnCustomColumnDisplayText="GridView_CustomColumnDisplayText">
         <Columns>
             <dx:GridViewDataTextColumn Name="verDetalhes" Caption="verDetalhes"><DataItemTemplate><asp:ImageButton ID="ImageButtonDetails" runat="server" AlternateText="Details" OnCommand="ImageButtonDetails_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="emplName" Name="name" Caption="name" />
             <dx:GridViewDataTextColumn FieldName="nDiasMarcados" Name="nDiasMarcados" Caption="nDiasMarcados" />
             <dx:GridViewDataTextColumn FieldName="totalDias" Name="totalDias" Caption="totalDias" />
             <dx:GridViewDataTextColumn FieldName="val" Name="valImg" Caption="valImg" />
