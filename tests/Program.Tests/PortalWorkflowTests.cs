@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -19,7 +20,7 @@ namespace Program.Tests
         private readonly PortalSite _site;
 
         /// <summary>Today as the portal's date editors show it.</summary>
-        private static readonly string Today = DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+        private static readonly string Today = DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
         public PortalWorkflowTests(PortalSite site)
         {
@@ -102,9 +103,46 @@ namespace Program.Tests
             Assert.True(Scalar("SELECT v.approved FROM Vacations v INNER JOIN EmployeeVacations ev ON ev.idVacations = v.idVacations WHERE ev.idEmployees = @p0 AND v.deletedAt IS NULL", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
         }
 
+        [Fact]
+        public void AnEmployeesMovementsAreConsultedWithTheirTimes()
+        {
+            string idEmployee = AddEmployee("Ines Rocha");
+
+            // Two days of last month, two punches each, as the portal adds them (its own device).
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            foreach (DateTime punch in new[] { month.AddDays(1).AddHours(8), month.AddDays(1).AddHours(12.5), month.AddDays(2).AddHours(9.25), month.AddDays(2).AddHours(17) })
+            {
+                Assert.NotEqual("-1", db.addMoviment(punch, idEmployee, "5ff956ea-5919-43d4-98b9-b3d27ff32067", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", "", "0", true, true, false, true, 1));
+            }
+
+            // The manager focuses the employee in the tree and consults that month.
+            Browser browser = LogIn();
+            const string Url = "Employees/EmployeeMovements.aspx";
+            string page = browser.Get(Url);
+            page = PostEvent(browser, Url, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
+            string year = Regex.Match(page, "<option (?:selected=\"selected\" )?value=\"(\\d+)\"(?: selected=\"selected\")?>\\s*" + month.Year + "\\s*</option>").Groups[1].Value;
+            page = browser.Post(Url, page, P + "ASPxComboBoxMonth", (month.Month - 1).ToString(), P + "ASPxComboBoxYear", year, P + "ASPxButtonConsult", "x");
+
+            // The day rows list the punches in their movement columns (M: added in the portal).
+            string day2 = Regex.Match(page, "<tr[^>]*>\\s*<td[^>]*>2</td>.*?</tr>", RegexOptions.Singleline).Value;
+            string day3 = Regex.Match(page, "<tr[^>]*>\\s*<td[^>]*>3</td>.*?</tr>", RegexOptions.Singleline).Value;
+            Assert.True(Regex.IsMatch(day2, "<td>08:00 \\(M\\)</td><td>12:30 \\(M\\)</td>"), Alerts(page));
+            Assert.True(Regex.IsMatch(day3, "<td>09:15 \\(M\\)</td><td>17:00 \\(M\\)</td>"), day3);
+
+            // The movements consultation (Employees/Default) lists the four punches of the portal's device.
+            const string ListUrl = "Employees/Default.aspx";
+            page = browser.Get(ListUrl);
+            page = browser.Post(ListUrl, page, P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
+                P + "ASPxDateEdit1", month.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), P + "ASPxDateEdit2", month.AddDays(2).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), P + "ASPxButtonConsult", "x");
+            Assert.Equal(4, Regex.Matches(page, "<td>Ines Rocha</td>").Count);
+            Assert.Contains("<td>Ines Rocha</td><td>" + month.AddDays(1).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " 08:00:00</td>", page);
+            Assert.Contains("<td>Ines Rocha</td><td>" + month.AddDays(2).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " 17:00:00</td>", page);
+        }
+
         /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
-        /// day of this month and the next.
+        /// day of last month, this month and the next.
         /// </summary>
         private string AddEmployee(string name)
         {
@@ -117,6 +155,7 @@ namespace Program.Tests
             string idProfile = db.addProfile("Profile " + code, "", "", code, true, true);
             string idMonth = (string)LogicDatabase.Call(db, "addMonthSchedules", Enumerable.Range(1, 31).Select(d => ("day" + d, (object)idSchedule)).ToArray());
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            db.addProfileMonthSchedule(month.AddMonths(-1).Year, month.AddMonths(-1).Month, idProfile, idMonth);
             db.addProfileMonthSchedule(month.Year, month.Month, idProfile, idMonth);
             db.addProfileMonthSchedule(month.AddMonths(1).Year, month.AddMonths(1).Month, idProfile, idMonth);
             string idDepartment = db.addDepartment("", "Department " + code, "", code, "");
