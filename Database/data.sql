@@ -1,6 +1,7 @@
 -- ==== Employees, devices and the 002 classes ====
 -- Base rows of those tables: the parameters row, the movement types, alert types and the default
--- department, cost center and profile whose GUIDs the code names (006_timetracklogic/src/Oids.cs).
+-- department, cost center, profile and the portal's own device (its punches) whose GUIDs the code
+-- names (006_timetracklogic/src/Oids.cs).
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40', N'IpServer', N'127.0.0.1', N'127.0.0.1', GETDATE())
@@ -235,8 +236,9 @@ INSERT INTO [Devices] ([idDevices], [name], [createdAt]) VALUES ('1b427d1e-48e0-
 -- Base rows of those tables: the database version row that CheckDatabaseVersion stamps, the roles
 -- and functions whose GUIDs the code names (006_timetracklogic/src/Oids.cs; the administrator role
 -- holds every function), break types, exception types, extra-hour types, service types, the
--- reasons the code names, document and vacation types, the default country and nationality, the day-off
--- schedule and the DatabaseEncrypted parameter.
+-- reasons the code names, document and vacation types, the audit types (their resource {0} keeps the
+-- description the code gives), the default country and nationality, the day-off
+-- schedule, the CompanyLogo (the reports' default logo) and DatabaseEncrypted parameters.
  GO 
 IF NOT EXISTS (SELECT * FROM [DBVersion] WHERE [app] = 'time')
 INSERT INTO [DBVersion] ([version], [app]) VALUES ('VERSION_NUMBER', 'time')
@@ -2775,6 +2777,36 @@ INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdA
 IF NOT EXISTS (SELECT * FROM [VacationsType] WHERE [idVacationsType] = '578db406-e5c7-45ed-b918-f88c85667185')
 INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdAt]) VALUES ('578db406-e5c7-45ed-b918-f88c85667185', N'Afternoon', N'Afternoon', GETDATE())
  GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b850')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b850', N'App Start', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b851')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b851', N'App Close', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b852')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b852', N'User Login', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b853')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b853', N'User Logout', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b854')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b854', N'User Login Error', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b855')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b855', N'Create', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b856')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b856', N'Read', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b857')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b857', N'Update', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b858')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b858', N'Delete', N'{0}', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [SystemAuditType] WHERE [idSystemAuditType] = '4a6e396f-1d89-4f5d-b315-097aa408b859')
+INSERT INTO [SystemAuditType] ([idSystemAuditType], [name], [resources], [createdAt]) VALUES ('4a6e396f-1d89-4f5d-b315-097aa408b859', N'Action', N'{0}', GETDATE())
+ GO 
 IF NOT EXISTS (SELECT * FROM [Countries] WHERE [idCountry] = '45eebe60-f844-40e1-92d5-c1cc1527b450')
 INSERT INTO [Countries] ([idCountry], [name], [createdAt]) VALUES ('45eebe60-f844-40e1-92d5-c1cc1527b450', N'Portugal', GETDATE())
  GO 
@@ -2783,6 +2815,9 @@ INSERT INTO [Nationalities] ([idNationality], [name], [createdAt]) VALUES ('56a2
  GO 
 IF NOT EXISTS (SELECT * FROM [Schedules] WHERE [idSchedules] = '0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af')
 INSERT INTO [Schedules] ([idSchedules], [name], [abbreviation], [isento], [enabled], [availableToAllDepartments], [minWorkHours], [entryHour], [exitHour], [createdAt]) VALUES ('0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af', N'Day off', N'F', 0, 1, 1, '1900-01-01 00:00:00', '1900-01-01 00:00:00', '1900-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = 'CompanyLogo')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8a315067-747b-47e8-bd16-009e5cb70756', N'CompanyLogo', N'logologic.png', N'logologic.png', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '5d0c7a2e-3b8f-4f61-9d2e-7c1a4b9e0f11')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5d0c7a2e-3b8f-4f61-9d2e-7c1a4b9e0f11', N'DatabaseEncrypted', N'False', N'False', GETDATE())

@@ -140,6 +140,23 @@ namespace Program.Tests
             Assert.Contains("<td>Ines Rocha</td><td>" + month.AddDays(2).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " 17:00:00</td>", page);
         }
 
+        [Fact]
+        public void TheAuditReportListsDescribedRows()
+        {
+            string login;
+            Browser browser = LogIn(out login);
+
+            // Today's audit: the login (described by the user's login) and the report's own page view,
+            // with the audit types the scripts hold.
+            const string Url = "Reports/ReportSystemAudit.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ASPxButtonReport", "x");
+
+            // Description, date, user and application of the login.
+            Assert.Matches("<td>" + login + "</td><td>[^<]+</td><td>Tester " + login + "</td><td>Portal</td>", page);
+            Assert.Equal("User Login", Scalar("SELECT t.name FROM SystemAudit a INNER JOIN SystemAuditType t ON t.idSystemAuditType = a.idSystemAuditType WHERE a.descriptionPT = @p0", login, r => r.GetString(0)));
+        }
+
         /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
         /// day of last month, this month and the next.
@@ -185,7 +202,13 @@ namespace Program.Tests
         /// </summary>
         private Browser LogIn(string idEmployee = null)
         {
-            string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string login;
+            return LogIn(out login, idEmployee);
+        }
+
+        private Browser LogIn(out string login, string idEmployee = null)
+        {
+            login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
             string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", idEmployee ?? Guid.NewGuid().ToString(), "", idEmployee == null, true,
                 true, false, true, true, true, true, true, false, false);
