@@ -30,6 +30,8 @@ namespace Program.Tests
         [Fact]
         public void AScheduleIsCreatedOnAddSchedules()
         {
+            // The day's hours and tolerances typed in; the fixed-period and exemption editors stay
+            // disabled and empty, and give their kept date as the real editors do.
             Browser browser = LogIn();
             const string Url = "Schedules/AddSchedules.aspx";
             string page = browser.Get(Url);
