@@ -108,7 +108,7 @@ namespace Data
 
         #region Employee
 
-        private const string EmployeeSelect = "SELECT e.*, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
+        private const string EmployeeSelect = "SELECT e.*, e.idEmployees AS id, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
 
         public int GetEnrollNumber(string activeDirName)
         {
@@ -229,6 +229,16 @@ namespace Data
                 Param("@initials", initials), Param("@idSuperior", Ref(idSup)), Param("@workCity", Ref(workCity)), Param("@showdata", showdata));
         }
 
+        /// <summary>
+        /// The portal's employee page (AddNewEmployee): the fields it shows, on an existing employee.
+        /// </summary>
+        public int ChangeEmployeeWeb(string idEmployee, int number, string name, string idDepartment, string idProfile, DateTime dateBirth, DateTime joinDate, DateTime exitDate, string address, string postalCode, string personalHousePhone, string personalMobilePhone, string personalEmail, string companyEmail)
+        {
+            return UpdateWithParameters("Employees", "idEmployees", idEmployee, Param("@number", number), Param("@name", name), Param("@idDepartment", Ref(idDepartment)), Param("@idProfile", Ref(idProfile)),
+                Param("@dateBirth", dateBirth), Param("@joinDate", joinDate), Param("@exitDate", exitDate), Param("@address", address), Param("@postalCode", postalCode),
+                Param("@personalHousePhone", personalHousePhone), Param("@personalMobilePhone", personalMobilePhone), Param("@personalEmail", personalEmail), Param("@companyEmail", companyEmail));
+        }
+
         public int UpdateEmployeeAuxiliar(DateTime date, string idEmployee)
         {
             return UpdateWithParameters("Employees", "idEmployees", idEmployee, Param("@auxiliar", date));
@@ -314,15 +324,12 @@ namespace Data
         }
 
         /// <summary>
-        /// delete = true removes the employee (soft delete); false only disables him.
+        /// delete = true disables the employee (the list's disable button, the service's removal);
+        /// false enables him again (the list's enable button, shown on the disabled ones).
         /// </summary>
         public int delEmployee(string idEmp, bool delete)
         {
-            if (delete)
-            {
-                return deleteEmployee(idEmp);
-            }
-            return inactiveEmployee(idEmp);
+            return UpdateWithParameters("Employees", "idEmployees", idEmp, Param("@enable", !delete));
         }
 
         public int deleteEmployee(string idEmployees)
@@ -786,7 +793,8 @@ namespace Data
 
         public DataSet GetEmployeesOnAbsencesFromDate(DateTime date, string idUser)
         {
-            var sql = UserFilter(AbsenceSelect + "AND a.approved = 1 AND CAST(a.startDate AS date) <= @date AND CAST(a.endDate AS date) >= @date", idUser, "e");
+            // The employee first: the day's information (Core.LoadDayInformation) reads column 0.
+            var sql = UserFilter("SELECT ea.idEmployees AS idEmployeeOfDay, " + AbsenceSelect.Substring("SELECT ".Length) + "AND a.approved = 1 AND CAST(a.startDate AS date) <= @date AND CAST(a.endDate AS date) >= @date", idUser, "e");
             return GetFromDBWithParameters(sql + " ORDER BY e.name", Param("@date", date.Date));
         }
 
@@ -1015,7 +1023,8 @@ namespace Data
 
         public DataSet GetEmployeesOnVacationsFromDate(DateTime date, string idUser)
         {
-            var sql = UserFilter(VacationSelect + "AND v.approved = 1 AND CAST(v.startDate AS date) <= @date AND CAST(v.endDate AS date) >= @date", idUser, "e");
+            // The employee first: the day's information (Core.LoadDayInformation) reads column 0.
+            var sql = UserFilter("SELECT ev.idEmployees AS idEmployeeOfDay, " + VacationSelect.Substring("SELECT ".Length) + "AND v.approved = 1 AND CAST(v.startDate AS date) <= @date AND CAST(v.endDate AS date) >= @date", idUser, "e");
             return GetFromDBWithParameters(sql + " ORDER BY e.name", Param("@date", date.Date));
         }
 

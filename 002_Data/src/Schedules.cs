@@ -285,7 +285,7 @@ namespace Data
         private const string SQL_UPDATE_EmployeeProfile = "SET DATEFORMAT ymd UPDATE [EmployeeProfile] SET idProfile = @idProfile, dataInit = @startDate, dataEnd = @endDate, updatedAt = @now WHERE idEmployeeProfile = @idEmployeeProfile AND deletedAt IS NULL";
         private const string SQL_DEL_EmployeeProfile = "SET DATEFORMAT ymd UPDATE [EmployeeProfile] SET deletedAt = @now WHERE idEmployeeProfile = @idEmployeeProfile AND deletedAt IS NULL";
         private const string SQL_GET_EmployeeProfileByDate = "SET DATEFORMAT ymd SELECT ep.*, p.name, p.workType, p.code FROM EmployeeProfile ep INNER JOIN Profile p ON p.idProfile = ep.idProfile WHERE ep.deletedAt IS NULL AND ep.idEmployee = @idEmployee AND ep.dataInit <= @day AND (ep.dataEnd IS NULL OR ep.dataEnd >= @day) ORDER BY ep.dataInit DESC";
-        private const string SQL_GET_ProfilesByDate = "SET DATEFORMAT ymd SELECT ep.idEmployee AS idEmployees, ep.idProfile, p.name AS profileName, e.name FROM EmployeeProfile ep INNER JOIN Profile p ON p.idProfile = ep.idProfile INNER JOIN Employees e ON e.idEmployees = ep.idEmployee WHERE e.deletedAt IS NULL AND ep.deletedAt IS NULL AND ep.dataInit <= @day AND (ep.dataEnd IS NULL OR ep.dataEnd >= @day)";
+        private const string SQL_GET_ProfilesByDate = "SET DATEFORMAT ymd SELECT ep.idEmployee, ep.idProfile, p.name FROM EmployeeProfile ep INNER JOIN Profile p ON p.idProfile = ep.idProfile INNER JOIN Employees e ON e.idEmployees = ep.idEmployee WHERE e.deletedAt IS NULL AND ep.deletedAt IS NULL AND ep.dataInit <= @day AND (ep.dataEnd IS NULL OR ep.dataEnd >= @day)";
         private const string SQL_GET_ProfileDepartments = "SET DATEFORMAT ymd SELECT pd.idProfileDepartments, pd.idProfile, pd.idDepartment, d.name FROM ProfileDepartments pd INNER JOIN Department d ON d.idDepartment = pd.idDepartment WHERE pd.deletedAt IS NULL AND pd.idProfile = @idProfile";
 
         public int addEmployeeProfile(string idEmployee, string idProfile, DateTime startDate, DateTime endDate)
@@ -791,12 +791,12 @@ namespace Data
 
         #region Helpers
         /// <summary>
-        /// An empty id is sent as NULL: the key columns are uniqueidentifier, which holds no
-        /// empty text.
+        /// An empty id, or one given as "NULL" (the callers' word for no key, as in their SQL
+        /// text), is sent as NULL: the key columns are uniqueidentifier, which holds no such text.
         /// </summary>
         private static SqlParameter Param(String name, object value)
         {
-            if (value is String && ((String)value).Length == 0 && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
+            if (value is String && (((String)value).Length == 0 || (String)value == "NULL") && name.StartsWith("@id", StringComparison.OrdinalIgnoreCase))
             {
                 value = null;
             }

@@ -152,6 +152,31 @@ namespace DevExpress.Web.ASPxTreeList
     {
         public string FieldName { get; set; }
         public bool ReadOnly { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(TreeListDataCellTemplateContainer))]
+        public ITemplate DataCellTemplate { get; set; }
+    }
+
+    /// <summary>Holds a data column's DataCellTemplate for one node; Eval in the template reads the node's values.</summary>
+    public class TreeListDataCellTemplateContainer : Control, INamingContainer, IDataItemContainer
+    {
+        private readonly int index;
+
+        internal TreeListDataCellTemplateContainer(TreeListNode node, TreeListDataColumn column, int index)
+        {
+            Node = node;
+            Column = column;
+            this.index = index;
+        }
+
+        public TreeListNode Node { get; private set; }
+        public TreeListDataColumn Column { get; private set; }
+        public string NodeKey { get { return Node.Key; } }
+        public object DataItem { get { return Node.DataItem; } }
+
+        int IDataItemContainer.DataItemIndex { get { return index; } }
+        int IDataItemContainer.DisplayIndex { get { return index; } }
     }
 
     public class TreeListTextColumn : TreeListDataColumn
@@ -269,12 +294,15 @@ namespace DevExpress.Web.ASPxTreeList
         private static readonly object EventFocusedNodeChanged = new object();
         private static readonly object EventSelectionChanged = new object();
         private static readonly object EventCustomCallback = new object();
+        private static readonly object EventNodeClick = new object();
+        private static readonly object EventCheckedChanged = new object();
 
         private readonly TreeListNodeCollection roots = new TreeListNodeCollection();
         private readonly Dictionary<string, TreeListNode> byKey = new Dictionary<string, TreeListNode>();
         private readonly List<string> fields = new List<string>();
         internal readonly HashSet<string> SelectedKeys = new HashSet<string>();
         private readonly HashSet<string> expandedKeys = new HashSet<string>();
+        private readonly List<string> toggledKeys = new List<string>();
         private bool dataSourceSet, bound;
         private object dataSource;
 
@@ -384,6 +412,27 @@ namespace DevExpress.Web.ASPxTreeList
             remove { Events.RemoveHandler(EventCustomCallback, value); }
         }
 
+        /// <summary>A node's text clicked, as the pages' tree-view handlers take it: the node's shown text and its key as name.</summary>
+        public event TreeViewNodeEventHandler NodeClick
+        {
+            add { Events.AddHandler(EventNodeClick, value); }
+            remove { Events.RemoveHandler(EventNodeClick, value); }
+        }
+
+        /// <summary>A node's check box changed, once per node, as the pages' tree-view handlers take it.</summary>
+        public event TreeViewNodeEventHandler CheckedChanged
+        {
+            add { Events.AddHandler(EventCheckedChanged, value); }
+            remove { Events.RemoveHandler(EventCheckedChanged, value); }
+        }
+
+        private TreeViewNode ViewNode(TreeListNode node)
+        {
+            var cols = DataColumns();
+            object text = cols.Count > 0 ? node.GetValue(cols[0].FieldName) : node.Key;
+            return new TreeViewNode(Convert.ToString(text, CultureInfo.CurrentCulture), node.Key) { Checked = node.Selected };
+        }
+
         #endregion
 
         #region Nodes
@@ -464,6 +513,42 @@ namespace DevExpress.Web.ASPxTreeList
             }
             if (SettingsBehavior.AutoExpandAllNodes)
                 ExpandAll();
+            BuildContainers();
+        }
+
+        /// <summary>
+        /// Creates the cell templates of every node, in node and column order, so that the same
+        /// controls stand in the same places on the post-back that follows.
+        /// </summary>
+        private void BuildContainers()
+        {
+            var templated = Columns.OfType<TreeListDataColumn>().Where(c => c.DataCellTemplate != null).ToList();
+            for (int i = Controls.Count - 1; i >= 0; i--)
+                if (Controls[i] is TreeListDataCellTemplateContainer)
+                    Controls.RemoveAt(i);
+            int index = 0;
+            foreach (var n in All())
+            {
+                foreach (var col in templated)
+                {
+                    var container = new TreeListDataCellTemplateContainer(n, col, index)
+                    {
+                        ID = "T" + index.ToString(CultureInfo.InvariantCulture) + "_" + Columns.IndexOf(col).ToString(CultureInfo.InvariantCulture)
+                    };
+                    col.DataCellTemplate.InstantiateIn(container);
+                    Controls.Add(container);
+                    container.DataBind();
+                }
+                index++;
+            }
+        }
+
+        private TreeListDataCellTemplateContainer ContainerOf(TreeListNode node, TreeListDataColumn col)
+        {
+            foreach (Control c in Controls)
+                if (c is TreeListDataCellTemplateContainer t && t.NodeKey == node.Key && t.Column == col)
+                    return t;
+            return null;
         }
 
         private static bool IsAncestor(TreeListNode node, TreeListNode of)
@@ -601,6 +686,7 @@ namespace DevExpress.Web.ASPxTreeList
             SelectedKeys.Clear();
             foreach (string k in (string[])a[3])
                 SelectedKeys.Add(k);
+            BuildContainers();
         }
 
         #endregion
@@ -627,6 +713,7 @@ namespace DevExpress.Web.ASPxTreeList
             var posted = new HashSet<string>(postCollection.GetValues(UniqueID + "$S") ?? new string[0]);
             var before = new HashSet<string>(SelectedKeys);
             var forced = new HashSet<string>();
+            toggledKeys.Clear();
             foreach (string key in shownKeys)
             {
                 TreeListNode n = FindNodeByKeyValue(key);
@@ -638,6 +725,7 @@ namespace DevExpress.Web.ASPxTreeList
                 if (want == before.Contains(key))
                     continue;
                 n.Selected = want;
+                toggledKeys.Add(key);
                 if (SettingsSelection.Recursive)
                     foreach (var d in new TreeListNodeIterator(n).Skip(1))
                     {
@@ -655,6 +743,14 @@ namespace DevExpress.Web.ASPxTreeList
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
             (Events[EventSelectionChanged] as EventHandler)?.Invoke(this, EventArgs.Empty);
+            var handler = Events[EventCheckedChanged] as TreeViewNodeEventHandler;
+            if (handler != null)
+                foreach (string key in toggledKeys)
+                {
+                    TreeListNode n = FindNodeByKeyValue(key);
+                    if (n != null)
+                        handler(this, new TreeViewNodeEventArgs(ViewNode(n)));
+                }
         }
 
         /// <summary>Commands posted by the tree list's links: EXP|key, FOCUS|key, EDIT|key, UPDATE, CANCEL, DELETE|key, DRAG|key|parentKey, CB|text.</summary>
@@ -675,6 +771,8 @@ namespace DevExpress.Web.ASPxTreeList
                         node.Focus();
                         (Events[EventFocusedNodeChanged] as EventHandler)?.Invoke(this, EventArgs.Empty);
                     }
+                    if (node != null)
+                        (Events[EventNodeClick] as TreeViewNodeEventHandler)?.Invoke(this, new TreeViewNodeEventArgs(ViewNode(node)));
                     break;
                 case "EDIT":
                     StartEdit(arg);
@@ -742,7 +840,7 @@ namespace DevExpress.Web.ASPxTreeList
                 return;
             var e = new ASPxDataUpdatingEventArgs();
             e.Keys[KeyFieldName.Length > 0 ? KeyFieldName : "Key"] = node.Key;
-            foreach (var col in DataColumns().Where(c => !c.ReadOnly))
+            foreach (var col in DataColumns().Where(c => !c.ReadOnly && c.DataCellTemplate == null))
             {
                 e.OldValues[col.FieldName] = node.GetValue(col.FieldName);
                 e.NewValues[col.FieldName] = Page?.Request.Form[UniqueID + "$E$" + col.FieldName];
@@ -837,7 +935,9 @@ namespace DevExpress.Web.ASPxTreeList
                     }
                     object v = n.GetValue(cols[i].FieldName);
                     string text = v == null || v == DBNull.Value ? "" : Convert.ToString(v, CultureInfo.CurrentCulture);
-                    if (editing && !cols[i].ReadOnly)
+                    if (cols[i].DataCellTemplate != null)
+                        ContainerOf(n, cols[i])?.RenderControl(writer);
+                    else if (editing && !cols[i].ReadOnly)
                     {
                         writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
                         writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$E$" + cols[i].FieldName);
