@@ -1816,6 +1816,15 @@ namespace Data
             return "-1";
         }
 
+        /// <summary>
+        /// Marks a device's punch (device, enroll number, date) as made a movement, with its description.
+        /// </summary>
+        public int SetMovimentsFromDeviceImported(string idDevices, string enrollNumber, DateTime date, string description)
+        {
+            return ExecuteScalarWithParameters("UPDATE [MovimentsFromDevice] SET imported = 1, description = @description, updatedAt = @updatedAt WHERE idDevices = @idDevices AND dwEnrollNumber = @enrollNumber AND dwDate = @date",
+                Param("@description", description), Param("@updatedAt", DateTime.Now), Param("@idDevices", idDevices), Param("@enrollNumber", enrollNumber), Param("@date", date));
+        }
+
         public System.Data.DataSet GetMovimentsFromDevice(string idDevices, bool onlyNotImported, bool filterByDate, DateTime startDate, DateTime endDate)
         {
             string strDoNotImported = "";

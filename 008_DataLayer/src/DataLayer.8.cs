@@ -104,6 +104,11 @@ namespace DataLayer
             return dbMoviments.AddMovimentsFromDevice(idDevices, enrollNumber, verifyMode, inOutMode, workCode, date, doorID, tnaEvent, eventType, imported);
         }
 
+        public int SetMovimentsFromDeviceImported(string idDevices, string enrollNumber, DateTime date, string description)
+        {
+            return dbMoviments.SetMovimentsFromDeviceImported(idDevices, enrollNumber, date, description);
+        }
+
         public DataTable GetMovimentsFromDevice(string idDevices, bool onlyNotImported, bool filterByDate, DateTime startDate, DateTime endDate)
         {
             // Returns null when the component gives back no DataSet. Otherwise it returns the

@@ -477,6 +477,295 @@ namespace time.track.logic
         }
 
         /// <summary>
+        /// Load all devices from database
+        /// * Build all connector of device
+        /// </summary>
+        public void LoadDevices()
+        {
+            // Rebuilds the device connection list from the Devices table. A row that fails to
+            // parse is logged and skipped, and the other rows are still loaded.
+            DataTable dt = AllAuxTab.Devices;
+        
+
+            if (AllDevices != null)
+                AllDevices.Clear();
+
+            // The list is replaced on each call, so callers must read AllDevices again after this
+            // method.
+            AllDevices = new ArrayList();
+            // The Suprema SDK is initialised once per load, on the first Suprema-family connection
+            // that uses it, whichever model that is.
+            bool InitSuprema = false;
+
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                try 
+                {
+                    DeviceConnections.DeviceConnection dev = null;
+                    string idDevice = dt.Rows[i]["idDevices"].ToString();
+
+                    // Ignorar dispositivo PC
+                    if (idDevice == "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                        continue;
+
+                    string name = dt.Rows[i]["name"].ToString();
+                    bool ethernet = Convert.ToBoolean(dt.Rows[i]["ethernet"]);
+                    int password = Convert.ToInt32(dt.Rows[i]["password"]);
+                    string ipAddress = dt.Rows[i]["ipAddress"].ToString();
+                    int port = Convert.ToInt32(dt.Rows[i]["port"]);
+                    string type = dt.Rows[i]["type"].ToString();
+                    int number = Convert.ToInt32(dt.Rows[i]["number"]);
+                    bool enable = Convert.ToBoolean(dt.Rows[i]["enable"]);
+                    string location = dt.Rows[i]["location"].ToString();
+                    int gprsPort = Convert.ToInt32(dt.Rows[i]["gprsPort"]);
+                    bool isGPRS = Convert.ToBoolean(dt.Rows[i]["isGPRS"]);
+                    int timerInterval = Convert.ToInt32(dt.Rows[i]["timerInterval"]);
+                    int portNumber = Convert.ToInt32(dt.Rows[i]["portNumber"]);
+                    string serialNumber = dt.Rows[i]["serialNumber"].ToString();
+                    string code = dt.Rows[i]["code"].ToString();
+                    // Optional columns fall back to defaults when a value cannot be converted.
+                    // Required columns that fail to convert throw, and that whole device is
+                    // dropped.
+                    int timeZone = 0;
+                    int valueAddInSummerTime = Convert.ToInt32(dt.Rows[i]["valueAddInSummerTime"]);
+                    string login = dt.Rows[i]["communicationLogin"].ToString();
+                    string pwd = dt.Rows[i]["communicationPassword"].ToString();
+                    try { timeZone = Convert.ToInt32(dt.Rows[i]["deviceTimeZone"]); }
+                    catch (Exception e){ Shared.Log.Error((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + " LoadDevices: Error convert timezone to device ", e); }
+
+                    int anvizMode = 0; try { anvizMode = Convert.ToInt32(dt.Rows[i]["anvizMode"]); } catch { }
+                    int supremaMode = 0; try { supremaMode = Convert.ToInt32(dt.Rows[i]["supremaMode"]); } catch { }
+                    bool isTime = true; try { isTime = Convert.ToBoolean(dt.Rows[i]["isTimeDevice"]); } catch { }
+                    bool isAccess = true; try { isAccess = Convert.ToBoolean(dt.Rows[i]["isAccessDevice"]); } catch { }
+                    bool isAdms = false; try { isAdms = Convert.ToBoolean(dt.Rows[i]["isAdms"]); } catch { }
+
+                    bool deleteMovimentsAfterImport = false;
+                    try { deleteMovimentsAfterImport = Convert.ToBoolean(dt.Rows[i]["deleteMovimentsAfterImport"]); } catch { }
+                    bool isIntegrated = false; try { isIntegrated = Convert.ToBoolean(dt.Rows[i]["isIntegrated"]); } catch { }
+                    bool needCardConversion = false; try { needCardConversion = Convert.ToBoolean(dt.Rows[i]["needCardConversion"]); } catch { }
+                    bool needSentTwoCards = false; try { needSentTwoCards = Convert.ToBoolean(dt.Rows[i]["needSentTwoCards"]); } catch { }
+                    int numberToAddTwoCards = 0; try { numberToAddTwoCards = Convert.ToInt32(dt.Rows[i]["numberToAddTwoCards"]); } catch { }
+                    bool useGroups = false; try { useGroups = Convert.ToBoolean(dt.Rows[i]["useGroups"]); } catch { }
+                    int addHoursInDaylightSavings = 0; try { addHoursInDaylightSavings = Convert.ToInt32(dt.Rows[i]["addHoursInDaylightSavings"]); } catch { }
+
+                    bool timeAndAccessMovementDefinedInDevice = Convert.ToBoolean(dt.Rows[i]["timeAndAccessMovementDefinedInDevice"]);
+                    bool exclusiveTaskDevice = Convert.ToBoolean(dt.Rows[i]["exclusiveTaskDevice"]);
+
+                    if (type == "2c15c7ac-8fbc-4f47-8f47-c18269bfcf03")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkRfidDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "bf77c7a5-301c-41d2-bd5f-1ffae2229e33")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkBioDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "1425918c-d245-47c5-be23-9cae40e31862")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkBioDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "00df803b-453f-489a-a052-68c4a76d2991")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkIClockDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "00df803b-453f-489a-a052-68c4a76d2992") // iClock com Work Code
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkIClockWorkCodeDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "6ad93fd3-90c9-4534-a679-41b10616f713")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkUSBBioDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "f6af72fb-4bc6-4e94-a056-e1c89efebdfd")
+                    {
+                        // For this type, serialNumber must be numeric, or the row is dropped.
+                        dev = DeviceConnections.SuportedDevices.AnvizConnector(idDevice, name, location, password, ipAddress, ParametersDto.IpServer, portNumber, Convert.ToInt32(serialNumber), timerInterval, anvizMode, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (AnvizSerialRelations == null)
+                            AnvizSerialRelations = new System.Collections.Generic.Dictionary<string, string>();
+
+                        // The first device loaded for a serial number keeps its mapping. Later
+                        // duplicates are ignored, and the dictionary is never cleared here, so it
+                        // keeps entries across reloads.
+                        if (!AnvizSerialRelations.ContainsKey(serialNumber.ToString()))
+                            AnvizSerialRelations.Add(serialNumber.ToString(), idDevice);
+                    }
+                    else if (type == "60124f46-0695-47be-a207-6082c344fb71")
+                    {
+                        dev = DeviceConnections.SuportedDevices.AnvizConnectorT50(idDevice, name, location, password, ipAddress, ParametersDto.IpServer, portNumber, number, timerInterval, anvizMode, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "b78dd4f5-d508-4f75-ab6d-3b21553ca296")
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaUSBConnector(idDevice, name, location, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "0e0d5693-15e4-41fe-8d58-5fce70077ef5")
+                    {
+                        // Suprema types need serialNumber to fit in a UInt32. Each device gets its
+                        // own SupremaServer instance.
+                        dev = DeviceConnections.SuportedDevices.SupremaConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "4691422f-76b5-423b-a221-bfbc28aa8830")
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaBioLiteConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "0c4a8184-6382-4108-90f6-b7b542dd563d")
+                    {
+                        dev = DeviceConnections.SuportedDevices.PCConnector(idDevice, name, location, ipAddress, code, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "d43e88a2-0717-401e-a640-96aa4d337ab8")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkNewDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "ff856601-7068-4aaf-b59e-fefa5654e9d3")
+                    {
+                        dev = DeviceConnections.SuportedDevices.FKT58TConnector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "7d2495a1-fa23-40a0-a1f2-5f387ebd768b")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZKiFaceConnector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "f34daccb-5441-495d-a9e5-67ad7234d0d5") // Biostation A2
+                    {
+                        // This type always registers as both a time device and an access device,
+                        // whatever the row says.
+                        dev = DeviceConnections.SuportedDevices.SupremaBioEntryConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), true, true, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a") // Xpass
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaXpassConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "dfb2ae7d-5e68-4949-80b5-27b790528e3f")
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkUSB_v10_Connector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "424325e1-33d0-4f6c-b9fb-830f97f8743a") // MobileConnector
+                    {
+                        dev = DeviceConnections.SuportedDevices.MobileConnector(idDevice, name, location, ipAddress, code, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "c0598826-2bcd-49a3-84e3-e143a55d1c3b") // Biostation2
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaBioEntryConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "4ce6cb71-bf6e-4301-b08b-95d424592084") // Xpass
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaXpassConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "8ee29a9c-3c15-434b-a35b-41405b338530") // Biostation2 vendido na Australia
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaBiostation2Connector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "57da021f-b2a9-4104-93c2-f4a38d73524b") // ZK InBio (alterada a rota do InBio para IClock)
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZKInBioConnector(idDevice, name, location, password, ipAddress, port, enable, number, "", false, isTime, isAccess, isAdms, null, deleteMovimentsAfterImport, 0,
+                                isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "5d317201-bb42-4227-a37d-781d55cb125f") // KMTronic
+                    {
+                        dev = DeviceConnections.SuportedDevices.KMTronicConector(idDevice, name, location, ipAddress, port, enable, login, pwd, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "784a4bb1-4c4b-43e6-8207-e575c8643e46") // Biostation 2.1
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaFirmware2Connector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), false, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "784a4bb1-4c4b-43e6-8207-e575c8643e49") // ZK Universal
+                    {
+                        dev = DeviceConnections.SuportedDevices.ZkUniversalConnector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+                    }
+                    else if (type == "8413ca58-45f0-411b-b85b-19c57ab09faf") // Suprema Face Station
+                    {
+                        dev = DeviceConnections.SuportedDevices.SupremaFaceStationConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
+                        dev.Enable = enable;
+
+                        if (!InitSuprema)
+                        {
+                            dev.InitSDK();
+                            InitSuprema = true;
+                        }
+                    }
+                    else if (type == "ef7d0dac-8a14-409a-9ea6-55cbafc80aa2" || type == "304014cd-fdd7-4996-ad41-fdcd0e1455f0" ||
+                        type == "874a4bb1-4c4b-43e6-8207-e575c8643e44" || type == "784a4bb1-4c4b-43e6-8207-e575c8643e54")
+                    {
+                        // TCP/IP Connector (223)
+                        // REST Api Connector  (304)
+                        // Hikvision device
+                    }
+                    else
+                        Shared.Log.Error(((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + " " + "Parameters LoadDevices -> Unable to identify device type! deviceType : " + type));
+
+
+                    // dev is null only for the recognised but unbuilt types and for unknown types.
+                    if (dev != null)
+                        AllDevices.Add(dev);
+                }
+                catch (Exception ex)
+                {
+                    Shared.Log.Error((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + " " + "DEVICE - ERROR on parameters! ", ex);
+                }
+            }
+        }
+
+        /// <summary>
         /// Convert String To Boolean.
         /// </summary>
         /// <param name="dataRow"></param>

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DeviceConnections;
+using DevExpress.XtraEditors;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The back office's device screens (010) as FormMain opens them from its menu, begun past the
+    /// licence gate and the login as FormMainTests begins, on a database of the SQL Server stand-in
+    /// and terminals simulated in a folder of their own (DEVICE_SIMULATOR_DIR).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficeDevicesTests : IDisposable
+    {
+        private const string ZkBio = "bf77c7a5-301c-41d2-bd5f-1ffae2229e33";
+        private readonly SqlServerFixture _sql;
+        private readonly string _folder;
+        private string _database;
+
+        public BackOfficeDevicesTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+            _folder = Path.Combine(Path.GetTempPath(), "terminals-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_folder);
+            Environment.SetEnvironmentVariable(Terminals.FolderVariable, _folder);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable(Terminals.FolderVariable, null);
+            Directory.Delete(_folder, true);
+        }
+
+        /// <summary>
+        /// What Startup.Main sets up past its licence window and the login, on a new database.
+        /// </summary>
+        private Parametro Start(string prefix)
+        {
+            // Unlicensed, Main stops at the licence window: what follows is what it runs past it.
+            Assert.True(Licence.NeedToRegister());
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.DefaultLookAndFeel = "The Bezier";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
+            Parametro.appParameters = appParameters;
+            _database = _sql.ConnectionString(_sql.NewDatabaseName(prefix));
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _database, false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string idUser = db.addUsers("Ana Gestora", "ana@example.com", "ana", "S3gredo!", true, "", "", "", true, false, true, false, true, true, true, true, true, true, false);
+            Assert.Equal(0, db.addUserRoles(idUser, "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"));
+            return p;
+        }
+
+        /// <summary>
+        /// Opens the screen of a menu entry in FormMain and runs the user's steps on it; the message
+        /// boxes the screen shows are answered OK and their texts returned.
+        /// </summary>
+        private static List<string> OnScreen(Parametro p, ListMenus menu, Action<Control, Func<Func<bool>, bool>> steps)
+        {
+            List<string> messages = new List<string>();
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, a) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        messages.Add(BoxText(box));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                try
+                {
+                    // The login, as Main shows it before the main window.
+                    using (time.track.FormLogin login = new time.track.FormLogin())
+                    {
+                        login.Show();
+                        login.Controls.Find("textEditLogin", true)[0].Text = "ana";
+                        login.Controls.Find("textEditPassword", true)[0].Text = "S3gredo!";
+                        ((Button)login.Controls.Find("simpleButtonOk", true)[0]).PerformClick();
+                        Application.DoEvents();
+                    }
+                    Assert.NotNull(Parametro.appLogic.Logic.Parameters.UserAutentication);
+                    using (FormMain form = new FormMain(p))
+                    {
+                        form.Show();
+                        timer.Start();
+                        Application.DoEvents();
+                        Assert.NotNull(form.treeViewMenu.Nodes[menu.ToString()]);
+                        Control screen = form.OpenScreen(menu);
+                        Assert.NotNull(screen);
+                        Application.DoEvents();
+                        // Waits, the window answering, until a condition holds (the screen's workers run apart).
+                        Func<Func<bool>, bool> until = done =>
+                        {
+                            DateTime end = DateTime.Now.AddSeconds(30);
+                            while (!done() && DateTime.Now < end)
+                            {
+                                Application.DoEvents();
+                                Thread.Sleep(20);
+                            }
+                            return done();
+                        };
+                        steps(screen, until);
+                        timer.Stop();
+                        form.Close();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(120)), "FormMain is waiting");
+            if (error != null)
+            {
+                throw new Exception("The screen failed", error);
+            }
+            return messages;
+        }
+
+        private static string BoxText(Form box)
+        {
+            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text);
+        }
+
+        /// <summary>
+        /// The dates of an employee's movements in the database.
+        /// </summary>
+        private DateTime[] Moviments(string idEmployee)
+        {
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(_database))
+            using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("SELECT date FROM Moviments WHERE idEmployee = @id AND deletedAt IS NULL ORDER BY date", connection))
+            {
+                command.Parameters.AddWithValue("@id", idEmployee);
+                connection.Open();
+                DataTable table = new DataTable();
+                table.Load(command.ExecuteReader());
+                return table.Rows.Cast<DataRow>().Select(r => (DateTime)r["date"]).ToArray();
+            }
+        }
+
+        private static T Find<T>(Control screen, string name) where T : Control
+        {
+            return (T)screen.Controls.Find(name, true).Single();
+        }
+
+        private static string AddTerminal(DataLayer.DataLayer db, string name, int port)
+        {
+            Terminals.Declare(new SimulatedTerminal { Family = "ZK", Name = name, Ip = "127.0.0.1", Port = port });
+            return (string)Call(db, "addDevices", ("name", name), ("ethernet", true), ("ipAddress", "127.0.0.1"), ("port", port), ("type", ZkBio), ("enable", true), ("number", port - 4369), ("isTimeDevice", true), ("isAccessDevice", true));
+        }
+
+        [Fact]
+        public void DevicesMovementsReadsTheTerminalsPunchesIntoTheMovements()
+        {
+            Parametro p = Start("devlogs");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string idEmployee = (string)Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("enable", true), ("insert", true));
+            string idDevice = AddTerminal(db, "Entrada", 4370);
+            DateTime day = DateTime.Today.AddDays(-2);
+            Terminals.Update("127.0.0.1", 4370, t =>
+            {
+                t.Logs.Add(new TerminalLog { User = 5, Date = day.AddHours(8), InOutMode = 0 });
+                t.Logs.Add(new TerminalLog { User = 5, Date = day.AddHours(17), InOutMode = 1 });
+                return true;
+            });
+
+            DataTable read = null, stored = null;
+            List<string> messages = OnScreen(p, ListMenus.DevicesMovements, (screen, until) =>
+            {
+                Assert.IsType<DeviceLogsSynchronize>(screen);
+                Find<LookUpEdit>(screen, "lookUpEditDevices").EditValue = new Guid(idDevice);
+                Find<SimpleButton>(screen, "simpleButtonSynchronize").PerformClick();
+                DevExpress.XtraGrid.GridControl imported = Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlImportedMovs");
+                Assert.True(until(() => imported.DataSource is DataTable && ((DataTable)imported.DataSource).Rows.Count == 2 && ((DataTable)imported.DataSource).Rows.Cast<DataRow>().All(r => true.Equals(r["imported"]))));
+                read = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlNewMovs").DataSource;
+                stored = (DataTable)imported.DataSource;
+            });
+
+            Assert.Empty(messages);
+            // Only the punches not imported stay listed: none.
+            Assert.Empty(read.Rows);
+            Assert.Equal(new[] { day.AddHours(8), day.AddHours(17) }, stored.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["dwDate"])).ToArray());
+            Assert.Equal(new[] { day.AddHours(8), day.AddHours(17) }, Moviments(idEmployee));
+        }
+    }
+}
