@@ -232,7 +232,8 @@ INSERT INTO [Profile] ([idProfile], [name]) VALUES ('88ef540a-3a00-4187-9cd8-89b
 -- Base rows of those tables: the database version row that CheckDatabaseVersion stamps, the roles
 -- and functions whose GUIDs the code names (006_timetracklogic/src/Oids.cs; the administrator role
 -- holds every function), break types, exception types, extra-hour types, service types, the
--- reasons the code names, document and vacation types, the default country and nationality, the day-off
+-- reasons the code names, document and vacation types, the terminal kinds (DevicesType, those the
+-- device connections are built for), the default country and nationality, the day-off
 -- schedule and the DatabaseEncrypted parameter.
  GO 
 IF NOT EXISTS (SELECT * FROM [DBVersion] WHERE [app] = 'time')
@@ -2771,6 +2772,87 @@ INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdA
  GO 
 IF NOT EXISTS (SELECT * FROM [VacationsType] WHERE [idVacationsType] = '578db406-e5c7-45ed-b918-f88c85667185')
 INSERT INTO [VacationsType] ([idVacationsType], [name], [description], [createdAt]) VALUES ('578db406-e5c7-45ed-b918-f88c85667185', N'Afternoon', N'Afternoon', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '2c15c7ac-8fbc-4f47-8f47-c18269bfcf03')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('2c15c7ac-8fbc-4f47-8f47-c18269bfcf03', N'ZK RFID', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'bf77c7a5-301c-41d2-bd5f-1ffae2229e33')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('bf77c7a5-301c-41d2-bd5f-1ffae2229e33', N'ZK Bio', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '1425918c-d245-47c5-be23-9cae40e31862')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('1425918c-d245-47c5-be23-9cae40e31862', N'ZK Bio RFID', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '00df803b-453f-489a-a052-68c4a76d2991')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('00df803b-453f-489a-a052-68c4a76d2991', N'ZK iClock', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '00df803b-453f-489a-a052-68c4a76d2992')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('00df803b-453f-489a-a052-68c4a76d2992', N'ZK iClock WorkCode', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '6ad93fd3-90c9-4534-a679-41b10616f713')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('6ad93fd3-90c9-4534-a679-41b10616f713', N'ZK USB v9', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'd43e88a2-0717-401e-a640-96aa4d337ab8')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('d43e88a2-0717-401e-a640-96aa4d337ab8', N'ZK WorkCode', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '7d2495a1-fa23-40a0-a1f2-5f387ebd768b')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('7d2495a1-fa23-40a0-a1f2-5f387ebd768b', N'ZK iFace', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '784a4bb1-4c4b-43e6-8207-e575c8643e49')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('784a4bb1-4c4b-43e6-8207-e575c8643e49', N'ZK Universal', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'dfb2ae7d-5e68-4949-80b5-27b790528e3f')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('dfb2ae7d-5e68-4949-80b5-27b790528e3f', N'ZK USB v10', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '57da021f-b2a9-4104-93c2-f4a38d73524b')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('57da021f-b2a9-4104-93c2-f4a38d73524b', N'ZK InBio', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'ff856601-7068-4aaf-b59e-fefa5654e9d3')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('ff856601-7068-4aaf-b59e-fefa5654e9d3', N'T58', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'f6af72fb-4bc6-4e94-a056-e1c89efebdfd')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('f6af72fb-4bc6-4e94-a056-e1c89efebdfd', N'Anviz', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '60124f46-0695-47be-a207-6082c344fb71')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('60124f46-0695-47be-a207-6082c344fb71', N'Anviz T50', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '0e0d5693-15e4-41fe-8d58-5fce70077ef5')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('0e0d5693-15e4-41fe-8d58-5fce70077ef5', N'Suprema BioStation', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '4691422f-76b5-423b-a221-bfbc28aa8830')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('4691422f-76b5-423b-a221-bfbc28aa8830', N'Suprema BioLite', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'f34daccb-5441-495d-a9e5-67ad7234d0d5')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('f34daccb-5441-495d-a9e5-67ad7234d0d5', N'Suprema BioEntry', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'c0598826-2bcd-49a3-84e3-e143a55d1c3b')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('c0598826-2bcd-49a3-84e3-e143a55d1c3b', N'Suprema BioEntry W', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a', N'Suprema XPass', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '4ce6cb71-bf6e-4301-b08b-95d424592084')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('4ce6cb71-bf6e-4301-b08b-95d424592084', N'Suprema XPass Slim', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '8ee29a9c-3c15-434b-a35b-41405b338530')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('8ee29a9c-3c15-434b-a35b-41405b338530', N'Suprema BioStation 2', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '784a4bb1-4c4b-43e6-8207-e575c8643e46')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('784a4bb1-4c4b-43e6-8207-e575c8643e46', N'Suprema 2', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '8413ca58-45f0-411b-b85b-19c57ab09faf')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('8413ca58-45f0-411b-b85b-19c57ab09faf', N'Suprema FaceStation', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = 'b78dd4f5-d508-4f75-ab6d-3b21553ca296')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('b78dd4f5-d508-4f75-ab6d-3b21553ca296', N'Suprema USB', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '5d317201-bb42-4227-a37d-781d55cb125f')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('5d317201-bb42-4227-a37d-781d55cb125f', N'KMTronic', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '0c4a8184-6382-4108-90f6-b7b542dd563d')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('0c4a8184-6382-4108-90f6-b7b542dd563d', N'PC', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '424325e1-33d0-4f6c-b9fb-830f97f8743a')
+INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('424325e1-33d0-4f6c-b9fb-830f97f8743a', N'Mobile', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Countries] WHERE [idCountry] = '45eebe60-f844-40e1-92d5-c1cc1527b450')
 INSERT INTO [Countries] ([idCountry], [name], [createdAt]) VALUES ('45eebe60-f844-40e1-92d5-c1cc1527b450', N'Portugal', GETDATE())

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -353,5 +354,464 @@ namespace time.track
 		/// </summary>
 		private IContainer components;
 
+		public DevicesInfo()
+		{
+			selectedDevices = new ArrayList();
+			selectedCostCenterName = new ArrayList();
+			selectedCostCenterId = new ArrayList();
+			InitializeComponent();
+			InitializeLanguageResource();
+		}
+
+		public void setFormMainReference(FormMain fm)
+		{
+			main = fm;
+			LoadDevices();
+		}
+
+		public void InitializeLanguageResource()
+		{
+			groupControl1.Text = Text("SearchAndEditDevices");
+			xtraTabPageDeviceInfo.Text = Text("Device");
+			xtraTabPage2.Text = Text("Connection");
+			xtraTabPageOthers.Text = Text("Information");
+			gridColumnName.Caption = Text("Name");
+			gridColumnType.Caption = Text("Type");
+			gridColumnLocation.Caption = Text("Location");
+			simpleButtonAddDevice.Text = Text("Add");
+			simpleButtonDel.Text = Text("Delete");
+			simpleButtonDevOptionsSave.Text = Text("Save");
+			simpleButtonDevOptionsRead.Text = Text("Read");
+			simpleButtonSyncronizeClock.Text = Text("Synchronize");
+			simpleButtonClose.Text = Text("Close");
+			layoutControlItem16.Text = Text("Name");
+			layoutControlItem17.Text = Text("Location");
+			layoutControlItem47.Text = Text("Type");
+			layoutControlItemNrDevNumber.Text = Text("Number");
+			layoutControlItemSerialNumber.Text = Text("SerialNumber");
+			layoutControlItemCode.Text = Text("Code");
+			layoutControlItem24.Text = "IP";
+			layoutControlItem28.Text = Text("Port");
+			layoutControlItem38.Text = Text("Password");
+			layoutControlItem7.Text = "Login";
+			layoutControlItem8.Text = Text("Password");
+			checkEditDEviceState.Text = Text("Enable");
+			checkEditTimeDevice.Text = Text("TimeDevice");
+			checkEditAccessDevice.Text = Text("AccessDevice");
+			checkEditImportFingerPrints.Text = Text("ImportFingerPrints");
+			checkEditImportFaces.Text = Text("ImportFaces");
+			checkEditDeleteMovimentsAfterImport.Text = Text("DeleteMovimentsAfterImport");
+			layoutControlItemNrUtils.Text = Text("Users");
+			layoutControlItemNrFingers.Text = Text("FingerPrints");
+			layoutControlItemNLogs.Text = Text("Movements");
+			layoutControlItemFirmwareVersion.Text = Text("Version");
+			layoutControlItemSerieNr.Text = "MAC";
+		}
+
+		/// <summary>
+		/// The text of a key in the program's language (the key itself when it has none).
+		/// </summary>
+		private static string Text(string key)
+		{
+			string text = time.track.logic.Resources.Localization.Resx.ResourceManager.GetString(key);
+			return string.IsNullOrEmpty(text) ? key : text;
+		}
+
+		/// <summary>
+		/// Lists the terminals of the database (with the name of their kind) and their connections.
+		/// </summary>
+		private void LoadDevices()
+		{
+			Logic logic = Parametro.appLogic.Logic;
+			DataTable types = logic.DbMethods.getAllDevicesType();
+			gridLookUpEditModel.Properties.DataSource = types;
+			gridLookUpEditModel.Properties.ValueMember = "idDevicesType";
+			gridLookUpEditModel.Properties.DisplayMember = "name";
+
+			devices = logic.DbMethods.getAllDevices();
+			devices.Columns.Add("typeName", typeof(string));
+			foreach (DataRow row in devices.Rows)
+			{
+				DataRow[] type = types.Select("idDevicesType = '" + row["type"].ToString().Replace("'", "") + "'");
+				row["typeName"] = type.Length > 0 ? type[0]["name"].ToString() : row["type"].ToString();
+			}
+			logic.Parameters.AllAuxTab.Devices = logic.DbMethods.getAllDevices();
+			logic.Parameters.LoadDevices();
+
+			string selected = selectedDeviceId;
+			gridControl1.DataSource = devices;
+			for (int i = 0; i < gridView1.RowCount; i++)
+			{
+				if (selected != null && gridView1.GetDataRow(i)["idDevices"].ToString() == selected)
+					gridView1.FocusedRowHandle = i;
+			}
+			ShowDevice(gridView1.GetFocusedDataRow());
+		}
+
+		private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+		{
+			ShowDevice(gridView1.GetFocusedDataRow());
+		}
+
+		/// <summary>
+		/// Shows a terminal in the editors (none: empty editors for a new one).
+		/// </summary>
+		private void ShowDevice(DataRow row)
+		{
+			selectedDeviceId = row == null ? null : row["idDevices"].ToString();
+			textEditDeviceName.Text = row == null ? "" : row["name"].ToString();
+			textEditDeviceLocation.Text = row == null ? "" : row["location"].ToString();
+			gridLookUpEditModel.EditValue = row == null || row["type"] == DBNull.Value ? null : row["type"].ToString();
+			textEditDevNumber.Text = row == null ? "" : row["number"].ToString();
+			textEditSerialNumber.Text = row == null ? "" : row["serialNumber"].ToString();
+			textEditCode.Text = row == null ? "" : row["code"].ToString();
+			textEditIpAddress.Text = row == null ? "" : row["ipAddress"].ToString();
+			textEditEthernetPort.Text = row == null ? "" : row["port"].ToString();
+			textEditPassword.Text = row == null ? "0" : row["password"].ToString();
+			textEditCommunicationLogin.Text = row == null ? "" : row["communicationLogin"].ToString();
+			textEditCommunicationPassword.Text = row == null ? "" : row["communicationPassword"].ToString();
+			checkEditDEviceState.Checked = row == null || IsTrue(row["enable"]);
+			checkEditTimeDevice.Checked = row == null || IsTrue(row["isTimeDevice"]);
+			checkEditAccessDevice.Checked = row == null || IsTrue(row["isAccessDevice"]);
+			checkEditImportFingerPrints.Checked = row != null && IsTrue(row["importFingerPrints"]);
+			checkEditImportFaces.Checked = row != null && IsTrue(row["importFaces"]);
+			checkEditDeleteMovimentsAfterImport.Checked = row != null && IsTrue(row["deleteMovimentsAfterImport"]);
+			foreach (LabelControl label in new[] { labelControlUserCount, labelControlFingerPrintCount, labelControlLogCount, labelControlFirmwareVersion, labelControlSerialNumber })
+				label.Text = "";
+		}
+
+		private static bool IsTrue(object value)
+		{
+			return value != DBNull.Value && Convert.ToBoolean(value);
+		}
+
+		private void simpleButtonAddDevice_Click(object sender, EventArgs e)
+		{
+			ShowDevice(null);
+			textEditDeviceName.Focus();
+		}
+
+		/// <summary>
+		/// Saves the terminal shown (a new one when none is selected), after the checks of the
+		/// portal's AddDevice/EditDevice.
+		/// </summary>
+		private void simpleButtonDevOptionsSave_Click(object sender, EventArgs e)
+		{
+			if (textEditDeviceName.Text.CompareTo(string.Empty) == 0)
+			{
+				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			if (textEditIpAddress.Text.CompareTo(string.Empty) == 0)
+			{
+				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.YouHaveToFillInTheIp, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			if (textEditEthernetPort.Text.CompareTo(string.Empty) == 0)
+			{
+				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.YouHaveToFillInThePort, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			if (textEditDevNumber.Text.CompareTo(string.Empty) == 0)
+			{
+				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.YouHaveToFillInTheNumber, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			int port, number, password;
+			if (!int.TryParse(textEditEthernetPort.Text, out port) || !int.TryParse(textEditDevNumber.Text, out number))
+			{
+				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ThePortHasToBeANumber, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			int.TryParse(textEditPassword.Text, out password);
+			string type = gridLookUpEditModel.EditValue == null ? "" : gridLookUpEditModel.EditValue.ToString();
+			DataRow row = selectedDeviceId == null ? null : devices.Select("idDevices = '" + selectedDeviceId + "'")[0];
+			string idCostCenter = row == null || row["idCostCenter"] == DBNull.Value ? "623e6c22-5f51-469d-851e-818b95d5bf32" : row["idCostCenter"].ToString();
+			string brand = row == null ? "" : row["idDevicesTypeBrand"].ToString();
+			string model = row == null ? "" : row["idDevicesTypeModel"].ToString();
+
+			DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+			if (selectedDeviceId == null)
+			{
+				string id = db.addDevices(textEditDeviceName.Text, textEditDeviceLocation.Text, true, password, textEditIpAddress.Text, port, 0, 0, type, checkEditDEviceState.Checked, number, false, 0, checkEditImportFingerPrints.Checked, 0, textEditSerialNumber.Text, textEditCode.Text, 0, 0, 0, textEditCommunicationLogin.Text, textEditCommunicationPassword.Text, checkEditImportFaces.Checked, 0, 0, checkEditTimeDevice.Checked, checkEditAccessDevice.Checked, false, false, checkEditDeleteMovimentsAfterImport.Checked, idCostCenter, brand, model, false, 0, false, false, 0, false, "", "", "", "", 0, false);
+				if (id == "-1")
+					return;
+				selectedDeviceId = id;
+			}
+			else
+			{
+				db.changeDevices(selectedDeviceId, textEditDeviceName.Text, textEditDeviceLocation.Text, IsTrue(row["ethernet"]) || row["ethernet"] == DBNull.Value, password, textEditIpAddress.Text, port, Convert.ToInt32(row["portNumber"] == DBNull.Value ? 0 : row["portNumber"]), Convert.ToInt32(row["baundRate"] == DBNull.Value ? 0 : row["baundRate"]), type, checkEditDEviceState.Checked, number, IsTrue(row["isGPRS"]), Convert.ToInt32(row["gprsPort"] == DBNull.Value ? 0 : row["gprsPort"]), checkEditImportFingerPrints.Checked, Convert.ToInt32(row["timerInterval"] == DBNull.Value ? 0 : row["timerInterval"]), textEditSerialNumber.Text, textEditCode.Text, Convert.ToInt32(row["enrollNumber"] == DBNull.Value ? 0 : row["enrollNumber"]), Convert.ToInt32(row["versionFingerPrint"] == DBNull.Value ? 0 : row["versionFingerPrint"]), Convert.ToInt32(row["deviceTimeZone"] == DBNull.Value ? 0 : row["deviceTimeZone"]), textEditCommunicationLogin.Text, textEditCommunicationPassword.Text, checkEditImportFaces.Checked, Convert.ToInt32(row["anvizMode"] == DBNull.Value ? 0 : row["anvizMode"]), Convert.ToInt32(row["supremaMode"] == DBNull.Value ? 0 : row["supremaMode"]), checkEditTimeDevice.Checked, checkEditAccessDevice.Checked, IsTrue(row["isAdms"]), IsTrue(row["importPalm"]), checkEditDeleteMovimentsAfterImport.Checked, idCostCenter, brand, model, IsTrue(row["allMovsTimeAndAccess"]), Convert.ToInt32(row["valueAddInSummerTime"] == DBNull.Value ? 0 : row["valueAddInSummerTime"]), IsTrue(row["timeAndAccessMovementDefinedInDevice"]), IsTrue(row["exclusiveTaskDevice"]), Convert.ToInt32(row["timezonePushDevices"] == DBNull.Value ? 0 : row["timezonePushDevices"]), IsTrue(row["fleetActive"]), row["fleetURL"].ToString(), row["fleetUsername"].ToString(), row["fleetPassword"].ToString(), row["fleetImei"].ToString(), Convert.ToInt32(row["supremaTimezone"] == DBNull.Value ? 0 : row["supremaTimezone"]), IsTrue(row["supremaSyncTime"]));
+			}
+			LoadDevices();
+		}
+
+		private void simpleButtonDel_Click(object sender, EventArgs e)
+		{
+			if (selectedDeviceId == null)
+				return;
+			if (XtraMessageBox.Show(Text("Delete") + " " + textEditDeviceName.Text + "?", Text("Delete"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				return;
+			Parametro.appLogic.Logic.DbMethods.delDevice(selectedDeviceId);
+			selectedDeviceId = null;
+			LoadDevices();
+		}
+
+		/// <summary>
+		/// The connection of the terminal shown, connected (null, said to the user, when it can't be).
+		/// </summary>
+		private DeviceConnections.DeviceConnection ConnectSelected()
+		{
+			DeviceConnections.DeviceConnection found = null;
+			if (selectedDeviceId != null && Parametro.appLogic.Logic.Parameters.AllDevices != null)
+			{
+				foreach (DeviceConnections.DeviceConnection dev in Parametro.appLogic.Logic.Parameters.AllDevices)
+				{
+					if (dev.IdDevice == selectedDeviceId)
+						found = dev;
+				}
+			}
+			if (found != null && !found.Connected)
+				found.ConnectEthernet();
+			if (found == null || !found.Connected)
+			{
+				XtraMessageBox.Show(textEditDeviceName.Text + ": " + Text("ErrorDeviceConnection"), Text("Device"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return null;
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// Reads the terminal's counts (users, fingerprints, records) and its version.
+		/// </summary>
+		private void simpleButtonDevOptionsRead_Click(object sender, EventArgs e)
+		{
+			DeviceConnections.DeviceConnection dev = ConnectSelected();
+			if (dev == null)
+				return;
+			labelControlUserCount.Text = dev.GetDeviceStatus(2).ToString();
+			labelControlFingerPrintCount.Text = dev.GetDeviceStatus(3).ToString();
+			labelControlLogCount.Text = dev.GetDeviceStatus(6).ToString();
+			string ip = "", mask = "", gateway = "", mac = "", version = "";
+			if (dev.GetNetworkSettings(ref ip, ref mask, ref gateway, ref mac, ref version))
+			{
+				labelControlFirmwareVersion.Text = version;
+				labelControlSerialNumber.Text = mac;
+			}
+			dev.Disconnect();
+			dev.Connected = false;
+		}
+
+		private void simpleButtonSyncronizeClock_Click(object sender, EventArgs e)
+		{
+			DeviceConnections.DeviceConnection dev = ConnectSelected();
+			if (dev == null)
+				return;
+			int number;
+			int.TryParse(textEditDevNumber.Text, out number);
+			dev.SetDeviceTime(number);
+			dev.Disconnect();
+			dev.Connected = false;
+		}
+
+		private void simpleButtonClose_Click(object sender, EventArgs e)
+		{
+			if (main != null)
+				main.removeXtraUserControl(this);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new Container();
+			groupControl1 = new DevExpress.XtraEditors.GroupControl();
+			layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+			layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+			gridControl1 = new DevExpress.XtraGrid.GridControl();
+			gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			gridColumnID = new DevExpress.XtraGrid.Columns.GridColumn();
+			gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+			gridColumnType = new DevExpress.XtraGrid.Columns.GridColumn();
+			gridColumnLocation = new DevExpress.XtraGrid.Columns.GridColumn();
+			xtraTabControlDevicesInfo = new DevExpress.XtraTab.XtraTabControl();
+			xtraTabPageDeviceInfo = new DevExpress.XtraTab.XtraTabPage();
+			xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+			xtraTabPageOthers = new DevExpress.XtraTab.XtraTabPage();
+			layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
+			layoutControlGroup3 = new DevExpress.XtraLayout.LayoutControlGroup();
+			layoutControl3 = new DevExpress.XtraLayout.LayoutControl();
+			layoutControlGroup7 = new DevExpress.XtraLayout.LayoutControlGroup();
+			layoutControl4 = new DevExpress.XtraLayout.LayoutControl();
+			layoutControlGroup9 = new DevExpress.XtraLayout.LayoutControlGroup();
+			simpleButtonAddDevice = new DevExpress.XtraEditors.SimpleButton();
+			simpleButtonDel = new DevExpress.XtraEditors.SimpleButton();
+			simpleButtonDevOptionsSave = new DevExpress.XtraEditors.SimpleButton();
+			simpleButtonDevOptionsRead = new DevExpress.XtraEditors.SimpleButton();
+			simpleButtonSyncronizeClock = new DevExpress.XtraEditors.SimpleButton();
+			simpleButtonClose = new DevExpress.XtraEditors.SimpleButton();
+			textEditDeviceName = new DevExpress.XtraEditors.TextEdit();
+			textEditDeviceLocation = new DevExpress.XtraEditors.TextEdit();
+			gridLookUpEditModel = new DevExpress.XtraEditors.GridLookUpEdit();
+			textEditDevNumber = new DevExpress.XtraEditors.TextEdit();
+			textEditSerialNumber = new DevExpress.XtraEditors.TextEdit();
+			textEditCode = new DevExpress.XtraEditors.TextEdit();
+			checkEditDEviceState = new DevExpress.XtraEditors.CheckEdit();
+			checkEditTimeDevice = new DevExpress.XtraEditors.CheckEdit();
+			checkEditAccessDevice = new DevExpress.XtraEditors.CheckEdit();
+			checkEditImportFingerPrints = new DevExpress.XtraEditors.CheckEdit();
+			checkEditImportFaces = new DevExpress.XtraEditors.CheckEdit();
+			checkEditDeleteMovimentsAfterImport = new DevExpress.XtraEditors.CheckEdit();
+			textEditIpAddress = new DevExpress.XtraEditors.TextEdit();
+			textEditEthernetPort = new DevExpress.XtraEditors.TextEdit();
+			textEditPassword = new DevExpress.XtraEditors.TextEdit();
+			textEditCommunicationLogin = new DevExpress.XtraEditors.TextEdit();
+			textEditCommunicationPassword = new DevExpress.XtraEditors.TextEdit();
+			labelControlUserCount = new DevExpress.XtraEditors.LabelControl();
+			labelControlFingerPrintCount = new DevExpress.XtraEditors.LabelControl();
+			labelControlLogCount = new DevExpress.XtraEditors.LabelControl();
+			labelControlFirmwareVersion = new DevExpress.XtraEditors.LabelControl();
+			labelControlSerialNumber = new DevExpress.XtraEditors.LabelControl();
+			layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemAddDevice = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemDelDevice = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem27 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem41 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem17 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem47 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemNrDevNumber = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemSerialNumber = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemCode = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemImportFingerPrints = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemImportFaces = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem12 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem24 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem28 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem38 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemReadInfo = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItem44 = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemNrUtils = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemNrFingers = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemNLogs = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemFirmwareVersion = new DevExpress.XtraLayout.LayoutControlItem();
+			layoutControlItemSerieNr = new DevExpress.XtraLayout.LayoutControlItem();
+
+			gridColumnID.FieldName = "idDevices";
+			gridColumnID.Name = "gridColumnID";
+			gridColumnID.Visible = false;
+			gridColumnName.FieldName = "name";
+			gridColumnName.Name = "gridColumnName";
+			gridColumnType.FieldName = "typeName";
+			gridColumnType.Name = "gridColumnType";
+			gridColumnLocation.FieldName = "location";
+			gridColumnLocation.Name = "gridColumnLocation";
+			gridControl1.MainView = gridView1;
+			gridView1.GridControl = gridControl1;
+			gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumnID, gridColumnName, gridColumnType, gridColumnLocation });
+			gridView1.OptionsBehavior.Editable = false;
+			gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
+			gridControl1.Name = "gridControl1";
+
+			simpleButtonAddDevice.Name = "simpleButtonAddDevice";
+			simpleButtonAddDevice.Click += simpleButtonAddDevice_Click;
+			simpleButtonDel.Name = "simpleButtonDel";
+			simpleButtonDel.Click += simpleButtonDel_Click;
+			simpleButtonDevOptionsSave.Name = "simpleButtonDevOptionsSave";
+			simpleButtonDevOptionsSave.Click += simpleButtonDevOptionsSave_Click;
+			simpleButtonDevOptionsRead.Name = "simpleButtonDevOptionsRead";
+			simpleButtonDevOptionsRead.Click += simpleButtonDevOptionsRead_Click;
+			simpleButtonSyncronizeClock.Name = "simpleButtonSyncronizeClock";
+			simpleButtonSyncronizeClock.Click += simpleButtonSyncronizeClock_Click;
+			simpleButtonClose.Name = "simpleButtonClose";
+			simpleButtonClose.Click += simpleButtonClose_Click;
+			textEditDeviceName.Name = "textEditDeviceName";
+			textEditDeviceLocation.Name = "textEditDeviceLocation";
+			gridLookUpEditModel.Name = "gridLookUpEditModel";
+			textEditDevNumber.Name = "textEditDevNumber";
+			textEditSerialNumber.Name = "textEditSerialNumber";
+			textEditCode.Name = "textEditCode";
+			checkEditDEviceState.Name = "checkEditDEviceState";
+			checkEditTimeDevice.Name = "checkEditTimeDevice";
+			checkEditAccessDevice.Name = "checkEditAccessDevice";
+			checkEditImportFingerPrints.Name = "checkEditImportFingerPrints";
+			checkEditImportFaces.Name = "checkEditImportFaces";
+			checkEditDeleteMovimentsAfterImport.Name = "checkEditDeleteMovimentsAfterImport";
+			textEditIpAddress.Name = "textEditIpAddress";
+			textEditEthernetPort.Name = "textEditEthernetPort";
+			textEditPassword.Name = "textEditPassword";
+			textEditCommunicationLogin.Name = "textEditCommunicationLogin";
+			textEditCommunicationPassword.Name = "textEditCommunicationPassword";
+			textEditCommunicationPassword.Properties.PasswordChar = '*';
+			labelControlUserCount.Name = "labelControlUserCount";
+			labelControlFingerPrintCount.Name = "labelControlFingerPrintCount";
+			labelControlLogCount.Name = "labelControlLogCount";
+			labelControlFirmwareVersion.Name = "labelControlFirmwareVersion";
+			labelControlSerialNumber.Name = "labelControlSerialNumber";
+
+			// The terminal: name, place, kind, number and what it does.
+			Place(layoutControl2, layoutControlGroup3,
+				layoutControlItem16, textEditDeviceName, layoutControlItem17, textEditDeviceLocation, layoutControlItem47, gridLookUpEditModel,
+				layoutControlItemNrDevNumber, textEditDevNumber, layoutControlItemSerialNumber, textEditSerialNumber, layoutControlItemCode, textEditCode,
+				layoutControlItem20, checkEditDEviceState, layoutControlItem9, checkEditTimeDevice, layoutControlItem10, checkEditAccessDevice,
+				layoutControlItemImportFingerPrints, checkEditImportFingerPrints, layoutControlItemImportFaces, checkEditImportFaces, layoutControlItem12, checkEditDeleteMovimentsAfterImport);
+			// How it is reached.
+			Place(layoutControl3, layoutControlGroup7,
+				layoutControlItem24, textEditIpAddress, layoutControlItem28, textEditEthernetPort, layoutControlItem38, textEditPassword,
+				layoutControlItem7, textEditCommunicationLogin, layoutControlItem8, textEditCommunicationPassword);
+			// What it holds, read from it.
+			Place(layoutControl4, layoutControlGroup9,
+				layoutControlItemReadInfo, simpleButtonDevOptionsRead, layoutControlItemNrUtils, labelControlUserCount, layoutControlItemNrFingers, labelControlFingerPrintCount,
+				layoutControlItemNLogs, labelControlLogCount, layoutControlItemFirmwareVersion, labelControlFirmwareVersion, layoutControlItemSerieNr, labelControlSerialNumber,
+				layoutControlItem44, simpleButtonSyncronizeClock);
+			layoutControlItemReadInfo.TextVisible = false;
+			layoutControlItem44.TextVisible = false;
+			xtraTabPageDeviceInfo.Controls.Add(layoutControl2);
+			xtraTabPage2.Controls.Add(layoutControl3);
+			xtraTabPageOthers.Controls.Add(layoutControl4);
+			xtraTabControlDevicesInfo.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { xtraTabPageDeviceInfo, xtraTabPage2, xtraTabPageOthers });
+			xtraTabControlDevicesInfo.Name = "xtraTabControlDevicesInfo";
+
+			Place(layoutControl1, layoutControlGroup1,
+				layoutControlItem1, gridControl1, layoutControlItemAddDevice, simpleButtonAddDevice, layoutControlItemDelDevice, simpleButtonDel,
+				layoutControlItem2, xtraTabControlDevicesInfo, layoutControlItem27, simpleButtonDevOptionsSave, layoutControlItem41, simpleButtonClose);
+			foreach (DevExpress.XtraLayout.LayoutControlItem item in new[] { layoutControlItem1, layoutControlItemAddDevice, layoutControlItemDelDevice, layoutControlItem2, layoutControlItem27, layoutControlItem41 })
+				item.TextVisible = false;
+			groupControl1.Controls.Add(layoutControl1);
+			groupControl1.Dock = DockStyle.Fill;
+			groupControl1.Name = "groupControl1";
+			Controls.Add(groupControl1);
+			Name = "DevicesInfo";
+			Size = new System.Drawing.Size(900, 700);
+		}
+
+		/// <summary>
+		/// Places controls in a layout, each in its item (pairs: item, control), top-down.
+		/// </summary>
+		private static void Place(DevExpress.XtraLayout.LayoutControl layout, DevExpress.XtraLayout.LayoutControlGroup root, params object[] itemsAndControls)
+		{
+			for (int i = 0; i < itemsAndControls.Length; i += 2)
+			{
+				DevExpress.XtraLayout.LayoutControlItem item = (DevExpress.XtraLayout.LayoutControlItem)itemsAndControls[i];
+				Control control = (Control)itemsAndControls[i + 1];
+				item.Control = control;
+				layout.Controls.Add(control);
+				root.Items.Add(item);
+			}
+			layout.Root = root;
+			layout.Dock = DockStyle.Fill;
+		}
 	}
 }

@@ -76,6 +76,17 @@ namespace Program.Tests
             Exception error = null;
             Thread ui = new Thread(() =>
             {
+                // The screens' background workers report back through Mono's WindowsFormsSynchronizationContext,
+                // which posts to one control made on the first window thread of the process (gone once its
+                // test ended): that control is made again on this window thread.
+                new WindowsFormsSynchronizationContext().Dispose();
+                FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                if (invokeControl != null)
+                {
+                    Control control = new Control();
+                    control.CreateControl();
+                    invokeControl.SetValue(null, control);
+                }
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, a) =>
                 {
@@ -196,7 +207,10 @@ namespace Program.Tests
             {
                 Assert.IsType<DeviceLogsSynchronize>(screen);
                 Find<LookUpEdit>(screen, "lookUpEditDevices").EditValue = new Guid(idDevice);
-                Find<SimpleButton>(screen, "simpleButtonSynchronize").PerformClick();
+                SimpleButton synchronize = Find<SimpleButton>(screen, "simpleButtonSynchronize");
+                // The device chosen, the screen reads what the database holds of it first.
+                Assert.True(until(() => synchronize.Enabled), "the device's stored movements read");
+                synchronize.PerformClick();
                 DevExpress.XtraGrid.GridControl imported = Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlImportedMovs");
                 Assert.True(until(() => imported.DataSource is DataTable && ((DataTable)imported.DataSource).Rows.Count == 2 && ((DataTable)imported.DataSource).Rows.Cast<DataRow>().All(r => true.Equals(r["imported"]))));
                 read = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlNewMovs").DataSource;
@@ -208,6 +222,57 @@ namespace Program.Tests
             Assert.Empty(read.Rows);
             Assert.Equal(new[] { day.AddHours(8), day.AddHours(17) }, stored.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["dwDate"])).ToArray());
             Assert.Equal(new[] { day.AddHours(8), day.AddHours(17) }, Moviments(idEmployee));
+        }
+
+        [Fact]
+        public void SearchAndEditDevicesAddsTwoTerminalsEditsOneAndReadsItAndRefusesANamelessOne()
+        {
+            Parametro p = Start("devinfo");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            Terminals.Declare(new SimulatedTerminal { Family = "ZK", Name = "Entrada", Ip = "127.0.0.1", Port = 4370, Version = "Ver 6.60",
+                Users = new List<TerminalUser> { new TerminalUser { Number = 5, Name = "Ana" }, new TerminalUser { Number = 6, Name = "Rui" } } });
+            Terminals.Declare(new SimulatedTerminal { Family = "ZK", Name = "Saida", Ip = "127.0.0.1", Port = 4371 });
+
+            string users = null, version = null;
+            List<string> messages = OnScreen(p, ListMenus.SearchAndEditDevices, (screen, until) =>
+            {
+                Assert.IsType<DevicesInfo>(screen);
+                Action<string, string, int, int> add = (name, location, port, number) =>
+                {
+                    Find<SimpleButton>(screen, "simpleButtonAddDevice").PerformClick();
+                    Find<TextEdit>(screen, "textEditDeviceName").Text = name;
+                    Find<TextEdit>(screen, "textEditDeviceLocation").Text = location;
+                    Find<GridLookUpEdit>(screen, "gridLookUpEditModel").EditValue = ZkBio;
+                    Find<TextEdit>(screen, "textEditIpAddress").Text = "127.0.0.1";
+                    Find<TextEdit>(screen, "textEditEthernetPort").Text = port.ToString();
+                    Find<TextEdit>(screen, "textEditDevNumber").Text = number.ToString();
+                    Find<SimpleButton>(screen, "simpleButtonDevOptionsSave").PerformClick();
+                };
+                add("Entrada", "Porta", 4370, 1);
+                add("Saida", "Cais", 4371, 2);
+                // A terminal without a name is refused.
+                add("", "Armazem", 4372, 3);
+                Assert.True(until(() => true));
+
+                // The first one edited: its place changes; then read from the terminal itself.
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControl1").MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetDataRow(i)["name"].ToString() == "Entrada");
+                Assert.Equal("Porta", Find<TextEdit>(screen, "textEditDeviceLocation").Text);
+                Find<TextEdit>(screen, "textEditDeviceLocation").Text = "Portaria";
+                Find<SimpleButton>(screen, "simpleButtonDevOptionsSave").PerformClick();
+                DevExpress.XtraTab.XtraTabControl tabs = Find<DevExpress.XtraTab.XtraTabControl>(screen, "xtraTabControlDevicesInfo");
+                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)tabs.TabPages[2];
+                Application.DoEvents();
+                Find<SimpleButton>(screen, "simpleButtonDevOptionsRead").PerformClick();
+                users = Find<LabelControl>(screen, "labelControlUserCount").Text;
+                version = Find<LabelControl>(screen, "labelControlFirmwareVersion").Text;
+            });
+
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName }, messages.ToArray());
+            DataTable devices = db.getAllDevices();
+            Assert.Equal(new[] { "Entrada Portaria 4370", "Saida Cais 4371" }, devices.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["location"] + " " + r["port"]).OrderBy(t => t).ToArray());
+            Assert.Equal("2", users);
+            Assert.Equal("Ver 6.60", version);
         }
     }
 }
