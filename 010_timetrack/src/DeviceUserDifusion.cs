@@ -188,6 +188,10 @@ namespace time.track
         /// <summary>
         /// Constructor of the class
         /// </summary>
+        public DeviceUserDifusion() : this(false)
+        {
+        }
+
         public DeviceUserDifusion(bool isPopup)
         {
             InitializeComponent();
@@ -243,12 +247,13 @@ namespace time.track
 
         void SetProgressText()
         {
-
+            groupControlMain.Text = LanguageResource.Get("DevicesEmployees") + (_backGroundProcessedCount > 0 ? " (" + _backGroundProcessedCount + ")" : "");
         }
 
         void UpdateGrid()
         {
-
+            gridControlTo.DataSource = allTo;
+            gridControlTo.RefreshDataSource();
         }
 
         /// <inheritdoc />
@@ -286,6 +291,27 @@ namespace time.track
 
         public void InitializeLanguageResource()
         {
+            Refresh();
+            simpleButtonAdd.Text = ">";
+            simpleButtonAddAll.Text = ">>";
+            simpleButtonRemove.Text = "<";
+            simpleButtonRemoveAll.Text = "<<";
+            simpleButtonSync.Text = LanguageResource.Get("Synchronize");
+            simpleButtonExit.Text = LanguageResource.Get("Close");
+            simpleButtonDelEmployee.Text = LanguageResource.Get("Delete");
+            simpleButtonCreateTask.Text = LanguageResource.Get("CreateTask");
+            layoutControlItemFrom.Text = LanguageResource.Get("Device");
+            layoutControlItem1.Text = LanguageResource.Get("Department");
+            layoutControlItem5.Text = LanguageResource.Get("Devices");
+            checkEditSendPassword.Text = LanguageResource.Get("password");
+            checkEditSendCard.Text = LanguageResource.Get("card");
+            checkEditSendFingerPrint.Text = LanguageResource.Get("fingerprint");
+            checkEditSendFace.Text = LanguageResource.Get("faces");
+            checkEditSendPalm.Text = LanguageResource.Get("palm");
+            checkEditSendVisibleLight.Text = LanguageResource.Get("facevisiblelight");
+            checkEditSendBioPhoto.Text = LanguageResource.Get("biophoto");
+            checkEditClearBeforeSincronize.Text = LanguageResource.Get("ClearBeforeSynchronize");
+            checkEditDelete.Text = LanguageResource.Get("Delete");
         }
 
         /// <inheritdoc />
@@ -296,12 +322,16 @@ namespace time.track
         public void SetFormMainReference(FormMain mainForm)
         {
             main = mainForm;
+            LoadDevices();
+            InitializeLanguageResource();
         }
 
         public void SetFormMainReference(FormMain mainForm, FormDefault formDefault)
         {
             _formDefault = formDefault;
             main = mainForm;
+            LoadDevices();
+            InitializeLanguageResource();
         }
 
         /// <summary>
@@ -335,7 +365,61 @@ namespace time.track
 
         void LoadDevices()
         {
+            // The terminals of the database, numbered from 1 (IdDevice), with their database id
+            // (OIDTimeTrack) and their connections (Parameters.LoadDevices, as the service builds them).
+            time.track.logic.Logic logic = Parametro.appLogic.Logic;
+            DataTable devices = logic.DbMethods.getAllDevices();
+            logic.Parameters.AllAuxTab.Devices = devices;
+            logic.Parameters.LoadDevices();
 
+            allDevices = new DataTable("Devices");
+            allDevices.Columns.Add("IdDevice", typeof(int));
+            allDevices.Columns.Add("Alias", typeof(string));
+            allDevices.Columns.Add("Ip", typeof(string));
+            allDevices.Columns.Add("Port", typeof(int));
+            allDevices.Columns.Add("Password", typeof(int));
+            allDevices.Columns.Add("TimeAdjust", typeof(int));
+            allDevices.Columns.Add("OIDTimeTrack", typeof(string));
+            allDevices.Columns.Add("OIDGPRS", typeof(string));
+            allDevices.Columns.Add("AccessProfile", typeof(int));
+            allDevices.Columns.Add("AccessPassword", typeof(string));
+            allDevices.Columns.Add("GPRSEnabled", typeof(string));
+            allDevices.Columns.Add("Imei", typeof(string));
+            int number = 1;
+            foreach (DataRow row in devices.Rows)
+            {
+                allDevices.Rows.Add(number++, row["name"].ToString(), row["ipAddress"].ToString(), row["port"] == DBNull.Value ? 0 : Convert.ToInt32(row["port"]),
+                    row["password"] == DBNull.Value ? 0 : Convert.ToInt32(row["password"]), row["deviceTimeZone"] == DBNull.Value ? 0 : Convert.ToInt32(row["deviceTimeZone"]),
+                    row["idDevices"].ToString(), null, DBNull.Value, "", Convert.ToBoolean(row["isGPRS"] == DBNull.Value ? false : row["isGPRS"]) ? "Y" : "N", row["fleetImei"].ToString());
+            }
+
+            lookUpEdit1FromDevices.Properties.DataSource = allDevices;
+            lookUpEdit1FromDevices.Properties.DisplayMember = "Alias";
+            lookUpEdit1FromDevices.Properties.ValueMember = "IdDevice";
+            checkedComboBoxEditToDevices.Properties.DataSource = allDevices;
+            checkedComboBoxEditToDevices.Properties.DisplayMember = "Alias";
+            checkedComboBoxEditToDevices.Properties.ValueMember = "IdDevice";
+
+            // The departments, to choose the employees from.
+            DataTable departments = logic.DbMethods.getAllDepartments();
+            DataTable tree = new DataTable("Departments");
+            tree.Columns.Add("Id", typeof(string));
+            tree.Columns.Add("ParentId", typeof(string));
+            tree.Columns.Add("Type", typeof(int));
+            tree.Columns.Add("Name", typeof(string));
+            tree.Columns.Add("Number", typeof(string));
+            tree.Columns.Add("Checked", typeof(bool));
+            if (departments != null)
+            {
+                foreach (DataRow row in departments.Rows)
+                    tree.Rows.Add(row["idDepartment"].ToString(), row["idFather"] == DBNull.Value ? null : row["idFather"].ToString(), 0, row["name"].ToString(), row["code"].ToString(), false);
+            }
+            treeListDepartment.KeyFieldName = "Id";
+            treeListDepartment.ParentFieldName = "ParentId";
+            treeListDepartment.DataSource = tree;
+
+            allTo = _allDevUsers.Clone();
+            gridControlTo.DataSource = allTo;
         }
 
         /// <summary>
@@ -411,7 +495,7 @@ namespace time.track
 
         void UncheckNode(TreeListNode node)
         {
-
+            node.SetValue("Checked", false);
         }
 
         /// <summary>
@@ -454,7 +538,9 @@ namespace time.track
         /// <param name="e"></param>
         void treeListDepartment_GetStateImage(object sender, GetStateImageEventArgs e)
         {
-
+            // The images of imageCollection1: unchecked, checked.
+            if (imageCollection1.Images.Count > 1)
+                e.NodeImageIndex = Convert.ToBoolean(e.Node.GetValue("Checked") ?? false) ? 1 : 0;
         }
 
         /// <summary>
@@ -464,7 +550,18 @@ namespace time.track
         /// <param name="e"></param>
         void treeListDepartment_KeyDown(object sender, KeyEventArgs e)
         {
-
+            if (e.KeyCode == Keys.Space && treeListDepartment.FocusedNode != null)
+            {
+                TreeListNode node = treeListDepartment.FocusedNode;
+                bool state = !Convert.ToBoolean(node.GetValue("Checked") ?? false);
+                SetChildNodesState(node, state);
+                if (state) SetParentNodesState(node, true);
+                else
+                {
+                    node.SetValue("Checked", false);
+                    UncheckParent(node);
+                }
+            }
         }
 
 
@@ -475,7 +572,12 @@ namespace time.track
         /// <param name="e"></param>
         void treeListDepartment_MouseDown(object sender, MouseEventArgs e)
         {
-
+            TreeListHitInfo hit = treeListDepartment.CalcHitInfo(e.Location);
+            if (hit.Node != null)
+            {
+                treeListDepartment.FocusedNode = hit.Node;
+                treeListDepartment_KeyDown(sender, new KeyEventArgs(Keys.Space));
+            }
         }
 
         /// <summary>
@@ -484,7 +586,17 @@ namespace time.track
         /// <param name="fNode"></param>
         private void UncheckParent(TreeListNode fNode)
         {
-
+            // A parent stays checked only while one of its children is.
+            TreeListNode parent = fNode.ParentNode;
+            while (parent != null)
+            {
+                bool anyChecked = false;
+                foreach (TreeListNode n in parent.Nodes)
+                    anyChecked |= Convert.ToBoolean(n.GetValue("Checked") ?? false);
+                if (anyChecked) break;
+                parent.SetValue("Checked", false);
+                parent = parent.ParentNode;
+            }
         }
 
         /// <summary>
@@ -493,6 +605,7 @@ namespace time.track
         /// <param name="text"></param>
         void RenameDepartmentText(string text)
         {
+            popupContainerEditDepartment.Text = text;
         }
 
         /// <summary>
@@ -502,7 +615,27 @@ namespace time.track
         /// <param name="e"></param>
         void popupContainerEditDepartment_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
+            // The employees of the departments checked are the ones to send.
+            selectedDepartments = new ArrayList();
+            List<string> names = new List<string>();
+            treeListDepartment.NodesIterator.DoOperation(node =>
+            {
+                if (Convert.ToBoolean(node.GetValue("Checked") ?? false))
+                {
+                    selectedDepartments.Add(node.GetValue("Id").ToString());
+                    names.Add(node.GetValue("Name").ToString());
+                }
+            });
+            RenameDepartmentText(string.Join("; ", names));
 
+            DataTable employees = main != null ? main.getEmployees() : Parametro.appLogic.Logic.DbMethods.getAllEmployeesDetails("");
+            DataTable chosen = employees.Clone();
+            foreach (DataRow row in employees.Rows)
+            {
+                if (selectedDepartments.Contains(row["idDepartment"].ToString()))
+                    chosen.ImportRow(row);
+            }
+            LoadEmployeeData(chosen);
         }
 
         /// <summary>
@@ -556,12 +689,22 @@ namespace time.track
 
         void checkedComboBoxEditToDevices_EditValueChanged(object sender, EventArgs e)
         {
-
+            simpleButtonSync.Enabled = !string.IsNullOrEmpty(GetSelectedDeviceIds()) && allTo != null && allTo.Rows.Count > 0;
         }
 
         void SetControlMode(int mode)
         {
-
+            // 0: waiting for the user; otherwise working (1 import, 2 send, 3 delete).
+            bool idle = mode == 0;
+            simpleButtonAdd.Enabled = idle;
+            simpleButtonAddAll.Enabled = idle;
+            simpleButtonRemove.Enabled = idle;
+            simpleButtonRemoveAll.Enabled = idle;
+            simpleButtonDelEmployee.Enabled = idle;
+            lookUpEdit1FromDevices.Enabled = idle;
+            checkedComboBoxEditToDevices.Enabled = idle;
+            popupContainerEditDepartment.Enabled = idle;
+            simpleButtonSync.Enabled = idle && !string.IsNullOrEmpty(GetSelectedDeviceIds()) && allTo != null && allTo.Rows.Count > 0;
         }
 
         bool ek(string idDevice)
@@ -586,7 +729,7 @@ namespace time.track
         /// <param name="e"></param>
         void SelectAllDevices_Click(object sender, EventArgs e)
         {
-
+            checkedComboBoxEditToDevices.CheckAll();
         }
 
         /// <summary>
@@ -596,7 +739,7 @@ namespace time.track
         /// <param name="e"></param>
         void DeselectAllDevices_Click(object sender, EventArgs e)
         {
-
+            checkedComboBoxEditToDevices.EditValue = "";
         }
 
         /// <summary>
@@ -606,7 +749,7 @@ namespace time.track
         /// <param name="e"></param>
         void SelectAllTreeNodes_Click(object sender, EventArgs e)
         {
-
+            treeListDepartment.NodesIterator.DoOperation(node => node.SetValue("Checked", true));
         }
 
         /// <summary>
@@ -616,7 +759,7 @@ namespace time.track
         /// <param name="e"></param>
         void DeselectAllTreeNodes_Click(object sender, EventArgs e)
         {
-
+            UncheckAllNodes();
         }
 
         /// <summary>
@@ -626,7 +769,8 @@ namespace time.track
         /// <param name="e"></param>
         void simpleButtonAddAll_Click(object sender, EventArgs e)
         {
-
+            gridViewFrom.SelectAll();
+            simpleButtonAdd_Click(sender, e);
         }
 
         /// <summary>
@@ -636,7 +780,18 @@ namespace time.track
         /// <param name="e"></param>
         void simpleButtonAdd_Click(object sender, EventArgs e)
         {
-
+            // The employees selected on the left go to the right (once each).
+            if (allFrom == null)
+                return;
+            foreach (int handle in gridViewFrom.GetSelectedRows())
+            {
+                DataRow row = gridViewFrom.GetDataRow(handle);
+                if (row == null || allTo.Select("IdEmployee = " + Convert.ToInt32(row["Number"])).Length > 0)
+                    continue;
+                allTo.Rows.Add(row["Number"], row["Number"], row["Name"], 0, row["Password"], row["Card"], 0, 0, 0, 0, 0, 1, row["Id"]);
+            }
+            UpdateGrid();
+            checkedComboBoxEditToDevices_EditValueChanged(sender, e);
         }
 
         /// <summary>
@@ -646,7 +801,9 @@ namespace time.track
         /// <param name="e"></param>
         void simpleButtonRemoveAll_Click(object sender, EventArgs e)
         {
-
+            allTo.Rows.Clear();
+            UpdateGrid();
+            checkedComboBoxEditToDevices_EditValueChanged(sender, e);
         }
 
         public bool IsAdmin
@@ -678,27 +835,104 @@ namespace time.track
 
         void LoadEmployeeData(DataTable idEmployeeData)
         {
-
+            // The employees on the left: id, terminal number, name, and what the terminal takes of them.
+            allFrom = new DataTable("Employees");
+            allFrom.Columns.Add("IdEmployee", typeof(string));
+            allFrom.Columns.Add("Number", typeof(int));
+            allFrom.Columns.Add("Name", typeof(string));
+            allFrom.Columns.Add("Password", typeof(int));
+            allFrom.Columns.Add("Card", typeof(int));
+            allFrom.Columns.Add("Id", typeof(int));
+            int id = 1;
+            foreach (DataRow row in idEmployeeData.Rows)
+            {
+                int password;
+                int.TryParse(idEmployeeData.Columns.Contains("password") ? row["password"].ToString() : "", out password);
+                allFrom.Rows.Add(row["idEmployees"].ToString(), Convert.ToInt32(row["number"]), row["name"].ToString(), password, 0, id++);
+            }
+            gridControlFrom.DataSource = allFrom;
         }
 
         void StartSynchronization()
         {
-
+            if (string.IsNullOrEmpty(GetSelectedDeviceIds()) || allTo == null || allTo.Rows.Count == 0 || _worker.IsBusy)
+                return;
+            control = 2;
+            _backGroundProcessedCount = 0;
+            SetControlMode(control);
+            _worker.RunWorkerAsync(new object[] { GetSelectedDeviceIds(), allTo.Copy(), checkEditSendPassword.Checked, checkEditSendCard.Checked, checkEditClearBeforeSincronize.Checked });
         }
 
         void _worker_DoWork(object sender, DoWorkEventArgs e)
         {
-
+            // Sends the users on the right to each terminal checked: its connection (OIDTimeTrack), then
+            // one user after the other.
+            object[] args = (object[])e.Argument;
+            DataTable users = (DataTable)args[1];
+            bool sendPassword = (bool)args[2], sendCard = (bool)args[3], clear = (bool)args[4];
+            List<string> errors = new List<string>();
+            foreach (string idDevice in ((string)args[0]).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                DataRow device = allDevices.Select("IdDevice = " + Convert.ToInt32(idDevice.Trim()))[0];
+                DeviceConnections.DeviceConnection dev = null;
+                foreach (DeviceConnections.DeviceConnection d in Parametro.appLogic.Logic.Parameters.AllDevices)
+                {
+                    if (d.IdDevice == device["OIDTimeTrack"].ToString()) dev = d;
+                }
+                if (dev == null || (!dev.Connected && !dev.ConnectEthernet()) || !dev.Connected)
+                {
+                    errors.Add(device["Alias"] + " " + LanguageResource.Get("is-disconnected"));
+                    continue;
+                }
+                try
+                {
+                    if (clear)
+                    {
+                        CurrentDevice.IpMachine = device["Ip"].ToString();
+                        CurrentDevice.PortMachine = Convert.ToInt32(device["Port"]);
+                        CurrentDevice.PasswordMachine = Convert.ToInt32(device["Password"]);
+                        foreach (object user in dev.BrowseDevice(CurrentDevice))
+                            dev.DeleteEnrollData(Convert.ToInt32(user.GetType().GetProperty("Number").GetValue(user)), 12);
+                    }
+                    foreach (DataRow user in users.Rows)
+                    {
+                        if (_worker.CancellationPending) break;
+                        dev.SetUserInfo(Convert.ToInt32(user["Number"]), user["Name"].ToString(), sendPassword && Convert.ToInt32(user["Password"]) != 0 ? user["Password"].ToString() : "",
+                            Convert.ToInt32(user["Privilege"]), Convert.ToInt32(user["Enable"]) == 1, sendCard && Convert.ToInt32(user["Card"]) != 0 ? user["Card"].ToString() : "", "", "");
+                        _backGroundProcessedCount++;
+                        BeginInvoke(_setProgressText);
+                    }
+                }
+                finally
+                {
+                    dev.Disconnect();
+                    dev.Connected = false;
+                }
+            }
+            e.Result = errors;
         }
 
         void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            control = 0;
+            SetControlMode(control);
+            ResetProgress();
+            if (e.Error != null)
+            {
+                LogicLayer.DebugException(e.Error);
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (((List<string>)e.Result).Count > 0)
+            {
+                XtraMessageBox.Show(string.Join("\n", (List<string>)e.Result), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            UserSavedComplete();
         }
 
         void ResetProgress()
         {
-
+            _backGroundProcessedCount = 0;
+            SetProgressText();
         }
 
         public void DeactivateBackground()
@@ -737,7 +971,8 @@ namespace time.track
 
         string GetSelectedDeviceIds()
         {
-            return null;
+            // The numbers (IdDevice) of the terminals checked on the right, separated by ';'.
+            return checkedComboBoxEditToDevices.EditValue == null ? "" : checkedComboBoxEditToDevices.EditValue.ToString().Replace(" ", "");
         }
 
         public void UserSavedComplete()
@@ -902,6 +1137,97 @@ namespace time.track
             popupContainerControlDepartments.Controls.Add(treeListDepartment);
             popupContainerEditDepartment.Properties.PopupControl = popupContainerControlDepartments;
 
+            gridColumnFromIdEmployee.FieldName = "IdEmployee";
+            gridColumnFromIdEmployee.Visible = false;
+            gridColumnFromNumber.FieldName = "Number";
+            gridColumnFromName.FieldName = "Name";
+            gridColumnFromId.FieldName = "Id";
+            gridColumnFromId.Visible = false;
+            gridColumnIdEmployee.FieldName = "IdEmployee";
+            gridColumnNumber.FieldName = "Number";
+            gridColumnName.FieldName = "Name";
+            gridColumnPrivilege.FieldName = "Privilege";
+            gridColumnPassword.FieldName = "Password";
+            gridColumnCard.FieldName = "Card";
+            gridColumnFingerPrint.FieldName = "FingerPrints";
+            gridColumnFaces.FieldName = "Faces";
+            gridColumnPalm.FieldName = "Palms";
+            gridColumnFaceVisibleLight.FieldName = "FaceVisibleLight";
+            gridColumnBioPhoto.FieldName = "BioPhoto";
+            gridColumnEnable.FieldName = "Enable";
+            gridColumnId.FieldName = "Id";
+            gridColumnId.Visible = false;
+            treeListColumnId.FieldName = "Id";
+            treeListColumnId.Visible = false;
+            treeListColumnType.FieldName = "Type";
+            treeListColumnType.Visible = false;
+            treeListColumnName.FieldName = "Name";
+            treeListColumnNumber.FieldName = "Number";
+
+            lookUpEdit1FromDevices.Name = "lookUpEdit1FromDevices";
+            lookUpEdit1FromDevices.EditValueChanged += lookUpEdit1FromDevices_EditValueChanged;
+            checkedComboBoxEditToDevices.Name = "checkedComboBoxEditToDevices";
+            checkedComboBoxEditToDevices.EditValueChanged += checkedComboBoxEditToDevices_EditValueChanged;
+            popupContainerEditDepartment.Name = "popupContainerEditDepartment";
+            popupContainerEditDepartment.Closed += popupContainerEditDepartment_Closed;
+            treeListDepartment.Name = "treeListDepartment";
+            treeListDepartment.GetStateImage += treeListDepartment_GetStateImage;
+            treeListDepartment.KeyDown += treeListDepartment_KeyDown;
+            treeListDepartment.MouseDown += treeListDepartment_MouseDown;
+            gridControlFrom.Name = "gridControlFrom";
+            gridControlTo.Name = "gridControlTo";
+            simpleButtonAdd.Name = "simpleButtonAdd";
+            simpleButtonAdd.Click += simpleButtonAdd_Click;
+            simpleButtonAddAll.Name = "simpleButtonAddAll";
+            simpleButtonAddAll.Click += simpleButtonAddAll_Click;
+            simpleButtonRemove.Name = "simpleButtonRemove";
+            simpleButtonRemove.Click += (sender, e) =>
+            {
+                foreach (int handle in gridViewTo.GetSelectedRows().OrderByDescending(h => h))
+                    allTo.Rows.Remove(gridViewTo.GetDataRow(handle));
+                UpdateGrid();
+                checkedComboBoxEditToDevices_EditValueChanged(sender, e);
+            };
+            simpleButtonRemoveAll.Name = "simpleButtonRemoveAll";
+            simpleButtonRemoveAll.Click += simpleButtonRemoveAll_Click;
+            simpleButtonSync.Name = "simpleButtonSync";
+            simpleButtonSync.Click += (sender, e) => StartSynchronization();
+            simpleButtonExit.Name = "simpleButtonExit";
+            simpleButtonExit.Click += (sender, e) => { if (main != null) main.removeXtraUserControl(this); };
+            simpleButtonDelEmployee.Name = "simpleButtonDelEmployee";
+            simpleButtonCreateTask.Name = "simpleButtonCreateTask";
+            checkEditSendPassword.Name = "checkEditSendPassword";
+            checkEditSendCard.Name = "checkEditSendCard";
+            checkEditClearBeforeSincronize.Name = "checkEditClearBeforeSincronize";
+            checkEditSendFingerPrint.Name = "checkEditSendFingerPrint";
+            checkEditSendFace.Name = "checkEditSendFace";
+            checkEditSendPalm.Name = "checkEditSendPalm";
+            checkEditSendVisibleLight.Name = "checkEditSendVisibleLight";
+            checkEditSendBioPhoto.Name = "checkEditSendBioPhoto";
+            checkEditDelete.Name = "checkEditDelete";
+
+            // From: a terminal or the departments' employees; to: the terminals checked; what is sent.
+            DevExpress.XtraLayout.LayoutControlItem[] items = {
+                layoutControlItemFrom, layoutControlItem1, layoutControlItem2, layoutControlItem4, layoutControlItem6, layoutControlItem7, layoutControlItem8,
+                layoutControlItem5, layoutControlItem3, layoutControlItem12, layoutControlItem16, layoutControlItem17, layoutControlItem18,
+                layoutControlItem19, layoutControlItem20, layoutControlItem21, layoutControlItem11, layoutControlItem22, layoutControlItem9,
+                layoutControlItemDelUserDevice, layoutControlItem15, layoutControlItem10 };
+            Control[] controls = {
+                lookUpEdit1FromDevices, popupContainerEditDepartment, gridControlFrom, simpleButtonAdd, simpleButtonAddAll, simpleButtonRemove, simpleButtonRemoveAll,
+                checkedComboBoxEditToDevices, gridControlTo, checkEditSendPassword, checkEditSendCard, checkEditSendFingerPrint, checkEditSendFace,
+                checkEditSendPalm, checkEditSendVisibleLight, checkEditSendBioPhoto, checkEditClearBeforeSincronize, checkEditDelete, simpleButtonSync,
+                simpleButtonDelEmployee, simpleButtonCreateTask, simpleButtonExit };
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i].Control = controls[i];
+                items[i].TextVisible = i < 2 || i == 7;
+                layoutControlMain.Controls.Add(controls[i]);
+                layoutControlGroup1.Items.Add(items[i]);
+            }
+            layoutControlItemDelUserDevice.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem15.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlMain.Dock = DockStyle.Fill;
+            groupControlMain.Dock = DockStyle.Fill;
             layoutControlMain.Root = layoutControlGroup1;
             groupControlMain.Controls.Add(layoutControlMain);
             Controls.Add(groupControlMain);

@@ -14,5 +14,31 @@ namespace time.track
 			string text = Resx.ResourceManager.GetString(key, Resx.Culture);
 			return Shared.ReplaceStrings(string.IsNullOrEmpty(text) ? key : text);
 		}
+
+		/// <summary>
+		/// The resource names given to controls (SetControlName) instead of their own names.
+		/// </summary>
+		private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<System.Windows.Forms.Control, string> controlNames = new System.Runtime.CompilerServices.ConditionalWeakTable<System.Windows.Forms.Control, string>();
+
+		public static void SetControlName(System.Windows.Forms.Control control, string name)
+		{
+			controlNames.Remove(control);
+			controlNames.Add(control, name);
+		}
+
+		/// <summary>
+		/// Gives a screen's controls the texts the resources hold for their names.
+		/// </summary>
+		public static void Initialize(System.Windows.Forms.Control screen)
+		{
+			foreach (System.Windows.Forms.Control control in screen.Controls)
+			{
+				string name;
+				if (!controlNames.TryGetValue(control, out name)) name = control.Name;
+				string text = string.IsNullOrEmpty(name) ? null : Resx.ResourceManager.GetString(name, Resx.Culture);
+				if (!string.IsNullOrEmpty(text)) control.Text = Shared.ReplaceStrings(text);
+				Initialize(control);
+			}
+		}
 	}
 }

@@ -274,5 +274,42 @@ namespace Program.Tests
             Assert.Equal("2", users);
             Assert.Equal("Ver 6.60", version);
         }
+
+        [Fact]
+        public void DevicesEmployeesSendsADepartmentsTwoEmployeesToATerminal()
+        {
+            Parametro p = Start("devusers");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string sales = db.addDepartment("", "Vendas", "", "V", "");
+            string stock = db.addDepartment("", "Armazem", "", "A", "");
+            Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            Call(db, "AddOrUpdateEmployee", ("number", 6), ("name", "Rui"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Eva"), ("idDepartment", stock), ("enable", true), ("insert", true));
+            AddTerminal(db, "Entrada", 4370);
+            AddTerminal(db, "Saida", 4371);
+
+            List<string> messages = OnScreen(p, ListMenus.DevicesEmployees, (screen, until) =>
+            {
+                Assert.IsType<DeviceUserDifusion>(screen);
+                // The department chosen in its list, the list closed: its employees on the left.
+                PopupContainerEdit departments = Find<PopupContainerEdit>(screen, "popupContainerEditDepartment");
+                departments.ShowPopup();
+                DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(departments.PopupControl, "treeListDepartment");
+                tree.FindNodeByFieldValue("Name", "Vendas").SetValue("Checked", true);
+                departments.ClosePopup();
+                Assert.True(until(() => Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlFrom").DataSource is DataTable));
+                Find<SimpleButton>(screen, "simpleButtonAddAll").PerformClick();
+                // To the first terminal only.
+                Find<CheckedComboBoxEdit>(screen, "checkedComboBoxEditToDevices").EditValue = "1";
+                SimpleButton sync = Find<SimpleButton>(screen, "simpleButtonSync");
+                Assert.True(sync.Enabled);
+                sync.PerformClick();
+                Assert.True(until(() => sync.Enabled && Terminals.Read("127.0.0.1", 4370).Users.Count == 2));
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "5 Ana", "6 Rui" }, Terminals.Read("127.0.0.1", 4370).Users.Select(u => u.Number + " " + u.Name).ToArray());
+            Assert.Empty(Terminals.Read("127.0.0.1", 4371).Users);
+        }
     }
 }
