@@ -225,6 +225,26 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DevicesMovementsSaysATerminalThatDoesNotAnswerAndStoresNothing()
+        {
+            Parametro p = Start("devlogsoff");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string idDevice = (string)Call(db, "addDevices", ("name", "Cais"), ("ethernet", true), ("ipAddress", "127.0.0.1"), ("port", 4380), ("type", ZkBio), ("enable", true), ("number", 9), ("isTimeDevice", true));
+
+            List<string> messages = OnScreen(p, ListMenus.DevicesMovements, (screen, until) =>
+            {
+                Find<LookUpEdit>(screen, "lookUpEditDevices").EditValue = new Guid(idDevice);
+                SimpleButton synchronize = Find<SimpleButton>(screen, "simpleButtonSynchronize");
+                Assert.True(until(() => synchronize.Enabled));
+                synchronize.PerformClick();
+                Assert.True(until(() => synchronize.Enabled));
+            });
+
+            Assert.Equal(new[] { "Cais: " + time.track.logic.Resources.Localization.Resx.ErrorDeviceConnection }, messages.ToArray());
+            Assert.Empty(db.GetMovimentsFromDevice(idDevice, false, false, DateTime.Now, DateTime.Now).Rows);
+        }
+
+        [Fact]
         public void SearchAndEditDevicesAddsTwoTerminalsEditsOneAndReadsItAndRefusesANamelessOne()
         {
             Parametro p = Start("devinfo");
