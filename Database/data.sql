@@ -5,6 +5,953 @@
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40', N'IpServer', N'127.0.0.1', N'127.0.0.1', GETDATE())
  GO 
+-- One row per parameter the logic reads (ParametersDto, named as Parameters.SaveParameters names it),
+-- with the DTO's default: SaveParameters only updates the rows that exist.
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SyncDevicesDate')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('201c9c23-3b12-520a-a8d7-22c63dbb3ed1', N'SyncDevicesDate', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VerifyDataBaseConnection')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3ad6c236-c053-50e5-a84a-a17b3072d513', N'VerifyDataBaseConnection', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AuthenticationTryPermited')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('af81db82-8ffd-58fa-ba7d-0cefe8a781e8', N'AuthenticationTryPermited', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'WebAccess')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('97faa056-996e-5f20-a04f-5c1ea39f0161', N'WebAccess', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DefaultLookAndFeel')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5e8ee5c5-c015-5bd9-af1b-2023488b24f8', N'DefaultLookAndFeel', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DiscountExtraHoursOnWorkHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c662827c-503a-5e4c-9a9e-93fa0e9c22ff', N'DiscountExtraHoursOnWorkHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyLogo')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1f5e15c7-5d2c-58fa-ab89-d82be6873a49', N'CompanyLogo', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyName')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bae65dbd-8847-5cbc-bc3b-01a189e93f61', N'CompanyName', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyNIF')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6ce155e4-9b89-5ede-b8f1-fe6ef8fdf5b3', N'CompanyNIF', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyAddress')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3514f4d4-5198-5e7b-995d-fa83afac34fd', N'CompanyAddress', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyZipCode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ee3cba9d-512c-55c4-b7c5-603b679c5d0c', N'CompanyZipCode', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyCity')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('fd677877-d737-59cf-87e1-6750d5831772', N'CompanyCity', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyPhone')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4034b4f4-3bf3-5fea-ae89-7ceff1386e11', N'CompanyPhone', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyFax')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('74d197ff-de28-53bb-89fb-5df5d408004c', N'CompanyFax', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyCountry')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d9a95523-7125-5376-a991-2f8e6bebf16b', N'CompanyCountry', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyEmail')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('04bc8a92-0310-52ce-8a2a-376c1a60152c', N'CompanyEmail', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ManageIRS')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0014ee6b-bf27-509a-afd7-4ff482d51967', N'ManageIRS', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'IgnoreHolidays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d5f2b750-df6a-5c3e-ae7a-91d309eb316b', N'IgnoreHolidays', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticAnalyseMovs')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('941561a0-1f21-5c2a-8f16-a7cd38740297', N'AutomaticAnalyseMovs', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticOutOnDayEnd')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2af0cc90-65a3-5b13-b403-61a8a1c4259a', N'AutomaticOutOnDayEnd', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SundayFaultsFD')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c508be2f-82de-536a-805d-9f6f224f7582', N'SundayFaultsFD', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'GprsModule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2253e054-5dc1-5780-8552-886a9e365c18', N'GprsModule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'GenerateExceptionsOnExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e2087a67-654d-5996-98b1-5c6b12ac3cf9', N'GenerateExceptionsOnExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ScheduleEntryAndExitHourFixed')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('52fc9e9a-9ed8-504a-8c67-ab4e77ea960f', N'ScheduleEntryAndExitHourFixed', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'hiddeExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e2681ee3-10b5-5b33-aa69-20a674d51cdb', N'hiddeExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'extraHour3030')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0388a808-5108-5eaf-a0a7-4e60a0aab7b9', N'extraHour3030', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RemoveLunchHour')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1cc85c28-a868-580a-bead-d12434e9bfee', N'RemoveLunchHour', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RemoveLunchHourIsent')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('cb7df75d-a180-558d-a47b-7c61a77aa6c8', N'RemoveLunchHourIsent', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CheckMovsOnInit')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2a50dea8-561b-5eda-acfd-58ef31538617', N'CheckMovsOnInit', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticRecalcData')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4450e459-76fc-569d-b631-3b02c2a96715', N'AutomaticRecalcData', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowOnlyOneMovDay')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2de334ef-0ba8-5dc9-a45d-3d95cea4c71a', N'ShowOnlyOneMovDay', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllVacationsMarked')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b94d965f-85af-55e8-9d16-959d91da918e', N'AllVacationsMarked', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PreferenceTimeLimit')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ee8ebf6c-d022-5205-a82f-e6a96b9f0937', N'PreferenceTimeLimit', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SwitchTimeLimit')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b24ccfe5-a95f-5bc5-b366-9929805113a6', N'SwitchTimeLimit', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DefaultHourPackage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('767fb5a3-6038-5058-8294-e0628e429f5a', N'DefaultHourPackage', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'UseHourPackage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f6ce7715-164a-5f0a-8d90-5f8519399f2e', N'UseHourPackage', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxDayMinutes')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e0637a0a-46f5-5158-8a22-e2678065b1a0', N'HourPackageMaxDayMinutes', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxMonthMinutes')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b2bf3cca-d528-5088-9b72-f47755d4dbdb', N'HourPackageMaxMonthMinutes', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxMonthPass')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('38bbc49f-13b3-53c3-981b-6e896f0a0271', N'HourPackageMaxMonthPass', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxQuarterPass')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5ae595cf-6528-5d3d-a111-1a3c563242ea', N'HourPackageMaxQuarterPass', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageUseAutomaticallyAbsences')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bca01d4d-4777-5496-912d-c9a358b01c82', N'HourPackageUseAutomaticallyAbsences', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageUseAutomaticallyDelays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f2a095d3-69cc-53be-bc51-031a4ea916a1', N'HourPackageUseAutomaticallyDelays', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDifferentValueSunday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7c7b9068-12c9-55c9-80e0-679006ea0d65', N'HourPackageDifferentValueSunday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFullDaySunday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('920056f7-0eee-5abe-b544-8bacec7ecdcb', N'HourPackageFullDaySunday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHalfDaySunday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('80b5099a-c442-5ca1-ae60-5be32619cfb9', N'HourPackageHalfDaySunday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFixedValueSunday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1a7433e4-b008-5876-9e8f-9f6de36a970e', N'HourPackageFixedValueSunday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFixedValueSundayMinutes')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8c713898-067a-5afb-a4f1-20befb928706', N'HourPackageFixedValueSundayMinutes', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMinDayMinutes')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('377ed690-f60c-5e59-b020-1253f46517a8', N'HourPackageMinDayMinutes', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundValues')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c2de2133-f45d-5a6f-9b55-93ec7e425621', N'HourPackageRoundValues', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundValuesBlock')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('91eca112-8070-5a99-a03f-e1bddc72ea8c', N'HourPackageRoundValuesBlock', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundLower')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4bdb7428-1a67-5c37-9c1f-43a9a358ae89', N'HourPackageRoundLower', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundHigher')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('cc15006d-bc69-5ed5-b74f-e467e064ec26', N'HourPackageRoundHigher', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackagePermitDiscountFullDayOfAbsence')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bfd2d35f-0496-5c5d-af38-0b57fb9dfc68', N'HourPackagePermitDiscountFullDayOfAbsence', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageShowExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8cf1aad9-d931-53ca-a4ba-fecebe77740c', N'HourPackageShowExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFullDayHoliday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5ee4e762-f44a-5490-ae34-90148d9ddfd7', N'HourPackageFullDayHoliday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExtraHoursDiscountTolerancePeriod')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1f84d211-3f58-5a70-b482-20829a92ea44', N'ExtraHoursDiscountTolerancePeriod', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AbsenceInNotFullWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2a8db5b8-3459-5e6c-8fd5-d0beaa2517ad', N'AbsenceInNotFullWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'IgnoreExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('11c1494c-9796-5008-969a-350c42c06d8d', N'IgnoreExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'FaultInCaseOfLateEntryOrEarlyExit')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b4097fdf-bf17-5ce5-bd44-040a8a6aacb1', N'FaultInCaseOfLateEntryOrEarlyExit', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'FaultInCaseOfLateEntryOrEarlyExitBreaks')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('be289022-e1da-517a-8f5f-e590b6aeff33', N'FaultInCaseOfLateEntryOrEarlyExitBreaks', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'FaultInCaseOfMissingFixedSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4579ec1e-509e-504a-a605-1449c2eb9111', N'FaultInCaseOfMissingFixedSchedule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ToleranceCountToLateEntry')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('dfa1bdca-8705-57c9-960d-02b6634f6897', N'ToleranceCountToLateEntry', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'BreakCountToLateTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('aaaa3244-00df-57d4-a9e1-35f3a1521fc9', N'BreakCountToLateTime', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllDaysInReports')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('03a3012a-480c-5590-ac4c-9742d13b6d4c', N'AllDaysInReports', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DiscountOneHourDinnerAfter20h')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8b9968d1-41d5-5d44-aa4d-a2eb2157a910', N'DiscountOneHourDinnerAfter20h', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DiscountAbsencesFromExpectedHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0764b0a7-e4ce-5f64-a1ef-225eecaa19ff', N'DiscountAbsencesFromExpectedHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowAddMovimentsPage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ed358de5-5ffb-5cbc-b9ed-9a0ff8d75b76', N'ShowAddMovimentsPage', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DiscountVacationsIfWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('fae8ade8-671f-50b8-9e5b-e0168fb3afde', N'DiscountVacationsIfWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HoursPackageAutomaticallyApproved')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e860c6b0-8f63-510d-b0f9-36ce44afc1d1', N'HoursPackageAutomaticallyApproved', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HoursPackageNegativeValues')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f8b1d141-dc9e-5976-9f8e-3ac34b02550b', N'HoursPackageNegativeValues', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxLateMonth')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('03e58457-8baf-5b5c-a831-9972982f13d6', N'MaxLateMonth', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowAbsencesColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('68ed1796-fa4e-5a67-b2eb-1eff3ff205c0', N'ShowAbsencesColor', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsWithoutSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6ad2a7c4-32a2-5509-9cb1-46cd25cc7823', N'VacationsWithoutSchedule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NeedApprovedBySuperior')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c78ef8c2-6ec2-5520-aa4b-7a47e9e6ee18', N'NeedApprovedBySuperior', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxExtraHoursWorkDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c54a6f02-449d-5cd5-8f68-3254e82db1d6', N'MaxExtraHoursWorkDays', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxExtraHoursNotWorkDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2c1e326a-cc66-5937-91ce-7d64a938f7d9', N'MaxExtraHoursNotWorkDays', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxExtraHoursWeek')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6aca638b-264d-59a5-8737-35ee95044bbd', N'MaxExtraHoursWeek', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxExtraHoursMonth')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('060926ca-4e68-53b4-a4ab-fc5cf3aa571d', N'MaxExtraHoursMonth', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxExtraHoursYear')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5507d3ad-a4d4-5f2e-b486-765ef1536bc5', N'MaxExtraHoursYear', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExtraHoursSundayFullTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e3114efd-efd7-5d7d-b624-47abc39582ec', N'ExtraHoursSundayFullTime', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TaskManagementIndexType')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f8886561-e745-5ae2-893e-fc4c2a9c5ba8', N'TaskManagementIndexType', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TaskManagementIndexValue')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5ae997f9-f08b-54ca-826e-0de02e518c12', N'TaskManagementIndexValue', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PlaySounds')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5b8ae218-e4be-5ac7-ba2b-74a159a3f276', N'PlaySounds', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundParamExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b5fb9bec-91c2-53ae-b2fd-152625e120f1', N'RoundParamExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutoLoadUSBfingers')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ba0b61cc-c756-528c-aa40-8daed99965e5', N'AutoLoadUSBfingers', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AlwaysDiscountLateTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ec2072ea-51f3-5be9-a521-7dfeccc749f8', N'AlwaysDiscountLateTime', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinTimeForExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6e11146f-f340-5f66-9c18-984552f88c30', N'MinTimeForExtraHours', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFirstToExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4946a581-9c1d-557c-a0ce-07755dff7fb2', N'HourPackageFirstToExtraHours', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFirstToPackageHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('910809ea-4b31-5a33-b027-7fc7713df36f', N'HourPackageFirstToPackageHours', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HoursPackagePercent')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c8e9d5de-1a3c-596e-9e9e-2d825f80ead4', N'HoursPackagePercent', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExtraHoursOnSundayGoesNormal')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('409d17ef-d896-53e0-ab1b-85647c0dcc58', N'ExtraHoursOnSundayGoesNormal', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExtraHoursOnSaturdayGoesNormal')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('20e2cf85-ba77-5dc8-a04d-bf28ae778888', N'ExtraHoursOnSaturdayGoesNormal', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExtraHoursOnHolidaysGoesNormal')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7d620f24-0fb9-5a4e-aa36-719457b1158c', N'ExtraHoursOnHolidaysGoesNormal', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TasksAreExportedAsEmployees')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0c4c7c78-7eef-525e-a441-d47e44f74a92', N'TasksAreExportedAsEmployees', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ToleranceForAssigningTasksToEmployees')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f58a8922-81f4-5178-b97f-56101282cd58', N'ToleranceForAssigningTasksToEmployees', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'UseLocalTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3184df82-84ad-51b1-9f0a-63e674e25bb9', N'UseLocalTime', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowTaskMode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1fd5632b-7c70-5903-b5c8-c6587d3d272a', N'AllowTaskMode', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxDayMinutesNegative')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6264308b-4d67-5b3a-aa96-424cfcb92d14', N'HourPackageMaxDayMinutesNegative', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxMonthMinutesNegative')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0c57ee81-49dd-54f7-9830-95c88d983b0d', N'HourPackageMaxMonthMinutesNegative', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowMultiSelect')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b1ef42fd-3421-5c16-9865-23543bdf6a41', N'AllowMultiSelect', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompensatoryBreakCalculatedThroughRestHoursBetweenShifts')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('cb15399e-112e-5ded-a180-2495acbc35d8', N'CompensatoryBreakCalculatedThroughRestHoursBetweenShifts', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ValueToDiscountFromExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4b991257-e205-5633-b8ad-68b56f4c4388', N'ValueToDiscountFromExtraHours', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'IgnoreCoordinates')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a4759eaa-5098-5ddd-b57b-e53e66b4f4aa', N'IgnoreCoordinates', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RequiredApprovalMovementsOutsideSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4b5a891e-0107-5d18-9f86-0a30a1d77b4b', N'RequiredApprovalMovementsOutsideSchedule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RejectedMovementsOutsideScheduleCreateMovementOnSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a2794622-2192-5f99-934d-1941fc575179', N'RejectedMovementsOutsideScheduleCreateMovementOnSchedule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageNumberOfMinutesToAccumulateForEachExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a5cc76d3-f9f2-550e-9971-cade7291634a', N'HourPackageNumberOfMinutesToAccumulateForEachExtraHours', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageOnlyUnroundedTimeOfExtraHoursCounts')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b860dc0d-9dc4-575f-a731-9f6a36611521', N'HourPackageOnlyUnroundedTimeOfExtraHoursCounts', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFirstHourPercentage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d5e42199-7ce4-59b4-a13b-353ba1c28855', N'HourPackageFirstHourPercentage', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageSecondHourPercentage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('41a35710-cec0-51e4-a200-27fd9a6c6738', N'HourPackageSecondHourPercentage', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageThirdHourPercentage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('62d505de-08d5-5691-92ba-b517f553c603', N'HourPackageThirdHourPercentage', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageSaturdayPercentage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('eea99898-67c0-5357-9a7e-c67661b2ec23', N'HourPackageSaturdayPercentage', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageSundayPercentage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('45f1bb1d-1461-57d5-a57b-d67795d38505', N'HourPackageSundayPercentage', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHolidayPercentage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e9933f1f-b579-5678-89f4-e32224eb025d', N'HourPackageHolidayPercentage', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllWorkingTimeOutsideTheSchedulePeriodIsConsideredExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2972a3fa-cf92-5c8a-9779-232f4482feac', N'AllWorkingTimeOutsideTheSchedulePeriodIsConsideredExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageNeedEmployeeJustification')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('93735a05-1fd5-57a1-b754-005e52509c0e', N'HourPackageNeedEmployeeJustification', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ToleranceNightWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b08b4f71-ff0c-5d2e-84f8-649a9fd5b48a', N'ToleranceNightWork', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeToRemoveOnDayWithoutSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b0fddfbf-6b77-51e5-ba3f-43551606a2fa', N'TimeToRemoveOnDayWithoutSchedule', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinWorkTimeOnDayWithoutScheduleToRemoveTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a93d9137-e408-57f7-b8ad-09633cbe6c1d', N'MinWorkTimeOnDayWithoutScheduleToRemoveTime', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MachinesSelectedInSectorsMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('36639cca-bf81-5da6-a816-2273dd93d34a', N'MachinesSelectedInSectorsMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHolidayFixedValue')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ccac0bc0-bcb6-5a75-9544-bd42c9008a10', N'HourPackageHolidayFixedValue', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHolidayMinTimeToUseFixedValue')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7ecc0d0f-2d45-5d29-a1bd-002ed91293a2', N'HourPackageHolidayMinTimeToUseFixedValue', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundExtraHoursUp')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c1d93f84-a4e6-5b84-9585-0671f8002e7c', N'RoundExtraHoursUp', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HolidayAsNormalDayIfEmployeeHasSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('de70122f-5a7e-5773-8da5-9b9b4d7661ea', N'HolidayAsNormalDayIfEmployeeHasSchedule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'OnlyShowToRolesOnlyIsDataDaysWithErrors')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('702f6d8c-d467-5d34-bf5e-d5bc2f660d90', N'OnlyShowToRolesOnlyIsDataDaysWithErrors', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NeedTaskManagementSectorsMovementsApproval')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('48c1e90c-dd60-5d59-93c0-29b1323e6343', N'NeedTaskManagementSectorsMovementsApproval', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NeedMobileTaskManagementMovementsApproval')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b2ff59b1-8a8b-5c32-bf33-2524baaef9ac', N'NeedMobileTaskManagementMovementsApproval', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticallyApproveTaskManagementMovementsAfterXDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('250ae42b-c622-5741-bcf6-f01de45c359c', N'AutomaticallyApproveTaskManagementMovementsAfterXDays', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeBeforeOrAfterScheduleAsDayOff')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a0f92c9f-c147-5900-a78c-1578a95475a3', N'TimeBeforeOrAfterScheduleAsDayOff', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RequiredObservationOnMobile')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ef38d020-1026-57b6-8442-8e98e6f37090', N'RequiredObservationOnMobile', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowCanteenMode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('14736cf8-9939-57d1-ab92-f56031449593', N'AllowCanteenMode', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AddAbsenceIfNoBreakMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('aea32bdc-075c-5ef4-a4f7-127f6231e68b', N'AddAbsenceIfNoBreakMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('465e2905-5eeb-5839-977c-a296c708f128', N'AutomaticMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticTaskMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7c7e565d-238f-591f-bb9f-cb6763fcc676', N'AutomaticTaskMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticMovementsInBackGround')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5a131721-6251-59b3-94ca-03af463072f8', N'AutomaticMovementsInBackGround', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinimumDistanceCheckAutomaticMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('77125753-b19a-5fae-b1f6-37432c8d2ba3', N'MinimumDistanceCheckAutomaticMovements', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinimumTimeCheckAutomaticMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ba279481-9369-5b46-b802-a74f6c694252', N'MinimumTimeCheckAutomaticMovements', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinimumWokTimeToCountMeal')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('38072e61-686c-5014-b95d-1488c82e8c43', N'MinimumWokTimeToCountMeal', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinimumWokTimeOnDayOffToCountMeal')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e53be175-9f10-52d0-8ac5-5a34b0da947f', N'MinimumWokTimeOnDayOffToCountMeal', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AddAbsenceIfBreakLongerThanDuration')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('9a887d20-e7ab-52a4-a489-b51a15825ee1', N'AddAbsenceIfBreakLongerThanDuration', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalByLevels')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('07e8c557-d496-5b8e-a12c-9941547129e1', N'ApprovalByLevels', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalByLevelsVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1684fe8f-4415-57d4-a0bf-bc4e80498ba8', N'ApprovalByLevelsVacations', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalByLevelsAbsences')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5ae6b6cc-2747-5d7c-a7b2-95a0ffb6a034', N'ApprovalByLevelsAbsences', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalByLevelsMoviments')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a29f2178-b5ca-5202-9508-01750ffe027f', N'ApprovalByLevelsMoviments', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NumberDaysRaiseApprovalLevel')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b1166746-1283-5d6e-9247-c4dc6403fd27', N'NumberDaysRaiseApprovalLevel', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RequiredNumberOfApprovals')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('61912557-9380-551f-9f04-ef43783ea726', N'RequiredNumberOfApprovals', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NumberOfApprovals')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('94d3a8a0-540b-585a-92d7-8ea31dbce826', N'NumberOfApprovals', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalVacationsRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('de6288d2-d52a-5383-9b82-8819db6a116c', N'ApprovalVacationsRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalAbsencesRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('831f432a-c3f6-54c9-ab24-45248e9862d5', N'ApprovalAbsencesRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalMovimentsRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5928f6f6-4a1c-544e-b279-4b389e40b0d9', N'ApprovalMovimentsRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalExtraHoursRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('164e4df9-edfd-5e94-b3b3-0c28d63b5912', N'ApprovalExtraHoursRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalNewEmployeesRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('25be6881-769c-530c-8a5d-4780efd7e089', N'ApprovalNewEmployeesRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalEditEmployeesRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4d9ac98b-96ac-5aad-86bf-36ef052982c6', N'ApprovalEditEmployeesRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalDeleteEmployeesRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e7ebe880-7313-5de9-a9fd-057b920af325', N'ApprovalDeleteEmployeesRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeBetweenAccessMovs')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('dbac9ad3-e4b9-5231-8a3e-84783a0a4254', N'TimeBetweenAccessMovs', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticApproveSystemFaults')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c2471b9b-0e6d-585f-ad34-7b00bfbb28f8', N'AutomaticApproveSystemFaults', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'WorkHoursOnlyInScheduleTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7d9bd4b5-666f-518c-a83f-678d0932c78e', N'WorkHoursOnlyInScheduleTime', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalLevelUp')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7c5a43e1-de4b-53f1-88f7-783df4dc56fd', N'ApprovalLevelUp', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AbsenceInNotApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7226649f-8167-5997-9169-c4746eb7ce41', N'AbsenceInNotApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AccessTimeMovimentWithWorkCode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('37ebd621-bf50-5679-8ced-376e2463902b', N'AccessTimeMovimentWithWorkCode', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeIgnoreTaskMovs')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ff5ca17b-1f49-5c57-bb53-6b669660074b', N'TimeIgnoreTaskMovs', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticCloseTask')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1d89f8ac-33ce-526e-b88a-f30a8e53c3f3', N'AutomaticCloseTask', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AutomaticStartAssiduity')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2183fb18-3575-56b9-a48d-54d827e8f0f7', N'AutomaticStartAssiduity', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackagePermitDiscountEffectiveWorkLessThanExpectedWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('867aa008-9c8f-535b-ac88-4837b6ad6ce9', N'HourPackagePermitDiscountEffectiveWorkLessThanExpectedWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'FullEffectiveHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d8c1e601-edfd-5338-b1e0-84be2ab8ce10', N'FullEffectiveHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'IgnoreMovimentsDateGreaterThanToday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('42f08334-30f8-52ac-811f-631af91b579b', N'IgnoreMovimentsDateGreaterThanToday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NeedToBeInZoneForMovimentsBeAccepted')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c3090d47-2ecc-59c3-8bfa-40bf409b31bd', N'NeedToBeInZoneForMovimentsBeAccepted', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'IgnoreSecondsOfMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5e280c68-f53d-57b1-b6a3-e4ceca33ccac', N'IgnoreSecondsOfMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'LoginAD')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('dca84853-6833-578c-810a-3722e259e03c', N'LoginAD', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SendToCloud')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b64a904c-aa4a-59d3-9645-742e1c3d1aed', N'SendToCloud', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'UseMonitor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c0570803-3baf-5905-937a-8275fbaf0925', N'UseMonitor', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageNotCountNightWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4246d311-a8d2-5cc8-889b-80f6bdd7404d', N'HourPackageNotCountNightWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MinExtraHoursWorkDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('fc099cfd-cf91-5790-8476-09b18eca9ee9', N'MinExtraHoursWorkDays', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MaxAbsencesWorkDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('af613293-f039-5fc5-868f-d5b4875ef8e4', N'MaxAbsencesWorkDays', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TypologyExtraHoursOnlyOnDaysWithoutSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('dce537ba-3471-505e-89aa-decd88960b0a', N'TypologyExtraHoursOnlyOnDaysWithoutSchedule', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AddMonthlyAbsence')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f290d9f1-e78b-5ef8-96ff-f6bba7642530', N'AddMonthlyAbsence', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MovimentsDashboardShowOnlyLastMov')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6401b0bc-b47a-590e-a221-ce5389ce6b41', N'MovimentsDashboardShowOnlyLastMov', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MovimentsDashBoardNumberDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bf894f39-eac2-5e75-b31c-5f39c2f05af8', N'MovimentsDashBoardNumberDays', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'StartDayOfPeriod')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8718b17f-71f2-58cc-8fc5-6016aa85846b', N'StartDayOfPeriod', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NumberOfDaysToChangePeriod')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('69c6fa04-3bf6-5423-ab65-221ed5076979', N'NumberOfDaysToChangePeriod', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowEmployeesChangeBackVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d7f1b890-4747-51ac-957a-d04dc93a893a', N'AllowEmployeesChangeBackVacations', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpSsl')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('89c53fbc-bc81-518d-9dfe-f6bd966da82d', N'SmtpSsl', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpUseCredentials')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0f35b18e-21f3-5d70-8e2b-b7f9288e5f14', N'SmtpUseCredentials', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpTimeout')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('44f70e99-53e0-5610-8218-cd3e6d6755d2', N'SmtpTimeout', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'Need2FA')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('20e42bc5-bc0c-5ee8-a010-a5e2f66bbcf3', N'Need2FA', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NumberMinutes2FA')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('35e01391-17b3-53cf-9a32-fa5c7b2c461b', N'NumberMinutes2FA', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'Send2FAByEmail')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5dfeb7d0-35d8-57d8-a459-b73209f1e62a', N'Send2FAByEmail', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'Send2FABySMS')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('18447853-37b8-5587-adff-66446025bb88', N'Send2FABySMS', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpRelay')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('aff9d6f6-29d3-5c66-82d9-7f7c15fb710c', N'SmtpRelay', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SendEmailsInHtml')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7f1b3845-8336-5561-a68d-39540ea30a77', N'SendEmailsInHtml', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalUseDemo')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('36e037fb-9947-5858-9d6b-8873f872f70b', N'PortalUseDemo', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalHideExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('36c4bd53-ba26-5168-88bf-b406472cae6b', N'PortalHideExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalHalfDayVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('977fe5f9-3e9c-5ef7-a1b2-e90faf9dc179', N'PortalHalfDayVacations', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalUnmarkVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5b597175-8972-5adf-8d99-d0c31ef2b814', N'PortalUnmarkVacations', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowBirthdays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d15788cf-ec7c-5122-9a5f-8fe01fbfee59', N'PortalShowBirthdays', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShow3NamesBirthday')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b8b999c3-2440-56d7-8441-ae614e4a5ef9', N'PortalShow3NamesBirthday', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalOnlyViewPersonalData')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f18dc7c0-cf10-56bc-ac37-164d6a4e5496', N'PortalOnlyViewPersonalData', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalDateBirthAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f20afa3b-5e73-5b95-9021-4b7f404900ac', N'PortalDateBirthAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalGenderAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7dac37d4-6026-5084-a0ad-ce40fe87438d', N'PortalGenderAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalMaritalStatusAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1fa6d6c3-6f17-5a16-bad6-e81e08f1a259', N'PortalMaritalStatusAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalIdentityTicketAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c2556c59-78b5-5d20-b6ac-cdabf91e8640', N'PortalIdentityTicketAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalIdentityTicketDateAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('15f1d142-4046-51ae-bec9-0eee1e71edd3', N'PortalIdentityTicketDateAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalIdentityTicketCityAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('174fcbcc-fab6-59f8-aa58-839c9c40b4e3', N'PortalIdentityTicketCityAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalFiscalNumberAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a663b0c6-6679-55c5-93f1-1e0562a72624', N'PortalFiscalNumberAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalSocialSecurityAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('61f2183c-801f-5fdb-a559-51ac2c0451ef', N'PortalSocialSecurityAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalPassportNumberAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('53889c01-4256-5dff-b8df-ccb1596bafa0', N'PortalPassportNumberAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalDependenceNumberAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('9269e565-8c7e-568f-a0ad-bbb7ec00c88f', N'PortalDependenceNumberAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalNumberOfChildsAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ae806185-ccea-5264-8990-f86fa202a308', N'PortalNumberOfChildsAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalNationalityAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b469367b-7e3c-502f-bf0d-27a540703035', N'PortalNationalityAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalAcademicDegreeAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('82682c11-cef3-5d5a-acb0-9516edc4740b', N'PortalAcademicDegreeAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalNibAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ac94974d-3aaf-5837-9b27-70ed804da439', N'PortalNibAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalAddressAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('883288fa-dec6-538f-ba4b-2978259bccb5', N'PortalAddressAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalPostalCodeAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5b4daecc-0a3e-5e66-a7c1-26bd59fd6315', N'PortalPostalCodeAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalCityAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8162593e-cd5a-5509-89c3-43c357b59098', N'PortalCityAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalPersonalHousePhoneAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1a19ffdb-b35b-56e1-a6a3-6a30009d50f4', N'PortalPersonalHousePhoneAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalPersonalMobilePhoneAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f32f2c68-937a-58ef-8852-cb789c44a0ac', N'PortalPersonalMobilePhoneAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalPersonalEmailAutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('fa083d5e-43d1-51c5-8ffe-9c233fa84faa', N'PortalPersonalEmailAutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalEmergencyName1AutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c9ac48f9-9e4f-5835-9f98-12396533b3c0', N'PortalEmergencyName1AutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalEmergencyPhone1AutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('49501067-49c8-5271-afbf-8bc33f3e70df', N'PortalEmergencyPhone1AutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalEmergencyName2AutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b6ba8300-ec1d-5546-8464-e53f2a53a260', N'PortalEmergencyName2AutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalEmergencyPhone2AutomaticApprove')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('fa226da3-21d7-5417-90cb-366bc02a2892', N'PortalEmergencyPhone2AutomaticApprove', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowInfoHumanResources')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4f4e4981-5306-53a2-87c9-69e80a13897a', N'PortalShowInfoHumanResources', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetAlerts')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('80d21363-aa8b-52e0-a507-91c8db16f2f7', N'PortalShowWidgetAlerts', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetNews')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('49700ea6-1dd4-5433-91fe-6a488ce80dca', N'PortalShowWidgetNews', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetMoviments')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('970a1215-765a-53a5-b6be-e2bfffa464f9', N'PortalShowWidgetMoviments', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetOccupation')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8e865eb2-7384-574b-aff1-14acecc9b0b6', N'PortalShowWidgetOccupation', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetContingents')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ee07bdc5-79d5-5a52-bc8e-c18978741022', N'PortalShowWidgetContingents', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetDevices')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4ebf1a1a-0f61-567b-91e8-aa28888df7c4', N'PortalShowWidgetDevices', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetMail')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('90a87042-54f5-5597-a618-695bb7d1711e', N'PortalShowWidgetMail', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetAudit')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('64a5f0c5-9148-56f5-87ab-5ee8879f1b6a', N'PortalShowWidgetAudit', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetComms')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b4177f87-50f8-5ed2-85f9-885ec1651774', N'PortalShowWidgetComms', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetOccupationDevice')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('069ec937-01a5-57b0-a990-e58e96a29dde', N'PortalShowWidgetOccupationDevice', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetExceptions')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('da609626-c80b-5999-b3dd-7dfbda5028f1', N'PortalShowWidgetExceptions', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalShowWidgetOccupationZones')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('517af317-5d07-5037-a75b-987a2817954b', N'PortalShowWidgetOccupationZones', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'LimitDepartmentVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a7691d12-1c1f-57da-a017-ac76fdfbebdc', N'LimitDepartmentVacations', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeMovementsClassifiedWithWorkCode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('99f70ff2-a4d9-5a6e-af51-1855ffa29b2a', N'TimeMovementsClassifiedWithWorkCode', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalOlderVacationsRequired')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('66565ff2-5bb0-557b-83cd-3f98ecfb4750', N'ApprovalOlderVacationsRequired', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsDifferentColorsWhenMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5a48276b-2bc4-5af5-a180-901afdd2a847', N'VacationsDifferentColorsWhenMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsAlertsWhenMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('cf2f60da-2fae-50aa-88c2-fe0edf5c8192', N'VacationsAlertsWhenMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DontAllowCancelApprovedVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e4bf3968-16e1-578f-9957-698be47eb5f0', N'DontAllowCancelApprovedVacations', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalByLevelsExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('344f1827-5bf1-506e-945a-debf22c0cfc3', N'ApprovalByLevelsExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MovementsInToleranceCountToWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a63f0c3b-dad7-5347-ba65-e04df2765312', N'MovementsInToleranceCountToWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowExpectedHoursInAllReportDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8ae18b1d-1b29-521e-8e84-fec5b75c672d', N'ShowExpectedHoursInAllReportDays', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'MovementsInBreakToleranceCountToWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a67fa3f7-d9ca-506e-9b79-20587172b81f', N'MovementsInBreakToleranceCountToWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowSelectAllEmployeesInMobileMultipleMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c7a0a8df-be34-56b4-b6d5-b72669a8f1fb', N'AllowSelectAllEmployeesInMobileMultipleMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AddAbsencesAndExtraHoursInExemptSchedules')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bcc02033-3bd3-5056-9ce2-ad000ebe1cd0', N'AddAbsencesAndExtraHoursInExemptSchedules', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NumberOfMonthsToKeepInEticadataTasksIntegration')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bf76751d-6042-5e1d-a570-540c5198db3e', N'NumberOfMonthsToKeepInEticadataTasksIntegration', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'IgnoreAllMovimentsBetweenSeconds')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5aa15c90-1839-50c0-858c-f8a80f72cb77', N'IgnoreAllMovimentsBetweenSeconds', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowDetailedInformationInOutMobileMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5cf4c3c9-1174-5df3-9c7a-376eccfebeaf', N'ShowDetailedInformationInOutMobileMovements', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'UseScheduleTimeIfMovementsInTolerancePeriod')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1064cb09-ff13-5316-bd82-05a2caece001', N'UseScheduleTimeIfMovementsInTolerancePeriod', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RemoveToleranceTimeFromExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5aee493a-64ad-594e-9ad9-eaffc8817b97', N'RemoveToleranceTimeFromExtraHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundEffectiveWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('628b1e08-9bbd-5903-ab7d-3a582df56fca', N'RoundEffectiveWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundEffectiveWorkUp')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0b636f1a-405b-56cb-b4b8-4128fcf79709', N'RoundEffectiveWorkUp', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundEffectiveWorkTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('47969113-3cfe-5714-bdd0-6fc615d03608', N'RoundEffectiveWorkTime', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundTaskWork')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f45821d7-cfbc-50a3-92b7-323161b03cfa', N'RoundTaskWork', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundTaskWorkUp')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('378f864d-f6da-5c9b-93b0-281e3be7d372', N'RoundTaskWorkUp', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RoundTaskWorkTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('973b809a-11f8-5379-9ba2-c68346afd2d0', N'RoundTaskWorkTime', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowActiveDirectoryLoginPage')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f2d2b684-0b5e-52d2-aeb5-de6eacf1d01e', N'ShowActiveDirectoryLoginPage', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowRhNumberInsteadNumberOnReports')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('46dc0887-b618-5923-b2ad-3e1f138457cf', N'ShowRhNumberInsteadNumberOnReports', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowToSendWarningsToAll')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c750090c-c7ce-51a0-9b12-93b160202bc3', N'AllowToSendWarningsToAll', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'EmployeesOnlyEditWarningsCreatedByThem')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('108543f9-8211-5fb0-8c3a-e4ada80917a0', N'EmployeesOnlyEditWarningsCreatedByThem', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'OnlyAppearWarningsCreatedAndSentToEmployee')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a38c8c73-6afb-5d3d-9219-8c1f127f74e6', N'OnlyAppearWarningsCreatedAndSentToEmployee', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ToleranceTimeDoesNotCountToEffectiveHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('55566499-dfef-5d24-95d8-0ea14a18a3ef', N'ToleranceTimeDoesNotCountToEffectiveHours', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowEmployeesDepartmentInAllReports')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('9e45d8b0-4bfa-5722-8d0a-f98ae06f7e00', N'ShowEmployeesDepartmentInAllReports', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AllowMultipleTasksSimultaneously')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e69ca39f-37b4-51c4-bc2e-2c2da684f323', N'AllowMultipleTasksSimultaneously', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'RequiredMaterialRequestOptions')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('08288521-7d72-5407-88e0-4c69d4242a8f', N'RequiredMaterialRequestOptions', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NumberDaysToJustifyAbsences')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d5148615-3aed-5c58-91d8-81f0c14eaabc', N'NumberDaysToJustifyAbsences', N'0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'AddFullDayAbsenceOnMaxLate')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3fd56126-4b43-5106-8554-0ca581ea93c2', N'AddFullDayAbsenceOnMaxLate', N'False', N'False', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeBetweenMovs')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('50a5fd27-b5e3-5541-8b56-53d42fb8e5a7', N'TimeBetweenMovs', N'5', N'5', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsDays')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d25a1330-bad1-5190-8f32-045e11c8a55c', N'VacationsDays', N'22', N'22', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsCode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('92f2f08d-5f10-5e50-86ce-06d5eb2770db', N'VacationsCode', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'GprsPort')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4b1c1d9d-aa5e-5b48-80b0-d652e0dd45b1', N'GprsPort', N'4368', N'4368', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'TimeCheckMovs')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('fe5cee62-15fc-5941-8f80-1c1286415933', N'TimeCheckMovs', N'2000-01-01 00:00:00', N'2000-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourToChangeDay')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f7d99a38-3ef9-5068-b6d9-ae4ebb36d4ec', N'HourToChangeDay', N'2000-01-01 00:00:00', N'2000-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NrTryConnectionDevices')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7b5c716e-2599-5c66-bac3-b737aab35331', N'NrTryConnectionDevices', N'3', N'3', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ScalesPublishDay')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('82d2e1a7-f42d-52ad-9ec6-d87e71e0b685', N'ScalesPublishDay', N'1', N'1', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ServerPort')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6b5c7a1b-5f32-5c36-a233-8c0c40106863', N'ServerPort', N'8217', N'8217', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDayToUse')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('55663708-9739-502f-82dc-83aefe1394bb', N'HourPackageDayToUse', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDayToUseNegative')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3840099d-50e7-58d4-a06e-220e5f63d2d4', N'HourPackageDayToUseNegative', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'BalanceType')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('9bb61a03-109e-5be4-bd4c-15423d9100bf', N'BalanceType', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'NightWorkCode')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('621b0b2a-b9a8-5f7c-85a5-28d07e5c9ff1', N'NightWorkCode', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DoNotCountExtraHoursBefore')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e254cbbe-e28b-5afe-bc06-fa78a72c88aa', N'DoNotCountExtraHoursBefore', N'2000-01-01 00:00:00', N'2000-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'initHourNightShift')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b7546a31-1422-5a14-a161-e77e39e171b4', N'initHourNightShift', N'2000-01-01 00:00:00', N'2000-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'endHourNightShift')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a6dd5489-27b9-510f-8c7a-b1da944f8fd6', N'endHourNightShift', N'2000-01-01 00:00:00', N'2000-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'timeCheckBefore')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('26af596a-cf8a-5167-8e4a-9899f8457a01', N'timeCheckBefore', N'10', N'10', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PathBackupDB')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('01d854e1-23c2-5744-92e0-0d1dda16826c', N'PathBackupDB', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DBName')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c3d13a69-add5-52f2-87cb-c34b75cfeb61', N'DBName', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'GmtTime')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e20d8700-376a-51af-953e-c629c5763d7e', N'GmtTime', N'GMT Standard Time', N'GMT Standard Time', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DefaultSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2f947170-3907-5a30-86c3-a7d92ceba14b', N'DefaultSchedule', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1bda2ac0-1ab8-554a-9831-c45289fb74bd', N'HourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsTextColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2cb32724-e577-5c58-9282-b1eea1f786c1', N'VacationsTextColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsBackColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2fcde796-6a8b-587d-a8aa-99cbebe14ce8', N'VacationsBackColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DescriptionToAppearInDaysWithoutSchedule')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c54c1a71-22ab-52cb-82ac-19350e390d88', N'DescriptionToAppearInDaysWithoutSchedule', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'WeekendsBackColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('94e33cf7-89f0-5892-9765-ccb343e073bf', N'WeekendsBackColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'WeekendsTextColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a02d9c3e-3fad-5a18-92e2-c03cebddf12c', N'WeekendsTextColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HolidaysBackColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b4130629-285a-5fc4-95e3-23726542770d', N'HolidaysBackColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HolidaysTextColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ed14235d-c27d-5274-a817-2f42f47f4563', N'HolidaysTextColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExceptionsBackColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('acc1357f-d91c-5b15-8fc9-e4cb16ac0628', N'ExceptionsBackColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ExceptionsTextColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('aa0cfa8a-af57-5b91-b5d8-e721e2a57592', N'ExceptionsTextColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalsBackColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('aa310f3f-86d0-545a-b0ba-90291ade4902', N'ApprovalsBackColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ApprovalsTextColor')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('52659bd6-550a-5892-b8bf-0a111225d571', N'ApprovalsTextColor', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpPort')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8e5f65ec-cd8a-5e8c-8c6e-ca476cb471f5', N'SmtpPort', N'25', N'25', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpServer')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('587ac85d-5304-5a46-a2e2-ece9ddf0e060', N'SmtpServer', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpLogin')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1abdf7e6-650f-5aba-91a9-f7def36e2ab6', N'SmtpLogin', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpPassword')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3972bd3d-d94e-53f9-ac52-da3ec1c17b96', N'SmtpPassword', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpEmail')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('f1027380-f425-5fb7-aa62-1e755cbe4e4a', N'SmtpEmail', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'SmtpName')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8b349bd7-c45b-5b22-b34c-4ba4174529c5', N'SmtpName', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'PortalPasswordRegex')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('ae220c67-eb7f-58a4-a5ed-8598f3b38152', N'PortalPasswordRegex', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsTextColorWhenMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('56433ff0-dbc3-5be0-893a-d1a0f1ab6d77', N'VacationsTextColorWhenMovements', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'VacationsBackColorWhenMovements')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4e2b367a-9658-558b-ad6b-1e4e315d140f', N'VacationsBackColorWhenMovements', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CustomReportHeaderText')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('df519686-a7fb-597a-90d3-cf6a71d3bbaf', N'CustomReportHeaderText', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DateOfNextProofOfLife')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6239195c-ca09-5f78-9fda-6146855deb02', N'DateOfNextProofOfLife', N'2999-01-01 00:00:00', N'2999-01-01 00:00:00', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DefaultDomainName')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2675a69f-2aba-5f2b-a4c7-8b4758908472', N'DefaultDomainName', N'', N'', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'ShowBirthdayInformation')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c70e6254-a0eb-59f0-b480-87d40783d372', N'ShowBirthdayInformation', N'True', N'True', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DefaultShowPopupsVacations')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('60fc65b3-fca2-5d97-aa7a-a772514e0268', N'DefaultShowPopupsVacations', N'True', N'True', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'FirstDayOfProcessingExtraHoursUntilAndAfterLimit')
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('6ddb6ff9-5e4c-5037-bc27-dd6da9130c09', N'FirstDayOfProcessingExtraHoursUntilAndAfterLimit', N'1', N'1', GETDATE())
+ GO 
 IF NOT EXISTS (SELECT * FROM [MovimentsType] WHERE [idMovimentsType] = '47dbbf47-5a16-4c7b-85eb-f85f88e83cce')
 INSERT INTO [MovimentsType] ([idMovimentsType], [name], [description], [createdAt]) VALUES ('47dbbf47-5a16-4c7b-85eb-f85f88e83cce', N'Entry Work', N'Entry Work', GETDATE())
  GO 

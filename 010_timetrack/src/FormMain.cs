@@ -94,6 +94,38 @@ namespace time.track
         };
 
         /// <summary>
+        /// The resource (Resx) holding the text of a menu entry whose name is not itself a resource.
+        /// </summary>
+        private static readonly Dictionary<ListMenus, string> menuTexts = new Dictionary<ListMenus, string>
+        {
+            { ListMenus.MovimentsDashboard, "Dashboard" },
+            { ListMenus.EmployeesSchedule, "EmployeesSchedules" },
+            { ListMenus.EmployeesWorkResume, "MonthlyWorkResume" },
+            { ListMenus.EmployeesWorkResumeExtraHours, "ExtraHours" },
+            { ListMenus.ReportBalances, "Balances" },
+            { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ExtraHoursDetails" },
+            { ListMenus.ReportScales, "ConsultScales" },
+            { ListMenus.ReportMonthSchedule, "MonthlyPlan" },
+            { ListMenus.ReportYearSchedule, "AnnualScale" },
+            { ListMenus.SearchAndEditDevices, "SearchAndEditTerminals" },
+            { ListMenus.ReportConstructionsCostCenter, "LocationByCostCenters" },
+            { ListMenus.ReportConstructionsEmployees, "HoursOfWorkOfAnEmployeeByLocationAndCostCenter" },
+            { ListMenus.ReportMealAllowance, "MealAllowance" },
+            { ListMenus.ReportExtraHours, "ExtraHours" },
+            { ListMenus.ReportExtraHoursDetails, "ExtraHoursDetails" },
+            { ListMenus.ReportAbsenteeism, "Absenteeism" },
+            { ListMenus.ReportAllMovs, "AllMovementsOfEmployees" },
+            { ListMenus.ReportWorkResume, "ReportSimpleDayResume" },
+            { ListMenus.ReportEfectiveWork, "EffectiveWorkHours" },
+            { ListMenus.ReportEmployeeDayResumeWithoutSchedule, "DayResumeWithoutSchedule" },
+            { ListMenus.PatrolRoute, "Routes" },
+            { ListMenus.ReportEmployeesSector, "HoursOfEmployeesBySectors" },
+            { ListMenus.ReportTaskSector, "HoursOfTasksBySectors" },
+            { ListMenus.ReportMachinesSector, "MachineHoursBySector" },
+            { ListMenus.ReportSectorTime, "HoursPerSector" },
+        };
+
+        /// <summary>
         /// The menu of the screens: one node per ListMenus entry whose screen is in the program, the
         /// entry in its Tag.
         /// </summary>
@@ -139,7 +171,8 @@ namespace time.track
             foreach (ListMenus menu in Enum.GetValues(typeof(ListMenus)))
             {
                 if (GetScreenType(menu) == null) continue;
-                string text = Resx.ResourceManager.GetString(menu.ToString(), culture);
+                string key;
+                string text = Resx.ResourceManager.GetString(menuTexts.TryGetValue(menu, out key) ? key : menu.ToString(), culture);
                 TreeNode node = new TreeNode(string.IsNullOrEmpty(text) ? menu.ToString() : text);
                 node.Name = menu.ToString();
                 node.Tag = menu;

@@ -10,6 +10,7 @@ using System.Globalization;
 using DevExpress.XtraGrid.Views.Grid;
 
 using time.track.logic;
+using time.track.logic.Resources.Localization;
 
 // Formulario que mostra a lista de SS
 
@@ -186,9 +187,8 @@ namespace time.track {
                 string employeeTax = DataRows[0]["EmployeeTax"].ToString();
                 string enableValue = DataRows[0]["Enable"].ToString();
 
-                // Enable is read back as text: only "Sim" checks the box, and any other value
-                // unchecks it.
-                bool enableChecked = enableValue == "Sim" ? true : false;
+                // Enable is read back as text: the bit column reads "True" when enabled.
+                bool enableChecked = enableValue == bool.TrueString ? true : false;
 
                 idSelectedSS = id;
                 textEditCode.Text = code;
@@ -199,6 +199,12 @@ namespace time.track {
                 textEditEmployeeTax.Text = employeeTax;
                 checkEditEnable.Checked = enableChecked;
             }
+        }
+
+        // Fecha o ecrã
+        private void simpleButtonCancel_Click(object sender, EventArgs e) {
+            if ( main != null )
+                main.removeXtraUserControl(this);
         }
 
         //Eliminar SS
@@ -325,6 +331,7 @@ namespace time.track {
             this.simpleButtonSave.Name = "simpleButtonSave";
             this.simpleButtonSave.Click += new System.EventHandler(this.simpleButtonSave_Click);
             this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
             this.simpleButtonClean.Name = "simpleButtonClean";
             this.simpleButtonClean.Click += new System.EventHandler(this.simpleButtonClean_Click);
             this.simpleButtonDel.Name = "simpleButtonDel";
@@ -340,6 +347,59 @@ namespace time.track {
             this.layoutControlMain.Controls.Add(this.simpleButtonClean);
             this.layoutControlMain.Controls.Add(this.simpleButtonDel);
             this.layoutControlMain.Controls.Add(this.gridControl1);
+            this.textEditCode.Name = "textEditCode";
+            this.textEditDescription.Name = "textEditDescription";
+            this.textEditCompanyTax.Name = "textEditCompanyTax";
+            this.textEditEmployeeTax.Name = "textEditEmployeeTax";
+            this.checkEditEnable.Name = "checkEditEnable";
+            this.checkEditEnable.Properties.Caption = Resx.Enable;
+            this.gridControl1.Name = "gridControl1";
+            this.gridColumnCode.Caption = Resx.Code;
+            this.gridColumnDescription.Caption = Resx.Description;
+            this.gridColumnCompanyTax.Caption = "Taxa entidade";
+            this.gridColumnEmployeeTax.Caption = "Taxa colaborador";
+            this.gridColumnEnable.Caption = Resx.Enable;
+            this.gridColumnCode.Visible = true;
+            this.gridColumnDescription.Visible = true;
+            this.gridColumnCompanyTax.Visible = true;
+            this.gridColumnEmployeeTax.Visible = true;
+            this.gridColumnEnable.Visible = true;
+            this.simpleButtonSave.Text = Resx.Save;
+            this.simpleButtonCancel.Text = Resx.Cancel;
+            this.simpleButtonClean.Text = Resx.Clean;
+            this.simpleButtonDel.Text = Resx.Delete;
+            this.groupControlMain.Text = Resx.SocialSecurity;
+            this.layoutControlItem3.Control = this.textEditCode;
+            this.layoutControlItem3.Text = Resx.Code;
+            this.layoutControlItem4.Control = this.textEditDescription;
+            this.layoutControlItem4.Text = Resx.Description;
+            this.layoutControlItem10.Control = this.textEditCompanyTax;
+            this.layoutControlItem10.Text = this.gridColumnCompanyTax.Caption;
+            this.layoutControlItem6.Control = this.textEditEmployeeTax;
+            this.layoutControlItem6.Text = this.gridColumnEmployeeTax.Caption;
+            this.layoutControlItem9.Control = this.checkEditEnable;
+            this.layoutControlItem9.TextVisible = false;
+            this.layoutControlItem1.Control = this.simpleButtonSave;
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem8.Control = this.simpleButtonClean;
+            this.layoutControlItem8.TextVisible = false;
+            this.layoutControlItem11.Control = this.simpleButtonDel;
+            this.layoutControlItem11.TextVisible = false;
+            this.layoutControlItem2.Control = this.simpleButtonCancel;
+            this.layoutControlItem2.TextVisible = false;
+            this.layoutControlItem5.Control = this.gridControl1;
+            this.layoutControlItem5.TextVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+                this.layoutControlItem3,
+                this.layoutControlItem4,
+                this.layoutControlItem10,
+                this.layoutControlItem6,
+                this.layoutControlItem9,
+                this.layoutControlItem1,
+                this.layoutControlItem8,
+                this.layoutControlItem11,
+                this.layoutControlItem2,
+                this.layoutControlItem5});
             this.layoutControlMain.Root = this.layoutControlGroup1;
             this.layoutControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControlMain.Resize += new System.EventHandler(this.layoutControlMain_Resize);

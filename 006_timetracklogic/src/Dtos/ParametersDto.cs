@@ -7,6 +7,7 @@ namespace time.track.logic.Dtos
     /// logic. Members with no initializer start at the type default (0, false or null), so a
     /// freshly built instance has every such feature switched off and every such limit at zero.
     /// </summary>
+    [Serializable]
     public class ParametersDto
     {
         public int SyncDevicesDate { get; set; }

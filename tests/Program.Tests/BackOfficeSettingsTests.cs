@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The back office's settings screens (parameters, vacations, alerts, alarms, Social Security)
+    /// opened from FormMain's menu, begun behind the licence gate as FormMainTests begins FormMain.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficeSettingsTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public BackOfficeSettingsTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void MenuShowsTheEntriesTextsFromTheResources()
+        {
+            Dictionary<string, string> texts = null;
+            RunFormMain("menu", form => texts = form.treeViewMenu.Nodes.Cast<TreeNode>().ToDictionary(n => n.Name, n => n.Text));
+
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.EmployeesSchedules, texts["EmployeesSchedule"]);
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.Parameters, texts["Parameters"]);
+        }
+
+        [Fact]
+        public void SocialSecurityEntersTwoRegimesAndAnEnabledOneReadsBackEnabled()
+        {
+            List<string> messages = null;
+            DataTable rows = null;
+            bool enabledShown = false;
+            RunFormMain("ss", form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.SocialSecurity);
+                Fill(screen, "textEditCode", "11", "textEditDescription", "Regime geral", "textEditCompanyTax", "23.75", "textEditEmployeeTax", "11");
+                Find<CheckEdit>(screen, "checkEditEnable").Checked = true;
+                Click(screen, "simpleButtonSave");
+                Fill(screen, "textEditCode", "12", "textEditDescription", "Independentes", "textEditCompanyTax", "0", "textEditEmployeeTax", "21.4");
+                Click(screen, "simpleButtonSave");
+                // An empty description is refused: nothing is saved.
+                Fill(screen, "textEditCode", "13", "textEditDescription", "");
+                Click(screen, "simpleButtonSave");
+
+                GridControl grid = Find<GridControl>(screen, "gridControl1");
+                rows = (DataTable)grid.DataSource;
+                GridView view = (GridView)grid.MainView;
+                view.FocusedRowHandle = view.LocateByValue("Code", "11");
+                Application.DoEvents();
+                grid.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+                enabledShown = Find<CheckEdit>(screen, "checkEditEnable").Checked;
+            }, m => messages = m);
+
+            Assert.Equal(new[] { "Independentes", "Regime geral" }, rows.Rows.Cast<DataRow>().Select(r => r["description"].ToString()).OrderBy(d => d));
+            Assert.True(enabledShown);
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void VacationsConfigurationAddsTwoRowsAndSavesTheParameters()
+        {
+            DataTable rows = null;
+            string refused = null;
+            List<string> messages = null;
+            RunFormMain("vacations", form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.VacationsConfigurations);
+                Fill(screen, "spinEditStartYear", "1", "spinEditEndYear", "5", "spinEditDaysToAdd", "1");
+                Click(screen, "simpleButtonAddVacationsConfiguration");
+                Fill(screen, "spinEditStartYear", "6", "spinEditEndYear", "10", "spinEditDaysToAdd", "2");
+                Click(screen, "simpleButtonAddVacationsConfiguration");
+                rows = (DataTable)Find<GridControl>(screen, "gridControl2").DataSource;
+
+                Fill(screen, "textEditVacationsDays", "");
+                Click(screen, "simpleButtonSave");
+                refused = Find<TextEdit>(screen, "textEditVacationsDays").ErrorText;
+                Fill(screen, "textEditVacationsDays", "25", "textEditVacationsCode", "FER");
+                Click(screen, "simpleButtonSave");
+            }, m => messages = m);
+
+            Assert.Equal(new[] { 1, 6 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["firstYear"])));
+            Assert.Equal(2, Convert.ToInt32(rows.Rows[1]["numberDaysToAdd"]));
+            Assert.False(string.IsNullOrEmpty(refused));
+            Assert.Single(messages);
+            Assert.Equal(25, Parametro.appLogic.Logic.Parameters.ParametersDto.VacationsDays);
+            Assert.Equal("FER", Parametro.appLogic.Logic.Parameters.ParametersDto.VacationsCode);
+        }
+
+        #region Helpers
+
+        /// <summary>
+        /// Begins where Startup.Main goes on past its licence gate and the login (the logic on a new
+        /// database, its parameters loaded), opens FormMain and runs the job on its thread; the message
+        /// boxes shown meanwhile are answered Yes/OK and their texts given to messagesShown.
+        /// </summary>
+        private void RunFormMain(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
+        {
+            Assert.True(Licence.NeedToRegister());
+
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.DefaultLookAndFeel = "The Bezier";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(name)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+
+            List<string> messages = new List<string>();
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, a) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired).ToList())
+                    {
+                        messages.Add(BoxText(box));
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                };
+                try
+                {
+                    timer.Start();
+                    using (FormMain form = new FormMain(p))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        job(form);
+                        form.Close();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "FormMain is waiting");
+            if (error != null)
+            {
+                throw new Exception("FormMain failed", error);
+            }
+            if (messagesShown != null)
+            {
+                messagesShown(messages);
+            }
+        }
+
+        private static T Find<T>(Control screen, string name) where T : Control
+        {
+            return Descendants(screen).OfType<T>().Single(c => c.Name == name);
+        }
+
+        /// <summary>Types values into the named editors (name, value, name, value...).</summary>
+        private static void Fill(Control screen, params string[] edits)
+        {
+            for (int i = 0; i < edits.Length; i += 2)
+            {
+                Control c = Descendants(screen).Single(d => d.Name == edits[i]);
+                if (c is SpinEdit) ((SpinEdit)c).Value = decimal.Parse(edits[i + 1]);
+                else ((BaseEdit)c).EditValue = edits[i + 1];
+            }
+            Application.DoEvents();
+        }
+
+        private static void Click(Control screen, string button)
+        {
+            Find<SimpleButton>(screen, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static string BoxText(Form box)
+        {
+            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(f => (string)f.GetValue(box)).FirstOrDefault(t => t != null && t != box.Text);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        #endregion
+    }
+}
