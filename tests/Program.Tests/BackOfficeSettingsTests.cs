@@ -102,6 +102,34 @@ namespace Program.Tests
             Assert.Equal("FER", Parametro.appLogic.Logic.Parameters.ParametersDto.VacationsCode);
         }
 
+        [Fact]
+        public void AlarmsAddTwoThroughTheDetailAndAnUnnamedOneIsRefused()
+        {
+            DataTable rows = null;
+            bool unnamedStaysOpen = false;
+            RunFormMain("alarms", form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Buzzer);
+                foreach (string name in new[] { "Entrada", "Saida" })
+                {
+                    Click(screen, "simpleButtonNew");
+                    Control detail = form.xtraTabControlMain.SelectedTabPage.Controls[0];
+                    Fill(detail, "textEditName", name, "spinEditSecondsToPlay", "10");
+                    Click(detail, "simpleButtonSave");
+                }
+                Click(screen, "simpleButtonNew");
+                Control unnamed = form.xtraTabControlMain.SelectedTabPage.Controls[0];
+                Click(unnamed, "simpleButtonSave");
+                unnamedStaysOpen = !unnamed.IsDisposed;
+                rows = (DataTable)Find<GridControl>(screen, "gridControlSearchAlarms").DataSource;
+            });
+
+            Assert.Equal(new[] { "Entrada", "Saida" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            Assert.Equal(10, Convert.ToInt32(rows.Rows[1]["secondsToPlay"]));
+            Assert.True(Convert.ToBoolean(rows.Rows[0]["allDevices"]));
+            Assert.True(unnamedStaysOpen);
+        }
+
         #region Helpers
 
         /// <summary>

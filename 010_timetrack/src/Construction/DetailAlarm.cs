@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
 using time.track.utils;
 
 namespace time.track.Construction
@@ -54,10 +58,24 @@ namespace time.track.Construction
         public DetailAlarm()
         {
             InitializeComponent();
+            InitializeForm();
         }
 
         private void InitializeForm()
         {
+            groupControl1.Text = Resx.Buzzer;
+            layoutControlItemName.Text = "*" + Resx.Name;
+            layoutControlItem4.Text = Resx.Hour;
+            layoutControlItemDate.Text = Resx.Date;
+            layoutControlItem6.Text = Resx.DaysToRepeat;
+            layoutControlItem7.Text = Resx.RingingTimeS;
+            layoutControlItem10.Text = Resx.Relay;
+            layoutControlItem9.Text = Resx.Devices;
+            checkEditActive.Properties.Caption = Resx.ActiveM;
+            checkEditRepeat.Properties.Caption = Resx.Repeat;
+            checkEditAllDevices.Properties.Caption = Resx.AllM;
+            simpleButtonSave.Text = Resx.Save;
+            simpleButtonClose.Text = Resx.Close;
         }
 
         /// <summary>
@@ -82,10 +100,29 @@ namespace time.track.Construction
         }
 
         /// <summary>
-        ///     Validar database do form
+        ///     Validar database do form: the name is required; the alarm is saved (added when new)
+        ///     as the portal's AddAlarm saves it. Throws when it is not saved, so the editor stays open.
         /// </summary>
         private void ValidateAlarm()
         {
+            BaseEditValidating(textEditName);
+            if (dxErrorProvider1.HasErrors)
+            {
+                throw new InvalidOperationException(Resx.PleaseFillOutTheFieldOfAssignmentName);
+            }
+
+            checkedComboBoxEdit.RefreshEditValue();
+            string daysToRepeat = string.Join(";", checkedComboBoxEdit.Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value.ToString()));
+            string devices = checkEditAllDevices.Checked ? "" : string.Join(";", checkedComboBoxEditToDevices.Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value.ToString()));
+            DateTime date = dateEdit.EditValue == null ? DateTime.Today : dateEdit.DateTime;
+            string result = Parametro.appLogic.Logic.DbMethods.AddOrUpdateAlarm(oidAlarm, textEditName.Text, timeEdit.Time.ToString("HH:mm"), date,
+                checkEditActive.Checked ? 1 : 0, checkEditRepeat.Checked ? 1 : 0, daysToRepeat, Convert.ToInt32(spinEditSecondsToPlay.Value),
+                checkEditAllDevices.Checked, devices, Convert.ToInt32(spinEditRelay.Value));
+            if (result == "-2" || result == "-3")
+            {
+                XtraMessageBox.Show(oidAlarm == "-1" ? Resx.ErrorAddBuzzer : Resx.ErrorUpdateBuzzer, Resx.Buzzer, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw new InvalidOperationException(result);
+            }
         }
 
         /// <summary>
@@ -94,6 +131,14 @@ namespace time.track.Construction
         /// <param name="value"></param>
         private void BaseEditValidating(BaseEdit value)
         {
+            if (value.EditValue == null || value.EditValue.ToString().Trim() == "")
+            {
+                dxErrorProvider1.SetError(value, Resx.ThisFieldIsRequired);
+            }
+            else
+            {
+                dxErrorProvider1.SetError(value, "");
+            }
         }
 
         private void simpleButtonSave_Click(object sender, EventArgs e)
@@ -107,7 +152,15 @@ namespace time.track.Construction
             }
             catch (Exception ex)
             {
+                Shared.Log.Debug("Alarm not saved: " + ex.Message);
             }
+        }
+
+        private void checkEditRepeat_CheckedChanged(object sender, EventArgs e)
+        {
+            // A repeated alarm rings on the days chosen; otherwise on its date.
+            checkedComboBoxEdit.Enabled = checkEditRepeat.Checked;
+            dateEdit.Enabled = !checkEditRepeat.Checked;
         }
 
         private void checkEditAllDevices_CheckedChanged(object sender, EventArgs e)
@@ -117,7 +170,7 @@ namespace time.track.Construction
             if (checkEditAllDevices.Checked)
             {
                 checkedComboBoxEditToDevices.Enabled = false;
-                checkedComboBoxEditToDevices.Text = StringExpressGestao.ToDevicesAllAlarm;
+                checkedComboBoxEditToDevices.Text = Resx.AllM;
             }
             else
             {
@@ -127,83 +180,81 @@ namespace time.track.Construction
         }
 
         /// <summary>
-        /// Loads the uc_alarms row with this OID into the form, or new-alarm defaults when no row
+        /// Loads the Alarm row with this OID into the form, or new-alarm defaults when no row
         /// is found. Any exception leaves the form as filled so far. Returns 0 on every path.
         /// </summary>
         public int AddAlarmDataToForm(string oid)
         {
             var result = 0;
+            oidAlarm = string.IsNullOrEmpty(oid) ? "-1" : oid;
             try
             {
-                var ta = new uc_alarmsTableAdapter();
-               
-                
-                    var dt = ta.GetDataByOID(oid);
-                    if (dt != null && dt.Count > 0)
+                // The days of the week (1 Sunday .. 7 Saturday, as the service reads them) and the
+                // devices the alarm can ring on.
+                checkedComboBoxEdit.Properties.SeparatorChar = ';';
+                checkedComboBoxEdit.Properties.Items.Clear();
+                string[] days = { Resx.Sunday, Resx.Monday, Resx.Tuesday, Resx.Wednesday, Resx.Thursday, Resx.Friday, Resx.Saturday };
+                for (int d = 0; d < days.Length; d++)
+                {
+                    checkedComboBoxEdit.Properties.Items.Add(new CheckedListBoxItem((d + 1).ToString(), days[d]));
+                }
+                checkedComboBoxEditToDevices.Properties.SeparatorChar = ';';
+                checkedComboBoxEditToDevices.Properties.Items.Clear();
+                DataTable devices = Parametro.appLogic.Logic.DbMethods.getAllDevices();
+                if (devices != null)
+                {
+                    foreach (DataRow device in devices.Rows)
                     {
-                        timeEdit.EditValue = dt[0].time;
-                        spinEditSecondsToPlay.EditValue = dt[0].secondsToPlay;
-                        spinEditRelay.EditValue = dt[0].relayOut;
-                        // Both flags are stored as integers, and only 1 reads as true.
-                        checkEditRepeat.EditValue = dt[0].repeateAlarm == 1;
-                        checkEditActive.EditValue = dt[0].active == 1;
+                        checkedComboBoxEditToDevices.Properties.Items.Add(new CheckedListBoxItem(device["idDevices"].ToString(), device["name"].ToString()));
+                    }
+                }
 
-                        checkEditAllDevices.EditValue = dt[0].ToDevices == "*";
+                var dt = Parametro.appLogic.Logic.DbMethods.getAlarmByID(oidAlarm);
+                if (oidAlarm != "-1" && dt != null && dt.Rows.Count > 0)
+                {
+                    DataRow row = dt.Rows[0];
+                    textEditName.EditValue = row["name"].ToString();
+                    DateTime time;
+                    timeEdit.EditValue = DateTime.TryParse(row["time"].ToString(), out time) ? DateTime.Today.Add(time.TimeOfDay) : DateTime.Now;
+                    dateEdit.EditValue = row["date"] == DBNull.Value ? DateTime.Today : Convert.ToDateTime(row["date"]);
+                    spinEditSecondsToPlay.EditValue = Convert.ToInt32(row["secondsToPlay"]);
+                    spinEditRelay.EditValue = Convert.ToInt32(row["relay"]);
+                    checkEditRepeat.Checked = Convert.ToBoolean(row["repeat"]);
+                    checkEditActive.Checked = Convert.ToBoolean(row["active"]);
+                    checkedComboBoxEdit.EditValue = row["daysToRepeat"].ToString();
 
-                        // This uses Contains, unlike the exact match above. A list holding "*"
-                        // anywhere, such as "S1,*", therefore also ends up as all devices.
-                        if (dt[0].ToDevices.Contains("*"))
-                        {
-                            checkEditAllDevices.Checked = true;
-                            checkedComboBoxEditToDevices.Enabled = false;
-                            checkedComboBoxEditToDevices.Text = StringExpressGestao.ToDevicesAllAlarm;
-                        }
-                        else
-                        {
-                            checkEditAllDevices.Checked = false;
-                            checkedComboBoxEditToDevices.Enabled = true;
-
-                            // The split on commas does no trimming: "S1, S2" yields "S1" and "
-                            // S2", and each is passed as is to getDevicesByName.
-                            List<String> list = dt[0].ToDevices.Split(',').ToList();
-
-                            checkedComboBoxEditToDevices.Properties.Items.Clear();
-
-                            DeviceVisualization deviceVisualization = new DeviceVisualization();
-
-                            foreach (var itt in list)
-                            {
-
-                                var device = deviceVisualization.getDevicesByName(itt);
-                                checkedComboBoxEditToDevices.Properties.Items.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(device.serial_number, device.serial_number));
-                            }
-                            // Items use serial_number as their value, so an entry shows checked
-                            // only where the stored name equals its serial number.
-                            checkedComboBoxEditToDevices.EditValue = dt[0].ToDevices;
-                        }
-                       
+                    if (Convert.ToBoolean(row["allDevices"]))
+                    {
+                        checkEditAllDevices.Checked = true;
+                        checkedComboBoxEditToDevices.Enabled = false;
+                        checkedComboBoxEditToDevices.Text = Resx.AllM;
                     }
                     else
                     {
-                        // New alarm defaults: current time, 30 seconds, relay 60, repeat and
-                        // active on, all devices.
-                        timeEdit.EditValue = DateTime.Now;
-                        spinEditSecondsToPlay.EditValue = 30;
-                        spinEditRelay.EditValue = 60;
-                        checkEditRepeat.EditValue = true;
-                        checkEditActive.EditValue = true;
-                        checkEditAllDevices.Checked = true;
-                        checkedComboBoxEditToDevices.Text = StringExpressGestao.ToDevicesAllAlarm;
-
-                        checkedComboBoxEditToDevices.Properties.Items.Clear();
-
-                        checkedComboBoxEditToDevices.Properties.Items.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(StringExpressGestao.ToDevicesAllAlarm, StringExpressGestao.ToDevicesAllAlarm));
+                        checkEditAllDevices.Checked = false;
+                        checkedComboBoxEditToDevices.Enabled = true;
+                        checkedComboBoxEditToDevices.EditValue = row["devicesIds"].ToString();
                     }
-
-                
+                }
+                else
+                {
+                    // New alarm defaults: current time, 30 seconds, relay 60, repeat and
+                    // active on, every day, all devices.
+                    timeEdit.EditValue = DateTime.Now;
+                    dateEdit.EditValue = DateTime.Today;
+                    spinEditSecondsToPlay.EditValue = 30;
+                    spinEditRelay.EditValue = 60;
+                    checkEditRepeat.EditValue = true;
+                    checkEditActive.EditValue = true;
+                    checkedComboBoxEdit.CheckAll();
+                    checkEditAllDevices.Checked = true;
+                    checkedComboBoxEditToDevices.Text = Resx.AllM;
+                }
+                checkEditRepeat_CheckedChanged(null, null);
             }
             catch (Exception ex)
             {
+                Shared.Log.Error("AddAlarmDataToForm", ex);
             }
 
             return result;
@@ -262,6 +313,52 @@ namespace time.track.Construction
             layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
             spinEditRelay = new SpinEdit();
             layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+            groupControl1.Name = "groupControl1";
+            groupControl1.Dock = DockStyle.Fill;
+            layoutControl1.Name = "layoutControl1";
+            layoutControl1.Dock = DockStyle.Fill;
+            textEditName.Name = "textEditName";
+            dateEdit.Name = "dateEdit";
+            timeEdit.Name = "timeEdit";
+            checkEditActive.Name = "checkEditActive";
+            checkEditRepeat.Name = "checkEditRepeat";
+            checkedComboBoxEdit.Name = "checkedComboBoxEdit";
+            spinEditSecondsToPlay.Name = "spinEditSecondsToPlay";
+            checkEditAllDevices.Name = "checkEditAllDevices";
+            checkedComboBoxEditToDevices.Name = "checkedComboBoxEditToDevices";
+            spinEditRelay.Name = "spinEditRelay";
+            simpleButtonSave.Name = "simpleButtonSave";
+            simpleButtonClose.Name = "simpleButtonClose";
+            layoutControlItemName.Control = textEditName;
+            layoutControlItem4.Control = timeEdit;
+            layoutControlItemDate.Control = dateEdit;
+            layoutControlItem5.Control = checkEditRepeat;
+            layoutControlItem5.TextVisible = false;
+            layoutControlItem6.Control = checkedComboBoxEdit;
+            layoutControlItem7.Control = spinEditSecondsToPlay;
+            layoutControlItem10.Control = spinEditRelay;
+            layoutControlItem8.Control = checkEditAllDevices;
+            layoutControlItem8.TextVisible = false;
+            layoutControlItem9.Control = checkedComboBoxEditToDevices;
+            layoutControlItem3.Control = checkEditActive;
+            layoutControlItem3.TextVisible = false;
+            layoutControlItem1.Control = simpleButtonSave;
+            layoutControlItem1.TextVisible = false;
+            layoutControlItem2.Control = simpleButtonClose;
+            layoutControlItem2.TextVisible = false;
+            layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+                layoutControlItemName, layoutControlItem4, layoutControlItemDate, layoutControlItem5, layoutControlItem6,
+                layoutControlItem7, layoutControlItem10, layoutControlItem8, layoutControlItem9, layoutControlItem3,
+                emptySpaceItem7, layoutControlItem1, layoutControlItem2, emptySpaceItem2 });
+            layoutControl1.Controls.AddRange(new Control[] {
+                textEditName, timeEdit, dateEdit, checkEditRepeat, checkedComboBoxEdit, spinEditSecondsToPlay,
+                spinEditRelay, checkEditAllDevices, checkedComboBoxEditToDevices, checkEditActive, simpleButtonSave, simpleButtonClose });
+            layoutControl1.Root = layoutControlGroup1;
+            groupControl1.Controls.Add(layoutControl1);
+            Controls.Add(groupControl1);
+            Name = "DetailAlarm";
+            Size = new System.Drawing.Size(520, 460);
+            checkEditRepeat.CheckedChanged += checkEditRepeat_CheckedChanged;
             simpleButtonClose.Click += simpleButtonClose_Click;
             simpleButtonSave.Click += simpleButtonSave_Click;
             checkEditAllDevices.CheckedChanged += checkEditAllDevices_CheckedChanged;
