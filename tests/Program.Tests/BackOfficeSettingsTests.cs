@@ -130,6 +130,44 @@ namespace Program.Tests
             Assert.True(unnamedStaysOpen);
         }
 
+        [Fact]
+        public void AlertsAddTwoForAnEmployeeAndOneWithoutEmployeesIsRefused()
+        {
+            DataTable rows = null, watched = null;
+            string refused = null;
+            RunFormMain("alerts", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string idDepartment = db.addDepartment("", "Obras", "", "D1", "");
+                string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana Silva"), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", DateTime.Today.AddYears(-1)));
+
+                Control screen = form.OpenScreen(ListMenus.Alerts);
+                foreach (string name in new[] { "Atrasos", "Faltas" })
+                {
+                    Click(screen, "simpleButtonNew");
+                    Control detail = form.xtraTabControlMain.SelectedTabPage.Controls[0];
+                    Fill(detail, "textEditName", name, "spinEditProperties", "3");
+                    Find<LookUpEdit>(detail, "lookUpEditType").EditValue = "85c40452-0eb8-40b8-a3b1-2ab9791e5391";
+                    Find<DevExpress.XtraTreeList.TreeList>(detail, "treeList1").GetNodeList().Single(n => n.GetValue("name").ToString() == "Ana Silva").Checked = true;
+                    Click(detail, "simpleButtonSave");
+                }
+                Click(screen, "simpleButtonNew");
+                Control alone = form.xtraTabControlMain.SelectedTabPage.Controls[0];
+                Fill(alone, "textEditName", "Sem colaboradores");
+                Find<LookUpEdit>(alone, "lookUpEditType").EditValue = "85c40452-0eb8-40b8-a3b1-2ab9791e5391";
+                Click(alone, "simpleButtonSave");
+                refused = Find<PopupContainerEdit>(alone, "popupContainerEditEmployees").ErrorText;
+
+                rows = (DataTable)Find<GridControl>(screen, "gridControlAlerts").DataSource;
+                watched = db.getEmployeesAlertsByAlerts(rows.Rows[1]["idAlerts"].ToString());
+            });
+
+            Assert.Equal(new[] { "Atrasos", "Faltas" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            Assert.Equal("3", rows.Rows[0]["properties"].ToString());
+            Assert.Single(watched.Rows);
+            Assert.False(string.IsNullOrEmpty(refused));
+        }
+
         #region Helpers
 
         /// <summary>
