@@ -168,6 +168,35 @@ namespace Program.Tests
             Assert.False(string.IsNullOrEmpty(refused));
         }
 
+        [Fact]
+        public void ParametersSaveTwoSettingsAndAnEmptyCompanyNameIsRefused()
+        {
+            string refused = null, shownAgain = null;
+            List<string> messages = null;
+            RunFormMain("parameters", form =>
+            {
+                Parametro.appParameters.RootFolder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName + "/";
+                Control screen = form.OpenScreen(ListMenus.Parameters);
+                Fill(screen, "textEditCompanyName", "");
+                Click(screen, "simpleButtonSave");
+                refused = Find<TextEdit>(screen, "textEditCompanyName").ErrorText;
+
+                Fill(screen, "textEditCompanyName", "Gamma Obras", "textEditSmtpServer", "127.0.0.1", "spinEditSmtpPort", "2525");
+                Find<CheckEdit>(screen, "checkEditPHC").Checked = true;
+                Click(screen, "simpleButtonSave");
+                ((Configurations)screen).Refresh();
+                shownAgain = Find<TextEdit>(screen, "textEditCompanyName").Text;
+            }, m => messages = m);
+
+            Assert.False(string.IsNullOrEmpty(refused));
+            Assert.Single(messages);
+            Assert.Equal("Gamma Obras", shownAgain);
+            Assert.Equal("Gamma Obras", Parametro.appLogic.Logic.Parameters.ParametersDto.CompanyName);
+            Assert.Equal("127.0.0.1", Parametro.appLogic.Logic.Parameters.ParametersDto.SmtpServer);
+            Assert.Equal(2525, Parametro.appLogic.Logic.Parameters.ParametersDto.SmtpPort);
+            Assert.True(Parametro.appParameters.PHC);
+        }
+
         #region Helpers
 
         /// <summary>
