@@ -79,6 +79,16 @@ namespace time.track
         public DetailPatrolRoute()
         {
             InitializeComponent();
+            // The points and events a route can have: the lookups list them.
+            dtPatrolPoints = Parametro.appLogic.Logic.DbMethods.GetPatrolPoints("");
+            dtPatrolEvents = Parametro.appLogic.Logic.DbMethods.GetPatrolEvents("");
+            lookUpEditPatrolPoints.Properties.DataSource = dtPatrolPoints;
+            lookUpEditPatrolPoints.Properties.ValueMember = "idPatrolPoints";
+            lookUpEditPatrolPoints.Properties.DisplayMember = "name";
+            lookUpEditPatrolEvents.Properties.DataSource = dtPatrolEvents;
+            lookUpEditPatrolEvents.Properties.ValueMember = "idPatrolEvents";
+            lookUpEditPatrolEvents.Properties.DisplayMember = "name";
+            AddPatrolRouteDataToForm("");
         }
 
         public void setFormMainReference(FormMain fm)
@@ -86,9 +96,57 @@ namespace time.track
             this.main = fm;
         }
 
+        /// <summary>
+        /// Shows the route of this id with its points and events; an empty id starts a new route.
+        /// Returns 0 when shown, -1 when the route is not found.
+        /// </summary>
         public int AddPatrolRouteDataToForm(string id)
         {
-            return 0;
+            idPatrolRoute = id ?? "";
+            update = idPatrolRoute != "";
+            dtPatrolRoutePoints = NewRouteTable("idPatrolRoutePoints", "idPatrolPoints", "patrolPoints");
+            dtPatrolRouteEvents = NewRouteTable("idPatrolRouteEvents", "idPatrolEvents", "patrolEvents");
+            textEditName.Text = "";
+            textEditName.Enabled = true;
+            int result = 0;
+            if (update)
+            {
+                DataTable dt = Parametro.appLogic.Logic.DbMethods.GetPatrolRoute(idPatrolRoute);
+                if (dt == null || dt.Rows.Count == 0)
+                {
+                    result = -1;
+                }
+                else
+                {
+                    textEditName.Text = dt.Rows[0]["name"].ToString();
+                    foreach (DataRow row in Parametro.appLogic.Logic.DbMethods.GetPatrolRoutePoints(idPatrolRoute).Rows)
+                    {
+                        dtPatrolRoutePoints.Rows.Add(row["idPatrolRoutePoints"].ToString(), idPatrolRoute, row["idPatrolPoints"].ToString(), row["name"].ToString(), row["card"].ToString());
+                    }
+                    foreach (DataRow row in Parametro.appLogic.Logic.DbMethods.GetPatrolRouteEvents(idPatrolRoute).Rows)
+                    {
+                        dtPatrolRouteEvents.Rows.Add(row["idPatrolRouteEvents"].ToString(), idPatrolRoute, row["idPatrolEvents"].ToString(), row["name"].ToString(), row["card"].ToString());
+                    }
+                }
+            }
+            gridControlPatrolRoutePoints.DataSource = dtPatrolRoutePoints;
+            gridControlPatrolRouteEvents.DataSource = dtPatrolRouteEvents;
+            ShowCorrectCheckboxes();
+            return result;
+        }
+
+        /// <summary>
+        /// The table of the points (or events) of the route the grid shows.
+        /// </summary>
+        private static DataTable NewRouteTable(string idColumn, string idItemColumn, string prefix)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add(idColumn, typeof(string));
+            table.Columns.Add("idPatrolRoute", typeof(string));
+            table.Columns.Add(idItemColumn, typeof(string));
+            table.Columns.Add(prefix + "Name", typeof(string));
+            table.Columns.Add(prefix + "Card", typeof(string));
+            return table;
         }
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
@@ -105,23 +163,71 @@ namespace time.track
         {
             if (string.IsNullOrEmpty(textEditName.Text))
             {
-                dxErrorProvider1.SetError(textEditName, main.resourceManager.GetString("descriptionCostCenterField"), ErrorType.Critical);
+                // The resources hold no text under descriptionCostCenterField: the required-field
+                // text is shown instead.
+                dxErrorProvider1.SetError(textEditName, main.resourceManager.GetString("descriptionCostCenterField") ?? time.track.logic.Resources.Localization.Resx.YouHaveToFillInTheNameField, ErrorType.Critical);
                 textEditName.Select();
             }
         }
 
+        /// <summary>
+        /// Saves the route (a new one, or the name of the one shown) and its points and events in
+        /// the order listed. A name is required and no other route may have it.
+        /// </summary>
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            
-        }
+            dxErrorProvider1.ClearErrors();
+            ControlValidation();
+            if (dxErrorProvider1.HasErrors)
+            {
+                return;
+            }
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            if (!update)
+            {
+                string id = db.AddPatrolRoute(textEditName.Text);
+                if (id == "0" || id == "-1")
+                {
+                    XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorAddRoute, time.track.logic.Resources.Localization.Resx.Routes, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                idPatrolRoute = id;
+            }
+            else if (db.ChangePatrolRoute(idPatrolRoute, textEditName.Text) < 0)
+            {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorUpdateRoute, time.track.logic.Resources.Localization.Resx.Routes, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
-        private void ShowCorrectCheckboxes()
-        {
+            db.DeletePatrolRoutePointsByPatrolRoute(idPatrolRoute);
+            foreach (DataRow row in dtPatrolRoutePoints.Rows)
+            {
+                db.AddPatrolRoutePoints(idPatrolRoute, row["idPatrolPoints"].ToString());
+            }
+            db.DeletePatrolRouteEventsByPatrolRoute(idPatrolRoute);
+            foreach (DataRow row in dtPatrolRouteEvents.Rows)
+            {
+                db.AddPatrolRouteEvents(idPatrolRoute, row["idPatrolEvents"].ToString());
+            }
+            XtraMessageBox.Show(update ? time.track.logic.Resources.Localization.Resx.SuccessUpdateRoute : time.track.logic.Resources.Localization.Resx.SuccessAddRoute, time.track.logic.Resources.Localization.Resx.Routes, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            AddPatrolRouteDataToForm(idPatrolRoute);
         }
 
         /// <summary>
-        /// Appends the chosen checkpoint to the route's table. idPatrolRoute and the lookup value
-        /// must both parse as integers, or int.Parse throws. The value must also match a row in
+        /// The grids show the names and cards of the points and events; their ids stay hidden.
+        /// </summary>
+        private void ShowCorrectCheckboxes()
+        {
+            gridColumnIdPatrolRoutePoints.Visible = false;
+            gridColumnPatrolPointsNumber.Visible = false;
+            gridColumnIdPatrolRouteEvents.Visible = false;
+            gridColumnPatrolEventsNumber.Visible = false;
+            gridColumnIdPatrolEvents.Visible = false;
+            gridColumnIdPatrolPoints.Visible = false;
+        }
+
+        /// <summary>
+        /// Appends the chosen checkpoint to the route's table. The value must match a row in
         /// dtPatrolPoints, since indexing [0] on an empty Select result throws. The same point can
         /// be added more than once.
         /// </summary>
@@ -130,10 +236,12 @@ namespace time.track
             if (lookUpEditPatrolPoints.EditValue != null)
             {
                 DataRow newRow = dtPatrolRoutePoints.NewRow();
-                newRow["IdPatrolRoute"] = int.Parse(idPatrolRoute);
-                newRow["IdPatrolPoints"] = int.Parse(lookUpEditPatrolPoints.EditValue.ToString());
-                string pointName = dtPatrolPoints.Select($"IdPatrolPoints = {lookUpEditPatrolPoints.EditValue.ToString()}")[0]["PointName"].ToString();
-                newRow["PointName"] = pointName;
+                // The ids are GUIDs (text), compared quoted.
+                newRow["IdPatrolRoute"] = idPatrolRoute;
+                newRow["IdPatrolPoints"] = lookUpEditPatrolPoints.EditValue.ToString();
+                DataRow point = dtPatrolPoints.Select($"IdPatrolPoints = '{lookUpEditPatrolPoints.EditValue.ToString()}'")[0];
+                newRow["patrolPointsName"] = point["name"].ToString();
+                newRow["patrolPointsCard"] = point["card"].ToString();
                 dtPatrolRoutePoints.Rows.Add(newRow);
                 // Once a point or event has been added, the route name can no longer be edited.
                 textEditName.Enabled = false;
@@ -152,19 +260,19 @@ namespace time.track
         }
 
         /// <summary>
-        /// Appends the chosen event to the route's table. idPatrolRoute and the lookup value must
-        /// both parse as integers, and the value must match a row in dtPatrolEvents, or indexing
-        /// [0] throws. Duplicates are allowed.
+        /// Appends the chosen event to the route's table. The value must match a row in
+        /// dtPatrolEvents, or indexing [0] throws. Duplicates are allowed.
         /// </summary>
         private void AddPatrolRouteEvent_to_Table(object sender, EventArgs e)
         {
             if (lookUpEditPatrolEvents.EditValue != null)
             {
                 DataRow newRow = dtPatrolRouteEvents.NewRow();
-                newRow["IdPatrolRoute"] = int.Parse(idPatrolRoute);
-                newRow["IdPatrolEvents"] = int.Parse(lookUpEditPatrolEvents.EditValue.ToString());
-                string eventName = dtPatrolEvents.Select($"IdPatrolEvents = {lookUpEditPatrolEvents.EditValue.ToString()}")[0]["EventName"].ToString();
-                newRow["EventName"] = eventName;
+                newRow["IdPatrolRoute"] = idPatrolRoute;
+                newRow["IdPatrolEvents"] = lookUpEditPatrolEvents.EditValue.ToString();
+                DataRow patrolEvent = dtPatrolEvents.Select($"IdPatrolEvents = '{lookUpEditPatrolEvents.EditValue.ToString()}'")[0];
+                newRow["patrolEventsName"] = patrolEvent["name"].ToString();
+                newRow["patrolEventsCard"] = patrolEvent["card"].ToString();
                 dtPatrolRouteEvents.Rows.Add(newRow);
                 textEditName.Enabled = false;
             }

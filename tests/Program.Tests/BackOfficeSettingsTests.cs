@@ -197,6 +197,36 @@ namespace Program.Tests
             Assert.True(Parametro.appParameters.PHC);
         }
 
+        [Fact]
+        public void PatrolRouteSavesTwoPointsAndAnUnnamedRouteIsRefused()
+        {
+            string refused = null;
+            DataTable points = null, routes = null;
+            RunFormMain("patrol", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                db.AddPatrolPoints("Portão", "100");
+                db.AddPatrolPoints("Armazém", "200");
+                Control screen = form.OpenScreen(ListMenus.PatrolRoute);
+                LookUpEdit lookUp = Find<LookUpEdit>(screen, "lookUpEditPatrolPoints");
+                foreach (DataRow point in ((DataTable)lookUp.Properties.DataSource).Rows)
+                {
+                    lookUp.EditValue = point["idPatrolPoints"].ToString();
+                    Click(screen, "simpleButtonAddPatrolRoutePoints");
+                }
+                Click(screen, "simpleButtonSave");
+                refused = Find<TextEdit>(screen, "textEditName").ErrorText;
+                Fill(screen, "textEditName", "Ronda noturna");
+                Click(screen, "simpleButtonSave");
+                routes = db.GetPatrolRoute("");
+                points = db.GetPatrolRoutePoints(routes.Rows[0]["idPatrolRoute"].ToString());
+            });
+
+            Assert.False(string.IsNullOrEmpty(refused));
+            Assert.Equal("Ronda noturna", routes.Rows.Cast<DataRow>().Single()["name"]);
+            Assert.Equal(new[] { "Armazém", "Portão" }, points.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+        }
+
         #region Helpers
 
         /// <summary>
