@@ -1165,6 +1165,25 @@ INSERT INTO [AlertsType] ([idAlertType], [name], [description], [createdAt]) VAL
 IF NOT EXISTS (SELECT * FROM [AlertsType] WHERE [idAlertType] = '08d8268f-7d1f-4cc5-9380-0238302a9f36')
 INSERT INTO [AlertsType] ([idAlertType], [name], [description], [createdAt]) VALUES ('08d8268f-7d1f-4cc5-9380-0238302a9f36', N'Entry Exit Dependencies', N'Entry Exit Dependencies', GETDATE())
  GO 
+-- The rules of the services' scales whose GUIDs the code names (the portal's AddServices).
+IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa0')
+INSERT INTO [ScalesRules] ([idScalesRules], [name]) VALUES ('8dad6c65-83f4-4890-a8e4-e6164ab7daa0', N'Weekly hours')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa1')
+INSERT INTO [ScalesRules] ([idScalesRules], [name]) VALUES ('8dad6c65-83f4-4890-a8e4-e6164ab7daa1', N'Monthly hours')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa2')
+INSERT INTO [ScalesRules] ([idScalesRules], [name]) VALUES ('8dad6c65-83f4-4890-a8e4-e6164ab7daa2', N'Hours of rest between shifts')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa3')
+INSERT INTO [ScalesRules] ([idScalesRules], [name]) VALUES ('8dad6c65-83f4-4890-a8e4-e6164ab7daa3', N'Days of rest between different shifts')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa4')
+INSERT INTO [ScalesRules] ([idScalesRules], [name]) VALUES ('8dad6c65-83f4-4890-a8e4-e6164ab7daa4', N'Days of mandatory rest after working days')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa5')
+INSERT INTO [ScalesRules] ([idScalesRules], [name]) VALUES ('8dad6c65-83f4-4890-a8e4-e6164ab7daa5', N'Birthdays')
+ GO 
 IF NOT EXISTS (SELECT * FROM [Department] WHERE [idDepartment] = '623e6c22-5f51-469d-851e-818b95d5bf33')
 INSERT INTO [Department] ([idDepartment], [name], [description]) VALUES ('623e6c22-5f51-469d-851e-818b95d5bf33', N'Department', N'Default department')
  GO 

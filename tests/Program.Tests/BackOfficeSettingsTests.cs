@@ -227,6 +227,46 @@ namespace Program.Tests
             Assert.Equal(new[] { "Armazém", "Portão" }, points.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
         }
 
+        [Fact]
+        public void ServicesSaveAServiceWithTwoSchedulesAndAnUnnamedOneIsRefused()
+        {
+            string refused = null, name = null;
+            DataTable schedules = null;
+            RunFormMain("services", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                DateTime t = new DateTime(1900, 1, 1);
+                foreach (string schedule in new[] { "Manhã", "Tarde" })
+                {
+                    LogicDatabase.Call(db, "addSchedules", ("name", schedule), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(8)), ("exitHour", t.AddHours(16)),
+                        ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", schedule.Substring(0, 1)), ("code", schedule), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+                }
+                Control screen = form.OpenScreen(ListMenus.Services);
+                Click(screen, "simpleButtonSave");
+                refused = Find<TextEdit>(screen, "textEditName").ErrorText;
+                Fill(screen, "textEditName", "Vigilância", "spinEditMinUsers", "1", "spinEditMaxUsers", "4");
+                Click(screen, "simpleButtonSave");
+
+                LookUpEdit lookUp = Find<LookUpEdit>(screen, "lookUpEditSchedule");
+                foreach (DataRow row in ((DataTable)lookUp.Properties.DataSource).Select("name IN ('Manhã', 'Tarde')"))
+                {
+                    lookUp.EditValue = row["idSchedules"].ToString();
+                    Find<CheckEdit>(screen, "checkEditMon").Checked = true;
+                    Fill(screen, "spinEditEmployeesNumber", "2");
+                    Click(screen, "simpleButtonAddSchedule");
+                }
+                Click(screen, "simpleButtonSave");
+                // Saved, the screen reads the service back from the database.
+                name = Find<TextEdit>(screen, "textEditName").Text;
+                schedules = (DataTable)Find<GridControl>(screen, "gridControl1").DataSource;
+            });
+
+            Assert.False(string.IsNullOrEmpty(refused));
+            Assert.Equal("Vigilância", name);
+            Assert.Equal(new[] { "Manhã", "Tarde" }, schedules.Rows.Cast<DataRow>().Select(r => r["schedule"].ToString()));
+            Assert.All(schedules.Rows.Cast<DataRow>(), r => Assert.Equal(2, Convert.ToInt32(r["numberOfEmpl"])));
+        }
+
         #region Helpers
 
         /// <summary>

@@ -140,6 +140,59 @@ namespace time.track.Construction
         public DetailServices()
         {
             InitializeComponent();
+            InitializeLanguageResource();
+            // The schedules, rules and skills a service can have: the lookups list them.
+            lookUpEditSchedule.Properties.DataSource = Parametro.appLogic.Logic.DbMethods.getAllSchedules("", true);
+            lookUpEditSchedule.Properties.ValueMember = "idSchedules";
+            lookUpEditSchedule.Properties.DisplayMember = "name";
+            lookUpEditScalesRules.Properties.DataSource = Parametro.appLogic.Logic.DbMethods.GetScalesRules();
+            lookUpEditScalesRules.Properties.ValueMember = "idScalesRules";
+            lookUpEditScalesRules.Properties.DisplayMember = "name";
+            checkedComboBoxEditSkills.Properties.DataSource = Parametro.appLogic.Logic.DbMethods.getAllSkills();
+            checkedComboBoxEditSkills.Properties.ValueMember = "idSkill";
+            checkedComboBoxEditSkills.Properties.DisplayMember = "name";
+            simpleButtonSave.Click += simpleButtonSave_Click;
+            simpleButtonClose.Click += simpleButtonClose_Click;
+            simpleButtonAddSchedule.Click += OnAddSchedule;
+            simpleButtonEditSchedule.Click += OnEditSchedule;
+            simpleButtonDeleteSchedule.Click += OnDeleteSchedule;
+            simpleButtonAddRule.Click += OnAddRule;
+            simpleButtonEditRule.Click += OnEditRule;
+            simpleButtonDeleteRule.Click += OnDeleteRule;
+            gridView1.FocusedRowChanged += (s, e) => OnScheduleChanged(s, e);
+            gridViewScalesServicesRules.FocusedRowChanged += (s, e) => OnRuleChanged(s, e);
+            AddDataToForm("");
+        }
+
+        public void InitializeLanguageResource()
+        {
+            groupControl1.Text = time.track.logic.Resources.Localization.Resx.Services;
+            layoutControlItemName.Text = "*" + time.track.logic.Resources.Localization.Resx.Name;
+            layoutControlItem5.Text = time.track.logic.Resources.Localization.Resx.Description;
+            layoutControlItem6.Text = "Skills";
+            layoutControlItem3.Text = time.track.logic.Resources.Localization.Resx.MinNoOfEmployees;
+            layoutControlItem4.Text = time.track.logic.Resources.Localization.Resx.MaxNoOfEmployees;
+            layoutControlItemNumberOfHoursPerWorkingDay.Text = "Horas por dia de trabalho";
+            layoutControlItem9.Text = time.track.logic.Resources.Localization.Resx.Schedule;
+            layoutControlItem10.Text = time.track.logic.Resources.Localization.Resx.Effective;
+            layoutControlItemNumberOfHoursCompensation.Text = "Horas de compensação";
+            layoutControlItemValue1.Text = time.track.logic.Resources.Localization.Resx.Rules;
+            checkEditMon.Properties.Caption = time.track.logic.Resources.Localization.Resx.Monday;
+            checkEditTue.Properties.Caption = time.track.logic.Resources.Localization.Resx.Tuesday;
+            checkEditWed.Properties.Caption = time.track.logic.Resources.Localization.Resx.Wednesday;
+            checkEditThu.Properties.Caption = time.track.logic.Resources.Localization.Resx.Thursday;
+            checkEditFri.Properties.Caption = time.track.logic.Resources.Localization.Resx.Friday;
+            checkEditSat.Properties.Caption = time.track.logic.Resources.Localization.Resx.Saturday;
+            checkEditSun.Properties.Caption = time.track.logic.Resources.Localization.Resx.Sunday;
+            checkEditHol.Properties.Caption = time.track.logic.Resources.Localization.Resx.Holidays;
+            simpleButtonSave.Text = time.track.logic.Resources.Localization.Resx.Save;
+            simpleButtonClose.Text = time.track.logic.Resources.Localization.Resx.Close;
+            simpleButtonAddSchedule.Text = time.track.logic.Resources.Localization.Resx.Add;
+            simpleButtonEditSchedule.Text = time.track.logic.Resources.Localization.Resx.Edit;
+            simpleButtonDeleteSchedule.Text = time.track.logic.Resources.Localization.Resx.Delete;
+            simpleButtonAddRule.Text = time.track.logic.Resources.Localization.Resx.Add;
+            simpleButtonEditRule.Text = time.track.logic.Resources.Localization.Resx.Edit;
+            simpleButtonDeleteRule.Text = time.track.logic.Resources.Localization.Resx.Delete;
         }
 
         /// <summary>
@@ -198,8 +251,230 @@ namespace time.track.Construction
             {
 
             }
+            LoadServiceDetails();
             
             return sucess;
+        }
+
+        /// <summary>
+        /// The service's numbers of employees and skills, and the tables of its schedules and
+        /// rules (empty for a new service).
+        /// </summary>
+        private void LoadServiceDetails()
+        {
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            bool stored = !string.IsNullOrEmpty(idScalesServices);
+            if (stored)
+            {
+                DataTable dt = db.GetScalesServices(idScalesServices);
+                if (dt != null && dt.Rows.Count > 0)
+                {
+                    spinEditMinUsers.EditValue = dt.Rows[0]["minEmpQuant"] == DBNull.Value ? 0 : Convert.ToInt32(dt.Rows[0]["minEmpQuant"]);
+                    spinEditMaxUsers.EditValue = dt.Rows[0]["maxEmpQuant"] == DBNull.Value ? 0 : Convert.ToInt32(dt.Rows[0]["maxEmpQuant"]);
+                    spinEditNumberOfHoursPerWorkingDay.EditValue = time.track.utils.Shared.SharedUtils.GetInt(dt.Rows[0]["numberOfHoursPerWorkingDay"], 0);
+                }
+                DataTable skills = db.GetAllSkillsByService(idScalesServices);
+                checkedComboBoxEditSkills.EditValue = skills == null ? "" : string.Join(",", skills.Rows.Cast<DataRow>().Select(r => r["idSkill"].ToString()));
+            }
+            else
+            {
+                textEditName.Text = "";
+                textEditDescription.Text = "";
+            }
+
+            _dtScalesSchedules = stored ? db.GetScalesServicesSchedulesInfo(idScalesServices) : null;
+            if (_dtScalesSchedules == null)
+            {
+                _dtScalesSchedules = new DataTable();
+                foreach (string column in new[] { "idScalesServicesSchedules", "idSchedules", "schedule" })
+                {
+                    _dtScalesSchedules.Columns.Add(column, typeof(string));
+                }
+                foreach (string column in new[] { "seg", "ter", "qua", "qui", "sex", "sab", "dom", "fer" })
+                {
+                    _dtScalesSchedules.Columns.Add(column, typeof(bool));
+                }
+                _dtScalesSchedules.Columns.Add("numberOfEmpl", typeof(int));
+                _dtScalesSchedules.Columns.Add("numberOfHoursCompensation", typeof(int));
+            }
+            gridControl1.DataSource = _dtScalesSchedules;
+
+            _dtScalesServicesRules = new DataTable();
+            foreach (string column in new[] { "idScalesServicesRules", "idScalesRules", "restrictions", "description", "textColor", "backColor" })
+            {
+                _dtScalesServicesRules.Columns.Add(column, typeof(string));
+            }
+            DataTable rules = stored ? db.GetScalesServicesRules(idScalesServices) : null;
+            if (rules != null)
+            {
+                foreach (DataRow rule in rules.Rows)
+                {
+                    _dtScalesServicesRules.Rows.Add(rule["idScalesServicesRules"].ToString(), rule["idScalesRules"].ToString(), rule["restrictions"].ToString(),
+                        RuleDescription(rule["idScalesRules"].ToString(), rule["restrictions"].ToString()), rule["textColor"].ToString(), rule["backColor"].ToString());
+                }
+            }
+            gridControlScalesServicesRules.DataSource = _dtScalesServicesRules;
+        }
+
+        /// <summary>
+        /// The text of a rule with its values, as the portal's services page writes it.
+        /// </summary>
+        private static string RuleDescription(string idScalesRules, string restrictions)
+        {
+            string[] values = restrictions.Split('|');
+            switch (idScalesRules.ToLower())
+            {
+                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa0": return String.Format("{0} horas semanais", values[0]);
+                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa1": return String.Format("{0} horas mensais", values[0]);
+                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa2": return String.Format("{0} horas de descanso entre turnos", values[0]);
+                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa3": return String.Format("{0} dias de descanso entre turnos", values[0]);
+                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa4": return String.Format("{0} dia(s) de descanso obrigatório após {1} dia(s) de trabalho", values.Length > 1 ? values[1] : "", values[0]);
+                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa5": return time.track.logic.Resources.Localization.Resx.Birthdays;
+                default: return "";
+            }
+        }
+
+        /// <summary>
+        /// Saves the service (a new one, or the one shown) as the portal's services page does, then
+        /// its schedules, rules and skills. A name is required.
+        /// </summary>
+        private void simpleButtonSave_Click(object sender, EventArgs e)
+        {
+            dxErrorProvider1.ClearErrors();
+            if (textEditName.Text == string.Empty)
+            {
+                dxErrorProvider1.SetError(textEditName, time.track.logic.Resources.Localization.Resx.IntroduceName, ErrorType.Critical);
+                return;
+            }
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string idRevAdmin = "34ecb278-a5de-463c-b623-f35231f15a07";
+            int minEmp = Convert.ToInt32(spinEditMinUsers.Value);
+            int maxEmp = Convert.ToInt32(spinEditMaxUsers.Value);
+            int hoursPerDay = Convert.ToInt32(spinEditNumberOfHoursPerWorkingDay.Value);
+            bool added = string.IsNullOrEmpty(idScalesServices);
+            if (added)
+            {
+                string id = db.AddScalesServices(idRevAdmin, textEditName.Text, 0, textEditDescription.Text, minEmp, maxEmp, 12, 12, "0", "", "",
+                    "623e6c22-5f51-469d-851e-818b95d5bf33", "", DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", hoursPerDay);
+                if (id == "-1" || string.IsNullOrEmpty(id))
+                {
+                    XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorAddingService, time.track.logic.Resources.Localization.Resx.Services, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                idScalesServices = id;
+            }
+            else if (db.UpdateScalesServices(idScalesServices, idRevAdmin, textEditName.Text, 0, textEditDescription.Text, minEmp, maxEmp, 12, 12, "0", "", "",
+                "623e6c22-5f51-469d-851e-818b95d5bf33", "", DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", hoursPerDay) == -1)
+            {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorUpdatingService, time.track.logic.Resources.Localization.Resx.Services, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            db.DelAllScaleServiceSchedules(idScalesServices);
+            foreach (DataRow row in _dtScalesSchedules.Rows)
+            {
+                db.AddScaleServiceSchedules(idScalesServices, row["idSchedules"].ToString(), Flag(row["seg"]), Flag(row["ter"]), Flag(row["qua"]), Flag(row["qui"]),
+                    Flag(row["sex"]), Flag(row["sab"]), Flag(row["dom"]), false, Flag(row["fer"]), false, time.track.utils.Shared.SharedUtils.GetInt(row["numberOfEmpl"], 0),
+                    time.track.utils.Shared.SharedUtils.GetInt(row["numberOfHoursCompensation"], 0));
+            }
+            db.DeleteScalesServicesRules(idScalesServices);
+            foreach (DataRow row in _dtScalesServicesRules.Rows)
+            {
+                db.AddScalesServicesRules(idScalesServices, row["idScalesRules"].ToString(), row["restrictions"].ToString(), row["textColor"].ToString(), row["backColor"].ToString());
+            }
+            string skills = Convert.ToString(checkedComboBoxEditSkills.EditValue) ?? "";
+            db.UpdateServSkill(idScalesServices, skills.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).ToList());
+
+            XtraMessageBox.Show(added ? time.track.logic.Resources.Localization.Resx.ServiceAddedSuccessfully : time.track.logic.Resources.Localization.Resx.ServiceUpdatedSuccessfully, time.track.logic.Resources.Localization.Resx.Services, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            AddDataToForm(idScalesServices);
+        }
+
+        private static bool Flag(object value)
+        {
+            return value != DBNull.Value && Convert.ToBoolean(value);
+        }
+
+        private void simpleButtonClose_Click(object sender, EventArgs e)
+        {
+            if (main != null)
+            {
+                main.removeXtraUserControl(this);
+            }
+        }
+
+        /// <summary>
+        /// Puts the schedule, days and numbers of the editors in a row of the schedules' table.
+        /// </summary>
+        private void FillScheduleRow(DataRow row)
+        {
+            row["idSchedules"] = lookUpEditSchedule.EditValue.ToString();
+            row["schedule"] = lookUpEditSchedule.Text;
+            row["seg"] = checkEditMon.Checked;
+            row["ter"] = checkEditTue.Checked;
+            row["qua"] = checkEditWed.Checked;
+            row["qui"] = checkEditThu.Checked;
+            row["sex"] = checkEditFri.Checked;
+            row["sab"] = checkEditSat.Checked;
+            row["dom"] = checkEditSun.Checked;
+            row["fer"] = checkEditHol.Checked;
+            row["numberOfEmpl"] = Convert.ToInt32(spinEditEmployeesNumber.Value);
+            row["numberOfHoursCompensation"] = Convert.ToInt32(spinEditNumberOfHoursCompensation.Value);
+        }
+
+        private void OnAddSchedule(object sender, EventArgs e)
+        {
+            if (lookUpEditSchedule.EditValue == null)
+            {
+                dxErrorProvider1.SetError(lookUpEditSchedule, time.track.logic.Resources.Localization.Resx.ThisFieldIsRequired, ErrorType.Critical);
+                return;
+            }
+            DataRow row = _dtScalesSchedules.NewRow();
+            row["idScalesServicesSchedules"] = Guid.NewGuid().ToString();
+            FillScheduleRow(row);
+            _dtScalesSchedules.Rows.Add(row);
+        }
+
+        private void OnEditSchedule(object sender, EventArgs e)
+        {
+            DataRow row = gridView1.GetFocusedDataRow();
+            if (row != null && lookUpEditSchedule.EditValue != null)
+            {
+                FillScheduleRow(row);
+            }
+        }
+
+        private void OnDeleteSchedule(object sender, EventArgs e)
+        {
+            DataRow row = gridView1.GetFocusedDataRow();
+            if (row != null)
+            {
+                _dtScalesSchedules.Rows.Remove(row);
+            }
+        }
+
+        private string RuleRestrictions()
+        {
+            return Convert.ToInt32(spinEditValue1.Value) + "|" + Convert.ToInt32(spinEditValue2.Value);
+        }
+
+        private void OnAddRule(object sender, EventArgs e)
+        {
+            if (lookUpEditScalesRules.EditValue == null)
+            {
+                dxErrorProvider1.SetError(lookUpEditScalesRules, time.track.logic.Resources.Localization.Resx.ThisFieldIsRequired, ErrorType.Critical);
+                return;
+            }
+            string idRule = lookUpEditScalesRules.EditValue.ToString();
+            _dtScalesServicesRules.Rows.Add(Guid.NewGuid().ToString(), idRule, RuleRestrictions(), RuleDescription(idRule, RuleRestrictions()), "", "");
+        }
+
+        private void OnDeleteRule(object sender, EventArgs e)
+        {
+            DataRow row = gridViewScalesServicesRules.GetFocusedDataRow();
+            if (row != null)
+            {
+                _dtScalesServicesRules.Rows.Remove(row);
+            }
         }
 
 
@@ -319,19 +594,63 @@ namespace time.track.Construction
             simpleButtonDeleteRule.Enabled = false;
         }
 
+        /// <summary>
+        /// The rule shown takes the rule and values of the editors.
+        /// </summary>
         private void OnEditRule(object sender, System.EventArgs e)
         {
+            DataRow row = gridViewScalesServicesRules.GetFocusedDataRow();
+            if (row == null || lookUpEditScalesRules.EditValue == null)
+            {
+                return;
+            }
+            row["idScalesRules"] = lookUpEditScalesRules.EditValue.ToString();
+            row["restrictions"] = RuleRestrictions();
+            row["description"] = RuleDescription(row["idScalesRules"].ToString(), row["restrictions"].ToString());
         }
 
+        /// <summary>
+        /// The rule chosen in the grid goes to the editors, to be changed or deleted.
+        /// </summary>
         private void OnRuleChanged(object sender, System.EventArgs e)
         {
-           
-           
+            DataRow row = gridViewScalesServicesRules.GetFocusedDataRow();
+            if (row == null)
+            {
+                ResetRuleButtons(sender, e);
+                return;
+            }
+            lookUpEditScalesRules.EditValue = row["idScalesRules"].ToString();
+            string[] values = row["restrictions"].ToString().Split('|');
+            spinEditValue1.EditValue = time.track.utils.Shared.SharedUtils.GetInt(values[0], 0);
+            spinEditValue2.EditValue = values.Length > 1 ? time.track.utils.Shared.SharedUtils.GetInt(values[1], 0) : 0;
+            simpleButtonEditRule.Enabled = true;
+            simpleButtonDeleteRule.Enabled = true;
         }
 
+        /// <summary>
+        /// The schedule chosen in the grid goes to the editors, to be changed or deleted.
+        /// </summary>
         private void OnScheduleChanged(object sender, System.EventArgs e)
         {
-            
+            DataRow row = gridView1.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
+            lookUpEditSchedule.EditValue = row["idSchedules"].ToString();
+            checkEditMon.Checked = Flag(row["seg"]);
+            checkEditTue.Checked = Flag(row["ter"]);
+            checkEditWed.Checked = Flag(row["qua"]);
+            checkEditThu.Checked = Flag(row["qui"]);
+            checkEditFri.Checked = Flag(row["sex"]);
+            checkEditSat.Checked = Flag(row["sab"]);
+            checkEditSun.Checked = Flag(row["dom"]);
+            checkEditHol.Checked = Flag(row["fer"]);
+            spinEditEmployeesNumber.EditValue = time.track.utils.Shared.SharedUtils.GetInt(row["numberOfEmpl"], 0);
+            spinEditNumberOfHoursCompensation.EditValue = time.track.utils.Shared.SharedUtils.GetInt(row["numberOfHoursCompensation"], 0);
+            simpleButtonEditSchedule.Enabled = true;
+            simpleButtonDeleteSchedule.Enabled = true;
         }
 
         private void OnSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
