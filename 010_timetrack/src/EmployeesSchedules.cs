@@ -4,8 +4,10 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using time.track.logic;
 
@@ -108,7 +110,165 @@ namespace time.track
 			// Must run after InitializeComponent, because it writes captions onto controls that
 			// call creates.
 			InitializeLanguageResource();
+			LoadDepartments();
+			LoadSchedules();
+			dateEditBeginDate.DateTime = DateTime.Today;
+			dateEditEndDate.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.DaysInMonth(DateTime.Today.Year, DateTime.Today.Month));
+			dateEditBeginDate.EditValueChanged += (s, e) => RefreshEmployees();
+			dateEditEndDate.EditValueChanged += (s, e) => RefreshEmployees();
+			lookUpEditSchedule.EditValueChanged += (s, e) => RefreshEmployees();
+			LoadRegistry();
 		}
+
+		#region Data
+
+		/// <summary>
+		/// The tree of the departments under one node of all of them. A node's Tag is
+		/// { collect (1: the node is a department, 0: only its children count), id, name, type }.
+		/// </summary>
+		private void LoadDepartments()
+		{
+			// The nodes get their Tag once added: their images are asked for after the load.
+			treeListDepartment.GetStateImage -= treeListDepartment_GetStateImage;
+			treeListDepartment.BeginUnboundLoad();
+			treeListDepartment.ClearNodes();
+			TreeListNode all = treeListDepartment.AppendNode(new object[] { "", 3, Traducao.Departamento, "" }, null);
+			all.Tag = new ArrayList { "0", "", Traducao.Departamento, "3" };
+			DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+			if (departments != null)
+			{
+				foreach (DataRow row in departments.Rows)
+				{
+					TreeListNode node = treeListDepartment.AppendNode(new object[] { row["idDepartment"].ToString(), 0, row["name"].ToString(), "" }, all);
+					node.Tag = new ArrayList { "1", row["idDepartment"].ToString(), row["name"].ToString(), "0" };
+				}
+			}
+			treeListDepartment.EndUnboundLoad();
+			treeListDepartment.GetStateImage += treeListDepartment_GetStateImage;
+			treeListDepartment.RefreshStateImages();
+		}
+
+		/// <summary>
+		/// The schedules to give; none chosen is the system's default schedule.
+		/// </summary>
+		private void LoadSchedules()
+		{
+			lookUpEditSchedule.Properties.DataSource = Parametro.appLogic.Logic.DbMethods.getAllSchedules("", true);
+			lookUpEditSchedule.Properties.ValueMember = "idSchedules";
+			lookUpEditSchedule.Properties.DisplayMember = "name";
+		}
+
+		/// <summary>
+		/// The schedule chosen, or the system's default one.
+		/// </summary>
+		private string GetSchedule()
+		{
+			return lookUpEditSchedule.EditValue != null && lookUpEditSchedule.EditValue.ToString() != "" ? lookUpEditSchedule.EditValue.ToString() : Parametro.appLogic.Logic.Parameters.ParametersDto.DefaultSchedule;
+		}
+
+		/// <summary>
+		/// The employees of the departments chosen: those without the schedule in the period
+		/// (From) and those with it (To, one row per employee, its changes' ids in "id").
+		/// </summary>
+		private void RefreshEmployees()
+		{
+			if (treeListDepartment.FocusedNode == null || treeListDepartment.FocusedNode.Tag == null)
+			{
+				return;
+			}
+			selectedDepartments.Clear();
+			GetChildren(treeListDepartment.FocusedNode);
+			popupContainerEditDepartment.Text = ((ArrayList)treeListDepartment.FocusedNode.Tag)[2].ToString();
+			ArrayList idDepartments = new ArrayList();
+			foreach (ArrayList department in selectedDepartments)
+			{
+				idDepartments.Add(department[1].ToString().ToLower());
+			}
+
+			allFrom = NewEmployeesTable();
+			selectedFrom = NewEmployeesTable();
+			DataTable employees = Parametro.appLogic.Logic.DbMethods.getAllEmployeesDetails("");
+			List<DataRow> inDepartments = employees == null ? new List<DataRow>() : employees.Rows.Cast<DataRow>().Where(r => idDepartments.Contains(r["idDepartment"].ToString().ToLower())).ToList();
+			string schedule = GetSchedule() ?? "";
+			DataTable changes = inDepartments.Count == 0 ? null : Parametro.appLogic.Logic.DbMethods.GetSchedulesChanges(string.Join(",", inDepartments.Select(r => r["idEmployees"].ToString())), dateEditBeginDate.DateTime.Date, dateEditEndDate.DateTime.Date.AddDays(1).AddSeconds(-1));
+			foreach (DataRow employee in inDepartments)
+			{
+				string idEmployee = employee["idEmployees"].ToString();
+				List<string> ids = changes == null ? new List<string>() : changes.Rows.Cast<DataRow>()
+					.Where(c => c["idEmployee"].ToString().Equals(idEmployee, StringComparison.OrdinalIgnoreCase) && c["idScheduleAfter"].ToString().Equals(schedule, StringComparison.OrdinalIgnoreCase))
+					.Select(c => c["idSchedulesChange"].ToString()).ToList();
+				(ids.Count > 0 ? selectedFrom : allFrom).Rows.Add(string.Join(";", ids), idEmployee, employee["number"].ToString(), employee["name"].ToString());
+			}
+			allTo = selectedFrom;
+			gridControlFrom.DataSource = allFrom;
+			gridControlTo.DataSource = selectedFrom;
+			VisibleButtons();
+		}
+
+		private static DataTable NewEmployeesTable()
+		{
+			DataTable table = new DataTable();
+			table.Columns.Add("id", typeof(string));
+			table.Columns.Add("idEmployee", typeof(string));
+			table.Columns.Add("number", typeof(string));
+			table.Columns.Add("name", typeof(string));
+			return table;
+		}
+
+		/// <summary>
+		/// The rows of a grid the user selected (the focused one when none is).
+		/// </summary>
+		private static List<DataRow> SelectedRows(DevExpress.XtraGrid.Views.Grid.GridView view)
+		{
+			List<DataRow> rows = view.GetSelectedRows().Select(h => view.GetDataRow(h)).Where(r => r != null).ToList();
+			if (rows.Count == 0 && view.GetFocusedDataRow() != null)
+			{
+				rows.Add(view.GetFocusedDataRow());
+			}
+			return rows;
+		}
+
+		/// <summary>
+		/// Gives the schedule to the employees on every day of the period (a schedule change per
+		/// day, from the schedule the day had).
+		/// </summary>
+		private void AddSchedule(IEnumerable<DataRow> employees)
+		{
+			string schedule = GetSchedule();
+			if (string.IsNullOrEmpty(schedule))
+			{
+				return;
+			}
+			DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+			foreach (DataRow employee in employees.ToList())
+			{
+				string idEmployee = employee["idEmployee"].ToString();
+				for (DateTime day = dateEditBeginDate.DateTime.Date; day <= dateEditEndDate.DateTime.Date; day = day.AddDays(1))
+				{
+					DataTable before = db.GetEmployeeScheduleFromDate(idEmployee, day);
+					string idBefore = before != null && before.Rows.Count > 0 && before.Columns.Contains("idSchedules") ? before.Rows[0]["idSchedules"].ToString() : "";
+					db.addSchedulesChanges(day, idEmployee, schedule, idBefore, "");
+				}
+			}
+			RefreshEmployees();
+		}
+
+		/// <summary>
+		/// Takes the schedule's changes of the period from the employees.
+		/// </summary>
+		private void RemoveSchedule(IEnumerable<DataRow> employees)
+		{
+			foreach (DataRow employee in employees.ToList())
+			{
+				foreach (string id in employee["id"].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					Parametro.appLogic.Logic.DbMethods.DelSchedulesChanges(id);
+				}
+			}
+			RefreshEmployees();
+		}
+
+		#endregion
 
 		/// <summary>
 		/// Button states are recomputed only while this screen is the active page of the main form.
@@ -307,6 +467,8 @@ namespace time.track
 
 		private void treeListDepartment_MouseClick(object sender, MouseEventArgs e)
 		{
+			// The department clicked is the one whose employees are shown.
+			RefreshEmployees();
 		}
 
 		private void FocusedNode(TreeListNode node)
@@ -319,6 +481,7 @@ namespace time.track
                     // node of the tree, not only this node's branch.
                     treeListDepartment.SetFocusedNode(node);
                     treeListDepartment.ExpandAll();
+                    RefreshEmployees();
                 }
             }
         }
@@ -326,6 +489,48 @@ namespace time.track
 
 
 		#region Buttons in the Form
+
+		private void simpleButtonAdd_Click(object sender, EventArgs e)
+		{
+			AddSchedule(SelectedRows(gridViewFrom));
+		}
+
+		private void simpleButtonAddAll_Click(object sender, EventArgs e)
+		{
+			AddSchedule(allFrom.Rows.Cast<DataRow>());
+		}
+
+		private void simpleButtonRemove_Click(object sender, EventArgs e)
+		{
+			RemoveSchedule(SelectedRows(gridViewTo));
+		}
+
+		private void simpleButtonRemoveAll_Click(object sender, EventArgs e)
+		{
+			RemoveSchedule(selectedFrom.Rows.Cast<DataRow>());
+		}
+
+		/// <summary>
+		/// Recalculates the worked days of the period of the employees with the schedule, so the
+		/// days follow the schedules given.
+		/// </summary>
+		private void simpleButtonSync_Click(object sender, EventArgs e)
+		{
+			ArrayList idEmployees = new ArrayList();
+			foreach (DataRow employee in allTo.Rows)
+			{
+				idEmployees.Add(employee["idEmployee"].ToString());
+			}
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				Parametro.appLogic.Logic.Core.RecalcData(null, "", dateEditBeginDate.DateTime.Date, dateEditEndDate.DateTime.Date, false, false, idEmployees);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
 
 
 		/// <summary>
@@ -526,6 +731,7 @@ namespace time.track
 				this.gridColumnFromName});
 			this.gridViewFrom.GridControl = this.gridControlFrom;
 			this.gridViewFrom.Name = "gridViewFrom";
+			this.gridViewFrom.OptionsSelection.MultiSelect = true;
 			this.gridColumnFromIdEmployee.FieldName = "idEmployee";
 			this.gridColumnFromIdEmployee.Name = "gridColumnFromIdEmployee";
 			this.gridColumnFromNumber.FieldName = "number";
@@ -553,6 +759,7 @@ namespace time.track
 				this.gridColumnName});
 			this.gridViewTo.GridControl = this.gridControlTo;
 			this.gridViewTo.Name = "gridViewTo";
+			this.gridViewTo.OptionsSelection.MultiSelect = true;
 			this.gridColumnId.FieldName = "id";
 			this.gridColumnId.Name = "gridColumnId";
 			this.gridColumnIdEmployee.FieldName = "idEmployee";
@@ -589,9 +796,13 @@ namespace time.track
 			this.treeListDepartment.GetStateImage += new GetStateImageEventHandler(this.treeListDepartment_GetStateImage);
 			this.treeListDepartment.KeyDown += new KeyEventHandler(this.treeListDepartment_KeyDown);
 			this.treeListDepartment.MouseClick += new MouseEventHandler(this.treeListDepartment_MouseClick);
+			this.treeListDepartment.FocusedNodeChanged += (s, e) => this.RefreshEmployees();
 			this.treeListColumnId.Name = "treeListColumnId";
+			this.treeListColumnId.FieldName = "id";
 			this.treeListColumnType.Name = "treeListColumnType";
+			this.treeListColumnType.FieldName = "type";
 			this.treeListColumnName.Name = "treeListColumnName";
+			this.treeListColumnName.FieldName = "name";
 			this.treeListColumnName.Visible = true;
 			this.treeListColumnName.VisibleIndex = 0;
 			this.treeListColumnNumber.Name = "treeListColumnNumber";
@@ -609,10 +820,15 @@ namespace time.track
 			// buttons
 			// 
 			this.simpleButtonAdd.Name = "simpleButtonAdd";
+			this.simpleButtonAdd.Click += new EventHandler(this.simpleButtonAdd_Click);
 			this.simpleButtonAddAll.Name = "simpleButtonAddAll";
+			this.simpleButtonAddAll.Click += new EventHandler(this.simpleButtonAddAll_Click);
 			this.simpleButtonRemove.Name = "simpleButtonRemove";
+			this.simpleButtonRemove.Click += new EventHandler(this.simpleButtonRemove_Click);
 			this.simpleButtonRemoveAll.Name = "simpleButtonRemoveAll";
+			this.simpleButtonRemoveAll.Click += new EventHandler(this.simpleButtonRemoveAll_Click);
 			this.simpleButtonSync.Name = "simpleButtonSync";
+			this.simpleButtonSync.Click += new EventHandler(this.simpleButtonSync_Click);
 			this.simpleButtonExit.Name = "simpleButtonExit";
 			this.simpleButtonExit.Click += new EventHandler(this.simpleButtonExit_Click);
 			// 

@@ -267,6 +267,42 @@ namespace Program.Tests
             Assert.All(schedules.Rows.Cast<DataRow>(), r => Assert.Equal(2, Convert.ToInt32(r["numberOfEmpl"])));
         }
 
+        [Fact]
+        public void EmployeesSchedulesGiveTwoEmployeesAScheduleAndTakeItFromOne()
+        {
+            DataTable withSchedule = null, withoutSchedule = null, changes = null;
+            RunFormMain("empschedules", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                DateTime t = new DateTime(1900, 1, 1);
+                string idSchedule = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Noite"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(22)), ("exitHour", t.AddHours(6)),
+                    ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", "N"), ("code", "N"), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+                string idDepartment = db.addDepartment("", "Segurança", "", "S1", "");
+                string[] ids = new[] { "Ana", "Rui" }.Select((n, i) => (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 10 + i), ("name", n), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", DateTime.Today.AddYears(-1)))).ToArray();
+
+                Control screen = form.OpenScreen(ListMenus.EmployeesSchedule);
+                Find<DateEdit>(screen, "dateEditEndDate").DateTime = DateTime.Today;
+                Find<LookUpEdit>(screen, "lookUpEditSchedule").EditValue = idSchedule;
+                Application.DoEvents();
+                GridView from = (GridView)Find<GridControl>(screen, "gridControlFrom").MainView;
+                for (int i = 0; i < 2; i++)
+                {
+                    from.FocusedRowHandle = 0;
+                    Click(screen, "simpleButtonAdd");
+                }
+                GridView to = (GridView)Find<GridControl>(screen, "gridControlTo").MainView;
+                to.FocusedRowHandle = to.LocateByValue("name", "Rui");
+                Click(screen, "simpleButtonRemove");
+                withSchedule = (DataTable)Find<GridControl>(screen, "gridControlTo").DataSource;
+                withoutSchedule = (DataTable)Find<GridControl>(screen, "gridControlFrom").DataSource;
+                changes = db.GetSchedulesChanges(string.Join(",", ids), DateTime.Today, DateTime.Today.AddDays(1));
+            });
+
+            Assert.Equal("Ana", withSchedule.Rows.Cast<DataRow>().Single()["name"]);
+            Assert.Equal("Rui", withoutSchedule.Rows.Cast<DataRow>().Single()["name"]);
+            Assert.Equal("Ana", changes.Rows.Cast<DataRow>().Single()["employeeName"]);
+        }
+
         #region Helpers
 
         /// <summary>

@@ -1081,7 +1081,9 @@ namespace DevExpress.XtraTreeList
             {
                 var args = new GetStateImageEventArgs(node, node.StateImageIndex);
                 GetStateImage(this, args);
-                node.ViewNode.StateImageIndex = args.NodeImageIndex;
+                // An index with no image in the state images shows none (the TreeView would throw).
+                ImageList images = ToImageList(stateImageList);
+                node.ViewNode.StateImageIndex = images != null && args.NodeImageIndex < images.Images.Count ? args.NodeImageIndex : -1;
             }
         }
 
