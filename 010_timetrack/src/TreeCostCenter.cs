@@ -14,7 +14,12 @@ namespace time.track {
         private bool selected;
 
         public TreeCostCenter(string id, int type, string name, string number, int imageIndex)
-        {            
+        {
+            this.id = id;
+            this.type = type;
+            this.name = name;
+            this.number = number;
+            this.imageIndex = imageIndex;
         }
 
         /// <summary>

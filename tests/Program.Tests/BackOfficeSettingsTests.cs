@@ -303,6 +303,40 @@ namespace Program.Tests
             Assert.Equal("Ana", changes.Rows.Cast<DataRow>().Single()["employeeName"]);
         }
 
+        [Fact]
+        public void ExtraHoursListTwoDaysApproveOneAndShowItsPeriods()
+        {
+            DataTable days = null, approved = null, periods = null;
+            RunFormMain("extrahours", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                DateTime t = new DateTime(1900, 1, 1), day = DateTime.Today.AddDays(-1);
+                string idDepartment = db.addDepartment("", "Obras", "", "O1", "");
+                string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana Silva"), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", DateTime.Today.AddYears(-1)));
+                foreach (DateTime date in new[] { day.AddDays(-1), day })
+                {
+                    string idWorkResume = (string)LogicDatabase.Call(db, "addWorkResume", ("idEmployee", idEmployee), ("date", date), ("extraHours", t.AddHours(2)), ("extraHoursToDisplay", "02:00"));
+                    db.AddWorkResumeExtraHours(idWorkResume, date.AddHours(18), date.AddHours(20), t.AddHours(2), false);
+                }
+
+                Control screen = form.OpenScreen(ListMenus.EmployeesWorkResumeExtraHours);
+                Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1").GetNodeList().Single(n => n.GetValue("name").ToString() == "Ana Silva").Checked = true;
+                Click(screen, "simpleButtonRefresh");
+                days = (DataTable)Find<GridControl>(screen, "gridControl1").DataSource;
+                days.Rows[1]["extraHoursAproved"] = true;
+                days.Rows[1]["fundament"] = "Inventário";
+                Click(screen, "simpleButtonCloseData");
+                approved = db.GetWorkResume(day.AddDays(-1), DateTime.Today, listIdEmployees: idEmployee, onlyExtraHoursApproved: true);
+
+                Click(screen, "simpleButtonWorkResumeExtraHoursDetails");
+                periods = (DataTable)Find<GridControl>(form.xtraTabControlMain.SelectedTabPage.Controls[0], "gridControl1").DataSource;
+            });
+
+            Assert.Equal(2, days.Rows.Count);
+            Assert.Equal("Inventário", approved.Rows.Cast<DataRow>().Single()["fundament"]);
+            Assert.Equal(2, periods.Rows.Count);
+        }
+
         #region Helpers
 
         /// <summary>
