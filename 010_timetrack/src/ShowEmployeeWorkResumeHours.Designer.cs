@@ -243,6 +243,14 @@ namespace time.track
             this.gridView1.DoubleClick += this.GridViewDoubleClick;
             this.dateEditStart.EditValueChanged += this.DateEditValueChanged;
             this.dateEditEnd.EditValueChanged += this.DateEditValueChanged;
+            this.simpleButtonSair.Click += this.SairClick;
+            this.simpleButtonSaveData.Click += this.SaveDataClick;
+            this.simpleButtonExcel.Click += this.ExcelClick;
+            this.simpleButtonRecalc.Click += this.RecalcClick;
+            this.simpleButtonSelectAll.Click += this.SelectAllClick;
+            this.simpleButtonPackageHoursAvailable.Click += this.PackageHoursAvailableClick;
+            this.simpleButtonApprovals.Click += this.ApprovalsClick;
+            this.simpleButtonJustificationByEmployee.Click += this.JustificationByEmployeeClick;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);
             this.Name = "ShowEmployeeWorkResumeHours";

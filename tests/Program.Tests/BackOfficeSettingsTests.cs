@@ -337,6 +337,31 @@ namespace Program.Tests
             Assert.Equal(2, periods.Rows.Count);
         }
 
+        [Fact]
+        public void PackageHoursListTwoDaysAndApproveOne()
+        {
+            DataTable days = null, stored = null;
+            RunFormMain("packagehours", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string idDepartment = db.addDepartment("", "Obras", "", "O1", "");
+                string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana Silva"), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", DateTime.Today.AddYears(-1)));
+                db.InsertHoursPackageResume(idEmployee, 60, DateTime.Today, false, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+                db.InsertHoursPackageResume(idEmployee, 90, DateTime.Today.AddDays(1), false, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+
+                Control screen = form.OpenScreen(ListMenus.PackageHours);
+                Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1").GetNodeList().Single(n => n.GetValue("Name").ToString() == "Ana Silva").Checked = true;
+                Click(screen, "simpleButtonRefresh");
+                days = (DataTable)Find<GridControl>(screen, "gridControl1").DataSource;
+                ((GridView)Find<GridControl>(screen, "gridControl1").MainView).FocusedRowHandle = 0;
+                Click(screen, "simpleButtonApprovals");
+                stored = db.GetHoursPackageResume(idEmployee, DateTime.Today, DateTime.Today.AddDays(2), false, true);
+            });
+
+            Assert.Equal(new[] { 60, 90 }, days.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["total"])));
+            Assert.Equal(new[] { true, false }, stored.Rows.Cast<DataRow>().Select(r => r["approved"] != DBNull.Value && Convert.ToBoolean(r["approved"])));
+        }
+
         #region Helpers
 
         /// <summary>
