@@ -81,6 +81,7 @@ namespace time.track
             { ListMenus.ReportEmployeeDayResumeFilterByDevices, "ReportEmployeeDayResumeFilterByDevices" },
             { ListMenus.PatrolRoute, "DetailPatrolRoute" },
             { ListMenus.Services, "DetailServices" },
+            { ListMenus.Sectors, "DetailSectors" },
             { ListMenus.ReportTaskSector, "ReportTaskSector" },
             { ListMenus.ReportEmployeesSector, "ReportEmployeeSector" },
             { ListMenus.ReportMachinesSector, "ReportMachinesSector" },

@@ -362,6 +362,31 @@ namespace Program.Tests
             Assert.Equal(new[] { true, false }, stored.Rows.Cast<DataRow>().Select(r => r["approved"] != DBNull.Value && Convert.ToBoolean(r["approved"])));
         }
 
+        [Fact]
+        public void SectorsAddTwoFromTheMenuAndAnUnnamedOneIsRefused()
+        {
+            string refused = null;
+            DataTable sectors = null;
+            RunFormMain("sectors", form =>
+            {
+                foreach (string name in new[] { "Corte", "Montagem" })
+                {
+                    Control screen = form.OpenScreen(ListMenus.Sectors);
+                    Fill(screen, "textEditName", name, "textEditCode", name.Substring(0, 3).ToUpper());
+                    Click(screen, "simpleButtonSave");
+                    Click(screen, "simpleButtonClose");
+                }
+                Control unnamed = form.OpenScreen(ListMenus.Sectors);
+                Click(unnamed, "simpleButtonSave");
+                refused = Find<TextEdit>(unnamed, "textEditName").ErrorText;
+                sectors = Parametro.appLogic.Logic.DbMethods.GetSectors("", -1);
+            });
+
+            Assert.False(string.IsNullOrEmpty(refused));
+            Assert.Equal(new[] { "Corte", "Montagem" }, sectors.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            Assert.Equal(new[] { 1, 2 }, sectors.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["number"])));
+        }
+
         #region Helpers
 
         /// <summary>
