@@ -17,6 +17,10 @@ namespace time.track
     public class FormLogin : XtraForm
     {
         private int accessCount = 0;
+        /// <summary>
+        /// The user logged in must change the password (changePasswordNextLogin), as on the portal.
+        /// </summary>
+        private bool changePasswordNextLogin;
         private IContainer components;
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
@@ -160,6 +164,7 @@ namespace time.track
                 Convert.ToBoolean(login_dt.Rows[0]["showAllTasks"]), Convert.ToBoolean(login_dt.Rows[0]["allowCloseTasks"]),
                 Convert.ToBoolean(login_dt.Rows[0]["showAllSectorOnSectorsAddMovements"]), Convert.ToBoolean(login_dt.Rows[0]["notAppearOnSectorsAddMovements"]));
 
+            this.changePasswordNextLogin = login_dt.Columns.Contains("changePasswordNextLogin") && login_dt.Rows[0]["changePasswordNextLogin"] != DBNull.Value && Convert.ToBoolean(login_dt.Rows[0]["changePasswordNextLogin"]);
             Shared.Log.Info("Login success: " + login);
             logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b852", login, login, login, login, idUser, Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
             return true;
@@ -177,6 +182,16 @@ namespace time.track
 
             if (this.ValidateLogin(login, this.textEditPassword.Text, false))
             {
+                // On the first use the user changes the password given (the portal's account page).
+                if (this.changePasswordNextLogin)
+                {
+                    using (FormDefault formDefault = new FormDefault())
+                    {
+                        PasswordChange passwordChange = new PasswordChange(formDefault, Parametro.appLogic.Logic.Parameters.UserAutentication.IdUser);
+                        formDefault.setMainParametro(Resx.ChangePassword, 380, 170, passwordChange);
+                        formDefault.ShowDialog(this);
+                    }
+                }
                 this.DialogResult = DialogResult.OK;
                 this.Close();
                 return;

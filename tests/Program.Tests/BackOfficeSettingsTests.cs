@@ -387,6 +387,82 @@ namespace Program.Tests
             Assert.Equal(new[] { 1, 2 }, sectors.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["number"])));
         }
 
+        [Fact]
+        public void FirstLoginChangesThePasswordAndRefusesADifferentRepeat()
+        {
+            Assert.True(Licence.NeedToRegister());
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.Login = "";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName("password")), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string idUser = db.addUsers("Rui Novo", "rui@example.com", "rui", "Inicial1!", true, "", "", "", true, true, true, false, true, true, true, true, true, true, false);
+            db.addUserRoles(idUser, "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d");
+
+            // FormLogin as Main shows it: OK, then the password window it opens on the first use,
+            // first with a repeat that differs (refused), then the same password twice.
+            List<string> refused = new List<string>();
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    using (time.track.FormLogin login = new time.track.FormLogin())
+                    {
+                        int step = 0;
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                        timer.Tick += (s, a) =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                box.DialogResult = DialogResult.OK;
+                            }
+                            Form dialog = Application.OpenForms.OfType<FormDefault>().FirstOrDefault(f => f.Visible);
+                            if (step == 0 && login.Visible)
+                            {
+                                step = 1;
+                                login.Controls.Find("textEditLogin", true)[0].Text = "rui";
+                                login.Controls.Find("textEditPassword", true)[0].Text = "Inicial1!";
+                                login.BeginInvoke((Action)(() => ((Button)login.Controls.Find("simpleButtonOk", true)[0]).PerformClick()));
+                            }
+                            else if (step == 1 && dialog != null)
+                            {
+                                step = 2;
+                                dialog.Controls.Find("textEditPassword", true)[0].Text = "Nova2024!";
+                                dialog.Controls.Find("textEditRepeat", true)[0].Text = "Nova2025!";
+                                ((Button)dialog.Controls.Find("simpleButtonSave", true)[0]).PerformClick();
+                                refused.Add(((TextEdit)dialog.Controls.Find("textEditRepeat", true)[0]).ErrorText);
+                                dialog.Controls.Find("textEditRepeat", true)[0].Text = "Nova2024!";
+                                dialog.BeginInvoke((Action)(() => ((Button)dialog.Controls.Find("simpleButtonSave", true)[0]).PerformClick()));
+                            }
+                        };
+                        timer.Start();
+                        login.ShowDialog();
+                        timer.Dispose();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(60)), "the login is waiting");
+            if (error != null)
+            {
+                throw new Exception("FormLogin failed", error);
+            }
+
+            Assert.False(string.IsNullOrEmpty(refused.Single()));
+            Assert.Equal(1, db.getUsers("rui", "Nova2024!").Rows.Count);
+            Assert.Equal(0, db.getUsers("rui", "Inicial1!").Rows.Count);
+        }
+
         #region Helpers
 
         /// <summary>
