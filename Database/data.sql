@@ -27,7 +27,7 @@ IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'DiscountExtraHoursOnW
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c662827c-503a-5e4c-9a9e-93fa0e9c22ff', N'DiscountExtraHoursOnWorkHours', N'False', N'False', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyLogo')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1f5e15c7-5d2c-58fa-ab89-d82be6873a49', N'CompanyLogo', N'', N'', GETDATE())
+INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1f5e15c7-5d2c-58fa-ab89-d82be6873a49', N'CompanyLogo', N'logologic.png', N'logologic.png', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'CompanyName')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bae65dbd-8847-5cbc-bc3b-01a189e93f61', N'CompanyName', N'', N'', GETDATE())
@@ -3864,142 +3864,10 @@ INSERT INTO [Nationalities] ([idNationality], [name], [createdAt]) VALUES ('56a2
 IF NOT EXISTS (SELECT * FROM [Schedules] WHERE [idSchedules] = '0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af')
 INSERT INTO [Schedules] ([idSchedules], [name], [abbreviation], [isento], [enabled], [availableToAllDepartments], [minWorkHours], [entryHour], [exitHour], [createdAt]) VALUES ('0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af', N'Day off', N'F', 0, 1, 1, '1900-01-01 00:00:00', '1900-01-01 00:00:00', '1900-01-01 00:00:00', GETDATE())
  GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = 'CompanyLogo')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('8a315067-747b-47e8-bd16-009e5cb70756', N'CompanyLogo', N'logologic.png', N'logologic.png', GETDATE())
- GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '5d0c7a2e-3b8f-4f61-9d2e-7c1a4b9e0f11')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5d0c7a2e-3b8f-4f61-9d2e-7c1a4b9e0f11', N'DatabaseEncrypted', N'False', N'False', GETDATE())
  GO 
 -- The hour bank's parameters (the hour bank settings screen saves them over these rows).
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'UseHourPackage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e3d8acf8-308f-43a8-841a-bb3001a019bf', N'UseHourPackage', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HoursPackageAutomaticallyApproved')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('9d5f1448-6412-45f4-b999-9ba9e04ff76a', N'HoursPackageAutomaticallyApproved', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageNeedEmployeeJustification')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d9bdfec8-231f-429c-862d-a3aeb9e396e0', N'HourPackageNeedEmployeeJustification', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDayToUse')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('3611f70e-5212-4186-98e1-5acdc7fcf72c', N'HourPackageDayToUse', N'', N'', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMinDayMinutes')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e791442a-c4c7-424c-87d5-c323826edb41', N'HourPackageMinDayMinutes', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxDayMinutes')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7f07a94a-4a28-4e04-b340-09c5caa54485', N'HourPackageMaxDayMinutes', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxMonthMinutes')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0a6a8760-4025-40ef-9559-a120a8cc1ca7', N'HourPackageMaxMonthMinutes', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxMonthPass')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('2052aead-1045-4080-8aa5-929535147ff6', N'HourPackageMaxMonthPass', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxQuarterPass')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('28c01c94-bb63-4081-9570-99542904d01e', N'HourPackageMaxQuarterPass', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HoursPackageNegativeValues')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4ee61f20-c3f9-4be8-8f46-5a6d2db3c37a', N'HoursPackageNegativeValues', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDayToUseNegative')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('10f49a6d-1730-4348-b0ed-09fdf6211ccd', N'HourPackageDayToUseNegative', N'', N'', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxDayMinutesNegative')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('31d67212-142e-4535-b938-ce8211778da6', N'HourPackageMaxDayMinutesNegative', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageMaxMonthMinutesNegative')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5e2ec1ff-326f-45cd-9c44-f31a0b6d8951', N'HourPackageMaxMonthMinutesNegative', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageUseAutomaticallyAbsences')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('18b1138b-9376-4a06-b80d-09d24a32357b', N'HourPackageUseAutomaticallyAbsences', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageUseAutomaticallyDelays')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b7bb1a35-0a72-4bf7-b0cc-cca831e919df', N'HourPackageUseAutomaticallyDelays', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackagePermitDiscountFullDayOfAbsence')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('75d3ff45-0d45-48a1-9f56-d4e630265ffb', N'HourPackagePermitDiscountFullDayOfAbsence', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackagePermitDiscountEffectiveWorkLessThanExpectedWork')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('954f7616-2cdc-4ec4-9c23-c0b3470e179d', N'HourPackagePermitDiscountEffectiveWorkLessThanExpectedWork', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageShowExtraHours')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('468530a2-8ef2-4b35-a6cb-cc2d9ba16713', N'HourPackageShowExtraHours', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageNotCountNightWork')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('de8b68ce-b2d2-4872-8c08-7a78f5efa0bc', N'HourPackageNotCountNightWork', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFullDayHoliday')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('b6c7ac6e-f791-4bb3-a6bc-b20fed094537', N'HourPackageFullDayHoliday', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDifferentValueSunday')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('1173e7e9-2e29-4f3d-a539-68fcef19c99b', N'HourPackageDifferentValueSunday', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFullDaySunday')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('7cff8b95-12aa-47d0-893a-9ba6c645737c', N'HourPackageFullDaySunday', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHalfDaySunday')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('37b89f6b-b478-47fe-8357-b9ca393b8404', N'HourPackageHalfDaySunday', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFixedValueSunday')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('653aa8ce-3632-4f65-a5af-45664511268a', N'HourPackageFixedValueSunday', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFixedValueSundayMinutes')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('a73c52a0-e6ba-450d-b378-3816b10131db', N'HourPackageFixedValueSundayMinutes', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundValues')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e4ffa126-fe22-4267-8297-f68268a0eadc', N'HourPackageRoundValues', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundLower')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e3954082-8d15-4907-ae6d-e7f4cd595bbf', N'HourPackageRoundLower', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundHigher')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('371ee146-d5d6-4697-9fa5-1a1d23160c68', N'HourPackageRoundHigher', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageRoundValuesBlock')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e81e6370-6e4a-4732-b296-d8cf901aeafc', N'HourPackageRoundValuesBlock', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFirstToExtraHours')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('28739f06-20db-4f7e-8a43-72daf653a081', N'HourPackageFirstToExtraHours', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFirstToPackageHours')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('4e3085f4-8dfc-483f-8483-29ae34f2adc1', N'HourPackageFirstToPackageHours', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HoursPackagePercent')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('dbf93843-3de4-44cc-af00-3a8aaea64a46', N'HoursPackagePercent', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageNumberOfMinutesToAccumulateForEachExtraHours')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('dc2f046b-d9bb-4684-98a6-47f50db5cdbf', N'HourPackageNumberOfMinutesToAccumulateForEachExtraHours', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('bcd733aa-363a-46c6-b873-a295c419d8a1', N'HourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours', N'', N'', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageOnlyUnroundedTimeOfExtraHoursCounts')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('aafc1d11-a9cc-4558-9812-741a537cbcd1', N'HourPackageOnlyUnroundedTimeOfExtraHoursCounts', N'False', N'False', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageFirstHourPercentage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('c42ce232-f083-460f-af67-50b5a2d40660', N'HourPackageFirstHourPercentage', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageSecondHourPercentage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5623cd6e-ad54-4458-b641-3fb557fa98a1', N'HourPackageSecondHourPercentage', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageThirdHourPercentage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('e9c8b8d2-32bc-4048-a004-fb8879433d28', N'HourPackageThirdHourPercentage', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageSaturdayPercentage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('72502993-65ec-4196-8e6e-e1a0e79ffb40', N'HourPackageSaturdayPercentage', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageSundayPercentage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('06b69d7c-fc75-4e4a-b99e-b8ffe202bc02', N'HourPackageSundayPercentage', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHolidayPercentage')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('d2d5e5b5-5f45-42e8-90ee-d6c40846b910', N'HourPackageHolidayPercentage', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHolidayFixedValue')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5a0f33a3-4180-468e-9ea7-afce5a5a9d84', N'HourPackageHolidayFixedValue', N'0', N'0', GETDATE())
- GO 
-IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [name] = N'HourPackageHolidayMinTimeToUseFixedValue')
-INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('5d165312-0293-49a5-bcc6-049e8d3a02a8', N'HourPackageHolidayMinTimeToUseFixedValue', N'0', N'0', GETDATE())
  GO 
 -- ==== Service (005) ====
 -- The user the service works under (the fixed id in ixbeDex.LoadParameters and its employee queries),
