@@ -27,7 +27,7 @@ namespace time.track
         /// works before the first load. Export is refused while it holds no rows.
         /// </summary>
         private DataTable result;
-        private readonly GIAF GIAF;
+        private readonly GIAF GIAF = new GIAF(Parametro.appLogic.Logic);
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -83,6 +83,7 @@ namespace time.track
             InitializeLanguageResource();
             this.main = main;
             result = new DataTable();
+            FillTreeVisitors();
         }
 
         public GIAFExport(string GIAF)
@@ -135,7 +136,7 @@ namespace time.track
                 for(var i = 0; i < dtGroup.Rows.Count - 0; ++i) {
                     var node = treeList1.AppendNode(new object[] { dtGroup.Rows[i]["Code"].ToString(), 1, dtGroup.Rows[i]["Description"].ToString() }, null);
                     // The child query is keyed by the group's ParentCode, not its Code.
-                    FillTreeVisitorsItems(node, Convert.ToInt32(dtGroup.Rows[i]["ParentCode"]));
+                    FillTreeVisitorsItems(node, dtGroup.Rows[i]["ParentCode"].ToString());
                 }
 
                 treeList1.CollapseAll();
@@ -148,7 +149,7 @@ namespace time.track
         /// - Sales". Every node made here keeps the row's Code in Tag, which LoadEmployeeCode
         /// collects.
         /// </summary>
-        private void FillTreeVisitorsItems(TreeListNode parent, int parentCode) {
+        private void FillTreeVisitorsItems(TreeListNode parent, string parentCode) {
             var cmdGroup = GIAF.ListPopUpWorkPlaceGroupItems(parentCode, 1, FormMain.UserCode);
             var sqlGroup = new SqlDataAdapter(cmdGroup);
             var dtGroup = new DataTable();
@@ -165,7 +166,7 @@ namespace time.track
                 {
                     node = treeList1.AppendNode(new object[] { dtGroup.Rows[i]["Number"].ToString(), Convert.ToInt32(dtGroup.Rows[i]["Type"]), dtGroup.Rows[i]["Name"].ToString() }, parent);
                     node.Tag = dtGroup.Rows[i]["Code"];
-                    FillTreeVisitorsItems(node, Convert.ToInt32(dtGroup.Rows[i]["EmployeeCode"]));
+                    FillTreeVisitorsItems(node, dtGroup.Rows[i]["EmployeeCode"].ToString());
                     continue;
                 }
                 var enit = Convert.ToString(dtGroup.Rows[i]["Name"]);
@@ -266,9 +267,8 @@ namespace time.track
         private void treeList1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
             var node = treeList1.GetNodeAt(e.X, e.Y);
             if (node == null) return;
-            // Only nodes whose Id value converts to 1 react. An Id that is not a number makes
-            // Convert.ToInt32 throw.
-            if (Convert.ToInt32(node.GetValue("Id").ToString()) != 1) return;
+            // Only the roots (Type 1) react.
+            if (Convert.ToInt32(node.GetValue("Type").ToString()) != 1) return;
             // Children get the inverse of the node's state as read now. Ancestors are updated from
             // that same unchanged state.
             CheckUncheckNodeChildren(node, node.CheckState != System.Windows.Forms.CheckState.Checked);
@@ -292,7 +292,9 @@ namespace time.track
             LoadEmployeeCode(treeList1.Nodes);
             // The dates are passed as the editors' text, so their format follows the current
             // culture.
-            result = GIAF.ExportGIAF(dateEditStart.Text, dateEditStop.Text, selectedDepartments);
+            result = new DataTable();
+            foreach (var id in selectedDepartments)
+                result.Merge(GIAF.GetAbsencesAndExtraHours(id.ToString(), Convert.ToDateTime(dateEditStart.Text), Convert.ToDateTime(dateEditStop.Text).AddDays(1).AddSeconds(-1)));
             gridControl1.DataSource = result;
         }
 
@@ -337,8 +339,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Needs a folder path and at least one loaded row. The file is then written by
-        /// GIAF.CreateGIAFFileOutput using the main form's connection settings and logs path.
+        /// Needs a folder path and at least one loaded row. The file, GIAF_ and the time of the
+        /// export, is then written in that folder by GIAF.GenerateFileAbsencesAndExtraHours.
         /// </summary>
         private void simpleButtonExport_Click(object sender, EventArgs e) {
             if (textEditFilePath.Text == string.Empty) {
@@ -352,7 +354,7 @@ namespace time.track
                 return;
             }
 
-            GIAF.CreateGIAFFileOutput(result, FormMain.Server, FormMain.Database, FormMain.DBUser, FormMain.DBPassword, FormMain.UserCode, textEditFilePath.Text, FormMain.resources, FormMain.defaultLogsPath);
+            GIAF.GenerateFileAbsencesAndExtraHours(System.IO.Path.Combine(textEditFilePath.Text, "GIAF_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt"), result);
         }
 
         /// <summary>

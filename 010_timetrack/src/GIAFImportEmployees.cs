@@ -20,7 +20,7 @@ namespace time.track
         /// refused while it has no rows.
         /// </summary>
         private DataTable result;
-        private readonly GIAF GIAF;
+        private readonly GIAF GIAF = new GIAF(Parametro.appLogic.Logic);
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -117,8 +117,8 @@ namespace time.track
 
         /// <summary>
         /// Same checks as the operations export: a folder path and at least one row.
-        /// CreateGIAFFileOutputEmployees then writes the file using the main form's connection
-        /// settings.
+        /// ImportDataTableEmployees then adds the rows' employees or updates those whose payroll
+        /// number exists.
         /// </summary>
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
@@ -134,7 +134,21 @@ namespace time.track
                 return;
             }
 
-            GIAF.CreateGIAFFileOutputEmployees(result, FormMain.Server, FormMain.Database, FormMain.DBUser, FormMain.DBPassword, FormMain.UserCode, textEditFilePath.Text, FormMain.resources, FormMain.defaultLogsPath);
+            GIAF.ImportDataTableEmployees(result);
+        }
+
+        /// <summary>
+        /// Reads every file of the chosen folder (one employee a line, as the service's GIAF import
+        /// reads them) into the grid's rows.
+        /// </summary>
+        private void LoadGrid()
+        {
+            result.Clear();
+            if (!System.IO.Directory.Exists(textEditFilePath.Text)) return;
+            foreach (string file in System.IO.Directory.GetFiles(textEditFilePath.Text))
+            {
+                result.Merge(GIAF.ImportFileEmployees(file));
+            }
         }
 
         /// <summary>

@@ -34,10 +34,11 @@ namespace time.track
             this.groupControlMain.Controls.Add(this.layoutControlMain);
             this.layoutControlMain.Controls.Add(this.panelControlMain);
             this.layoutControlMain.Controls.Add(this.lookUpEditOperations);
-            this.layoutControlItemOperations.Control = this.lookUpEditOperations;
+            this.layoutControlItemOperationTitl.Control = this.lookUpEditOperations;
+            this.layoutControlGroupOperationTitle.AddItem(this.layoutControlItemOperationTitl);
+            this.layoutControlGroup1.AddItem(this.layoutControlGroupOperationTitle);
+            this.layoutControlItemOperations.Control = this.panelControlMain;
             this.layoutControlGroup1.AddItem(this.layoutControlItemOperations);
-            this.layoutControlItemOperationTitl.Control = this.panelControlMain;
-            this.layoutControlGroup1.AddItem(this.layoutControlItemOperationTitl);
             this.lookUpEditOperations.EditValueChanged += this.OnValueChanged;
             this.Controls.Add(this.groupControlMain);
             this.Name = "Integration_GIAF";

@@ -114,12 +114,18 @@ namespace time.track
                 layoutControlItemOperations.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
                 if (allControls[0] == null)
+                {
                     allControls[0] = new GIAFImportEmployees(main);
+                    ((GIAFImportEmployees)allControls[0]).SetPatternFormReference(this);
+                }
 
                 if (allControls[1] == null)
+                {
                     allControls[1] = new GIAFExport(main);
+                    ((GIAFExport)allControls[1]).SetPatternFormReference(this);
+                }
 
-                SwitchSelectedOperation();
+                YetAnotherOnValueChanged(Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)sender).EditValue), "");
                 
                 layoutControlItemOperations.CustomizationFormText = ((Control)allControls[0]).Text;
             }

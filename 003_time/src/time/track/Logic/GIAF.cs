@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -219,6 +220,29 @@ namespace time.track.logic
             // changed.
             _logic.Parameters.AllAuxTab.Employees = _logic.DbMethods.getAllEmployeesDetails(_logic.Parameters.UserAutentication.IdUser, false, false);
             return countEmployee;
+        }
+
+        /// <summary>
+        /// The roots of the export screen's department tree: the top departments, each its own
+        /// ParentCode (the key its items are listed by).
+        /// </summary>
+        public SqlCommand ListPopUpWorkPlaceGroup(int type, string userCode)
+        {
+            return new SqlCommand("SET DATEFORMAT ymd SELECT CONVERT(nvarchar(36), idDepartment) AS Code, name AS Description, CONVERT(nvarchar(36), idDepartment) AS ParentCode FROM Department WHERE deletedAt IS NULL AND idFather IS NULL ORDER BY name",
+                new SqlConnection(_logic.DbMethods.ConnectionString));
+        }
+
+        /// <summary>
+        /// The items under a department of that tree: its sub-departments (Type 2, listed in turn
+        /// by their EmployeeCode) and its employees (Type 3, Code the employee's id).
+        /// </summary>
+        public SqlCommand ListPopUpWorkPlaceGroupItems(string parentCode, int type, string userCode)
+        {
+            SqlCommand cmd = new SqlCommand("SET DATEFORMAT ymd SELECT CONVERT(nvarchar(36), idDepartment) AS Code, 2 AS Type, name AS Number, name AS Name, CONVERT(nvarchar(36), idDepartment) AS EmployeeCode FROM Department WHERE deletedAt IS NULL AND CONVERT(nvarchar(36), idFather) = @parentCode"
+                + " UNION ALL SELECT CONVERT(nvarchar(36), idEmployees) AS Code, 3 AS Type, CONVERT(nvarchar(20), number) AS Number, name AS Name, NULL AS EmployeeCode FROM Employees WHERE deletedAt IS NULL AND CONVERT(nvarchar(36), idDepartment) = @parentCode",
+                new SqlConnection(_logic.DbMethods.ConnectionString));
+            cmd.Parameters.AddWithValue("@parentCode", parentCode);
+            return cmd;
         }
 
         /// <summary>

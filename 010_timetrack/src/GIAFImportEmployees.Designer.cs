@@ -1,0 +1,143 @@
+namespace time.track
+{
+    partial class GIAFImportEmployees
+    {
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Creates the screen's controls (the fields the class declares), lays them out and wires
+        /// their events to the handlers named after them.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.simpleButtonExport = new DevExpress.XtraEditors.SimpleButton();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.simpleButtonClose = new DevExpress.XtraEditors.SimpleButton();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.simpleButtonRefresh = new DevExpress.XtraEditors.SimpleButton();
+            this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.repositoryItemCheckEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.repositoryItemCheckEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.textEditFilePath = new DevExpress.XtraEditors.TextEdit();
+            this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.simpleButtonChooseLocation = new DevExpress.XtraEditors.SimpleButton();
+            this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.gridColumnNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnsituation = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumndatesituation = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumndateadmission = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumndatedemission = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnportfolio = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumndirection = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumndepartment = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnsector = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.SuspendLayout();
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.simpleButtonExport.Name = "simpleButtonExport";
+            this.gridControl1.Name = "gridControl1";
+            this.gridView1.Name = "gridView1";
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.emptySpaceItem1.Name = "emptySpaceItem1";
+            this.layoutControlItem2.Name = "layoutControlItem2";
+            this.simpleButtonClose.Name = "simpleButtonClose";
+            this.layoutControlItem4.Name = "layoutControlItem4";
+            this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.layoutControlItem8.Name = "layoutControlItem8";
+            this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
+            this.repositoryItemCheckEdit2.Name = "repositoryItemCheckEdit2";
+            this.repositoryItemCheckEdit3.Name = "repositoryItemCheckEdit3";
+            this.textEditFilePath.Name = "textEditFilePath";
+            this.layoutControlItem9.Name = "layoutControlItem9";
+            this.simpleButtonChooseLocation.Name = "simpleButtonChooseLocation";
+            this.layoutControlItem10.Name = "layoutControlItem10";
+            this.gridColumnNumber.Name = "gridColumnNumber";
+            this.gridColumnName.Name = "gridColumnName";
+            this.gridColumnsituation.Name = "gridColumnsituation";
+            this.gridColumndatesituation.Name = "gridColumndatesituation";
+            this.gridColumndateadmission.Name = "gridColumndateadmission";
+            this.gridColumndatedemission.Name = "gridColumndatedemission";
+            this.gridColumnportfolio.Name = "gridColumnportfolio";
+            this.gridColumndirection.Name = "gridColumndirection";
+            this.gridColumndepartment.Name = "gridColumndepartment";
+            this.gridColumnsector.Name = "gridColumnsector";
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.gridControl1.MainView = this.gridView1;
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridColumnNumber.FieldName = "number";
+            this.gridColumnNumber.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnNumber);
+            this.gridColumnName.FieldName = "name";
+            this.gridColumnName.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnName);
+            this.gridColumnsituation.FieldName = "situation";
+            this.gridColumnsituation.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnsituation);
+            this.gridColumndatesituation.FieldName = "datesituation";
+            this.gridColumndatesituation.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumndatesituation);
+            this.gridColumndateadmission.FieldName = "dateadmission";
+            this.gridColumndateadmission.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumndateadmission);
+            this.gridColumndatedemission.FieldName = "datedemission";
+            this.gridColumndatedemission.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumndatedemission);
+            this.gridColumnportfolio.FieldName = "portfolio";
+            this.gridColumnportfolio.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnportfolio);
+            this.gridColumndirection.FieldName = "direction";
+            this.gridColumndirection.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumndirection);
+            this.gridColumndepartment.FieldName = "department";
+            this.gridColumndepartment.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumndepartment);
+            this.gridColumnsector.FieldName = "sector";
+            this.gridColumnsector.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnsector);
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit1);
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit2);
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
+            this.layoutControl1.Controls.Add(this.simpleButtonExport);
+            this.layoutControl1.Controls.Add(this.gridControl1);
+            this.layoutControl1.Controls.Add(this.simpleButtonClose);
+            this.layoutControl1.Controls.Add(this.simpleButtonRefresh);
+            this.layoutControl1.Controls.Add(this.textEditFilePath);
+            this.layoutControl1.Controls.Add(this.simpleButtonChooseLocation);
+            this.layoutControlItem9.Control = this.textEditFilePath;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem9);
+            this.layoutControlItem10.Control = this.simpleButtonChooseLocation;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem10);
+            this.layoutControlItem1.Control = this.gridControl1;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem1);
+            this.layoutControlItem8.Control = this.simpleButtonRefresh;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem8);
+            this.layoutControlItem2.Control = this.simpleButtonExport;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem2);
+            this.layoutControlItem4.Control = this.simpleButtonClose;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem4);
+            this.layoutControlGroup1.AddItem(this.emptySpaceItem1);
+            this.simpleButtonExport.Click += this.simpleButtonExport_Click;
+            this.simpleButtonClose.Click += this.simpleButtonClose_Click;
+            this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click;
+            this.simpleButtonChooseLocation.Click += this.simpleButtonChooseLocation_Click;
+            this.Controls.Add(this.layoutControl1);
+            this.Name = "GIAFImportEmployees";
+            this.Size = new System.Drawing.Size(900, 600);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
