@@ -33,6 +33,11 @@ namespace time.track
         /// before they finish.
         /// </summary>
         private bool _isAction;
+        /// <summary>
+        /// The import/export screen that lists this one; told through ClearControl(0) when this
+        /// control is disposed.
+        /// </summary>
+        private ImportExport form;
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.GroupControl groupControlMain;
@@ -94,6 +99,11 @@ namespace time.track
             LoadEmployees();
         }
 
+        public void SetFormReference(ImportExport frm)
+        {
+            form = frm;
+        }
+
         public void InitializeLanguageResource()
         {
             groupControlMain.Text = FormMain.resources.GetString("export");
@@ -132,7 +142,7 @@ namespace time.track
             for (var i = 0; i != dtGroup.Rows.Count; ++i)
             {
                 var node = treeList1.AppendNode(new object[] { dtGroup.Rows[i]["Code"].ToString(), 1, dtGroup.Rows[i]["Description"].ToString() }, null);
-                LoadEmployeeItems(node, Convert.ToInt32(dtGroup.Rows[i]["ParentCode"]));
+                LoadEmployeeItems(node, dtGroup.Rows[i]["ParentCode"].ToString());
             }
 
             treeList1.CollapseAll();
@@ -143,7 +153,7 @@ namespace time.track
         /// rows are leaves shown as "Number - Name", and rows with an empty or null Name are
         /// skipped. Every node made here keeps the row's Code in Tag.
         /// </summary>
-        private void LoadEmployeeItems(TreeListNode parent, int parentCode)
+        private void LoadEmployeeItems(TreeListNode parent, string parentCode)
         {
             var cmdGroup = Data.Integration_Calvafen.PopUpWorkPlaceGroupItems(parentCode, FormMain.UserCode);
             var sqlGroup = new SqlDataAdapter(cmdGroup);
@@ -159,7 +169,7 @@ namespace time.track
                 {
                     var node = treeList1.AppendNode(new object[] { dtGroup.Rows[i]["Number"].ToString(), Convert.ToInt32(dtGroup.Rows[i]["Type"]), dtGroup.Rows[i]["Name"].ToString() }, parent);
                     node.Tag = dtGroup.Rows[i]["Code"];
-                    LoadEmployeeItems(node, Convert.ToInt32(dtGroup.Rows[i]["EmployeeCode"]));
+                    LoadEmployeeItems(node, dtGroup.Rows[i]["EmployeeCode"].ToString());
                     continue;
                 }
                 var enit = Convert.ToString(dtGroup.Rows[i]["Name"]);
@@ -259,7 +269,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// Only nodes whose Id converts to 1 react, and a non-numeric Id throws. Children get the
+        /// Only the roots (Type 1) react. Children get the
         /// inverse of the current state; ancestors get the current state. Unlike the operations
         /// export, a click does not reload the grid; points load only through Get File.
         /// </summary>
@@ -267,7 +277,7 @@ namespace time.track
         {
             var node = treeList1.GetNodeAt(e.X, e.Y);
             if (node == null) return;
-            if (Convert.ToInt32(node.GetValue("Id").ToString()) != 1) return;
+            if (Convert.ToInt32(node.GetValue("Type").ToString()) != 1) return;
             CheckUncheckNodeChildren(node, node.CheckState != System.Windows.Forms.CheckState.Checked);
             CheckUncheckNodeParent(node.ParentNode, node.CheckState == System.Windows.Forms.CheckState.Checked);
         }
@@ -462,7 +472,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// This screen has no host to notify on dispose.
+        /// The import/export screen is told on every Dispose call.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -470,6 +480,7 @@ namespace time.track
             {
                 components.Dispose();
             }
+            form?.ClearControl(0);
 
             base.Dispose(disposing);
         }

@@ -42,7 +42,7 @@ namespace Program.Tests
                 "G-601;Ana Giaf;A;20240101;20240102;20991231;P1;Dir;Department;Sector\r\nG-602;Rui Giaf;A;20240101;20240301;20991231;P1;Dir;Department;Sector\r\n",
                 System.Text.Encoding.GetEncoding("iso-8859-1"));
 
-            List<string> messages = OnGiafOperation(p, 1, screen =>
+            List<string> messages = OnIntegration(p, "Integration_GIAF", 1, screen =>
             {
                 Find<TextEdit>(screen, "textEditFilePath").Text = folder;
                 Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
@@ -72,7 +72,7 @@ namespace Program.Tests
             string folder = Path.Combine(Path.GetTempPath(), "giaf_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
 
-            List<string> messages = OnGiafOperation(p, 2, screen =>
+            List<string> messages = OnIntegration(p, "Integration_GIAF", 2, screen =>
             {
                 TreeList tree = Find<TreeList>(screen, "treeList1");
                 TreeListNode root = tree.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("Name").ToString() == "Giaf Norte");
@@ -99,10 +99,49 @@ namespace Program.Tests
             Parametro p = Start("giafnofolder");
             int before = Table("SELECT idEmployees FROM Employees").Rows.Count;
 
-            List<string> messages = OnGiafOperation(p, 1, screen => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+            List<string> messages = OnIntegration(p, "Integration_GIAF", 1, screen => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
 
             Assert.Equal(new[] { FormMain.resources.GetString("notSelect") + " " + FormMain.resources.GetString("file") }, messages);
             Assert.Equal(before, Table("SELECT idEmployees FROM Employees").Rows.Count);
+        }
+
+        [Fact]
+        public void CalvafenWritesTheTaskPointsOfTheCheckedDepartment()
+        {
+            Parametro p = Start("calvafen");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idDevice = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Calvafen Sul', GETDATE())", idDepartment);
+            Sql("INSERT INTO Devices (idDevices, name, number, createdAt) VALUES (@id, 'Obra', 31, GETDATE())", idDevice);
+            Sql("INSERT INTO TaskManagement (idTaskManagement, name, code, createdAt) VALUES (@id, 'Pintura', 77, GETDATE())", Guid.NewGuid().ToString());
+            foreach (int number in new[] { 801, 802 })
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Calvafen " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Moviments (idMoviments, idEmployee, date, device, movimentType, workCode, isTimeMoviment, ignored, exported, approved, approvedBySuperior, createdAt) " +
+                    "VALUES (NEWID(), @id, @p1, '" + idDevice + "', '84d060d0-e5a8-45f9-b867-5f3553d9418c', '77', 1, 0, 0, 1, 1, GETDATE())", idEmployee, yesterday.AddHours(8).AddMinutes(30));
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "calvafen_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "Integration_Calvafen", 0, screen =>
+            {
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                TreeListNode root = tree.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("Name").ToString() == "Calvafen Sul");
+                root.CheckState = CheckState.Checked;
+                foreach (TreeListNode employee in root.Nodes) employee.CheckState = CheckState.Checked;
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Empty(messages);
+            string day = yesterday.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(new[] { "801|" + day + "|510|1|77", "802|" + day + "|510|1|77" }, lines);
         }
 
         /// <summary>
@@ -126,10 +165,10 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// FormMain's import/export screen, its GIAF integration, the operation chosen in its list;
-        /// returns the texts of the message boxes shown (each answered OK).
+        /// FormMain's import/export screen, one of its integrations, the operation chosen in its list
+        /// (0: none); returns the texts of the message boxes shown (each answered OK).
         /// </summary>
-        private static List<string> OnGiafOperation(Parametro p, int operation, Action<Control> act)
+        private static List<string> OnIntegration(Parametro p, string integration, int operation, Action<Control> act)
         {
             List<string> messages = new List<string>();
             Exception error = null;
@@ -150,11 +189,11 @@ namespace Program.Tests
                     {
                         form.Show();
                         ImportExport importExport = (ImportExport)form.OpenScreen(ListMenus.ImportExport);
-                        Control giaf = importExport.OpenIntegration("Integration_GIAF");
-                        Find<LookUpEdit>(giaf, "lookUpEditOperations").EditValue = operation;
+                        Control shown = importExport.OpenIntegration(integration);
+                        if (operation != 0) Find<LookUpEdit>(shown, "lookUpEditOperations").EditValue = operation;
                         Application.DoEvents();
                         timer.Start();
-                        act(giaf);
+                        act(shown);
                         timer.Stop();
                         form.Close();
                     }
@@ -171,10 +210,10 @@ namespace Program.Tests
             ui.IsBackground = true;
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromSeconds(120)), "the GIAF integration is waiting");
+            Assert.True(ui.Join(TimeSpan.FromSeconds(120)), integration + " is waiting");
             if (error != null)
             {
-                throw new Exception("the GIAF integration failed", error);
+                throw new Exception(integration + " failed", error);
             }
             return messages;
         }
