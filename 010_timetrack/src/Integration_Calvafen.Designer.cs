@@ -136,7 +136,6 @@ namespace time.track
             this.treeList1.Columns.Add(this.treeListColumnNumber);
             this.treeList1.OptionsView.ShowCheckBoxes = true;
             this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.treeList1.StateImageList = this.imageCollection1;
             this.popupContainerControl1.Controls.Add(this.treeList1);
             this.popupContainerEdit2.Properties.PopupControl = this.popupContainerControl1;
             this.layoutControlMain.Controls.Add(this.popupContainerEdit2);

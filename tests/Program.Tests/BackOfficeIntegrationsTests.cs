@@ -144,6 +144,43 @@ namespace Program.Tests
             Assert.Equal(new[] { "801|" + day + "|510|1|77", "802|" + day + "|510|1|77" }, lines);
         }
 
+        [Fact]
+        public void DrarilinWritesTheMovementsOfTheCheckedEmployees()
+        {
+            Parametro p = Start("drarilin");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idDevice = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Drarilin Este', GETDATE())", idDepartment);
+            Sql("INSERT INTO Devices (idDevices, name, number, createdAt) VALUES (@id, 'Porta', 5, GETDATE())", idDevice);
+            foreach (var move in new[] { Tuple.Create(901, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", 8), Tuple.Create(902, "15fdeb65-f005-4af2-bce3-b65007b2044a", 17) })
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + move.Item1 + ", 'Drarilin " + move.Item1 + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Moviments (idMoviments, idEmployee, date, device, movimentType, workCode, isTimeMoviment, ignored, exported, approved, approvedBySuperior, createdAt) " +
+                    "VALUES (NEWID(), @id, @p1, '" + idDevice + "', '" + move.Item2 + "', '0', 1, 0, 0, 1, 1, GETDATE())", idEmployee, yesterday.AddHours(move.Item3));
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "drarilin_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "Integration_Drarilin", 0, screen =>
+            {
+                TreeListNode department = Find<TreeList>(screen, "treeList1").Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue("Name").ToString() == "Drarilin Este");
+                department.Checked = true;
+                foreach (TreeListNode employee in department.Nodes) employee.Checked = true;
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Empty(messages);
+            string day = yesterday.ToString("yyMMdd");
+            Assert.Equal(new[] { "500000000000000000000000" + "45" + day + "080000", "500000000000000000000000" + "53" + day + "170000" }, lines);
+        }
+
         /// <summary>
         /// Where Startup.Main goes on once past its licence window and the login: the logic on a new database.
         /// </summary>
