@@ -204,6 +204,15 @@ namespace time.track
                 components.Dispose();
             }
             form?.ClearControl(0);
+            // The operation not shown is in no control collection: disposed here, not left to
+            // the finalizer (it tells this host when it is disposed).
+            if (disposing)
+            {
+                foreach (object operation in allControls)
+                {
+                    if (operation != null) ((Control)operation).Dispose();
+                }
+            }
 
             base.Dispose(disposing);
         }
