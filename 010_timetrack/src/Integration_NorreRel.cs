@@ -141,12 +141,38 @@ namespace time.track
             textEditInstance.Enabled = (type == (int)IntegrationOperationsType.TW701);
         }
 
+        /// <summary>
+        /// Connects to the ERP's database server (instance, login, password) and lists its
+        /// databases to choose from.
+        /// </summary>
         private void simpleButtonDBConnect_Click(object sender, EventArgs e)
         {
+            KamaeData = new NorreRelDataConnector(ConnectionString(null));
+            if (!KamaeData.VerifyConnection())
+            {
+                lookUpEditDbNames.Properties.DataSource = null;
+                FormPrincipalBase2.ShowMessage(FormMain.resources.GetString("CheckTheDatabaseConnection"));
+                return;
+            }
+            lookUpEditDbNames.Properties.DisplayMember = "name";
+            lookUpEditDbNames.Properties.ValueMember = "name";
+            lookUpEditDbNames.Properties.DataSource = KamaeData.GetExistentDBs();
         }
 
+        /// <summary>
+        /// The database chosen becomes the one the ERP's data is read from.
+        /// </summary>
         private void lookUpEditDBNames_EditValueChanged(object sender, EventArgs e)
         {
+            if (lookUpEditDbNames.EditValue == null || lookUpEditDbNames.EditValue.ToString() == "") return;
+            KamaeData = new NorreRelDataConnector(ConnectionString(lookUpEditDbNames.EditValue.ToString()));
+        }
+
+        private string ConnectionString(string database)
+        {
+            var builder = new System.Data.SqlClient.SqlConnectionStringBuilder { DataSource = textEditInstance.Text, UserID = textEditLogin.Text, Password = textEditPassword.Text };
+            if (database != null) builder.InitialCatalog = database;
+            return builder.ConnectionString;
         }
 
         /// <summary>

@@ -22,14 +22,36 @@ namespace time.track
             this.connectionString = connString;
         }
 
+        /// <summary>
+        /// Whether the database server takes the connection string.
+        /// </summary>
         public bool VerifyConnection()
         {
-            return true;
+            try
+            {
+                using (objConnection = new SqlConnection(connectionString))
+                {
+                    objConnection.Open();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
+        /// <summary>
+        /// The databases of the server (column name).
+        /// </summary>
         public DataTable GetExistentDBs()
         {
-            return null;
+            DataTable dbs = new DataTable();
+            using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT name FROM sys.databases ORDER BY name", connectionString))
+            {
+                adapter.Fill(dbs);
+            }
+            return dbs;
         }
 
         internal int CountEmployees()

@@ -181,6 +181,42 @@ namespace Program.Tests
             Assert.Equal(new[] { "500000000000000000000000" + "45" + day + "080000", "500000000000000000000000" + "53" + day + "170000" }, lines);
         }
 
+        [Fact]
+        public void NorreRelConnectListsTheDatabasesOfTheServer()
+        {
+            Parametro p = Start("norrerel");
+            string database = new SqlConnectionStringBuilder(_connectionString).InitialCatalog;
+            DataTable databases = null;
+
+            List<string> messages = OnIntegration(p, "Integration_NorreRel", 0, screen =>
+            {
+                Find<TextEdit>(screen, "textEditInstance").Text = "127.0.0.1," + _sql.Port;
+                Find<TextEdit>(screen, "textEditLogin").Text = "sa";
+                Find<TextEdit>(screen, "textEditPassword").Text = _sql.Password;
+                Find<SimpleButton>(screen, "simpleButtonDBConnect").PerformClick();
+                databases = (DataTable)Find<LookUpEdit>(screen, "lookUpEditDbNames").Properties.DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Contains(database, databases.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+        }
+
+        [Fact]
+        public void NorreRelConnectWithAWrongPasswordIsRefused()
+        {
+            Parametro p = Start("norrerelbad");
+
+            List<string> messages = OnIntegration(p, "Integration_NorreRel", 0, screen =>
+            {
+                Find<TextEdit>(screen, "textEditInstance").Text = "127.0.0.1," + _sql.Port;
+                Find<TextEdit>(screen, "textEditLogin").Text = "sa";
+                Find<TextEdit>(screen, "textEditPassword").Text = _sql.Password + "-wrong";
+                Find<SimpleButton>(screen, "simpleButtonDBConnect").PerformClick();
+            });
+
+            Assert.Equal(new[] { FormMain.resources.GetString("CheckTheDatabaseConnection") }, messages);
+        }
+
         /// <summary>
         /// Where Startup.Main goes on once past its licence window and the login: the logic on a new database.
         /// </summary>
