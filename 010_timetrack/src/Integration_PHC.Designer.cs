@@ -75,6 +75,7 @@ namespace time.track
             this.layoutControlGroup1.AddItem(this.layoutControlItem1);
             this.layoutControlItem5.Control = this.simpleButtonTestDBConnection;
             this.layoutControlGroup1.AddItem(this.layoutControlItem5);
+            this.simpleButtonTestDBConnection.Click += this.simpleButtonTestDBConnection_Click;
             this.Controls.Add(this.groupControlMain);
             this.Name = "Integration_PHC";
             this.Size = new System.Drawing.Size(900, 600);

@@ -132,6 +132,17 @@ namespace time.track
         }
 
         /// <summary>
+        /// Tests the PHC database given (instance, login, password, database) and says whether it
+        /// answers.
+        /// </summary>
+        private void simpleButtonTestDBConnection_Click(object sender, System.EventArgs e)
+        {
+            var builder = new System.Data.SqlClient.SqlConnectionStringBuilder { DataSource = textEditInstance.Text, UserID = textEditLogin.Text, Password = textEditPassword.Text, InitialCatalog = textEditDataBase.Text };
+            PhcData = new PHCDataConnector(builder.ConnectionString);
+            FormPrincipalBase2.ShowMessage(FormMain.resources.GetString(PhcData.VerifyConnection() ? "DatabaseConnectionEstablishedSuccessfully" : "CheckTheDatabaseConnection"));
+        }
+
+        /// <summary>
         /// The components field is set to null after disposal, so a second call skips it.
         /// </summary>
         protected override void Dispose(bool disposing)

@@ -2,7 +2,7 @@ namespace time.track
 {
     /// <summary>
     /// Holds the connection string for the external PHC database. The string is fixed at
-    /// construction; nothing here opens a connection.
+    /// construction; VerifyConnection opens it.
     /// </summary>
     public class PHCDataConnector
     {
@@ -11,6 +11,25 @@ namespace time.track
         public PHCDataConnector(string connString)
         {
             this.connectionString = connString;
+        }
+
+        /// <summary>
+        /// Whether the PHC database takes the connection string.
+        /// </summary>
+        public bool VerifyConnection()
+        {
+            try
+            {
+                using (var connection = new System.Data.SqlClient.SqlConnection(connectionString))
+                {
+                    connection.Open();
+                }
+                return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
         }
     }
 }

@@ -217,6 +217,24 @@ namespace Program.Tests
             Assert.Equal(new[] { FormMain.resources.GetString("CheckTheDatabaseConnection") }, messages);
         }
 
+        [Fact]
+        public void PhcTestConnectionReachesThePhcDatabase()
+        {
+            Parametro p = Start("phc");
+            string database = new SqlConnectionStringBuilder(_connectionString).InitialCatalog;
+
+            List<string> messages = OnIntegration(p, "Integration_PHC", 0, screen =>
+            {
+                Find<TextEdit>(screen, "textEditInstance").Text = "127.0.0.1," + _sql.Port;
+                Find<TextEdit>(screen, "textEditLogin").Text = "sa";
+                Find<TextEdit>(screen, "textEditPassword").Text = _sql.Password;
+                Find<TextEdit>(screen, "textEditDataBase").Text = database;
+                Find<SimpleButton>(screen, "simpleButtonTestDBConnection").PerformClick();
+            });
+
+            Assert.Equal(new[] { FormMain.resources.GetString("DatabaseConnectionEstablishedSuccessfully") }, messages);
+        }
+
         /// <summary>
         /// Where Startup.Main goes on once past its licence window and the login: the logic on a new database.
         /// </summary>
