@@ -92,6 +92,7 @@ namespace time.track
             this.layoutControlGroup1.AddItem(this.emptySpaceItem2);
             this.layoutControlGroup1.AddItem(this.emptySpaceItem3);
             this.simpleButtonDBConnect.Click += this.simpleButtonDBConnect_Click;
+            this.simpleButtonTestDBConnection.Click += this.simpleButtonTestDBConnection_Click;
             this.lookUpEditDbNames.EditValueChanged += this.lookUpEditDBNames_EditValueChanged;
             this.Controls.Add(this.groupControlMain);
             this.Name = "Integration_NorreRel";

@@ -168,6 +168,17 @@ namespace time.track
             KamaeData = new NorreRelDataConnector(ConnectionString(lookUpEditDbNames.EditValue.ToString()));
         }
 
+        /// <summary>
+        /// Tests the ERP's database chosen (or the server alone, before a choice) and says whether
+        /// it answers.
+        /// </summary>
+        private void simpleButtonTestDBConnection_Click(object sender, EventArgs e)
+        {
+            string database = lookUpEditDbNames.EditValue == null || lookUpEditDbNames.EditValue.ToString() == "" ? null : lookUpEditDbNames.EditValue.ToString();
+            KamaeData = new NorreRelDataConnector(ConnectionString(database));
+            FormPrincipalBase2.ShowMessage(FormMain.resources.GetString(KamaeData.VerifyConnection() ? "DatabaseConnectionEstablishedSuccessfully" : "CheckTheDatabaseConnection"));
+        }
+
         private string ConnectionString(string database)
         {
             var builder = new System.Data.SqlClient.SqlConnectionStringBuilder { DataSource = textEditInstance.Text, UserID = textEditLogin.Text, Password = textEditPassword.Text };

@@ -182,7 +182,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void NorreRelConnectListsTheDatabasesOfTheServer()
+        public void NorreRelConnectListsTheDatabasesAndTheChosenOneAnswers()
         {
             Parametro p = Start("norrerel");
             string database = new SqlConnectionStringBuilder(_connectionString).InitialCatalog;
@@ -195,9 +195,11 @@ namespace Program.Tests
                 Find<TextEdit>(screen, "textEditPassword").Text = _sql.Password;
                 Find<SimpleButton>(screen, "simpleButtonDBConnect").PerformClick();
                 databases = (DataTable)Find<LookUpEdit>(screen, "lookUpEditDbNames").Properties.DataSource;
+                Find<LookUpEdit>(screen, "lookUpEditDbNames").EditValue = database;
+                Find<SimpleButton>(screen, "simpleButtonTestDBConnection").PerformClick();
             });
 
-            Assert.Empty(messages);
+            Assert.Equal(new[] { FormMain.resources.GetString("DatabaseConnectionEstablishedSuccessfully") }, messages);
             Assert.Contains(database, databases.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
         }
 
