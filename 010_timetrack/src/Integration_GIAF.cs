@@ -96,7 +96,7 @@ namespace time.track
 
         /// <summary>
         /// EditValue must not be null, since ToString is called on it. Any value other than 0 hides
-        /// the title and creates both screens on first use.
+        /// the title, creates both screens on first use (again once closed) and shows the chosen one.
         /// </summary>
         private void OnValueChanged(object sender, EventArgs e)
         {
@@ -113,13 +113,13 @@ namespace time.track
                 layoutControlItemOperationTitl.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemOperations.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
-                if (allControls[0] == null)
+                if (allControls[0] == null || ((Control)allControls[0]).IsDisposed)
                 {
                     allControls[0] = new GIAFImportEmployees(main);
                     ((GIAFImportEmployees)allControls[0]).SetPatternFormReference(this);
                 }
 
-                if (allControls[1] == null)
+                if (allControls[1] == null || ((Control)allControls[1]).IsDisposed)
                 {
                     allControls[1] = new GIAFExport(main);
                     ((GIAFExport)allControls[1]).SetPatternFormReference(this);

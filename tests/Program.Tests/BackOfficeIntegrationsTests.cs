@@ -106,6 +106,25 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void GiafOperationClosedOpensAgain()
+        {
+            Parametro p = Start("giafreopen");
+            bool titleAfterClose = false, shownAgain = false;
+
+            OnIntegration(p, "Integration_GIAF", 1, giaf =>
+            {
+                LookUpEdit operations = Find<LookUpEdit>(giaf, "lookUpEditOperations");
+                Find<SimpleButton>(giaf, "simpleButtonClose").PerformClick();
+                titleAfterClose = operations.EditValue.ToString() == "0";
+                operations.EditValue = 1;
+                shownAgain = giaf.Controls.Find("textEditFilePath", true).Any(c => !c.IsDisposed);
+            });
+
+            Assert.True(titleAfterClose);
+            Assert.True(shownAgain);
+        }
+
+        [Fact]
         public void CalvafenWritesTheTaskPointsOfTheCheckedDepartment()
         {
             Parametro p = Start("calvafen");
