@@ -88,12 +88,12 @@ namespace time.track
                 // An empty selection only shows a message, and nothing is reloaded.
                 if (this.gridView1.SelectedRowsCount == 0)
                 {
-                    XtraMessageBox.Show(this.main.resources.GetString("msgErrorRemove"), this.main.resources.GetString("msgAvis"), MessageBoxButtons.OK, this.main.ErrorIcon);
+                    XtraMessageBox.Show(FormMain.resources.GetString("msgErrorRemove"), FormMain.resources.GetString("msgAvis"), MessageBoxButtons.OK, this.main.ErrorIcon);
                 }
                 else
                 {
                     // The same resource string is used for both the message text and the caption.
-                    if (XtraMessageBox.Show(this.main.resources.GetString("msgConfirmRemove"), this.main.resources.GetString("msgConfirmRemove"), MessageBoxButtons.YesNo, this.main.QuestionIcon) == DialogResult.Yes)
+                    if (XtraMessageBox.Show(FormMain.resources.GetString("msgConfirmRemove"), FormMain.resources.GetString("msgConfirmRemove"), MessageBoxButtons.YesNo, this.main.QuestionIcon) == DialogResult.Yes)
                     {
                         // GetSelectedRows returns row handles; each handle is read back through
                         // the grid view, not from the data table.
@@ -114,9 +114,7 @@ namespace time.track
                             }
                             else
                             {
-                                // Other rows pass the employee id column, not the absence id, to
-                                // RemoveAbsence.
-                                employee.RemoveAbsence(str2, "True");
+                                employee.RemoveAbsence(str, "True");
                             }
                         }
                     }
@@ -137,7 +135,7 @@ namespace time.track
             {
                 // Any failure shows the exception message and closes the panel without opening a
                 // replacement.
-                XtraMessageBox.Show(this.main.resources.GetString("msgError") + exception.Message, this.main.resources.GetString("msgAvis"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                XtraMessageBox.Show(FormMain.resources.GetString("msgError") + exception.Message, FormMain.resources.GetString("msgAvis"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.FormClose();
             }
         }
@@ -145,14 +143,14 @@ namespace time.track
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitializeLanguageResource()
         {
-            this.groupControl1.Text = this.main.resources.GetString("AbsenceEmployeeReview");
-            this.simpleButtonAdd.Text = this.main.resources.GetString("SimpleButtonAdd");
-            this.simpleButtonChange.Text = this.main.resources.GetString("SimpleButtonChange");
-            this.simpleButtonDel.Text = this.main.resources.GetString("SimpleButtonRemove");
-            this.simpleButtonCancel.Text = this.main.resources.GetString("sbClose");
-            this.gridColumnStartDate.Caption = this.main.resources.GetString("gridColumnDate");
-            this.gridColumnEndDate.Caption = this.main.resources.GetString("gridColumnLeaveWorkDate");
-            this.gridColumnReason.Caption = this.main.resources.GetString("gridColumnReason");
+            this.groupControl1.Text = FormMain.resources.GetString("AbsenceEmployeeReview");
+            this.simpleButtonAdd.Text = FormMain.resources.GetString("SimpleButtonAdd");
+            this.simpleButtonChange.Text = FormMain.resources.GetString("SimpleButtonChange");
+            this.simpleButtonDel.Text = FormMain.resources.GetString("SimpleButtonRemove");
+            this.simpleButtonCancel.Text = FormMain.resources.GetString("sbClose");
+            this.gridColumnStartDate.Caption = FormMain.resources.GetString("gridColumnDate");
+            this.gridColumnEndDate.Caption = FormMain.resources.GetString("gridColumnLeaveWorkDate");
+            this.gridColumnReason.Caption = FormMain.resources.GetString("gridColumnReason");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -88,6 +88,44 @@ namespace time.track
 
         #endregion
 
+        #region Treatment of processed days
+
+        /// <summary>
+        /// The icons of the treatment panels' messages.
+        /// </summary>
+        public System.Windows.Forms.MessageBoxIcon ErrorIcon
+        {
+            get { return System.Windows.Forms.MessageBoxIcon.Error; }
+        }
+
+        public System.Windows.Forms.MessageBoxIcon QuestionIcon
+        {
+            get { return System.Windows.Forms.MessageBoxIcon.Question; }
+        }
+
+        /// <summary>
+        /// Searches again in the treatment screen open (after one of its panels changed a day).
+        /// </summary>
+        public void LoadSearch()
+        {
+            foreach (DevExpress.XtraTab.XtraTabPage page in xtraTabControlMain.TabPages)
+            {
+                EmployeesTreatment treatment = page.Controls.Count > 0 ? page.Controls[0] as EmployeesTreatment : null;
+                if (treatment != null) treatment.LoadSearch();
+            }
+        }
+
+        /// <summary>
+        /// Shows a treatment panel (of the employee whose id is given) in a page of its own.
+        /// </summary>
+        public void AddNewPanel(Control panel, string id)
+        {
+            panel.Tag = id;
+            addXtraUserControl(panel);
+        }
+
+        #endregion
+
         #region Holidays
 
         /// <summary>

@@ -1131,6 +1131,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var col = GridControl.InnerGrid.Columns[columnIndex].Tag as GridColumn;
                 RowCellClick(this, new RowCellClickEventArgs(mouse, rowIndex, col, GetRowCellValue(rowIndex, col)));
             }
+            var edit = columnIndex >= 0 ? (GridControl.InnerGrid.Columns[columnIndex].Tag as GridColumn)?.ColumnEdit as RepositoryItemButtonEdit : null;
+            if (edit != null) edit.RaiseButtonClick(this);
         }
 
         internal override void OnGridCellFormatting(DataGridViewCellFormattingEventArgs e)

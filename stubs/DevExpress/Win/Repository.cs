@@ -246,6 +246,8 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton Button { get; private set; }
     }
 
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
     public class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
@@ -375,6 +377,14 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public EditorButtonCollection Buttons { get; private set; }
+
+        /// <summary>Raised when a button of a grid cell edited by this item is clicked.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
+
+        internal void RaiseButtonClick(object sender)
+        {
+            if (ButtonClick != null) ButtonClick(sender, new ButtonPressedEventArgs(Buttons.Count > 0 ? Buttons[0] : new EditorButton()));
+        }
 
         TextEditStyles textEditStyle;
         public TextEditStyles TextEditStyle
