@@ -48,9 +48,21 @@ namespace time.track
             stopWork = end;
         }
 
-        private void LoadData() { }
+        private void LoadData()
+        {
+            LoadVacations();
+        }
 
-        public void InitializeLanguageResource() { }
+        public void InitializeLanguageResource()
+        {
+            this.groupControl1.Text = FormMain.resources.GetString("VacationData.Text");
+            this.simpleButtonAdd.Text = FormMain.resources.GetString("SimpleButtonAdd");
+            this.simpleButtonChange.Text = FormMain.resources.GetString("SimpleButtonChange");
+            this.simpleButtonDel.Text = FormMain.resources.GetString("SimpleButtonRemove");
+            this.simpleButtonCancel.Text = FormMain.resources.GetString("sbClose");
+            this.gridColumnStartDate.Caption = FormMain.resources.GetString("gridColumnDate");
+            this.gridColumnEndDate.Caption = FormMain.resources.GetString("gridColumnLeaveWorkDate");
+        }
 
         public void setFormMainReference(FormMain fm)
         {
@@ -70,19 +82,52 @@ namespace time.track
         //Recursive add employees into the treelist
         private void AddVacationRecursive(TreeListNode node, string idEmployee, DateTime startDate, DateTime endDate, string comments, bool insert, string idTypeVacation) { }
 
-        private void OnControlLoad(object sender, EventArgs e) { }
+        private void OnControlLoad(object sender, EventArgs e)
+        {
+            LoadData();
+        }
 
-        private void LoadVacations() { }
+        /// <summary>
+        /// The employee's vacations in the period.
+        /// </summary>
+        private void LoadVacations()
+        {
+            dtVacations = main.database.getEmployeeVacationsByPeriod(idEmployees, startWork, stopWork);
+            gridControlVacations.DataSource = dtVacations;
+        }
 
         private void AddClick(object sender, EventArgs e) { }
 
         private void ChangeClick(object sender, EventArgs e) { }
 
-        private void DeleteClick(object sender, EventArgs e) { }
+        /// <summary>
+        /// Removes the vacations selected once the user confirms; the period is calculated again
+        /// and the treatment's search refreshed.
+        /// </summary>
+        private void DeleteClick(object sender, EventArgs e)
+        {
+            if (gridView1.SelectedRowsCount == 0)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(FormMain.resources.GetString("msgErrorRemove"), FormMain.resources.GetString("msgAvis"), MessageBoxButtons.OK, main.ErrorIcon);
+                return;
+            }
+            if (DevExpress.XtraEditors.XtraMessageBox.Show(FormMain.resources.GetString("msgConfirmRemove"), FormMain.resources.GetString("msgConfirmRemove"), MessageBoxButtons.YesNo, main.QuestionIcon) != DialogResult.Yes) return;
+            foreach (int handle in gridView1.GetSelectedRows())
+            {
+                System.Data.DataRow row = gridView1.GetDataRow(handle);
+                main.database.delEmployeeVacations(row["idEmployees"].ToString(), row["idVacations"].ToString());
+            }
+            main.logicLayer.Core.RecalcData(null, idEmployees, startWork.Date, stopWork.Date, false, true, null);
+            main.LoadSearch();
+            LoadVacations();
+        }
 
         private void UpdateVacations(DateTime startDate, DateTime endDate) { }
 
-        private void CancelClick(object sender, EventArgs e) { }
+        private void CancelClick(object sender, EventArgs e)
+        {
+            main.removeXtraUserControl(this);
+        }
 
         /// <summary>
         /// Returns null, so callers must check for null before they read rows.
@@ -102,9 +147,94 @@ namespace time.track
 
         #region Component Designer generated code 
 
-        protected override void Dispose(bool disposing) { }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
-        private void InitializeComponent() { }
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.gridControlVacations = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.simpleButtonAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonChange = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonDel = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            GridColumn[] columns =
+            {
+                this.gridColumnID = new GridColumn(), this.gridColumnStartDate = new GridColumn(), this.gridColumnEndDate = new GridColumn(), this.gridColumnNumberDays = new GridColumn(),
+                this.gridColumnFuncNumber = new GridColumn(), this.gridColumnFuncName = new GridColumn(), this.gridColumnFuncId = new GridColumn(), this.gridColumnComments = new GridColumn()
+            };
+            string[] names = { "gridColumnID", "gridColumnStartDate", "gridColumnEndDate", "gridColumnNumberDays", "gridColumnFuncNumber", "gridColumnFuncName", "gridColumnFuncId", "gridColumnComments" };
+            string[] fields = { "idVacations", "startDate", "endDate", "numberDays", "number", "emplName", "idEmployees", "comments" };
+            this.layoutControl1.SuspendLayout();
+            this.SuspendLayout();
+
+            // The vacations: the ids stay hidden.
+            for (int i = 0; i < columns.Length; i++)
+            {
+                columns[i].Name = names[i];
+                columns[i].FieldName = fields[i];
+                columns[i].Visible = columns[i] != this.gridColumnID && columns[i] != this.gridColumnFuncId;
+                columns[i].VisibleIndex = columns[i].Visible ? i : -1;
+            }
+            this.gridView1.Columns.AddRange(columns);
+            this.gridControlVacations.MainView = this.gridView1;
+            this.gridControlVacations.Name = "gridControlVacations";
+            this.gridView1.GridControl = this.gridControlVacations;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsSelection.MultiSelect = true;
+            this.gridView1.OptionsBehavior.Editable = false;
+
+            // Adding and changing a vacation is the vacation dialog's (OutsPopUpData), out of the
+            // program: those two buttons stay hidden.
+            this.simpleButtonAdd.Name = "simpleButtonAdd";
+            this.simpleButtonAdd.Visible = false;
+            this.simpleButtonChange.Name = "simpleButtonChange";
+            this.simpleButtonChange.Visible = false;
+            this.simpleButtonDel.Name = "simpleButtonDel";
+            this.simpleButtonDel.Click += new EventHandler(this.DeleteClick);
+            this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Click += new EventHandler(this.CancelClick);
+
+            this.layoutControl1.Controls.AddRange(new Control[] { this.gridControlVacations, this.simpleButtonAdd, this.simpleButtonChange, this.simpleButtonDel, this.simpleButtonCancel });
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            DevExpress.XtraLayout.LayoutControlItem[] items = { this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem(), this.layoutControlItem11 = new DevExpress.XtraLayout.LayoutControlItem(), this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem(), this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem(), this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem() };
+            Control[] placed = { this.gridControlVacations, this.simpleButtonAdd, this.simpleButtonChange, this.simpleButtonDel, this.simpleButtonCancel };
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i].Control = placed[i];
+                items[i].Name = "layoutControlItemVacations" + i;
+                items[i].TextVisible = false;
+            }
+            this.layoutControlItem11.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.layoutControlItem5.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.layoutControlGroup1.Items.AddRange(items);
+            this.layoutControlGroup1.Items.Add(this.emptySpaceItem3);
+
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.groupControl1.Dock = DockStyle.Fill;
+            this.groupControl1.Name = "groupControl1";
+            this.Controls.Add(this.groupControl1);
+            this.Name = "EmployeesTreatmentVacations";
+            this.Size = new System.Drawing.Size(700, 400);
+            this.Load += new EventHandler(this.OnControlLoad);
+            this.layoutControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
 
         private System.ComponentModel.IContainer components;
 

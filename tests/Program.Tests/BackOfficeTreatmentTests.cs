@@ -50,20 +50,7 @@ namespace Program.Tests
             List<string> messages = new List<string>();
             RunFormMain(p, form =>
             {
-                Control screen = form.OpenScreen(ListMenus.EmployeesTreatment);
-                foreach (TreeListNode node in ((TreeList)screen.Controls.Find("treeList1", true).Single()).Nodes) node.Checked = true;
-                GridControl grid = (GridControl)screen.Controls.Find("gridControl1", true).Single();
-                // The screen's worker posts its end to this window's thread (Mono's WinForms
-                // context posts to the first UI thread of the process).
-                SynchronizationContext.SetSynchronizationContext(new WindowContext(form));
-                Click(screen, "simpleButtonSearch");
-                Wait(() => grid.DataSource != null);
-                days = ((DataTable)grid.DataSource).Copy();
-
-                GridView view = (GridView)grid.MainView;
-                view.FocusedRowHandle = view.LocateByValue("number", "41");
-                ClickCell(grid, view.FocusedRowHandle, "gridColumnAbsences");
-                Control panel = form.xtraTabControlMain.SelectedTabPage.Controls[0];
+                Control panel = OpenPanel(form, "gridColumnAbsences", out days);
                 GridView absences = (GridView)((GridControl)panel.Controls.Find("gridControlAbsences", true).Single()).MainView;
                 absences.FocusedRowHandle = absences.LocateByValue("gridColumnComments", "Doctor");
                 absences.SelectRow(absences.FocusedRowHandle);
@@ -77,6 +64,36 @@ namespace Program.Tests
             Assert.Single(messages);
             Assert.Equal(new[] { "School" }, listed.Rows.Cast<DataRow>().Select(r => r["gridColumnComments"].ToString()));
             Assert.Equal(new[] { second }, db.GetEmployeeDatePeriodAbsencesAll(employees[0], new DateTime(2026, 12, 1), new DateTime(2026, 12, 1), false).Rows.Cast<DataRow>().Select(r => r["idAbsences"].ToString()));
+        }
+
+        /// <summary>Ana's day opens her vacations panel: her two vacations listed, the one selected removed.</summary>
+        [Fact]
+        public void TreatmentsVacationsPanelRemovesAVacation()
+        {
+            Parametro p = Start("treatment");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
+            string first, second;
+            db.addEmployeeVacations(employees[0], new DateTime(2026, 12, 1, 9, 0, 0), new DateTime(2026, 12, 1, 13, 0, 0), 0.5, "Morning", true, "", out first, true);
+            db.addEmployeeVacations(employees[0], new DateTime(2026, 12, 1, 14, 0, 0), new DateTime(2026, 12, 1, 18, 0, 0), 0.5, "Afternoon", true, "", out second, true);
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control panel = OpenPanel(form, "gridColumnVacations", out _);
+                GridView vacations = (GridView)((GridControl)panel.Controls.Find("gridControlVacations", true).Single()).MainView;
+                Assert.Equal(2, vacations.RowCount);
+                vacations.FocusedRowHandle = vacations.LocateByValue("comments", "Morning");
+                vacations.SelectRow(vacations.FocusedRowHandle);
+                Answer(DialogResult.Yes, messages);
+                Click(panel, "simpleButtonDel");
+                listed = (DataTable)((GridControl)panel.Controls.Find("gridControlVacations", true).Single()).DataSource;
+            });
+
+            Assert.Single(messages);
+            Assert.Equal(new[] { "Afternoon" }, listed.Rows.Cast<DataRow>().Select(r => r["comments"].ToString()));
+            Assert.Equal(new[] { second }, db.getEmployeeVacationsByPeriod(employees[0], new DateTime(2026, 12, 1), new DateTime(2026, 12, 1, 23, 59, 59)).Rows.Cast<DataRow>().Select(r => r["idVacations"].ToString()));
         }
 
         /// <summary>A search with no employee checked is refused with the portal's message.</summary>
@@ -169,6 +186,28 @@ namespace Program.Tests
             {
                 throw new Exception("FormMain failed", error);
             }
+        }
+
+        /// <summary>
+        /// Opens the treatment from the menu, searches both employees' days and opens the panel
+        /// of Ana's day whose button column is given.
+        /// </summary>
+        private static Control OpenPanel(FormMain form, string column, out DataTable days)
+        {
+            Control screen = form.OpenScreen(ListMenus.EmployeesTreatment);
+            foreach (TreeListNode node in ((TreeList)screen.Controls.Find("treeList1", true).Single()).Nodes) node.Checked = true;
+            GridControl grid = (GridControl)screen.Controls.Find("gridControl1", true).Single();
+            // The screen's worker posts its end to this window's thread (Mono's WinForms
+            // context posts to the first UI thread of the process).
+            SynchronizationContext.SetSynchronizationContext(new WindowContext(form));
+            Click(screen, "simpleButtonSearch");
+            Wait(() => grid.DataSource != null);
+            days = ((DataTable)grid.DataSource).Copy();
+
+            GridView view = (GridView)grid.MainView;
+            view.FocusedRowHandle = view.LocateByValue("number", "41");
+            ClickCell(grid, view.FocusedRowHandle, column);
+            return form.xtraTabControlMain.SelectedTabPage.Controls[0];
         }
 
         private static void Click(Control screen, string button)
