@@ -96,6 +96,32 @@ namespace Program.Tests
             Assert.Equal(new[] { second }, db.getEmployeeVacationsByPeriod(employees[0], new DateTime(2026, 12, 1), new DateTime(2026, 12, 1, 23, 59, 59)).Rows.Cast<DataRow>().Select(r => r["idVacations"].ToString()));
         }
 
+        /// <summary>Ana's day opens her movements panel: two movements entered and saved are stored and listed.</summary>
+        [Fact]
+        public void TreatmentsMovementsPanelStoresTwoMovements()
+        {
+            Parametro p = Start("treatment");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
+
+            DataTable listed = null;
+            RunFormMain(p, form =>
+            {
+                Control panel = OpenPanel(form, "gridColumnMovements", out _);
+                GridView movements = (GridView)((GridControl)panel.Controls.Find("gridControlMoviments", true).Single()).MainView;
+                foreach (int hour in new[] { 9, 18 })
+                {
+                    Click(panel, "simpleButtonAddMoviment");
+                    movements.SetRowCellValue(movements.RowCount - 1, "time", new DateTime(2026, 12, 1, hour, 0, 0));
+                }
+                Click(panel, "simpleButtonSave");
+                listed = ((DataTable)((GridControl)panel.Controls.Find("gridControlMoviments", true).Single()).DataSource).Copy();
+            });
+
+            Assert.Equal(new[] { "09:00", "18:00" }, listed.Rows.Cast<DataRow>().Select(r => ((DateTime)r["time"]).ToString("HH:mm")));
+            Assert.Equal(new[] { "09:00", "18:00" }, db.GetEmployeeAllMovimentsFrominterval(employees[0], new DateTime(2026, 12, 1), new DateTime(2026, 12, 1, 23, 59, 59)).Rows.Cast<DataRow>().Select(r => ((DateTime)r["date"]).ToString("HH:mm")));
+        }
+
         /// <summary>A search with no employee checked is refused with the portal's message.</summary>
         [Fact]
         public void TreatmentRefusesASearchWithoutEmployees()
