@@ -992,9 +992,6 @@ INSERT INTO [MovimentsType] ([idMovimentsType], [name], [description], [createdA
 IF NOT EXISTS (SELECT * FROM [MovimentsType] WHERE [idMovimentsType] = '414bd01e-d4f4-4873-a2f2-30b748b36440')
 INSERT INTO [MovimentsType] ([idMovimentsType], [name], [description], [createdAt]) VALUES ('414bd01e-d4f4-4873-a2f2-30b748b36440', N'Task Stop', N'Task Stop', GETDATE())
  GO 
-IF NOT EXISTS (SELECT * FROM [Devices] WHERE [idDevices] = '1b427d1e-48e0-43b4-b960-30020af78eaa')
-INSERT INTO [Devices] ([idDevices], [name]) VALUES ('1b427d1e-48e0-43b4-b960-30020af78eaa', N'Administrador')
- GO 
 IF NOT EXISTS (SELECT * FROM [AlertsType] WHERE [idAlertType] = 'f2c5c798-6c3f-45f2-b943-00db280ca1a1')
 INSERT INTO [AlertsType] ([idAlertType], [name], [description], [createdAt]) VALUES ('f2c5c798-6c3f-45f2-b943-00db280ca1a1', N'Approved Rejected Info', N'Approved Rejected Info', GETDATE())
  GO 
