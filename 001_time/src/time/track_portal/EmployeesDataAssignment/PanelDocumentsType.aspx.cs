@@ -41,8 +41,8 @@ namespace time.track_portal.EmployeesDataAssignment
                 {
                     // If the logged employee may see all document types, an empty filter lists
                     // them all; otherwise the list is limited to the types linked to the logged
-                    // employees.
-                    bool allDocumentsTypeEmployee = SharedUtils.GetBoolFromString(loggedEmployeeDataTable.Rows[0]["allowAllDocumentsType"].ToString(), true);
+                    // employees. A user with no employee record has no such limit.
+                    bool allDocumentsTypeEmployee = loggedEmployeeDataTable == null || loggedEmployeeDataTable.Rows.Count == 0 || SharedUtils.GetBoolFromString(loggedEmployeeDataTable.Rows[0]["allowAllDocumentsType"].ToString(), true);
                     var dt = DbMethods.GetAllDocumentsType(allDocumentsTypeEmployee ? "" : DbMethods.GetListOfIdsEmployeesDocumentsType(loggedIdEmployees));
 
                     listBoxContainerDocumentsType.DataSource = dt;

@@ -1,0 +1,83 @@
+using System;
+using System.Data.SqlClient;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The portal's panels and handlers through the web host, behind the licence gate.
+    /// </summary>
+    [Collection("EncodedSettings")]
+    public class PortalHandlersTests : IClassFixture<PortalSite>
+    {
+        private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
+        private const string P = "ctl00$ContentPlaceHolder1$";
+        private readonly PortalSite _site;
+
+        public PortalHandlersTests(PortalSite site)
+        {
+            _site = site;
+        }
+
+        /// <summary>A user with no employee record opens the document types panel and sees every type.</summary>
+        [Fact]
+        public void TheDocumentTypesPanelListsEveryTypeToAUserWithNoEmployee()
+        {
+            Execute("INSERT INTO DocumentsType (id, name) VALUES (@id, 'Contrato de teste')", Guid.NewGuid());
+            Browser browser = LogIn();
+
+            string page = browser.Get("EmployeesDataAssignment/PanelDocumentsType.aspx");
+
+            Assert.EndsWith("/EmployeesDataAssignment/PanelDocumentsType.aspx", browser.LastUrl);
+            Assert.Contains("Contrato de teste", page);
+        }
+
+        /// <summary>The task week view lists a chosen employee's week: the day's movements, hours and task.</summary>
+        [Fact]
+        public void TheTaskWeekViewListsTheChosenEmployeesWeek()
+        {
+            Guid dep = Guid.NewGuid(), emp = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep semana')", dep);
+            Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable, typeOfApproval, removeLunchHour, removeLunchHourWithoutMoviments) " +
+                "VALUES (@id, 'Ana Semana', '77', '" + dep + "', 1, 0, 0, 0)", emp);
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name) VALUES (@id, 901, 'Embalar')", Guid.NewGuid());
+            foreach (string time in new[] { "09:00", "12:30" })
+            {
+                Execute("INSERT INTO Moviments (idMoviments, idEmployee, date, workCode, approved, ignored) VALUES (@id, '" + emp + "', '2026-12-02 " + time + "', 901, 1, 0)", Guid.NewGuid());
+            }
+            Browser browser = LogIn();
+
+            const string Url = "TaskManagement/TaskManagementMovementsWeekView.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", emp.ToString(), P + "ddNodes$TreeDeps$S", emp.ToString(),
+                P + "ASPxDateEditWeek", "2026-12-03", P + "ASPxButton2", "x");
+
+            Assert.Contains("<td>77</td><td>Ana Semana</td><td>2026-11-30</td>", page);
+            Assert.Contains("<td>2026-12-02</td><td>09:00; 12:30; </td><td>03:30</td><td>Embalar</td>", page);
+        }
+
+        private void Execute(string sql, Guid id)
+        {
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.Parameters.AddWithValue("@id", id);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private Browser LogIn()
+        {
+            string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", Guid.NewGuid().ToString(), "", true, true,
+                true, false, true, true, true, true, true, false, false);
+            db.addUserRoles(idUser, AdminRole);
+            Browser browser = new Browser(_site.Url);
+            string page = browser.Get("Common/FormLoginBehindGate.aspx");
+            browser.Post("Common/FormLoginBehindGate.aspx", page, "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+            return browser;
+        }
+    }
+}
