@@ -50,8 +50,6 @@
             <dx:GridViewDataTextColumn FieldName="movs7" Name="movs7" Caption="movs7" />
             <dx:GridViewDataTextColumn FieldName="hours7" Name="hours7" Caption="hours7" />
             <dx:GridViewDataTextColumn FieldName="tasks7" Name="tasks7" Caption="tasks7" />
-            <dx:GridViewDataTextColumn FieldName="Validate" Name="Validate" Caption="Validate" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="NotApproved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
