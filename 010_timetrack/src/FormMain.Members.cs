@@ -131,6 +131,14 @@ namespace time.track
         }
 
         /// <summary>
+        /// The logged user, whose functions give the report screens their access (CReports).
+        /// </summary>
+        public AutUser userConfigs
+        {
+            get { return Parametro.appLogic.Logic.Parameters.UserAutentication; }
+        }
+
+        /// <summary>
         /// The folder of the program's files for this user.
         /// </summary>
         public string AppLocalDataPath

@@ -15,5 +15,15 @@ namespace time.track
 			string resource = Resx.ResourceManager.GetString("tag" + tag, Resx.Culture);
 			return Shared.ReplaceStrings(string.IsNullOrEmpty(resource) ? text : resource);
 		}
+
+		/// <summary>
+		/// The screens' Portuguese texts, with the program's own names replaced.
+		/// </summary>
+		public static string translate(string text)
+		{
+			return Shared.ReplaceStrings(text);
+		}
+
+		public const string MESSAGE_INVALID_DATA = "Dados inválidos";
 	}
 }

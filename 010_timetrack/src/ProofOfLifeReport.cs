@@ -141,98 +141,21 @@ namespace time.track
         }
 
         /// <summary>
-        /// Grid columns bind to the aliases numUtilizador, name, pofEffect, department and notes,
-        /// so renaming one of them in the query empties that column.
+        /// Grid columns bind to the columns number, name, status, department and notes, so renaming
+        /// one of them in the query empties that column.
         /// </summary>
         private void get()
         {
-            // The optional column starts with a comma so it can follow Asso.name directly in the
-            // select list. It stays empty when the setting is off.
-            string Bathroom = "";
-            if (Desktop.showProofOfLifeSanitaryColumn) Bathroom = ", Mov.Bathroom ";
-
-
             if (dateEditStart.EditValue != null)
             {
                 // necessita de ter algum filtro
                 if (dateEditStart.EditValue != null)
                 {
-                    // yyyyMMdd with the invariant culture gives SQL Server a date literal that
-                    // does not depend on regional settings. Day 5 of month 3 gives a string ending
-                    // in 0305.
-                    string startDate = Convert.ToDateTime(dateEditStart.EditValue).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
-                    string stopDate = Convert.ToDateTime(dateEditStop.EditValue).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                    // The proofs of life of the period in the user's departments, as the portal's
+                    // report page reads them; the stop date counts to its last second.
+                    Logic logic = Parametro.appLogic.Logic;
+                    movs = logic.DbMethods.GetProofOfLifeReport(Convert.ToDateTime(dateEditStart.EditValue).Date, Convert.ToDateTime(dateEditStop.EditValue).Date.AddDays(1).AddSeconds(-1), logic.Parameters.AllAuxTab.ListDepartments);
 
-                    // Hora takes the time of OriginalDateTime in two cases: suspension motives
-                    // whose name contains one of the four listed codes, and every motive outside
-                    // MOTIVE_SUSPENSION_COMPANY. Other suspension motives take the time of
-                    // DateTimeStopSuspension instead. time(0) drops fractional seconds. pofEffect
-                    // comes from the newest record at or before the movement that has
-                    // inTemporaryBase = 1 and an active flag of 1 or null; it falls back to 0.
-                    // Adding the cast of '00:00:00' or '23:59:59' turns each date into the first
-                    // or last whole second of that day. CROSS APPLY drops every movement for which
-                    // its subquery finds no row. The range test inside the WHERE subquery reads
-                    // the outer Mov.DateTime, so the max covers all of the employee's movements of
-                    // type 12 or 20 with temperature at least 786. A row therefore appears only
-                    // when that latest movement falls inside the range. Two movements tied at that
-                    // instant both appear.
-                    movs = SqlDevExpress.SelectDT(@"SELECT Mov.id,
-                                                        CASE 
-                                                            when m.unidade like '" + Main.MOTIVE_SUSPENSION_COMPANY + @"' AND (m.name LIKE '%MV-1007 Baixa Médica%' OR m.name LIKE '%MV-1008 Assistência Doente (descontável ao Subsídio Família)%' OR m.name LIKE '%MV-1043 Baixa por Acidente de Trabalho%' OR m.name LIKE '%MV-1012 Baixa por preparto%')  THEN       
-                                                                CONVERT(time(0), Mov.OriginalDateTime)
-                                                            when m.unidade like '" + Main.MOTIVE_SUSPENSION_COMPANY + @"' AND NOT (m.name LIKE '%MV-1007 Baixa Médica%' OR m.name LIKE '%MV-1008 Assistência Doente (descontável ao Subsídio Família)%' OR m.name LIKE '%MV-1043 Baixa por Acidente de Trabalho%' OR m.name LIKE '%MV-1012 Baixa por preparto%') THEN       
-                                                                CONVERT(time(0), MovCompany.DateTimeStopSuspension) 
-                                                            else 
-                                                                CONVERT(time(0), Mov.OriginalDateTime)
-                                                        End as Hora, 
-
-                                                        c.numUtilizador, c.firstname + ' ' + c.lastname as name,c.department,
-                                                        CASE 
-                                                            WHEN c.sex = 1 THEN '.../Imagens/Photos/Man-Rect.png'
-                                                            WHEN c.sex = 0 THEN '.../Imagens/Photos/Woman-Rect.png'
-                                                            ELSE '.../Imagens/Photos/CameraIcon.png'
-                                                        END AS photo, 
-                                                        ISNULL ( (select top 1 pofEffect from tblEmployees_pof_move where tblEmployees_pof_move.pofTime <= Mov.DateTime and id_employee = Emp.id and (active = 1 or active is null) and inTemporaryBase = 1  order by pofTime desc), 0) as pofEffect,
-                                                        ISNULL ( (select top 1 id from tblEmployees_pof_move where tblEmployees_pof_move.pofTime <= Mov.DateTime and id_employee = Emp.id and (active = 1 or active is null) and inTemporaryBase = 1   order by pofTime desc), 0) as idtblEmployees_pof_move,
-                                                        MotEmp.name AS motive, 
-                                                        Mov.notes, 
-                                                        Mov.gpsCoordinates, 
-                                                        Mov.DataTime AS dt, 
-                                                        Mov.temperature, 
-                                                        Trm.serialnumber,
-                                                        SupMove.observation,
-                                                        Asso.name 
-                                                        " + Bathroom + @"
-                                                    FROM            
-                                                        tblEmployees AS c 
-                                                        inner join tblEmployees_movements AS Mov on Mov.employee = c.id
-
-                                                        left join tblEmployees_pof_movements as PofMov on Mov.id = PofMov.idMov
-                                                        left join tblEmployees_suspension_associated as Asso on Asso.idmov =Mov.id 
-                                                        left join tblepmpay_currency as Coin on Coin.id = c.salaryCoin 
-                                                        left join tblterminal as Trm on Trm.id = Mov.terminal 
-                                                        left join tblmotive as MotEmp on MotEmp.id = Mov.idMotive 
-                                                        left join tblMotive as m on m.id = MotEmp.id_motive 
-
-                                                        left join tblEmployees_Register_Supervisor_Movements as SupMove on SupMove.idMov = Mov.id
-                                                        left join tblEmployees_pof_move AS Emp on Emp.id = PofMov.idEmployeePofMove 
-
-                                                        left join tblEmployees_movementsCompany as MovCompany on MovCompany.idmov = Mov.id 
-                                                        cross apply (SELECT TOP 1 tblEmployees_movements.DateTime as dt1, tblEmployees_movements.type as type1, tblEmployees_movements.id as id1
-                                                                    from tblEmployees_movements inner join tblEmployees_pof_movements on tblEmployees_movements.id = tblEmployees_pof_movements.idMov
-                                                                    where tblEmployees_movements.employee = Mov.employee and tblEmployees_movements.DateTime <= cast('" + startDate + @"' as datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) and  
-                                                                    Emp.start >= tblEmployees_movements.DateTime and employee = c.id  and (Emp.active = 1 or Emp.active is null) and Emp.inTemporaryBase = 1 order by dt1 desc) as tab2
-                                                    WHERE 
-                                                        (Mov.DateTime in (SELECT max(DateTime) 
-                                                        FROM tblEmployees_movements 
-                                                        WHERE employee = Mov.employee AND type in (20, 12) AND 
-                                                        temperature >= 786 AND
-                                                        (Mov.DateTime BETWEEN cast('" + startDate + @"' as datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) AND cast('" + stopDate + @"' as datetime) + cast(' ' + convert(nvarchar(30), '23:59:59') AS DATETIME)) 
-                                                        GROUP BY employee)) 
-                                                        AND (Mov.type IN (12, 20)) 
-                                                        AND (Mov.temperature >= 786)  
-                                                        ");
-                                                  
                     // The table is bound even when empty, so an older result is cleared before the
                     // message.
                     gridControl1.DataSource = movs;
@@ -255,16 +178,16 @@ namespace time.track
         }
 
         /// <summary>
-        /// The stop date defaults to the day of Desktop.dateTime and cannot be later than it. It is
+        /// The stop date defaults to the day of DateTime.Now and cannot be later than it. It is
         /// stored as a short-date string, so Convert.ToDateTime later parses it with the current
         /// culture. Assigning it also raises dateEditStop_EditValueChanged, which caps the start
         /// date.
         /// </summary>
         private void ReportInicioGenerateReport_Load(object sender, EventArgs e)
         {
-            var startingDay = Desktop.dateTime;
+            var startingDay = DateTime.Now;
  
-            dateEditStop.Properties.MaxValue = Desktop.dateTime.Date;
+            dateEditStop.Properties.MaxValue = DateTime.Now.Date;
 
             dateEditStop.EditValue = startingDay.ToShortDateString();
             dateEditStop.Properties.MinValue = dateEditStart.EditValue == null ? DateTime.MinValue : Convert.ToDateTime(dateEditStart.EditValue);
@@ -272,12 +195,12 @@ namespace time.track
 
         /// <summary>
         /// Keeps start no later than stop: the start editor's maximum follows the stop date. With
-        /// no stop date, the maximum falls back to Desktop.dateTime, time of day included.
+        /// no stop date, the maximum falls back to DateTime.Now, time of day included.
         /// </summary>
         private void dateEditStop_EditValueChanged(object sender, EventArgs e)
         {
             dateEditStart.Properties.MaxValue =
-            ((DevExpress.XtraEditors.DateEdit)sender).EditValue == null ? Desktop.dateTime : Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)sender).EditValue);
+            ((DevExpress.XtraEditors.DateEdit)sender).EditValue == null ? DateTime.Now : Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)sender).EditValue);
         }
 
         /// <summary>
@@ -329,14 +252,14 @@ namespace time.track
         {
             if (dateEditStart.EditValue != null)
             {
+                if (movs == null)
+                {
+                    get();
+                }
                 if (report == null)
                 {
-                    var assembly_dll = Assembly.GetExecutingAssembly();
-                    // A manifest resource name is the default namespace plus the file name.
-                    // Renaming either makes GetManifestResourceStream return null.
-                    var reouceFilename = "time.track.ProofOfLifeReport.repx";
-
-                    report = DevExpress.XtraReports.UI.XtraReport.FromStream(assembly_dll.GetManifestResourceStream(reouceFilename), true);
+                    // The report's layout is 003's XtraReportProofOfLifeReport.
+                    report = new XtraReportProofOfLifeReport(Parametro.appLogic.Logic);
                     // The unit must be set before the band heights. They then mean 1050 tenths of
                     // a millimetre (105 mm) at the top and 50 (5 mm) at the bottom.
                     report.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
@@ -349,6 +272,7 @@ namespace time.track
                 // margins.
                 report.Bands[BandKind.TopMargin].HeightF = 1050;
                 report.Bands[BandKind.BottomMargin].HeightF = 50;
+                ((XtraReportProofOfLifeReport)report).addData(movs, Convert.ToDateTime(dateEditStart.EditValue), Convert.ToDateTime(dateEditStop.EditValue), false);
 
 
                 ShowDevReport();
@@ -512,6 +436,7 @@ namespace time.track
             // 
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.bttGenerateReport.Text = "Gerar Relatório";
+            this.bttGenerateReport.Click += new System.EventHandler(this.bt_designerReport_Click);
             // 
             // bt_designerReport
             // 
@@ -552,7 +477,7 @@ namespace time.track
             // gridColumnNumber
             // 
             this.gridColumnNumber.Caption = "Número";
-            this.gridColumnNumber.FieldName = "numUtilizador";
+            this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.Name = "gridColumnNumber";
             this.gridColumnNumber.Visible = true;
             this.gridColumnNumber.VisibleIndex = 0;
@@ -568,7 +493,7 @@ namespace time.track
             // gridColumnStatus
             // 
             this.gridColumnStatus.Caption = "Estado";
-            this.gridColumnStatus.FieldName = "pofEffect";
+            this.gridColumnStatus.FieldName = "status";
             this.gridColumnStatus.Name = "gridColumnStatus";
             this.gridColumnStatus.Visible = true;
             this.gridColumnStatus.VisibleIndex = 2;
