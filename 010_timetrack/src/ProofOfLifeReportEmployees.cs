@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing.Printing;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -134,8 +136,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Grid columns bind to numUtilizador, name, effect, DateTime, department and notes. An
-        /// alias renamed in the query leaves its column empty.
+        /// Grid columns bind to number, name, status, dateRealProofOfLife, department and notes. A
+        /// column renamed in the query leaves its column empty.
         /// </summary>
         private void get()
         {
@@ -144,61 +146,25 @@ namespace time.track
                 // necessita de ter algum filtro
                 if (dateEditStart.EditValue != null)
                 {
-                    // Invariant yyyyMMdd literals keep SQL Server's date parsing independent of
-                    // regional settings.
-                    string startDate = Convert.ToDateTime(dateEditStart.EditValue).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
-                    string stopDate = Convert.ToDateTime(dateEditStop.EditValue).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
-
-                    // exit holds the dismissal date only when it is before the stop date;
-                    // otherwise it is NULL. With no matching record, pofTime, DateTime,
-                    // OriginalDateTime and dt fall back to '2000' and temperature to 0, so those
-                    // employees sort first by pofTime. The pofTime subquery must find at most one
-                    // active non-temporary record per employee. More rows make SQL Server raise an
-                    // error, which the search handler shows. pof joins only records whose
-                    // start-to-end span overlaps the range, and an open end counts as ongoing.
-                    // Accounts of type Countertype.Utilizador are excluded.
-                    string sql = @"select * from
-                                    (SELECT  distinct 
-                                            dbo.tblEmployees.numUtilizador, 
-                                            dbo.tblEmployees.Firstname  + ' ' + dbo.tblEmployees.LastName AS name, 
-                                            dbo.tblEmployees.department, 
-                                            dbo.tblEmployees.admission,
-		                                    pof.effect,
-
-                                            CASE WHEN dbo.tblEmployees.dimission < CAST('" + stopDate + @"' as DATETIME) THEN dbo.tblEmployees.dimission ELSE NULL END AS exit, 
-
-                                            CASE when tblEmployees.sex = 1 THEN '" + Main.EMPLOYEE_HTML_IMAGE_MALE_CIRCLE_GRAY + @"' else '" + Main.EMPLOYEE_HTML_IMAGE_FEMALE_CIRCLE_GRAY + @"'  end as photo, 
-		                                    ISNULL ( (SELECT pofTime FROM [tblEmployees_pof_move] WHERE id_employee = emp.id AND (active IS NULL OR active = 1) AND inTemporaryBase = 0), '2000') AS pofTime,
-		                                    ISNULL ( (select distinct mov.dateTime FROM tblEmployees_movements AS mov JOIN tblEmployees_pof_movements AS pofmov ON pofmov.idMov = mov.id WHERE (type IN (12, 20)) AND mov.[DateTime] = max_movs.[DateTime - Max] AND pofmov.id IN (SELECT id FROM tblEmployees_pof_move as pof WHERE mov.[DateTime] >= pof.pofTime OR pof.employee = emp.id)), '2000') as DateTime,
-		                                    ISNULL ( (select distinct mov.dateTime FROM tblEmployees_movements AS mov JOIN tblEmployees_pof_movements AS pofmov ON pofmov.idMov = mov.id WHERE (type IN (12, 20)) AND mov.[DateTime] = max_movs.[DateTime - Max] AND pofmov.id IN (SELECT id FROM tblEmployees_pof_move as pof WHERE mov.[DateTime] >= pof.pofTime OR pof.employee = emp.id)), '2000') as OriginalDateTime,
-		                                    ISNULL ( (select distinct mov.dataTime FROM tblEmployees_movements AS mov JOIN tblEmployees_pof_movements AS pofmov ON pofmov.idMov = mov.id WHERE (type IN (12, 20)) AND mov.[DateTime] = max_movs.[DateTime - Max] AND pofmov.id IN (SELECT id FROM tblEmployees_pof_move as pof WHERE mov.[DateTime] >= pof.pofTime OR pof.employee = emp.id)), '2000') as dt,
-		                                    ISNULL ( (select distinct mov.temperature FROM tblEmployees_movements AS mov JOIN tblEmployees_pof_movements AS pofmov ON pofmov.idMov = mov.id WHERE (type IN (12, 20)) AND mov.[DateTime] = max_movs.[DateTime - Max] AND pofmov.id IN (SELECT id FROM tblEmployees_pof_move as pof WHERE mov.[DateTime] >= pof.pofTime OR pof.employee = emp.id)), 0) as temperature
-		                                    FROM dbo.tblEmployees
-		                                    LEFT JOIN tblEmployees_pof_move as pof ON pof.id_employee = tblEmployees.id AND (pof.active IS NULL OR pof.active = 1) AND pof.start <= CAST('" + stopDate + @"' as DATETIME) AND (pof.[end] IS NULL OR pof.[end] >= CAST('" + startDate + @"' as DATETIME))
-                                            LEFT JOIN  (select max(id) as [Employee_Max] from tblEmployees_movements where  DateTime <= CAST('" + stopDate + @"' as datetime) + cast(' ' + convert(nvarchar(30), '23:59:59') AS DATETIME) group by employee) Max_employee on (Employee_Max.Employee_Max = max_movs.[EMPLOYEE - Max])
-		                                    left join tblEmployees_pof_move emp on emp.id_employee = tblEmployees.id
-		                                    WHERE tblEmployees.countType <> " + (int)Countertype.Utilizador + @" ";
-                    // Index 0 keeps employees with no dismissal. Index 1 keeps those dismissed on
-                    // or before the stop date. Index 2 adds no filter.
-                    if (radioGroupFiltrer.SelectedIndex == 0)
+                    // The proofs of life of the period in the user's departments, as the portal's
+                    // report page reads them (the stop date to its last second); "Incluir" adds the
+                    // employees without one in the period.
+                    Logic logic = Parametro.appLogic.Logic;
+                    movs = logic.DbMethods.GetProofOfLifeReportEmployees(Convert.ToDateTime(dateEditStart.EditValue).Date, Convert.ToDateTime(dateEditStop.EditValue).Date.AddDays(1).AddSeconds(-1), -1, logic.Parameters.AllAuxTab.ListDepartments, checkEditInclude.Checked);
+                    // Index 0 keeps the active employees, index 1 the inactive ones, index 2 all.
+                    if (radioGroupFiltrer.SelectedIndex != 2)
                     {
-                        sql += @"AND tblEmployees.dimission is NULL ";
+                        HashSet<string> active = new HashSet<string>(logic.DbMethods.getAllEmployeesDetails("", true).Rows.Cast<DataRow>()
+                            .Where(r => Convert.ToBoolean(r["enable"])).Select(r => r["idEmployees"].ToString()));
+                        foreach (DataRow row in movs.Rows.Cast<DataRow>().ToList())
+                        {
+                            if (active.Contains(row["idEmployees"].ToString()) != (radioGroupFiltrer.SelectedIndex == 0))
+                            {
+                                row.Delete();
+                            }
+                        }
+                        movs.AcceptChanges();
                     }
-                    else if (radioGroupFiltrer.SelectedIndex == 1)
-                    {
-                        sql += @"AND tblEmployees.dimission <= CAST('" + stopDate + @"' as DATETIME) ";
-                    }
-                    // Overlap test: an employee stays when admitted by the stop date and not gone
-                    // before the start. For a range from the 1st to the 10th, an exit on the 5th
-                    // stays, while an exit on the 28th of the previous month is dropped. Grouping
-                    // on every column collapses duplicate rows produced by the joins.
-                    sql += @") as tab
-                                        where 
-		                                    ((admission IS NULL OR admission <= CAST('" + stopDate + @"' AS datetime)) AND (exit IS NULL OR exit >= CAST('" + startDate + @"' AS datetime)))
-	                                    group by numUtilizador, name, department, admission, exit, pofTime, dateTime, OriginalDateTime, effect, photo, dt, temperature   
-	                                    order by pofTime";
-
-                    movs = SqlDevExpress.SelectDT(sql);
                     // Bound before the empty check, so an earlier result never stays on screen.
                     gridControl1.DataSource = movs;
 
@@ -225,22 +191,22 @@ namespace time.track
         /// </summary>
         private void ReportInicioGenerateReport_Load(object sender, EventArgs e)
         {
-            var startingDay = Desktop.dateTime;
+            var startingDay = DateTime.Now;
 
-            dateEditStop.Properties.MaxValue = Desktop.dateTime.Date;
+            dateEditStop.Properties.MaxValue = DateTime.Now.Date;
 
             dateEditStop.EditValue = startingDay.ToShortDateString();
             dateEditStop.Properties.MinValue = dateEditStart.EditValue == null ? DateTime.MinValue : Convert.ToDateTime(dateEditStart.EditValue);
         }
 
         /// <summary>
-        /// The start editor's maximum tracks the stop date and falls back to Desktop.dateTime when
+        /// The start editor's maximum tracks the stop date and falls back to DateTime.Now when
         /// the stop date is cleared.
         /// </summary>
         private void dateEditStop_EditValueChanged(object sender, EventArgs e)
         {
             dateEditStart.Properties.MaxValue =
-            ((DevExpress.XtraEditors.DateEdit)sender).EditValue == null ? Desktop.dateTime : Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)sender).EditValue);
+            ((DevExpress.XtraEditors.DateEdit)sender).EditValue == null ? DateTime.Now : Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)sender).EditValue);
         }
 
         /// <summary>
@@ -286,14 +252,14 @@ namespace time.track
         {
             if (dateEditStart.EditValue != null)
             {
+                if (movs == null)
+                {
+                    get();
+                }
                 if (report == null)
                 {
-                    var assembly_dll = Assembly.GetExecutingAssembly();
-                    // The resource name is the default namespace plus the file name. A mismatch
-                    // yields a null stream.
-                    var reouceFilename = "time.track.ProofOfLifeReportEmployees.repx";
-
-                    report = DevExpress.XtraReports.UI.XtraReport.FromStream(assembly_dll.GetManifestResourceStream(reouceFilename), true);
+                    // The report's layout is 003's XtraReportProofOfLifeReportEmployees.
+                    report = new XtraReportProofOfLifeReportEmployees(Parametro.appLogic.Logic);
                     // Set the unit first, so that 1050 and 50 mean margins of 105 mm and 5 mm.
                     report.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
                     report.Bands[BandKind.TopMargin].HeightF = 1050;
@@ -304,6 +270,8 @@ namespace time.track
                 report.Bands[BandKind.TopMargin].HeightF = 1050;
                 report.Bands[BandKind.BottomMargin].HeightF = 50;
 
+
+                ((XtraReportProofOfLifeReportEmployees)report).addData(movs, Convert.ToDateTime(dateEditStart.EditValue), Convert.ToDateTime(dateEditStop.EditValue), false);
 
                 ShowDevReport();
             }
@@ -491,6 +459,7 @@ namespace time.track
             // 
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.bttGenerateReport.Text = "Gerar Relatório";
+            this.bttGenerateReport.Click += new System.EventHandler(this.bt_designerReport_Click);
             // 
             // bt_designerReport
             // 
@@ -532,7 +501,7 @@ namespace time.track
             // gridColumnNumber
             // 
             this.gridColumnNumber.Caption = "Número";
-            this.gridColumnNumber.FieldName = "numUtilizador";
+            this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.Name = "gridColumnNumber";
             this.gridColumnNumber.Visible = true;
             this.gridColumnNumber.VisibleIndex = 0;
@@ -548,7 +517,7 @@ namespace time.track
             // gridColumnStatus
             // 
             this.gridColumnStatus.Caption = "Estado";
-            this.gridColumnStatus.FieldName = "effect";
+            this.gridColumnStatus.FieldName = "status";
             this.gridColumnStatus.Name = "gridColumnStatus";
             this.gridColumnStatus.Visible = true;
             this.gridColumnStatus.VisibleIndex = 2;
@@ -556,7 +525,7 @@ namespace time.track
             // gridColumndateProofOfLife
             // 
             this.gridColumndateProofOfLife.Caption = "Data Prova de Vida";
-            this.gridColumndateProofOfLife.FieldName = "DateTime";
+            this.gridColumndateProofOfLife.FieldName = "dateRealProofOfLife";
             this.gridColumndateProofOfLife.Name = "gridColumndateProofOfLife";
             this.gridColumndateProofOfLife.Visible = true;
             this.gridColumndateProofOfLife.VisibleIndex = 3;

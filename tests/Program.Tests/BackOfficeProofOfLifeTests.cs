@@ -36,7 +36,7 @@ namespace Program.Tests
         /// <summary>
         /// The program past its licence window and login, as a user holding the proof-of-life
         /// reports' functions in the department Sales: Ana proved her life on the 4th (valid), Rui
-        /// on the 5th (not valid); an older proof of Ana's falls outside the period.
+        /// on the 5th (not valid); an older proof of Ana's falls outside the period; Eva has none.
         /// </summary>
         private Parametro Start(string prefix)
         {
@@ -66,6 +66,7 @@ namespace Program.Tests
             string sales = db.addDepartment("", "Sales", "", "S", "");
             string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 41), ("name", "Ana Lima"), ("idDepartment", sales), ("enable", true), ("insert", true), ("joinDate", Day.AddYears(-1)));
             string rui = (string)Call(db, "AddOrUpdateEmployee", ("number", 42), ("name", "Rui Costa"), ("idDepartment", sales), ("enable", true), ("insert", true), ("joinDate", Day.AddYears(-1)));
+            Call(db, "AddOrUpdateEmployee", ("number", 43), ("name", "Eva Reis"), ("idDepartment", sales), ("enable", true), ("insert", true), ("joinDate", Day.AddYears(-1)));
             db.AddEmployeesProofOfLife(ana, Day.AddYears(-1), Day, Day.AddYears(-1), "old", true);
             db.AddEmployeesProofOfLife(ana, Day, Day.AddYears(1), Day.AddHours(10), "at the desk", true);
             db.AddEmployeesProofOfLife(rui, Day.AddDays(1), Day.AddYears(1), Day.AddDays(1).AddHours(11), "no document", false);
@@ -180,6 +181,28 @@ namespace Program.Tests
             int a = text.IndexOf("Ana Lima"), r2 = text.IndexOf("Rui Costa");
             Assert.True(a >= 0 && r2 > a, text);
             Assert.DoesNotContain("old", text);
+        }
+
+        [Fact]
+        public void ProofOfLifeEmployeesIncludesTheActiveEmployeesWithoutAProof()
+        {
+            Parametro p = Start("pofemployees");
+            DataTable rows = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ProofOfLifeReportEmployees, screen =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                Find<CheckEdit>(screen, "checkEditInclude").Checked = true;
+                Click(screen, "simpleButtonSearch");
+                rows = (DataTable)Descendants(screen).OfType<GridControl>().First().DataSource;
+                Click(screen, "bttGenerateReport");
+            });
+
+            Assert.Equal(new[] { "41 Ana Lima 1 2026-03-04 10:00", "42 Rui Costa 2 2026-03-05 11:00", "43 Eva Reis  " },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["name"], r["status"], r["dateRealProofOfLife"] is DateTime ? ((DateTime)r["dateRealProofOfLife"]).ToString("yyyy-MM-dd HH:mm") : "")).ToArray());
+            string text = Assert.Single(messages);
+            Assert.True(text.IndexOf("Ana Lima") >= 0 && text.IndexOf("Rui Costa") > text.IndexOf("Ana Lima") && text.IndexOf("Eva Reis") > text.IndexOf("Rui Costa"), text);
         }
 
         [Fact]
