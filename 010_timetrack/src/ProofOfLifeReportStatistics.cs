@@ -133,8 +133,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Grid columns bind to mydate, department, regular, suspended and total. Which query runs
-        /// depends on checkEditGroupByDay.
+        /// Grid columns bind to date, department, valid (regular), suspended and total. Grouped by
+        /// day, the rows are each day's proofs; otherwise each department's.
         /// </summary>
         private void get()
         {
@@ -143,135 +143,22 @@ namespace time.track
                 // necessita de ter algum filtro
                 if (dateEditStart.EditValue != null)
                 {
-                    string startDate = Convert.ToDateTime(dateEditStart.EditValue).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
-                    string stopDate = Convert.ToDateTime(dateEditStop.EditValue).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
-                    // Single quotes are doubled so that a company name containing an apostrophe
-                    // stays one SQL string literal. A null name is replaced before Replace is
-                    // called.
-                    string company = (main.userConfigs.myCompany.name ?? string.Empty).Replace("'", "''");
-
-                    // Unchecked gives one row per day and department. Checked wraps those per-day
-                    // rows and returns a single summary row.
-                    if (checkEditGroupByDay.Checked == false)
+                    // The period's proofs of life in the user's departments, counted as the portal's
+                    // statistics page counts them (the stop date to its last second). Per department,
+                    // the proofs done but not valid are the suspended ones.
+                    Logic logic = Parametro.appLogic.Logic;
+                    movs = logic.DbMethods.GetProofOfLifeReportStatistics(Convert.ToDateTime(dateEditStart.EditValue).Date, Convert.ToDateTime(dateEditStop.EditValue).Date.AddDays(1).AddSeconds(-1), logic.Parameters.AllAuxTab.ListDepartments, checkEditGroupByDay.Checked);
+                    if (movs.Columns.Contains("done") && movs.Columns.Contains("valid"))
                     {
-                        movs = SqlDevExpress.SelectDT(@"SELECT     employeedate.department, employeedate.mydate, SUM(movements.regular) AS regular, SUM(movements.suspended) AS suspended, SUM(movements.total) AS total 
-                                                        FROM  (
-                                                                SELECT DISTINCT department, department as departmentGroup, ROW_NUMBER() OVER (ORDER BY length(department) ASC) AS Rank, CONVERT(nvarchar(30), 
-                                                                    CASE WHEN department IS NULL OR
-                                                                                            department = '' THEN 'EI' ELSE department END) AS KEY1, 
-                                                                                        date.mydate
-                                                                        FROM            (
-                                                                                            SELECT     DISTINCT department
-                                                                                            FROM         dbo.tblEmployees
-                                                                                            UNION
-                                                                                            (
-
-									                                                            SELECT DISTINCT department
-									                                                            FROM (SELECT top(100) * from tblEmployees_department 	
-											                                                     WHERE lastUpdateTime BETWEEN
-											                                                     CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) AND 
-											                                                     CAST('" + stopDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '23:59:59') AS DATETIME)
-                                                                                                    and description NOT IN (SELECT department FROM tblEmployees) AND description IS NOT NULL AND description <> '' 
-                                                                                                    AND description <> ' ' AND company = '" + company + @"' ORDER BY lastUpdateTime desc ) AS Results)
-                                                                                        
-                                                                                         ) 
-                                                                               AS dep CROSS JOIN
-                                                                                    (SELECT     YEAR(CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) + n) * 10000
-                                                                                                             + DATEPART(month, CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) + n) * 100 + DATEPART(day, 
-                                                                                                             CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) + n) AS mydate
-                                                                                      FROM          (SELECT     number AS n
-                                                                                             FROM          master..spt_values
-                                                                                             WHERE       (type = 'P') AND (number BETWEEN 0 AND DATEDIFF(day, CAST('" + startDate + @"' AS datetime), CAST('" + stopDate + @"' AS datetime)))) AS numbers) AS date
-                                                             ) 
-                                                        AS employeedate LEFT OUTER JOIN
-                                                            (SELECT     employee.department, CONVERT(nvarchar(30), CASE WHEN employee.department IS NULL OR
-                                                                                        employee.department = '' THEN 'EI' ELSE employee.department END) AS KEY1, YEAR(movement.date) * 10000 + DATEPART(month, movement.date) * 100 + DATEPART(day, 
-                                                                                    movement.date) AS mydate, CASE WHEN mt .name LIKE '%MV-1007 Baixa Médica%' OR mt .name LIKE '%MV-1008 Assistência Doente (descontável ao Subsídio Família)%' 
-                                                                                    OR mt .name LIKE '%MV-1043 Baixa por Acidente de Trabalho%' OR mt .name LIKE '%MV-1012 Baixa por preparto%' THEN 1 ELSE 0 END AS regular, CASE WHEN NOT (mt .name LIKE 
-                                                                                    '%MV-1007 Baixa Médica%' OR mt .name LIKE '%MV-1008 Assistência Doente (descontável ao Subsídio Família)%' OR mt .name LIKE '%MV-1043 Baixa por Acidente de Trabalho%' 
-                                                                                    OR mt .name LIKE '%MV-1012 Baixa por preparto%') THEN 1 ELSE 0 END AS suspended, 1 AS total
-                                                             FROM            (SELECT     id, employee, OriginalDateTime, CAST(convert(varchar(10), DateTime, 120) AS DATETIME) AS date, countType, gpsCoordinates, type, idMotive
-                                                                 FROM            dbo.tblEmployees_movements
-                                                                 WHERE        (type = 12) AND (temperature >= 786) AND (DateTime BETWEEN CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) AND CAST('" + stopDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '23:59:59') AS DATETIME))) 
-                                                                 AS movement JOIN
-                                                                 tblEmployees_pof_movements AS pofmov ON pofmov.idMov = movement.id JOIN
-                                                                 tblMotive AS Motive ON Motive.id = movement.idMotive AND Motive.unidade IN ('" + Main.MOTIVE_SUSPENSION_COMPANY + @"', '" + Main.MOTIVE_COMMUNICATION_COMPANY + @"', '" + Main.MOTIVE_ABSENCES_COMPANY + @"') JOIN
-                                                                 tblEmployees AS employee ON employee.id = movement.employee LEFT OUTER JOIN
-                                                                 tblEmployees_movementsCompany AS movCom ON movCom.idMov = movement.id LEFT OUTER JOIN
-                                                                 tblMotive AS mt ON mt .id = movCom.idMotive) AS movements ON employeedate.department = movements.department 
-                                                             AND employeedate.KEY1 = movements.KEY1 AND employeedate.mydate = movements.mydate
-                                                 GROUP BY employeedate.mydate, employeedate.department
-                                                 ORDER BY employeedate.mydate");
-
-                        // Bound before the empty check, so any previous result is replaced.
-                        gridControl1.DataSource = movs;
-
-                        if (movs.Rows.Count == 0)
-                        {
-                            MessageBox.Show(Languages.translate("Não foi encontrado nenhum funcionário com Prova de Vida sobre o filtro efectuado."), Languages.translate("Prova de Vida"));
-                        }
+                        movs.Columns.Add("suspended", typeof(int), "done - valid");
                     }
-                    else
+
+                    // Bound before the empty check, so any previous result is replaced.
+                    gridControl1.DataSource = movs;
+
+                    if (movs.Rows.Count == 0)
                     {
-                        // The same inner query, except that the extra departments come from every
-                        // matching tblEmployees_department row of the company, not the latest 100
-                        // in the range. Expr1 counts day/department pairs, and the other columns
-                        // add them up. The single row has no mydate or department, so those grid
-                        // columns stay empty.
-                        movs = SqlDevExpress.SelectDT(@"SELECT     COUNT(*) AS Expr1, SUM(motivosdias.regular) AS regular, SUM(motivosdias.suspended) AS suspended, SUM(motivosdias.total) AS total FROM (SELECT     employeedate.department, employeedate.mydate, SUM(movements.regular) AS regular, SUM(movements.suspended) AS suspended, SUM(movements.total) AS total 
-                                                        FROM  (
-                                                                SELECT DISTINCT department, department as departmentGroup, ROW_NUMBER() OVER (ORDER BY length(department) ASC) AS Rank, CONVERT(nvarchar(30), 
-                                                                    CASE WHEN department IS NULL OR
-                                                                                            department = '' THEN 'EI' ELSE department END) AS KEY1, 
-                                                                                        date.mydate
-                                                                        FROM            (
-                                                                                            SELECT     DISTINCT department
-                                                                                            FROM         dbo.tblEmployees
-                                                                                            UNION
-                                                                                            (
-                                                                                             SELECT DISTINCT department
-                                                                                             FROM  tblEmployees_department 
-                                                                                             WHERE description NOT IN (SELECT department FROM tblEmployees) 
-                                                                                             AND description IS NOT NULL 
-                                                                                             AND description <> '' 
-                                                                                             AND description <> ' '
-                                                                                             AND company = '" + company + @"'
-                                                                                            )
-                                                                                         ) 
-                                                                               AS dep CROSS JOIN
-                                                                                    (SELECT     YEAR(CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) + n) * 10000
-                                                                                                             + DATEPART(month, CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) + n) * 100 + DATEPART(day, 
-                                                                                                             CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) + n) AS mydate
-                                                                                      FROM          (SELECT     number AS n
-                                                                                             FROM          master..spt_values
-                                                                                             WHERE       (type = 'P') AND (number BETWEEN 0 AND DATEDIFF(day, CAST('" + startDate + @"' AS datetime), CAST('" + stopDate + @"' AS datetime)))) AS numbers) AS date
-                                                             ) 
-                                                        AS employeedate LEFT OUTER JOIN
-                                                            (SELECT     employee.department, CONVERT(nvarchar(30), CASE WHEN employee.department IS NULL OR
-                                                                                        employee.department = '' THEN 'EI' ELSE employee.department END) AS KEY1, YEAR(movement.date) * 10000 + DATEPART(month, movement.date) * 100 + DATEPART(day, 
-                                                                                    movement.date) AS mydate, CASE WHEN mt .name LIKE '%MV-1007 Baixa Médica%' OR mt .name LIKE '%MV-1008 Assistência Doente (descontável ao Subsídio Família)%' 
-                                                                                    OR mt .name LIKE '%MV-1043 Baixa por Acidente de Trabalho%' OR mt .name LIKE '%MV-1012 Baixa por preparto%' THEN 1 ELSE 0 END AS regular, CASE WHEN NOT (mt .name LIKE 
-                                                                                    '%MV-1007 Baixa Médica%' OR mt .name LIKE '%MV-1008 Assistência Doente (descontável ao Subsídio Família)%' OR mt .name LIKE '%MV-1043 Baixa por Acidente de Trabalho%' 
-                                                                                    OR mt .name LIKE '%MV-1012 Baixa por preparto%') THEN 1 ELSE 0 END AS suspended, 1 AS total
-                                                             FROM            (SELECT     id, employee, OriginalDateTime, CAST(convert(varchar(10), DateTime, 120) AS DATETIME) AS date, countType, gpsCoordinates, type, idMotive
-                                                                 FROM            dbo.tblEmployees_movements
-                                                                 WHERE        (type = 12) AND (temperature >= 786) AND (DateTime BETWEEN CAST('" + startDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '00:00:00') AS DATETIME) AND CAST('" + stopDate + @"' AS datetime) + cast(' ' + convert(nvarchar(30), '23:59:59') AS DATETIME))) 
-                                                                 AS movement JOIN
-                                                                 tblEmployees_pof_movements AS pofmov ON pofmov.idMov = movement.id JOIN
-                                                                 tblMotive AS Motive ON Motive.id = movement.idMotive AND Motive.unidade IN ('" + Main.MOTIVE_SUSPENSION_COMPANY + @"', '" + Main.MOTIVE_COMMUNICATION_COMPANY + @"', '" + Main.MOTIVE_ABSENCES_COMPANY + @"') JOIN
-                                                                 tblEmployees AS employee ON employee.id = movement.employee LEFT OUTER JOIN
-                                                                 tblEmployees_movementsCompany AS movCom ON movCom.idMov = movement.id LEFT OUTER JOIN
-                                                                 tblMotive AS mt ON mt .id = movCom.idMotive) AS movements ON employeedate.department = movements.department 
-                                                             AND employeedate.KEY1 = movements.KEY1 AND employeedate.mydate = movements.mydate
-                                                 GROUP BY employeedate.mydate, employeedate.department
-                                                 ORDER BY employeedate.mydate) AS motivosdias");
-
-                        gridControl1.DataSource = movs;
-
-                        if (movs.Rows.Count == 0)
-                        {
-                            MessageBox.Show(Languages.translate("Não foi encontrado nenhum funcionário com Prova de Vida sobre o filtro efectuado."), Languages.translate("Prova de Vida"));
-                        }
+                        MessageBox.Show(Languages.translate("Não foi encontrado nenhum funcionário com Prova de Vida sobre o filtro efectuado."), Languages.translate("Prova de Vida"));
                     }
 
                 }
@@ -293,9 +180,9 @@ namespace time.track
         /// </summary>
         private void ReportInicioGenerateReport_Load(object sender, EventArgs e)
         {
-            var startingDay = Desktop.dateTime;
+            var startingDay = DateTime.Now;
 
-            dateEditStop.Properties.MaxValue = Desktop.dateTime.Date;
+            dateEditStop.Properties.MaxValue = DateTime.Now.Date;
 
             dateEditStop.EditValue = startingDay.ToShortDateString();
             dateEditStop.Properties.MinValue = dateEditStart.EditValue == null ? DateTime.MinValue : Convert.ToDateTime(dateEditStart.EditValue);
@@ -304,13 +191,13 @@ namespace time.track
         }
 
         /// <summary>
-        /// The start editor's maximum follows the stop date and falls back to Desktop.dateTime when
+        /// The start editor's maximum follows the stop date and falls back to DateTime.Now when
         /// the stop date is cleared.
         /// </summary>
         private void dateEditStop_EditValueChanged(object sender, EventArgs e)
         {
             dateEditStart.Properties.MaxValue =
-            ((DevExpress.XtraEditors.DateEdit)sender).EditValue == null ? Desktop.dateTime : Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)sender).EditValue);
+            ((DevExpress.XtraEditors.DateEdit)sender).EditValue == null ? DateTime.Now : Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)sender).EditValue);
         }
 
         /// <summary>
@@ -356,14 +243,14 @@ namespace time.track
         {
             if (dateEditStart.EditValue != null)
             {
+                if (movs == null)
+                {
+                    get();
+                }
                 if (report == null)
                 {
-                    var assembly_dll = Assembly.GetExecutingAssembly();
-                    // The default namespace plus the file name must match the embedded .repx;
-                    // otherwise the stream is null.
-                    var reouceFilename = "time.track.ProofOfLifeReportStatistics.repx";
-
-                    report = DevExpress.XtraReports.UI.XtraReport.FromStream(assembly_dll.GetManifestResourceStream(reouceFilename), true);
+                    // The report's layout is 003's XtraReportProofOfLifeReportStatistics.
+                    report = new XtraReportProofOfLifeReportStatistics(Parametro.appLogic.Logic);
                     // The unit goes first, so that 1050 and 50 mean 105 mm and 5 mm margins.
                     report.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
                     report.Bands[BandKind.TopMargin].HeightF = 1050;
@@ -374,6 +261,8 @@ namespace time.track
                 report.Bands[BandKind.TopMargin].HeightF = 1050;
                 report.Bands[BandKind.BottomMargin].HeightF = 50;
 
+
+                ((XtraReportProofOfLifeReportStatistics)report).addData(movs, Convert.ToDateTime(dateEditStart.EditValue), Convert.ToDateTime(dateEditStop.EditValue), false);
 
                 ShowDevReport();
             }
@@ -545,6 +434,7 @@ namespace time.track
             // 
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.bttGenerateReport.Text = "Gerar Relatório";
+            this.bttGenerateReport.Click += new System.EventHandler(this.bt_designerReport_Click);
             // 
             // bt_designerReport
             // 
@@ -585,7 +475,7 @@ namespace time.track
             // gridColumnDay
             // 
             this.gridColumnDay.Caption = "Dia";
-            this.gridColumnDay.FieldName = "mydate";
+            this.gridColumnDay.FieldName = "date";
             this.gridColumnDay.Name = "gridColumnDay";
             this.gridColumnDay.Visible = true;
             this.gridColumnDay.VisibleIndex = 0;
@@ -601,7 +491,7 @@ namespace time.track
             // gridColumnRegular
             // 
             this.gridColumnRegular.Caption = "Regular";
-            this.gridColumnRegular.FieldName = "regular";
+            this.gridColumnRegular.FieldName = "valid";
             this.gridColumnRegular.Name = "gridColumnRegular";
             this.gridColumnRegular.Visible = true;
             this.gridColumnRegular.VisibleIndex = 2;

@@ -206,6 +206,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ProofOfLifeStatisticsCountsEachDepartmentsProofs()
+        {
+            Parametro p = Start("pofstatistics");
+            DataTable rows = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ProofOfLifeReportStatistics, screen =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                Click(screen, "simpleButtonSearch");
+                rows = (DataTable)Descendants(screen).OfType<GridControl>().First().DataSource;
+                Click(screen, "bttGenerateReport");
+            });
+
+            // Two proofs in the period, both done, Ana's valid and Rui's suspended.
+            Assert.Equal(new[] { "Sales 2 2 1 1" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["department"], r["total"], r["done"], r["valid"], r["suspended"])).ToArray());
+            string text = Assert.Single(messages);
+            Assert.Contains("Sales  |  2  |  2  |  1", text);
+        }
+
+        [Fact]
         public void ProofOfLifeReportWithoutAStartDateIsRefused()
         {
             Parametro p = Start("pofreportempty");
