@@ -38,7 +38,7 @@ namespace Program.Tests
         /// reports' functions in the department Sales: Ana proved her life on the 4th (valid), Rui
         /// on the 5th (not valid); an older proof of Ana's falls outside the period; Eva has none.
         /// </summary>
-        private Parametro Start(string prefix)
+        private Parametro Start(string prefix, bool reportFunctions = true)
         {
             Assert.True(Licence.NeedToRegister());
 
@@ -55,7 +55,7 @@ namespace Program.Tests
             functions.Columns.Add("idFunctions");
             functions.Columns.Add("name");
             functions.Columns.Add("description");
-            foreach (string id in new[] { "6ed1555a-481d-41e7-aee1-a5eea3c4b843", "6ed1555a-481d-41e7-aee1-a5eea3c4b844", "6ed1555a-481d-41e7-aee1-a5eea3c4b845" })
+            foreach (string id in reportFunctions ? new[] { "6ed1555a-481d-41e7-aee1-a5eea3c4b843", "6ed1555a-481d-41e7-aee1-a5eea3c4b844", "6ed1555a-481d-41e7-aee1-a5eea3c4b845" } : new[] { "6ed1555a-481d-41e7-aee1-a5eea3c4b000" })
             {
                 functions.Rows.Add(id, "", "");
             }
@@ -87,8 +87,14 @@ namespace Program.Tests
                 System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 };
                 boxes.Tick += (s, a) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is PreviewForm).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is PreviewForm || f is FormPeekPassword).ToList())
                     {
+                        if (box is FormPeekPassword)
+                        {
+                            messages.Add(box.Text);
+                            box.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
                         messages.Add(box is PreviewForm ? PreviewForm.DocumentText(((PreviewForm)box).Document) : BoxText(box));
                         box.DialogResult = DialogResult.OK;
                     }
@@ -224,6 +230,24 @@ namespace Program.Tests
             Assert.Equal(new[] { "Sales 2 2 1 1" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["department"], r["total"], r["done"], r["valid"], r["suspended"])).ToArray());
             string text = Assert.Single(messages);
             Assert.Contains("Sales  |  2  |  2  |  1", text);
+        }
+
+        [Fact]
+        public void ProofOfLifeReportAsksTheUserWithoutTheReportsFunctionForHisPassword()
+        {
+            Parametro p = Start("pofreportpassword", false);
+            object grid = "";
+
+            List<string> messages = OnScreen(p, ListMenus.ProofOfLifeReport, screen =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Click(screen, "simpleButtonSearch");
+                grid = Descendants(screen).OfType<GridControl>().First().DataSource;
+            });
+
+            // The password dialog cancelled: no search.
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Password }, messages);
+            Assert.Null(grid);
         }
 
         [Fact]
