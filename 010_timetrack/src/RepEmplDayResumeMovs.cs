@@ -6,6 +6,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UserDesigner;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -205,12 +207,23 @@ namespace time.track
             // inicializar controlo para a activação da tecla enter
             isAction = false;
 
+            // A pesquisa corre em segundo plano
+            _worker = new BackgroundWorker();
+            _worker.DoWork += _worker_DoWork;
+            _worker.RunWorkerCompleted += _worker_RunWorkerCompleted;
+
         } //end RepEmplDayResumeMovs()
 
 
 
+        /// <summary>
+        /// While the worker searches, the screen takes no input and shows the wait cursor.
+        /// </summary>
         public void ActivateBackground(bool value)
         {
+            groupControl1.Enabled = !value;
+            if (main != null)
+                main.switchCursor(value ? Cursors.WaitCursor : Cursors.Default);
         }
 
 
@@ -220,11 +233,34 @@ namespace time.track
         /// </summary>
         private void _worker_DoWork(object sender, DoWorkEventArgs e)
         {
+            // Recalcular os dias dos funcionários selecionados antes de os ler
+            if ((bool)e.Argument)
+                main.logicLayer.Core.RecalcData(null, "", searchStart, searchStop, false, true, new ArrayList(selectedIdEmployees));
+
+            __searchMovByEmployeeResumeBetweenDate(selectedEmployees);
         }
 
 
+        /// <summary>
+        /// Reads the day resume of the employees given (a row per employee, idEmployees) between
+        /// searchStart and searchStop into result, and the employees found into selectedEmployees.
+        /// </summary>
         private void __searchMovByEmployeeResumeBetweenDate(DataTable employees)
         {
+            ArrayList ids = new ArrayList();
+            foreach (DataRow row in employees.Rows)
+                ids.Add(row["idEmployees"].ToString());
+
+            DataTable resultAux = new DataTable();
+            DataTable selectedEmployeesAux = new DataTable();
+            DataTable tmp = new DataTable();
+            Reporting.logicReportGeneral.ConsultData(main.logicLayer, ids, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.ShowAbsencesColor,
+                false, false, false, false, false,
+                ref resultAux, ref tmp, ref tmp, ref tmp, ref tmp, ref selectedEmployeesAux, ref tmp, ref tmp, ref tmp, ref tmp,
+                false, true, false, false, false, false);
+
+            result = resultAux;
+            selectedEmployees = selectedEmployeesAux;
         }
 
 
@@ -237,46 +273,149 @@ namespace time.track
         /// </summary>
         private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            ActivateBackground(false);
+            if (e.Error != null)
+            {
+                main.HandleException(e.Error, "RepEmplDayResumeMovs", "");
+                return;
+            }
+
+            // A linha da grelha por dia de cada funcionário, com os nomes das colunas da grelha
+            DataTable grid = new DataTable();
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+                grid.Columns.Add(column.FieldName, typeof(string));
+            foreach (DataRow row in result.Rows)
+            {
+                DataRow line = grid.NewRow();
+                line["date"] = row["date"];
+                line["empId"] = row["idEmployees"];
+                line["empNumber"] = row["number"];
+                line["empName"] = row["name"];
+                line["empDep"] = row["depName"];
+                for (int i = 1; i <= 5; i++)
+                {
+                    line["movEntry" + i] = row["movEntry" + i];
+                    line["movExit" + i] = row["movExit" + i];
+                }
+                line["expectedWorkHours"] = row["expectedHours"];
+                line["efectiveWorkHours"] = row["efectiveHours"];
+                line["extraHours"] = row["extraHoursManualValue"].ToString() != "" ? row["extraHoursManualValue"] : row["extraHoursOriginalValue"];
+                line["lateTime"] = row["late"];
+                line["extraInfo"] = row["observations"];
+                line["absenceInfo"] = row["absenceInfo"];
+                line["hasErrors"] = row["fault"];
+                grid.Rows.Add(line);
+            }
+            gridControl1.DataSource = grid;
+            checkEditShowDetails_CheckedChanged(checkEditShowDetails, EventArgs.Empty);
+            checkEditShowAbsenceInfo_CheckedChanged(checkEditShowAbsenceInfo, EventArgs.Empty);
         }
 
 
         public void setFormMainReference(FormMain fm)
         {
+            main = fm;
+            setUseCulture();
+            fillTreeList();
         } //end setFormMainReference()
 
 
         public void InitializeLanguageResource()
         {
+            groupControl1.Text = Resx.DaillySummary;
+            layoutControlItem4.Text = Resx.StartDate;
+            layoutControlItem5.Text = Resx.EndDate;
+            layoutControlItem8.Text = Resx.Employees;
+            simpleButtonSearch.Text = Resx.Search;
+            simpleButtonRecalculate.Text = Resx.Recalculate;
+            simpleButtonExit.Text = Resx.Exit;
+            bttGenerateReport.Text = Resx.GenerateReport;
+            btGenerateReportWeek.Text = Resx.DaillySummary;
+            btGenerateReportMovements.Text = Resx.Movements;
+            simpleButtonNightWork.Text = Resx.DayResumeWithNightHours;
+            bt_ResumeExtraHours.Text = Resx.ExtraHours;
+            bt_ResumeAbsences.Text = Resx.Absences;
+            bt_ResumeDelays.Text = Resx.Delays;
+            checkEditShowDetails.Text = Resx.ShowDetails;
+            checkEditShowJustification.Text = Resx.JustifyAbsences;
+            gridColumnDate.Caption = Resx.Date;
+            gridColumnEmpNumber.Caption = Resx.Number;
+            gridColumnEmpName.Caption = Resx.Name;
+            gridColumnEmpDep.Caption = Resx.Department;
+            gridColumnExtraHours.Caption = Resx.ExtraHours;
+            gridColumnEmpId.Visible = false;
+            treeListColumnId.Visible = false;
+            treeListColumnType.Visible = false;
         } //end InitializeLanguageResource()
 
 
         private void setUseCulture()
         {
+            dateEditStart.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStop.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
         }
 
 
         private void simpleButtonSearch_Click(object sender, EventArgs e)
         {
+            searchResume(false);
         } //end simpleButtonSearch_Click()
 
 
+        /// <summary>
+        /// Checks the period and the employees chosen, then reads (recalculating first when asked)
+        /// their day resume in the background.
+        /// </summary>
         private void searchResume(bool recalculate)
         {
+            if (_worker.IsBusy)
+                return;
+
+            setTreeListReference();
+            if (selectedIdEmployees.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
+            if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
+            {
+                validateDates(dateEditStart, dateEditStop);
+                main.XtraMessageBoxShow(Resx.TheStartDateMayNotExceedTheEndDate);
+                return;
+            }
+
+            searchStart = dateEditStart.DateTime.Date;
+            searchStop = dateEditStop.DateTime.Date;
+            ActivateBackground(true);
+            _worker.RunWorkerAsync(recalculate);
         }
 
 
         private void simpleButtonExit_Click(object sender, EventArgs e)
         {
+            main.removeXtraUserControl(this);
         }
 
 
         private void clearSelects()
         {
+            selectedDepartmentsName.Clear();
+            selectedEmployeesName.Clear();
+            selectedIdEmployees.Clear();
+            selectedEmployees = new DataTable();
+            selectedEmployees.Columns.Add("idEmployees", typeof(string));
+            selectedEmployees.Columns.Add("number", typeof(string));
+            selectedEmployees.Columns.Add("name", typeof(string));
+            selectedEmployees.Columns.Add("depName", typeof(string));
         } // end clearSelects()
 
 
         private void validateDates(DevExpress.XtraEditors.BaseEdit start, DevExpress.XtraEditors.BaseEdit stop)
         {
+            if (Convert.ToDateTime(start.EditValue).Date > Convert.ToDateTime(stop.EditValue).Date)
+                dxErrorProvider1.SetError(stop, Resx.TheStartDateMayNotExceedTheEndDate);
+            else
+                dxErrorProvider1.SetError(stop, "");
         }
 
 
@@ -286,31 +425,90 @@ namespace time.track
         /// </summary>
         private void dateEditStart_Validating(object sender, CancelEventArgs e)
         {
+            validateDates(dateEditStart, dateEditStop);
         }
 
 
         private void dateEditStop_Validating(object sender, CancelEventArgs e)
         {
+            validateDates(dateEditStart, dateEditStop);
         }
 
 
+        /// <summary>
+        /// The departments the user may see, each with its employees (Id, Type "d"/"e", Name,
+        /// Number), none checked.
+        /// </summary>
         private void fillTreeList()
         {
+            AutUser user = main.logicLayer.Parameters.UserAutentication;
+            DataTable departments = main.database.getAllDepartments(user != null ? user.IdUser : "");
+            DataTable employees = main.getEmployees();
+
+            isAction = true;
+            treeList1.BeginUnboundLoad();
+            treeList1.ClearNodes();
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode d = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), "d", department["name"].ToString(), department["code"].ToString() }, null);
+                foreach (DataRow employee in employees.Select(string.Format("idDepartment = '{0}'", department["idDepartment"])))
+                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), "e", employee["name"].ToString(), employee["number"].ToString() }, d);
+            }
+            treeList1.EndUnboundLoad();
+            treeList1.ExpandAll();
+            isAction = false;
         }
 
 
+        /// <summary>
+        /// Adds the checked employees under a node (and the node itself) to the selection.
+        /// </summary>
         private void _selectAllEmployees(TreeListNode node)
         {
+            if (node.CheckState == CheckState.Checked)
+            {
+                string type = node.GetValue(treeListColumnType).ToString();
+                string id = node.GetValue(treeListColumnId).ToString();
+                if (type == "d")
+                    selectedDepartmentsName.Add(node.GetValue(treeListColumnName).ToString());
+                else if (type == "e" && !selectedIdEmployees.Contains(id))
+                {
+                    selectedIdEmployees.Add(id);
+                    selectedEmployeesName.Add(node.GetValue(treeListColumnName).ToString());
+                    selectedEmployees.Rows.Add(id, node.GetValue(treeListColumnNumber), node.GetValue(treeListColumnName), node.ParentNode == null ? "" : node.ParentNode.GetValue(treeListColumnName));
+                }
+            }
+            foreach (TreeListNode child in node.Nodes)
+                _selectAllEmployees(child);
         }
 
 
+        /// <summary>
+        /// A parent is checked when all its children are, unchecked when none is, indeterminate
+        /// otherwise; the same up to the root.
+        /// </summary>
         private void _updateParentNodeCheckState(TreeListNode node, bool isChecked)
         {
+            if (node == null)
+                return;
+            bool all = true, none = true;
+            foreach (TreeListNode child in node.Nodes)
+            {
+                if (child.CheckState != CheckState.Checked) all = false;
+                if (child.CheckState != CheckState.Unchecked) none = false;
+            }
+            node.CheckState = all ? CheckState.Checked : none ? CheckState.Unchecked : CheckState.Indeterminate;
+            _updateParentNodeCheckState(node.ParentNode, isChecked);
         }
 
 
         private void _updateAllChildrenNodeCheck(TreeListNode node, bool isChecked)
         {
+            foreach (TreeListNode child in node.Nodes)
+            {
+                child.CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked;
+                _updateAllChildrenNodeCheck(child, isChecked);
+            }
         }
 
 
@@ -320,56 +518,96 @@ namespace time.track
         /// </summary>
         private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
         {
+            e.NodeImageIndex = e.Node.CheckState == CheckState.Checked ? 1 : e.Node.CheckState == CheckState.Indeterminate ? 2 : 0;
         }
 
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
         {
+            // A barra de espaços troca a seleção do nó focado
+            if (e.KeyCode == Keys.Space && treeList1.FocusedNode != null)
+            {
+                TreeListNode node = treeList1.FocusedNode;
+                bool isChecked = node.CheckState != CheckState.Checked;
+                node.CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked;
+                _updateAllChildrenNodeCheck(node, isChecked);
+                _updateParentNodeCheckState(node.ParentNode, isChecked);
+            }
         }
 
 
         private void treeList1_MouseClick(object sender, MouseEventArgs e)
         {
+            if (isAction)
+                return;
+            TreeListHitInfo hitInfo = treeList1.CalcHitInfo(e.Location);
+            if (hitInfo.Node != null)
+            {
+                bool isChecked = hitInfo.Node.CheckState != CheckState.Checked;
+                hitInfo.Node.CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked;
+                _updateAllChildrenNodeCheck(hitInfo.Node, isChecked);
+                _updateParentNodeCheckState(hitInfo.Node.ParentNode, isChecked);
+            }
         }
 
 
         private void _uncheckAllNode(TreeListNode tln)
         {
+            tln.CheckState = CheckState.Unchecked;
+            foreach (TreeListNode child in tln.Nodes)
+                _uncheckAllNode(child);
         }
 
 
         private void popupContainerControl1_CloseUp(object sender, EventArgs e)
         {
+            setTreeListReference();
         }
 
 
         private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
+            setTreeListReference();
         }
 
 
+        /// <summary>
+        /// Takes the selection from the tree: the checked departments and employees, shown in the
+        /// pop-up's text.
+        /// </summary>
         private void setTreeListReference()
         {
+            clearSelects();
+            foreach (TreeListNode node in treeList1.Nodes)
+                _selectAllEmployees(node);
+            popupContainerEdit1.Text = string.Join(", ", (selectedDepartmentsName.Count > 0 ? selectedDepartmentsName : selectedEmployeesName).ToArray());
         }
 
 
         private void simpleButtonRecalculate_Click(object sender, EventArgs e)
         {
+            searchResume(true);
         }
 
 
         private void checkEditShowAbsenceInfo_CheckedChanged(object sender, EventArgs e)
         {
+            gridColumnAbsenceInfo.Visible = checkEditShowAbsenceInfo.Checked;
         }
 
 
         private void checkEditShowDetails_CheckedChanged(object sender, EventArgs e)
         {
+            // Sem detalhes só se vêem o primeiro par de movimentos
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in new[] { gridColumnMovEntry2, gridColumnMovExit2, gridColumnMovEntry3, gridColumnMovExit3,
+                gridColumnMovEntry4, gridColumnMovExit4, gridColumnMovEntry5, gridColumnMovExit5 })
+                column.Visible = checkEditShowDetails.Checked;
         }
 
 
         private void checkEditShowColors_CheckedChanged(object sender, EventArgs e)
         {
+            gridView1.RefreshData();
         }
 
 
@@ -379,11 +617,21 @@ namespace time.track
         /// </summary>
         private void gridView1_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
         {
+            if (!checkEditShowColors.Checked || e.RowHandle < 0)
+                return;
+            if (Convert.ToString(gridView1.GetRowCellValue(e.RowHandle, gridColumnHasErrors)) == "1")
+                e.Appearance.BackColor = System.Drawing.Color.LightSalmon;
         }
 
 
         private void bt_designerReport_ItemClick(object sender, EventArgs e)
         {
+            EmplDayResumeMovsXtraReport report = new EmplDayResumeMovsXtraReport(main.logicLayer);
+            if (result != null)
+                report.addData(selectedEmployees, result, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, "", Parametro.appParameters.BrandConfig);
+            mdiController = new XRDesignMdiController();
+            mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
+            mdiController.OpenReport(report);
         }
 
 
@@ -393,41 +641,92 @@ namespace time.track
         /// </summary>
         private void mdiController_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
         {
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
+        }
+
+
+        /// <summary>
+        /// Shows a report of the rows found in the preview, or says there is nothing to show.
+        /// </summary>
+        private void showReport(EmplDayResumeMovsXtraReport report, DataTable employees, DataTable rows, string title)
+        {
+            if (rows == null || rows.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            report.addData(employees, rows, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, title, Parametro.appParameters.BrandConfig);
+            report.ShowPreview();
         }
 
 
         private void bttGenerateReport_Click(object sender, EventArgs e)
         {
+            showReport(new EmplDayResumeMovsXtraReport(main.logicLayer), selectedEmployees, result, "");
         }
 
 
         private void btGenerateReportWeek_Click(object sender, EventArgs e)
         {
+            showReport(new EmplDayResumeMovs_WeekXtraReport(main.logicLayer, Resx.DaillySummary), selectedEmployees, result, "");
         }
 
 
         private void btGenerateReportMovements_Click(object sender, EventArgs e)
         {
+            showReport(new EmplDayResumeMovsES_XtraReport(main.logicLayer), selectedEmployees, result, "");
+        }
+
+
+        /// <summary>
+        /// The days of result that match a filter, and the employees that have any of them.
+        /// </summary>
+        private DataTable resumeOf(string filter, out DataTable employees)
+        {
+            DataTable rows = result == null ? new DataTable() : result.Clone();
+            employees = selectedEmployees.Clone();
+            if (result == null)
+                return rows;
+            foreach (DataRow row in result.Select(filter))
+                rows.ImportRow(row);
+            foreach (DataRow employee in selectedEmployees.Rows)
+                if (rows.Select(string.Format("idEmployees = '{0}'", employee["idEmployees"])).Length > 0)
+                    employees.ImportRow(employee);
+            return rows;
         }
 
 
         private void bt_ResumeExtraHours_Click(object sender, EventArgs e)
         {
+            resultResumeExtraHours = resumeOf("(extraHoursOriginalValue <> '' AND extraHoursOriginalValue <> '00:00') OR (extraHoursManualValue <> '' AND extraHoursManualValue <> '00:00')", out selectedEmployeesResumeExtraHours);
+            showReport(new EmplDayResumeMovsXtraReport(main.logicLayer), selectedEmployeesResumeExtraHours, resultResumeExtraHours, Resx.SummaryExtraHoursEmployee);
         }
 
 
         private void bt_ResumeAbsences_Click(object sender, EventArgs e)
         {
+            resultResumeAbsences = resumeOf("fault = '1' OR absenceInfo <> ''", out selectedEmployeesResumeAbsences);
+            showReport(new EmplDayResumeMovsXtraReport(main.logicLayer), selectedEmployeesResumeAbsences, resultResumeAbsences, Resx.ReportFaultsAndExceptions);
         }
 
 
         private void bt_ResumeDelays_Click(object sender, EventArgs e)
         {
+            resultResumeDelays = resumeOf("late <> ''", out selectedEmployeesResumeDelays);
+            showReport(new EmplDayResumeMovsXtraReport(main.logicLayer), selectedEmployeesResumeDelays, resultResumeDelays, Resx.ReportSummaryDelay);
         }
 
 
         private void simpleButtonNightWork_Click(object sender, EventArgs e)
         {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            XtraReportExtraHoursNight report = new XtraReportExtraHoursNight(main.logicLayer);
+            report.addData(selectedEmployees, result, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, "", Parametro.appParameters.BrandConfig);
+            report.ShowPreview();
         }
 
 
@@ -437,6 +736,9 @@ namespace time.track
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
 
@@ -815,6 +1117,10 @@ namespace time.track
             this.btGenerateReportWeek.Click += this.btGenerateReportWeek_Click;
             this.btGenerateReportMovements.Click += this.btGenerateReportMovements_Click;
             this.simpleButtonNightWork.Click += this.simpleButtonNightWork_Click;
+            this.bt_ResumeExtraHours.Click += this.bt_ResumeExtraHours_Click;
+            this.bt_ResumeAbsences.Click += this.bt_ResumeAbsences_Click;
+            this.bt_ResumeDelays.Click += this.bt_ResumeDelays_Click;
+            this.bt_designerReport.Click += this.bt_designerReport_ItemClick;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);
             this.Name = "RepEmplDayResumeMovs";
@@ -838,6 +1144,8 @@ namespace time.track
             }
             public void HandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, object[] args)
             {
+                if (command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile)
+                    SaveCommandHandlerCustom();
             }
             /// <summary>
             /// Answers true for any command, so every command that reaches this handler is passed
@@ -848,8 +1156,13 @@ namespace time.track
             {
                 return true;
             }
+            /// <summary>
+            /// Keeps the layout designed in the user's folder of the program and marks it saved.
+            /// </summary>
             private void SaveCommandHandlerCustom()
             {
+                panel.Report.SaveLayoutToXml(System.IO.Path.Combine(Application.LocalUserAppDataPath, panel.Report.GetType().Name + ".repx"));
+                panel.ReportState = DevExpress.XtraReports.UserDesigner.ReportState.Saved;
             }
         }
         #endregion

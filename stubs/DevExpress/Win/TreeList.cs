@@ -244,7 +244,13 @@ namespace DevExpress.XtraTreeList.Nodes
         public int StateImageIndex
         {
             get { return stateImageIndex; }
-            set { stateImageIndex = value; ViewNode.StateImageIndex = value; }
+            set { stateImageIndex = value; ViewNode.StateImageIndex = ShownStateImage(ViewNode.TreeView, value); }
+        }
+
+        /// <summary>A state image index the view's image list holds, else none (-1), as an index past the list shows nothing.</summary>
+        internal static int ShownStateImage(TreeView view, int index)
+        {
+            return view != null && view.StateImageList != null && index < view.StateImageList.Images.Count ? index : -1;
         }
 
         /// <summary>Records an expand or collapse done in the TreeView.</summary>
@@ -1081,7 +1087,7 @@ namespace DevExpress.XtraTreeList
             {
                 var args = new GetStateImageEventArgs(node, node.StateImageIndex);
                 GetStateImage(this, args);
-                node.ViewNode.StateImageIndex = args.NodeImageIndex;
+                node.ViewNode.StateImageIndex = TreeListNode.ShownStateImage(tree, args.NodeImageIndex);
             }
         }
 
