@@ -441,21 +441,8 @@ namespace time.track
         /// </summary>
         private void fillTreeList()
         {
-            AutUser user = main.logicLayer.Parameters.UserAutentication;
-            DataTable departments = main.database.getAllDepartments(user != null ? user.IdUser : "");
-            DataTable employees = main.getEmployees();
-
             isAction = true;
-            treeList1.BeginUnboundLoad();
-            treeList1.ClearNodes();
-            foreach (DataRow department in departments.Rows)
-            {
-                TreeListNode d = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), "d", department["name"].ToString(), department["code"].ToString() }, null);
-                foreach (DataRow employee in employees.Select(string.Format("idDepartment = '{0}'", department["idDepartment"])))
-                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), "e", employee["name"].ToString(), employee["number"].ToString() }, d);
-            }
-            treeList1.EndUnboundLoad();
-            treeList1.ExpandAll();
+            ReportEmployeesTree.Fill(main, treeList1);
             isAction = false;
         }
 
@@ -489,26 +476,13 @@ namespace time.track
         /// </summary>
         private void _updateParentNodeCheckState(TreeListNode node, bool isChecked)
         {
-            if (node == null)
-                return;
-            bool all = true, none = true;
-            foreach (TreeListNode child in node.Nodes)
-            {
-                if (child.CheckState != CheckState.Checked) all = false;
-                if (child.CheckState != CheckState.Unchecked) none = false;
-            }
-            node.CheckState = all ? CheckState.Checked : none ? CheckState.Unchecked : CheckState.Indeterminate;
-            _updateParentNodeCheckState(node.ParentNode, isChecked);
+            ReportEmployeesTree.UpdateParents(node);
         }
 
 
         private void _updateAllChildrenNodeCheck(TreeListNode node, bool isChecked)
         {
-            foreach (TreeListNode child in node.Nodes)
-            {
-                child.CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked;
-                _updateAllChildrenNodeCheck(child, isChecked);
-            }
+            ReportEmployeesTree.CheckChildren(node, isChecked);
         }
 
 
@@ -518,7 +492,7 @@ namespace time.track
         /// </summary>
         private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
         {
-            e.NodeImageIndex = e.Node.CheckState == CheckState.Checked ? 1 : e.Node.CheckState == CheckState.Indeterminate ? 2 : 0;
+            e.NodeImageIndex = ReportEmployeesTree.StateImage(e.Node);
         }
 
 

@@ -6,6 +6,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UserDesigner;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -109,34 +110,101 @@ namespace time.track
 
         public void InitializeLanguageResource()
         {
+            groupControl1.Text = Resx.Movements;
+            layoutControlItem4.Text = Resx.StartDate;
+            layoutControlItem5.Text = Resx.EndDate;
+            layoutControlItem8.Text = Resx.Employees;
+            simpleButtonSearch.Text = Resx.Search;
+            simpleButtonExit.Text = Resx.Exit;
+            bttGenerateReport.Text = Resx.GenerateReport;
+            gridColumnDate.Caption = Resx.Date;
+            gridColumnEmpNumber.Caption = Resx.Number;
+            gridColumnEmpName.Caption = Resx.Name;
+            gridColumnEmpDep.Caption = Resx.Department;
+            gridColumnId.Visible = false;
+            gridColumnEmpId.Visible = false;
+            treeListColumnId.Visible = false;
+            treeListColumnType.Visible = false;
         }
 
         public void setFormMainReference(FormMain fm)
         {
+            main = fm;
+            setUseCulture();
+            fillTreeList();
         }
 
         public void PrintGrid()
         {
+            gridControl1.ShowPrintPreview();
         }
 
         private void setUseCulture()
         {
+            dateEditStart.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStop.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
         }
 
         private void simpleButtonSearch_Click(object sender, EventArgs e)
         {
+            setTreeListReference();
+            if (selectedEmployees.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
+            if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
+            {
+                validateDates(dateEditStart, dateEditStop);
+                main.XtraMessageBoxShow(Resx.TheStartDateMayNotExceedTheEndDate);
+                return;
+            }
+
+            // Os movimentos de cada funcionário selecionado, até ao fim do último dia
+            main.switchCursor(Cursors.WaitCursor);
+            try
+            {
+                movs = new DataTable();
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+                    movs.Columns.Add(column.FieldName, column.FieldName == "date" ? typeof(DateTime) : typeof(string));
+                foreach (string id in selectedEmployees)
+                {
+                    DataTable employeeMovs = main.database.GetLastEmployeeMovimentsFrominterval(id, dateEditStart.DateTime.Date, dateEditStop.DateTime.Date.AddDays(1).AddSeconds(-1), true);
+                    if (employeeMovs == null)
+                        continue;
+                    foreach (DataRow row in employeeMovs.Rows)
+                    {
+                        DateTime date = Convert.ToDateTime(row["date"]);
+                        movs.Rows.Add(row["idMoviments"].ToString(), date, date.ToString("HH:mm"), row["mtName"].ToString(), row["deviceName"].ToString(),
+                            row["idEmployees"].ToString(), row["number"].ToString(), row["name"].ToString(), row["depName"].ToString(), row["justification"].ToString());
+                    }
+                }
+                gridControl1.DataSource = movs;
+                main.currentControl = gridControl1;
+            }
+            finally
+            {
+                main.switchCursor(Cursors.Default);
+            }
         }
 
         private void simpleButtonExit_Click(object sender, EventArgs e)
         {
+            main.removeXtraUserControl(this);
         }
 
         private void clearSelects()
         {
+            selectedDepartments.Clear();
+            selectedEmployees.Clear();
         }
 
         private void validateDates(DevExpress.XtraEditors.BaseEdit start, DevExpress.XtraEditors.BaseEdit stop)
         {
+            if (Convert.ToDateTime(start.EditValue).Date > Convert.ToDateTime(stop.EditValue).Date)
+                dxErrorProvider1.SetError(stop, Resx.TheStartDateMayNotExceedTheEndDate);
+            else
+                dxErrorProvider1.SetError(stop, "");
         }
 
         /// <summary>
@@ -145,26 +213,42 @@ namespace time.track
         /// </summary>
         private void dateEditStart_Validating(object sender, CancelEventArgs e)
         {
+            validateDates(dateEditStart, dateEditStop);
         }
 
         private void dateEditStop_Validating(object sender, CancelEventArgs e)
         {
+            validateDates(dateEditStart, dateEditStop);
         }
 
         private void fillTreeList()
         {
+            isAction = true;
+            ReportEmployeesTree.Fill(main, treeList1);
+            isAction = false;
         }
 
         private void _selectAllEmployees(TreeListNode node)
         {
+            if (node.CheckState == CheckState.Checked)
+            {
+                string id = node.GetValue(treeListColumnId).ToString();
+                ArrayList list = node.GetValue(treeListColumnType).ToString() == "d" ? selectedDepartments : selectedEmployees;
+                if (!list.Contains(id))
+                    list.Add(id);
+            }
+            foreach (TreeListNode child in node.Nodes)
+                _selectAllEmployees(child);
         }
 
         private void _updateParentNodeCheckState(TreeListNode node, bool isChecked)
         {
+            ReportEmployeesTree.UpdateParents(node);
         }
 
         private void _updateAllChildrenNodeCheck(TreeListNode node, bool isChecked)
         {
+            ReportEmployeesTree.CheckChildren(node, isChecked);
         }
 
         /// <summary>
@@ -173,42 +257,96 @@ namespace time.track
         /// </summary>
         private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
         {
+            e.NodeImageIndex = ReportEmployeesTree.StateImage(e.Node);
         }
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Space && treeList1.FocusedNode != null)
+                ReportEmployeesTree.Check(treeList1.FocusedNode, treeList1.FocusedNode.CheckState != CheckState.Checked);
         }
 
         private void treeList1_MouseClick(object sender, MouseEventArgs e)
         {
+            if (isAction)
+                return;
+            TreeListHitInfo hitInfo = treeList1.CalcHitInfo(e.Location);
+            if (hitInfo.Node != null)
+                ReportEmployeesTree.Check(hitInfo.Node, hitInfo.Node.CheckState != CheckState.Checked);
         }
 
         private void _uncheckAllNode(TreeListNode tln)
         {
+            ReportEmployeesTree.Check(tln, false);
         }
 
         private void populateSelecStructure(string searchColumn)
         {
+            // Marca na árvore os funcionários da pesquisa (a coluna Id ou Number com o texto do editor)
+            string text = popupContainerEdit1.Text.Trim();
+            if (text == "")
+                return;
+            foreach (TreeListNode node in treeList1.GetNodeList())
+                if (node.GetValue(treeListColumnType).ToString() == "e" && Convert.ToString(node.GetValue(searchColumn)) == text)
+                    ReportEmployeesTree.Check(node, true);
         }
 
         private void popupContainerControl1_CloseUp(object sender, EventArgs e)
         {
+            setTreeListReference();
         }
 
         private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
+            setTreeListReference();
         }
 
         private void setTreeListReference()
         {
+            clearSelects();
+            foreach (TreeListNode node in treeList1.Nodes)
+                _selectAllEmployees(node);
+            ArrayList names = new ArrayList();
+            foreach (TreeListNode node in ReportEmployeesTree.CheckedEmployees(treeList1))
+                names.Add(node.GetValue(treeListColumnName).ToString());
+            popupContainerEdit1.Text = string.Join(", ", names.ToArray());
         }
 
         private void bttGenerateReport_Click(object sender, EventArgs e)
         {
+            EmplTratedMovsXtraReport report = createReport();
+            if (report == null)
+            {
+                main.XtraMessageBoxShow(Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            report.ShowPreview();
+        }
+
+        /// <summary>
+        /// The movements found, as the report of treated movements lists them (a row per
+        /// movement with its employee); null when there are none.
+        /// </summary>
+        private EmplTratedMovsXtraReport createReport()
+        {
+            if (movs == null || movs.Rows.Count == 0)
+                return null;
+            DataTable data = new DataTable();
+            foreach (string column in new[] { "idEmployee", "number", "name", "depName", "date", "time", "mtName", "deviceName", "justification" })
+                data.Columns.Add(column, column == "number" ? typeof(int) : typeof(string));
+            foreach (DataRow row in movs.Rows)
+                data.Rows.Add(row["empId"], Convert.ToInt32(row["empNumber"]), row["empName"], row["empDep"], ((DateTime)row["date"]).ToString("dd-MM-yyyy"), row["hour"], row["movType"], row["deviceName"], row["extraInfo"]);
+            EmplTratedMovsXtraReport report = new EmplTratedMovsXtraReport(main.logicLayer);
+            report.addData(data, dateEditStart.DateTime.Date, dateEditStop.DateTime.Date.AddDays(1).AddSeconds(-1), Parametro.appParameters.BrandConfig);
+            return report;
         }
 
         private void bt_designerReport_Click(object sender, EventArgs e)
         {
+            EmplTratedMovsXtraReport report = createReport() ?? new EmplTratedMovsXtraReport(main.logicLayer);
+            mdiController = new XRDesignMdiController();
+            mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
+            mdiController.OpenReport(report);
         }
 
         /// <summary>
@@ -217,6 +355,7 @@ namespace time.track
         /// </summary>
         private void mdiController_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
         {
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
         }
 
         /// <summary>
@@ -225,6 +364,9 @@ namespace time.track
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -422,6 +564,7 @@ namespace time.track
             this.treeList1.MouseClick += this.treeList1_MouseClick;
             this.popupContainerEdit1.Closed += this.popupContainerEdit1_Closed;
             this.bttGenerateReport.Click += this.bttGenerateReport_Click;
+            this.bt_designerReport.Click += this.bt_designerReport_Click;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);
             this.Name = "RepEmployeesListAllMovs";
@@ -442,6 +585,8 @@ namespace time.track
             }
             public void HandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, object[] args)
             {
+                if (command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile)
+                    SaveCommandHandlerCustom();
             }
             /// <summary>
             /// Answers true for any command, so every command reaching this handler goes to
@@ -453,6 +598,8 @@ namespace time.track
             }
             private void SaveCommandHandlerCustom()
             {
+                panel.Report.SaveLayoutToXml(System.IO.Path.Combine(Application.LocalUserAppDataPath, panel.Report.GetType().Name + ".repx"));
+                panel.ReportState = DevExpress.XtraReports.UserDesigner.ReportState.Saved;
             }
         }
         #endregion

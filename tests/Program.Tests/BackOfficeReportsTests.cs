@@ -27,6 +27,8 @@ namespace Program.Tests
     [Collection("SqlServer")]
     public class BackOfficeReportsTests
     {
+        private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
+        private const string ExitWork = "15fdeb65-f005-4af2-bce3-b65007b2044a";
         private static readonly DateTime Day = new DateTime(2026, 3, 4);
         private readonly SqlServerFixture _sql;
 
@@ -77,9 +79,9 @@ namespace Program.Tests
         {
             string id = (string)Call(db, "AddOrUpdateEmployee", ("number", number), ("name", name), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", Day.AddYears(-1)));
             db.addEmployeeProfile(id, idProfile, Day.AddYears(-1), Day.AddYears(1));
-            foreach (DateTime punch in punches)
+            for (int i = 0; i < punches.Length; i++)
             {
-                Call(db, "addMoviment", ("date", punch), ("idEmp", id), ("movimentType", ""), ("device", idDevice), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+                Call(db, "addMoviment", ("date", punches[i]), ("idEmp", id), ("movimentType", i % 2 == 0 ? EntryWork : ExitWork), ("device", idDevice), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
             }
             return id;
         }
@@ -113,6 +115,9 @@ namespace Program.Tests
                         Control screen = form.OpenScreen(menu);
                         Assert.True(screen != null, string.Join("\n", messages));
                         Application.DoEvents();
+                        // The screens' background workers report back to this thread, as to the
+                        // program's one (Mono's own context posts to the first UI thread of the process).
+                        SynchronizationContext.SetSynchronizationContext(new ThreadContext(form));
                         job(form, screen);
                         boxes.Stop();
                         foreach (Form preview in Application.OpenForms.Cast<Form>().Where(f => f is PreviewForm).ToList())
@@ -137,7 +142,7 @@ namespace Program.Tests
             Assert.True(ui.Join(TimeSpan.FromSeconds(120)), "FormMain is waiting (a message box?)");
             if (error != null)
             {
-                throw new Exception("FormMain failed: " + error, error);
+                throw new Exception("FormMain failed: " + string.Join(" | ", messages) + " " + error, error);
             }
             return messages;
         }
@@ -226,6 +231,52 @@ namespace Program.Tests
 
             Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.YouMustSelectAtLeastOneEmployee }, messages);
             Assert.Null(grid);
+        }
+
+        [Fact]
+        public void AllMovementsListsEachPunchAndPreviewsThem()
+        {
+            Parametro p = Start("repmovs", out _, out _);
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportAllMovs, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day;
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen);
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // The first day only: each employee's entry and exit.
+            Assert.Equal(new[] { "41 09:00 Entrance", "41 19:00 Entrance", "42 09:30 Entrance", "42 18:00 Entrance" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["empNumber"], r["hour"], r["deviceName"])).ToArray());
+            Assert.Contains("41  |  Ana Lima  |  Sales  |  04-03-2026  |  19:00  |  Saída  |  Entrance", text);
+            Assert.True(text.IndexOf("Rui Costa") > text.IndexOf("Ana Lima") && text.IndexOf("Ana Lima") >= 0, text);
+            Assert.True(text.IndexOf("09:30") > text.IndexOf("19:00"), text);
+        }
+
+        private class ThreadContext : SynchronizationContext
+        {
+            private readonly Control _invoker;
+
+            public ThreadContext(Control invoker)
+            {
+                _invoker = invoker;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _invoker.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                _invoker.Invoke(d, state);
+            }
         }
 
         /// <summary>The message of a message box (the text field of Mono's box that is not its caption).</summary>

@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track.logic;
+
+namespace time.track
+{
+    /// <summary>
+    /// The department/employee tree the report screens choose their employees in: a node per
+    /// department the user may see (Id, Type "d", Name, Number = code) with a node per employee
+    /// (Id, Type "e", Name, Number), checked by the user.
+    /// </summary>
+    public static class ReportEmployeesTree
+    {
+        /// <summary>
+        /// Fills the tree, none checked.
+        /// </summary>
+        public static void Fill(FormMain main, TreeList tree)
+        {
+            AutUser user = main.logicLayer.Parameters.UserAutentication;
+            DataTable departments = main.database.getAllDepartments(user != null ? user.IdUser : "");
+            DataTable employees = main.getEmployees();
+
+            tree.BeginUnboundLoad();
+            tree.ClearNodes();
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode d = tree.AppendNode(new object[] { department["idDepartment"].ToString(), "d", department["name"].ToString(), department["code"].ToString() }, null);
+                foreach (DataRow employee in employees.Select(string.Format("idDepartment = '{0}'", department["idDepartment"])))
+                    tree.AppendNode(new object[] { employee["idEmployees"].ToString(), "e", employee["name"].ToString(), employee["number"].ToString() }, d);
+            }
+            tree.EndUnboundLoad();
+            tree.ExpandAll();
+        }
+
+        /// <summary>
+        /// Checks (or unchecks) a node with all below it, and sets the nodes above it: checked when
+        /// all their children are, unchecked when none is, indeterminate otherwise.
+        /// </summary>
+        public static void Check(TreeListNode node, bool isChecked)
+        {
+            node.CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked;
+            CheckChildren(node, isChecked);
+            UpdateParents(node.ParentNode);
+        }
+
+        public static void CheckChildren(TreeListNode node, bool isChecked)
+        {
+            foreach (TreeListNode child in node.Nodes)
+            {
+                child.CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked;
+                CheckChildren(child, isChecked);
+            }
+        }
+
+        public static void UpdateParents(TreeListNode node)
+        {
+            for (; node != null; node = node.ParentNode)
+            {
+                bool all = true, none = true;
+                foreach (TreeListNode child in node.Nodes)
+                {
+                    if (child.CheckState != CheckState.Checked) all = false;
+                    if (child.CheckState != CheckState.Unchecked) none = false;
+                }
+                node.CheckState = all ? CheckState.Checked : none ? CheckState.Unchecked : CheckState.Indeterminate;
+            }
+        }
+
+        /// <summary>
+        /// The state image of a node: 0 unchecked, 1 checked, 2 indeterminate.
+        /// </summary>
+        public static int StateImage(TreeListNode node)
+        {
+            return node.CheckState == CheckState.Checked ? 1 : node.CheckState == CheckState.Indeterminate ? 2 : 0;
+        }
+
+        /// <summary>
+        /// The checked employee nodes, each once, in the tree's order.
+        /// </summary>
+        public static List<TreeListNode> CheckedEmployees(TreeList tree)
+        {
+            List<TreeListNode> nodes = new List<TreeListNode>();
+            HashSet<string> ids = new HashSet<string>();
+            foreach (TreeListNode node in tree.GetNodeList())
+                if (node.CheckState == CheckState.Checked && node.GetValue(1).ToString() == "e" && ids.Add(node.GetValue(0).ToString()))
+                    nodes.Add(node);
+            return nodes;
+        }
+    }
+}
