@@ -16,6 +16,8 @@ using DevExpress.XtraTreeList.Nodes;
 using ClosedXML.Excel;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraScheduler;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -54,11 +56,39 @@ namespace time.track
             dtReasonsDetails.Columns.Add("reason", typeof(string));
         }
 
-        public void InitializeLanguageResource() { }
+        public void InitializeLanguageResource()
+        {
+            groupControl1.Text = Resx.ReportMonthlyScale;
+            layoutControlItem6.Text = Resx.Year;
+            layoutControlItem5.Text = Resx.Month;
+            layoutControlItem7.Text = Resx.Employees;
+            simpleButtonRefresh.Text = Resx.Refresh;
+            simpleButtonGenerateReport.Text = Resx.GenerateReport;
+            simpleButtonCancel.Text = Resx.Close;
+            checkEditShowAbsences.Text = Resx.Absences;
+            checkEditShowHolidays.Text = Resx.Holidays;
+            checkEditShowVacations.Text = Resx.Vacations;
+            checkEditShowAbsences.Checked = checkEditShowHolidays.Checked = checkEditShowVacations.Checked = true;
+            gridColumnNumber.Caption = Resx.Number;
+            gridColumnName.Caption = Resx.Name;
+            gridColumnIdEmployee.Visible = false;
+            treeListColumnId.Visible = false;
+            treeListColumnType.Visible = false;
+
+            // Os meses do ano na língua do programa, de Janeiro a Dezembro
+            comboBoxEditMonth.Properties.Items.Clear();
+            System.Globalization.CultureInfo culture = Resx.Culture ?? System.Globalization.CultureInfo.CurrentUICulture;
+            for (int month = 1; month <= 12; month++)
+                comboBoxEditMonth.Properties.Items.Add(culture.DateTimeFormat.GetMonthName(month));
+            comboBoxEditMonth.SelectedIndex = DateTime.Today.Month - 1;
+        }
 
         public void setFormMainReference(FormMain fm)
         {
             this.main = fm;
+            isAction = true;
+            ReportEmployeesTree.Fill(main, treeList1);
+            isAction = false;
         }
 
         void InitializeTreeListCollections()
@@ -89,7 +119,135 @@ namespace time.track
 
         void RefreshResults(int currentYear, int currentMonth)
         {
+            popupContainerEdit1_Closed(popupContainerEdit1, null);
+            if (selectedEmployees.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
 
+            main.switchCursor(Cursors.WaitCursor);
+            try
+            {
+                Logic logic = main.logicLayer;
+                schedulesDetails = new DataTable();
+                foreach (string column in new[] { "name", "abbreviation", "textColor", "color", "entry", "exit" })
+                    schedulesDetails.Columns.Add(column, typeof(string));
+                reasonsLegend = new DataTable();
+                foreach (string column in new[] { "name", "abbreviation", "textColor", "color" })
+                    reasonsLegend.Columns.Add(column, typeof(string));
+                dtReasonsDetails.Rows.Clear();
+
+                // Uma linha por funcionário, com o texto e as cores de cada dia do mês
+                result = new DataTable();
+                foreach (string column in new[] { "idEmployee", "number", "name", "department", "dep", "profile", "dayOff" })
+                    result.Columns.Add(column, typeof(string));
+                int days = DateTime.DaysInMonth(currentYear, currentMonth);
+                for (int day = 1; day <= days; day++)
+                {
+                    result.Columns.Add("gridColumnEmployeeDay" + day, typeof(string));
+                    result.Columns.Add("gridColumnEmployeeDay" + day + "TextColor", typeof(string));
+                    result.Columns.Add("gridColumnEmployeeDay" + day + "BackColor", typeof(string));
+                }
+                result.Columns.Add("weekInfo", typeof(object));
+                result.Columns.Add("vacations", typeof(int));
+
+                DataTable employees = main.getEmployees();
+                Vacations v = new Vacations(logic);
+                Absences a = new Absences(logic);
+                foreach (string idEmployee in selectedEmployees)
+                {
+                    DataRow[] found = employees.Select(string.Format("idEmployees = '{0}'", idEmployee));
+                    if (found.Length == 0)
+                        continue;
+                    DataRow employee = found[0];
+                    DataRow row = result.NewRow();
+                    row["idEmployee"] = idEmployee;
+                    row["number"] = employee["number"].ToString();
+                    row["name"] = employee["name"].ToString();
+                    row["department"] = employee["department"].ToString();
+                    row["dep"] = employee["department"].ToString().Length > 0 ? employee["department"].ToString().Substring(0, 1) : "";
+                    DateTime start = new DateTime(currentYear, currentMonth, 1);
+                    DataTable profile = main.database.getEmployeeProfileByDate(idEmployee, start);
+                    if (profile != null && profile.Rows.Count > 0)
+                        row["profile"] = profile.Rows[0]["name"].ToString();
+
+                    ArrayList vacations = v.GetVacations(idEmployee, false);
+                    ArrayList absences = a.GetAbsencesArrayList(start, start.AddMonths(1).AddSeconds(-1), idEmployee, false);
+                    Hashtable week = new Hashtable();
+                    int dayOff = 0, vacationDays = 0;
+                    for (DateTime date = start; date.Month == currentMonth; date = date.AddDays(1))
+                    {
+                        string cell = "gridColumnEmployeeDay" + date.Day;
+                        bool approved, halfDay, justify;
+                        string name, textColor, backColor, abbreviation;
+                        if (checkEditShowVacations.Checked && v.IsOnVacationForDate(vacations, date, false, out approved, out textColor, out backColor, out halfDay))
+                        {
+                            row[cell] = halfDay ? "F1/2- " : "F- ";
+                            row[cell + "TextColor"] = textColor;
+                            row[cell + "BackColor"] = backColor;
+                            week[date] = 1;
+                            vacationDays++;
+                            dtReasonsDetails.Rows.Add(Convert.ToInt32(employee["number"]), date, "F", Resx.Vacations);
+                        }
+                        else if (checkEditShowAbsences.Checked && a.IsOnAbsenceForDay(absences, date, out name, out textColor, out backColor, out abbreviation, out justify))
+                        {
+                            row[cell] = string.IsNullOrEmpty(abbreviation) ? "A- " : "!" + abbreviation + "- ";
+                            row[cell + "TextColor"] = textColor;
+                            row[cell + "BackColor"] = backColor;
+                            if (reasonsLegend.Select("abbreviation = '" + (abbreviation ?? "").Replace("'", "''") + "'").Length == 0)
+                                reasonsLegend.Rows.Add(name, abbreviation, textColor, backColor);
+                            week[date] = 2;
+                            if (justify)
+                                dayOff++;
+                            dtReasonsDetails.Rows.Add(Convert.ToInt32(employee["number"]), date, "A", name);
+                        }
+                        else if (checkEditShowHolidays.Checked && logic.Core.VerifyHolidays(date, idEmployee))
+                        {
+                            row[cell] = "H- ";
+                            row[cell + "TextColor"] = logic.Parameters.ParametersDto.HolidaysTextColor;
+                            row[cell + "BackColor"] = logic.Parameters.ParametersDto.HolidaysBackColor;
+                            week[date] = 0;
+                            dtReasonsDetails.Rows.Add(Convert.ToInt32(employee["number"]), date, "H", Resx.Holidays);
+                        }
+                        else if (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday)
+                        {
+                            row[cell + "TextColor"] = logic.Parameters.ParametersDto.WeekendsTextColor;
+                            row[cell + "BackColor"] = logic.Parameters.ParametersDto.WeekendsBackColor;
+                        }
+
+                        // O horário do dia segue o texto do dia, salvo nas férias
+                        Schedules sc = new Schedules(logic, idEmployee, date);
+                        if (!row[cell].ToString().StartsWith("F"))
+                            row[cell] = row[cell].ToString() + sc.SchedulesDto.Abbreviation;
+                        if (sc.SchedulesDto.Name != "Sem horário" && schedulesDetails.Select("name = '" + (sc.SchedulesDto.Name ?? "").Replace("'", "''") + "'").Length == 0)
+                            schedulesDetails.Rows.Add(sc.SchedulesDto.Name, sc.SchedulesDto.Abbreviation, sc.SchedulesDto.TextColor, sc.SchedulesDto.Color, sc.SchedulesDto.EntryHour.ToString("HH:mm"), sc.SchedulesDto.ExitHour.ToString("HH:mm"));
+                    }
+                    row["weekInfo"] = week;
+                    row["dayOff"] = dayOff.ToString();
+                    row["vacations"] = vacationDays;
+                    result.Rows.Add(row);
+                }
+
+                // Uma coluna da grelha por dia
+                for (int i = gridView1.Columns.Count - 1; i >= 0; i--)
+                    if (gridView1.Columns[i].FieldName.StartsWith("gridColumnEmployeeDay"))
+                        gridView1.Columns.RemoveAt(i);
+                for (int day = 1; day <= days; day++)
+                {
+                    GridColumn column = new GridColumn();
+                    column.FieldName = "gridColumnEmployeeDay" + day;
+                    column.Caption = day.ToString();
+                    column.Visible = true;
+                    gridView1.Columns.Add(column);
+                }
+                gridControl1.DataSource = result;
+                main.currentControl = gridControl1;
+            }
+            finally
+            {
+                main.switchCursor(Cursors.Default);
+            }
         }
 
         /// <summary>
@@ -249,6 +407,12 @@ namespace time.track
         {
             if (node != null)
             {
+                // A checked employee node joins the selection once.
+                string id = node.GetValue(treeListColumnId).ToString();
+                if (node.Checked && node.GetValue(treeListColumnType).ToString() == "e" && !selectedEmployees.Contains(id))
+                    selectedEmployees.Add(id);
+                else if (node.Checked && node.GetValue(treeListColumnType).ToString() == "d" && !selectedDepartments.Contains(id))
+                    selectedDepartments.Add(id);
                 for (int i = 0; i < node.Nodes.Count; i++)
                     GetSelectedEmployees(node.Nodes[i]);
             }
@@ -256,7 +420,19 @@ namespace time.track
 
         void UpdateSelectionText(string text)
         {
+            popupContainerEdit1.Text = text;
         }
+
+        /// <summary>
+        /// The month and year of the rows found, as the report prints them.
+        /// </summary>
+        string reportMonth = "";
+        int reportYear;
+
+        /// <summary>
+        /// The legend of the absence reasons of the rows found (name, abbreviation, colours).
+        /// </summary>
+        DataTable reasonsLegend;
 
         void SimpleButtonRefresh_Click(object sender, EventArgs e)
         {
@@ -268,29 +444,72 @@ namespace time.track
             // index 0 becomes month 1.
             if (success && comboBoxEditMonth.SelectedIndex >= 0)
             {
+                reportMonth = comboBoxEditMonth.Text;
+                reportYear = _currentYear;
                 RefreshResults(_currentYear, comboBoxEditMonth.SelectedIndex + 1);
             }
         }
 
         void SimpleButtonGenerateReport_Click(object sender, EventArgs e)
         {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            EmployeesMonthlySchedulesXtraReport report = new EmployeesMonthlySchedulesXtraReport(main.logicLayer);
+            report.addData(schedulesDetails, result, reasonsLegend, reportMonth, reportYear, Parametro.appParameters.BrandConfig);
+            report.ShowPreview();
         }
 
         void SimpleButtonCancel_Click(object sender, EventArgs e)
         {
-
+            main.removeXtraUserControl(this);
         }
 
         void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
+            selectedDepartments.Clear();
+            selectedEmployees.Clear();
+            ArrayList names = new ArrayList();
+            foreach (TreeListNode node in treeList1.Nodes)
+                GetSelectedEmployees(node);
+            foreach (TreeListNode node in ReportEmployeesTree.CheckedEmployees(treeList1))
+                names.Add(node.GetValue(treeListColumnName).ToString());
+            UpdateSelectionText(string.Join(", ", names.ToArray()));
         }
 
         void ExportExcelEmployees()
         {
+            // A grelha do mês numa folha Excel, na pasta dos relatórios do programa
+            if (result == null || result.Rows.Count == 0)
+                return;
+            using (XLWorkbook workbook = new XLWorkbook())
+            {
+                IXLWorksheet sheet = workbook.Worksheets.Add(reportMonth + " " + reportYear);
+                int c = 1;
+                foreach (GridColumn column in gridView1.Columns)
+                    if (column.Visible)
+                        sheet.Cell(1, c++).Value = column.Caption;
+                for (int r = 0; r < result.Rows.Count; r++)
+                {
+                    c = 1;
+                    foreach (GridColumn column in gridView1.Columns)
+                        if (column.Visible)
+                            sheet.Cell(r + 2, c++).Value = result.Rows[r][column.FieldName].ToString();
+                }
+                workbook.SaveAs(System.IO.Path.Combine(main.clReportFolder, "EmployeesSchedulesMonth.xlsx"));
+            }
         }
 
         void Bt_designerReport_Click(object sender, EventArgs e)
         {
+            EmployeesMonthlySchedulesXtraReport report = new EmployeesMonthlySchedulesXtraReport(main.logicLayer);
+            if (result != null && result.Rows.Count > 0)
+                report.addData(schedulesDetails, result, reasonsLegend, reportMonth, reportYear, Parametro.appParameters.BrandConfig);
+            mdiController = new XRDesignMdiController();
+            mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
+            mdiController.OpenReport(report);
         }
 
         public class SaveCommandHandler : ICommandHandler
@@ -299,11 +518,12 @@ namespace time.track
 
             public SaveCommandHandler(DevExpress.XtraReports.UserDesigner.XRDesignPanel panel)
             {
-
+                this.panel = panel;
             }
             public void HandleCommand(ReportCommand command, object[] args)
             {
-
+                if (command == ReportCommand.SaveFile)
+                    Save();
             }
 
             /// <summary>
@@ -317,17 +537,27 @@ namespace time.track
 
             void Save()
             {
-            }
+                panel.Report.SaveLayoutToXml(System.IO.Path.Combine(Application.LocalUserAppDataPath, panel.Report.GetType().Name + ".repx"));
+                panel.ReportState = ReportState.Saved;
+}
         }
 
         void mdiController_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
         {
-
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
         }
 
         void GridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-
+            // As cores de cada dia estão nas colunas TextColor/BackColor do dia
+            if (e.Column == null || !e.Column.FieldName.StartsWith("gridColumnEmployeeDay") || result == null || e.RowHandle < 0 || e.RowHandle >= result.Rows.Count)
+                return;
+            string back = result.Rows[e.RowHandle][e.Column.FieldName + "BackColor"].ToString();
+            string text = result.Rows[e.RowHandle][e.Column.FieldName + "TextColor"].ToString();
+            if (back != "")
+                e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml(back);
+            if (text != "")
+                e.Appearance.ForeColor = System.Drawing.ColorTranslator.FromHtml(text);
         }
 
             #region Overrides

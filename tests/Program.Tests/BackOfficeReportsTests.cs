@@ -259,6 +259,33 @@ namespace Program.Tests
             Assert.True(text.IndexOf("09:30") > text.IndexOf("19:00"), text);
         }
 
+        [Fact]
+        public void MonthScheduleShowsEachDaysScheduleAndVacationsAndPreviewsTheMonth()
+        {
+            Parametro p = Start("repmonth", out string ana, out _);
+            Parametro.appLogic.Logic.DbMethods.addEmployeeVacations(ana, Day.AddDays(6), Day.AddDays(6), 1, "", true, "", out _, true);
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportMonthSchedule, (form, screen) =>
+            {
+                Find<ComboBoxEdit>(screen, "comboBoxEditYear").Text = "2026";
+                Find<ComboBoxEdit>(screen, "comboBoxEditMonth").SelectedIndex = 2;
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRefresh");
+                rows = GridRows(screen);
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            // March 2026: the schedule's abbreviation on working days, Ana's vacation day on the 10th.
+            Assert.Equal(new[] { "41 Ana Lima D F-  D", "42 Rui Costa D D D" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["name"], r["gridColumnEmployeeDay4"], r["gridColumnEmployeeDay10"], r["gridColumnEmployeeDay11"])).ToArray());
+            Assert.Contains("41  |  Ana Lima  |  D  |  D  |  D  |  D  |  D  |  D  |  D  |  D  |  D  |  F-   |  D", text);
+            Assert.Contains("42  |  Rui Costa  |  D  |  D", text);
+            Assert.Contains("D  |  Day", text);
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;
