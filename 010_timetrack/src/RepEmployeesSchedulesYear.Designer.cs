@@ -179,6 +179,7 @@ namespace time.track
             this.simpleButtonCancel.Click += this.SimpleButtonCancel_Click;
             this.popupContainerEdit1.Closed += this.popupContainerEdit1_Closed;
             this.gridView1.RowCellStyle += this.GridView1_RowCellStyle;
+            this.bt_designerReport.Click += this.Bt_designerReport_Click;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);
             this.Name = "RepEmployeesSchedulesYear";

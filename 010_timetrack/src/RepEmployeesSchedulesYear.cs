@@ -16,6 +16,8 @@ using DevExpress.XtraTreeList.Nodes;
 using ClosedXML.Excel;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraScheduler;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
 namespace time.track
 {
     [System.ComponentModel.ToolboxItem(false)]
@@ -58,12 +60,30 @@ namespace time.track
 
         public void InitializeLanguageResource()
         {
-
+            groupControl1.Text = Resx.ReportMonthlyScale;
+            layoutControlItem6.Text = Resx.Year;
+            layoutControlItem7.Text = Resx.Employees;
+            simpleButtonRefresh.Text = Resx.Refresh;
+            simpleButtonGenerateReport.Text = Resx.GenerateReport;
+            simpleButtonCancel.Text = Resx.Close;
+            checkEditShowAbsences.Text = Resx.Absences;
+            checkEditShowHolidays.Text = Resx.Holidays;
+            checkEditShowVacations.Text = Resx.Vacations;
+            checkEditShowAbsences.Checked = checkEditShowHolidays.Checked = checkEditShowVacations.Checked = true;
+            gridColumnNumber.Caption = Resx.Number;
+            gridColumnName.Caption = Resx.Name;
+            gridColumnMonth.Caption = Resx.Month;
+            gridColumnIdEmployee.Visible = false;
+            treeListColumnId.Visible = false;
+            treeListColumnType.Visible = false;
         }
 
         public void setFormMainReference(FormMain fm)
         {
             this.main = fm;
+            isAction = true;
+            ReportEmployeesTree.Fill(main, treeList1);
+            isAction = false;
         }
 
         void InitializeTreeListCollections()
@@ -93,12 +113,152 @@ namespace time.track
 
         void RefreshResults(int currentYear)
         {
+            popupContainerEdit1_Closed(popupContainerEdit1, null);
+            if (selectedEmployees.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
 
+            main.switchCursor(Cursors.WaitCursor);
+            try
+            {
+                Logic logic = main.logicLayer;
+                string[] weekDays = { "", Resx.Sunday3, Resx.Monday3, Resx.Tuesday3, Resx.Wednesday3, Resx.Thursday3, Resx.Friday3, Resx.Saturday3 };
+                schedulesDetails = new DataTable();
+                foreach (string column in new[] { "name", "abbreviation", "textColor", "color", "entry", "exit" })
+                    schedulesDetails.Columns.Add(column, typeof(string));
+                reasonsLegend = new DataTable();
+                foreach (string column in new[] { "name", "abbreviation", "textColor", "color" })
+                    reasonsLegend.Columns.Add(column, typeof(string));
+                dtReasonsDetails.Rows.Clear();
+
+                // Uma linha por funcionário e mês: 37 colunas de dias, da semana de 1 de Janeiro
+                // (domingo = 1) até à última semana que um mês pode tocar
+                result = new DataTable();
+                foreach (string column in new[] { "idEmployee", "idEmployees", "number", "name", "department" })
+                    result.Columns.Add(column, typeof(string));
+                int dayOfWeek = GetDayOfWeekNumber(new DateTime(currentYear, 1, 1).DayOfWeek);
+                firstDayWeek = dayOfWeek;
+                int week = 1;
+                for (int i = 0; i < 37; i++)
+                {
+                    result.Columns.Add("gridColumnEmployee" + weekDays[dayOfWeek] + week, typeof(string));
+                    if (i % 7 == 6)
+                        week++;
+                    dayOfWeek = dayOfWeek == 7 ? 1 : dayOfWeek + 1;
+                }
+                lastDayWeek = dayOfWeek == 1 ? 7 : dayOfWeek - 1;
+                lastWeekCount = week;
+                result.Columns.Add("weekInfo", typeof(object));
+                result.Columns.Add("month", typeof(int));
+                result.Columns.Add("firstDayWeek", typeof(int));
+
+                DataTable employees = main.getEmployees();
+                Vacations v = new Vacations(logic);
+                Absences a = new Absences(logic);
+                foreach (string idEmployee in selectedEmployees)
+                {
+                    DataRow[] found = employees.Select(string.Format("idEmployees = '{0}'", idEmployee));
+                    if (found.Length == 0)
+                        continue;
+                    DataRow employee = found[0];
+                    ArrayList vacations = v.GetVacations(idEmployee, false);
+                    for (int month = 1; month <= 12; month++)
+                    {
+                        DataRow row = result.NewRow();
+                        row["idEmployee"] = row["idEmployees"] = idEmployee;
+                        row["number"] = employee["number"].ToString();
+                        row["name"] = employee["name"].ToString();
+                        row["department"] = employee["department"].ToString();
+                        DateTime start = new DateTime(currentYear, month, 1);
+                        ArrayList absences = a.GetAbsencesArrayList(start, start.AddMonths(1).AddSeconds(-1), idEmployee, false);
+                        Hashtable dates = new Hashtable();
+
+                        // As semanas começam no dia da semana de 1 de Janeiro; antes do dia 1 do
+                        // mês os dias ficam marcados com "\"
+                        int day = GetDayOfWeekNumber(start.DayOfWeek);
+                        int weekNumber = 1;
+                        for (int d = firstDayWeek; d != day; d = d == 7 ? 1 : d + 1)
+                            row["gridColumnEmployee" + weekDays[d] + weekNumber] = "\\";
+                        row["firstDayWeek"] = day;
+                        for (DateTime date = start; date.Month == month; date = date.AddDays(1))
+                        {
+                            if (day == firstDayWeek && date.Day != 1)
+                                weekNumber++;
+                            string cell = "gridColumnEmployee" + weekDays[day] + weekNumber;
+                            bool approved, halfDay, justify;
+                            string name, textColor, backColor, abbreviation;
+                            if (checkEditShowVacations.Checked && v.IsOnVacationForDate(vacations, date, false, out approved, out textColor, out backColor, out halfDay))
+                            {
+                                row[cell] = halfDay ? "F1/2- " : "F- ";
+                                dates[date] = 1;
+                                dtReasonsDetails.Rows.Add(Convert.ToInt32(employee["number"]), date, "F", Resx.Vacations);
+                            }
+                            else if (checkEditShowAbsences.Checked && a.IsOnAbsenceForDay(absences, date, out name, out textColor, out backColor, out abbreviation, out justify))
+                            {
+                                row[cell] = string.IsNullOrEmpty(abbreviation) ? "A- " : "!" + abbreviation + "- ";
+                                if (reasonsLegend.Select("abbreviation = '" + (abbreviation ?? "").Replace("'", "''") + "'").Length == 0)
+                                    reasonsLegend.Rows.Add(name, abbreviation, textColor, backColor);
+                                dates[date] = 2;
+                                dtReasonsDetails.Rows.Add(Convert.ToInt32(employee["number"]), date, "A", name);
+                            }
+                            else if (checkEditShowHolidays.Checked && logic.Core.VerifyHolidays(date, idEmployee))
+                            {
+                                row[cell] = "H- ";
+                                dates[date] = 0;
+                                dtReasonsDetails.Rows.Add(Convert.ToInt32(employee["number"]), date, "H", Resx.Holidays);
+                            }
+
+                            Schedules sc = new Schedules(logic, idEmployee, date);
+                            if (!row[cell].ToString().StartsWith("F"))
+                                row[cell] = row[cell].ToString() + sc.SchedulesDto.Abbreviation;
+                            if (sc.SchedulesDto.Name != "Sem horário" && schedulesDetails.Select("name = '" + (sc.SchedulesDto.Name ?? "").Replace("'", "''") + "'").Length == 0)
+                                schedulesDetails.Rows.Add(sc.SchedulesDto.Name, sc.SchedulesDto.Abbreviation, sc.SchedulesDto.TextColor, sc.SchedulesDto.Color, sc.SchedulesDto.EntryHour.ToString("HH:mm"), sc.SchedulesDto.ExitHour.ToString("HH:mm"));
+                            day = day == 7 ? 1 : day + 1;
+                        }
+
+                        // Depois do último dia do mês, "\" até ao fim da última semana
+                        int endWeek = lastDayWeek == 7 ? 1 : lastDayWeek + 1;
+                        for (int d = day; d != endWeek || weekNumber < lastWeekCount; d = d == 7 ? 1 : d + 1)
+                        {
+                            if (d == firstDayWeek)
+                                weekNumber++;
+                            row["gridColumnEmployee" + weekDays[d] + weekNumber] = "\\";
+                        }
+                        row["weekInfo"] = dates;
+                        row["month"] = month;
+                        result.Rows.Add(row);
+                    }
+                }
+
+                // Uma coluna da grelha por dia das semanas
+                for (int i = gridView1.Columns.Count - 1; i >= 0; i--)
+                    if (gridView1.Columns[i].FieldName.StartsWith("gridColumnEmployee"))
+                        gridView1.Columns.RemoveAt(i);
+                foreach (DataColumn dataColumn in result.Columns)
+                {
+                    if (!dataColumn.ColumnName.StartsWith("gridColumnEmployee"))
+                        continue;
+                    GridColumn column = new GridColumn();
+                    column.FieldName = dataColumn.ColumnName;
+                    column.Caption = dataColumn.ColumnName.Substring("gridColumnEmployee".Length, 1);
+                    column.Visible = true;
+                    gridView1.Columns.Add(column);
+                }
+                gridControl1.DataSource = result;
+                main.currentControl = gridControl1;
+            }
+            finally
+            {
+                main.switchCursor(Cursors.Default);
+            }
         }
 
         int GetDayOfWeekNumber(DayOfWeek dayOfWeek)
         {
-            return 0;
+            // Domingo = 1 ... sábado = 7
+            return (int)dayOfWeek + 1;
         }
 
         /// <summary>
@@ -257,6 +417,12 @@ namespace time.track
         {
             if (node != null)
             {
+                // A checked employee node joins the selection once.
+                string id = node.GetValue(treeListColumnId).ToString();
+                if (node.Checked && node.GetValue(treeListColumnType).ToString() == "e" && !selectedEmployees.Contains(id))
+                    selectedEmployees.Add(id);
+                else if (node.Checked && node.GetValue(treeListColumnType).ToString() == "d" && !selectedDepartments.Contains(id))
+                    selectedDepartments.Add(id);
                 for (int i = 0; i < node.Nodes.Count; i++)
                     GetSelectedEmployees(node.Nodes[i]);
             }
@@ -264,7 +430,18 @@ namespace time.track
 
         void UpdateSelectionText(string text)
         {
+            popupContainerEdit1.Text = text;
         }
+
+        /// <summary>
+        /// The year of the rows found, as the report prints it.
+        /// </summary>
+        int reportYear;
+
+        /// <summary>
+        /// The legend of the absence reasons of the rows found (name, abbreviation, colours).
+        /// </summary>
+        DataTable reasonsLegend;
 
         void SimpleButtonRefresh_Click(object sender, EventArgs e)
         {
@@ -273,33 +450,77 @@ namespace time.track
             // refresh.
             bool success = int.TryParse(comboBoxEditYear.Text, out _currentYear);
             if (success)
+            {
+                reportYear = _currentYear;
                 RefreshResults(_currentYear);
+            }
         }
 
         void SimpleButtonGenerateReport_Click(object sender, EventArgs e)
         {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            EmployeesYearSchedulesXtraReport report = new EmployeesYearSchedulesXtraReport(main.logicLayer);
+            report.addData(schedulesDetails, result, reasonsLegend, reportYear, Parametro.appParameters.BrandConfig);
+            report.ShowPreview();
         }
 
         void SimpleButtonCancel_Click(object sender, EventArgs e)
         {
-
+            main.removeXtraUserControl(this);
         }
 
         void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
+            selectedDepartments.Clear();
+            selectedEmployees.Clear();
+            ArrayList names = new ArrayList();
+            foreach (TreeListNode node in treeList1.Nodes)
+                GetSelectedEmployees(node);
+            foreach (TreeListNode node in ReportEmployeesTree.CheckedEmployees(treeList1))
+                names.Add(node.GetValue(treeListColumnName).ToString());
+            UpdateSelectionText(string.Join(", ", names.ToArray()));
         }
 
         string GetMonthName(int month)
         {
-            return "";
+            return (Resx.Culture ?? System.Globalization.CultureInfo.CurrentUICulture).DateTimeFormat.GetMonthName(month);
         }
 
         void ExportExcelEmployees()
         {
+            // A grelha do ano numa folha Excel, na pasta dos relatórios do programa (uma linha por mês)
+            if (result == null || result.Rows.Count == 0)
+                return;
+            using (XLWorkbook workbook = new XLWorkbook())
+            {
+                IXLWorksheet sheet = workbook.Worksheets.Add(reportYear.ToString());
+                int c = 1;
+                foreach (GridColumn column in gridView1.Columns)
+                    if (column.Visible)
+                        sheet.Cell(1, c++).Value = column.Caption;
+                for (int r = 0; r < result.Rows.Count; r++)
+                {
+                    c = 1;
+                    foreach (GridColumn column in gridView1.Columns)
+                        if (column.Visible)
+                            sheet.Cell(r + 2, c++).Value = column.FieldName == "month" ? GetMonthName(Convert.ToInt32(result.Rows[r]["month"])) : result.Rows[r][column.FieldName].ToString();
+                }
+                workbook.SaveAs(System.IO.Path.Combine(main.clReportFolder, "EmployeesSchedulesYear.xlsx"));
+            }
         }
 
         void Bt_designerReport_Click(object sender, EventArgs e)
         {
+            EmployeesYearSchedulesXtraReport report = new EmployeesYearSchedulesXtraReport(main.logicLayer);
+            if (result != null && result.Rows.Count > 0)
+                report.addData(schedulesDetails, result, reasonsLegend, reportYear, Parametro.appParameters.BrandConfig);
+            mdiController = new XRDesignMdiController();
+            mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
+            mdiController.OpenReport(report);
         }
 
         public class SaveCommandHandler : ICommandHandler
@@ -308,11 +529,12 @@ namespace time.track
 
             public SaveCommandHandler(DevExpress.XtraReports.UserDesigner.XRDesignPanel panel)
             {
-
+                this.panel = panel;
             }
             public void HandleCommand(ReportCommand command, object[] args)
             {
-
+                if (command == ReportCommand.SaveFile)
+                    Save();
             }
 
             /// <summary>
@@ -326,17 +548,28 @@ namespace time.track
 
             void Save()
             {
-            }
+                panel.Report.SaveLayoutToXml(System.IO.Path.Combine(Application.LocalUserAppDataPath, panel.Report.GetType().Name + ".repx"));
+                panel.ReportState = ReportState.Saved;
+}
         }
 
         void mdiController_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
         {
-
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
         }
 
         void GridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-
+            // Os dias fora do mês, e os de férias e feriados, com as cores dos parâmetros
+            if (e.Column == null || !e.Column.FieldName.StartsWith("gridColumnEmployee") || result == null || e.RowHandle < 0 || e.RowHandle >= result.Rows.Count)
+                return;
+            string value = result.Rows[e.RowHandle][e.Column.FieldName].ToString();
+            if (value == "\\")
+                e.Appearance.BackColor = System.Drawing.Color.LightGray;
+            else if (value.StartsWith("F"))
+                e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml(main.logicLayer.Parameters.ParametersDto.VacationsBackColor);
+            else if (value.StartsWith("H"))
+                e.Appearance.BackColor = System.Drawing.ColorTranslator.FromHtml(main.logicLayer.Parameters.ParametersDto.HolidaysBackColor);
         }
 
         #region Overrides

@@ -286,6 +286,35 @@ namespace Program.Tests
             Assert.Contains("D  |  Day", text);
         }
 
+        [Fact]
+        public void YearScheduleLaysEachMonthOnTheWeeksOfTheYear()
+        {
+            Parametro p = Start("repyear", out string ana, out _);
+            Parametro.appLogic.Logic.DbMethods.addEmployeeVacations(ana, Day.AddDays(6), Day.AddDays(6), 1, "", true, "", out _, true);
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportYearSchedule, (form, screen) =>
+            {
+                Find<ComboBoxEdit>(screen, "comboBoxEditYear").Text = "2026";
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRefresh");
+                rows = GridRows(screen);
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            // 2026's weeks start on Thursday (1 January): March begins on the Sunday of its first
+            // week, Ana's vacation on Tuesday the 10th is in its second week.
+            Assert.Equal(24, rows.Rows.Count);
+            DataRow march = rows.Select("number = '41' AND month = 3").Single();
+            string tuesday = time.track.logic.Resources.Localization.Resx.Tuesday3, thursday = time.track.logic.Resources.Localization.Resx.Thursday3;
+            Assert.Equal(new[] { "\\", "D", "F- ", "D" }, new[] { march["gridColumnEmployee" + thursday + "1"], march["gridColumnEmployee" + tuesday + "1"], march["gridColumnEmployee" + tuesday + "2"], march["gridColumnEmployee" + tuesday + "3"] });
+            Assert.Equal("D", rows.Select("number = '42' AND month = 3").Single()["gridColumnEmployee" + tuesday + "2"]);
+            Assert.Contains("Ana Lima", text);
+            Assert.Contains("D  |  Day", text);
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;

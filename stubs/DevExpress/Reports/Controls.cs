@@ -263,7 +263,17 @@ namespace DevExpress.XtraReports.UI
             set { top = value; }
         }
 
-        public Font Font { get; set; }
+        /// <summary>The font set on this control itself (null when it takes its parent's).</summary>
+        internal Font font;
+
+        /// <summary>The control's font; one not set is its parent's (the report's default at the top), as DevExpress's ambient font.</summary>
+        public Font Font
+        {
+            get { return font ?? (Parent != null ? Parent.Font : DefaultFont); }
+            set { font = value; }
+        }
+
+        static readonly Font DefaultFont = new Font("Times New Roman", 9.75F);
 
         public Color ForeColor { get; set; }
 

@@ -47,8 +47,8 @@ namespace DevExpress.XtraReports.Native
                 new XAttribute("TextAlignment", c.TextAlignment),
                 new XAttribute("Borders", c.Borders),
                 new XAttribute("Visible", c.Visible));
-            if (c.Font != null)
-                e.Add(new XAttribute("Font", c.Font.Name + ";" + c.Font.Size.ToString(inv) + ";" + (int)c.Font.Style));
+            if (c.font != null)
+                e.Add(new XAttribute("Font", c.font.Name + ";" + c.font.Size.ToString(inv) + ";" + (int)c.font.Style));
             if (!c.ForeColor.IsEmpty)
                 e.Add(new XAttribute("ForeColor", ColorTranslator.ToHtml(c.ForeColor)));
             if (!c.BackColor.IsEmpty)

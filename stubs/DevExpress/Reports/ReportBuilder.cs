@@ -394,8 +394,8 @@ namespace DevExpress.XtraReports.UI
         static System.Drawing.Font EffectiveFont(XRControl c)
         {
             for (XRControl p = c; p != null; p = p.Parent)
-                if (p.Font != null)
-                    return p.Font;
+                if (p.font != null)
+                    return p.font;
             return null;
         }
 
