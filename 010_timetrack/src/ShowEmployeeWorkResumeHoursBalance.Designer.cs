@@ -204,6 +204,10 @@ namespace time.track
             this.gridView1.DoubleClick += this.GridViewDoubleClick;
             this.treeList1.SelectionChanged += this.TreeListSelectionChanged;
             this.gridView1.CellValueChanged += this.GridViewCellValueChanged;
+            this.bttGenerateReport.Click += this.GenerateReportClick;
+            this.bttGenerateReportTotals.Click += this.GenerateReportTotalsClick;
+            this.simpleButtonSaveData.Click += this.SaveDataClick;
+            this.simpleButtonSair.Click += this.SimpleButtonSairClick;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);
             this.Name = "ShowEmployeeWorkResumeHoursBalance";

@@ -315,6 +315,35 @@ namespace Program.Tests
             Assert.Contains("D  |  Day", text);
         }
 
+        [Fact]
+        public void BalancesListEachDaysDifferenceAndPreviewThem()
+        {
+            Parametro p = Start("repbalance", out string ana, out string rui);
+            // The days' resume as the service's recalculation stores it.
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportBalances, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditEnd").DateTime = Day.AddDays(1);
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRefresh");
+                rows = GridRows(screen);
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // Each day's presence against the 8 expected hours, accumulated over the period.
+            Assert.Equal(new[] { "41 - Ana Lima 10:00 +002:00 +002:00", "41 - Ana Lima 09:00 +001:00 +003:00", "42 - Rui Costa 08:30 +000:30 +000:30", "42 - Rui Costa 09:00 +001:00 +001:30" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["emplName"], r["efectiveWorkHours"], r["balance"], r["2"])).ToArray());
+            int a = text.IndexOf("41  |  Ana Lima"), r2 = text.IndexOf("42  |  Rui Costa");
+            Assert.True(a >= 0 && r2 > a, text);
+            Assert.InRange(text.IndexOf("|  09:00  |  01:00  |  00:00  |  00:00  |  00:00  |  +001:00  |  +003:00"), a, r2);
+            Assert.True(text.IndexOf("+001:30") > r2, text);
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;

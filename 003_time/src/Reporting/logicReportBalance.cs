@@ -191,6 +191,9 @@ namespace Reporting
                 DateTime searchStartMonth = new DateTime(searchStart.Year, searchStart.Month, 1);
 
                 DataTable dt = pLogic.DbMethods.GetWorkResume(searchStartMonth, searchStop, "", idEmployeeslist, false, false, false, false, false, false);
+                // The loop below takes each employee's days together, in date order.
+                dt.DefaultView.Sort = "emplName, idEmployee, date";
+                dt = dt.DefaultView.ToTable();
 
                 // Auxiliares para mudança de página e colaborador
                 string currentIdEmployee = "";
