@@ -19,6 +19,7 @@ namespace time.track
 
     using time.track.utils;
     using time.track.logic;
+    using time.track.logic.Resources.Localization;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
@@ -91,7 +92,15 @@ namespace time.track
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
 
         public ReportEmployeesPerConstruction()
-        {           
+        {
+            InitializeComponent();
+            selectedDepartments = new ArrayList();
+            selectedEmployees = new ArrayList();
+            selectedConstructions = new ArrayList();
+            selectedCostCenter = new ArrayList();
+            InitializeLanguageResource();
+            setupTreeView();
+            loadPeriods(DateTime.Today.Month, DateTime.Today.Year);
         }
 
         /// <summary>
@@ -104,35 +113,82 @@ namespace time.track
         }
 
         public override void Refresh()
-        {            
+        {
+            base.Refresh();
+            loadConstructions();
         }
 
         public void InitializeLanguageResource()
         {
+            groupControl1.Text = Resx.Constructions;
+            layoutControlItem6.Text = Resx.Year;
+            layoutControlItem5.Text = Resx.Month;
+            layoutControlItem7.Text = Resx.Constructions;
+            simpleButtonRefresh.Text = Resx.Refresh;
+            simpleButtonGenerateReport.Text = Resx.GenerateReport;
+            simpleButtonCancel.Text = Resx.Cancel;
+            gridColumnNumber.Caption = Resx.Number;
+            gridColumnName.Caption = Resx.Name;
         }
 
         private void setupTreeView()
-        {           
+        {
+            treeList1.OptionsView.ShowColumns = false;
+            treeListColumnId.Visible = false;
+            treeListColumnType.Visible = false;
         }
 
         private void loadPeriods(int month, int year)
         {
+            // Os meses e os anos com o número como chave (KeyValuePair<int, string>)
+            System.Globalization.CultureInfo culture = Resx.Culture ?? System.Globalization.CultureInfo.CurrentUICulture;
+            comboBoxEditMonth.Properties.Items.Clear();
+            for (int m = 1; m <= 12; m++)
+                comboBoxEditMonth.Properties.Items.Add(new KeyValuePair<int, string>(m, culture.DateTimeFormat.GetMonthName(m)));
+            comboBoxEditYear.Properties.Items.Clear();
+            for (int y = year - 2; y <= year + 1; y++)
+                comboBoxEditYear.Properties.Items.Add(new KeyValuePair<int, string>(y, y.ToString()));
+            comboBoxEditMonth.SelectedIndex = month - 1;
+            comboBoxEditYear.SelectedIndex = 2;
         }
 
         private void loadConstructions()
         {
+            // Os centros de custo com as suas obras; as obras sem centro de custo na raiz
+            isAction = true;
+            costCenter = FormMain.LongQuery("SELECT idCostCenter, code, name FROM CostCenter WHERE deletedAt IS NULL ORDER BY name", "CostCenter", -1, null, false);
+            constructions = FormMain.LongQuery("SELECT idConstructions, idCostCenter, number, name FROM Constructions WHERE deletedAt IS NULL ORDER BY number, name", "Constructions", -1, null, false);
+            treeList1.BeginUnboundLoad();
+            treeList1.ClearNodes();
+            foreach (DataRow center in costCenter.Rows)
+            {
+                DevExpress.XtraTreeList.Nodes.TreeListNode c = treeList1.AppendNode(new object[] { center["idCostCenter"].ToString(), "cc", center["name"].ToString(), center["code"].ToString() }, null);
+                foreach (DataRow construction in constructions.Select(string.Format("idCostCenter = '{0}'", center["idCostCenter"])))
+                    treeList1.AppendNode(new object[] { construction["idConstructions"].ToString(), "c", construction["name"].ToString(), construction["number"].ToString() }, c);
+            }
+            foreach (DataRow construction in constructions.Select("idCostCenter IS NULL"))
+                treeList1.AppendNode(new object[] { construction["idConstructions"].ToString(), "c", construction["name"].ToString(), construction["number"].ToString() }, null);
+            treeList1.EndUnboundLoad();
+            treeList1.ExpandAll();
+            isAction = false;
         }
 
         private void selectAll()
         {
+            CheckUncheckAllRoot(null, true);
+            collectSelectedIDs();
         }
 
         private void TreeHelper_FocusedNodeChanged(string opt, DevExpress.XtraTreeList.Nodes.TreeListNode node)
-        {            
+        {
+            // O centro de custo focado mostra as suas obras
+            if (node != null && node.HasChildren)
+                node.Expanded = true;
         }
 
         private void CheckUncheckAllChildren(DevExpress.XtraTreeList.Nodes.TreeListNode parentNode)
         {
+            CheckUncheckSons(parentNode, parentNode.Checked);
         }
 
         /// <summary>
@@ -140,43 +196,78 @@ namespace time.track
         /// </summary>
         public static bool GetSelected(object obj)
         {
-            return true;
+            // Um nó está escolhido quando está marcado
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = obj as DevExpress.XtraTreeList.Nodes.TreeListNode;
+            return node != null && node.CheckState == CheckState.Checked;
         }
 
         private void CheckUncheckAllRoot(DevExpress.XtraTreeList.Nodes.TreeListNode parent, bool check)
-        {         
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in parent == null ? treeList1.Nodes : parent.Nodes)
+            {
+                node.Checked = check;
+                CheckUncheckSons(node, check);
+            }
         }
 
         private void CheckUncheckSons(DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode, bool check)
         {
+            ReportEmployeesTree.CheckChildren(treeListNode, check);
         }
 
         private void treeList1_GetStateImage(object sender, DevExpress.XtraTreeList.GetStateImageEventArgs e)
-        {         
+        {
+            e.NodeImageIndex = ReportEmployeesTree.StateImage(e.Node);
         }
 
         private void collectSelectedIDs()
         {
+            selectedDepartments.Clear();
+            selectedEmployees.Clear();
+            selectedConstructions.Clear();
+            selectedCostCenter.Clear();
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in treeList1.Nodes)
+                getSelected(node);
         }
 
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
-        {         
+        {
+            if (e.KeyCode == Keys.Space && treeList1.FocusedNode != null)
+                ReportEmployeesTree.Check(treeList1.FocusedNode, !GetSelected(treeList1.FocusedNode));
         }
 
         private void treeList1_MouseDown(object sender, MouseEventArgs e)
-        {         
+        {
+            if (isAction)
+                return;
+            DevExpress.XtraTreeList.TreeListHitInfo hitInfo = treeList1.CalcHitInfo(e.Location);
+            if (hitInfo.Node != null)
+                ReportEmployeesTree.Check(hitInfo.Node, !GetSelected(hitInfo.Node));
         }
 
         private void getSelected(DevExpress.XtraTreeList.Nodes.TreeListNode results)
-        {        
+        {
+            if (GetSelected(results))
+            {
+                string id = results.GetValue(treeListColumnId).ToString();
+                ArrayList list = results.GetValue(treeListColumnType).ToString() == "cc" ? selectedCostCenter : selectedConstructions;
+                if (!list.Contains(id))
+                    list.Add(id);
+            }
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in results.Nodes)
+                getSelected(child);
         }
 
         private void markSelected(string id)
         {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in treeList1.GetNodeList())
+                if (node.GetValue(treeListColumnId).ToString() == id)
+                    ReportEmployeesTree.Check(node, true);
         }
 
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
-        {           
+        {
+            Refresh();
         }
 
         private void ReportQueryEmployeesLogsModal_Load(object sender, EventArgs e)
@@ -187,7 +278,19 @@ namespace time.track
 
         public DataTable RemoveDuplicateRows(DataTable dTable, string colName)
         {
-            return null;
+            // Fica a primeira linha de cada valor da coluna
+            Hashtable seen = new Hashtable();
+            ArrayList duplicates = new ArrayList();
+            foreach (DataRow row in dTable.Rows)
+            {
+                if (seen.Contains(row[colName]))
+                    duplicates.Add(row);
+                else
+                    seen.Add(row[colName], string.Empty);
+            }
+            foreach (DataRow row in duplicates)
+                dTable.Rows.Remove(row);
+            return dTable;
         }
 
         private void simpleButtonGenerateReport_Click(object sender, EventArgs e)
@@ -267,18 +370,39 @@ namespace time.track
 
         private void popupContainerControl1_CloseUp(object sender, ClosedEventArgs e)
         {
+            collectSelectedIDs();
+            ArrayList names = new ArrayList();
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in treeList1.GetNodeList())
+                if (GetSelected(node) && node.GetValue(treeListColumnType).ToString() == "c")
+                    names.Add(node.GetValue(treeListColumnName).ToString());
+            popupContainerEdit1.Text = string.Join(", ", names.ToArray());
         }
 
         private void simpleButtonRefresh_Click_1(object sender, EventArgs e)
         {
+            // Os funcionários das obras escolhidas no mês escolhido
+            if (comboBoxEditMonth.SelectedItem == null || comboBoxEditYear.SelectedItem == null)
+                return;
+            collectSelectedIDs();
+            result = new ReportEmployeesPerConstructionModel().getReportEmployeesPerConstruction(selectedConstructions,
+                ((KeyValuePair<int, string>)comboBoxEditMonth.SelectedItem).Key, ((KeyValuePair<int, string>)comboBoxEditYear.SelectedItem).Key, selectedCostCenter);
+            gridControl1.DataSource = result;
+            main.currentControl = gridControl1;
         }
 
         private void bt_designerReport_Click(object sender, EventArgs e)
         {
+            ReportEmployeesPerConstructionDesigner report = new ReportEmployeesPerConstructionDesigner();
+            if (result != null)
+                report.setData(result);
+            mdiController = new XRDesignMdiController();
+            mdiController.DesignPanelLoaded += designerLoaded;
+            mdiController.OpenReport(report);
         }
 
         private void designerLoaded(object sender, DesignerLoadedEventArgs e)
         {
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
         }
 
         protected override void Dispose(bool disposing)
@@ -293,6 +417,131 @@ namespace time.track
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.simpleButtonGenerateReport = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.simpleButtonRefresh = new DevExpress.XtraEditors.SimpleButton();
+            this.comboBoxEditYear = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.comboBoxEditMonth = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.popupContainerEdit1 = new DevExpress.XtraEditors.PopupContainerEdit();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.popupContainerControl1 = new DevExpress.XtraEditors.PopupContainerControl();
+            this.treeList1 = new DevExpress.XtraTreeList.TreeList();
+            this.treeListColumnId = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnType = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.gridColumnIdEmployee = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemTimeEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+            this.emptySpaceItem4 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.bt_designerReport = new DevExpress.XtraEditors.SimpleButton();
+            this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.SuspendLayout();
+            this.groupControl1.Name = "groupControl1";
+            this.layoutControl1.Name = "layoutControl1";
+            this.simpleButtonGenerateReport.Name = "simpleButtonGenerateReport";
+            this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.gridControl1.Name = "gridControl1";
+            this.gridView1.Name = "gridView1";
+            this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.comboBoxEditYear.Name = "comboBoxEditYear";
+            this.comboBoxEditMonth.Name = "comboBoxEditMonth";
+            this.popupContainerEdit1.Name = "popupContainerEdit1";
+            this.popupContainerControl1.Name = "popupContainerControl1";
+            this.treeList1.Name = "treeList1";
+            this.bt_designerReport.Name = "bt_designerReport";
+            this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.groupControl1.Controls.Add(this.layoutControl1);
+            this.gridControl1.MainView = this.gridView1;
+            this.gridView1.GridControl = this.gridControl1;
+            this.treeListColumnId.FieldName = "Id";
+            this.treeListColumnId.Caption = "Id";
+            this.treeList1.Columns.Add(this.treeListColumnId);
+            this.treeListColumnType.FieldName = "Type";
+            this.treeListColumnType.Caption = "Type";
+            this.treeList1.Columns.Add(this.treeListColumnType);
+            this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.Caption = "Name";
+            this.treeListColumnName.Visible = true;
+            this.treeList1.Columns.Add(this.treeListColumnName);
+            this.treeListColumnNumber.FieldName = "Number";
+            this.treeListColumnNumber.Caption = "Number";
+            this.treeListColumnNumber.Visible = true;
+            this.treeList1.Columns.Add(this.treeListColumnNumber);
+            this.gridColumnIdEmployee.FieldName = "constructionNumber";
+            this.gridColumnIdEmployee.Caption = "constructionNumber";
+            this.gridColumnIdEmployee.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnIdEmployee);
+            this.gridColumnNumber.FieldName = "number";
+            this.gridColumnNumber.Caption = "number";
+            this.gridColumnNumber.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnNumber);
+            this.gridColumnName.FieldName = "name";
+            this.gridColumnName.Caption = "name";
+            this.gridColumnName.Visible = true;
+            this.gridView1.Columns.Add(this.gridColumnName);
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemTimeEdit1);
+            this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.popupContainerControl1.Controls.Add(this.treeList1);
+            this.treeList1.StateImageList = this.imageCollection1;
+            this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
+            this.layoutControl1.Controls.Add(this.comboBoxEditYear);
+            this.layoutControlItem6.Control = this.comboBoxEditYear;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem6);
+            this.layoutControl1.Controls.Add(this.comboBoxEditMonth);
+            this.layoutControlItem5.Control = this.comboBoxEditMonth;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem5);
+            this.layoutControl1.Controls.Add(this.popupContainerEdit1);
+            this.layoutControlItem7.Control = this.popupContainerEdit1;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem7);
+            this.layoutControl1.Controls.Add(this.simpleButtonRefresh);
+            this.layoutControlItem4.Control = this.simpleButtonRefresh;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem4);
+            this.layoutControl1.Controls.Add(this.gridControl1);
+            this.layoutControlItem3.Control = this.gridControl1;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem3);
+            this.layoutControl1.Controls.Add(this.simpleButtonGenerateReport);
+            this.layoutControlItem1.Control = this.simpleButtonGenerateReport;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem1);
+            this.layoutControl1.Controls.Add(this.bt_designerReport);
+            this.layoutControlItem8.Control = this.bt_designerReport;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem8);
+            this.layoutControl1.Controls.Add(this.simpleButtonCancel);
+            this.layoutControlItem2.Control = this.simpleButtonCancel;
+            this.layoutControlGroup1.AddItem(this.layoutControlItem2);
+            this.layoutControlGroup1.AddItem(this.emptySpaceItem1);
+            this.layoutControlGroup1.AddItem(this.emptySpaceItem4);
+            this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click_1;
+            this.simpleButtonGenerateReport.Click += this.simpleButtonGenerateReport_Click;
+            this.bt_designerReport.Click += this.bt_designerReport_Click;
+            this.popupContainerEdit1.Closed += this.popupContainerControl1_CloseUp;
+            this.treeList1.GetStateImage += this.treeList1_GetStateImage;
+            this.treeList1.KeyDown += this.treeList1_KeyDown;
+            this.treeList1.MouseDown += this.treeList1_MouseDown;
+            this.treeList1.FocusedNodeChanged += (s, e) => this.TreeHelper_FocusedNodeChanged("", e.Node);
+            this.Load += this.ReportQueryEmployeesLogsModal_Load;
+            this.Controls.Add(this.popupContainerControl1);
+            this.Controls.Add(this.groupControl1);
+            this.Name = "ReportEmployeesPerConstruction";
+            this.Size = new System.Drawing.Size(900, 600);
+            this.ResumeLayout(false);
         }
 
         #region Nested type: SaveCommandHandler
@@ -306,6 +555,7 @@ namespace time.track
 
             public SaveCommandHandler(XRDesignPanel panel)
             {
+                this.panel = panel;
             }
 
             #region ICommandHandler Members
@@ -329,7 +579,9 @@ namespace time.track
 
             private void Save()
             {
-            }
+                panel.Report.SaveLayoutToXml(System.IO.Path.Combine(Application.LocalUserAppDataPath, panel.Report.GetType().Name + ".repx"));
+                panel.ReportState = ReportState.Saved;
+}
 
             #endregion
         }

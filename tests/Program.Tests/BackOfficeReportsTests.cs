@@ -344,6 +344,41 @@ namespace Program.Tests
             Assert.True(text.IndexOf("+001:30") > r2, text);
         }
 
+        [Fact]
+        public void EmployeesPerConstructionListsTheSitesEmployeesOfTheMonth()
+        {
+            Parametro p = Start("repsites", out string ana, out string rui);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string center = Guid.NewGuid().ToString();
+            FormMain.connectionString = db.ConnectionString;
+            FormMain.LongQuery("INSERT INTO CostCenter (idCostCenter, code, name, createdAt) VALUES (@id, 7, @name, GETDATE())", "", -1,
+                new System.Collections.Generic.Dictionary<string, object> { { "id", center }, { "name", "Obras Norte" } }, false);
+            string sales = db.getAllDepartments("").Rows[0]["idDepartment"].ToString();
+            string bridge = db.AddOrUpdateConstruction(true, 501, "Ponte", "Porto", Day.AddMonths(-1), Day.AddMonths(2), true, center, sales);
+            string school = db.AddOrUpdateConstruction(true, 502, "Escola", "Braga", Day.AddMonths(-1), Day.AddMonths(2), true, center, sales);
+            db.AddConstructionsEmployees(bridge, ana);
+            db.AddConstructionsEmployees(school, rui);
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportConstructionsEmployees, (form, screen) =>
+            {
+                Find<ComboBoxEdit>(screen, "comboBoxEditMonth").SelectedIndex = 2;
+                Find<ComboBoxEdit>(screen, "comboBoxEditYear").SelectedIndex = 2;
+                TreeList tree = Descendants(screen).OfType<TreeList>().First();
+                tree.GetNodeList().Single(n => Convert.ToString(n.GetValue("Name")) == "Ponte").CheckState = CheckState.Checked;
+                Click(screen, "simpleButtonRefresh");
+                rows = GridRows(screen);
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            // March 2026, the bridge only: Ana.
+            Assert.Equal(new[] { "501 41 Ana Lima" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["constructionNumber"], r["number"], r["name"])).ToArray());
+            Assert.Contains("Ana Lima", text);
+            Assert.DoesNotContain("Rui Costa", text);
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;
