@@ -344,20 +344,53 @@ namespace Program.Tests
             Assert.True(text.IndexOf("+001:30") > r2, text);
         }
 
-        [Fact]
-        public void EmployeesPerConstructionListsTheSitesEmployeesOfTheMonth()
+        /// <summary>
+        /// Start's employees on two building sites of one cost centre: Ana on the bridge (501),
+        /// Rui on the school (502).
+        /// </summary>
+        private Parametro Sites(string prefix)
         {
-            Parametro p = Start("repsites", out string ana, out string rui);
+            Parametro p = Start(prefix, out string ana, out string rui);
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
             string center = Guid.NewGuid().ToString();
             FormMain.connectionString = db.ConnectionString;
             FormMain.LongQuery("INSERT INTO CostCenter (idCostCenter, code, name, createdAt) VALUES (@id, 7, @name, GETDATE())", "", -1,
-                new System.Collections.Generic.Dictionary<string, object> { { "id", center }, { "name", "Obras Norte" } }, false);
+                new Dictionary<string, object> { { "id", center }, { "name", "Obras Norte" } }, false);
             string sales = db.getAllDepartments("").Rows[0]["idDepartment"].ToString();
             string bridge = db.AddOrUpdateConstruction(true, 501, "Ponte", "Porto", Day.AddMonths(-1), Day.AddMonths(2), true, center, sales);
             string school = db.AddOrUpdateConstruction(true, 502, "Escola", "Braga", Day.AddMonths(-1), Day.AddMonths(2), true, center, sales);
             db.AddConstructionsEmployees(bridge, ana);
             db.AddConstructionsEmployees(school, rui);
+            return p;
+        }
+
+        [Fact]
+        public void ConstructionsPerCostCenterListsTheCentresSitesWithTheirEmployees()
+        {
+            Parametro p = Sites("repcenters");
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportConstructionsCostCenter, (form, screen) =>
+            {
+                TreeList tree = Descendants(screen).OfType<TreeList>().First();
+                tree.GetNodeList().Single(n => Convert.ToString(n.GetValue("Name")) == "Obras Norte").CheckState = CheckState.Checked;
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen);
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal(new[] { "Obras Norte 501 Ponte 1", "Obras Norte 502 Escola 1" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["costCenter"], r["number"], r["name"], r["countEmployees"])).ToArray());
+            Assert.Contains("7  |  Obras Norte  |  501  |  Ponte  |  Porto", text);
+            Assert.Contains("7  |  Obras Norte  |  502  |  Escola  |  Braga", text);
+        }
+
+        [Fact]
+        public void EmployeesPerConstructionListsTheSitesEmployeesOfTheMonth()
+        {
+            Parametro p = Sites("repsites");
             DataTable rows = null;
             string text = null;
 
