@@ -218,6 +218,25 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AllMovementsWithTheStartAfterTheEndIsRefused()
+        {
+            Parametro p = Start("repmovsdates", out _, out _);
+            object grid = "";
+
+            List<string> messages = OnScreen(p, ListMenus.ReportAllMovs, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day.AddDays(1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day;
+                CheckEmployees(screen, "Ana Lima");
+                Click(screen, "simpleButtonSearch");
+                grid = Descendants(screen).OfType<GridControl>().First().DataSource;
+            });
+
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.TheStartDateMayNotExceedTheEndDate }, messages);
+            Assert.Null(grid);
+        }
+
+        [Fact]
         public void WorkResumeWithoutEmployeesIsRefused()
         {
             Parametro p = Start("repworkempty", out _, out _);
