@@ -189,7 +189,9 @@ namespace time.track
 		private void DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
             // The ID list is passed as it is, and the time of day on both search dates is dropped.
-            result = ReportEmployeeDayResumeWithoutScheduleLogic.GetData(searchStart.Date, searchStop.Date, selectedIdEmployees);
+            DataTable employees = new DataTable();
+            result = Reporting.logicReportEmployeeDayResumeWithoutSchedule.ConsultData(main.logicLayer, selectedIdEmployees, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1), ref result, ref employees);
+            selectedEmployees = employees;
         }
 
 		/// <summary>
@@ -209,6 +211,12 @@ namespace time.track
 		{
 			// Raised after success, cancel or an exception alike, so the cursor is always reset.
 			this.Cursor = Cursors.Default;
+			if (e.Error != null)
+			{
+				main.HandleException(e.Error, "ReportEmployeeDayResumeWithoutSchedule", "");
+				return;
+			}
+			BindData(result);
 		}
 
 		/// <summary>
@@ -217,6 +225,108 @@ namespace time.track
 		public void setFormMainReference(FormMain fm)
 		{
 			main = fm;
+			InitializeLanguageResource();
+		}
+
+		/// <summary>
+		/// The departments and employees the user may see, all checked.
+		/// </summary>
+		private void PopulateTreeListEmployeeDayResumeWithoutSchedule()
+		{
+			isAction = true;
+			ReportEmployeesTree.Fill(Parametro.appLogic.Logic, treeList1);
+			treeList1.CheckAll();
+			isAction = false;
+			popupContainerEdit1_Closed(popupContainerEdit1, null);
+		}
+
+		private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+		{
+			selectedIdEmployees.Clear();
+			selectedEmployeesName.Clear();
+			foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in ReportEmployeesTree.CheckedEmployees(treeList1))
+			{
+				selectedIdEmployees.Add(node.GetValue(treeListColumnId).ToString());
+				selectedEmployeesName.Add(node.GetValue(treeListColumnName).ToString());
+			}
+			popupContainerEdit1.Text = string.Join(", ", selectedEmployeesName.ToArray());
+		}
+
+		private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
+		{
+			e.NodeImageIndex = ReportEmployeesTree.StateImage(e.Node);
+		}
+
+		private void treeList1_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Space && treeList1.FocusedNode != null)
+				ReportEmployeesTree.Check(treeList1.FocusedNode, treeList1.FocusedNode.CheckState != CheckState.Checked);
+		}
+
+		private void treeList1_MouseClick(object sender, MouseEventArgs e)
+		{
+			if (isAction)
+				return;
+			TreeListHitInfo hitInfo = treeList1.CalcHitInfo(e.Location);
+			if (hitInfo.Node != null)
+				ReportEmployeesTree.Check(hitInfo.Node, hitInfo.Node.CheckState != CheckState.Checked);
+		}
+
+		/// <summary>
+		/// Checks the period and the employees chosen, then reads their days in the background.
+		/// </summary>
+		private void simpleButtonSearch_Click(object sender, EventArgs e)
+		{
+			popupContainerEdit1_Closed(popupContainerEdit1, null);
+			if (selectedIdEmployees.Count == 0)
+			{
+				main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.YouMustSelectAtLeastOneEmployee);
+				return;
+			}
+			if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
+			{
+				dxErrorProvider1.SetError(dateEditStop, time.track.logic.Resources.Localization.Resx.TheStartDateMayNotExceedTheEndDate);
+				main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.TheStartDateMayNotExceedTheEndDate);
+				return;
+			}
+			if (_worker.IsBusy)
+				return;
+			searchStart = dateEditStart.DateTime;
+			searchStop = dateEditStop.DateTime;
+			this.Cursor = Cursors.WaitCursor;
+			ActivateBackground(true);
+		}
+
+		private void simpleButtonExit_Click(object sender, EventArgs e)
+		{
+			main.removeXtraUserControl(this);
+		}
+
+		/// <summary>
+		/// The days found, as the daily summary of each employee, in the preview.
+		/// </summary>
+		private void bttGenerateReport_Click(object sender, EventArgs e)
+		{
+			if (result == null || result.Rows.Count == 0)
+			{
+				main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+				return;
+			}
+			XtraReportEmployeeDayResumeWithoutSchedule report = new XtraReportEmployeeDayResumeWithoutSchedule(main.logicLayer);
+			report.addData(selectedEmployees, result, searchStart.Date, searchStop.Date, main.logicLayer.Parameters.ParametersDto.CompanyName,
+				time.track.logic.Resources.Localization.Resx.DailySummaryByEmployee, Parametro.appParameters.BrandConfig);
+			report.ShowPreview();
+		}
+
+		private void bt_designerReport_Click(object sender, EventArgs e)
+		{
+			XtraReportEmployeeDayResumeWithoutSchedule report = new XtraReportEmployeeDayResumeWithoutSchedule(main.logicLayer);
+			if (result != null && result.Rows.Count > 0)
+				report.addData(selectedEmployees, result, searchStart.Date, searchStop.Date, main.logicLayer.Parameters.ParametersDto.CompanyName,
+					time.track.logic.Resources.Localization.Resx.DailySummaryByEmployee, Parametro.appParameters.BrandConfig);
+			mdiController = new XRDesignMdiController();
+			mdiController.DesignPanelLoaded += (s, a) => a.DesignPanel.AddCommandHandler(new SaveCommandHandler(a.DesignPanel));
+			mdiController.OpenReport(report);
 		}
 		/// <summary>
 		/// Initialize resources based on language.

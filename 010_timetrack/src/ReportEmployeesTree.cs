@@ -19,9 +19,23 @@ namespace time.track
         /// </summary>
         public static void Fill(FormMain main, TreeList tree)
         {
-            AutUser user = main.logicLayer.Parameters.UserAutentication;
-            DataTable departments = main.database.getAllDepartments(user != null ? user.IdUser : "");
-            DataTable employees = main.getEmployees();
+            Fill(main.logicLayer, main.getEmployees(), tree);
+        }
+
+        /// <summary>
+        /// The same, from the program's logic (for a screen that fills its tree before it knows the
+        /// main window).
+        /// </summary>
+        public static void Fill(Logic logic, TreeList tree)
+        {
+            AutUser user = logic.Parameters.UserAutentication;
+            Fill(logic, logic.DbMethods.getAllEmployeesDetails(user != null ? user.IdUser : ""), tree);
+        }
+
+        private static void Fill(Logic logic, DataTable employees, TreeList tree)
+        {
+            AutUser user = logic.Parameters.UserAutentication;
+            DataTable departments = logic.DbMethods.getAllDepartments(user != null ? user.IdUser : "");
 
             tree.BeginUnboundLoad();
             tree.ClearNodes();

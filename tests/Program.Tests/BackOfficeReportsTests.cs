@@ -431,6 +431,32 @@ namespace Program.Tests
             Assert.DoesNotContain("Rui Costa", text);
         }
 
+        [Fact]
+        public void DayResumeWithoutScheduleListsEachDaysPunchesAndPreviewsThem()
+        {
+            Parametro p = Start("repnosched", out _, out _);
+            DataTable rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportEmployeeDayResumeWithoutSchedule, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen);
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // Every employee checked from the start; each day's presence, whatever the schedule says.
+            Assert.Equal(new[] { "41 09:00 19:00 10:00", "41 09:00 18:00 09:00", "42 09:30 18:00 08:30", "42 09:00 18:00 09:00" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["movEntry1"], r["movExit1"], r["efectiveHours"])).ToArray());
+            int a = text.IndexOf("41  |  Ana Lima"), r2 = text.IndexOf("42  |  Rui Costa");
+            Assert.True(a >= 0 && r2 > a, text);
+            Assert.InRange(text.IndexOf("|  09:00  |  19:00  |    |    |    |    |  10:00"), a, r2);
+            Assert.True(text.IndexOf("|  09:30  |  18:00  |    |    |    |    |  08:30") > r2, text);
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;
