@@ -11,6 +11,7 @@ using DevExpress.XtraTreeList.Columns;
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using time.track.logic;
 using time.track.utils;
@@ -156,7 +157,7 @@ namespace time.track
         private void DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // This runs on the worker thread. The final argument is always false from this screen.
-            result = ReportEmployeeDayResumeFilterByDevicesLogic.GetData(searchStart.Date, searchStop.Date, listIdEmployees, false);
+            result = Reporting.logicReportEmployeeDayResumeFilterByDevices.ConsultData(main.logicLayer, selectedIdEmployees, listIdEmployees, listIdDevices, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1), ref result, ref selectedEmployees, ref export);
 
             // Export is enabled only when the query returns at least one row, so an empty range
             // leaves it disabled.
@@ -181,6 +182,12 @@ namespace time.track
             // RunWorkerCompleted is raised whether the work finished, was cancelled or threw, so
             // the cursor is always restored here.
             this.Cursor = Cursors.Default;
+            if (e.Error != null)
+            {
+                main.HandleException(e.Error, "ReportEmployeeDayResumeFilterByDevices", "");
+                return;
+            }
+            BindData(result);
         }
 
         /// <summary>
@@ -189,6 +196,130 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            InitializeLanguageResource();
+            InitializeLabelsAndTooltips();
+        }
+
+        /// <summary>
+        /// The devices whose movements count, separated by commas and quoted, as the query takes them.
+        /// </summary>
+        private string listIdDevices = string.Empty;
+
+        /// <summary>
+        /// The departments and employees the user may see and the devices, all checked.
+        /// </summary>
+        private void PopulateTreeListEmployeeDayResumeFilterByDevices()
+        {
+            ReportEmployeesTree.Fill(Parametro.appLogic.Logic, treeList1);
+            treeList1.CheckAll();
+            popupContainerEdit1_Closed(popupContainerEdit1, null);
+
+            checkedComboBoxEditDevices.Properties.Items.Clear();
+            foreach (DataRow device in Parametro.appLogic.Logic.DbMethods.getAllDevices().Rows)
+                checkedComboBoxEditDevices.Properties.Items.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(device["idDevices"].ToString(), device["name"].ToString(), CheckState.Checked));
+            checkedComboBoxEditDevices.RefreshEditValue();
+        }
+
+        private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        {
+            selectedIdEmployees.Clear();
+            selectedEmployeesName.Clear();
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in ReportEmployeesTree.CheckedEmployees(treeList1))
+            {
+                selectedIdEmployees.Add(node.GetValue(treeListColumnId).ToString());
+                selectedEmployeesName.Add(node.GetValue(treeListColumnName).ToString());
+            }
+            listIdEmployees = string.Join(", ", selectedIdEmployees.ToArray().Select(id => "'" + id + "'").ToArray());
+            popupContainerEdit1.Text = string.Join(", ", selectedEmployeesName.ToArray());
+        }
+
+        private void treeList1_GetStateImage(object sender, GetStateImageEventArgs e)
+        {
+            e.NodeImageIndex = ReportEmployeesTree.StateImage(e.Node);
+        }
+
+        private void treeList1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Space && treeList1.FocusedNode != null)
+                ReportEmployeesTree.Check(treeList1.FocusedNode, treeList1.FocusedNode.CheckState != CheckState.Checked);
+        }
+
+        private void treeList1_MouseClick(object sender, MouseEventArgs e)
+        {
+            TreeListHitInfo hitInfo = treeList1.CalcHitInfo(e.Location);
+            if (hitInfo.Node != null)
+                ReportEmployeesTree.Check(hitInfo.Node, hitInfo.Node.CheckState != CheckState.Checked);
+        }
+
+        /// <summary>
+        /// A start after the end is marked on the end date.
+        /// </summary>
+        private void DateEditStartOnValueChanged(object sender, EventArgs e)
+        {
+            dxErrorProvider1.SetError(dateEditStop, dateEditStart.DateTime.Date > dateEditStop.DateTime.Date ? time.track.logic.Resources.Localization.Resx.TheStartDateMayNotExceedTheEndDate : "");
+        }
+
+        private void DateEditStopOnValueChanged(object sender, EventArgs e)
+        {
+            DateEditStartOnValueChanged(sender, e);
+        }
+
+        /// <summary>
+        /// Checks the employees, devices and period chosen, then reads the days in the background.
+        /// </summary>
+        private void simpleButtonSearch_Click(object sender, EventArgs e)
+        {
+            popupContainerEdit1_Closed(popupContainerEdit1, null);
+            ArrayList devices = new ArrayList();
+            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in checkedComboBoxEditDevices.Properties.Items)
+                if (item.CheckState == CheckState.Checked)
+                    devices.Add("'" + item.Value + "'");
+            listIdDevices = string.Join(", ", devices.ToArray());
+            if (selectedIdEmployees.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
+            if (devices.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.YouMustSelectADevice);
+                return;
+            }
+            if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.TheStartDateMayNotExceedTheEndDate);
+                return;
+            }
+            if (_worker.IsBusy)
+                return;
+            searchStart = dateEditStart.DateTime;
+            searchStop = dateEditStop.DateTime;
+            this.Cursor = Cursors.WaitCursor;
+            ActivateBackground(true);
+        }
+
+        private void simpleButtonExit_Click(object sender, EventArgs e)
+        {
+            main.removeXtraUserControl(this);
+        }
+
+        /// <summary>
+        /// The days found, as the export table names them, in an Excel file in the program's
+        /// reports folder.
+        /// </summary>
+        private void simpleButtonExport_Click(object sender, EventArgs e)
+        {
+            if (export == null || export.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            using (ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook())
+            {
+                workbook.Worksheets.Add(export.Copy(), "Export");
+                main.CsvFilePath = System.IO.Path.Combine(main.clReportFolder, "ReportEmployeeDayResumeFilterByDevices.xlsx");
+                workbook.SaveAs(main.CsvFilePath);
+            }
         }
 
         /// <summary>

@@ -457,6 +457,34 @@ namespace Program.Tests
             Assert.True(text.IndexOf("|  09:30  |  18:00  |    |    |    |    |  08:30") > r2, text);
         }
 
+        [Fact]
+        public void DayResumeFilteredByDevicesListsThePunchesOfTheDevicesAndExportsThem()
+        {
+            Parametro p = Start("repdevices", out _, out _);
+            DataTable rows = null;
+            string file = null;
+
+            OnScreen(p, ListMenus.ReportEmployeeDayResumeFilterByDevices, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day;
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen);
+                Click(screen, "simpleButtonExport");
+                file = form.CsvFilePath;
+            });
+
+            // Each day's presence on the terminal, in the grid and in the Excel file.
+            Assert.Equal(new[] { "41 Ana Lima 10:00", "42 Rui Costa 08:30" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["name"], r["efectiveHours"])).ToArray());
+            using (var workbook = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = workbook.Worksheet(1);
+                Assert.Equal(new[] { "41 Ana Lima 10:00", "42 Rui Costa 08:30" },
+                    new[] { 2, 3 }.Select(r => string.Join(" ", sheet.Cell(r, 1).GetString(), sheet.Cell(r, 3).GetString(), sheet.Cell(r, 8).GetString())).ToArray());
+            }
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;
