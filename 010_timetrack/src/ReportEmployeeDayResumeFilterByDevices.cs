@@ -159,9 +159,6 @@ namespace time.track
             // This runs on the worker thread. The final argument is always false from this screen.
             result = Reporting.logicReportEmployeeDayResumeFilterByDevices.ConsultData(main.logicLayer, selectedIdEmployees, listIdEmployees, listIdDevices, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1), ref result, ref selectedEmployees, ref export);
 
-            // Export is enabled only when the query returns at least one row, so an empty range
-            // leaves it disabled.
-            simpleButtonExport.Enabled = (result.Rows.Count > 0);
         }
 
         /// <summary>
@@ -187,6 +184,9 @@ namespace time.track
                 main.HandleException(e.Error, "ReportEmployeeDayResumeFilterByDevices", "");
                 return;
             }
+            // Export is enabled only when the query returns at least one row, so an empty range
+            // leaves it disabled (set here, on the screen's thread, not in DoWork).
+            simpleButtonExport.Enabled = (result.Rows.Count > 0);
             BindData(result);
         }
 

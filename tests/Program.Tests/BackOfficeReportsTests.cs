@@ -115,9 +115,6 @@ namespace Program.Tests
                         Control screen = form.OpenScreen(menu);
                         Assert.True(screen != null, string.Join("\n", messages));
                         Application.DoEvents();
-                        // The screens' background workers report back to this thread, as to the
-                        // program's one (Mono's own context posts to the first UI thread of the process).
-                        SynchronizationContext.SetSynchronizationContext(new ThreadContext(form));
                         job(form, screen);
                         boxes.Stop();
                         foreach (Form preview in Application.OpenForms.Cast<Form>().Where(f => f is PreviewForm).ToList())
@@ -154,6 +151,10 @@ namespace Program.Tests
 
         private static void Click(Control screen, string button)
         {
+            // The screens' background workers report back to this thread, as to the program's
+            // one (Mono's own context, which a new control may install, posts to the first UI
+            // thread of the process).
+            SynchronizationContext.SetSynchronizationContext(new ThreadContext(screen));
             Find<SimpleButton>(screen, button).PerformClick();
             Application.DoEvents();
         }
@@ -464,7 +465,7 @@ namespace Program.Tests
             DataTable rows = null;
             string file = null;
 
-            OnScreen(p, ListMenus.ReportEmployeeDayResumeFilterByDevices, (form, screen) =>
+            List<string> messages = OnScreen(p, ListMenus.ReportEmployeeDayResumeFilterByDevices, (form, screen) =>
             {
                 Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = Day;
@@ -474,6 +475,7 @@ namespace Program.Tests
                 file = form.CsvFilePath;
             });
 
+            Assert.True(rows != null, string.Join(" | ", messages));
             // Each day's presence on the terminal, in the grid and in the Excel file.
             Assert.Equal(new[] { "41 Ana Lima 10:00", "42 Rui Costa 08:30" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["name"], r["efectiveHours"])).ToArray());
