@@ -22,6 +22,8 @@ namespace Data
         }
 
         /// <summary>
+        /// A construction without cost center or department keeps them NULL (their columns are
+        /// uniqueidentifiers, which an empty text is not).
         /// Return codes: a new id after an insert, "-2" for a duplicate number or insert failure,
         /// "-1" if the select returned no table, "-3" for update failure, and "0" after an update.
         /// </summary>
@@ -49,7 +51,7 @@ namespace Data
                                                 "INSERT INTO Constructions " +
                                                 "(idConstructions, number, name, place, beginDate, endDate, active, idCostCenter, idDepartment, createdAt) " +
                                                 "VALUES " +
-                                                "('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}', '{9}')",
+                                                "('{0}','{1}','{2}','{3}','{4}','{5}','{6}',NULLIF('{7}',''),NULLIF('{8}',''), '{9}')",
                                                  idConstructionId, number, EscapeSql(name), EscapeSql(place), SharedUtils.DateTimeToString(beginDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), active, EscapeSql(idCostCenter), EscapeSql(idDepartment), SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false));
 
                     ExecuteScalar(sSql, false, false);
@@ -107,7 +109,7 @@ namespace Data
                     // The format indexes are not in order: {8} is the row id in the WHERE and {9}
                     // is updatedAt. Renumber both if columns are added.
                     sSQLt = String.Format("SET DATEFORMAT ymd " +
-                                         "UPDATE Constructions SET number ='{0}', name = '{1}', place = '{2}', beginDate = '{3}', endDate = '{4}', active = '{5}', idCostCenter ='{6}', idDepartment ='{7}', updatedAt = '{9}' WHERE idConstructions ='{8}'", number, EscapeSql(name), EscapeSql(place), SharedUtils.DateTimeToString(beginDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), active, EscapeSql(idCostCenter), EscapeSql(idDepartment), EscapeSql(iid), SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss",false));
+                                         "UPDATE Constructions SET number ='{0}', name = '{1}', place = '{2}', beginDate = '{3}', endDate = '{4}', active = '{5}', idCostCenter =NULLIF('{6}',''), idDepartment =NULLIF('{7}',''), updatedAt = '{9}' WHERE idConstructions ='{8}'", number, EscapeSql(name), EscapeSql(place), SharedUtils.DateTimeToString(beginDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), active, EscapeSql(idCostCenter), EscapeSql(idDepartment), EscapeSql(iid), SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss",false));
                     ExecuteScalar(sSQLt, false, false);
                 }
                 catch (Exception e)

@@ -27,7 +27,7 @@ namespace time.track.Construction
         /// <summary>
         ///Flag to difference if is new or edit
         /// </summary>
-        private bool edit = true;
+        private bool edit = false;
 
         /// <summary>
         /// List of selected costcenter Ids
@@ -71,6 +71,39 @@ namespace time.track.Construction
             idSelectedCostCenter = "";
             selectedDepartments = new ArrayList();
             idSelectedDepartment = "";
+
+            LoadCostCentersAndDepartments();
+        }
+
+        /// <summary>
+        /// Fills the trees of the cost centers and of the departments (every node of type "2",
+        /// one a cost center or a department, under its parent)
+        /// </summary>
+        private void LoadCostCentersAndDepartments()
+        {
+            DataLayer.DataLayer database = FormMain.Instance.database;
+            // The cost centers the user may see
+            time.track.logic.AutUser user = Parametro.appLogic.Logic.Parameters.UserAutentication;
+            FillTree(this.treeListCostCenter, database.GetAllCentrosCusto(user != null ? user.IdUser : ""), "idCostCenter", "idParent", "code");
+            FillTree(this.treeListDeps, database.getAllDepartments(), "idDepartment", "idFather", "code");
+        }
+
+        private static void FillTree(TreeList tree, DataTable rows, string id, string idParent, string number)
+        {
+            DataTable nodes = new DataTable();
+            nodes.Columns.Add("id", typeof(string));
+            nodes.Columns.Add("idParent", typeof(string));
+            nodes.Columns.Add("type", typeof(string));
+            nodes.Columns.Add("name", typeof(string));
+            nodes.Columns.Add("number", typeof(string));
+            if (rows != null)
+            {
+                foreach (DataRow row in rows.Rows)
+                {
+                    nodes.Rows.Add(row[id].ToString(), row[idParent].ToString(), "2", row["name"].ToString(), row[number].ToString());
+                }
+            }
+            tree.DataSource = nodes;
         }
 
         /// <summary>
@@ -291,31 +324,20 @@ namespace time.track.Construction
             if (vacio)
                 result = false;
             
-            // Sets values to zero or null to initialize local values
-            string status = "0";
-            // Stays null until AddConstruction runs; the later update and refresh steps check for
-            // null before using it.
-            Hashtable resultado = null;
-            DSIntegration.DSIntegration ds = new DSIntegration.DSIntegration(Share.Connection, Share.LogicPath + "/logicpulse.log");
-            DSIntegration.DSIntegrationResult r = null;
-            string id = this.textEditNumber.Text;
+            // The number identifies the construction: it must be one
+            int number;
+            if (!int.TryParse(this.textEditNumber.Text, out number))
+                result = false;
 
+            // Stays null until the construction is saved; the refresh steps check for null
+            // before using it.
+            string resultado = null;
             // Get data from user control if result is true
             if (result)
             {               
                 // Get check of active
                 Boolean act = this.checkEditActive.Checked;
 
-
-                // The typed construction number is passed as itemValue in the repeater entry.
-                lst.Add(ds.CreateDict("dsrepItems", new StringDictionary() {
-                                        { "idPerson", "idPerson"},
-                                        { "itemChecked", "true"},
-                                        { "itemIndex", "1"},
-                                        { "itemValue", id},
-                                        { "number", "1"},
-                                        { "Type", "N"}
-                                        }));
 
                 // Get row unified (department)
                 if (this.selectedDepartments.Count > 0)
@@ -330,12 +352,12 @@ namespace time.track.Construction
                             idSelectedDepartment += "," + idD;
                     }
                 }
-                int department = 0;
-                if (!(String.IsNullOrEmpty(idSelectedDepartment)))
+                string department = null;
+                if (!(String.IsNullOrEmpty(idSelectedDepartment.Trim(','))))
                 {
                     // Only the first id is saved. Trim removes stray commas at either end, so
-                    // ",5,7," gives 5; text that does not parse leaves 0.
-                    int.TryParse(idSelectedDepartment.Trim(',').Split(',')[0], out department);
+                    // ",5,7," gives 5.
+                    department = idSelectedDepartment.Trim(',').Split(',')[0];
                 }                
 
                 // Get row unified (costcenter)
@@ -350,12 +372,12 @@ namespace time.track.Construction
                             idSelectedCostCenter += "," + idC;
                     }
                 }
-                int costCenter = 0;
-                if (!(String.IsNullOrEmpty(idSelectedCostCenter)))
+                string costCenter = null;
+                if (!(String.IsNullOrEmpty(idSelectedCostCenter.Trim(','))))
                 {
                     // The first cost center id is stored the same way; for example, "3,9," gives
-                    // 3, and an empty string leaves 0.
-                    int.TryParse(idSelectedCostCenter.Trim(',').Split(',')[0], out costCenter);
+                    // 3, and an empty string leaves none.
+                    costCenter = idSelectedCostCenter.Trim(',').Split(',')[0];
                 }
 
                 // Set actual date for creation and modification
@@ -370,116 +392,51 @@ namespace time.track.Construction
                 //
                 if(dateEndC.Date >= dateBeginC.Date)
                 {
-                    // AddConstruction sets status through the ref argument; only "1" is treated as
-                    // success.
-                    resultado = ValuesController.ValuesController.AddConstruction(textEditConstructionName.Text, textEditConstructionPlace.Text, ref status);
-                    // Status == 1 --> Success
-                    if (status.Equals("1"))
+                    // A new construction is inserted (its id comes back), one shown is updated
+                    // through its number ("0"); "-2" is a number another construction has.
+                    resultado = FormMain.Instance.database.AddOrUpdateConstruction(!edit, number, textEditConstructionName.Text, textEditConstructionPlace.Text,
+                                                                                   dateBeginC, dateEndC, act, costCenter, department);
+                    if (resultado == "-2")
                     {
-                        // A successful insert must return exactly two entries, the ones read below
-                        // as "construction_id" and "date_create"; any other count raises an error.
-                        if (resultado.Count == 2)
-                        {
-                            r = ds.executeProcedure26("SP_SelectedConstruction", "pathSelectedConstruction", "construction_id", lst);
-                        }
-                        else
-                        {
-                            // Throwing here leaves the form and the main view without any refresh.
-                            TimeTrackException ex = new TimeTrackException("TimeTrackException", "detailconstruction_55", Logger.LEVEL_ERROR);
-                            ex.DebugInfo += "\nConstruction->DetailConstruction->AddConstruction()->EmployeeInDb.";
-                            throw ex;
-                        }
+                        Warning numberWarning = InformationManager.createWarningMessage("labelWarningConstructionNumber");
+                        numberWarning.ShowDialog();
+                        return;
                     }
-                    else
+                    if (resultado.StartsWith("-"))
                     {
-                        TimeTrackException ex = new TimeTrackException("TimeTrackException", "detailconstruction_56", Logger.LEVEL_ERROR);
-                        ex.DebugInfo += "\nConstruction->DetailConstruction->AddConstruction()->Error";
-                        throw ex;
-                    }
-
-
-                    //
-                    //Insert construction nodes in DataBase
-                    //
-                    object construction_id = null;
-                    // Stays null when no insert result exists, which makes the main tree refresh
-                    // below skip.
-                    DataBaseController.DataBaseController dataBaseController = null;
-                    if (resultado != null)
-                    {
-                        // The creation date read back from the insert result is written back
-                        // unchanged, so an update never alters it.
-                        construction_id = resultado["construction_id"];
-                        object DateCreate = resultado["date_create"];
-
-                        // The stored procedure gets the first cost center and department id, with
-                        // 0 meaning none, and the active flag as the text of a bool.
-                        dataBaseController = new DataBaseController.DataBaseController(null);
-
-                        dataBaseController.ExecuteProcedure("sp_UpdateConstruction",
-                                                                construction_id,
-                                                                costCenter.ToString(),
-                                                                department.ToString(),
-                                                                "NULL",
-                                                                0.ToString(),
-                                                                act.ToString(),
-                                                                textEditConstructionName.Text,
-                                                                textEditNumber.Text,
-                                                                date.ToString(),
-                                                                textEditConstructionPlace.Text,
-                                                                DateCreate, // This no edit
-                                                                date.ToString(),
-                                                                DateTime.Now,
-                                                                dateBeginC.ToString(),
-                                                                dateEndC.ToString());
+                        throw new InvalidOperationException("Construction->DetailConstruction->AddConstruction()->Error " + resultado);
                     }
 
                     //
                     //Update main form treenodes
                     //
-                    if (dataBaseController != null)
+                    DataTable dt2 = FormMain.Instance.database.getConstructionsName(textEditConstructionName.Text, act);
+                    if (dt2 != null)
                     {
-                        // The full construction list is reloaded after the update so the main tree
-                        // can receive the new values.
-                        dataBaseController.SelectData("SP_GetConstructions", out var dt2);
-
-                        // One node is reused for every row, so after the loop it holds the values
-                        // of the last row returned.
+                        object construction_id = null;
                         TreeListNode leaf = new TreeListNode();
-
-                        if (dt2 != null)
+                        foreach (DataRow dr in dt2.Rows)
                         {
-                            try
-                            {
-                                foreach (DataRow dr in dt2.Rows)
-                                {
-                                    // Convert.ToInt32 throws on a DBNull id or number; the catch
-                                    // below logs it and the node keeps whatever was set before.
-                                    leaf.SetValue("id", Convert.ToInt32(dr["id"]));
-                                    leaf.SetValue("number", Convert.ToInt32(dr["number"]));
-                                    leaf.SetValue("name", dr["name"]);
-                                    // The new node gets image 6 and type "3", the type
-                                    // AddConstructionDataToForm expects when reading a
-                                    // construction.
-                                    leaf.SetValue("Img", 6);
-                                    leaf.SetValue("type", "3");
-                                    leaf.SetValue("dateBeginC", dr["datebegin"]);
-                                    leaf.SetValue("dateEndC", dr["dateEnd"]);
-                                }
-
-                            }
-                            catch (Exception es)
-                            {
-                                // Conversion failures are logged instead of shown, and the node is
-                                // still pushed to the main form afterwards.
-                                Logger log = Logger.getInstance(Share.LogicPath + "/logicpulse.log");
-                                log.Log(" Exception to Construction , message exception" + es.Message, Logger.LEVEL_ERROR);
-                            }
-
-                            // Add nodes to form main construction nodes (Selected Construction)
-                            main.PushConstructionNodes(construction_id, leaf);
+                            if (Convert.ToInt32(dr["number"]) != number) continue;
+                            construction_id = dr["idConstructions"];
+                            leaf.SetValue("id", dr["idConstructions"]);
+                            leaf.SetValue("number", Convert.ToInt32(dr["number"]));
+                            leaf.SetValue("name", dr["name"]);
+                            // The node gets image 6 and type "3", the type of a construction.
+                            leaf.SetValue("Img", 6);
+                            leaf.SetValue("type", "3");
+                            leaf.SetValue("dateBeginC", dr["beginDate"]);
+                            leaf.SetValue("dateEndC", dr["endDate"]);
                         }
+
+                        // Add nodes to form main construction nodes (Selected Construction)
+                        if (construction_id != null)
+                            main.PushConstructionNodes(construction_id, leaf);
                     }
+
+                    // Saved: a next save updates it
+                    this.simpleButtonSave.Text = "Modify";
+                    edit = true;
 
                     // Update main form profiles
 
@@ -566,51 +523,21 @@ namespace time.track.Construction
             this.dxErrorProvider1.ClearErrors();
             int result = 0;
 
-            //Declare local values
-            string type = null;
+            DataTable constructions = FormMain.Instance.database.getConstructionsByID(id);
 
-            // The construction is looked up through the same SP_SelectedConstruction call that a
-            // save uses, keyed by the id as itemValue.
-            DSIntegration.DSIntegration ds = new DSIntegration.DSIntegration(Share.Connection, Share.LogicPath + "/logicpulse.log");
-            DSIntegration.DSIntegrationResult r = null;
-            List<StringDictionary> lst = new List<StringDictionary>();
-
-            lst.Add(ds.CreateDict("dsrepItems", new StringDictionary() {
-                                    { "idPerson", "idPerson"},
-                                    { "itemChecked", "true"},
-                                    { "itemIndex", "1"},
-                                    { "itemValue", id},
-                                    { "number", "1"},
-                                    { "Type", "N"}
-                                    }));
-
-            // When the call succeeds, the result is expected to hold at least one row in its first
-            // table; an empty table throws when row 0 is read.
-            r = ds.executeProcedure26("SP_SelectedConstruction", "pathSelectedConstruction", "construction_id", lst);
-
-            if (r.Result == 0)
+            if (constructions != null && constructions.Rows.Count > 0)
             {
-                // Only type "3" rows are loaded as constructions; any other type, or a failed
-                // call, shows a warning and returns -1.
-                type = r.Dataset.Tables[0].Rows[0]["type"].ToString();
-            }
-
-            if (type == "3")
-            {
-                // The construction is fetched by the id returned from the procedure, not by the id
-                // passed in.
-                Construction construction = ValuesController.ValuesController.GetConstruction(r.ID.ToString());
-
-                if (construction != null)
+                DataRow construction = constructions.Rows[0];
                 {
-                    textEditConstructionName.Text = construction.Name;
-                    textEditConstructionPlace.Text = construction.Place;
-                    textEditNumber.Text = construction.Code;
-                    dateEditConstructionBeginDate.DateTime = construction.StartDate;
-                    dateEditConstructionEndDate.DateTime = construction.EndDate;
+                    textEditConstructionName.Text = construction["name"].ToString();
+                    textEditConstructionPlace.Text = construction["place"].ToString();
+                    textEditNumber.Text = construction["number"].ToString();
+                    dateEditConstructionBeginDate.EditValue = construction["beginDate"] == DBNull.Value ? null : construction["beginDate"];
+                    dateEditConstructionEndDate.EditValue = construction["endDate"] == DBNull.Value ? null : construction["endDate"];
                     // The active flag may be stored as "1" or as "True"; any other value leaves
                     // the box unchecked.
-                    if (construction.Active.Equals("1") || construction.Active.Equals("True"))
+                    string active = construction["active"].ToString();
+                    if (active.Equals("1") || active.Equals("True"))
                     {
                         checkEditActive.Checked = true;
                     }
@@ -620,59 +547,10 @@ namespace time.track.Construction
                     }
                     // A single id is expected here; the lookups below compare it as a whole string
                     // against each node id.
-                    idSelectedCostCenter = construction.IdCostCenter;
-                    idSelectedDepartment = construction.IdDepartment;
+                    idSelectedCostCenter = construction["idCostCenter"].ToString();
+                    idSelectedDepartment = construction["idDepartment"].ToString();
                 }
 
-                // Root nodes are compared directly; non-matching roots have their children
-                // searched by checkCostCenterNode.
-                if (this.treeListCostCenter.Nodes != null)
-                {
-                    foreach (TreeListNode t in this.treeListCostCenter.Nodes)
-                    {
-                        if (t.GetValue("id").ToString().Equals(idSelectedCostCenter))
-                        {
-                            this.treeListCostCenter.SetNodeCheckState(t, CheckState.Checked);
-                            this.selectedCostCenters.Add(t.GetValue("id").ToString());
-                        }
-                        else
-                        {
-                            checkCostCenterNode(t, idSelectedCostCenter);
-                        }
-
-                        // The text is set while the count is 1, so it shows the name of the root
-                        // node being visited, which is not always the matched node.
-                        if (this.selectedCostCenters.Count == 1)
-                        {
-                            this.popupContainerEditCostCenter.Text = t.GetValue("name").ToString();
-                        }
-                    }
-                }
-
-                // Departments are matched the same way as cost centers, using the department tree
-                // and list.
-                if (this.treeListDeps.Nodes != null)
-                {
-                    foreach (TreeListNode t in this.treeListDeps.Nodes)
-                    {
-                        if (t.GetValue("id").ToString().Equals(idSelectedDepartment))
-                        {
-                            this.treeListDeps.SetNodeCheckState(t, CheckState.Checked);
-                            this.selectedDepartments.Add(t.GetValue("id").ToString());
-                        }
-                        else
-                        {
-                            checkDepartmentNode(t, idSelectedDepartment);
-                        }
-
-                        // Like the cost center popup, the text takes the root node name while
-                        // exactly one department is selected.
-                        if (this.selectedDepartments.Count == 1)
-                        {
-                            this.popupContainerEdit1.Text = t.GetValue("name").ToString();
-                        }
-                    }
-                }
                 //Change the OK button in add/modify form
                 this.simpleButtonSave.Text = "Modify";
                 //Change flag to set in edit mode

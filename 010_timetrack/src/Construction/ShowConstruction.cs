@@ -12,6 +12,7 @@ using System.IO;
 using ClosedXML.Excel;
 using System.Diagnostics;
 using time.track.utils;
+using time.track.logic;
 
 namespace time.track.Construction
 {
@@ -34,6 +35,11 @@ namespace time.track.Construction
         private DataTable allConstructions;
 
         /// <summary>
+        /// Whether the list is read again by Refresh
+        /// </summary>
+        private bool refreshing;
+
+        /// <summary>
         /// Constructor of the class
         /// </summary>
         public ShowConstruction()
@@ -49,8 +55,18 @@ namespace time.track.Construction
         /// </summary>
         public override void Refresh()
         {
-            //Get data from the database
-            GetData();
+            //Get data from the database; Mono's WinForms refreshes the control each time its
+            //form is enabled again (after every message box), so an empty list is reported when
+            //the list is first read, not on each refresh
+            refreshing = true;
+            try
+            {
+                GetData();
+            }
+            finally
+            {
+                refreshing = false;
+            }
             //Refresh the gridview
             gridControlSearchConstruction.RefreshDataSource();
         }
@@ -83,30 +99,18 @@ namespace time.track.Construction
             //Instantiate datatable
             allConstructions = new DataTable();
 
-            //Call method to select the constructions
-            DSIntegration.DSIntegrationResult dsIr = null;
-            // A new integration object is created on each load.
-            DSIntegration.DSIntegration ds = new DSIntegration.DSIntegration(Share.Connection, Share.LogicPath + "/logicpulse.log");
-
-            dsIr = ds.executeProcedure26("SP_GetConstructions"
-                                            , "pathSelectConstruction", ""
-                                            );
+            //Call method to select the constructions (the active and the closed ones)
+            DataTable constructions = FormMain.Instance.database.getAllConstructions(false);
 
             // A null result is treated as a configuration failure and thrown, so the grid keeps
             // its earlier data source.
-            if (dsIr == null)
+            if (constructions == null)
             {
-                TimeTrackException ex = new TimeTrackException("TimeSlotErrorLoad",
-                                                                "addedittimeslot_11",
-                                                                "error",
-                                                                Logger.LEVEL_ERROR);
-                ex.DebugInfo = "ShowAccess->GetData() --> Error";
-                ex.UserInfo = "Invalid configuration file";
-                throw ex;
+                throw new InvalidOperationException("ShowConstruction->GetData() --> Error: Invalid configuration file");
             }
 
             //Set table with data and column information
-            allConstructions = dsIr.Dataset.Tables[0];
+            allConstructions = constructions;
 
             //At this point, has retrieved all data
             //Now add the computed columns
@@ -129,7 +133,7 @@ namespace time.track.Construction
             //Set the data to the datagridview
             gridControlSearchConstruction.DataSource = allConstructions;
 
-            if (allConstructions.Rows.Count == 0)
+            if (allConstructions.Rows.Count == 0 && !refreshing)
             {
                 // An empty list is reported to the user, but the empty table is still bound to the
                 // grid.
@@ -168,9 +172,8 @@ namespace time.track.Construction
                 for (int i = 0; i < allConstructions.Rows.Count; i++)
                 {
                     dr = allConstructions.Rows[i];
-                    // Compares against Int64, so a match is found only if the idConstructions
-                    // column holds long values; an id that is not numeric throws.
-                    if (dr["idConstructions"].Equals(Convert.ToInt64(id)))
+                    // The ids are the constructions' GUIDs, compared as text.
+                    if (dr["idConstructions"].ToString().Equals(id))
                     {
                         dr["Selected"] = true;
                     }
@@ -250,7 +253,7 @@ namespace time.track.Construction
             }
 
             //Check if device controller has devices
-            DataTable dt = ValuesController.ValuesController.GetDevices();
+            DataTable dt = FormMain.Instance.database.getAllDevices();
 
             // A new construction can only be created when at least one device exists.
             if (dt.Rows.Count == 0)
@@ -353,12 +356,9 @@ namespace time.track.Construction
                             //When we have the row id in the datatable
                             if (nodes.Equals(row["idConstructions"].ToString()))
                             {
-                                // The status returned by RemoveConstruction is not checked; the
-                                // grid reloads whatever the outcome.
-                                string status = "0";
-
-                                //Call method to delete that row in the database
-                                ValuesController.ValuesController.RemoveConstruction(row["idConstructions"].ToString(), ref status);
+                                //Call method to close that construction in the database (it
+                                //stays listed, inactive, ended today)
+                                FormMain.Instance.database.closeConstruction(row["idConstructions"].ToString());
 
                                 //Refresh the control
                                 GetData();
@@ -385,7 +385,23 @@ namespace time.track.Construction
         /// <param name="e">EventArgs</param>
         private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
+            // Closes the page of the list.
+            Control page = this.Parent;
+            if (page is DevExpress.XtraTab.XtraTabPage && page.Parent is DevExpress.XtraTab.XtraTabControl)
+            {
+                ((DevExpress.XtraTab.XtraTabControl)page.Parent).TabPages.Remove((DevExpress.XtraTab.XtraTabPage)page);
+                page.Dispose();
+            }
+        }
 
+        /// <summary>
+        /// Event of the devices button: the constructions of the devices
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">EventArgs</param>
+        private void simpleButtonDevices_Click(object sender, EventArgs e)
+        {
+            this.main.OpenScreen(ListMenus.ConstructionsDevices);
         }
 
         /// <summary>
@@ -395,54 +411,35 @@ namespace time.track.Construction
         /// <param name="e">Event args</param>
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
-            // The export is made from three files: a blank template, a temporary data sheet and
-            // the final result.
-            string path = Share.Path + @"\Assests\Excel\Templates\EmptyTemplate.xlsx";
-            string tempPath = Share.Path + @"\Assests\Excel\Temp";
+            // The export is one workbook in the program's Excel results folder: the title in
+            // row 1, the column names in row 2 and a construction a row from row 3.
+            string resultsPath = System.IO.Path.Combine(FormMain.appPath, "Assests", "Excel", "Results");
+            Directory.CreateDirectory(resultsPath);
             // Using the "hh" format gives a 12-hour clock, so morning and afternoon exports differ
             // only by the date; for example, 14:05:09 is written as 02.05.09.
             string name = InformationManager.getDecision("labelChckTimeSlot").ToString() + DateTime.Now.ToString("-yyyy-MM-dd_hh.mm.ss") + ".xlsx";
 
-            string savePath = Share.Path + @"\Assests\Excel\Results\" + name;
+            string savePath = System.IO.Path.Combine(resultsPath, name);
 
-            //Create an un open new Excel file
-            //Next parameter is an array of string with the keys of file data and the datatable
-            XLWorkbook wb = new ExcelController().CreateExcelWorksheet(allConstructions, InformationManager.getDecision("LabelMain"),
-                                                                    new string[] { "number", "name", "place", "datebegin", "endate",
-                                                                    "countdevice", "countprofile", "active" });
-
-            //Save the workbook temp
-            wb.SaveAs(tempPath + "/Temp.xlsx", ValidateFileExtension: false);
-
-            //Open other workbook base to this file
-            XLWorkbook wbBase = new XLWorkbook(path);
-
-            //Rename sheet of default workbook base
-            wbBase.Worksheet(1).Name = InformationManager.getDecision("LabelConstruction");
+            XLWorkbook wb = new XLWorkbook();
+            IXLWorksheet sheet = wb.Worksheets.Add(InformationManager.getDecision("LabelConstruction").ToString());
             //Change the report name
-            wbBase.Worksheet(1).Cell(1,2).Value = InformationManager.getDecision("LabelConstruction");
+            sheet.Cell(1, 2).Value = InformationManager.getDecision("LabelConstruction").ToString();
 
-            //Change the column names
-            wbBase.Worksheet(1).Cell("A2").Value = InformationManager.getDecision("LabelNumber");
-            // The header labels in row 2 follow the same order as the data keys passed to
-            // CreateExcelWorksheet.
-            wbBase.Worksheet(1).Cell("B2").Value = InformationManager.getDecision("LabelName");
-            wbBase.Worksheet(1).Cell("C2").Value = InformationManager.getDecision("LabelPlaceC");
-            wbBase.Worksheet(1).Cell("D2").Value = InformationManager.getDecision("LabelBeginDate");
-            wbBase.Worksheet(1).Cell("E2").Value = InformationManager.getDecision("LabelEndDate");
-            wbBase.Worksheet(1).Cell("F2").Value = InformationManager.getDecision("LabelAssignedDevices");
-            wbBase.Worksheet(1).Cell("G2").Value = InformationManager.getDecision("LabelAssignedProfiles");
-            wbBase.Worksheet(1).Cell("H2").Value = InformationManager.getDecision("LabelActive");
-           
-            //Save this file originated from path with the final name on new path
-            wbBase.SaveAs(savePath, ValidateFileExtension: false);
+            //The column names and the keys of the data, in the same order
+            string[] keys = new string[] { "number", "name", "place", "beginDate", "endDate", "CountDevice", "CountProfile", "active" };
+            string[] labels = new string[] { "LabelNumber", "LabelName", "LabelPlaceC", "LabelBeginDate", "LabelEndDate", "LabelAssignedDevices", "LabelAssignedProfiles", "LabelActive" };
+            for (int c = 0; c < keys.Length; c++)
+            {
+                sheet.Cell(2, c + 1).Value = InformationManager.getDecision(labels[c]).ToString();
+                for (int r = 0; r < allConstructions.Rows.Count; r++)
+                {
+                    sheet.Cell(r + 3, c + 1).Value = Convert.ToString(allConstructions.Rows[r][keys[c]]);
+                }
+            }
 
-            //Join the temp file into the final file
-            ExcelController.ExcelJoin(
-                savePath,
-                savePath,
-                tempPath + "/Temp.xlsx", 
-                2);
+            //Save this file on its final name
+            wb.SaveAs(savePath);
 
             //Open the excel file containing the final file
             Process process = new Process();
@@ -453,10 +450,8 @@ namespace time.track.Construction
             process.StartInfo.RedirectStandardOutput = false;
             process.Start();
 
-            //Close the files from this form
+            //Close the file from this form
             wb.Dispose();
-            // The workbooks are disposed only after the joined file has been saved and opened.
-            wbBase.Dispose();
         }
     }
 }

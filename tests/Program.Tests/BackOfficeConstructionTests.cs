@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The back office's construction screens opened from FormMain's menu, begun behind the
+    /// licence gate as FormMainTests begins FormMain.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficeConstructionTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public BackOfficeConstructionTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void ConstructionsAddsTwoReadsOneBackAndRefusesOneWithoutName()
+        {
+            Parametro p = Start("constructions");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            // A construction is only made once there is a device.
+            LogicDatabase.Call(db, "addDevices", ("name", "Gate"), ("enable", true), ("number", 1), ("isTimeDevice", true));
+
+            DataTable listed = null;
+            string readBack = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Constructions);
+                foreach (string[] site in new[] { new[] { "1", "Bridge", "Porto" }, new[] { "2", "School", "Braga" }, new[] { "3", "", "Lisboa" } })
+                {
+                    Click(screen, "simpleButtonNew");
+                    Control detail = form.getDetailConstructionInstance();
+                    Fill(detail, ("textEditNumber", site[0]), ("textEditConstructionName", site[1]), ("textEditConstructionPlace", site[2]),
+                        ("dateEditConstructionBeginDate", new DateTime(2026, 3, 1)), ("dateEditConstructionEndDate", new DateTime(2026, 9, 30)));
+                    Click(detail, "simpleButtonSave");
+                    Click(detail, "simpleButtonClose");
+                }
+                GridControl grid = (GridControl)screen.Controls.Find("gridControlSearchConstruction", true).Single();
+                listed = (DataTable)grid.DataSource;
+                ((GridView)grid.MainView).FocusedRowHandle = listed.Rows.IndexOf(listed.Select("number = 2")[0]);
+                Click(screen, "simpleButtonEdit");
+                readBack = form.getDetailConstructionInstance().Controls.Find("textEditConstructionPlace", true).Single().Text;
+            });
+
+            // The list was empty when it opened; the third site has no name.
+            Assert.Equal(new[] { "No Construction found.", "Fill in the mandatory fields." }, messages);
+            Assert.Equal(new[] { "Bridge", "School" }, listed.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+            Assert.Equal("Braga", readBack);
+            Assert.Equal(2, db.getAllConstructions(false).Rows.Count);
+        }
+
+        #region FormMain
+
+        /// <summary>
+        /// What Startup.Main runs once past its licence gate and the login: the logic on a new
+        /// database, its parameters loaded, the administrator logged in.
+        /// </summary>
+        private Parametro Start(string prefix)
+        {
+            // Unlicensed, Main stops at the licence window: what follows is what it runs past it.
+            Assert.True(Licence.NeedToRegister());
+
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.DefaultLookAndFeel = "The Bezier";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(prefix)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+            DataTable roles = new DataTable();
+            roles.Columns.Add("idRoles");
+            roles.Columns.Add("name");
+            roles.Columns.Add("description");
+            roles.Rows.Add(Oids.oidRolesAdmin, "Admin", "");
+            Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser("", "admin", roles, null, null, false, false, false, "", false, false, false, false, false, false, false, false);
+            return p;
+        }
+
+        /// <summary>
+        /// Runs FormMain; the message boxes shown meanwhile are read and closed.
+        /// </summary>
+        private static void RunFormMain(Parametro p, List<string> messages, Action<FormMain> use)
+        {
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (box == null) return;
+                        messages.Add(BoxText(box));
+                        box.Close();
+                    };
+                    timer.Start();
+                    using (FormMain form = new FormMain(p))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        use(form);
+                        form.Close();
+                    }
+                    timer.Dispose();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "FormMain is waiting (a message box?)");
+            if (error != null)
+            {
+                throw new Exception("FormMain failed", error);
+            }
+        }
+
+        private static void Fill(Control screen, params (string name, object value)[] values)
+        {
+            foreach (var value in values)
+            {
+                Control control = screen.Controls.Find(value.name, true).Single();
+                if (control is BaseEdit && !(control is TextEdit && value.value is string)) ((BaseEdit)control).EditValue = value.value;
+                else control.Text = (string)value.value;
+            }
+        }
+
+        private static void Click(Control screen, string button)
+        {
+            ((Button)screen.Controls.Find(button, true).Single()).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static string BoxText(Form box)
+        {
+            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text);
+        }
+
+        #endregion
+    }
+}
