@@ -110,10 +110,11 @@ namespace time.track
         }
 
         /// <summary>
-        /// Gives a construction to a device over a period.
+        /// Gives a construction to a device over a period, when the device has it not already.
         /// </summary>
         public void UpdateAssignedConstruction(string idDevice, string idConstruction, string name, System.DateTime beginDate, System.DateTime endDate, int includeChilds)
         {
+            if (database.getConstructionDevicesByIdConstructionsAndIdDevices(idConstruction, idDevice).Rows.Count > 0) return;
             database.AddConstructionsDevices(idConstruction, idDevice, beginDate, endDate);
         }
 

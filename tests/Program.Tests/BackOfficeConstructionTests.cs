@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using time.track;
 using time.track.framework;
 using time.track.logic;
@@ -65,6 +67,36 @@ namespace Program.Tests
             Assert.Equal(new[] { "Bridge", "School" }, listed.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
             Assert.Equal("Braga", readBack);
             Assert.Equal(2, db.getAllConstructions(false).Rows.Count);
+        }
+
+        [Fact]
+        public void ConstructionsDevicesGivesTwoConstructionsToTheDeviceFocused()
+        {
+            Parametro p = Start("constructionsdevices");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string gate = (string)LogicDatabase.Call(db, "addDevices", ("name", "Gate"), ("enable", true), ("number", 1), ("isTimeDevice", true));
+            foreach (int number in new[] { 1, 2 })
+                db.AddOrUpdateConstruction(true, number, "Site " + number, "Porto", new DateTime(2026, 3, 1), new DateTime(2026, 9, 30), true, null, null);
+
+            int checkedAgain = 0;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ConstructionsDevices);
+                TreeList devices = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                TreeList constructions = (TreeList)screen.Controls.Find("treeListConstructions", true).Single();
+                devices.FocusedNode = devices.Nodes[0];
+                foreach (TreeListNode node in constructions.Nodes) constructions.SetNodeCheckState(node, CheckState.Checked);
+                Click(screen, "simpleButtonSave");
+                // Read back: the device focused again shows them checked.
+                devices.FocusedNode = null;
+                devices.FocusedNode = devices.Nodes[0];
+                checkedAgain = constructions.Nodes.Cast<TreeListNode>().Count(n => n.CheckState == CheckState.Checked);
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(2, db.getConstructionDevicesByIdDevices(gate).Rows.Count);
+            Assert.Equal(2, checkedAgain);
         }
 
         #region FormMain

@@ -38,6 +38,11 @@ namespace time.track.Construction
         private readonly ArrayList selectedDevices;
 
         /// <summary>
+        /// Id of the device focused in the list of the devices, the one the constructions go to
+        /// </summary>
+        private String idSelectedDevice;
+
+        /// <summary>
         /// Closed event handler of the constructions popup container edit
         /// </summary>
         public ClosedEventHandler popupContainerEditConstructions_Closed { get; set; }
@@ -57,6 +62,70 @@ namespace time.track.Construction
             // Both lists are created once here and are never replaced, which is why the fields are
             // readonly.
             selectedDevices = new ArrayList();
+
+            LoadDevices();
+        }
+
+        /// <summary>
+        /// Fills the list of the devices
+        /// </summary>
+        private void LoadDevices()
+        {
+            DataTable devices = new DataTable();
+            devices.Columns.Add("idDevices", typeof(string));
+            devices.Columns.Add("idParent", typeof(string));
+            devices.Columns.Add("name", typeof(string));
+            devices.Columns.Add("beginDate", typeof(DateTime));
+            devices.Columns.Add("endDate", typeof(DateTime));
+            foreach (DataRow row in FormMain.Instance.database.getAllDevices().Rows)
+            {
+                devices.Rows.Add(row["idDevices"].ToString(), null, row["name"].ToString(), null, null);
+            }
+            this.treeList1.ParentFieldName = "idParent";
+            this.treeList1.DataSource = devices;
+        }
+
+        /// <summary>
+        /// Event when a device is focused: the constructions (the active ones) are listed, those
+        /// the device has checked
+        /// </summary>
+        /// <param name="sender">TreeList</param>
+        /// <param name="e">Event args</param>
+        private void treeList1_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            idSelectedDevice = e.Node != null ? Convert.ToString(e.Node.GetValue("idDevices")) : null;
+            selectedConstructions.Clear();
+            idSelectedConstructions = "";
+
+            DataTable constructions = new DataTable();
+            foreach (string column in new[] { "id", "idParent", "type", "name", "number", "constructionName", "inicio", "fin" })
+                constructions.Columns.Add(column, typeof(string));
+            constructions.Columns.Add("checkedChilds", typeof(bool));
+            List<string> assigned = new List<string>();
+            if (idSelectedDevice != null)
+            {
+                DataLayer.DataLayer database = FormMain.Instance.database;
+                foreach (DataRow row in database.getAllConstructions(true).Rows)
+                {
+                    string id = row["idConstructions"].ToString();
+                    // Dates as day/month/year text, as the save reads them; a construction
+                    // without dates goes from today to today.
+                    DateTime begin = row["beginDate"] == DBNull.Value ? DateTime.Today : Convert.ToDateTime(row["beginDate"]);
+                    DateTime end = row["endDate"] == DBNull.Value ? DateTime.Today : Convert.ToDateTime(row["endDate"]);
+                    constructions.Rows.Add(id, null, "2", row["name"].ToString(), row["number"].ToString(), row["name"].ToString(),
+                        begin.ToString("dd/MM/yyyy"), end.ToString("dd/MM/yyyy"), false);
+                    if (database.getConstructionDevicesByIdConstructionsAndIdDevices(id, idSelectedDevice).Rows.Count > 0)
+                        assigned.Add(id);
+                }
+            }
+            this.treeListConstructions.ParentFieldName = "idParent";
+            this.treeListConstructions.DataSource = constructions;
+            foreach (TreeListNode node in this.treeListConstructions.Nodes)
+            {
+                if (assigned.Contains(Convert.ToString(node.GetValue("id"))))
+                    this.treeListConstructions.SetNodeCheckState(node, CheckState.Checked);
+            }
+            popupContainerEditConstructionsClosed(this.popupContainerEditConstructions, null);
         }
 
         /// <summary>
@@ -99,6 +168,9 @@ namespace time.track.Construction
                 int includeChilds;
                 foreach (TreeListNode c in this.treeListConstructions.Nodes)
                 {
+                    // Only the constructions checked go to the device
+                    if (c.CheckState != CheckState.Checked)
+                        continue;
                     // includeChilds is reset for each node so one node's flag does not carry over
                     // to the next.
                     includeChilds = 0;
@@ -117,10 +189,9 @@ namespace time.track.Construction
                     DateTime endDate = new DateTime(date2.Year, date2.Month, date2.Day, 0, 0, 0, 0);
 
 
-                    // The device id comes from the popup's EditValue and is sent with every node's
-                    // assignment.
-                    main.UpdateAssignedConstruction(Convert.ToInt32(popupContainerEditConstructions.EditValue),
-                            Convert.ToInt32(c.GetValue("id")),
+                    // The device focused in the list is sent with every node's assignment.
+                    main.UpdateAssignedConstruction(idSelectedDevice,
+                            Convert.ToString(c.GetValue("id")),
                             c.GetValue("constructionName").ToString(),
                             beginDate,
                             endDate,
