@@ -135,5 +135,24 @@ namespace time.track
         }
 
         #endregion
+
+        #region Language
+
+        /// <summary>
+        /// The change of the program's language the task reports follow (their captions read again).
+        /// </summary>
+        public class LanguageChanged
+        {
+            public event System.Action OnLanguageChanged;
+
+            public void Raise()
+            {
+                if (OnLanguageChanged != null) OnLanguageChanged();
+            }
+        }
+
+        public static readonly LanguageChanged languageChanged = new LanguageChanged();
+
+        #endregion
     }
 }

@@ -440,6 +440,14 @@ namespace SqlServerStandIn
                     it.Type = TypeOfExpr(exprToks);
                     bool simpleColumn = IsColumnChain(exprToks);
                     if (simpleColumn && it.Alias == null) it.Alias = exprToks.Last().Text;
+                    // A column in parentheses, DISTINCT(m.idEmployee), keeps its name as in SQL Server.
+                    if (it.Alias == null && exprToks.Count == 1 && exprToks[0].Kind == TokKind.Group && exprToks[0].Items != null && exprToks[0].Items.Count > 0 && IsColumnChain(exprToks[0].Items))
+                    {
+                        it.Alias = exprToks[0].Items.Last().Text;
+                        toks.InsertRange(b, new[] { new Tok(TokKind.Ident, "AS"), new Tok(TokKind.QuotedIdent, it.Alias) });
+                        removed -= 2;
+                        simpleColumn = true;
+                    }
                     if (it.Alias == null && !simpleColumn && it.AssignVariable == null)
                     {
                         it.NoName = true;

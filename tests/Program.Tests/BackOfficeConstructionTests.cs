@@ -99,6 +99,53 @@ namespace Program.Tests
             Assert.Equal(2, checkedAgain);
         }
 
+        [Fact]
+        public void TaskHoursPerEmployeeGivesTheHoursOfTheTasksChecked()
+        {
+            Parametro p = Start("reporttaskemployee");
+            Logic logic = Parametro.appLogic.Logic;
+            DataLayer.DataLayer db = logic.DbMethods;
+            DateTime day = new DateTime(2026, 3, 4);
+            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
+            db.addTaskManagementProfile("Production");
+            db.addTaskManagementUnits("Pieces");
+            string profile = db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString();
+            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
+            foreach (string[] task in new[] { new[] { "11", "Assembly" }, new[] { "12", "Painting" } })
+                db.AddOrUpdateTaskManagement("-1", task[0], task[1], profile, 1, "", "", "", unit, 0, 0, 0, 0, costCenter, "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
+            // An employee on a 9-18 schedule works on task 11 from 10:00 to 12:00 and on 12 from 14:00 to 17:00.
+            DateTime t = new DateTime(1900, 1, 1);
+            string idSchedule = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Day"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)),
+                ("startEntryHour", t.AddHours(2)), ("stopEntryHour", t.AddMinutes(15)), ("startExitHour", t.AddHours(2)), ("stopExitHour", t.AddHours(4)),
+                ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", "D"), ("code", "D1"), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+            string idProfile = db.addProfile("Profile", "", "", "P", true, true);
+            string idMonth = (string)LogicDatabase.Call(db, "addMonthSchedules", Enumerable.Range(1, 31).Select(d => ("day" + d, (object)idSchedule)).ToArray());
+            db.addProfileMonthSchedule(day.Year, day.Month, idProfile, idMonth);
+            string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", db.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
+            db.addEmployeeProfile(idEmployee, idProfile, day.AddYears(-1), day.AddYears(1));
+            logic.Parameters.AllAuxTab.Employees = db.getAllEmployeesDetails("");
+            string idDevice = (string)LogicDatabase.Call(db, "addDevices", ("name", "Gate"), ("enable", true), ("number", 1), ("isTimeDevice", true));
+            foreach (var punch in new[] { (9, "0"), (10, "11"), (12, "11"), (14, "12"), (17, "12"), (18, "0") })
+                LogicDatabase.Call(db, "addMoviment", ("date", day.AddHours(punch.Item1)), ("idEmp", idEmployee), ("movimentType", ""), ("device", idDevice), ("workCode", punch.Item2), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            logic.Parameters.ParametersDto.AutomaticAnalyseMovs = true;
+            logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ReportTaskEmployee);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                TreeList tasks = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                foreach (TreeListNode node in tasks.Nodes) tasks.SetNodeCheckState(node, CheckState.Checked);
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly 2 7", "Painting 3 7" }, listed.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["numberOfHours"] + " " + r["number"]).OrderBy(n => n));
+        }
+
         #region FormMain
 
         /// <summary>

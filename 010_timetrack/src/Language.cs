@@ -1,0 +1,36 @@
+using System.Globalization;
+using time.track.logic.Resources.Localization;
+
+namespace time.track
+{
+    /// <summary>
+    /// The texts the task reports read by name: the program's resource of the name (its first
+    /// letter capital) in FormMain's culture, or the report's own text when the resources have none.
+    /// </summary>
+    public static class Language
+    {
+        private static string Text(string key, string own)
+        {
+            CultureInfo culture = FormMain.Instance != null ? FormMain.Instance.culture : Resx.Culture;
+            string text = Resx.ResourceManager.GetString(key, culture);
+            return string.IsNullOrEmpty(text) ? own : text;
+        }
+
+        public static string startDate { get { return Text("StartDate", "Start date"); } }
+        public static string endDate { get { return Text("EndDate", "End date"); } }
+        public static string employee { get { return Text("Employee", "Employee"); } }
+        public static string search { get { return Text("Search", "Search"); } }
+        public static string ready { get { return Text("Ready", "Ready"); } }
+        public static string filterOptions { get { return Text("FilterOptions", "Filter options"); } }
+        public static string Exit { get { return Text("Exit", "Exit"); } }
+        public static string printerFriendly { get { return Text("PrinterFriendly", "Printer friendly"); } }
+        public static string export { get { return Text("Export", "Export"); } }
+        public static string ShiftsTreeView { get { return Text("Tasks", "Tasks"); } }
+        public static string DC { get { return Text("Device", "Device"); } }
+        public static string number { get { return Text("Number", "Number"); } }
+        public static string code { get { return Text("Code", "Code"); } }
+        public static string taskManagement { get { return Text("TaskManagement", "Task"); } }
+        public static string hours { get { return Text("Hours", "Hours"); } }
+        public static string CostCenter { get { return Text("CostCenter", "Cost center"); } }
+    }
+}
