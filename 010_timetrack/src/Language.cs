@@ -32,5 +32,17 @@ namespace time.track
         public static string taskManagement { get { return Text("TaskManagement", "Task"); } }
         public static string hours { get { return Text("Hours", "Hours"); } }
         public static string CostCenter { get { return Text("CostCenter", "Cost center"); } }
+        public static string Date { get { return Text("Date", "Date"); } }
+        public static string IDTarefaUnits { get { return Text("Units", "Units"); } }
+        public static string convertToIndex { get { return Text("ConvertToIndex", "Convert to index"); } }
+        public static string converted { get { return Text("Converted", "Converted"); } }
+        public static string design { get { return Text("Design", "Design"); } }
+        public static string efectiveMinutes { get { return Text("EfectiveMinutes", "Effective minutes"); } }
+        public static string effective_work_hours { get { return Text("EffectiveWorkHours", "Effective work hours"); } }
+        public static string extraInfo { get { return Text("ExtraInfo", "Extra information"); } }
+        public static string generateReport { get { return Text("GenerateReport", "Generate report"); } }
+        public static string indexType { get { return Text("IndexType", "Index type"); } }
+        public static string indexValue { get { return Text("IndexValue", "Index value"); } }
+        public static string recalculate { get { return Text("Recalculate", "Recalculate"); } }
     }
 }

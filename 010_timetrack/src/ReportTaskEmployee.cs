@@ -104,7 +104,7 @@ namespace time.track
         ///     The active tasks (those the user sees) as the nodes of the tasks' tree: Id, Type,
         ///     Name, Number (the task's code)
         /// </summary>
-        private static DataTable GetAllTaskManagementDescription()
+        internal static DataTable GetAllTaskManagementDescription()
         {
             AutUser user = Parametro.appLogic.Logic.Parameters.UserAutentication;
             DataTable tasks = Parametro.appLogic.Logic.DbMethods.getAllTaskManagement("", false, user != null ? user.IdUser : "");

@@ -106,7 +106,7 @@ namespace time.track
             selectedTasks = new DataTable();
             // Only rows with is_active = 1 are loaded. The condition is passed as a where clause,
             // leading space included.
-            dtTaskManagements = TaskManagementTableAdapter.GetAllTaskManagementDescription(" where is_active = 1");
+            dtTaskManagements = ReportTaskEmployee.GetAllTaskManagementDescription();
             selectedTaskManagementName = new ArrayList();
             selectedIdTaskManagement = new ArrayList();
             // The tree shows each node's Name field as its text, so the bound data needs a column
@@ -115,6 +115,257 @@ namespace time.track
             // Node state images are taken from imageCollection1, so image indexes must match that
             // collection.
             treeList1.StateImageList = imageCollection1;
+            treeList1.DataSource = dtTaskManagements;
+        }
+
+        /// <summary>
+        ///     The tasks checked in the tasks' tree
+        /// </summary>
+        private void readSelectedTasks()
+        {
+            selectedIdTaskManagement.Clear();
+            selectedTaskManagementName.Clear();
+            foreach (TreeListNode node in treeList1.GetNodeList())
+            {
+                if (node.CheckState != CheckState.Checked) continue;
+                selectedIdTaskManagement.Add(node.GetValue("Id").ToString());
+                selectedTaskManagementName.Add(node.GetValue("Name").ToString());
+            }
+        }
+
+        /// <summary>
+        ///     Search: each task checked, day by day between the dates (the portal's
+        ///     ReportTaskManagement); false when there is nothing to search
+        /// </summary>
+        private bool search()
+        {
+            readSelectedTasks();
+            dxErrorProvider1.ClearErrors();
+            if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
+            {
+                dxErrorProvider1.SetError(dateEditStart, Language.startDate);
+                return false;
+            }
+            if (selectedIdTaskManagement.Count == 0)
+            {
+                dxErrorProvider1.SetError(popupContainerEdit1, Language.ShiftsTreeView);
+                return false;
+            }
+            // The last day counts whole.
+            searchStart = dateEditStart.DateTime.Date;
+            searchStop = dateEditStop.DateTime.Date.AddDays(1);
+            Reporting.logicReportTaskManagement.ConsultData(Parametro.appLogic.Logic, selectedIdTaskManagement, searchStart, searchStop, ref result, ref selectedTasks);
+            gridControl1.DataSource = result;
+            return true;
+        }
+
+        private void simpleButtonSearch_Click(object sender, EventArgs e)
+        {
+            search();
+        }
+
+        /// <summary>
+        ///     The report of the tasks' hours (the portal's), of the search made now
+        /// </summary>
+        private void bttGenerateReport_Click(object sender, EventArgs e)
+        {
+            if (!search()) return;
+            if (result.Rows.Count == 0)
+            {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            EmplOutServiceTasksXtraReport report = new EmplOutServiceTasksXtraReport(Parametro.appLogic.Logic, time.track.logic.Resources.Localization.Resx.HoursPerTask);
+            report.addData(result, searchStart, dateEditStop.DateTime.Date, Parametro.appLogic.Logic.Parameters.ParametersDto.CompanyName, Parametro.appParameters.BrandConfig, selectedTasks);
+            FormReportViewer viewer = new FormReportViewer();
+            viewer.Initialize(report);
+            viewer.Show();
+        }
+
+        /// <summary>
+        ///     The names of the tasks checked in the field of the tasks
+        /// </summary>
+        private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
+        {
+            readSelectedTasks();
+            popupContainerEdit1.Text = selectedTaskManagementName.Count > 0 ? string.Join(", ", selectedTaskManagementName.ToArray()) : Language.ShiftsTreeView;
+        }
+
+        /// <summary>
+        ///     Closes the report's page
+        /// </summary>
+        private void simpleButtonExit_Click(object sender, EventArgs e)
+        {
+            FormMain.languageChanged.OnLanguageChanged -= InitializeLanguageResource;
+            Control page = Parent;
+            if (page is DevExpress.XtraTab.XtraTabPage && page.Parent is DevExpress.XtraTab.XtraTabControl)
+            {
+                ((DevExpress.XtraTab.XtraTabControl)page.Parent).TabPages.Remove((DevExpress.XtraTab.XtraTabPage)page);
+                page.Dispose();
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            groupControl1 = new GroupControl();
+            layoutControl1 = new LayoutControl();
+            layoutControlGroup1 = new LayoutControlGroup();
+            dateEditStart = new DateEdit();
+            dateEditStop = new DateEdit();
+            popupContainerEdit1 = new PopupContainerEdit();
+            popupContainerControl1 = new PopupContainerControl();
+            treeList1 = new TreeList();
+            treeListColumnId = new TreeListColumn();
+            treeListColumnType = new TreeListColumn();
+            treeListColumnName = new TreeListColumn();
+            treeListColumnNumber = new TreeListColumn();
+            imageCollection1 = new ImageCollection(components);
+            dxErrorProvider1 = new DXErrorProvider(components);
+            simpleButtonSearch = new SimpleButton();
+            bttGenerateReport = new SimpleButton();
+            simpleButtonRecalculate = new SimpleButton();
+            bt_designerReport = new SimpleButton();
+            simpleButtonConvert = new SimpleButton();
+            simpleButtonExit = new SimpleButton();
+            gridControl1 = new GridControl();
+            gridView1 = new GridView();
+            gridColumnIdTaskManagement = new GridColumn();
+            gridColumnIdTaskManagementUnits = new GridColumn();
+            gridColumnCode = new GridColumn();
+            gridColumnEmpName = new GridColumn();
+            gridColumnDate = new GridColumn();
+            gridColumnEfectiveWorkHours = new GridColumn();
+            gridColumnEfectiveMinutes = new GridColumn();
+            gridColumnExtraInfo = new GridColumn();
+            gridColumnTaskManagementIndexType = new GridColumn();
+            gridColumnTaskManagementIndexValue = new GridColumn();
+            gridColumnConverted = new GridColumn();
+            repositoryItemTimeEdit1 = new RepositoryItemTimeEdit();
+            repositoryItemTimeEdit2 = new RepositoryItemTimeEdit();
+            repositoryItemDateEdit1 = new RepositoryItemDateEdit();
+            repositoryItemImageComboBox1 = new RepositoryItemImageComboBox();
+            layoutControlItem1 = new LayoutControlItem();
+            layoutControlItem2 = new LayoutControlItem();
+            layoutControlItem3 = new LayoutControlItem();
+            layoutControlItem4 = new LayoutControlItem();
+            layoutControlItem5 = new LayoutControlItem();
+            layoutControlItem6 = new LayoutControlItem();
+            layoutControlItem7 = new LayoutControlItem();
+            layoutControlItem8 = new LayoutControlItem();
+            layoutControlItem9 = new LayoutControlItem();
+            layoutControlItem10 = new LayoutControlItem();
+            emptySpaceItem1 = new EmptySpaceItem();
+            emptySpaceItem2 = new EmptySpaceItem();
+            ((ISupportInitialize)layoutControl1).BeginInit();
+            ((ISupportInitialize)treeList1).BeginInit();
+            layoutControl1.SuspendLayout();
+            SuspendLayout();
+
+            dateEditStart.Name = "dateEditStart";
+            dateEditStop.Name = "dateEditStop";
+
+            // The tasks, checked in the pop-up of their field.
+            treeListColumnId.FieldName = "Id";
+            treeListColumnId.Name = "treeListColumnId";
+            treeListColumnType.FieldName = "Type";
+            treeListColumnType.Name = "treeListColumnType";
+            treeListColumnName.FieldName = "Name";
+            treeListColumnName.Name = "treeListColumnName";
+            treeListColumnName.Visible = true;
+            treeListColumnNumber.FieldName = "Number";
+            treeListColumnNumber.Name = "treeListColumnNumber";
+            treeListColumnNumber.Visible = true;
+            treeList1.Columns.AddRange(new[] { treeListColumnId, treeListColumnType, treeListColumnName, treeListColumnNumber });
+            treeList1.Dock = DockStyle.Fill;
+            treeList1.Name = "treeList1";
+            treeList1.KeyFieldName = "Id";
+            treeList1.ParentFieldName = "ParentId";
+            treeList1.OptionsView.ShowCheckBoxes = true;
+            popupContainerControl1.Controls.Add(treeList1);
+            popupContainerControl1.Name = "popupContainerControl1";
+            popupContainerControl1.Size = new System.Drawing.Size(300, 240);
+            popupContainerEdit1.Name = "popupContainerEdit1";
+            popupContainerEdit1.Properties.PopupControl = popupContainerControl1;
+            popupContainerEdit1.Closed += popupContainerEdit1_Closed;
+
+            simpleButtonSearch.Name = "simpleButtonSearch";
+            simpleButtonSearch.Click += simpleButtonSearch_Click;
+            bttGenerateReport.Name = "bttGenerateReport";
+            bttGenerateReport.Click += bttGenerateReport_Click;
+            // The recalculation, the conversion to the index and the report's designer have no
+            // handler in the screen: their buttons stay off.
+            simpleButtonRecalculate.Name = "simpleButtonRecalculate";
+            simpleButtonRecalculate.Enabled = false;
+            bt_designerReport.Name = "bt_designerReport";
+            bt_designerReport.Enabled = false;
+            simpleButtonConvert.Name = "simpleButtonConvert";
+            simpleButtonConvert.Enabled = false;
+            simpleButtonExit.Name = "simpleButtonExit";
+            simpleButtonExit.Click += simpleButtonExit_Click;
+
+            // Each task's time per day (logicReportTaskManagement's columns).
+            GridColumn[] columns = { gridColumnIdTaskManagement, gridColumnIdTaskManagementUnits, gridColumnCode, gridColumnEmpName, gridColumnDate, gridColumnEfectiveWorkHours, gridColumnEfectiveMinutes, gridColumnExtraInfo, gridColumnTaskManagementIndexType, gridColumnTaskManagementIndexValue, gridColumnConverted };
+            string[] fields = { "idTaskManagement", "idTaskManagementUnits", "code", "name", "date", "efectiveHours", "efectiveMinutes", "extraInfo", "taskManagementIndexType", "taskManagementIndexValue", "converted" };
+            for (int i = 0; i < columns.Length; i++)
+            {
+                columns[i].FieldName = fields[i];
+                columns[i].Name = "gridColumn" + fields[i];
+                columns[i].Visible = i > 1;
+                columns[i].VisibleIndex = i > 1 ? i - 2 : -1;
+            }
+            gridView1.Columns.AddRange(columns);
+            gridControl1.MainView = gridView1;
+            gridControl1.Name = "gridControl1";
+            gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemTimeEdit1, repositoryItemTimeEdit2, repositoryItemDateEdit1, repositoryItemImageComboBox1 });
+            gridView1.GridControl = gridControl1;
+            gridView1.Name = "gridView1";
+            gridView1.OptionsBehavior.Editable = false;
+
+            layoutControl1.Controls.AddRange(new Control[] { dateEditStart, dateEditStop, popupContainerEdit1, simpleButtonSearch, gridControl1, bttGenerateReport, simpleButtonRecalculate, bt_designerReport, simpleButtonConvert, simpleButtonExit, popupContainerControl1 });
+            layoutControl1.Dock = DockStyle.Fill;
+            layoutControl1.Name = "layoutControl1";
+            layoutControl1.Root = layoutControlGroup1;
+            layoutControlItem1.Control = dateEditStart;
+            layoutControlItem1.Name = "layoutControlItem1";
+            layoutControlItem2.Control = dateEditStop;
+            layoutControlItem2.Name = "layoutControlItem2";
+            layoutControlItem8.Control = popupContainerEdit1;
+            layoutControlItem8.Name = "layoutControlItem8";
+            layoutControlItem5.Control = simpleButtonSearch;
+            layoutControlItem5.Name = "layoutControlItem5";
+            layoutControlItem5.TextVisible = false;
+            layoutControlItem4.Control = gridControl1;
+            layoutControlItem4.Name = "layoutControlItem4";
+            layoutControlItem4.TextVisible = false;
+            layoutControlItem3.Control = bttGenerateReport;
+            layoutControlItem3.Name = "layoutControlItem3";
+            layoutControlItem3.TextVisible = false;
+            layoutControlItem10.Control = simpleButtonConvert;
+            layoutControlItem10.Name = "layoutControlItem10";
+            layoutControlItem10.TextVisible = false;
+            layoutControlItem7.Control = bt_designerReport;
+            layoutControlItem7.Name = "layoutControlItem7";
+            layoutControlItem7.TextVisible = false;
+            layoutControlItem9.Control = simpleButtonRecalculate;
+            layoutControlItem9.Name = "layoutControlItem9";
+            layoutControlItem9.TextVisible = false;
+            layoutControlItem6.Control = simpleButtonExit;
+            layoutControlItem6.Name = "layoutControlItem6";
+            layoutControlItem6.TextVisible = false;
+            layoutControlGroup1.Name = "layoutControlGroup1";
+            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem1, layoutControlItem2, layoutControlItem8, emptySpaceItem1, layoutControlItem5, layoutControlItem4, emptySpaceItem2, layoutControlItem3, layoutControlItem9, layoutControlItem10, layoutControlItem7, layoutControlItem6 });
+
+            groupControl1.Controls.Add(layoutControl1);
+            groupControl1.Dock = DockStyle.Fill;
+            groupControl1.Name = "groupControl1";
+            groupControl1.Text = "Hours per task";
+            Controls.Add(groupControl1);
+            Name = "ReportTaskManagement";
+            ((ISupportInitialize)treeList1).EndInit();
+            ((ISupportInitialize)layoutControl1).EndInit();
+            layoutControl1.ResumeLayout(false);
+            ResumeLayout(false);
         }
 
         /// <summary>

@@ -103,9 +103,55 @@ namespace Program.Tests
         public void TaskHoursPerEmployeeGivesTheHoursOfTheTasksChecked()
         {
             Parametro p = Start("reporttaskemployee");
-            Logic logic = Parametro.appLogic.Logic;
-            DataLayer.DataLayer db = logic.DbMethods;
             DateTime day = new DateTime(2026, 3, 4);
+            TwoTasksWorkedOn(Parametro.appLogic.Logic, day);
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ReportTaskEmployee);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                TreeList tasks = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                foreach (TreeListNode node in tasks.Nodes) tasks.SetNodeCheckState(node, CheckState.Checked);
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly 2 7", "Painting 3 7" }, listed.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["numberOfHours"] + " " + r["number"]).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void HoursPerTaskGivesEachTaskCheckedItsTimeOfTheDay()
+        {
+            Parametro p = Start("reporttaskmanagement");
+            DateTime day = new DateTime(2026, 3, 4);
+            TwoTasksWorkedOn(Parametro.appLogic.Logic, day);
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.TaskManagementReportTask);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                TreeList tasks = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                foreach (TreeListNode node in tasks.Nodes) tasks.SetNodeCheckState(node, CheckState.Checked);
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly 02:00:00 120", "Painting 03:00:00 180" }, listed.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["efectiveHours"] + " " + r["efectiveMinutes"]).OrderBy(n => n));
+        }
+
+        /// <summary>
+        /// Tasks 11 (Assembly) and 12 (Painting): an employee on a 9-18 schedule works on 11 from
+        /// 10:00 to 12:00 and on 12 from 14:00 to 17:00 on the day, which is recalculated.
+        /// </summary>
+        private static void TwoTasksWorkedOn(Logic logic, DateTime day)
+        {
+            DataLayer.DataLayer db = logic.DbMethods;
             string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
             db.addTaskManagementProfile("Production");
             db.addTaskManagementUnits("Pieces");
@@ -113,7 +159,6 @@ namespace Program.Tests
             string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
             foreach (string[] task in new[] { new[] { "11", "Assembly" }, new[] { "12", "Painting" } })
                 db.AddOrUpdateTaskManagement("-1", task[0], task[1], profile, 1, "", "", "", unit, 0, 0, 0, 0, costCenter, "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
-            // An employee on a 9-18 schedule works on task 11 from 10:00 to 12:00 and on 12 from 14:00 to 17:00.
             DateTime t = new DateTime(1900, 1, 1);
             string idSchedule = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Day"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)),
                 ("startEntryHour", t.AddHours(2)), ("stopEntryHour", t.AddMinutes(15)), ("startExitHour", t.AddHours(2)), ("stopExitHour", t.AddHours(4)),
@@ -130,20 +175,6 @@ namespace Program.Tests
             logic.Parameters.ParametersDto.AutomaticAnalyseMovs = true;
             logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
 
-            DataTable listed = null;
-            List<string> messages = new List<string>();
-            RunFormMain(p, messages, form =>
-            {
-                Control screen = form.OpenScreen(ListMenus.ReportTaskEmployee);
-                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
-                TreeList tasks = (TreeList)screen.Controls.Find("treeList1", true).Single();
-                foreach (TreeListNode node in tasks.Nodes) tasks.SetNodeCheckState(node, CheckState.Checked);
-                Click(screen, "simpleButtonSearch");
-                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
-            });
-
-            Assert.Empty(messages);
-            Assert.Equal(new[] { "Assembly 2 7", "Painting 3 7" }, listed.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["numberOfHours"] + " " + r["number"]).OrderBy(n => n));
         }
 
         #region FormMain
