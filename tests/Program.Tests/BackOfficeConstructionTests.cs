@@ -33,7 +33,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ConstructionsAddsTwoReadsOneBackAndRefusesOneWithoutName()
+        public void ConstructionsAddsTwoReadsOneBackAndRefusesOneWithoutNameAndARepeatedNumber()
         {
             Parametro p = Start("constructions");
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
@@ -46,7 +46,7 @@ namespace Program.Tests
             RunFormMain(p, messages, form =>
             {
                 Control screen = form.OpenScreen(ListMenus.Constructions);
-                foreach (string[] site in new[] { new[] { "1", "Bridge", "Porto" }, new[] { "2", "School", "Braga" }, new[] { "3", "", "Lisboa" } })
+                foreach (string[] site in new[] { new[] { "1", "Bridge", "Porto" }, new[] { "2", "School", "Braga" }, new[] { "3", "", "Lisboa" }, new[] { "1", "Tunnel", "Faro" } })
                 {
                     Click(screen, "simpleButtonNew");
                     Control detail = form.getDetailConstructionInstance();
@@ -62,8 +62,8 @@ namespace Program.Tests
                 readBack = form.getDetailConstructionInstance().Controls.Find("textEditConstructionPlace", true).Single().Text;
             });
 
-            // The list was empty when it opened; the third site has no name.
-            Assert.Equal(new[] { "No Construction found.", "Fill in the mandatory fields." }, messages);
+            // The list was empty when it opened; the third site has no name, the fourth the first's number.
+            Assert.Equal(new[] { "No Construction found.", "Fill in the mandatory fields.", "There is already a construction with this number." }, messages);
             Assert.Equal(new[] { "Bridge", "School" }, listed.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
             Assert.Equal("Braga", readBack);
             Assert.Equal(2, db.getAllConstructions(false).Rows.Count);
