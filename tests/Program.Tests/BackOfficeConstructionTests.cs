@@ -85,12 +85,13 @@ namespace Program.Tests
                 Control screen = form.OpenScreen(ListMenus.ConstructionsDevices);
                 TreeList devices = (TreeList)screen.Controls.Find("treeList1", true).Single();
                 TreeList constructions = (TreeList)screen.Controls.Find("treeListConstructions", true).Single();
-                devices.FocusedNode = devices.Nodes[0];
+                TreeListNode gateNode = devices.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("idDevices").ToString() == gate);
+                devices.FocusedNode = gateNode;
                 foreach (TreeListNode node in constructions.Nodes) constructions.SetNodeCheckState(node, CheckState.Checked);
                 Click(screen, "simpleButtonSave");
                 // Read back: the device focused again shows them checked.
                 devices.FocusedNode = null;
-                devices.FocusedNode = devices.Nodes[0];
+                devices.FocusedNode = gateNode;
                 checkedAgain = constructions.Nodes.Cast<TreeListNode>().Count(n => n.CheckState == CheckState.Checked);
             });
 
