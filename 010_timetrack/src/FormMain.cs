@@ -58,6 +58,7 @@ namespace time.track
             { ListMenus.Buzzer, "ShowAlarm" },
             { ListMenus.Constructions, "ShowConstruction" },
             { ListMenus.ConstructionsDevices, "DevicesConstruction" },
+            { ListMenus.CostCenter, "ShowCostCenter" },
             { ListMenus.ReportConstructionsCostCenter, "ReportConstructionsPerCostCenter" },
             { ListMenus.ReportConstructionsEmployees, "ReportEmployeesPerConstruction" },
             { ListMenus.TaskManagement, "ShowTaskManagement" },

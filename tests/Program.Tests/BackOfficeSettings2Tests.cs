@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using time.track;
+using time.track.framework;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The back office's remaining screens (cost centres, movements dashboard, workflow, about)
+    /// opened from FormMain, begun behind the licence gate as FormMainTests begins FormMain.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackOfficeSettings2Tests
+    {
+        /// <summary>The administrator data.sql gives (role Admin): he sees every cost centre.</summary>
+        private const string AdminUser = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
+
+        private readonly SqlServerFixture _sql;
+
+        public BackOfficeSettings2Tests(SqlServerFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void CostCentersEnterTwoTheSecondUnderTheFirstAndAnUnnamedOneIsRefused()
+        {
+            DataTable listed = null;
+            string refused = null, repeated = null;
+            RunFormMain("costcenters", form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.CostCenter);
+                Fill(screen, "textEditName", "Fabrica", "textEditDescription", "Producao", "textEditCode", "F1");
+                Click(screen, "simpleButtonSave");
+                string idFirst = ((DataTable)Find<GridControl>(screen, "gridControlCostCenter").DataSource).Select("name = 'Fabrica'")[0]["idCostCenter"].ToString();
+                Click(screen, "simpleButtonNew");
+                Fill(screen, "textEditName", "Pintura", "textEditCode", "F2");
+                Find<LookUpEdit>(screen, "lookUpEditParent").EditValue = idFirst;
+                Click(screen, "simpleButtonSave");
+
+                Click(screen, "simpleButtonNew");
+                Click(screen, "simpleButtonSave");
+                refused = Find<TextEdit>(screen, "textEditName").ErrorText;
+                Fill(screen, "textEditName", "Fabrica");
+                Click(screen, "simpleButtonSave");
+                repeated = Find<TextEdit>(screen, "textEditName").ErrorText;
+                listed = (DataTable)Find<GridControl>(screen, "gridControlCostCenter").DataSource;
+            });
+
+            // The default cost centre of data.sql is listed with them.
+            Assert.Equal(3, listed.Rows.Count);
+            DataRow[] read = Parametro.appLogic.Logic.DbMethods.GetAllCentrosCusto(AdminUser).Select("code IN ('F1', 'F2')", "code");
+            Assert.Equal(new[] { "Fabrica", "Pintura" }, read.Select(r => r["name"].ToString()));
+            Assert.Equal("Producao", read[0]["description"]);
+            Assert.Equal(read[0]["idCostCenter"], read[1]["idParent"]);
+            Assert.False(string.IsNullOrEmpty(refused));
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.TheNameForThisCostCenterAlreadyExists, repeated);
+        }
+
+        #region Helpers
+
+        private void RunFormMain(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
+        {
+            Assert.True(Licence.NeedToRegister());
+
+            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
+            appParameters.BrandAppName = "time.track";
+            appParameters.DefaultLookAndFeel = "The Bezier";
+            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
+            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
+            Parametro.appParameters = appParameters;
+            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(name)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
+            Assert.True(Parametro.LoadParametro());
+            Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser(AdminUser, "service", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+
+            List<string> messages = new List<string>();
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, a) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired).ToList())
+                    {
+                        messages.Add(BoxText(box));
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                };
+                try
+                {
+                    timer.Start();
+                    using (FormMain form = new FormMain(p))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        job(form);
+                        form.Close();
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "FormMain is waiting");
+            if (error != null)
+            {
+                throw new Exception("FormMain failed", error);
+            }
+            if (messagesShown != null)
+            {
+                messagesShown(messages);
+            }
+        }
+
+        private static T Find<T>(Control screen, string name) where T : Control
+        {
+            return Descendants(screen).OfType<T>().Single(c => c.Name == name);
+        }
+
+        /// <summary>Types values into the named editors (name, value, name, value...).</summary>
+        private static void Fill(Control screen, params string[] edits)
+        {
+            for (int i = 0; i < edits.Length; i += 2)
+            {
+                Control c = Descendants(screen).Single(d => d.Name == edits[i]);
+                if (c is SpinEdit) ((SpinEdit)c).Value = decimal.Parse(edits[i + 1]);
+                else ((BaseEdit)c).EditValue = edits[i + 1];
+            }
+            Application.DoEvents();
+        }
+
+        private static void Click(Control screen, string button)
+        {
+            Find<SimpleButton>(screen, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static string BoxText(Form box)
+        {
+            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(f => (string)f.GetValue(box)).FirstOrDefault(t => t != null && t != box.Text);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        #endregion
+    }
+}
