@@ -67,6 +67,31 @@ namespace Program.Tests
             Assert.Equal(time.track.logic.Resources.Localization.Resx.TheNameForThisCostCenterAlreadyExists, repeated);
         }
 
+        [Fact]
+        public void MovementsDashboardListsTodaysTwoPunchesNewestFirstAndFiltersByTerminal()
+        {
+            DataTable all = null, filtered = null;
+            RunFormMain("dashboard", form =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string idDepartment = db.addDepartment("", "Obras", "", "D1", "");
+                string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana Silva"), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", DateTime.Today.AddYears(-1)));
+                string idDevice = (string)LogicDatabase.Call(db, "addDevices", ("name", "Cais"), ("enable", true), ("number", 9), ("isTimeDevice", true));
+                db.addMoviment(DateTime.Today.AddHours(8), idEmployee, "5ff956ea-5919-43d4-98b9-b3d27ff32067", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", AdminUser, "", "0", true, true, false, true, 1);
+                db.addMoviment(DateTime.Today.AddHours(9), idEmployee, "5ff956ea-5919-43d4-98b9-b3d27ff32067", idDevice, "", AdminUser, "", "0", true, true, false, true, 1);
+
+                Control screen = form.OpenScreen(ListMenus.MovimentsDashboard);
+                all = (DataTable)Find<GridControl>(screen, "gridControlMovimentsDashboard").DataSource;
+                Find<CheckedComboBoxEdit>(screen, "checkedComboBoxEditDevices").EditValue = idDevice;
+                Click(screen, "simpleButtonRefresh");
+                filtered = (DataTable)Find<GridControl>(screen, "gridControlMovimentsDashboard").DataSource;
+            });
+
+            Assert.Equal(new[] { DateTime.Today.AddHours(9), DateTime.Today.AddHours(8) }, all.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["date"])));
+            Assert.Equal("Ana Silva", all.Rows[0]["name"]);
+            Assert.Equal("Cais", filtered.Rows.Cast<DataRow>().Single()["deviceName"]);
+        }
+
         #region Helpers
 
         private void RunFormMain(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
