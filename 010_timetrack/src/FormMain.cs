@@ -183,12 +183,28 @@ namespace time.track
                 node.Tag = menu;
                 treeViewMenu.Nodes.Add(node);
             }
+            TreeNode about = new TreeNode(Resx.About);
+            about.Name = "About";
+            treeViewMenu.Nodes.Add(about);
             treeViewMenu.EndUpdate();
         }
 
         private void treeViewMenu_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Node.Tag is ListMenus) OpenScreen((ListMenus)e.Node.Tag);
+            else if (e.Node.Name == "About") ShowAbout();
+        }
+
+        /// <summary>
+        /// The program's name, version and licence hardware id (the last entry of the menu).
+        /// </summary>
+        public void ShowAbout()
+        {
+            using (About about = new About())
+            {
+                about.StartPosition = FormStartPosition.CenterParent;
+                about.ShowDialog(this);
+            }
         }
 
         private void treeViewMenu_KeyDown(object sender, KeyEventArgs e)
@@ -196,6 +212,10 @@ namespace time.track
             if (e.KeyCode == Keys.Enter && treeViewMenu.SelectedNode != null && treeViewMenu.SelectedNode.Tag is ListMenus)
             {
                 OpenScreen((ListMenus)treeViewMenu.SelectedNode.Tag);
+            }
+            else if (e.KeyCode == Keys.Enter && treeViewMenu.SelectedNode != null && treeViewMenu.SelectedNode.Name == "About")
+            {
+                ShowAbout();
             }
         }
 

@@ -92,6 +92,31 @@ namespace Program.Tests
             Assert.Equal("Cais", filtered.Rows.Cast<DataRow>().Single()["deviceName"]);
         }
 
+        [Fact]
+        public void AboutOpensFromTheMenusLastEntryWithTheHardwareId()
+        {
+            string hardware = null;
+            RunFormMain("about", form =>
+            {
+                System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 };
+                close.Tick += (s, a) =>
+                {
+                    Form about = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is About);
+                    if (about == null) return;
+                    close.Stop();
+                    hardware = Find<LabelControl>(about, "labelControlHardwareID").Text;
+                    about.Close();
+                };
+                close.Start();
+                form.treeViewMenu.SelectedNode = form.treeViewMenu.Nodes.Cast<TreeNode>().Last();
+                typeof(FormMain).GetMethod("treeViewMenu_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form.treeViewMenu, new KeyEventArgs(Keys.Enter) });
+                close.Dispose();
+            });
+
+            Assert.NotNull(hardware);
+            Assert.Equal(Licence.GetHardwareID(), hardware);
+        }
+
         #region Helpers
 
         private void RunFormMain(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
