@@ -29,6 +29,7 @@ namespace time.track
         /// </summary>
         private static readonly Dictionary<ListMenus, string> menuScreens = new Dictionary<ListMenus, string>
         {
+            { ListMenus.Home, "WorkFlow" },
             { ListMenus.MovimentsDashboard, "MovimentsDashboard" },
             { ListMenus.EmployeesSchedule, "EmployeesSchedules" },
             { ListMenus.EmployeeSuperior, "EmployeesSuperior" },

@@ -117,6 +117,44 @@ namespace Program.Tests
             Assert.Equal(Licence.GetHardwareID(), hardware);
         }
 
+        [Fact]
+        public void HomeShowsTheWorkflowsItemsAndTheyOpenTheirScreens()
+        {
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Workflow.xml");
+            System.IO.File.WriteAllText(file, "<Workflow><Background Code=\"1\" Name=\"Home\"><Panel Code=\"1\" Name=\"Tables\">"
+                + "<Item Code=\"" + (int)ListMenus.CostCenter + "\" Name=\"CostCenter\" TextPT=\"Centros de custo\" />"
+                + "<Item Code=\"900\" Name=\"Structure\" Son=\"1\"><ItemSon Code=\"" + (int)ListMenus.Sectors + "\" Name=\"Sectors\" /></Item>"
+                + "</Panel></Background></Workflow>");
+            bool sonsHidden = false, sonsShown = false;
+            object first = null, second = null;
+            try
+            {
+                RunFormMain("home", form =>
+                {
+                    Control home = form.OpenScreen(ListMenus.Home);
+                    sonsHidden = !Find<Control>(home, "sons900").Visible;
+                    Assert.Equal("Centros de custo", Find<SimpleButton>(home, "item" + (int)ListMenus.CostCenter).Text);
+                    Click(home, "item" + (int)ListMenus.CostCenter);
+                    first = form.xtraTabControlMain.SelectedTabPage.Tag;
+                    form.xtraTabControlMain.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)home.Parent;
+                    Application.DoEvents();
+                    Click(home, "item900");
+                    sonsShown = Find<Control>(home, "sons900").Visible;
+                    Click(home, "item" + (int)ListMenus.Sectors);
+                    second = form.xtraTabControlMain.SelectedTabPage.Tag;
+                });
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+
+            Assert.True(sonsHidden);
+            Assert.True(sonsShown);
+            Assert.Equal(ListMenus.CostCenter, first);
+            Assert.Equal(ListMenus.Sectors, second);
+        }
+
         #region Helpers
 
         private void RunFormMain(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
