@@ -29,6 +29,7 @@ namespace time.track
         /// </summary>
         private static readonly Dictionary<ListMenus, string> menuScreens = new Dictionary<ListMenus, string>
         {
+            { ListMenus.Home, "WorkFlow" },
             { ListMenus.MovimentsDashboard, "MovimentsDashboard" },
             { ListMenus.EmployeesSchedule, "EmployeesSchedules" },
             { ListMenus.EmployeeSuperior, "EmployeesSuperior" },
@@ -58,6 +59,7 @@ namespace time.track
             { ListMenus.Buzzer, "ShowAlarm" },
             { ListMenus.Constructions, "ShowConstruction" },
             { ListMenus.ConstructionsDevices, "DevicesConstruction" },
+            { ListMenus.CostCenter, "ShowCostCenter" },
             { ListMenus.ReportConstructionsCostCenter, "ReportConstructionsPerCostCenter" },
             { ListMenus.ReportConstructionsEmployees, "ReportEmployeesPerConstruction" },
             { ListMenus.TaskManagement, "ShowTaskManagement" },
@@ -182,12 +184,28 @@ namespace time.track
                 node.Tag = menu;
                 treeViewMenu.Nodes.Add(node);
             }
+            TreeNode about = new TreeNode(Resx.About);
+            about.Name = "About";
+            treeViewMenu.Nodes.Add(about);
             treeViewMenu.EndUpdate();
         }
 
         private void treeViewMenu_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Node.Tag is ListMenus) OpenScreen((ListMenus)e.Node.Tag);
+            else if (e.Node.Name == "About") ShowAbout();
+        }
+
+        /// <summary>
+        /// The program's name, version and licence hardware id (the last entry of the menu).
+        /// </summary>
+        public void ShowAbout()
+        {
+            using (About about = new About())
+            {
+                about.StartPosition = FormStartPosition.CenterParent;
+                about.ShowDialog(this);
+            }
         }
 
         private void treeViewMenu_KeyDown(object sender, KeyEventArgs e)
@@ -195,6 +213,10 @@ namespace time.track
             if (e.KeyCode == Keys.Enter && treeViewMenu.SelectedNode != null && treeViewMenu.SelectedNode.Tag is ListMenus)
             {
                 OpenScreen((ListMenus)treeViewMenu.SelectedNode.Tag);
+            }
+            else if (e.KeyCode == Keys.Enter && treeViewMenu.SelectedNode != null && treeViewMenu.SelectedNode.Name == "About")
+            {
+                ShowAbout();
             }
         }
 
