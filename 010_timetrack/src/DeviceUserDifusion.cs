@@ -388,6 +388,8 @@ namespace time.track
             int number = 1;
             foreach (DataRow row in devices.Rows)
             {
+                // The software's own device (its manual movements) is no terminal, as in the portal's lists
+                if (row["idDevices"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa") continue;
                 allDevices.Rows.Add(number++, row["name"].ToString(), row["ipAddress"].ToString(), row["port"] == DBNull.Value ? 0 : Convert.ToInt32(row["port"]),
                     row["password"] == DBNull.Value ? 0 : Convert.ToInt32(row["password"]), row["deviceTimeZone"] == DBNull.Value ? 0 : Convert.ToInt32(row["deviceTimeZone"]),
                     row["idDevices"].ToString(), null, DBNull.Value, "", Convert.ToBoolean(row["isGPRS"] == DBNull.Value ? false : row["isGPRS"]) ? "Y" : "N", row["fleetImei"].ToString());

@@ -429,6 +429,8 @@ namespace time.track
 			gridLookUpEditModel.Properties.DisplayMember = "name";
 
 			devices = logic.DbMethods.getAllDevices();
+			// The software's own device (its manual movements) is no terminal: the portal's lists leave it out too
+			foreach (DataRow own in devices.Select("idDevices = '1b427d1e-48e0-43b4-b960-30020af78eaa'")) devices.Rows.Remove(own);
 			devices.Columns.Add("typeName", typeof(string));
 			foreach (DataRow row in devices.Rows)
 			{
