@@ -99,6 +99,8 @@ namespace time.track
             this.simpleButtonClose.Click += this.simpleButtonClose_Click;
             this.simpleButtonChooseLocation.Click += this.simpleButtonChooseLocation_Click;
             this.simpleButtonExport.Click += this.simpleButtonExport_Click;
+            this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click;
+            this.Load += this.SAPImportDepartments_Load;
             this.Controls.Add(this.layoutControl1);
             this.Name = "SAPImportDepartments";
             this.Size = new System.Drawing.Size(900, 600);

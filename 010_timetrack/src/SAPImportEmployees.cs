@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -28,7 +29,7 @@ namespace time.track
         /// </summary>
         private Integration_SAP patternForm;
         private DataTable result;
-        private readonly time.track.logic.SAP sap;
+        private readonly time.track.logic.SAP sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -64,7 +65,6 @@ namespace time.track
             InitializeComponent();
             InitializeLanguageResource();
             this.main = main;
-            this.sap = time.track.logic.SAP.getInstance(main.database);
         }
 
         /// <summary>
@@ -99,19 +99,27 @@ namespace time.track
         private void SAPImportEmployees_Load(object sender, EventArgs e)
         {
             this.textEditFilePath.Text = GlobalClass.path;
-            // Both dates are now and the third argument is null, the same call Refresh and
-            // importDataTable make.
-            result = sap.fillEmployeesData(DateTime.Now, DateTime.Now, null);
+            Refresh();
+        }
+
+        /// <summary>
+        /// Overrides Control.Refresh, so every Refresh call reads the SAP file again.
+        /// </summary>
+        public override void Refresh()
+        {
+            // The SAP file named by the path is read; a folder or a blank path keeps the rows shown.
+            if (!File.Exists(textEditFilePath.Text)) return;
+            result = sap.importFileEmployees(textEditFilePath.Text);
             gridControl1.DataSource = result;
         }
 
         /// <summary>
-        /// Overrides Control.Refresh, so every Refresh call queries the database again.
+        /// The file's rows are shown and imported.
         /// </summary>
-        public override void Refresh()
+        private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
-            result = sap.fillEmployeesData(DateTime.Now, DateTime.Now, null);
-            gridControl1.DataSource = result;
+            Refresh();
+            if (result != null) importDataTable(result, true);
         }
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
@@ -139,7 +147,7 @@ namespace time.track
                 GlobalClass.path = this.textEditFilePath.Text;
                 GlobalClass.path = ExcelHelperMethods.verifyPath(GlobalClass.path); 
                 // Hyphens stand in for colons, which Windows file names can't contain.
-                GlobalClass.filePath = this.textEditFilePath.Text + @"\ImportSAPEmployees_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx";
+                GlobalClass.filePath = Path.Combine(GlobalClass.path, "ImportSAPEmployees_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx");
 
                 DataTable dtInput = (DataTable)this.gridControl1.DataSource;
                 if (dtInput.Rows.Count > 0)
@@ -173,11 +181,11 @@ namespace time.track
                 string p_path = GlobalClass.filePath;
                 gridControl1.DataSource = result;
                 CustomExportHelper.newExportEmployeesSAP(this.gridControl1, p_path, 13, "", "", 1, "SAPImportEmployeesNew", false, false);
-                MsgBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information, FormStartPosition.CenterScreen, GetMsgBoxStyle(), GetMsgBoxStyle(), 2000);
+                XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
             {
-                MsgBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+                XtraMessageBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
             }
         }
 
@@ -236,37 +244,16 @@ namespace time.track
         }
 
         /// <summary>
-        /// Returns user.import's result, or 0 if anything throws, so 0 can't tell a failure apart
+        /// Returns the import's result, or 0 if anything throws, so 0 can't tell a failure apart
         /// from that method returning 0.
         /// </summary>
         public int importDataTable(DataTable dtResult, bool warning)
         {
             try
             {
-                // Defaults are loaded first so that every field copied below takes the current
-                // stored value.
-                loadDefVal(time.track.logic.Database.getInstance());
-
-                user.user_id = def_ID_USER;
-                user.password = def_PASS_USER;
-                user.department_id = def_ID_DPRT;
-                user.is_employee = def_IS_EMPLOYEE;
-                user.is_manager = def_IS_MANAGER;
-                user.is_executive = def_IS_EXECUTIVE;
-                user.is_administrator = def_IS_ADMINISTRATOR;
-                user.is_self_service = def_IS_SELF_SERVICE;
-                user.is_workflow = def_IS_WORKFLOW;
-                user.shift_status = def_SHIFT_STATUS;
-                user.is_eu_only = def_IS_EU_ONLY;
-                user.is_hr_only = def_IS_HR_ONLY;
-
-                user.is_ldap = def_IS_LDAP;
-
-                int res = user.import(main.database, dtResult, warning);
-
-                // Reloads after the import so that the grid shows the new employees.
-                result = sap.fillEmployeesData(DateTime.Now, DateTime.Now, null);
-                gridControl1.DataSource = result;
+                // The employees of the file are written by their RH number (SAP's import of the
+                // employee file); with warning, the user is asked before existing ones are replaced.
+                int res = sap.importDataTableEmployees(dtResult, warning);
 
                 return res;
 
@@ -275,24 +262,6 @@ namespace time.track
             {
                 return 0;
             }
-        }
-
-        /// <summary>
-        /// Reads TBL_ORG_PARAMETERS for the integration whose code is the trimmed SubClass. Only
-        /// the integer id enters the SQL.
-        /// </summary>
-        private string getTxtIntegration()
-        {
-            string plan = new Integration_SAP().MainForm.SubClass;
-            string text = "";
-
-            time.track.logic.Integration integrationPlan = new time.track.logic.Integration(time.track.logic.Database.getInstance());
-            int idp = integrationPlan.IDByCode(plan.Trim());
-            String sql = "";
-
-            sql = "SELECT TBL_ORG_PARAMETERS FROM TBL_INTEGRATION WHERE ID_INTEGRATION = " + idp.ToString();
-            text = time.track.logic.Database.getInstance().ExecuteScalarSQL(sql);
-            return text;
         }
 
         protected override void Dispose(bool disposing)

@@ -93,6 +93,8 @@ namespace time.track
             this.simpleButtonClose.Click += this.simpleButtonClose_Click;
             this.simpleButtonChooseLocation.Click += this.simpleButtonChooseLocation_Click;
             this.simpleButtonExport.Click += this.simpleButtonExport_Click;
+            this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click;
+            this.Load += this.SAPImportEmployeesDepartments_Load;
             this.Controls.Add(this.layoutControl1);
             this.Name = "SAPImportEmployeesDepartments";
             this.Size = new System.Drawing.Size(900, 600);

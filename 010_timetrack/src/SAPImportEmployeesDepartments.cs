@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -28,7 +29,7 @@ namespace time.track
         /// </summary>
         private Integration_SAP patternForm;
         private DataTable result;
-        private readonly time.track.logic.SAP sap;
+        private readonly time.track.logic.SAP sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -63,7 +64,6 @@ namespace time.track
             InitializeComponent();
             InitializeLanguageResource();
             this.main = main;
-            this.sap = time.track.logic.SAP.getInstance(main.database);
 
         }
 
@@ -103,18 +103,27 @@ namespace time.track
             this.gridColumnNumber.OptionsColumn.FixedWidth = true;
             this.gridColumnCode.VisibleIndex = -1;
             this.textEditFilePath.Text = GlobalClass.path;
-            result = sap.fillEmployeesDepartmentsData();
+            Refresh();
+        }
+
+        /// <summary>
+        /// Overrides Control.Refresh, so every Refresh call reads the SAP file again.
+        /// </summary>
+        public override void Refresh()
+        {
+            // The SAP file named by the path is read; a folder or a blank path keeps the rows shown.
+            if (!File.Exists(textEditFilePath.Text)) return;
+            result = sap.importFileEmployeesDepartment(textEditFilePath.Text);
             gridControl1.DataSource = result;
         }
 
         /// <summary>
-        /// Overrides Control.Refresh, so a Refresh call reloads from the database instead of only
-        /// repainting.
+        /// The file's rows are shown and imported.
         /// </summary>
-        public override void Refresh()
+        private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
-            result = sap.fillEmployeesDepartmentsData();
-            gridControl1.DataSource = result;
+            Refresh();
+            if (result != null) sap.importDataTableEmployeesDepartment(result);
         }
 
         private void simpleButtonClose_Click(object sender, EventArgs e)
@@ -144,7 +153,7 @@ namespace time.track
                 GlobalClass.path = this.textEditFilePath.Text;
                 GlobalClass.path = ExcelHelperMethods.verifyPath(GlobalClass.path); ;
                 // Hyphens in the time because Windows file names can't hold colons.
-                GlobalClass.filePath = this.textEditFilePath.Text + @"\ImportSAPEmployeesDepartments_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx";
+                GlobalClass.filePath = Path.Combine(GlobalClass.path, "ImportSAPEmployeesDepartments_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx");
 
                 DataTable dtInput = (DataTable)this.gridControl1.DataSource;
 
@@ -179,11 +188,11 @@ namespace time.track
                 string p_path = GlobalClass.filePath;
                 gridControl1.DataSource = result;
                 CustomExportHelper.newExportEmployeesDepartmentsSAP(this.gridControl1, p_path, 11, "", "", 1, "SAPImportEmployeesDepartments", false, false);
-                MsgBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information, FormStartPosition.CenterScreen, GetMsgBoxStyle(), GetMsgBoxStyle(), 2000);
+                XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
             {
-                MsgBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+                XtraMessageBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
             }
         }
 
@@ -230,24 +239,6 @@ namespace time.track
                 Console.WriteLine(e.Message);
             }
             return null;
-        }
-
-        /// <summary>
-        /// Reads TBL_ORG_PARAMETERS for the integration matching the trimmed SubClass code. Only
-        /// the integer id is put into the SQL.
-        /// </summary>
-        private string getTxtIntegration()
-        {
-            string plan = new Integration_SAP().MainForm.SubClass;
-            string text = "";
-
-            time.track.logic.Integration integrationPlan = new time.track.logic.Integration(time.track.logic.Database.getInstance());
-            int idp = integrationPlan.IDByCode(plan.Trim());
-            String sql = "";
-
-            sql = "SELECT TBL_ORG_PARAMETERS FROM TBL_INTEGRATION WHERE ID_INTEGRATION = " + idp.ToString();
-            text = time.track.logic.Database.getInstance().ExecuteScalarSQL(sql);
-            return text;
         }
 
         protected override void Dispose(bool disposing)
