@@ -41,6 +41,20 @@ namespace time.track
             foreach (Control child in control.Controls) applyResourceToObject(child, culture);
         }
 
+        /// <summary>
+        /// A state image of the SAP screens' trees: a check box drawn in the state given (checked,
+        /// unchecked; flat for the root).
+        /// </summary>
+        public static System.Drawing.Image stateImage(ButtonState state)
+        {
+            System.Drawing.Bitmap image = new System.Drawing.Bitmap(16, 16);
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
+            {
+                ControlPaint.DrawCheckBox(graphics, 1, 1, 14, 14, state);
+            }
+            return image;
+        }
+
         public static RepositoryItemCheckEdit createRepositoryItemCheckEdit()
         {
             return new RepositoryItemCheckEdit();
@@ -115,6 +129,16 @@ namespace time.track
         }
 
         public static void newExportEmployeesDepartmentsSAP(GridControl grid, string path, int columns, string title, string subtitle, int sheet, string name, bool landscape, bool header)
+        {
+            grid.ExportToXlsx(path);
+        }
+
+        public static void newExportEmployeesIDSAP(GridControl grid, string path, int columns, string title, string subtitle, int sheet, string name, bool landscape, bool header)
+        {
+            grid.ExportToXlsx(path);
+        }
+
+        public static void newExportExtraHoursSAP(GridControl grid, string path, DateTime start, DateTime stop, int columns, string title, string subtitle, int sheet, string name, bool landscape, bool header)
         {
             grid.ExportToXlsx(path);
         }

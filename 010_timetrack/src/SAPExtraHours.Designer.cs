@@ -36,6 +36,9 @@ namespace time.track
             this.treeListColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumnNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.imageCollection1.Images.Add(GlobalClass.stateImage(System.Windows.Forms.ButtonState.Checked));
+            this.imageCollection1.Images.Add(GlobalClass.stateImage(System.Windows.Forms.ButtonState.Normal));
+            this.imageCollection1.Images.Add(GlobalClass.stateImage(System.Windows.Forms.ButtonState.Flat));
             this.gridColumnId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();

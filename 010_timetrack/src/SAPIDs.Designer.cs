@@ -32,6 +32,9 @@ namespace time.track
             this.treeListColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumnNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.imageCollection1.Images.Add(GlobalClass.stateImage(System.Windows.Forms.ButtonState.Checked));
+            this.imageCollection1.Images.Add(GlobalClass.stateImage(System.Windows.Forms.ButtonState.Normal));
+            this.imageCollection1.Images.Add(GlobalClass.stateImage(System.Windows.Forms.ButtonState.Flat));
             this.gridColumnId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -149,6 +152,7 @@ namespace time.track
             this.simpleButtonClose.Click += this.simpleButtonClose_Click;
             this.simpleButtonChooseLocation.Click += this.simpleButtonChooseLocation_Click;
             this.simpleButtonExport.Click += this.simpleButtonExport_Click;
+            this.Load += this.SAPIDs_Load;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.layoutControl1);
             this.Name = "SAPIDs";

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -25,7 +26,7 @@ namespace time.track
         private ArrayList selectedDepartments;
         private ArrayList selectedEmployees;
         private DataTable result;
-        private readonly time.track.logic.SAP sap;
+        private readonly time.track.logic.SAP sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -71,7 +72,6 @@ namespace time.track
             InitializeComponent();
             InitializeLanguageResource();
             this.main = main;
-            this.sap = time.track.logic.SAP.getInstance(main.database);
 
             // FillTree reads this list for each node's CHECK value, so it must exist before Load.
             selectedDepartments = new ArrayList();
@@ -94,6 +94,8 @@ namespace time.track
         {
             InitializeComponent();
             InitializeLanguageResource();
+            this.main = Application.OpenForms.OfType<FormMain>().FirstOrDefault();
+            selectedDepartments = new ArrayList();
             if (TimeTrackControlMain.GetPrivilege("Export SAP IDs") == "V")
             {
                 this.simpleButtonExport.Visible = true;
@@ -150,7 +152,7 @@ namespace time.track
             // Root with ID -1 and Type 3. LoadChildNodes skips ID -1, and ischeckedtree cascades
             // from a checked Type 3.0 node.
             TreeListNode treeListNode1 = this.treeList1.AppendNode(new
-            object[] { Convert.ToInt32(-1), 3, "root", "", this.selectedDepartments.Contains(-1) }, null);
+            object[] { "-1", 3, "root", "", this.selectedDepartments.Contains(-1) }, null);
             treeListNode1.ImageIndex = 2;
             treeListNode1.SelectImageIndex = 2;
 
@@ -189,7 +191,7 @@ namespace time.track
             if (node.GetValue(0).ToString() != "-1")
             {
                 Department child = new Department();
-                child.load(main.database, Convert.ToInt32(node.GetValue(0).ToString()));
+                child.load(main.database, node.GetValue(0).ToString());
 
                 foreach (Office worker in child.offices(main.database))
                 {
@@ -262,7 +264,7 @@ namespace time.track
                 // export then shows the generic error.
                 if (node != null && node["Type"] != null && node["Type"].ToString() != "-1")
                 {
-                    result = Office.getIdListExportByParentId(main.database, Convert.ToInt32(node["ID"]));
+                    result = Office.getIdListExportByParentId(main.database, node["ID"].ToString());
                     if (result.Rows.Count > 0)
                     {
                         gridControl1.DataSource = result;
@@ -339,6 +341,41 @@ namespace time.track
         }
 
         /// <summary>
+        /// Checks a node (its state image and its CHECK value).
+        /// </summary>
+        private void selectChild(TreeListNode node)
+        {
+            node.StateImageIndex = 0;
+            node.ImageIndex = node.StateImageIndex;
+            node.SelectImageIndex = node.ImageIndex;
+            node.SetValue("CHECK", true);
+        }
+
+        /// <summary>
+        /// Unchecks a node.
+        /// </summary>
+        private void RemoveChild(TreeListNode node)
+        {
+            node.StateImageIndex = 1;
+            node.ImageIndex = node.StateImageIndex;
+            node.SelectImageIndex = node.ImageIndex;
+            node.SetValue("CHECK", false);
+        }
+
+        /// <summary>
+        /// The IDs of the nodes checked (departments, employees or the root).
+        /// </summary>
+        private ArrayList GetSelectedDepartments()
+        {
+            selectedDepartments = new ArrayList();
+            foreach (TreeListNode row in treeList1.GetNodeList())
+            {
+                if (true.Equals(row["CHECK"])) selectedDepartments.Add(row["ID"].ToString());
+            }
+            return selectedDepartments;
+        }
+
+        /// <summary>
         /// Same query as Refresh: employees of the selected departments.
         /// </summary>
         void treeList1_ColumnChanged(object sender, EventArgs e)
@@ -348,7 +385,7 @@ namespace time.track
             departments = GetSelectedDepartments();
 
             // Stored in the field the export thread binds to the grid.
-            result = sap.getEmployees(departments);
+            result = Office.getIdListExport(main.database, departments);
             gridControl1.DataSource = result;
         }
 
@@ -360,7 +397,7 @@ namespace time.track
             ArrayList departments = new ArrayList();
             departments = GetSelectedDepartments();
 
-            result = sap.getEmployees(departments);
+            result = Office.getIdListExport(main.database, departments);
             gridControl1.DataSource = result;
         }
 
@@ -394,7 +431,7 @@ namespace time.track
                 GlobalClass.path = this.textEditFilePath.Text;
                 GlobalClass.path = ExcelHelperMethods.verifyPath(GlobalClass.path);
                 // Hyphens in the time because colons aren't allowed in Windows file names.
-                GlobalClass.filePath = this.textEditFilePath.Text + @"\ExportSAPID_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx";
+                GlobalClass.filePath = System.IO.Path.Combine(GlobalClass.path, "ExportSAPID_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx");
                 // A local copy, so another click that rewrites GlobalClass.filePath doesn't change
                 // this export's target.
                 string path = GlobalClass.filePath;
@@ -428,11 +465,11 @@ namespace time.track
             {
                 gridControl1.DataSource = result;
                 CustomExportHelper.newExportEmployeesIDSAP(this.gridControl1, p_path, 15, "", "", 1, "SAPIDs", false, false);
-                MsgBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information, FormStartPosition.CenterScreen, GetMsgBoxStyle(), GetMsgBoxStyle(), 2000);
+                XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
             {
-                MsgBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+                XtraMessageBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
             }
         }
 

@@ -69,6 +69,93 @@ namespace Program.Tests
             Assert.Equal(departments[0], data.GetEmployeeFromRHNumber("00000103").Rows[0]["idDepartment"].ToString());
         }
 
+        [Fact]
+        public void IdsExportWritesTheDepartmentsEmployeesAndRefusesAnEmptyList()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapids_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string[] refused = null;
+            RunOperation("sapids", 3, (hub, screen) =>
+            {
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                refused = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+                // The department picked in the tree (focused, space pressed): its employees are listed.
+                DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
+                tree.FocusedNode = tree.GetNodeList().Single(n => "Sales".Equals(n["Name"]));
+                typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+                WaitForExport(folder);
+            }, () =>
+            {
+                string sales = Parametro.appLogic.Logic.DbMethods.addDepartment("", "Sales", "", "D1", "");
+                AddEmployee("00000101", sales);
+                AddEmployee("00000102", sales);
+                AddEmployee("00000103");
+            });
+
+            Assert.Equal(new[] { "Error! Please try again." }, refused);
+            string sheet = ReadSheet(Directory.GetFiles(folder, "ExportSAPID_*.xlsx").Single());
+            Directory.Delete(folder, true);
+            Assert.Contains("Employee 00000101", sheet);
+            Assert.Contains("Employee 00000102", sheet);
+            Assert.DoesNotContain("Employee 00000103", sheet);
+        }
+
+        /// <summary>
+        /// Waits for the export thread's file in the folder, then answers its message box.
+        /// </summary>
+        private static void WaitForExport(string folder)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                Application.DoEvents();
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null && Directory.GetFiles(folder).Length > 0)
+                {
+                    box.Invoke(new Action(() => box.DialogResult = DialogResult.OK));
+                    return;
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// The texts of an xlsx file's sheets.
+        /// </summary>
+        private static string ReadSheet(string file)
+        {
+            using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+            {
+                OfficeOpenXml.ExcelWorksheet sheet = package.Workbook.Worksheets.First();
+                return string.Join("|", sheet.Cells[sheet.Dimension.Address].Select(c => c.Text));
+            }
+        }
+
+        /// <summary>
+        /// Runs the action, answering the message boxes it shows from a timer inside their loop; gives back their texts.
+        /// </summary>
+        private static string[] AnswerBoxes(Action action)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, a) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add(box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
+                            .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            return texts.ToArray();
+        }
+
         /// <summary>
         /// A record of SAP's employee file: 888 characters, the number at 16 and the name at 24.
         /// </summary>

@@ -712,7 +712,7 @@ namespace DevExpress.XtraTreeList
             tree.AfterExpand += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(true); RefreshStateImage(n); } };
             tree.AfterCollapse += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(false); RefreshStateImage(n); } };
             tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) tree.SelectedNode = e.Node; };
-            tree.MouseClick += (s, e) => OnMouseClick(e);
+            tree.MouseClick += (s, e) => { TreeListHitInfo hit = CalcHitInfo(e.Location); if (hit.HitInfoType == HitInfoType.StateImage && StateImageClick != null) StateImageClick(this, new GetStateImageEventArgs(hit.Node, hit.Node.StateImageIndex)); OnMouseClick(e); };
             tree.MouseDown += (s, e) => OnMouseDown(e);
             tree.MouseUp += (s, e) => OnMouseUp(e);
             tree.MouseMove += (s, e) => OnMouseMove(e);
@@ -770,6 +770,9 @@ namespace DevExpress.XtraTreeList
         }
 
         public event GetStateImageEventHandler GetStateImage;
+        public event GetStateImageEventHandler StateImageClick;
+        /// <summary>A column shown, hidden or moved.</summary>
+        public event EventHandler ColumnChanged;
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterCheckNode;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -992,6 +995,7 @@ namespace DevExpress.XtraTreeList
         internal void OnColumnsChanged()
         {
             foreach (TreeListNode n in GetNodeList()) n.UpdateText();
+            if (ColumnChanged != null) ColumnChanged(this, EventArgs.Empty);
         }
 
         /// <summary>The text of a node: its visible columns' values (all columns' when none is visible).</summary>
