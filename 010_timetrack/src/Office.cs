@@ -94,6 +94,32 @@ namespace time.track
             return result;
         }
 
+        /// <summary>
+        /// The overtime between two dates of the employees under the entries given
+        /// (SAP.getExtraHours): id, number, name, date, numberHours and extraHoursCode.
+        /// </summary>
+        public static DataTable getExtraHoursExport(DataLayer.DataLayer database, System.DateTime start, System.DateTime stop, IEnumerable ids)
+        {
+            SAP sap = new SAP(Parametro.appLogic.Logic);
+            DataTable result = new DataTable();
+            result.Columns.Add("id", typeof(string));
+            result.Columns.Add("number", typeof(string));
+            result.Columns.Add("name", typeof(string));
+            result.Columns.Add("date", typeof(System.DateTime));
+            result.Columns.Add("numberHours", typeof(string));
+            result.Columns.Add("extraHoursCode", typeof(string));
+            foreach (string idEmployee in employees(database, ids))
+            {
+                DataTable employee = database.getEmployee(idEmployee, true);
+                foreach (DataRow row in sap.getExtraHours(idEmployee, start, stop).Rows)
+                {
+                    result.Rows.Add(employee.Rows[0]["rhEmployeeNumber"].ToString(), employee.Rows[0]["number"].ToString(), employee.Rows[0]["name"].ToString(),
+                        System.Convert.ToDateTime(row["date"]), row["quantity"].ToString(), row["code"].ToString());
+                }
+            }
+            return result;
+        }
+
         public static DataTable getIdListExportByParentId(DataLayer.DataLayer database, string id)
         {
             return getIdListExport(database, new[] { id });

@@ -178,6 +178,7 @@ namespace time.track
             this.simpleButtonClose.Click += this.simpleButtonClose_Click;
             this.simpleButtonChooseLocation.Click += this.simpleButtonChooseLocation_Click;
             this.simpleButtonExport.Click += this.simpleButtonExport_Click;
+            this.Load += this.SAPExtraHours_Load;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.layoutControl1);
             this.Name = "SAPExtraHours";

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -25,7 +26,7 @@ namespace time.track
         private ArrayList selectedDepartments;
         private ArrayList selectedEmployees;
         private DataTable result;
-        private readonly time.track.logic.SAP sap;
+        private readonly time.track.logic.SAP sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
         private readonly FormMain main;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -77,7 +78,6 @@ namespace time.track
             InitializeComponent();
             InitializeLanguageResource();
             this.main = main;
-            this.sap = time.track.logic.SAP.getInstance(main.database);
 
             // FillTree reads this list to set each node's CHECK value, so it must exist before
             // Load runs.
@@ -102,6 +102,8 @@ namespace time.track
         {
             InitializeComponent();
             InitializeLanguageResource();
+            this.main = Application.OpenForms.OfType<FormMain>().FirstOrDefault();
+            selectedDepartments = new ArrayList();
             if (TimeTrackControlMain.GetPrivilege("Export SAP import extra hours") == "V")
             {
                 this.simpleButtonExport.Visible = true;
@@ -163,7 +165,7 @@ namespace time.track
             // Root node with ID -1 and Type 3. LoadChildNodes stops at ID -1, and ischeckedtree
             // cascades only from a checked node whose Type equals 3.0.
             TreeListNode treeListNode1 = this.treeList1.AppendNode(new
-            object[] { Convert.ToInt32(-1), 3, "root","", this.selectedDepartments.Contains(-1) }, null);
+            object[] { "-1", 3, "root","", this.selectedDepartments.Contains(-1) }, null);
             treeListNode1.ImageIndex = 2;
             treeListNode1.SelectImageIndex = 2;
 
@@ -204,7 +206,7 @@ namespace time.track
             if (node.GetValue(0).ToString() != "-1")
             {
                 Department child = new Department();
-                child.load(main.database, Convert.ToInt32(node.GetValue(0).ToString()));
+                child.load(main.database, node.GetValue(0).ToString());
 
                 foreach (Office worker in child.offices(main.database))
                 {
@@ -280,7 +282,7 @@ namespace time.track
                 // error.
                 if (node != null && node["Type"] != null && node["Type"].ToString() != "-1")
                 {
-                    result = Office.getIdListExportByParentId(main.database, Convert.ToInt32(node["ID"]));
+                    result = Office.getExtraHoursExport(main.database, dateEditStart.DateTime, dateEditStop.DateTime, new[] { node["ID"].ToString() });
                     if (result.Rows.Count > 0)
                     {
                         gridControl1.DataSource = result;
@@ -358,6 +360,41 @@ namespace time.track
         }
 
         /// <summary>
+        /// Checks a node (its state image and its CHECK value).
+        /// </summary>
+        private void selectChild(TreeListNode node)
+        {
+            node.StateImageIndex = 0;
+            node.ImageIndex = node.StateImageIndex;
+            node.SelectImageIndex = node.ImageIndex;
+            node.SetValue("CHECK", true);
+        }
+
+        /// <summary>
+        /// Unchecks a node.
+        /// </summary>
+        private void RemoveChild(TreeListNode node)
+        {
+            node.StateImageIndex = 1;
+            node.ImageIndex = node.StateImageIndex;
+            node.SelectImageIndex = node.ImageIndex;
+            node.SetValue("CHECK", false);
+        }
+
+        /// <summary>
+        /// The IDs of the nodes checked (departments, employees or the root).
+        /// </summary>
+        private ArrayList GetSelectedDepartments()
+        {
+            selectedDepartments = new ArrayList();
+            foreach (TreeListNode row in treeList1.GetNodeList())
+            {
+                if (true.Equals(row["CHECK"])) selectedDepartments.Add(row["ID"].ToString());
+            }
+            return selectedDepartments;
+        }
+
+        /// <summary>
         /// Same query as the Refresh button: overtime between the two dates for the selected
         /// departments.
         /// </summary>
@@ -368,7 +405,7 @@ namespace time.track
             departments = GetSelectedDepartments();
 
             // Kept in a field because the export thread binds the grid to it again.
-            result = sap.getExportExtraHoursByIDList(dateEditStart.DateTime, dateEditStop.DateTime, departments);
+            result = Office.getExtraHoursExport(main.database, dateEditStart.DateTime, dateEditStop.DateTime, departments);
             gridControl1.DataSource = result;
         }
 
@@ -380,7 +417,7 @@ namespace time.track
             ArrayList departments = new ArrayList();
             departments = GetSelectedDepartments();
 
-            result = sap.getExportExtraHoursByIDList(dateEditStart.DateTime, dateEditStop.DateTime, departments);
+            result = Office.getExtraHoursExport(main.database, dateEditStart.DateTime, dateEditStop.DateTime, departments);
             gridControl1.DataSource = result;
         }
 
@@ -415,7 +452,7 @@ namespace time.track
                 GlobalClass.path = ExcelHelperMethods.verifyPath(GlobalClass.path);
                 // The time part uses hyphens because Windows file names can't contain colons. The
                 // seconds keep exports made in different seconds apart.
-                GlobalClass.filePath = this.textEditFilePath.Text + @"\ExportSAPExtraHours_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx";
+                GlobalClass.filePath = System.IO.Path.Combine(GlobalClass.path, "ExportSAPExtraHours_" + DateTime.Now.ToString("dd.MM.yyyy_HH-mm-ss") + ".xlsx");
                 // Copied to a local before the thread starts, so a later export click that changes
                 // GlobalClass.filePath doesn't redirect this export.
                 string path = GlobalClass.filePath;
@@ -455,11 +492,11 @@ namespace time.track
                 // The helper gets the grid and the dates as they are when it runs, not as they
                 // were at the click.
                 CustomExportHelper.newExportExtraHoursSAP(this.gridControl1, p_path, dateEditStart.DateTime, dateEditStop.DateTime, 9, "TBL_EMPLOYEES_ERP = @dateFrom", "", 1, "SAPExtraHours", false, false);
-                MsgBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information, FormStartPosition.CenterScreen, GetMsgBoxStyle(), GetMsgBoxStyle(), 2000);
+                XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
             {
-                MsgBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
+                XtraMessageBox.Show(Thread.CurrentThread.CurrentUICulture.Name.Equals("hr-HR") ? "Greška! Pokušajte ponovno." : "Error! Please try again.");
             }
         }
 

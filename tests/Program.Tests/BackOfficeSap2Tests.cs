@@ -101,6 +101,36 @@ namespace Program.Tests
             Assert.DoesNotContain("Employee 00000103", sheet);
         }
 
+        [Fact]
+        public void ExtraHoursExportWritesTheDepartmentsOvertime()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapextra_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            RunOperation("sapextrahours", 4, (hub, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31);
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
+                tree.FocusedNode = tree.GetNodeList().Single(n => "Sales".Equals(n["Name"]));
+                typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+                WaitForExport(folder);
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                db.AddExtraHours(new DateTime(2026, 3, 2), "1.5", "", AddEmployee("00000101", sales), "", new DateTime(2026, 3, 2));
+                db.AddExtraHours(new DateTime(2026, 3, 9), "2", "", AddEmployee("00000102", sales), "", new DateTime(2026, 3, 9));
+            });
+
+            string sheet = ReadSheet(Directory.GetFiles(folder, "ExportSAPExtraHours_*.xlsx").Single());
+            Directory.Delete(folder, true);
+            Assert.Contains("Employee 00000101", sheet);
+            Assert.Contains("Employee 00000102", sheet);
+            Assert.Contains("1.5", sheet);
+        }
+
         /// <summary>
         /// Waits for the export thread's file in the folder, then answers its message box.
         /// </summary>
