@@ -325,6 +325,27 @@ namespace time.track
             page.Dispose();
         }
 
+        /// <summary>
+        /// Opens a report's preview form as a page of its own, titled with the report's name.
+        /// </summary>
+        public void OpenReport(Form preview, string text, XtraMdiTabPageLogic.Style style)
+        {
+            XtraTabPage page = new XtraTabPage(text);
+            preview.TopLevel = false;
+            preview.FormBorderStyle = FormBorderStyle.None;
+            preview.Dock = DockStyle.Fill;
+            page.Controls.Add(preview);
+            xtraTabControlMain.TabPages.Add(page);
+            xtraTabControlMain.SelectedTabPage = page;
+            preview.Show();
+        }
+
+        /// <summary>
+        /// Tables the report screens share: "selectedEmployeesNew", the employees picked for a report
+        /// elsewhere (none: each screen's tree chooses).
+        /// </summary>
+        public readonly System.Data.DataSet dataSet = new System.Data.DataSet { Tables = { new System.Data.DataTable("selectedEmployeesNew") } };
+
         #endregion
 
         #region Constructor

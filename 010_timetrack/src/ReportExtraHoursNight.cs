@@ -320,7 +320,7 @@ namespace time.track
 
 				for (int i = 0; i < selectedDepartmentsName.Count; i++)
 				{
-					popupContainerEdit1.EditValue = popupContainerEdit1.EditValue +
+					popupContainerEdit1.EditValue = popupContainerEdit1.EditValue.ToString() +
 						selectedDepartmentsName[i];
 				}
 			}
@@ -691,12 +691,12 @@ namespace time.track
 				var footerReportExtraHoursNight = new ReportExtraHoursNightModel();
 
 				// Rows are read through the view, so the report follows the grid's current sorting
-				// and filtering. EmpId is parsed from the display text, not the raw value.
+				// and filtering. EmpId (the employee's key) is read from the display text.
 				for(int i = 0; i < gridView1.RowCount; i++)
 				{
 					ReportExtraHoursNight.Add(new ReportExtraHoursNightModel
 					{
-						EmpId = Convert.ToInt32(gridView1.GetRowCellDisplayText(i, "EmpId")),
+						EmpId = gridView1.GetRowCellDisplayText(i, "EmpId"),
 						EmpNumber = gridView1.GetRowCellValue(i, "EmpNumber").ToString(),
 						EmpName = gridView1.GetRowCellValue(i, "EmpName").ToString(),
 						EmpDep = gridView1.GetRowCellValue(i, "EmpDep").ToString(),

@@ -117,6 +117,9 @@ namespace Reporting
                 // totals and fills their trailing blank days.
                 PresencesAbsences = pLogic.DbMethods.GetWorkResume(
                     searchStart, searchStop, "", idEmployeeslist, false, false, false, false, false, false);
+                // The query orders by day; the loop reads each employee's days together.
+                PresencesAbsences.DefaultView.Sort = "emplName, idEmployee, date";
+                PresencesAbsences = PresencesAbsences.DefaultView.ToTable();
 
                 string currentEmployeeId = "";
                 // pLastFullDate is the first day not yet written for the current employee. The gap
@@ -409,10 +412,10 @@ namespace Reporting
                             pTotalMeal++;
 
                         DateTime pHoursTime;
-                        // packageHours is in minutes. A nonzero value goes to either the positive
-                        // or the negative hour-bank column, and in that case the daytime extra and
-                        // the rest and holiday columns are left blank for the day.
-                        int packageHoursTime = Convert.ToInt32(ClockingsRow["packageHours"]);
+                        // The day's hour bank (hoursPackage, a time from 1900-01-01) in minutes. A nonzero
+                        // value goes to either the positive or the negative hour-bank column, and in that
+                        // case the daytime extra and the rest and holiday columns are left blank for the day.
+                        int packageHoursTime = ClockingsRow["hoursPackage"] == DBNull.Value ? 0 : (int)(Convert.ToDateTime(ClockingsRow["hoursPackage"]) - new DateTime(1900, 1, 1)).TotalMinutes;
                         if (packageHoursTime > 0) {
                             TimeSpan packageHoursTimeSpan = TimeSpan.FromMinutes(packageHoursTime);
                             pPackageHoursPositiveTxt = packageHoursTimeSpan.ToString("hh\\:mm");
