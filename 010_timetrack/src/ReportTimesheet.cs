@@ -26,16 +26,15 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            simpleButtonSearch.Text = main.resourceManager.GetString("Search", main.culture);
 
             treeList1.HorzScrollVisibility = DevExpress.XtraTreeList.ScrollVisibility.Never;
             treeList1.ShowHorzLines = false;
 
-            treeList1.Root.SetValue(treeListColumnName, main.resourceManager.GetString("all", main.culture));
+            treeList1.Root.SetValue(treeListColumnName, main.resourceManager.GetString("All", main.culture));
 
-            // The dates are set on the editors, but searchStop is not, so the first tree fill
-            // compares lastWorkday with DateTime.MinValue.
-            dateEditStart.DateTime = Helper.getMonthPeriod(DateTime.Now).Start;
-            dateEditStop.DateTime = Helper.getMonthPeriod(DateTime.Now).End;
+            dateEditStart.DateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            dateEditStop.DateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1);
             fillDepartmentEmployeesTree();
             gridControl1.DataSource = null;
             selectedEmployees = null;
@@ -61,29 +60,47 @@ namespace time.track
             treeList1.ExpandAll();
             treeList1.ClearNodes();
 
-            // Only active departments whose label matches 'Assiduité' appear. The LIKE has no
-            // wildcard, so it behaves as an equality test under the database collation.
-            DataTable department = new LogicBll().doSelect("select id, name from departments where state = 1 and label like 'Assiduité' order by name asc");
-            for (int i = 0; i < department.Rows.Count; i++)
+            // The departments the user may see with their employees, all checked.
+            ReportEmployeesTree.Fill(main, treeList1);
+            foreach (TreeListNode d in treeList1.Nodes)
             {
-                TreeListNode d = treeList1.AppendNode(new object[] { department.Rows[i]["id"], "d", department.Rows[i]["name"] }, (TreeListNode)null);
-                d.CheckState = CheckState.Checked;
-
-                DataTable employee = new LogicBll().doSelect("select id, lastWorkday, name from employees where state = 1 and iddepartment = @0 order by name", department.Rows[i]["id"]);
-                for (int j = 0; j < employee.Rows.Count; j++)
-                {
-                    // An employee is kept when lastWorkday is null or strictly after searchStop.
-                    // Equal dates are excluded.
-                    if (employee.Rows[j]["lastWorkday"] is DBNull || ((DateTime)employee.Rows[j]["lastWorkday"]).Subtract(searchStop).TotalDays > 0)
-                    {
-                        TreeListNode e = treeList1.AppendNode(new object[] { employee.Rows[j]["id"], "e", employee.Rows[j]["name"] }, d);
-                        e.CheckState = CheckState.Checked;
-                    }
-                }
+                ReportEmployeesTree.Check(d, true);
             }
             treeList1.ExpandAll();
-            popupContainerEdit1.Text = main.resourceManager.GetString("all", main.culture);
+            popupContainerEdit1.Text = main.resourceManager.GetString("All", main.culture);
         }
+        /// <summary>
+        /// Reads the timesheet of the checked employees between the dates into the grid. With
+        /// recalculate, their days are recalculated first.
+        /// </summary>
+        void searchPersonelFilss(bool recalculate)
+        {
+            isAction = false;
+            searchStart = dateEditStart.DateTime.Date;
+            searchStop = dateEditStop.DateTime.Date;
+            buildSelectedEmployeesList();
+            if (selectedIdEmployees.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
+            if (recalculate)
+                main.logicLayer.Core.RecalcData(null, "", searchStart, searchStop, false, true, new System.Collections.ArrayList(selectedIdEmployees));
+
+            Reporting.logicReportTimesheet.ConsultData(main.logicLayer, selectedIdEmployees, searchStart, searchStop, ref result, ref selectedEmployees);
+            gridControl1.DataSource = result;
+            isAction = true;
+        }
+
+        /// <summary>
+        /// Checks a node with all below it, or unchecks it when it was checked.
+        /// </summary>
+        void checkNode(TreeListNode node)
+        {
+            if (node != null)
+                ReportEmployeesTree.Check(node, node.CheckState != CheckState.Checked);
+        }
+
         private void toggleSelectAllEmployees(DevExpress.XtraTreeList.Nodes.TreeListNode department)
         {
         }

@@ -54,9 +54,9 @@ namespace Reporting
 
 			selectedEmployees = new DataTable();
 			selectedEmployees.Columns.Add("idEmployee", System.Type.GetType("System.String"));
-			// This is Int32 here but String in `result`. The summary row adds `rhEmployeeNumber`
-			// as a string, so it must be convertible to an integer, or be empty.
-			selectedEmployees.Columns.Add("rhEmployeeNumber", System.Type.GetType("System.Int32"));
+			// A string, as in `result`: the summary row adds `rhEmployeeNumber` as a string, which
+			// may be empty.
+			selectedEmployees.Columns.Add("rhEmployeeNumber", System.Type.GetType("System.String"));
 			selectedEmployees.Columns.Add("name", System.Type.GetType("System.String"));
 			selectedEmployees.Columns.Add("profession", System.Type.GetType("System.String"));
 			selectedEmployees.Columns.Add("professionDescription", System.Type.GetType("System.String"));
@@ -127,7 +127,7 @@ namespace Reporting
 						emplName = dtResume.Rows[i]["emplName"].ToString();
 						department = dtResume.Rows[i]["depName"].ToString();
 						rhEmployeeNumber = dtResume.Rows[i]["rhEmployeeNumber"].ToString();
-						schedule = dtResume.Rows[i]["schedule"].ToString();
+						schedule = dtResume.Rows[i]["scheduleName"].ToString();
 						DateTime startOfDay = Convert.ToDateTime(dtResume.Rows[i]["startOfDay"]);
 						DateTime endOfDay = Convert.ToDateTime(dtResume.Rows[i]["endOfDay"]);
 						DateTime Date = Convert.ToDateTime(dtResume.Rows[i]["date"]);
@@ -437,12 +437,12 @@ namespace Reporting
 						} 
 						#endregion
 
-						DateTime minWorkHours = Convert.ToDateTime(dtResume.Rows[i]["minWorkHours"]);
+						DateTime minWorkHours = Convert.ToDateTime(dtResume.Rows[i]["expectedWorkHours"]);
 						DateTime efectiveWorkHours = Convert.ToDateTime(dtResume.Rows[i]["efectiveWorkHours"]);
 						string expectedHours = Utils.DateTimeToStringOnlyHourAbbreviated(minWorkHours);
 						string efectiveHours = Utils.DateTimeToStringOnlyHourAbbreviated(efectiveWorkHours);
-						bool efectiveWorkHoursManual = Convert.ToBoolean(dtResume.Rows[i]["efectiveWorkHoursManual"]);
-						string plusEfectiveWorkHours = Utils.DateTimeToStringOnlyHourAbbreviated(Convert.ToDateTime(dtResume.Rows[i]["efectiveWorkHoursManualValue"]));
+						bool efectiveWorkHoursManual = dtResume.Rows[i]["efectiveWorkHoursManual"] as bool? == true;
+						string plusEfectiveWorkHours = Utils.DateTimeToStringOnlyHourAbbreviated(dtResume.Rows[i]["efectiveWorkHoursManualValue"] as DateTime? ?? DateTime.MinValue);
 
 						#region extraHours
 						// When the record's extra hours are approved as a whole, the stored
@@ -450,7 +450,7 @@ namespace Reporting
 						// the approved detail lines.
 						string extraHours = dtResume.Rows[i]["extraHoursToDisplay"].ToString();
 
-						if (!Convert.ToBoolean(dtResume.Rows[i]["extraHoursAproved"]))
+						if (dtResume.Rows[i]["extraHoursAproved"] as bool? != true)
 						{
 							extraHours = "00:00";
 							DataTable dtExtraHoursDetails = pLogic.DbMethods.GetWorkResumeExtraHoursDetails(idWorkResume);
@@ -462,7 +462,7 @@ namespace Reporting
 								DateTime differenceTimeValue = DateTime.Now.Date;
 								foreach (DataRow dr in dtExtraHoursDetails.Rows)
 								{
-									if (Convert.ToBoolean(dr["extraHoursApproved"]))
+									if (dr["extraHoursAproved"] as bool? == true)
 									{
 										DateTime extraHoursTemp = Convert.ToDateTime(dr["extraHours"]);
 										// Whole seconds are added too, and are dropped later
@@ -572,7 +572,7 @@ namespace Reporting
 						string extraHoursDto = Utils.DateTimeToStringOnlyHourAbbreviated(Convert.ToDateTime(dtResume.Rows[i]["extraHours"]));
 						string lateTime = Utils.DateTimeToStringOnlyHourAbbreviated(Convert.ToDateTime(dtResume.Rows[i]["lateTime"]));
 
-						string workInformationName = dtResume.Rows[i]["workInformationName"].ToString();
+						// The day's work information name (read here once, shown nowhere) is in no table of the work resume.
 
 						string absenceDescription = dtResume.Rows[i]["absenceDescription"].ToString();
 						bool bypassTolerance = false;
@@ -656,7 +656,7 @@ namespace Reporting
                                     // Approval is checked on the current day's row, not on the
                                     // month row `dr`. Which branch runs is therefore the same for
                                     // every month row.
-                                    if (!Convert.ToBoolean(dtResume.Rows[i]["extraHoursAproved"]))
+                                    if (dtResume.Rows[i]["extraHoursAproved"] as bool? != true)
                                     {
                                         // Each month row triggers a separate detail query, so the
                                         // number of queries grows with the day of the month.
@@ -668,7 +668,7 @@ namespace Reporting
                                                 DateTime differenceTimeValue = DateTime.Now.Date;
                                                 foreach (DataRow dr2 in dtExtraHoursDetails.Rows)
                                                 {
-                                                    if (Convert.ToBoolean(dr2["extraHoursApproved"]))
+                                                    if (dr2["extraHoursAproved"] as bool? == true)
                                                     {
                                                         DateTime extraHoursTemp = Convert.ToDateTime(dr2["extraHours"]);
                                                         differenceTimeValue = differenceTimeValue.AddHours(extraHoursTemp.Hour).AddMinutes(extraHoursTemp.Minute).AddSeconds(extraHoursTemp.Second);

@@ -118,6 +118,9 @@ namespace DevExpress.XtraReports.UI
 
         public string DisplayName { get; set; }
 
+        /// <summary>Whether the preview offers the export commands (the stand-in's preview always does).</summary>
+        public bool ShowExportOptions { get; set; }
+
         public ExportOptions ExportOptions
         {
             get { return exportOptions; }
