@@ -373,6 +373,7 @@ namespace time.track
             // recalculating.
             dateEditStart.DateTime = DateTime.Now;
             dateEditStop.DateTime = DateTime.Now;
+            ReportEmployeesTree.Fill(main, treeList1);
             this.populateEmployeesTree();
         }
 
@@ -386,8 +387,8 @@ namespace time.track
             if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
             {
                 XtraMessageBox.Show(this.LookAndFeel, this,
-                                tools.GetResourceByName("REPORTPARAMSINVALIDCOMPARISONDATE"),
-                                tools.GetResourceByName("MSGCONECTING"),
+                                GeneralUtils.GetResourceByName("REPORTPARAMSINVALIDCOMPARISONDATE"),
+                                GeneralUtils.GetResourceByName("MSGCONECTING"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return;
@@ -410,8 +411,8 @@ namespace time.track
             if (selEmployee == "")
             {
                 XtraMessageBox.Show(this.LookAndFeel, this,
-                                time.track.util.tools.GetResourceByName("REPORTPARAMSINVALID"),
-                                time.track.util.tools.GetResourceByName("MSGERRORCONECTING"),
+                                GeneralUtils.GetResourceByName("REPORTPARAMSINVALID"),
+                                GeneralUtils.GetResourceByName("MSGERRORCONECTING"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -425,7 +426,7 @@ namespace time.track
                 {
                     foreach (DataRow dr in fe.getDepartments().Rows)
                     {
-                        departmetIDS = departmetIDS + "," + dr["DepartmentId"].ToString();
+                        departmetIDS = departmetIDS + "," + dr["idDepartment"].ToString();
                     }
                     //add  comma before the  Id
                     ids = "," + fe.getEmployeesByDepartmentByIDS(departmetIDS);
@@ -438,10 +439,11 @@ namespace time.track
                     if (ids.Substring(0, 1) == ",")
                         ids = ids.Substring(1, ids.Length - 1);
 
-                nodes = this.treeList1.FindNodes(node => node.Checked && Equals(node.GetValue(this.treeListColumnId), -1));
+                // The employees' nodes (ReportEmployeesTree: Type "e", Id = the employee's id).
+                nodes = this.treeList1.FindNodes(node => node.Checked && Equals(node.GetValue(this.treeListColumnType), "e"));
                 foreach (TreeListNode n in nodes)
                 {
-                    ids = ids + "," + n.GetValue(this.treeListColumnNumber).ToString();
+                    ids = ids + "," + n.GetValue(this.treeListColumnId).ToString();
                 }
                 ids = ids.Replace("'", "");
                 // An empty id list after the group and employee passes stops here with a message
@@ -449,8 +451,8 @@ namespace time.track
                 if (ids == "")
                 {
                     XtraMessageBox.Show(this.LookAndFeel, this,
-                                time.track.util.tools.GetResourceByName("REPORTPARAMSINVALID"),
-                                time.track.util.tools.GetResourceByName("MSGERRORCONECTING"),
+                                GeneralUtils.GetResourceByName("REPORTPARAMSINVALID"),
+                                GeneralUtils.GetResourceByName("MSGERRORCONECTING"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
@@ -478,7 +480,7 @@ namespace time.track
                 s.Append("- Source: " + ex.Source + Environment.NewLine);
                 s.Append("- Procedure: " + ex.TargetSite + Environment.NewLine);
                 s.Append("- Trace: " + ex.StackTrace + Environment.NewLine + Environment.NewLine);
-                log.errorLog(s.ToString());
+                Shared.Log.Error(s.ToString(), ex);
             }
 
             try
@@ -488,9 +490,8 @@ namespace time.track
 
                 // Captions for the first two grid columns always come from the "ES" resources,
                 // whatever language is in use.
-                ResourceStringDictionary rsd = new ResourceStringDictionary("ES");
-                this.gridView1.Columns[0].Caption = rsd.resources["GRILLFIRSTNAME"].ToString();
-                this.gridView1.Columns[1].Caption = rsd.resources["GRILLLELASTNAME"].ToString();
+                this.gridView1.Columns[0].Caption = GeneralUtils.GetResourceByName("GRILLFIRSTNAME");
+                this.gridView1.Columns[1].Caption = GeneralUtils.GetResourceByName("GRILLLELASTNAME");
 
                 this.gridControl1.DataSource = this.result;
             }
@@ -503,7 +504,7 @@ namespace time.track
 
         private void bt_designerReport_Click(object sender, EventArgs e)
         {
-            String path = FormMain.appPath + time.track.util.tools.GetResourceByName("REPPATH");
+            String path = FormMain.appPath + GeneralUtils.GetResourceByName("REPPATH");
 
             String typeDoc = "Reporte de Horas Extras(Todos)";
 
@@ -540,18 +541,19 @@ namespace time.track
 
         private void designPanel_DesignerLoaded(object c, DesignerLoadedEventArgs e)
         {
-            ReportDesigner rd = (ReportDesigner)c;
+            XRDesignPanel rd = e.DesignPanel;
             
 
-            // Fills the "Date" and "Filter" labels on the first page only. Controls with those
+            // Fills the "Date" and "Filter" labels of the layout's bands. Controls with those
             // names must be XRLabel.
-            foreach (XRControl control in rd.PreviewControl.PrintingSystem.Document.Pages[0].Controls)
+            foreach (Band band in rd.Report.Bands)
+            foreach (XRControl control in band.Controls)
             {
                 if (control.Name == "Date") { ((XRLabel)control).Text = " " + dateEditStart.DateTime.ToString("dd-MM-yyyy") + " - " + dateEditStop.DateTime.ToString("dd-MM-yyyy"); }
                 else if (control.Name == "Filter") { ((XRLabel)control).Text = popupContainerEdit1.Text; }
             }
 
-            rd.DataSource = result;
+            rd.Report.DataSource = result;
         }
         private void designPanel_ClosingForm(object c, CancelEventArgs e)
         {
@@ -561,12 +563,12 @@ namespace time.track
 
             try
             {
-                ReportDesigner rd = (ReportDesigner)c;
+                XRDesignPanel rd = (XRDesignPanel)c;
                 if (rd.Report != null)
                 {
                     if (Logic.isRule)
                     {
-                        rd.SaveLayout(); 
+                        rd.SaveReport(); 
 
                         rd.Dispose();
 
@@ -577,7 +579,7 @@ namespace time.track
                         if (XtraMessageBox.Show("Se perderán todos los cambios ocurridos,\n¿está seguro que desea cerrar?",
                             "Mensaje confirmatorio", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                         {
-                            rd.SaveLayout();
+                            rd.SaveReport();
 
                             rd.Dispose();
 
@@ -592,7 +594,7 @@ namespace time.track
                 s.Append("- Source: " + ic.Source + Environment.NewLine);
                 s.Append("- Procedure: " + ic.TargetSite + Environment.NewLine);
                 s.Append("- Trace: " + ic.StackTrace + Environment.NewLine + Environment.NewLine);
-                log.errorLog(s.ToString());
+                Shared.Log.Error(s.ToString(), ic);
                 e.Cancel = false;
             }
             finally
