@@ -59,7 +59,7 @@ namespace time.track
             // Rebuilt in populateEmployeesTree with the same single "id" column. It holds the ids
             // of checked employee nodes.
             this.selectedEmployees = new DataTable("employee");
-            this.selectedEmployees.Columns.Add("id", typeof(int));
+            this.selectedEmployees.Columns.Add("id", typeof(string));
             this.selectedEmployeesName = new ArrayList();
             selectedDepartmentsName = new ArrayList();
         }
@@ -117,6 +117,7 @@ namespace time.track
             // pickers start on the same day.
             dateEditStart.DateTime = DateTime.Now.Subtract(DateTime.Now.TimeOfDay);
             dateEditStop.DateTime = DateTime.Now.Subtract(DateTime.Now.TimeOfDay);
+            ReportEmployeesTree.Fill(main, treeList1);
             this.populateEmployeesTree();
         }
         
@@ -136,8 +137,8 @@ namespace time.track
             if (dxErrorProvider1.HasErrors || selEmployee == "")
             {
                 XtraMessageBox.Show(this.LookAndFeel, this,
-                               time.track.util.tools.GetResourceByName("REPORTPARAMSINVALID"),
-                               time.track.util.tools.GetResourceByName("ERRORLABEL"),
+                               GeneralUtils.GetResourceByName("REPORTPARAMSINVALID"),
+                               GeneralUtils.GetResourceByName("ERRORLABEL"),
                                MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -146,7 +147,9 @@ namespace time.track
             // inside the range.
             this.stop = new DateTime(this.dateEditStop.DateTime.Year, this.dateEditStop.DateTime.Month, this.dateEditStop.DateTime.Day, 23, 59, 59);
 
-            gridControl1.DataSource = result;
+            // The extra hours of the employees chosen in the period (the screen has no other
+            // button for them).
+            simpleButtonRecalculate_Click(sender, e);
         }
 
         #region Tree List Events
@@ -200,12 +203,12 @@ namespace time.track
             this.collectEmployees(ref foldersList, ref employeesList, this.treeList1.Nodes[0].Nodes);
 
             this.selectedEmployees = new DataTable("employee");
-            this.selectedEmployees.Columns.Add("id", typeof(int));
+            this.selectedEmployees.Columns.Add("id", typeof(string));
             foreach (TreeListNode n in employeesList)
             {
                 // employeesList holds only type "D" nodes, so every collected node adds its id to
                 // the table.
-                if ((n.GetValue(this.treeListColumnType) == null) || (n.GetValue(this.treeListColumnType).Equals("D")))
+                if (n.GetValue(this.treeListColumnType).Equals("e"))
                 {
                     this.selectedEmployees.Rows.Add(new object[] { n.GetValue(this.treeListColumnId) });
                 }
@@ -224,13 +227,13 @@ namespace time.track
         {
             foreach (TreeListNode node in nodes)
             {
-                if ((CheckState)node.GetValue(this.treeListColumnId) == CheckState.Checked)
+                if (node.CheckState == CheckState.Checked)
                 {
-                    if (node.GetValue(this.treeListColumnType) == null)
+                    if (node.GetValue(this.treeListColumnType).Equals("d"))
                     {
                         folderL.Add(node);
                     }
-                    else if (node.GetValue(this.treeListColumnType).Equals("D"))
+                    else if (node.GetValue(this.treeListColumnType).Equals("e"))
                     {
                         employeesL.Add(node);
                     }
@@ -258,13 +261,13 @@ namespace time.track
                 {
                     if ((name.Equals(node.GetValue(this.treeListColumnName)) || name.Equals(node.GetValue(this.treeListColumnType))))
                     {
-                        if ((string)node.GetValue(this.treeListColumnType) == null)
+                        if (node.GetValue(this.treeListColumnType).Equals("d"))
                         {
                             this.applyNodeState(node, true);
                         }
                         else
                         {
-                            node.SetValue(this.treeListColumnId, CheckState.Checked);
+                            node.CheckState = CheckState.Checked;
                         }
                         return true;
                     }
@@ -276,13 +279,13 @@ namespace time.track
             {
                 if ((name.Equals(this.treeList1.Nodes[(int)index].GetValue(this.treeListColumnName)) || name.Equals(this.treeList1.Nodes[(int)index].GetValue(this.treeListColumnType))))
                 {
-                    if (((string)this.treeList1.Nodes[(int)index].GetValue(this.treeListColumnType)) == null)
+                    if (this.treeList1.Nodes[(int)index].GetValue(this.treeListColumnType).Equals("d"))
                     {
                         this.applyNodeState(this.treeList1.Nodes[(int)index], true);
                     }
                     else
                     {
-                        this.treeList1.Nodes[(int)index].SetValue(this.treeListColumnId, CheckState.Checked);
+                        this.treeList1.Nodes[(int)index].CheckState = CheckState.Checked;
                     }
                     return true;
                 }
@@ -333,13 +336,13 @@ namespace time.track
         private String getDescriptionNode(TreeListNode node)
         {
             String result = "";
-            if (((CheckState)node.GetValue(this.treeListColumnId)) == CheckState.Checked)
+            if (node.CheckState == CheckState.Checked)
             {
-                if (((string)node.GetValue(this.treeListColumnType)) == null)
+                if (node.GetValue(this.treeListColumnType).Equals("d"))
                 {
                     this.selectedDepartmentsName.Add(new object[] { node.Id, node.GetValue(this.treeListColumnName).ToString() });
                 }
-                else if (((string)node.GetValue(this.treeListColumnType)).Equals("D"))
+                else if (node.GetValue(this.treeListColumnType).Equals("e"))
                 {
                     this.selectedEmployeesName.Add(new object[] { node.Id, node.GetValue(this.treeListColumnName).ToString() });
                 }
@@ -443,7 +446,7 @@ namespace time.track
                 TreeListNode node = treeList1.Selection[0];
                 // isAction is held true only while the state change runs.
                 isAction = true;
-                this.applyNodeState(node, (object)node.GetValue(0) == null || (CheckState)node.GetValue(0) != CheckState.Checked);
+                this.applyNodeState(node, node.CheckState != CheckState.Checked);
                 isAction = false;
 
                 popupContainerEdit1.Text = this.getDescription();
@@ -479,15 +482,15 @@ namespace time.track
         /// </summary>
         private void applyNodeState(TreeListNode node, bool setChecked)
         {
-            if ((string)node.GetValue(this.treeListColumnNumber) != null)
+            if (node.GetValue(this.treeListColumnType).Equals("e"))
             {
                 if (setChecked)
                 {
-                    node.SetValue(this.treeListColumnId, (CheckState.Checked));
+                    node.CheckState = CheckState.Checked;
                 }
                 else
                 {
-                    node.SetValue(this.treeListColumnId, CheckState.Unchecked);
+                    node.CheckState = CheckState.Unchecked;
                 }
             }
             else
@@ -557,7 +560,7 @@ namespace time.track
                 s.Append("- Source: " + ex.Source + Environment.NewLine);
                 s.Append("- Procedure: " + ex.TargetSite + Environment.NewLine);
                 s.Append("- Trace: " + ex.StackTrace + Environment.NewLine + Environment.NewLine);
-                log.errorLog(s.ToString());
+                Shared.Log.Error(s.ToString());
             }
         }
 
@@ -573,8 +576,8 @@ namespace time.track
             if (dateEditStart.DateTime.Date > dateEditStop.DateTime.Date)
             {
                 XtraMessageBox.Show(this.LookAndFeel, this,
-                                tools.GetResourceByName("REPORTPARAMSINVALIDCOMPARISONDATE"),
-                                tools.GetResourceByName("MSGCONECTING"),
+                                GeneralUtils.GetResourceByName("REPORTPARAMSINVALIDCOMPARISONDATE"),
+                                GeneralUtils.GetResourceByName("MSGCONECTING"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // This early return happens before isAction is restored, so the flag stays true.
@@ -596,8 +599,8 @@ namespace time.track
             if (dxErrorProvider1.HasErrors || selEmployee == "")
             {
                 XtraMessageBox.Show(this.LookAndFeel, this,
-                                time.track.util.tools.GetResourceByName("REPORTPARAMSINVALID"),
-                                time.track.util.tools.GetResourceByName("MSGERRORCONECTING"),
+                                GeneralUtils.GetResourceByName("REPORTPARAMSINVALID"),
+                                GeneralUtils.GetResourceByName("MSGERRORCONECTING"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -613,7 +616,7 @@ namespace time.track
                     foreach (DataRow dr in fe.getDepartments().Rows)
                     {
                         // Each department adds a leading comma, e.g. ids 3 and 8 give ",3,8".
-                        departmetIDS = departmetIDS + "," + dr["DepartmentId"].ToString();
+                        departmetIDS = departmetIDS + "," + dr["idDepartment"].ToString();
                     }
                     //add  comma before the  Id
                     ids = "," + fe.getEmployeesByDepartmentByIDS(departmetIDS);
@@ -626,11 +629,11 @@ namespace time.track
                     if (ids.Substring(0, 1) == ",")
                         ids = ids.Substring(1, ids.Length - 1);
 
-                // Checked nodes whose Id is -1 contribute their Number value to the list.
-                nodes = this.treeList1.FindNodes(node => node.Checked && Equals(node.GetValue(this.treeListColumnId), -1));
+                // Checked employees' nodes (ReportEmployeesTree: Type "e") contribute their Id.
+                nodes = this.treeList1.FindNodes(node => node.Checked && Equals(node.GetValue(this.treeListColumnType), "e"));
                 foreach (TreeListNode n in nodes)
                 {
-                    ids = ids + "," + n.GetValue(this.treeListColumnNumber).ToString();
+                    ids = ids + "," + n.GetValue(this.treeListColumnId).ToString();
                 }
                 // Single quotes are removed from the finished id list before it is passed on.
                 ids = ids.Replace("'", "");
@@ -645,7 +648,7 @@ namespace time.track
                 s.Append("- Source: " + ex.Source + Environment.NewLine);
                 s.Append("- Procedure: " + ex.TargetSite + Environment.NewLine);
                 s.Append("- Trace: " + ex.StackTrace + Environment.NewLine + Environment.NewLine);
-                log.errorLog(s.ToString());
+                Shared.Log.Error(s.ToString());
             }
 
             try
@@ -666,7 +669,7 @@ namespace time.track
         {
             // The layout file name comes from the ReportType row whose description equals typeDoc
             // exactly. If no row matches, indexing it throws.
-            String path = FormMain.appPath + time.track.util.tools.GetResourceByName("REPPATH");
+            String path = FormMain.appPath + GeneralUtils.GetResourceByName("REPPATH");
 
             String typeDoc = "Reporte de Horas Extras(Selección)";
 
@@ -705,11 +708,12 @@ namespace time.track
 
         private void designPanel_DesignerLoaded(object c, DesignerLoadedEventArgs e)
         {
-            ReportDesigner rd = (ReportDesigner)c;
+            XRDesignPanel rd = e.DesignPanel;
 
-            // Only the first page's controls are scanned. "Date" and "Filter" are cast to XRLabel,
+            // The layout's bands' controls are scanned. "Date" and "Filter" are cast to XRLabel,
             // so a control with those names must be a label. The date text uses dd-MM-yyyy.
-            foreach (XRControl control in rd.PreviewControl.PrintingSystem.Document.Pages[0].Controls)
+            foreach (Band band in rd.Report.Bands)
+            foreach (XRControl control in band.Controls)
             {
                 if (control.Name == "Date") { ((XRLabel)control).Text = " " + dateEditStart.DateTime.ToString("dd-MM-yyyy") + " - " + dateEditStop.DateTime.ToString("dd-MM-yyyy"); }
                 else if (control.Name == "Filter") { ((XRLabel)control).Text = popupContainerEdit1.Text; }
@@ -717,7 +721,7 @@ namespace time.track
 
             // The report is bound to the last computed result. If the grid was never recalculated,
             // that is null.
-            rd.DataSource = result;
+            rd.Report.DataSource = result;
         }
         private void designPanel_ClosingForm(object c, CancelEventArgs e)
         {
@@ -727,12 +731,12 @@ namespace time.track
 
             try
             {
-                ReportDesigner rd = (ReportDesigner)c;
+                XRDesignPanel rd = (XRDesignPanel)c;
                 if (rd.Report != null)
                 {
                     if (Logic.isRule)
                     {
-                        rd.SaveLayout();
+                        rd.SaveReport();
 
                         rd.Dispose();
 
@@ -745,7 +749,7 @@ namespace time.track
                         if (XtraMessageBox.Show("Se perderán todos los cambios ocurridos,\n¿está seguro que desea cerrar?",
                             "Mensaje confirmatorio", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                         {
-                            rd.SaveLayout();
+                            rd.SaveReport();
 
                             rd.Dispose();
 
@@ -760,7 +764,7 @@ namespace time.track
                 s.Append("- Source: " + ic.Source + Environment.NewLine);
                 s.Append("- Procedure: " + ic.TargetSite + Environment.NewLine);
                 s.Append("- Trace: " + ic.StackTrace + Environment.NewLine + Environment.NewLine);
-                log.errorLog(s.ToString());
+                Shared.Log.Error(s.ToString());
                 e.Cancel = false;
             }
             finally

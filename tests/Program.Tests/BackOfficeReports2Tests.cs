@@ -225,6 +225,48 @@ namespace Program.Tests
             Assert.Null(grid);
         }
 
+        [Fact]
+        public void ExtraHoursByTypeListsEachDaysHoursOfEachTypeAndTheDaysTotal()
+        {
+            Parametro p = Start("repextratyped", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new ArrayList { ana, rui });
+            DataTable rows = null;
+
+            OnScreen(p, ListMenus.ReportExtraHoursTyped, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen);
+            });
+
+            // The hours the recalculation divided by type: the first extra hour (type2), the second
+            // one, counted as night (type18); the day's total from the day resume.
+            Assert.Equal(new[] { "41 2026-03-04 1 1 02:00", "41 2026-03-05 1 0 01:00", "42 2026-03-04 0.5 0 00:30", "42 2026-03-05 1 0 01:00" },
+                rows.Rows.Cast<DataRow>().OrderBy(r => r["number"]).ThenBy(r => r["date"]).Select(r => string.Join(" ", r["number"], ((DateTime)r["date"]).ToString("yyyy-MM-dd"),
+                    ((decimal)r["type2"]).ToString(System.Globalization.CultureInfo.InvariantCulture), ((decimal)r["type18"]).ToString(System.Globalization.CultureInfo.InvariantCulture), r["totalExtraHours"])).ToArray());
+        }
+
+        [Fact]
+        public void ExtraHoursByTypeWithTheStartAfterTheEndIsRefused()
+        {
+            Parametro p = Start("repextratypeddates", out _, out _);
+            object grid = "";
+
+            List<string> messages = OnScreen(p, ListMenus.ReportExtraHoursTyped, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day.AddDays(1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day;
+                CheckEmployees(screen, "Ana Lima");
+                Click(screen, "simpleButtonSearch");
+                grid = Descendants(screen).OfType<GridControl>().First().DataSource;
+            });
+
+            Assert.Equal(new[] { GeneralUtils.GetResourceByName("REPORTPARAMSINVALIDCOMPARISONDATE") }, messages);
+            Assert.Null(grid);
+        }
+
         private class ThreadContext : SynchronizationContext
         {
             private readonly Control _invoker;

@@ -307,7 +307,7 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         /// <summary>Adds a node with values in column order.</summary>
-        public TreeListNode Add(object[] nodeData)
+        public TreeListNode Add(params object[] nodeData)
         {
             var node = new TreeListNode();
             node.Values = nodeData == null ? new object[0] : (object[])nodeData.Clone();
