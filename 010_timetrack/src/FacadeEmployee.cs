@@ -97,14 +97,15 @@ namespace time.track
         /// A row per employee given (ids joined by commas) and day of the period with extra hours
         /// (ExtraHours, as the recalculation divides them by type): the employee, the day (date,
         /// week, weekDayName, day, month, year), the hours of each type (type1 ... type19, in
-        /// hours) and the day's total (totalExtraHours, the day resume's extra hours, "HH:mm").
+        /// hours) and the day's total (totalExtraHours, the day resume's extra hours, in hours).
         /// </summary>
         public DataTable EmployeesExtraHours(DateTime startDate, DateTime stopDate, string ids)
         {
             DataTable result = new DataTable();
-            foreach (string column in new[] { "idEmployee", "number", "rhEmployeeNumber", "name", "depName", "weekDayName", "totalExtraHours" })
+            foreach (string column in new[] { "idEmployees", "number", "rhEmployeeNumber", "name", "depName", "weekDayName" })
                 result.Columns.Add(column, typeof(string));
             result.Columns.Add("date", typeof(DateTime));
+            result.Columns.Add("totalExtraHours", typeof(decimal));
             foreach (string column in new[] { "week", "day", "month", "year" })
                 result.Columns.Add(column, typeof(int));
             for (int i = 1; i <= TypeCodes.Length; i++)
@@ -112,7 +113,7 @@ namespace time.track
                 result.Columns.Add("type" + i, typeof(decimal));
                 result.Columns["type" + i].DefaultValue = 0m;
             }
-            result.PrimaryKey = new[] { result.Columns["idEmployee"], result.Columns["date"] };
+            result.PrimaryKey = new[] { result.Columns["idEmployees"], result.Columns["date"] };
 
             Dictionary<string, string> departments = getDepartments().Rows.Cast<DataRow>().ToDictionary(r => r["idDepartment"].ToString(), r => r["name"].ToString());
             Dictionary<string, DataRow> employees = logic.DbMethods.getAllEmployeesDetails(IdUser).Rows.Cast<DataRow>().ToDictionary(r => r["idEmployees"].ToString(), r => r);
@@ -130,7 +131,7 @@ namespace time.track
                     if (row == null)
                     {
                         row = result.NewRow();
-                        row["idEmployee"] = id;
+                        row["idEmployees"] = id;
                         row["number"] = extra["number"].ToString();
                         row["rhEmployeeNumber"] = extra["rhEmployeeNumber"].ToString();
                         row["name"] = extra["name"].ToString();
@@ -144,7 +145,7 @@ namespace time.track
                         row["month"] = date.Month;
                         row["year"] = date.Year;
                         DataRow resume = resumes.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToDateTime(r["date"]).Date == date);
-                        row["totalExtraHours"] = resume == null || resume["extraHours"] == DBNull.Value ? "00:00" : Convert.ToDateTime(resume["extraHours"]).ToString("HH:mm");
+                        row["totalExtraHours"] = resume == null || resume["extraHours"] == DBNull.Value ? 0m : (decimal)Convert.ToDateTime(resume["extraHours"]).TimeOfDay.TotalHours;
                         result.Rows.Add(row);
                     }
                     row["type" + type] = (decimal)row["type" + type] + decimal.Parse(extra["quantity"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);

@@ -128,6 +128,7 @@ namespace time.track
             this.layoutControlGroup1.AddItem(this.emptySpaceItem1);
             this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click;
             this.simpleButtonRecalculate.Click += this.simpleButtonRecalculate_Click;
+            this.simpleButtonGenerateReport.Click += this.simpleButtonGenerateReport_Click;
             this.bt_designerReport.Click += this.bt_designerReport_Click;
             this.popupContainerEdit1.Closed += this.popupContainerControl1_CloseUp;
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;

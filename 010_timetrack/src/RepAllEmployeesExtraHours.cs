@@ -502,6 +502,21 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// Shows the extra hours listed (Recalculate) in the report's preview.
+        /// </summary>
+        private void simpleButtonGenerateReport_Click(object sender, EventArgs e)
+        {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            EmployeesExtraHoursXtraReport report = new EmployeesExtraHoursXtraReport(main.logicLayer);
+            report.addData(result, dateEditStart.DateTime, dateEditStop.DateTime, Parametro.appParameters.BrandConfig);
+            report.ShowPreview();
+        }
+
         private void bt_designerReport_Click(object sender, EventArgs e)
         {
             String path = FormMain.appPath + GeneralUtils.GetResourceByName("REPPATH");

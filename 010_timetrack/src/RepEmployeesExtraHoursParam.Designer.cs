@@ -255,6 +255,7 @@ namespace time.track
             this.layoutControlGroup1.AddItem(this.emptySpaceItem1);
             this.layoutControlGroup1.AddItem(this.emptySpaceItem2);
             this.simpleButtonSearch.Click += this.simpleButtonSearch_Click;
+            this.bttGenerateReport.Click += this.bttGenerateReport_Click;
             this.bt_designerReport.Click += this.bt_designerReport_Click;
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;
             this.treeList1.KeyDown += this.treeList1_KeyDown;

@@ -665,6 +665,23 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// Shows the extra hours listed (Search) in the report's preview: each employee with his
+        /// days.
+        /// </summary>
+        private void bttGenerateReport_Click(object sender, EventArgs e)
+        {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            DataTable employees = result.DefaultView.ToTable(true, "idEmployees", "number", "name", "depName", "rhEmployeeNumber");
+            EmployeesExtraHoursParamXtraReport report = new EmployeesExtraHoursParamXtraReport(main.logicLayer);
+            report.AddData(employees, result, start, stop, Parametro.appParameters.BrandConfig);
+            report.ShowPreview();
+        }
+
         private void bt_designerReport_Click(object sender, EventArgs e)
         {
             // The layout file name comes from the ReportType row whose description equals typeDoc

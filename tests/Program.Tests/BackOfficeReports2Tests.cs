@@ -184,6 +184,13 @@ namespace Program.Tests
             return (DataTable)grid.DataSource;
         }
 
+        /// <summary>The text of the report preview opened last.</summary>
+        private static string PreviewText()
+        {
+            PreviewForm preview = Application.OpenForms.OfType<PreviewForm>().Last();
+            return PreviewForm.DocumentText(preview.Document);
+        }
+
         [Fact]
         public void AllEmployeesExtraHoursListsEachDaysExtraHoursAndTheirTotal()
         {
@@ -191,6 +198,7 @@ namespace Program.Tests
             // The days recalculated as the day-resume screen does.
             Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new ArrayList { ana, rui });
             DataTable rows = null;
+            string text = null;
 
             OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
             {
@@ -199,11 +207,16 @@ namespace Program.Tests
                 CheckEmployees(screen, "Ana Lima", "Rui Costa");
                 Click(screen, "simpleButtonRecalculate");
                 rows = GridRows(screen);
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
             });
 
             // Presence past the 8 expected hours is extra: Ana 2 h and 1 h, Rui 30 min and 1 h.
             Assert.Equal(new[] { "41 Ana Lima 02:00 01:00 03:00", "42 Rui Costa 00:30 01:00 01:30" },
                 rows.Rows.Cast<DataRow>().OrderBy(r => r["number"]).Select(r => string.Join(" ", r["number"], r["name"], r["gridColumnEmployeeDay4"], r["gridColumnEmployeeDay5"], r["totalExtraHours"])).ToArray());
+            // The preview: each employee's days and total.
+            Assert.Matches(@"41  \|  Ana Lima  \|  02:00  \|  01:00  [| ]*03:00", text);
+            Assert.Matches(@"42  \|  Rui Costa  \|  00:30  \|  01:00  [| ]*01:30", text);
         }
 
         [Fact]
@@ -231,6 +244,7 @@ namespace Program.Tests
             Parametro p = Start("repextratyped", out string ana, out string rui);
             Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new ArrayList { ana, rui });
             DataTable rows = null;
+            string text = null;
 
             OnScreen(p, ListMenus.ReportExtraHoursTyped, (form, screen) =>
             {
@@ -239,13 +253,20 @@ namespace Program.Tests
                 CheckEmployees(screen, "Ana Lima", "Rui Costa");
                 Click(screen, "simpleButtonSearch");
                 rows = GridRows(screen);
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
             });
 
             // The hours the recalculation divided by type: the first extra hour (type2), the second
             // one, counted as night (type18); the day's total from the day resume.
-            Assert.Equal(new[] { "41 2026-03-04 1 1 02:00", "41 2026-03-05 1 0 01:00", "42 2026-03-04 0.5 0 00:30", "42 2026-03-05 1 0 01:00" },
+            Assert.Equal(new[] { "41 2026-03-04 1 1 2", "41 2026-03-05 1 0 1", "42 2026-03-04 0.5 0 0.5", "42 2026-03-05 1 0 1" },
                 rows.Rows.Cast<DataRow>().OrderBy(r => r["number"]).ThenBy(r => r["date"]).Select(r => string.Join(" ", r["number"], ((DateTime)r["date"]).ToString("yyyy-MM-dd"),
-                    ((decimal)r["type2"]).ToString(System.Globalization.CultureInfo.InvariantCulture), ((decimal)r["type18"]).ToString(System.Globalization.CultureInfo.InvariantCulture), r["totalExtraHours"])).ToArray());
+                    ((decimal)r["type2"]).ToString(System.Globalization.CultureInfo.InvariantCulture), ((decimal)r["type18"]).ToString(System.Globalization.CultureInfo.InvariantCulture), ((decimal)r["totalExtraHours"]).ToString(System.Globalization.CultureInfo.InvariantCulture))).ToArray());
+            // The preview: each employee with his days and the totals of each type.
+            int a = text.IndexOf("Number:  |  41  |  Name:  |  Ana Lima"), r2 = text.IndexOf("Number:  |  42  |  Name:  |  Rui Costa");
+            Assert.True(a >= 0 && r2 > a, text);
+            Assert.InRange(text.IndexOf("Totais:  |  0  |  2  |  0  |  0  |  0  |  0  |  0  |  0  |  0  |  19  |  0  |  0  |  0  |  0  |  0  |  0  |  0  |  1  |  0  |  3"), a, r2);
+            Assert.True(text.IndexOf("Totais:  |  0  |  1.5  |") > r2, text);
         }
 
         [Fact]
