@@ -25,7 +25,7 @@ namespace Program.Tests
     /// back from its preview.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeReportsTests
+    public partial class BackOfficeReportsTests
     {
         private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
         private const string ExitWork = "15fdeb65-f005-4af2-bce3-b65007b2044a";
