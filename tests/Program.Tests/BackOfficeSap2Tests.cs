@@ -18,21 +18,13 @@ namespace Program.Tests
     /// employees, begun behind the licence gate: FormMain opens the import/export screen, its SAP hub
     /// and the operation's screen, on the SQL stand-in.
     /// </summary>
-    [Collection("SqlServer")]
-    public class BackOfficeSap2Tests
+    public partial class BackOfficeSapTests
     {
-        private readonly SqlServerFixture _sql;
-
-        public BackOfficeSap2Tests(SqlServerFixture sql)
-        {
-            _sql = sql;
-        }
-
         [Fact]
         public void DepartmentsImportAddsTheFilesDepartmentsUnderTheirParent()
         {
             RunOperation("sapdepartments", 9, (hub, screen) =>
-                Import(screen, WriteFile("D0000001" + "00000000" + "Sales".PadRight(20), "D0000002" + "D0000001" + "Shop".PadRight(20))));
+                ImportSapFile(screen, WriteSapFile("D0000001" + "00000000" + "Sales".PadRight(20), "D0000002" + "D0000001" + "Shop".PadRight(20))));
 
             DataRow sales = Parametro.appLogic.Logic.DbMethods.getDepartmentByCode("D0000001").Rows[0];
             DataRow shop = Parametro.appLogic.Logic.DbMethods.getDepartmentByCode("D0000002").Rows[0];
@@ -45,7 +37,7 @@ namespace Program.Tests
         public void EmployeesImportAddsTheFilesEmployees()
         {
             RunOperation("sapemployees", 13, (hub, screen) =>
-                Import(screen, WriteFile(EmployeeLine("00000201", "Ana Lima"), EmployeeLine("00000202", "Rui Costa"))));
+                ImportSapFile(screen, WriteSapFile(EmployeeLine("00000201", "Ana Lima"), EmployeeLine("00000202", "Rui Costa"))));
 
             Assert.Equal("Ana Lima", Parametro.appLogic.Logic.DbMethods.GetEmployeeFromRHNumber("00000201").Rows[0]["name"].ToString());
             Assert.Equal("Rui Costa", Parametro.appLogic.Logic.DbMethods.GetEmployeeFromRHNumber("00000202").Rows[0]["name"].ToString());
@@ -60,7 +52,7 @@ namespace Program.Tests
                 DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
                 departments = new[] { db.addDepartment("", "Sales", "", "D0000001", ""), db.addDepartment("", "Shop", "", "D0000002", "") };
                 ids = new[] { AddEmployee("00000101", departments[0]), AddEmployee("00000102", departments[0]), AddEmployee("00000103", departments[0]) };
-                Import(screen, WriteFile("00000101" + "D0000002", "00000102" + "D0000002", "00000103" + "D0000009"));
+                ImportSapFile(screen, WriteSapFile("00000101" + "D0000002", "00000102" + "D0000002", "00000103" + "D0000009"));
             });
 
             DataLayer.DataLayer data = Parametro.appLogic.Logic.DbMethods;
@@ -162,31 +154,6 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Runs the action, answering the message boxes it shows from a timer inside their loop; gives back their texts.
-        /// </summary>
-        private static string[] AnswerBoxes(Action action)
-        {
-            var texts = new System.Collections.Generic.List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, a) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        texts.Add(box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
-                            .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text));
-                        box.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                action();
-                timer.Stop();
-            }
-            return texts.ToArray();
-        }
-
-        /// <summary>
         /// A record of SAP's employee file: 888 characters, the number at 16 and the name at 24.
         /// </summary>
         private static string EmployeeLine(string number, string name)
@@ -194,13 +161,7 @@ namespace Program.Tests
             return ("20260101" + "99991231" + number + name.PadRight(80)).PadRight(888);
         }
 
-        private static string AddEmployee(string rhNumber, string idDepartment = "")
-        {
-            return (string)LogicDatabase.Call(Parametro.appLogic.Logic.DbMethods, "AddOrUpdateEmployee", ("number", int.Parse(rhNumber)), ("name", "Employee " + rhNumber),
-                ("enable", true), ("insert", true), ("PrimaveraCode", rhNumber), ("idDepartment", idDepartment));
-        }
-
-        private static string WriteFile(params string[] lines)
+        private static string WriteSapFile(params string[] lines)
         {
             string file = Path.Combine(Path.GetTempPath(), "sap2_" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(file, string.Join("\r\n", lines) + "\r\n", System.Text.Encoding.GetEncoding("iso-8859-1"));
@@ -211,64 +172,12 @@ namespace Program.Tests
         /// An import screen as the user works it: the file's path typed and the refresh button clicked
         /// (the file's rows shown and imported).
         /// </summary>
-        private static void Import(Control screen, string file)
+        private static void ImportSapFile(Control screen, string file)
         {
             Find<TextEdit>(screen, "textEditFilePath").Text = file;
             Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
             Application.DoEvents();
         }
 
-        private static T Find<T>(Control screen, string name) where T : Control
-        {
-            return screen.Controls.Find(name, true).OfType<T>().Single();
-        }
-
-        /// <summary>
-        /// Past the licence gate, FormMain opens the import/export screen, the SAP hub and the operation
-        /// of the given index; the work runs on the UI thread.
-        /// </summary>
-        private void RunOperation(string database, int operation, Action<Integration_SAP, Control> work, Action setup = null)
-        {
-            Assert.True(Licence.NeedToRegister());
-            AppParameters appParameters = (AppParameters)FormatterServices.GetUninitializedObject(typeof(AppParameters));
-            appParameters.BrandAppName = "time.track";
-            appParameters.DefaultLookAndFeel = "The Bezier";
-            appParameters.PicturesLocattion = AppDomain.CurrentDomain.BaseDirectory + "Images";
-            Parametro p = (Parametro)FormatterServices.GetUninitializedObject(typeof(Parametro));
-            Parametro.appParameters = appParameters;
-            Parametro.appLogic = new AppLogic("", appParameters.PicturesLocattion, _sql.ConnectionString(_sql.NewDatabaseName(database)), false, AppDomain.CurrentDomain.BaseDirectory, "PT");
-            Assert.True(Parametro.LoadParametro());
-            // The user FormLogin leaves logged in.
-            Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
-            setup?.Invoke();
-
-            Exception error = null;
-            Thread ui = new Thread(() =>
-            {
-                try
-                {
-                    using (FormMain form = new FormMain(p))
-                    {
-                        form.Show();
-                        ImportExport importExport = (ImportExport)form.OpenScreen(ListMenus.ImportExport);
-                        Integration_SAP sap = (Integration_SAP)importExport.OpenIntegration("Integration_SAP");
-                        work(sap, sap.OpenOperation(operation));
-                        form.Close();
-                    }
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-            });
-            ui.IsBackground = true;
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromSeconds(120)), "the SAP operation is waiting (a message box?)");
-            if (error != null)
-            {
-                throw new Exception("the SAP operation failed", error);
-            }
-        }
     }
 }

@@ -18,7 +18,7 @@ namespace Program.Tests
     /// FormMain opens the import/export screen, its SAP hub and the operation's screen, on the SQL stand-in.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeSapTests
+    public partial class BackOfficeSapTests
     {
         private readonly SqlServerFixture _sql;
 

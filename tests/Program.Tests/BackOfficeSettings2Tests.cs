@@ -19,25 +19,17 @@ namespace Program.Tests
     /// The back office's remaining screens (cost centres, movements dashboard, workflow, about)
     /// opened from FormMain, begun behind the licence gate as FormMainTests begins FormMain.
     /// </summary>
-    [Collection("SqlServer")]
-    public class BackOfficeSettings2Tests
+    public partial class BackOfficeSettingsTests
     {
         /// <summary>The administrator data.sql gives (role Admin): he sees every cost centre.</summary>
         private const string AdminUser = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
-
-        private readonly SqlServerFixture _sql;
-
-        public BackOfficeSettings2Tests(SqlServerFixture sql)
-        {
-            _sql = sql;
-        }
 
         [Fact]
         public void CostCentersEnterTwoTheSecondUnderTheFirstAndAnUnnamedOneIsRefused()
         {
             DataTable listed = null;
             string refused = null, repeated = null;
-            RunFormMain("costcenters", form =>
+            RunFormMainOnMenu("costcenters", form =>
             {
                 Control screen = form.OpenScreen(ListMenus.CostCenter);
                 Fill(screen, "textEditName", "Fabrica", "textEditDescription", "Producao", "textEditCode", "F1");
@@ -71,7 +63,7 @@ namespace Program.Tests
         public void MovementsDashboardListsTodaysTwoPunchesNewestFirstAndFiltersByTerminal()
         {
             DataTable all = null, filtered = null;
-            RunFormMain("dashboard", form =>
+            RunFormMainOnMenu("dashboard", form =>
             {
                 DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
                 string idDepartment = db.addDepartment("", "Obras", "", "D1", "");
@@ -96,7 +88,7 @@ namespace Program.Tests
         public void AboutOpensFromTheMenusLastEntryWithTheHardwareId()
         {
             string hardware = null;
-            RunFormMain("about", form =>
+            RunFormMainOnMenu("about", form =>
             {
                 System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 };
                 close.Tick += (s, a) =>
@@ -129,7 +121,7 @@ namespace Program.Tests
             object first = null, second = null;
             try
             {
-                RunFormMain("home", form =>
+                RunFormMainOnMenu("home", form =>
                 {
                     Control home = form.OpenScreen(ListMenus.Home);
                     sonsHidden = !Find<Control>(home, "sons900").Visible;
@@ -157,7 +149,7 @@ namespace Program.Tests
 
         #region Helpers
 
-        private void RunFormMain(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
+        private void RunFormMainOnMenu(string name, Action<FormMain> job, Action<List<string>> messagesShown = null)
         {
             Assert.True(Licence.NeedToRegister());
 
@@ -215,48 +207,6 @@ namespace Program.Tests
             if (messagesShown != null)
             {
                 messagesShown(messages);
-            }
-        }
-
-        private static T Find<T>(Control screen, string name) where T : Control
-        {
-            return Descendants(screen).OfType<T>().Single(c => c.Name == name);
-        }
-
-        /// <summary>Types values into the named editors (name, value, name, value...).</summary>
-        private static void Fill(Control screen, params string[] edits)
-        {
-            for (int i = 0; i < edits.Length; i += 2)
-            {
-                Control c = Descendants(screen).Single(d => d.Name == edits[i]);
-                if (c is SpinEdit) ((SpinEdit)c).Value = decimal.Parse(edits[i + 1]);
-                else ((BaseEdit)c).EditValue = edits[i + 1];
-            }
-            Application.DoEvents();
-        }
-
-        private static void Click(Control screen, string button)
-        {
-            Find<SimpleButton>(screen, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static string BoxText(Form box)
-        {
-            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
-                .Select(f => (string)f.GetValue(box)).FirstOrDefault(t => t != null && t != box.Text);
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Descendants(child))
-                {
-                    yield return grandChild;
-                }
             }
         }
 

@@ -21,7 +21,7 @@ namespace Program.Tests
     /// opened from FormMain's menu, begun behind the licence gate as FormMainTests begins FormMain.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeSettingsTests
+    public partial class BackOfficeSettingsTests
     {
         private readonly SqlServerFixture _sql;
 
