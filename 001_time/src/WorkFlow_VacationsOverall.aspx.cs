@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
+using DevExpress.XtraPrinting.Localization;
 using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
@@ -86,6 +87,7 @@ public class WorkFlow_VacationsOverall : BasePage {
     protected System.Web.UI.WebControls.ImageButton ImageButtonXLS12;
     protected DevExpress.Web.ASPxLabel ASPxLabel3;
     protected DevExpress.Web.ASPxLabel ASPxLabel9;
+    protected DevExpress.Web.ASPxGridViewExporter ASPxGridViewExporter1;
 
     /// <summary>
     /// Checks the session, binds the department tree, applies texts, checks access, then on first
@@ -1044,8 +1046,30 @@ public class WorkFlow_VacationsOverall : BasePage {
         return p;
     }
 
+    /// <summary>
+    /// Exports grid 1 through the exporter as a PDF with a page header and footer, as the vacations
+    /// by department page does. With no rows in grid 1 an info alert is shown instead.
+    /// </summary>
     protected void ImageButtonPDF_Click(object sender, ImageClickEventArgs e)
     {
+        if (ASPxGridView1.VisibleRowCount != 0)
+        {
+            ASPxGridViewExporter1.PageFooter.Center = PreviewLocalizer.GetString(PreviewStringId.ExportDesignerHint_PageXSlashY);
+            ASPxGridViewExporter1.PageFooter.Right = PreviewLocalizer.GetString(PreviewStringId.PrintDesignerPageHeaderHint_PageNumberWithTotal);
+            ASPxGridViewExporter1.PageFooter.Font.Name = "Arial";
+
+            ASPxGridViewExporter1.PageHeader.Center = Label28.Text;
+            ASPxGridViewExporter1.PageHeader.Font.Size = 14;
+            ASPxGridViewExporter1.PageHeader.Font.Bold = true;
+            ASPxGridViewExporter1.PageHeader.Font.Name = "Arial";
+
+            ASPxGridViewExporter1.GridView.Styles.Cell.Border.BorderStyle = BorderStyle.Solid;
+            ASPxGridViewExporter1.WritePdfToResponse("GridExport");
+        }
+        else
+        {
+            ShowAlertBox(Resx.TheTableHasNoData, "Info", "");
+        }
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace Program.Tests
     /// The portal's panels and handlers through the web host, behind the licence gate.
     /// </summary>
     [Collection("EncodedSettings")]
-    public class PortalHandlersTests : IClassFixture<PortalSite>
+    public partial class PortalHandlersTests : IClassFixture<PortalSite>
     {
         private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
         private const string P = "ctl00$ContentPlaceHolder1$";

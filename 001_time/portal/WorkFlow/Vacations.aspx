@@ -88,7 +88,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxDontAllowCancelApprovedVacations" runat="server" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButtonPDF_Click" />
-    <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
+    <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" GridViewID="ASPxGridViewScalesEdit" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
     <div id="divFM2" runat="server"></div>
     <div id="divFM2Text" runat="server"></div>
     <div id="divFA2" runat="server"></div>

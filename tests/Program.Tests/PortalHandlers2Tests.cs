@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using ClosedXML.Excel;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>The vacation maps' exports through the web host: the grid written by its exporter.</summary>
+    public partial class PortalHandlersTests
+    {
+        /// <summary>The overall vacations map, consulted for an employee with approved days, exports its month as a PDF and through the month's Excel button.</summary>
+        [Fact]
+        public void TheVacationsOverallMapExportsItsMonthAsPdfAndExcel()
+        {
+            Guid dep = Guid.NewGuid(), emp = Guid.NewGuid(), vacation = Guid.NewGuid();
+            DateTime start = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 10);
+            Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep mapa')", dep);
+            Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@id, 'Rita Mapa', '51', '" + dep + "', 1)", emp);
+            Execute("INSERT INTO Vacations (idVacations, startDate, endDate, numberDays, approved, approvedBySuperior) VALUES (@id, '" +
+                start.ToString("yyyy-MM-dd") + "', '" + start.AddDays(1).ToString("yyyy-MM-dd") + "', 2, 1, 1)", vacation);
+            Execute("INSERT INTO EmployeeVacations (idEmployeeVacations, idEmployees, idVacations) VALUES (@id, '" + emp + "', '" + vacation + "')", Guid.NewGuid());
+            Browser browser = LogIn();
+
+            const string Url = "WorkFlow/VacationsOverall.aspx";
+            string page = browser.Get(Url);
+            string[] selection = { P + "ddNodes$TreeDeps$N", emp.ToString(), P + "ddNodes$TreeDeps$S", emp.ToString() };
+            page = browser.Post(Url, page, Concat(selection, P + "ASPxButtonConsult", "x"));
+            Assert.Contains("Rita Mapa", page);
+
+            // The month's Excel button writes the sheet under Downloads/Excel and opens it.
+            string opened = browser.Post(Url, page, Concat(selection, P + "ImageButtonXLS1.x", "1", P + "ImageButtonXLS1.y", "1"));
+            string file = Regex.Match(opened, @"window\.open\('[^']*Downloads/Excel/([^']+\.xlsx)'").Groups[1].Value;
+            using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "Excel", file)))
+            {
+                IXLWorksheet sheet = workbook.Worksheet(1);
+                Assert.Equal("Rita Mapa", sheet.Cell(2, 1).GetString());
+                Assert.EndsWith(" F", sheet.Cell(2, 1 + start.Day).GetString());
+            }
+
+            string pdf = browser.Post(Url, page, Concat(selection, P + "ImageButtonPDF.x", "1", P + "ImageButtonPDF.y", "1"));
+
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("(Rita Mapa) Tj", pdf);
+            // The exporter's RenderBrick paints the two approved days in the approved vacations' colour.
+            Assert.Equal(2, Regex.Matches(pdf, "0.576 0.788 0.286 rg").Count);
+        }
+
+        private static string[] Concat(string[] fields, params string[] more)
+        {
+            string[] all = new string[fields.Length + more.Length];
+            fields.CopyTo(all, 0);
+            more.CopyTo(all, fields.Length);
+            return all;
+        }
+    }
+}
