@@ -46,6 +46,45 @@ namespace Program.Tests
             Assert.Equal(2, Regex.Matches(pdf, "0.576 0.788 0.286 rg").Count);
         }
 
+        /// <summary>The vacations map of the user's department exports its month as a PDF through its exporter.</summary>
+        [Fact]
+        public void TheVacationsByDepartmentMapExportsItsMonthAsAPdf()
+        {
+            Guid dep = Guid.NewGuid(), emp = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep ferias')", dep);
+            Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@id, 'Vera Depto', '52', '" + dep + "', 1)", emp);
+            Browser browser = LogIn(emp.ToString());
+
+            const string Url = "WorkFlow/VacationsByDepartment.aspx";
+            string page = browser.Get(Url);
+            Assert.Contains("Vera Depto", page);
+            string pdf = browser.Post(Url, page, P + "ImageButton1.x", "1", P + "ImageButton1.y", "1");
+
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("(Vera Depto) Tj", pdf);
+            // Its RenderBrick shades the header cells grey.
+            Assert.Contains("0.784 0.784 0.784 rg", pdf);
+        }
+
+        /// <summary>An employee's vacations page exports its year's grid as a PDF through its exporter.</summary>
+        [Fact]
+        public void AnEmployeesVacationsExportAsAPdf()
+        {
+            Guid dep = Guid.NewGuid(), emp = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep ano')", dep);
+            Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@id, 'Luis Ano', '53', '" + dep + "', 1)", emp);
+            Browser browser = LogIn();
+
+            string url = "WorkFlow/Vacations.aspx?idEmployee=" + emp + "&year=" + DateTime.Today.Year;
+            string page = browser.Get(url);
+            string pdf = browser.Post(url, page, P + "ImageButton1.x", "1", P + "ImageButton1.y", "1");
+
+            Assert.StartsWith("%PDF", pdf);
+            // Its RenderBrick shades the header and the months' cells (32 + 12); no cell is painted black.
+            Assert.Equal(44, Regex.Matches(pdf, "0.961 0.961 0.961 rg").Count);
+            Assert.DoesNotMatch(@"\n0 0 0 rg [\d.]+ [\d.]+ [\d.]+ [\d.]+ re f", pdf);
+        }
+
         private static string[] Concat(string[] fields, params string[] more)
         {
             string[] all = new string[fields.Length + more.Length];

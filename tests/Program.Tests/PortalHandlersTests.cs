@@ -67,11 +67,11 @@ namespace Program.Tests
             }
         }
 
-        private Browser LogIn()
+        private Browser LogIn(string idEmployee = null)
         {
             string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
-            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", Guid.NewGuid().ToString(), "", true, true,
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", idEmployee ?? Guid.NewGuid().ToString(), "", true, true,
                 true, false, true, true, true, true, true, false, false);
             db.addUserRoles(idUser, AdminRole);
             Browser browser = new Browser(_site.Url);

@@ -300,7 +300,8 @@ namespace DevExpress.Web
                     for (int c = 0; c < row.Length; c++)
                     {
                         Cell cell = row[c];
-                        Color back = cell.Style.BackColor;
+                        // An empty colour (an unset one, e.g. from ColorTranslator.FromHtml("")) paints nothing, as in the real export.
+                        Color back = cell.Style.BackColor.IsEmpty ? Color.White : cell.Style.BackColor;
                         page.AppendFormat(CultureInfo.InvariantCulture, "{0:0.###} {1:0.###} {2:0.###} rg {3:0.##} {4:0.##} {5:0.##} {6:0.##} re f\n",
                             back.R / 255.0, back.G / 255.0, back.B / 255.0, x, y - rowH, widths[c], rowH);
                         page.AppendFormat(CultureInfo.InvariantCulture, "0.6 0.6 0.6 RG 0.5 w {0:0.##} {1:0.##} {2:0.##} {3:0.##} re S\n", x, y - rowH, widths[c], rowH);
