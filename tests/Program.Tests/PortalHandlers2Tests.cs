@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using ClosedXML.Excel;
 using System.Text.RegularExpressions;
@@ -83,6 +84,37 @@ namespace Program.Tests
             // Its RenderBrick shades the header and the months' cells (32 + 12); no cell is painted black.
             Assert.Equal(44, Regex.Matches(pdf, "0.961 0.961 0.961 rg").Count);
             Assert.DoesNotMatch(@"\n0 0 0 rg [\d.]+ [\d.]+ [\d.]+ [\d.]+ re f", pdf);
+        }
+
+        /// <summary>An employee punches an entry on the portal's punch page: its button's script calls the page's method, which saves the movement with the position sent.</summary>
+        [Fact]
+        public void AnEmployeePunchesAnEntryOnThePunchPage()
+        {
+            Guid dep = Guid.NewGuid(), emp = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep ponto')", dep);
+            Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@id, 'Ze Ponto', '54', '" + dep + "', 1)", emp);
+            // The install's time zone, chosen among the machine's zones as the back office's settings list them.
+            Execute("UPDATE Parameters SET value = 'Europe/Lisbon' WHERE name = 'GmtTime' AND idParameters <> @id", Guid.NewGuid());
+            Browser browser = LogIn(emp.ToString());
+
+            const string Url = "Employees/AddEmployeeMoviment.aspx";
+            string page = browser.Get(Url);
+            Assert.Contains("name=\"Button1\"", page);
+            Assert.Contains("onclick=\"addMoviment('EntryWork'); return false;\"", System.Net.WebUtility.HtmlDecode(page));
+            Assert.Contains("request.open('POST', 'AddEmployeeMoviment.aspx/' + method, true);", page);
+            // The script sends the task code chosen in the list: the first, "0" (time only).
+            string code = Regex.Match(Regex.Match(page, "<option[^>]*selected=\"selected\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            Assert.Equal("0", code);
+            string answer = browser.PostJson(Url + "/EntryWork", "{\"latitude\":\"38.7\",\"longitude\":\"-9.1\",\"checkedValue\":\"true\",\"workCodeIndex\":\"" + code + "\"}");
+
+            Assert.Equal("{\"d\":\"SuccessAddMoviment\"}", answer);
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id AND latitude = '38.7' AND longitude = '-9.1'", connection);
+                command.Parameters.AddWithValue("@id", emp);
+                Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+            }
         }
 
         private static string[] Concat(string[] fields, params string[] more)
