@@ -293,5 +293,9 @@ public partial class Configurations_EditDepartment : BasePage
         ButtonNew.Text = Resx.New;
         ButtonSave.Text = Resx.Save;
         ASPxLabelDepartments.Text = Resx.Departments;
+        deleteQ = Resx.DeleteQuestion;
+        deleteSuccess = Resx.SuccessfullyDeleted;
+        deleteError = Resx.ErrorDeletingDepartment;
+        deleteError2 = Resx.HasEmployeesMembersAndUsersDoYouWantRemoveEmployeesAndUsersOfDepartment;
     }
 }

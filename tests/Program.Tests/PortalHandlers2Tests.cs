@@ -117,6 +117,24 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>A department deleted through its row's delete button (the page's DeleteDepartment method) leaves the list.</summary>
+        [Fact]
+        public void ADepartmentIsDeletedThroughItsRowButton()
+        {
+            Guid dep = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name, idFather) VALUES (@id, 'Dep a apagar', '623e6c22-5f51-469d-851e-818b95d5bf33')", dep);
+            Browser browser = LogIn();
+
+            const string Url = "Configurations/EditDepartment.aspx";
+            string page = browser.Get(Url);
+            Assert.Contains("onclick=\"deleteDepartment(this, \"" + dep + "\", \"Dep a apagar\"); return false;\"", System.Net.WebUtility.HtmlDecode(page));
+            Assert.Contains("request.open('POST', 'EditDepartment.aspx/DeleteDepartment', true);", page);
+            string answer = browser.PostJson(Url + "/DeleteDepartment", "{\"idDepartment\":\"" + dep + "\",\"departmentName\":\"Dep a apagar\"}");
+
+            Assert.Equal("{\"d\":0}", answer);
+            Assert.DoesNotContain("Dep a apagar", browser.Get(Url));
+        }
+
         private static string[] Concat(string[] fields, params string[] more)
         {
             string[] all = new string[fields.Length + more.Length];
