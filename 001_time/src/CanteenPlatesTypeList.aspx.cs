@@ -235,5 +235,8 @@ public partial class CanteenPlatesTypeList : BasePage
         setLanguageFromSelect();
         ButtonNew.Text = Resx.New;
         ButtonSave.Text = Resx.Save;
+        deleteQ = Resx.DeleteQuestion;
+        deleteSuccess = Resx.SuccessfullyDeleted;
+        deleteError = Resx.ErrorDeleting;
     }
 }

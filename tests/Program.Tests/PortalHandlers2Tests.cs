@@ -135,6 +135,23 @@ namespace Program.Tests
             Assert.DoesNotContain("Dep a apagar", browser.Get(Url));
         }
 
+        /// <summary>A canteen plate type deleted through its row's delete button (the page's method) leaves the list.</summary>
+        [Fact]
+        public void APlateTypeIsDeletedThroughItsRowButton()
+        {
+            Guid type = Guid.NewGuid();
+            Execute("INSERT INTO CanteenPlatesType (id, name, idFather) VALUES (@id, 'Sopas a apagar', 'f218c7c4-a0dc-44e6-9b59-e14d0fc546f0')", type);
+            Browser browser = LogIn();
+
+            const string Url = "Canteen/CanteenPlatesTypeList.aspx";
+            string page = browser.Get(Url);
+            Assert.Contains("onclick=\"deletePlatesType(this, \"" + type + "\", \"Sopas a apagar\"); return false;\"", System.Net.WebUtility.HtmlDecode(page));
+            string answer = browser.PostJson(Url + "/DeleteDepartment", "{\"id\":\"" + type + "\"}");
+
+            Assert.Equal("{\"d\":0}", answer);
+            Assert.DoesNotContain("Sopas a apagar", browser.Get(Url));
+        }
+
         private static string[] Concat(string[] fields, params string[] more)
         {
             string[] all = new string[fields.Length + more.Length];
