@@ -7,7 +7,11 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>The vacation maps' exports through the web host: the grid written by its exporter.</summary>
+    /// <summary>
+    /// Handlers the pages gave no place, joined and tried through the web host: the vacation maps'
+    /// exports (their exporters and month buttons) and the page methods the punch page and the
+    /// department and plate-type lists call from their buttons.
+    /// </summary>
     public partial class PortalHandlersTests
     {
         /// <summary>The overall vacations map, consulted for an employee with approved days, exports its month as a PDF and through the month's Excel button.</summary>
