@@ -311,6 +311,8 @@ namespace time.track
             checkEditSendVisibleLight.Text = LanguageResource.Get("facevisiblelight");
             checkEditSendBioPhoto.Text = LanguageResource.Get("biophoto");
             checkEditClearBeforeSincronize.Text = LanguageResource.Get("ClearBeforeSynchronize");
+            checkEditImport.Text = LanguageResource.Get("Import");
+            checkEditClearAndImport.Text = LanguageResource.Get("ClearAndImport");
             checkEditDelete.Text = LanguageResource.Get("Delete");
         }
 
@@ -645,7 +647,82 @@ namespace time.track
         /// </summary>
         void ImportDeviceUsers()
         {
+            // The users of the terminal chosen in "From" become employees (the numbers the database lacks,
+            // with the terminal's name, password and privilege) and are listed on the left to be sent on;
+            // "clear and import" lists them alone, "import" beside the employees already listed.
+            if (lookUpEdit1FromDevices.EditValue == null || lookUpEdit1FromDevices.EditValue.ToString() == "0")
+                return;
+            ArrayList users = ReadFromDeviceUsers();
+            if (users == null)
+                return;
+            control = 1;
+            SetControlMode(control);
+            time.track.logic.Logic logic = Parametro.appLogic.Logic;
+            DataTable employees = main != null ? main.getEmployees() : logic.DbMethods.getAllEmployeesDetails("");
+            List<string> numbers = new List<string>();
+            int imported = 0;
+            foreach (object user in users)
+            {
+                string number = user.GetType().GetProperty("Number").GetValue(user).ToString();
+                numbers.Add(number);
+                if (employees.Rows.Cast<DataRow>().Any(r => r["number"].ToString() == number))
+                    continue;
+                string name = Convert.ToString(user.GetType().GetProperty("Name").GetValue(user));
+                if (string.IsNullOrEmpty(name))
+                    name = number;
+                string password = Convert.ToString(user.GetType().GetProperty("Password").GetValue(user));
+                int privilege = Convert.ToInt32(user.GetType().GetProperty("Privilege").GetValue(user));
+                string shortName = name.Length > 8 ? name.Remove(8) : name;
+                string r = logic.DbMethods.AddOrUpdateEmployee(Convert.ToInt32(number), name, 0, 0, new DateTime(1900, 1, 1), "623e6c22-5f51-469d-851e-818b95d5bf33", string.Empty, string.Empty, new DateTime(1900, 1, 1), "34e64f4f-07a3-4723-a660-27a1eef32f0d", string.Empty, "45eebe60-f844-40e1-92d5-c1cc1527b450", DateTime.Today, "56a231af-85fe-4511-aca6-8a823a0ee22a", string.Empty, string.Empty, string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.IsNullOrEmpty(password) ? "0" : password, "defaultMen.gif", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, string.Empty, true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "-1", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", shortName, privilege, "0", string.Empty, string.Empty, Convert.ToInt32(logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, string.Empty, true, true);
+                if (r != "-1")
+                    imported++;
+            }
+            employees = logic.DbMethods.getAllEmployeesDetails("");
+            logic.Parameters.AllAuxTab.Employees = employees;
+            List<string> listed = new List<string>();
+            if (!checkEditClearAndImport.Checked && allFrom != null && allFrom.Columns.Contains("IdEmployee"))
+                listed.AddRange(allFrom.Rows.Cast<DataRow>().Select(r => r["IdEmployee"].ToString()));
+            DataTable chosen = employees.Clone();
+            foreach (DataRow row in employees.Rows)
+            {
+                if (numbers.Contains(row["number"].ToString()) || listed.Contains(row["idEmployees"].ToString()))
+                    chosen.ImportRow(row);
+            }
+            LoadEmployeeData(chosen);
+            control = 0;
+            SetControlMode(control);
+            XtraMessageBox.Show(LanguageResource.Get("UsersImportedSuccessfully") + " (" + imported + ")", LanguageResource.Get("ImportUsersDevice"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
 
+        /// <summary>
+        /// The users the terminal chosen in "From" holds; null (said) when it does not answer
+        /// </summary>
+        ArrayList ReadFromDeviceUsers()
+        {
+            DataRow device = allDevices.Select("IdDevice = " + Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()))[0];
+            string ip = device["Ip"].ToString();
+            if (!ek(device["OIDTimeTrack"].ToString()) || !el(ip))
+            {
+                XtraMessageBox.Show(device["Alias"] + " " + LanguageResource.Get("is-disconnected"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            try
+            {
+                CurrentDevice.IpMachine = ip;
+                CurrentDevice.PortMachine = Convert.ToInt32(device["Port"]);
+                CurrentDevice.PasswordMachine = Convert.ToInt32(device["Password"]);
+                return program.BrowseDevice(CurrentDevice);
+            }
+            catch (Exception ex)
+            {
+                LogicLayer.DebugException(ex);
+                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+            finally
+            {
+                em(ip);
+            }
         }
 
         /// <summary>
@@ -687,6 +764,11 @@ namespace time.track
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
             }
+            // The terminal's users: imported as employees when asked, else their numbers checked against them.
+            if (checkEditImport.Checked || checkEditClearAndImport.Checked)
+                ImportDeviceUsers();
+            else
+                CheckUserIds_Click(sender, e);
         }
 
         void checkedComboBoxEditToDevices_EditValueChanged(object sender, EventArgs e)
@@ -709,19 +791,41 @@ namespace time.track
             simpleButtonSync.Enabled = idle && !string.IsNullOrEmpty(GetSelectedDeviceIds()) && allTo != null && allTo.Rows.Count > 0;
         }
 
+        /// <summary>
+        /// Takes the connection of a terminal of the database (its id) among the ones the parameters load
+        /// as the screen's device communication; false when it has none (disabled or unknown)
+        /// </summary>
         bool ek(string idDevice)
         {
-            return false;
+            program = null;
+            foreach (DeviceConnections.DeviceConnection d in Parametro.appLogic.Logic.Parameters.AllDevices)
+            {
+                if (d.IdDevice == idDevice) program = d;
+            }
+            programName = program == null ? null : program.TimeTrackDeviceType.ToString();
+            return program != null;
         }
 
+        /// <summary>
+        /// Connects the device communication to the terminal at that address
+        /// </summary>
         bool el(string ipMachine)
         {
-            return false;
+            if (program == null || program.Ip != ipMachine)
+                return false;
+            return program.Connected || program.ConnectEthernet();
         }
 
+        /// <summary>
+        /// Disconnects the device communication from the terminal at that address
+        /// </summary>
         bool em(string ipMachine)
         {
-            return false;
+            if (program == null || program.Ip != ipMachine || !program.Connected)
+                return false;
+            program.Disconnect();
+            program.Connected = false;
+            return true;
         }
 
         /// <summary>
@@ -821,7 +925,22 @@ namespace time.track
         /// <param name="e"></param>
         void CheckUserIds_Click(object sender, EventArgs e)
         {
-
+            // The numbers of the terminal chosen in "From" that no employee has
+            if (lookUpEdit1FromDevices.EditValue == null || lookUpEdit1FromDevices.EditValue.ToString() == "0")
+                return;
+            ArrayList users = ReadFromDeviceUsers();
+            if (users == null)
+                return;
+            DataTable employees = main != null ? main.getEmployees() : Parametro.appLogic.Logic.DbMethods.getAllEmployeesDetails("");
+            List<string> missing = new List<string>();
+            foreach (object user in users)
+            {
+                string number = user.GetType().GetProperty("Number").GetValue(user).ToString();
+                if (!employees.Rows.Cast<DataRow>().Any(r => r["number"].ToString() == number))
+                    missing.Add(number);
+            }
+            if (missing.Count > 0)
+                XtraMessageBox.Show(LanguageResource.Get("HaveSomeEmployeesNumbersDoesntExistInTimeTrack") + ": " + string.Join(", ", missing), LanguageResource.Get("Device"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public void ActivateBackground()
@@ -1207,22 +1326,31 @@ namespace time.track
             checkEditSendVisibleLight.Name = "checkEditSendVisibleLight";
             checkEditSendBioPhoto.Name = "checkEditSendBioPhoto";
             checkEditDelete.Name = "checkEditDelete";
+            checkEditImport.Name = "checkEditImport";
+            checkEditClearAndImport.Name = "checkEditClearAndImport";
+            EventHandler import = (sender, e) =>
+            {
+                if (((CheckEdit)sender).Checked && lookUpEdit1FromDevices.EditValue != null)
+                    ImportDeviceUsers();
+            };
+            checkEditImport.CheckedChanged += import;
+            checkEditClearAndImport.CheckedChanged += import;
 
             // From: a terminal or the departments' employees; to: the terminals checked; what is sent.
             DevExpress.XtraLayout.LayoutControlItem[] items = {
-                layoutControlItemFrom, layoutControlItem1, layoutControlItem2, layoutControlItem4, layoutControlItem6, layoutControlItem7, layoutControlItem8,
+                layoutControlItemFrom, layoutControlItem14, layoutControlItem13, layoutControlItem1, layoutControlItem2, layoutControlItem4, layoutControlItem6, layoutControlItem7, layoutControlItem8,
                 layoutControlItem5, layoutControlItem3, layoutControlItem12, layoutControlItem16, layoutControlItem17, layoutControlItem18,
                 layoutControlItem19, layoutControlItem20, layoutControlItem21, layoutControlItem11, layoutControlItem22, layoutControlItem9,
                 layoutControlItemDelUserDevice, layoutControlItem15, layoutControlItem10 };
             Control[] controls = {
-                lookUpEdit1FromDevices, popupContainerEditDepartment, gridControlFrom, simpleButtonAdd, simpleButtonAddAll, simpleButtonRemove, simpleButtonRemoveAll,
+                lookUpEdit1FromDevices, checkEditImport, checkEditClearAndImport, popupContainerEditDepartment, gridControlFrom, simpleButtonAdd, simpleButtonAddAll, simpleButtonRemove, simpleButtonRemoveAll,
                 checkedComboBoxEditToDevices, gridControlTo, checkEditSendPassword, checkEditSendCard, checkEditSendFingerPrint, checkEditSendFace,
                 checkEditSendPalm, checkEditSendVisibleLight, checkEditSendBioPhoto, checkEditClearBeforeSincronize, checkEditDelete, simpleButtonSync,
                 simpleButtonDelEmployee, simpleButtonCreateTask, simpleButtonExit };
             for (int i = 0; i < items.Length; i++)
             {
                 items[i].Control = controls[i];
-                items[i].TextVisible = i < 2 || i == 7;
+                items[i].TextVisible = i == 0 || i == 3 || i == 9;
                 layoutControlMain.Controls.Add(controls[i]);
                 layoutControlGroup1.Items.Add(items[i]);
             }

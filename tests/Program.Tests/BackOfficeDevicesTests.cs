@@ -23,7 +23,7 @@ namespace Program.Tests
     /// and terminals simulated in a folder of their own (DEVICE_SIMULATOR_DIR).
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeDevicesTests : IDisposable
+    public partial class BackOfficeDevicesTests : IDisposable
     {
         private const string ZkBio = "bf77c7a5-301c-41d2-bd5f-1ffae2229e33";
         private readonly SqlServerFixture _sql;
