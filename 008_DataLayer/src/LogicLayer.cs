@@ -31,6 +31,15 @@ namespace DataLayer
     }
 
     /// <summary>
+    /// How grave an error of a plugin (the fingerprint, face and palm records) written to the log is.
+    /// </summary>
+    public enum EventErrorLogType
+    {
+        ERROR,
+        WARNING
+    }
+
+    /// <summary>
     /// The access profile of a terminal: open to every user, or behind its password.
     /// </summary>
     public enum ACCESSPROFILE
@@ -78,6 +87,14 @@ namespace DataLayer
         public static void WriteEventLog(EventLogEntry entry)
         {
             time.track.utils.Shared.Log.Error(entry.Source + " " + entry.Category + " (" + entry.Code + ") " + entry.Text, entry.Error);
+        }
+
+        /// <summary>
+        /// An error of a plugin's code, with the file, method and line it was met at and the result it gave.
+        /// </summary>
+        public static void WritePluginEventError(string plugin, string device, string file, string method, int line, int result, EventErrorLogType type, Exception ex)
+        {
+            time.track.utils.Shared.Log.Error(type + " " + plugin + " " + device + " " + file + " " + method + ":" + line + " (" + result + ")", ex);
         }
 
         public static void DebugException(Exception ex)

@@ -661,6 +661,9 @@ namespace time.track
             DataTable employees = main != null ? main.getEmployees() : logic.DbMethods.getAllEmployeesDetails("");
             List<string> numbers = new List<string>();
             int imported = 0;
+            DataRow deviceRow = logic.DbMethods.getAllDevices().Rows.Cast<DataRow>().FirstOrDefault(d => d["idDevices"].ToString() == program.IdDevice);
+            bool importFingerPrints = deviceRow != null && deviceRow["importFingerPrints"] != DBNull.Value && Convert.ToBoolean(deviceRow["importFingerPrints"]);
+            bool importFaces = deviceRow != null && deviceRow["importFaces"] != DBNull.Value && Convert.ToBoolean(deviceRow["importFaces"]);
             foreach (object user in users)
             {
                 string number = user.GetType().GetProperty("Number").GetValue(user).ToString();
@@ -674,8 +677,22 @@ namespace time.track
                 int privilege = Convert.ToInt32(user.GetType().GetProperty("Privilege").GetValue(user));
                 string shortName = name.Length > 8 ? name.Remove(8) : name;
                 string r = logic.DbMethods.AddOrUpdateEmployee(Convert.ToInt32(number), name, 0, 0, new DateTime(1900, 1, 1), "623e6c22-5f51-469d-851e-818b95d5bf33", string.Empty, string.Empty, new DateTime(1900, 1, 1), "34e64f4f-07a3-4723-a660-27a1eef32f0d", string.Empty, "45eebe60-f844-40e1-92d5-c1cc1527b450", DateTime.Today, "56a231af-85fe-4511-aca6-8a823a0ee22a", string.Empty, string.Empty, string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.IsNullOrEmpty(password) ? "0" : password, "defaultMen.gif", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, string.Empty, true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "-1", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", shortName, privilege, "0", string.Empty, string.Empty, Convert.ToInt32(logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, string.Empty, true, true);
-                if (r != "-1")
-                    imported++;
+                if (r == "-1" || r == "-2")
+                    continue;
+                imported++;
+                // The terminal's fingerprints and face come with the user when the device imports them.
+                if (importFingerPrints)
+                {
+                    foreach (object finger in (IEnumerable)user.GetType().GetProperty("Fingers").GetValue(user))
+                    {
+                        string template = Convert.ToString(finger.GetType().GetProperty("Template").GetValue(finger));
+                        new FingerPrints().AddFingerPrint(r, Convert.ToInt32(finger.GetType().GetProperty("Index").GetValue(finger)), template, true, 0,
+                            TemplateHelper.GetFingerPrintTypeId(false), Base64ZKFP_FingerToBytes.Convert(template));
+                    }
+                }
+                string face = Convert.ToString(user.GetType().GetProperty("Face").GetValue(user));
+                if (importFaces && !string.IsNullOrEmpty(face))
+                    new Faces().AddFace(r, 0, face, true, Base64ZKFP_FingerToBytes.Convert(face), 1, 0, 0, null);
             }
             employees = logic.DbMethods.getAllEmployeesDetails("");
             logic.Parameters.AllAuxTab.Employees = employees;
@@ -894,7 +911,11 @@ namespace time.track
                 DataRow row = gridViewFrom.GetDataRow(handle);
                 if (row == null || allTo.Select("IdEmployee = " + Convert.ToInt32(row["Number"])).Length > 0)
                     continue;
-                allTo.Rows.Add(row["Number"], row["Number"], row["Name"], 0, row["Password"], row["Card"], 0, 0, 0, 0, 0, 1, row["Id"]);
+                // What the employee has to send: fingerprints, faces and palms.
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string idEmployee = row["IdEmployee"].ToString();
+                allTo.Rows.Add(row["Number"], row["Number"], row["Name"], 0, row["Password"], row["Card"], db.GetEmployeeFingerPrint(idEmployee).Rows.Count, db.GetEmployeeFaces(idEmployee).Rows.Count,
+                    new Palms().BuildPalmsList(idEmployee, db.GetEmployeesPalm(idEmployee)).Count, 0, 0, 1, row["Id"]);
             }
             UpdateGrid();
             checkedComboBoxEditToDevices_EditValueChanged(sender, e);

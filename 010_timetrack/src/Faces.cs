@@ -130,50 +130,12 @@ namespace time.track
         /// </summary>
         public int AddFaceToDB()
         {
-            string query = @"INSERT INTO EmployeePhoto(PhotoId,Photo,Enable,IdEmployee,PhotoBinary,NumOfTemplate,Flag,ImageLen,ImageData" + ")" +
-                "VALUES(@PhotoId,@Photo," + ((_active) ? "'Y'" : "'N'") + ",@IdEmployee"
-                 + ",@PhotoBinary,@NumOfTemplate,@Flag,@ImageLen,@ImageData)";
-
-            // The parameters are matched by name, so their order in this array does not need to
-            // follow the column order of the query.
-            SqlParam[] sqlParams = new SqlParam[8];
-            sqlParams[0].ParamName = "@PhotoBinary";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = TemplateBytes;
-
-            sqlParams[1].ParamName = "@NumOfTemplate";
-            sqlParams[1].ParamType = EDataType.INTEGER;
-            sqlParams[1].ParamValue = NumOfTemplate;
-
-            sqlParams[2].ParamName = "@Flag";
-            sqlParams[2].ParamType = EDataType.INTEGER;
-            sqlParams[2].ParamValue = Flag;
-
-            sqlParams[3].ParamName = "@ImageLen";
-            sqlParams[3].ParamType = EDataType.INTEGER;
-            sqlParams[3].ParamValue = ImageLen;
-
-            sqlParams[4].ParamName = "@ImageData";
-            sqlParams[4].ParamType = EDataType.STRING;
-            sqlParams[4].ParamValue = ImageData;
-
-            sqlParams[5].ParamName = "@PhotoId";
-            sqlParams[5].ParamType = EDataType.INTEGER;
-            sqlParams[5].ParamValue = _index;
-
-            sqlParams[6].ParamName = "@Photo";
-            sqlParams[6].ParamType = EDataType.STRING;
-            sqlParams[6].ParamValue = _templateStr ?? string.Empty;
-
-            sqlParams[7].ParamName = "@IdEmployee";
-            sqlParams[7].ParamType = EDataType.STRING;
-            sqlParams[7].ParamValue = _idEmployee ?? string.Empty;
-
+            // The record goes to the employee's faces through the DataLayer (Face + EmployeeFace).
             int result = -1;
 
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                result = Parametro.appLogic.Logic.DbMethods.addFace(_idEmployee ?? string.Empty, _index, _templateStr ?? string.Empty, _active, TemplateBytes, NumOfTemplate, Flag, ImageLen, ImageData);
             }
             catch (Exception ex)
             {
@@ -194,60 +156,11 @@ namespace time.track
         /// </summary>
         public int UpdateFaceToDB(string idFingerPrints)
         {
-            string query = @"UPDATE EmployeePhoto SET " +
-                           "PhotoId = @PhotoId," +
-                           "Photo = @Photo," +
-                           "Enable = " + ((Active) ? "'Y'" : "'N'") + "," +
-                           "IdEmployee = @IdEmployee," +
-                            "PhotoBinary = @PhotoBinary," +
-                            "NumOfTemplate = @NumOfTemplate," +
-                            "Flag = @Flag," +
-                            "ImageLen = @ImageLen," +
-                            "ImageData = @ImageData " +
-                            "WHERE IdPhoto = @IdPhoto";
-
-            SqlParam[] sqlParams = new SqlParam[9];
-            sqlParams[0].ParamName = "@PhotoBinary";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = TemplateBytes;
-
-            sqlParams[1].ParamName = "@NumOfTemplate";
-            sqlParams[1].ParamType = EDataType.INTEGER;
-            sqlParams[1].ParamValue = NumOfTemplate;
-
-            sqlParams[2].ParamName = "@Flag";
-            sqlParams[2].ParamType = EDataType.INTEGER;
-            sqlParams[2].ParamValue = Flag;
-
-            sqlParams[3].ParamName = "@ImageLen";
-            sqlParams[3].ParamType = EDataType.INTEGER;
-            sqlParams[3].ParamValue = ImageLen;
-
-            sqlParams[4].ParamName = "@ImageData";
-            sqlParams[4].ParamType = EDataType.STRING;
-            sqlParams[4].ParamValue = ImageData;
-
-            sqlParams[5].ParamName = "@PhotoId";
-            sqlParams[5].ParamType = EDataType.INTEGER;
-            sqlParams[5].ParamValue = _index;
-
-            sqlParams[6].ParamName = "@Photo";
-            sqlParams[6].ParamType = EDataType.STRING;
-            sqlParams[6].ParamValue = _templateStr ?? string.Empty;
-
-            sqlParams[7].ParamName = "@IdEmployee";
-            sqlParams[7].ParamType = EDataType.STRING;
-            sqlParams[7].ParamValue = _idEmployee ?? string.Empty;
-
-            sqlParams[8].ParamName = "@IdPhoto";
-            sqlParams[8].ParamType = EDataType.STRING;
-            sqlParams[8].ParamValue = idFingerPrints ?? string.Empty;
-
             int result = -1;
 
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                result = Parametro.appLogic.Logic.DbMethods.UpdateFace(idFingerPrints ?? string.Empty, _index, _templateStr ?? string.Empty, Active, TemplateBytes);
             }
             catch (Exception ex)
             {
@@ -266,18 +179,11 @@ namespace time.track
         /// </summary>
         public int DelAllEmployeeFace(string idEmployee)
         {
-            string query = "DELETE FROM EmployeePhoto where IdEmployee=@IdEmployee";
-
-            SqlParam[] sqlParams = new SqlParam[1];
-            sqlParams[0].ParamName = "@IdEmployee";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = idEmployee ?? string.Empty;
-
             int result = -1;
 
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                result = Parametro.appLogic.Logic.DbMethods.DeleteEmployeeFaceAll(idEmployee ?? string.Empty);
             }
             catch (Exception ex)
             {

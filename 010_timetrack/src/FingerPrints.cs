@@ -154,44 +154,18 @@ namespace time.track
 
         public int AddFingerPrintToDB()
         {
-            // The six parameters cover every column except Enable, which is written as a literal
-            // from _active.
-            string query = @"INSERT INTO EmployeeFingerPrints(Finger,Template,Enable,Password,IdFingerPrintType,IdEmployee,TemplateBinary)" +
-                "VALUES(@Finger,@Template," + ((_active) ? "'Y'" : "'N'") + ",@Password" +
-                ",@IdFingerPrintType,@IdEmployee,@TemplateBinary)";
-
-            SqlParam[] sqlParams = new SqlParam[6];
-            sqlParams[0].ParamName = "@TemplateBinary";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = TemplateBytes;
-
-            sqlParams[1].ParamName = "@Finger";
-            sqlParams[1].ParamType = EDataType.INTEGER;
-            sqlParams[1].ParamValue = _index;
-
-            sqlParams[2].ParamName = "@Template";
-            sqlParams[2].ParamType = EDataType.STRING;
-            sqlParams[2].ParamValue = _templateStr ?? string.Empty;
-
-            sqlParams[3].ParamName = "@Password";
-            sqlParams[3].ParamType = EDataType.STRING;
-            sqlParams[3].ParamValue = _password ?? string.Empty;
-
-            sqlParams[4].ParamName = "@IdFingerPrintType";
-            sqlParams[4].ParamType = EDataType.STRING;
-            // IdFingerPrintType comes from TemplateHelper and not from _fPType, so the value given
-            // to the constructor does not reach this column.
-            sqlParams[4].ParamValue = Convert.ToString(TemplateHelper.GetFingerPrintTypeId(false));
-
-            sqlParams[5].ParamName = "@IdEmployee";
-            sqlParams[5].ParamType = EDataType.STRING;
-            sqlParams[5].ParamValue = _idUser ?? string.Empty;
+            // The record goes to the employee's fingerprints through the DataLayer (FingerPrint + EmployeeFingerPrint).
+            int password;
+            int.TryParse(_password, out password);
 
             int result = -1;
 
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                // IdFingerPrintType comes from TemplateHelper and not from _fPType, so the value given
+                // to the constructor does not reach this column.
+                result = Parametro.appLogic.Logic.DbMethods.addFingerPrint(_idUser ?? string.Empty, _index, _templateStr ?? string.Empty, _active, password,
+                    Convert.ToString(TemplateHelper.GetFingerPrintTypeId(false)), TemplateBytes);
             }
             catch (Exception ex)
             {
@@ -210,45 +184,13 @@ namespace time.track
         /// </summary>
         public int UpdateFingerPrintToDB(string idFingerPrints)
         {
-            string query = @"UPDATE EmployeeFingerPrints SET " +
-                           "Finger = @Finger," +
-                           "Template = 'x'," +
-                           "Enable = " + ((Active) ? "'Y'" : "'N'") + "," +
-                           "Password = @Password," +
-                           "IdFingerPrintType = @IdFingerPrintType," +
-                           "IdEmployee = @IdEmployee," +
-                           "TemplateBinary = @TemplateBinary " +
-                           "WHERE IdEmployeeFingerPrint = @IdEmployeeFingerPrint";
-
-            SqlParam[] sqlParams = new SqlParam[6];
-            sqlParams[0].ParamName = "@TemplateBinary";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = TemplateBytes;
-
-            sqlParams[1].ParamName = "@Finger";
-            sqlParams[1].ParamType = EDataType.INTEGER;
-            sqlParams[1].ParamValue = _index;
-
-            sqlParams[2].ParamName = "@Password";
-            sqlParams[2].ParamType = EDataType.STRING;
-            sqlParams[2].ParamValue = _password ?? string.Empty;
-
-            sqlParams[3].ParamName = "@IdFingerPrintType";
-            sqlParams[3].ParamType = EDataType.STRING;
-            sqlParams[3].ParamValue = Convert.ToString(TemplateHelper.GetFingerPrintTypeId(false));
-
-            sqlParams[4].ParamName = "@IdEmployee";
-            sqlParams[4].ParamType = EDataType.STRING;
-            sqlParams[4].ParamValue = _idUser ?? string.Empty;
-
-            sqlParams[5].ParamName = "@IdEmployeeFingerPrint";
-            sqlParams[5].ParamType = EDataType.STRING;
-            sqlParams[5].ParamValue = idFingerPrints ?? string.Empty;
+            int password;
+            int.TryParse(_password, out password);
 
             int result = -1;
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                result = Parametro.appLogic.Logic.DbMethods.UpdateFingerPrint(idFingerPrints ?? string.Empty, _index, "x", Active, password, TemplateBytes);
             }
             catch (Exception ex)
             {
@@ -267,21 +209,17 @@ namespace time.track
         /// </summary>
         public int DelAllEmployeeFingerPrint(string idEmployee, string fingerType)
         {
-            string query = "DELETE FROM EmployeeFingerPrints where IdEmployee=@IdEmployee and IdFingerPrintType = @IdFingerPrintType";
-
-            SqlParam[] sqlParams = new SqlParam[2];
-            sqlParams[0].ParamName = "@IdEmployee";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = idEmployee ?? string.Empty;
-
-            sqlParams[1].ParamName = "@IdFingerPrintType";
-            sqlParams[1].ParamType = EDataType.STRING;
-            sqlParams[1].ParamValue = fingerType ?? string.Empty;
-
+            // The employee's fingerprints of the given type.
             int result = -1;
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                foreach (DataRow row in Parametro.appLogic.Logic.DbMethods.GetEmployeeFingerPrint(idEmployee ?? string.Empty).Rows)
+                {
+                    // A type id that is no GUID (ID001, ...) is kept as none: those rows are the default type's.
+                    string type = row["idFingerPrintType"] == DBNull.Value ? TemplateHelper.GetFingerPrintTypeId(false) : row["idFingerPrintType"].ToString();
+                    if (type == fingerType)
+                        result = Parametro.appLogic.Logic.DbMethods.DelEmployeeFingerPrint(idEmployee, row["idFingerPrint"].ToString());
+                }
             } catch(Exception ex)
             {
 
@@ -295,21 +233,10 @@ namespace time.track
         /// </summary>
         public int DelEmployeeFingerPrint(string idEmployee, string idFingerPrint)
         {
-            string query = "DELETE FROM EmployeeFingerPrints where IdEmployee=@IdEmployee and IdEmployeeFingerPrint = @IdEmployeeFingerPrint";
-
-            SqlParam[] sqlParams = new SqlParam[2];
-            sqlParams[0].ParamName = "@IdEmployee";
-            sqlParams[0].ParamType = EDataType.STRING;
-            sqlParams[0].ParamValue = idEmployee ?? string.Empty;
-
-            sqlParams[1].ParamName = "@IdEmployeeFingerPrint";
-            sqlParams[1].ParamType = EDataType.STRING;
-            sqlParams[1].ParamValue = idFingerPrint ?? string.Empty;
-
             int result = -1;
             try
             {
-                result = DataAccessLayer.EditData(query, sqlParams);
+                result = Parametro.appLogic.Logic.DbMethods.DelEmployeeFingerPrint(idEmployee ?? string.Empty, idFingerPrint ?? string.Empty);
             }
             catch(Exception ex)
             {

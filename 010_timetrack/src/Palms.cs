@@ -43,31 +43,55 @@ namespace time.track
 
         public Palms(int index, string templateStr, string idEmployee)
         {
+            _index = index;
+            _templateStr = templateStr;
+            _idEmployee = idEmployee;
         }
 
         public string AddPalm(string idEmployee, int index, string template)
         {
-            return null;
+            Palms palm = new Palms(index, template, idEmployee);
+
+            return palm.AddPalmToDB();
         }
 
+        /// <summary>
+        /// The palms of the table (the DataLayer's Palm rows); rows of another employee are skipped when
+        /// idEmployee is given.
+        /// </summary>
         public ArrayList BuildPalmsList(string idEmployee, DataTable dtPalms)
         {
-            return null;
+            ArrayList palmsList = new ArrayList();
+
+            if (!HasValidPalms(dtPalms))
+                return palmsList;
+
+            foreach (DataRow palmRow in dtPalms.Rows)
+            {
+                string idEmployeeRow = palmRow["idEmployees"].ToString();
+
+                if (!string.IsNullOrEmpty(idEmployee) && !idEmployee.Equals(idEmployeeRow, StringComparison.OrdinalIgnoreCase))
+                    continue;
+
+                palmsList.Add(new Palms(Convert.ToInt32(palmRow["index"]), palmRow["template"].ToString(), idEmployeeRow));
+            }
+
+            return palmsList;
         }
 
         public string AddPalmToDB()
         {
-            return null;
+            return Parametro.appLogic.Logic.DbMethods.AddPalm(_idEmployee ?? string.Empty, _index, _templateStr ?? string.Empty);
         }
 
         public int UpdateFaceToDB(string idPalm)
         {
-            return 0;
+            return Parametro.appLogic.Logic.DbMethods.UpdatePalm(idPalm ?? string.Empty, _index, _templateStr ?? string.Empty);
         }
 
         public int DeleteAllEmployeePalm(string idEmployee)
         {
-            return 0;
+            return Parametro.appLogic.Logic.DbMethods.DeleteEmployeePalmAll(idEmployee ?? string.Empty);
         }
 
         /// <summary>
@@ -75,12 +99,20 @@ namespace time.track
         /// </summary>
         public static bool IsEmptyTemplate(byte[] template)
         {
-            return true;
+            if (template == null)
+                return true;
+            if (template.Length == 0)
+                return true;
+            if (template.Length == 1 && (template[0] == 0 || template[0] == ' '))
+                return true;
+            return false;
         }
 
         public static bool HasValidPalms(DataTable dtPalms)
         {
-            return true;
+            if (dtPalms != null && dtPalms.Rows.Count > 0)
+                return true;
+            return false;
         }
     }
 }

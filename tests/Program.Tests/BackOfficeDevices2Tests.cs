@@ -42,5 +42,34 @@ namespace Program.Tests
             Assert.Equal(new[] { "5 Ana", "8 Rui", "9 Eva" }, listed.Rows.Cast<DataRow>().Select(r => r["Number"] + " " + r["Name"]).OrderBy(t => t).ToArray());
             Assert.Equal(new[] { "5 Ana", "8 Rui", "9 Eva" }, db.getAllEmployeesDetails("").Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["name"]).OrderBy(t => t).ToArray());
         }
+
+        [Fact]
+        public void DevicesEmployeesImportsATerminalUsersFingerprintsAndFaceAndCountsThemWithThePalms()
+        {
+            Parametro p = Start("devbio");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("enable", true), ("insert", true));
+            db.AddPalm(ana, 1, "cGFsbQ==");
+            Terminals.Declare(new SimulatedTerminal { Family = "ZK", Name = "Entrada", Ip = "127.0.0.1", Port = 4370, Users = new List<TerminalUser> { new TerminalUser { Number = 5, Name = "Ana" },
+                new TerminalUser { Number = 8, Name = "Rui", Face = "ZmFjZQ==", Fingers = new List<TerminalFinger> {
+                    new TerminalFinger { Index = 0, Template = "ZmluZ2VyMA==" }, new TerminalFinger { Index = 6, Template = "ZmluZ2VyNg==" } } } } });
+            Call(db, "addDevices", ("name", "Entrada"), ("ethernet", true), ("ipAddress", "127.0.0.1"), ("port", 4370), ("type", ZkBio), ("enable", true), ("number", 1),
+                ("isTimeDevice", true), ("importFingerPrints", true), ("importFaces", true));
+
+            DataTable sent = null;
+            OnScreen(p, ListMenus.DevicesEmployees, (screen, until) =>
+            {
+                Find<CheckEdit>(screen, "checkEditImport").Checked = true;
+                Find<LookUpEdit>(screen, "lookUpEdit1FromDevices").EditValue = 1;
+                // Ana (an employee already) and Rui on the left, both sent on: what each has to send.
+                Find<SimpleButton>(screen, "simpleButtonAddAll").PerformClick();
+                sent = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlTo").DataSource;
+            });
+
+            string rui = db.getAllEmployeesDetails("").Rows.Cast<DataRow>().Single(r => r["number"].ToString() == "8")["idEmployees"].ToString();
+            Assert.Equal(new[] { "0 ZmluZ2VyMA==", "6 ZmluZ2VyNg==" }, db.GetEmployeeFingerPrint(rui).Rows.Cast<DataRow>().Select(r => r["index"] + " " + r["template"]).ToArray());
+            Assert.Equal(new[] { "face" }, db.GetEmployeeFaces(rui).Rows.Cast<DataRow>().Select(r => System.Text.Encoding.ASCII.GetString((byte[])r["templateBytes"])).ToArray());
+            Assert.Equal(new[] { "5 Ana 0 0 1", "8 Rui 2 1 0" }, sent.Rows.Cast<DataRow>().Select(r => r["Number"] + " " + r["Name"] + " " + r["FingerPrints"] + " " + r["Faces"] + " " + r["Palms"]).OrderBy(t => t).ToArray());
+        }
     }
 }
