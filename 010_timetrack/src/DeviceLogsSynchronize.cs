@@ -534,6 +534,9 @@ namespace time.track
                 XtraMessageBox.Show(e.Error.Message, Text("DevicesMovements"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            // The movements received are told with the movement sound when the parameters ask it.
+            if (e.Result is int && (int)e.Result > 0 && Parametro.appLogic.Logic.Parameters.ParametersDto.PlaySounds)
+                new time.track.Core.SoundManager(time.track.Core.SoundManager.SoundType.MOVIMENT).PlaySound();
             // The period read is kept for the next time.
             if (file.setParamValue(confiFile, "DeviceLogsStart", dateEditStart.DateTime.ToString("yyyy-MM-dd HH:mm:ss")) | file.setParamValue(confiFile, "DeviceLogsEnd", dateEditEnd.DateTime.ToString("yyyy-MM-dd HH:mm:ss")))
                 file.writeText(confiFile);

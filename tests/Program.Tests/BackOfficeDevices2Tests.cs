@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -70,6 +71,33 @@ namespace Program.Tests
             Assert.Equal(new[] { "0 ZmluZ2VyMA==", "6 ZmluZ2VyNg==" }, db.GetEmployeeFingerPrint(rui).Rows.Cast<DataRow>().Select(r => r["index"] + " " + r["template"]).ToArray());
             Assert.Equal(new[] { "face" }, db.GetEmployeeFaces(rui).Rows.Cast<DataRow>().Select(r => System.Text.Encoding.ASCII.GetString((byte[])r["templateBytes"])).ToArray());
             Assert.Equal(new[] { "5 Ana 0 0 1", "8 Rui 2 1 0" }, sent.Rows.Cast<DataRow>().Select(r => r["Number"] + " " + r["Name"] + " " + r["FingerPrints"] + " " + r["Faces"] + " " + r["Palms"]).OrderBy(t => t).ToArray());
+        }
+
+        [Fact]
+        public void DevicesMovementsPlaysTheMovementSoundForThePunchesReceivedWhenAsked()
+        {
+            Parametro p = Start("devsound");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("enable", true), ("insert", true));
+            string idDevice = AddTerminal(db, "Entrada", 4370);
+            Terminals.Update("127.0.0.1", 4370, t =>
+            {
+                t.Logs.Add(new TerminalLog { User = 5, Date = DateTime.Today.AddDays(-1).AddHours(8) });
+                return true;
+            });
+            int played = WMPLib.WindowsMediaPlayer.Played.Count;
+
+            OnScreen(p, ListMenus.DevicesMovements, (screen, until) =>
+            {
+                Parametro.appLogic.Logic.Parameters.ParametersDto.PlaySounds = true;
+                Find<LookUpEdit>(screen, "lookUpEditDevices").EditValue = new Guid(idDevice);
+                SimpleButton synchronize = Find<SimpleButton>(screen, "simpleButtonSynchronize");
+                Assert.True(until(() => synchronize.Enabled));
+                synchronize.PerformClick();
+                Assert.True(until(() => WMPLib.WindowsMediaPlayer.Played.Count > played));
+            });
+
+            Assert.Equal(@"sound\sound.mp3", WMPLib.WindowsMediaPlayer.Played.Last());
         }
     }
 }

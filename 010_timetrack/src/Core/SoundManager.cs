@@ -1,6 +1,7 @@
 using System.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using WMPLib;
 
 namespace time.track.Core
 {
