@@ -6,7 +6,7 @@ using time.track.framework;
 
 namespace time.track
 {
-    public class FormClient : DevExpress.XtraEditors.XtraForm
+    public partial class FormClient : DevExpress.XtraEditors.XtraForm
     {
         public string _client = "";
 

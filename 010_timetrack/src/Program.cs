@@ -32,7 +32,9 @@ namespace time.track
         }
 
         public string buttonSearch => Text("Search", "Search");
+        public string buttonOk => Text("Ok", "OK");
         public string buttonClose => Text("Close", "Close");
+        public string loginFormClient => Text("Client", "Client");
         public string buttonDelete => Text("Delete", "Delete");
         public string buttonApprove => Text("Approve", "Approve");
         public string absencesEmpId => Text("Id", "Id");

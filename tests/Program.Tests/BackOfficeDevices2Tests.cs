@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DeviceConnections;
 using DevExpress.XtraEditors;
 using time.track;
@@ -98,6 +100,30 @@ namespace Program.Tests
             });
 
             Assert.Equal(@"sound\sound.mp3", WMPLib.WindowsMediaPlayer.Played.Last());
+        }
+
+        [Fact]
+        public void TheClientWindowKeepsTheLoginEnteredOnOk()
+        {
+            string client = null;
+            DialogResult result = DialogResult.None;
+            Thread ui = new Thread(() =>
+            {
+                using (FormClient form = new FormClient())
+                {
+                    form.Show();
+                    form.Controls.Find("textEditLogin", true)[0].Text = "cliente.norte";
+                    ((Button)form.Controls.Find("simpleButtonOk", true)[0]).PerformClick();
+                    client = form._client;
+                    result = form.DialogResult;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(30)));
+
+            Assert.Equal("cliente.norte", client);
+            Assert.Equal(DialogResult.OK, result);
         }
     }
 }
