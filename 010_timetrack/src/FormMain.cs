@@ -94,6 +94,7 @@ namespace time.track
             { ListMenus.ProofOfLifeReportStatistics, "ProofOfLifeReportStatistics" },
             { ListMenus.ProofOfLifeReport, "ProofOfLifeReport" },
             { ListMenus.ProofOfLifeReportEmployees, "ProofOfLifeReportEmployees" },
+            { ListMenus.AddMovementUsb, "ProofOfLifeUsb" },
             { ListMenus.Timesheet, "ReportTimesheet" },
             { ListMenus.ReportTaskEmployee, "ReportTaskEmployee" },
             { ListMenus.ReportMonthlyTimeSheet, "ReportMonthlyTimeSheet" },

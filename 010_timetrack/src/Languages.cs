@@ -25,5 +25,6 @@ namespace time.track
 		}
 
 		public const string MESSAGE_INVALID_DATA = "Dados inválidos";
+		public const string MESSAGE_INVALID_OPERATION = "Operação inválida";
 	}
 }

@@ -55,6 +55,13 @@ namespace time.track
         private int mfpWidth = 0;
         private int mfpHeight = 0;
 
+        /// <summary>
+        /// The screen as the main window opens it from its menu (AddMovementUsb).
+        /// </summary>
+        public ProofOfLifeUsb(FormMain main) : this(null, main)
+        {
+        }
+
         public ProofOfLifeUsb(FormDefault formDefault, FormMain main)
         {
             InitializeComponent();
@@ -72,6 +79,13 @@ namespace time.track
         private void simpleButtonClose_Click(object sender, EventArgs e)
         {
             var navigationPage = this.Parent as DevExpress.XtraBars.Navigation.NavigationPage;
+            // In a page of the main window's tabs (its menu) the page is closed.
+            if (navigationPage == null)
+            {
+                if (main != null)
+                    main.removeXtraUserControl(this);
+                return;
+            }
             navigationPage.PageVisible = false;
             navigationPage.ParentForm.Controls.Remove(this);
             navigationPage.Dispose();
@@ -90,6 +104,11 @@ namespace time.track
                     selectedEmployeesName.Add(node.GetValue(treeListColumnName).ToString());
                     selectedIdEmployees.Add(node.GetValue(treeListColumnId).ToString());
                 }
+            }
+            // The nodes under it (the employees of a department) are looked at too.
+            foreach (TreeListNode child in node.Nodes)
+            {
+                getSelectedNodes(child);
             }
         }
 
@@ -114,12 +133,12 @@ namespace time.track
         }
 
         /// <summary>
-        /// Nodes of type 2 use images 2 and 3, and all other nodes use 0 and 1. The image
-        /// alternates between even and odd tree levels.
+        /// Department nodes ("d", as the rest of the screen names their type) use images 2 and 3, and
+        /// all other nodes use 0 and 1. The image alternates between even and odd tree levels.
         /// </summary>
         private void onStateImage(object sender, GetStateImageEventArgs e)
         {
-            if ((int)e.Node["type"] == 2)
+            if (Convert.ToString(e.Node["type"]) == "d")
             {
                 if (e.Node.Level % 2 == 0)
                 {
@@ -252,9 +271,39 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// The departments ("d") with their active employees ("e") under them; an employee's id is its
+        /// number, as the validation takes it.
+        /// </summary>
         private void LoadTreeList(TreeList tree)
         {
             tree.StateImageList = this.imageCollection1;
+
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            DataTable rows = new DataTable();
+            rows.Columns.Add("key", typeof(string));
+            rows.Columns.Add("parent", typeof(string));
+            rows.Columns.Add("id", typeof(string));
+            rows.Columns.Add("type", typeof(string));
+            rows.Columns.Add("name", typeof(string));
+            rows.Columns.Add("number", typeof(string));
+            DataTable departments = db.getAllDepartments();
+            if (departments != null)
+            {
+                foreach (DataRow row in departments.Rows)
+                {
+                    rows.Rows.Add(row["idDepartment"].ToString(), row["idFather"] == DBNull.Value ? null : row["idFather"].ToString(), row["idDepartment"].ToString(), "d", row["name"].ToString(), row["code"].ToString());
+                }
+            }
+            foreach (DataRow row in db.getAllEmployeesDetails("").Rows)
+            {
+                if (rows.Select("key = '" + row["idDepartment"] + "'").Length == 0)
+                    continue;
+                rows.Rows.Add(row["idEmployees"].ToString(), row["idDepartment"].ToString(), row["number"].ToString(), "e", row["name"].ToString(), row["number"].ToString());
+            }
+            tree.KeyFieldName = "key";
+            tree.ParentFieldName = "parent";
+            tree.DataSource = rows;
         }
 
         private void simpleButtonValidateFinger_Click(object sender, EventArgs e)
@@ -351,15 +400,17 @@ namespace time.track
         {
             cbFPTemplates = 1;
             ArrayList templatePlaceHolder = new ArrayList();
-            DataTable DT_Templates = SqlDevExpress.SelectDT("SELECT id, idFuncionario, templates1, templates2 FROM tblEmployees_PRO where idFuncionario = " + empid);
+            // The employee's (by its number) first two fingerprints, stored through the DataLayer
+            // (FingerPrint + EmployeeFingerPrint), stand as its templates1 and templates2.
+            DataTable DT_Templates = Parametro.appLogic.Logic.DbMethods.GetEmployeeFingerPrint(new Employees(empid).idEmployees);
             cbRegTmp = 2048;
-            int ret = DT_Templates.Rows.Count > 0 && DT_Templates.Rows[0]["templates2"] is byte[] ? 1 : 0;
+            int ret = DT_Templates != null && DT_Templates.Rows.Count > 1 && DT_Templates.Rows[1]["templateBytes"] is byte[] ? 1 : 0;
 
             if (ret > 0)
             {
-                var db1 = (byte[])DT_Templates.Rows[0]["templates1"];
+                var db1 = (byte[])DT_Templates.Rows[0]["templateBytes"];
                 templatePlaceHolder.Add(db1);
-                var db2 = (byte[])DT_Templates.Rows[0]["templates2"];
+                var db2 = (byte[])DT_Templates.Rows[1]["templateBytes"];
                 templatePlaceHolder.Add(db2);
                 cbFPTemplates = 2;
             }
@@ -377,6 +428,43 @@ namespace time.track
             if (c.Count > 0)
                 if (c[0].Checked)
                     c[0].Checked = false;
+        }
+
+        /// <summary>
+        /// An employee as the validation takes it, by its number: the date of its last fingerprint
+        /// validation, kept as its proofs of life (EmployeesProofOfLife, the latest one made).
+        /// </summary>
+        private class Employees
+        {
+            public readonly string idEmployees;
+            public DateTime lastFingerValidation;
+
+            public Employees(int number)
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                foreach (DataRow row in db.getAllEmployeesDetails("").Rows)
+                {
+                    if (row["number"].ToString() == number.ToString())
+                        idEmployees = row["idEmployees"].ToString();
+                }
+                // None made yet: the day before today.
+                lastFingerValidation = DateTime.Today.AddDays(-1);
+                if (idEmployees == null)
+                    return;
+                foreach (DataRow row in db.GetEmployeesProofOfLife(idEmployees).Rows)
+                {
+                    if (row["dateRealProofOfLife"] != DBNull.Value && Convert.ToDateTime(row["dateRealProofOfLife"]) > lastFingerValidation)
+                        lastFingerValidation = Convert.ToDateTime(row["dateRealProofOfLife"]);
+                }
+            }
+
+            /// <summary>
+            /// Saves a validated proof of life made on that date (the next one due a year after).
+            /// </summary>
+            public void updateLastFingerValidation(DateTime date)
+            {
+                Parametro.appLogic.Logic.DbMethods.AddEmployeesProofOfLife(idEmployees, date, date.AddYears(1), date, Languages.translate("Impressão digital válida"), true);
+            }
         }
 
         #region Designer

@@ -125,5 +125,41 @@ namespace Program.Tests
             Assert.Equal("cliente.norte", client);
             Assert.Equal(DialogResult.OK, result);
         }
+
+        [Fact]
+        public void AddMovementUsbValidatesAnEmployeesFingerOnTheReaderAsAProofOfLife()
+        {
+            Parametro p = Start("devusb");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string sales = db.addDepartment("", "Vendas", "", "V", "");
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            Call(db, "AddOrUpdateEmployee", ("number", 6), ("name", "Rui"), ("idDepartment", sales), ("enable", true), ("insert", true));
+            db.addFingerPrint(ana, 0, "", true, 0, "", Convert.FromBase64String("ZmluZ2VyMA=="));
+            db.addFingerPrint(ana, 1, "", true, 0, "", Convert.FromBase64String("ZmluZ2VyMQ=="));
+            // The USB reader with Ana's second finger on it.
+            Terminals.Declare(new SimulatedTerminal { Family = "ZK", Name = "USB", Users = new List<TerminalUser> {
+                new TerminalUser { Number = 5, Fingers = new List<TerminalFinger> { new TerminalFinger { Index = 1, Template = "ZmluZ2VyMQ==" } } } } });
+
+            string result = null;
+            List<string> messages = OnScreen(p, ListMenus.AddMovementUsb, (screen, until) =>
+            {
+                Assert.IsType<ProofOfLifeUsb>(screen);
+                SimpleButton validate = Find<SimpleButton>(screen, "simpleButtonValidateFinger");
+                // No employee chosen: refused.
+                validate.PerformClick();
+                PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                employees.ShowPopup();
+                DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(employees.PopupControl, "treeList1");
+                Assert.True(until(() => tree.FindNodeByFieldValue("name", "Ana") != null));
+                tree.FindNodeByFieldValue("name", "Ana").Checked = true;
+                employees.ClosePopup();
+                validate.PerformClick();
+                result = Find<TextBox>(screen, "textBoxResults").Text;
+            });
+
+            Assert.Equal(new[] { "É necessário ter apenas um funcionário selecionado. " }, messages.ToArray());
+            Assert.Equal("Impressão digital válida - 5 - Ana - Base 2", result);
+            Assert.Equal(new[] { DateTime.Today }, db.GetEmployeesProofOfLife(ana).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["dateRealProofOfLife"])).ToArray());
+        }
     }
 }
