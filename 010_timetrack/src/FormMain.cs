@@ -363,7 +363,15 @@ namespace time.track
             InitializeComponent();
             MainBase.MainWindowReference = this;
             FirstRun();
+            // The device commands of the window, over the terminals of the database.
+            applicationCore = new ApplicationCore();
+            applicationCore.setFormMainReference(this);
         }
+
+        /// <summary>
+        /// The device commands of the window (connect a terminal, take its punches, send or delete its users).
+        /// </summary>
+        public ApplicationCore applicationCore;
 
         /// <summary>
         /// Prepares the window for the user logged in: its language and the menu of the screens.

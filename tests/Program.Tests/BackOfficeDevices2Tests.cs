@@ -161,5 +161,35 @@ namespace Program.Tests
             Assert.Equal("Impressão digital válida - 5 - Ana - Base 2", result);
             Assert.Equal(new[] { DateTime.Today }, db.GetEmployeesProofOfLife(ana).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["dateRealProofOfLife"])).ToArray());
         }
+
+        [Fact]
+        public void TheMainWindowsCoreTakesAConnectedTerminalsPunchesAsMovements()
+        {
+            Parametro p = Start("devcore");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("enable", true), ("insert", true));
+            string idDevice = AddTerminal(db, "Entrada", 4370);
+            // A terminal of the database that the simulator does not have.
+            string idOff = (string)Call(db, "addDevices", ("name", "Saida"), ("ethernet", true), ("ipAddress", "127.0.0.1"), ("port", 4371), ("type", ZkBio), ("enable", true), ("number", 2), ("isTimeDevice", true));
+            DateTime day = DateTime.Today.AddDays(-1);
+
+            List<string> messages = OnScreen(p, ListMenus.DevicesEmployees, (screen, until) =>
+            {
+                ApplicationCore core = ((FormMain)screen.FindForm()).applicationCore;
+                core.ConnectDeviceCommand(idDevice);
+                Terminals.Update("127.0.0.1", 4370, t =>
+                {
+                    t.Logs.Add(new TerminalLog { User = 5, Date = day.AddHours(8) });
+                    t.Logs.Add(new TerminalLog { User = 5, Date = day.AddHours(17), InOutMode = 1 });
+                    return true;
+                });
+                Assert.True(until(() => Moviments(ana).Length == 2));
+                core.DisconnectDeviceCommand(idDevice);
+                core.ConnectDeviceCommand(idOff);
+            });
+
+            Assert.Equal(new[] { day.AddHours(8), day.AddHours(17) }, Moviments(ana));
+            Assert.Equal(new[] { "Saida: " + time.track.logic.Resources.Localization.Resx.ErrorDeviceConnection }, messages.ToArray());
+        }
     }
 }
