@@ -25,7 +25,7 @@ namespace Program.Tests
     /// with a user created through the DataLayer.
     /// </summary>
     [Collection("BackOffice")]
-    public class BackOfficeLoginTests
+    public partial class BackOfficeLoginTests
     {
         private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
 
