@@ -18,7 +18,7 @@ namespace Program.Tests
     /// then FormMain as Main makes it.
     /// </summary>
     [Collection("SqlServer")]
-    public class FormMainTests
+    public partial class FormMainTests
     {
         private readonly SqlServerFixture _sql;
 

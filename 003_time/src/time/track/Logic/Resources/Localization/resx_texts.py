@@ -7,8 +7,13 @@ that text; any other key takes its own words, spaced and in sentence case ("Inva
 report's page info Format) holds the placeholders they fill, in their order: the key's numbers become
 them ("Page0Of1" -> "Page {0} of {1}", a grid pager's "Page02Records" -> "Page {0} of {1} ({2} records)"), the
 rest follow at the end. Keys that stand for ids (GUIDs) stay.
+
+Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName,
+Variables' and FormMain.GetLanguageMessage's texts, which show the key) are added with their words; a word
+run together in capitals ("NODATATOEXPORT") is split into the words of the other keys ("No data to export").
+With --list the script only prints those keys.
 """
-import glob, html, os, re
+import glob, html, os, re, sys
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 RESX = os.path.join(HERE, "Resx.resx")
@@ -84,10 +89,76 @@ def with_placeholders(text, count):
     return text
 
 
+def asked_keys(root, held):
+    """The keys the back office's lookups ask that no resource holds (GetResourceByName: for a
+    LABEL_ name, the key of its words, the one it reads second)."""
+    src = os.path.join(root, "010_timetrack", "src")
+    asked = set()
+    menu = open(os.path.join(src, "FormMain.cs"), encoding="utf-8-sig").read()
+    screens = re.findall(r'\{ ListMenus\.(\w+), "\w+" \}', menu.split("menuTexts")[0])
+    texts = dict(re.findall(r'\{ ListMenus\.(\w+), "(\w+)" \}', menu.split("menuTexts = new")[1].split("};")[0]))
+    asked.update(texts.get(m, m) for m in screens)
+    for path in glob.glob(os.path.join(src, "**", "*.cs"), recursive=True):
+        source = open(path, encoding="utf-8-sig", errors="replace").read()
+        asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage)\("([^"]+)"', source))
+        names = re.findall(r'GetResourceByName\("([^"]+)"', source)
+        for m in re.finditer(r"GetMaxTextSize\(new string\[\] \{([^}]*)\}", source):
+            names += re.findall(r'"([^"]+)"', m.group(1))
+        for name in names:
+            second = "".join(w.capitalize() for w in name.replace("LABEL_", "").split("_"))
+            if name not in held and second not in held:
+                asked.add(second if name.startswith("LABEL_") else name)
+    return sorted(asked - held)
+
+
+def vocabulary(keys):
+    vocab = set()
+    for key in keys:
+        vocab.update(w.lower() for w in re.findall(r"[A-Z]?[a-z]+", key) if len(w) > 3)
+    return vocab | {"to", "of", "in", "by", "no", "at", "is", "or", "id", "all", "not", "day", "end", "new", "add", "and", "for"}
+
+
+def split_capitals(word, vocab):
+    """A run of capitals in lower case, split into known words (or their plurals) where that
+    leaves few letters unknown."""
+    lower = word.lower()
+    best = [(0, [])] + [None] * len(lower)
+    for end in range(1, len(lower) + 1):
+        for start in range(end):
+            if best[start] is None:
+                continue
+            piece = lower[start:end]
+            known = piece in vocab or piece[:-1] in vocab and piece.endswith("s")
+            cost = best[start][0] + (1 if known else 1 + len(piece))
+            if best[end] is None or cost < best[end][0]:
+                best[end] = (cost, best[start][1] + [piece])
+    return " ".join(best[-1][1])
+
+
+def added_text(key, vocab):
+    parts = []
+    for w in WORD.findall(key):
+        parts.append(split_capitals(w, vocab) if w.isupper() and len(w) > 3 else w)
+    return words(" ".join(parts).replace(" ", "_")) if parts else key
+
+
 def main():
     root = os.path.normpath(os.path.join(HERE, *[".."] * 7))
     docs, counts = doc_texts(), format_arguments(root)
     content = open(RESX, encoding="utf-8-sig").read()
+    held = set(re.findall(r'<data name="([^"]+)"', content))
+    missing = asked_keys(root, held)
+    if "--list" in sys.argv:
+        for key in missing:
+            print(key)
+        return
+    vocab = vocabulary(held)
+    for key in missing:
+        text = with_placeholders(docs.get(key) or added_text(key, vocab), counts.get(key, 0))
+        entry = '  <data name="%s" xml:space="preserve">\n    <value>%s</value>\n  </data>\n' % (html.escape(key), html.escape(text, quote=False))
+        after = [m for m in re.finditer(r'  <data name="([^"]+)"', content) if html.unescape(m.group(1)) > key]
+        at = after[0].start() if after else content.rindex("</root>")
+        content = content[:at] + entry + content[at:]
 
     def value(m):
         key = m.group(2)
