@@ -25,6 +25,8 @@ namespace time.track.logic.Resources.Localization {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("time.track.logic.Resources.Localization.Resx", typeof(Resx).Assembly);
+                    // The code asks some texts in another case than Resx.resx names them ("CLOSE", "monday").
+                    temp.IgnoreCase = true;
                     resourceMan = temp;
                 }
                 return resourceMan;

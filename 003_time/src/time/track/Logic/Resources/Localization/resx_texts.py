@@ -11,7 +11,8 @@ rest follow at the end. Keys that stand for ids (GUIDs) stay.
 Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName,
 Variables' and FormMain.GetLanguageMessage's texts, which show the key) are added with their words; a word
 run together in capitals ("NODATATOEXPORT") is split into the words of the other keys ("No data to export").
-With --list the script only prints those keys.
+A key held in another case is not added again
+(names differ in more than case; Resx's lookup ignores case). With --list the script only prints those keys.
 """
 import glob, html, os, re, sys
 
@@ -101,6 +102,10 @@ def asked_keys(root, held):
     for path in glob.glob(os.path.join(src, "**", "*.cs"), recursive=True):
         source = open(path, encoding="utf-8-sig", errors="replace").read()
         asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage)\("([^"]+)"', source))
+        # A key taken from a list of names: string[] names = { ... } or foreach (string name in new[] { ... })
+        for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage)\((\w+)', source):
+            for m in re.finditer(r'(?:string\[\] %s = |foreach \(string %s in new\[\] )\{([^}]*)\}' % (name, name), source):
+                asked.update(re.findall(r'"([^"]+)"', m.group(1)))
         names = re.findall(r'GetResourceByName\("([^"]+)"', source)
         for m in re.finditer(r"GetMaxTextSize\(new string\[\] \{([^}]*)\}", source):
             names += re.findall(r'"([^"]+)"', m.group(1))
@@ -108,7 +113,9 @@ def asked_keys(root, held):
             second = "".join(w.capitalize() for w in name.replace("LABEL_", "").split("_"))
             if name not in held and second not in held:
                 asked.add(second if name.startswith("LABEL_") else name)
-    return sorted(asked - held)
+    # Resource names differ in more than case (the lookup ignores case: "CLOSE" reads "Close").
+    lower = {key.lower() for key in held}
+    return sorted({key.lower(): key for key in sorted(asked, reverse=True) if key.lower() not in lower}.values())
 
 
 def vocabulary(keys):
