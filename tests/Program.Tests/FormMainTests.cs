@@ -18,7 +18,7 @@ namespace Program.Tests
     /// then FormMain as Main makes it.
     /// </summary>
     [Collection("SqlServer")]
-    public partial class FormMainTests
+    public class FormMainTests
     {
         private readonly SqlServerFixture _sql;
 
@@ -44,6 +44,7 @@ namespace Program.Tests
             Parametro.appLogic.Logic.DbMethods.AddManageSS("11", "Regime geral", "23.75", "11", true);
 
             string[] menu = null;
+            string menuText = null;
             object screen = null;
             DataTable rows = null;
             Exception error = null;
@@ -56,6 +57,7 @@ namespace Program.Tests
                         form.Show();
                         Application.DoEvents();
                         menu = form.treeViewMenu.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
+                        menuText = form.treeViewMenu.Nodes[ListMenus.EmployeesTreatment.ToString()].Text;
                         TreeNode node = form.treeViewMenu.Nodes[ListMenus.SocialSecurity.ToString()];
                         form.OpenScreen((ListMenus)node.Tag);
                         Application.DoEvents();
@@ -79,6 +81,8 @@ namespace Program.Tests
             }
 
             Assert.Contains("SocialSecurity", menu);
+            // An entry whose name no resource held showed it ("EmployeesTreatment").
+            Assert.Equal("Employees treatment", menuText);
             Assert.IsType<ManageSS>(screen);
             Assert.Equal("Regime geral", rows.Rows.Cast<DataRow>().Single()["description"]);
         }
