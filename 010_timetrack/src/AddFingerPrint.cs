@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DeviceConnections;
+using time.track.logic.Resources.Localization;
+using time.track.utils;
 
 namespace time.track;
 
@@ -25,6 +27,7 @@ public partial class AddFingerPrint : XtraUserControl
 	private DetailEmployees formEmp;
 	private FormDefault fDefault;
 	private int _fingerIndex;
+	private string _idEmployee;
 	private readonly nint _pictureBoxHandler;
 	private IContainer components;
 	private GroupControl groupControl1;
@@ -85,6 +88,7 @@ public partial class AddFingerPrint : XtraUserControl
 	public AddFingerPrint()
 	{
 		InitializeComponent();
+		_buttons = new ArrayList { button1, button2, button3, button4, button5, button6, button7, button8, button9, button10 };
 	}
 
 	public void InitializeLanguageResource()
@@ -136,6 +140,7 @@ public partial class AddFingerPrint : XtraUserControl
 	{
 		dev = device;
 		_fingerPrints = fingers;
+		_idEmployee = idEmployee;
 		enrolNumber = number;
 		_onEnroll = false;
 		formEmp = form;
@@ -409,12 +414,36 @@ public partial class AddFingerPrint : XtraUserControl
 
 	private byte[] DecodeTemplate(string base64)
 	{
-		return null;
+		return Base64ZKFP_FingerToBytes.Convert(base64);
+	}
+
+	/// <summary>
+	/// The hand of a finger (1 to 10): 1 the right one for 1 to 5, 2 the left one.
+	/// </summary>
+	private int GetFingerHand(int finger)
+	{
+		return finger <= 5 ? 1 : 2;
+	}
+
+	/// <summary>
+	/// The finger buttons answer (or not) while a finger is being enrolled.
+	/// </summary>
+	private void ToggleButtons(bool viewEnable)
+	{
+		foreach (Button button in _buttons)
+		{
+			button.Enabled = !viewEnable;
+		}
+		simpleButtonSave.Enabled = !viewEnable;
 	}
 
 	private void simpleButtonClose_Click(object sender, EventArgs e)
 	{
 		dev.Slk20DrEnrollmentExit();
+		if (fDefault != null)
+		{
+			fDefault.Close();
+		}
 	}
 
 	private void simpleButtonCancel_Click(object sender, EventArgs e)
@@ -431,31 +460,107 @@ public partial class AddFingerPrint : XtraUserControl
 
 	private void simpleButtonSave_Click(object sender, EventArgs e)
 	{
+		saveFromUSB_zk_v10();
+		simpleButtonSave.Enabled = false;
 		dev.Slk20DrEnrollmentExit();
 	}
 
+	/// <summary>
+	/// The fingers captured (the employee's rows holding a template) go to the employee's
+	/// fingerprints in the database, each in place of the one he had on that finger; the employee
+	/// screen then reads them again.
+	/// </summary>
 	public void saveFromUSB_zk_v10()
 	{
+		DataTable stored = Parametro.appLogic.Logic.DbMethods.GetEmployeeFingerPrint(_idEmployee);
+		int saved = 0;
+		foreach (DataRow row in _fingerPrints.Rows.Cast<DataRow>().Where((DataRow rw) => (int)rw[DtsEmployees.Columns.IDEMPLOYEE_FIELD] == enrolNumber).ToList())
+		{
+			object templates = row[DtsEmployees.Columns.PRINTSTEMPLATES_FIELD];
+			string template = templates is DataTable ? Convert.ToString(((DataTable)templates).Rows[0][1]) : templates is byte[] ? Convert.ToBase64String((byte[])templates) : templates as string;
+			byte[] bytes = row[DtsEmployees.Columns.FINGERPRINT_FIELD] as byte[] ?? DecodeTemplate(template);
+			if (string.IsNullOrEmpty(template) || row[DtsEmployees.Columns.IDFINGER_FIELD] == DBNull.Value)
+			{
+				continue;
+			}
+			// The terminals number the fingers 0 to 9, the panel 1 to 10.
+			int index = Convert.ToInt32(row[DtsEmployees.Columns.IDFINGER_FIELD]) - 1;
+			FingerPrints fingerPrints = new FingerPrints();
+			if (stored != null)
+			{
+				foreach (DataRow old in stored.Rows.Cast<DataRow>().Where((DataRow rw) => rw["index"] != DBNull.Value && Convert.ToInt32(rw["index"]) == index))
+				{
+					fingerPrints.DelEmployeeFingerPrint(_idEmployee, old["idFingerPrint"].ToString());
+				}
+			}
+			if (fingerPrints.AddFingerPrint(_idEmployee, index, template, true, 0, TemplateHelper.GetFingerPrintTypeId(false), bytes) >= 0)
+			{
+				saved++;
+			}
+		}
+		if (saved > 0)
+		{
+			labelControlResult.Text = Resx.FingerprintSuccessfullyAdded;
+		}
+		if (formEmp != null)
+		{
+			formEmp.LoadFingerPrints();
+		}
 	}
 
+	/// <summary>
+	/// Ends the backup finger's pass: the next capture is a normal finger again.
+	/// </summary>
 	private void buttonBackupFinger_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		buttonBackupFinger.Enabled = false;
+		simpleButtonSave.Enabled = true;
+		labelControlCount.Text = count.ToString();
 	}
 
+	/// <summary>
+	/// The next capture is the backup of the finger just captured.
+	/// </summary>
 	private void buttonNormalFinger_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		buttonBackupFinger.Enabled = true;
+		buttonBackupFinger.Text = LanguageManager.GetString((DefaultLanguageResource)1119);
+		labelControlResult.Text = LanguageManager.GetString((DefaultLanguageResource)999);
+	}
+
+	/// <summary>
+	/// Makes a finger (1 to 10) the one being enrolled: the employee's rows take it, the terminal's
+	/// reader waits for the employee and the panel shows it until the terminal sends the template.
+	/// </summary>
+	private void EnrollFinger(Button button, int finger)
+	{
+		but = button;
+		_fingerIndex = finger;
+		_onEnroll = true;
+		foreach (DataRow row in _fingerPrints.Rows.Cast<DataRow>().Where((DataRow rw) => (int)rw[DtsEmployees.Columns.IDEMPLOYEE_FIELD] == enrolNumber))
+		{
+			row[DtsEmployees.Columns.IDFINGER_FIELD] = finger;
+			row[DtsEmployees.Columns.IDHAND_FIELD] = GetFingerHand(finger);
+		}
+		dev.IDPerson = enrolNumber;
+		if (!dev.uCanCaptureFinger)
+		{
+			dev.Disconnect();
+			dev.ConnectEthernet();
+		}
+		but.BackColor = Color.Yellow;
+		simpleButtonCancel.Text = LanguageManager.GetString((DefaultLanguageResource)1154);
+		labelControlResult.Text = LanguageManager.GetString((DefaultLanguageResource)999);
 	}
 
 	private void button1_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button1, 1);
 	}
 
 	private void button10_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button10, 10);
 	}
 
 	private void button2_Click(object sender, EventArgs e)
@@ -468,53 +573,81 @@ public partial class AddFingerPrint : XtraUserControl
 		}
 		else
 		{
-			dev.Slk20DrEnrollmentExit();
+			EnrollFinger(button2, 2);
 		}
 	}
 
 	private void button3_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button3, 3);
 	}
 
 	private void button4_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button4, 4);
 	}
 
 	private void button5_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button5, 5);
 	}
 
 	private void button6_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button6, 6);
 	}
 
 	private void button7_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button7, 7);
 	}
 
 	private void button8_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button8, 8);
 	}
 
 	private void button9_Click(object sender, EventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		EnrollFinger(button9, 9);
 	}
 
+	/// <summary>
+	/// A finger placed on the reader (not an enrolment): the panel shows whose it is.
+	/// </summary>
 	private void device_OnFingerCaptured(object sender, FingerEventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		labelControlResult.Text = e.EnrollNumber + " (" + (e.FingerIndex + 1) + ")";
 	}
 
+	/// <summary>
+	/// The terminal enrolled a finger of the employee: the finger it enrolled (0 to 9 there) is the
+	/// one of his rows, its button shows it captured, and the capture goes on with the next one.
+	/// </summary>
 	private void device_OnEnrollFingerCaptured(object sender, EnrollFingerEventArgs e)
 	{
-		dev.Slk20DrEnrollmentExit();
+		if (e.EnrollNumber != enrolNumber)
+		{
+			return;
+		}
+		_onEnroll = false;
+		int finger = e.FingerIndex + 1;
+		foreach (DataRow row in _fingerPrints.Rows.Cast<DataRow>().Where((DataRow rw) => (int)rw[DtsEmployees.Columns.IDEMPLOYEE_FIELD] == enrolNumber))
+		{
+			row[DtsEmployees.Columns.IDFINGER_FIELD] = finger;
+			row[DtsEmployees.Columns.IDHAND_FIELD] = GetFingerHand(finger);
+			row[DtsEmployees.Columns.FLAG_FIELD] = e.Flag;
+			row[DtsEmployees.Columns.VALID_FIELD] = 1;
+		}
+		if (but != null && but.BackColor == Color.Yellow)
+		{
+			but.BackColor = SystemColors.Control;
+		}
+		but = (Button)_buttons[main.GetHandFinger(GetFingerHand(finger), finger) - 1];
+		but.BackColor = Color.CornflowerBlue;
+		but.ForeColor = Color.White;
+		count++;
+		labelControlCount.Text = count.ToString();
 	}
 
 	private void device_OnFingerSwipe(object sender, EventArgs e)

@@ -88,6 +88,32 @@ namespace time.track
 
         #endregion
 
+        #region Fingerprints
+
+        /// <summary>
+        /// The fingerprints of all the employees (the fingerprint panel numbers a new one after them).
+        /// </summary>
+        public System.Data.DataTable FingerPrints
+        {
+            get { return database.GetAllFingerPrints(); }
+        }
+
+        /// <summary>
+        /// The plugin of the terminals the fingerprint panel enrols on ("Zk" for the ZK ones).
+        /// </summary>
+        public string PluginName { get; set; } = "";
+
+        /// <summary>
+        /// The finger panel's button (1 to 10: the right hand's five, then the left hand's) of a
+        /// finger given by its hand (1 right, 2 left) and its number (1 to 10, or 1 to 5 of that hand).
+        /// </summary>
+        public int GetHandFinger(int hand, int finger)
+        {
+            return hand == 2 && finger <= 5 ? finger + 5 : finger;
+        }
+
+        #endregion
+
         #region Treatment of processed days
 
         /// <summary>

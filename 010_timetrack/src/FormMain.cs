@@ -30,6 +30,7 @@ namespace time.track
         private static readonly Dictionary<ListMenus, string> menuScreens = new Dictionary<ListMenus, string>
         {
             { ListMenus.Home, "WorkFlow" },
+            { ListMenus.Employees, "DetailEmployees" },
             { ListMenus.MovimentsDashboard, "MovimentsDashboard" },
             { ListMenus.EmployeesSchedule, "EmployeesSchedules" },
             { ListMenus.EmployeeSuperior, "EmployeesSuperior" },
