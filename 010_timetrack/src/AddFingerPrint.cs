@@ -479,7 +479,7 @@ public partial class AddFingerPrint : XtraUserControl
 			object templates = row[DtsEmployees.Columns.PRINTSTEMPLATES_FIELD];
 			string template = templates is DataTable ? Convert.ToString(((DataTable)templates).Rows[0][1]) : templates is byte[] ? Convert.ToBase64String((byte[])templates) : templates as string;
 			byte[] bytes = row[DtsEmployees.Columns.FINGERPRINT_FIELD] as byte[] ?? DecodeTemplate(template);
-			if (string.IsNullOrEmpty(template) || row[DtsEmployees.Columns.IDFINGER_FIELD] == DBNull.Value)
+			if (string.IsNullOrEmpty(template) || Convert.ToInt32(row[DtsEmployees.Columns.IDFINGER_FIELD]) < 1)
 			{
 				continue;
 			}

@@ -128,7 +128,8 @@ namespace time.track
             main.PluginName = dev.TimeTrackDeviceType.ToString().StartsWith("Zk", StringComparison.OrdinalIgnoreCase) ? "Zk" : dev.TimeTrackDeviceType.ToString();
             int number = Convert.ToInt32(employee["number"]);
             DataTable fingers = new DtsEmployees().FingerPrints;
-            fingers.Rows.Add(null, number, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, 1, 0);
+            // One row for the finger to enrol: hand and finger 0 until it is chosen.
+            fingers.Rows.Add(null, number, 0, 0, DBNull.Value, DBNull.Value, 1, 0);
             FormDefault fd = new FormDefault();
             AddFingerPrint addFingerPrint = new AddFingerPrint();
             addFingerPrint.SetFormMainReference(main);

@@ -79,13 +79,25 @@ namespace time.track
     }
 
     /// <summary>
-    /// The pictures of the program's buttons.
+    /// The pictures of the program's buttons (the resources' one, else drawn: a red cross).
     /// </summary>
     public static class Picturess
     {
         public static System.Drawing.Image Cancel
         {
-            get { return Properties.Resources.cancel; }
+            get
+            {
+                System.Drawing.Image image = Properties.Resources.cancel;
+                if (image != null) return image;
+                System.Drawing.Bitmap cross = new System.Drawing.Bitmap(16, 16);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(cross))
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red, 3))
+                {
+                    g.DrawLine(pen, 3, 3, 12, 12);
+                    g.DrawLine(pen, 12, 3, 3, 12);
+                }
+                return cross;
+            }
         }
     }
 
