@@ -39,6 +39,9 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            InitializeControlAttributes();
+            InitializeEvents();
+            InitializeLanguageResource();
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Program.Tests
     /// licence gate as FormMainTests begins FormMain.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeConstructionTests
+    public partial class BackOfficeConstructionTests
     {
         private readonly SqlServerFixture _sql;
 

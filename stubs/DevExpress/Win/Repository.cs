@@ -161,6 +161,8 @@ namespace DevExpress.XtraEditors.Controls
             return n;
         }
 
+        public new CheckedListBoxItem this[int index] { get { return base[index]; } set { base[index] = value; } }
+
         public CheckedListBoxItem this[object value]
         {
             get

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using time.track;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The sector reports opened from FormMain's menu.
+    /// </summary>
+    public partial class BackOfficeConstructionTests
+    {
+        [Fact]
+        public void TimePerSectorGivesTheTimeAndCostOfTheMachinesChecked()
+        {
+            Parametro p = Start("reportsectortime");
+            DateTime day = new DateTime(2026, 3, 4);
+            TwoMachinesWorkedOn(Parametro.appLogic.Logic.DbMethods, day);
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ReportSectorTime);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                foreach (var item in ((CheckedComboBoxEdit)screen.Controls.Find("checkedComboBoxEditMachines", true).Single()).Properties.Items)
+                    item.CheckState = CheckState.Checked;
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly Cutting 210 50.00 2" }, listed.Rows.Cast<DataRow>().Select(r => r["task"] + " " + r["sector"] + " " + r["totalMinutes"] + " " + Convert.ToDecimal(r["cost"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + r["numberOfTasks"]));
+        }
+
+        [Fact]
+        public void MachinesPerSectorGivesEachMachineCheckedItsTimeAndCost()
+        {
+            Parametro p = Start("reportmachinessector");
+            DateTime day = new DateTime(2026, 3, 4);
+            TwoMachinesWorkedOn(Parametro.appLogic.Logic.DbMethods, day);
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ReportMachinesSector);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                foreach (var item in ((CheckedComboBoxEdit)screen.Controls.Find("checkedComboBoxEditMachines", true).Single()).Properties.Items)
+                    item.CheckState = CheckState.Checked;
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly Cutting Lathe 90 30.00 Ana", "Assembly Cutting Press 120 20.00 Ana" },
+                listed.Rows.Cast<DataRow>().Select(r => r["task"] + " " + r["sector"] + " " + r["machine"] + " " + r["totalMinutes"] + " " + Convert.ToDecimal(r["cost"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + r["employeeStarted"]).OrderBy(n => n));
+        }
+
+        /// <summary>
+        /// Task 11 (Assembly) in sector Cutting: machine Press (10 an hour) works on it from 8:00 to
+        /// 10:00 and machine Lathe (20 an hour) from 10:00 to 11:30 on the day, both started by Ana.
+        /// </summary>
+        private static void TwoMachinesWorkedOn(DataLayer.DataLayer db, DateTime day)
+        {
+            db.addTaskManagementProfile("Production");
+            db.addTaskManagementUnits("Pieces");
+            string profile = db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString();
+            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
+            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
+            db.AddOrUpdateTaskManagement("-1", "11", "Assembly", profile, 1, "", "", "", unit, 0, 0, 0, 0, costCenter, "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
+            string task = db.getAllTaskManagement("", false, "").Rows[0]["idTaskManagement"].ToString();
+            string sector = db.AddOrUpdateSectors("-1", 1, "Cutting", true, false, "");
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", db.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
+            foreach (var machine in new[] { ("1", "Press", "10", 8.0, 10.0), ("2", "Lathe", "20", 10.0, 11.5) })
+            {
+                string id = db.AddOrUpdateMachines("-1", machine.Item1, machine.Item2, machine.Item3, 1, "", "", "", "", null, false);
+                db.InsertTaskManagementEmployeesOrMachinesMovements(task, "", id, sector, ana, ana, day.AddHours(machine.Item4), day.AddHours(machine.Item5), "1", false, true,
+                    new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), "");
+            }
+        }
+    }
+}
