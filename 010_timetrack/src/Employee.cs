@@ -12,6 +12,17 @@ namespace time.track
         private readonly Logic logic = FormMain.Instance.logicLayer;
 
         /// <summary>
+        /// The employees whose work the sector reports sum, those still in service on the date
+        /// given (an exit date of 1900-01-01 is none), as the query of their id, number and name under the old names (SOURCE_ID,
+        /// SOURCE_NUMBER, SOURCE_DESCRIPTION); its last clause is a WHERE, so a screen can narrow it.
+        /// </summary>
+        public static string ReportSummaryWork(DateTime date)
+        {
+            return "SELECT idEmployees AS SOURCE_ID, number AS SOURCE_NUMBER, name AS SOURCE_DESCRIPTION FROM Employees " +
+                "WHERE deletedAt IS NULL AND (exitDate IS NULL OR exitDate <= '1900-01-01' OR exitDate >= " + ReportUtils.CheckQuotes(date.ToString("yyyy-MM-dd")) + ")";
+        }
+
+        /// <summary>
         /// Removes the absence whose id is given (its employee's link and the absence itself);
         /// with recalc "True" the absence's days are calculated again.
         /// </summary>

@@ -53,6 +53,10 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            LoadDepartments();
+            InitializeControlAttributes();
+            InitializeEvents();
+            InitializeLanguageResource();
         }
 
         /// <summary>
@@ -455,6 +459,8 @@ namespace time.track
                 gridControl1.BeginInit();
 
                 string queryEmployee = Employee.ReportSummaryWork(dateEditStart.DateTime);
+                // Only the employees of the departments checked (all with the root checked).
+                queryEmployee += SelectedDepartmentsCondition();
 
                 string query = ((string)(FormMain.resources.GetObject("ReportDepartmentEmployee.Sql13.StoredProc")));
 

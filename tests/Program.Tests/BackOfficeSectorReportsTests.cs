@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using time.track;
 using time.track.logic;
 using Xunit;
@@ -63,20 +65,50 @@ namespace Program.Tests
                 listed.Rows.Cast<DataRow>().Select(r => r["task"] + " " + r["sector"] + " " + r["machine"] + " " + r["totalMinutes"] + " " + Convert.ToDecimal(r["cost"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + r["employeeStarted"]).OrderBy(n => n));
         }
 
+        [Fact]
+        public void EmployeesPerSectorGivesTheTimeAndCostOfTheEmployeesOfTheDepartmentsChecked()
+        {
+            Parametro p = Start("reportemployeesector");
+            DateTime day = new DateTime(2026, 3, 4);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string task, sector;
+            TaskAndSector(db, out task, out sector);
+            foreach (var worker in new[] { (7, "Ana", "Works", "10", 8.0, 10.0), (8, "Rui", "Office", "20", 10.0, 11.5) })
+            {
+                string id = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", worker.Item1), ("name", worker.Item2), ("idDepartment", db.addDepartment("", worker.Item3, "", worker.Item3, "")),
+                    ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)), ("price", worker.Item4));
+                db.InsertTaskManagementEmployeesOrMachinesMovements(task, id, "", sector, id, id, day.AddHours(worker.Item5), day.AddHours(worker.Item6), "1", false, true,
+                    new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), "");
+            }
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ReportEmployeesSector);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                PopupContainerEdit departments = (PopupContainerEdit)screen.Controls.Find("popupContainerEdit1", true).Single();
+                TreeList tree = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                departments.ShowPopup();
+                foreach (TreeListNode node in tree.Nodes[0].Nodes) node.CheckState = CheckState.Checked;
+                departments.ClosePopup();
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly Cutting 7 Ana 120 20.00", "Assembly Cutting 8 Rui 90 30.00" },
+                listed.Rows.Cast<DataRow>().Select(r => r["taskDescription"] + " " + r["sectorDescription"] + " " + r["employeeNumber"] + " " + r["sourceDescription"] + " " + r["totalHoursMinutes"] + " " + Convert.ToDecimal(r["totalCost"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
         /// <summary>
         /// Task 11 (Assembly) in sector Cutting: machine Press (10 an hour) works on it from 8:00 to
         /// 10:00 and machine Lathe (20 an hour) from 10:00 to 11:30 on the day, both started by Ana.
         /// </summary>
         private static void TwoMachinesWorkedOn(DataLayer.DataLayer db, DateTime day)
         {
-            db.addTaskManagementProfile("Production");
-            db.addTaskManagementUnits("Pieces");
-            string profile = db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString();
-            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
-            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
-            db.AddOrUpdateTaskManagement("-1", "11", "Assembly", profile, 1, "", "", "", unit, 0, 0, 0, 0, costCenter, "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
-            string task = db.getAllTaskManagement("", false, "").Rows[0]["idTaskManagement"].ToString();
-            string sector = db.AddOrUpdateSectors("-1", 1, "Cutting", true, false, "");
+            string task, sector;
+            TaskAndSector(db, out task, out sector);
             string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", db.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
             foreach (var machine in new[] { ("1", "Press", "10", 8.0, 10.0), ("2", "Lathe", "20", 10.0, 11.5) })
             {
@@ -84,6 +116,21 @@ namespace Program.Tests
                 db.InsertTaskManagementEmployeesOrMachinesMovements(task, "", id, sector, ana, ana, day.AddHours(machine.Item4), day.AddHours(machine.Item5), "1", false, true,
                     new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), "");
             }
+        }
+
+        /// <summary>
+        /// Task 11 (Assembly) and sector 1 (Cutting).
+        /// </summary>
+        private static void TaskAndSector(DataLayer.DataLayer db, out string task, out string sector)
+        {
+            db.addTaskManagementProfile("Production");
+            db.addTaskManagementUnits("Pieces");
+            string profile = db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString();
+            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
+            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
+            db.AddOrUpdateTaskManagement("-1", "11", "Assembly", profile, 1, "", "", "", unit, 0, 0, 0, 0, costCenter, "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
+            task = db.getAllTaskManagement("", false, "").Rows[0]["idTaskManagement"].ToString();
+            sector = db.AddOrUpdateSectors("-1", 1, "Cutting", true, false, "");
         }
     }
 }
