@@ -12,7 +12,7 @@ namespace time.track
 {
     /// <summary>
     /// The members of the main window that the sector reports (ReportSectorTime,
-    /// ReportMachinesSector, ReportEmployeeSector) use.
+    /// ReportMachinesSector, ReportEmployeeSector) and the task reports use.
     /// </summary>
     public partial class FormMain
     {
@@ -121,6 +121,35 @@ namespace time.track
         public XtraTabPage tabPageReportEmployeeSector
         {
             get { return xtraTabControlMain.SelectedTabPage; }
+        }
+
+        #endregion
+
+        #region Task reports
+
+        /// <summary>
+        /// The names of the tasks by their id, as the task reports' exports write them.
+        /// </summary>
+        public readonly System.Collections.Generic.Dictionary<string, string> idDescription_TaskManagementHeaders = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>
+        /// Reads the names of the tasks (as they were written, in Portuguese) into
+        /// idDescription_TaskManagementHeaders.
+        /// </summary>
+        public void populate_idDescription_TaskManagementHeadersPortuguese()
+        {
+            idDescription_TaskManagementHeaders.Clear();
+            foreach (System.Data.DataRow task in BLLTaskManagements.Select().Rows)
+                idDescription_TaskManagementHeaders[task["idTaskManagement"].ToString().ToLowerInvariant()] = task["Description"].ToString();
+        }
+
+        /// <summary>
+        /// The name of the task of the id given; null when there is none.
+        /// </summary>
+        public string GetTaskManagement(string idTaskManagement)
+        {
+            string name;
+            return idDescription_TaskManagementHeaders.TryGetValue((idTaskManagement ?? "").ToLowerInvariant(), out name) ? name : null;
         }
 
         #endregion

@@ -14,6 +14,7 @@ using DevExpress.XtraReports.UserDesigner;
 using Microsoft.ApplicationBlocks.Data;
 using time.track.logic;
 using time.track.framework;
+using time.track.Properties;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid.Columns;
@@ -171,7 +172,10 @@ namespace time.track
 
         private void ReportTaskSector_Load(object sender, EventArgs e)
         {
-
+            // A result (empty) lets Search run; the tasks' tree is built from the tasks read.
+            this.result = new DataTable();
+            InitializeControls();
+            FillTaskManagementsTree();
         }
 
         private void InitializeControls()
@@ -464,7 +468,7 @@ namespace time.track
             DevExpress.XtraReports.UserDesigner.XRDesignPanel panel =
             this.mdiController.ActiveDesignPanel;
 
-            DevExpress.XtraReports.UI.XtraReport report = panel.OpenReport;
+            DevExpress.XtraReports.UI.XtraReport report = panel.Report;
         }
 
         private void SimpleButtonExport_Click(object sender, EventArgs e)

@@ -101,6 +101,48 @@ namespace Program.Tests
                 listed.Rows.Cast<DataRow>().Select(r => r["taskDescription"] + " " + r["sectorDescription"] + " " + r["employeeNumber"] + " " + r["sourceDescription"] + " " + r["totalHoursMinutes"] + " " + Convert.ToDecimal(r["totalCost"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
         }
 
+        [Fact]
+        public void TasksPerSectorListsTheWorkOnTheTasksChecked()
+        {
+            Parametro p = Start("reporttasksector");
+            DateTime day = new DateTime(2026, 3, 4);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string assembly, sector;
+            TaskAndSector(db, out assembly, out sector);
+            db.AddOrUpdateTaskManagement("-1", "12", "Painting", db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString(), 1, "", "", "",
+                db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString(), 0, 0, 0, 0, db.AddCentrosCusto("0", "Paint", "", "P2"), "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
+            string painting = db.getAllTaskManagement("", false, "").Rows.Cast<DataRow>().Single(r => r["name"].ToString() == "Painting")["idTaskManagement"].ToString();
+            foreach (var worker in new[] { (7, "Ana", assembly, "10", 8.0, 10.0), (8, "Rui", painting, "20", 10.0, 11.5) })
+            {
+                string id = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", worker.Item1), ("name", worker.Item2), ("idDepartment", db.addDepartment("", "Works", "", "W", "")),
+                    ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)), ("price", worker.Item4));
+                db.InsertTaskManagementEmployeesOrMachinesMovements(worker.Item3, id, "", sector, id, id, day.AddHours(worker.Item5), day.AddHours(worker.Item6), "1", false, true,
+                    new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), "");
+            }
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.ReportTaskSector);
+                Application.DoEvents();
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                PopupContainerEdit tasks = (PopupContainerEdit)screen.Controls.Find("popupContainerEdit1", true).Single();
+                TreeList tree = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                tasks.ShowPopup();
+                foreach (TreeListNode node in tree.Nodes[0].Nodes) node.CheckState = CheckState.Checked;
+                tree.FocusedNode = tree.Nodes[0];
+                tasks.ClosePopup();
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Assembly Cutting 7 Ana 2.00 20.00 True", "Painting Cutting 8 Rui 1.50 30.00 True" },
+                listed.Rows.Cast<DataRow>().Select(r => r["Task"] + " " + r["Sector"] + " " + r["EmployeeNumber"] + " " + r["Employee"] + " " + Convert.ToDecimal(r["Total"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)
+                    + " " + Convert.ToDecimal(r["Cost"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + r["Done"]));
+        }
+
         /// <summary>
         /// Task 11 (Assembly) in sector Cutting: machine Press (10 an hour) works on it from 8:00 to
         /// 10:00 and machine Lathe (20 an hour) from 10:00 to 11:30 on the day, both started by Ana.

@@ -11,6 +11,15 @@ namespace time.track.Properties {
         }
 
         /// <summary>
+        /// The program's skin, the one its parameters name (AppParameters.DefaultLookAndFeel).
+        /// </summary>
+        public string Skin {
+            get {
+                return Parametro.appParameters.DefaultLookAndFeel;
+            }
+        }
+
+        /// <summary>
         /// O Web Service que executa a atividade licenciamento.
         /// </summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
