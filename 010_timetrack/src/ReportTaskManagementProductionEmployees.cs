@@ -13,6 +13,7 @@ using DevExpress.XtraReports.UserDesigner;
 using Microsoft.ApplicationBlocks.Data;
 using time.track.logic;
 using time.track.framework;
+using time.track.Properties;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid.Columns;
@@ -224,7 +225,10 @@ namespace time.track
 
         private void ReportTaskManagementProductionEmployees_Load(object sender, EventArgs e)
         {
-            
+            // A result (empty) lets Search run; the employees' tree is built.
+            this.result = new DataTable();
+            InitializeControls();
+            FillEmployeesTree();
         }
 
         private void InitializeControls()
@@ -251,6 +255,12 @@ namespace time.track
 
                 this.gridControl1.Visible = false;
 
+                // The production of the employees checked between the dates
+                this.Cursor = Cursors.WaitCursor;
+                this.result = ConsultProduction();
+                this.gridControl1.DataSource = this.result;
+                this.gridControl1.Visible = true;
+                this.Cursor = Cursors.Default;
             }
         }
 
@@ -559,7 +569,7 @@ namespace time.track
             DevExpress.XtraReports.UserDesigner.XRDesignPanel panel =
             this.mdiController.ActiveDesignPanel;
 
-            DevExpress.XtraReports.UI.XtraReport report = panel.OpenReport;
+            DevExpress.XtraReports.UI.XtraReport report = panel.Report;
         }
 
         private void SimpleButtonExport_Click(object sender, EventArgs e)
