@@ -144,6 +144,44 @@ namespace time.track
         }
 
         /// <summary>
+        /// The access to the tasks' production the production report uses.
+        /// </summary>
+        public readonly TrackingDataAccess trackingDataAccess = new TrackingDataAccess();
+
+        /// <summary>
+        /// The folder where the reports export their files (ends with the separator).
+        /// </summary>
+        public string DefaultReportPath
+        {
+            get { return clReportFolder + System.IO.Path.DirectorySeparatorChar; }
+        }
+
+        /// <summary>
+        /// Shows a grid's columns as the configuration says (FieldName, Caption, Visible); the
+        /// grid takes as title the program's text of the name given.
+        /// </summary>
+        public void configDataSource(GridView view, System.Data.DataTable config, string name)
+        {
+            view.GridControl.Text = resources.GetString(name) ?? name;
+            foreach (System.Data.DataRow row in config.Rows)
+            {
+                GridColumn column = view.Columns.ColumnByFieldName(row["FieldName"].ToString());
+                if (column == null) continue;
+                column.Caption = row["Caption"].ToString();
+                column.Visible = (bool)row["Visible"];
+            }
+        }
+
+        /// <summary>
+        /// Gives a screen the font of the reports.
+        /// </summary>
+        public static void printControlFont(Control control)
+        {
+            FormMain main = Instance;
+            if (main != null) control.Font = new Font(main.clReportFontName, main.clReportFontSize);
+        }
+
+        /// <summary>
         /// The name of the task of the id given; null when there is none.
         /// </summary>
         public string GetTaskManagement(string idTaskManagement)

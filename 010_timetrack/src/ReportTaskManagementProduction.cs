@@ -149,6 +149,8 @@ namespace time.track
         #endregion
         public void setFormMainReference( FormMain fm ) {
             main = fm;
+            InitializeLanguageResource();
+            FillTaskManagementsTree();
         }
         #region Translate
 
@@ -358,7 +360,7 @@ namespace time.track
             if( gridView1.RowCount > 0 ) {
                 main.switchCursor( Cursors.WaitCursor );
 
-                main.trackingDataAccess.deleteEmployeeTaskManagementProduction( Int32.Parse( gridView1.GetRowCellValue( gridView1.FocusedRowHandle , gridColumnIdTaskManagementProduction ).ToString() ) );
+                main.trackingDataAccess.deleteEmployeeTaskManagementProduction( gridView1.GetRowCellValue( gridView1.FocusedRowHandle , gridColumnIdTaskManagementProduction ).ToString() );
 
                 DataRow dr = gridView1.GetFocusedDataRow();
                 if( dr != null ) {

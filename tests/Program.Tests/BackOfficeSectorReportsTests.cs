@@ -178,6 +178,40 @@ namespace Program.Tests
                 listed.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["TaskManagementName"] + " " + r["TaskManagementUnitsName"] + " " + r["Quantity"] + " " + r["NumberMinutes"] + " " + r["Index"] + " " + r["Observations"]));
         }
 
+        [Fact]
+        public void ProductionPerTaskListsTheProductionOfTheTasksChecked()
+        {
+            Parametro p = Start("reportproduction");
+            DateTime day = new DateTime(2026, 3, 4);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string task, sector;
+            TaskAndSector(db, out task, out sector);
+            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", db.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
+            string rui = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 8), ("name", "Rui"), ("idDepartment", db.addDepartment("", "Office", "", "O", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
+            db.addTaskManagementProduction(task, unit, ana, day.AddHours(8), day.AddHours(10), 50, 30, 120, 25, 0, 1, false, "first");
+            db.addTaskManagementProduction(task, unit, rui, day.AddHours(10), day.AddHours(12), 40, 30, 120, 20, 0, 0, false, "second");
+
+            DataTable listed = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.TaskManagementReportProduction);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                PopupContainerEdit tasks = (PopupContainerEdit)screen.Controls.Find("popupContainerEdit1", true).Single();
+                TreeList tree = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                tasks.ShowPopup();
+                foreach (TreeListNode node in tree.Nodes[0].Nodes) node.CheckState = CheckState.Checked;
+                tasks.ClosePopup();
+                Click(screen, "simpleButtonSearch");
+                listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "7 Ana Assembly Pieces 50 25 first", "8 Rui Assembly Pieces 40 20 second" },
+                listed.Rows.Cast<DataRow>().Select(r => r["Number"] + " " + r["Name"] + " " + r["TaskManagementName"] + " " + r["TaskManagementUnitsName"] + " " + r["Quantity"] + " " + r["Index"] + " " + r["Observations"]));
+        }
+
         /// <summary>
         /// Task 11 (Assembly) in sector Cutting: machine Press (10 an hour) works on it from 8:00 to
         /// 10:00 and machine Lathe (20 an hour) from 10:00 to 11:30 on the day, both started by Ana.
