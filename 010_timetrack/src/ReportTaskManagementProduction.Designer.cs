@@ -119,7 +119,6 @@ namespace time.track
             simpleButtonDelete.Name = "simpleButtonDelete";
             simpleButtonDelete.Click += simpleButtonDelete_Click;
             bttGenerateReport.Name = "bttGenerateReport";
-            bttGenerateReport.Visible = false;
             bt_designerReport.Name = "bt_designerReport";
             bt_designerReport.Click += designToolStripMenuItem_Click;
 

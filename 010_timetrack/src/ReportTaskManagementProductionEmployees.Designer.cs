@@ -191,6 +191,18 @@ namespace time.track
         }
 
         /// <summary>
+        /// The production report of the production shown (its table "TaskManagement").
+        /// </summary>
+        private DesignReportTaskManagementProduction ProductionReport()
+        {
+            DataSet data = new DataSet("Data");
+            DataTable table = (this.result ?? new DataTable()).Copy();
+            table.TableName = "TaskManagement";
+            data.Tables.Add(table);
+            return new DesignReportTaskManagementProduction { DataSource = data };
+        }
+
+        /// <summary>
         /// Whether an employee (or the company's root) is checked in the tree.
         /// </summary>
         private bool HasCheckedNodes()

@@ -555,7 +555,15 @@ namespace time.track
 
         private void BttGenerateReport_Click(object sender, EventArgs e)
         {
-          
+            // The production shown, as the production report, in the report viewer
+            if (this.result == null || this.result.Rows.Count == 0)
+            {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            FormReportViewer viewer = new FormReportViewer();
+            viewer.Initialize(ProductionReport());
+            viewer.Show();
         }
 
         private void SimpleButtonExit_Click(object sender, EventArgs e)
@@ -581,7 +589,12 @@ namespace time.track
 
         private void BtDesignerReport_Click(object sender, EventArgs e)
         {
-            
+            // The production report in the designer, with the production shown
+            XRDesignRibbonForm designForm = new XRDesignRibbonForm();
+            this.mdiController = designForm.DesignMdiController;
+            this.mdiController.DesignPanelLoaded += MdiController_DesignPanelLoaded;
+            designForm.OpenReport(ProductionReport());
+            designForm.Show();
         }
 
         protected override void Dispose(bool disposing)
