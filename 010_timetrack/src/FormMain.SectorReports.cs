@@ -44,13 +44,14 @@ namespace time.track
         /// </summary>
         public ToolTipController defaultToolTipController = new ToolTipController();
 
-        private static readonly ToolTip controlsToolTip = new ToolTip();
+        private static ToolTip controlsToolTip;
 
         /// <summary>
         /// Gives a control of a screen its tooltip: its title, or the name of its help topic.
         /// </summary>
         public static void SetControlAttributtes(Control control, string title, string helpTopic)
         {
+            if (controlsToolTip == null) controlsToolTip = new ToolTip();
             controlsToolTip.SetToolTip(control, string.IsNullOrEmpty(title) ? helpTopic : title);
         }
 
