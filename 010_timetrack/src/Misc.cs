@@ -5,7 +5,7 @@ namespace time.track
     /// <summary>
     /// The bounds of the periods the report screens take when they are cleared.
     /// </summary>
-    public static class Misc
+    public static partial class Misc
     {
         /// <summary>
         /// The earliest date: the program's empty date, 1900-01-01.

@@ -6,9 +6,10 @@ using time.track.logic;
 namespace time.track
 {
     /// <summary>
-    /// An employee as the production reports list them in their trees.
+    /// An employee as the production reports list them in their trees (the part of the class
+    /// those reports use).
     /// </summary>
-    public class Employees
+    public partial class Employees
     {
         public string IdEmployee;
         public string Number;
