@@ -13,6 +13,7 @@ using DevExpress.XtraReports.UserDesigner;
 using Microsoft.ApplicationBlocks.Data;
 using time.track.logic;
 using time.track.framework;
+using time.track.Properties;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid.Columns;
@@ -224,7 +225,10 @@ namespace time.track
 
         private void ReportTaskManagementProductionEmployees_Load(object sender, EventArgs e)
         {
-            
+            // A result (empty) lets Search run; the employees' tree is built.
+            this.result = new DataTable();
+            InitializeControls();
+            FillEmployeesTree();
         }
 
         private void InitializeControls()
@@ -251,6 +255,12 @@ namespace time.track
 
                 this.gridControl1.Visible = false;
 
+                // The production of the employees checked between the dates
+                this.Cursor = Cursors.WaitCursor;
+                this.result = ConsultProduction();
+                this.gridControl1.DataSource = this.result;
+                this.gridControl1.Visible = true;
+                this.Cursor = Cursors.Default;
             }
         }
 
@@ -545,7 +555,15 @@ namespace time.track
 
         private void BttGenerateReport_Click(object sender, EventArgs e)
         {
-          
+            // The production shown, as the production report, in the report viewer
+            if (this.result == null || this.result.Rows.Count == 0)
+            {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            FormReportViewer viewer = new FormReportViewer();
+            viewer.Initialize(ProductionReport());
+            viewer.Show();
         }
 
         private void SimpleButtonExit_Click(object sender, EventArgs e)
@@ -559,7 +577,7 @@ namespace time.track
             DevExpress.XtraReports.UserDesigner.XRDesignPanel panel =
             this.mdiController.ActiveDesignPanel;
 
-            DevExpress.XtraReports.UI.XtraReport report = panel.OpenReport;
+            DevExpress.XtraReports.UI.XtraReport report = panel.Report;
         }
 
         private void SimpleButtonExport_Click(object sender, EventArgs e)
@@ -571,7 +589,12 @@ namespace time.track
 
         private void BtDesignerReport_Click(object sender, EventArgs e)
         {
-            
+            // The production report in the designer, with the production shown
+            XRDesignRibbonForm designForm = new XRDesignRibbonForm();
+            this.mdiController = designForm.DesignMdiController;
+            this.mdiController.DesignPanelLoaded += MdiController_DesignPanelLoaded;
+            designForm.OpenReport(ProductionReport());
+            designForm.Show();
         }
 
         protected override void Dispose(bool disposing)
