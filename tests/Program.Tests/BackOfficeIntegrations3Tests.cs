@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track;
+using time.track.logic.Resources.Localization;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The integrations filled later (ArtSoft, CentralGest, Dynamics, NorreRel employees, Sage, Sendys,
+    /// PowerGest, Access): each opened from FormMain's import/export screen as a user opens it.
+    /// </summary>
+    public partial class BackOfficeIntegrationsTests
+    {
+        [Fact]
+        public void ArtSoftWritesTheExtraHoursOfTheCheckedEmployees()
+        {
+            Parametro p = Start("artsoft");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idType = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Artsoft Norte', GETDATE())", idDepartment);
+            Sql("INSERT INTO TypeExtraHours (idTypeExtraHours, code, name, description, createdAt) VALUES (@id, 'HE50', 'HE50', 'Extra 50%', GETDATE())", idType);
+            foreach (int number in new[] { 911, 912 })
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Artsoft " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO ExtraHours (idExtraHours, idEmployees, idTypeExtraHours, date, quantity, createdAt) VALUES (NEWID(), @id, '" + idType + "', @p1, '2', GETDATE())", idEmployee, yesterday.AddHours(18));
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "artsoft_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "ArtSoftFile", 0, screen =>
+            {
+                CheckDepartment(screen, "Artsoft Norte");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Equal(new[] { Resx.Path + ": " + Resx.RequiredField, Resx.FileCreatedSuccess }, messages);
+            string day = yesterday.ToString("yyyyMMdd");
+            Assert.Equal(new[] { "911," + day + "," + day + ",HE50,\"18:00\",0,0,120,0", "912," + day + "," + day + ",HE50,\"18:00\",0,0,120,0" }, lines);
+        }
+
+        /// <summary>
+        /// Checks a department of the screen's tree (treeList1) and its employees.
+        /// </summary>
+        private static void CheckDepartment(Control screen, string name)
+        {
+            TreeList tree = Find<TreeList>(screen, "treeList1");
+            TreeListNode department = tree.Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue("Name").ToString() == name);
+            department.Checked = true;
+            foreach (TreeListNode employee in department.Nodes) employee.Checked = true;
+        }
+    }
+}
