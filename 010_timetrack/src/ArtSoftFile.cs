@@ -305,6 +305,7 @@ namespace time.track
             public string TipoUnid;
             public string Valor;
             public double Hours;
+            public bool IsAbsence;
         }
 
         /// <summary>
@@ -400,7 +401,8 @@ namespace time.track
                                 Description = absence["reasonName"].ToString(),
                                 TipoUnid = tipoUnid,
                                 Valor = valor,
-                                Hours = quantity.TotalHours
+                                Hours = quantity.TotalHours,
+                                IsAbsence = true
                             });
                         }
                     }

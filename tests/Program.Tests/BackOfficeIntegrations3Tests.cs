@@ -53,6 +53,44 @@ namespace Program.Tests
             Assert.Equal(new[] { "911," + day + "," + day + ",HE50,\"18:00\",0,0,120,0", "912," + day + "," + day + ",HE50,\"18:00\",0,0,120,0" }, lines);
         }
 
+        [Fact]
+        public void ArtSoft2WritesTheAbsencesOfTheCheckedEmployees()
+        {
+            Parametro p = Start("artsoft2");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Artsoft Sul', GETDATE())", idDepartment);
+            Sql("INSERT INTO Reasons (idReasons, code, name, createdAt) VALUES (@id, 'FAL', 'Falta', GETDATE())", idReason);
+            foreach (int number in new[] { 921, 922 })
+            {
+                string idEmployee = Guid.NewGuid().ToString(), idAbsence = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Artsoft " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 2, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
+                Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "artsoft2_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "ArtSoft2File", 0, screen =>
+            {
+                CheckDepartment(screen, "Artsoft Sul");
+                Find<RadioGroup>(screen, "radioGroup1").EditValue = 2;
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] files = Directory.GetFiles(folder);
+            string[] lines = files.SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Equal(new[] { Resx.FileCreatedSuccess }, messages);
+            Assert.StartsWith(Resx.Absences + "Artsoft2_", Path.GetFileName(files.Single()));
+            string day = yesterday.ToString("yyyyMMdd"), rest = ",FAL,\"09:00\",1,0,1," + Resx.Absences + "," + idReason + ",\"11:00\",2.00,Falta,02:00";
+            Assert.Equal(new[] { "921," + day + "," + day + rest, "922," + day + "," + day + rest }, lines);
+        }
+
         /// <summary>
         /// Checks a department of the screen's tree (treeList1) and its employees.
         /// </summary>
