@@ -91,6 +91,45 @@ namespace Program.Tests
             Assert.Equal(new[] { "921," + day + "," + day + rest, "922," + day + "," + day + rest }, lines);
         }
 
+        [Fact]
+        public void CentralGestWritesTheAbsencesOfTheCheckedEmployeesToTheSheet()
+        {
+            Parametro p = Start("centralgest");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'CentralGest Centro', GETDATE())", idDepartment);
+            Sql("INSERT INTO Reasons (idReasons, code, name, createdAt) VALUES (@id, 'F12', 'Falta', GETDATE())", idReason);
+            foreach (int number in new[] { 931, 932 })
+            {
+                string idEmployee = Guid.NewGuid().ToString(), idAbsence = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, companyNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'RH" + number + "', 'C1', 'CentralGest " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 3, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
+                Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "centralgest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "IntegrationCentralGest", 0, screen =>
+            {
+                CheckDepartment(screen, "CentralGest Centro");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+            });
+            string[] rows;
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(Directory.GetFiles(folder, "CentralGest_*.xlsx").Single()))
+            {
+                rows = book.Worksheet(1).RowsUsed().Skip(1).Select(r => string.Join("|", r.Cell(2).GetString(), r.Cell(3).GetString(), r.Cell(4).GetString(), r.Cell(5).GetDateTime().ToString("yyyyMMdd"), r.Cell(6).GetString(), r.Cell(8).GetString())).OrderBy(r => r).ToArray();
+            }
+            Directory.Delete(folder, true);
+
+            Assert.Equal(new[] { Resx.FileCreatedSuccess }, messages);
+            string day = yesterday.ToString("yyyyMMdd");
+            Assert.Equal(new[] { "0|F12|RH931|" + day + "|3|C1", "0|F12|RH932|" + day + "|3|C1" }, rows);
+        }
+
         /// <summary>
         /// Checks a department of the screen's tree (treeList1) and its employees.
         /// </summary>
