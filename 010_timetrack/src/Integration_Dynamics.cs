@@ -39,6 +39,11 @@ namespace time.track
         private readonly DataTable _finalresult;
         private bool _isAction;
         private readonly FormMain main;
+        /// <summary>
+        /// The import/export screen that lists this one; told through ClearControl(0) when this
+        /// control is disposed.
+        /// </summary>
+        private ImportExport form;
 
         #endregion
 
@@ -127,9 +132,17 @@ namespace time.track
             // day. At 10:30, for example, it runs from 10:30 yesterday to 10:30 today.
             dateEditStart.EditValue = DateTime.Now.AddDays(-1);
             dateEditStop.EditValue = DateTime.Now;
+
+            treeList1.DataSource = Common.DataTableDepartments;
+            treeList1.ExpandAll();
         }
 
         #endregion
+
+        public void SetFormReference(ImportExport frm)
+        {
+            form = frm;
+        }
 
         public void InitializeLanguageResource()
         {
@@ -185,8 +198,18 @@ namespace time.track
             iterator.DoOperation(new Action<TreeListNode>(this.FindChildren));
         }
 
+        /// <summary>
+        /// Collects a checked node: an employee (Type 2) into _selectedEmployees, a department
+        /// into _selectedDepartments.
+        /// </summary>
         private void FindChildren(TreeListNode childNode)
         {
+            if (!childNode.Checked)
+                return;
+            string id = childNode.GetValue("ID").ToString();
+            ArrayList selected = Convert.ToInt32(childNode.GetValue("Type")) == 2 ? _selectedEmployees : _selectedDepartments;
+            if (!selected.Contains(id))
+                selected.Add(id);
         }
 
         /// <summary>
@@ -195,6 +218,7 @@ namespace time.track
         /// </summary>
         void popupControlContainerTest1_CloseUpGestao(object sender, ClosedEventArgs e)
         {
+            RefreshSelection();
             popupContainerEdit2.Text = _selectedDepartments.Count == 1 ? "Departamento" : "Funcionário";
             _isAction = false;
         }
@@ -248,7 +272,133 @@ namespace time.track
         { }
 
         private void simpleButton1_Click(object sender, EventArgs e)
-        { }
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+                textEditFilePath.Text = folderBrowserDialog1.SelectedPath;
+        }
+
+        /// <summary>
+        /// Reads the checked nodes of the tree again (the employees and the departments).
+        /// </summary>
+        private void RefreshSelection()
+        {
+            _selectedDepartments = new ArrayList();
+            _selectedEmployees = new ArrayList();
+            if (treeList1.Nodes.Count > 0)
+                MarkAllChildNodes(treeList1.Nodes[0], true);
+        }
+
+        /// <summary>
+        /// The checked employees' extra hours and absences of the period (the end day included), as
+        /// the portal's DynamicsNav page builds them: the RH number (else the number), the code,
+        /// the quantity in hours (an absence over 0.2 h, its hours rounded up past 10 minutes).
+        /// An absence is dated by its start or its end, as the radio group says.
+        /// </summary>
+        private void simpleButtonGetFileMonthSchedules_Click(object sender, EventArgs e)
+        {
+            DateTime start = dateEditStart.DateTime.Date, end = dateEditStop.DateTime.Date.AddDays(1).AddSeconds(-1);
+            if (end < start)
+            {
+                FormPrincipalBase2.ShowMessage(time.track.logic.Resources.Localization.Resx.TheStartDateMayNotExceedTheEndDate);
+                return;
+            }
+            _finalresult.Rows.Clear();
+            RefreshSelection();
+            Logic logic = Parametro.appLogic.Logic;
+            foreach (string idEmployee in _selectedEmployees)
+            {
+                try
+                {
+                    DataTable extraHours = logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployee, start, end, "");
+                    int minExtraHoursToExport = 0;
+                    DataTable parameters = logic.DbMethods.GetEmployeesParameters(idEmployee);
+                    if (parameters != null)
+                        foreach (DataRow parameter in parameters.Rows)
+                            if (parameter["name"].ToString() == "minExtraHoursToExport")
+                                minExtraHoursToExport = Convert.ToInt32(parameter["value"]);
+                    if (extraHours != null)
+                        foreach (DataRow row in extraHours.Rows)
+                        {
+                            string quantity = row["quantity"].ToString();
+                            if (minExtraHoursToExport > 0)
+                            {
+                                double value = time.track.utils.Shared.SharedUtils.GetDouble(row["quantity"], 0);
+                                if (minExtraHoursToExport > value || value - minExtraHoursToExport <= 0)
+                                    continue;
+                                quantity = string.Format("{0:0.00}", value - minExtraHoursToExport);
+                            }
+                            _finalresult.Rows.Add(Number(row), row["emplName"], Convert.ToDateTime(row["date"]).ToString("yyyy-MM-dd"), row["code"], quantity, "H");
+                        }
+                }
+                catch (Exception ex)
+                {
+                    time.track.utils.Shared.Log.Error("Adding GetEmployeeDatePeriodExtraHours Dynamics", ex);
+                }
+                try
+                {
+                    DataTable absences = logic.DbMethods.GetEmployeeDatePeriodAbsencesAll(idEmployee, start, end, true);
+                    if (absences != null)
+                        foreach (DataRow row in absences.Rows)
+                        {
+                            TimeSpan duration = new TimeSpan(Convert.ToInt32(row["hours"]), Convert.ToInt32(row["minutes"]), 0);
+                            if (duration.TotalHours <= 0.2)
+                                continue;
+                            if (duration.Minutes > 10)
+                                duration = duration.Add(new TimeSpan(1, 0, 0));
+                            DateTime date = Convert.ToDateTime(row[Convert.ToInt32(radioGroup1.EditValue) == 1 ? "endDate" : "startDate"]);
+                            _finalresult.Rows.Add(Number(row), row["emplName"], date.ToString("yyyy-MM-dd"), row["codeReason"], duration.Hours.ToString(), "H");
+                        }
+                }
+                catch (Exception ex)
+                {
+                    time.track.utils.Shared.Log.Error("Adding GetEmployeeDatePeriodAbsences Dynamics", ex);
+                }
+            }
+            gridControl1.DataSource = _finalresult;
+            gridControl1.RefreshDataSource();
+        }
+
+        private static string Number(DataRow row)
+        {
+            string number = row["rhEmployeeNumber"].ToString().Trim();
+            return number == string.Empty ? row["number"].ToString() : number;
+        }
+
+        /// <summary>
+        /// Writes Dynamicsyyyy_MM_dd_HH_mm.txt in the chosen folder, a line per row: the number
+        /// (5 digits), the code, the date ddMMyyyy, the quantity (no ".00", a point for decimals)
+        /// and H, separated by semicolons.
+        /// </summary>
+        private void simpleButtonCreateFile_Click(object sender, EventArgs e)
+        {
+            if (_finalresult.Rows.Count == 0)
+            {
+                FormPrincipalBase2.ShowMessage(time.track.logic.Resources.Localization.Resx.TheTableHasNoData);
+                return;
+            }
+            if (textEditFilePath.Text == string.Empty)
+            {
+                FormPrincipalBase2.ShowMessage(time.track.logic.Resources.Localization.Resx.Path + ": " + time.track.logic.Resources.Localization.Resx.RequiredField);
+                return;
+            }
+            try
+            {
+                using (System.IO.StreamWriter file = System.IO.File.CreateText(System.IO.Path.Combine(textEditFilePath.Text, "Dynamics" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt")))
+                {
+                    foreach (DataRow row in _finalresult.Rows)
+                    {
+                        string quantity = Utils.FormatQuantity(row["duration"].ToString()).Replace(",00", "");
+                        file.WriteLine(row["employee no"].ToString().PadLeft(5, '0') + ";" + row["workCode"] + ";" + Convert.ToDateTime(row["registration date"]).ToString("ddMMyyyy") + ";" + quantity.Replace(",", ".") + ";" + row["Duração em Horas"]);
+                    }
+                }
+                FormPrincipalBase2.ShowMessage(time.track.logic.Resources.Localization.Resx.FileCreatedSuccess);
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("Integration_Dynamics", ex);
+                FormPrincipalBase2.ShowMessage(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile);
+            }
+        }
 
         /// <summary>
         /// This removes every single quote, so "a'b'c" becomes "abc". A null argument throws on
@@ -271,12 +421,18 @@ namespace time.track
                 components.Dispose();
                 components = null;
             }
+            form?.ClearControl(0);
 
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Opens the node to show its children.
+        /// </summary>
         private void ExpandCurrentNode(TreeListNode currentNode)
         {
+            if (currentNode != null && currentNode.HasChildren)
+                currentNode.Expanded = true;
         }
     }
 }

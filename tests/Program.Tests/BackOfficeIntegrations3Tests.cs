@@ -130,6 +130,43 @@ namespace Program.Tests
             Assert.Equal(new[] { "0|F12|RH931|" + day + "|3|C1", "0|F12|RH932|" + day + "|3|C1" }, rows);
         }
 
+        [Fact]
+        public void DynamicsWritesTheExtraHoursAndAbsencesOfTheCheckedEmployees()
+        {
+            Parametro p = Start("dynamics");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString(), idType = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Dynamics Oeste', GETDATE())", idDepartment);
+            Sql("INSERT INTO Reasons (idReasons, code, name, createdAt) VALUES (@id, 'F12', 'Falta', GETDATE())", idReason);
+            Sql("INSERT INTO TypeExtraHours (idTypeExtraHours, code, name, createdAt) VALUES (@id, 'HE1', 'HE1', GETDATE())", idType);
+            foreach (int number in new[] { 941, 942 })
+            {
+                string idEmployee = Guid.NewGuid().ToString(), idAbsence = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Dynamics " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO ExtraHours (idExtraHours, idEmployees, idTypeExtraHours, date, quantity, createdAt) VALUES (NEWID(), @id, '" + idType + "', @p1, '2', GETDATE())", idEmployee, yesterday.AddHours(18));
+                Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 3, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
+                Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "dynamics_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "Integration_Dynamics", 0, screen =>
+            {
+                CheckDepartment(screen, "Dynamics Oeste");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Equal(new[] { Resx.FileCreatedSuccess }, messages);
+            string day = yesterday.ToString("ddMMyyyy");
+            Assert.Equal(new[] { "00941;F12;" + day + ";3;H", "00941;HE1;" + day + ";2;H", "00942;F12;" + day + ";3;H", "00942;HE1;" + day + ";2;H" }, lines);
+        }
+
         /// <summary>
         /// Checks a department of the screen's tree (treeList1) and its employees.
         /// </summary>
