@@ -94,6 +94,7 @@ namespace time.track
             this.simpleButtonDBConnect.Click += this.simpleButtonDBConnect_Click;
             this.simpleButtonTestDBConnection.Click += this.simpleButtonTestDBConnection_Click;
             this.lookUpEditDbNames.EditValueChanged += this.lookUpEditDBNames_EditValueChanged;
+            this.lookUpEditOperations.EditValueChanged += this.lookUpEditOperations_EditValueChanged;
             this.Controls.Add(this.groupControlMain);
             this.Name = "Integration_NorreRel";
             this.Size = new System.Drawing.Size(900, 600);

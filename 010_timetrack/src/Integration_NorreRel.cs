@@ -7,6 +7,7 @@ using DevExpress.XtraLayout.Utils;
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using time.track.logic;
 using time.track.utils;
@@ -90,6 +91,16 @@ namespace time.track
             allControls.Add(simpleButtonTestDBConnection);
 
             #endregion
+
+            // The operations on the ERP's database: code 0 is the blank entry meaning none.
+            operations = new DataTable();
+            operations.Columns.Add("Code");
+            operations.Columns.Add("Name");
+            operations.Rows.Add(0, "");
+            operations.Rows.Add(1, FormMain.resources.GetString("Import") + " " + FormMain.resources.GetString("Employees"));
+            lookUpEditOperations.Properties.DataSource = operations;
+            lookUpEditOperations.Properties.DisplayMember = "Name";
+            lookUpEditOperations.Properties.ValueMember = "Code";
         }
 
         #endregion
@@ -177,6 +188,25 @@ namespace time.track
             string database = lookUpEditDbNames.EditValue == null || lookUpEditDbNames.EditValue.ToString() == "" ? null : lookUpEditDbNames.EditValue.ToString();
             KamaeData = new NorreRelDataConnector(ConnectionString(database));
             FormPrincipalBase2.ShowMessage(FormMain.resources.GetString(KamaeData.VerifyConnection() ? "DatabaseConnectionEstablishedSuccessfully" : "CheckTheDatabaseConnection"));
+        }
+
+        /// <summary>
+        /// Shows the operation chosen (on the ERP's database connected) in place of the one shown.
+        /// </summary>
+        private void lookUpEditOperations_EditValueChanged(object sender, EventArgs e)
+        {
+            selectedOperation = lookUpEditOperations.EditValue == null ? 0 : Convert.ToInt32(lookUpEditOperations.EditValue);
+            foreach (Control shown in panelControlMain.Controls.Cast<Control>().ToList())
+            {
+                panelControlMain.Controls.Remove(shown);
+                shown.Dispose();
+            }
+            if (selectedOperation == 1)
+            {
+                NorreRelEmployees employees = new NorreRelEmployees(main) { Dock = DockStyle.Fill };
+                panelControlMain.Controls.Add(employees);
+                employees.SetPatternFormReference(this);
+            }
         }
 
         private string ConnectionString(string database)

@@ -56,41 +56,61 @@ namespace time.track
 
         internal int CountEmployees()
         {
-            return 0;
+            return Count("Employees");
         }
         internal int CountDepartments()
         {
-            return 0;
+            return Count("Departments");
         }
 
         internal int CountWorkResumes()
         {
-            return 0;
+            return Count("WorkResumes");
         }
 
         internal int CountAbsences()
         {
-            return 0;
+            return Count("WorkResumes", "OnAbsences = 1");
         }
 
+        /// <summary>
+        /// The rows of a table of the ERP's database (those matching the filter, when given).
+        /// </summary>
+        private int Count(string table, string filter = null)
+        {
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(connectionString, CommandType.Text, "SELECT COUNT(*) FROM [" + table + "]" + (filter == null ? "" : " WHERE " + filter)));
+        }
+
+        /// <summary>
+        /// The ERP's employees (procedure GetAllEmployees): FuncID, Number, Name, Address,
+        /// PostalCode, Phone, MobilePhone, Email, Sex, DeptID, DeptName.
+        /// </summary>
         public DataTable GetAllEmployees()
         {
-            return null;
+            return SqlHelper.ExecuteDataset(connectionString, CommandType.Text, "EXEC GetAllEmployees").Tables[0];
         }
 
         public bool SPGetAllEmployeesExists()
         {
-            return true;
+            return ProcedureExists("GetAllEmployees");
         }
 
+        /// <summary>
+        /// The ERP's departments (procedure GetAllDepartments): DeptID, Name.
+        /// </summary>
         public DataTable GetAllDepartments()
         {
-            return null;
+            return SqlHelper.ExecuteDataset(connectionString, CommandType.Text, "EXEC GetAllDepartments").Tables[0];
         }
 
         public bool SPGetAllDepartmentsExists()
         {
-            return true;
+            return ProcedureExists("GetAllDepartments");
+        }
+
+        private bool ProcedureExists(string name)
+        {
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(connectionString, CommandType.Text, "SELECT COUNT(*) FROM sys.objects WHERE type = 'P' AND name = @name", new SqlParameter("@name", name))) > 0;
         }
 
         /// <summary>
@@ -99,23 +119,44 @@ namespace time.track
         public int AddWorkResume(string idWorkResume, string idEmployee, int kamaeFuncID, DateTime date, bool onAbsences, bool onVacancies,
                                   bool isento, DateTime expectedWorkHours, DateTime efectiveWorkHours, DateTime extraHours, bool late, bool fault, DateTime lateTime)
         {
-            return 0;
+            return SqlHelper.ExecuteNonQuery(connectionString, CommandType.Text,
+                "INSERT INTO WorkResumes (WorkResumeID, IdWorkResume, IdEmployee, FuncID, Date, OnAbsences, OnVacancies, Isento, ExpectedWorkHours, EfectiveWorkHours, ExtraHours, Late, Fault, LateTime) " +
+                "VALUES (@WorkResumeID, @IdWorkResume, @IdEmployee, @FuncID, @Date, @OnAbsences, @OnVacancies, @Isento, @ExpectedWorkHours, @EfectiveWorkHours, @ExtraHours, @Late, @Fault, @LateTime)",
+                WorkResumeParameters(GetNextWorkResumeId(), idWorkResume, idEmployee, kamaeFuncID, date, onAbsences, onVacancies, isento, expectedWorkHours, efectiveWorkHours, extraHours, late, fault, lateTime));
         }
 
         public int ChangeWorkResume(string idWorkResume, string idEmployee, int NorreRelEmpID, DateTime date, bool onAbsences, bool onVacancies,
                                   bool isento, DateTime expectedWorkHours, DateTime efectiveWorkHours, DateTime extraHours, bool late, bool fault, DateTime lateTime)
         {
-            return 0;
+            return SqlHelper.ExecuteNonQuery(connectionString, CommandType.Text,
+                "UPDATE WorkResumes SET IdEmployee = @IdEmployee, FuncID = @FuncID, Date = @Date, OnAbsences = @OnAbsences, OnVacancies = @OnVacancies, Isento = @Isento, ExpectedWorkHours = @ExpectedWorkHours, " +
+                "EfectiveWorkHours = @EfectiveWorkHours, ExtraHours = @ExtraHours, Late = @Late, Fault = @Fault, LateTime = @LateTime WHERE IdWorkResume = @IdWorkResume",
+                WorkResumeParameters(0, idWorkResume, idEmployee, NorreRelEmpID, date, onAbsences, onVacancies, isento, expectedWorkHours, efectiveWorkHours, extraHours, late, fault, lateTime));
+        }
+
+        private static SqlParameter[] WorkResumeParameters(int workResumeId, string idWorkResume, string idEmployee, int funcId, DateTime date, bool onAbsences, bool onVacancies,
+                                  bool isento, DateTime expectedWorkHours, DateTime efectiveWorkHours, DateTime extraHours, bool late, bool fault, DateTime lateTime)
+        {
+            return new[]
+            {
+                new SqlParameter("@WorkResumeID", workResumeId), new SqlParameter("@IdWorkResume", idWorkResume), new SqlParameter("@IdEmployee", idEmployee),
+                new SqlParameter("@FuncID", funcId), new SqlParameter("@Date", date), new SqlParameter("@OnAbsences", onAbsences), new SqlParameter("@OnVacancies", onVacancies),
+                new SqlParameter("@Isento", isento), new SqlParameter("@ExpectedWorkHours", expectedWorkHours), new SqlParameter("@EfectiveWorkHours", efectiveWorkHours),
+                new SqlParameter("@ExtraHours", extraHours), new SqlParameter("@Late", late), new SqlParameter("@Fault", fault), new SqlParameter("@LateTime", lateTime)
+            };
         }
         #region Get Info
         internal int GetNextWorkResumeId()
         {
-            return 0;
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(connectionString, CommandType.Text, "SELECT ISNULL(MAX(WorkResumeID), 0) + 1 FROM WorkResumes"));
         }
 
+        /// <summary>
+        /// The work resumes the ERP holds (IdWorkResume is the program's key of each).
+        /// </summary>
         internal DataTable GetWorkResumeTable()
         {
-            return null;
+            return SqlHelper.ExecuteDataset(connectionString, CommandType.Text, "SELECT * FROM WorkResumes ORDER BY WorkResumeID").Tables[0];
         }
         #endregion
     }

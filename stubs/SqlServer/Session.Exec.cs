@@ -465,6 +465,13 @@ namespace SqlServerStandIn
                             if (v == "sys_tables" && isView || v == "sys_views" && !isView) continue;
                             rows.Add(new object[] { kv.Key, ObjectIdOf(kv.Key), 1, 0, isView ? "V" : "U", isView ? "VIEW" : "USER_TABLE", now, now, 0 });
                         }
+                        // The stored procedures too (type P), kept in the database's file.
+                        if ((v == "sys_objects" || v == "sys_all_objects") && HasTable(ProceduresTable))
+                            using (var cmd = _conn.CreateCommand())
+                            {
+                                cmd.CommandText = "SELECT name FROM " + Q(ProceduresTable);
+                                using (var r = cmd.ExecuteReader()) while (r.Read()) rows.Add(new object[] { r.GetString(0), ObjectIdOf(r.GetString(0)), 1, 0, "P", "SQL_STORED_PROCEDURE", now, now, 0 });
+                            }
                         break;
                     case "sys_columns": case "sys_all_columns":
                         create = "object_id INT INTEGER, name NVARCHAR_128 TEXT COLLATE NOCASE, column_id INT INTEGER, system_type_id TINYINT INTEGER, user_type_id INT INTEGER, max_length SMALLINT INTEGER, precision TINYINT INTEGER, scale TINYINT INTEGER, is_nullable BIT INTEGER, is_identity BIT INTEGER";

@@ -167,6 +167,38 @@ namespace Program.Tests
             Assert.Equal(new[] { "00941;F12;" + day + ";3;H", "00941;HE1;" + day + ";2;H", "00942;F12;" + day + ";3;H", "00942;HE1;" + day + ";2;H" }, lines);
         }
 
+        [Fact]
+        public void NorreRelEmployeesImportsTheEmployeesOfTheErp()
+        {
+            Parametro p = Start("norrerelemp");
+            string erp = _sql.NewDatabaseName("norrerelerp");
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString("master"), System.Data.CommandType.Text, "CREATE DATABASE " + erp);
+            foreach (string batch in File.ReadAllText(Path.Combine(ServiceFixture.Root, "stubs", "NorreRelDatabase", "norrerel.sql")).Split(new[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString(erp), System.Data.CommandType.Text, batch);
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString(erp), System.Data.CommandType.Text,
+                "INSERT INTO Departments (DeptID, Name) VALUES (10, 'Armazem NorreRel'); " +
+                "INSERT INTO Employees (FuncID, Number, Name, Address, PostalCode, Phone, MobilePhone, Email, Sex, DeptID) VALUES (1, 'N-1', 'Ana Norre', 'Rua A', '1000-001', '210000001', '910000001', 'ana@erp', 1, 10); " +
+                "INSERT INTO Employees (FuncID, Number, Name, Address, PostalCode, Phone, MobilePhone, Email, Sex, DeptID) VALUES (2, 'N-2', 'Rui Norre', 'Rua B', '1000-002', '210000002', '910000002', 'rui@erp', 0, 10)");
+            int listed = 0;
+
+            List<string> messages = OnIntegration(p, "Integration_NorreRel", 0, screen =>
+            {
+                Find<TextEdit>(screen, "textEditInstance").Text = "127.0.0.1," + _sql.Port;
+                Find<TextEdit>(screen, "textEditLogin").Text = "sa";
+                Find<TextEdit>(screen, "textEditPassword").Text = _sql.Password;
+                Find<SimpleButton>(screen, "simpleButtonDBConnect").PerformClick();
+                Find<LookUpEdit>(screen, "lookUpEditDbNames").EditValue = erp;
+                Find<LookUpEdit>(screen, "lookUpEditOperations").EditValue = 1;
+                listed = ((System.Data.DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControl1").DataSource).Rows.Count;
+                Find<SimpleButton>(screen, "simpleButtonImport").PerformClick();
+            });
+
+            Assert.Equal(2, listed);
+            Assert.Equal(new[] { Resx.Employees + ": 2" }, messages);
+            System.Data.DataTable rows = Table("SELECT e.name, e.address, e.personalEmail, d.name AS department FROM Employees e INNER JOIN Department d ON d.idDepartment = e.idDepartment WHERE e.rhEmployeeNumber IN ('N-1', 'N-2') ORDER BY e.rhEmployeeNumber");
+            Assert.Equal(new[] { "Ana Norre Rua A ana@erp Armazem NorreRel", "Rui Norre Rua B rui@erp Armazem NorreRel" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+        }
+
         /// <summary>
         /// Checks a department of the screen's tree (treeList1) and its employees.
         /// </summary>
