@@ -98,6 +98,7 @@ namespace time.track
             operations.Columns.Add("Name");
             operations.Rows.Add(0, "");
             operations.Rows.Add(1, FormMain.resources.GetString("Import") + " " + FormMain.resources.GetString("Employees"));
+            operations.Rows.Add(2, FormMain.resources.GetString("Export") + " " + FormMain.resources.GetString("WorkSummary"));
             lookUpEditOperations.Properties.DataSource = operations;
             lookUpEditOperations.Properties.DisplayMember = "Name";
             lookUpEditOperations.Properties.ValueMember = "Code";
@@ -206,6 +207,12 @@ namespace time.track
                 NorreRelEmployees employees = new NorreRelEmployees(main) { Dock = DockStyle.Fill };
                 panelControlMain.Controls.Add(employees);
                 employees.SetPatternFormReference(this);
+            }
+            else if (selectedOperation == 2)
+            {
+                NorreRelWorkResumes workResumes = new NorreRelWorkResumes(main) { Dock = DockStyle.Fill };
+                panelControlMain.Controls.Add(workResumes);
+                workResumes.SetPatternFormReference(this);
             }
         }
 

@@ -171,11 +171,7 @@ namespace Program.Tests
         public void NorreRelEmployeesImportsTheEmployeesOfTheErp()
         {
             Parametro p = Start("norrerelemp");
-            string erp = _sql.NewDatabaseName("norrerelerp");
-            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString("master"), System.Data.CommandType.Text, "CREATE DATABASE " + erp);
-            foreach (string batch in File.ReadAllText(Path.Combine(ServiceFixture.Root, "stubs", "NorreRelDatabase", "norrerel.sql")).Split(new[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
-                Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString(erp), System.Data.CommandType.Text, batch);
-            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString(erp), System.Data.CommandType.Text,
+            string erp = NorreRelErp(
                 "INSERT INTO Departments (DeptID, Name) VALUES (10, 'Armazem NorreRel'); " +
                 "INSERT INTO Employees (FuncID, Number, Name, Address, PostalCode, Phone, MobilePhone, Email, Sex, DeptID) VALUES (1, 'N-1', 'Ana Norre', 'Rua A', '1000-001', '210000001', '910000001', 'ana@erp', 1, 10); " +
                 "INSERT INTO Employees (FuncID, Number, Name, Address, PostalCode, Phone, MobilePhone, Email, Sex, DeptID) VALUES (2, 'N-2', 'Rui Norre', 'Rua B', '1000-002', '210000002', '910000002', 'rui@erp', 0, 10)");
@@ -197,6 +193,56 @@ namespace Program.Tests
             Assert.Equal(new[] { Resx.Employees + ": 2" }, messages);
             System.Data.DataTable rows = Table("SELECT e.name, e.address, e.personalEmail, d.name AS department FROM Employees e INNER JOIN Department d ON d.idDepartment = e.idDepartment WHERE e.rhEmployeeNumber IN ('N-1', 'N-2') ORDER BY e.rhEmployeeNumber");
             Assert.Equal(new[] { "Ana Norre Rua A ana@erp Armazem NorreRel", "Rui Norre Rua B rui@erp Armazem NorreRel" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
+        public void NorreRelWorkResumesWritesTheCheckedEmployeesDaysToTheErp()
+        {
+            Parametro p = Start("norrerelwr");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string erp = NorreRelErp("INSERT INTO Employees (FuncID, Number, Name, DeptID) VALUES (7, 'W-1', 'Ana Erp', 1); INSERT INTO Employees (FuncID, Number, Name, DeptID) VALUES (8, 'W-2', 'Rui Erp', 1)");
+            string idDepartment = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'NorreRel Resumos', GETDATE())", idDepartment);
+            foreach (int number in new[] { 1, 2 })
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (950 + number) + ", 'W-" + number + "', 'Resumo " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO WorkResume (idWorkResume, idEmployee, date, expectedWorkHours, efectiveWorkHours, extraHours, lateTime, onAbsences, onVacancies, isento, late, fault, createdAt) " +
+                    "VALUES (NEWID(), @id, @p1, '1900-01-01 08:00', '1900-01-01 " + (8 + number).ToString("00") + ":00', '1900-01-01 0" + number + ":00', '1900-01-01 00:00', 0, 0, 0, 0, 0, GETDATE())", idEmployee, yesterday);
+            }
+
+            List<string> messages = OnIntegration(p, "Integration_NorreRel", 0, screen =>
+            {
+                Find<TextEdit>(screen, "textEditInstance").Text = "127.0.0.1," + _sql.Port;
+                Find<TextEdit>(screen, "textEditLogin").Text = "sa";
+                Find<TextEdit>(screen, "textEditPassword").Text = _sql.Password;
+                Find<SimpleButton>(screen, "simpleButtonDBConnect").PerformClick();
+                Find<LookUpEdit>(screen, "lookUpEditDbNames").EditValue = erp;
+                Find<LookUpEdit>(screen, "lookUpEditOperations").EditValue = 2;
+                CheckDepartment(screen, "NorreRel Resumos");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+            });
+
+            Assert.Equal(new[] { Resx.Export + ": 2" }, messages);
+            System.Data.DataTable rows = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(_sql.ConnectionString(erp), System.Data.CommandType.Text, "SELECT FuncID, Date, EfectiveWorkHours, ExtraHours FROM WorkResumes ORDER BY FuncID").Tables[0];
+            Assert.Equal(new[] { "7 " + yesterday.ToString("yyyyMMdd") + " 09:00 01:00", "8 " + yesterday.ToString("yyyyMMdd") + " 10:00 02:00" },
+                rows.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + ((DateTime)r[1]).ToString("yyyyMMdd") + " " + ((DateTime)r[2]).ToString("HH:mm") + " " + ((DateTime)r[3]).ToString("HH:mm")).ToArray());
+        }
+
+        /// <summary>
+        /// The NorreRel ERP's database (stubs/NorreRelDatabase/norrerel.sql) in a new database, with the rows given.
+        /// </summary>
+        private string NorreRelErp(string rows)
+        {
+            string erp = _sql.NewDatabaseName("norrerelerp");
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString("master"), System.Data.CommandType.Text, "CREATE DATABASE " + erp);
+            foreach (string batch in File.ReadAllText(Path.Combine(ServiceFixture.Root, "stubs", "NorreRelDatabase", "norrerel.sql")).Split(new[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString(erp), System.Data.CommandType.Text, batch);
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_sql.ConnectionString(erp), System.Data.CommandType.Text, rows);
+            return erp;
         }
 
         /// <summary>
