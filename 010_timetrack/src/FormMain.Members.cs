@@ -227,6 +227,17 @@ namespace time.track
         }
 
         /// <summary>
+        /// Shows a message to the user with the icon of its kind (an error is logged too).
+        /// </summary>
+        public void DisplayMessage(string message, time.track.utils.eMessageType type)
+        {
+            if (type == time.track.utils.eMessageType.Error)
+                time.track.utils.Shared.Log.Error(message);
+            MessageBoxIcon icon = type == time.track.utils.eMessageType.Error ? MessageBoxIcon.Error : type == time.track.utils.eMessageType.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Information;
+            XtraMessageBox.Show(this, message, Text, MessageBoxButtons.OK, icon);
+        }
+
+        /// <summary>
         /// Writes a warning to the program's log.
         /// </summary>
         public void writeMsgLogDataWarn(string message)

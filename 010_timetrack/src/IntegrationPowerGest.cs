@@ -50,7 +50,19 @@ namespace time.track
 
             this.main = main;
 
-            logicImportExport = new LogicImportExport();
+            logicImportExport = new LogicImportExport(Parametro.appLogic.Logic);
+            InitializeLanguageResource();
+        }
+
+        /// <summary>
+        /// The import/export screen that lists this one; told through ClearControl(0) when this
+        /// control is disposed.
+        /// </summary>
+        private ImportExport form;
+
+        public void SetFormReference(ImportExport frm)
+        {
+            form = frm;
         }
 
         #endregion
@@ -59,6 +71,9 @@ namespace time.track
 
         public void InitializeLanguageResource()
         {
+            popupContainerEdit1.Text = Language.Translate("Todos os Funcionários");
+            simpleButtonRefresh.Text = Language.Translate("Refresh");
+            simpleButtonExport.Text = Language.Translate("Export");
         }
 
         #endregion
@@ -258,7 +273,7 @@ namespace time.track
 
                 gridControl1.DataSource = result;
 
-                logicImportExport.GenerateFilePowerGest(path, result);
+                logicImportExport.GenerateFilePowerGest(System.IO.Path.Combine(path, string.Format("PowerGest_{0:yyyyMMdd_HHmmss}.txt", DateTime.Now)), result);
 
                 main.DisplayMessage(Language.Translate("Exportado com sucesso"), eMessageType.Success);
             }
@@ -394,6 +409,7 @@ namespace time.track
             {
                 components.Dispose();
             }
+            form?.ClearControl(0);
             base.Dispose(disposing);
         }
 

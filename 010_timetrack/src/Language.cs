@@ -16,6 +16,15 @@ namespace time.track
             return string.IsNullOrEmpty(text) ? own : text;
         }
 
+        /// <summary>
+        /// The program's resource of the text given as its name, or the text itself (the screens
+        /// write their texts in Portuguese, the program's first language).
+        /// </summary>
+        public static string Translate(string text)
+        {
+            return Text(text, text);
+        }
+
         public static string startDate { get { return Text("StartDate", "Start date"); } }
         public static string endDate { get { return Text("EndDate", "End date"); } }
         public static string employee { get { return Text("Employee", "Employee"); } }

@@ -245,6 +245,48 @@ namespace Program.Tests
             return erp;
         }
 
+        [Fact]
+        public void PowerGestWritesTheAbsencesOfTheChosenEmployees()
+        {
+            Parametro p = Start("powergest");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'PowerGest Leste', GETDATE())", idDepartment);
+            Sql("INSERT INTO Reasons (idReasons, code, name, createdAt) VALUES (@id, '12', 'Falta', GETDATE())", idReason);
+            foreach (int number in new[] { 1, 2 })
+            {
+                string idEmployee = Guid.NewGuid().ToString(), idAbsence = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (960 + number) + ", 'P" + number + "', 'PowerGest " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 8, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
+                Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "powergest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "IntegrationPowerGest", 0, screen =>
+            {
+                PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                employees.ShowPopup();
+                TreeListNode department = tree.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("NAME").ToString() == "PowerGest Leste");
+                department.Checked = true;
+                foreach (TreeListNode employee in department.Nodes) employee.Checked = true;
+                tree.FocusedNode = department;
+                employees.ClosePopup();
+                Application.DoEvents();
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                ((FolderBrowserDialog)screen.GetType().GetField("folderBrowserDialog1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen)).SelectedPath = folder;
+                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Equal(new[] { "Exportado com sucesso" }, messages);
+            string day = yesterday.ToString("yyyyMMdd");
+            Assert.Equal(new[] { "    P1" + day + "F 1200000000000000000800", "    P2" + day + "F 1200000000000000000800" }, lines);
+        }
+
         /// <summary>
         /// Checks a department of the screen's tree (treeList1) and its employees.
         /// </summary>

@@ -770,7 +770,10 @@ namespace DevExpress.XtraTreeList
             set
             {
                 stateImageList = value;
-                tree.StateImageList = ToImageList(value);
+                // Mono's TreeView paints the state images 0 and 1 (unchecked, checked) of any list
+                // it has: a list without both would fail to paint, the real control shows none.
+                ImageList list = ToImageList(value);
+                tree.StateImageList = list != null && list.Images.Count >= 2 ? list : null;
                 RefreshStateImages();
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -197,6 +198,142 @@ namespace time.track.logic
         }
 
         /// <summary>
+        /// The keys of the last tree GetTreeList filled (its whole-number ID of each node) and the
+        /// department or employee each stands for.
+        /// </summary>
+        private readonly Dictionary<int, string> _treeKeys = new Dictionary<int, string>();
+
+        /// <summary>
+        /// Fills a department/employee tree (columns ID, PARENTID, TYPE, NAME, NUMBER): the
+        /// departments under their fathers (TYPE 1), their employees under them (TYPE 2), each
+        /// node numbered from 1; GetPowerGest reads a selection of those numbers back.
+        /// </summary>
+        public void GetTreeList(DevExpress.XtraTreeList.TreeList treeList)
+        {
+            _treeKeys.Clear();
+            Dictionary<string, int> departmentNodes = new Dictionary<string, int>();
+            DataTable tree = new DataTable();
+            tree.Columns.Add("ID", typeof(int));
+            tree.Columns.Add("PARENTID", typeof(int));
+            tree.Columns.Add("TYPE", typeof(int));
+            tree.Columns.Add("NAME", typeof(string));
+            tree.Columns.Add("NUMBER", typeof(string));
+            DataTable departments = _logic.DbMethods.getAllDepartments(_logic.Parameters.UserAutentication == null ? "" : _logic.Parameters.UserAutentication.IdUser);
+            foreach (DataRow department in departments.Rows)
+            {
+                _treeKeys[_treeKeys.Count + 1] = department["idDepartment"].ToString();
+                departmentNodes[department["idDepartment"].ToString()] = _treeKeys.Count;
+            }
+            foreach (DataRow department in departments.Rows)
+            {
+                int id = departmentNodes[department["idDepartment"].ToString()];
+                int father;
+                tree.Rows.Add(id, department["idFather"] != DBNull.Value && departmentNodes.TryGetValue(department["idFather"].ToString(), out father) ? (object)father : DBNull.Value, 1, department["name"].ToString(), "");
+                foreach (DataRow employee in _logic.DbMethods.GetEmployeesFromSameDepartment(department["idDepartment"].ToString()).Rows)
+                {
+                    _treeKeys[_treeKeys.Count + 1] = employee["idEmployees"].ToString();
+                    tree.Rows.Add(_treeKeys.Count, id, 2, employee["name"].ToString(), employee["number"].ToString());
+                }
+            }
+            treeList.KeyFieldName = "ID";
+            treeList.ParentFieldName = "PARENTID";
+            treeList.OptionsView.ShowCheckBoxes = true;
+            treeList.DataSource = tree;
+            treeList.ExpandAll();
+        }
+
+        /// <summary>
+        /// The PowerGest rows (GetData: absences, vacations and extra hours) of the period for the
+        /// selection "departments;employees;" of GetTreeList's numbers joined by "|": the employees
+        /// given, else those of the departments given, else (any other text, as "all employees")
+        /// every employee. Each row carries number and triggertype for the grid besides the
+        /// file's columns, and TIMEDIFERENCE (its hours and minutes as hh:mm).
+        /// </summary>
+        public DataTable GetPowerGest(DateTime startDate, DateTime endDate, string selection)
+        {
+            List<string> employees = new List<string>();
+            string[] parts = (selection ?? "").Split(';');
+            if (parts.Length >= 2)
+            {
+                foreach (string key in parts[1].Split('|'))
+                    if (int.TryParse(key, out int id) && _treeKeys.ContainsKey(id))
+                        employees.Add(_treeKeys[id]);
+                if (employees.Count == 0)
+                    foreach (string key in parts[0].Split('|'))
+                        if (int.TryParse(key, out int id) && _treeKeys.ContainsKey(id))
+                            foreach (DataRow employee in _logic.DbMethods.GetEmployeesFromSameDepartment(_treeKeys[id]).Rows)
+                                employees.Add(employee["idEmployees"].ToString());
+            }
+            if (employees.Count == 0)
+                foreach (DataRow employee in _logic.DbMethods.getAllEmployeesDetails(_logic.Parameters.UserAutentication == null ? "" : _logic.Parameters.UserAutentication.IdUser, false, false).Rows)
+                    employees.Add(employee["idEmployees"].ToString());
+
+            DataTable result = null;
+            foreach (string idEmployee in employees)
+            {
+                DataTable dt = GetData(idEmployee, startDate.Date, endDate.Date.AddDays(1).AddSeconds(-1), true, true, true);
+                if (result == null)
+                    result = dt.Clone();
+                foreach (DataRow row in dt.Rows)
+                    result.ImportRow(row);
+            }
+            if (result == null)
+                result = GetData("", startDate, startDate.AddDays(-1), false, false, false);
+            result.Columns.Add("number", typeof(string));
+            result.Columns.Add("triggertype", typeof(string));
+            result.Columns.Add("TIMEDIFERENCE", typeof(string));
+            foreach (DataRow row in result.Rows)
+            {
+                row["number"] = row["rhEmployeeNumber"];
+                row["triggertype"] = row["type"];
+                row["TIMEDIFERENCE"] = Convert.ToInt32(row["hours"]).ToString("00") + ":" + Convert.ToInt32(row["minutes"]).ToString("00");
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The id of the parameter row holding the folder the schedule files and exports go to
+        /// (CompanyScheduleLocation), empty when there is none.
+        /// </summary>
+        public string getIdCompanyScheduleLocation()
+        {
+            DataRow row = CompanyScheduleLocationRow();
+            return row == null ? "" : row["idParameters"].ToString();
+        }
+
+        /// <summary>
+        /// That parameter row, for its id; null when there is none.
+        /// </summary>
+        public CompanyScheduleLocation getCompanyScheduleLocation(string idCompanySchedule)
+        {
+            DataRow row = CompanyScheduleLocationRow();
+            if (row == null || row["idParameters"].ToString() != idCompanySchedule)
+                return null;
+            CompanyScheduleLocation location = new CompanyScheduleLocation { companyScheduleGuid = idCompanySchedule };
+            location.SET_ONLY_BL_LOGIC_ADDIN(row["value"].ToString(), null, null);
+            return location;
+        }
+
+        /// <summary>
+        /// Saves the folder of the location given into its parameter row.
+        /// </summary>
+        public void SaveDirectoryCommonConfigurationEmployeeScheduleXMLPath(CompanyScheduleLocation location)
+        {
+            _logic.DbMethods.changeParametroByName(CompanyScheduleLocation.ParameterName, location.Path);
+        }
+
+        private DataRow CompanyScheduleLocationRow()
+        {
+            DataTable parameters = _logic.DbMethods.getAllParameters();
+            if (parameters == null)
+                return null;
+            foreach (DataRow row in parameters.Rows)
+                if (row["name"].ToString() == CompanyScheduleLocation.ParameterName)
+                    return row;
+            return null;
+        }
+
+        /// <summary>
         /// Line layout: employee code right-aligned to 6, date yyyyMMdd, type, code right-aligned
         /// to 3, fourteen zeros, hours padded to 4, minutes padded to 2.
         /// </summary>
@@ -282,6 +419,26 @@ namespace time.track.logic
             {
                 Log.Error("", ex);
             }
+        }
+    }
+
+    /// <summary>
+    /// The folder the schedule files and exports go to (the parameter CompanyScheduleLocation).
+    /// </summary>
+    public class CompanyScheduleLocation
+    {
+        public const string ParameterName = "CompanyScheduleLocation";
+
+        public string companyScheduleGuid { get; set; }
+
+        public string Path { get; private set; }
+
+        /// <summary>
+        /// Sets the folder (the other two values are not kept here).
+        /// </summary>
+        public void SET_ONLY_BL_LOGIC_ADDIN(string path, object file, object option)
+        {
+            Path = path;
         }
     }
 }
