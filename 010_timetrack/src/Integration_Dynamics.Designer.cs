@@ -149,6 +149,7 @@ namespace time.track
             this.treeList1.OptionsView.ShowCheckBoxes = true;
             this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.popupContainerControl1.Controls.Add(this.treeList1);
+            this.treeList1.StateImageList = this.imageCollection1;
             this.popupContainerEdit2.Properties.PopupControl = this.popupContainerControl1;
             this.layoutControlMain.Controls.Add(this.simpleButton1);
             this.layoutControlMain.Controls.Add(this.textEditFilePath);
