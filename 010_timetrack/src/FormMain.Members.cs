@@ -227,6 +227,14 @@ namespace time.track
         }
 
         /// <summary>
+        /// Whether a screen's work is running (its wait form is shown): then the screen is not closed.
+        /// </summary>
+        public bool CheckIfPluginIsRunning(Control screen)
+        {
+            return DevExpress.XtraSplashScreen.SplashScreenManager.Default != null && DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible;
+        }
+
+        /// <summary>
         /// Writes a warning to the program's log.
         /// </summary>
         public void writeMsgLogDataWarn(string message)

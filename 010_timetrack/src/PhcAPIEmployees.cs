@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using DeviceConnections;
-using QRCoder.Extensions;
+using DevExpress.XtraWaitForm;
 using SupremaServer;
 using time.track.utils;
 

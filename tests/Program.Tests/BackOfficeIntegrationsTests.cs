@@ -22,7 +22,7 @@ namespace Program.Tests
     /// licence gate as FormMainTests does: each opened from FormMain as a user opens it.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeIntegrationsTests
+    public partial class BackOfficeIntegrationsTests
     {
         private readonly SqlServerFixture _sql;
         private string _connectionString;
