@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DataLayer;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
+using DevExpress.XtraWaitForm;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using SupremaServer;

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using time.track;
 using Xunit;
 
@@ -31,6 +32,7 @@ namespace Program.Tests
                 messages = OnIntegration(p, "IntegrationPHCAPI", 0, hub =>
                 {
                     Control screen = ((IntegrationPHCAPI)hub).OpenOperation("PhcAPIEmployees");
+                    OnScreenThread(screen);
                     Find<SimpleButton>(screen, "simpleButtonImport").PerformClick();
                     Pump(() => Table("SELECT idEmployees FROM Employees WHERE rhEmployeeNumber IN ('1101', '1102')").Rows.Count == 2);
                 });
@@ -39,6 +41,60 @@ namespace Program.Tests
             Assert.Empty(messages);
             DataTable rows = Table("SELECT name FROM Employees WHERE rhEmployeeNumber IN ('1101', '1102') AND deletedAt IS NULL ORDER BY rhEmployeeNumber");
             Assert.Equal(new[] { "Ana Phc", "Rui Phc" }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void PhcApiExtraHoursListsTheOvertimeOfPhc()
+        {
+            Parametro p = Start("phcapiextrahours");
+            DataTable rows = null;
+            List<string> messages;
+            using (PhcApiStandIn phc = new PhcApiStandIn())
+            {
+                phc.Put("overtime", "[{\"no\": 1201, \"nome\": \"Ana Phc\", \"data\": \"2026-12-01T00:00:00\", \"horas\": 2.5, \"hshecod\": 50, \"hsstamp\": \"o1\"}, " +
+                    "{\"no\": 1202, \"nome\": \"Rui Phc\", \"data\": \"2026-12-02T00:00:00\", \"horas\": 1.0, \"hshecod\": 51, \"hsstamp\": \"o2\"}]");
+                messages = OnIntegration(p, "IntegrationPHCAPI", 0, hub => rows = PhcRead(((IntegrationPHCAPI)hub).OpenOperation("PhcAPIExtraHours")));
+            }
+
+            Assert.Empty(messages);
+
+            Assert.Equal(new[] { "1201 Ana Phc 50 2.5", "1202 Rui Phc 51 1" },
+                rows.Rows.Cast<DataRow>().Select(r => r["Number"] + " " + r["Description"] + " " + r["Code"] + " " + Convert.ToDouble(r["Quantity"]).ToString(System.Globalization.CultureInfo.InvariantCulture)).ToArray());
+        }
+
+        [Fact]
+        public void PhcApiAbsencesListsTheAbsencesOfPhc()
+        {
+            Parametro p = Start("phcapiabsences");
+            DataTable rows = null;
+            List<string> messages;
+            using (PhcApiStandIn phc = new PhcApiStandIn())
+            {
+                phc.Put("absence", "[{\"no\": 1301, \"nome\": \"Ana Phc\", \"data\": \"2026-12-01T08:30:00\", \"tyfalta\": 5, \"tydescricao\": \"Doenca\", \"fdia\": 1, \"just\": true, \"refe\": true, \"desconta\": false, \"hsstamp\": \"a1\"}, " +
+                    "{\"no\": 1302, \"nome\": \"Rui Phc\", \"data\": \"2026-12-02T09:00:00\", \"tyfalta\": 7, \"tydescricao\": \"Falta\", \"fdia\": 2, \"just\": false, \"refe\": false, \"desconta\": true, \"hsstamp\": \"a2\"}]");
+                messages = OnIntegration(p, "IntegrationPHCAPI", 0, hub => rows = PhcRead(((IntegrationPHCAPI)hub).OpenOperation("PhcAPIAbsences")));
+            }
+
+            Assert.Empty(messages);
+
+            Assert.Equal(new[] { "1301 Ana Phc 5 2026-12-01 08:30 1 False True False", "1302 Rui Phc 7 2026-12-03 23:59 2 True False True" },
+                rows.Rows.Cast<DataRow>().Select(r => r["Number"] + " " + r["Description"] + " " + r["idReason"] + " " + ((DateTime)r[r["Number"].ToString() == "1301" ? "StartDate" : "EndDate"]).ToString("yyyy-MM-dd HH:mm") + " " + Convert.ToInt32(r["Qty_Days"])
+                    + " " + r["UnjustifiedFault"] + " " + r["DiscountFoodSubs"] + " " + r["DiscountInTheSalary"]).ToArray());
+        }
+
+        /// <summary>
+        /// A PHC API list screen's Refresh: the selection pop-up it opens closed as the user closes
+        /// it, then the rows it reads from PHC.
+        /// </summary>
+        private static DataTable PhcRead(Control screen)
+        {
+            Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+            Application.DoEvents();
+            OnScreenThread(screen);
+            Find<PopupContainerEdit>(screen, "popupContainerEdit1").ClosePopup();
+            GridControl grid = Find<GridControl>(screen, "gridControl1");
+            Pump(() => grid.DataSource != null);
+            return (DataTable)grid.DataSource;
         }
 
         /// <summary>
@@ -52,6 +108,30 @@ namespace Program.Tests
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// The screen's awaited calls go on on its window's thread (Mono's WinForms context posts to
+        /// the first window thread of the process, gone once its test ended).
+        /// </summary>
+        private static void OnScreenThread(Control screen)
+        {
+            SynchronizationContext.SetSynchronizationContext(new ScreenContext(screen));
+        }
+
+        private sealed class ScreenContext : SynchronizationContext
+        {
+            private readonly Control _screen;
+
+            public ScreenContext(Control screen)
+            {
+                _screen = screen;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _screen.BeginInvoke(d, state);
             }
         }
 
