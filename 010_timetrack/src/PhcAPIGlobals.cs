@@ -23,6 +23,32 @@ namespace time.track
     }
 
     /// <summary>
+    /// What the PHC vacations screen reads: the program's resources and the column of the names in
+    /// its department and employee tree.
+    /// </summary>
+    public static class Global
+    {
+        public static ResourceManager ResMan
+        {
+            get { return FormMain.resources; }
+        }
+
+        public const string ColumnAlias = "Name";
+    }
+
+    /// <summary>
+    /// The message box of the PHC vacations screen: the text of its OK button, then as
+    /// XtraMessageBox.Show.
+    /// </summary>
+    public class GlobalMessageBox
+    {
+        public DialogResult Show(string buttonOk, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return XtraMessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+    }
+
+    /// <summary>
     /// The message box of the PHC API screens.
     /// </summary>
     public static class UnicodeBox

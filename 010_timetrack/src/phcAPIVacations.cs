@@ -431,6 +431,140 @@ namespace time.track
         }
 
         /// <summary>
+        /// The tree of the selection pop-up: the departments (Type "D", Number their id) and, under
+        /// each, its employees (Type "E", Number their number).
+        /// </summary>
+        private void LoadDepartmentsAndEmployees()
+        {
+            try
+            {
+                DataTable tree = new DataTable();
+                tree.Columns.Add("ID", typeof(string));
+                tree.Columns.Add("ParentID", typeof(string));
+                tree.Columns.Add("Number", typeof(string));
+                tree.Columns.Add("Type", typeof(string));
+                tree.Columns.Add(Global.ColumnAlias, typeof(string));
+                tree.Columns.Add("AllowMarking", typeof(bool));
+
+                time.track.logic.Logic logic = Parametro.appLogic.Logic;
+                DataTable departments = logic.DbMethods.getAllDepartments();
+                foreach (DataRow department in departments.Rows)
+                {
+                    string parent = department.Table.Columns.Contains("idFather") ? department["idFather"].ToString() : "";
+                    tree.Rows.Add(department["idDepartment"].ToString(), parent, department["idDepartment"].ToString(), "D", department["name"].ToString(), true);
+                }
+                foreach (DataRow employee in logic.DbMethods.getAllEmployeesDetails(logic.Parameters.UserAutentication.IdUser, false, false).Rows)
+                {
+                    tree.Rows.Add(employee["idEmployees"].ToString(), employee["idDepartment"].ToString(), employee["number"].ToString(), "E", employee["name"].ToString(), true);
+                }
+
+                treeList1.KeyFieldName = "ID";
+                treeList1.ParentFieldName = "ParentID";
+                treeList1.DataSource = tree;
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("PHC vacations, load tree ", ex);
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("Error_Load_Data"), Global.ResMan.GetString("Error"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary>
+        /// The approved vacations of the employees chosen (themselves or their departments) that
+        /// touch the period, in the grid.
+        /// </summary>
+        private void LoadReport()
+        {
+            UpdateSelectionText();
+
+            DataTable tree = (DataTable)treeList1.DataSource;
+            ArrayList chosen = new ArrayList();
+            foreach (DataRow row in tree.Rows)
+            {
+                if (row["Type"].ToString() == "E" && (selectedEmployees.Contains(row["Number"].ToString()) || selectedDepartments.Contains(row["ParentID"].ToString())))
+                {
+                    if (!chosen.Contains(row["ID"].ToString())) chosen.Add(row["ID"].ToString());
+                }
+            }
+            if (chosen.Count == 0)
+            {
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("SelectEmployees"), "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                return;
+            }
+
+            result = new DataTable("EmployeesVacations");
+            result.Columns.Add("ID", typeof(string));
+            result.Columns.Add("rhEmployeeNumber", typeof(string));
+            result.Columns.Add("Number", typeof(string));
+            result.Columns.Add("Name", typeof(string));
+            result.Columns.Add("Department", typeof(string));
+            result.Columns.Add("StartDate", typeof(DateTime));
+            result.Columns.Add("EndDate", typeof(DateTime));
+            result.Columns.Add("Days", typeof(int));
+            result.Columns.Add("Observations", typeof(string));
+
+            time.track.logic.Logic logic = Parametro.appLogic.Logic;
+            foreach (string idEmployee in chosen)
+            {
+                DataTable vacations = logic.DbMethods.GetEmployeeDatePeriodVacations(idEmployee, dateEditStart.DateTime.Date, dateEditStop.DateTime.Date);
+                if (vacations == null) continue;
+                foreach (DataRow vacation in vacations.Rows)
+                {
+                    DataRow[] department = tree.Select("ID = '" + vacation["idDepartment"] + "'");
+                    DateTime start = Convert.ToDateTime(vacation["startDate"]);
+                    DateTime end = Convert.ToDateTime(vacation["endDate"]);
+                    result.Rows.Add(vacation["idVacations"].ToString(), vacation["rhEmployeeNumber"].ToString(), vacation["number"].ToString(), vacation["emplName"].ToString(),
+                        department.Length > 0 ? department[0][Global.ColumnAlias].ToString() : "", start, end, CountDays(start.Date, end.Date, ""), vacation["comments"].ToString());
+                }
+            }
+
+            gridControl1.DataSource = result;
+            gridView1.BestFitColumns();
+        }
+
+        /// <summary>
+        /// Sends the vacations of the grid to the PHC API, each by its id: added, or changed when PHC
+        /// has it already. The employee is the payroll number, else the number.
+        /// </summary>
+        private async void ExportVacations()
+        {
+            if (result == null || result.Rows.Count == 0)
+            {
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("TheTableHasNoData"), "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                return;
+            }
+
+            simpleButtonExport.Enabled = false;
+            string refused = "";
+            try
+            {
+                time.track.logic.PhcApi api = PHCAdapter.Api();
+                foreach (DataRow row in result.Rows)
+                {
+                    string number = row["rhEmployeeNumber"].ToString().Trim() == "" ? row["Number"].ToString() : row["rhEmployeeNumber"].ToString().Trim();
+                    DateTime start = (DateTime)row["StartDate"], end = (DateTime)row["EndDate"];
+                    int days = (int)row["Days"];
+                    if (!await api.AddVacations(row["ID"].ToString(), start, end, number, days) && !await api.UpdateVacations(row["ID"].ToString(), start, end, number, days))
+                    {
+                        refused += "\r" + number + " " + row["Name"];
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("PHC vacations, export ", ex);
+                refused += "\r" + ex.Message;
+            }
+            simpleButtonExport.Enabled = true;
+
+            this.msgBox.Show(this.ButtonOK, refused == "" ? Global.ResMan.GetString("SuccessfullyAdded") : Global.ResMan.GetString("Error") + ":" + refused, "",
+                MessageBoxButtons.OK, refused == "" ? MessageBoxIcon.Information : MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
         /// The count steps one day at a time from start while start is not after end, so both ends
         /// are inclusive. Two days apart at the same clock time gives 3, equal values give 1, and
         /// end before start gives 0. A partial final day is dropped, so 10:00 to 09:00 the next day

@@ -3,7 +3,8 @@
 login and password; 401 otherwise).
   GET  api/AbsenceType, api/Employee: the records listed in FOLDER/absencetype.json, FOLDER/employee.json.
   GET  api/Absence, api/OverTime, api/Vacations: the records kept in FOLDER/<name>.json.
-  POST the same: adds the record sent (400 without its stamp "hsstamp"/"fpstamp" or its number "no").
+  POST the same: adds the record sent (400 without its stamp "hsstamp"/"fpstamp" or its number "no",
+       409 when a record of that stamp is there).
   PUT  the same: replaces the record of that stamp (404 when there is none)."""
 import argparse, base64, json, os, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -74,6 +75,8 @@ class Phc(BaseHTTPRequestHandler):
         with lock:
             records = load(name)
             found = [i for i, r in enumerate(records) if r.get(stamp) == record[stamp]]
+            if not replace and found:
+                return self.answer(409, {"error": "record " + record[stamp] + " exists"})
             if replace and not found:
                 return self.answer(404, {"error": "no record " + record[stamp]})
             if replace:

@@ -82,6 +82,57 @@ namespace Program.Tests
                     + " " + r["UnjustifiedFault"] + " " + r["DiscountFoodSubs"] + " " + r["DiscountInTheSalary"]).ToArray());
         }
 
+        [Fact]
+        public void PhcApiVacationsSendsTheVacationsOfTheCheckedDepartment()
+        {
+            Parametro p = Start("phcapivacations");
+            DateTime day = DateTime.Now.Date.AddDays(2);
+            string idDepartment = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Phc Centro', GETDATE())", idDepartment);
+            foreach (int number in new[] { 1401, 1402 })
+            {
+                string idEmployee = Guid.NewGuid().ToString(), idVacation = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, rhEmployeeNumber, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Phc " + number + "', '" + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Vacations (idVacations, startDate, endDate, numberDays, comments, approved, approvedBySuperior, createdAt) VALUES (@id, @p1, @p1, 1, '', 1, 1, GETDATE())", idVacation, day);
+                Sql("INSERT INTO EmployeeVacations (idEmployeeVacations, idEmployees, idVacations, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idVacation);
+            }
+            List<string> messages;
+            string sent;
+            using (PhcApiStandIn phc = new PhcApiStandIn())
+            {
+                messages = OnIntegration(p, "IntegrationPHCAPI", 0, hub =>
+                {
+                    Control screen = ((IntegrationPHCAPI)hub).OpenOperation("PhcAPIVacations");
+                    Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1").GetNodeList().Single(n => n.GetValue("Name").ToString() == "Phc Centro").Checked = true;
+                    Find<DateEdit>(screen, "dateEditStop").DateTime = day;
+                    Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+                    OnScreenThread(screen);
+                    Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+                    Pump(() => !Find<SimpleButton>(screen, "simpleButtonExport").Enabled);
+                    Pump(() => Find<SimpleButton>(screen, "simpleButtonExport").Enabled);
+                    Thread.Sleep(300);
+                    Application.DoEvents();
+                });
+                sent = phc.Read("vacations");
+            }
+
+            Assert.Equal(new[] { FormMain.resources.GetString("SuccessfullyAdded") }, messages);
+            var vacations = Newtonsoft.Json.Linq.JArray.Parse(sent).OrderBy(v => (string)v["no"]).ToArray();
+            Assert.Equal(new[] { "1401", "1402" }, vacations.Select(v => (string)v["no"]).ToArray());
+            Assert.All(vacations, v => Assert.Equal(1, (int)v["dias"]));
+        }
+
+        [Fact]
+        public void PhcApiVacationsWithNoEmployeeCheckedIsRefused()
+        {
+            Parametro p = Start("phcapivacationsnone");
+
+            List<string> messages = OnIntegration(p, "IntegrationPHCAPI", 0, hub =>
+                Find<SimpleButton>(((IntegrationPHCAPI)hub).OpenOperation("PhcAPIVacations"), "simpleButtonRefresh").PerformClick());
+
+            Assert.Equal(new[] { FormMain.resources.GetString("SelectEmployees") }, messages);
+        }
+
         /// <summary>
         /// A PHC API list screen's Refresh: the selection pop-up it opens closed as the user closes
         /// it, then the rows it reads from PHC.
