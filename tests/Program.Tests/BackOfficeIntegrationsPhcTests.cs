@@ -169,6 +169,14 @@ namespace Program.Tests
         private static void OnScreenThread(Control screen)
         {
             SynchronizationContext.SetSynchronizationContext(new ScreenContext(screen));
+            // A window made later (a wait form) installs Mono's context again: its control is made here.
+            FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            if (invokeControl != null)
+            {
+                Control control = new Control();
+                control.CreateControl();
+                invokeControl.SetValue(null, control);
+            }
         }
 
         private sealed class ScreenContext : SynchronizationContext
