@@ -69,6 +69,11 @@ public partial class ExportMovementsCSV : XtraUserControl
         this.main = main;     
     }
 
+    public void SetFormReference(ImportExport frm)
+    {
+        frm.IntegrationControl = this;
+    }
+
     /// <summary>
     /// Applies the translated texts to the controls
     /// </summary>    
@@ -76,11 +81,11 @@ public partial class ExportMovementsCSV : XtraUserControl
     {           
         // simpleButton1.Text is assigned again two lines down, and that later f_outputDirectory
         // text is the one shown.
-        simpleButton1.Text = LanguageResource("f_browse");
-        groupControlMain.Text = LanguageResource("f_config_to_export");
-        simpleButton1.Text = LanguageResource("f_outputDirectory");
-        layoutControlGroup1.Text = LanguageResource("f_config_to_export");
-        layoutControlGroup2.Text = LanguageResource("f_config_to_export");
+        simpleButton1.Text = LanguageResource.Get("f_browse");
+        groupControlMain.Text = LanguageResource.Get("f_config_to_export");
+        simpleButton1.Text = LanguageResource.Get("f_outputDirectory");
+        layoutControlGroup1.Text = LanguageResource.Get("f_config_to_export");
+        layoutControlGroup2.Text = LanguageResource.Get("f_config_to_export");
     }
 
 
@@ -97,7 +102,7 @@ public partial class ExportMovementsCSV : XtraUserControl
             Cursor = Cursors.WaitCursor;
 
             Core.BLL_Departments departments = new();
-            DataTable dtDepartmentsPos = departments.GetDepartmentsPositions(Core.ConnectionString);
+            DataTable dtDepartmentsPos = departments.GetDepartmentsPositions(Core.BLL.ConnectionString);
 
             treeList1.OptionsSelection.MultiSelect = true;
             treeList1.OptionsView.ShowIndentAsRowStyle = true;
@@ -475,7 +480,7 @@ public partial class ExportMovementsCSV : XtraUserControl
             {
                 if (info.Node.CheckState == CheckState.Checked)
                 {
-                    treeList1.ContextMenuStrip.Items.Insert(0, "Uncheck All Subnodes");
+                    treeList1.ContextMenuStrip.Items.Insert(0, new ToolStripMenuItem("Uncheck All Subnodes"));
                     treeList1.ContextMenuStrip.ItemClicked +=
                     new ToolStripItemClickedEventHandler(SubnodesContextMenuStrip_ItemClicked);
 
@@ -578,13 +583,13 @@ public partial class ExportMovementsCSV : XtraUserControl
             // An empty folder path is rejected before anything else is read.
             if (!string.IsNullOrEmpty(textEditFilePath.Text) == false)
             {                
-                Warning(LanguageResource("f_selectFileLocationValidation"));
+                Warning(LanguageResource.Get("f_selectFileLocationValidation"));
                 return;
             }
 
             if (string.IsNullOrEmpty(textEditFilePath.EditValue.ToString()) && treeList1.AllNodesCount == 0)
             {
-                Warning(LanguageResource("f_departmentValidation"));
+                Warning(LanguageResource.Get("f_departmentValidation"));
                 return;
             }
 
@@ -606,7 +611,7 @@ public partial class ExportMovementsCSV : XtraUserControl
 
             // The dates go to the query as the date editors' display text, so they follow the
             // editors' display format.
-            dt = Core.BLL_Employee_Calendar.GenerateExportMovementsManageEmployeeTable(Core.ConnectionString, listIdEmployees, dateEditStartDate.Text, dateEditEndDate.Text);
+            dt = Core.BLL_Employee_Calendar.GenerateExportMovementsManageEmployeeTable(Core.BLL.ConnectionString, listIdEmployees, dateEditStartDate.Text, dateEditEndDate.Text);
 
             string text = ToCSV(dt);            
 
@@ -615,7 +620,7 @@ public partial class ExportMovementsCSV : XtraUserControl
             // without a byte order mark.
             System.IO.File.WriteAllText(@$"{diretoria}\exportMovements.csv", text);
 
-            Warning(LanguageResource("f_sucessExportMovements"));
+            Warning(LanguageResource.Get("f_sucessExportMovements"));
         }
         catch (Exception err)
         {
