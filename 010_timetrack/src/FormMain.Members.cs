@@ -205,6 +205,24 @@ namespace time.track
 
         public DateTime stopDateTimeLastCheck = DateTime.Today;
 
+        /// <summary>
+        /// The first year the screens offer: that of the earliest movement in the database (this
+        /// year when there is none).
+        /// </summary>
+        public static int fromAno
+        {
+            get
+            {
+                using (SqlConnection connection = new SqlConnection(Parametro.appLogic.Logic.DbMethods.ConnectionString))
+                using (SqlCommand command = new SqlCommand("SELECT MIN(date) FROM Moviments WHERE deletedAt IS NULL", connection))
+                {
+                    connection.Open();
+                    object first = command.ExecuteScalar();
+                    return first == null || first == DBNull.Value ? DateTime.Now.Year : Convert.ToDateTime(first).Year;
+                }
+            }
+        }
+
         #endregion
 
         #region Messages

@@ -75,6 +75,7 @@ public partial class Integration_Filosoft : XtraUserControl
 
     public void SetFormReference(ImportExport frm)
     {
+        frm.IntegrationControl = this;
     }
 
     /// <summary>
@@ -82,22 +83,22 @@ public partial class Integration_Filosoft : XtraUserControl
     /// </summary>    
     public void InitializeLanguageResource()
     {
-        groupControlMain.Text = LanguageResource("f_mapa_title");
-        layoutControlGroup1.Text = LanguageResource("f_mapa_title");
-        layoutControlGroup2.Text = LanguageResource("f_config_to_export");
+        groupControlMain.Text = LanguageResource.Get("f_mapa_title");
+        layoutControlGroup1.Text = LanguageResource.Get("f_mapa_title");
+        layoutControlGroup2.Text = LanguageResource.Get("f_config_to_export");
         // simpleButton1.Text is set again below to f_browse, and that later value is the one
         // shown.
-        simpleButton1.Text = LanguageResource("f_outputDirectory");
+        simpleButton1.Text = LanguageResource.Get("f_outputDirectory");
 
-        layoutControlItem1.Text = LanguageResource("f_outputDirectory");
-        layoutControlItem6.Text = LanguageResource("f_columns");
-        layoutControlItem2.Text = LanguageResource("f_start");
-        layoutControlItem9.Text = LanguageResource("f_stop");
-        simpleButton1.Text = LanguageResource("f_browse");
-        layoutControlGroup3.Text = LanguageResource("f_parameters");
-        checkEditDefineMonthToExport.Text = LanguageResource("f_define");
+        layoutControlItem1.Text = LanguageResource.Get("f_outputDirectory");
+        layoutControlItem6.Text = LanguageResource.Get("f_columns");
+        layoutControlItem2.Text = LanguageResource.Get("f_start");
+        layoutControlItem9.Text = LanguageResource.Get("f_stop");
+        simpleButton1.Text = LanguageResource.Get("f_browse");
+        layoutControlGroup3.Text = LanguageResource.Get("f_parameters");
+        checkEditDefineMonthToExport.Text = LanguageResource.Get("f_define");
 
-        simpleButtonCreateFile.Text = LanguageResource("f_createFile");
+        simpleButtonCreateFile.Text = LanguageResource.Get("f_createFile");
     }
 
     /// <summary>
@@ -113,7 +114,7 @@ public partial class Integration_Filosoft : XtraUserControl
             Cursor = Cursors.WaitCursor;
 
             Core.BLL_Departments departments = new();
-            DataTable dtDepartmentsPos = departments.GetDepartmentsPositions(Core.ConnectionString);
+            DataTable dtDepartmentsPos = departments.GetDepartmentsPositions(Core.BLL.ConnectionString);
 
             treeList1.OptionsSelection.MultiSelect = true;
             treeList1.OptionsView.ShowIndentAsRowStyle = true;
@@ -298,7 +299,7 @@ public partial class Integration_Filosoft : XtraUserControl
         {
             if (treeList1.AllNodesCount == 0)
             {
-                Warning(LanguageResource("f_departmentValidation"));
+                Warning(LanguageResource.Get("f_departmentValidation"));
                 return;
             }
 
@@ -574,7 +575,7 @@ public partial class Integration_Filosoft : XtraUserControl
             }
 
             // Kept in _finalresult so that the next export can pass it to FileHandling.
-            _finalresult = Core.BLL_Employee_Calendar.GenerateIntregrationTableIntervals_Filosoft(fromDate, toDate, listIdEmployees, Core.ConnectionString);
+            _finalresult = Core.BLL_Employee_Calendar.GenerateIntregrationTableIntervals_Filosoft(fromDate, toDate, listIdEmployees, Core.BLL.ConnectionString);
 
             // Bind first so the grid has columns before FormatGrid addresses them by position.
             gridControl1.DataSource = _finalresult;
@@ -660,7 +661,7 @@ public partial class Integration_Filosoft : XtraUserControl
             {
                 if (info.Node.CheckState == CheckState.Checked)
                 {
-                    treeList1.ContextMenuStrip.Items.Insert(0, "Uncheck All Subnodes");
+                    treeList1.ContextMenuStrip.Items.Insert(0, new ToolStripMenuItem("Uncheck All Subnodes"));
                     treeList1.ContextMenuStrip.ItemClicked +=
                     new ToolStripItemClickedEventHandler(SubnodesContextMenuStrip_ItemClicked);
 
@@ -786,7 +787,7 @@ public partial class Integration_Filosoft : XtraUserControl
             // Colons from the date format are replaced because Windows file names cannot contain
             // them. With a format like "dd-MM-yyyy HH:mm:ss", the name becomes
             // "Calendar_29-02-2024 14-05-30.csv". The folder is BLL_Company.LogoPath.
-            string file = "Calendar_" + DateTime.Now.ToString(Core.DateFormat).Replace(":", "-") + ".csv";
+            string file = "Calendar_" + DateTime.Now.ToString(Core.BLL.DateFormat).Replace(":", "-") + ".csv";
 
             VbExportIntegration_Filosoft(filepath + @"/" + file);
         }

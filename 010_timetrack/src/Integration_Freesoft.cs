@@ -71,6 +71,7 @@ public partial class Integration_Freesoft : XtraUserControl
 
     public void SetFormReference(ImportExport frm)
     {
+        frm.IntegrationControl = this;
     }
 
     /// <summary>
@@ -78,22 +79,22 @@ public partial class Integration_Freesoft : XtraUserControl
     /// </summary>    
     public void InitializeLanguageResource()
     {
-        groupControlMain.Text = LanguageResource("f_mapa_title");
-        layoutControlGroup1.Text = LanguageResource("f_mapa_title");
-        layoutControlGroup2.Text = LanguageResource("f_config_to_export");
+        groupControlMain.Text = LanguageResource.Get("f_mapa_title");
+        layoutControlGroup1.Text = LanguageResource.Get("f_mapa_title");
+        layoutControlGroup2.Text = LanguageResource.Get("f_config_to_export");
         // simpleButton1.Text is set again below to f_browse, and that later text wins.
-        simpleButton1.Text = LanguageResource("f_outputDirectory");
+        simpleButton1.Text = LanguageResource.Get("f_outputDirectory");
 
-        layoutControlItem1.Text = LanguageResource("f_outputDirectory");
-        layoutControlItem6.Text = LanguageResource("f_columns");
-        layoutControlItem2.Text = LanguageResource("f_start");
-        layoutControlItem9.Text = LanguageResource("f_stop");
+        layoutControlItem1.Text = LanguageResource.Get("f_outputDirectory");
+        layoutControlItem6.Text = LanguageResource.Get("f_columns");
+        layoutControlItem2.Text = LanguageResource.Get("f_start");
+        layoutControlItem9.Text = LanguageResource.Get("f_stop");
 
-        simpleButton1.Text = LanguageResource("f_browse");
-        layoutControlGroup3.Text = LanguageResource("f_define");
-        checkEditDefineMonthToExport.Text = LanguageResource("f_defineMonth");
+        simpleButton1.Text = LanguageResource.Get("f_browse");
+        layoutControlGroup3.Text = LanguageResource.Get("f_define");
+        checkEditDefineMonthToExport.Text = LanguageResource.Get("f_defineMonth");
 
-        simpleButtonCreateFile.Text = LanguageResource("f_createFile");
+        simpleButtonCreateFile.Text = LanguageResource.Get("f_createFile");
     }
 
     /// <summary>
@@ -109,7 +110,7 @@ public partial class Integration_Freesoft : XtraUserControl
             Cursor = Cursors.WaitCursor;
 
             Core.BLL_Departments departments = new();
-            DataTable dtDepartmentsPos = departments.GetDepartmentsPositions(Core.ConnectionString);
+            DataTable dtDepartmentsPos = departments.GetDepartmentsPositions(Core.BLL.ConnectionString);
 
             treeList1.OptionsSelection.MultiSelect = true;
             treeList1.OptionsView.ShowIndentAsRowStyle = true;
@@ -293,7 +294,7 @@ public partial class Integration_Freesoft : XtraUserControl
         {
             if (treeList1.AllNodesCount == 0)
             {
-                Warning(LanguageResource("f_departmentValidation"));
+                Warning(LanguageResource.Get("f_departmentValidation"));
                 return;
             }
 
@@ -553,7 +554,7 @@ public partial class Integration_Freesoft : XtraUserControl
             }
 
             // The table is bound straight to the grid and not kept in a field.
-            DataTable finalResult = Core.BLL_Employee_Calendar.GenerateFreesoftDataTable(fromDate, toDate, listIdEmployees, Core.ConnectionString);
+            DataTable finalResult = Core.BLL_Employee_Calendar.GenerateFreesoftDataTable(fromDate, toDate, listIdEmployees, Core.BLL.ConnectionString);
 
             // Bind before FormatGrid so the grid has columns to address by position.
             gridControl1.DataSource = finalResult;
@@ -639,7 +640,7 @@ public partial class Integration_Freesoft : XtraUserControl
             {
                 if (info.Node.CheckState == CheckState.Checked)
                 {
-                    treeList1.ContextMenuStrip.Items.Insert(0, "Uncheck All Subnodes");
+                    treeList1.ContextMenuStrip.Items.Insert(0, new ToolStripMenuItem("Uncheck All Subnodes"));
                     treeList1.ContextMenuStrip.ItemClicked +=
                     new ToolStripItemClickedEventHandler(SubnodesContextMenuStrip_ItemClicked);
 
@@ -764,7 +765,7 @@ public partial class Integration_Freesoft : XtraUserControl
             string filepath = BLL_Company.LogoPath;
             // Colons from the date format are replaced because Windows file names cannot contain
             // them. A format like "dd-MM-yyyy HH:mm:ss" yields "Calendar_29-02-2024 14-05-30.csv".
-            string file = "Calendar_" + DateTime.Now.ToString(Core.DateFormat).Replace(":", "-") + ".csv";
+            string file = "Calendar_" + DateTime.Now.ToString(Core.BLL.DateFormat).Replace(":", "-") + ".csv";
 
             VbExportIntegration_Freesoft(filepath + @"/" + file);
         }

@@ -35,9 +35,7 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "ExportMovementsCSV", 0, screen =>
             {
-                TreeListNode department = Find<TreeList>(screen, "treeList1").Nodes.Cast<TreeListNode>().Single(n => n.GetValue("description").ToString() == "Csv Oeste");
-                department.CheckState = System.Windows.Forms.CheckState.Checked;
-                foreach (TreeListNode employee in department.Nodes) employee.CheckState = System.Windows.Forms.CheckState.Checked;
+                CheckDepartment(screen, "Csv Oeste");
                 Find<DateEdit>(screen, "dateEditStartDate").DateTime = yesterday;
                 Find<DateEdit>(screen, "dateEditEndDate").DateTime = yesterday;
                 Find<TextEdit>(screen, "textEditFilePath").Text = folder;
@@ -49,6 +47,84 @@ namespace Program.Tests
             Assert.Equal(new[] { LanguageResource.Get("f_sucessExportMovements") }, messages);
             string day = yesterday.ToString("yyyy-MM-dd");
             Assert.Equal(new[] { "1501," + day + ",3,9,08:00", "1502," + day + ",3,9,17:00" }, lines.OrderBy(l => l).ToArray());
+        }
+
+        [Fact]
+        public void FilosoftWritesTheOvertimeOfTheCheckedDepartment()
+        {
+            Parametro p = Start("filosoft");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            ExtraHoursOf("Filosoft Sul", new[] { 1601, 1602 }, yesterday);
+            string folder = Path.Combine(Path.GetTempPath(), "filosoft_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Parametro.appParameters.PicturesLocattion = folder;
+
+            List<string> messages = OnIntegration(p, "Integration_Filosoft", 0, screen =>
+            {
+                CheckDepartment(screen, "Filosoft Sul");
+                Find<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                // The first reads the rows into the grid, the second writes them.
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder, "Calendar_*.csv").SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Empty(messages);
+            string day = yesterday.ToString("dd/MM/yyyy");
+            Assert.Equal(new[] { "01601;F;A;050;2.5;H;" + day + ";" + day, "01602;F;A;050;2.5;H;" + day + ";" + day }, lines);
+        }
+
+        [Fact]
+        public void FreesoftListsTheOvertimeOfTheCheckedDepartment()
+        {
+            Parametro p = Start("freesoft");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            ExtraHoursOf("Freesoft Norte", new[] { 1701, 1702 }, yesterday);
+            System.Data.DataTable rows = null;
+
+            List<string> messages = OnIntegration(p, "Integration_Freesoft", 0, screen =>
+            {
+                CheckDepartment(screen, "Freesoft Norte");
+                Find<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+                rows = (System.Data.DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControl1").DataSource;
+            });
+
+            Assert.Empty(messages);
+            string month = yesterday.ToString("yyyyMM");
+            Assert.Equal(new[] { "H 1701 " + month + " 50 00230", "H 1702 " + month + " 50 00230" },
+                rows.Rows.Cast<System.Data.DataRow>().Select(r => r["id"] + " " + r["number"] + " " + r["month"] + " " + r["code"] + " " + r["quantity"]).OrderBy(l => l).ToArray());
+        }
+
+        /// <summary>
+        /// A department with two employees of those numbers, each with 2.5 overtime hours of code 50 on the day.
+        /// </summary>
+        private void ExtraHoursOf(string department, int[] numbers, DateTime day)
+        {
+            string idDepartment = Guid.NewGuid().ToString(), idType = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, @p1, GETDATE())", idDepartment, department);
+            Sql("INSERT INTO TypeExtraHours (idTypeExtraHours, code, createdAt) VALUES (@id, '50', GETDATE())", idType);
+            foreach (int number in numbers)
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Emp " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO ExtraHours (idExtraHours, idEmployees, date, quantity, idTypeExtraHours, createdAt) VALUES (NEWID(), @id, @p1, '2.5', '" + idType + "', GETDATE())", idEmployee, day);
+            }
+        }
+
+        /// <summary>
+        /// Checks a department of the screen's tree and its employees, as the user does.
+        /// </summary>
+        private static void CheckDepartment(System.Windows.Forms.Control screen, string name)
+        {
+            TreeListNode department = Find<TreeList>(screen, "treeList1").Nodes.Cast<TreeListNode>().Single(n => n.GetValue("description").ToString() == name);
+            department.CheckState = System.Windows.Forms.CheckState.Checked;
+            foreach (TreeListNode employee in department.Nodes) employee.CheckState = System.Windows.Forms.CheckState.Checked;
         }
 
         [Fact]

@@ -80,23 +80,10 @@ namespace time.track.Core
             DataTable table = new DataTable();
             foreach (string column in new[] { "number", "start_date", "code", "unity", "time" }) table.Columns.Add(column, typeof(string));
 
-            DateTime start = DateTime.Parse(startDate, CultureInfo.CurrentCulture).Date;
-            DateTime end = DateTime.Parse(endDate, CultureInfo.CurrentCulture).Date.AddDays(1).AddSeconds(-1);
+            DateTime start = Day(startDate), end = Day(endDate).AddDays(1).AddSeconds(-1);
             DataLayer.DataLayer data = BLL.Data(connectionString);
-            foreach (string id in listIdEmployees.Split(',').Select(i => i.Trim()).Distinct())
+            foreach (string idEmployee in Employees(connectionString, listIdEmployees))
             {
-                int number;
-                if (!int.TryParse(id, out number) || number < 0) continue;
-                string idEmployee;
-                using (SqlConnection connection = new SqlConnection(connectionString))
-                using (SqlCommand command = new SqlCommand("SELECT idEmployees FROM Employees WHERE number = @number AND deletedAt IS NULL", connection))
-                {
-                    command.Parameters.AddWithValue("@number", number);
-                    connection.Open();
-                    object found = command.ExecuteScalar();
-                    if (found == null) continue;
-                    idEmployee = found.ToString();
-                }
                 DataTable moviments = data.GetLastEmployeeMovimentsFrominterval(idEmployee, start, end);
                 if (moviments == null) continue;
                 foreach (DataRow moviment in moviments.Rows)
@@ -106,6 +93,117 @@ namespace time.track.Core
                 }
             }
             return table;
+        }
+
+        /// <summary>
+        /// The Filosoft calendar of the employees listed (as in the movements export) between the
+        /// two days: their overtime (allowance "A") and absences (absence "F") in hours, their
+        /// approved vacations in days; number (payroll number, else number, 5 digits), type,
+        /// allowanceAbsence, code (3 digits), quantity, unity (H or D), startDate, endDate (dd/MM/yyyy).
+        /// </summary>
+        public static DataTable GenerateIntregrationTableIntervals_Filosoft(string fromDate, string toDate, string listIdEmployees, string connectionString)
+        {
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "number", "type", "allowanceAbsence", "code", "quantity", "unity", "startDate", "endDate" }) table.Columns.Add(column, typeof(string));
+
+            DateTime start = Day(fromDate), end = Day(toDate).AddDays(1).AddSeconds(-1);
+            DataLayer.DataLayer data = BLL.Data(connectionString);
+            foreach (string idEmployee in Employees(connectionString, listIdEmployees))
+            {
+                foreach (DataRow row in Rows(data.GetEmployeeDatePeriodExtraHours(idEmployee, start, end, "")))
+                {
+                    table.Rows.Add(Number(row, 5), "F", "A", row["code"].ToString().PadLeft(3, '0'), row["quantity"].ToString(), "H", Convert.ToDateTime(row["date"]).ToString("dd/MM/yyyy"), Convert.ToDateTime(row["date"]).ToString("dd/MM/yyyy"));
+                }
+                foreach (DataRow row in Rows(data.GetEmployeeDatePeriodAbsencesAll(idEmployee, start, end, true)))
+                {
+                    double hours = new TimeSpan(Convert.ToInt32(row["hours"]), Convert.ToInt32(row["minutes"]), 0).TotalHours;
+                    table.Rows.Add(Number(row, 5), "F", "F", row["codeReason"].ToString().PadLeft(3, '0'), hours.ToString(CultureInfo.InvariantCulture).Replace('.', ','), "H", Convert.ToDateTime(row["startDate"]).ToString("dd/MM/yyyy"), Convert.ToDateTime(row["endDate"]).ToString("dd/MM/yyyy"));
+                }
+                foreach (DataRow row in Rows(data.GetEmployeeDatePeriodVacations(idEmployee, start, end)))
+                {
+                    table.Rows.Add(Number(row, 5), "F", "F", (Parametro.appLogic.Logic.Parameters.ParametersDto.VacationsCode ?? "").PadLeft(3, '0'), Convert.ToDouble(row["numberDays"]).ToString(CultureInfo.InvariantCulture).Replace('.', ','), "D", Convert.ToDateTime(row["startDate"]).ToString("dd/MM/yyyy"), Convert.ToDateTime(row["endDate"]).ToString("dd/MM/yyyy"));
+                }
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// The Freesoft table of the employees listed between the two days: their overtime (id "H")
+        /// and absences (id "F"); number (payroll number, else number), name, month (yyyyMM),
+        /// monthRef (MM), code, quantity (0hhmm).
+        /// </summary>
+        public static DataTable GenerateFreesoftDataTable(string fromDate, string toDate, string listIdEmployees, string connectionString)
+        {
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "id", "number", "name", "month", "monthRef", "code", "quantity" }) table.Columns.Add(column, typeof(string));
+
+            DateTime start = Day(fromDate), end = Day(toDate).AddDays(1).AddSeconds(-1);
+            DataLayer.DataLayer data = BLL.Data(connectionString);
+            foreach (string idEmployee in Employees(connectionString, listIdEmployees))
+            {
+                foreach (DataRow row in Rows(data.GetEmployeeDatePeriodExtraHours(idEmployee, start, end, "")))
+                {
+                    DateTime date = Convert.ToDateTime(row["date"]);
+                    TimeSpan quantity = TimeSpan.FromHours(Convert.ToDouble(row["quantity"], CultureInfo.InvariantCulture));
+                    table.Rows.Add("H", Number(row, 0), row["emplName"].ToString(), date.ToString("yyyyMM"), date.ToString("MM"), row["code"].ToString(), "0" + quantity.ToString("hhmm"));
+                }
+                foreach (DataRow row in Rows(data.GetEmployeeDatePeriodAbsencesAll(idEmployee, start, end, true)))
+                {
+                    DateTime date = Convert.ToDateTime(row["startDate"]);
+                    TimeSpan quantity = new TimeSpan(Convert.ToInt32(row["hours"]), Convert.ToInt32(row["minutes"]), 0);
+                    table.Rows.Add("F", Number(row, 0), row["emplName"].ToString(), date.ToString("yyyyMM"), date.ToString("MM"), row["codeReason"].ToString(), "0" + quantity.ToString("hhmm"));
+                }
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// A day the screens give as text: dd-MM-yyyy (a month chosen), yyyyMMdd, or as the date
+        /// editors show it.
+        /// </summary>
+        private static DateTime Day(string text)
+        {
+            DateTime day;
+            if (DateTime.TryParseExact(text, new[] { "dd-MM-yyyy", "yyyyMMdd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out day)) return day.Date;
+            return DateTime.Parse(text, CultureInfo.CurrentCulture).Date;
+        }
+
+        /// <summary>
+        /// The ids of the employees of the numbers listed (comma-separated; the departments'
+        /// negative ids are passed over).
+        /// </summary>
+        private static string[] Employees(string connectionString, string listIdEmployees)
+        {
+            System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+            foreach (string id in listIdEmployees.Split(',').Select(i => i.Trim()).Distinct())
+            {
+                int number;
+                if (!int.TryParse(id, out number) || number < 0) continue;
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                using (SqlCommand command = new SqlCommand("SELECT idEmployees FROM Employees WHERE number = @number AND deletedAt IS NULL", connection))
+                {
+                    command.Parameters.AddWithValue("@number", number);
+                    connection.Open();
+                    object found = command.ExecuteScalar();
+                    if (found != null) ids.Add(found.ToString());
+                }
+            }
+            return ids.ToArray();
+        }
+
+        private static System.Collections.Generic.IEnumerable<DataRow> Rows(DataTable table)
+        {
+            return table == null ? Enumerable.Empty<DataRow>() : table.Rows.Cast<DataRow>();
+        }
+
+        /// <summary>
+        /// The employee's payroll number, else his number, padded with zeros to the length given.
+        /// </summary>
+        private static string Number(DataRow row, int length)
+        {
+            string number = row["rhEmployeeNumber"].ToString().Trim();
+            if (number == string.Empty) number = row["number"].ToString().Trim();
+            return number.PadLeft(length, '0');
         }
     }
 }

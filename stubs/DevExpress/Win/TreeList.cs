@@ -41,6 +41,7 @@ namespace DevExpress.XtraTreeList.Nodes
         /// <summary>The data row the node was made from, when the tree is bound.</summary>
         internal object DataRow { get; set; }
 
+        /// <summary>The node's number in its tree, in the order the nodes came into it (from 0 after ClearNodes).</summary>
         public int Id { get; private set; }
         public TreeList TreeList { get; internal set; }
         public TreeListNode ParentNode { get; internal set; }
@@ -269,6 +270,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
         internal void Attach(TreeList owner)
         {
+            if (TreeList != owner) Id = owner.nextNodeId++;
             TreeList = owner;
             Nodes.TreeList = owner;
             UpdateText();
@@ -885,10 +887,14 @@ namespace DevExpress.XtraTreeList
             node.Owner.Remove(node);
         }
 
+        /// <summary>The Id of the next node that comes into the tree.</summary>
+        internal int nextNodeId;
+
         public void ClearNodes()
         {
             Selection.Clear();
             Nodes.Clear();
+            nextNodeId = 0;
             lastFocused = null;
         }
 
