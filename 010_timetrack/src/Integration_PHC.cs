@@ -82,6 +82,21 @@ namespace time.track
             allControls.Add(simpleButtonTestDBConnection);
 
             #endregion
+
+            // The operations: those of PHC's screens that are in the program, by their classes.
+            operations = new DataTable();
+            operations.Columns.Add("Code", typeof(int));
+            operations.Columns.Add("Name");
+            operations.Columns.Add("Screen");
+            operations.Rows.Add(0, "", "");
+            foreach (string screen in new[] { "PhcExportCanteenReservations", "PhcTasks", "PhcMealAllowance" })
+            {
+                if (typeof(Integration_PHC).Assembly.GetType("time.track." + screen) != null) operations.Rows.Add(operations.Rows.Count, screen, screen);
+            }
+            lookUpEditOperations.Properties.DataSource = operations;
+            lookUpEditOperations.Properties.DisplayMember = "Name";
+            lookUpEditOperations.Properties.ValueMember = "Code";
+            lookUpEditOperations.EditValueChanged += lookUpEditOperations_EditValueChanged;
         }
 
         #endregion
@@ -140,6 +155,25 @@ namespace time.track
             var builder = new System.Data.SqlClient.SqlConnectionStringBuilder { DataSource = textEditInstance.Text, UserID = textEditLogin.Text, Password = textEditPassword.Text, InitialCatalog = textEditDataBase.Text };
             PhcData = new PHCDataConnector(builder.ConnectionString);
             FormPrincipalBase2.ShowMessage(FormMain.resources.GetString(PhcData.VerifyConnection() ? "DatabaseConnectionEstablishedSuccessfully" : "CheckTheDatabaseConnection"));
+        }
+
+        /// <summary>
+        /// Shows the screen of the operation chosen (none for 0) in the operation panel; the screen
+        /// takes this integration through its SetPatternFormReference.
+        /// </summary>
+        private void lookUpEditOperations_EditValueChanged(object sender, System.EventArgs e)
+        {
+            selectedOperation = lookUpEditOperations.EditValue == null ? 0 : System.Convert.ToInt32(lookUpEditOperations.EditValue);
+            foreach (Control shown in panelControlMain.Controls) shown.Dispose();
+            panelControlMain.Controls.Clear();
+            DataRow[] chosen = operations.Select("Code = " + selectedOperation);
+            if (selectedOperation == 0 || chosen.Length == 0) return;
+            System.Type type = typeof(Integration_PHC).Assembly.GetType("time.track." + chosen[0]["Screen"]);
+            Control screen = (Control)System.Activator.CreateInstance(type, main);
+            System.Reflection.MethodInfo set = type.GetMethod("SetPatternFormReference", new[] { typeof(Integration_PHC) });
+            if (set != null) set.Invoke(screen, new object[] { this });
+            screen.Dock = DockStyle.Fill;
+            panelControlMain.Controls.Add(screen);
         }
 
         /// <summary>

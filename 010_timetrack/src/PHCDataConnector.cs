@@ -14,6 +14,14 @@ namespace time.track
         }
 
         /// <summary>
+        /// The connection string of the PHC database.
+        /// </summary>
+        public string ConnectionString
+        {
+            get { return connectionString; }
+        }
+
+        /// <summary>
         /// Whether the PHC database takes the connection string.
         /// </summary>
         public bool VerifyConnection()

@@ -34,6 +34,36 @@ namespace time.track
         }
 
         public const string ColumnAlias = "Name";
+
+        /// <summary>
+        /// The departments (Type "D", Number their id) and, under each, its employees (Type "E",
+        /// Number their number) in a selection tree (ID, ParentID, Number, Type, Name, AllowMarking).
+        /// </summary>
+        public static void LoadDepartmentsAndEmployees(DevExpress.XtraTreeList.TreeList treeList)
+        {
+            System.Data.DataTable tree = new System.Data.DataTable();
+            tree.Columns.Add("ID", typeof(string));
+            tree.Columns.Add("ParentID", typeof(string));
+            tree.Columns.Add("Number", typeof(string));
+            tree.Columns.Add("Type", typeof(string));
+            tree.Columns.Add(ColumnAlias, typeof(string));
+            tree.Columns.Add("AllowMarking", typeof(bool));
+
+            time.track.logic.Logic logic = Parametro.appLogic.Logic;
+            foreach (System.Data.DataRow department in logic.DbMethods.getAllDepartments().Rows)
+            {
+                string parent = department.Table.Columns.Contains("idFather") ? department["idFather"].ToString() : "";
+                tree.Rows.Add(department["idDepartment"].ToString(), parent, department["idDepartment"].ToString(), "D", department["name"].ToString(), true);
+            }
+            foreach (System.Data.DataRow employee in logic.DbMethods.getAllEmployeesDetails(logic.Parameters.UserAutentication.IdUser, false, false).Rows)
+            {
+                tree.Rows.Add(employee["idEmployees"].ToString(), employee["idDepartment"].ToString(), employee["number"].ToString(), "E", employee["name"].ToString(), true);
+            }
+
+            treeList.KeyFieldName = "ID";
+            treeList.ParentFieldName = "ParentID";
+            treeList.DataSource = tree;
+        }
     }
 
     /// <summary>
@@ -45,6 +75,55 @@ namespace time.track
         public DialogResult Show(string buttonOk, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
             return XtraMessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+    }
+
+    /// <summary>
+    /// The integration API the PHC canteen screen asks which employees PHC has answered for: its
+    /// address is the appSettings key APIIntegration of the program.
+    /// </summary>
+    public static class App_Aux
+    {
+        public static string APIIntegration = System.Configuration.ConfigurationManager.AppSettings["APIIntegration"] ?? "";
+    }
+
+    /// <summary>
+    /// The answers of that API: one per employee, by number.
+    /// </summary>
+    public class APIResponsesListDTO
+    {
+        public System.Collections.Generic.List<APIResponseDTO> Responses { get; set; } = new System.Collections.Generic.List<APIResponseDTO>();
+    }
+
+    public class APIResponseDTO
+    {
+        public string Number { get; set; }
+    }
+
+    /// <summary>
+    /// GETs of that API in JSON.
+    /// </summary>
+    public static class HttpRequestAux
+    {
+        /// <summary>
+        /// The resource read from the API (its address, then "/" and the resource); null when the
+        /// API has no address or does not answer.
+        /// </summary>
+        public static T Get<T>(string resource, string api) where T : class
+        {
+            if (string.IsNullOrEmpty(api)) return null;
+            try
+            {
+                using (System.Net.WebClient client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                {
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(client.DownloadString(api.TrimEnd('/') + "/" + resource));
+                }
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("GET " + resource, ex);
+                return null;
+            }
         }
     }
 

@@ -490,6 +490,83 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// The selection tree (loaded the first time) and, in the grid, the reservations of the
+        /// period not sent to PHC yet, of the employees chosen (all when none is).
+        /// </summary>
+        private void loaduditems()
+        {
+            if (treeList1.DataSource == null) LoadData();
+            UpdateSelectionText();
+
+            DataTable tree = (DataTable)treeList1.DataSource;
+            selectedIdEmployees.Clear();
+            if (tree != null)
+            {
+                foreach (DataRow row in tree.Rows)
+                {
+                    if (row["Type"].ToString() == "E" && (selectedEmployees.Contains(row["Number"].ToString()) || selectedDepartments.Contains(row["ParentID"].ToString())))
+                    {
+                        if (!selectedIdEmployees.Contains(row["ID"].ToString())) selectedIdEmployees.Add(row["ID"].ToString());
+                    }
+                }
+            }
+
+            result = Parametro.appLogic.Logic.DbMethods.GetCanteenMenuReservationsToPhc(string.Join(",", selectedIdEmployees.ToArray()), dateEditStart.DateTime.Date, dateEditStop.DateTime.Date.AddDays(1).AddSeconds(-1));
+            gridControl1.DataSource = result;
+            gridView1.BestFitColumns();
+        }
+
+        /// <summary>
+        /// Writes the reservations of the grid to the PHC canteen (its marcações, in the PHC
+        /// database tested in the PHC screen), each marked sent to PHC, then lists what is left.
+        /// </summary>
+        private void loadhighlightitems()
+        {
+            if (result == null || result.Rows.Count == 0)
+            {
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("TheTableHasNoData"), "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            if (patternForm == null || patternForm.PhcData == null || !patternForm.PhcData.VerifyConnection())
+            {
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("CheckTheDatabaseConnection"), "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
+            }
+
+            string sqlCmd = @"SET DATEFORMAT ymd 
+                INSERT INTO cantina.[dbo].[cmarcacoes] 
+                (empresa, nome, no, dstatus, tipo, ementa, ecomplemento1, ecomplemento2, rdata, marcada)
+                VALUES (@empresa, @nome, @no, @dstatus, @tipo, @ementa, '', '', @rdata, '1')";
+            try
+            {
+                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(patternForm.PhcData.ConnectionString))
+                {
+                    foreach (DataRow row in result.Rows)
+                    {
+                        Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(con, CommandType.Text, sqlCmd,
+                            new System.Data.SqlClient.SqlParameter("@empresa", row["employeeGroup"]),
+                            new System.Data.SqlClient.SqlParameter("@nome", row["name"]),
+                            new System.Data.SqlClient.SqlParameter("@no", row["number"]),
+                            new System.Data.SqlClient.SqlParameter("@dstatus", row["position"]),
+                            new System.Data.SqlClient.SqlParameter("@tipo", row["employeeGroupDescription"]),
+                            new System.Data.SqlClient.SqlParameter("@ementa", row["plate"]),
+                            new System.Data.SqlClient.SqlParameter("@rdata", row["date"]));
+                        Parametro.appLogic.Logic.DbMethods.UpdateCanteenMenuReservationsSendToPhc(row["id"].ToString());
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("PHC canteen reservations, export ", ex);
+                this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("Error") + ": " + ex.Message, "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            loaduditems();
+        }
+
         private void popupContainerEdit1_Click(object sender, EventArgs e)
         {
             if (this.popupContainerEdit1.EditValue == null)

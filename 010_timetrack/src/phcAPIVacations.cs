@@ -438,29 +438,7 @@ namespace time.track
         {
             try
             {
-                DataTable tree = new DataTable();
-                tree.Columns.Add("ID", typeof(string));
-                tree.Columns.Add("ParentID", typeof(string));
-                tree.Columns.Add("Number", typeof(string));
-                tree.Columns.Add("Type", typeof(string));
-                tree.Columns.Add(Global.ColumnAlias, typeof(string));
-                tree.Columns.Add("AllowMarking", typeof(bool));
-
-                time.track.logic.Logic logic = Parametro.appLogic.Logic;
-                DataTable departments = logic.DbMethods.getAllDepartments();
-                foreach (DataRow department in departments.Rows)
-                {
-                    string parent = department.Table.Columns.Contains("idFather") ? department["idFather"].ToString() : "";
-                    tree.Rows.Add(department["idDepartment"].ToString(), parent, department["idDepartment"].ToString(), "D", department["name"].ToString(), true);
-                }
-                foreach (DataRow employee in logic.DbMethods.getAllEmployeesDetails(logic.Parameters.UserAutentication.IdUser, false, false).Rows)
-                {
-                    tree.Rows.Add(employee["idEmployees"].ToString(), employee["idDepartment"].ToString(), employee["number"].ToString(), "E", employee["name"].ToString(), true);
-                }
-
-                treeList1.KeyFieldName = "ID";
-                treeList1.ParentFieldName = "ParentID";
-                treeList1.DataSource = tree;
+                Global.LoadDepartmentsAndEmployees(treeList1);
             }
             catch (Exception ex)
             {

@@ -133,6 +133,51 @@ namespace Program.Tests
             Assert.Equal(new[] { FormMain.resources.GetString("SelectEmployees") }, messages);
         }
 
+        [Fact]
+        public void PhcCanteenReservationsAreWrittenToThePhcCanteen()
+        {
+            Parametro p = Start("phccanteen");
+            DateTime day = DateTime.Now.Date.AddDays(2);
+            string idDepartment = Guid.NewGuid().ToString(), idMenu = Guid.NewGuid().ToString(), idPlate = Guid.NewGuid().ToString(), idMenuPlate = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Cantina Sul', GETDATE())", idDepartment);
+            Sql("INSERT INTO CanteenMenu (id, name, createdAt) VALUES (@id, 'Almoco', GETDATE())", idMenu);
+            Sql("INSERT INTO CanteenPlates (id, name, createdAt) VALUES (@id, 'Bacalhau', GETDATE())", idPlate);
+            Sql("INSERT INTO CanteenMenuPlates (id, date, idCanteenMenu, idCanteenPlates, submenuNumber, createdAt) VALUES (@id, @p1, '" + idMenu + "', '" + idPlate + "', 1, GETDATE())", idMenuPlate, day);
+            foreach (int number in new[] { 1801, 1802 })
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, employeeGroup, employeeGroupDescription, position, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + number + ", 'Cantina " + number + "', 'EMP1', 'Interno', 'Ativo', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO CanteenMenuReservations (id, idCanteenMenuPlates, idEmployees, dateReservation, canceled, sendToPhc, createdAt) VALUES (NEWID(), @p1, @id, GETDATE(), 0, 0, GETDATE())", idEmployee, idMenuPlate);
+            }
+            string master = _sql.ConnectionString("master");
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(master, CommandType.Text, "IF NOT EXISTS (SELECT * FROM sys.databases WHERE name = 'cantina') CREATE DATABASE cantina");
+            string cantina = _sql.ConnectionString("cantina");
+            foreach (string batch in File.ReadAllText(Path.Combine(ServiceFixture.Root, "stubs", "PhcDatabase", "cantina.sql")).Split(new[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(cantina, CommandType.Text, batch);
+            }
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(cantina, CommandType.Text, "DELETE FROM cmarcacoes WHERE nome LIKE 'Cantina 18%'");
+
+            List<string> messages = OnIntegration(p, "Integration_PHC", 1, phc =>
+            {
+                Find<TextEdit>(phc, "textEditInstance").Text = "127.0.0.1," + _sql.Port;
+                Find<TextEdit>(phc, "textEditLogin").Text = "sa";
+                Find<TextEdit>(phc, "textEditPassword").Text = _sql.Password;
+                Find<TextEdit>(phc, "textEditDataBase").Text = "cantina";
+                Find<SimpleButton>(phc, "simpleButtonTestDBConnection").PerformClick();
+                Find<DevExpress.XtraTreeList.TreeList>(phc, "treeList1").GetNodeList().Single(n => n.GetValue("Name").ToString() == "Cantina Sul").Checked = true;
+                Find<DateEdit>(phc, "dateEditStop").DateTime = day;
+                Find<SimpleButton>(phc, "simpleButtonRefresh").PerformClick();
+                Find<SimpleButton>(phc, "simpleButtonExport").PerformClick();
+            });
+
+            Assert.Equal(new[] { FormMain.resources.GetString("DatabaseConnectionEstablishedSuccessfully") }, messages);
+            DataTable sent = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(cantina, CommandType.Text, "SELECT no, nome, empresa, ementa, rdata FROM cmarcacoes WHERE nome LIKE 'Cantina 18%' ORDER BY no").Tables[0];
+            Assert.Equal(new[] { "1801 Cantina 1801 EMP1 Bacalhau " + day.ToString("yyyy-MM-dd"), "1802 Cantina 1802 EMP1 Bacalhau " + day.ToString("yyyy-MM-dd") },
+                sent.Rows.Cast<DataRow>().Select(r => r["no"] + " " + r["nome"] + " " + r["empresa"] + " " + r["ementa"] + " " + Convert.ToDateTime(r["rdata"]).ToString("yyyy-MM-dd")).ToArray());
+            Assert.Equal(2, Table("SELECT id FROM CanteenMenuReservations WHERE sendToPhc = 1").Rows.Count);
+        }
+
         /// <summary>
         /// A PHC API list screen's Refresh: the selection pop-up it opens closed as the user closes
         /// it, then the rows it reads from PHC.
