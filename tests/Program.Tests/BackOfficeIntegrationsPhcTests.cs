@@ -107,16 +107,20 @@ namespace Program.Tests
                     Find<DateEdit>(screen, "dateEditStop").DateTime = day;
                     Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
                     OnScreenThread(screen);
-                    Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
-                    Pump(() => !Find<SimpleButton>(screen, "simpleButtonExport").Enabled);
-                    Pump(() => Find<SimpleButton>(screen, "simpleButtonExport").Enabled);
-                    Thread.Sleep(300);
-                    Application.DoEvents();
+                    // Sent twice: PHC has them the second time, so they are changed, not added again.
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+                        Pump(() => !Find<SimpleButton>(screen, "simpleButtonExport").Enabled);
+                        Pump(() => Find<SimpleButton>(screen, "simpleButtonExport").Enabled);
+                        Thread.Sleep(300);
+                        Application.DoEvents();
+                    }
                 });
                 sent = phc.Read("vacations");
             }
 
-            Assert.Equal(new[] { FormMain.resources.GetString("SuccessfullyAdded") }, messages);
+            Assert.Equal(new[] { FormMain.resources.GetString("SuccessfullyAdded"), FormMain.resources.GetString("SuccessfullyAdded") }, messages);
             var vacations = Newtonsoft.Json.Linq.JArray.Parse(sent).OrderBy(v => (string)v["no"]).ToArray();
             Assert.Equal(new[] { "1401", "1402" }, vacations.Select(v => (string)v["no"]).ToArray());
             Assert.All(vacations, v => Assert.Equal(1, (int)v["dias"]));
