@@ -309,13 +309,17 @@ namespace DevExpress.XtraEditors
         /// <summary>Called when the popup closes, before Closed is raised.</summary>
         protected virtual void OnPopupClosing(PopupCloseMode mode) { }
 
+        private bool querying;
+
         public virtual void ShowPopup()
         {
-            if (IsPopupOpen) return;
+            if (IsPopupOpen || querying) return;
             if (QueryPopUp != null)
             {
                 var args = new CancelEventArgs();
-                QueryPopUp(this, args);
+                // A ShowPopup from the QueryPopUp handler itself is the popup already opening.
+                querying = true;
+                try { QueryPopUp(this, args); } finally { querying = false; }
                 if (args.Cancel) return;
             }
             Control content = CreatePopupContent();

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track;
+using time.track.logic;
+using time.track.logic.Resources.Localization;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// More report screens of the back office (absenteeism, ...) opened from FormMain's menu, begun
+    /// behind the licence gate as BackOfficeReportsTests begins: two employees punching on two days,
+    /// the report's figures read back from its grid and its preview.
+    /// </summary>
+    public partial class BackOfficeReportsTests
+    {
+        /// <summary>Checks employees' nodes of a screen's tree as a user does with the space bar (each focused).</summary>
+        private static void SpaceEmployees(Control screen, params string[] names)
+        {
+            TreeList tree = Find<TreeList>(screen, "treeList1");
+            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (TreeListNode node in tree.GetNodeList().Where(n => names.Contains(Convert.ToString(n.GetValue("Name")))).ToList())
+            {
+                tree.FocusedNode = node;
+                keyDown.Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+            }
+        }
+
+        [Fact]
+        public void AbsenteeismListsTheCheckedEmployeesAndPreviewsTheirRates()
+        {
+            Parametro p = Start("repabsent", out string ana, out string rui);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string doctor = (string)Call(db, "addReasons", ("name", "Doctor"), ("code", "DR"), ("countAbsenteeism", true), ("enabled", true));
+            db.addEmployeeAbsences(rui, Day.AddHours(9), Day.AddHours(11), 0, doctor, "Doctor", true, 2, 0, "", out string idAbsence, true);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportAbsenteeism, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                SpaceEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRefresh");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" | ", r["number"], r["name"], r["daysWork"], r["minWorkHours"], r["absences"], r["absenteeism"])).ToArray();
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            // Two days of 8 expected hours each; Rui's 2 hours at the doctor are 12.5 % of his 16.
+            Assert.Equal(new[] { "41 | Ana Lima | 2 dia(s) | 16 h | 0 h | 0%", "42 | Rui Costa | 2 dia(s) | 16 h | 2 h | 12.5%" }, rows);
+            Assert.Contains("Ana Lima", text);
+            Assert.Contains("12.5%", text);
+            // The totals: 32 expected hours, 2 absent, the rates' mean.
+            Assert.Contains("32 h", text);
+            Assert.Contains("6.25%", text);
+        }
+
+        [Fact]
+        public void AbsenteeismWithNoEmployeeCheckedIsRefused()
+        {
+            Parametro p = Start("repabsentnone", out _, out _);
+            object grid = "";
+
+            List<string> messages = OnScreen(p, ListMenus.ReportAbsenteeism, (form, screen) =>
+            {
+                Click(screen, "simpleButtonRefresh");
+                System.Threading.Thread.Sleep(300);
+                Application.DoEvents();
+                grid = Find<DevExpress.XtraGrid.GridControl>(screen, "gridControl1").DataSource;
+            });
+
+            Assert.Equal(new[] { Resx.YouMustSelectAtLeastOneEmployee }, messages);
+            Assert.Null(grid);
+        }
+    }
+}
