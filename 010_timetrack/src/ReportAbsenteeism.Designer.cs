@@ -184,16 +184,7 @@ namespace time.track
         {
             public static ArrayList PopulateDepartments()
             {
-                Logic logic = Parametro.appLogic.Logic;
-                AutUser user = logic.Parameters.UserAutentication;
-                string idUser = user != null ? user.IdUser : "";
-                DataTable employees = logic.DbMethods.getAllEmployeesDetails(idUser);
-                ArrayList departments = new ArrayList();
-                foreach (DataRow department in logic.DbMethods.getAllDepartments(idUser).Rows)
-                {
-                    departments.Add(new object[] { department, employees.Select(string.Format("idDepartment = '{0}'", department["idDepartment"])) });
-                }
-                return departments;
+                return ReportEmployeesTree.Departments(Parametro.appLogic.Logic);
             }
         }
 
@@ -203,20 +194,7 @@ namespace time.track
         /// </summary>
         private void ApplyCheck(ref DevExpress.XtraTreeList.TreeList tree, ref ArrayList departments)
         {
-            tree.ClearNodes();
-            TreeListNode root = tree.AppendNode(new object[] { "", "D", "All Departments", "" }, null);
-            root.StateImageIndex = 0;
-            foreach (object[] item in departments)
-            {
-                DataRow department = (DataRow)item[0];
-                TreeListNode d = tree.AppendNode(new object[] { department["idDepartment"].ToString(), "D", department["name"].ToString(), department["code"].ToString() }, root);
-                d.StateImageIndex = 0;
-                foreach (DataRow employee in (DataRow[])item[1])
-                {
-                    TreeListNode e = tree.AppendNode(new object[] { employee["idEmployees"].ToString(), "E", employee["name"].ToString(), employee["number"].ToString() }, d);
-                    e.StateImageIndex = 2;
-                }
-            }
+            ReportEmployeesTree.ImageNodes(tree, departments);
         }
 
         private static bool IsChecked(TreeListNode node)

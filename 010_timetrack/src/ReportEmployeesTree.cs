@@ -50,6 +50,41 @@ namespace time.track
         }
 
         /// <summary>
+        /// The departments the user may see, each with its employees: { department row, employee
+        /// rows }, for the trees that draw their check state as images (ImageNodes).
+        /// </summary>
+        public static System.Collections.ArrayList Departments(Logic logic)
+        {
+            AutUser user = logic.Parameters.UserAutentication;
+            string idUser = user != null ? user.IdUser : "";
+            DataTable employees = logic.DbMethods.getAllEmployeesDetails(idUser);
+            System.Collections.ArrayList departments = new System.Collections.ArrayList();
+            foreach (DataRow department in logic.DbMethods.getAllDepartments(idUser).Rows)
+                departments.Add(new object[] { department, employees.Select(string.Format("idDepartment = '{0}'", department["idDepartment"])) });
+            return departments;
+        }
+
+        /// <summary>
+        /// Fills a tree whose check state is its state image: a root "All Departments", a node per
+        /// department (Id, Type "D", Name, Number = code; image 0, unchecked) with a node per
+        /// employee (Type "E"; image 2, unchecked).
+        /// </summary>
+        public static void ImageNodes(TreeList tree, System.Collections.ArrayList departments)
+        {
+            tree.ClearNodes();
+            TreeListNode root = tree.AppendNode(new object[] { "", "D", "All Departments", "" }, null);
+            root.StateImageIndex = 0;
+            foreach (object[] item in departments)
+            {
+                DataRow department = (DataRow)item[0];
+                TreeListNode d = tree.AppendNode(new object[] { department["idDepartment"].ToString(), "D", department["name"].ToString(), department["code"].ToString() }, root);
+                d.StateImageIndex = 0;
+                foreach (DataRow employee in (DataRow[])item[1])
+                    tree.AppendNode(new object[] { employee["idEmployees"].ToString(), "E", employee["name"].ToString(), employee["number"].ToString() }, d).StateImageIndex = 2;
+            }
+        }
+
+        /// <summary>
         /// Checks (or unchecks) a node with all below it, and sets the nodes above it: checked when
         /// all their children are, unchecked when none is, indeterminate otherwise.
         /// </summary>

@@ -34,6 +34,18 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>Clicks employees' nodes of a screen's tree (each focused, then the tree clicked).</summary>
+        private static void ClickNodes(Control screen, params string[] names)
+        {
+            TreeList tree = Find<TreeList>(screen, "treeList1");
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (TreeListNode node in tree.GetNodeList().Where(n => names.Contains(Convert.ToString(n.GetValue("Name")))).ToList())
+            {
+                tree.FocusedNode = node;
+                click.Invoke(tree, new object[] { EventArgs.Empty });
+            }
+        }
+
         [Fact]
         public void AbsenteeismListsTheCheckedEmployeesAndPreviewsTheirRates()
         {
@@ -81,6 +93,34 @@ namespace Program.Tests
 
             Assert.Equal(new[] { Resx.YouMustSelectAtLeastOneEmployee }, messages);
             Assert.Null(grid);
+        }
+
+        [Fact]
+        public void ExtraHoursDetailsRecalculatesTheCheckedEmployeesAndPreviewsTheirDays()
+        {
+            Parametro p = Start("repextradetails", out _, out _);
+            string[] before = null, rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportExtraHoursDetails, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                ClickNodes(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonSearch");
+                before = GridRows(screen).Rows.Cast<DataRow>().Select(r => r["EmpName"].ToString()).ToArray();
+                // The punches not analysed yet: Recalculate analyses them and searches again.
+                Click(screen, "simpleButtonRecalculate");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" ", r["ROW_NUMBER"], r["EmpNumber"], ((DateTime)r["Date"]).ToString("yyyy-MM-dd"), r["MovEntry1"], r["MovExit1"], r["DayTotal"], r["MonthTotal"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Empty(before);
+            Assert.Equal(new[] { "1 41 2026-03-04 09:00 19:00 02:00 02:00", "2 41 2026-03-05 09:00 18:00 01:00 03:00", "3 42 2026-03-04 09:30 18:00 00:30 00:30", "4 42 2026-03-05 09:00 18:00 01:00 01:30" }, rows);
+            int a = text.IndexOf("Ana Lima"), r = text.IndexOf("Rui Costa");
+            Assert.True(a >= 0 && r > a, text);
+            Assert.InRange(text.IndexOf("2026-03-05  |  09:00  |  18:00  |    |    |    |    |    |    |  01:00  |  03:00"), a, r);
         }
     }
 }
