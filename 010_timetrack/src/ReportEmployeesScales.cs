@@ -316,16 +316,55 @@ namespace time.track
 
         #region Report Events
 
+        /// <summary>
+        /// The scales listed (RefreshData) in the employees' scales report, in the preview.
+        /// </summary>
         private void OnGenerateReport(object sender, EventArgs e)
         {
+            if (dtResult == null || dtResult.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            CreateReport().ShowPreview();
         }
 
+        /// <summary>
+        /// The report of the scales listed, from the first start to the last end of the periods.
+        /// </summary>
+        private EmployeesScalesXtraReport CreateReport()
+        {
+            EmployeesScalesXtraReport report = new EmployeesScalesXtraReport(main.logicLayer);
+            object start = dtResult.Compute("MIN(dataInit)", ""), end = dtResult.Compute("MAX(dataEnd)", "");
+            string period = (start is DateTime ? time.track.logic.Utils.DateTimeToStringToShowToUser((DateTime)start) : "") + " - " + (end is DateTime ? time.track.logic.Utils.DateTimeToStringToShowToUser((DateTime)end) : "");
+            report.addReportData(dtResult, period, time.track.logic.Resources.Localization.Resx.Scales, Parametro.appParameters.BrandConfig);
+            return report;
+        }
+
+        /// <summary>
+        /// Opens the report of the scales listed in the report designer.
+        /// </summary>
         private void OnOpenDesigner(object sender, EventArgs e)
         {
+            if (dtResult == null || dtResult.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            if (mdiController == null)
+            {
+                mdiController = new DevExpress.XtraReports.UserDesigner.XRDesignMdiController();
+                mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
+            }
+            mdiController.OpenReport(CreateReport());
         }
 
+        /// <summary>
+        /// The designer's Save writes the scales report's layout (SaveCommandHandler).
+        /// </summary>
         private void mdiController_DesignPanelLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
         {
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
         }
 
         #endregion
@@ -364,7 +403,7 @@ namespace time.track
                 {
                     System.IO.Directory.CreateDirectory(DIR);
                     using (ResXResourceWriter writer = new ResXResourceWriter(DIR + file)){
-                        writer.AddResource("rpt_employeesscales.TimeTrack.Reports", new XtraReports.UserDesigner.TimeTrackReports.rpt_employees_scales());
+                        writer.AddResource("rpt_employeesscales.TimeTrack.Reports", ReportLayout(new EmployeesScalesXtraReport(Parametro.appLogic.Logic)));
                         writer.Generate();
                         writer.Close();
                     }                    
@@ -374,7 +413,7 @@ namespace time.track
                     {
                         using (ResXResourceWriter writer = new ResXResourceWriter(DIR + file))
                         {
-                            writer.AddResource("rpt_employeesscales.TimeTrack.Reports", new XtraReports.UserDesigner.TimeTrackReports.rpt_employees_scales());
+                            writer.AddResource("rpt_employeesscales.TimeTrack.Reports", ReportLayout(new EmployeesScalesXtraReport(Parametro.appLogic.Logic)));
                             writer.Generate();
                             writer.Close();                         
                         }
@@ -390,6 +429,16 @@ namespace time.track
             }
         }
         #endregion
+
+        /// <summary>A report's layout (as its designer saves it), to be kept as a resource.</summary>
+        private static byte[] ReportLayout(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                report.SaveLayout(stream);
+                return stream.ToArray();
+            }
+        }
 
         private void CloseControl()
         {

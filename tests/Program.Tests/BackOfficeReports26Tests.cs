@@ -22,12 +22,12 @@ namespace Program.Tests
     /// </summary>
     public partial class BackOfficeReportsTests
     {
-        /// <summary>Checks employees' nodes of a screen's tree as a user does with the space bar (each focused).</summary>
+        /// <summary>Checks employees' nodes (name in the third column) of a screen's tree as a user does with the space bar (each focused).</summary>
         private static void SpaceEmployees(Control screen, params string[] names)
         {
             TreeList tree = Find<TreeList>(screen, "treeList1");
             MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (TreeListNode node in tree.GetNodeList().Where(n => names.Contains(Convert.ToString(n.GetValue("Name")))).ToList())
+            foreach (TreeListNode node in tree.GetNodeList().Where(n => names.Contains(Convert.ToString(n.GetValue(2)))).ToList())
             {
                 tree.FocusedNode = node;
                 keyDown.Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
@@ -121,6 +121,27 @@ namespace Program.Tests
             int a = text.IndexOf("Ana Lima"), r = text.IndexOf("Rui Costa");
             Assert.True(a >= 0 && r > a, text);
             Assert.InRange(text.IndexOf("2026-03-05  |  09:00  |  18:00  |    |    |    |    |    |    |  01:00  |  03:00"), a, r);
+        }
+
+        [Fact]
+        public void ScalesListsTheCheckedEmployeesScalesAndPreviewsThem()
+        {
+            Parametro p = Start("repscales", out _, out _);
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportScales, (form, screen) =>
+            {
+                SpaceEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRefreshData");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" | ", r["number"], r["emplName"], r["depName"], r["name"], ((DateTime)r["dataInit"]).ToString("yyyy-MM-dd"), ((DateTime)r["dataEnd"]).ToString("yyyy-MM-dd"))).ToArray();
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal(new[] { "41 | Ana Lima | Sales | Office | 2025-03-04 | 2027-03-04", "42 | Rui Costa | Sales | Office | 2025-03-04 | 2027-03-04" }, rows);
+            int a = text.IndexOf("41  |  Ana Lima  |  Office"), r = text.IndexOf("42  |  Rui Costa  |  Office");
+            Assert.True(a >= 0 && r > a, text);
         }
     }
 }
