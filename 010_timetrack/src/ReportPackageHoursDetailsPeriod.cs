@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraReports.UserDesigner;
+using DevExpress.XtraPrinting;
 using System.Data;
 
 namespace time.track
@@ -295,7 +296,7 @@ namespace time.track
             // directory.
             if (!Directory.Exists(folderPath)) Directory.CreateDirectory(folderPath);
 
-            nexus.ReportPackageHoursDetailsPeriod report = new nexus.ReportPackageHoursDetailsPeriod(main.logicLayer.RulesLayer.ReportPackageHoursDetailsMethodytem, result, dateEditStartDate.DateTime, dateEditEndDate.DateTime);
+            nexus.ReportPackageHoursDetailsPeriod report = new nexus.ReportPackageHoursDetailsPeriod(main.logicLayer, result, dateEditStartDate.DateTime, dateEditEndDate.DateTime);
             // A missing file, or one whose content is exactly empty, is seeded with the report's
             // default layout before LoadLayout reads it. A file holding only whitespace is not
             // treated as empty.

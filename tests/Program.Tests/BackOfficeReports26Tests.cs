@@ -143,5 +143,61 @@ namespace Program.Tests
             int a = text.IndexOf("41  |  Ana Lima  |  Office"), r = text.IndexOf("42  |  Rui Costa  |  Office");
             Assert.True(a >= 0 && r > a, text);
         }
+
+        [Fact]
+        public void HourBankDetailsListsTheCheckedEmployeesBalancesAndPreviewsThem()
+        {
+            Parametro p = Start("rephourbank", out string ana, out string rui);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            db.InsertHoursPackageResume(ana, 90, Day, true, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            db.InsertHoursPackageResume(ana, -30, Day.AddDays(1), true, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            db.InsertHoursPackageResume(rui, 60, Day.AddDays(-5), true, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.PackageHoursReportDetailsPeriod, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStartDate").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditEndDate").DateTime = Day.AddDays(1);
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" | ", r["number"], r["name"], r["strBalanceBeforePeriod"], r["strNegativePeriod"], r["strPositivePeriod"], r["strBalance"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // Before the period, the negative and positive hours in it, the balance at its end.
+            Assert.Equal(new[] { "41 | Ana Lima | 00:00 | -00:30 | 01:30 | 01:00", "42 | Rui Costa | 01:00 | 00:00 | 00:00 | 01:00" }, rows);
+            Assert.Contains("Ana Lima", text);
+            Assert.Contains("-00:30", text);
+        }
+
+        [Fact]
+        public void HourBankTotalsListsTheCheckedEmployeesTotalsAndPreviewsThem()
+        {
+            Parametro p = Start("rephourtotals", out string ana, out string rui);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            db.InsertHoursPackageResume(ana, 90, Day, true, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            db.InsertHoursPackageResume(ana, -30, Day.AddDays(1), true, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            db.InsertHoursPackageResume(rui, 60, Day.AddDays(-5), true, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.PackageHoursReportTotalsPeriod, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStartDate").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditEndDate").DateTime = Day.AddDays(1);
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" | ", r["number"], r["name"], r["strBalanceBeforeLast"], r["strNegativeLast"], r["strPositiveLast"], r["strBalance"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // The balance before, the negative and positive hours of the last period, the balance at its end.
+            Assert.Equal(new[] { "41 | Ana Lima | 00:00 | -00:30 | 01:30 | 01:00", "42 | Rui Costa | 01:00 | 00:00 | 00:00 | 01:00" }, rows);
+            Assert.Contains("Rui Costa", text);
+            Assert.Contains("01:30", text);
+        }
     }
 }

@@ -59,6 +59,12 @@ namespace DevExpress.XtraBars
     }
 
 
+    /// <summary>The look shared by bars and docking panels (a designer's, here).</summary>
+    public class BarAndDockingController : Component
+    {
+        public string PaintStyleName { get; set; }
+    }
+
     /// <summary>An item shown in a place (a ribbon group).</summary>
     public class BarItemLink
     {
