@@ -201,7 +201,7 @@ namespace time.track
             dt.Columns.Add("name", Type.GetType("System.String"));
 
             DataRow row;
-            string sql = "select id,'0' as type,number,name from department";
+            string sql = "select idDepartment as id,'0' as type,code as number,name from Department where deletedAt is null";
             // Departments carry the literal type '0' that the selection switch below expects.
             dt = GeneralFunctions.DBSelect(sql);
 
@@ -222,7 +222,7 @@ namespace time.track
                 dt.Rows[i]["itemDepImIndex"] = 0;
 
                 // One query per department, with its employees in number order.
-                sql = "select id,number,name from employee where id_department = " + dt.Rows[i]["id"].ToString() + " order by number";
+                sql = "select idEmployees as id,number,name from Employees where deletedAt is null and idDepartment = '" + dt.Rows[i]["id"].ToString() + "' order by number";
                 tmp = GeneralFunctions.DBSelect(sql);
                 foreach (DataRow r in tmp.Rows)
                 {
@@ -251,8 +251,16 @@ namespace time.track
             treeList1.ExpandAll();
         }
 
+        /// <summary>
+        /// Clears the choice of employees and the rows listed.
+        /// </summary>
         private void OnReset(object sender, EventArgs e)
         {
+            foreach (TreeListNode node in treeList1.GetNodeList())
+                node.Checked = false;
+            RefreshSelectedEmployees();
+            result = null;
+            LoadResult();
         }
 
         /// <summary>
@@ -546,6 +554,7 @@ namespace time.track
 
         private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
+            RefreshSelectedEmployees();
         }
 
         #endregion
@@ -612,16 +621,57 @@ namespace time.track
             main.removeXtraUserControl(this);
         }
 
+        /// <summary>
+        /// The designer's Save writes the report's layout (SaveCommandHandler).
+        /// </summary>
         private void mdiController_DesignPanelLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
         {
+            e.DesignPanel.AddCommandHandler(new SaveCommandHandler(e.DesignPanel));
         }
 
+        /// <summary>
+        /// The day resume listed with the hour bank (with the movements' details when shown) in
+        /// the preview, as the portal's report.
+        /// </summary>
         private void OnGenerateReport(object sender, EventArgs e)
         {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            CreateReport().ShowPreview();
         }
 
+        private DevExpress.XtraReports.UI.XtraReport CreateReport()
+        {
+            if (checkEditShowMovementsDetails.Checked)
+            {
+                EmplDayResumeMovsWithPackageHoursAndMovsDetailsXtraReport details = new EmplDayResumeMovsWithPackageHoursAndMovsDetailsXtraReport(main.logicLayer);
+                details.addData(selectedEmployees, result, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, "", Parametro.appParameters.BrandConfig);
+                return details;
+            }
+            EmplDayResumeMovsWithPackageHoursXtraReport report = new EmplDayResumeMovsWithPackageHoursXtraReport(main.logicLayer);
+            report.addData(selectedEmployees, result, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, "", Parametro.appParameters.BrandConfig);
+            return report;
+        }
+
+        /// <summary>
+        /// Opens the report of the rows listed in the report designer.
+        /// </summary>
         private void OnOpenDesigner(object sender, EventArgs e)
         {
+            if (result == null || result.Rows.Count == 0)
+            {
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            if (mdiController == null)
+            {
+                mdiController = new DevExpress.XtraReports.UserDesigner.XRDesignMdiController();
+                mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
+            }
+            mdiController.OpenReport(CreateReport());
         }
 
         /// <summary>
@@ -635,6 +685,16 @@ namespace time.track
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>A report's layout (as its designer saves it), to be kept as a resource.</summary>
+        private static byte[] ReportLayout(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                report.SaveLayout(stream);
+                return stream.ToArray();
+            }
         }
 
         #region XRDesignMdiController Events
@@ -662,7 +722,7 @@ namespace time.track
                     System.IO.Directory.CreateDirectory(DIR);
 
                     using (ResXResourceWriter writer = new ResXResourceWriter(DIR + file)){
-                        writer.AddResource("repdayresume.TimeTrack.Reports", new XtraReports.UserDesigner.TimeTrackReports.rpt_user_day_resume_movs());
+                        writer.AddResource("repdayresume.TimeTrack.Reports", ReportLayout(new EmplDayResumeMovsWithPackageHoursXtraReport(Parametro.appLogic.Logic)));
                         writer.Generate();
                         writer.Close();
                     }                    
@@ -672,7 +732,7 @@ namespace time.track
                     {
                         using (ResXResourceWriter writer = new ResXResourceWriter(DIR + file))
                         {
-                            writer.AddResource("repdayresume.TimeTrack.Reports", new XtraReports.UserDesigner.TimeTrackReports.rpt_user_day_resume_movs());
+                            writer.AddResource("repdayresume.TimeTrack.Reports", ReportLayout(new EmplDayResumeMovsWithPackageHoursXtraReport(Parametro.appLogic.Logic)));
                             writer.Generate();
                             writer.Close();
                         }

@@ -199,5 +199,29 @@ namespace Program.Tests
             Assert.Contains("Rui Costa", text);
             Assert.Contains("01:30", text);
         }
+
+        [Fact]
+        public void DayResumeWithHourBankRecalculatesTheCheckedEmployeesAndPreviewsIt()
+        {
+            Parametro p = Start("repdayhourbank", out _, out _);
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.PackageHoursReportDayResume, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                SpaceEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRecalculate");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["date"], r["movEntry1"], r["movExit1"], r["expectedHours"], r["efectiveHours"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal(new[] { "41 2026-03-04 09:00 19:00 08:00 08:00", "41 2026-03-05 09:00 18:00 08:00 08:00", "42 2026-03-04 09:30 18:00 08:00 08:00", "42 2026-03-05 09:00 18:00 08:00 08:00" }, rows);
+            int a = text.IndexOf("Ana Lima"), r2 = text.IndexOf("Rui Costa");
+            Assert.True(a >= 0 && r2 >= 0, text);
+            Assert.Contains("09:30", text);
+        }
     }
 }
