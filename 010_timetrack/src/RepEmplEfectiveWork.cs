@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;
-using System.Windows;
 using Registry = DevExpress.XtraEditors.Registry;
 using DevExpress.XtraEditors.Controls;
 
@@ -30,6 +29,7 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            simpleButtonSearch.Text = main.resourceManager.GetString("Search", main.culture);
 
             treeList1.HorzScrollVisibility = DevExpress.XtraTreeList.ScrollVisibility.Never;
             treeList1.ShowHorzLines = false;
@@ -88,31 +88,11 @@ namespace time.track
             // "everything selected".
             treeList1.ClearNodes();
 
-            DataTable department = new LogicBll().doSelect("select id, name from departments where state = 1 order by name asc");
-            for (int i = 0; i < department.Rows.Count; i++)
+            // The departments the user may see with their employees, all checked.
+            ReportEmployeesTree.Fill(main, treeList1);
+            foreach (TreeListNode d in treeList1.Nodes)
             {
-                TreeListNode d = treeList1.AppendNode(new object[] { department.Rows[i]["id"], "d", department.Rows[i]["name"] }, (TreeListNode)null);
-                d.CheckState = CheckState.Checked;
-
-                // Issues one query per department, so the number of round trips grows with the
-                // number of departments.
-                DataTable employee = new LogicBll().doSelect("select id, lastWorkday, name, idRelation from employees where state = 1 and iddepartment = @0 order by name", department.Rows[i]["id"]);
-                for (int j = 0; j < employee.Rows.Count; j++)
-                {
-                    // Keeps an employee whose lastWorkday is null, or is strictly later than
-                    // searchStop. An employee whose last day equals searchStop gives 0 days and is
-                    // left out.
-                    if (employee.Rows[j]["lastWorkday"] is DBNull || ((DateTime)employee.Rows[j]["lastWorkday"]).Subtract(searchStop).TotalDays > 0)
-                    {
-                        // The display name gets " -" and the id appended, for example "Smith -42".
-                        // The tree therefore shows the id even when names repeat.
-                        TreeListNode e = treeList1.AppendNode(new object[] { employee.Rows[j]["id"], "e", employee.Rows[j]["name"] + " -" + employee.Rows[j]["id"] }, d);
-                        e.CheckState = CheckState.Checked;
-                        // Caches idRelation by integer employee id so search results can be tagged
-                        // without another query. Entries are overwritten, never removed.
-                        hRelationEmpIDNr[Convert.ToInt32(employee.Rows[j]["id"])] = employee.Rows[j]["idRelation"];
-                    }
-                }
+                ReportEmployeesTree.Check(d, true);
             }
             treeList1.ExpandAll();
             popupContainerEdit1.Text = main.resourceManager.GetString("all", main.culture);
@@ -145,21 +125,20 @@ namespace time.track
             searchStop = dateEditStop.DateTime;
 
             buildSelectedEmployeesList();
-
-            // recalculate=true passes false as the last doSelectReports argument and the default
-            // passes true. Per the doc comment, that flag chooses between recomputing and reading
-            // stored figures.
+            if (selectedIdEmployees.Count == 0)
+            {
+                isAction = false;
+                main.XtraMessageBoxShow(time.track.logic.Resources.Localization.Resx.YouMustSelectAtLeastOneEmployee);
+                return;
+            }
             if (recalculate)
             {
-                result = new LogicBll().doSelectReports(searchStart, searchStop, selectedEmployees, false, false);
-            }
-            else
-            {
-                result = new LogicBll().doSelectReports(searchStart, searchStop, selectedEmployees, false, true);
+                main.logicLayer.Core.RecalcData(null, "", searchStart.Date, searchStop.Date, false, true, new System.Collections.ArrayList(selectedIdEmployees));
             }
 
-            // An empty result clears the grid and sets isAction=false, which keeps the Search
-            // button from switching to Clear.
+            // The day resume of the checked employees, as the portal's effective work report.
+            result = new LogicBll().doSelectReports(searchStart, searchStop, selectedEmployees, checkEditParamExtraHours.Checked, true);
+
             if (result.Rows.Count == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(main.resourceManager.GetString("noRecord", main.culture), main.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -170,23 +149,6 @@ namespace time.track
             else
             {
                 isAction = true;
-            }
-
-            // Helper columns are added to the returned table. This assumes a fresh table on every
-            // call, because adding an existing name would throw.
-            result.Columns.Add("formattedPunchDate", Type.GetType("System.String"));
-            result.Columns.Add("color", Type.GetType("System.String"));
-            result.Columns.Add("RelationId", Type.GetType("System.String"));
-
-            foreach (DataRow row in result.Rows)
-            {
-                row["formattedPunchDate"] = ((DateTime)row["punch_date"]).ToString(main.resourceManager.GetString("data.format", main.culture));
-                // The row colour comes from a dictionary key such as "clr2" for shift_number 2.
-                // gridView1_RowStyle reads it back from the last grid column.
-                row["color"] = QueryParser.dictionary["clr" + row["shift_number"].ToString()];
-                // Employees missing from the cache get null here, which leaves RelationId as
-                // DBNull.
-                row["RelationId"] = hRelationEmpIDNr[Convert.ToInt32(row["employee"])];
             }
 
             gridControl1.DataSource = result;
@@ -224,7 +186,7 @@ namespace time.track
         {
             // The button acts as a toggle by comparing its caption with the localized "search"
             // text. Changing that resource or the caption logic breaks the toggle.
-            if (simpleButtonSearch.Text.ToString() == main.resourceManager.GetString("search", main.culture))
+            if (simpleButtonSearch.Text.ToString() == main.resourceManager.GetString("Search", main.culture))
             {
                 searchPersonelFilss();
                 if (isAction)
@@ -233,7 +195,7 @@ namespace time.track
                     // the user clears.
                     simpleButtonSearch.Enabled = false;
                     bttGenerateReport.Enabled = true;
-                    simpleButtonSearch.Text = main.resourceManager.GetString("clear", main.culture);
+                    simpleButtonSearch.Text = main.resourceManager.GetString("Clear", main.culture);
                 }
             }
             else
@@ -247,7 +209,7 @@ namespace time.track
                 // rebuilt fully checked, which drops the earlier selection.
                 fillDepartmentEmployeesTree();
                 gridControl1.DataSource = null;
-                simpleButtonSearch.Text = main.resourceManager.GetString("search", main.culture);
+                simpleButtonSearch.Text = main.resourceManager.GetString("Search", main.culture);
             }
             // This flips editability on both paths, including a search that found nothing, so the
             // tree's editable state can drift out of step with the button caption.
@@ -281,7 +243,7 @@ namespace time.track
             }
             //create the table with the employees
             selectedEmployees = new DataTable();
-            selectedEmployees.Columns.Add("employeeId", Type.GetType("System.Int32"));
+            selectedEmployees.Columns.Add("employeeId", Type.GetType("System.String"));
             selectedEmployees.Columns.Add("selectionType", Type.GetType("System.Int32"));
 
             for (int i = 0; i < selectedIdEmployees.Count; i++)

@@ -13,6 +13,7 @@ namespace time.track
         [Flags]
         public enum showBands
         {
+            None = 0,
             TopMarginBand = 1,
             ReportHeaderBand = 2,
             PageHeaderBand = 4,

@@ -223,5 +223,30 @@ namespace Program.Tests
             Assert.True(a >= 0 && r2 >= 0, text);
             Assert.Contains("09:30", text);
         }
+
+        [Fact]
+        public void EffectiveWorkRecalculatesTheCheckedEmployeesAndPreviewsTheirDays()
+        {
+            Parametro p = Start("repeffective", out _, out _);
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportEfectiveWork, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                // All employees start checked: their punches analysed, then searched (which allows the report).
+                Click(screen, "simpleButtonRecalculate");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["date"], r["movEntry1"], r["movExit1"], r["expectedHours"], r["efectiveHours"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal(new[] { "41 2026-03-04 09:00 19:00 08:00 08:00", "41 2026-03-05 09:00 18:00 08:00 08:00", "42 2026-03-04 09:30 18:00 08:00 08:00", "42 2026-03-05 09:00 18:00 08:00 08:00" }, rows);
+            int a = text.IndexOf("41  |  Ana Lima"), r2 = text.IndexOf("42  |  Rui Costa");
+            Assert.True(a >= 0 && r2 > a, text);
+            Assert.InRange(text.IndexOf("09:30  |  18:00"), r2, text.Length);
+        }
     }
 }
