@@ -248,5 +248,39 @@ namespace Program.Tests
             Assert.True(a >= 0 && r2 > a, text);
             Assert.InRange(text.IndexOf("09:30  |  18:00"), r2, text.Length);
         }
+
+        [Fact]
+        public void MealAllowanceListsTheCheckedDepartmentsDaysAndPreviewsThem()
+        {
+            Parametro p = Start("repmeal", out string ana, out string rui);
+            // A third day, Rui's short one (2 hours).
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string device = db.SelectQuery("SELECT idDevices FROM Devices WHERE name = 'Entrance'").Rows[0][0].ToString();
+            Call(db, "addMoviment", ("date", Day.AddDays(2).AddHours(9)), ("idEmp", rui), ("movimentType", EntryWork), ("device", device), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            Call(db, "addMoviment", ("date", Day.AddDays(2).AddHours(11)), ("idEmp", rui), ("movimentType", ExitWork), ("device", device), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(2), false, true, new System.Collections.ArrayList { ana, rui });
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportMealAllowance, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(2);
+                // The department clicked checks its employees; a click on the editor applies the choice.
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                tree.FocusedNode = tree.GetNodeList().Single(n => Convert.ToString(n.GetValue(2)) == "Sales");
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<PopupContainerEdit>(screen, "popupContainerEdit1"), new object[] { EventArgs.Empty });
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" | ", r["number"], r["name"], r["date"], r["m1"], r["m2"], r["effective"], r["discounts"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // The days without the meal allowance (Ana absent, Rui 2 hours), then each employee's discounts and credits.
+            Assert.Equal(new[] { "41 | Ana Lima | 06-03-2026 | 00:00 | 00:00 | 00:00 | 1", "42 | Rui Costa | 06-03-2026 | 09:00 | 11:00 | 02:00 | 1" }, rows);
+            Assert.Contains("41  |  Ana Lima  |  Sales  |  1  |  2", text);
+            Assert.Contains("42  |  Rui Costa  |  Sales  |  1  |  2", text);
+        }
     }
 }

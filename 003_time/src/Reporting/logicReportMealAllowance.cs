@@ -51,6 +51,9 @@ namespace Reporting
                 // Rows for all listed employees come in one table; totals are flushed when the
                 // employee id changes, so rows must be grouped by employee.
                 DataTable empTable = pLogic.DbMethods.GetWorkResume(searchStart, searchStop, "", idEmployeeslist, false, false, false, false, false, false);
+                // The query orders by day; the loop reads each employee's days together.
+                empTable.DefaultView.Sort = "emplName, idEmployee, date";
+                empTable = empTable.DefaultView.ToTable();
 
                 string lastEmployee = "";
 
