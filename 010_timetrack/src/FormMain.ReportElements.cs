@@ -40,6 +40,15 @@ namespace time.track
             get { return !time.track.framework.Licence.NeedToRegister(); }
         }
 
+        /// <summary>
+        /// The last year the licence's invoicing covers (none, 0, without a licence: the screens
+        /// then start their period in 2020).
+        /// </summary>
+        public static int ActiveInvoiceEnd
+        {
+            get { return time.track.framework.Licence.NeedToRegister() ? 0 : DateTime.Today.Year; }
+        }
+
         /// <summary>A message dialog owned by the main window.</summary>
         public TaskDialog GetTaskDialog()
         {
@@ -92,6 +101,10 @@ namespace time.track
             public static string MsgEndDate { get { return Resx.TheStartDateMayNotExceedTheEndDate; } }
             public static string MustuseSearchTimeTrackReport { get { return Resx.ThereArentDataToGenerateTheReport; } }
             public static string RmMealAllowance { get { return GeneralUtils.GetResourceByName("MealAllowance"); } }
+            public static string RmMonthlyTimesheetReport { get { return "Ficha de Ponto Mensal"; } }
+            public static string MsgNoResultFound { get { return Resx.ThereArentDataToGenerateTheReport; } }
+            public static string MsgInicialPeriod { get { return Resx.StartDate; } }
+            public static string Late { get { return GeneralUtils.GetResourceByName("Late"); } }
         }
 
         /// <summary>Checks of the report screens' trees.</summary>
@@ -131,6 +144,68 @@ namespace time.track
                 return result;
             }
 
+            /// <summary>Analyses the punches of the employees listed between the dates again.</summary>
+            public static void RecalculateBonificationHoursTable(string idEmployeeslist, string startDate, string endDate)
+            {
+                ArrayList ids = new ArrayList();
+                foreach (string id in (idEmployeeslist ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    ids.Add(id.Trim().Trim('\''));
+                Parametro.appLogic.Logic.Core.RecalcData(null, "", Date(startDate), Date(endDate), false, true, ids);
+            }
+
+            /// <summary>The employees' days (the day resume with the extra hours' split), logicReportGeneral's result.</summary>
+            public static DataTable SearchMonthlyTimeSheetReportBonifications(string idEmployeeslist, string startDate, string endDate)
+            {
+                DataTable employees;
+                return General(idEmployeeslist, startDate, endDate, out employees)[0];
+            }
+
+            /// <summary>The days with an absence.</summary>
+            public static DataTable SearchReportJustifications(string idEmployeeslist, string startDate, string endDate)
+            {
+                DataTable employees;
+                DataTable days = General(idEmployeeslist, startDate, endDate, out employees)[0];
+                DataTable absences = days.Clone();
+                foreach (DataRow day in days.Select("absenceInfo <> ''"))
+                    absences.ImportRow(day);
+                return absences;
+            }
+
+            /// <summary>The days with a late (logicReportGeneral's table4).</summary>
+            public static DataTable SearchReportDelays(string idEmployeeslist, string startDate, string endDate)
+            {
+                DataTable employees;
+                return General(idEmployeeslist, startDate, endDate, out employees)[3];
+            }
+
+            /// <summary>The days with extra hours (logicReportGeneral's table3).</summary>
+            public static DataTable SearchReportHoursToZero(string idEmployeeslist, string startDate, string endDate)
+            {
+                DataTable employees;
+                return General(idEmployeeslist, startDate, endDate, out employees)[2];
+            }
+
+            /// <summary>The days with a fault (logicReportGeneral's table5).</summary>
+            public static DataTable SearchReportFaults(string idEmployeeslist, string startDate, string endDate)
+            {
+                DataTable employees;
+                return General(idEmployeeslist, startDate, endDate, out employees)[4];
+            }
+
+            /// <summary>logicReportGeneral's tables 1 to 5 of the employees listed between the dates, with its employees.</summary>
+            internal static DataTable[] General(string idEmployeeslist, string startDate, string endDate, out DataTable employees)
+            {
+                ArrayList ids = new ArrayList();
+                foreach (string id in (idEmployeeslist ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    ids.Add(id.Trim().Trim('\''));
+                DataTable t1 = new DataTable(), t2 = new DataTable(), t3 = new DataTable(), t4 = new DataTable(), t5 = new DataTable(), tmp = new DataTable();
+                employees = new DataTable();
+                Logic logic = Parametro.appLogic.Logic;
+                Reporting.logicReportGeneral.ConsultData(logic, ids, Date(startDate), Date(endDate), logic.Parameters.ParametersDto.ShowAbsencesColor, false, false, false, false, false,
+                    ref t1, ref t2, ref t3, ref t4, ref t5, ref employees, ref tmp, ref tmp, ref tmp, ref tmp, false, true, false, false, false, true);
+                return new[] { t1, t2, t3, t4, t5 };
+            }
+
             private static DateTime Date(string date)
             {
                 return DateTime.ParseExact(date, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
@@ -140,6 +215,25 @@ namespace time.track
         /// <summary>The report of a screen's search, by the procedure that names it, in the preview.</summary>
         public class ReportElements
         {
+            /// <summary>
+            /// sRV_Report_Time_Sheets: the monthly time sheet of the employees of the rows (each
+            /// employee with his days) in XtraReportMonthlyTimeSheet.
+            /// </summary>
+            public void Show(string sp, string title, DataTable data, DataTable faults, DataTable absences, DataTable delays, DataTable extraHours, DateTime start, DateTime stop, object filter, ArrayList employeesNames, ArrayList departmentsNames, bool recalculated)
+            {
+                if (sp != "sRV_Report_Time_Sheets")
+                    return;
+                ArrayList ids = new ArrayList();
+                foreach (DataRow row in data.Rows)
+                    if (!ids.Contains(row["idEmployees"].ToString()))
+                        ids.Add(row["idEmployees"].ToString());
+                DataTable employees;
+                DataTable days = SqlHelper.General(string.Join(",", (string[])ids.ToArray(typeof(string))), start.ToString("yyyy-MM-dd"), stop.ToString("yyyy-MM-dd"), out employees)[0];
+                XtraReportMonthlyTimeSheet report = new XtraReportMonthlyTimeSheet(Parametro.appLogic.Logic);
+                report.addData(employees, days, start, stop, title, Parametro.appParameters.BrandConfig);
+                report.ShowPreview();
+            }
+
             /// <summary>
             /// sRV_Report_MealAllowance: the meal allowance of the employees of the rows (each
             /// employee's totals with his days) in XtraReportMealAllowance.

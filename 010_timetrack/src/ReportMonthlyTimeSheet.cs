@@ -14,7 +14,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.logic;
 using time.track.utils;
-using static time.track.MainMenu;
+using static time.track.FormMain;
 
 namespace time.track {
     [ToolboxItem(false)]
@@ -150,6 +150,8 @@ namespace time.track {
                 treeList1.Enabled = false;
             }));
 
+            searchStart = dateEditStart.DateTime;
+            searchStop = dateEditStop.DateTime;
             string startDate = dateEditStart.DateTime.ToString("yyyy-MM-dd");
             string endDate = dateEditStop.DateTime.ToString("yyyy-MM-dd");
             string idEmployeeslist = String.Join(",", this.selectedIdEmployees.ToArray());

@@ -282,5 +282,36 @@ namespace Program.Tests
             Assert.Contains("41  |  Ana Lima  |  Sales  |  1  |  2", text);
             Assert.Contains("42  |  Rui Costa  |  Sales  |  1  |  2", text);
         }
+
+        [Fact]
+        public void MonthlyTimeSheetListsTheCheckedDepartmentsDaysAndPreviewsThem()
+        {
+            Parametro p = Start("repmonthly", out _, out _);
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportMonthlyTimeSheet, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                // The department clicked checks its employees; a click on the editor applies the choice.
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                tree.FocusedNode = tree.GetNodeList().Single(n => Convert.ToString(n.GetValue(2)) == "Sales");
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<PopupContainerEdit>(screen, "popupContainerEdit1"), new object[] { EventArgs.Empty });
+                // Recalculate analyses the punches and lists the days.
+                Click(screen, "simpleButtonRecalculate");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" ", r["number"], r["date"], r["movEntry1"], r["movExit1"], r["efectiveHours"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal(new[] { "41 2026-03-04 09:00 19:00 08:00", "41 2026-03-05 09:00 18:00 08:00", "42 2026-03-04 09:30 18:00 08:00", "42 2026-03-05 09:00 18:00 08:00" }, rows);
+            // Each employee with his days (entries, exits, expected, effective and extra hours).
+            int a = text.IndexOf("41  |  Ana Lima"), r = text.IndexOf("42  |  Rui Costa");
+            Assert.True(a >= 0 && r > a, text);
+            Assert.InRange(text.IndexOf("2026-03-04  |  Day  |  09:00  |  19:00  |    |    |  08:00  |  08:00  |  02:00"), a, r);
+            Assert.InRange(text.IndexOf("2026-03-04  |  Day  |  09:30  |  18:00  |    |    |  08:00  |  08:00  |  00:30"), r, text.Length);
+        }
     }
 }
