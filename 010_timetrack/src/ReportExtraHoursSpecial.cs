@@ -175,7 +175,7 @@ namespace time.track
 
 				for(int i = 0; i < selectedDepartmentsName.Count; i++)
 				{
-					popupContainerEdit1.EditValue = popupContainerEdit1.EditValue + selectedDepartmentsName[i];
+					popupContainerEdit1.EditValue = popupContainerEdit1.EditValue.ToString() + selectedDepartmentsName[i];
 				}
 			}
 		}

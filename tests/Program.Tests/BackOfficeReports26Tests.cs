@@ -313,5 +313,33 @@ namespace Program.Tests
             Assert.InRange(text.IndexOf("2026-03-04  |  Day  |  09:00  |  19:00  |    |    |  08:00  |  08:00  |  02:00"), a, r);
             Assert.InRange(text.IndexOf("2026-03-04  |  Day  |  09:30  |  18:00  |    |    |  08:00  |  08:00  |  00:30"), r, text.Length);
         }
+
+        [Fact]
+        public void SpecialExtraHoursListsTheCheckedEmployeesCompensatoryRestAndPreviewsIt()
+        {
+            Parametro p = Start("repspecial", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            string[] rows = null;
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportExtraHoursSpecial, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                ClickEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" ", r["EmpNumber"], ((DateTime)r["Date"]).ToString("yyyy-MM-dd"), r["ExtraHours"], r["ExtraInfo"])).ToArray();
+                Click(screen, "bttGenerateReport");
+                text = PreviewText();
+            });
+
+            // The compensatory rest the extra hours earn (a quarter of them: Ana 2 h and 1 h, Rui 0.5 h and 1 h).
+            Assert.Equal(new[] { "41 2026-03-04 0.5 compensatoryBreak", "41 2026-03-05 0.25 compensatoryBreak", "42 2026-03-04 0.125 compensatoryBreak", "42 2026-03-05 0.25 compensatoryBreak" }, rows);
+            // The preview: each employee's days with their totals of compensatory rest.
+            int a = text.IndexOf("41  |  Name:  |  Ana Lima"), r = text.IndexOf("42  |  Name:  |  Rui Costa");
+            Assert.True(a >= 0 && r > a, text);
+            Assert.InRange(text.IndexOf("|  03:00  |    |    |  00:00  |    |    |  00:00  |  00:00  |  00:00  |  00:00  |  0:45:00"), a, r);
+            Assert.True(text.IndexOf("|  01:30  |    |    |  00:00  |    |    |  00:00  |  00:00  |  00:00  |  00:00  |  0:22:30") > r, text);
+        }
     }
 }
