@@ -244,6 +244,11 @@ namespace time.track
         }
 
         /// <summary>
+        /// The pop-up of a screen's tree shown over the window; the screen clears it when it closes.
+        /// </summary>
+        public DevExpress.XtraEditors.PopupContainerControl mPopupContainerControl;
+
+        /// <summary>
         /// Shows (true) or hides the menu beside the screens, so a report can take the whole window.
         /// </summary>
         public void ShowAndCollapseBars(bool show)

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.logic;
-using time.track.Properties;
+using time.track.logic.Resources.Localization;
 
 namespace time.track {
 	[ToolboxItem(false)]
@@ -20,7 +20,7 @@ namespace time.track {
 		private Integration_SAP patternForm;
 		/// <summary>
 		/// Department ids picked in the popup. Null until Enter picks a node and set back to null
-		/// by Close. Every entry must be a boxed int because RefreshData casts each item to int.
+		/// by Close. RefreshData joins the entries with commas.
 		/// </summary>
 		private ArrayList selectedDepartments;
 		private ArrayList selectedEmployees;
@@ -30,7 +30,7 @@ namespace time.track {
 		/// </summary>
 		private DataTable result;
 
-		private readonly logic.SAP sap;
+		private readonly logic.SAP sap = new logic.SAP(Parametro.appLogic.Logic);
 		private readonly FormMain main;
 
 		private System.ComponentModel.IContainer components;
@@ -78,6 +78,7 @@ namespace time.track {
 			this.main = main;
 			InitializeComponent();
 			InitializeLanguageResource();
+			LoadTree();
 		}
 
 		/// <summary>
@@ -90,17 +91,17 @@ namespace time.track {
 
 			switch (SAP) {
 				case ConstSAP.ABSENCES:
-					TranslationProvider.Translate(this, "SAPAbsencesControl");
+					main?.Localize(this);
 					InitializeLanguageResource();
 					break;
 
 				case ConstSAP.CHANGE_PLAN:
-					TranslationProvider.Translate(this, "SAPChangesScheduleControl");
+					main?.Localize(this);
 					InitializeLanguageResource();
 					break;
 
 				case ConstSAP.CHANGE_SCALES:
-					TranslationProvider.Translate(this, "SAPChangesScaleControl");
+					main?.Localize(this);
 					InitializeLanguageResource();
 					break;
 			}
@@ -121,23 +122,21 @@ namespace time.track {
 			// this part is used to load column titles dynamically
 
 			// treeList1 columns
-			treeListColumnNumber.Caption = Resources.Number;
-			treeListColumnName.Caption = Resources.Name;
+			treeListColumnNumber.Caption = Resx.Number;
+			treeListColumnName.Caption = Resx.Name;
 
 			// treeList1
-			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
+			main?.Localize(treeList1);
 
 			// gridControl1 columns
-			gridColumnNumber.Caption = Resources.Number;
-			gridColumnName.Caption = Resources.Name;
-			gridColumnStartDate.Caption = Resources.StartDate;
-			gridColumnEndDate.Caption = Resources.EndDate;
-			gridColumnReasonName.Caption = Resources.Reason;
+			gridColumnNumber.Caption = Resx.Number;
+			gridColumnName.Caption = Resx.Name;
+			gridColumnStartDate.Caption = Resx.StartDate;
+			gridColumnEndDate.Caption = Resx.EndDate;
+			gridColumnReasonName.Caption = Resx.Reason;
 
 			// gridControl1
-			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
-			// gridView1
-			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+			main?.Localize(gridControl1);
 		}
 		#endregion
 
@@ -157,8 +156,7 @@ namespace time.track {
 				// showing the previous result.
 				gridControl1.DataSource = null;
 				result = new DataTable();
-				NexusContext nexus = new NexusContext();
-				nexus.getSAPContext().GetAbsencesInfo(dateEditStart.DateTime, dateEditStop.DateTime, ids, result);
+				GetAbsencesInfo(dateEditStart.DateTime, dateEditStop.DateTime, ids, result);
 				// With no rows the tree is untouched and the export button keeps its current
 				// state.
 				if (result.Rows.Count > 0) {
@@ -166,7 +164,7 @@ namespace time.track {
 					foreach (DataRow row in result.Rows) {
 						// Values follow the tree column order. Type 1 keeps these nodes out of the
 						// branches that look for type "0".
-						TreeListNode node = treeList1.AppendNode(new object[] { Convert.ToInt32(row["Id"]), 1, row["Name"], row["Number"] }, parentNode);
+						TreeListNode node = treeList1.AppendNode(new object[] { row["Id"].ToString(), 1, row["Name"], row["Number"] }, parentNode);
 						node.StateImageIndex = 3;
 					}
 					// verify state on node
@@ -183,7 +181,44 @@ namespace time.track {
 			} catch (Exception e1) {
 				// The error is shown and not rethrown, so RefreshData always reaches its cursor
 				// reset.
-				XtraMessageBox.Show(String.Format(Resources.DataLoadError, ConstGlobal.NL, e1.Message), MessageBoxCaption.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				XtraMessageBox.Show(String.Format(main.GetLanguageMessage("DataLoadError"), Environment.NewLine, e1.Message), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
+		/// <summary>
+		/// Fills table with the absences and vacations (SAP.getAbsences) of the employees of the
+		/// departments whose ids are joined by ';' or ',', between the dates: each row the employee
+		/// (Id, Name, Number, Id_Department), the columns of the grid and those SAP.createFile writes.
+		/// </summary>
+		private void GetAbsencesInfo(DateTime start, DateTime stop, string ids, DataTable table) {
+			foreach (string column in new[] { "Id", "Name", "Number", "Id_Department", "number", "name", "startDate", "endDate", "reasonName", "rhEmployeeNumber", "codereason" }) {
+				table.Columns.Add(column);
+			}
+			foreach (string id in ids.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)) {
+				DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(id);
+				if (employees == null) {
+					continue;
+				}
+				foreach (DataRow employee in employees.Rows) {
+					foreach (DataRow absence in sap.getAbsences(employee["idEmployees"].ToString(), start, stop).Rows) {
+						table.Rows.Add(employee["idEmployees"], employee["name"], employee["number"], id, absence["rhEmployeeNumber"], absence["emplName"],
+							absence["startDate"], absence["endDate"], absence["reasonName"], absence["rhEmployeeNumber"], absence["codereason"]);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Fills the popup tree with the departments (type "0"); Enter on one lists its employees'
+		/// absences and puts them under it.
+		/// </summary>
+		private void LoadTree() {
+			DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+			if (departments == null) {
+				return;
+			}
+			foreach (DataRow department in departments.Rows) {
+				treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), 0, department["name"].ToString(), "" }, null);
 			}
 		}
 
@@ -331,10 +366,10 @@ namespace time.track {
 		/// </summary>
 		private void ClosePopUpContainer() {
 			if (selectedDepartments.Count == 0) {
-				popupContainerEdit1.EditValue = Resources.AllDepartmentsEmployeesEmpty;
+				popupContainerEdit1.EditValue = main.GetLanguageMessage("AllDepartmentsEmployeesEmpty");
 			} else {
 				StringBuilder s = new StringBuilder();
-				s.Append(selectedDepartments.Count.ToString() + " " + Resources.SelectedDepartment);
+				s.Append(selectedDepartments.Count.ToString() + " " + main.GetLanguageMessage("SelectedDepartment"));
 				popupContainerEdit1.EditValue = s.ToString();
 			}
 
@@ -351,34 +386,34 @@ namespace time.track {
 		/// </summary>
 		private void RefreshData() {
 			if (dateEditStart.EditValue == null) {
-				ErrorReporter.showError(Resources.EmptyStartDate);
+				XtraMessageBox.Show(main.GetLanguageMessage("EmptyStartDate"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (dateEditStop.EditValue == null) {
-				ErrorReporter.showError(Resources.EmptyLastDate);
+				XtraMessageBox.Show(main.GetLanguageMessage("EmptyLastDate"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (selectedDepartments == null) {
-				ErrorReporter.showError(Resources.SelectedDeparmentsEmployeesEmpty);
+				XtraMessageBox.Show(main.GetLanguageMessage("SelectedDeparmentsEmployeesEmpty"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			DateTime stopDate = (DateTime)dateEditStop.EditValue;
 			DateTime startDate = (DateTime)dateEditStart.EditValue;
 			if (startDate > stopDate) {
 
-				ErrorReporter.showError(Resources.DatesIncorrect);
+				XtraMessageBox.Show(main.GetLanguageMessage("DatesIncorrect"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			// Joins ids with commas, e.g. [3, 8, 15] gives "3,8,15".
 			string depSQL = "";
-			foreach (int item in selectedDepartments) {
+			foreach (object item in selectedDepartments) {
 				if (!depSQL.Equals("")) {
 					depSQL = depSQL + ",";
 				}
 				depSQL = depSQL + item.ToString();
 			}
 			if (depSQL.Equals("")) {
-				ErrorReporter.showError(Resources.DepartmentEmpty);
+				XtraMessageBox.Show(main.GetLanguageMessage("DepartmentEmpty"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			Cursor.Current = Cursors.WaitCursor;
@@ -400,7 +435,7 @@ namespace time.track {
 		/// </summary>
 		private void simpleButtonExport_Click(object sender, EventArgs e) {
 			if (textEditFilePath.Text == "") {
-				ErrorReporter.showError(Resources.NoFilePath);
+				XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 			} else {
 				try {
@@ -410,18 +445,18 @@ namespace time.track {
 					error = sap.createFile(result, textEditFilePath.Text, time.track.ConstSAP.ABSENCES);
 					Cursor.Current = Cursors.Default;
 					if (error < 0) {
-						XtraMessageBox.Show(string.Format(Resources.SAPExportError,
-						  time.track.logic.ConstGlobal.NL, ErrorMessages.ResourceManager.GetString("LABEL_ERROR_" + error)),
-						  Resources.warning_title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						XtraMessageBox.Show(string.Format(main.GetLanguageMessage("SAPExportError"),
+						  Environment.NewLine, Resx.ResourceManager.GetString("LABEL_ERROR_" + error)),
+						  Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 					} else {
-						XtraMessageBox.Show(Resources.SAPExportSuccess, Resources.INFORMATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						XtraMessageBox.Show(main.GetLanguageMessage("SAPExportSuccess"), Resx.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 				} catch (Exception ex) {
 					// A throw skips the normal cursor reset, so it is repeated here.
 					Cursor.Current = Cursors.Default;
-					XtraMessageBox.Show(string.Format(Resources.SAPExportError,
-					 ConstGlobal.NL, ex.Message), time.track.logic.ConstGlobal.WARNING,
+					XtraMessageBox.Show(string.Format(main.GetLanguageMessage("SAPExportError"),
+					 Environment.NewLine, ex.Message), Resx.Warning,
 					 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -441,9 +476,8 @@ namespace time.track {
 			textEditFilePath.Text = "";
 			patternForm.ResetPage();
 
-			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
-			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
-			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+			main?.Localize(treeList1);
+			main?.Localize(gridControl1);
 		}
 		#endregion
 

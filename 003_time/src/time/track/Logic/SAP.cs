@@ -406,6 +406,37 @@ namespace time.track.logic
         }
 
         /// <summary>
+        /// Writes an export's rows (type: a ConstSAP value) to a new file in the folder path, named
+        /// after the export and the moment, through the export's generateFile method. Gives back the
+        /// lines written, -1 when the folder does not exist and -2 when there is no row to write.
+        /// </summary>
+        public int createFile(System.Data.DataTable dtData, string path, string type)
+        {
+            if (!Directory.Exists(path))
+            {
+                return -1;
+            }
+            if (dtData == null || dtData.Rows.Count == 0)
+            {
+                return -2;
+            }
+            string fileName = Path.Combine(path, "SAP" + type + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt");
+            switch (type)
+            {
+                case ConstSAP.ABSENCES:
+                    generateFileAbsences(fileName, dtData);
+                    break;
+                case ConstSAP.CHANGE_PLAN:
+                    generateFileChangeSchedule(fileName, dtData);
+                    break;
+                case ConstSAP.CHANGE_SCALES:
+                    generateFileChangeScale(fileName, dtData);
+                    break;
+            }
+            return dtData.Rows.Count;
+        }
+
+        /// <summary>
         /// Returns the employee record(s) for generateFileIDs.
         /// </summary>
         public System.Data.DataTable getIDs(string idEmployee)

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using time.track;
+using time.track.framework;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The SAP export screens of the back office (010) that write a file of the departments' employees
+    /// (absences, scale and schedule changes, vacations), begun behind the licence gate: FormMain opens
+    /// the import/export screen, its SAP hub and the operation's screen, on the SQL stand-in.
+    /// </summary>
+    public partial class BackOfficeSapTests
+    {
+        [Fact]
+        public void AbsencesExportWritesTheDepartmentsAbsencesAndRefusesAnEmptyFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapabs_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string[] messages = null, expected = null;
+            RunOperation("sapabsences", 0, (hub, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31, 23, 59, 0);
+                PickDepartment(screen, "Sales");
+                expected = new[] { hub.MainForm.GetLanguageMessage("NoFilePath"), hub.MainForm.GetLanguageMessage("SAPExportSuccess") };
+                messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                db.addEmployeeVacations(AddEmployee("00000101", sales), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, "", true, "", out _, true);
+                db.addEmployeeVacations(AddEmployee("00000102", sales), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
+                db.addEmployeeVacations(AddEmployee("00000103"), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
+            });
+
+            Assert.Equal(expected, messages);
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "SAPAbsences_*.txt").Single());
+            Directory.Delete(folder, true);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("00000101202603020000", lines.Single(l => l.StartsWith("00000101")));
+            Assert.StartsWith("00000102202603090000", lines.Single(l => l.StartsWith("00000102")));
+        }
+
+        /// <summary>
+        /// The department picked in the screen's popup tree as the user does: the node focused and Enter
+        /// pressed (its employees' rows listed under it).
+        /// </summary>
+        private static void PickDepartment(Control screen, string name)
+        {
+            DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
+            tree.FocusedNode = tree.GetNodeList().Single(n => name.Equals(n["Name"]));
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+        }
+    }
+}
