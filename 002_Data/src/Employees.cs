@@ -1465,7 +1465,7 @@ namespace Data
 
         public DataTable GetEmployeeAllProfilesSAP(string idEmployee)
         {
-            return Select("SELECT ep.*, p.name, p.code FROM EmployeeProfile AS ep LEFT JOIN Profile AS p ON p.idProfile = ep.idProfile WHERE ep.deletedAt IS NULL AND ep.idEmployee = @id ORDER BY ep.dataInit", Param("@id", idEmployee));
+            return Select("SELECT ep.*, p.name, p.code, e.rhEmployeeNumber FROM EmployeeProfile AS ep LEFT JOIN Profile AS p ON p.idProfile = ep.idProfile LEFT JOIN Employees AS e ON e.idEmployees = ep.idEmployee WHERE ep.deletedAt IS NULL AND ep.idEmployee = @id ORDER BY ep.dataInit", Param("@id", idEmployee));
         }
 
         public DataSet GetAllProfileEmployees(string idProfile, string idUser, DateTime data)

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.logic;
-using time.track.Properties;
+using time.track.logic.Resources.Localization;
 
 namespace time.track {
 	[ToolboxItem(false)]
@@ -20,7 +20,7 @@ namespace time.track {
 		private Integration_SAP patternForm;
 		/// <summary>
 		/// Department ids from the popup. Null until Enter picks a node and null again after Close.
-		/// Entries must be boxed ints, since RefreshData casts each to int.
+		/// RefreshData joins the entries with commas.
 		/// </summary>
 		private ArrayList selectedDepartments;
 		private ArrayList selectedEmployees;
@@ -29,7 +29,7 @@ namespace time.track {
 		/// </summary>
 		private DataTable result;
 
-		private readonly logic.SAP sap;
+		private readonly logic.SAP sap = new logic.SAP(Parametro.appLogic.Logic);
 		private readonly FormMain main;
 
 		private System.ComponentModel.IContainer components;
@@ -74,6 +74,7 @@ namespace time.track {
 			this.main = main;
 			InitializeComponent();
 			InitializeLanguageResource();
+			LoadTree();
 		}
 
 		#endregion
@@ -91,23 +92,21 @@ namespace time.track {
 			// this part is used to load column titles dynamically
 
 			// treeList1 columns
-			treeListColumnNumber.Caption = Resources.Number;
-			treeListColumnName.Caption = Resources.Name;
+			treeListColumnNumber.Caption = Resx.Number;
+			treeListColumnName.Caption = Resx.Name;
 
 			// treeList1
-			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
+			main?.Localize(treeList1);
 
 			// gridControl1 columns
-			gridColumnNumber.Caption = Resources.Number;
-			gridColumnName.Caption = Resources.Name;
-			gridColumnStartDate.Caption = Resources.StartDate;
-			gridColumnEndDate.Caption = Resources.EndDate;
-			gridColumnProfileName.Caption = Resources.ScaleProfile;
+			gridColumnNumber.Caption = Resx.Number;
+			gridColumnName.Caption = Resx.Name;
+			gridColumnStartDate.Caption = Resx.StartDate;
+			gridColumnEndDate.Caption = Resx.EndDate;
+			gridColumnProfileName.Caption = main.GetLanguageMessage("ScaleProfile");
 
 			// gridControl1
-			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
-			// gridView1
-			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+			main?.Localize(gridControl1);
 		}
 		#endregion
 
@@ -125,14 +124,13 @@ namespace time.track {
 				// An empty or failed load therefore leaves the grid empty rather than stale.
 				gridControl1.DataSource = null;
 				result = new DataTable();
-				NexusContext nexus = new NexusContext();
-				nexus.getSAPContext().GetChangeScaleInfo(ids, result);
+				GetChangeScaleInfo(ids, result);
 				if (result.Rows.Count > 0) {
 					TreeListNode parentNode = treeList1.FocusedNode;
 					foreach (DataRow row in result.Rows) {
 						// Type 1 marks these nodes as employees, keeping them out of the type "0"
 						// branches. The array follows the tree column order.
-						TreeListNode node = treeList1.AppendNode(new object[] { Convert.ToInt32(row["Id"]), 1, row["Name"], row["Number"] }, parentNode);
+						TreeListNode node = treeList1.AppendNode(new object[] { row["Id"].ToString(), 1, row["Name"], row["Number"] }, parentNode);
 						node.StateImageIndex = 3;
 					}
 					// verify state on node
@@ -147,7 +145,48 @@ namespace time.track {
 				}
 			} catch (Exception e1) {
 				// The error is not rethrown, so the caller's cursor reset still runs.
-				XtraMessageBox.Show(String.Format(Resources.DataLoadError, ConstGlobal.NL, e1.Message), MessageBoxCaption.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				XtraMessageBox.Show(String.Format(main.GetLanguageMessage("DataLoadError"), Environment.NewLine, e1.Message), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
+		/// <summary>
+		/// Fills table with the scale (profile) assignments (SAP.getChangeScale) of the employees of
+		/// the departments whose ids are joined by ';' or ',': each row the employee (Id, Name,
+		/// Number, Id_Department), the columns of the grid and those SAP.createFile writes.
+		/// </summary>
+		private void GetChangeScaleInfo(string ids, DataTable table) {
+			foreach (string column in new[] { "Id", "Name", "Number", "Id_Department", "id", "number", "name", "startDate", "profileName", "endDate", "rhEmployeeNumber", "dataInit", "dataEnd", "code" }) {
+				table.Columns.Add(column);
+			}
+			foreach (string id in ids.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)) {
+				DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(id);
+				if (employees == null) {
+					continue;
+				}
+				foreach (DataRow employee in employees.Rows) {
+					DataTable scales = sap.getChangeScale(employee["idEmployees"].ToString());
+					if (scales == null) {
+						continue;
+					}
+					foreach (DataRow scale in scales.Rows) {
+						table.Rows.Add(employee["idEmployees"], employee["name"], employee["number"], id, scale["idEmployeeProfile"], scale["rhEmployeeNumber"], employee["name"],
+							scale["dataInit"], scale["name"], scale["dataEnd"], scale["rhEmployeeNumber"], scale["dataInit"], scale["dataEnd"], scale["code"]);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Fills the popup tree with the departments (type "0"); Enter on one lists its employees'
+		/// scale changes and puts them under it.
+		/// </summary>
+		private void LoadTree() {
+			DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+			if (departments == null) {
+				return;
+			}
+			foreach (DataRow department in departments.Rows) {
+				treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), 0, department["name"].ToString(), "" }, null);
 			}
 		}
 
@@ -292,10 +331,10 @@ namespace time.track {
 		/// </summary>
 		private void ClosePopUpContainer() {
 			if (selectedDepartments.Count == 0) {
-				popupContainerEdit1.EditValue = Resources.AllDepartmentsEmployeesEmpty;
+				popupContainerEdit1.EditValue = main.GetLanguageMessage("AllDepartmentsEmployeesEmpty");
 			} else {
 				StringBuilder s = new StringBuilder();
-				s.Append(selectedDepartments.Count.ToString() + " " + Resources.SelectedDepartment);
+				s.Append(selectedDepartments.Count.ToString() + " " + main.GetLanguageMessage("SelectedDepartment"));
 				popupContainerEdit1.EditValue = s.ToString();
 			}
 
@@ -312,20 +351,20 @@ namespace time.track {
 		/// </summary>
 		private void RefreshData() {
 			if (selectedDepartments == null) {
-				ErrorReporter.showError(Resources.SelectedDeparmentsEmployeesEmpty);
+				XtraMessageBox.Show(main.GetLanguageMessage("SelectedDeparmentsEmployeesEmpty"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
 			// For example, ids [3, 8] give "3,8".
 			string depSQL = "";
-			foreach (int item in selectedDepartments) {
+			foreach (object item in selectedDepartments) {
 				if (!depSQL.Equals("")) {
 					depSQL = depSQL + ",";
 				}
 				depSQL = depSQL + item.ToString();
 			}
 			if (depSQL.Equals("")) {
-				ErrorReporter.showError(Resources.DepartmentEmpty);
+				XtraMessageBox.Show(main.GetLanguageMessage("DepartmentEmpty"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			Cursor.Current = Cursors.WaitCursor;
@@ -346,7 +385,7 @@ namespace time.track {
 		/// </summary>
 		private void simpleButtonExport_Click(object sender, EventArgs e) {
 			if (textEditFilePath.Text == "") {
-				ErrorReporter.showError(Resources.NoFilePath);
+				XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 			} else {
 				try {
@@ -356,18 +395,18 @@ namespace time.track {
 					error = sap.createFile(result, textEditFilePath.Text, time.track.ConstSAP.CHANGE_SCALES);
 					Cursor.Current = Cursors.Default;
 					if (error < 0) {
-						XtraMessageBox.Show(string.Format(Resources.SAPExportError,
-						  time.track.logic.ConstGlobal.NL, ErrorMessages.ResourceManager.GetString("LABEL_ERROR_" + error)),
-						  Resources.warning_title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						XtraMessageBox.Show(string.Format(main.GetLanguageMessage("SAPExportError"),
+						  Environment.NewLine, Resx.ResourceManager.GetString("LABEL_ERROR_" + error)),
+						  Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 					} else {
-						XtraMessageBox.Show(Resources.SAPExportSuccess, Resources.INFORMATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						XtraMessageBox.Show(main.GetLanguageMessage("SAPExportSuccess"), Resx.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 				} catch (Exception ex) {
 					// Repeats the cursor reset that the throw skipped.
 					Cursor.Current = Cursors.Default;
-					XtraMessageBox.Show(string.Format(Resources.SAPExportError,
-					 ConstGlobal.NL, ex.Message), time.track.logic.ConstGlobal.WARNING,
+					XtraMessageBox.Show(string.Format(main.GetLanguageMessage("SAPExportError"),
+					 Environment.NewLine, ex.Message), Resx.Warning,
 					 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -386,9 +425,8 @@ namespace time.track {
 			textEditFilePath.Text = "";
 			patternForm.ResetPage();
 
-			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
-			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
-			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+			main?.Localize(treeList1);
+			main?.Localize(gridControl1);
 		}
 		#endregion
 

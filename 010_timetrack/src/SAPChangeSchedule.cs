@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.logic;
-using time.track.Properties;
+using time.track.logic.Resources.Localization;
 
 namespace time.track {
 	[ToolboxItem(false)]
@@ -19,8 +19,8 @@ namespace time.track {
 		// Values
 		private Integration_SAP patternForm;
 		/// <summary>
-		/// Popup selection of department ids, null until Enter and after Close. Each entry must be
-		/// a boxed int for RefreshData's int cast.
+		/// Popup selection of department ids, null until Enter and after Close. RefreshData joins
+		/// the entries with commas.
 		/// </summary>
 		private ArrayList selectedDepartments;
 		private ArrayList selectedEmployees;
@@ -30,7 +30,7 @@ namespace time.track {
 		/// </summary>
 		private DataTable result;
 
-		private readonly logic.SAP sap;
+		private readonly logic.SAP sap = new logic.SAP(Parametro.appLogic.Logic);
 		private readonly FormMain main;
 
 		private System.ComponentModel.IContainer components;
@@ -79,6 +79,7 @@ namespace time.track {
 			this.main = main;
 			InitializeComponent();
 			InitializeLanguageResource();
+			LoadTree();
 		}
 
 		/// <summary>
@@ -89,17 +90,17 @@ namespace time.track {
 			InitializeComponent();
 			switch (SAP) {
 				case ConstSAP.ABSENCES:
-					TranslationProvider.Translate(this, "SAPAbsencesControl");
+					main?.Localize(this);
 					InitializeLanguageResource();
 					break;
 
 				case ConstSAP.CHANGE_PLAN:
-					TranslationProvider.Translate(this, "SAPChangesScheduleControl");
+					main?.Localize(this);
 					InitializeLanguageResource();
 					break;
 
 				case ConstSAP.CHANGE_SCALES:
-					TranslationProvider.Translate(this, "SAPChangesScaleControl");
+					main?.Localize(this);
 					InitializeLanguageResource();
 					break;
 			}
@@ -119,23 +120,21 @@ namespace time.track {
 			// this part is used to load column titles dynamically
 
 			// treeList1 columns
-			treeListColumnNumber.Caption = Resources.Number;
-			treeListColumnName.Caption = Resources.Name;
+			treeListColumnNumber.Caption = Resx.Number;
+			treeListColumnName.Caption = Resx.Name;
 
 			// treeList1
-			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
+			main?.Localize(treeList1);
 
 			// gridControl1 columns
-			gridColumnNumber.Caption = Resources.Number;
-			gridColumnName.Caption = Resources.Name;
-			gridColumnStartDate.Caption = Resources.StartDate;
-			gridColumnEndDate.Caption = Resources.EndDate;
-			gridColumnScheduleName.Caption = Resources.Schedule;
+			gridColumnNumber.Caption = Resx.Number;
+			gridColumnName.Caption = Resx.Name;
+			gridColumnStartDate.Caption = Resx.StartDate;
+			gridColumnEndDate.Caption = Resx.EndDate;
+			gridColumnScheduleName.Caption = Resx.Schedule;
 
 			// gridControl1
-			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
-			// gridView1
-			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+			main?.Localize(gridControl1);
 		}
 		#endregion
 
@@ -154,14 +153,13 @@ namespace time.track {
 				// Unbinding first means a failed or empty load leaves the grid empty, not stale.
 				gridControl1.DataSource = null;
 				result = new DataTable();
-				NexusContext nexus = new NexusContext();
-				nexus.getSAPContext().GetChangeScheduleInfo(dateEditStart.DateTime, dateEditStop.DateTime, ids, result);
+				GetChangeScheduleInfo(dateEditStart.DateTime, dateEditStop.DateTime, ids, result);
 				if (result.Rows.Count > 0) {
 					TreeListNode parentNode = treeList1.FocusedNode;
 					foreach (DataRow row in result.Rows) {
 						// Type 1 keeps these nodes out of the type "0" checks. Values match the
 						// tree column order.
-						TreeListNode node = treeList1.AppendNode(new object[] { Convert.ToInt32(row["Id"]), 1, row["Name"], row["Number"] }, parentNode);
+						TreeListNode node = treeList1.AppendNode(new object[] { row["Id"].ToString(), 1, row["Name"], row["Number"] }, parentNode);
 						node.StateImageIndex = 3;
 					}
 					// verify state on node
@@ -177,7 +175,44 @@ namespace time.track {
 				}
 			} catch (Exception e1) {
 				// Not rethrown, so the caller's cursor reset still runs.
-				XtraMessageBox.Show(String.Format(Resources.DataLoadError, ConstGlobal.NL, e1.Message), MessageBoxCaption.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				XtraMessageBox.Show(String.Format(main.GetLanguageMessage("DataLoadError"), Environment.NewLine, e1.Message), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
+		/// <summary>
+		/// Fills table with the schedule changes between the dates (SAP.getChangeSchedule) of the
+		/// employees of the departments whose ids are joined by ';' or ',': each row the employee
+		/// (Id, Name, Number, Id_Department), the columns of the grid and those SAP.createFile writes.
+		/// </summary>
+		private void GetChangeScheduleInfo(DateTime start, DateTime stop, string ids, DataTable table) {
+			foreach (string column in new[] { "Id", "Name", "Number", "Id_Department", "id", "number", "name", "startDate", "scheduleName", "endDate", "rhEmployeeNumber", "date", "code" }) {
+				table.Columns.Add(column);
+			}
+			foreach (string id in ids.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)) {
+				DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(id);
+				if (employees == null) {
+					continue;
+				}
+				foreach (DataRow employee in employees.Rows) {
+					foreach (DataRow change in sap.getChangeSchedule(employee["idEmployees"].ToString(), start, stop).Rows) {
+						table.Rows.Add(employee["idEmployees"], employee["name"], employee["number"], id, change["idSchedulesChange"], change["rhEmployeeNumber"], employee["name"],
+							change["date"], change["name"], change["date"], change["rhEmployeeNumber"], change["date"], change["code"]);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Fills the popup tree with the departments (type "0"); Enter on one lists its employees'
+		/// schedule changes and puts them under it.
+		/// </summary>
+		private void LoadTree() {
+			DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+			if (departments == null) {
+				return;
+			}
+			foreach (DataRow department in departments.Rows) {
+				treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), 0, department["name"].ToString(), "" }, null);
 			}
 		}
 
@@ -319,10 +354,10 @@ namespace time.track {
 		/// </summary>
 		private void ClosePopUpContainer() {
 			if (selectedDepartments.Count == 0) {
-				popupContainerEdit1.EditValue = Resources.AllDepartmentsEmployeesEmpty;
+				popupContainerEdit1.EditValue = main.GetLanguageMessage("AllDepartmentsEmployeesEmpty");
 			} else {
 				StringBuilder s = new StringBuilder();
-				s.Append(selectedDepartments.Count.ToString() + " " + Resources.SelectedDepartment);
+				s.Append(selectedDepartments.Count.ToString() + " " + main.GetLanguageMessage("SelectedDepartment"));
 				popupContainerEdit1.EditValue = s.ToString();
 			}
 
@@ -339,15 +374,15 @@ namespace time.track {
 		/// </summary>
 		private void RefreshData() {
 			if (dateEditStart.EditValue == null) {
-				ErrorReporter.showError(Resources.EmptyStartDate);
+				XtraMessageBox.Show(main.GetLanguageMessage("EmptyStartDate"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (dateEditStop.EditValue == null) {
-				ErrorReporter.showError(Resources.EmptyLastDate);
+				XtraMessageBox.Show(main.GetLanguageMessage("EmptyLastDate"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (selectedDepartments == null) {
-				ErrorReporter.showError(Resources.SelectedDeparmentsEmployeesEmpty);
+				XtraMessageBox.Show(main.GetLanguageMessage("SelectedDeparmentsEmployeesEmpty"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			// These casts run only after both null checks have passed.
@@ -355,19 +390,19 @@ namespace time.track {
 			DateTime startDate = (DateTime)dateEditStart.EditValue;
 			if (startDate > stopDate) {
 
-				ErrorReporter.showError(Resources.DatesIncorrect);
+				XtraMessageBox.Show(main.GetLanguageMessage("DatesIncorrect"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			// For example, [3, 8, 15] gives "3,8,15".
 			string depSQL = "";
-			foreach (int item in selectedDepartments) {
+			foreach (object item in selectedDepartments) {
 				if (!depSQL.Equals("")) {
 					depSQL = depSQL + ",";
 				}
 				depSQL = depSQL + item.ToString();
 			}
 			if (depSQL.Equals("")) {
-				ErrorReporter.showError(Resources.DepartmentEmpty);
+				XtraMessageBox.Show(main.GetLanguageMessage("DepartmentEmpty"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			Cursor.Current = Cursors.WaitCursor;
@@ -388,7 +423,7 @@ namespace time.track {
 		/// </summary>
 		private void simpleButtonExport_Click(object sender, EventArgs e) {
 			if (textEditFilePath.Text == "") {
-				ErrorReporter.showError(Resources.NoFilePath);
+				XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 			} else {
 				try {
@@ -398,18 +433,18 @@ namespace time.track {
 					error = sap.createFile(result, textEditFilePath.Text, time.track.ConstSAP.CHANGE_PLAN);
 					Cursor.Current = Cursors.Default;
 					if (error < 0) {
-						XtraMessageBox.Show(string.Format(Resources.SAPExportError,
-						  time.track.logic.ConstGlobal.NL, ErrorMessages.ResourceManager.GetString("LABEL_ERROR_" + error)),
-						  Resources.warning_title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						XtraMessageBox.Show(string.Format(main.GetLanguageMessage("SAPExportError"),
+						  Environment.NewLine, Resx.ResourceManager.GetString("LABEL_ERROR_" + error)),
+						  Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 					} else {
-						XtraMessageBox.Show(Resources.SAPExportSuccess, Resources.INFORMATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						XtraMessageBox.Show(main.GetLanguageMessage("SAPExportSuccess"), Resx.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 				} catch (Exception ex) {
 					// The cursor reset is repeated here because the throw skipped it.
 					Cursor.Current = Cursors.Default;
-					XtraMessageBox.Show(string.Format(Resources.SAPExportError,
-					 ConstGlobal.NL, ex.Message), time.track.logic.ConstGlobal.WARNING,
+					XtraMessageBox.Show(string.Format(main.GetLanguageMessage("SAPExportError"),
+					 Environment.NewLine, ex.Message), Resx.Warning,
 					 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -428,9 +463,8 @@ namespace time.track {
 			textEditFilePath.Text = "";
 			patternForm.ResetPage();
 
-			TranslationProvider.Translate(treeList1, Resources.GRID_ALIGNMENT);
-			TranslationProvider.Translate(gridControl1, Resources.GRID_ALIGNMENT);
-			TranslationProvider.Translate(gridView1, Resources.GRID_ALIGNMENT, true);
+			main?.Localize(treeList1);
+			main?.Localize(gridControl1);
 		}
 		#endregion
 

@@ -48,6 +48,58 @@ namespace Program.Tests
             Assert.StartsWith("00000102202603090000", lines.Single(l => l.StartsWith("00000102")));
         }
 
+        [Fact]
+        public void ChangeScaleExportWritesTheDepartmentsScales()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapscale_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            RunOperation("sapchangescale", 1, (hub, screen) =>
+            {
+                PickDepartment(screen, "Sales");
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                string morning = db.addProfile("Morning", "", "", "PM01", true, true);
+                string night = db.addProfile("Night", "", "", "PN02", true, true);
+                db.addEmployeeProfile(AddEmployee("00000101", sales), morning, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                db.addEmployeeProfile(AddEmployee("00000102", sales), night, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30));
+            });
+
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "SAPChangeScale_*.txt").Single());
+            Directory.Delete(folder, true);
+            Assert.Equal(new[] { "000001012026030120260331PM01", "000001022026040120260430PN02" }, lines.OrderBy(l => l));
+        }
+
+        [Fact]
+        public void ChangeScheduleExportWritesTheDepartmentsScheduleChanges()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapschedule_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            RunOperation("sapchangeschedule", 2, (hub, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31);
+                PickDepartment(screen, "Sales");
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                DateTime t = new DateTime(1900, 1, 1);
+                string day = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Day"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)), ("code", "H001"), ("enabled", true));
+                db.addSchedulesChanges(new DateTime(2026, 3, 2), AddEmployee("00000101", sales), day, "", "SAP change");
+                db.addSchedulesChanges(new DateTime(2026, 3, 9), AddEmployee("00000102", sales), day, "", "SAP change");
+            });
+
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "SAPChangeSchedule_*.txt").Single());
+            Directory.Delete(folder, true);
+            Assert.Equal(new[] { "000001012026030220260302H001", "000001022026030920260309H001" }, lines.OrderBy(l => l));
+        }
+
         /// <summary>
         /// The department picked in the screen's popup tree as the user does: the node focused and Enter
         /// pressed (its employees' rows listed under it).
