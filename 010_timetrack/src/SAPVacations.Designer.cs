@@ -164,7 +164,6 @@ namespace time.track
             this.treeList1.KeyDown += this.treeList1_KeyDown;
             this.treeList1.MouseClick += this.treeList1_MouseClick;
             this.popupContainerEdit1.Closed += this.popupContainerEdit1_Closed;
-            this.gridView1.DoubleClick += this.gridView1_DoubleClick;
             this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click;
             this.simpleButtonExport.Click += this.simpleButtonExport_Click;
             this.simpleButtonChooseLocation.Click += this.simpleButtonChooseLocation_Click;

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using time;
 using time.track.logic;
 using time.track.utils;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -24,16 +25,13 @@ namespace time.track
         private ArrayList selectedDepartments;
         private ArrayList selectedEmployees;
         /// <summary>
-        /// Holds the rows of the last refresh. SendVacationsByEmail reads it to decide whether
-        /// there is anything to send, so it stays null until the refresh button has run once.
+        /// Holds the rows of the last refresh, the table the export writes; null until the refresh
+        /// button has run once.
         /// </summary>
         private DataTable result;
+        private readonly time.track.logic.SAP sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
         /// <summary>
-        /// Set only by the string constructor. The FormMain constructor leaves it null.
-        /// </summary>
-        private readonly time.track.logic.SAP sap;
-        /// <summary>
-        /// Set only by the FormMain constructor. simpleButtonRefresh_Click dereferences it, so that
+        /// Set only by the FormMain constructor. simpleButtonExport_Click dereferences it, so that
         /// handler needs an instance built with a FormMain.
         /// </summary>
         private readonly FormMain main;
@@ -89,9 +87,10 @@ namespace time.track
             //Initialize language resource
             InitializeLanguageResource();
             //Open database connection
-            if (!IntegratedSecurity.OpenConnection())
+            System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(Parametro.appLogic.Logic.DbMethods.ConnectionString);
+            if (!Data.DBUtils.OpenConnection(ref connection))
             {
-                GeneralUtils.ShowErrorMessage(LanguageResource.ConnectionFailed);
+                XtraMessageBox.Show(main.GetLanguageMessage("ConnectionFailed"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // ExitThread ends the message loop but does not return from this constructor, so
                 // LoadIcons below still runs after a failed connection.
                 Application.ExitThread();
@@ -99,6 +98,7 @@ namespace time.track
 
             //Adding icons
             LoadIcons();
+            LoadTree();
         }
         /// <summary>
         /// The string argument is not read. This overload skips the captions, the connection check
@@ -107,7 +107,6 @@ namespace time.track
         public SAPVacations(string SAP)
         {
             InitializeComponent();
-            this.sap = new time.track.logic.SAP();
         }
         #endregion
 
@@ -127,12 +126,12 @@ namespace time.track
         {
             // Columns are found by name, so these strings must match the column names set in the
             // designer.
-            treeList1.Columns["treeListColumnNumber"].Caption = LanguageResource.Number;
-            treeList1.Columns["treeListColumnName"].Caption = LanguageResource.Name;
+            treeList1.Columns["treeListColumnNumber"].Caption = Resx.Number;
+            treeList1.Columns["treeListColumnName"].Caption = Resx.Name;
 
-            gridColumnNumber.Caption = LanguageResource.Number;
-            gridColumnName.Caption = LanguageResource.Name;
-            // These two captions are fixed text and do not follow LanguageResource.
+            gridColumnNumber.Caption = Resx.Number;
+            gridColumnName.Caption = Resx.Name;
+            // These two captions are fixed text and do not follow the resources.
             gridColumnYear.Caption = "Ano";
             gridColumnNumberDays.Caption = "Nr. Dias";
 
@@ -153,9 +152,48 @@ namespace time.track
             // call appends three more images after the existing ones. Indexes already in use do
             // not move, so after two calls the first three images are unchanged and the collection
             // holds six.
-            imageCollection1.Images.Add(time.track.utils.Resources.department);
-            imageCollection1.Images.Add(time.track.utils.Resources.employee);
-            imageCollection1.Images.Add(time.track.utils.Resources.allEmployees);
+            imageCollection1.Images.Add(time.track.Properties.Resources.departments_64);
+            imageCollection1.Images.Add(time.track.Properties.Resources.enable_employee);
+            imageCollection1.Images.Add(time.track.Properties.Resources.add_all);
+        }
+
+        /// <summary>
+        /// Fills the popup tree, its nodes checkable: under one root (type -1, which the selection
+        /// ignores; the check walks up to it) each department with its employees under it.
+        /// </summary>
+        private void LoadTree()
+        {
+            treeList1.OptionsView.ShowCheckBoxes = true;
+            DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+            if (departments == null) return;
+            TreeListNode root = treeList1.AppendNode(new object[] { "", -1, Resx.AllEmployees, "" }, null);
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode node = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), (int)General.TreeElementType.Department, department["name"].ToString(), "" }, root);
+                DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(department["idDepartment"].ToString());
+                if (employees == null) continue;
+                foreach (DataRow employee in employees.Rows)
+                {
+                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), (int)General.TreeElementType.Employee, employee["name"].ToString(), employee["number"].ToString() }, node);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The nodes checked in the tree: a table of their ids and types.
+        /// </summary>
+        private DataSet ReadState()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("treeListColumnId");
+            table.Columns.Add("treeListColumnType");
+            foreach (TreeListNode node in treeList1.GetNodeList())
+            {
+                if (node.Checked) table.Rows.Add(node.GetValue("treeListColumnId"), node.GetValue("treeListColumnType"));
+            }
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
         }
 
         /// <summary>
@@ -169,10 +207,13 @@ namespace time.track
             // here expect a node that has a parent.
             if (node.Nodes.Count > 0)
             {
+                // Read once: the walk up from the first child turns this node Indeterminate, and
+                // the later children must still take the state it was given.
+                bool isChecked = node.Checked;
                 foreach (TreeListNode t in node.Nodes)
                 {
-                    t.Checked = node.Checked;
-                    if (node.Checked)
+                    t.Checked = isChecked;
+                    if (isChecked)
                     {
                         // Runs once per child with the same node, so the ancestors of node are
                         // recomputed after each child is set.
@@ -389,8 +430,8 @@ namespace time.track
         private void ReadSelection()
         {
             // Both lists are rebuilt from scratch each time the popup closes. Departments,
-            // sections and cost centers all go into selectedDepartments as strings. Employees go
-            // into selectedEmployees as integers. Rows of any other type are ignored.
+            // sections and cost centers all go into selectedDepartments as strings, and so do the
+            // employees into selectedEmployees. Rows of any other type are ignored.
             if (popupContainerControl1.IsDisposed == false)
             {
                 if (popupContainerControl1 != null)
@@ -398,7 +439,7 @@ namespace time.track
                     selectedDepartments = new ArrayList();
                     selectedEmployees = new ArrayList();
 
-                    DataSet ds = BeanTree.ReadState(treeList1);
+                    DataSet ds = ReadState();
                     foreach (DataTable dt in ds.Tables)
                     {
                         foreach (DataRow dr in dt.Rows)
@@ -419,7 +460,7 @@ namespace time.track
                             }
                             else if (type == (int)General.TreeElementType.Employee)
                             {
-                                selectedEmployees.Add(Int32.Parse(dr["treeListColumnId"].ToString()));
+                                selectedEmployees.Add(dr["treeListColumnId"].ToString());
                             }
                         }
                     }
@@ -427,92 +468,49 @@ namespace time.track
             }
         }
 
-        private void gridView1_DoubleClick(object sender, EventArgs e)
-        {
-            string s = "";
-            // s is set only from a successful TryParse. A missing cell gives null, ?. keeps that
-            // from throwing, and TryParse then fails.
-            if (Int32.TryParse(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "IdEmployee")?.ToString(), out int value))
-                s = value.ToString();
-
-            LanguageCustomization form = new LanguageCustomization();
-            // The same form and screen names are used by the double-click handler of
-            // IntegrationSendys_ExportMoviments.
-            form.FormName = "Integra__SAPvacations";
-            form.ScreenName = LanguageResource.Integration_SAPOffensesScreen;
-            form.IdEmployee = (General.isNumeric(s)) ? Int32.Parse(s) : 0;
-            time.track.utils.UserResumeMainTOP.openChildForm(form);
-        }
-
+        /// <summary>
+        /// Lists the year's vacation summary (SAP.getVacations) of the employees checked and of
+        /// the employees of the departments checked, the year taken from the date: one row each,
+        /// numbered 1, 2, 3 in table order.
+        /// </summary>
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
-            LoadIcons();
-            // The start and the end of this loop are both dateEditStart, so it runs exactly once,
-            // for that single day.
-            for (DateTime value = dateEditStart.DateTime; value <= dateEditStart.DateTime; value = value.AddDays(1.0))
+            ReadSelection();
+            ArrayList employees = new ArrayList(selectedEmployees ?? new ArrayList());
+            foreach (string idDepartment in selectedDepartments ?? new ArrayList())
             {
-                DataPreparedSchedule dps = new DataPreparedSchedule(selectedEmployees, value, value, selectedDepartments);
-                // A day whose Log is not empty is skipped here, but the export below still runs
-                // for it.
-                if (dps.Log.Length <= 0)
+                DataTable departmentEmployees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(idDepartment);
+                if (departmentEmployees == null) continue;
+                foreach (DataRow employee in departmentEmployees.Rows)
                 {
-                    // Opened once for the day and closed after every employee of that day has been
-                    // handled.
-                    DataAccess.ConnectionFactory(main._frmLoading).Connection.Open();
-                    for (int index = 0; index < dps.EmployeeSchedules.Count; ++index)
-                    {
-                        EmployeeSchedule employeeSchedule = dps.EmployeeSchedules[index];
-
-                        for (int indexD = 0; indexD < dps.EmployeeSchedule(index).Dates.Count; ++indexD)
-                        {
-                            EmployeeDateSchedule employeeDateSchedule = dps.EmployeeSchedule(index).EmployeeDateSchedule(indexD);
-
-                            // Only the first schedule detail of a date is used, so dates without
-                            // any detail are skipped.
-                            if (employeeDateSchedule.ScheduleDetails.Count > 0)
-                            {
-                                TimeSpan time = DataPreparedSchedule.CalculateTime(employeeDateSchedule.Date, employeeSchedule.FinnishDate);
-                                if (time.TotalHours > 0)
-                                {
-                                    // time.Hours is the hours part of the span, not TotalHours. A
-                                    // span of 26 hours therefore gives Hours 2 and three passes.
-                                    // Every pass uses the same arguments.
-                                    for (int index2 = 0; index2 <= time.Hours; ++index2)
-                                    {
-                                        DataTableGetDatesDetailsTASK dtDatesDetails = AbsenceTypeV2.GetDatesTask(Constants.SIGLAFALTASCOMP, employeeSchedule.IdEmployee, employeeSchedule.FinnishDate);
-                                        //Set schedule in employees days that they have vacation
-                                        EmployeeSchedule.SetScheduleForVacationDay(index, employeeDateSchedule.ScheduleDetails[0], employeeDateSchedule.Date.Date, dtDatesDetails, false);
-                                    }
-                                }
-                            }
-                        }
-                    }
-
-                    DataAccess.ConnectionFactory(main._frmLoading).Connection.Close();
+                    if (!employees.Contains(employee["idEmployees"].ToString())) employees.Add(employee["idEmployees"].ToString());
                 }
-                // Drops the day's schedule data before the next day is prepared.
-                dps = null;
             }
 
-            // Numbers the rows 1, 2, 3 in table order, overwriting any value the export put in the
-            // Id column.
-            int k = 1;
-
-            // Uses dateEditStart for both bounds, matching the single day handled above. It also
-            // replaces result, which is the table the e-mail check reads.
-            new time.track.logic.ImportExport().ExportsMovementsByAbsencesType(selectedEmployees, dateEditStart.DateTime, dateEditStart.DateTime, selectedDepartments, out Boolean newMov, out result);
-            for (int i = 0; i < result.Rows.Count; ++i)
+            result = new DataTable();
+            foreach (string column in new[] { gridColumnId.FieldName, gridColumnNumber.FieldName, gridColumnName.FieldName, gridColumnYear.FieldName, gridColumnNumberDays.FieldName, gridColumnType.FieldName, "rhEmployeeNumber", "code", "total" })
             {
-                result.Rows[i][gridColumnId.FieldName] = k++;
+                result.Columns.Add(column);
+            }
+            int k = 1;
+            foreach (string idEmployee in employees)
+            {
+                DataTable vacations = sap.getVacations(idEmployee, dateEditStart.DateTime.Year);
+                if (vacations == null) continue;
+                DataTable employee = Parametro.appLogic.Logic.DbMethods.getEmployee(idEmployee, true);
+                string name = employee != null && employee.Rows.Count > 0 ? employee.Rows[0]["name"].ToString() : "";
+                foreach (DataRow row in vacations.Rows)
+                {
+                    result.Rows.Add(k++, row["rhEmployeeNumber"], name, row["year"], row["total"], row["code"], row["rhEmployeeNumber"], row["code"], row["total"]);
+                }
             }
 
             gridControl1.DataSource = result;
-
-            // Rebuilds the selection tree from the grouping columns of the new result.
-            BeanTreeSource beanTree = new BeanTreeSource(treeList1, result, "Department", "Section", "numberEmployee", "IdEmployee");
-            beanTree.FillTreeWithDepartmentSection("treeListColumnNumber");
         }
 
+        /// <summary>
+        /// Writes the rows listed (SAP.generateFileVacations) to a file of the folder chosen.
+        /// </summary>
         private void simpleButtonExport_Click(object sender, EventArgs e)
         {
             // At least one employee must have been read from the tree. Picking only departments is
@@ -521,15 +519,15 @@ namespace time.track
             {
                 XtraMessageBox.Show("Selecione pelo menos um colaborador", "Atenção");
             }
+            else if (this.textEditFilePath.Text == "")
+            {
+                XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"), "Atenção");
+            }
             else
             {
-                // A non-empty integrity message blocks the export and is shown to the user
-                // instead.
-                string messageIntegrity = new time.track.logic.ImportExport().GetMessageIntegrity(this.dateEditStart.DateTime, this.dateEditStart.DateTime);
-                if (messageIntegrity != "")
-                    XtraMessageBox.Show(messageIntegrity, "Atenção");
-                else
-                    new time.track.logic.ImportExport().ExportsMovements(time.track.logic.General.IntegrationType.Sendys, this.selectedEmployees, this.dateEditStart.DateTime, this.dateEditStart.DateTime, this.selectedDepartments, this.folderBrowserDialog1.SelectedPath);
+                if (result == null) simpleButtonRefresh_Click(sender, e);
+                sap.generateFileVacations(System.IO.Path.Combine(this.textEditFilePath.Text, "SAPVacations_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt"), result);
+                XtraMessageBox.Show(main.GetLanguageMessage("SAPExportSuccess"));
             }
         }
 
@@ -540,26 +538,6 @@ namespace time.track
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.textEditFilePath.Text = this.folderBrowserDialog1.SelectedPath;
-            }
-        }
-
-        private void SendVacationsByEmail(object sender, EventArgs e)
-        {
-            // result is null before the first refresh. null?.Rows.Count is a null int?, and null >
-            // 0 is false, so that case also shows the no-data message.
-            if (result?.Rows.Count > 0)
-            {
-                string message =" Olá "+Environment.NewLine+ Environment.NewLine
-                                + "Segue em anexo as férias a integrar."+Environment.NewLine
-                                +Environment.NewLine+ Environment.NewLine
-                                +"Obrigado."+Environment.NewLine+Environment.NewLine;
-
-                //personalizado
-                new SendEmail().sendEmail("ferias@empresa.example", message, "Novas férias a integrar", path: HelperReports.Reports().createTableAdapter(0));
-            }
-            else 
-            {
-                XtraMessageBox.Show("Sem dados para Exportar!");             
             }
         }
 

@@ -100,6 +100,43 @@ namespace Program.Tests
             Assert.Equal(new[] { "000001012026030220260302H001", "000001022026030920260309H001" }, lines.OrderBy(l => l));
         }
 
+        [Fact]
+        public void VacationsExportWritesTheCheckedEmployeesYearAndRefusesAnEmptyFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sapvac_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string[] messages = null, expected = null;
+            RunOperation("sapvacationsexport", 5, (hub, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                // The department checked in the popup tree (focused, space pressed) checks its employees.
+                DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
+                tree.FocusedNode = tree.GetNodeList().Single(n => "Sales".Equals(n["Name"]));
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+                PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                employees.ShowPopup();
+                employees.ClosePopup();
+                Application.DoEvents();
+                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+                expected = new[] { hub.MainForm.GetLanguageMessage("NoFilePath"), hub.MainForm.GetLanguageMessage("SAPExportSuccess") };
+                messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+            }, () =>
+            {
+                DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                db.AddVacationsResume(AddEmployee("00000101", sales), 2026, 22, 0, 0, "49", "", true);
+                db.AddVacationsResume(AddEmployee("00000102", sales), 2026, 25, 0, 0, "50", "", true);
+                db.AddVacationsResume(AddEmployee("00000103"), 2026, 20, 0, 0, "50", "", true);
+            });
+
+            Assert.Equal(expected, messages);
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "SAPVacations_*.txt").Single());
+            Directory.Delete(folder, true);
+            Assert.Equal(new[] { "0000010120264922", "0000010220265025" }, lines.OrderBy(l => l));
+        }
+
         /// <summary>
         /// The department picked in the screen's popup tree as the user does: the node focused and Enter
         /// pressed (its employees' rows listed under it).
