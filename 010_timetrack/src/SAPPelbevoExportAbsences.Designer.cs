@@ -132,7 +132,7 @@ namespace time.track
             this.gridColumnStartDate.Caption = "startDate";
             this.gridColumnStartDate.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnStartDate);
-            this.gridColumnReasonName.FieldName = "reasonName";
+            this.gridColumnReasonName.FieldName = "code";
             this.gridColumnReasonName.Caption = "reasonName";
             this.gridColumnReasonName.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnReasonName);
@@ -143,7 +143,7 @@ namespace time.track
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit1);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit2);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
-            this.gridColumnHours.FieldName = "hours";
+            this.gridColumnHours.FieldName = "quantity";
             this.gridColumnHours.Caption = "hours";
             this.gridColumnHours.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnHours);

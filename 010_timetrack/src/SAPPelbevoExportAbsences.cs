@@ -111,20 +111,20 @@ namespace time.track
             this.main = main;
             InitializeComponent();
 
-            GetResourceStrings();
+            InitializeLanguageResource();
 
             // One SAP instance serves both the refresh query and the export.
-            sap = new time.track.logic.SAP();
+            sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
 
-            dateEditStart.DateTime = FrameworkUtils.GetDateTime(DateTime.Today);
-            dateEditStop.DateTime = FrameworkUtils.GetDateTime(DateTime.Today);
+            dateEditStart.DateTime = DateTime.Today;
+            dateEditStop.DateTime = DateTime.Today;
 
             // The mask and the display format share one pattern, so a date typed in the editor is
             // shown back in the same form.
-            dateEditStart.Properties.Mask.EditMask = FormPersonalization.SHORT_DATE_FORMAT;
-            dateEditStart.Properties.DisplayFormat.FormatString = FormPersonalization.SHORT_DATE_FORMAT;
-            dateEditStop.Properties.Mask.EditMask = FormPersonalization.SHORT_DATE_FORMAT;
-            dateEditStop.Properties.DisplayFormat.FormatString = FormPersonalization.SHORT_DATE_FORMAT;
+            dateEditStart.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStart.Properties.DisplayFormat.FormatString = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStop.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStop.Properties.DisplayFormat.FormatString = main.culture.DateTimeFormat.ShortDatePattern;
 
             LoadPopupContainerData();
 
@@ -151,16 +151,15 @@ namespace time.track
             // "&&", so the check fails if a date or the popup text is blank or the popup shows the
             // no-selection text.
             if (string.IsNullOrWhiteSpace(dateEditStart.Text) | string.IsNullOrWhiteSpace(dateEditStop.Text) | string.IsNullOrEmpty(popupContainerEdit1.Text) ||
-                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == Resources.NoSelectedEmployee)
+                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == main.GetLanguageMessage("NoSelectedEmployee"))
             {
-                XtraMessageBox.Show(Resources.MonthlyAttendanceReportFilterRequired1 + Environment.NewLine + Environment.NewLine + Resources
-                    .MonthlyAttendanceReportFilterRequired2, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired1") + Environment.NewLine + Environment.NewLine + main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired2"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             if (string.IsNullOrWhiteSpace(textEditFilePath.Text))
             {
-                XtraMessageBox.Show(Resources.FileInformationRequired, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("FileInformationRequired"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -171,7 +170,7 @@ namespace time.track
 
             sap.ExportAbsences(filest, filepo, fileDestination, result);
 
-            XtraMessageBox.Show(Resources.FileSuccessfullyExported, CommonStrings.ApplicationName, MessageBoxButtons.OK);
+            XtraMessageBox.Show(main.GetLanguageMessage("FileSuccessfullyExported"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK);
         }
 
         /// <summary>
@@ -182,10 +181,9 @@ namespace time.track
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(dateEditStart.Text) | string.IsNullOrWhiteSpace(dateEditStop.Text) | string.IsNullOrEmpty(popupContainerEdit1.Text) ||
-                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == Resources.NoSelectedEmployee)
+                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == main.GetLanguageMessage("NoSelectedEmployee"))
             {
-                XtraMessageBox.Show(Resources.MonthlyAttendanceReportFilterRequired1 + Environment.NewLine + Environment.NewLine + Resources
-                    .MonthlyAttendanceReportFilterRequired2, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired1") + Environment.NewLine + Environment.NewLine + main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired2"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -199,7 +197,7 @@ namespace time.track
             // An empty result is still bound below, so the grid clears instead of showing the
             // previous search.
             if (result.Rows.Count == 0)
-                XtraMessageBox.Show(Resources.NoAbsenceFound, CommonStrings.ApplicationName, MessageBoxButtons.OK);
+                XtraMessageBox.Show(main.GetLanguageMessage("NoAbsenceFound"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK);
             gridControl1.DataSource = result;
         }
 
@@ -208,6 +206,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
+            main.Localize(this);
         }
 
         /// <summary>
@@ -224,26 +223,18 @@ namespace time.track
             // The root node has an empty Type, so type tests never treat it as a department or an
             // employee. The counting code and popupContainerEdit1_Closed reach it as
             // Nodes.FirstNode.
-            var parentForRootNodes = treeList1.AppendNode(new object[] {"-1", "", CommonStrings.CompanyName + ": " + FormPersonalization.Computername, ""}, null);
+            var parentForRootNodes = treeList1.AppendNode(new object[] {"-1", "", Parametro.appParameters.BrandAppName + ": " + Environment.MachineName, ""}, null);
             parentForRootNodes.StateImageIndex = 0;
-            var SqlDepartment = from d in Program.entity.departments
-                orderby d.name
-                select new {d.id, d.name, d.number};
+            // The departments and their employees of the program's database.
+            var SqlDepartment = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
 
-            foreach (var row in SqlDepartment)
+            foreach (DataRow row in SqlDepartment.Rows)
             {
-                var parentForSubRootNodes = treeList1.AppendNode(new object[] {row.id, "Department", row.name, row.number}, parentForRootNodes);
-                // One employee query runs per department. coalesce stops a null name part from
-                // nulling the whole name.
-                var sql = "select employees.id, coalesce(employees.name,'') + ' ' + coalesce(employees.middle_name,'') + ' ' + coalesce(employees.last_name,'') as employee, employees.number from employees where id_department=@id order by employee";
-
-                var cmd = new SqlCommand(sql);
-
-                cmd.Parameters.AddWithValue("@id", row.id);
-
-                var resultEmployee = FrameworkUtils.GetData(cmd);
+                var parentForSubRootNodes = treeList1.AppendNode(new object[] {row["idDepartment"].ToString(), "Department", row["name"], ""}, parentForRootNodes);
+                // One employee query runs per department.
+                var resultEmployee = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(row["idDepartment"].ToString());
                 foreach (DataRow r in resultEmployee.Rows)
-                    treeList1.AppendNode(new object[] {(int) r["id"], "Employee", r["employee"], (string) r["number"]}, parentForSubRootNodes);
+                    treeList1.AppendNode(new object[] {r["idEmployees"].ToString(), "Employee", r["name"], r["number"].ToString()}, parentForSubRootNodes);
             }
 
             treeList1.EndUnboundLoad();
@@ -264,7 +255,7 @@ namespace time.track
             if (selectedDepartments != null)
                 foreach (var iid in selectedDepartments.ToArray())
                 {
-                    var node = FrameworkUtils.FindNodeByFieldValue(treeList1, "Type", "Department", int.Parse(iid.ToString()));
+                    var node = treeList1.FindNodeByFieldValue("Id", iid.ToString());
 
                     if (node != null)
                     {
@@ -277,7 +268,7 @@ namespace time.track
             if (selectedEmployees != null)
                 foreach (var iid in selectedEmployees.ToArray())
                 {
-                    var node = FrameworkUtils.FindNodeByFieldValue(treeList1, "Type", "Employee", int.Parse(iid.ToString()));
+                    var node = treeList1.FindNodeByFieldValue("Id", iid.ToString());
 
                     if (node != null)
                     {
@@ -331,7 +322,7 @@ namespace time.track
                     else if (treeList1.Nodes.FirstNode.Nodes[i].GetValue("Type").ToString() == "Department") count = count + treeList1.Nodes.FirstNode.Nodes[i].Nodes.Count;
                 }
 
-            popupContainerEdit1.Text = count == 0 ? Resources.NoSelectedEmployee : count + " " + Resources.Selected;
+            popupContainerEdit1.Text = count == 0 ? main.GetLanguageMessage("NoSelectedEmployee") : count + " " + main.GetLanguageMessage("Selected");
         }
 
         private void AddNodesToSelectedDepartments(TreeListNode node, bool isChecked)
@@ -450,9 +441,9 @@ namespace time.track
             popupContainerEdit1.Text = treeList1.Nodes.FirstNode.GetValue("Name").ToString();
 
             if (selectedDepartments.Count <= 1 && selectedEmployees.Count <= 0)
-                popupContainerEdit1.Text = Resources.NoSelectedEmployee;
+                popupContainerEdit1.Text = main.GetLanguageMessage("NoSelectedEmployee");
             else if (selectedEmployees.Count > 0)
-                popupContainerEdit1.Text = selectedEmployees.Count + " " + Resources.Selected;
+                popupContainerEdit1.Text = selectedEmployees.Count + " " + main.GetLanguageMessage("Selected");
         }
 
         /// <summary>
@@ -473,14 +464,14 @@ namespace time.track
         /// <param name="e"></param>
         private void simpleButtonChooseLocation_Click(object sender, EventArgs e)
         {
-            folderBrowserDialog1.Description = Resources.SelectLocationToDownloadFile;
+            folderBrowserDialog1.Description = main.GetLanguageMessage("SelectLocationToDownloadFile");
 
             try
             {
                 // The desktop folder is preset as the dialog's starting path only when it has to
                 // be created. Cancelling leaves the path box unchanged, and a swallowed exception
                 // has the same effect.
-                var x = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FormPersonalization.Computername + "年 Reports");
+                var x = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Environment.MachineName + "年 Reports");
 
                 if (!Directory.Exists(x))
                 {

@@ -48,8 +48,8 @@ namespace time.track
         private readonly time.track.logic.SAP sap;
         private readonly FormMain main;
         /// <summary>
-        /// The table in result goes unchanged to sap.ExportCostCenterAllocation, and Refresh only
-        /// rebinds it.
+        /// The table in result goes unchanged to sap.ExportCostCenterAllocation; Refresh fills it
+        /// with the dates' allocations.
         /// </summary>
         private DataTable result;
         private ArrayList selectedDepartments;
@@ -110,20 +110,20 @@ namespace time.track
             this.main = main;
             InitializeComponent();
 
-            GetResourceStrings();
+            InitializeLanguageResource();
 
             // One SAP instance serves the export.
-            sap = new time.track.logic.SAP();
+            sap = new time.track.logic.SAP(Parametro.appLogic.Logic);
 
-            dateEditStart.DateTime = FrameworkUtils.GetDateTime(DateTime.Today);
-            dateEditStop.DateTime = FrameworkUtils.GetDateTime(DateTime.Today);
+            dateEditStart.DateTime = DateTime.Today;
+            dateEditStop.DateTime = DateTime.Today;
 
             // The mask and the display format share one pattern, so a typed date is shown back in
             // the same form.
-            dateEditStart.Properties.Mask.EditMask = FormPersonalization.SHORT_DATE_FORMAT;
-            dateEditStart.Properties.DisplayFormat.FormatString = FormPersonalization.SHORT_DATE_FORMAT;
-            dateEditStop.Properties.Mask.EditMask = FormPersonalization.SHORT_DATE_FORMAT;
-            dateEditStop.Properties.DisplayFormat.FormatString = FormPersonalization.SHORT_DATE_FORMAT;
+            dateEditStart.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStart.Properties.DisplayFormat.FormatString = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStop.Properties.Mask.EditMask = main.culture.DateTimeFormat.ShortDatePattern;
+            dateEditStop.Properties.DisplayFormat.FormatString = main.culture.DateTimeFormat.ShortDatePattern;
 
             // Fixed widths in code, 200 each, set after InitializeComponent so they take effect.
             gridColumnCompany.Width = 200;
@@ -161,16 +161,15 @@ namespace time.track
             // "&&", so the check fails if a date or the popup text is blank or the popup shows the
             // no-selection text.
             if (string.IsNullOrWhiteSpace(dateEditStart.Text) | string.IsNullOrWhiteSpace(dateEditStop.Text) | string.IsNullOrEmpty(popupContainerEdit1.Text) ||
-                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == Resources.NoSelectedEmployee)
+                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == main.GetLanguageMessage("NoSelectedEmployee"))
             {
-                XtraMessageBox.Show(Resources.MonthlyAttendanceReportFilterRequired1 + Environment.NewLine + Environment.NewLine + Resources
-                    .MonthlyAttendanceReportFilterRequired2, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired1") + Environment.NewLine + Environment.NewLine + main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired2"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             if (string.IsNullOrWhiteSpace(textEditFilePath.Text))
             {
-                XtraMessageBox.Show(Resources.FileInformationRequired, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("FileInformationRequired"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -181,7 +180,7 @@ namespace time.track
 
             sap.ExportCostCenterAllocation(filest, filepo, fileDestination, result);
 
-            XtraMessageBox.Show(Resources.FileSuccessfullyExported, CommonStrings.ApplicationName, MessageBoxButtons.OK);
+            XtraMessageBox.Show(main.GetLanguageMessage("FileSuccessfullyExported"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK);
         }
 
         /// <summary>
@@ -192,14 +191,14 @@ namespace time.track
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(dateEditStart.Text) | string.IsNullOrWhiteSpace(dateEditStop.Text) | string.IsNullOrEmpty(popupContainerEdit1.Text) ||
-                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == Resources.NoSelectedEmployee)
+                !string.IsNullOrEmpty(popupContainerEdit1.Text) && popupContainerEdit1.Text == main.GetLanguageMessage("NoSelectedEmployee"))
             {
-                XtraMessageBox.Show(Resources.MonthlyAttendanceReportFilterRequired1 + Environment.NewLine + Environment.NewLine + Resources
-                    .MonthlyAttendanceReportFilterRequired2, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired1") + Environment.NewLine + Environment.NewLine + main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired2"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            // Rebinds whatever table result currently holds. No query runs in this method.
+            // Only the two dates are passed, as the absences export does.
+            result = sap.GetDataCostCenterAllocation(dateEditStart.DateTime.Date, dateEditStop.DateTime.Date);
             gridControl1.DataSource = result;
         }
 
@@ -208,6 +207,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
+            main.Localize(this);
         }
 
         /// <summary>
@@ -224,26 +224,18 @@ namespace time.track
             // The root node has an empty Type, so type tests never treat it as a department or an
             // employee. Later code reaches it as Nodes.FirstNode.
             var parentForRootNodes = treeList1.AppendNode(
-                new object[] {"-1", "", CommonStrings.CompanyName + ": " + FormPersonalization.Computername, ""}, null);
+                new object[] {"-1", "", Parametro.appParameters.BrandAppName + ": " + Environment.MachineName, ""}, null);
             parentForRootNodes.StateImageIndex = 0;
-            var SqlDepartment = from d in Program.entity.departments
-                orderby d.name
-                select new {d.id, d.name, d.number};
+            // The departments and their employees of the program's database.
+            var SqlDepartment = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
 
-            foreach (var row in SqlDepartment)
+            foreach (DataRow row in SqlDepartment.Rows)
             {
-                var parentForSubRootNodes = treeList1.AppendNode(new object[] {row.id, "Department", row.name, row.number}, parentForRootNodes);
-                // One employee query runs per department. coalesce stops a null name part from
-                // nulling the whole name.
-                var sql = "select employees.id, coalesce(employees.name,'') + ' ' + coalesce(employees.middle_name,'') + ' ' + coalesce(employees.last_name,'') as employee, employees.number from employees where id_department=@id order by employee";
-
-                var cmd = new SqlCommand(sql);
-
-                cmd.Parameters.AddWithValue("@id", row.id);
-
-                var resultEmployee = FrameworkUtils.GetData(cmd);
+                var parentForSubRootNodes = treeList1.AppendNode(new object[] {row["idDepartment"].ToString(), "Department", row["name"], ""}, parentForRootNodes);
+                // One employee query runs per department.
+                var resultEmployee = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(row["idDepartment"].ToString());
                 foreach (DataRow r in resultEmployee.Rows)
-                    treeList1.AppendNode(new object[] {(int) r["id"], "Employee", r["employee"], (string) r["number"]}, parentForSubRootNodes);
+                    treeList1.AppendNode(new object[] {r["idEmployees"].ToString(), "Employee", r["name"], r["number"].ToString()}, parentForSubRootNodes);
             }
 
             treeList1.EndUnboundLoad();
@@ -263,7 +255,7 @@ namespace time.track
             if (selectedDepartments != null)
                 foreach (var iid in selectedDepartments.ToArray())
                 {
-                    var node = FrameworkUtils.FindNodeByFieldValue(treeList1, "Type", "Department", int.Parse(iid.ToString()));
+                    var node = treeList1.FindNodeByFieldValue("Id", iid.ToString());
 
                     if (node != null)
                     {
@@ -276,7 +268,7 @@ namespace time.track
             if (selectedEmployees != null)
                 foreach (var iid in selectedEmployees.ToArray())
                 {
-                    var node = FrameworkUtils.FindNodeByFieldValue(treeList1, "Type", "Employee", int.Parse(iid.ToString()));
+                    var node = treeList1.FindNodeByFieldValue("Id", iid.ToString());
 
                     if (node != null)
                     {
@@ -329,7 +321,7 @@ namespace time.track
                     else if (treeList1.Nodes.FirstNode.Nodes[i].GetValue("Type").ToString() == "Department") count = count + treeList1.Nodes.FirstNode.Nodes[i].Nodes.Count;
                 }
 
-            popupContainerEdit1.Text = count == 0 ? Resources.NoSelectedEmployee : count + " " + Resources.Selected;
+            popupContainerEdit1.Text = count == 0 ? main.GetLanguageMessage("NoSelectedEmployee") : count + " " + main.GetLanguageMessage("Selected");
         }
 
         private void AddNodesToSelectedDepartments(TreeListNode node, bool isChecked)
@@ -445,9 +437,9 @@ namespace time.track
             // Any selection other than at most one department with no employee shows the employee
             // count. Several departments with no employee therefore show a count of 0.
             if (selectedDepartments.Count <= 1 && selectedEmployees.Count <= 0)
-                popupContainerEdit1.Text = Resources.NoSelectedEmployee;
+                popupContainerEdit1.Text = main.GetLanguageMessage("NoSelectedEmployee");
             else
-                popupContainerEdit1.Text = selectedEmployees.Count + " " + Resources.Selected;
+                popupContainerEdit1.Text = selectedEmployees.Count + " " + main.GetLanguageMessage("Selected");
         }
 
         /// <summary>
@@ -468,13 +460,13 @@ namespace time.track
         /// <param name="e"></param>
         private void simpleButtonChooseLocation_Click(object sender, EventArgs e)
         {
-            folderBrowserDialog1.Description = Resources.SelectLocationToDownloadFile;
+            folderBrowserDialog1.Description = main.GetLanguageMessage("SelectLocationToDownloadFile");
             try
             {
                 // The desktop folder is preset as the dialog's starting path only when it has to
                 // be created. Cancelling leaves the path box unchanged, and a swallowed exception
                 // has the same effect.
-                var x = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FormPersonalization.Computername + "年 Reports");
+                var x = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Environment.MachineName + "年 Reports");
 
                 if (!Directory.Exists(x))
                 {

@@ -137,6 +137,59 @@ namespace Program.Tests
             Assert.Equal(new[] { "0000010120264922", "0000010220265025" }, lines.OrderBy(l => l));
         }
 
+        [Fact]
+        public void PelbevoAbsencesExportSendsTheAbsencesToSapAndRefusesAnEmptyAddress()
+        {
+            string sap = Path.Combine(Path.GetTempPath(), "sappelbevo_" + Guid.NewGuid().ToString("N"));
+            int port = ServiceFixture.FreePort();
+            string[] messages = null, expected = null, refreshed = null;
+            System.Diagnostics.Process standIn = ServiceFixture.StandIn("SapWebService/sap_web_service.py", port, sap);
+            try
+            {
+                RunOperation("sappelbevoabsences", 18, (hub, screen) =>
+                {
+                    Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
+                    Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31);
+                    // The two employees checked in the popup tree (each focused, space pressed).
+                    PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                    DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
+                    employees.ShowPopup();
+                    foreach (string name in new[] { "Employee 00000101", "Employee 00000102" })
+                    {
+                        tree.FocusedNode = tree.GetNodeList().Single(n => name.Equals(n["Name"]));
+                        typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+                    }
+                    employees.ClosePopup();
+                    Application.DoEvents();
+                    refreshed = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick());
+                    expected = new[] { hub.MainForm.GetLanguageMessage("FileInformationRequired"), hub.MainForm.GetLanguageMessage("FileSuccessfullyExported") };
+                    messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
+                    Find<TextEdit>(screen, "textEditFilePath").Text = "http://127.0.0.1:" + port + "/sap/bc/srt/rfc/sap/zhr_ws_faltas";
+                    messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+                }, () =>
+                {
+                    DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+                    string sales = db.addDepartment("", "Sales", "", "D1", "");
+                    db.addEmployeeVacations(AddEmployee("00000101", sales), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, "", true, "", out _, true);
+                    db.addEmployeeVacations(AddEmployee("00000102", sales), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
+                });
+            }
+            finally
+            {
+                standIn.Kill();
+                standIn.Dispose();
+            }
+
+            Assert.Empty(refreshed);
+            Assert.Equal(expected, messages);
+            string request = File.ReadAllText(Directory.GetFiles(sap, "*_ZhrWsFaltas.xml").Single());
+            Directory.Delete(sap, true);
+            Assert.Contains("<Pernr>00000101</Pernr>", request);
+            Assert.Contains("<Begda>2026-03-02</Begda>", request);
+            Assert.Contains("<Pernr>00000102</Pernr>", request);
+            Assert.Contains("<Begda>2026-03-09</Begda>", request);
+        }
+
         /// <summary>
         /// The department picked in the screen's popup tree as the user does: the node focused and Enter
         /// pressed (its employees' rows listed under it).

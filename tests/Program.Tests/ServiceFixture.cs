@@ -167,7 +167,7 @@ namespace Program.Tests
             File.WriteAllText(Path.Combine(folder, "AppSettings.txt"), Globals.Encode(string.Join("|", fields), folder));
         }
 
-        private static Process StandIn(string script, int port, string dir)
+        internal static Process StandIn(string script, int port, string dir)
         {
             var process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", script) + "\" --port " + port + " --dir \"" + dir + "\"")
             {

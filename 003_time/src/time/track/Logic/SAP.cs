@@ -3899,6 +3899,31 @@ namespace time.track.logic
         }
 
         /// <summary>
+        /// The absences of every employee between the dates, in the web service's form
+        /// (getAbsencesAOPelbevo), one table.
+        /// </summary>
+        public System.Data.DataTable GetDataAbsences(DateTime startDate, DateTime endDate)
+        {
+            System.Data.DataTable dtResult = null;
+            System.Data.DataTable dtEmployees = _logic.DbMethods.getAllEmployeesDetails("");
+            foreach (System.Data.DataRow employee in dtEmployees.Rows)
+            {
+                System.Data.DataTable dt = getAbsencesAOPelbevo(employee["idEmployees"].ToString(), startDate, endDate);
+                if (dtResult == null) dtResult = dt; else dtResult.Merge(dt);
+            }
+            return dtResult ?? getAbsencesAOPelbevo("", startDate, endDate);
+        }
+
+        /// <summary>
+        /// Sends the absences listed (those of the dates when none were listed) to the SAP web
+        /// service at url.
+        /// </summary>
+        public void ExportAbsences(DateTime startDate, DateTime endDate, string url, System.Data.DataTable dataTable)
+        {
+            ExportToWS(url, "", "", dataTable ?? GetDataAbsences(startDate, endDate));
+        }
+
+        /// <summary>
         /// Same grouping as getAbsencesAO, but with ISO dates and HH:mm:ss times for the web
         /// service; grouped rows use 00:00:00.
         /// </summary>
@@ -4256,6 +4281,31 @@ namespace time.track.logic
             {
                 Log.Error("SAP Pelbevo error: " + ex.Message, ex);
             }
+        }
+
+        /// <summary>
+        /// The cost-centre allocations of every employee between the dates, in the web service's
+        /// form (GetCostCenterAllocationAOPelbevo), one table.
+        /// </summary>
+        public System.Data.DataTable GetDataCostCenterAllocation(DateTime startDate, DateTime endDate)
+        {
+            System.Data.DataTable dtResult = null;
+            System.Data.DataTable dtEmployees = _logic.DbMethods.getAllEmployeesDetails("");
+            foreach (System.Data.DataRow employee in dtEmployees.Rows)
+            {
+                System.Data.DataTable dt = GetCostCenterAllocationAOPelbevo(employee["idEmployees"].ToString(), startDate, endDate);
+                if (dtResult == null) dtResult = dt; else dtResult.Merge(dt);
+            }
+            return dtResult ?? GetCostCenterAllocationAOPelbevo("", startDate, endDate);
+        }
+
+        /// <summary>
+        /// Sends the cost-centre allocations listed (those of the dates when none were listed) to
+        /// the SAP web service at url.
+        /// </summary>
+        public void ExportCostCenterAllocation(DateTime startDate, DateTime endDate, string url, System.Data.DataTable dataTable)
+        {
+            ExportToWSCostCenterAllocation(url, "", "", dataTable ?? GetDataCostCenterAllocation(startDate, endDate));
         }
 
         /// <summary>
