@@ -140,17 +140,59 @@ namespace Program.Tests
         [Fact]
         public void PelbevoAbsencesExportSendsTheAbsencesToSapAndRefusesAnEmptyAddress()
         {
+            string request = SendToSap("sappelbevoabsences", 18, "ZhrWsFaltas", db =>
+            {
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                db.addEmployeeVacations(AddEmployee("00000101", sales), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, "", true, "", out _, true);
+                db.addEmployeeVacations(AddEmployee("00000102", sales), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
+            });
+
+            Assert.Contains("<Pernr>00000101</Pernr>", request);
+            Assert.Contains("<Begda>2026-03-02</Begda>", request);
+            Assert.Contains("<Pernr>00000102</Pernr>", request);
+            Assert.Contains("<Begda>2026-03-09</Begda>", request);
+        }
+
+        [Fact]
+        public void PelbevoCostCenterAllocationExportSendsTheEmployeesCostCentersToSap()
+        {
+            string request = SendToSap("sappelbevocostcenter", 19, "ZhrWsAfetacaocustos", db =>
+            {
+                string sales = db.addDepartment("", "Sales", "", "D1", "");
+                foreach (var employee in new[] { ("00000101", "701"), ("00000102", "702") })
+                {
+                    string costCenter = db.AddCentrosCusto("0", "Centre " + employee.Item2, "", employee.Item2);
+                    LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", int.Parse(employee.Item1)), ("name", "Employee " + employee.Item1), ("enable", true), ("insert", true),
+                        ("PrimaveraCode", employee.Item1), ("idDepartment", sales), ("companyNumber", "C1"), ("idCostCenter", costCenter), ("fixedCostCenter", true));
+                }
+                // The lookup tables read again after the cost centres were made, as the cost centres' screen
+                // does, for the administrator of a new install.
+                Parametro.appLogic.Logic.Parameters.AllAuxTab = db.getAllAuxTables(false, true, "4a4ba34f-3395-4544-843c-db227dd9c1fb", false);
+            });
+
+            Assert.Contains("<Kst01>701</Kst01>", request);
+            Assert.Contains("<Kst01>702</Kst01>", request);
+            Assert.Contains("<Begda>2026-03-01</Begda>", request);
+        }
+
+        /// <summary>
+        /// A Pelbevo export as the user works it, against the SAP web service stand-in on a free port:
+        /// the dates of March, the two employees checked in the popup tree (each focused, space pressed),
+        /// the list refreshed, Export refused without the service's address and then sent to it. Gives
+        /// back the request the stand-in recorded for the operation.
+        /// </summary>
+        private string SendToSap(string database, int operation, string soapOperation, Action<DataLayer.DataLayer> setup)
+        {
             string sap = Path.Combine(Path.GetTempPath(), "sappelbevo_" + Guid.NewGuid().ToString("N"));
             int port = ServiceFixture.FreePort();
             string[] messages = null, expected = null, refreshed = null;
             System.Diagnostics.Process standIn = ServiceFixture.StandIn("SapWebService/sap_web_service.py", port, sap);
             try
             {
-                RunOperation("sappelbevoabsences", 18, (hub, screen) =>
+                RunOperation(database, operation, (hub, screen) =>
                 {
                     Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
                     Find<DateEdit>(screen, "dateEditStop").DateTime = new DateTime(2026, 3, 31);
-                    // The two employees checked in the popup tree (each focused, space pressed).
                     PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
                     DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
                     employees.ShowPopup();
@@ -164,15 +206,9 @@ namespace Program.Tests
                     refreshed = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick());
                     expected = new[] { hub.MainForm.GetLanguageMessage("FileInformationRequired"), hub.MainForm.GetLanguageMessage("FileSuccessfullyExported") };
                     messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
-                    Find<TextEdit>(screen, "textEditFilePath").Text = "http://127.0.0.1:" + port + "/sap/bc/srt/rfc/sap/zhr_ws_faltas";
+                    Find<TextEdit>(screen, "textEditFilePath").Text = "http://127.0.0.1:" + port + "/sap/bc/srt/rfc/sap/" + soapOperation.ToLowerInvariant();
                     messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
-                }, () =>
-                {
-                    DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
-                    string sales = db.addDepartment("", "Sales", "", "D1", "");
-                    db.addEmployeeVacations(AddEmployee("00000101", sales), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, "", true, "", out _, true);
-                    db.addEmployeeVacations(AddEmployee("00000102", sales), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
-                });
+                }, () => setup(Parametro.appLogic.Logic.DbMethods));
             }
             finally
             {
@@ -182,12 +218,9 @@ namespace Program.Tests
 
             Assert.Empty(refreshed);
             Assert.Equal(expected, messages);
-            string request = File.ReadAllText(Directory.GetFiles(sap, "*_ZhrWsFaltas.xml").Single());
+            string request = File.ReadAllText(Directory.GetFiles(sap, "*_" + soapOperation + ".xml").Single());
             Directory.Delete(sap, true);
-            Assert.Contains("<Pernr>00000101</Pernr>", request);
-            Assert.Contains("<Begda>2026-03-02</Begda>", request);
-            Assert.Contains("<Pernr>00000102</Pernr>", request);
-            Assert.Contains("<Begda>2026-03-09</Begda>", request);
+            return request;
         }
 
         /// <summary>
