@@ -406,6 +406,37 @@ namespace time.track.logic
         }
 
         /// <summary>
+        /// Writes an export's rows (type: a ConstSAP value) to a new file in the folder path, named
+        /// after the export and the moment, through the export's generateFile method. Gives back the
+        /// lines written, -1 when the folder does not exist and -2 when there is no row to write.
+        /// </summary>
+        public int createFile(System.Data.DataTable dtData, string path, string type)
+        {
+            if (!Directory.Exists(path))
+            {
+                return -1;
+            }
+            if (dtData == null || dtData.Rows.Count == 0)
+            {
+                return -2;
+            }
+            string fileName = Path.Combine(path, "SAP" + type + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt");
+            switch (type)
+            {
+                case ConstSAP.ABSENCES:
+                    generateFileAbsences(fileName, dtData);
+                    break;
+                case ConstSAP.CHANGE_PLAN:
+                    generateFileChangeSchedule(fileName, dtData);
+                    break;
+                case ConstSAP.CHANGE_SCALES:
+                    generateFileChangeScale(fileName, dtData);
+                    break;
+            }
+            return dtData.Rows.Count;
+        }
+
+        /// <summary>
         /// Returns the employee record(s) for generateFileIDs.
         /// </summary>
         public System.Data.DataTable getIDs(string idEmployee)
@@ -3868,6 +3899,31 @@ namespace time.track.logic
         }
 
         /// <summary>
+        /// The absences of every employee between the dates, in the web service's form
+        /// (getAbsencesAOPelbevo), one table.
+        /// </summary>
+        public System.Data.DataTable GetDataAbsences(DateTime startDate, DateTime endDate)
+        {
+            System.Data.DataTable dtResult = null;
+            System.Data.DataTable dtEmployees = _logic.DbMethods.getAllEmployeesDetails("");
+            foreach (System.Data.DataRow employee in dtEmployees.Rows)
+            {
+                System.Data.DataTable dt = getAbsencesAOPelbevo(employee["idEmployees"].ToString(), startDate, endDate);
+                if (dtResult == null) dtResult = dt; else dtResult.Merge(dt);
+            }
+            return dtResult ?? getAbsencesAOPelbevo("", startDate, endDate);
+        }
+
+        /// <summary>
+        /// Sends the absences listed (those of the dates when none were listed) to the SAP web
+        /// service at url.
+        /// </summary>
+        public void ExportAbsences(DateTime startDate, DateTime endDate, string url, System.Data.DataTable dataTable)
+        {
+            ExportToWS(url, "", "", dataTable ?? GetDataAbsences(startDate, endDate));
+        }
+
+        /// <summary>
         /// Same grouping as getAbsencesAO, but with ISO dates and HH:mm:ss times for the web
         /// service; grouped rows use 00:00:00.
         /// </summary>
@@ -4225,6 +4281,31 @@ namespace time.track.logic
             {
                 Log.Error("SAP Pelbevo error: " + ex.Message, ex);
             }
+        }
+
+        /// <summary>
+        /// The cost-centre allocations of every employee between the dates, in the web service's
+        /// form (GetCostCenterAllocationAOPelbevo), one table.
+        /// </summary>
+        public System.Data.DataTable GetDataCostCenterAllocation(DateTime startDate, DateTime endDate)
+        {
+            System.Data.DataTable dtResult = null;
+            System.Data.DataTable dtEmployees = _logic.DbMethods.getAllEmployeesDetails("");
+            foreach (System.Data.DataRow employee in dtEmployees.Rows)
+            {
+                System.Data.DataTable dt = GetCostCenterAllocationAOPelbevo(employee["idEmployees"].ToString(), startDate, endDate);
+                if (dtResult == null) dtResult = dt; else dtResult.Merge(dt);
+            }
+            return dtResult ?? GetCostCenterAllocationAOPelbevo("", startDate, endDate);
+        }
+
+        /// <summary>
+        /// Sends the cost-centre allocations listed (those of the dates when none were listed) to
+        /// the SAP web service at url.
+        /// </summary>
+        public void ExportCostCenterAllocation(DateTime startDate, DateTime endDate, string url, System.Data.DataTable dataTable)
+        {
+            ExportToWSCostCenterAllocation(url, "", "", dataTable ?? GetDataCostCenterAllocation(startDate, endDate));
         }
 
         /// <summary>
