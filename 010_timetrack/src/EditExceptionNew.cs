@@ -43,7 +43,7 @@ namespace time.track
             this.InitializeLanguageResource();
             // The tree is bound only when employees holds rows. With an empty list the tree stays
             // unbound and multi-select stays off.
-            Employee.LoadAllEmployees();
+            employees = Employee.LoadAllEmployees();
             if (employees.Count != 0)
             {
                 this.treeList1.DataSource = employees;
@@ -367,7 +367,13 @@ namespace time.track
         private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
             // Closes the host form if there is one. If the panel is not hosted yet, nothing
-            // happens.
+            // happens. In a page of FormMain (whose form is the main window) the page closes.
+            if (main != null && Parent is DevExpress.XtraTab.XtraTabPage)
+            {
+                EditExceptionNew_FormClosed(this, new ClosedEventArgs(PopupCloseMode.Normal));
+                main.removeXtraUserControl(this);
+                return;
+            }
             FindForm()?.Close();
         }
 
@@ -388,5 +394,236 @@ namespace time.track
         private readonly ArrayList selectedEmployeesID = new ArrayList();
 
         private bool first = true;
+
+        /// <summary>
+        /// The tree's departments (flag 1) and employees (flag 0), the employees first.
+        /// </summary>
+        private List<Employee> employees = new List<Employee>();
+
+        /// <summary>
+        /// The day and the employee whose exceptions the panel shows, and whether a save treated
+        /// some of them.
+        /// </summary>
+        private DateTime currentdate = DateTime.Today;
+
+        private string employeeIDExceptions = "";
+
+        private bool saved;
+
+        private readonly List<RowID> objectMoviment = new List<RowID>();
+
+        private readonly List<int> exceptionsOnMoviment = new List<int>();
+
+        private readonly List<ExceptionTypeLight> exceptionTypes = DBExceptionLightCommand.GetExceptionTypes();
+
+        private readonly System.Resources.ResourceManager langResx = Language.rm;
+
+        private readonly string st1 = Language.rm.GetString("Department", Language.ci);
+
+        private readonly string st2 = Language.rm.GetString("Departments", Language.ci);
+
+        private string stat = "";
+
+        /// <summary>
+        /// Whether the access movements are shown with the time movements (the user's choice of the
+        /// check box; off at the start).
+        /// </summary>
+        private readonly bool checkAccessMoviment = false;
+
+        private Logic logic
+        {
+            get { return Parametro.appLogic.Logic; }
+        }
+
+        /// <summary>
+        /// The employee's data of the day (number, department, worked and extra hours of the work
+        /// resume) and the movements suggested for his exceptions of the period.
+        /// </summary>
+        private void setData(string idEmployee, DateTime day)
+        {
+            employeeIDExceptions = idEmployee;
+            currentdate = day.Date;
+            DataTable employee = logic.DbMethods.getEmployee(idEmployee);
+            if (employee != null && employee.Rows.Count > 0)
+            {
+                textEditEmployeeNumber.Text = employee.Rows[0]["number"].ToString();
+                lookUpEditDepartment.Properties.DataSource = logic.DbMethods.getAllDepartments();
+                lookUpEditDepartment.EditValue = employee.Rows[0]["idDepartment"].ToString();
+            }
+            timeEditWorkHours.EditValue = null;
+            timeEditExtraHours.EditValue = null;
+            DataTable days = logic.DbMethods.GetWorkResume(currentdate, currentdate, idEmployee);
+            if (days != null && days.Rows.Count > 0)
+            {
+                if (days.Columns.Contains("efectiveWorkHours") && days.Rows[0]["efectiveWorkHours"] != DBNull.Value) timeEditWorkHours.EditValue = Convert.ToDateTime(days.Rows[0]["efectiveWorkHours"]);
+                if (days.Columns.Contains("extraHours") && days.Rows[0]["extraHours"] != DBNull.Value) timeEditExtraHours.EditValue = Convert.ToDateTime(days.Rows[0]["extraHours"]);
+            }
+            sugMoviments = new DataTable();
+            sugMoviments.Columns.Add("ID", typeof(int));
+            sugMoviments.Columns.Add("Time", typeof(DateTime));
+            sugMoviments.Columns.Add("Type", typeof(string));
+            sugMoviments.Columns.Add("TypeId", typeof(string));
+            DataTable stored = logic.DbMethods.GetEmployeeExceptionFromDateInterval(idEmployee, day, dateEditEndDate.DateTime);
+            if (stored != null)
+            {
+                foreach (DataRow exception in stored.Rows)
+                {
+                    DataTable suggested = logic.DbMethods.GetExceptionSuggestedMovs(exception["idException"].ToString());
+                    if (suggested == null) continue;
+                    foreach (DataRow row in suggested.Rows) sugMoviments.Rows.Add(sugMoviments.Rows.Count + 1, Convert.ToDateTime(row["date"]), row["nameMovimentsType"].ToString(), row["movimentType"].ToString());
+                }
+            }
+            gridControlSuggestedMovs.DataSource = sugMoviments;
+            removedMovs.Clear();
+        }
+
+        /// <summary>
+        /// The save button on (once the employee's data is loaded) or off (nothing to save).
+        /// </summary>
+        private void SetSaveButtom(bool enabled)
+        {
+            simpleButtonSave.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// Checks or unchecks a node and all the nodes under it.
+        /// </summary>
+        private void ChangeNodeNoUpdate(TreeListNode node, bool check)
+        {
+            node.CheckState = check ? CheckState.Checked : CheckState.Unchecked;
+            foreach (TreeListNode child in node.Nodes) this.ChangeNodeNoUpdate(child, check);
+        }
+
+        /// <summary>
+        /// Keeps the departments checked and their employees (ids and names).
+        /// </summary>
+        private void SelectedEmployeesCollection(List<string> departments)
+        {
+            selectedDepartmentsName.Clear();
+            selectedEmployeesID.Clear();
+            selectedEmployeesName.Clear();
+            foreach (Employee department in employees.Where(x => x.flag == 1 && departments.Contains(x.id)))
+            {
+                selectedDepartmentsName.Add(department.name);
+                foreach (Employee employee in employees.Where(x => x.flag == 0 && x.parentId == department.id))
+                {
+                    selectedEmployeesID.Add(employee.id);
+                    selectedEmployeesName.Add(employee.name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Before another employee is shown: the changes not saved are saved (Yes), dropped (No) or
+        /// the employee stays (Cancel).
+        /// </summary>
+        private bool checkExceptionSave()
+        {
+            bool changed = removedMovs.Count > 0 || (exceptions != null && exceptions.GetChanges() != null) || (moviments != null && moviments.Select("idMoviments = ''").Length > 0);
+            if (!changed || employeeIDExceptions == "") return true;
+            DialogResult answer = XtraMessageBox.Show(langResx.GetString("STR_SAVE_CHANGES", Language.ci) ?? "Save the changes?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (answer == DialogResult.Cancel) return false;
+            if (answer == DialogResult.Yes) simpleButtonSave_Click(this, EventArgs.Empty);
+            return true;
+        }
+
+        /// <summary>
+        /// The employee of the node focused: his data, exceptions and movements of the period.
+        /// </summary>
+        private void loadSavedData(object sender, FocusedNodeChangedEventArgs e)
+        {
+            if (e.Node == null || Convert.ToString(e.Node.GetValue("type")) != "e") return;
+            string idEmployee = Convert.ToString(e.Node.GetValue("id"));
+            this.setData(idEmployee, this.dateEditBeginDate.DateTime);
+            this.LoadExceptions(idEmployee, this.dateEditBeginDate.DateTime);
+        }
+
+        /// <summary>
+        /// Space on a node: checked or unchecked with the nodes under it, as a click on its check.
+        /// </summary>
+        private void updateAfterKeyDown(TreeList treeList)
+        {
+            if (treeList.FocusedNode == null) return;
+            treeList.BeginUpdate();
+            this.ChangeNodeNoUpdate(treeList.FocusedNode, treeList.FocusedNode.CheckState != CheckState.Checked);
+            popupContainerEdit1.Text = treeList.GetRootString(this.employees.Where(x => x.flag == 1).ToArray(), st1, st2);
+            this.SelectedEmployeesCollection(treeList.GetRootList(this.employees.Where(x => x.flag == 1).ToArray()));
+            treeList.EndUpdate();
+        }
+
+        /// <summary>
+        /// Treats the employee's exceptions changed (their type, time, comments, ignored; "no
+        /// exception" keeps the stored type): written back as treated. The movements removed are
+        /// ignored, those added (with their time) stored as manual movements, as the treatment of
+        /// processed days stores them. The grids are read again.
+        /// </summary>
+        private void simpleButtonSave_Click(object sender, EventArgs e)
+        {
+            if (employeeIDExceptions == "" || exceptions == null) return;
+            gridViewExceptions.CloseEditor();
+            gridViewMoviments.CloseEditor();
+            if (logic.DbMethods.CheckIfDayIsLocked(employeeIDExceptions, currentdate))
+            {
+                XtraMessageBox.Show(FormMain.Instance.GetLanguageMessage("ValidatedDayItIsNotPossibleToMakeChanges"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            foreach (DataRow row in exceptions.Rows)
+            {
+                if (row.RowState != DataRowState.Modified) continue;
+                ExceptionTypeLight type = exceptionTypes.Find(t => t.id == Convert.ToInt32(row["ExceptionType"]));
+                string idMoviment = row["idMoviment"].ToString();
+                if (moviments != null && Convert.ToInt32(row["IDMoviment"]) > 0)
+                {
+                    DataRow[] moviment = moviments.Select("ID = " + Convert.ToInt32(row["IDMoviment"]));
+                    if (moviment.Length > 0) idMoviment = moviment[0]["idMoviments"].ToString();
+                }
+                DBExceptionLightCommand.UpdateException(row["idException"].ToString(), Convert.ToDateTime(row["Time"]), idMoviment, type != null ? type.key : row["exceptionTypeKey"].ToString(),
+                    Convert.ToInt32(row["Priority"]), row["Comments"].ToString(), true, row["Ignored"] != DBNull.Value && Convert.ToBoolean(row["Ignored"]));
+            }
+            foreach (string idMoviment in removedMovs) logic.DbMethods.setMovimentIgnored(idMoviment, true);
+            string idUser = logic.Parameters.UserAutentication != null ? logic.Parameters.UserAutentication.IdUser : "";
+            if (moviments != null)
+            {
+                foreach (DataRow row in moviments.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted || row["idMoviments"].ToString() != "" || row["Time"] == DBNull.Value) continue;
+                    DateTime date = Convert.ToDateTime(row["Date"]).Date.Add(Convert.ToDateTime(row["Time"]).TimeOfDay);
+                    if (logic.Core.IsDuplicatedMoviment(date, employeeIDExceptions, false)) continue;
+                    logic.DbMethods.addMoviment(date, employeeIDExceptions, manualMovementType, manualDevice, "", idUser, "", "0", "", "", true, true, false, true, 0, false, "");
+                }
+            }
+            saved = true;
+            this.setData(employeeIDExceptions, this.dateEditBeginDate.DateTime);
+            this.LoadExceptions(employeeIDExceptions, this.dateEditBeginDate.DateTime);
+        }
+
+        /// <summary>
+        /// A new movement of the day, its time to be written in the grid.
+        /// </summary>
+        private void simpleButtonAddMoviment_Click(object sender, EventArgs e)
+        {
+            if (moviments == null) return;
+            int id = moviments.Rows.Count == 0 ? 1 : moviments.AsEnumerable().Max(r => r.Field<int>("ID")) + 1;
+            moviments.Rows.Add(id, currentdate, DBNull.Value, "", "", "", false, "");
+            gridViewMoviments.FocusedRowHandle = gridViewMoviments.RowCount - 1;
+        }
+
+        /// <summary>
+        /// The movement focused leaves the list; a stored one is ignored on Save.
+        /// </summary>
+        private void simpleButtonDelMoviment_Click(object sender, EventArgs e)
+        {
+            DataRow row = gridViewMoviments.GetDataRow(gridViewMoviments.FocusedRowHandle);
+            if (row == null) return;
+            if (row["idMoviments"].ToString() != "") removedMovs.Add(row["idMoviments"].ToString());
+            moviments.Rows.Remove(row);
+        }
+
+        /// <summary>
+        /// The movement type and the device the movements added here are stored with (the manual
+        /// ones of the treatment of processed days).
+        /// </summary>
+        private const string manualMovementType = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
+        private const string manualDevice = "1b427d1e-48e0-43b4-b960-30020af78eaa";
     }
 }

@@ -1,15 +1,45 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using time.track.logic;
 
 namespace time.track
 {
     /// <summary>
-    /// An employee's absences as the treatment panels remove them, through the program's logic.
+    /// An employee's absences as the treatment panels remove them, through the program's logic;
+    /// a node of the exceptions panel's tree of departments (flag 1) and employees (flag 0).
     /// </summary>
     public class Employee
     {
         private readonly Logic logic = FormMain.Instance.logicLayer;
+
+        public string id { get; set; }
+        public string parentId { get; set; }
+        public string name { get; set; }
+        public string number { get; set; }
+        public string type { get; set; }
+        public int flag { get; set; }
+
+        /// <summary>
+        /// The employees the user logged in sees (first, by name) and their departments (after
+        /// them, each the parent of its employees).
+        /// </summary>
+        public static List<Employee> LoadAllEmployees()
+        {
+            List<Employee> employees = new List<Employee>();
+            List<Employee> departments = new List<Employee>();
+            foreach (DataRow row in FormMain.Instance.getEmployees().Rows)
+            {
+                string idDepartment = row["idDepartment"].ToString();
+                if (idDepartment != "" && !departments.Exists(d => d.id == idDepartment))
+                {
+                    departments.Add(new Employee { id = idDepartment, name = row["departmentName"].ToString(), number = "", type = "d", flag = 1 });
+                }
+                employees.Add(new Employee { id = row["idEmployees"].ToString(), parentId = idDepartment == "" ? null : idDepartment, name = row["name"].ToString(), number = row["number"].ToString(), type = "e", flag = 0 });
+            }
+            employees.AddRange(departments);
+            return employees;
+        }
 
         /// <summary>
         /// Removes the absence whose id is given (its employee's link and the absence itself);

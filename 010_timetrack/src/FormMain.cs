@@ -42,6 +42,7 @@ namespace time.track
             { ListMenus.PackageHoursConfigurations, "ShowEmployeeWorkResumeHoursBalanceConfigurations" },
             { ListMenus.ShowEmployeeWorkResumeExtraHoursDetails, "ShowEmployeeWorkResumeExtraHoursDetails" },
             { ListMenus.EmployeesTreatment, "EmployeesTreatment" },
+            { ListMenus.ExceptionsTreatment, "EditExceptionNew" },
             { ListMenus.PackageHoursReportDayResume, "RepEmplDayResumeMovsWithPackageHours" },
             { ListMenus.PackageHoursReportTotalsPeriod, "ReportPackageHoursTotalsPeriod" },
             { ListMenus.PackageHoursReportDetailsPeriod, "ReportPackageHoursDetailsPeriod" },

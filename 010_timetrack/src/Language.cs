@@ -6,9 +6,31 @@ namespace time.track
     /// <summary>
     /// The texts the task reports read by name: the program's resource of the name (its first
     /// letter capital) in FormMain's culture, or the report's own text when the resources have none.
+    /// The exceptions panel reads its texts through the resource manager (rm) in that culture (ci).
     /// </summary>
-    public static class Language
+    public sealed class Language
     {
+        private static readonly Language instance = new Language();
+
+        public static Language Instance
+        {
+            get { return instance; }
+        }
+
+        private Language()
+        {
+        }
+
+        public static System.Resources.ResourceManager rm
+        {
+            get { return FormMain.Instance != null ? FormMain.Instance.resourceManager : Resx.ResourceManager; }
+        }
+
+        public static CultureInfo ci
+        {
+            get { return FormMain.Instance != null ? FormMain.Instance.culture : Resx.Culture; }
+        }
+
         private static string Text(string key, string own)
         {
             CultureInfo culture = FormMain.Instance != null ? FormMain.Instance.culture : Resx.Culture;

@@ -23,7 +23,7 @@ namespace Program.Tests
     /// FormMain's menu, begun behind the licence gate as FormMainTests begins FormMain.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficeTreatmentTests
+    public partial class BackOfficeTreatmentTests
     {
         private readonly SqlServerFixture _sql;
 
