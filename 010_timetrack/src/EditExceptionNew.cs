@@ -598,6 +598,16 @@ namespace time.track
         }
 
         /// <summary>
+        /// The exceptions of one employee's day (the detail of a day of the work resume).
+        /// </summary>
+        protected void ShowEmployeeDay(string idEmployee, DateTime day)
+        {
+            this.dateEditBeginDate.DateTime = day.Date;
+            this.dateEditEndDate.DateTime = day.Date.AddDays(1).AddSeconds(-1);
+            this.treeList1.FocusedNode = this.treeList1.FindNodeByKeyID(idEmployee);
+        }
+
+        /// <summary>
         /// A new movement of the day, its time to be written in the grid.
         /// </summary>
         private void simpleButtonAddMoviment_Click(object sender, EventArgs e)

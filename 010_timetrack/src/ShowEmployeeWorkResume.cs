@@ -113,7 +113,7 @@ namespace time.track
             InitializeComponent();
             gridControl1.DoubleClick += gridControl1_DoubleClick;
             
-            init_Background2();
+            ActivateBackground2();
             cycleCount = 1;
             calculatingData = false;
         }
@@ -178,6 +178,7 @@ namespace time.track
             main = fm;
             if (main == null) return;
             InitializeLanguageResource();
+            ActivateTreeList();
             Size = new System.Drawing.Size(Size.Width, main.Height - 125);
         }
 
@@ -470,8 +471,8 @@ namespace time.track
             DateTime dateStart;
             DateTime dateStop;
             MessageBoxButtons buttonsOption = System.Windows.Forms.MessageBoxButtons.YesNo;
-            DialogResult dialogResult = DevExpress.XtraEditors.XtraMessageBox.Show(Resources.Language.resxFormMain.GetString("strDoYouWantIRecalculateAllData"),
-                        Resources.Language.resxFormMain.GetString("strMessage"), buttonsOption, MessageBoxIcon.Question);
+            DialogResult dialogResult = DevExpress.XtraEditors.XtraMessageBox.Show(main.resourceManager.GetString("strDoYouWantIRecalculateAllData"),
+                        main.resourceManager.GetString("strMessage"), buttonsOption, MessageBoxIcon.Question);
 
             if (dialogResult == System.Windows.Forms.DialogResult.Yes)
             {
@@ -506,6 +507,34 @@ namespace time.track
                             popupContainerEdit1.EditValue.ToString() : "Todos os departamentos", main.popUpEmployeeList.popupContainerEdit1.Text.ToString(), dateStart, dateStop);
                     }
             }
+        }
+
+        /// <summary>
+        /// Calculates again the employees checked in the tree (all of them when none is) over the
+        /// period and shows their days; the caption tells the departments and employees chosen.
+        /// </summary>
+        private void doAction(string departments, string employees, DateTime dateStart, DateTime dateStop)
+        {
+            List<string> ids = new List<string>();
+            List<TreeListNode> nodes = new List<TreeListNode>();
+            foreach (TreeListNode node in treeList1.GetNodeList())
+            {
+                if (Convert.ToString(node.GetValue("etype")) == "e") nodes.Add(node);
+            }
+            if (nodes.Exists(n => n.Checked)) nodes = nodes.FindAll(n => n.Checked);
+            foreach (TreeListNode node in nodes)
+            {
+                CalculateTimeAndAssiduity(node, dateStart, dateStop);
+                if (main.currentEmployee.iid != "") ids.Add(main.currentEmployee.idEmployees);
+            }
+            groupControl1.Text = departments + " - " + employees;
+            result = main.database.GetWorkResume(dateStart.Date, dateStop.Date, "", string.Join(",", ids));
+            // A day never closed holds no closed state: it is shown open.
+            foreach (DataRow row in result.Rows)
+            {
+                if (row["closedState"] == DBNull.Value) row["closedState"] = false;
+            }
+            gridControl1.DataSource = result;
         }
 
         #endregion
@@ -758,24 +787,60 @@ namespace time.track
             // grid columns
             // 
             this.gridColumn1.Name = "gridColumn1";
+            this.gridColumn1.FieldName = "number";
+            this.gridColumn1.Visible = true;
             this.gridColumnDate.ColumnEdit = this.repositoryItemDateEdit1;
             this.gridColumnDate.Name = "gridColumnDate";
+            this.gridColumnDate.FieldName = "date";
+            this.gridColumnDate.Visible = true;
             this.gridColumnEmplName.Name = "gridColumnEmplName";
+            this.gridColumnEmplName.FieldName = "emplName";
+            this.gridColumnEmplName.Visible = true;
             this.gridColumnIsOnVacancies.Name = "gridColumnIsOnVacancies";
+            this.gridColumnIsOnVacancies.FieldName = "onVacancies";
+            this.gridColumnIsOnVacancies.Visible = true;
             this.gridColumnIsOnAbsences.Name = "gridColumnIsOnAbsences";
+            this.gridColumnIsOnAbsences.FieldName = "onAbsences";
+            this.gridColumnIsOnAbsences.Visible = true;
             this.gridColumnCangedSchedule.Name = "gridColumnCangedSchedule";
+            this.gridColumnCangedSchedule.FieldName = "changedSchedule";
+            this.gridColumnCangedSchedule.Visible = true;
             this.gridColumnIsento.Name = "gridColumnIsento";
+            this.gridColumnIsento.FieldName = "isento";
+            this.gridColumnIsento.Visible = true;
             this.gridColumnMinWorkHours.Name = "gridColumnMinWorkHours";
+            this.gridColumnMinWorkHours.FieldName = "minWorkHours";
+            this.gridColumnMinWorkHours.Visible = true;
             this.gridColumnEfectiveWorkHours.Name = "gridColumnEfectiveWorkHours";
+            this.gridColumnEfectiveWorkHours.FieldName = "efectiveWorkHours";
+            this.gridColumnEfectiveWorkHours.Visible = true;
             this.gridColumnExtraHours.Name = "gridColumnExtraHours";
+            this.gridColumnExtraHours.FieldName = "extraHours";
+            this.gridColumnExtraHours.Visible = true;
             this.gridColumnLate.Name = "gridColumnLate";
+            this.gridColumnLate.FieldName = "late";
+            this.gridColumnLate.Visible = true;
             this.gridColumnLateTime.Name = "gridColumnLateTime";
+            this.gridColumnLateTime.FieldName = "lateTime";
+            this.gridColumnLateTime.Visible = true;
             this.gridColumnFault.Name = "gridColumnFault";
+            this.gridColumnFault.FieldName = "fault";
+            this.gridColumnFault.Visible = true;
             this.gridColumnHasExceptions.Name = "gridColumnHasExceptions";
+            this.gridColumnHasExceptions.FieldName = "existExceptions";
+            this.gridColumnHasExceptions.Visible = true;
             this.gridColumnExpectedBreakTime.Name = "gridColumnExpectedBreakTime";
+            this.gridColumnExpectedBreakTime.FieldName = "expectedBreakHours";
+            this.gridColumnExpectedBreakTime.Visible = true;
             this.gridColumnBreakTime.Name = "gridColumnBreakTime";
+            this.gridColumnBreakTime.FieldName = "breakHours";
+            this.gridColumnBreakTime.Visible = true;
             this.gridColumn2.Name = "gridColumn2";
+            this.gridColumn2.FieldName = "scheduleName";
+            this.gridColumn2.Visible = true;
             this.gridColumnClosed.Name = "gridColumnClosed";
+            this.gridColumnClosed.FieldName = "closedState";
+            this.gridColumnClosed.Visible = true;
             // 
             // repositoryItemDateEdit1
             // 
