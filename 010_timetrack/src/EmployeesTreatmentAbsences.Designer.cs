@@ -28,7 +28,7 @@ namespace time.track
         /// <summary>
         /// The employee's absences in the period, under the names of the grid's columns.
         /// </summary>
-        private void LoadData()
+        internal void LoadData()
         {
             this.dtAbsences = new DataTable();
             foreach (string column in new[] { "gridColumnID", "gridColumnStartDate", "gridColumnEndDate", "gridColumnReason", "gridColumnAbsences", "gridColumnFuncNumber", "gridColumnFuncName", "gridColumnFuncId", "gridColumnComments", "gridColumnHours", "gridColumnMinutes", "gridColumnIdReasons" })
@@ -46,6 +46,16 @@ namespace time.track
                 }
             }
             this.gridControlAbsences.DataSource = this.dtAbsences;
+        }
+
+        /// <summary>
+        /// The absence dialog, to add an absence to the employees it chooses.
+        /// </summary>
+        private void simpleButtonAdd_Click(object sender, EventArgs e)
+        {
+            OutsPopUpData popUp = new OutsPopUpData(OutsPopUpData.OperationType.ADD_ABSENCE, this.main);
+            popUp.setCallerForm(this, null);
+            popUp.StartFormAction(OutsPopUpData.OperationType.ADD_ABSENCE);
         }
 
         private void simpleButtonDel_Click(object sender, EventArgs e)
@@ -169,10 +179,10 @@ namespace time.track
             this.gridView1.OptionsSelection.MultiSelect = true;
             this.gridView1.OptionsBehavior.Editable = false;
 
-            // Adding and changing an absence is the absence dialog's (OutsPopUpData), out of the
-            // program: those two buttons stay hidden.
+            // Adding an absence is the absence dialog's (OutsPopUpData); changing one stays
+            // hidden.
             this.simpleButtonAdd.Name = "simpleButtonAdd";
-            this.simpleButtonAdd.Visible = false;
+            this.simpleButtonAdd.Click += new EventHandler(this.simpleButtonAdd_Click);
             this.simpleButtonChange.Name = "simpleButtonChange";
             this.simpleButtonChange.Visible = false;
             this.simpleButtonDel.Name = "simpleButtonDel";
@@ -194,7 +204,6 @@ namespace time.track
                 items[i].Name = "layoutControlItemAbsences" + i;
                 items[i].TextVisible = false;
             }
-            this.layoutControlItem11.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             this.layoutControlItem5.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutControlGroup1.Name = "layoutControlGroup1";

@@ -48,7 +48,7 @@ namespace time.track
             stopWork = end;
         }
 
-        private void LoadData()
+        internal void LoadData()
         {
             LoadVacations();
         }
@@ -96,7 +96,15 @@ namespace time.track
             gridControlVacations.DataSource = dtVacations;
         }
 
-        private void AddClick(object sender, EventArgs e) { }
+        /// <summary>
+        /// The vacation dialog, to add a vacation to the employees it chooses.
+        /// </summary>
+        private void AddClick(object sender, EventArgs e)
+        {
+            OutsPopUpData popUp = new OutsPopUpData(OutsPopUpData.OperationType.ADD_VACATION, main);
+            popUp.setCallerForm(this, null);
+            popUp.StartFormAction(OutsPopUpData.OperationType.ADD_VACATION);
+        }
 
         private void ChangeClick(object sender, EventArgs e) { }
 
@@ -195,10 +203,10 @@ namespace time.track
             this.gridView1.OptionsSelection.MultiSelect = true;
             this.gridView1.OptionsBehavior.Editable = false;
 
-            // Adding and changing a vacation is the vacation dialog's (OutsPopUpData), out of the
-            // program: those two buttons stay hidden.
+            // Adding a vacation is the vacation dialog's (OutsPopUpData); changing one stays
+            // hidden.
             this.simpleButtonAdd.Name = "simpleButtonAdd";
-            this.simpleButtonAdd.Visible = false;
+            this.simpleButtonAdd.Click += new EventHandler(this.AddClick);
             this.simpleButtonChange.Name = "simpleButtonChange";
             this.simpleButtonChange.Visible = false;
             this.simpleButtonDel.Name = "simpleButtonDel";
@@ -218,7 +226,6 @@ namespace time.track
                 items[i].Name = "layoutControlItemVacations" + i;
                 items[i].TextVisible = false;
             }
-            this.layoutControlItem11.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             this.layoutControlItem5.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutControlGroup1.Name = "layoutControlGroup1";

@@ -20,6 +20,13 @@ namespace time.track
         public Employees currentEmployee = new Employees();
 
         /// <summary>
+        /// The moments (day and time) of the period an absence dialog chose last.
+        /// </summary>
+        public System.DateTime startDateTime = System.DateTime.Today;
+
+        public System.DateTime stopDateTime = System.DateTime.Today;
+
+        /// <summary>
         /// Whether data changed since the screens showed it (they calculate again when it did).
         /// </summary>
         public bool change;
@@ -54,6 +61,22 @@ namespace time.track
         public class PopUpSelectDivision
         {
             public SelectorDivisao _selectorDivisao = new SelectorDivisao();
+
+            /// <summary>
+            /// The ids of the nodes checked in the division chosen.
+            /// </summary>
+            public Newtonsoft.Json.Linq.JArray selectedPath
+            {
+                get
+                {
+                    Newtonsoft.Json.Linq.JArray path = new Newtonsoft.Json.Linq.JArray();
+                    foreach (TreeListNode node in _selectorDivisao.TreeDepartments.GetNodeList())
+                    {
+                        if (node.Checked) path.Add(System.Convert.ToString(node.GetValue("iid")));
+                    }
+                    return path;
+                }
+            }
         }
 
         public PopUpSelectDivision popUpSelectDivision = new PopUpSelectDivision();

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using System.Security.Principal;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Web;
@@ -42,8 +43,6 @@ namespace time.track
         public bool isVacancy = false;
         private EmployeesTreatmentVacations formEmployeesTreatmentVacations;
         private EmployeesTreatmentAbsences formEmployeesTreatmentAbsences;
-        private EmployeesOuts formEmpOuts;
-        private EmployeesVacations formEmpVacations;
         private readonly OperationType _opType;
         private FormDefault _formDefault;
         private readonly FormMain main;
@@ -171,7 +170,7 @@ namespace time.track
         /// stored record for the edit cases, then shows it modally; the call blocks until the
         /// dialog closes.
         /// </summary>
-        private void StartFormAction(OperationType c)
+        internal void StartFormAction(OperationType c)
         {
             switch (c)
             {
@@ -300,17 +299,8 @@ namespace time.track
             _formDefault = formDefault;
         }
 
-        internal void setCallerForm(EmployeesOuts form, FormDefault formDefault)
-        {
-            formEmpOuts = form;
-            _formDefault = formDefault;
-        }
-
-        internal void setCallerForm(EmployeesVacations form, FormDefault formDefault)
-        {
-            formEmpVacations = form;
-            _formDefault = formDefault;
-        }
+        // The employee's outs (EmployeesOuts) and vacations (EmployeesVacations) lists are the
+        // treatment's absences and vacations panels: the two overloads above.
 
         /// <summary>
         /// Fills the form from a stored absence; the employee lookup is locked because an edit
@@ -676,9 +666,114 @@ namespace time.track
             }
         }
 
+        /// <summary>
+        /// Adds the absence (or vacation) to the employees chosen: all of them (first choice), those
+        /// checked in the tree, or the one of the number given; day by day through the program's
+        /// logic as the portal adds them (ProcessAbsencesToDB). A reason is required. The caller's
+        /// list is read again and the dialog closes.
+        /// </summary>
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.ClearErrors();
+            object reason = _opType == OperationType.EDIT_ABSENCE ? lookUpEdit1Reasons.EditValue : searchLookUpEditReasons.EditValue;
+            bool absence = _opType == OperationType.ADD_ABSENCE || _opType == OperationType.EDIT_ABSENCE;
+            if (absence && (reason == null || reason.ToString() == ""))
+            {
+                dxErrorProvider1.SetError(_opType == OperationType.EDIT_ABSENCE ? (Control)lookUpEdit1Reasons : searchLookUpEditReasons, main.GetLanguageMessage("MandatoryField") ?? "*");
+                return;
+            }
+            DateTime start = dateEditStart.DateTime.Date.Add(timeEditStart.Time.TimeOfDay);
+            DateTime stop = dateEditEnd.DateTime.Date.Add(timeEditEnd.Time.TimeOfDay);
+            if (!absence || stop <= start)
+            {
+                start = dateEditStart.DateTime.Date;
+                stop = dateEditEnd.DateTime.Date.AddDays(1).AddSeconds(-1);
+            }
+            List<string> employees = new List<string>();
+            if (idEmployee != null) employees.Add(idEmployee);
+            else if (radioGroup1.SelectedIndex == 0) employees.AddRange(main.getEmployees().Rows.Cast<DataRow>().Select(r => r["idEmployees"].ToString()));
+            else
+            {
+                foreach (TreeListNode node in treeList1.GetAllCheckedNodes().Where(n => n.GetValue("etype").ToString() == "1"))
+                {
+                    EmployeesController empController = new EmployeesController();
+                    empController.fillEmployeeData(Convert.ToInt32(node.GetValue("iid")));
+                    if (empController.iid != "" && !employees.Contains(empController.iid)) employees.Add(empController.iid);
+                }
+                if (employees.Count == 0 && lookUpEditEmployees.EditValue != null && lookUpEditEmployees.EditValue.ToString() != "") employees.Add(lookUpEditEmployees.EditValue.ToString());
+            }
+            foreach (string idEmpl in employees)
+            {
+                if (absence)
+                {
+                    string idAbsences;
+                    main.logicLayer.Core.ProcessAbsencesToDB(idEmpl, start, stop, reason.ToString(), memoEditDescription.Text, true, _opType == OperationType.ADD_ABSENCE, _opType == OperationType.EDIT_ABSENCE ? id : "",
+                        checkBoxDiasSeguidos.Checked, textBoxDocPath.Text, true, true, out idAbsences);
+                }
+                else
+                {
+                    string idVacations;
+                    main.database.addEmployeeVacations(idEmpl, start, stop, checkBoxDiasSeguidos.Checked ? (stop.Date - start.Date).TotalDays + 1 : 0, memoEditDescription.Text, true, "", out idVacations, true);
+                }
+                main.logicLayer.Core.RecalcData(null, idEmpl, start.Date, stop.Date, false, true, null);
+            }
+            if (formEmployeesTreatmentAbsences != null) formEmployeesTreatmentAbsences.LoadData();
+            if (formEmployeesTreatmentVacations != null) formEmployeesTreatmentVacations.LoadData();
+            main.LoadSearch();
+            if (_formDefault != null) _formDefault.Close();
+        }
 
+        /// <summary>
+        /// The reasons an absence is given (id and name), in both reason editors.
+        /// </summary>
+        private void loadReasonAbsences()
+        {
+            DataTable reasons = main.database.getAllReasons();
+            searchLookUpEditReasons.Properties.DataSource = reasons;
+            searchLookUpEditReasons.Properties.ValueMember = "idReasons";
+            searchLookUpEditReasons.Properties.DisplayMember = "name";
+            lookUpEdit1Reasons.Properties.DataSource = reasons;
+            lookUpEdit1Reasons.Properties.ValueMember = "idReasons";
+            lookUpEdit1Reasons.Properties.DisplayMember = "name";
+        }
+
+        /// <summary>
+        /// The types of vacations.
+        /// </summary>
+        private void loadAbsencesVacTypes()
+        {
+            lookUpEditVacType.Properties.DataSource = main.database.GetAllVacationsConfiguration();
+        }
+
+        /// <summary>
+        /// The days an absence from start to stop takes: the working days between them, one at
+        /// least.
+        /// </summary>
+        private int checkChargingWorkHours(DateTime start, DateTime stop)
+        {
+            var numDays = QueriesHash.Get("calculateNumberDaysVacations");
+            numDays.SetParameter("date1", $"{start:yyyy-MM-dd}");
+            numDays.SetParameter("date2", $"{stop:yyyy-MM-dd}");
+            return Math.Max(1, Convert.ToInt32(numDays.ExecuteScalar()));
+        }
+
+        /// <summary>
+        /// An employee (his number) under a department's node.
+        /// </summary>
+        private void AddChild(TreeListNode parent, string iid, string name)
+        {
+            DataRow employee = main.getEmployees().Rows.Cast<DataRow>().FirstOrDefault(r => r["number"].ToString() == iid);
+            treeList1.AppendNode(new object[] { iid, 1, employee != null ? employee["name"].ToString() : name, iid }, parent);
+        }
+
+        /// <summary>
+        /// The justification's file is given for an absence being added or changed.
+        /// </summary>
+        private void setJustificationFileVisibility()
+        {
+            bool absence = _opType == OperationType.ADD_ABSENCE || _opType == OperationType.EDIT_ABSENCE;
+            layoutControlItem7.Visibility = absence ? LayoutVisibility.Always : LayoutVisibility.Never;
+            layoutControlItem11.Visibility = absence ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
         #endregion
 
