@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using time.track.logic;
 
@@ -19,6 +21,60 @@ namespace time.track
         public string number { get; set; }
         public string type { get; set; }
         public int flag { get; set; }
+
+        /// <summary>
+        /// An employee of the supervisors' trees: his number (the id the trees show), his
+        /// superior's number (0: none), name, number and department.
+        /// </summary>
+        public long EmployeeId { get; set; }
+        public long SupervisorId { get; set; }
+        public string Name { get; set; }
+        public string Number { get; set; }
+        public string DepartmentId { get; set; }
+
+        /// <summary>
+        /// The employees the user sees, each with his first superior: those under the supervisor
+        /// of the number given (at any level), all of them for 0.
+        /// </summary>
+        public static ArrayList SearchTimeAttendanceEmployeesBySupervisorId(long supervisorId)
+        {
+            DataTable rows = FormMain.Instance.getEmployees();
+            Dictionary<string, long> numbers = new Dictionary<string, long>();
+            foreach (DataRow row in rows.Rows) numbers[row["idEmployees"].ToString()] = row["number"] == DBNull.Value ? 0 : Convert.ToInt64(row["number"]);
+            Dictionary<long, long> superiors = new Dictionary<long, long>();
+            DataTable links = FormMain.LongQuery("SELECT idEmployees, idEmployeesSuperior FROM EmployeeSuperior WHERE deletedAt IS NULL ORDER BY nivel", "EmployeeSuperior", 0, null, false);
+            foreach (DataRow link in links.Rows)
+            {
+                long employee, superior;
+                if (numbers.TryGetValue(link["idEmployees"].ToString(), out employee) && numbers.TryGetValue(link["idEmployeesSuperior"].ToString(), out superior) && !superiors.ContainsKey(employee)) superiors[employee] = superior;
+            }
+            ArrayList employees = new ArrayList();
+            foreach (DataRow row in rows.Rows)
+            {
+                long number = numbers[row["idEmployees"].ToString()];
+                long supervisor;
+                superiors.TryGetValue(number, out supervisor);
+                bool under = supervisorId == 0;
+                for (long s = supervisor, level = 0; !under && s != 0 && level < superiors.Count + 1; superiors.TryGetValue(s, out s), level++) under = s == supervisorId;
+                if (under) employees.Add(new Employee { EmployeeId = number, SupervisorId = supervisor, Name = row["name"].ToString(), Number = row["number"].ToString(), DepartmentId = row["idDepartment"].ToString() });
+            }
+            return employees;
+        }
+
+        public static ArrayList SearchEmployeesByDepartment(string departmentId, ArrayList employees)
+        {
+            return new ArrayList(employees.Cast<Employee>().Where(e => e.DepartmentId == departmentId).ToList());
+        }
+
+        public static ArrayList SearchEmployeesBySupervisorId(long supervisorId, ArrayList employees)
+        {
+            return GetEmployeesBySupervisorId(supervisorId, employees);
+        }
+
+        public static ArrayList GetEmployeesBySupervisorId(long supervisorId, ArrayList employees)
+        {
+            return new ArrayList(employees.Cast<Employee>().Where(e => e.SupervisorId == supervisorId && supervisorId != 0).ToList());
+        }
 
         /// <summary>
         /// The employees the user logged in sees (first, by name) and their departments (after

@@ -108,6 +108,8 @@ namespace time.track
 
             // Data concerning Employees
             treeList1.BeginUpdate();
+            LoadEmployeesTree();
+            treeList1.EndUpdate();
             {
 
                 LoadEmployeesTree();
@@ -154,6 +156,7 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            InitializeLanguageResource();
         }
 
         // Print Grid Particular Record
@@ -847,7 +850,6 @@ namespace time.track
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PackageHoursToJustificationByEmployee));
             treeList1 = new TreeList();
             popupContainerControl1 = new PopupContainerControl();
             treeListColumnId = new TreeListColumn();
@@ -935,13 +937,117 @@ namespace time.track
             // 
             // imageCollection1
             // 
-            imageCollection1.ImageStream = (DevExpress.Utils.ImageCollectionStreamer)resources.GetObject("imageCollection1.ImageStream");
+            // The six state images (their stream is an install resource the program does not ship).
+            foreach (ButtonState state in new[] { ButtonState.Normal, ButtonState.Checked, ButtonState.Flat, ButtonState.Inactive, ButtonState.Pushed, ButtonState.Checked })
+                imageCollection1.Images.Add(GlobalClass.stateImage(state));
             imageCollection1.Images.SetKeyName(0, "Rounded.bmp");
             imageCollection1.Images.SetKeyName(1, "Check.bmp");
             imageCollection1.Images.SetKeyName(2, "Retangle.bmp");
             imageCollection1.Images.SetKeyName(3, "Calendar change.bmp");
             imageCollection1.Images.SetKeyName(4, "Shift change 16x16.bmp");
             imageCollection1.Images.SetKeyName(5, "RoundCheck.bmp");
+            // 
+            // the period, the employees, the search and the records found
+            // 
+            groupControl1 = new GroupControl();
+            layoutControl1 = new LayoutControl();
+            layoutControlGroup1 = new LayoutControlGroup();
+            dateEditStart = new DateEdit();
+            dateEditStop = new DateEdit();
+            popupContainerEdit1 = new PopupContainerEdit();
+            simpleButtonSearch = new SimpleButton();
+            buttonApprove = new SimpleButton();
+            simpleButtonDelete = new SimpleButton();
+            simpleButtonExit = new SimpleButton();
+            gridControl1 = new GridControl();
+            gridView1 = new GridView();
+            gridColumnId = new GridColumn();
+            gridColumnDate = new GridColumn();
+            gridColumnEmpId = new GridColumn();
+            gridColumnEmpNumber = new GridColumn();
+            gridColumnEmpName = new GridColumn();
+            gridColumnTotal = new GridColumn();
+            gridColumnTotalHours = new GridColumn();
+            gridColumnNotes = new GridColumn();
+            repositoryItemTimeEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+            repositoryItemTimeEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+            repositoryItemDateEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+            repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+            layoutControlItem1 = new LayoutControlItem();
+            layoutControlItem2 = new LayoutControlItem();
+            layoutControlItem3 = new LayoutControlItem();
+            layoutControlItem4 = new LayoutControlItem();
+            layoutControlItem5 = new LayoutControlItem();
+            layoutControlItem6 = new LayoutControlItem();
+            layoutControlItem7 = new LayoutControlItem();
+            layoutControlItem8 = new LayoutControlItem();
+            emptySpaceItem1 = new EmptySpaceItem();
+            emptySpaceItem2 = new EmptySpaceItem();
+            dateEditStart.Name = "dateEditStart";
+            dateEditStart.Validating += dateEditStart_Validating;
+            dateEditStop.Name = "dateEditStop";
+            dateEditStop.Validating += dateEditStop_Validating;
+            popupContainerEdit1.Name = "popupContainerEdit1";
+            popupContainerEdit1.Properties.PopupControl = popupContainerControl1;
+            popupContainerEdit1.Enter += popupContainerEdit1_Enter;
+            popupContainerEdit1.Closed += popupContainerEdit1_Closed;
+            popupContainerControl1.Leave += popupContainerControl1_Leave;
+            simpleButtonSearch.Name = "simpleButtonSearch";
+            simpleButtonSearch.Click += (sender, e) => SearchSelected();
+            buttonApprove.Name = "buttonApprove";
+            buttonApprove.Click += buttonApprove_Click;
+            simpleButtonDelete.Name = "simpleButtonDelete";
+            simpleButtonDelete.Click += simpleButtonDelete_Click;
+            simpleButtonExit.Name = "simpleButtonExit";
+            simpleButtonExit.Click += (sender, e) => main.removeXtraUserControl(this);
+            gridColumnId.FieldName = "Id";
+            gridColumnId.Name = "gridColumnId";
+            gridColumnDate.FieldName = "date";
+            gridColumnDate.ColumnEdit = repositoryItemDateEdit1;
+            gridColumnDate.Name = "gridColumnDate";
+            gridColumnDate.Visible = true;
+            gridColumnEmpId.FieldName = "idEmployee";
+            gridColumnEmpId.Name = "gridColumnEmpId";
+            gridColumnEmpNumber.FieldName = "number";
+            gridColumnEmpNumber.Name = "gridColumnEmpNumber";
+            gridColumnEmpNumber.Visible = true;
+            gridColumnEmpName.FieldName = "name";
+            gridColumnEmpName.Name = "gridColumnEmpName";
+            gridColumnEmpName.Visible = true;
+            gridColumnTotal.FieldName = "total";
+            gridColumnTotal.Name = "gridColumnTotal";
+            gridColumnTotalHours.FieldName = "totalHours";
+            gridColumnTotalHours.Name = "gridColumnTotalHours";
+            gridColumnTotalHours.Visible = true;
+            gridColumnNotes.FieldName = "notesByEmployee";
+            gridColumnNotes.Name = "gridColumnNotes";
+            gridColumnNotes.Visible = true;
+            gridControl1.MainView = gridView1;
+            gridControl1.Name = "gridControl1";
+            gridControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemTimeEdit1, repositoryItemTimeEdit2, repositoryItemDateEdit1, repositoryItemImageComboBox1 });
+            gridView1.GridControl = gridControl1;
+            gridView1.Name = "gridView1";
+            gridView1.Columns.AddRange(new GridColumn[] { gridColumnId, gridColumnDate, gridColumnEmpId, gridColumnEmpNumber, gridColumnEmpName, gridColumnTotal, gridColumnTotalHours, gridColumnNotes });
+            gridView1.OptionsSelection.MultiSelect = true;
+            layoutControl1.Controls.AddRange(new Control[] { dateEditStart, dateEditStop, popupContainerEdit1, simpleButtonSearch, gridControl1, buttonApprove, simpleButtonDelete, simpleButtonExit });
+            layoutControl1.Dock = DockStyle.Fill;
+            layoutControl1.Name = "layoutControl1";
+            layoutControl1.Root = layoutControlGroup1;
+            layoutControlItem1.Control = dateEditStart;
+            layoutControlItem2.Control = dateEditStop;
+            layoutControlItem8.Control = popupContainerEdit1;
+            layoutControlItem6.Control = simpleButtonSearch;
+            layoutControlItem5.Control = gridControl1;
+            layoutControlItem3.Control = buttonApprove;
+            layoutControlItem7.Control = simpleButtonDelete;
+            layoutControlItem4.Control = simpleButtonExit;
+            layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem1, layoutControlItem2, layoutControlItem8, layoutControlItem6, emptySpaceItem1, layoutControlItem5, layoutControlItem3, layoutControlItem7, emptySpaceItem2, layoutControlItem4 });
+            layoutControlGroup1.Name = "layoutControlGroup1";
+            groupControl1.Controls.Add(layoutControl1);
+            groupControl1.Dock = DockStyle.Fill;
+            groupControl1.Name = "groupControl1";
+            Controls.Add(popupContainerControl1);
+            Controls.Add(groupControl1);
             // 
             // PackageHoursToJustificationByEmployee
             // 

@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The hour-bank days to justify (menu PackageHoursToJustificationByEmployee) as FormMain opens it.
+    /// </summary>
+    public partial class BackOfficeTreatmentTests
+    {
+        /// <summary>
+        /// Ana and Rui, under their superior, each with an hour-bank day to justify: their department
+        /// and its employees checked and searched, both listed; both selected and approved, they are justified.
+        /// </summary>
+        [Fact]
+        public void HoursToJustifyAreListedAndApprovedForTwoEmployees()
+        {
+            Parametro p = Start("justify");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
+            DateTime day = new DateTime(2026, 12, 1);
+            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) SELECT @boss, 'Eva Boss', '40', idDepartment, 1 FROM Employees WHERE idEmployees = @ana; " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @ana, @day, 1, 12, 2026, -60, 0, 0); " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @rui, @day, 1, 12, 2026, -30, 0, 0)", connection);
+                command.Parameters.AddWithValue("@boss", Guid.NewGuid());
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
+                command.Parameters.AddWithValue("@day", day);
+                command.ExecuteNonQuery();
+            }
+            string boss = db.getIdEmployeeByNumber(40);
+            foreach (string employee in employees) db.addEmployeeSuperior(employee, boss, 1, "");
+
+            DataTable listed = null;
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.PackageHoursToJustificationByEmployee);
+                ((DateEdit)screen.Controls.Find("dateEditStart", true).Single()).DateTime = day;
+                ((DateEdit)screen.Controls.Find("dateEditStop", true).Single()).DateTime = day;
+                TreeList tree = (TreeList)screen.Controls.Find("treeList1", true).Single();
+                foreach (TreeListNode node in tree.GetNodeList()) node.Checked = true;
+                GridControl grid = (GridControl)screen.Controls.Find("gridControl1", true).Single();
+                Click(screen, "simpleButtonSearch");
+                listed = ((DataTable)grid.DataSource).Copy();
+                ((GridView)grid.MainView).SelectAll();
+                Timer message = new Timer { Interval = 100 };
+                message.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.OfType<XtraForm>().FirstOrDefault(f => !(f is FormMain));
+                    if (box == null) return;
+                    message.Stop();
+                    box.Close();
+                };
+                message.Start();
+                // Under Mono the message's window disables the main one: re-enabled, it refreshes
+                // the screen (its Refresh rebuilds the tree, unchecked), so the search that follows
+                // the approval asks for employees again.
+                Answer(DialogResult.OK, new System.Collections.Generic.List<string>());
+                Click(screen, "buttonApprove");
+            });
+
+            Assert.Equal(new[] { "41 -01:00", "42 -00:30" }, listed.Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["totalHours"]).OrderBy(r => r));
+            foreach (string employee in employees)
+            {
+                Assert.Empty(db.GetHoursPackageToJustificationByEmployee(employee, day, day.AddDays(1)).Rows);
+            }
+        }
+    }
+}
