@@ -77,5 +77,50 @@ namespace Program.Tests
                 Assert.Equal(new[] { "09:00-13:00" }, db.GetEmployeeDatePeriodAbsencesAll(employee, day, day, false).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["startDate"]).ToString("HH:mm") + "-" + Convert.ToDateTime(r["endDate"]).ToString("HH:mm")));
             }
         }
+
+        /// <summary>
+        /// From Ana's vacations panel, Add: the dialog gives Ana and Rui, checked in its tree, a
+        /// vacation on the day.
+        /// </summary>
+        [Fact]
+        public void VacationDialogAddsAVacationToTwoEmployees()
+        {
+            Parametro p = Start("vacs");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            Parametro.appLogic.Logic.Parameters.UserAutentication = new time.track.logic.AutUser("", "boss", null, null, null, false, true, true, "", false, true, true, true, true, true, true, false);
+            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
+            DateTime day = new DateTime(2026, 12, 1);
+            OnADaySchedule(db, employees, day);
+
+            DataTable listed = null;
+            RunFormMain(p, form =>
+            {
+                Control panel = OpenPanel(form, "gridColumnVacations", out _);
+                Timer dialog = new Timer { Interval = 100 };
+                dialog.Tick += (s, e) =>
+                {
+                    FormDefault window = Application.OpenForms.OfType<FormDefault>().FirstOrDefault();
+                    if (window == null) return;
+                    dialog.Stop();
+                    Control outs = window.Controls.Find("OutsPopUpData", true).Single();
+                    ((DateEdit)outs.Controls.Find("dateEditStart", true).Single()).DateTime = day;
+                    ((RadioGroup)outs.Controls.Find("radioGroup1", true).Single()).SelectedIndex = 1;
+                    foreach (TreeListNode node in ((TreeList)outs.Controls.Find("treeList1", true).Single()).GetNodeList())
+                    {
+                        node.Checked = new[] { "41", "42" }.Contains(Convert.ToString(node.GetValue("iid")));
+                    }
+                    ((SimpleButton)outs.Controls.Find("simpleButtonSave", true).Single()).PerformClick();
+                };
+                dialog.Start();
+                Click(panel, "simpleButtonAdd");
+                listed = ((DataTable)((DevExpress.XtraGrid.GridControl)panel.Controls.Find("gridControlVacations", true).Single()).DataSource).Copy();
+            });
+
+            Assert.Single(listed.Rows);
+            foreach (string employee in employees)
+            {
+                Assert.Single(db.getEmployeeVacationsByPeriod(employee, day, day.AddDays(1).AddSeconds(-1)).Rows);
+            }
+        }
     }
 }
