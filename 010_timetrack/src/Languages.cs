@@ -17,6 +17,15 @@ namespace time.track
 		}
 
 		/// <summary>
+		/// The same by the tag's name ("tag" and its number).
+		/// </summary>
+		public static string GetTag(string tag, string text)
+		{
+			string resource = Resx.ResourceManager.GetString(tag, Resx.Culture);
+			return Shared.ReplaceStrings(string.IsNullOrEmpty(resource) ? text : resource);
+		}
+
+		/// <summary>
 		/// The screens' Portuguese texts, with the program's own names replaced.
 		/// </summary>
 		public static string translate(string text)

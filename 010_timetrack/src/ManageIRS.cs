@@ -112,6 +112,7 @@ namespace time.track {
         public void LoadInitialData() {
             _dtManageIRS = DataAccess.Instance.GetManageIRSList("");
             gridControl1.DataSource = _dtManageIRS;
+            gridControl2.DataSource = _dtManageIRS;
            // Columns are cleared before adding, so calling this method again does not stack
            // duplicate columns.
            lookUpZone.Properties.Columns.Clear();
@@ -138,7 +139,7 @@ namespace time.track {
             lookUpEditClientSupplierTable.Properties.Columns.Clear();
             lookUpEditClientSupplierTable.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ClientSupplierTableDescription", Languages.GetTag("tag56", "Descrição")));            
             lookUpEditClientSupplierTable.Properties.Columns["ClientSupplierTableDescription"].Width = 210;
-            lookUpEditClientSupplierTable.Properties.DisplayMember = "SuppClientTabledescription";
+            lookUpEditClientSupplierTable.Properties.DisplayMember = "ClientSupplierTableDescription";
             lookUpEditClientSupplierTable.Properties.ValueMember = "idIrsClientSupplierTable";
             lookUpEditClientSupplierTable.Properties.DataSource = DataAccess.Instance.GetIrsClientSupplierTables();       
             
@@ -211,6 +212,7 @@ namespace time.track {
         {
             _dtManageIRS = DataAccess.Instance.GetManageIRSList("");
             gridControl1.DataSource = _dtManageIRS;
+            gridControl2.DataSource = _dtManageIRS;
         }
 
 
@@ -231,7 +233,7 @@ namespace time.track {
         /// </summary>
         private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-             int idManageIRS = Convert.ToInt32(gridView2.GetRowCellValue(e.RowHandle, gridView2.Columns["idManageIRS"]).ToString());
+             string idManageIRS = gridView2.GetRowCellValue(e.RowHandle, gridView2.Columns["idManageIRS"]).ToString();
                 // Columns whose Name matches no case are ignored, which includes the id column
                 // itself.
                 switch (e.Column.Name)
@@ -329,14 +331,23 @@ namespace time.track {
             this.gridColumnidManageIRS.Name = "gridColumnidManageIRS";
             this.gridColumnidManageIRS.FieldName = "idManageIRS";
             this.gridColumnIncomeValue.Name = "gridColumnIncomeValue";
+            this.gridColumnIncomeValue.FieldName = "incomeValue";
             this.gridColumnTaxDependent0.Name = "gridColumnTaxDependent0";
+            this.gridColumnTaxDependent0.FieldName = "taxDependent0";
             this.gridColumnTaxDependent01.Name = "gridColumnTaxDependent01";
+            this.gridColumnTaxDependent01.FieldName = "taxDependent1";
             this.gridColumnTaxDependent02.Name = "gridColumnTaxDependent02";
+            this.gridColumnTaxDependent02.FieldName = "taxDependent2";
             this.gridColumnTaxDependent03.Name = "gridColumnTaxDependent03";
+            this.gridColumnTaxDependent03.FieldName = "taxDependent3";
             this.gridColumnTaxDependent04.Name = "gridColumnTaxDependent04";
+            this.gridColumnTaxDependent04.FieldName = "taxDependent4";
             this.gridColumnTaxDependent05.Name = "gridColumnTaxDependent05";
+            this.gridColumnTaxDependent05.FieldName = "taxDependent5";
             this.gridColumnTaxAbove.Name = "gridColumnTaxAbove";
+            this.gridColumnTaxAbove.FieldName = "taxAbove";
             this.gridColumnFixed.Name = "gridColumnFixed";
+            this.gridColumnFixed.FieldName = "fixed";
             this.gridControl2.MainView = this.gridView2;
             this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
@@ -356,14 +367,22 @@ namespace time.track {
             this.btSave.Click += new System.EventHandler(this.btSave_Click);
             this.panel1.Controls.Add(this.btSave);
 
+            this.textEditDocNumber.Name = "textEditDocNumber";
             this.layoutControl1.Controls.Add(this.textEditDocNumber);
+            this.lookUpZone.Name = "lookUpZone";
             this.layoutControl1.Controls.Add(this.lookUpZone);
+            this.lookUpEditHolders.Name = "lookUpEditHolders";
             this.layoutControl1.Controls.Add(this.lookUpEditHolders);
+            this.lookUpEditMaritalStatus.Name = "lookUpEditMaritalStatus";
             this.layoutControl1.Controls.Add(this.lookUpEditMaritalStatus);
+            this.lookUpEditClientSupplierTable.Name = "lookUpEditClientSupplierTable";
             this.layoutControl1.Controls.Add(this.lookUpEditClientSupplierTable);
+            this.lookUpEditDisabledPerson.Name = "lookUpEditDisabledPerson";
             this.layoutControl1.Controls.Add(this.lookUpEditDisabledPerson);
             this.layoutControl1.Controls.Add(this.panel1);
+            this.gridControl1.Name = "gridControl1";
             this.layoutControl1.Controls.Add(this.gridControl1);
+            this.gridControl2.Name = "gridControl2";
             this.layoutControl1.Controls.Add(this.gridControl2);
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
