@@ -229,7 +229,7 @@ namespace Data {
         {
             string idManageIRS = System.Guid.NewGuid().ToString();
             string sql = @"SET DATEFORMAT ymd 
-                INSERT INTO [RH_ManageIRS] (idManageIRS, [description],[zone],[maritalStatus],[holders],[disabledPerson], incomeValue, taxDependent0, taxDependent1, taxDependent2, taxDependent3, taxDependent4, taxDependent5, taxAbove, _fixed, createdAt) 
+                INSERT INTO [RH_ManageIRS] (idManageIRS, [description],[zone],[maritalStatus],[holders],[disabledPerson], incomeValue, taxDependent0, taxDependent1, taxDependent2, taxDependent3, taxDependent4, taxDependent5, taxAbove, [fixed], createdAt) 
                  VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{13}', '{14}', '{15}')";
 
             string sqlCmd = string.Format(sql,
