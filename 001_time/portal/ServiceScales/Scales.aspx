@@ -1,15 +1,37 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="ServiceScales_Scales" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <style type="text/css">.scaleKey { display: none; }</style>
     <script type="text/javascript">
         // The scale grid: a shift button (or the clear button) chooses what a click on an employee's
         // day sets; the click calls the page's SetScaleFromEmployeeDate with the cell's row and
         // column as the grid hands them and the shift's id, and paints the cell when it is saved.
         // Each shift's hidden text box holds "backColor|textColor|minutes|abbreviation|idSchedules",
-        // its button is named after the id.
+        // its button is named after the id. The clear button's click calls DelAllScalesFromEmployeeDate
+        // with the row's employee (its hidden first cell) and the day (the consulted start date plus
+        // the column, as SetScaleFromEmployeeDate counts it).
         var scaleSchedule = null;
+        var scalesStartDate = '<%= Session["startDate"] is DateTime ? ((DateTime)Session["startDate"]).ToString("yyyy-MM-dd") : "" %>';
         function setBKColorByName(indexRow, indexColumn) {
             var cell = (window.event.target || window.event.srcElement).closest('td');
             if (scaleSchedule == null) {
+                return;
+            }
+            if (scaleSchedule[4] == '-1') {
+                var day = new Date(scalesStartDate + 'T00:00:00Z');
+                day.setUTCDate(day.getUTCDate() + indexColumn - 2);
+                var clear = new XMLHttpRequest();
+                clear.open('POST', 'Scales.aspx/DelAllScalesFromEmployeeDate', true);
+                clear.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+                clear.onload = function () {
+                    if (clear.status == 200 && JSON.parse(clear.responseText).d === true) {
+                        cell.style.backgroundColor = '';
+                        cell.style.color = '';
+                        cell.innerHTML = '';
+                    } else {
+                        AlertWarning('<%= HttpUtility.JavaScriptStringEncode(time.track.logic.Resources.Localization.Resx.ErrorSavingData) %>');
+                    }
+                };
+                clear.send(JSON.stringify({ idEmp: cell.parentNode.cells[0].textContent, day: day.toISOString().substring(0, 10) }));
                 return;
             }
             var chosen = scaleSchedule;
@@ -99,7 +121,7 @@
     <dx:ASPxButton ID="ASPxButtonSchedule40" runat="server" AutoPostBack="false" />
     <dx:ASPxGridView ID="ASPxGridViewScales" runat="server" KeyFieldName="idEmployees" AutoGenerateColumns="False" OnHtmlDataCellPrepared="ASPxGridViewScales_HtmlDataCellPrepared" OnClientLayout="ASPxGridViewScales_ClientLayout">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="idEmployees" Name="idEmployees" Visible="False" />
+            <dx:GridViewDataTextColumn FieldName="idEmployees" Name="idEmployees"><CellStyle CssClass="scaleKey" /><HeaderStyle CssClass="scaleKey" /></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="idSchedules" Name="idSchedules" Visible="False" />
             <dx:GridViewDataTextColumn FieldName="number" Name="number" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" />
