@@ -419,7 +419,8 @@ public partial class Zones_AddZones : BasePage
                 ((List<Polygons>)HttpContext.Current.Session["Polignos"]).Last().type = "polygon";
                 // Only the first ring of the polygon path is read. Commas in lat/lng are changed
                 // to dots so the stored "lat, lng" text does not depend on the number format.
-                foreach (Dictionary<string, object> dict2 in ((object[])(object)(((object[])(coords))[0])))
+                // The JSON arrays come as object[] or, under Mono, ArrayList: both are ILists.
+                foreach (Dictionary<string, object> dict2 in ((System.Collections.IList)(((System.Collections.IList)(coords))[0])))
                 {
                     object lat;
                     dict2.TryGetValue("lat", out lat);
@@ -471,7 +472,7 @@ public partial class Zones_AddZones : BasePage
         {
             // For a polygon, each vertex removes the first polygon that contains it, so one call
             // can remove several shapes that share points.
-            foreach (Dictionary<string, object> dict2 in ((object[])(object)(((object[])(coords))[0])))
+            foreach (Dictionary<string, object> dict2 in ((System.Collections.IList)(((System.Collections.IList)(coords))[0])))
             {
                 object lat;
                 object lng;
