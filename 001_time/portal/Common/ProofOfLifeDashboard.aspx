@@ -16,4 +16,60 @@
     <div id="divSideBar" runat="server"></div>
     <dx:ASPxDateEdit ID="ASPxDateEditDatedashboard" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEditDatedashboard_DateChanged" />
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButton1_Click" />
+    <div class="widget" id="documentsWidget">
+        <h3><%= time.track.logic.Resources.Localization.Resx.Warnings.ToUpper() %></h3>
+        <div id="documentsDiv"></div>
+    </div>
+    <script type="text/javascript" src="DashboardSource.aspx"></script>
+    <script type="text/javascript">
+        // The warnings' documents of DashboardSource's list: a document's link calls the page's
+        // DocDownloadClicked, its confirm button DocReadedClicked, each with the logged employee's
+        // row id; a confirmed read turns green.
+        function proofOfLifeRead(method, id, button) {
+            var request = new XMLHttpRequest();
+            request.open('POST', 'ProofOfLifeDashboard.aspx/' + method, true);
+            request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+            request.onload = function () {
+                if (request.status == 200 && button != null) {
+                    button.className = 'DocConfirmReadGreen';
+                    button.textContent = 'Leitura Confirmada';
+                }
+            };
+            request.send(JSON.stringify({ id: id }));
+        }
+        (function () {
+            var list = document.getElementById('documentsDiv');
+            var warnings = typeof dataSourceWarnings == 'undefined' ? [] : dataSourceWarnings.filter(function (w) { return w.docsDisplay == 'block'; });
+            if (warnings.length == 0) {
+                document.getElementById('documentsWidget').style.display = 'none';
+            }
+            warnings.forEach(function (w) {
+                var item = document.createElement('div');
+                item.className = 'warning';
+                item.appendChild(document.createTextNode(w.title));
+                for (var n = 1; n <= 5; n++) {
+                    if (w['docs' + n + 'Display'] != 'block') {
+                        continue;
+                    }
+                    var id = w['idDoc' + n];
+                    var link = document.createElement('a');
+                    link.className = w['docs' + n + 'Class'];
+                    link.textContent = w['doc' + n];
+                    link.href = w['url' + n];
+                    link.target = '_blank';
+                    link.onclick = (function (id) { return function () { if (id != '') proofOfLifeRead('DocDownloadClicked', id, null); }; })(id);
+                    item.appendChild(link);
+                    if (w['docs' + n + 'ReadedDisplay'] == 'block') {
+                        var read = document.createElement('button');
+                        read.type = 'button';
+                        read.className = w['docs' + n + 'ReadedClass'];
+                        read.textContent = w['docs' + n + 'ReadedText'];
+                        read.onclick = (function (id, read) { return function () { proofOfLifeRead('DocReadedClicked', id, read); }; })(id, read);
+                        item.appendChild(read);
+                    }
+                }
+                list.appendChild(item);
+            });
+        })();
+    </script>
 </asp:Content>
