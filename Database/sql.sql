@@ -4305,6 +4305,46 @@ CREATE TABLE [ZonesTaskManagement] (
     [idZones] uniqueidentifier NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+-- ==== SAP Brisalor export (010) ====
+-- SAPBrisalorExport's SQL names the tables of another database: employees is Employees (with the
+-- name parts, the integer id and department id it reads), schedules is Schedules (with a day's row:
+-- its date, employee, absence reason and times), departments is Department (id: its row number,
+-- number: its code), absence_reason_codes is Reasons (id: its row number; with the supplementary,
+-- quantity and factor it reads), system_settings is the parameter CompanyName (company).
+ GO 
+IF COL_LENGTH(N'Employees', N'id') IS NULL ALTER TABLE [Employees] ADD [id] int NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'middle_name') IS NULL ALTER TABLE [Employees] ADD [middle_name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'last_name') IS NULL ALTER TABLE [Employees] ADD [last_name] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Employees', N'id_department') IS NULL ALTER TABLE [Employees] ADD [id_department] int NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'date') IS NULL ALTER TABLE [Schedules] ADD [date] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'id_employee') IS NULL ALTER TABLE [Schedules] ADD [id_employee] int NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'id_absence_reason_code') IS NULL ALTER TABLE [Schedules] ADD [id_absence_reason_code] int NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'start_time') IS NULL ALTER TABLE [Schedules] ADD [start_time] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'start_working_date') IS NULL ALTER TABLE [Schedules] ADD [start_working_date] datetime NULL
+ GO 
+IF COL_LENGTH(N'Schedules', N'end_working_date') IS NULL ALTER TABLE [Schedules] ADD [end_working_date] datetime NULL
+ GO 
+IF COL_LENGTH(N'Reasons', N'supplementary') IS NULL ALTER TABLE [Reasons] ADD [supplementary] nvarchar(255) NULL
+ GO 
+IF COL_LENGTH(N'Reasons', N'quantity') IS NULL ALTER TABLE [Reasons] ADD [quantity] decimal(10,2) NULL
+ GO 
+IF COL_LENGTH(N'Reasons', N'factor') IS NULL ALTER TABLE [Reasons] ADD [factor] nvarchar(255) NULL
+ GO 
+CREATE OR ALTER VIEW [departments] AS SELECT CAST(ROW_NUMBER() OVER (ORDER BY [createdAt], [idDepartment]) AS int) AS [id], [name], [code] AS [number] FROM [Department]
+ GO 
+CREATE OR ALTER VIEW [absence_reason_codes] AS SELECT CAST(ROW_NUMBER() OVER (ORDER BY [createdAt], [idReasons]) AS int) AS [id], [name], [code], [supplementary], [quantity], [factor] FROM [Reasons]
+ GO 
+CREATE OR ALTER VIEW [system_settings] AS SELECT [value] AS [company] FROM [Parameters] WHERE [name] = N'CompanyName'
+ GO 
 -- ==== Service (005) ====
 -- Columns the service reads that the sections above lack: the terminal options LoadDevices reads from
 -- Devices, the note it leaves on each imported terminal record, and the date the untreated task

@@ -9,6 +9,11 @@ namespace time.track
     /// </summary>
     public static class Program
     {
+        /// <summary>
+        /// The framework's data context of the Brisalor screens.
+        /// </summary>
+        public static readonly ProgramEntities entity = new ProgramEntities();
+
         public static class ProgramSystemClass
         {
             public static readonly SystemMessages sysMessage = new SystemMessages();

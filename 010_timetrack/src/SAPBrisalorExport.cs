@@ -32,7 +32,6 @@ using time.track.utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraLayout.Helpers;
 using System.Collections.Concurrent;
-using static time.track.utils.GlobalVars;
 
 namespace time.track
 {
@@ -115,7 +114,7 @@ namespace time.track
             // creates.
             InitializeComponent();
 
-            GetResourceStrings();
+            InitializeLanguageResource();
 
             // loadAbsences and OpenXMLforAbsence address these columns by name, so renaming one
             // here needs the same rename there.
@@ -134,8 +133,8 @@ namespace time.track
 
             // Both pickers start on the same day, which gives a one-day range until the user
             // changes them.
-            dateEditStart.DateTime = FrameworkUtils.GetDateTime(DateTime.Today);
-            dateEditStop.DateTime = FrameworkUtils.GetDateTime(DateTime.Today);
+            dateEditStart.DateTime = DateTime.Today;
+            dateEditStop.DateTime = DateTime.Today;
 
             LoadPopupContainerData();
 
@@ -147,6 +146,7 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
+            main.Localize(this);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace time.track
             // department or an employee. CountNodes and popupContainerEdit2_Closed reach it as
             // Nodes.FirstNode and need it to exist.
             var parentForRootNodes = treeList1.AppendNode(
-                new object[] {"-1", "", CommonStrings.CompanyName + ": " + FormPersonalization.Computername, ""}, null);
+                new object[] {"-1", "", Parametro.appParameters.BrandAppName + ": " + Environment.MachineName, ""}, null);
             parentForRootNodes.StateImageIndex = 0;
             var sqlDepartment = from department in Program.entity.departments
                 orderby department.name
@@ -187,7 +187,7 @@ namespace time.track
 
                 DataTable resultEmployee = FrameworkUtils.GetData(cmd);
                 foreach (DataRow r in resultEmployee.Rows)
-                    treeList1.AppendNode(new object[] {(int) r["id"], "Employee", r["employee"], (string) r["number"]}, parentForSubRootNodes);
+                    treeList1.AppendNode(new object[] {(int) r["id"], "Employee", r["employee"], r["number"].ToString()}, parentForSubRootNodes);
             }
 
             treeList1.EndUnboundLoad();
@@ -397,7 +397,7 @@ namespace time.track
             // Right after a rebuild only the seed department is held, so the no-selection text
             // appears.
             popupContainerEdit2.Text = treeList1.Nodes.FirstNode.GetValue("Name").ToString();
-            if (_selectedDepartments.Count <= 1 && _selectedEmployees.Count <= 0) popupContainerEdit2.Text = Resources.NoSelectedEmployee;
+            if (_selectedDepartments.Count <= 1 && _selectedEmployees.Count <= 0) popupContainerEdit2.Text = main.GetLanguageMessage("NoSelectedEmployee");
         }
 
         /// <summary>
@@ -408,17 +408,16 @@ namespace time.track
         private void simpleButton1_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(dateEditStart.Text) | string.IsNullOrWhiteSpace(dateEditStop.Text) | string.IsNullOrEmpty(popupContainerEdit2.Text) |
-                !string.IsNullOrEmpty(popupContainerEdit2.Text) && popupContainerEdit2.Text == Resources.NoSelectedEmployee)
+                !string.IsNullOrEmpty(popupContainerEdit2.Text) && popupContainerEdit2.Text == main.GetLanguageMessage("NoSelectedEmployee"))
             {
-                XtraMessageBox.Show(Resources.MonthlyAttendanceReportFilterRequired1 + Environment.NewLine + Environment.NewLine + Resources
-                    .MonthlyAttendanceReportFilterRequired2, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired1") + Environment.NewLine + Environment.NewLine + main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired2"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // An output folder is required before anything is queried or written.
             if (string.IsNullOrWhiteSpace(textEditFilePath.Text))
             {
-                XtraMessageBox.Show(Resources.FileInformationRequired, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("FileInformationRequired"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -502,7 +501,7 @@ namespace time.track
 
                     // These string casts need non-null values. A DBNull in any of these columns
                     // throws InvalidCastException.
-                    newRow["number_employee"] = (string)dataRow["number_employee"];
+                    newRow["number_employee"] = dataRow["number_employee"].ToString();
                     newRow["employee_complete_name"] = (string)dataRow["employee_complete_name"];
                     // .Date drops any time part before the day is formatted.
                     newRow["date"] = ((DateTime)dataRow["days"]).Date.ToString("yyyy-MM-dd");
@@ -627,8 +626,8 @@ namespace time.track
             var stopDate = dateEditStop.DateTime.Date;
             var departmentNumber = "0";
 
-            SplashScreenManager.ShowForm(this, typeof(WaitForm1), false, true, false);
-            SplashScreenManager.Default.SetWaitFormDescription(CommonStrings.ProcessingInformation);
+            SplashScreenManager.ShowForm(this, typeof(WaitFormLoading), false, true, false);
+            SplashScreenManager.Default.SetWaitFormDescription(main.GetLanguageMessage("ProcessingData"));
 
             DataTable data = null;
 
@@ -668,7 +667,7 @@ namespace time.track
             folderBrowserDialog1.Description = "Escolha local para download do ficheiro de marcações";
             try
             {
-                var x = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FormPersonalization.Computername + "年 Reports");
+                var x = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Environment.MachineName + "年 Reports");
                 if (Directory.Exists(x) == false)
                 {
                     Directory.CreateDirectory(x);
@@ -690,16 +689,15 @@ namespace time.track
         private void simpleButtonCreateFile_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(dateEditStart.Text) | string.IsNullOrWhiteSpace(dateEditStop.Text) | string.IsNullOrEmpty(popupContainerEdit2.Text) |
-                !string.IsNullOrEmpty(popupContainerEdit2.Text) && popupContainerEdit2.Text == Resources.NoSelectedEmployee)
+                !string.IsNullOrEmpty(popupContainerEdit2.Text) && popupContainerEdit2.Text == main.GetLanguageMessage("NoSelectedEmployee"))
             {
-                XtraMessageBox.Show(Resources.MonthlyAttendanceReportFilterRequired1 + Environment.NewLine + Environment.NewLine + Resources
-                    .MonthlyAttendanceReportFilterRequired2, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired1") + Environment.NewLine + Environment.NewLine + main.GetLanguageMessage("MonthlyAttendanceReportFilterRequired2"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             if (string.IsNullOrWhiteSpace(textEditFilePath.Text))
             {
-                XtraMessageBox.Show(Resources.FileInformationRequired, CommonStrings.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(main.GetLanguageMessage("FileInformationRequired"), Parametro.appParameters.BrandAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -707,7 +705,7 @@ namespace time.track
 
             // For example, a Computername of PC01 gives LISTA_DE_HORAS_PC01_TURNO_DE.CSV in the
             // chosen folder.
-            var destinationFileInformation = "LISTA_DE_HORAS_" + FormPersonalization.Computername + '_' + "TURNO_DE";
+            var destinationFileInformation = "LISTA_DE_HORAS_" + Environment.MachineName + '_' + "TURNO_DE";
             string destinationFilePath;
             string[] command = { };
 
@@ -750,7 +748,7 @@ namespace time.track
                 }
             }
 
-            popupContainerEdit2.Text = (count == 0) ? Resources.NoSelectedEmployee : count + " " + Resources.Selected;
+            popupContainerEdit2.Text = (count == 0) ? main.GetLanguageMessage("NoSelectedEmployee") : count + " " + main.GetLanguageMessage("Selected");
         }
     }
 }

@@ -132,6 +132,12 @@ namespace DevExpress.XtraSplashScreen
             active.Show();
         }
 
+        /// <summary>Shown over the form of the control.</summary>
+        public static void ShowForm(Control parentControl, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
+        {
+            ShowForm(parentControl != null ? parentControl.FindForm() : null, type, useFadeIn, useFadeOut, throwExceptionIfAlreadyOpened);
+        }
+
         public static void CloseForm() { CloseForm(true); }
 
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
