@@ -4307,31 +4307,13 @@ CREATE TABLE [ZonesTaskManagement] (
 )
  GO 
 -- ==== SAP Brisalor export (010) ====
--- SAPBrisalorExport's SQL names the tables of another database: employees is Employees (with the
--- name parts, the integer id and department id it reads), schedules is Schedules (with a day's row:
--- its date, employee, absence reason and times), departments is Department (id: its row number,
--- number: its code), absence_reason_codes is Reasons (id: its row number; with the supplementary,
--- quantity and factor it reads), system_settings is the parameter CompanyName (company).
- GO 
-IF COL_LENGTH(N'Employees', N'id') IS NULL ALTER TABLE [Employees] ADD [id] int NULL
- GO 
-IF COL_LENGTH(N'Employees', N'middle_name') IS NULL ALTER TABLE [Employees] ADD [middle_name] nvarchar(255) NULL
- GO 
-IF COL_LENGTH(N'Employees', N'last_name') IS NULL ALTER TABLE [Employees] ADD [last_name] nvarchar(255) NULL
- GO 
-IF COL_LENGTH(N'Employees', N'id_department') IS NULL ALTER TABLE [Employees] ADD [id_department] int NULL
- GO 
-IF COL_LENGTH(N'Schedules', N'date') IS NULL ALTER TABLE [Schedules] ADD [date] datetime NULL
- GO 
-IF COL_LENGTH(N'Schedules', N'id_employee') IS NULL ALTER TABLE [Schedules] ADD [id_employee] int NULL
- GO 
-IF COL_LENGTH(N'Schedules', N'id_absence_reason_code') IS NULL ALTER TABLE [Schedules] ADD [id_absence_reason_code] int NULL
- GO 
-IF COL_LENGTH(N'Schedules', N'start_time') IS NULL ALTER TABLE [Schedules] ADD [start_time] datetime NULL
- GO 
-IF COL_LENGTH(N'Schedules', N'start_working_date') IS NULL ALTER TABLE [Schedules] ADD [start_working_date] datetime NULL
- GO 
-IF COL_LENGTH(N'Schedules', N'end_working_date') IS NULL ALTER TABLE [Schedules] ADD [end_working_date] datetime NULL
+-- SAPBrisalorExport's SQL names the tables of another database, given here over the tables of this one:
+-- departments is Department (id: its row number, number: its code), absence_reason_codes is Reasons
+-- (id: its row number; with the supplementary, quantity and factor it reads), system_settings is the
+-- parameter CompanyName (company). Its employees and schedules are BrisalorEmployees (Employees: id the
+-- employee number, number the RH number, id_department the department's row number) and BrisalorSchedules (a row
+-- of each employee's absence: its start day, employee, reason and times), which its data context
+-- (FrameworkUtils.GetData) names so, as Employees and Schedules here are other tables.
  GO 
 IF COL_LENGTH(N'Reasons', N'supplementary') IS NULL ALTER TABLE [Reasons] ADD [supplementary] nvarchar(255) NULL
  GO 
@@ -4339,11 +4321,15 @@ IF COL_LENGTH(N'Reasons', N'quantity') IS NULL ALTER TABLE [Reasons] ADD [quanti
  GO 
 IF COL_LENGTH(N'Reasons', N'factor') IS NULL ALTER TABLE [Reasons] ADD [factor] nvarchar(255) NULL
  GO 
-CREATE OR ALTER VIEW [departments] AS SELECT CAST(ROW_NUMBER() OVER (ORDER BY [createdAt], [idDepartment]) AS int) AS [id], [name], [code] AS [number] FROM [Department]
+CREATE OR ALTER VIEW [departments] AS SELECT CAST(ROW_NUMBER() OVER (ORDER BY [createdAt], [idDepartment]) AS int) AS [id], [idDepartment], [name], [code] AS [number] FROM [Department]
  GO 
-CREATE OR ALTER VIEW [absence_reason_codes] AS SELECT CAST(ROW_NUMBER() OVER (ORDER BY [createdAt], [idReasons]) AS int) AS [id], [name], [code], [supplementary], [quantity], [factor] FROM [Reasons]
+CREATE OR ALTER VIEW [absence_reason_codes] AS SELECT CAST(ROW_NUMBER() OVER (ORDER BY [createdAt], [idReasons]) AS int) AS [id], [idReasons], [name], [code], [supplementary], [quantity], [factor] FROM [Reasons]
  GO 
 CREATE OR ALTER VIEW [system_settings] AS SELECT [value] AS [company] FROM [Parameters] WHERE [name] = N'CompanyName'
+ GO 
+CREATE OR ALTER VIEW [BrisalorEmployees] AS SELECT e.[number] AS [id], e.[name], CAST(NULL AS nvarchar(255)) AS [middle_name], CAST(NULL AS nvarchar(255)) AS [last_name], e.[rhEmployeeNumber] AS [number], d.[id] AS [id_department] FROM [Employees] e LEFT JOIN [departments] d ON d.[idDepartment] = e.[idDepartment] WHERE e.[deletedAt] IS NULL
+ GO 
+CREATE OR ALTER VIEW [BrisalorSchedules] AS SELECT a.[startDate] AS [date], e.[number] AS [id_employee], r.[id] AS [id_absence_reason_code], a.[startDate] AS [start_time], a.[startDate] AS [start_working_date], a.[endDate] AS [end_working_date] FROM [EmployeeAbsences] ea INNER JOIN [Absences] a ON a.[idAbsences] = ea.[idAbsences] INNER JOIN [Employees] e ON e.[idEmployees] = ea.[idEmployees] LEFT JOIN [absence_reason_codes] r ON r.[idReasons] = a.[idReasons] WHERE ea.[deletedAt] IS NULL AND a.[deletedAt] IS NULL
  GO 
 -- ==== Service (005) ====
 -- Columns the service reads that the sections above lack: the terminal options LoadDevices reads from

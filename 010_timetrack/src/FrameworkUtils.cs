@@ -14,13 +14,20 @@ namespace time.track.framework
     public static class FrameworkUtils
     {
         /// <summary>
-        /// The rows of the command, run on the program's database.
+        /// The names of the framework's database that are other tables in the program's: each is the
+        /// view of the program's database that holds it (Database/README.md).
+        /// </summary>
+        private const string Names = "WITH employees AS (SELECT * FROM BrisalorEmployees), schedules AS (SELECT * FROM BrisalorSchedules) ";
+
+        /// <summary>
+        /// The rows of the command, run on the program's database under the framework's names.
         /// </summary>
         public static DataTable GetData(SqlCommand cmd)
         {
             var table = new DataTable();
             using (var connection = new SqlConnection(Parametro.appLogic.Logic.DbMethods.ConnectionString))
             {
+                cmd.CommandText = Names + cmd.CommandText;
                 cmd.Connection = connection;
                 using (var adapter = new SqlDataAdapter(cmd)) adapter.Fill(table);
             }

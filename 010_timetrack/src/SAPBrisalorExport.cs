@@ -187,7 +187,7 @@ namespace time.track
 
                 DataTable resultEmployee = FrameworkUtils.GetData(cmd);
                 foreach (DataRow r in resultEmployee.Rows)
-                    treeList1.AppendNode(new object[] {(int) r["id"], "Employee", r["employee"], r["number"].ToString()}, parentForSubRootNodes);
+                    treeList1.AppendNode(new object[] {(int) r["id"], "Employee", r["employee"], (string) r["number"]}, parentForSubRootNodes);
             }
 
             treeList1.EndUnboundLoad();
@@ -501,7 +501,7 @@ namespace time.track
 
                     // These string casts need non-null values. A DBNull in any of these columns
                     // throws InvalidCastException.
-                    newRow["number_employee"] = dataRow["number_employee"].ToString();
+                    newRow["number_employee"] = (string)dataRow["number_employee"];
                     newRow["employee_complete_name"] = (string)dataRow["employee_complete_name"];
                     // .Date drops any time part before the day is formatted.
                     newRow["date"] = ((DateTime)dataRow["days"]).Date.ToString("yyyy-MM-dd");
