@@ -17,6 +17,8 @@ using System.Linq;
 using System.Windows.Forms;
 using time.track.logic;
 using time.track.utils;
+using time.track.utils.Data;
+using BER_Controls;
 
 namespace time.track
 {
@@ -47,8 +49,15 @@ namespace time.track
             this.main = main;
         }
 
+        /// <summary>
+        /// The import/export screen that lists this one; told through ClearControl(0) when this
+        /// control is disposed.
+        /// </summary>
+        private ImportExport form;
+
         public void SetFormReference(ImportExport frm)
         {
+            form = frm;
         }
 
         public void InitializeLanguageResource()
@@ -180,7 +189,7 @@ namespace time.track
             _selectedDepartments = new ArrayList();
             _selectedEmployees = new ArrayList();
 
-            new LogicImportExport().GetTreeList(treeList1);
+            new LogicImportExport(Parametro.appLogic.Logic).GetTreeList(treeList1);
         }
 
         /// <summary>
@@ -325,7 +334,7 @@ namespace time.track
         #region Choose Location
 
         /// <summary>
-        /// The path is stored under SAGE_PASTEL_PAYROLL_NO_LICENSE even when the dialog is
+        /// The path is stored under SAGE_FOR_ACCOUNTANTS (where CreateFile reads it) even when the dialog is
         /// cancelled, in which case the stored text is empty.
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -342,7 +351,7 @@ namespace time.track
                 }
             }
 
-            new LogicImportExport().UpdateOrInsertGridRowCompanyScheduleByOption(textEditFilePath.Text, ConfigurationParameterXML.SAGE_PASTEL_PAYROLL_NO_LICENSE);
+            new LogicImportExport(Parametro.appLogic.Logic).UpdateOrInsertGridRowCompanyScheduleByOption(textEditFilePath.Text, ConfigurationParameterXML.SAGE_FOR_ACCOUNTANTS);
         }
 
         #endregion
@@ -507,6 +516,7 @@ namespace time.track
             {
                 components.Dispose();
             }
+            form?.ClearControl(0);
             base.Dispose(disposing);
         }
 

@@ -17,6 +17,8 @@ using System.Linq;
 using System.Windows.Forms;
 using time.track.logic;
 using time.track.utils;
+using time.track.utils.Data;
+using BER_Controls;
 
 namespace time.track
 {
@@ -52,8 +54,15 @@ namespace time.track
             this.main = main;
         }
 
+        /// <summary>
+        /// The import/export screen that lists this one; told through ClearControl(0) when this
+        /// control is disposed.
+        /// </summary>
+        private ImportExport form;
+
         public void SetFormReference(ImportExport frm)
         {
+            form = frm;
         }
 
         public void InitializeLanguageResource()
@@ -302,7 +311,7 @@ namespace time.track
             _selectedDepartments = new ArrayList();
             _selectedEmployees = new ArrayList();
             
-            new LogicImportExport().GetTreeList(treeList1);
+            new LogicImportExport(Parametro.appLogic.Logic).GetTreeList(treeList1);
 
         }
 
@@ -448,7 +457,7 @@ namespace time.track
         #region Choose Location
 
         /// <summary>
-        /// The path is stored under SAGE_FOR_ACCOUNTANTS even when the dialog is cancelled, in
+        /// The path is stored under SAGE_PASTEL_PAYROLL_NO_LICENSE (where CreateFile reads it) even when the dialog is cancelled, in
         /// which case the stored text is empty.
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -464,7 +473,7 @@ namespace time.track
                     textEditFilePath.SelectAll();
                 }
             }
-            new LogicImportExport().UpdateOrInsertGridRowCompanyScheduleByOption(textEditFilePath.Text, ConfigurationParameterXML.SAGE_FOR_ACCOUNTANTS);
+            new LogicImportExport(Parametro.appLogic.Logic).UpdateOrInsertGridRowCompanyScheduleByOption(textEditFilePath.Text, ConfigurationParameterXML.SAGE_PASTEL_PAYROLL_NO_LICENSE);
         }
 
         #endregion
@@ -749,6 +758,8 @@ namespace time.track
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem14;
         private DevExpress.XtraEditors.CheckEdit checkEditGroupAbsences;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
+        private DevExpress.XtraEditors.CheckEdit checkEditCreatAuthorizations;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
 
         protected override void Dispose(bool disposing)
@@ -757,6 +768,7 @@ namespace time.track
             {
                 components.Dispose();
             }
+            form?.ClearControl(0);
             base.Dispose(disposing);
         }
 
@@ -820,6 +832,8 @@ namespace time.track
             layoutControlItem14 = new DevExpress.XtraLayout.LayoutControlItem();
             checkEditGroupAbsences = new DevExpress.XtraEditors.CheckEdit();
             layoutControlItem15 = new DevExpress.XtraLayout.LayoutControlItem();
+            checkEditCreatAuthorizations = new DevExpress.XtraEditors.CheckEdit();
+            layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
             emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             ((System.ComponentModel.ISupportInitialize)layoutControlMain).BeginInit();
             layoutControlMain.SuspendLayout();
@@ -883,6 +897,8 @@ namespace time.track
             checkEditDateEqualEndDate.Properties.Caption = "Agrupar apenas por data";
             checkEditGroupAbsences.Name = "checkEditGroupAbsences";
             checkEditGroupAbsences.Properties.Caption = "Agrupar ausências";
+            checkEditCreatAuthorizations.Name = "checkEditCreatAuthorizations";
+            checkEditCreatAuthorizations.Properties.Caption = "Criar autorizações";
 
             // combos
             comboBoxEditMonth.Name = "comboBoxEditMonth";
@@ -986,6 +1002,7 @@ namespace time.track
             layoutControlMain.Controls.Add(comboBoxEditYear);
             layoutControlMain.Controls.Add(checkEditDateEqualEndDate);
             layoutControlMain.Controls.Add(checkEditGroupAbsences);
+            layoutControlMain.Controls.Add(checkEditCreatAuthorizations);
             layoutControlMain.Controls.Add(textEditFilePath);
             layoutControlMain.Controls.Add(simpleButton1);
             layoutControlMain.Controls.Add(simpleButtonGetFileMonthSchedules);
@@ -1036,6 +1053,9 @@ namespace time.track
             layoutControlItem15.Control = checkEditGroupAbsences;
             layoutControlItem15.Name = "layoutControlItem15";
             layoutControlItem15.TextVisible = false;
+            layoutControlItem16.Control = checkEditCreatAuthorizations;
+            layoutControlItem16.Name = "layoutControlItem16";
+            layoutControlItem16.TextVisible = false;
             emptySpaceItem1.Name = "emptySpaceItem1";
             layoutControlItem5.Control = textEditFilePath;
             layoutControlItem5.Name = "layoutControlItem5";
@@ -1064,7 +1084,8 @@ namespace time.track
             layoutControlGroup2.AddItem(layoutControlItem13, layoutControlItem3, InsertType.Right);
             layoutControlGroup2.AddItem(layoutControlItem14);
             layoutControlGroup2.AddItem(layoutControlItem15, layoutControlItem14, InsertType.Right);
-            layoutControlGroup2.AddItem(emptySpaceItem1, layoutControlItem15, InsertType.Right);
+            layoutControlGroup2.AddItem(layoutControlItem16, layoutControlItem15, InsertType.Right);
+            layoutControlGroup2.AddItem(emptySpaceItem1, layoutControlItem16, InsertType.Right);
             layoutControlGroup2.AddItem(layoutControlItem5);
             layoutControlGroup2.AddItem(layoutControlItem4, layoutControlItem5, InsertType.Right);
             layoutControlGroup2.AddItem(emptySpaceItem2);

@@ -199,9 +199,10 @@ namespace time.track.logic
 
         /// <summary>
         /// The keys of the last tree GetTreeList filled (its whole-number ID of each node) and the
-        /// department or employee each stands for.
+        /// department or employee each stands for; shared, as the screens fill the tree through one
+        /// LogicImportExport and read the selection back through another.
         /// </summary>
-        private readonly Dictionary<int, string> _treeKeys = new Dictionary<int, string>();
+        private static readonly Dictionary<int, string> _treeKeys = new Dictionary<int, string>();
 
         /// <summary>
         /// Fills a department/employee tree (columns ID, PARENTID, TYPE, NAME, NUMBER): the
@@ -243,13 +244,11 @@ namespace time.track.logic
         }
 
         /// <summary>
-        /// The PowerGest rows (GetData: absences, vacations and extra hours) of the period for the
-        /// selection "departments;employees;" of GetTreeList's numbers joined by "|": the employees
-        /// given, else those of the departments given, else (any other text, as "all employees")
-        /// every employee. Each row carries number and triggertype for the grid besides the
-        /// file's columns, and TIMEDIFERENCE (its hours and minutes as hh:mm).
+        /// The employees (ids) of a selection "departments;employees;" of GetTreeList's numbers
+        /// joined by "|": the employees given, else those of the departments given, else (any other
+        /// text, as "all employees") every employee.
         /// </summary>
-        public DataTable GetPowerGest(DateTime startDate, DateTime endDate, string selection)
+        public List<string> GetSelectedEmployees(string selection)
         {
             List<string> employees = new List<string>();
             string[] parts = (selection ?? "").Split(';');
@@ -267,6 +266,19 @@ namespace time.track.logic
             if (employees.Count == 0)
                 foreach (DataRow employee in _logic.DbMethods.getAllEmployeesDetails(_logic.Parameters.UserAutentication == null ? "" : _logic.Parameters.UserAutentication.IdUser, false, false).Rows)
                     employees.Add(employee["idEmployees"].ToString());
+            return employees;
+        }
+
+        /// <summary>
+        /// The PowerGest rows (GetData: absences, vacations and extra hours) of the period for the
+        /// selection "departments;employees;" of GetTreeList's numbers joined by "|": the employees
+        /// given, else those of the departments given, else (any other text, as "all employees")
+        /// every employee. Each row carries number and triggertype for the grid besides the
+        /// file's columns, and TIMEDIFERENCE (its hours and minutes as hh:mm).
+        /// </summary>
+        public DataTable GetPowerGest(DateTime startDate, DateTime endDate, string selection)
+        {
+            List<string> employees = GetSelectedEmployees(selection);
 
             DataTable result = null;
             foreach (string idEmployee in employees)
@@ -320,6 +332,55 @@ namespace time.track.logic
         public void SaveDirectoryCommonConfigurationEmployeeScheduleXMLPath(CompanyScheduleLocation location)
         {
             _logic.DbMethods.changeParametroByName(CompanyScheduleLocation.ParameterName, location.Path);
+        }
+
+        /// <summary>
+        /// Keeps the export folder of an integration (its parameter of the option's name).
+        /// </summary>
+        public void UpdateOrInsertGridRowCompanyScheduleByOption(string path, ConfigurationParameterXML option)
+        {
+            SetParameterValue(option.ToString(), path);
+        }
+
+        /// <summary>
+        /// The export folder kept for an integration; null when none was chosen.
+        /// </summary>
+        public string GetPathByOption(ConfigurationParameterXML option)
+        {
+            return GetParameterValue(option.ToString());
+        }
+
+        /// <summary>
+        /// The value of the parameter row of that name; null when there is none.
+        /// </summary>
+        public string GetParameterValue(string name)
+        {
+            DataTable parameters = _logic.DbMethods.getAllParameters();
+            if (parameters != null)
+                foreach (DataRow row in parameters.Rows)
+                    if (row["name"].ToString() == name)
+                        return row["value"].ToString();
+            return null;
+        }
+
+        /// <summary>
+        /// Sets the parameter row of that name, adding it when there is none.
+        /// </summary>
+        public void SetParameterValue(string name, string value)
+        {
+            if (GetParameterValue(name) != null)
+            {
+                _logic.DbMethods.changeParametroByName(name, value);
+                return;
+            }
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(_logic.DbMethods.ConnectionString))
+            using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES (NEWID(), @name, @value, @value, GETDATE())", connection))
+            {
+                command.Parameters.AddWithValue("@name", name);
+                command.Parameters.AddWithValue("@value", value ?? "");
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
         }
 
         private DataRow CompanyScheduleLocationRow()
@@ -420,6 +481,15 @@ namespace time.track.logic
                 Log.Error("", ex);
             }
         }
+    }
+
+    /// <summary>
+    /// The export folders kept per integration (each a parameter of its name).
+    /// </summary>
+    public enum ConfigurationParameterXML
+    {
+        SAGE_FOR_ACCOUNTANTS,
+        SAGE_PASTEL_PAYROLL_NO_LICENSE
     }
 
     /// <summary>
