@@ -1006,6 +1006,15 @@ CREATE TABLE [Roles] (
     [system] bit NULL
 )
  GO 
+IF OBJECT_ID(N'SagePayrollAuthorizations') IS NULL
+CREATE TABLE [SagePayrollAuthorizations] (
+    [EMH_ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [EMH_TYPE] int NULL,
+    [EMH_EMPLOYEE] nvarchar(50) NULL,
+    [EMH_YEARMONTH] nvarchar(6) NULL,
+    [EMH_TIMESTAMP] datetime NULL
+)
+ GO 
 IF OBJECT_ID(N'Scale') IS NULL
 CREATE TABLE [Scale] (
     [idScale_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,

@@ -524,9 +524,9 @@ namespace time.track
         }
 
         /// <summary>
-        /// The (bool) casts need the checkboxes' EditValue to hold a bool; otherwise the cast
-        /// throws, the error is shown and nothing is posted. ProcessModeExternal records the
-        /// month-checkbox layout item's visibility as an int.
+        /// The checkboxes' EditValue is a bool, or the int GetFileSettings placed there, so both
+        /// are converted. Any failure is shown and nothing is posted. ProcessModeExternal records
+        /// the month-checkbox layout item's visibility as an int.
         /// </summary>
         private void SaveSettingsFile()
         {
@@ -538,8 +538,8 @@ namespace time.track
                     DateEnd = dateEditStop.DateTime,
                     ProcessMode = (int)radioGroup1.EditValue,
                     Duration = Convert.ToInt32(repositoryItemSpinEditDuration.Tag),
-                    GroupOnlyByDate = (bool)checkEditDateEqualEndDate.EditValue,
-                    GroupAbsences = (bool)checkEditGroupAbsences.EditValue,
+                    GroupOnlyByDate = Convert.ToBoolean(checkEditDateEqualEndDate.EditValue),
+                    GroupAbsences = Convert.ToBoolean(checkEditGroupAbsences.EditValue),
                     StatisticsProcess = Convert.ToString(repositoryItemTextEdit1.Tag).Trim(),
                     ProcessModeExternal = (int)layoutControlItem11.Visibility
                 };

@@ -85,6 +85,33 @@ namespace Program.Tests
             Assert.Equal(2, Table("SELECT EMH_EMPLOYEE FROM SagePayrollAuthorizations WHERE EMH_YEARMONTH = '" + yesterday.ToString("yyyyMM") + "'").Rows.Count);
         }
 
+        [Fact]
+        public void SagePastelPayrollBuildsAgainWithTheSettingsItSaved()
+        {
+            Parametro p = Start("sagepastelsettings");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idType = Guid.NewGuid().ToString(), idEmployee = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Sage Pastel Settings', GETDATE())", idDepartment);
+            Sql("INSERT INTO TypeExtraHours (idTypeExtraHours, code, name, createdAt) VALUES (@id, 'HE1', 'HE1', GETDATE())", idType);
+            Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, 990, 'SP9', 'Pastel 9', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+            Sql("INSERT INTO ExtraHours (idExtraHours, idEmployees, idTypeExtraHours, date, quantity, createdAt) VALUES (NEWID(), @id, '" + idType + "', @p1, '2', GETDATE())", idEmployee, yesterday.AddHours(18));
+            Action<Control> build = screen =>
+            {
+                ChooseDepartment(screen, "Sage Pastel Settings");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                ((FolderBrowserDialog)screen.GetType().GetField("folderBrowserDialog1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen)).SelectedPath = Path.GetTempPath();
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+            };
+
+            OnIntegration(p, "SagePastelPayroll", 0, build);
+            List<string> again = OnIntegration(p, "SagePastelPayroll", 0, build);
+
+            // The second opening loads the saved grouping flags as ints into the checkboxes; saving them again works.
+            Assert.Equal(new[] { "Exportação concluída com sucesso (1 Funcionários/1 Marcações)!" }, again);
+            Assert.Equal(yesterday.ToString("yyyy-MM-dd"), Table("SELECT value FROM Parameters WHERE name = 'SG_DATE_END'").Rows[0][0]);
+        }
+
         /// <summary>
         /// A new folder, kept as the integration's export folder (as its choose-folder button keeps it).
         /// </summary>
