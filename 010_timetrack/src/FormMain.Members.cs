@@ -164,6 +164,38 @@ namespace time.track
         /// </summary>
         public string CsvFilePath = "";
 
+        /// <summary>
+        /// The organisation as the MEDIDATA, WinGSL and month schedule exports read it.
+        /// </summary>
+        public DalbeVia.SecurityDatabaseEntities DbContext
+        {
+            get { return new DalbeVia.SecurityDatabaseEntities(database); }
+        }
+
+        /// <summary>
+        /// The device group the program works in (one: the company) and its name.
+        /// </summary>
+        public int CurrentDeviceGroup = 0;
+
+        public string CurrentDeviceGroupDescription
+        {
+            get { return logicLayer.Parameters.ParametersDto.CompanyName; }
+        }
+
+        /// <summary>
+        /// The window itself, as the export screens name it, and the address of the integration
+        /// API (the APIIntegration setting) they pass to their requests.
+        /// </summary>
+        public FormMain MainForm
+        {
+            get { return this; }
+        }
+
+        public string _persistence
+        {
+            get { return App_Aux.APIIntegration; }
+        }
+
         #endregion
 
         #region Dates

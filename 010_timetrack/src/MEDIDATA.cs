@@ -395,9 +395,9 @@ namespace time.track
                     }
                     finally
                     {
-                        // This finally runs per item, so the splash closes after the first
-                        // request.
-                        SplashScreenManager.CloseForm();
+                        // Runs after every item: the splash opened once above closes after the
+                        // first employee, and the later ones find it closed.
+                        SplashScreenManager.CloseForm(false);
                     }
                 }
 

@@ -14,6 +14,8 @@ using DevExpress.XtraSplashScreen;
 using Newtonsoft.Json.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using DalbeVia;
+using DevExpress.XtraPrinting;
 
 namespace time.track
 {
@@ -360,8 +362,9 @@ namespace time.track
         }
 
         /// <summary>
-        /// Selection[0].Id is the node's TreeListNode.Id, not the treeListColumnId cell. An empty
-        /// selection makes Selection[0] throw, which the outer catch reports.
+        /// Selection[0].Id 0 is the company node (the checked employees); another node gives its
+        /// treeListColumnId cell. An empty selection makes Selection[0] throw, which the outer catch
+        /// reports.
         /// </summary>
         private async void SimpleButtonCreateFile_Click(object sender, EventArgs e)
         {
@@ -383,7 +386,7 @@ namespace time.track
                 else
                 {
                     selectedEmployeesfinal = new ArrayList();
-                    selectedEmployeesfinal.Add(treeList1.Selection[0].Id);
+                    selectedEmployeesfinal.Add(treeList1.Selection[0].GetValue("treeListColumnId"));
                 }
 
                 IntegrationRequest integration = new IntegrationRequest();
@@ -430,9 +433,9 @@ namespace time.track
                     }
                     finally
                     {
-                        // Runs after every item, so the splash opened once above closes after the
-                        // first employee.
-                        SplashScreenManager.CloseForm();
+                        // Runs after every item: the splash opened once above closes after the
+                        // first employee, and the later ones find it closed.
+                        SplashScreenManager.CloseForm(false);
                     }
                 }
 

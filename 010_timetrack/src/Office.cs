@@ -133,6 +133,12 @@ namespace time.track
     {
         private string idDepartment;
 
+        /// <summary>
+        /// Its number and name in the export screens' tree (DalbeVia.DepartmentDB).
+        /// </summary>
+        public int DepartmentId { get; set; }
+        public string Description { get; set; }
+
         public void load(DataLayer.DataLayer database, string id)
         {
             idDepartment = id;

@@ -392,9 +392,9 @@ namespace time.track
                     }
                     finally
                     {
-                        // Runs once per item, so the single splash closes after the first
-                        // employee.
-                        SplashScreenManager.CloseForm();
+                        // Runs after every item: the splash opened once above closes after the
+                        // first employee, and the later ones find it closed.
+                        SplashScreenManager.CloseForm(false);
                     }
                 }
 
