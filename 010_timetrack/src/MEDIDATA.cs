@@ -13,6 +13,8 @@ using DevExpress.XtraSplashScreen;
 using Newtonsoft.Json.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using DalbeVia;
+using DevExpress.XtraPrinting;
 
 namespace time.track
 {
@@ -107,6 +109,13 @@ namespace time.track
             this.simpleButton1.Click += SimpleButton1_Click;
             this.simpleButtonGetFileMonthSchedules.Click += SimpleButtonLoadFolders_Click;
             this.simpleButtonCreateFile.Click += SimpleButtonCreateFile_Click;
+        }
+
+        /// <summary>
+        /// Lists the screen in the import/export screen, as its twins WinGSL and MonthScheduleExport.
+        /// </summary>
+        public void SetFormReference(ImportExport frm)
+        {
         }
 
         public void InitializeLanguageResource()
@@ -344,8 +353,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Selection[0].Id is the TreeListNode.Id of the focused node, not its Id column value.
-        /// Nothing selected makes Selection[0] throw into the outer catch.
+        /// Selection[0].Id 0 is the company node (the checked employees); another node gives its
+        /// treeListColumnId cell. Nothing selected makes Selection[0] throw into the outer catch.
         /// </summary>
         private async void SimpleButtonCreateFile_Click(object sender, EventArgs e)
         {
@@ -365,7 +374,7 @@ namespace time.track
                 else
                 {
                     selectedEmployeesfinal = new ArrayList();
-                    selectedEmployeesfinal.Add(treeList1.Selection[0].Id);
+                    selectedEmployeesfinal.Add(treeList1.Selection[0].GetValue("treeListColumnId"));
                 }
 
                 IntegrationRequest integration = new IntegrationRequest();

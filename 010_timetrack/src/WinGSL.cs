@@ -13,6 +13,8 @@ using DevExpress.XtraSplashScreen;
 using Newtonsoft.Json.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using DalbeVia;
+using DevExpress.XtraPrinting;
 
 namespace time.track
 {
@@ -341,8 +343,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Selection[0].Id is the focused node's TreeListNode.Id rather than the Id cell.
-        /// Selection[0] throws when nothing is selected, and the outer catch handles it.
+        /// Selection[0].Id 0 is the company node (the checked employees); another node gives its
+        /// treeListColumnId cell. Nothing selected makes Selection[0] throw into the outer catch.
         /// </summary>
         private async void SimpleButtonCreateFile_Click(object sender, EventArgs e)
         {
@@ -362,7 +364,7 @@ namespace time.track
                 else
                 {
                     selectedEmployeesfinal = new ArrayList();
-                    selectedEmployeesfinal.Add(treeList1.Selection[0].Id);
+                    selectedEmployeesfinal.Add(treeList1.Selection[0].GetValue("treeListColumnId"));
                 }
 
                 IntegrationRequest integration = new IntegrationRequest();

@@ -39,6 +39,47 @@ namespace Program.Tests
             Assert.Contains("2102;" + day.ToString("yyyy-MM-dd") + ";F;8", text);
         }
 
+        [Fact]
+        public void WinGslWritesTheAbsencesOfTheCheckedEmployees()
+        {
+            Parametro p = Start("wingsl");
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            Process api;
+            string folder = AbsencesOf("Gsl Sul", new[] { 2201, 2202 }, day, out api);
+
+            List<string> messages = OnIntegration(p, "WinGSL", 0, screen => ExportChecked(screen, "Gsl Sul", day, folder));
+            api.Kill();
+            string text = string.Join("\n", Directory.GetFiles(folder, "Absences_*.csv", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
+            Directory.Delete(folder, true);
+
+            Assert.Empty(messages);
+            Assert.Equal(2, asked.Length);
+            Assert.Contains("2201;" + day.ToString("yyyy-MM-dd") + ";F;8", text);
+            Assert.Contains("2202;" + day.ToString("yyyy-MM-dd") + ";F;8", text);
+        }
+
+        [Fact]
+        public void MedidataWritesTheAbsencesOfTheCheckedEmployees()
+        {
+            Parametro p = Start("medidata");
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            Process api;
+            string folder = AbsencesOf("Medidata Este", new[] { 2301, 2302 }, day, out api);
+
+            List<string> messages = OnIntegration(p, "MEDIDATA", 0, screen => ExportChecked(screen, "Medidata Este", day, folder));
+            api.Kill();
+            string text = string.Join("\n", Directory.GetFiles(folder, "Absences_*.csv", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
+            Directory.Delete(folder, true);
+
+            Assert.Empty(messages);
+            Assert.Equal(2, asked.Length);
+            Assert.All(asked, r => Assert.Contains("\"Method\": \"GetAbsences\"", r));
+            Assert.Contains("2301;" + day.ToString("yyyy-MM-dd") + ";F;8", text);
+            Assert.Contains("2302;" + day.ToString("yyyy-MM-dd") + ";F;8", text);
+        }
+
         /// <summary>
         /// A department of employees of those numbers, each with a whole-day absence of code F on the
         /// day in the integration API's stand-in, started at a free port the program's APIIntegration
