@@ -56,6 +56,15 @@ namespace time.track
         }
 
         /// <summary>
+        /// Tells the user of an operation's outcome (its text, under the caption given); the place
+        /// and the image name of the alert are not used.
+        /// </summary>
+        public void SetAlertMsg(string text, string caption, int left, int top, string image)
+        {
+            Parametro.ShowMessage(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
         /// Puts the texts of the program's resources on a screen: each control whose name is a key
         /// of the resources gets that text.
         /// </summary>

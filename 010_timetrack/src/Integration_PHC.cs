@@ -53,6 +53,14 @@ namespace time.track
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraEditors.SimpleButton simpleButtonTestDBConnection;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraEditors.DateEdit dateEditPeriodStart;
+        private DevExpress.XtraEditors.DateEdit dateEditPeriodStop;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonClose;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemPeriodStart;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemPeriodStop;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemClose;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemRefresh;
 
         #endregion
 
@@ -130,6 +138,50 @@ namespace time.track
             layoutControlItem4.Text = main.RegistryCache.LanguagesTypeString.GetString(LanguageTypeString.DATABASE_PASSWORD); ;
         }
         #endregion
+
+        /// <summary>
+        /// The main window the operations take their texts and messages from.
+        /// </summary>
+        public FormMain _main
+        {
+            get { return main; }
+        }
+
+        /// <summary>
+        /// The period the operations work on (PHC tasks: the works made in it).
+        /// </summary>
+        public DateEdit DateEditStart
+        {
+            get { return dateEditPeriodStart; }
+        }
+
+        public DateEdit DateEditStop
+        {
+            get { return dateEditPeriodStop; }
+        }
+
+        /// <summary>
+        /// Close (back to no operation) and Refresh (the operation shown reloads).
+        /// </summary>
+        public SimpleButton SimpleButtonClose
+        {
+            get { return simpleButtonClose; }
+        }
+
+        public SimpleButton SimpleButton1
+        {
+            get { return simpleButton1; }
+        }
+
+        private void simpleButtonClose_Click(object sender, System.EventArgs e)
+        {
+            lookUpEditOperations.EditValue = 0;
+        }
+
+        private void simpleButton1_Click(object sender, System.EventArgs e)
+        {
+            foreach (Control shown in panelControlMain.Controls) shown.Refresh();
+        }
 
         public PHCDataConnector PhcData {
             get { return phcData; }

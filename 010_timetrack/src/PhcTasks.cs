@@ -113,35 +113,29 @@ namespace time.track
         }
 
         /// <summary>
-        /// Does nothing until the owning form is set. The date range comes from the owning form's
-        /// date editors.
+        /// Does nothing until the owning form is set and its PHC database tested. The date range
+        /// comes from the owning form's date editors; the works are read from the PHC database.
         /// </summary>
         private void LoadTasks()
         {
-            if (patternForm == null)
+            if (patternForm == null || patternForm.PhcData == null)
             {
                 return;
             }
 
             gridControl1.DataSource = null;
-            gridView1.YourFault(FieldsManager.Field("PHC_TASKS"));
             Cursor current = Cursor;
-            Standards.ShowWaitForm();
-            Other.ConsistData("[dbo].[PHC_GetTask]", "end", "start");
-            string query = "";
-            object parameter3 = query;
+            Cursor = Cursors.WaitCursor;
+            string query = "EXEC [dbo].[PHC_GetTask] @end = @end, @start = @start";
 
-            // Arguments are passed as alternating name and value entries: "end", stop date,
-            // "start", start date.
-            object parameter4 = new object[]
+            // The procedure's arguments, by name: "end", stop date, "start", start date.
+            SqlParameter[] parameter4 = new SqlParameter[]
             {
-                "end",
-                patternForm.DateEditStop.EditValue,
-                "start",
-                patternForm.DateEditStart.EditValue
+                new SqlParameter("@end", patternForm.DateEditStop.DateTime.Date),
+                new SqlParameter("@start", patternForm.DateEditStart.DateTime.Date)
             };
 
-            DataTable dataTable = FormMain.LongQuery((string) parameter3, "", -1, parameter4, true);
+            DataTable dataTable = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(patternForm.PhcData.ConnectionString, CommandType.Text, query, parameter4).Tables[0];
             if (dataTable != null)
             {
                 // The grid binds to dataTable while result keeps a copy, so edits made in the grid
@@ -151,12 +145,10 @@ namespace time.track
                 gridControl1.DataSource = dataTable;
                 gridControl1.EndUpdate();
                 Cursor = current;
-                Standards.HideWaitForm();
             }
             else
             {
                 Cursor = current;
-                Standards.HideWaitForm();
             }
         }
 
@@ -191,17 +183,16 @@ namespace time.track
                 {
                     SqlParameter[] parameterId = new SqlParameter[1]
                     {
-                        new SqlParameter("@number", Other.ConvertXmlIdToInt(row["u_no"].ToString()))
+                        new SqlParameter("@number", Convert.ToInt32(row["u_no"].ToString()))
                     };
-                    ServerAccess.ExecuteNonQueryEx(CommandType.StoredProcedure, "[dbo].[PHC_Task_Del]",
-                        ref parameterId);
+                    Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(patternForm.PhcData.ConnectionString, CommandType.Text, "EXEC [dbo].[PHC_Task_Del] @number = @number",
+                        parameterId);
                 }
                 catch (Exception ex)
                 {
                     patternForm._main.SetAlertMsg(patternForm._main.GetLanguageMessage("DelTask"), "TimeTrack Engage", 10,
                         10, "Error.png");
-                    LogicLayer.EventLogger.AddEventLog(DateTime.Now, patternForm._main.GetLanguageMessage("DelTask"),
-                        LogLevel.Error, ex.StackTrace, Constants.LPTableName);
+                    time.track.utils.Shared.Log.Error(patternForm._main.GetLanguageMessage("DelTask"), ex);
                 }
             }
             patternForm._main.SetAlertMsg(patternForm._main.GetLanguageMessage("DELETECOMPLETED"), "TimeTrack Engage", 10, 10, "Ok.png");
