@@ -16,26 +16,25 @@ namespace time.track {
         /// </summary>
         private FormMain main;
         /// <summary>
-        /// Entries whose day number is shared with another entry of the same group, keyed by entry
-        /// id; handed to createMacthingList on Apply.
+        /// Kept empty: a sequence's days are numbered once each, so no entry shares its day.
         /// </summary>
         private Hashtable schedulesAux;
         /// <summary>
-        /// Every sequential schedule of the chosen sequence, keyed by id; its count sets how many
+        /// Every element of the chosen sequence, keyed by its number; its count sets how many
         /// start numbers the combo offers.
         /// </summary>
         private Hashtable allSeqSchedulesAux;
         private String idSelectedSS;
         private String idSelectedProfile;
         /// <summary>
-        /// Entries whose day number is unique within their group, keyed by entry id; their count is
-        /// the day total shown and sizes the date window.
+        /// The schedule of each day of the sequence, keyed by the day's number; their count is the
+        /// day total shown and sizes the period proposed.
         /// </summary>
         private System.Collections.Hashtable allSSE;
 
         /// <summary>
-        /// Grid source listing the schedule of each entry that shares its day; rebuilt on every
-        /// sequence selection.
+        /// Grid source listing the schedule of each day of the sequence in the order of their
+        /// numbers; rebuilt on every sequence selection, Apply reads its rows.
         /// </summary>
         private readonly DataTable sequence;
 
@@ -118,7 +117,6 @@ namespace time.track {
 
         public override void Refresh() {
             base.Refresh();
-            FormMain.updateDetach(FormMain.getDetach());
         }
 
         public void setFormMainReference(FormMain fm) {
@@ -134,68 +132,70 @@ namespace time.track {
         }
 
         /// <summary>
-        /// Applies the chosen sequence to every permitted employee whose existing plans cover the
-        /// whole date range. A sequence must be selected first: an empty day count makes int.Parse
-        /// throw, and no start number leaves SelectedItem null.
+        /// Applies the chosen sequence to the chosen profile, and so to its employees, on the
+        /// checked days of the period, as the portal's ApplySequentialScales does. A sequence must
+        /// be selected first: an empty day count makes int.Parse throw, and no start number leaves
+        /// SelectedItem null.
         /// </summary>
         private void simpleButtonApply_Click(object sender, EventArgs e) {
             /*diminuir o numb dos dias para o start number*/
             int numb = int.Parse(this.textEditSSnumbDays.Text.ToString()) - int.Parse(this.comboBoxEditSeqStartNumber.SelectedItem.ToString()) + 1;
             // numb counts the days from the start number to the last day: with 7 days and start
             // number 3 it is 7 - 3 + 1 = 5.
-            Sequences s = new Sequences(numb, new ArrayList(allSSE.Values), sequence, int.Parse(this.comboBoxEditSeqStartNumber.SelectedItem.ToString()));
+            int start = int.Parse(this.comboBoxEditSeqStartNumber.SelectedItem.ToString());
 
-            s.createMacthingList(this.schedulesAux);
-
-            ArrayList res = s.getSequenceList();
-
-            // Both bounds are cut to midnight, so the plan checks and the ticks passed below
-            // ignore the time of day; the pickers start out holding DateTime.Now.
+            // Both bounds are cut to midnight; the pickers start out holding DateTime.Now.
             DateTime rs = new DateTime(dateEditSart.DateTime.Year, dateEditSart.DateTime.Month, dateEditSart.DateTime.Day, 0, 0, 0);
             DateTime rf = new DateTime(dateEditStop.DateTime.Year, dateEditStop.DateTime.Month, dateEditStop.DateTime.Day, 0, 0, 0);
 
-            // An employee is processed only when some plan begins on or before the start and some
-            // plan, possibly a different one, ends on or after the stop.
-            foreach (DataRow employee in main.employeesWithPermissionInWorkPlane.Rows) {
-                bool left = false;
-                bool right = false;
-                foreach (EmployeeWorkPlaneElement settings in main.workPlanesOfEmployees.Values) {
-                    if (settings.IdEmployee.ToString() == employee["id"].ToString()) {
-                        if (Time_Track_Class.Misc.ConvertStringToDate(settings.BeginDate) <= rs) left = true;
-                        if (Time_Track_Class.Misc.ConvertStringToDate(settings.EndDate) >= rf) right = true;
-                    }
-                }
-                if (!left || !right) continue;
-                // The plan for the period is deleted before the new sequence is planned for the
-                // same employee and dates. The six day flags follow checklist items 0 to 5.
-                EmployeeWorkPlaneFacade.deleteEmployeeAndPeriod(new logic.EmployeeWorkPlaneElement(int.Parse(employee["id"].ToString()),
-                    this.dateEditSart.DateTime.ToString("yyyy-MM-dd"),
-                    this.dateEditStop.DateTime.ToString("yyyy-MM-dd"),
-                                                                0,
-                                                                this.idSelectedProfile,
-                                                                this.idSelectedSS,
-                                                                this.checkEditCyclic.Checked ? 1 : 0,
-                                                                int.Parse(this.comboBoxEditSeqStartNumber.SelectedItem.ToString()),
-                                                                this.checkedListBoxControlApplyDays.GetItemChecked(0) == true ? 1 : 0,
-                                                                this.checkedListBoxControlApplyDays.GetItemChecked(1) == true ? 1 : 0,
-                                                                this.checkedListBoxControlApplyDays.GetItemChecked(2) == true ? 1 : 0,
-                                                                this.checkedListBoxControlApplyDays.GetItemChecked(3) == true ? 1 : 0,
-                                                                this.checkedListBoxControlApplyDays.GetItemChecked(4) == true ? 1 : 0,
-                                                                this.checkedListBoxControlApplyDays.GetItemChecked(5) == true ? 1 : 0,
-                                                                0));
-                FormMain.process.planWorkSequential(int.Parse(employee["id"].ToString()), res, rs.Ticks, rf.Ticks, -1, false,-1,this.dateEditSart.DateTime.ToString("yyyy-MM-dd"),
-                    this.dateEditStop.DateTime.ToString("yyyy-MM-dd"));
+            // The days of the period whose week day is checked; items 0 to 5 are Monday to
+            // Saturday, so Sundays are never planned.
+            ArrayList days = new ArrayList();
+            for (DateTime day = rs; day <= rf; day = day.AddDays(1)) {
+                int item = ((int)day.DayOfWeek + 6) % 7;
+                if (item < 6 && this.checkedListBoxControlApplyDays.GetItemChecked(item)) days.Add(day);
             }
-            // Set once after the loop, even when every employee was skipped.
-            CommonClass.Flags.getInstance().setFlagRefreshIconData1(true);
+
+            // The sequence rotated so the start number comes first: with 5 days and start 3 the
+            // order is 3,4,5,1,2. Not cyclic, it may not run out before the days do.
+            ArrayList res = new ArrayList();
+            for (int i = start - 1; i < sequence.Rows.Count; i++) res.Add(sequence.Rows[i]["IdSchedule"].ToString());
+            for (int i = 0; i < start - 1; i++) res.Add(sequence.Rows[i]["IdSchedule"].ToString());
+            if (this.idSelectedProfile == "" || days.Count == 0 || (!this.checkEditCyclic.Checked && numb < days.Count)) res = null;
+
+            if (res != null) planWorkSequential(this.idSelectedProfile, res, days);
             XtraMessageBox.Show(
                 res == null ?
                 Variables.getResourceMananger().GetString("resultWorkSequence", Variables.culture) :
                 Variables.getResourceMananger().GetString("resultWorkSequence1", Variables.culture),
             Variables.getResourceMananger().GetString("caption_information", Variables.culture), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
 
-            // Runs only after the message box is closed, since XtraMessageBox.Show is modal.
-            FormMain.refreshEmployeesToFrames();
+        /// <summary>
+        /// Plans the profile's days one after another with the schedules of the list, going back to
+        /// its first when it runs out: the day is set in the profile's month schedule, or a month
+        /// schedule is made for the month (the default schedule on its other days).
+        /// </summary>
+        private void planWorkSequential(string idProfile, ArrayList res, ArrayList days) {
+            int next = 0;
+            foreach (DateTime day in days) {
+                string idSchedule = res[next].ToString();
+                next = (next + 1) % res.Count;
+                string idMonthSchedule = "0";
+                DataTable dt = main.database.getProfileMonthSchedules(idProfile, day.Month, day.Year);
+                if (dt != null && dt.Rows.Count > 0)
+                    idMonthSchedule = dt.Rows[0]["idMonthSchedules"].ToString();
+                if (idMonthSchedule != "0") {
+                    main.database.SetMonthScheduleIdScheduleInDay(idMonthSchedule, day.Day, idSchedule);
+                    continue;
+                }
+                string[] ids = new string[31];
+                for (int i = 0; i < 31; i++)
+                    ids[i] = day.Day == i + 1 ? idSchedule : "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                idMonthSchedule = main.database.addMonthSchedules(ids[0], ids[1], ids[2], ids[3], ids[4], ids[5], ids[6], ids[7], ids[8], ids[9], ids[10], ids[11], ids[12], ids[13], ids[14], ids[15], ids[16], ids[17], ids[18], ids[19], ids[20], ids[21], ids[22], ids[23], ids[24], ids[25], ids[26], ids[27], ids[28], ids[29], ids[30]);
+                if (idMonthSchedule != "0" && idMonthSchedule != "-1")
+                    main.database.addProfileMonthSchedule(day.Year, day.Month, idProfile, idMonthSchedule);
+            }
         }
 
         /// <summary>
@@ -260,8 +260,24 @@ namespace time.track {
             this.gridView1.Appearance.Row.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
         }
 
+        /// <summary>
+        /// Lists the enabled sequences and the enabled profiles (but the default one, as the
+        /// portal's page leaves it out).
+        /// </summary>
         private void SequencialWorkPlaneApply_Load(object sender, EventArgs e) {
             cacheGrid();
+            DataTable sequences = main.database.GetAllScheduleSequence().Clone();
+            foreach (DataRow row in main.database.GetAllScheduleSequence().Rows)
+                if (Convert.ToBoolean(row["enable"])) sequences.ImportRow(row);
+            this.lookUpEditSequencialSchedules.Properties.DataSource = sequences;
+            this.lookUpEditSequencialSchedules.Properties.ValueMember = "idScheduleSequence";
+            this.lookUpEditSequencialSchedules.Properties.DisplayMember = "name";
+            DataTable profiles = main.database.getAllProfiles("").Clone();
+            foreach (DataRow row in main.database.getAllProfiles("").Select("enabled = 1"))
+                if (row["idProfile"].ToString() != "88ef540a-3a00-4187-9cd8-89bd5877e692") profiles.ImportRow(row);
+            this.lookUpEditProfile.Properties.DataSource = profiles;
+            this.lookUpEditProfile.Properties.ValueMember = "idProfile";
+            this.lookUpEditProfile.Properties.DisplayMember = "name";
         }
 
         /// <summary>
@@ -282,63 +298,25 @@ namespace time.track {
             if (this.lookUpEditSequencialSchedules.Text == "")
                 return;
 
-            /*vai buscar todos os ss com esse nome*/
-            ArrayList alls = SequenceSchedulesFacade.selectByName(this.lookUpEditSequencialSchedules.Text);
-
-            /*buscar todos os sse que têm os ids de ss comuns*/
-            ArrayList sysNDays = SequenceSchedulesEntryFacade.selectByIds(alls);
-
-            /*buscar os schedules de cada um dos ss*/
-            foreach (SequenceScheduleElement e1 in alls) {
-                ArrayList alsss = SequencialScheduleFacade.selectById(e1.IdSequencialSchedule.ToString());
-                // Hashtable.Add throws on a repeated schedule id.
-                foreach (SequencialScheduleElement ss in alsss) { allSeqSchedulesAux.Add(ss.Id.ToString(), ss); }
-
-                /*verificar se o ss escolhido tem o mesmo numb de dias do ciclo do inicio */
-                foreach (SequenceSchedulesEntryElement element1 in sysNDays) {
-                    // Only entries of the same group as the current schedule are compared.
-                    if (e1.IdSequenceScheduleGroup != element1.IdSequenceScheduleGroup)
-                        continue;
-
-                    bool isEqual = false;
-                    foreach (SequenceSchedulesEntryElement element2 in sysNDays) {
-                        // Another entry of the group on the same day: it is stored once in
-                        // schedulesAux, guarded because the pair is met again from the other side,
-                        // and its schedule becomes a grid row.
-                        if (element2.IdSequenceScheduleGroup == element1.IdSequenceScheduleGroup && element2.IdSequenceScheduleEntry != element1.IdSequenceScheduleEntry
-                            && element2.DayNumber == element1.DayNumber) {
-                            if (!this.schedulesAux.ContainsKey(element2.Id.ToString())) this.schedulesAux.Add(element2.Id.ToString(), element2);
-
-                            ArrayList o = SetupSchedulesFacade.selectById(this.schedulesAux[element2.Id.ToString()].ToString());
-
-                            DataRow dr = sequence.NewRow();
-                            // Assumes the lookup returns at least one setup; an empty list throws
-                            // here.
-                            SetupSchedulesElement setup = (SetupSchedulesElement)o[0];
-                            dr["IdSchedule"] = setup.Id.ToString();
-                            dr["MinWorkHours"] = setup.MinWorkHours;
-                            dr["EntryHour"] = setup.EntryHour;
-                            dr["ExitHour"] = setup.ExitHour;
-                            dr["ScheduleName"] = setup.Name;
-                            sequence.Rows.Add(dr);
-                        }
-
-                        if (element1.IdSequenceScheduleGroup == element2.IdSequenceScheduleGroup && element2.Id != element1.Id && element2.DayNumber == element1.DayNumber
-                            && element2.IdSequenceScheduleEntry != element1.IdSequenceScheduleEntry) {
-                            isEqual = true;
-                            // Stops at the first twin, so each entry adds at most one grid row.
-                            break;
-                        }
-                    }
-                    // Only entries with no twin are kept. Example: day numbers 1, 2, 2, 3 leave
-                    // two entries, days 1 and 3; both entries of day 2 are dropped.
-                    if (!isEqual) { this.allSSE.Add(element1.Id.ToString(), element1); }
+            /*buscar os elementos da sequencia e o horario de cada um*/
+            this.idSelectedSS = Convert.ToString(this.lookUpEditSequencialSchedules.EditValue);
+            DataTable elements = main.database.GetAllSSElementFromScheduleSequence(this.idSelectedSS);
+            DataTable schedules = main.database.getAllSchedules("", false);
+            foreach (DataRow element in elements.Select("", "number")) {
+                // Elements are keyed by their day number; a repeated number throws here.
+                this.allSSE.Add(Convert.ToInt32(element["number"]), element["idSchedule"].ToString());
+                DataRow[] setup = schedules.Select("idSchedules = '" + element["idSchedule"] + "'");
+                DataRow dr = sequence.NewRow();
+                dr["IdSchedule"] = element["idSchedule"].ToString();
+                if (setup.Length > 0) {
+                    dr["MinWorkHours"] = Convert.ToDateTime(setup[0]["minWorkHours"]).ToString("HH:mm");
+                    dr["EntryHour"] = Convert.ToDateTime(setup[0]["entryHour"]).ToString("HH:mm");
+                    dr["ExitHour"] = Convert.ToDateTime(setup[0]["exitHour"]).ToString("HH:mm");
+                    dr["ScheduleName"] = setup[0]["name"];
                 }
-                // Only the first schedule returned by selectByName is processed.
-                break;
+                sequence.Rows.Add(dr);
+                this.allSeqSchedulesAux[element["number"].ToString()] = element;
             }
-
-            sortResults();
 
             /*apresentar numb dias atualizado - menos dias repetidos*/
             this.textEditSSnumbDays.Text = "" + this.allSSE.Count;
@@ -355,24 +333,9 @@ namespace time.track {
 
             /*actualizar dateTimes select*/
             if (this.allSSE.Count > 0) {
+                // The period proposed is one turn of the sequence from the start day.
                 DateTime rs = new DateTime(dateEditSart.DateTime.Year, dateEditSart.DateTime.Month, dateEditSart.DateTime.Day, 0, 0, 0);
-
-                SequenceSchedulesEntryElement first = null;
-                foreach (var sse in new ArrayList(allSSE.Values))
-                    if (first == null || ((SequenceSchedulesEntryElement)sse).DayNumber < first.DayNumber) first = (SequenceSchedulesEntryElement)sse;
-                if (first != null) rs = rs.AddDays(first.DayNumber);
-
-                DateTime rf = rs.AddDays(allSSE.Count - 1);
-                // Setting EditValue raises the date handlers, which move the opposite bound; the
-                // explicit bounds below then fix both pickers to the window.
-                dateEditSart.EditValue = rs;
-                dateEditSart.Properties.MinValue = new DateTime(rs.Year, rs.Month, rs.Day);
-                dateEditSart.Properties.MaxValue = new DateTime(rf.Year, rf.Month, rf.Day);
-                dateEditStop.EditValue = rf;
-                dateEditStop.Properties.MinValue = new DateTime(rs.Year, rs.Month, rs.Day);
-                dateEditStop.Properties.MaxValue = new DateTime(rf.Year, rf.Month, rf.Day);
-                // The sequence id is only taken when the sequence has entries.
-                this.idSelectedSS = sRetrieveItem.getIdString(this.lookUpEditSequencialSchedules.GetSelectedDataRow());
+                dateEditStop.EditValue = rs.AddDays(allSSE.Count - 1);
 
                 // Start numbers run from 1 to the number of schedules; selecting index 0 picks 1,
                 // so Apply has a value to parse.
@@ -383,38 +346,8 @@ namespace time.track {
             }
         }
 
-        /// <summary>
-        /// Reorders allSSE by day number: each entry is removed and added again in the order
-        /// SortByValueDic returns.
-        /// </summary>
-        private void sortResults() {
-            Dictionary<int, int> orderw = new Dictionary<int, int>();
-            ArrayList copy = new ArrayList();
-
-            foreach (SequenceSchedulesEntryElement sse in new ArrayList(allSSE.Values)) {
-                // The key is the entry's index in copy, so after sorting each key still points at
-                // its entry.
-                orderw.Add(copy.Count, (int)sse.DayNumber);
-                copy.Add(sse);
-            }
-
-            orderw = MyExtensions.SortByValueDic(orderw);
-            foreach (int a in orderw.Keys) {
-                foreach (DictionaryEntry kp in allSSE) {
-                    // Compared by reference, since both sides are typed as object.
-                    if (kp.Value == copy[a]) {
-                        allSSE.Remove(kp.Key);
-                        allSSE.Add(kp.Key, copy[a]);
-                        // Leaves the enumeration at once: the Hashtable was just modified, and
-                        // moving its enumerator on would throw.
-                        break;
-                    }
-                }
-            }
-        }
-
         private void lookUpEditProfile_EditValueChanged(object sender, EventArgs e) {
-            this.idSelectedProfile = sRetrieveItem.getIdString(this.lookUpEditProfile.GetSelectedDataRow());
+            this.idSelectedProfile = Convert.ToString(this.lookUpEditProfile.EditValue);
         }
 
         /// <summary>
