@@ -163,11 +163,12 @@ namespace time.track
                     popupContainerEdit1.EditValue += "; ";
                 }
                 if( selectedEmployeesName.Count > 0 ) {
-                    popupContainerEdit1.EditValue += selectedEmployeesName[0];
+                    popupContainerEdit1.EditValue += selectedEmployeesName[0].ToString();
                     for( Int32 i = 1; i < selectedEmployeesName.Count; i++ ) {
                         popupContainerEdit1.EditValue += "; " + selectedEmployeesName[i].ToString();
                     }
                 }
+                loadMoviments();
             }
         }
 
@@ -188,6 +189,10 @@ namespace time.track
         }
         void EditExceptionTaskManagement_Load( object sender, EventArgs e ) {
             gridColumnDevice.Visible = main.cbGeralParametrosMostrarDispE.Checked || main.cbGeralParametrosMostrarDispS.Checked;
+            // Opened from the menu, nobody has called setData yet: every employee, today.
+            if( !first ) {
+                setData( "0", DateTime.Today );
+            }
         }
 
         #region Translate
@@ -263,7 +268,7 @@ namespace time.track
                     popupContainerEdit1.EditValue += "; ";
                 }
                 if( selectedEmployeesName.Count > 0 ) {
-                    popupContainerEdit1.EditValue += selectedEmployeesName[0];
+                    popupContainerEdit1.EditValue += selectedEmployeesName[0].ToString();
                     for( Int32 i = 1; i < selectedEmployeesName.Count; i++ ) {
                         popupContainerEdit1.EditValue += "; " + selectedEmployeesName[i].ToString();
                     }
@@ -319,11 +324,12 @@ namespace time.track
                 popupContainerEdit1.EditValue += "; ";
             }
             if( selectedDepartmentsName.Count > 0 ) {
-                popupContainerEdit1.EditValue += selectedDepartmentsName[0];
+                popupContainerEdit1.EditValue += selectedDepartmentsName[0].ToString();
                 for( Int32 i = 1; i < selectedDepartmentsName.Count; i++ ) {
                     popupContainerEdit1.EditValue += "; " + selectedDepartmentsName[i].ToString();
                 }
             }
+            loadMoviments();
         }
         /// <summary>
         /// Depth-first pass: recurses into the first child and then follows siblings. Every leaf is
@@ -427,6 +433,15 @@ namespace time.track
             else if( info.HitInfoType == HitInfoType.Cell && info.Node != null && info.Node.GetValue( "Type" ) != null && (Int32)info.Node.GetValue( "Type" ) != 0 ) {
                 toggleCheckStatus( info.Node );
                 popupContainerEdit1.ClosePopup();
+            }
+        }
+        /// <summary>
+        /// Checks or unchecks a node and everything under it.
+        /// </summary>
+        private void setNodeCheckStatus( TreeListNode node , CheckState state ) {
+            node.CheckState = state;
+            foreach( TreeListNode child in node.Nodes ) {
+                setNodeCheckStatus( child , state );
             }
         }
         private void toggleCheckStatus( TreeListNode node ) {
@@ -728,6 +743,16 @@ namespace time.track
         }
 
         void DataTable_ColumnChanged( object sender , EventArgs e ) {
+        }
+
+        /// <summary>
+        /// Lists the task movements of the employees selected in the period.
+        /// </summary>
+        void loadMoviments() {
+            DateTime begin = dateEditBeginDate.Text != "" ? Convert.ToDateTime( dateEditBeginDate.EditValue ) : DateTime.Today;
+            DateTime end = dateEditEndDate.Text != "" ? Convert.ToDateTime( dateEditEndDate.EditValue ) : begin;
+            moviments = returnMovimentTable( main.trackingDataAccess.getEmployeesTaskMoviments( selectedEmployeesID , begin , end ) );
+            gridControlMoviments.DataSource = moviments;
         }
 
         #endregion

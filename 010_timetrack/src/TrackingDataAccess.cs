@@ -10,7 +10,7 @@ namespace time.track
     /// The main window's access to the tasks' production (table TaskManagementProduction) that
     /// the production report reads, recalculates and deletes, through the program's data layer.
     /// </summary>
-    public class TrackingDataAccess
+    public partial class TrackingDataAccess
     {
         private static Logic logic
         {

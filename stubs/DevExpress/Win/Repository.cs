@@ -333,7 +333,13 @@ namespace DevExpress.XtraEditors.Repository
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { OnPropertiesChanged(); }
 
-        internal void OnPropertiesChanged() { if (PropertiesChanged != null) PropertiesChanged(this, EventArgs.Empty); }
+        int lockUpdate;
+
+        /// <summary>Changes made between BeginUpdate and EndUpdate are told once, at the end.</summary>
+        public void BeginUpdate() { lockUpdate++; }
+        public void EndUpdate() { if (--lockUpdate <= 0) { lockUpdate = 0; OnPropertiesChanged(); } }
+
+        internal void OnPropertiesChanged() { if (lockUpdate == 0 && PropertiesChanged != null) PropertiesChanged(this, EventArgs.Empty); }
 
         /// <summary>The text shown for a value.</summary>
         public virtual string GetDisplayText(object value)
