@@ -46,11 +46,15 @@ namespace Program.Tests
                 listed = moviments.Rows.Cast<DataRow>().Select(r => r["EmployeeName"] + " " + r["TIME"] + " " + r["TYPE"] + " " + r["TaskName"]).ToList();
                 // Rui's exit of the painting moved from 17:00 to 16:30.
                 moviments.Rows.Cast<DataRow>().Single(r => r["EmployeeName"].ToString() == "Rui" && r["TYPE"].ToString() == "0")["TIME"] = "16:30:00";
+                // An end before the begin is refused and writes nothing; the day again saves.
+                Fill(screen, ("dateEditEndDate", day.AddDays(-1)));
+                Click(screen, "simpleButtonSave");
+                Fill(screen, ("dateEditEndDate", day));
                 Click(screen, "simpleButtonSave");
             });
 
             Assert.Equal(new[] { "Ana 10:00:00 1 Assembly", "Ana 12:00:00 0 Assembly", "Rui 14:00:00 1 Painting", "Rui 17:00:00 0 Painting" }, listed);
-            Assert.Contains("Record saved.", messages);
+            Assert.Equal(new[] { "The begin date is after the end date.", "Record saved." }, messages);
             DataTable stored = db.GetTaskManagementMovements(ids, day, day.AddDays(1).AddSeconds(-1));
             Assert.Equal(new[] { "Ana 10:00", "Ana 12:00", "Rui 14:00", "Rui 16:30" },
                 stored.Rows.Cast<DataRow>().Select(r => r["name"] + " " + Convert.ToDateTime(r["date"]).ToString("HH:mm")).ToArray());
