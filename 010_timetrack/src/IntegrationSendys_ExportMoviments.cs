@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using time;
 using time.track.logic;
 using time.track.utils;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -116,9 +117,10 @@ namespace time.track
             InitializeLanguageResource();
 
             //Open database connection
-            if (!IntegratedSecurity.OpenConnection())
+            System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(Parametro.appLogic.Logic.DbMethods.ConnectionString);
+            if (!Data.DBUtils.OpenConnection(ref connection))
             {
-                GeneralUtils.ShowErrorMessage(LanguageResource.ConnectionFailed);
+                XtraMessageBox.Show(main.GetLanguageMessage("ConnectionFailed"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // ExitThread does not return from this constructor, so LoadIcons still runs after
                 // a failed connection.
                 Application.ExitThread();
@@ -126,6 +128,11 @@ namespace time.track
 
             // Adding icons
             this.LoadIcons();
+            LoadTree();
+            _finalresult = new DataTable();
+            foreach (string column in new[] { gridColumnId.FieldName, gridColumnHoursAbsences.FieldName, gridColumnIdEmployee.FieldName, gridColumnDate.FieldName, gridColumnCode.FieldName, gridColumnTime.FieldName, gridColumnTypeHours.FieldName, gridColumnFoodSub.FieldName, gridColumnShift.FieldName, gridColumnStatistics.FieldName, gridColumnProcess.FieldName, "Departamento", "SubDepartamento" })
+                _finalresult.Columns.Add(column);
+            gridControl1.DataSource = _finalresult;
         }
         #endregion
 
@@ -147,7 +154,18 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
-
+            groupControlMain.Text = Resx.SendysExportMoviments;
+            layoutControlItem8.Text = Resx.Employees + ":";
+            layoutControlItem2.Text = Resx.StartDate + ":";
+            layoutControlItem9.Text = Resx.EndDate + ":";
+            simpleButtonGetFileMonthSchedules.Text = Resx.Consult;
+            simpleButtonCreateFile.Text = Resx.CreateFile;
+            gridColumnHoursAbsences.Caption = Resx.TimeFaults;
+            gridColumnIdEmployee.Caption = Resx.IdEmployee;
+            gridColumnDate.Caption = Resx.Date;
+            gridColumnCode.Caption = Resx.FaultTimeType;
+            gridColumnTime.Caption = Resx.Duration;
+            gridColumnTypeHours.Caption = Resx.DaysHours;
         }
         #endregion
 
@@ -159,12 +177,49 @@ namespace time.track
         private void LoadIcons()
         {
             // The image indexes 0, 1 and 2 must follow the tree element type values used in
-            // treeList1_GetStateImage. Every call appends three more images.
-            // simpleButtonGetFileMonthSchedules_Click calls it again, and the existing indexes
-            // keep their images.
-            imageCollection1.Images.Add(time.track.utils.Resources.department);
-            imageCollection1.Images.Add(time.track.utils.Resources.employee);
-            imageCollection1.Images.Add(time.track.utils.Resources.allEmployees);
+            // treeList1_GetStateImage.
+            imageCollection1.Images.Add(time.track.Properties.Resources.departments_64);
+            imageCollection1.Images.Add(time.track.Properties.Resources.enable_employee);
+            imageCollection1.Images.Add(time.track.Properties.Resources.add_all);
+        }
+
+        /// <summary>
+        /// Fills the popup tree, its nodes checkable: under one root (type -1, which the selection
+        /// ignores) each department with its employees under it.
+        /// </summary>
+        private void LoadTree()
+        {
+            treeList1.OptionsView.ShowCheckBoxes = true;
+            DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+            if (departments == null) return;
+            TreeListNode root = treeList1.AppendNode(new object[] { "", -1, Resx.AllEmployees, "" }, null);
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode node = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), (int)General.TreeElementType.Department, department["name"].ToString(), "" }, root);
+                DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(department["idDepartment"].ToString());
+                if (employees == null) continue;
+                foreach (DataRow employee in employees.Rows)
+                {
+                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), (int)General.TreeElementType.Employee, employee["name"].ToString(), employee["number"].ToString() }, node);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The nodes checked in the tree: a table of their ids and types.
+        /// </summary>
+        private DataSet ReadState()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("treeListColumnId");
+            table.Columns.Add("treeListColumnType");
+            foreach (TreeListNode node in treeList1.GetNodeList())
+            {
+                if (node.Checked) table.Rows.Add(node.GetValue("treeListColumnId"), node.GetValue("treeListColumnType"));
+            }
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
         }
 
 
@@ -365,112 +420,87 @@ namespace time.track
         /// </summary>
         private void simpleButtonGetFileMonthSchedules_Click(object sender, EventArgs e)
         {
-            LoadIcons();
-            // Steps one day at a time from start to stop, both inclusive, so a three-day range
-            // gives three passes. dateEditStop.MinDate keeps stop from falling before start.
-            for (DateTime value = dateEditStart.DateTime; value <= dateEditStop.DateTime; value = value.AddDays(1.0))
+            // The absences of the employees checked and of the departments checked, from start to
+            // stop, as the portal's Sendys export lists them (the Sendys schedule layer this screen
+            // was written for, DataPreparedSchedule and ImportExport.ExportsMovementsSendys, is not
+            // in this product).
+            ReadSelection();
+            ArrayList employees = new ArrayList(_selectedEmployees ?? new ArrayList());
+            foreach (string idDepartment in _selectedDepartments ?? new ArrayList())
             {
-                DataPreparedSchedule dps = new DataPreparedSchedule(_selectedEmployees, value, value, _selectedDepartments);
-                // A day whose Log is not empty is skipped, but the export below still covers that
-                // day.
-                if (dps.Log.Length <= 0)
+                DataTable departmentEmployees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(idDepartment);
+                if (departmentEmployees == null) continue;
+                foreach (DataRow employee in departmentEmployees.Rows)
                 {
-                    // Opened for the day and closed after all of its employees are processed.
-                    DataAccess.ConnectionFactory(main._frmLoading).Connection.Open();
-                    for (int index = 0; index < dps.EmployeeSchedules.Count; ++index)
-                    {
-                        EmployeeSchedule employeeSchedule = dps.EmployeeSchedules[index];
-                        // Called once per employee, before any of that employee's dates are
-                        // handled.
-                        employeeSchedule.CheckShiftFromEmployee();
-                        for (int indexD = 0; indexD < dps.EmployeeSchedule(index).Dates.Count; ++indexD)
-                        {
-                            EmployeeDateSchedule employeeDateSchedule = dps.EmployeeSchedule(index).EmployeeDateSchedule(indexD);
-                            if (employeeDateSchedule.ScheduleDetails.Count > 0)
-                            {
-                                TimeSpan time = DataPreparedSchedule.CalculateTime(employeeDateSchedule.Date, employeeSchedule.FinnishDate);
-                                if (time.TotalHours > 0)
-                                {
-                                    // At most 24 passes, because time.Hours is 0 to 23 for a
-                                    // positive span. Adding 0 to 23 hours gives distinct hours of
-                                    // the day, so the test below can match in at most one pass.
-                                    for (int index2 = 0; index2 <= time.Hours; ++index2)
-                                    {
-                                        DataTable dataTable = new DataTable();
-                                        // Only the pass whose hour equals the first detail's start
-                                        // hour does any work.
-                                        if (employeeDateSchedule.Date.Add(new TimeSpan(index2, 0, 0)).Hour == employeeDateSchedule.ScheduleDetails[0].From.Hour)
-                                        {
-                                            // Shared static state. It is set from the first
-                                            // detail's hour type before the lookups below run.
-                                            General.shift = employeeDateSchedule.ScheduleDetails[0].HourType == (int)General.HourType.Work ? 1 : 0;
-                                            if (employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.Work
-                                                || employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.Programed)
-                                            {
-                                                if (employeeDateSchedule.ScheduleDetails[0].AbsenceType.isVacations())
-                                                {
-                                                    // The detail must start on a whole hour counted from
-                                                    // midnight of its date and last exactly 60 minutes.
-                                                    // For example, 09:00 to 10:00 is 540 minutes in and
-                                                    // 60 minutes long, so it passes. 09:30 to 10:30
-                                                    // fails the first test and falls to the holiday
-                                                    // check.
-                                                    if (((int)Math.Round(employeeDateSchedule.ScheduleDetails[0].From.Subtract(employeeDateSchedule.ScheduleDetails[0].Date.Date).TotalMinutes) % 60 == 0)
-                                                        && (int)Math.Round(employeeDateSchedule.ScheduleDetails[0].To.Subtract(employeeDateSchedule.ScheduleDetails[0].From).TotalMinutes) == 60)
-                                                    {
-                                                        dataTable = AbsenceTypeV2.GetDatesTask(employeeDateSchedule.ScheduleDetails[0].AbsenceType, employeeSchedule.IdEmployee, employeeSchedule.FinnishDate);
-                                                        EmployeeSchedule.SetScheduleForVacationDay(index, employeeDateSchedule.ScheduleDetails[0], employeeDateSchedule.Date.Date, dataTable, false);
-                                                    }
-                                                    else if (DataPreparedSchedule.IsHoliday(value, employeeSchedule.idGeoLocalization) < 0)
-                                                    {
-                                                        _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
-                                                    }
-                                                }
-                                                else
-                                                    _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
-                                            }
-                                            // This block runs whatever the schedule type test
-                                            // above decided. A non-vacation Programed detail whose
-                                            // timetable passes isTumo therefore reaches
-                                            // SearchInformation twice: once above and once in the
-                                            // first branch here.
-                                            if (!(employeeDateSchedule.ScheduleDetails[0].AbsenceType.isVacations()))
-                                            {
-                                                if ((employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.WeekEndFolga
-                                                    && DataPreparedSchedule.IsHoliday(value, employeeSchedule.idGeoLocalization) < 0)
-                                                    || (General.isTumo(employeeDateSchedule.ScheduleDetails[0].IdScheduleTimetable)
-                                                    && employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.Programed))
-                                                {
-                                                    _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
-                                                }
-                                                else if (General.isTumo(employeeDateSchedule.ScheduleDetails[0].IdScheduleTimetable) && employeeDateSchedule.ScheduleDetails[0].Type == (int)General.TypeSchedule.WeekEndFolga)
-                                                {
-                                                    _ = AbsenceTypeV2.SearchInformation(null, employeeDateSchedule.ScheduleDetails[0].Date.Date, employeeDateSchedule.ScheduleDetails[0].From, employeeDateSchedule.ScheduleDetails[0].To, employeeSchedule.IdEmployee, "00:00", "00:00", new TimeSpan(0, 0, 0), employeeDateSchedule.ScheduleDetails[0].AbsenceType, GeoLocation.Direction.None, out string log, false);
-                                                }
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    // Pairs with the Open at the start of the day.
-                    DataAccess.ConnectionFactory(main._frmLoading).Connection.Close();
+                    if (!employees.Contains(employee["idEmployees"].ToString())) employees.Add(employee["idEmployees"].ToString());
                 }
-                dps = default;
             }
-            // Exports the whole start-to-stop range in one call after the per-day processing. The
-            // night-work code is passed as the text typed in the box.
-            new time.track.logic.ImportExport().ExportsMovementsSendys(time.track.logic.General.IntegrationType.Sendys, _selectedEmployees, dateEditStart.DateTime, dateEditStop.DateTime, _selectedDepartments, out DataTable result, textEditNightWorkCode.Text);
+            _finalresult.Clear();
+            foreach (string idEmployee in employees)
+            {
+                DataTable absences = Parametro.appLogic.Logic.DbMethods.GetEmployeeDatePeriodAbsencesAll(idEmployee, dateEditStart.DateTime.Date, dateEditStop.DateTime.Date.AddDays(1).AddSeconds(-1), true);
+                if (absences == null) continue;
+                foreach (DataRow absence in absences.Rows)
+                {
+                    string[] depDes = (absence["depDescription"].ToString() + ";").Split(';');
+                    double duration = new TimeSpan(Convert.ToInt32(absence["hours"]), Convert.ToInt32(absence["minutes"]), 0).TotalHours;
+                    _finalresult.Rows.Add(0, "F", absence["number"], absence[checkEditDateEqualEndDate.Checked ? "endDate" : "startDate"], absence["codeReason"], duration.ToString("F4").Replace('.', ','), "1",
+                        (Convert.ToInt32(absence["hours"]) >= 8 ? 1 : 0).ToString(), "0", "0", "0", depDes[0].Trim(), depDes[1].Trim());
+                }
+            }
+            DataTable result = _finalresult;
             for (int i = 0; i < result.Rows.Count; ++i)
             {
-                // Renumbers the Id column 1 to n, whatever the export wrote there.
+                // Renumbers the Id column 1 to n.
                 result.Rows[i][gridColumnId.FieldName] = i + 1;
             }
             gridControl1.DataSource = result;
-            // Rebuilds the selection tree from the grouping columns of the exported rows.
-            BeanTreeSource beanTreeSource = new BeanTreeSource(treeList1, result, "Department", "Section", "numberEmployee", "IdEmployee");
-            beanTreeSource.FillTreeWithDepartmentSection("treeListColumnNumber");
+            gridControl1.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// Writes the rows listed to a comma-separated file of the folder chosen, in the layout of
+        /// the portal's Sendys export (the duration as a negative quantity, the date as yyyyMMdd).
+        /// </summary>
+        private void simpleButtonCreateFile_Click(object sender, EventArgs e)
+        {
+            if (_finalresult.Rows.Count == 0)
+            {
+                XtraMessageBox.Show(Resx.TheTableHasNoData);
+                return;
+            }
+            if (textEditFilePath.Text == string.Empty)
+            {
+                XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"), "Atenção");
+                return;
+            }
+            try
+            {
+                using (System.IO.StreamWriter file = System.IO.File.CreateText(System.IO.Path.Combine(textEditFilePath.Text, "Sendys" + Resx.Absences + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt")))
+                {
+                    foreach (DataRow row in _finalresult.Rows)
+                    {
+                        file.WriteLine(row["Departamento"] + "," + row["SubDepartamento"] + "," + row[gridColumnIdEmployee.FieldName] + "," + row[gridColumnCode.FieldName] + ",0.00,0.0000,-"
+                            + time.track.logic.Utils.FormatQuantity(row[gridColumnTime.FieldName].ToString()).Replace(",", ".") + ",0.0,0.00," + row["Departamento"] + "," + row["SubDepartamento"] + ",,,,,,,,,"
+                            + Convert.ToDateTime(row[gridColumnDate.FieldName]).ToString("yyyyMMdd") + ",,,,,,,");
+                    }
+                }
+                XtraMessageBox.Show(Resx.FileCreatedSuccess);
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("IntegrationSendys_ExportMoviments", ex);
+                XtraMessageBox.Show(Resx.ErrorCreatingFile);
+            }
+        }
+
+        /// <summary>
+        /// Chooses the folder of the file
+        /// </summary>
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+                textEditFilePath.Text = folderBrowserDialog1.SelectedPath;
         }
 
         #region Control events
@@ -547,26 +577,6 @@ namespace time.track
         }
 
         /// <summary>
-        /// Open the customization screen for the focused employee
-        /// </summary>
-        private void gridView1_DoubleClick(object sender, EventArgs e)
-        {
-            String s = "";
-
-            // The value is converted with ToString and no null test, so the focused row must have
-            // a value in the employee column.
-            if (Int32.TryParse((gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns[gridColumnIdEmployee.FieldName]).ToString()), out Int32 value))
-                s = value.ToString();
-
-            LanguageCustomization form = new LanguageCustomization();
-            // The same form and screen names are used by the SAPVacations double-click handler.
-            form.FormName = "Integra__SAPvacations";
-            form.ScreenName = LanguageResource.Integration_SAPOffensesScreen;
-            form.IdEmployee = (General.isNumeric(s)) ? Int32.Parse(s) : 0;
-            UserResumeMainTOP.openChildForm(form);
-
-        }
-        /// <summary>
         /// Limit the end date to the start date
         /// </summary>
         private void dateEditStart_EditValueChanged(object sender, EventArgs e)
@@ -590,7 +600,7 @@ namespace time.track
         private void ReadSelection()
         {
             // Rebuilds both lists on every call. Departments, sections and cost centers go in as
-            // string ids, and employees as integer ids.
+            // string ids, and so do employees.
             if (popupContainerControl1.IsDisposed == false)
             {
                 if (popupContainerControl1 != null)
@@ -598,7 +608,7 @@ namespace time.track
                     _selectedDepartments = new ArrayList();
                     _selectedEmployees = new ArrayList();
 
-                    DataSet ds = BeanTree.ReadState(treeList1);
+                    DataSet ds = ReadState();
                     foreach (DataTable dt in ds.Tables)
                     {
                         foreach (DataRow dr in dt.Rows)
@@ -612,7 +622,7 @@ namespace time.track
                             else if (type == (int)General.TreeElementType.CostCenter)
                                 _selectedDepartments.Add(dr["treeListColumnId"].ToString());
                             else if (type == (int)General.TreeElementType.Employee)
-                                _selectedEmployees.Add(Int32.Parse(dr["treeListColumnId"].ToString()));
+                                _selectedEmployees.Add(dr["treeListColumnId"].ToString());
                         }
                     }
                 }

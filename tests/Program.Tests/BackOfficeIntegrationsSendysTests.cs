@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DevExpress.XtraEditors;
+using time.track;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The Sendys integrations, each opened from FormMain's import/export screen as a user opens it.
+    /// </summary>
+    public partial class BackOfficeIntegrationsTests
+    {
+        [Fact]
+        public void SendysExportMovimentsWritesTheAbsencesOfTheCheckedDepartment()
+        {
+            Parametro p = Start("sendysexport");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, description, createdAt) VALUES (@id, 'Sendys Norte', 'Norte; Fabrico', GETDATE())", idDepartment);
+            Sql("INSERT INTO Reasons (idReasons, code, name, createdAt) VALUES (@id, 'F12', 'Falta', GETDATE())", idReason);
+            foreach (int number in new[] { 1, 2 })
+            {
+                string idEmployee = Guid.NewGuid().ToString(), idAbsence = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (970 + number) + ", 'Sendys " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, " + (number == 1 ? "8, 0" : "2, 30") + ", GETDATE())", idAbsence, yesterday.AddHours(9));
+                Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "sendys_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "IntegrationSendys_ExportMoviments", 0, screen =>
+            {
+                CheckDepartment(screen, "Sendys Norte");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Single(messages);
+            string day = yesterday.ToString("yyyyMMdd");
+            Assert.Equal(new[] { "Norte,Fabrico,971,F12,0.00,0.0000,-8.0000,0.0,0.00,Norte,Fabrico,,,,,,,,," + day + ",,,,,,,",
+                "Norte,Fabrico,972,F12,0.00,0.0000,-2.5000,0.0,0.00,Norte,Fabrico,,,,,,,,," + day + ",,,,,,," }, lines);
+        }
+    }
+}
