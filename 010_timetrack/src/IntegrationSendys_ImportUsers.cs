@@ -4,15 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using System.Data;
-using RestSharp;
-using Newtonsoft.Json.Linq;
 using System.Linq;
-using Microsoft.ApplicationBlocks.Data;
 using System.IO;
-using DevExpress.XtraSplashScreen;
+using DevExpress.XtraEditors;
 using DataTable = System.Data.DataTable;
-using System.Runtime.ExceptionServices;
-using DevExpress.XtraCharts;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -84,38 +80,22 @@ namespace time.track
                 return;
             Cursor.Current = Cursors.WaitCursor;
 
-            // The trimmed path is only used for this existence check.
-            if (File.Exists(textEditExcelFile.Text.Trim()))
+            // The employees of the table loaded are created or updated in this database (the
+            // DalbeVia importer and device connectors this screen was written for are not in this
+            // product; the portal's Sendys import does the same job).
+            string result = String.Empty;
+            try
             {
-                DalbeVia.ExcelImport.BaseEmployeeImporter importer = new DalbeVia.ExcelImport.BaseEmployeeImporter();
-                string messageResult = importer.ImportSendysEmployeesFromExcel(textEditExcelFile.Text);
+                result = UpdateEmployees();
+                Cursor.Current = Cursors.Default;
+                XtraMessageBox.Show(result, "Sendys", MessageBoxButtons.OK);
             }
-            else
+            catch (Exception ex)
             {
-                IntegrationRequest integration = new IntegrationRequest();
-                string result = String.Empty;
-                try
-                {
-                    // Adds one line per connector in the form "Name : summary\n". UpdateEmployees
-                    // takes no connector, so every line reports on the same loaded table.
-                    main.DeviceConnectors.ForEach(
-                   delegate (time.track.DeviceConnector connector)
-                   {
-                       result += connector.Name + " : " + UpdateEmployees() + "\n";
-                   });
-
-                    SweetMessageBox.Show(result, Messages.MsgTransfersCompleted, MessageBoxButtons.OK);
-                    return;
-                }
-                catch(Exception ex)
-                {
-                    SweetMessageBox.Show("Future", "One potential solution based on the message, would be that the password supplied has expired. Please validate that the password can be still used in the iteract.see");
-                    return;
-                }
+                time.track.utils.Shared.Log.Error("IntegrationSendys_ImportUsers", ex);
+                Cursor.Current = Cursors.Default;
+                XtraMessageBox.Show(Resx.ErrorLoadingEmployeesFileIncoherent, "Sendys", MessageBoxButtons.OK);
             }
-            // Only the Excel branch gets here; the other branch returns from inside its try and
-            // catch.
-            Cursor.Current = Cursors.Default;
         }
         /// <summary>
         /// Works on the table held in result. The using block disposes the context taken from
@@ -125,51 +105,66 @@ namespace time.track
         {
             int employeesCreated = 0;
             int employeesUpdated = 0;
+            time.track.logic.Logic logic = Parametro.appLogic.Logic;
 
-            using (SecurityDatabaseEntities context = main.DbContext)
+            // The first column of every row must convert to Int32. An empty or non-numeric
+            // cell makes Convert.ToInt32 throw FormatException, which reaches the caller's
+            // catch.
+            DataTable excelImportTable = result;
+
+            #region Process record to create and update employees
+
+
+            foreach (DataRow dr in excelImportTable.Rows)
             {
-                //Get all base employees
-                List<BaseEmployee> allBaseEmployees = context.BaseEmployee.Where(x => x.DeviceGroupId == main.CurrentDeviceGroup).ToList();
+                string user = dr[0].ToString();
 
-                //Get all master record types
-                List<IdentifierMasterRecordType> allMasterRecordType = context.IdentifierMasterRecordType.ToList();
+                int usrConverted = Convert.ToInt32(user);
+                string employeeName = dr["NomeEmp"].ToString();
+                string dep = dr["Dep"].ToString();
+                string subDep = dr["SubDep"].ToString();
 
-                //Get employees identifier ids
-                List<EmployeeIdentifier> allEmployeeIdentifierIds = context.EmployeeIdentifier.ToList();
+                // The day before the admission is passed ahead of the department, and the
+                // admission is the shift date, as the portal's Sendys import; both are 1900-01-01
+                // (the store's empty date) when the admission date does not parse.
+                DateTime lastdate = new DateTime(1900, 1, 1);
+                if (DateTime.TryParse(dr["DataAdmissao"].ToString(), out DateTime shiftDate))
+                    lastdate = shiftDate.AddDays(-1);
+                else
+                    shiftDate = lastdate;
 
-                // The first column of every row must convert to Int32. An empty or non-numeric
-                // cell makes Convert.ToInt32 throw FormatException, which reaches the caller's
-                // catch.
-                DataTable excelImportTable = result;
+                // Matches on the number. A match updates that employee, otherwise one is created.
+                DataTable currentBaseEmployee = logic.DbMethods.GetEmployeeFromNumber(usrConverted, false, false);
+                bool isNewEmployee = currentBaseEmployee == null || currentBaseEmployee.Rows.Count == 0;
+                string idEmployee = isNewEmployee ? "0" : currentBaseEmployee.Rows[0]["idEmployees"].ToString();
 
-                #region Process record to create and update employees
+                // The department and its sub-department are found by name, or created, under the
+                // root department.
+                string departmentDad = logic.DbMethods.getDepartmentByNameAnFather("Departamento " + dep, "623e6c22-5f51-469d-851e-818b95d5bf33");
+                if (departmentDad == "-1")
+                    departmentDad = logic.DbMethods.addDepartment("623e6c22-5f51-469d-851e-818b95d5bf33", "Departamento " + dep, "Departamento " + dep, "", "");
+                string department = logic.DbMethods.getDepartmentByNameAnFather("Departamento " + dep + "; Sub-departamento " + subDep, departmentDad);
+                if (department == "-1")
+                    department = logic.DbMethods.addDepartment(departmentDad, "Departamento " + dep + "; Sub-departamento " + subDep, "Departamento " + dep + "; Sub-departamento " + subDep, "", "");
 
-
-                foreach (DataRow dr in excelImportTable.Rows)
+                // The identity ticket is a reference (uniqueidentifier) in this database, so it is left
+                // empty where the portal's import passes "1".
+                if (logic.DbMethods.AddOrUpdateEmployee(usrConverted, employeeName, 0, 0, lastdate, department, "1", string.Empty, new DateTime(1900, 1, 1), "34e64f4f-07a3-4723-a660-27a1eef32f0d", "-1", "45eebe60-f844-40e1-92d5-c1cc1527b450", shiftDate, "56a231af-85fe-4511-aca6-8a823a0ee22a", string.Empty, string.Empty, string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, "0", "deaultMen.gif", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, idEmployee, isNewEmployee, "88ef540a-3a00-4187-9cd8-89bd5877e692", "-1", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", employeeName.Length > 8 ? employeeName.Remove(8) : employeeName, 1, "0", string.Empty, string.Empty, Convert.ToInt32(logic.Parameters.ParametersDto.UseHourPackage), 0, "0", string.Empty, 0, 0, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true) != "-1")
                 {
-                    string user = dr[0].ToString();
-
-                    int usrConverted = Convert.ToInt32(user);
-
-                    // Matches on identity and the current device group together. FirstOrDefault
-                    // yields null when no employee matches.
-                    BaseEmployee currentBaseEmployee = context.BaseEmployee.Where(x => x.EmployeeIdentity == usrConverted &&
-                                                                                                    x.DeviceGroupId == main.CurrentDeviceGroup).FirstOrDefault();
+                    if (isNewEmployee) employeesCreated++;
+                    else employeesUpdated++;
                 }
-
-                #endregion
             }
 
-            // Joins four localized texts with both counters, e.g. "<imported> 3 <employees> <and
-            // updated> 5 <employees>".
-            return $"{DalbeVia.Extensions.FrameworkStringMessageProvider.CurrentFrameworkStringMessageProvider(Globals.Refid).GetMessage(Messages.MsgTransferImport)} {employeesCreated} {DalbeVia.Extensions.FrameworkStringMessageProvider.CurrentFrameworkStringMessageProvider(Globals.Refid).GetMessage(Messages.MsgEmployees)}" +
+            #endregion
 
-                $" {DalbeVia.Extensions.FrameworkStringMessageProvider.CurrentFrameworkStringMessageProvider(Globals.Refid).GetMessage(Messages.MsgAndUpdated)} {employeesUpdated} {DalbeVia.Extensions.FrameworkStringMessageProvider.CurrentFrameworkStringMessageProvider(Globals.Refid).GetMessage(Messages.MsgEmployees)}";
+            // The count of the employees written, new ones and updated ones apart.
+            return $"{Resx.Employees}: {employeesCreated} ({Resx.New}) + {employeesUpdated}";
         }
         private void SimpleButtonGetFileEmployees_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Filter = main.OpenFilterForFilesAccepted;
+            openFileDialog1.Filter = "Sendys (*.txt;*.csv)|*.txt;*.csv|*.*|*.*";
             openFileDialog1.ShowDialog();
 
             // FileName stays empty when the dialog is cancelled, so the previous path is kept.
@@ -180,7 +175,7 @@ namespace time.track
         {
             Cursor.Current = Cursors.WaitCursor;
             // Replaces result on every click, so a later import always uses the latest load.
-            result = DalbeVia.ExcelImport.ExcelImporter.LoadEmployeeImportData(textEditExcelFile.Text);
+            result = LoadEmployeeImportData(textEditExcelFile.Text);
 
             DataTable employees = GetEmployeesValidateData();
             gridControlEmployees.DataSource = employees;
@@ -204,13 +199,37 @@ namespace time.track
             return employees;
         }
 
+        /// <summary>
+        /// The employees of a Sendys file, a line each cut into fixed-width fields as the portal's
+        /// Sendys import reads them: company code 0-3, year 4-7, number 8-16, name 17-76,
+        /// department 77-84, sub-department 85-92, admission 93-102, leave 103-112, situation
+        /// 113-114, last update 115-133 and its login from 134. The number comes first.
+        /// </summary>
+        private static DataTable LoadEmployeeImportData(string path)
+        {
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "NumEmp", "NomeEmp", "DataAdmissao", "CodSituacaoEmp", "CodFirma", "AnoFirma", "Dep", "SubDep", "DataDemissao", "UltimaAlteracao", "LoginUltimaAlteracao" })
+                table.Columns.Add(column, typeof(string));
+            foreach (string line in time.track.logic.Utils.readCSVText(path))
+            {
+                table.Rows.Add(line.Substring(8, 9).Trim(), line.Substring(17, 60).Trim(), line.Substring(93, 10).Trim(), line.Substring(113, 2).Trim(), line.Substring(0, 4).Trim(), line.Substring(4, 4).Trim(),
+                    line.Substring(77, 8).Trim(), line.Substring(85, 8).Trim(), line.Substring(103, 10).Trim(), line.Substring(115, 19).Trim(), line.Substring(134, line.Length - 134).Trim());
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// Lists this screen in the import/export screen.
+        /// </summary>
+        public void SetFormReference(ImportExport frm)
+        {
+        }
+
         public void InitializeLanguageResource()
         {
-            string refid = Globals.Refid;
-
-            this.simpleButtonGetFileEmployees.Text = Messages.MsgGetFileToImport;
-            this.simpleButtonImpEmployees.Text = Messages.MsgImportEmployees;
-            this.simpleButtonLoadCSVEmployees.Text = Messages.MsgLoadImportData;
+            this.simpleButtonGetFileEmployees.Text = "...";
+            this.simpleButtonImpEmployees.Text = Resx.ImportEmployees;
+            this.simpleButtonLoadCSVEmployees.Text = Resx.Load;
         }
     }
 }

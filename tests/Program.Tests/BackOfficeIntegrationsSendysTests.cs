@@ -48,5 +48,29 @@ namespace Program.Tests
             Assert.Equal(new[] { "Norte,Fabrico,971,F12,0.00,0.0000,-8.0000,0.0,0.00,Norte,Fabrico,,,,,,,,," + day + ",,,,,,,",
                 "Norte,Fabrico,972,F12,0.00,0.0000,-2.5000,0.0,0.00,Norte,Fabrico,,,,,,,,," + day + ",,,,,,," }, lines);
         }
+
+        [Fact]
+        public void SendysImportUsersCreatesTheFileEmployeesInTheirSubDepartments()
+        {
+            Parametro p = Start("sendysimport");
+            string file = Path.Combine(Path.GetTempPath(), "sendys_" + Guid.NewGuid().ToString("N") + ".txt");
+            // Fixed-width lines: company, year, number, name, department, sub-department, admission,
+            // leave, situation, last update and its login.
+            File.WriteAllLines(file, new[] { 981, 982 }.Select(n => "0001" + "2026" + n.ToString().PadRight(9) + ("Sendys Import " + n).PadRight(60) + "10".PadRight(8)
+                + "3".PadRight(8) + "2026-03-10" + "".PadRight(10) + "01" + "2026-03-01 10:00:00" + "admin"));
+
+            List<string> messages = OnIntegration(p, "IntegrationSendys_ImportUsers", 0, screen =>
+            {
+                Find<TextEdit>(screen, "textEditExcelFile").Text = file;
+                Find<SimpleButton>(screen, "simpleButtonLoadCSVEmployees").PerformClick();
+                Find<SimpleButton>(screen, "simpleButtonImpEmployees").PerformClick();
+            });
+            File.Delete(file);
+
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Employees + ": 2 (" + time.track.logic.Resources.Localization.Resx.New + ") + 0" }, messages);
+            System.Data.DataTable employees = Table("SELECT e.number, e.name, d.name AS department FROM Employees e JOIN Department d ON d.idDepartment = e.idDepartment WHERE e.number IN (981, 982) ORDER BY e.number");
+            Assert.Equal(new[] { "981 Sendys Import 981 Departamento 10; Sub-departamento 3", "982 Sendys Import 982 Departamento 10; Sub-departamento 3" },
+                employees.Rows.Cast<System.Data.DataRow>().Select(r => r["number"] + " " + r["name"] + " " + r["department"]));
+        }
     }
 }
