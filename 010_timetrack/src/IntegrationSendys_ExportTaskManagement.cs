@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using time;
 using time.track.logic;
 using time.track.utils;
+using time.track.logic.Resources.Localization;
 
 namespace time.track
 {
@@ -100,15 +101,21 @@ namespace time.track
             InitializeLanguageResource();
 
             //Open database connection
-            if (!IntegratedSecurity.OpenConnection())
+            System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(Parametro.appLogic.Logic.DbMethods.ConnectionString);
+            if (!Data.DBUtils.OpenConnection(ref connection))
             {
-                GeneralUtils.ShowErrorMessage(LanguageResource.ConnectionFailed);
+                XtraMessageBox.Show(main.GetLanguageMessage("ConnectionFailed"), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // ExitThread does not return from this constructor, so LoadIcons still runs.
                 Application.ExitThread();
             }
 
             // Adding icons
             LoadIcons();
+            LoadTree();
+            _finalresult = new DataTable();
+            foreach (string column in new[] { gridColumnId.FieldName, gridColumnNumber.FieldName, gridColumnName.FieldName, gridColumnTaskManagementName.FieldName, gridColumnTaskManagementCode.FieldName, gridColumnTime.FieldName })
+                _finalresult.Columns.Add(column);
+            gridControl1.DataSource = _finalresult;
         }
         #endregion
 
@@ -130,14 +137,16 @@ namespace time.track
         /// </summary>
         public void InitializeLanguageResource()
         {
-            // Captions come from LanguageResource, so they follow the current language.
-            treeListColumnNumber.Caption = LanguageResource.Number;
-            treeListColumnName.Caption = LanguageResource.Name;
-            gridColumnNumber.Caption = LanguageResource.Number;
-            gridColumnName.Caption = LanguageResource.Name;
-            gridColumnTaskManagementName.Caption = LanguageResource.PTCDescription;
-            gridColumnTaskManagementCode.Caption = LanguageResource.PTCCodeExt;
-            gridColumnTime.Caption = LanguageResource.Duration;
+            // Captions come from the resources, so they follow the current language.
+            treeListColumnNumber.Caption = Resx.Number;
+            treeListColumnName.Caption = Resx.Name;
+            gridColumnNumber.Caption = Resx.Number;
+            gridColumnName.Caption = Resx.Name;
+            gridColumnTaskManagementName.Caption = Resx.Description;
+            gridColumnTaskManagementCode.Caption = Resx.Code;
+            gridColumnTime.Caption = Resx.Duration;
+            simpleButtonGetFileMonthSchedules.Text = Resx.Consult;
+            simpleButtonCreateFile.Text = Resx.CreateFile;
         }
         #endregion
 
@@ -151,9 +160,49 @@ namespace time.track
             // Image indexes 0, 1 and 2 must follow the tree element type values used in
             // treeList1_GetStateImage. LoadSelectedTaskManagements and LoadTaskManagements call
             // this again, and each call appends three more images without moving the first three.
-            imageCollection1.Images.Add(time.track.utils.Resources.department);
-            imageCollection1.Images.Add(time.track.utils.Resources.employee);
-            imageCollection1.Images.Add(time.track.utils.Resources.allEmployees);
+            imageCollection1.Images.Add(time.track.Properties.Resources.departments_64);
+            imageCollection1.Images.Add(time.track.Properties.Resources.enable_employee);
+            imageCollection1.Images.Add(time.track.Properties.Resources.add_all);
+        }
+
+        /// <summary>
+        /// Fills the popup tree, its nodes checkable: under one root (type -1, which the selection
+        /// ignores) each department with its employees under it.
+        /// </summary>
+        private void LoadTree()
+        {
+            treeList1.OptionsView.ShowCheckBoxes = true;
+            DataTable departments = Parametro.appLogic.Logic.DbMethods.getAllDepartments();
+            if (departments == null) return;
+            TreeListNode root = treeList1.AppendNode(new object[] { "", -1, Resx.AllEmployees, "" }, null);
+            foreach (DataRow department in departments.Rows)
+            {
+                TreeListNode node = treeList1.AppendNode(new object[] { department["idDepartment"].ToString(), (int)General.TreeElementType.Department, department["name"].ToString(), "" }, root);
+                DataTable employees = Parametro.appLogic.Logic.DbMethods.GetEmployeesByDep(department["idDepartment"].ToString());
+                if (employees == null) continue;
+                foreach (DataRow employee in employees.Rows)
+                {
+                    treeList1.AppendNode(new object[] { employee["idEmployees"].ToString(), (int)General.TreeElementType.Employee, employee["name"].ToString(), employee["number"].ToString() }, node);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The nodes checked in the tree: a table of their ids, types and numbers.
+        /// </summary>
+        private DataSet ReadState()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("treeListColumnId");
+            table.Columns.Add("treeListColumnType");
+            table.Columns.Add("treeListColumnNumber");
+            foreach (TreeListNode node in treeList1.GetNodeList())
+            {
+                if (node.Checked) table.Rows.Add(node.GetValue("treeListColumnId"), node.GetValue("treeListColumnType"), node.GetValue("treeListColumnNumber"));
+            }
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
         }
 
         /// <summary>
@@ -358,7 +407,7 @@ namespace time.track
                     if (_selectedTaskManagements == null)
                         _selectedTaskManagements = new ArrayList();
 
-                    DataSet ds = BeanTree.ReadState(treeList1);
+                    DataSet ds = ReadState();
                     foreach (DataTable d in ds.Tables)
                     {
                         foreach (DataRow dr in d.Rows)
@@ -367,7 +416,7 @@ namespace time.track
                             // Only employee nodes are collected. Department, section and other
                             // nodes are skipped.
                             if (type == (int)General.TreeElementType.Employee)
-                                _selectedTaskManagements.Add(Int32.Parse(dr["treeListColumnId"].ToString()));
+                                _selectedTaskManagements.Add(dr["treeListColumnNumber"].ToString());
                         }
                     }
                 }
@@ -479,38 +528,30 @@ namespace time.track
                     // Unlike ReadSelectionIfEmpty, the list is replaced on every call.
                     _selectedTaskManagements = new ArrayList();
 
-                    DataSet ds = BeanTree.ReadState(treeList1);
+                    DataSet ds = ReadState();
                     foreach (DataTable d in ds.Tables)
                     {
                         foreach (DataRow dr in d.Rows)
                         {
                             Int32 type = Int32.Parse(dr["treeListColumnType"].ToString());
                             if (type == (int)General.TreeElementType.Employee)
-                                _selectedTaskManagements.Add(Int32.Parse(dr["treeListColumnId"].ToString()));
+                                _selectedTaskManagements.Add(dr["treeListColumnNumber"].ToString());
                         }
                     }
                 }
             }
 
-            // The id list is appended straight after the "0" with no comma. Ids 5 and 7 give
-            // "employee_id IN (05,7)", and an empty list gives "employee_id IN (0)", which still
-            // parses. The contract month comes from general.CHECK_YEAR and CHECK_MONTH, not from
-            // the date edits.
-            DataRow[] _drTaskManagements = _dtTaskManagement.Select("employee_id IN (0" + String.Join(",", GetEmployeesWithContract(time.track.utils.AttributeValue.GetIntegerValue(general.CHECK_YEAR), time.track.utils.AttributeValue.GetIntegerValue(general.CHECK_MONTH)).ToArray()) + ")");
-            foreach (DataRow drTaskManagements in _drTaskManagements)
-            {
-                // All three spans are zero here, so start and end are both the current time and
-                // the row's time is "00:00".
-                TimeSpan timeSpan = TimeSpan.FromMinutes(0);
-                TimeSpan timeSpan2 = TimeSpan.FromMinutes(0);
-                TimeSpan timeSpan3 = TimeSpan.FromMinutes(0);
-                DateTime dateTime = DateTime.Now;
-                // The employee id is left-padded to 10 digits: "0000000000" + "123" keeps the last
-                // 10 characters, "0000000123". The padded id becomes the code, and the row's type
-                // becomes the description.
-                AddResultRow(("0000000000" + drTaskManagements["employee_id"].ToString()).Substring(("0000000000" + drTaskManagements["employee_id"].ToString()).Length - 10, 10), drTaskManagements["type"].ToString(), time.track.utils.AttributeValue.GetIntegerValue(drTaskManagements["employee_id"]).ToString(), General.GetEmployeeName(time.track.utils.AttributeValue.GetIntegerValue(drTaskManagements["employee_id"])), dateTime.Add(timeSpan - timeSpan2).Add(timeSpan2), dateTime.Add(timeSpan + timeSpan3 - timeSpan2).Add(timeSpan3));
-            }
-            LoadIcons();
+            // The rows of the period's task movements of the employees checked, by their numbers.
+            _finalresult.Clear();
+            AddTaskManagementRows();
+        }
+
+        /// <summary>
+        /// Consults the period's task movements of the employees checked
+        /// </summary>
+        private void simpleButtonGetFileMonthSchedules_Click(object sender, EventArgs e)
+        {
+            LoadTaskManagements();
         }
 
         /// <summary>
@@ -523,14 +564,14 @@ namespace time.track
             if (_selectedTaskManagements == null)
             {
                 _selectedTaskManagements = new ArrayList();
-                DataSet ds = BeanTree.ReadState(treeList1);
+                DataSet ds = ReadState();
                 foreach (DataTable d in ds.Tables)
                 {
                     foreach (DataRow dr in d.Rows)
                     {
                         Int32 type = Int32.Parse(dr["treeListColumnType"].ToString());
                         if (type == (int)General.TreeElementType.Employee)
-                            _selectedTaskManagements.Add(Int32.Parse(dr["treeListColumnId"].ToString()));
+                            _selectedTaskManagements.Add(dr["treeListColumnNumber"].ToString());
                         else
                         {
                             // Any non-employee row in the tree state clears the grid's data
@@ -540,59 +581,30 @@ namespace time.track
                     }
                 }
             }
-            // The dates are passed as the edits' text. " 23:59" is appended to the stop day so
-            // entries up to 23:59 of that day fall inside the range.
-            _dtTaskManagement = track.logic.EmployeeSchedule.GetByDateSchedules(dateEditStart.Text, dateEditStop.Text + " 23:59", _selectedTaskManagements);
-            DataRow[] drTaskManagements = _dtTaskManagement.Select("employee_id IN (0" + String.Join(",", GetEmployeesWithContract(time.track.utils.AttributeValue.GetIntegerValue(general.CHECK_YEAR), time.track.utils.AttributeValue.GetIntegerValue(general.CHECK_MONTH)).ToArray()) + ")");
-
-            foreach (DataRow drTaskManagement in drTaskManagements)
-            {
-                TimeSpan timeSpan = TimeSpan.FromMinutes(0);
-                TimeSpan timeSpan2 = TimeSpan.FromMinutes(0);
-                TimeSpan timeSpan3 = TimeSpan.FromMinutes(0);
-                DateTime dateTime = DateTime.Now;
-                if (drTaskManagement["unitTime"].ToString() != "2" || drTaskManagement["unitTime"].ToString() != "")
-                    timeSpan = TimeSpan.FromSeconds(Double.Parse(time.track.logic.General.Divide(drTaskManagement["duration"].ToString(), "60")));
-                timeSpan2 = TimeSpan.FromSeconds(Double.Parse(time.track.logic.General.Divide(drTaskManagement["work1Time"].ToString(), "60")));
-                timeSpan3 = TimeSpan.FromSeconds(Double.Parse(time.track.logic.General.Divide(drTaskManagement["work2Time"].ToString(), "60")));
-                // timeSpan is added to both start and end and cancels, so end - start is 2 ×
-                // timeSpan3 - timeSpan2. For example, timeSpan2 of 10 minutes and timeSpan3 of 30
-                // minutes give 50 minutes, shown as "00:50".
-                AddResultRow(("0000000000" + drTaskManagement["employee_id"].ToString()).Substring(("0000000000" + drTaskManagement["employee_id"].ToString()).Length - 10, 10), drTaskManagement["type"].ToString(), time.track.utils.AttributeValue.GetIntegerValue(drTaskManagement["employee_id"]).ToString(), General.GetEmployeeName(time.track.utils.AttributeValue.GetIntegerValue(drTaskManagement["employee_id"])), dateTime.Add(timeSpan - timeSpan2).Add(timeSpan2), dateTime.Add(timeSpan + timeSpan3 - timeSpan2).Add(timeSpan3));
-            }
-            LoadIcons();
+            // The period's task movements (the stop day up to its end), as the task reports read
+            // them: task code and name, employee number and name, start and end.
+            _dtTaskManagement = Parametro.appLogic.Logic.DbMethods.GetTaskManagementEmployeesOrMachinesMovements("", dateEditStart.DateTime.Date, dateEditStop.DateTime.Date.AddDays(1).AddSeconds(-1));
+            _finalresult.Clear();
+            AddTaskManagementRows();
+            gridControl1.DataSource = _finalresult;
+            gridControl1.RefreshDataSource();
         }
 
         /// <summary>
-        /// Obter os ids das pessoas com contrato no mês
+        /// A row for each task movement of the employees checked (by number), its time the
+        /// movement's end less its start.
         /// </summary>
-        private ArrayList GetEmployeesWithContract(int year, int month)
+        private void AddTaskManagementRows()
         {
-            // _selectedTaskManagements must not be null. month must be 1 to 12, or new DateTime
-            // throws ArgumentOutOfRangeException.
-            ArrayList arrayList = new ArrayList();
-            foreach (object value in _selectedTaskManagements)
+            if (_dtTaskManagement == null) return;
+            foreach (DataRow drTaskManagement in _dtTaskManagement.Rows)
             {
-                time.track.logic.Employee employee = time.track.logic.EntityFactory.CreateEmployee(value.ToString());
-                DateTime beginDate = new DateTime(year, month, 1);
-                // DaysInMonth handles February and leap years, so the loop covers every day of the
-                // month, for example i from 0 to 28 in a 29-day February.
-                DateTime endDate = new DateTime(year, month, DateTime.DaysInMonth(year, month));
-                for (int i = 0; i <= endDate.Subtract(beginDate).Days; i++)
-                {
-                    time.track.logic.ContractEmployee contractEmployee = track.logic.EntityFactory.CreateContractEmployee(employee.Id, beginDate.AddDays(i), beginDate);
-                    // The first day with a contract adds the id and stops the search. A 30-day
-                    // month costs up to 30 lookups per employee, and duplicate ids in the input
-                    // stay duplicates.
-                    if (contractEmployee != null && contractEmployee.Id > 0)
-                    {
-                        arrayList.Add(value);
-                        break;
-                    }
-                }
+                if (!_selectedTaskManagements.Contains(drTaskManagement["number"].ToString()) || drTaskManagement["endDate"] == DBNull.Value)
+                    continue;
+                AddResultRow(drTaskManagement["code"].ToString(), drTaskManagement["name"].ToString(), drTaskManagement["number"].ToString(), drTaskManagement["employeeName"].ToString(), Convert.ToDateTime(drTaskManagement["startDate"]), Convert.ToDateTime(drTaskManagement["endDate"]));
             }
-            return arrayList;
         }
+
 
         /// <summary>
         /// Evento do botão que abre a janela para escolher a pasta onde guardar o ficheiro
@@ -612,25 +624,35 @@ namespace time.track
         /// </summary>
         private void simpleButtonCreateFile_Click(object sender, EventArgs e)
         {
-            time.track.logic.ImportExport iex = new time.track.logic.ImportExport();
-
             // At least one employee must have been read from the tree before exporting.
             if (this._selectedTaskManagements == null || this._selectedTaskManagements.Count <= 0)
             {
                 XtraMessageBox.Show("Selecione pelo menos um colaborador");
             }
-            else if (iex.GetMessageIntegrity(this.dateEditStart.DateTime, this.dateEditStop.DateTime) != "")
+            else if (this.textEditFilePath.Text == "")
             {
-                XtraMessageBox.Show(iex.GetMessageIntegrity(this.dateEditStart.DateTime, this.dateEditStop.DateTime), "");
+                XtraMessageBox.Show(main.GetLanguageMessage("NoFilePath"), "Atenção");
             }
             else
             {
-                // The export receives null for the employee list and no department list. The
-                // target folder is folderBrowserDialog1.SelectedPath, not the text box.
-                new time.track.logic.ImportExport().ExportsMovements(time.track.logic.General.IntegrationType.Sendys, null, this.dateEditStart.DateTime, this.dateEditStop.DateTime, this.folderBrowserDialog1.SelectedPath);
+                // The rows listed, written in the Sendys file layout of the portal's Sendys export
+                // (ImportExport.ExportsMovements, which this screen was written for, is not in this
+                // product): the task code, its hours as the quantity and the day of the export's
+                // stop.
+                string fileName = System.IO.Path.Combine(this.textEditFilePath.Text, "Sendys" + Resx.Tasks + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt");
+                using (System.IO.StreamWriter file = System.IO.File.CreateText(fileName))
+                {
+                    foreach (DataRow row in _finalresult.Rows)
+                    {
+                        TimeSpan time = TimeSpan.Parse(row[gridColumnTime.FieldName].ToString());
+                        file.WriteLine(",," + row[gridColumnNumber.FieldName] + "," + row[gridColumnTaskManagementCode.FieldName] + ",0.00,0.0000," + time.TotalHours.ToString("F4", System.Globalization.CultureInfo.InvariantCulture)
+                            + ",0.0,0.00,,,,,,,,,,," + dateEditStop.DateTime.ToString("yyyyMMdd") + ",,,,,,,");
+                    }
+                }
 
-                // Written after the export call returns, with the dates as the edits show them.
-                time.track.utils.Log.AddMessage("Exportação para o menurecord com data inicial dia " + dateEditStart.Text + " e terminou na data " + dateEditStop.Text, DateTime.Now);
+                // Written after the export, with the dates as the edits show them.
+                time.track.utils.Shared.Log.Info("Exportação para o Sendys com data inicial dia " + dateEditStart.Text + " e terminou na data " + dateEditStop.Text);
+                XtraMessageBox.Show(Resx.FileCreatedSuccess);
             }
         }
         #region Dispose
@@ -649,30 +671,6 @@ namespace time.track
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// Make all the datatables that were read in this form to be disposed
-        /// </summary>
-        private void DisposeTreeTables()
-        {
-            // Works on a newly constructed DataSetTreeEmployees, so only the tables of that new
-            // instance are disposed.
-            DataSetTreeEmployees ds = new DataSetTreeEmployees();
-            if (ds != null)
-            {
-                if (ds.Department != null)
-                    ds.Department.Dispose();
-                if (ds.Employee != null)
-                    ds.Employee.Dispose();
-                if (ds.Section != null)
-                    ds.Section.Dispose();
-                if (ds.Costcenter != null)
-                    ds.Costcenter.Dispose();
-                if (ds.BUnit != null)
-                    ds.BUnit.Dispose();
-                if (ds.Admin != null)
-                    ds.Admin.Dispose();
-            }
-        }
 
         #endregion
     }

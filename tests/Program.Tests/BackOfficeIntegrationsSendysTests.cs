@@ -50,6 +50,42 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SendysExportTaskManagementWritesTheTaskHoursOfTheCheckedEmployees()
+        {
+            Parametro p = Start("sendystasks");
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            string idDepartment = Guid.NewGuid().ToString(), idSector = Guid.NewGuid().ToString(), idTask = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Sendys Tarefas', GETDATE())", idDepartment);
+            Sql("INSERT INTO Sectors (idSectors, name, createdAt) VALUES (@id, 'Montagem', GETDATE())", idSector);
+            Sql("INSERT INTO TaskManagement (idTaskManagement, code, name, createdAt) VALUES (@id, 77, 'Pintura', GETDATE())", idTask);
+            foreach (int number in new[] { 1, 2 })
+            {
+                string idEmployee = Guid.NewGuid().ToString();
+                Sql("INSERT INTO Employees (idEmployees, number, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (990 + number) + ", 'Sendys T" + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idTaskManagement, idEmployees, idEmployeesThatStarted, idSectors, startDate, endDate, createdAt) VALUES (NEWID(), '"
+                    + idTask + "', @id, @id, '" + idSector + "', @p1, '" + yesterday.AddHours(9 + number).ToString("yyyy-MM-dd HH:mm:ss") + "', GETDATE())", idEmployee, yesterday.AddHours(8).AddMinutes(30));
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "sendystasks_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            List<string> messages = OnIntegration(p, "IntegrationSendys_ExportTaskManagement", 0, screen =>
+            {
+                CheckDepartment(screen, "Sendys Tarefas");
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
+                Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            Directory.Delete(folder, true);
+
+            Assert.Single(messages);
+            string day = yesterday.ToString("yyyyMMdd");
+            Assert.Equal(new[] { ",,991,77,0.00,0.0000,1.5000,0.0,0.00,,,,,,,,,,," + day + ",,,,,,,", ",,992,77,0.00,0.0000,2.5000,0.0,0.00,,,,,,,,,,," + day + ",,,,,,," }, lines);
+        }
+
+        [Fact]
         public void SendysImportUsersCreatesTheFileEmployeesInTheirSubDepartments()
         {
             Parametro p = Start("sendysimport");
