@@ -56,6 +56,15 @@ namespace time.track
         }
 
         /// <summary>
+        /// Tells the user of an operation's outcome (its text, under the caption given); the place
+        /// and the image name of the alert are not used.
+        /// </summary>
+        public void SetAlertMsg(string text, string caption, int left, int top, string image)
+        {
+            Parametro.ShowMessage(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
         /// Puts the texts of the program's resources on a screen: each control whose name is a key
         /// of the resources gets that text.
         /// </summary>
@@ -163,6 +172,38 @@ namespace time.track
         /// The CSV file the export screens wrote last.
         /// </summary>
         public string CsvFilePath = "";
+
+        /// <summary>
+        /// The organisation as the MEDIDATA, WinGSL and month schedule exports read it.
+        /// </summary>
+        public DalbeVia.SecurityDatabaseEntities DbContext
+        {
+            get { return new DalbeVia.SecurityDatabaseEntities(database); }
+        }
+
+        /// <summary>
+        /// The device group the program works in (one: the company) and its name.
+        /// </summary>
+        public int CurrentDeviceGroup = 0;
+
+        public string CurrentDeviceGroupDescription
+        {
+            get { return logicLayer.Parameters.ParametersDto.CompanyName; }
+        }
+
+        /// <summary>
+        /// The window itself, as the export screens name it, and the address of the integration
+        /// API (the APIIntegration setting) they pass to their requests.
+        /// </summary>
+        public FormMain MainForm
+        {
+            get { return this; }
+        }
+
+        public string _persistence
+        {
+            get { return App_Aux.APIIntegration; }
+        }
 
         #endregion
 
