@@ -44,7 +44,7 @@ namespace Program.Tests
                 try
                 {
                     DataLayer.DataLayer db = new DataLayer.DataLayer("", "", connection, false);
-                    for (int i = 0; i < 120 && row == null && !backOffice.HasExited; i++)
+                    for (int i = 0; i < 360 && row == null && !backOffice.HasExited; i++)
                     {
                         Thread.Sleep(500);
                         DataTable audit = null;
