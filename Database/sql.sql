@@ -4340,6 +4340,27 @@ CREATE OR ALTER VIEW [BrisalorEmployees] AS SELECT e.[number] AS [id], e.[name],
  GO 
 CREATE OR ALTER VIEW [BrisalorSchedules] AS SELECT a.[startDate] AS [date], e.[number] AS [id_employee], r.[id] AS [id_absence_reason_code], a.[startDate] AS [start_time], a.[startDate] AS [start_working_date], a.[endDate] AS [end_working_date] FROM [EmployeeAbsences] ea INNER JOIN [Absences] a ON a.[idAbsences] = ea.[idAbsences] INNER JOIN [Employees] e ON e.[idEmployees] = ea.[idEmployees] LEFT JOIN [absence_reason_codes] r ON r.[idReasons] = a.[idReasons] WHERE ea.[deletedAt] IS NULL AND a.[deletedAt] IS NULL
  GO 
+-- ==== Task import (010) ====
+-- ImportTasks' SQL names the tables of another database: Tasks, the task list it fills from a
+-- spreadsheet (Number, Name, ExpectedHours, Observations), and Settings, whose UserTasks tells it to
+-- match tasks by Observations rather than by ExpectedHours. They are tables of their own here
+-- (TaskManagement holds the tasks of this database).
+ GO 
+IF OBJECT_ID(N'Tasks') IS NULL
+CREATE TABLE [Tasks] (
+    [idTasks_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [Number] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL,
+    [ExpectedHours] int NULL,
+    [Observations] nvarchar(max) NULL
+)
+ GO 
+IF OBJECT_ID(N'Settings') IS NULL
+CREATE TABLE [Settings] (
+    [idSettings_] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [UserTasks] bit NULL
+)
+ GO 
 -- ==== Service (005) ====
 -- Columns the service reads that the sections above lack: the terminal options LoadDevices reads from
 -- Devices, the note it leaves on each imported terminal record, and the date the untreated task

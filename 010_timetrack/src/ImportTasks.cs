@@ -131,8 +131,6 @@ namespace time.track
             {
                 var strConn = string.Empty;
 
-                var oleDbConnection = new OleDbConnection();
-
                 // Example: "C:\data\tasks.xlsx" gives path "C:\data" and file "tasks.xlsx". A name
                 // without a backslash makes Substring throw.
                 var path = fileName.Substring(0, fileName.LastIndexOf('\\'));
@@ -155,7 +153,7 @@ namespace time.track
             }
             catch(Exception e)
             {
-              
+                FormPrincipalBase2.ShowMessage(e.Message);
             }
         }
 

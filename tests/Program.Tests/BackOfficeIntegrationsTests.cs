@@ -339,7 +339,7 @@ namespace Program.Tests
         {
             return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                 .Where(f => f.FieldType == typeof(string) && f.Name.IndexOf("text", StringComparison.OrdinalIgnoreCase) >= 0)
-                .Select(f => (string)f.GetValue(box)).First(t => t != null && t != box.Text);
+                .Select(f => (string)f.GetValue(box)).FirstOrDefault(t => t != null && t != box.Text) ?? "";
         }
 
         private void Sql(string sql, string id, object p1 = null)

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using time.track;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The Excel task import (ImportTasks): its database step into Tasks (Settings without a row), and
+    /// the Jet read that Mono's OleDb lacks.
+    /// </summary>
+    public partial class BackOfficeIntegrationsTests
+    {
+        [Fact]
+        public void ImportTasksWritesTheRowsOfTheSheetAndShowsTheReadFailure()
+        {
+            Parametro p = Start("importtasks");
+
+            List<string> messages = OnIntegration(p, "ImportTasks", 0, screen =>
+            {
+                // The table the Excel read fills: its columns, two rows of the sheet (one without observations).
+                DataTable sheet = new DataTable();
+                sheet.Columns.Add("Number", typeof(string));
+                sheet.Columns.Add("Name", typeof(string));
+                sheet.Columns.Add("Observations", typeof(string));
+                sheet.Columns.Add("ExpectedHours", typeof(int));
+                sheet.Columns.Add("result", typeof(int));
+                sheet.Columns.Add("obs", typeof(string));
+                sheet.Rows.Add("T-1", "Corte", "Corte", 8);
+                sheet.Rows.Add("T-2", "Solda", "", 4);
+                screen.GetType().GetField("dtExcel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, sheet);
+                Find<SimpleButton>(screen, "simpleButtonImpEmployees").PerformClick();
+                Application.DoEvents();
+                screen.GetType().GetMethod("ReadExcel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { @"C:\data\tasks.xlsx" });
+            });
+
+            // The confirmation, the row without observations, and the read's failure (texts the resources lack show empty).
+            Assert.Equal(new[] { FormMain.resources.GetString("ConfirmImportHumanity") ?? "", FormMain.resources.GetString("existingTasks") ?? "", "OleDb is not implemented." }, messages);
+            DataTable rows = Table("SELECT Number, Name, ExpectedHours, Observations FROM Tasks");
+            Assert.Equal(new[] { "T-1|Corte|8|Corte" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+        }
+    }
+}
