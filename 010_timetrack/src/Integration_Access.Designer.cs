@@ -75,6 +75,7 @@ namespace time.track
             this.layoutControlGroup1.AddItem(this.layoutControlItem1);
             this.layoutControlItem5.Control = this.simpleButtonTestDBConnection;
             this.layoutControlGroup1.AddItem(this.layoutControlItem5);
+            this.lookUpEditOperations.EditValueChanged += this.lookUpEditOperations_EditValueChanged;
             this.Controls.Add(this.groupControlMain);
             this.Name = "Integration_Access";
             this.Size = new System.Drawing.Size(900, 600);

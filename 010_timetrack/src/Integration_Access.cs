@@ -5,6 +5,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using System.Collections;
+using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using time.track.logic;
@@ -83,6 +84,17 @@ namespace time.track
             allControls.Add(simpleButtonTestDBConnection);
 
             #endregion
+
+            // The operations on the Access database: code 0 is the blank entry meaning none, 1 its
+            // import screen (ImpExp.MicrosoftAccess).
+            operations = new DataTable();
+            operations.Columns.Add("Code");
+            operations.Columns.Add("Name");
+            operations.Rows.Add(0, "");
+            operations.Rows.Add(1, FormMain.resources.GetString("Import") + " Microsoft Access");
+            lookUpEditOperations.Properties.DataSource = operations;
+            lookUpEditOperations.Properties.DisplayMember = "Name";
+            lookUpEditOperations.Properties.ValueMember = "Code";
         }
 
         #endregion
@@ -119,6 +131,25 @@ namespace time.track
         {
             simpleButtonTestDBConnection.ImageOptions.ImageIndex = -1;
             textEditInstance.Enabled = (type == (int)IntegrationOperationsType.TW701);
+        }
+
+        /// <summary>
+        /// Shows the operation chosen in place of the one shown.
+        /// </summary>
+        private void lookUpEditOperations_EditValueChanged(object sender, System.EventArgs e)
+        {
+            selectedOperation = lookUpEditOperations.EditValue == null ? 0 : System.Convert.ToInt32(lookUpEditOperations.EditValue);
+            foreach (Control shown in panelControlMain.Controls.Cast<Control>().ToList())
+            {
+                panelControlMain.Controls.Remove(shown);
+                shown.Dispose();
+            }
+            if (selectedOperation == 1)
+            {
+                ImpExp.MicrosoftAccess access = new ImpExp.MicrosoftAccess { Dock = DockStyle.Fill };
+                panelControlMain.Controls.Add(access);
+                access.SetFormReference(main);
+            }
         }
 
         /// <summary>

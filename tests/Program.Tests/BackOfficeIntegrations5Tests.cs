@@ -43,5 +43,18 @@ namespace Program.Tests
             DataTable rows = Table("SELECT Number, Name, ExpectedHours, Observations FROM Tasks");
             Assert.Equal(new[] { "T-1|Corte|8|Corte" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
         }
+
+        [Fact]
+        public void AccessOperationShowsTheAccessScreen()
+        {
+            Parametro p = Start("accessoperation");
+            string shown = null;
+
+            List<string> messages = OnIntegration(p, "Integration_Access", 1, screen =>
+                shown = string.Join(",", Find<PanelControl>(screen, "panelControlMain").Controls.Cast<Control>().Select(c => c.GetType().Name)));
+
+            Assert.Empty(messages);
+            Assert.Equal("MicrosoftAccess", shown);
+        }
     }
 }

@@ -80,6 +80,7 @@ namespace time.track.ImpExp
 
         public void SetFormReference(FormMain fm)
         {
+            main = fm;
         }
 
         internal void ImportData(ImportExport importExport)
@@ -138,6 +139,7 @@ namespace time.track.ImpExp
 
         private void ShowMessage(string message)
         {
+            FormPrincipalBase2.ShowMessage(message);
         }
 
         private void simpleButtonRefresh_Click(object sender, EventArgs e)
