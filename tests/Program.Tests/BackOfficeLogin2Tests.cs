@@ -39,6 +39,7 @@ namespace Program.Tests
             ProcessStartInfo info = new ProcessStartInfo("mono", "time.track.exe") { WorkingDirectory = folder, UseShellExecute = false };
             info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(folder, "xdg");
             DataRow row = null;
+            string exited = "running";
             using (Process backOffice = Process.Start(info))
             {
                 try
@@ -54,12 +55,15 @@ namespace Program.Tests
                 }
                 finally
                 {
-                    if (!backOffice.HasExited) backOffice.Kill();
+                    if (backOffice.HasExited) exited = "exited " + backOffice.ExitCode;
+                    else backOffice.Kill();
                 }
             }
+            string log = Path.Combine(folder, "time.track.log");
+            string errors = File.Exists(log) ? string.Join("\n", File.ReadAllLines(log).Where(l => l.Contains(" ERROR ") || l.Contains("Exception")).Take(20)) : "no log";
             Directory.Delete(folder, true);
 
-            Assert.NotNull(row);
+            Assert.True(row != null, "no start audit row; the program " + exited + "; its log's errors:\n" + errors);
             Assert.Equal("service", row["nameUser"]);
             Assert.Equal("time.track", row["app"]);
         }
