@@ -38,8 +38,8 @@ namespace Program.Tests
                 screen.GetType().GetMethod("ReadExcel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { @"C:\data\tasks.xlsx" });
             });
 
-            // The confirmation, the row without observations, and the read's failure (texts the resources lack show empty).
-            Assert.Equal(new[] { FormMain.resources.GetString("ConfirmImportHumanity") ?? "", FormMain.resources.GetString("existingTasks") ?? "", "OleDb is not implemented." }, messages);
+            // The confirmation, the row without observations, and the read's failure.
+            Assert.Equal(new[] { "Confirm import humanity", "Existing tasks", "OleDb is not implemented." }, messages);
             DataTable rows = Table("SELECT Number, Name, ExpectedHours, Observations FROM Tasks");
             Assert.Equal(new[] { "T-1|Corte|8|Corte" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
         }

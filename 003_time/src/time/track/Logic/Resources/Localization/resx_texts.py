@@ -9,7 +9,7 @@ them ("Page0Of1" -> "Page {0} of {1}", a grid pager's "Page02Records" -> "Page {
 rest follow at the end. Keys that stand for ids (GUIDs) stay.
 
 Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName,
-Variables' and FormMain.GetLanguageMessage's texts, which show the key) are added with their words; a word
+Variables', FormMain.resources' and FormMain.GetLanguageMessage's texts, which show the key or nothing) are added with their words; a word
 run together in capitals ("NODATATOEXPORT") is split into the words of the other keys ("No data to export").
 A key held in another case is not added again
 (names differ in more than case; Resx's lookup ignores case). With --list the script only prints those keys.
@@ -102,8 +102,10 @@ def asked_keys(root, held):
     for path in glob.glob(os.path.join(src, "**", "*.cs"), recursive=True):
         source = open(path, encoding="utf-8-sig", errors="replace").read()
         asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage)\("([^"]+)"', source))
+        # FormMain.resources is Resx too; a designer key ("x.Text") and a format string stay without words.
+        asked.update(re.findall(r'(?<!FormatString = )FormMain\.resources\.GetString\("(\w+)"', source))
         # A key taken from a list of names: string[] names = { ... } or foreach (string name in new[] { ... })
-        for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage)\((\w+)', source):
+        for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|FormMain\.resources\.GetString|GetLanguageMessage)\((\w+)', source):
             for m in re.finditer(r'(?:string\[\] %s = |foreach \(string %s in new\[\] )\{([^}]*)\}' % (name, name), source):
                 asked.update(re.findall(r'"([^"]+)"', m.group(1)))
         names = re.findall(r'GetResourceByName\("([^"]+)"', source)
@@ -144,8 +146,10 @@ def split_capitals(word, vocab):
 
 def added_text(key, vocab):
     parts = []
+    # A control's key ("SimpleButtonAdd", "sbClose", "gridColumnDate", "msgError") shows the words after its type.
+    key = re.sub(r"^(?:SimpleButton|sb|gridColumn|msg)(?=[A-Z])", "", key)
     for w in WORD.findall(key):
-        parts.append(split_capitals(w, vocab) if w.isupper() and len(w) > 3 else w)
+        parts.append(split_capitals(w, vocab) if w.isupper() and len(w) > 3 or w.islower() and len(w) > 7 else w)
     return words(" ".join(parts).replace(" ", "_")) if parts else key
 
 
