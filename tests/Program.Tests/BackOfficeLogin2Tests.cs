@@ -33,6 +33,7 @@ namespace Program.Tests
             settings.PathToExe = settings.RootFolder + "time.track.exe";
             settings.SqlConnectionString = connection;
             settings.Language = "PT";
+            EncryptDecryptFiles.Keys = null; // encoded with the copied program's key file, not another test's
             settings.SaveDatabaseParameters();
 
             DateTime start = DateTime.Now.AddSeconds(-1);
