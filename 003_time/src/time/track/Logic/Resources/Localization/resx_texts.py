@@ -1,10 +1,10 @@
 #!/usr/bin/env python3
-"""Gives Resx.resx's values that are their own key a text of words, once (run from the repository root).
+"""Gives Resx.resx's values their texts (run from the repository root; a second run changes nothing).
 
 A key whose Designer property keeps a doc comment ("Looks up a localized string similar to ...") takes
-that text; any other key takes its own words, spaced and in sentence case ("InvalidUserNameOrPassword"
+that text, whatever its value held; any other key whose value is its own key takes its own words, spaced and in sentence case ("InvalidUserNameOrPassword"
 -> "Invalid user name or password"). A text that its callers format (string.Format(Resx.X, a, b), a
-report's page info Format) holds the placeholders they fill, in their order: the key's numbers become
+report's page info Format; a comment's text only string.Format's) holds the placeholders they fill, in their order: the key's numbers become
 them ("Page0Of1" -> "Page {0} of {1}", a grid pager's "Page02Records" -> "Page {0} of {1} ({2} records)"), the
 rest follow at the end. Keys that stand for ids (GUIDs) stay.
 
@@ -27,15 +27,17 @@ def doc_texts():
     for path in glob.glob(os.path.join(HERE, "Resx*.cs")):
         source = open(path, encoding="utf-8-sig").read()
         for m in re.finditer(r"similar to ((?:(?!</summary>).)*?)\s*/// </summary>\s*(?:\[[^\]]*\]\s*)*public static string\s+(\w+)", source, re.S):
-            text = re.sub(r"\s*\r?\n\s*///\s*", "\n", m.group(1))
+            # A comment's further lines are "///" and the value's line as it stands (blank ones too).
+            text = re.sub(r"\r?\n[ \t]*///", "\n", m.group(1))
             if "[rest of string was truncated]" not in text:
                 texts[m.group(2)] = html.unescape(text[:-1] if text.endswith(".") else text)
     return texts
 
 
 def format_arguments(root):
-    """The number of values each key's callers fill in."""
-    counts = {}
+    """The number of values each key's callers fill in: by string.Format, and as a report's page info or
+    a grid pager's text (which a Designer comment's text need not show)."""
+    counts, shown = {}, {}
     for path in glob.glob(os.path.join(root, "**", "*.cs"), recursive=True):
         if "/bin/" in path or "/obj/" in path or path.startswith(HERE):
             continue
@@ -55,10 +57,10 @@ def format_arguments(root):
                 i += 1
             counts[m.group(1)] = max(counts.get(m.group(1), 0), args)
         for m in re.finditer(r"\.Format\s*=\s*(?:[\w.]*\.)?Resx\.(\w+)", source):
-            counts.setdefault(m.group(1), 2)  # page info: page number, page count
+            shown.setdefault(m.group(1), 2)  # page info: page number, page count
         for m in re.finditer(r"Summary\.\w*Text\s*=\s*(?:[\w.]*\.)?Resx\.(\w+)", source):
-            counts.setdefault(m.group(1), 3)  # grid pager: page, page count, row count
-    return counts
+            shown.setdefault(m.group(1), 3)  # grid pager: page, page count, row count
+    return counts, dict(shown, **counts)
 
 
 def words(key):
@@ -155,7 +157,7 @@ def added_text(key, vocab):
 
 def main():
     root = os.path.normpath(os.path.join(HERE, *[".."] * 7))
-    docs, counts = doc_texts(), format_arguments(root)
+    docs, (formats, counts) = doc_texts(), format_arguments(root)
     content = open(RESX, encoding="utf-8-sig").read()
     held = set(re.findall(r'<data name="([^"]+)"', content))
     missing = asked_keys(root, held)
@@ -165,7 +167,7 @@ def main():
         return
     vocab = vocabulary(held)
     for key in missing:
-        text = with_placeholders(docs.get(key) or added_text(key, vocab), counts.get(key, 0))
+        text = with_placeholders(docs.get(key) or added_text(key, vocab), (formats if key in docs else counts).get(key, 0))
         entry = '  <data name="%s" xml:space="preserve">\n    <value>%s</value>\n  </data>\n' % (html.escape(key), html.escape(text, quote=False))
         after = [m for m in re.finditer(r'  <data name="([^"]+)"', content) if html.unescape(m.group(1)) > key]
         at = after[0].start() if after else content.rindex("</root>")
@@ -173,9 +175,9 @@ def main():
 
     def value(m):
         key = m.group(2)
-        if m.group(4) != key or GUID.match(key):
+        if key not in docs and m.group(4) != key or GUID.match(key):
             return m.group(0)
-        text = with_placeholders(docs.get(key) or words(key), counts.get(key, 0))
+        text = with_placeholders(docs.get(key) or words(key), (formats if key in docs else counts).get(key, 0))
         return m.group(1) + m.group(3) + html.escape(text, quote=False) + m.group(5)
 
     content = re.sub(r'(<data name="([^"]+)" xml:space="preserve">\s*)(<value>)([^<]*)(</value>)', value, content)
