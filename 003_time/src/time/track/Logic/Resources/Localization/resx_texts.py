@@ -8,8 +8,10 @@ report's page info Format; a comment's text only string.Format's) holds the plac
 them ("Page0Of1" -> "Page {0} of {1}", a grid pager's "Page02Records" -> "Page {0} of {1} ({2} records)"), the
 rest follow at the end. Keys that stand for ids (GUIDs) stay.
 
-Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName,
-Variables', FormMain.resources' and FormMain.GetLanguageMessage's texts, which show the key or nothing) are added with their words; a word
+Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName and
+the screens' GetResource over it, LanguageResource.Get, lg.sl, Variables', FormMain.resources' and
+FormMain.GetLanguageMessage's texts, which show the key or nothing) and the portal's menu entries (MasterPage)
+are added with their words; a word
 run together in capitals ("NODATATOEXPORT") is split into the words of the other keys ("No data to export").
 A key held in another case is not added again
 (names differ in more than case; Resx's lookup ignores case). With --list the script only prints those keys.
@@ -103,30 +105,35 @@ def asked_keys(root, held):
     asked.update(texts.get(m, m) for m in screens)
     for path in glob.glob(os.path.join(src, "**", "*.cs"), recursive=True):
         source = open(path, encoding="utf-8-sig", errors="replace").read()
-        asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage)\("([^"]+)"', source))
+        asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage|LanguageResource\.Get|lg\.sl)\("([^"]+)"', source))
+        asked.update(re.findall(r'\bcv\.is_\w+\(.*, "(\w+)"\);', source))  # classvalidations' warnings, read through lg.sl
         # FormMain.resources is Resx too; a designer key ("x.Text") and a format string stay without words.
         asked.update(re.findall(r'(?<!FormatString = )FormMain\.resources\.GetString\("(\w+)"', source))
         # A key taken from a list of names: string[] names = { ... } or foreach (string name in new[] { ... })
         for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|FormMain\.resources\.GetString|GetLanguageMessage)\((\w+)', source):
             for m in re.finditer(r'(?:string\[\] %s = |foreach \(string %s in new\[\] )\{([^}]*)\}' % (name, name), source):
                 asked.update(re.findall(r'"([^"]+)"', m.group(1)))
-        names = re.findall(r'GetResourceByName\("([^"]+)"', source)
+        names = re.findall(r'(?:GetResourceByName|GetResource|getResourceMensage|getResource)\("([^"]+)"', source)
         for m in re.finditer(r"GetMaxTextSize\(new string\[\] \{([^}]*)\}", source):
             names += re.findall(r'"([^"]+)"', m.group(1))
         for name in names:
             second = "".join(w.capitalize() for w in name.replace("LABEL_", "").split("_"))
             if name not in held and second not in held:
                 asked.add(second if name.startswith("LABEL_") else name)
+    # The portal's menu entries: MasterPage shows a title key's text, or the key where Resx has none.
+    master = open(os.path.join(root, "001_time", "src", "MasterPage.Master.cs"), encoding="utf-8-sig").read()
+    asked.update(re.findall(r'\{ "[^"]*", "[^"]*", "([A-Z][a-z0-9]*[A-Z][A-Za-z0-9]*)", "[^"]*" \}', master))
     # Resource names differ in more than case (the lookup ignores case: "CLOSE" reads "Close").
     lower = {key.lower() for key in held}
     return sorted({key.lower(): key for key in sorted(asked, reverse=True) if key.lower() not in lower}.values())
 
 
-def vocabulary(keys):
+def vocabulary(keys, content):
+    """The words of the keys and of their texts."""
     vocab = set()
-    for key in keys:
+    for key in list(keys) + re.findall(r"<value>([^<]*)</value>", content):
         vocab.update(w.lower() for w in re.findall(r"[A-Z]?[a-z]+", key) if len(w) > 3)
-    return vocab | {"to", "of", "in", "by", "no", "at", "is", "or", "id", "all", "not", "day", "end", "new", "add", "and", "for"}
+    return vocab | {"to", "of", "in", "by", "no", "at", "is", "or", "id", "all", "not", "day", "end", "new", "add", "and", "for", "designer", "initiative", "simulate"}
 
 
 def split_capitals(word, vocab):
@@ -143,15 +150,20 @@ def split_capitals(word, vocab):
             cost = best[start][0] + (1 if known else 1 + len(piece))
             if best[end] is None or cost < best[end][0]:
                 best[end] = (cost, best[start][1] + [piece])
-    return " ".join(best[-1][1])
+    pieces = best[-1][1]
+    # A word that leaves a letter or two unknown ("come rs") stays whole.
+    unknown = [p for p in pieces if not (p in vocab or p[:-1] in vocab and p.endswith("s"))]
+    return lower if any(len(p) < 3 for p in unknown) else " ".join(pieces)
 
 
 def added_text(key, vocab):
     parts = []
-    # A control's key ("SimpleButtonAdd", "sbClose", "gridColumnDate", "msgError") shows the words after its type.
-    key = re.sub(r"^(?:SimpleButton|sb|gridColumn|msg)(?=[A-Z])", "", key)
+    # A control's key ("SimpleButtonAdd", "sbClose", "gridColumnDate", "msgError", "f_browse") shows the words after its type.
+    key = re.sub(r"^(?:(?:SimpleButton|sb|gridColumn|msg|str|txt)(?=[A-Z])|f_)", "", key)
     for w in WORD.findall(key):
         parts.append(split_capitals(w, vocab) if w.isupper() and len(w) > 3 or w.islower() and len(w) > 7 else w)
+    if key.upper() == key and len(key) > 3:
+        parts = [w.lower() for w in parts]  # "USER_DAY_RESUME_SEARCH": no word of it is an acronym
     return words(" ".join(parts).replace(" ", "_")) if parts else key
 
 
@@ -165,7 +177,7 @@ def main():
         for key in missing:
             print(key)
         return
-    vocab = vocabulary(held)
+    vocab = vocabulary(held, content)
     for key in missing:
         text = with_placeholders(docs.get(key) or added_text(key, vocab), (formats if key in docs else counts).get(key, 0))
         entry = '  <data name="%s" xml:space="preserve">\n    <value>%s</value>\n  </data>\n' % (html.escape(key), html.escape(text, quote=False))
