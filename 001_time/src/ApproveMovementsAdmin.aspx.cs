@@ -648,7 +648,7 @@ public partial class ApproveMovimentsAdmin : BasePage
             // initialised still reaches the rebind below.
             if (dtApproveMovimentsAdmin.Rows.Count == 0)
             {
-                ShowAlertBox(Resx.NoDataForEmployeesSelected, "Info", "");
+                ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Movements), "Info", "");
             }
         }
         catch (Exception e)

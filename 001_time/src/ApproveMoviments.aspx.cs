@@ -468,7 +468,7 @@ public partial class ApproveMoviments : BasePage {
             }
 
             if (dtApproveMoviments.Rows.Count == 0) {
-                ShowAlertBox(Resx.NoDataForEmployeesSelected, "Info");
+                ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Movements), "Info");
             }
         } catch (Exception ex) { Log.Error("GetTable erro:" + ex); }
 

@@ -259,7 +259,7 @@ public partial class ApproveOlderVacations : BasePage
             // case has already returned.
             if (dtOlderVacations.Rows.Count == 0)
             {
-                ShowAlertBox(Resx.NoDataForEmployeesSelected, "Info", "");
+                ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Vacations), "Info", "");
             }
 
         }

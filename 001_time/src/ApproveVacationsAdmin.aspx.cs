@@ -666,7 +666,7 @@ public class ApproveVacationsAdmin : BasePage
 
             if (dtVacationsAdmin.Rows.Count == 0)
             {
-                ShowAlertBox(time.track.logic.Resources.Localization.Resx.NoDataForEmployeesSelected, "Info", "");
+                ShowAlertBox(string.Format(time.track.logic.Resources.Localization.Resx.NoDataForEmployeesSelected, time.track.logic.Resources.Localization.Resx.Vacations), "Info", "");
             }
 
         }

@@ -265,7 +265,7 @@ public partial class WorkFlow_AprovVac : BasePage
 
         if (dt.Rows.Count == 0)
         {
-            ShowAlertBox(Resx.NoDataForEmployeesSelected, "Info", "");
+            ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Vacations), "Info", "");
         }
         
         dtWorkResume = dt;

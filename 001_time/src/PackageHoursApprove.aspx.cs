@@ -148,7 +148,7 @@ public partial class PackageHoursApprove : BasePage
             ASPxGridView1.DataBind();
             if (dtPackageHours.Rows.Count == 0)
             {
-                ShowAlertBox(time.track.logic.Resources.Localization.Resx.NoDataForEmployeesSelected, "Info", "");
+                ShowAlertBox(string.Format(time.track.logic.Resources.Localization.Resx.NoDataForEmployeesSelected, time.track.logic.Resources.Localization.Resx.PackageHours), "Info", "");
             }
 
 

@@ -189,7 +189,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 			ASPxGridView1.DataBind();
 			if (dtPackageHours.Rows.Count == 0)
 			{
-				ShowAlertBox(Localization.Resx.NoDataForEmployeesSelected, "Info", "");
+				ShowAlertBox(string.Format(Localization.Resx.NoDataForEmployeesSelected, Localization.Resx.PackageHours), "Info", "");
 			}
 		}
 		catch (Exception arg)

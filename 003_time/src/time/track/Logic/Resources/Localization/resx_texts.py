@@ -38,13 +38,15 @@ def doc_texts():
 
 def format_arguments(root):
     """The number of values each key's callers fill in: by string.Format, and as a report's page info or
-    a grid pager's text (which a Designer comment's text need not show)."""
-    counts, shown = {}, {}
+    a grid pager's text (which a Designer comment's text need not show); a key that is shown anywhere
+    else as it stands (a caption, a menu entry, another text's value) fills none."""
+    counts, shown, plain = {}, {}, set()
     for path in glob.glob(os.path.join(root, "**", "*.cs"), recursive=True):
         if "/bin/" in path or "/obj/" in path or path.startswith(HERE):
             continue
         source = open(path, encoding="utf-8-sig", errors="replace").read()
-        for m in re.finditer(r"[Ff]ormat\(\s*(?:[\w.]*\.)?Resx\.(\w+)\s*,", source):
+        filled = set()
+        for m in re.finditer(r'[Ff]ormat\(\s*(?:(?:[\w.]*\.)?Resx\.(\w+)|(?:\w+(?:\(\))?\.)*(?:Rm_GetString|GetString|GetResourceByName|GetLanguageMessage)\(\s*"([^"]+)"[^()]*\)(?:\.ToString\(\))?)\s*,', source):
             depth, args, i = 1, 1, m.end()
             while i < len(source) and depth:
                 c = source[i]
@@ -57,11 +59,20 @@ def format_arguments(root):
                 elif c == '"':
                     i = source.index('"', i + 1)
                 i += 1
-            counts[m.group(1)] = max(counts.get(m.group(1), 0), args)
+            key = m.group(1) or m.group(2)
+            counts[key] = max(counts.get(key, 0), args)
+            filled.add(m.start(1) if m.group(1) else m.start(2))
         for m in re.finditer(r"\.Format\s*=\s*(?:[\w.]*\.)?Resx\.(\w+)", source):
             shown.setdefault(m.group(1), 2)  # page info: page number, page count
+            filled.add(m.start(1))
         for m in re.finditer(r"Summary\.\w*Text\s*=\s*(?:[\w.]*\.)?Resx\.(\w+)", source):
             shown.setdefault(m.group(1), 3)  # grid pager: page, page count, row count
+            filled.add(m.start(1))
+        for m in re.finditer(r'Resx\.(\w+)\b|"(\w+)"', source):
+            line = source[source.rfind("\n", 0, m.start()) + 1:m.start()]
+            if (m.start(1) if m.group(1) else m.start(2)) not in filled and "const string" not in line and "//" not in line:
+                plain.add((m.group(1) or m.group(2)).lower())
+    counts = {key: n for key, n in counts.items() if key.lower() not in plain}
     return counts, dict(shown, **counts)
 
 
@@ -82,7 +93,12 @@ def with_placeholders(text, count):
     if pager:
         # "Page02Records": page {0} of {1}, {2} rows
         return "%s {0} of {1} ({2} %s)" % (pager.group(1), pager.group(2))
-    if count and "{0}" not in text:
+    digits = sorted(set(re.findall(r"\b\d\b", text)))
+    if count and "{0}" not in text and digits == [str(i) for i in range(len(digits))] and len(digits) <= count:
+        # "Disapproved vacations of the year 1 for the employee 0": each number is its own placeholder
+        text = re.sub(r"\b(\d)\b", r"{\1}", text)
+        text += "".join(" {%d}" % i for i in range(len(digits), count))
+    elif count and "{0}" not in text:
         def number(m):
             nonlocal n
             if n >= count:
@@ -187,7 +203,9 @@ def main():
 
     def value(m):
         key = m.group(2)
-        if key not in docs and m.group(4) != key or GUID.match(key):
+        # A value made of the key's words (with or without placeholders) is made again.
+        made = re.sub(r" ?\{\d+\}", "", html.unescape(m.group(4))) in (key, words(key))
+        if key not in docs and not made or GUID.match(key):
             return m.group(0)
         text = with_placeholders(docs.get(key) or words(key), (formats if key in docs else counts).get(key, 0))
         return m.group(1) + m.group(3) + html.escape(text, quote=False) + m.group(5)
