@@ -155,8 +155,10 @@ namespace time.track
             this.gridColumnJustification.Name = "gridColumnJustification";
             this.gridColumnJustification.Visible = true;
             this.simpleButtonAddMoviment.Name = "simpleButtonAddMoviment";
+            this.simpleButtonAddMoviment.Text = GeneralUtils.GetResourceByName("Add");
             this.simpleButtonAddMoviment.Click += new System.EventHandler(this.simpleButtonAddMoviment_Click);
             this.simpleButtonDelMoviment.Name = "simpleButtonDelMoviment";
+            this.simpleButtonDelMoviment.Text = GeneralUtils.GetResourceByName("Delete");
             this.simpleButtonDelMoviment.Click += new System.EventHandler(this.simpleButtonDeleteMoviment_Click);
             this.checkEditRemoveBreakHour.Name = "checkEditRemoveBreakHour";
             this.layoutControl2.Controls.Add(this.gridControlMoviments);
@@ -180,8 +182,10 @@ namespace time.track
             // the screen: period, employees, movements, Save and Cancel
             // 
             this.simpleButtonSave.Name = "simpleButtonSave";
+            this.simpleButtonSave.Text = GeneralUtils.GetResourceByName("Save");
             this.simpleButtonSave.Click += new System.EventHandler(this.simpleButtonAbsenceSave_Click);
             this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Text = GeneralUtils.GetResourceByName("Cancel");
             this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonAbsenceExit_Click);
             this.layoutControl1.Controls.Add(this.dateEditBeginDate);
             this.layoutControl1.Controls.Add(this.dateEditEndDate);

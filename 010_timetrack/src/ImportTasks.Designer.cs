@@ -41,6 +41,7 @@ namespace time.track
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.simpleButtonOpenFile.Name = "simpleButtonOpenFile";
+            this.simpleButtonOpenFile.Text = GeneralUtils.GetResourceByName("SelectFile");
             this.layoutControlItem5.Name = "layoutControlItem5";
             this.gridControlEmployees.Name = "gridControlEmployees";
             this.gridViewEmployees.Name = "gridViewEmployees";
@@ -48,8 +49,10 @@ namespace time.track
             this.repositoryItemTimeEdit1.Name = "repositoryItemTimeEdit1";
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.simpleButtonOpen.Name = "simpleButtonOpen";
+            this.simpleButtonOpen.Text = GeneralUtils.GetResourceByName("Template");
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.simpleButtonImpEmployees.Name = "simpleButtonImpEmployees";
+            this.simpleButtonImpEmployees.Text = GeneralUtils.GetResourceByName("Import");
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.emptySpaceItem1.Name = "emptySpaceItem1";
             this.gridColumnNumber.Name = "gridColumnNumber";

@@ -364,6 +364,7 @@ namespace time.track {
             this.gridView2.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
 
             this.btSave.Name = "btSave";
+            this.btSave.Text = GeneralUtils.GetResourceByName("Save");
             this.btSave.Click += new System.EventHandler(this.btSave_Click);
             this.panel1.Controls.Add(this.btSave);
 

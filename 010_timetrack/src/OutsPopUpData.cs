@@ -1200,11 +1200,13 @@ namespace time.track
             // simpleButtonSave
             // 
             this.simpleButtonSave.Name = "simpleButtonSave";
+            this.simpleButtonSave.Text = GeneralUtils.GetResourceByName("Save");
             this.simpleButtonSave.Click += new System.EventHandler(this.simpleButtonSave_Click);
             // 
             // simpleButtonDel
             // 
             this.simpleButtonDel.Name = "simpleButtonDel";
+            this.simpleButtonDel.Text = GeneralUtils.GetResourceByName("Delete");
             // 
             // memoEditDescription
             // 
@@ -1326,6 +1328,7 @@ namespace time.track
             // buttonOpenFile
             // 
             this.buttonOpenFile.Name = "buttonOpenFile";
+            this.buttonOpenFile.Text = GeneralUtils.GetResourceByName("SelectFile");
             // 
             // textBoxDocPath
             // 
@@ -1334,10 +1337,12 @@ namespace time.track
             // simpleButtonDownloadJustification
             // 
             this.simpleButtonDownloadJustification.Name = "simpleButtonDownloadJustification";
+            this.simpleButtonDownloadJustification.Text = GeneralUtils.GetResourceByName("Download");
             // 
             // simpleButtonDeleteJustification
             // 
             this.simpleButtonDeleteJustification.Name = "simpleButtonDeleteJustification";
+            this.simpleButtonDeleteJustification.Text = GeneralUtils.GetResourceByName("Delete");
             // 
             // gridLookUpEditEmployees
             // 

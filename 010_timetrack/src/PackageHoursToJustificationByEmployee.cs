@@ -997,6 +997,7 @@ namespace time.track
             buttonApprove.Name = "buttonApprove";
             buttonApprove.Click += buttonApprove_Click;
             simpleButtonDelete.Name = "simpleButtonDelete";
+            simpleButtonDelete.Text = GeneralUtils.GetResourceByName("Delete");
             simpleButtonDelete.Click += simpleButtonDelete_Click;
             simpleButtonExit.Name = "simpleButtonExit";
             simpleButtonExit.Click += (sender, e) => main.removeXtraUserControl(this);

@@ -49,10 +49,15 @@ namespace time.track
             this.groupControl1.Name = "groupControl1";
             this.layoutControl1.Name = "layoutControl1";
             this.simpleButtonGenerateReport.Name = "simpleButtonGenerateReport";
+            this.simpleButtonGenerateReport.Text = GeneralUtils.GetResourceByName("GenerateReport");
             this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Text = GeneralUtils.GetResourceByName("Cancel");
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.simpleButtonRefresh.Text = GeneralUtils.GetResourceByName("Refresh");
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
+            this.simpleButtonRecalculate.Text = GeneralUtils.GetResourceByName("Recalculate");
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.gridControl1.Name = "gridControl1";
             this.gridView1.Name = "gridView1";
             this.dateEditStop.Name = "dateEditStop";

@@ -862,6 +862,7 @@ namespace time.track
             this.emptySpaceItem2.Name = "emptySpaceItem2";
             this.gridColumnHasErrors.Name = "gridColumnHasErrors";
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.layoutControlItem12.Name = "layoutControlItem12";
             this.layoutControlItem11.Name = "layoutControlItem11";
             this.btGenerateReportWeek.Name = "btGenerateReportWeek";

@@ -414,10 +414,14 @@ namespace time.track
             this.radioGroupSelectionType.Name = "radioGroupSelectionType";
             this.simpleButtonSearch.Name = "simpleButtonSearch";
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
+            this.simpleButtonRecalculate.Text = GeneralUtils.GetResourceByName("Recalculate");
             this.simpleButtonUpdate.Name = "simpleButtonUpdate";
             this.bttGenerateReport.Name = "bttGenerateReport";
+            this.bttGenerateReport.Text = GeneralUtils.GetResourceByName("Report");
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.simpleButtonExit.Name = "simpleButtonExit";
+            this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
             this.gridControl1.Name = "gridControl1";
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -79,9 +79,13 @@ namespace time.track
             this.dateEditStop.Name = "dateEditStop";
             this.dateEditStart.Name = "dateEditStart";
             this.simpleButtonExit.Name = "simpleButtonExit";
+            this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
             this.simpleButtonSearch.Name = "simpleButtonSearch";
+            this.simpleButtonSearch.Text = GeneralUtils.GetResourceByName("Search");
             this.bttGenerateReport.Name = "bttGenerateReport";
+            this.bttGenerateReport.Text = GeneralUtils.GetResourceByName("Report");
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.checkEditMult.Name = "checkEditMult";
             this.gridControl1.Name = "gridControl1";
             this.popupContainerEdit1.Name = "popupContainerEdit1";

@@ -457,6 +457,7 @@ namespace time.track
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.gridColumnExtraInfo.Name = "gridColumnExtraInfo";
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.layoutControlItem7.Name = "layoutControlItem7";
             this.emptySpaceItem2.Name = "emptySpaceItem2";
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;

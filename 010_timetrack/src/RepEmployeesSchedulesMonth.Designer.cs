@@ -90,6 +90,7 @@ namespace time.track
             this.emptySpaceItem5.Name = "emptySpaceItem5";
             this.emptySpaceItem6.Name = "emptySpaceItem6";
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.layoutControlItem8.Name = "layoutControlItem8";
             this.checkEditShowAbsences.Name = "checkEditShowAbsences";
             this.checkEditShowHolidays.Name = "checkEditShowHolidays";

@@ -72,9 +72,11 @@ namespace time.track
             this.simpleButtonGenerateReport.Name = "simpleButtonGenerateReport";
             this.simpleButtonGenerateReport.Text = Resx.SeeReport;
             this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Text = GeneralUtils.GetResourceByName("Cancel");
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
             this.simpleButtonRefresh.Text = Resx.Search;
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.gridControl1.Name = "gridControl1";
             this.gridView1.Name = "gridView1";
             this.dateEditStop.Name = "dateEditStop";

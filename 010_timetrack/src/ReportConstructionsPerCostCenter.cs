@@ -434,6 +434,7 @@ namespace time.track
             this.treeList1.Name = "treeList1";
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Root = this.layoutControlGroup1;

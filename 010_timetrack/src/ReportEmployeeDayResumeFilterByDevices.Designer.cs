@@ -56,10 +56,13 @@ namespace time.track
             this.dateEditStop.Name = "dateEditStop";
             this.dateEditStart.Name = "dateEditStart";
             this.simpleButtonExit.Name = "simpleButtonExit";
+            this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
             this.gridControl1.Name = "gridControl1";
             this.gridView1.Name = "gridView1";
             this.simpleButtonSearch.Name = "simpleButtonSearch";
+            this.simpleButtonSearch.Text = GeneralUtils.GetResourceByName("Search");
             this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Text = GeneralUtils.GetResourceByName("Export");
             this.checkedComboBoxEditDevices.Name = "checkedComboBoxEditDevices";
             this.popupContainerEdit1.Name = "popupContainerEdit1";
             this.popupContainerControl1.Name = "popupContainerControl1";

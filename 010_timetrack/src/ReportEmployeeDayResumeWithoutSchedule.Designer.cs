@@ -66,9 +66,11 @@ namespace time.track
 			this.dateEditStop.Name = "dateEditStop";
 			this.dateEditStart.Name = "dateEditStart";
 			this.simpleButtonExit.Name = "simpleButtonExit";
+			this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
 			this.gridControl1.Name = "gridControl1";
 			this.gridView1.Name = "gridView1";
 			this.simpleButtonSearch.Name = "simpleButtonSearch";
+			this.simpleButtonSearch.Text = GeneralUtils.GetResourceByName("Search");
 			this.popupContainerEdit1.Name = "popupContainerEdit1";
 			this.popupContainerControl1.Name = "popupContainerControl1";
 			this.treeList1.Name = "treeList1";

@@ -64,8 +64,11 @@ namespace time.track
             this.simpleButtonSearch.Name = "simpleButtonSearch";
             this.simpleButtonSearch.Text = Resx.Search;
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
+            this.simpleButtonRecalculate.Text = GeneralUtils.GetResourceByName("Recalculate");
             this.simpleButtonExit.Name = "simpleButtonExit";
+            this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.bttGenerateReport.Text = Resx.Report;
             this.popupContainerEdit1.Name = "popupContainerEdit1";

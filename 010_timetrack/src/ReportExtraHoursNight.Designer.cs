@@ -56,6 +56,7 @@ namespace time.track
 			this.simpleButtonSearch.Name = "simpleButtonSearch";
 			this.bttGenerateReport.Name = "bttGenerateReport";
 			this.simpleButtonExit.Name = "simpleButtonExit";
+			this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
 			this.treeList1.Name = "treeList1";
 			this.gridControl1.Name = "gridControl1";
 			this.treeListColumnId.FieldName = "ID";

@@ -71,7 +71,9 @@ namespace time.track
 			this.simpleButtonSearch.Name = "simpleButtonSearch";
 			this.bttGenerateReport.Name = "bttGenerateReport";
 			this.bt_designerReport.Name = "bt_designerReport";
+			this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
 			this.simpleButtonExit.Name = "simpleButtonExit";
+			this.simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
 			this.treeList1.Name = "treeList1";
 			this.gridControl1.Name = "gridControl1";
 			this.treeListColumnId.FieldName = "ID";

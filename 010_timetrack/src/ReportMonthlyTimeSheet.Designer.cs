@@ -99,6 +99,7 @@ namespace time.track
             AddColumn(this.gridColumndiurnalWork, "efectiveHours", true);
             AddColumn(this.gridColumnhasAbsences, "absenceInfo", true);
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
+            this.simpleButtonRecalculate.Text = GeneralUtils.GetResourceByName("Recalculate");
             this.layoutControlItem10.Control = this.simpleButtonRecalculate;
             this.layoutControlGroup1.AddItem(this.layoutControlItem10);
             this.layoutControl1.Controls.Add(this.simpleButtonRecalculate);

@@ -76,6 +76,7 @@ namespace time.track
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
             this.simpleButtonExit.Name = "simpleButtonExit";
             this.bt_designerReport.Name = "bt_designerReport";
+            this.bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.popupContainerEdit1.Name = "popupContainerEdit1";
             this.treeList1.Name = "treeList1";

@@ -111,15 +111,21 @@ namespace time.track
             popupContainerEdit1.Closed += popupContainerEdit1_Closed;
 
             simpleButtonSearch.Name = "simpleButtonSearch";
+            simpleButtonSearch.Text = GeneralUtils.GetResourceByName("Search");
             simpleButtonSearch.Click += simpleButtonSearch_Click;
             simpleButtonExport.Name = "simpleButtonExport";
+            simpleButtonExport.Text = GeneralUtils.GetResourceByName("Export");
             simpleButtonExport.Click += simpleButtonExport_Click;
             simpleButtonExit.Name = "simpleButtonExit";
+            simpleButtonExit.Text = GeneralUtils.GetResourceByName("Exit");
             simpleButtonExit.Click += simpleButtonExit_Click;
             simpleButtonDelete.Name = "simpleButtonDelete";
+            simpleButtonDelete.Text = GeneralUtils.GetResourceByName("Delete");
             simpleButtonDelete.Click += simpleButtonDelete_Click;
             bttGenerateReport.Name = "bttGenerateReport";
+            bttGenerateReport.Text = GeneralUtils.GetResourceByName("Report");
             bt_designerReport.Name = "bt_designerReport";
+            bt_designerReport.Text = GeneralUtils.GetResourceByName("EditModel");
             bt_designerReport.Click += designToolStripMenuItem_Click;
 
             // Each production of the tasks checked: ids, employee, task, units, period, quantity,

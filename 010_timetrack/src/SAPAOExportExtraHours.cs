@@ -479,6 +479,7 @@ namespace time.track
             // simpleButtonChooseLocation
             // 
             this.simpleButtonChooseLocation.Name = "simpleButtonChooseLocation";
+            this.simpleButtonChooseLocation.Text = GeneralUtils.GetResourceByName("ChooseLocation");
             // 
             // textEditFilePath
             // 
@@ -547,15 +548,18 @@ namespace time.track
             // simpleButtonRefresh
             // 
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.simpleButtonRefresh.Text = GeneralUtils.GetResourceByName("Refresh");
             this.simpleButtonRefresh.Click += new System.EventHandler(this.simpleButtonRefresh_Click);
             // 
             // simpleButtonClose
             // 
             this.simpleButtonClose.Name = "simpleButtonClose";
+            this.simpleButtonClose.Text = GeneralUtils.GetResourceByName("Close");
             // 
             // simpleButtonExport
             // 
             this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Text = GeneralUtils.GetResourceByName("Export");
             this.simpleButtonExport.Click += new System.EventHandler(this.simpleButtonExport_Click);
             // 
             // gridControl1

@@ -188,6 +188,7 @@ namespace time.track
             // simpleButtonChooseLocation
             // 
             this.simpleButtonChooseLocation.Name = "simpleButtonChooseLocation";
+            this.simpleButtonChooseLocation.Text = GeneralUtils.GetResourceByName("ChooseLocation");
             // 
             // textEditFilePath
             // 
@@ -196,15 +197,18 @@ namespace time.track
             // simpleButtonRefresh
             // 
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.simpleButtonRefresh.Text = GeneralUtils.GetResourceByName("Refresh");
             this.simpleButtonRefresh.Click += new System.EventHandler(this.simpleButtonRefresh_Click);
             // 
             // simpleButtonClose
             // 
             this.simpleButtonClose.Name = "simpleButtonClose";
+            this.simpleButtonClose.Text = GeneralUtils.GetResourceByName("Close");
             // 
             // simpleButtonExport
             // 
             this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Text = GeneralUtils.GetResourceByName("Export");
             // 
             // gridControl1
             // 

@@ -59,14 +59,17 @@ namespace time.track
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.simpleButtonExport.Name = "simpleButtonExport";
+            this.simpleButtonExport.Text = GeneralUtils.GetResourceByName("Export");
             this.gridControl1.Name = "gridControl1";
             this.gridView1.Name = "gridView1";
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.emptySpaceItem1.Name = "emptySpaceItem1";
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.simpleButtonClose.Name = "simpleButtonClose";
+            this.simpleButtonClose.Text = GeneralUtils.GetResourceByName("Close");
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.simpleButtonRefresh.Text = GeneralUtils.GetResourceByName("Refresh");
             this.dateEditStop.Name = "dateEditStop";
             this.dateEditStart.Name = "dateEditStart";
             this.popupContainerEdit1.Name = "popupContainerEdit1";
@@ -90,6 +93,7 @@ namespace time.track
             this.textEditFilePath.Name = "textEditFilePath";
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.simpleButtonChooseLocation.Name = "simpleButtonChooseLocation";
+            this.simpleButtonChooseLocation.Text = GeneralUtils.GetResourceByName("ChooseLocation");
             this.layoutControlItem10.Name = "layoutControlItem10";
             this.textEditPassword.Name = "textEditPassword";
             this.textEditLogin.Name = "textEditLogin";

@@ -714,6 +714,7 @@ namespace time.track
             // simpleButtonSair
             // 
             this.simpleButtonSair.Name = "simpleButtonSair";
+            this.simpleButtonSair.Text = GeneralUtils.GetResourceByName("Exit");
             // 
             // simpleButtonRefresh
             // 
@@ -723,30 +724,36 @@ namespace time.track
             // simpleButtonExceptions
             // 
             this.simpleButtonExceptions.Name = "simpleButtonExceptions";
+            this.simpleButtonExceptions.Text = GeneralUtils.GetResourceByName("Exceptions");
             this.simpleButtonExceptions.Click += new System.EventHandler(this.simpleButtonExceptions_Click);
             // 
             // simpleButtonMovs
             // 
             this.simpleButtonMovs.Name = "simpleButtonMovs";
+            this.simpleButtonMovs.Text = GeneralUtils.GetResourceByName("Movements");
             this.simpleButtonMovs.Click += new System.EventHandler(this.simpleButtonMovements_Click);
             // 
             // bttGenerateReport
             // 
             this.bttGenerateReport.Name = "bttGenerateReport";
+            this.bttGenerateReport.Text = GeneralUtils.GetResourceByName("Report");
             // 
             // simpleButtonRecalcAllData
             // 
             this.simpleButtonRecalcAllData.Name = "simpleButtonRecalcAllData";
+            this.simpleButtonRecalcAllData.Text = GeneralUtils.GetResourceByName("RecalculateAll");
             this.simpleButtonRecalcAllData.Click += new System.EventHandler(this.simpleButtonRecalcAllData_Click);
             // 
             // simpleButtonSelectAll
             // 
             this.simpleButtonSelectAll.Name = "simpleButtonSelectAll";
+            this.simpleButtonSelectAll.Text = GeneralUtils.GetResourceByName("SelectAll");
             this.simpleButtonSelectAll.Click += new System.EventHandler(this.simpleButtonSelectAll_Click);
             // 
             // simpleButtonCloseData
             // 
             this.simpleButtonCloseData.Name = "simpleButtonCloseData";
+            this.simpleButtonCloseData.Text = GeneralUtils.GetResourceByName("CloseDays");
             this.simpleButtonCloseData.Click += new System.EventHandler(this.simpleButtonCloseData_Click);
             // 
             // gridControl1

@@ -96,6 +96,7 @@ namespace time.track
             this.repositoryItemImageComboBoxTypeHours.Name = "repositoryItemImageComboBoxTypeHours";
             this.gridColumnIdHoursPackageRealTime.Name = "gridColumnIdHoursPackageRealTime";
             this.simpleButtonSaveData.Name = "simpleButtonSaveData";
+            this.simpleButtonSaveData.Text = GeneralUtils.GetResourceByName("Save");
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.bttGenerateReportTotals.Name = "bttGenerateReportTotals";
             this.layoutControlItem8.Name = "layoutControlItem8";

@@ -125,6 +125,8 @@ def asked_keys(root, held):
         asked.update(re.findall(r'\bcv\.is_\w+\(.*, "(\w+)"\);', source))  # classvalidations' warnings, read through lg.sl
         # FormMain.resources is Resx too; a designer key ("x.Text") and a format string stay without words.
         asked.update(re.findall(r'(?<!FormatString = )FormMain\.resources\.GetString\("(\w+)"', source))
+        # main.resourceManager is Resx too, asked for a control's caption as "name.Text" (a generic name aside).
+        asked.update(re.findall(r'resourceManager\.GetString\("(\w*[A-Za-z](?:\.(?:Text|Caption))?)"', source))
         # A key taken from a list of names: string[] names = { ... } or foreach (string name in new[] { ... })
         for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|FormMain\.resources\.GetString|GetLanguageMessage)\((\w+)', source):
             for m in re.finditer(r'(?:string\[\] %s = |foreach \(string %s in new\[\] )\{([^}]*)\}' % (name, name), source):
@@ -175,7 +177,8 @@ def split_capitals(word, vocab):
 def added_text(key, vocab):
     parts = []
     # A control's key ("SimpleButtonAdd", "sbClose", "gridColumnDate", "msgError", "f_browse") shows the words after its type.
-    key = re.sub(r"^(?:(?:SimpleButton|sb|gridColumn|msg|str|txt)(?=[A-Z])|f_)", "", key)
+    key = re.sub(r"\.(?:Text|Caption)$", "", key)
+    key = re.sub(r"^(?:(?:SimpleButton|simpleButton|sb|btt|bt|gridColumn|treeListColumn|checkEdit|msg|str|txt)(?=[A-Z])|f_|bt_)", "", key)
     for w in WORD.findall(key):
         parts.append(split_capitals(w, vocab) if w.isupper() and len(w) > 3 or w.islower() and len(w) > 7 else w)
     if key.upper() == key and len(key) > 3:
