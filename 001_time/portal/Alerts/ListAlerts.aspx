@@ -12,5 +12,5 @@
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:Label ID="Label28" runat="server" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
-    <dx:ASPxButton ID="ButtonExportAlertsEmails" runat="server" OnClick="ButtonExportAlertsEmails_Click" />
+    <dx:ASPxButton ID="ButtonExportAlertsEmails" runat="server" Text="Export" OnClick="ButtonExportAlertsEmails_Click" />
 </asp:Content>

@@ -13,7 +13,7 @@
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <asp:Label ID="LabelContact" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDate" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxDate" runat="server" />
@@ -28,9 +28,9 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxButton ID="ASPxButtonAddMenu" runat="server" OnClick="ASPxButtonAddMenu_Click" />
-    <dx:ASPxButton ID="ASPxButtonEditMenu" runat="server" OnClick="ASPxButtonEditMenu_Click" />
-    <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="ASPxButtonClear_Click" />
+    <dx:ASPxButton ID="ASPxButtonAddMenu" runat="server" Text="Add" OnClick="ASPxButtonAddMenu_Click" />
+    <dx:ASPxButton ID="ASPxButtonEditMenu" runat="server" Text="Edit" OnClick="ASPxButtonEditMenu_Click" />
+    <dx:ASPxButton ID="ASPxButtonClear" runat="server" Text="Clear" OnClick="ASPxButtonClear_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
@@ -43,5 +43,5 @@
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" Text="New" OnClick="ButtonNew_Click" />
 </asp:Content>

@@ -3,7 +3,7 @@
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonImportMobileMovements" runat="server" OnClick="ASPxButtonImportMobileMovements_Click" />
+    <dx:ASPxButton ID="ASPxButtonImportMobileMovements" runat="server" Text="Import movements" OnClick="ASPxButtonImportMobileMovements_Click" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
@@ -13,7 +13,7 @@
             <dx:GridViewDataTextColumn FieldName="serialNumber" Name="serialNumber" Caption="serialNumber" />
             <dx:GridViewDataTextColumn FieldName="lastCommunication" Name="lastCommunication" Caption="lastCommunication" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditDevice" runat="server" AlternateText="Editar" OnCommand="ImageEditDevice_Command" CommandArgument='<%# Eval("idDevices") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="ImageRestartDevice" Caption="ImageRestartDevice"><DataItemTemplate><asp:ImageButton ID="ImageRestartDevice" runat="server" AlternateText="RestartDevice" OnCommand="ImageRestartDevice_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="ImageRestartDevice" Caption="Restart"><DataItemTemplate><asp:ImageButton ID="ImageRestartDevice" runat="server" AlternateText="RestartDevice" OnCommand="ImageRestartDevice_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="ImageImportMovements" Caption="ImageImportMovements"><DataItemTemplate><asp:ImageButton ID="ImageImportMovements" runat="server" AlternateText="ImportMovements" OnCommand="ImageImportMovements_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="ImageImportEmployees" Caption="ImageImportEmployees"><DataItemTemplate><asp:ImageButton ID="ImageImportEmployees" runat="server" AlternateText="ImportEmployees" OnCommand="ImageImportEmployees_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>

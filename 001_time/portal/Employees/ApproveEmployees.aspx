@@ -8,14 +8,14 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="nameType" Name="nameType" Caption="nameType" />
-            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="alterarEstado"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idEmployees") + ";" + Eval("typeOfApproval") + ";" + Eval("number") + ";" + Eval("name") + ";" + Eval("createdAt") + ";" + Eval("activeDirName") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idEmployees") + ";" + Eval("typeOfApproval") + ";" + Eval("number") + ";" + Eval("name") + ";" + Eval("createdAt") + ";" + Eval("activeDirName") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Employee" />
+            <dx:GridViewDataTextColumn FieldName="nameType" Name="nameType" Caption="Tipo" />
+            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="Aprovar"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idEmployees") + ";" + Eval("typeOfApproval") + ";" + Eval("number") + ";" + Eval("name") + ";" + Eval("createdAt") + ";" + Eval("activeDirName") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idEmployees") + ";" + Eval("typeOfApproval") + ";" + Eval("number") + ";" + Eval("name") + ";" + Eval("createdAt") + ";" + Eval("activeDirName") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
 </asp:Content>

@@ -22,13 +22,13 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
-            <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="mtName" />
-            <dx:GridViewDataTextColumn FieldName="deviceName" Name="deviceName" Caption="deviceName" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="Tipo" />
+            <dx:GridViewDataTextColumn FieldName="deviceName" Name="deviceName" Caption="Device" />
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageButtonCoordinates" runat="server" AlternateText="Coordinates" /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="alterarEstado"><DataItemTemplate><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idMoviments") + ";" + Eval("idEmployees") + ";" + Eval("name") + ";" + Eval("date") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="alterarEstado" Caption="Aprovar"><DataItemTemplate><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idMoviments") + ";" + Eval("idEmployees") + ";" + Eval("name") + ";" + Eval("date") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

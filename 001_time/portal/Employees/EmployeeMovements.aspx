@@ -33,17 +33,17 @@
             <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
             <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
             <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("day") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
-            <dx:GridViewDataTextColumn FieldName="mov1" Name="mov1" Caption="mov1" />
-            <dx:GridViewDataTextColumn FieldName="mov2" Name="mov2" Caption="mov2" />
-            <dx:GridViewDataTextColumn FieldName="mov3" Name="mov3" Caption="mov3" />
-            <dx:GridViewDataTextColumn FieldName="mov4" Name="mov4" Caption="mov4" />
-            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="mov5" />
-            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="mov6" />
-            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="mov7" />
-            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="mov8" />
-            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="mov9" />
-            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="mov10" />
+            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="Validate" />
+            <dx:GridViewDataTextColumn FieldName="mov1" Name="mov1" Caption="R1" />
+            <dx:GridViewDataTextColumn FieldName="mov2" Name="mov2" Caption="R2" />
+            <dx:GridViewDataTextColumn FieldName="mov3" Name="mov3" Caption="R3" />
+            <dx:GridViewDataTextColumn FieldName="mov4" Name="mov4" Caption="R4" />
+            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="R5" />
+            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="R6" />
+            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="R7" />
+            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="R8" />
+            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="R9" />
+            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="R10" />
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
@@ -54,8 +54,8 @@
     <dx:ASPxButton ID="ASPxButtonValidToEmployees" runat="server" OnClick="ASPxButtonValidToEmployees_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ButtonRecalc" runat="server" OnClick="ButtonRecalc_Click" />
+    <dx:ASPxButton ID="ButtonRecalc" runat="server" Text="Recalculate" OnClick="ButtonRecalc_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
-    <dx:ASPxButton ID="ButtonValidar" runat="server" OnClick="ButtonValidar_Click" />
+    <dx:ASPxButton ID="ButtonValidar" runat="server" Text="Validate" OnClick="ButtonValidar_Click" />
     <dx:ASPxButton ID="ButtonDesValidar" runat="server" OnClick="ButtonDesValidar_Click" />
 </asp:Content>

@@ -28,7 +28,7 @@
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />
-    <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
-    <dx:ASPxButton ID="ButtonRefreshData" runat="server" OnClick="ButtonRefreshData_Click" />
+    <dx:ASPxButton ID="ButtonDelete" runat="server" Text="Delete" OnClick="ButtonDelete_Click" />
+    <dx:ASPxButton ID="Button1" runat="server" Text="Back" OnClick="Button1_Click" />
+    <dx:ASPxButton ID="ButtonRefreshData" runat="server" Text="Refresh" OnClick="ButtonRefreshData_Click" />
 </asp:Content>

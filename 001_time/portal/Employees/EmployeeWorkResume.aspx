@@ -21,7 +21,7 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonLoad_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="emplName" />
+            <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="Name" />
             <dx:GridViewDataTextColumn FieldName="SeeDetails" Name="SeeDetails" Caption="SeeDetails"><DataItemTemplate><asp:ImageButton ID="ImageButtonDetails" runat="server" AlternateText="Details" OnCommand="ImageButtonDetails_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

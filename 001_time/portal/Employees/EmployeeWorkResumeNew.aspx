@@ -21,7 +21,7 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="emplName" />
+            <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="Name" />
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
             <dx:GridViewDataTextColumn FieldName="isOnVacancies" Name="isOnVacancies" Caption="isOnVacancies" />
             <dx:GridViewDataTextColumn FieldName="isOnAbsences" Name="isOnAbsences" Caption="isOnAbsences" />
@@ -36,14 +36,14 @@
             <dx:GridViewDataTextColumn FieldName="expectedBreakHours" Name="expectedBreakHours" Caption="expectedBreakHours" />
             <dx:GridViewDataTextColumn FieldName="breakHours" Name="breakHours" Caption="breakHours" />
             <dx:GridViewDataTextColumn FieldName="notTratedExceptions" Name="notTratedExceptions" Caption="notTratedExceptions" />
-            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
+            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="Validate" />
             <dx:GridViewDataTextColumn Name="Aprovar" Caption="Aprovar"><DataItemTemplate><asp:ImageButton ID="ImageButtonApp" runat="server" AlternateText="Aprovar" OnCommand="ImageButtonApp_Command" CommandArgument='<%# Eval("idWorkResume") + ";" + Eval("emplName") + ";" + Eval("date") %>' /><asp:ImageButton ID="ImageButtonNotApp" runat="server" AlternateText="Aprovar" OnCommand="ImageButtonNotApp_Command" CommandArgument='<%# Eval("idWorkResume") + ";" + Eval("emplName") + ";" + Eval("date") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="closedToEmployees" Caption="closedToEmployees"><DataItemTemplate><asp:ImageButton ID="ImageButtonclosedToEmployees" runat="server" AlternateText="closedToEmployees" OnCommand="ImageButtonclosedToEmployees_Command" CommandArgument='<%# Eval("idWorkResume") + ";" + Eval("emplName") + ";" + Eval("date") %>' /><asp:ImageButton ID="ImageButtonNotclosedToEmployees" runat="server" AlternateText="closedToEmployees" OnCommand="ImageButtonNotclosedToEmployees_Command" CommandArgument='<%# Eval("idWorkResume") + ";" + Eval("emplName") + ";" + Eval("date") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="closedToEmployees" Caption="Validate"><DataItemTemplate><asp:ImageButton ID="ImageButtonclosedToEmployees" runat="server" AlternateText="closedToEmployees" OnCommand="ImageButtonclosedToEmployees_Command" CommandArgument='<%# Eval("idWorkResume") + ";" + Eval("emplName") + ";" + Eval("date") %>' /><asp:ImageButton ID="ImageButtonNotclosedToEmployees" runat="server" AlternateText="closedToEmployees" OnCommand="ImageButtonNotclosedToEmployees_Command" CommandArgument='<%# Eval("idWorkResume") + ";" + Eval("emplName") + ";" + Eval("date") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotOnVacancies" runat="server" AlternateText="NotOnVacancies" /><asp:Image ID="ImageOnVacancies" runat="server" AlternateText="OnVacancies" /><asp:Image ID="ImageNotOnAbsence" runat="server" AlternateText="NotOnAbsence" /><asp:Image ID="ImageOnAbsence" runat="server" AlternateText="OnAbsence" /><asp:Image ID="ImageNotChangedSchedule" runat="server" AlternateText="NotChangedSchedule" /><asp:Image ID="ImageChangedSchedule" runat="server" AlternateText="ChangedSchedule" /><asp:Image ID="ImageNotIsento" runat="server" AlternateText="NotIsento" /><asp:Image ID="ImageIsento" runat="server" AlternateText="Isento" /><asp:Image ID="ImageNotLate" runat="server" AlternateText="NotLate" /><asp:Image ID="ImageLate" runat="server" AlternateText="Late" /><asp:Image ID="ImageNotFault" runat="server" AlternateText="NotFault" /><asp:Image ID="ImageFault" runat="server" AlternateText="Fault" /><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /><asp:Image ID="ImageButtonApp" runat="server" AlternateText="App" /><asp:Image ID="ImageButtonNotApp" runat="server" AlternateText="NotApp" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalcData" runat="server" OnClick="ButtonRecalcData_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ButtonRefreshData" runat="server" OnClick="ButtonRefreshData_Click" />
+    <dx:ASPxButton ID="ButtonRefreshData" runat="server" Text="Refresh" OnClick="ButtonRefreshData_Click" />
 </asp:Content>

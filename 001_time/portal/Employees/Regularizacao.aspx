@@ -19,36 +19,36 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxGridView ID="gridExceptionList" runat="server" KeyFieldName="idWorkResume" OnHtmlRowCreated="gridExceptionList_HtmlRowCreated" OnRowUpdating="gridExceptionList_RowUpdating" OnRowDeleting="gridExceptionList_RowDeleting">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="depName" />
-            <dx:GridViewDataTextColumn FieldName="movEntry1" Name="movEntry1" Caption="movEntry1" />
-            <dx:GridViewDataTextColumn FieldName="movExit1" Name="movExit1" Caption="movExit1" />
-            <dx:GridViewDataTextColumn FieldName="movEntry2" Name="movEntry2" Caption="movEntry2" />
-            <dx:GridViewDataTextColumn FieldName="movExit2" Name="movExit2" Caption="movExit2" />
-            <dx:GridViewDataTextColumn FieldName="movEntry3" Name="movEntry3" Caption="movEntry3" />
-            <dx:GridViewDataTextColumn FieldName="movExit3" Name="movExit3" Caption="movExit3" />
-            <dx:GridViewDataTextColumn FieldName="movEntry4" Name="movEntry4" Caption="movEntry4" />
-            <dx:GridViewDataTextColumn FieldName="movExit4" Name="movExit4" Caption="movExit4" />
-            <dx:GridViewDataTextColumn FieldName="movEntry5" Name="movEntry5" Caption="movEntry5" />
-            <dx:GridViewDataTextColumn FieldName="movExit5" Name="movExit5" Caption="movExit5" />
-            <dx:GridViewDataTextColumn FieldName="expectedHours" Name="expectedHours" Caption="expectedHours" />
-            <dx:GridViewDataTextColumn FieldName="efectiveHours" Name="efectiveHours" Caption="efectiveHours" />
-            <dx:GridViewDataTextColumn FieldName="late" Name="late" Caption="late" />
-            <dx:GridViewDataTextColumn FieldName="extraHoursOriginalValue" Name="extraHoursOriginalValue" Caption="extraHoursOriginalValue" />
-            <dx:GridViewDataTextColumn FieldName="extraHoursManualValue" Name="extraHoursManualValue" Caption="extraHoursManualValue" />
-            <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayOriginal" Name="packageHoursBalanceDayOriginal" Caption="packageHoursBalanceDayOriginal" />
-            <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayManual" Name="packageHoursBalanceDayManual" Caption="packageHoursBalanceDayManual" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="Department" />
+            <dx:GridViewDataTextColumn FieldName="movEntry1" Name="movEntry1" Caption="E1" />
+            <dx:GridViewDataTextColumn FieldName="movExit1" Name="movExit1" Caption="S1" />
+            <dx:GridViewDataTextColumn FieldName="movEntry2" Name="movEntry2" Caption="E2" />
+            <dx:GridViewDataTextColumn FieldName="movExit2" Name="movExit2" Caption="S2" />
+            <dx:GridViewDataTextColumn FieldName="movEntry3" Name="movEntry3" Caption="E3" />
+            <dx:GridViewDataTextColumn FieldName="movExit3" Name="movExit3" Caption="S3" />
+            <dx:GridViewDataTextColumn FieldName="movEntry4" Name="movEntry4" Caption="E4" />
+            <dx:GridViewDataTextColumn FieldName="movExit4" Name="movExit4" Caption="S4" />
+            <dx:GridViewDataTextColumn FieldName="movEntry5" Name="movEntry5" Caption="E5" />
+            <dx:GridViewDataTextColumn FieldName="movExit5" Name="movExit5" Caption="S5" />
+            <dx:GridViewDataTextColumn FieldName="expectedHours" Name="expectedHours" Caption="Expected hours" />
+            <dx:GridViewDataTextColumn FieldName="efectiveHours" Name="efectiveHours" Caption="Effective hours" />
+            <dx:GridViewDataTextColumn FieldName="late" Name="late" Caption="Delay" />
+            <dx:GridViewDataTextColumn FieldName="extraHoursOriginalValue" Name="extraHoursOriginalValue" Caption="Extra hours" />
+            <dx:GridViewDataTextColumn FieldName="extraHoursManualValue" Name="extraHoursManualValue" Caption="Extra hours Guide" />
+            <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayOriginal" Name="packageHoursBalanceDayOriginal" Caption="Horas do Pacote" />
+            <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayManual" Name="packageHoursBalanceDayManual" Caption="Manual package hours" />
             <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManual" Name="efectiveWorkHoursManual" Caption="efectiveWorkHoursManual" />
             <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManualValue" Name="efectiveWorkHoursManualValue" Caption="efectiveWorkHoursManualValue" />
-            <dx:GridViewDataTextColumn FieldName="absenceInfo" Name="absenceInfo" Caption="absenceInfo" />
-            <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="observations" />
-            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="closed" />
-            <dx:GridViewDataTextColumn FieldName="closedToEmployees" Name="closedToEmployees" Caption="closedToEmployees" />
+            <dx:GridViewDataTextColumn FieldName="absenceInfo" Name="absenceInfo" Caption="Absence Information" />
+            <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="Observações" />
+            <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="Validate" />
+            <dx:GridViewDataTextColumn FieldName="closedToEmployees" Name="closedToEmployees" Caption="V.F." />
             <dx:GridViewDataTextColumn Name="panels" Caption=""><DataItemTemplate><asp:ImageButton ID="ImageButtonAbsencesPanel" runat="server" AlternateText="Absences" OnCommand="ImageButtonAbsencesPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + "" + ";" + Eval("closed").Equals("1") %>' /><asp:ImageButton ID="ImageButtonVacationsPanel" runat="server" AlternateText="Vacations" OnCommand="ImageButtonVacationsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("closed").Equals("1") + ";" + "" %>' /><asp:ImageButton ID="ImageButtonMovimentsPanel" runat="server" AlternateText="Moviments" OnCommand="ImageButtonMovimentsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + "" + ";" + Eval("closed").Equals("1") %>' /><asp:ImageButton ID="ImageButtonApprovalsPanel" runat="server" AlternateText="Approvals" OnCommand="ImageButtonApprovalsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("closed").Equals("1") + ";" + "" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />
+    <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" Text="Recalculate" OnClick="ASPxButtonRecalc_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
 </asp:Content>

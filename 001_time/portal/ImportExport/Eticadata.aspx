@@ -26,5 +26,5 @@
     <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <dx:ASPxButton ID="ButtonCreate" runat="server" OnClick="ButtonCreate_Click" />
-    <dx:ASPxButton ID="ASPxButtonCreateExcel" runat="server" OnClick="ASPxButtonCreateExcel_Click" />
+    <dx:ASPxButton ID="ASPxButtonCreateExcel" runat="server" Text="Export Excel" OnClick="ASPxButtonCreateExcel_Click" />
 </asp:Content>

@@ -11,7 +11,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAddEmployee" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxUpdateEmployees" runat="server" />
     <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
-    <dx:ASPxButton ID="ASPxButtonExportTemplate" runat="server" OnClick="ASPxButtonExportTemplate_Click" />
-    <dx:ASPxButton ID="ASPxButtonExportCurrentExcel" runat="server" OnClick="ASPxButtonExportCurrentExcel_Click" />
+    <dx:ASPxButton ID="ASPxButtonExportTemplate" runat="server" Text="Template" OnClick="ASPxButtonExportTemplate_Click" />
+    <dx:ASPxButton ID="ASPxButtonExportCurrentExcel" runat="server" Text="Export Excel" OnClick="ASPxButtonExportCurrentExcel_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" Visible="false" />
 </asp:Content>

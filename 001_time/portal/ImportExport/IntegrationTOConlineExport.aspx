@@ -11,7 +11,7 @@
     <asp:Label ID="Label1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelFile" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxFile" runat="server" />
-    <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
+    <dx:ASPxButton ID="ButtonImport" runat="server" Text="Import" OnClick="ButtonImport_Click" />
     <asp:Label ID="Label3" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" />
@@ -29,7 +29,7 @@
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonExport" runat="server" OnClick="ASPxButtonExport_Click" />
+    <dx:ASPxButton ID="ASPxButtonExport" runat="server" Text="Export" OnClick="ASPxButtonExport_Click" />
 </asp:Content>

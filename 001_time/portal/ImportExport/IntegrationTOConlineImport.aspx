@@ -6,7 +6,7 @@
     <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAddEmployee" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxUpdateEmployees" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonExportCurrentExcel" runat="server" OnClick="ASPxButtonExportCurrentExcel_Click" />
-    <dx:ASPxButton ID="ASPxButtonExportTemplate" runat="server" OnClick="ASPxButtonExportTemplate_Click" />
+    <dx:ASPxButton ID="ASPxButtonExportCurrentExcel" runat="server" Text="Export Excel" OnClick="ASPxButtonExportCurrentExcel_Click" />
+    <dx:ASPxButton ID="ASPxButtonExportTemplate" runat="server" Text="Template" OnClick="ASPxButtonExportTemplate_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
 </asp:Content>

@@ -25,5 +25,5 @@
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonCreateExcel" runat="server" OnClick="ASPxButtonCreateExcel_Click" />
+    <dx:ASPxButton ID="ASPxButtonCreateExcel" runat="server" Text="Export Excel" OnClick="ASPxButtonCreateExcel_Click" />
 </asp:Content>

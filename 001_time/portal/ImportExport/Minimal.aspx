@@ -13,5 +13,5 @@
     <dx:ASPxButton ID="ASPxButton1" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
-    <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
+    <dx:ASPxButton ID="ButtonImport" runat="server" Text="Import" OnClick="ButtonImport_Click" />
 </asp:Content>

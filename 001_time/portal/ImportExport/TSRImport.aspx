@@ -21,5 +21,5 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
     <dx:ASPxGridView ID="ASPxGridView2" runat="server" />
     <dx:ASPxButton ID="ASPxButton3" runat="server" OnClick="ASPxButton3_Click" />
-    <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
+    <dx:ASPxButton ID="ButtonImport" runat="server" Text="Import" OnClick="ButtonImport_Click" />
 </asp:Content>

@@ -6,7 +6,7 @@
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxCheckBox ID="ASPxCheckBoxUsePackageHours" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxUsePackageHours_CheckedChanged" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" Text="Save" OnClick="ButtonSave_Click" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyApproved" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHours" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
@@ -122,8 +122,8 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxVacations" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonReasonsCreate" runat="server" OnClick="ASPxButtonReasonsCreate_Click" />
-    <dx:ASPxButton ID="ASPxButtonReasonsEdit" runat="server" OnClick="ASPxButtonReasonsEdit_Click" />
+    <dx:ASPxButton ID="ASPxButtonReasonsCreate" runat="server" Text="New" OnClick="ASPxButtonReasonsCreate_Click" />
+    <dx:ASPxButton ID="ASPxButtonReasonsEdit" runat="server" Text="Edit" OnClick="ASPxButtonReasonsEdit_Click" />
     <dx:ASPxGridView ID="ASPxGridViewReasons" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonReasonsDelete" runat="server" OnClick="ASPxButtonReasonsDelete_Click" />
+    <dx:ASPxButton ID="ASPxButtonReasonsDelete" runat="server" Text="Delete" OnClick="ASPxButtonReasonsDelete_Click" />
 </asp:Content>

@@ -22,10 +22,10 @@
     <asp:Button ID="ButtonGerar" runat="server" OnClick="ButtonGerar_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="gridColumnEmployeeDay29" Name="gridColumnEmployeeDay29" Caption="gridColumnEmployeeDay29" />
-            <dx:GridViewDataTextColumn FieldName="gridColumnEmployeeDay30" Name="gridColumnEmployeeDay30" Caption="gridColumnEmployeeDay30" />
-            <dx:GridViewDataTextColumn FieldName="gridColumnEmployeeDay31" Name="gridColumnEmployeeDay31" Caption="gridColumnEmployeeDay31" />
+            <dx:GridViewDataTextColumn FieldName="gridColumnEmployeeDay29" Name="gridColumnEmployeeDay29" Caption="29" />
+            <dx:GridViewDataTextColumn FieldName="gridColumnEmployeeDay30" Name="gridColumnEmployeeDay30" Caption="30" />
+            <dx:GridViewDataTextColumn FieldName="gridColumnEmployeeDay31" Name="gridColumnEmployeeDay31" Caption="31" />
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ASPxButtonExport" runat="server" OnClick="ASPxButtonExport_Click" />
+    <dx:ASPxButton ID="ASPxButtonExport" runat="server" Text="Export" OnClick="ASPxButtonExport_Click" />
 </asp:Content>

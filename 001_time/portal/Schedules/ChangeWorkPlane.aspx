@@ -14,7 +14,7 @@
     <asp:Label ID="Label12" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxTextBox ID="tbIdOldSchedule" runat="server" />
-    <dx:ASPxButton ID="ButtonAddSchedule" runat="server" OnClick="ButtonAddSchedule_Click" />
-    <dx:ASPxButton ID="ButtonChange" runat="server" OnClick="ButtonChange_Click" />
-    <dx:ASPxButton ID="ButtonCancelar" runat="server" OnClick="ButtonCancelar_Click" />
+    <dx:ASPxButton ID="ButtonAddSchedule" runat="server" Text="Add" OnClick="ButtonAddSchedule_Click" />
+    <dx:ASPxButton ID="ButtonChange" runat="server" Text="Change" OnClick="ButtonChange_Click" />
+    <dx:ASPxButton ID="ButtonCancelar" runat="server" Text="Cancel" OnClick="ButtonCancelar_Click" />
 </asp:Content>

@@ -10,10 +10,10 @@
     <dx:ASPxLabel ID="ASPxLabelNum" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxEditProfile" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxEditProfile_ValueChanged" OnSelectedIndexChanged="ASPxComboBoxEditProfile_SelectedIndexChanged" />
     <dx:ASPxButton ID="ASPxButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxButton ID="ButtonBack" runat="server" />
     <dx:ASPxButton ID="ButtonSave" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
+    <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" Text="Refresh" OnClick="ASPxButtonRefreshProfile_Click" />
     <dx:ASPxLabel ID="Label1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxAno" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxAno_ValueChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxEditAllYear" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxEditAllYear_CheckedChanged" />
@@ -128,10 +128,10 @@
     <dx:ASPxLabel ID="ASPxLabelSunday6" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxSunday6" runat="server" />
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" />
-    <dx:ASPxButton ID="ButtonAplicar" runat="server" OnClick="ButtonAplicar_Click" />
+    <dx:ASPxButton ID="ButtonAplicar" runat="server" Text="Aplicar" OnClick="ButtonAplicar_Click" />
     <dx:ASPxButton ID="Button3" runat="server" OnClick="Button3_Click" />
-    <dx:ASPxButton ID="simpleButtonSaveMonthSchedules" runat="server" OnClick="simpleButtonSaveMonthSchedules_Click" />
-    <dx:ASPxButton ID="simpleButtonCancel" runat="server" OnClick="simpleButtonCancel_Click" />
-    <dx:ASPxButton ID="simpleButtonAddProfile" runat="server" OnClick="simpleButtonAddProfile_Click" />
-    <dx:ASPxButton ID="ButtonAdicionarHorario" runat="server" OnClick="ButtonAdicionarHorario_Click" />
+    <dx:ASPxButton ID="simpleButtonSaveMonthSchedules" runat="server" Text="Save" OnClick="simpleButtonSaveMonthSchedules_Click" />
+    <dx:ASPxButton ID="simpleButtonCancel" runat="server" Text="Cancel" OnClick="simpleButtonCancel_Click" />
+    <dx:ASPxButton ID="simpleButtonAddProfile" runat="server" Text="Add" OnClick="simpleButtonAddProfile_Click" />
+    <dx:ASPxButton ID="ButtonAdicionarHorario" runat="server" Text="Add" OnClick="ButtonAdicionarHorario_Click" />
 </asp:Content>

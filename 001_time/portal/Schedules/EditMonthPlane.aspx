@@ -13,9 +13,9 @@
             <dx:GridViewDataTextColumn FieldName="active" Name="active" Caption="active" />
             <dx:GridViewDataTextColumn Name="edit" Caption="edit"><DataItemTemplate><asp:ImageButton ID="ImageEditProfile" runat="server" AlternateText="edit" OnCommand="ImageEditProfile_Command" CommandArgument='<%# Eval("idProfile") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="delete" Caption="delete"><DataItemTemplate><asp:ImageButton ID="ImageDeletePlane" runat="server" AlternateText="delete" OnCommand="ImageDeletePlane_Command" CommandArgument='<%# Eval("idProfile") + ";" + Eval("name") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasAvailable" runat="server" AlternateText="HasAvailable" /><asp:Image ID="ImageNotHasAvailable" runat="server" AlternateText="NotHasAvailable" /><asp:Image ID="ImageHasActive" runat="server" AlternateText="HasActive" /><asp:Image ID="ImageNotHasActive" runat="server" AlternateText="NotHasActive" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasAvailable" runat="server" AlternateText='<%# time.track.logic.Resources.Localization.Resx.availableToAllDepartments %>' /><asp:Image ID="ImageNotHasAvailable" runat="server" AlternateText='<%# time.track.logic.Resources.Localization.Resx.NotavailableToAllDepartments %>' /><asp:Image ID="ImageHasActive" runat="server" AlternateText='<%# time.track.logic.Resources.Localization.Resx.Active %>' /><asp:Image ID="ImageNotHasActive" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
-    <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
+    <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" Text="Refresh" OnClick="ASPxButtonRefreshProfile_Click" />
 </asp:Content>

@@ -16,5 +16,5 @@
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ImageDeleteSchedule" runat="server" OnClick="ImageDeleteSchedule_Click" />
+    <dx:ASPxButton ID="ImageDeleteSchedule" runat="server" Text="Delete" OnClick="ImageDeleteSchedule_Click" />
 </asp:Content>

@@ -261,5 +261,5 @@
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ASPxButtonExportExcel_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
+    <dx:ASPxButton ID="ASPxButtonSave" runat="server" Text="Save" OnClick="ASPxButtonSave_Click" />
 </asp:Content>

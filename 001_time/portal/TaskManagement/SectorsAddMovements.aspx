@@ -34,5 +34,5 @@
     <dx:ASPxTimeEdit ID="ASPxTimeEditBreakHours" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDriveHours" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditDriveHours" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
+    <dx:ASPxButton ID="ASPxButtonSave" runat="server" Text="Save" OnClick="ASPxButtonSave_Click" />
 </asp:Content>

@@ -33,6 +33,6 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
-    <dx:ASPxButton ID="Buttonback" runat="server" OnClick="Buttonback_Click" />
+    <dx:ASPxButton ID="Buttonback" runat="server" Text="Back" OnClick="Buttonback_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
 </asp:Content>

@@ -14,15 +14,15 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxGridView ID="gridList" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="depName" />
-            <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="mtName" />
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
-            <dx:GridViewDataTextColumn FieldName="totalImages" Name="totalImages" Caption="totalImages" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Employee" />
+            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="Department" />
+            <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="Movement type" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="totalImages" Name="totalImages" Caption="There are currently no catches" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEdit" runat="server" AlternateText="Editar" OnCommand="ImageButtonEdit_Command" CommandArgument='<%# Eval("idMoviments") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ButtonRefreshData" runat="server" OnClick="ButtonRefreshData_Click" />
+    <dx:ASPxButton ID="ButtonRefreshData" runat="server" Text="Refresh" OnClick="ButtonRefreshData_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
 </asp:Content>

@@ -9,7 +9,7 @@
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEdit" runat="server" AlternateText="Editar" OnCommand="ImageButtonEdit_Command" CommandArgument='<%# Eval("url") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ButtonRefreshData" runat="server" OnClick="ButtonRefreshData_Click" />
+    <dx:ASPxButton ID="ButtonRefreshData" runat="server" Text="Refresh" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxCheckBox ID="ASPxCheckBox_AllEmployee" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBox_AllEmployee_CheckedChanged" />
-    <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="ASPxButtonBack_Click" />
+    <dx:ASPxButton ID="ASPxButtonBack" runat="server" Text="Back" OnClick="ASPxButtonBack_Click" />
 </asp:Content>

@@ -42,5 +42,5 @@
     <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxButton ID="ButtonAddNewWarning" runat="server" OnClick="ButtonAddNewWarning_Click" />
+    <dx:ASPxButton ID="ButtonAddNewWarning" runat="server" Text="Add" OnClick="ButtonAddNewWarning_Click" />
 </asp:Content>

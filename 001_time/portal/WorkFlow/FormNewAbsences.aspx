@@ -41,6 +41,6 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
-    <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />
+    <dx:ASPxButton ID="ButtonNew" runat="server" Text="New" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ButtonCancel" runat="server" Text="Cancel" OnClick="ButtonCancel_Click" />
 </asp:Content>

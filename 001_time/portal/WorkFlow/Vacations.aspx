@@ -28,7 +28,7 @@
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowPopups" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowPopups_CheckedChanged" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridViewScalesEdit" runat="server" OnHtmlDataCellPrepared="ASPxGridViewScalesEdit_HtmlDataCellPrepared" OnClientLayout="ASPxGridViewScalesEdit_ClientLayout" />
     <dx:ASPxTextBox ID="ASPxTextBoxAbsenceAsVacations" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTotalHave" runat="server" />
@@ -99,5 +99,5 @@
     <div id="divWeekends" runat="server"></div>
     <dx:ASPxComboBox ID="ASPxComboBoxAction" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxDep" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDep_SelectedIndexChanged" />
-    <dx:ASPxButton ID="ASPxButtonCancel" runat="server" OnClick="ASPxButtonCancel_Click" />
+    <dx:ASPxButton ID="ASPxButtonCancel" runat="server" Text="Cancel" OnClick="ASPxButtonCancel_Click" />
 </asp:Content>
