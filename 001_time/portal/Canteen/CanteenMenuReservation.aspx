@@ -30,7 +30,7 @@
             <dx:GridViewDataTextColumn FieldName="edit" Name="edit" Caption="edit" />
             <dx:GridViewDataTextColumn FieldName="delete" Name="delete" Caption="delete" />
             <dx:GridViewDataTextColumn Name="reservation" Caption="reservation"><DataItemTemplate><asp:ImageButton ID="ImageMakereservation" runat="server" AlternateText="reservation" OnCommand="ImageMakereservation_Command" CommandArgument='<%# Eval("id") %>' /><asp:ImageButton ID="ImageCancelReservation" runat="server" AlternateText="reservation" OnCommand="ImageCancelReservation_Command" CommandArgument='<%# Eval("id") + ";" + Eval("reservation") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotReserved" runat="server" AlternateText="NotReserved" /><asp:Image ID="ImageReserved" runat="server" AlternateText="Reserved" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotReserved" runat="server" AlternateText="" /><asp:Image ID="ImageReserved" runat="server" AlternateText="Reserved" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -25,7 +25,7 @@
             <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />
             <dx:GridViewDataTextColumn FieldName="hasDone" Name="hasDone" Caption="hasDone" />
             <dx:GridViewDataTextColumn FieldName="conclusionDate" Name="conclusionDate" Caption="conclusionDate" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="NotHasDone" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -11,7 +11,7 @@
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="task" Name="task" Caption="task" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDownload" runat="server" AlternateText="HasDownload" /><asp:Image ID="ImageNotHasDownload" runat="server" AlternateText="NotHasDownload" /><asp:Image ID="ImageHasReaded" runat="server" AlternateText="HasReaded" /><asp:Image ID="ImageNotHasReaded" runat="server" AlternateText="NotHasReaded" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDownload" runat="server" AlternateText="Download" /><asp:Image ID="ImageNotHasDownload" runat="server" AlternateText="" /><asp:Image ID="ImageHasReaded" runat="server" AlternateText="Read" /><asp:Image ID="ImageNotHasReaded" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />

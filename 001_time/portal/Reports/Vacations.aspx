@@ -42,7 +42,7 @@
             <dx:GridViewDataTextColumn FieldName="numberDaysToAdd" Name="numberDaysToAdd" Caption="numberDaysToAdd" />
             <dx:GridViewDataTextColumn FieldName="twoDayForEachMonthOfWork" Name="twoDayForEachMonthOfWork" Caption="twoDayForEachMonthOfWork" />
             <dx:GridViewDataTextColumn FieldName="oneDayForEachMonthOfWork" Name="oneDayForEachMonthOfWork" Caption="oneDayForEachMonthOfWork" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasEnable" runat="server" AlternateText="HasEnable" /><asp:Image ID="ImageNotHasEnable" runat="server" AlternateText="NotHasEnable" /><asp:Image ID="ImageHasOneDay" runat="server" AlternateText="HasOneDay" /><asp:Image ID="ImageNotHasOneDay" runat="server" AlternateText="NotHasOneDay" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasEnable" runat="server" AlternateText="Enable" /><asp:Image ID="ImageNotHasEnable" runat="server" AlternateText="" /><asp:Image ID="ImageHasOneDay" runat="server" AlternateText="HasOneDay" /><asp:Image ID="ImageNotHasOneDay" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />

@@ -23,7 +23,7 @@
             <dx:GridViewDataTextColumn FieldName="hasDone" Name="hasDone" Caption="hasDone" />
             <dx:GridViewDataTextColumn FieldName="totalMinutes" Name="totalMinutes" Caption="totalMinutes" />
             <dx:GridViewDataTextColumn FieldName="cost" Name="cost" Caption="cost" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="NotHasDone" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

@@ -3,7 +3,7 @@
     <input type="hidden" id="confirm_value" name="confirm_value" />
     <dx:ASPxGridView ID="ASPxGridViewWarnings" runat="server" OnHtmlRowPrepared="ASPxGridViewWarnings_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="NotApproved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="title" Name="title" Caption="title" />
             <dx:GridViewDataTextColumn FieldName="publishDate" Name="publishDate" Caption="publishDate" />
             <dx:GridViewDataTextColumn Name="SeeWarning" Caption="SeeWarning"><DataItemTemplate><asp:ImageButton ID="ImageButtonView" runat="server" AlternateText="SeeWarning" OnCommand="ImageButtonView_Command" CommandArgument='<%# Eval("idWarnings") + ";" + Eval("title") + ";" + Eval("publishDate") + ";" + Eval("idEmployees") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>

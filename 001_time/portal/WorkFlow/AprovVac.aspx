@@ -10,7 +10,7 @@
             <dx:GridViewDataTextColumn FieldName="totalDias" Name="totalDias" Caption="totalDias" />
             <dx:GridViewDataTextColumn FieldName="val" Name="valImg" Caption="valImg" />
             <dx:GridViewDataTextColumn FieldName="app" Name="appImg" Caption="appImg" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:ImageButton ID="ImageButtonApp" runat="server" AlternateText="App" OnCommand="ImageButtonApp_Command" CommandArgument='<%# Eval("idEmployee") %>' /><asp:ImageButton ID="ImageButtonNotApp" runat="server" AlternateText="NotApp" OnCommand="ImageButtonNotApp_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:ImageButton ID="ImageButtonApp" runat="server" AlternateText="App" OnCommand="ImageButtonApp_Command" CommandArgument='<%# Eval("idEmployee") %>' /><asp:ImageButton ID="ImageButtonNotApp" runat="server" AlternateText="" OnCommand="ImageButtonNotApp_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
