@@ -13,7 +13,7 @@ namespace Program.Tests
     /// audit report of what was done.
     /// </summary>
     [Collection("EncodedSettings")]
-    public class PortalWorkflowTests : IClassFixture<PortalSite>
+    public partial class PortalWorkflowTests : IClassFixture<PortalSite>
     {
         private const string AdminRole = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d";
         private const string P = "ctl00$ContentPlaceHolder1$";
@@ -55,7 +55,7 @@ namespace Program.Tests
             string page = browser.Get(NewUrl);
             page = PostEvent(browser, NewUrl, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
             string reason = Regex.Match(page, "<option value=\"(\\d+)\">Fault Justify</option>").Groups[1].Value;
-            page = browser.Post(NewUrl, page, P + "ASPxComboBoxMotivo", reason, P + "ButtonNew", "x");
+            page = browser.Post(NewUrl, page, P + "ASPxComboBoxMotivo", reason, P + "ButtonSave", "x");
             Assert.True(page.Contains("AlertSuccess("), Alerts(page));
             Assert.False(Scalar("SELECT a.approved FROM Absences a INNER JOIN EmployeeAbsences ea ON ea.idAbsences = a.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
 

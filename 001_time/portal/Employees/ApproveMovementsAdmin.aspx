@@ -1,8 +1,8 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="false" Inherits="ApproveMovimentsAdmin" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <script type="text/javascript">
-        function showPanelNew() { openPanel('PanelAddMoviments.aspx'); }
-        function showPanelAddMovements() { openPanel('PanelAddMovimentsMultipleEmployees.aspx'); }
+        function showPanelNew() { openPanel('PanelAddMoviments.aspx', 'ASPxButton2'); }
+        function showPanelAddMovements() { openPanel('PanelAddMovimentsMultipleEmployees.aspx', 'ASPxButton2'); }
     </script>
     <input type="hidden" id="confirm_value" name="confirm_value" />
     <asp:Panel ID="MainPanel" runat="server" />
@@ -19,10 +19,14 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
+            <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="mtName" />
+            <dx:GridViewDataTextColumn FieldName="justification" Name="justification" Caption="justification" />
             <dx:GridViewDataTextColumn Name="alterarEstado" Caption="alterarEstado"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idMoviments") + ";" + Eval("idEmployee") + ";" + Eval("name") + ";" + Eval("date") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idMoviments") + ";" + Eval("idEmployee") + ";" + Eval("name") + ";" + Eval("date") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="NotApproved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /><asp:Image ID="ImageAlreadyApproved" runat="server" AlternateText="AlreadyApproved" /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("idMoviments") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
@@ -33,8 +37,4 @@
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ASPxButtonApproveSelected" runat="server" OnClick="ASPxButtonApproveSelected_Click" />
     <dx:ASPxButton ID="ASPxButtonDeleteSelected" runat="server" OnClick="ASPxButtonDeleteSelected_Click" />
-    <dx:ASPxComboBox ID="ASPxComboBoxEmployee" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxEmployee_SelectedIndexChanged" />
-    <asp:ImageButton ID="ImageButtonDelete" runat="server" OnClick="ImageButtonDelete_Click" />
-    <asp:ImageButton ID="ImageButtonEdit" runat="server" OnClick="ImageButtonEdit_Click" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
 </asp:Content>

@@ -25,8 +25,8 @@
     <dx:ASPxMemo ID="ASPxMemoObservacoes" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditEnd" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditStart" runat="server" />
-    <dx:ASPxButton ID="ButtonBack" runat="server" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonCancel_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonNew_Click" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
     <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
@@ -41,6 +41,4 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
-    <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />
 </asp:Content>
