@@ -1,9 +1,11 @@
 // The portal's panels: a page's code asks the browser to open one (showPanel, showPanelNew, ...)
 // after storing in the session what the panel works on; the page's markup says which panel page
-// each of its functions opens, through openPanel. The panel page is shown in a frame over its page;
-// closing it posts the page back (through its consult button when it has one), so the page shows
-// what the panel saved.
-function openPanel(url) {
+// each of its functions opens, through openPanel, and the button whose handler refreshes the page
+// (its consult button when not named). The panel page is shown in a frame over its page; closing it
+// posts the page back through that button, so the page shows what the panel saved.
+var panelRefresh = 'ASPxButtonConsult';
+function openPanel(url, refresh) {
+    panelRefresh = refresh || 'ASPxButtonConsult';
     var panel = document.getElementById('portalPanel');
     if (!panel) {
         panel = document.createElement('div');
@@ -25,10 +27,10 @@ function openPanel(url) {
 }
 function closePanel() {
     document.getElementById('portalPanel').style.display = 'none';
-    // A page with a consult button consults again; any other page is posted back as it is.
+    // A page with its refresh button refreshes through it; any other page is posted back as it is.
     var inputs = document.getElementsByTagName('input');
     for (var i = 0; i < inputs.length; i++) {
-        if (inputs[i].type == 'submit' && /ASPxButtonConsult$/.test(inputs[i].name)) {
+        if (inputs[i].type == 'submit' && (inputs[i].name == panelRefresh || inputs[i].name.slice(-panelRefresh.length - 1) == '$' + panelRefresh)) {
             inputs[i].click();
             return;
         }

@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <input type="hidden" id="confirm_value" name="confirm_value" />
     <script type="text/javascript">
-        function showPanel() { openPanel('AddMonthScale.aspx'); }
+        function showPanel() { openPanel('AddMonthScale.aspx', 'ASPxButtonRefreshProfile'); }
     </script>
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>

@@ -8,7 +8,7 @@
     <script type="text/javascript" src="../Common/alerts.js"></script>
     <script type="text/javascript" src="../Common/panels.js"></script>
     <script type="text/javascript">
-        function showPanel() { openPanel('AddVacations.aspx'); }
+        function showPanel() { openPanel('AddVacations.aspx', 'ASPxButtonRefreshProfile'); }
     </script>
 </head>
 <body>
