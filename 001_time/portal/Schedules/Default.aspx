@@ -11,8 +11,8 @@
     <dx:ASPxComboBox ID="ASPxComboBoxEditProfile" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxEditProfile_ValueChanged" OnSelectedIndexChanged="ASPxComboBoxEditProfile_SelectedIndexChanged" />
     <dx:ASPxButton ID="ASPxButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxButton ID="ButtonBack" runat="server" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="simpleButtonCancel_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="simpleButtonSaveMonthSchedules_Click" />
     <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
     <dx:ASPxLabel ID="Label1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxAno" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxAno_ValueChanged" />
@@ -27,7 +27,7 @@
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxTipoOperacao" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreHolidays" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonApply" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonApply" runat="server" OnClick="ButtonAplicar_Click" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
@@ -127,11 +127,6 @@
     <dx:ASPxComboBox ID="ASPxComboBoxSaturday6" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSunday6" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxSunday6" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonClear" runat="server" />
-    <dx:ASPxButton ID="ButtonAplicar" runat="server" OnClick="ButtonAplicar_Click" />
-    <dx:ASPxButton ID="Button3" runat="server" OnClick="Button3_Click" />
-    <dx:ASPxButton ID="simpleButtonSaveMonthSchedules" runat="server" OnClick="simpleButtonSaveMonthSchedules_Click" />
-    <dx:ASPxButton ID="simpleButtonCancel" runat="server" OnClick="simpleButtonCancel_Click" />
-    <dx:ASPxButton ID="simpleButtonAddProfile" runat="server" OnClick="simpleButtonAddProfile_Click" />
+    <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="Button3_Click" />
     <dx:ASPxButton ID="ButtonAdicionarHorario" runat="server" OnClick="ButtonAdicionarHorario_Click" />
 </asp:Content>
