@@ -251,9 +251,14 @@ public class AddNewEmployee : BasePage
                 return;
             }
 
-            // O perfil passa a valer a partir de hoje
+            // O perfil passa a valer a partir de hoje; o anterior termina ontem
             if (idProfile != "" && idProfile != old["idProfile"].ToString())
             {
+                DataTable current = TimeTrackLogic.Logic.DbMethods.getEmployeeProfileByDate(idEmployee, DateTime.Now.Date);
+                foreach (DataRow profile in current == null ? new DataRow[0] : current.Select())
+                {
+                    TimeTrackLogic.Logic.DbMethods.updateEmployeeProfile(profile["idEmployeeProfile"].ToString(), profile["idProfile"].ToString(), Convert.ToDateTime(profile["dataInit"]), DateTime.Now.Date.AddDays(-1));
+                }
                 TimeTrackLogic.Logic.DbMethods.addEmployeeProfile(idEmployee, idProfile, DateTime.Now.Date, new DateTime(2100, 1, 1, 0, 0, 0));
             }
 

@@ -48,9 +48,10 @@ namespace Program.Tests
         public void AnEmployeeIsCreatedAndEditedAndTheListShowsItWithItsProfile()
         {
             string department = "Dep " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string profile = "Turno " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string profile = "Turno " + Guid.NewGuid().ToString("N").Substring(0, 6), night = profile + " noite";
             string idDepartment = NewDepartment(department);
             Execute("INSERT INTO Profile (idProfile, name, availableToAllDepartments) VALUES (NEWID(), @name, 1)", "@name", profile);
+            Execute("INSERT INTO Profile (idProfile, name, availableToAllDepartments) VALUES (NEWID(), @name, 1)", "@name", night);
             Browser browser = LogIn(idDepartment);
 
             // New, from the list's New button: the page offers the next number.
@@ -71,18 +72,20 @@ namespace Program.Tests
             page = browser.Post(List, page, edit + ".x", "1", edit + ".y", "1");
             Assert.EndsWith("/Employees/AddNewEmployee.aspx", browser.LastUrl);
 
-            // An empty name is refused; then a new name and e-mail are saved.
+            // An empty name is refused; then a new name, e-mail and profile are saved.
             string url = "Employees/AddNewEmployee.aspx?idEmployee=" + idEmployee;
             string refused = browser.Post(url, page, Form(page, "ASPxTextBoxName", "", "ButtonSave", ""));
             Assert.Contains("AlertWarning(", refused);
             Assert.Equal("Rui Costa", Scalar("SELECT name FROM Employees WHERE idEmployees = '" + idEmployee + "'"));
-            page = browser.Post(url, page, Form(page, "ASPxTextBoxName", "Rui M. Costa", "ASPxTextBoxEmail", "rui@example.com", "ButtonSave", ""));
+            page = browser.Post(url, page, Form(page, "ASPxTextBoxName", "Rui M. Costa", "ASPxTextBoxEmail", "rui@example.com",
+                "ASPxComboBoxProfile", Option(page, "ASPxComboBoxProfile", night), "ButtonSave", ""));
             Assert.Contains("AlertSuccess(", page);
             Assert.Equal("rui@example.com", Scalar("SELECT personalEmail FROM Employees WHERE idEmployees = '" + idEmployee + "' AND name = 'Rui M. Costa'"));
 
-            // The work plan change lists it; the list's disable button disables it.
-            Assert.Contains("Rui M. Costa", browser.Get("Schedules/ChangeWorkPlane.aspx"));
+            // The list shows the new profile; the work plan change lists it; the list's disable button disables it.
             page = browser.Get(List);
+            Assert.Contains("Rui M. Costa</td><td>" + department + "</td><td>" + night + "</td>", page);
+            Assert.Contains("Rui M. Costa", browser.Get("Schedules/ChangeWorkPlane.aspx"));
             string disable = Regex.Match(page, "rowId=\"" + idEmployee + "\"[^<]*/></td><td><input type=\"image\" name=\"([^\"]*ImageButtonDisable)\"").Groups[1].Value;
             browser.Post(List, page, disable + ".x", "1", disable + ".y", "1");
             Assert.False(Convert.ToBoolean(Scalar("SELECT enable FROM Employees WHERE idEmployees = '" + idEmployee + "'")));
