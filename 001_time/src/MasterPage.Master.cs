@@ -67,7 +67,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
         { "Horários", "Schedules/EmployeesScheduleYear.aspx", "ReportYearScale", "6ed1555a-481d-41e7-aee1-a5eea3c4b345" },
         { "Horários", "Schedules/ShowSchedules.aspx", "ShowSchedules", "6ed1555a-481d-41e7-aee1-a5eea3c4b157" },
         { "Horários", "Schedules/ShowSchedulesDay.aspx", "SchedulesManagement", "6ed1555a-481d-41e7-aee1-a5eea3c4b204" },
-        { "Horários", "Schedules/ShowSchedulesEmployes.aspx", "ConsultPlanDaily", "" },
+        { "Horários", "Schedules/ShowSchedulesEmployes.aspx", "ConsultPlanDaily", "6ed1555a-481d-41e7-aee1-a5eea3c4b159" },
         { "Horários", "SequentialScales/ConsultSequentialScales.aspx", "SequentialScales", "6ed1555a-481d-41e7-aee1-a5eea3c4b156" },
         { "Relatórios", "Reports/EmployeeDayResume.aspx?extraHours=true", "ReportDailySummary", "6ed1555a-481d-41e7-aee1-a5eea3c4b176" },
         { "Relatórios", "Reports/EmployeeDayResume.aspx?extraHours=false", "ReportSimpleDayResume", "" },
