@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="false" Inherits="WorkFlow_FormNewAbsences" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <input type="hidden" id="confirm_value" name="confirm_value" />
-    <dx:ASPxComboBox ID="ASPxComboBoxMotivo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
+    <dx:ASPxComboBox ID="ASPxComboBoxMotivo" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit1_DateChanged" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit2_DateChanged" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
@@ -25,8 +25,8 @@
     <dx:ASPxMemo ID="ASPxMemoObservacoes" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditEnd" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditStart" runat="server" />
-    <dx:ASPxButton ID="ButtonBack" runat="server" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonCancel_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonNew_Click" />
     <asp:FileUpload ID="FileUpload1" runat="server" />
     <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
@@ -41,6 +41,4 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxButton ID="ButtonNew" runat="server" Text="New" OnClick="ButtonNew_Click" />
-    <dx:ASPxButton ID="ButtonCancel" runat="server" Text="Cancel" OnClick="ButtonCancel_Click" />
 </asp:Content>
