@@ -2739,7 +2739,7 @@ public class BasePage : Page
 
     public int lastNumber
     {
-        get { return (int)Session["lastNumber"]; }
+        get { return Convert.ToInt32(Session["lastNumber"]); }
         set { Session.Add("lastNumber", value); }
     }
 

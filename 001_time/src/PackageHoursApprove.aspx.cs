@@ -87,6 +87,8 @@ public partial class PackageHoursApprove : BasePage
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
             Session["dt"] = null;
+            // The table of this page's rows (BasePage.dtPackageHours) is shared with the other hour-bank page.
+            dtPackageHours = null;
             CheckSelectedEmployeesTree(TreeDeps, ddNodes);
         }
 

@@ -1058,9 +1058,9 @@ public class PackageHoursConfigurations : BasePage
             parms.HourPackageMinDayMinutes = string.IsNullOrEmpty(ASPxSpinEditHourPackageMinDayMinutes.Text) ? 0 : Convert.ToInt32(ASPxSpinEditHourPackageMinDayMinutes.Text);
             parms.HourPackageRoundValues = ASPxCheckBoxUseRoundValues.Checked;
 
-            // The round-minutes combo holds only the texts 15, 30 and 60 from buildListBox. Its
-            // text is stored directly as the rounding block in minutes.
-            parms.HourPackageRoundValuesBlock = Convert.ToInt32(ASPxComboBoxRoundMinutes.Text);
+            // The round-minutes combo holds only the values 15, 30 and 60 from buildListBox. Its
+            // value is stored directly as the rounding block in minutes (0 with none chosen).
+            parms.HourPackageRoundValuesBlock = Convert.ToInt32(ASPxComboBoxRoundMinutes.Value);
 
             parms.HourPackageRoundLower = ASPxCheckBoxRoundLower.Checked;
             parms.HourPackageRoundHigher = ASPxCheckBoxRoundHigher.Checked;

@@ -114,6 +114,8 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				string text4 = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApprovePackageHours", "ES"));
 				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", text, text2, text3, text4, loggedIdUser, "Portal");
 				Session["dt"] = null;
+				// The table of this page's rows (BasePage.dtPackageHours) is shared with the other hour-bank page.
+				dtPackageHours = null;
 				// Users limited to their own data get no department picker, and their entries load
 				// at once.
 				if (OnlyIsData)

@@ -200,6 +200,11 @@ public class TaskManagement_SectorsDetails : BasePage
             string result = "-1";
 
             string name = ASPxTextBoxName.Text;
+            if (name == string.Empty)
+            {
+                ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.IntroduceName, "Warning", "");
+                return;
+            }
             int number = Convert.ToInt32(ASPxSpinEditNumber.Value);
 
             DataTable dtSectors = TimeTrackLogic.Logic.DbMethods.GetSectors("", number);

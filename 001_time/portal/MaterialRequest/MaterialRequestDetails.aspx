@@ -20,8 +20,8 @@
     <dx:ASPxComboBox ID="ASPxComboBoxMaterialRequestOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelQuantity" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxQuantity" runat="server" />
-    <dx:ASPxButton ID="ButtonBack" runat="server" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonCancel_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonNew_Click" />
     <dx:ASPxLabel ID="ASPxLabelDescription" runat="server" />
     <dx:ASPxMemo ID="ASPxMemoDescription" runat="server" />
     <asp:Label ID="LabelMessages" runat="server" />
@@ -42,6 +42,4 @@
     <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
-    <dx:ASPxButton ID="ButtonCancel" runat="server" OnClick="ButtonCancel_Click" />
 </asp:Content>

@@ -11,16 +11,7 @@
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHours" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
         <DropDownWindowTemplate>
-            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn"><Items>
-                <dx:ListEditItem Value="0" />
-                <dx:ListEditItem Value="1" />
-                <dx:ListEditItem Value="2" />
-                <dx:ListEditItem Value="3" />
-                <dx:ListEditItem Value="4" />
-                <dx:ListEditItem Value="5" />
-                <dx:ListEditItem Value="6" />
-                <dx:ListEditItem Value="7" />
-            </Items></dx:ASPxListBox>
+            <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackagePermitDiscountEffectiveWorkLessThanExpectedWork" runat="server" />
@@ -28,16 +19,7 @@
     <dx:ASPxLabel ID="ASPxLabelDaysToUsePackageHoursNegative" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToUsePackageHoursNegative" runat="server">
         <DropDownWindowTemplate>
-            <dx:ASPxListBox ID="listBoxDaysToUsePackageHoursNegative" runat="server" SelectionMode="CheckColumn"><Items>
-                <dx:ListEditItem Value="0" />
-                <dx:ListEditItem Value="1" />
-                <dx:ListEditItem Value="2" />
-                <dx:ListEditItem Value="3" />
-                <dx:ListEditItem Value="4" />
-                <dx:ListEditItem Value="5" />
-                <dx:ListEditItem Value="6" />
-                <dx:ListEditItem Value="7" />
-            </Items></dx:ASPxListBox>
+            <dx:ASPxListBox ID="listBoxDaysToUsePackageHoursNegative" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxAutomaticallyUsePackageHoursAbsences" runat="server" />
@@ -91,16 +73,7 @@
     <dx:ASPxLabel ID="ASPxLabelHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server">
         <DropDownWindowTemplate>
-            <dx:ASPxListBox ID="listBoxHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" SelectionMode="CheckColumn"><Items>
-                <dx:ListEditItem Value="0" />
-                <dx:ListEditItem Value="1" />
-                <dx:ListEditItem Value="2" />
-                <dx:ListEditItem Value="3" />
-                <dx:ListEditItem Value="4" />
-                <dx:ListEditItem Value="5" />
-                <dx:ListEditItem Value="6" />
-                <dx:ListEditItem Value="7" />
-            </Items></dx:ASPxListBox>
+            <dx:ASPxListBox ID="listBoxHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageNeedEmployeeJustification" runat="server" />

@@ -58,6 +58,5 @@
     <dx:ASPxTextBox ID="ASPxTextBoxObservations" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxActive" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
-    <dx:ASPxButton ID="ButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
 </asp:Content>

@@ -342,7 +342,9 @@ namespace TimeTrackWeb
                 BuildTableRes(month, year);
                 result.Columns.Add("weekInfo", typeof(object));
                 result.Columns.Add("dep", typeof(string));
-                result.Columns.Add("profile", typeof(string));
+                // The employees' rows (Data.Employees) may hold the profile already.
+                if (!result.Columns.Contains("profile"))
+                    result.Columns.Add("profile", typeof(string));
                 result.Columns.Add("dayOff", typeof(string));
                 result.Columns.Add("vacations", typeof(int));
 
