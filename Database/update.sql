@@ -7,7 +7,7 @@
 IF OBJECT_ID(N'Alarm') IS NULL
 CREATE TABLE [Alarm] (
     [idAlarm] uniqueidentifier NOT NULL PRIMARY KEY,
-    [active] bit NULL,
+    [active] int NULL,
     [allDevices] bit NULL,
     [createdAt] datetime NULL,
     [date] datetime NULL,
@@ -22,10 +22,12 @@ CREATE TABLE [Alarm] (
     [updatedAt] datetime NULL
 )
  GO 
+ALTER TABLE [Alarm] ALTER COLUMN [active] int NULL
+ GO 
 IF OBJECT_ID(N'Alerts') IS NULL
 CREATE TABLE [Alerts] (
     [idAlerts] uniqueidentifier NOT NULL PRIMARY KEY,
-    [active] bit NULL,
+    [active] int NULL,
     [associateWithNewEmployees] bit NULL,
     [createdAt] datetime NULL,
     [date] datetime NULL,
@@ -54,6 +56,8 @@ CREATE TABLE [Alerts] (
     [time] datetime NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+ALTER TABLE [Alerts] ALTER COLUMN [active] int NULL
  GO 
 IF OBJECT_ID(N'AlertsEmail') IS NULL
 CREATE TABLE [AlertsEmail] (
@@ -264,6 +268,8 @@ CREATE TABLE [Devices] (
     [updatedAt] datetime NULL,
     [lastEmailSend] datetime NULL
 )
+ GO 
+UPDATE [Devices] SET [isTimeDevice] = 1, [isAccessDevice] = 0, [allMovsTimeAndAccess] = 0 WHERE [idDevices] = '1b427d1e-48e0-43b4-b960-30020af78eaa' AND [allMovsTimeAndAccess] IS NULL
  GO 
 IF OBJECT_ID(N'DevicesInbioConfigurations') IS NULL
 CREATE TABLE [DevicesInbioConfigurations] (
@@ -581,15 +587,19 @@ CREATE TABLE [HoursPackageResume] (
     [idEmployee] uniqueidentifier NULL,
     [idTypeHourPackageReal] uniqueidentifier NULL,
     [justificationByEmployee] bit NULL,
-    [locked] bit NULL,
-    [manual] bit NULL,
+    [locked] bit NULL CONSTRAINT [DF_HoursPackageResume_locked] DEFAULT 0,
+    [manual] bit NULL DEFAULT 0,
     [month] int NULL,
     [notesByEmployee] nvarchar(255) NULL,
     [total] int NULL,
-    [totalManual] int NULL,
+    [totalManual] int NULL DEFAULT 0,
     [updatedAt] datetime NULL,
     [year] int NULL
 )
+ GO 
+IF OBJECT_ID(N'DF_HoursPackageResume_locked') IS NULL ALTER TABLE [HoursPackageResume] ADD CONSTRAINT [DF_HoursPackageResume_locked] DEFAULT 0 FOR [locked], DEFAULT 0 FOR [manual], DEFAULT 0 FOR [totalManual]
+ GO 
+UPDATE [HoursPackageResume] SET [locked] = ISNULL([locked], 0), [manual] = ISNULL([manual], 0), [totalManual] = ISNULL([totalManual], 0) WHERE [locked] IS NULL OR [manual] IS NULL OR [totalManual] IS NULL
  GO 
 IF OBJECT_ID(N'JustificationLog') IS NULL
 CREATE TABLE [JustificationLog] (
@@ -618,7 +628,7 @@ CREATE TABLE [LprInfoReceived] (
 IF OBJECT_ID(N'Machines') IS NULL
 CREATE TABLE [Machines] (
     [idMachines] uniqueidentifier NOT NULL PRIMARY KEY,
-    [active] bit NULL,
+    [active] int NULL,
     [canWorkWithoutEmployee] bit NULL,
     [card] nvarchar(255) NULL,
     [code] int NULL,
@@ -636,6 +646,8 @@ CREATE TABLE [Machines] (
     [serialNumber] nvarchar(255) NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+ALTER TABLE [Machines] ALTER COLUMN [active] int NULL
  GO 
 IF OBJECT_ID(N'MailBox') IS NULL
 CREATE TABLE [MailBox] (
@@ -709,7 +721,7 @@ CREATE TABLE [Moviments] (
     [idUserJust] uniqueidentifier NULL,
     [IdZones] uniqueidentifier NULL,
     [ignored] bit NULL,
-    [ignoreToBreakTime] bit NULL,
+    [ignoreToBreakTime] bit NULL CONSTRAINT [DF_Moviments_ignoreToBreakTime] DEFAULT 0,
     [insertType] int NULL,
     [isAccessMoviment] bit NULL,
     [isTimeMoviment] bit NULL,
@@ -732,6 +744,10 @@ CREATE TABLE [Moviments] (
     [infoString] nvarchar(max) NULL,
     [eventType] int NULL
 )
+ GO 
+IF OBJECT_ID(N'DF_Moviments_ignoreToBreakTime') IS NULL ALTER TABLE [Moviments] ADD CONSTRAINT [DF_Moviments_ignoreToBreakTime] DEFAULT 0 FOR [ignoreToBreakTime]
+ GO 
+UPDATE [Moviments] SET [ignoreToBreakTime] = 0 WHERE [ignoreToBreakTime] IS NULL
  GO 
 IF OBJECT_ID(N'MovimentsFromDevice') IS NULL
 CREATE TABLE [MovimentsFromDevice] (
@@ -1044,7 +1060,7 @@ CREATE TABLE [ScalesServices] (
     [contactPerson] nvarchar(255) NULL,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
-    [deliverReport] bit NULL,
+    [deliverReport] nvarchar(255) NULL,
     [description] nvarchar(max) NULL,
     [endDate] datetime NULL,
     [financeData] nvarchar(max) NULL,
@@ -1069,6 +1085,8 @@ CREATE TABLE [ScalesServices] (
     [updatedAt] datetime NULL,
     [xmlRules] nvarchar(max) NULL
 )
+ GO 
+ALTER TABLE [ScalesServices] ALTER COLUMN [deliverReport] nvarchar(255) NULL
  GO 
 IF OBJECT_ID(N'ScalesServicesRules') IS NULL
 CREATE TABLE [ScalesServicesRules] (
@@ -1247,7 +1265,7 @@ CREATE TABLE [SyncToServer] (
 IF OBJECT_ID(N'TaskManagement') IS NULL
 CREATE TABLE [TaskManagement] (
     [idTaskManagement] uniqueidentifier NOT NULL PRIMARY KEY,
-    [active] bit NULL,
+    [active] int NULL,
     [barcodeNumber] nvarchar(255) NULL,
     [card] nvarchar(255) NULL,
     [closedOnSgm] bit NULL,
@@ -1284,6 +1302,8 @@ CREATE TABLE [TaskManagement] (
     [tipoDoc_encomenda] nvarchar(255) NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+ALTER TABLE [TaskManagement] ALTER COLUMN [active] int NULL
  GO 
 IF OBJECT_ID(N'TaskManagementEmployeesOrMachinesMovements') IS NULL
 CREATE TABLE [TaskManagementEmployeesOrMachinesMovements] (
@@ -2338,13 +2358,29 @@ IF COL_LENGTH(N'AptitudeExams', N'updatedAt') IS NULL ALTER TABLE [AptitudeExams
 IF OBJECT_ID(N'BreakType') IS NULL
 CREATE TABLE [BreakType] (
     [idBreakType] uniqueidentifier NOT NULL PRIMARY KEY,
-    [createdAt] datetime NULL,
-    [defaultDuration] datetime NULL,
-    [deletedAt] datetime NULL,
-    [description] nvarchar(max) NULL,
     [name] nvarchar(255) NULL,
-    [updatedAt] datetime NULL
+    [description] nvarchar(max) NULL,
+    [defaultDuration] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
 )
+ GO 
+IF (SELECT [column_id] FROM sys.columns WHERE [object_id] = OBJECT_ID(N'BreakType') AND [name] = N'name') <> 2
+BEGIN
+EXEC sp_rename N'BreakType', N'BreakType_old'
+CREATE TABLE [BreakType] (
+    [idBreakType] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(255) NULL,
+    [description] nvarchar(max) NULL,
+    [defaultDuration] datetime NULL,
+    [createdAt] datetime NULL,
+    [updatedAt] datetime NULL,
+    [deletedAt] datetime NULL
+)
+INSERT INTO [BreakType] ([idBreakType], [name], [description], [defaultDuration], [createdAt], [updatedAt], [deletedAt]) SELECT [idBreakType], [name], [description], [defaultDuration], [createdAt], [updatedAt], [deletedAt] FROM [BreakType_old]
+DROP TABLE [BreakType_old]
+END
  GO 
 IF OBJECT_ID(N'Breaks') IS NULL
 CREATE TABLE [Breaks] (
@@ -2464,7 +2500,7 @@ CREATE TABLE [Cities] (
 IF OBJECT_ID(N'CloudService') IS NULL
 CREATE TABLE [CloudService] (
     [idCloudService] uniqueidentifier NOT NULL PRIMARY KEY,
-    [active] bit NULL,
+    [active] int NULL,
     [allEmployees] bit NULL,
     [apiUrl] nvarchar(255) NULL,
     [companyCode] nvarchar(255) NULL,
@@ -2490,6 +2526,8 @@ CREATE TABLE [CloudService] (
     [timeToRepeat] nvarchar(50) NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+ALTER TABLE [CloudService] ALTER COLUMN [active] int NULL
  GO 
 IF OBJECT_ID(N'CloudServiceEmployees') IS NULL
 CREATE TABLE [CloudServiceEmployees] (
@@ -3209,58 +3247,62 @@ IF OBJECT_ID(N'Reasons') IS NULL
 CREATE TABLE [Reasons] (
     [idReasons] uniqueidentifier NOT NULL PRIMARY KEY,
     [abbreviation] nvarchar(255) NULL,
-    [absenceTimeIsAddedToTheEffectiveHoursColumn] bit NULL,
-    [addAbsencesOnHolidaysIfHaveSchedule] bit NULL,
-    [addToEffectiveHours] bit NULL,
-    [adjustFixedPeriod] bit NULL,
-    [alertsWhenMovements] bit NULL,
-    [allSuperiorLevels] bit NULL,
-    [allowEditHours] bit NULL,
+    [absenceTimeIsAddedToTheEffectiveHoursColumn] bit NULL DEFAULT 0,
+    [addAbsencesOnHolidaysIfHaveSchedule] bit NULL DEFAULT 0,
+    [addToEffectiveHours] bit NULL DEFAULT 0,
+    [adjustFixedPeriod] bit NULL DEFAULT 0,
+    [alertsWhenMovements] bit NULL DEFAULT 0,
+    [allSuperiorLevels] bit NULL DEFAULT 0,
+    [allowEditHours] bit NULL DEFAULT 0,
     [backColor] nvarchar(255) NULL,
     [backColorWhenMovements] nvarchar(255) NULL,
-    [backColorYellowExportGerhup] bit NULL,
-    [calendarDays] bit NULL,
+    [backColorYellowExportGerhup] bit NULL DEFAULT 0,
+    [calendarDays] bit NULL DEFAULT 0,
     [code] nvarchar(255) NULL,
-    [countAbsenteeism] bit NULL,
-    [countAsDayOff] bit NULL,
-    [countAsPresence] bit NULL,
-    [countBalanceReport] bit NULL,
-    [countToEffectiveHours] bit NULL,
-    [countToMealAllowance] bit NULL,
+    [countAbsenteeism] bit NULL DEFAULT 0,
+    [countAsDayOff] bit NULL DEFAULT 0,
+    [countAsPresence] bit NULL DEFAULT 0,
+    [countBalanceReport] bit NULL CONSTRAINT [DF_Reasons_countBalanceReport] DEFAULT 0,
+    [countToEffectiveHours] bit NULL DEFAULT 0,
+    [countToMealAllowance] bit NULL DEFAULT 0,
     [createdAt] datetime NULL,
     [customApprovalLevels] nvarchar(255) NULL,
-    [deleteVacationDay] bit NULL,
+    [deleteVacationDay] bit NULL DEFAULT 0,
     [deletedAt] datetime NULL,
     [description] nvarchar(max) NULL,
-    [differentColorsWhenMovements] bit NULL,
-    [discountBalanceReport] bit NULL,
-    [discountFromCompensatoryBreak] bit NULL,
-    [discountFromExpectedHours] bit NULL,
-    [discountFromPackageHours] bit NULL,
-    [discountFromSalary] bit NULL,
-    [discountFromVacations] bit NULL,
-    [discountFromVacationsNextYear] bit NULL,
-    [discountMealAllowance] bit NULL,
-    [exportedInDays] bit NULL,
-    [groupOnExport] bit NULL,
-    [isExported] bit NULL,
-    [justifiedAbsences] bit NULL,
+    [differentColorsWhenMovements] bit NULL DEFAULT 0,
+    [discountBalanceReport] bit NULL DEFAULT 0,
+    [discountFromCompensatoryBreak] bit NULL DEFAULT 0,
+    [discountFromExpectedHours] bit NULL DEFAULT 0,
+    [discountFromPackageHours] bit NULL DEFAULT 0,
+    [discountFromSalary] bit NULL DEFAULT 0,
+    [discountFromVacations] bit NULL DEFAULT 0,
+    [discountFromVacationsNextYear] bit NULL DEFAULT 0,
+    [discountMealAllowance] bit NULL DEFAULT 0,
+    [exportedInDays] bit NULL DEFAULT 0,
+    [groupOnExport] bit NULL DEFAULT 0,
+    [isExported] bit NULL DEFAULT 0,
+    [justifiedAbsences] bit NULL DEFAULT 0,
     [mandatoryAddJustificationDocument] bit NULL DEFAULT 0,
-    [maxDuration] int NULL,
-    [maxDurationMinutes] int NULL,
-    [minDuration] int NULL,
-    [minDurationMinutes] int NULL,
+    [maxDuration] int NULL DEFAULT 0,
+    [maxDurationMinutes] int NULL DEFAULT 0,
+    [minDuration] int NULL DEFAULT 0,
+    [minDurationMinutes] int NULL DEFAULT 0,
     [name] nvarchar(255) NULL,
-    [needContingent] bit NULL,
-    [numberOfApprovalsRequired] int NULL,
-    [separateFixedPeriod] bit NULL,
-    [showInVacations] bit NULL,
-    [standardReason] bit NULL,
+    [needContingent] bit NULL DEFAULT 0,
+    [numberOfApprovalsRequired] int NULL DEFAULT 0,
+    [separateFixedPeriod] bit NULL DEFAULT 0,
+    [showInVacations] bit NULL DEFAULT 0,
+    [standardReason] bit NULL DEFAULT 0,
     [textColor] nvarchar(max) NULL,
     [textColorWhenMovements] nvarchar(max) NULL,
     [updatedAt] datetime NULL,
-    [workDays] bit NULL
+    [workDays] bit NULL DEFAULT 0
 )
+ GO 
+IF OBJECT_ID(N'DF_Reasons_countBalanceReport') IS NULL ALTER TABLE [Reasons] ADD CONSTRAINT [DF_Reasons_countBalanceReport] DEFAULT 0 FOR [countBalanceReport], DEFAULT 0 FOR [absenceTimeIsAddedToTheEffectiveHoursColumn], DEFAULT 0 FOR [addAbsencesOnHolidaysIfHaveSchedule], DEFAULT 0 FOR [addToEffectiveHours], DEFAULT 0 FOR [adjustFixedPeriod], DEFAULT 0 FOR [alertsWhenMovements], DEFAULT 0 FOR [allSuperiorLevels], DEFAULT 0 FOR [allowEditHours], DEFAULT 0 FOR [backColorYellowExportGerhup], DEFAULT 0 FOR [calendarDays], DEFAULT 0 FOR [countAbsenteeism], DEFAULT 0 FOR [countAsDayOff], DEFAULT 0 FOR [countAsPresence], DEFAULT 0 FOR [countToEffectiveHours], DEFAULT 0 FOR [countToMealAllowance], DEFAULT 0 FOR [deleteVacationDay], DEFAULT 0 FOR [differentColorsWhenMovements], DEFAULT 0 FOR [discountBalanceReport], DEFAULT 0 FOR [discountFromCompensatoryBreak], DEFAULT 0 FOR [discountFromExpectedHours], DEFAULT 0 FOR [discountFromPackageHours], DEFAULT 0 FOR [discountFromSalary], DEFAULT 0 FOR [discountFromVacations], DEFAULT 0 FOR [discountFromVacationsNextYear], DEFAULT 0 FOR [discountMealAllowance], DEFAULT 0 FOR [exportedInDays], DEFAULT 0 FOR [groupOnExport], DEFAULT 0 FOR [isExported], DEFAULT 0 FOR [justifiedAbsences], DEFAULT 0 FOR [maxDuration], DEFAULT 0 FOR [maxDurationMinutes], DEFAULT 0 FOR [minDuration], DEFAULT 0 FOR [minDurationMinutes], DEFAULT 0 FOR [needContingent], DEFAULT 0 FOR [numberOfApprovalsRequired], DEFAULT 0 FOR [separateFixedPeriod], DEFAULT 0 FOR [showInVacations], DEFAULT 0 FOR [standardReason], DEFAULT 0 FOR [workDays]
+ GO 
+UPDATE [Reasons] SET [absenceTimeIsAddedToTheEffectiveHoursColumn] = ISNULL([absenceTimeIsAddedToTheEffectiveHoursColumn], 0), [addAbsencesOnHolidaysIfHaveSchedule] = ISNULL([addAbsencesOnHolidaysIfHaveSchedule], 0), [addToEffectiveHours] = ISNULL([addToEffectiveHours], 0), [adjustFixedPeriod] = ISNULL([adjustFixedPeriod], 0), [alertsWhenMovements] = ISNULL([alertsWhenMovements], 0), [allSuperiorLevels] = ISNULL([allSuperiorLevels], 0), [allowEditHours] = ISNULL([allowEditHours], 0), [backColorYellowExportGerhup] = ISNULL([backColorYellowExportGerhup], 0), [calendarDays] = ISNULL([calendarDays], 0), [countAbsenteeism] = ISNULL([countAbsenteeism], 0), [countAsDayOff] = ISNULL([countAsDayOff], 0), [countAsPresence] = ISNULL([countAsPresence], 0), [countBalanceReport] = ISNULL([countBalanceReport], 0), [countToEffectiveHours] = ISNULL([countToEffectiveHours], 0), [countToMealAllowance] = ISNULL([countToMealAllowance], 0), [deleteVacationDay] = ISNULL([deleteVacationDay], 0), [differentColorsWhenMovements] = ISNULL([differentColorsWhenMovements], 0), [discountBalanceReport] = ISNULL([discountBalanceReport], 0), [discountFromCompensatoryBreak] = ISNULL([discountFromCompensatoryBreak], 0), [discountFromExpectedHours] = ISNULL([discountFromExpectedHours], 0), [discountFromPackageHours] = ISNULL([discountFromPackageHours], 0), [discountFromSalary] = ISNULL([discountFromSalary], 0), [discountFromVacations] = ISNULL([discountFromVacations], 0), [discountFromVacationsNextYear] = ISNULL([discountFromVacationsNextYear], 0), [discountMealAllowance] = ISNULL([discountMealAllowance], 0), [exportedInDays] = ISNULL([exportedInDays], 0), [groupOnExport] = ISNULL([groupOnExport], 0), [isExported] = ISNULL([isExported], 0), [justifiedAbsences] = ISNULL([justifiedAbsences], 0), [maxDuration] = ISNULL([maxDuration], 0), [maxDurationMinutes] = ISNULL([maxDurationMinutes], 0), [minDuration] = ISNULL([minDuration], 0), [minDurationMinutes] = ISNULL([minDurationMinutes], 0), [needContingent] = ISNULL([needContingent], 0), [numberOfApprovalsRequired] = ISNULL([numberOfApprovalsRequired], 0), [separateFixedPeriod] = ISNULL([separateFixedPeriod], 0), [showInVacations] = ISNULL([showInVacations], 0), [standardReason] = ISNULL([standardReason], 0), [workDays] = ISNULL([workDays], 0)
  GO 
 IF OBJECT_ID(N'ReasonsContingent') IS NULL
 CREATE TABLE [ReasonsContingent] (
