@@ -3,6 +3,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAtive" runat="server" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="id" Name="id" Caption="id" />
             <dx:GridViewDataComboBoxColumn FieldName="idSchedule" Name="idSchedule" Caption="idSchedule" />
         </Columns>
     </dx:ASPxGridView>
