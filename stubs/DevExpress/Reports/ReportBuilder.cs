@@ -204,7 +204,8 @@ namespace DevExpress.XtraReports.UI
                 if (rb.HasField(field))
                     return XtraReportBase.FieldValue(rb.GetCurrentRow(), field);
             }
-            return null;
+            // A field its table lacks prints as written ("[field]"), which reports test for (the month scale's days past the month's end).
+            return owner.GetCurrentRow() is System.Data.DataRowView ? "[" + field + "]" : null;
         }
 
         #endregion
