@@ -17,6 +17,7 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating" OnRowDeleting="ASPxGridView1_RowDeleting" OnRowInserting="ASPxGridView1_RowInserting">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="True" />
             <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
