@@ -130,6 +130,7 @@ namespace time.track
             this.simpleButtonRecalculate.Click += this.simpleButtonRecalculate_Click;
             this.simpleButtonGenerateReport.Click += this.simpleButtonGenerateReport_Click;
             this.bt_designerReport.Click += this.bt_designerReport_Click;
+            this.simpleButtonCancel.Click += (s, e) => main.removeXtraUserControl(this);
             this.popupContainerEdit1.Closed += this.popupContainerControl1_CloseUp;
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;
             this.treeList1.KeyDown += this.treeList1_KeyDown;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System.Collections;
@@ -698,8 +699,12 @@ namespace time.track
                 main.XtraMessageBoxShow(Resx.ThereArentDataToGenerateTheReport);
                 return;
             }
+            // The report's days and totals come from its own builder, as the night-shift screen's.
+            DataTable night = null, nightEmployees = null;
+            string ids = string.Join(", ", selectedEmployees.AsEnumerable().Select(r => "'" + r["idEmployees"] + "'"));
+            Reporting.logicReportExtraHoursNight.ConsultData(main.logicLayer, ids, searchStart, searchStop.AddDays(1), ref night, ref nightEmployees);
             XtraReportExtraHoursNight report = new XtraReportExtraHoursNight(main.logicLayer);
-            report.addData(selectedEmployees, result, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, "", Parametro.appParameters.BrandConfig);
+            report.addData(nightEmployees, night, searchStart, searchStop, main.logicLayer.Parameters.ParametersDto.CompanyName, "", Parametro.appParameters.BrandConfig);
             report.ShowPreview();
         }
 

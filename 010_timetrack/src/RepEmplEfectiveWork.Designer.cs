@@ -466,6 +466,8 @@ namespace time.track
             AddColumn(this.gridColumnExtraHours, "extraHoursOriginalValue", true);
             AddColumn(this.gridColumnLateTime, "lateTime", true);
             AddColumn(this.gridColumnAbsenceInfo, "absenceInfo", true);
+            // Last, the day's colour that the rows are painted with (gridView1_RowStyle).
+            AddColumn(new DevExpress.XtraGrid.Columns.GridColumn(), "backColor", false);
 
             this.layoutControlItem1.Control = this.dateEditStart;
             this.layoutControlItem2.Control = this.dateEditStop;

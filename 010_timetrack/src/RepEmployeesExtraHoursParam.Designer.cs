@@ -257,6 +257,7 @@ namespace time.track
             this.simpleButtonSearch.Click += this.simpleButtonSearch_Click;
             this.bttGenerateReport.Click += this.bttGenerateReport_Click;
             this.bt_designerReport.Click += this.bt_designerReport_Click;
+            this.simpleButtonExit.Click += (s, e) => main.removeXtraUserControl(this);
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;
             this.treeList1.KeyDown += this.treeList1_KeyDown;
             this.treeList1.MouseDown += this.treeList1_MouseDown;

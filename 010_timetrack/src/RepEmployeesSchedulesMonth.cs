@@ -444,7 +444,8 @@ namespace time.track
             // index 0 becomes month 1.
             if (success && comboBoxEditMonth.SelectedIndex >= 0)
             {
-                reportMonth = comboBoxEditMonth.Text;
+                // The report finds the month by its name in the parameters' Months list.
+                reportMonth = main.logicLayer.Parameters.Months[comboBoxEditMonth.SelectedIndex].ToString();
                 reportYear = _currentYear;
                 RefreshResults(_currentYear, comboBoxEditMonth.SelectedIndex + 1);
             }

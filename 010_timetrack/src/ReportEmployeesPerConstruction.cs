@@ -461,6 +461,9 @@ namespace time.track
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
             this.comboBoxEditYear.Name = "comboBoxEditYear";
             this.comboBoxEditMonth.Name = "comboBoxEditMonth";
+            // The month and the year are chosen from their lists (the screen reads the chosen item's number).
+            this.comboBoxEditMonth.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.comboBoxEditYear.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.popupContainerEdit1.Name = "popupContainerEdit1";
             this.popupContainerControl1.Name = "popupContainerControl1";
             this.treeList1.Name = "treeList1";
@@ -531,6 +534,7 @@ namespace time.track
             this.simpleButtonRefresh.Click += this.simpleButtonRefresh_Click_1;
             this.simpleButtonGenerateReport.Click += this.simpleButtonGenerateReport_Click;
             this.bt_designerReport.Click += this.bt_designerReport_Click;
+            this.simpleButtonCancel.Click += (s, e) => main.removeXtraUserControl(this);
             this.popupContainerEdit1.Closed += this.popupContainerControl1_CloseUp;
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;
             this.treeList1.KeyDown += this.treeList1_KeyDown;

@@ -294,8 +294,9 @@ namespace time.track
 				selectedEmployees = main.dataSet.Tables["selectedEmployeesNew"];
 				if(selectedEmployees.Rows.Count <= 0)
 				{
-					selectedEmployees = ((DataView)treeList1.DataSource).ToTable().AsEnumerable().Where(p => p.Field<bool?>("CHECK") == true)
-						.CopyToDataTable<DataRow>();
+					// No row ticked gives no table (CopyToDataTable refuses an empty source).
+					var checkedRows = ((DataView)treeList1.DataSource).ToTable().AsEnumerable().Where(p => p.Field<bool?>("CHECK") == true);
+					selectedEmployees = checkedRows.Any() ? checkedRows.CopyToDataTable<DataRow>() : null;
 				}
 			}
 
@@ -674,11 +675,11 @@ namespace time.track
 			{
 				Cursor = Cursors.WaitCursor;
 
-				// The report needs the grid bound to an ArrayList. Otherwise a message is shown
-				// and nothing is built.
+				// The report needs the grid bound to an ArrayList with rows. Otherwise a message is
+				// shown and nothing is built.
 				var ada = this.gridControl1.DataSource as ArrayList;
 
-				if(ada == null)
+				if(ada == null || ada.Count == 0)
 				{
 					XtraMessageBox.Show(Resources.PleaseGenerateTheReport, Resources.Report, MessageBoxButtons.OK, MessageBoxIcon.Error);
 

@@ -126,6 +126,8 @@ namespace time.track
             this.dateEditStop.Validating += this.DateEditStop_Validating;
             this.simpleButtonSearch.Click += this.SimpleButtonSearch_Click;
             this.bttGenerateReport.Click += this.GenerateReport_Click;
+            // Edit model opens the report's layout in the designer (MdiController_DesignPanelLoaded).
+            this.bt_designerReport.Click += (s, e) => { mdiController = new DevExpress.XtraReports.UserDesigner.XRDesignMdiController(); mdiController.DesignPanelLoaded += MdiController_DesignPanelLoaded; mdiController.OpenReport(new XtraReportMonthlyTimeSheet(Parametro.appLogic.Logic)); };
             this.simpleButtonExit.Click += (s, e) => main.removeXtraUserControl(this);
             this.Load += this.ReportMonthlyTimeSheet_Load;
 

@@ -293,14 +293,14 @@ namespace time.track
             simpleButtonSearch.Click += simpleButtonSearch_Click;
             bttGenerateReport.Name = "bttGenerateReport";
             bttGenerateReport.Click += bttGenerateReport_Click;
-            // The recalculation, the conversion to the index and the report's designer have no
-            // handler in the screen: their buttons stay off.
+            // The recalculation and the conversion to the index have no handler in the screen:
+            // their buttons are not shown. Design opens the report in the designer.
             simpleButtonRecalculate.Name = "simpleButtonRecalculate";
-            simpleButtonRecalculate.Enabled = false;
+            simpleButtonRecalculate.Visible = false;
             bt_designerReport.Name = "bt_designerReport";
-            bt_designerReport.Enabled = false;
+            bt_designerReport.Click += (s, e) => { mdiController = new XRDesignMdiController(); mdiController.DesignPanelLoaded += (o, a) => mdiController.AddCommandHandler(new SaveCommandHandler(a.DesignPanel)); mdiController.OpenReport(new EmplOutServiceTasksXtraReport(Parametro.appLogic.Logic, time.track.logic.Resources.Localization.Resx.HoursPerTask)); };
             simpleButtonConvert.Name = "simpleButtonConvert";
-            simpleButtonConvert.Enabled = false;
+            simpleButtonConvert.Visible = false;
             simpleButtonExit.Name = "simpleButtonExit";
             simpleButtonExit.Click += simpleButtonExit_Click;
 

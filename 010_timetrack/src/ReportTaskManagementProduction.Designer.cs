@@ -119,6 +119,7 @@ namespace time.track
             simpleButtonDelete.Name = "simpleButtonDelete";
             simpleButtonDelete.Click += simpleButtonDelete_Click;
             bttGenerateReport.Name = "bttGenerateReport";
+            bttGenerateReport.Click += bttGenerateReport_Click;
             bt_designerReport.Name = "bt_designerReport";
             bt_designerReport.Click += designToolStripMenuItem_Click;
 
@@ -219,6 +220,26 @@ namespace time.track
         private void popupContainerEdit1_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
             popupContainerEdit1.Text = string.Join(", ", selectedTaskManagementName.Cast<object>().Select(n => n.ToString()));
+        }
+
+        /// <summary>
+        /// The production searched in the report viewer (as the employees' production screen), the
+        /// report bound as its designer binds it (data set "Data", table "TaskManagement").
+        /// </summary>
+        private void bttGenerateReport_Click(object sender, EventArgs e)
+        {
+            if (result == null || result.Rows.Count == 0)
+            {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport);
+                return;
+            }
+            DataTable table = result.Copy();
+            table.TableName = "TaskManagement";
+            DataSet data = new DataSet("Data");
+            data.Tables.Add(table);
+            FormReportViewer viewer = new FormReportViewer();
+            viewer.Initialize(new DesignReportTaskManagementProduction { DataSource = data });
+            viewer.Show();
         }
 
         /// <summary>

@@ -473,6 +473,10 @@ namespace time.track
             this.simpleButtonSearch.Click += this.simpleButtonSearch_Click;
             this.simpleButton1.Click += this.simpleButtonUpdate_Click;
             this.bttGenerateReport.Click += this.bttGenerateReport_Click;
+            // As the effective work's screen: Recalculate recalculates and searches, the report button opens the layout for editing, Exit closes.
+            this.simpleButtonRecalculate.Click += (s, e) => searchPersonelFilss(true);
+            this.bt_designerReport.Click += (s, e) => XtraEditableForm.getOrCreateInstance(main, new ReportTimesheet1D { DataSource = gridView1.DataSource }, (XtraEditableForm.showBands)511);
+            this.simpleButtonExit.Click += (s, e) => main.removeXtraUserControl(this);
             this.mdiController.DesignerLoaded += this.DesignerDesignerLoaded;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);

@@ -147,6 +147,7 @@ namespace DevExpress.XtraTreeList.Nodes
                 extraValues[fieldName ?? string.Empty] = value;
                 if (DataRow != null) DevExpress.XtraEditors.Repository.ListHelper.SetValue(DataRow, fieldName, value);
             }
+            if (CheckField != null && string.Equals(fieldName, CheckField, StringComparison.OrdinalIgnoreCase)) TreeList.ShowCheckState(this);
         }
 
         public void SetValue(TreeListColumn column, object value)
@@ -188,15 +189,19 @@ namespace DevExpress.XtraTreeList.Nodes
         #endregion
 
         #region State
+        /// <summary>The node's check state; with the tree's CheckBoxFieldName, that field's value (true or not).</summary>
         public CheckState CheckState
         {
-            get { return checkState; }
+            get { return CheckField == null ? checkState : GetValue(CheckField) is bool && (bool)GetValue(CheckField) ? CheckState.Checked : CheckState.Unchecked; }
             set
             {
                 checkState = value;
-                if (TreeList != null) TreeList.ShowCheckState(this);
+                if (CheckField != null) SetValue(CheckField, value == CheckState.Checked);
+                else if (TreeList != null) TreeList.ShowCheckState(this);
             }
         }
+
+        string CheckField { get { return TreeList == null || string.IsNullOrEmpty(TreeList.CheckBoxFieldName) ? null : TreeList.CheckBoxFieldName; } }
 
         public bool Checked
         {
@@ -747,6 +752,8 @@ namespace DevExpress.XtraTreeList
         public TreeListNodesIterator NodesIterator { get; private set; }
         public TreeListState State { get; private set; }
         public string KeyFieldName { get; set; }
+        /// <summary>The field of the bound rows that holds each node's check state (none: the nodes keep their own).</summary>
+        public string CheckBoxFieldName { get; set; }
         public string ParentFieldName { get; set; }
         public string TreeViewFieldName { get; set; }
         public object RootValue { get; set; }
