@@ -88,9 +88,6 @@ namespace time.track
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
             this.treeList1.StateImageList = this.imageCollection1;
-            // A node is chosen by its state image (clicked) or by its tick.
-            this.treeList1.OptionsView.ShowCheckBoxes = true;
-            this.treeList1.OptionsBehavior.AllowRecursiveNodeChecking = true;
             this.treeList1.Dock = DockStyle.Fill;
             this.popupContainerControl1.Controls.Add(this.treeList1);
             this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
@@ -181,6 +178,7 @@ namespace time.track
                 {
                     if (!node.GetValue(1).ToString().Equals("E"))
                         continue;
+                    // Chosen by its state image (clicked) or its check state.
                     if (node.StateImageIndex == 3 || node.Checked)
                         numbers.Add(node.GetValue(3).ToString());
                     else

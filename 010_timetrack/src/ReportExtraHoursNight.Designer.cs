@@ -67,10 +67,8 @@ namespace time.track
 			this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
 			this.treeList1.KeyFieldName = "ID";
 			this.treeList1.ParentFieldName = "ParentID";
-			// A node's tick is its row's CHECK, which the selection reads.
+			// A node's check state is its row's CHECK, which the clicks set and the selection reads.
 			this.treeList1.CheckBoxFieldName = "CHECK";
-			this.treeList1.OptionsView.ShowCheckBoxes = true;
-			this.treeList1.OptionsBehavior.AllowRecursiveNodeChecking = true;
 			this.treeList1.Dock = DockStyle.Fill;
 			this.treeList1.GetStateImage += new DevExpress.XtraTreeList.GetStateImageEventHandler(this.treeList1_GetStateImage);
 			this.treeList1.KeyDown += new KeyEventHandler(this.treeList1_KeyDown);
