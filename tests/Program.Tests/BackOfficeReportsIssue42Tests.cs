@@ -84,6 +84,30 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DaySummaryPreviewsTheNightHoursWithEachEmployeesTotals()
+        {
+            Parametro p = Start("rep42daynight", out _, out _);
+            string text = null;
+
+            OnScreen(p, ListMenus.ReportWorkResume, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                CheckEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRecalculate");
+                GridRows(screen);
+                Click(screen, "simpleButtonNightWork");
+                text = PreviewText();
+            });
+
+            // The report's own days and totals (presence, extra hours), not the day summary's rows.
+            int a = text.IndexOf("41  |  Name:  |  Ana Lima"), r = text.IndexOf("42  |  Name:  |  Rui Costa");
+            Assert.True(a >= 0 && r > a, text);
+            Assert.InRange(text.IndexOf("4  |  Wed  |  09:00  |  19:00"), a, r);
+            Assert.InRange(text.IndexOf("Total  |    |    |    |    |    |    |    |  00:00  |  19:00  |  2  |  00:00  |  00:00  |  03:00"), a, r);
+        }
+
+        [Fact]
         public void ExtraHoursDetailsListsTheTickedEmployeesDaysWithExtraHours()
         {
             Parametro p = Start("rep42details", out string ana, out string rui);
