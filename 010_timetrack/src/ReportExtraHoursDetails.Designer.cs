@@ -181,7 +181,8 @@ namespace time.track
                 {
                     if (!node.GetValue(1).ToString().Equals("E"))
                         continue;
-                    if (node.StateImageIndex == 3)
+                    // Chosen by its state image (clicked) or its check state.
+                    if (node.StateImageIndex == 3 || node.Checked)
                         numbers.Add(node.GetValue(3).ToString());
                     else
                         all = false;
