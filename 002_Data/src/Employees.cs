@@ -1972,6 +1972,15 @@ namespace Data
 
         #region Employees Proof Of Life
 
+        /// <summary>
+        /// " AND e.idDepartment IN (...)" for the user's departments; none for an empty list, the
+        /// administrator's (AllAuxTables.LoadListDepartments).
+        /// </summary>
+        private static string DepartmentFilter(string listDepartments, List<SqlParameter> list)
+        {
+            return string.IsNullOrEmpty(listDepartments) ? "" : " AND e.idDepartment IN " + InList(listDepartments, "d", list);
+        }
+
         public int AddEmployeesProofOfLife(string idEmployees, DateTime dateProofOfLife, DateTime dateNextProofOfLife, DateTime dateRealProofOfLife, string notes, bool valid)
         {
             return Result(InsertWithParameters("EmployeesProofOfLife", "idEmployeesProofOfLife", Param("@idEmployees", idEmployees), Param("@dateProofOfLife", dateProofOfLife), Param("@dateNextProofOfLife", dateNextProofOfLife),
@@ -2000,18 +2009,18 @@ namespace Data
         }
 
         /// <summary>
-        /// status 0: not done yet (no real date), 1: done and valid, 2: done and not valid, any
-        /// other value: all.
+        /// The pages' filter (0 all, 1 suspended, 2 regular): 1 the proofs of status 0 (not done
+        /// yet, no real date), 2 those of status 1 (done and valid), any other value all.
         /// </summary>
         private static string ProofOfLifeStatus(int status)
         {
-            return status == 0 ? " AND p.dateRealProofOfLife IS NULL" : status == 1 ? " AND p.dateRealProofOfLife IS NOT NULL AND p.valid = 1" : status == 2 ? " AND p.dateRealProofOfLife IS NOT NULL AND p.valid = 0" : "";
+            return status == 1 ? " AND p.dateRealProofOfLife IS NULL" : status == 2 ? " AND p.dateRealProofOfLife IS NOT NULL AND p.valid = 1" : "";
         }
 
         public DataTable GetEmployeesProofOfLife(int status, DateTime startDate, DateTime endDate, string listDepartments)
         {
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select(ProofOfLifeSelect + "AND p.dateProofOfLife >= @start AND p.dateProofOfLife <= @end" + ProofOfLifeStatus(status) + " AND e.idDepartment IN " + InList(listDepartments, "d", list) + " ORDER BY p.dateProofOfLife", list.ToArray());
+            return Select(ProofOfLifeSelect + "AND p.dateProofOfLife >= @start AND p.dateProofOfLife <= @end" + ProofOfLifeStatus(status) + DepartmentFilter(listDepartments, list) + " ORDER BY p.dateProofOfLife", list.ToArray());
         }
 
         public DataTable GetEmployeesProofOfLifeApprochingDate(DateTime dateNextProofOfLife, string idEmployees)
@@ -2022,13 +2031,13 @@ namespace Data
         public DataTable GetEmployeesProofOfLifeByYear(string listDepartments)
         {
             var list = new List<SqlParameter>();
-            return Select("SELECT YEAR(p.dateProofOfLife) AS year, COUNT(*) AS total, SUM(CASE WHEN p.dateRealProofOfLife IS NOT NULL THEN 1 ELSE 0 END) AS done FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees WHERE p.deletedAt IS NULL AND e.idDepartment IN " + InList(listDepartments, "d", list) + " GROUP BY YEAR(p.dateProofOfLife) ORDER BY year", list.ToArray());
+            return Select("SELECT YEAR(p.dateProofOfLife) AS year, SUM(CASE WHEN p.dateRealProofOfLife IS NULL THEN 1 ELSE 0 END) AS totalPendent, SUM(CASE WHEN p.dateRealProofOfLife IS NOT NULL AND ISNULL(p.valid, 0) = 0 THEN 1 ELSE 0 END) AS totalSuspended, SUM(CASE WHEN p.dateRealProofOfLife IS NOT NULL AND p.valid = 1 THEN 1 ELSE 0 END) AS totalSuccess FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees WHERE p.deletedAt IS NULL" + DepartmentFilter(listDepartments, list) + " GROUP BY YEAR(p.dateProofOfLife) ORDER BY year", list.ToArray());
         }
 
         public DataTable GetEmployeesProofOfLifeTotalByDay(DateTime startDate, DateTime endDate, string listDepartments)
         {
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select("SELECT CAST(p.dateRealProofOfLife AS date) AS date, COUNT(*) AS total FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees WHERE p.deletedAt IS NULL AND p.dateRealProofOfLife >= @start AND p.dateRealProofOfLife <= @end AND e.idDepartment IN " + InList(listDepartments, "d", list) + " GROUP BY CAST(p.dateRealProofOfLife AS date) ORDER BY date", list.ToArray());
+            return Select("SELECT CAST(p.dateRealProofOfLife AS date) AS date, COUNT(*) AS total FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees WHERE p.deletedAt IS NULL AND p.dateRealProofOfLife >= @start AND p.dateRealProofOfLife <= @end" + DepartmentFilter(listDepartments, list) + " GROUP BY CAST(p.dateRealProofOfLife AS date) ORDER BY date", list.ToArray());
         }
 
         public DataTable GetProofOfLifeReport(DateTime startDate, DateTime endDate, string listDepartments)
@@ -2046,7 +2055,7 @@ namespace Data
             if (dt != null && showNotDone)
             {
                 var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-                var missing = Select("SELECT e.idEmployees, e.name, e.number, d.name AS department FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE e.deletedAt IS NULL AND e.enable = 1 AND e.idDepartment IN " + InList(listDepartments, "d", list) +
+                var missing = Select("SELECT e.idEmployees, e.name, e.number, d.name AS department FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE e.deletedAt IS NULL AND e.enable = 1" + DepartmentFilter(listDepartments, list) +
                     " AND e.idEmployees NOT IN (SELECT idEmployees FROM EmployeesProofOfLife WHERE deletedAt IS NULL AND dateProofOfLife >= @start AND dateProofOfLife <= @end)", list.ToArray());
                 if (missing != null) dt.Merge(missing, false, MissingSchemaAction.Add);
             }
@@ -2057,7 +2066,7 @@ namespace Data
         {
             if (groupByDay) return GetEmployeesProofOfLifeTotalByDay(startDate, endDate, listDepartments);
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select("SELECT d.name AS department, COUNT(*) AS total, SUM(CASE WHEN p.dateRealProofOfLife IS NOT NULL THEN 1 ELSE 0 END) AS done, SUM(CASE WHEN p.valid = 1 THEN 1 ELSE 0 END) AS valid FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE p.deletedAt IS NULL AND p.dateProofOfLife >= @start AND p.dateProofOfLife <= @end AND e.idDepartment IN " + InList(listDepartments, "d", list) + " GROUP BY d.name ORDER BY d.name", list.ToArray());
+            return Select("SELECT d.name AS department, COUNT(*) AS total, SUM(CASE WHEN p.dateRealProofOfLife IS NOT NULL THEN 1 ELSE 0 END) AS done, SUM(CASE WHEN p.valid = 1 THEN 1 ELSE 0 END) AS valid FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE p.deletedAt IS NULL AND p.dateProofOfLife >= @start AND p.dateProofOfLife <= @end" + DepartmentFilter(listDepartments, list) + " GROUP BY d.name ORDER BY d.name", list.ToArray());
         }
 
         #endregion

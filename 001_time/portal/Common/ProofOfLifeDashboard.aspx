@@ -20,7 +20,42 @@
         <h3><%= time.track.logic.Resources.Localization.Resx.Warnings.ToUpper() %></h3>
         <div id="documentsDiv"></div>
     </div>
+    <div class="widget" id="proofOfLifeWidget">
+        <h3><%= titleProofOfLifeList %></h3>
+        <table id="proofOfLifeTable"></table>
+        <h3><%= titleProofOfLifePie %></h3>
+        <div id="proofOfLifePie"></div>
+        <h3><%= titleProofOfLifeLine %></h3>
+        <div id="proofOfLifeLine"></div>
+        <h3><%= titleProofOfLifeBar %></h3>
+        <div id="proofOfLifeBar"></div>
+    </div>
     <script type="text/javascript" src="DashboardSource.aspx"></script>
+    <%-- Consult posts the dates and the filter back; the source is read for them. --%>
+    <script type="text/javascript" src="../Temperature/ProofOfLifeDashboardSource.aspx?startDate=<%= ASPxDateEditStartDate.Date.ToString("yyyy-MM-dd") %>&amp;endDate=<%= ASPxDateEditEndDate.Date.ToString("yyyy-MM-dd") %>&amp;optionSelected=<%= ASPxRadioButtonList.Value %>"></script>
+    <script type="text/javascript">
+        (function () {
+            var table = document.getElementById('proofOfLifeTable');
+            if (typeof dataSourceProofOfLife == 'undefined' || dataSourceProofOfLife.length == 0) {
+                table.insertRow().insertCell().textContent = '<%= textNoData %>';
+                return;
+            }
+            dataSourceProofOfLife.forEach(function (p) {
+                var row = table.insertRow();
+                row.className = p.divClass;
+                [p.Number, p.Name, p.Department, p.DateProofOfLife, p.DateNextProofOfLife, p.Notes].forEach(function (text) { row.insertCell().textContent = text; });
+                var status = document.createElement('img');
+                status.src = p.Status;
+                row.insertCell().appendChild(status);
+            });
+            var list = function (id, items, text) {
+                items.forEach(function (i) { var div = document.createElement('div'); div.textContent = text(i); document.getElementById(id).appendChild(div); });
+            };
+            list('proofOfLifePie', dataSourceProofOfLifePie, function (i) { return i.language + ': ' + i.percent; });
+            list('proofOfLifeLine', dataSourceProofOfLifeLine, function (i) { return i.date + ': ' + i.total; });
+            list('proofOfLifeBar', dataSourceProofOfLifeBar, function (i) { return i.year + ' <%= textPendent %>' + i.totalPendent + ' <%= textSuspended %>' + i.totalSuspended + ' <%= textSuccess %>' + i.totalSuccess; });
+        })();
+    </script>
     <script type="text/javascript">
         // The warnings' documents of DashboardSource's list: a document's link calls the page's
         // DocDownloadClicked, its confirm button DocReadedClicked, each with the logged employee's

@@ -1,3 +1,3 @@
-<%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="time.track_portal.Telework.DashTeleworkSource" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-</asp:Content>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="time.track_portal.Telework.DashTeleworkSource" ContentType="text/javascript" %>
+// The telework dashboard's data, read by DashTelework.aspx as a script: the last telework movements.
+var dataSourceMoviments = [<%= dataSourceMoviments %>];

@@ -346,9 +346,21 @@ namespace DevExpress.Web
             }
             set
             {
+                if (items.Count == 0)
+                    markupIndex = value;
                 for (int i = 0; i < items.Count; i++)
                     items[i].Selected = i == value;
             }
+        }
+
+        /// <summary>A SelectedIndex the markup gives before its Items: applied once the items are there.</summary>
+        private int markupIndex = -1;
+
+        protected override void OnInit(EventArgs e)
+        {
+            if (markupIndex >= 0 && SelectedIndex < 0)
+                SelectedIndex = markupIndex;
+            base.OnInit(e);
         }
 
         public ListEditItem SelectedItem

@@ -148,19 +148,19 @@ namespace time.track
             // xrTableCellPratos
             // 
             this.xrTableCellPratos.Name = "xrTableCellPratos";
-            this.xrTableCellPratos.Text = "[Pratos]";
+            this.xrTableCellPratos.Text = "[plates]";
             this.xrTableCellPratos.Weight = 1D;
             // 
             // xrTableCellConfirmado
             // 
             this.xrTableCellConfirmado.Name = "xrTableCellConfirmado";
-            this.xrTableCellConfirmado.Text = "[Confirmado]";
+            this.xrTableCellConfirmado.Text = "[checkIn]";
             this.xrTableCellConfirmado.Weight = 1D;
             // 
             // xrTableCellCancelado
             // 
             this.xrTableCellCancelado.Name = "xrTableCellCancelado";
-            this.xrTableCellCancelado.Text = "[Cancelado]";
+            this.xrTableCellCancelado.Text = "[canceled]";
             this.xrTableCellCancelado.Weight = 1D;
             // 
             // PageHeader

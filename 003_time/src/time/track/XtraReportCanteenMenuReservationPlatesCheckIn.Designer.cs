@@ -99,7 +99,7 @@ namespace time.track
             // xrTableCellHeadername
             // 
             this.xrTableCellHeadername.Name = "xrTableCellHeadername";
-            this.xrTableCellHeadername.Text = "Name";
+            this.xrTableCellHeadername.Text = "Data";
             this.xrTableCellHeadername.Weight = 1D;
             // 
             // xrTableCellHeaderPratos
@@ -111,13 +111,13 @@ namespace time.track
             // xrTableCellHeaderConfirmado
             // 
             this.xrTableCellHeaderConfirmado.Name = "xrTableCellHeaderConfirmado";
-            this.xrTableCellHeaderConfirmado.Text = "Confirmado";
+            this.xrTableCellHeaderConfirmado.Text = "Total";
             this.xrTableCellHeaderConfirmado.Weight = 1D;
             // 
             // xrTableCellHeaderCancelado
             // 
             this.xrTableCellHeaderCancelado.Name = "xrTableCellHeaderCancelado";
-            this.xrTableCellHeaderCancelado.Text = "Cancelado";
+            this.xrTableCellHeaderCancelado.Text = "Confirmado";
             this.xrTableCellHeaderCancelado.Weight = 1D;
             // 
             // xrTableData
@@ -142,25 +142,26 @@ namespace time.track
             // xrTableCellname
             // 
             this.xrTableCellname.Name = "xrTableCellname";
-            this.xrTableCellname.Text = "[name]";
+            this.xrTableCellname.Text = "[dateReservation]";
+            this.xrTableCellname.TextFormatString = "{0:yyyy-MM-dd}";
             this.xrTableCellname.Weight = 1D;
             // 
             // xrTableCellPratos
             // 
             this.xrTableCellPratos.Name = "xrTableCellPratos";
-            this.xrTableCellPratos.Text = "[Pratos]";
+            this.xrTableCellPratos.Text = "[plates]";
             this.xrTableCellPratos.Weight = 1D;
             // 
             // xrTableCellConfirmado
             // 
             this.xrTableCellConfirmado.Name = "xrTableCellConfirmado";
-            this.xrTableCellConfirmado.Text = "[Confirmado]";
+            this.xrTableCellConfirmado.Text = "[total]";
             this.xrTableCellConfirmado.Weight = 1D;
             // 
             // xrTableCellCancelado
             // 
             this.xrTableCellCancelado.Name = "xrTableCellCancelado";
-            this.xrTableCellCancelado.Text = "[Cancelado]";
+            this.xrTableCellCancelado.Text = "[checkIn]";
             this.xrTableCellCancelado.Weight = 1D;
             // 
             // PageHeader

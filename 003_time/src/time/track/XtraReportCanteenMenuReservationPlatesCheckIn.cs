@@ -29,6 +29,8 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeadername.Text = Resx.Date;
+            xrTableCellHeaderConfirmado.Text = Resx.Total;
         }
 
         /// <summary>

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Behind the module checks: an install here is never licensed, so the pages of a module refuse
+    /// it; this page gives the logged session's licence the modules named in its address
+    /// (?modules=A,B), as a licence with those modules has, and the module pages are then tried.
+    /// </summary>
+    public class ModulesBehindGate : BasePage
+    {
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (string key in Request["modules"].Split(','))
+            {
+                TimeTrackLogic.fLicence.DtLicenceKeys.Rows.Add(key, "True");
+            }
+        }
+    }
+
+    /// <summary>The module pages of issue 43 through their post-backs, behind the login and module checks.</summary>
+    public partial class PortalHandlersTests
+    {
+        /// <summary>An administrator's proof-of-life reports and dashboard list an employee's proof of the period.</summary>
+        [Fact]
+        public void TheProofOfLifeReportsListAnEmployeesProof()
+        {
+            Guid dep = Guid.NewGuid(), emp = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep prova')", dep);
+            Execute("INSERT INTO Employees (idEmployees, name, number, rhEmployeeNumber, idDepartment, enable) VALUES (@id, 'Rita Prova', '81', '81', '" + dep + "', 1)", emp);
+            Execute("INSERT INTO EmployeesProofOfLife (idEmployeesProofOfLife, idEmployees, dateProofOfLife, dateNextProofOfLife, dateRealProofOfLife, notes, valid) " +
+                "VALUES (@id, '" + emp + "', '2026-11-10', '2027-11-10', '2026-11-10', 'Entregue', 1)", Guid.NewGuid());
+            Browser browser = LogInWithModules("ModuleProofOfLife");
+            string[] period = { P + "ASPxDateEditStartDate", "2026-11-01", P + "ASPxDateEditEndDate", "2026-11-30", P + "ASPxButtonReport", "x" };
+
+            const string Url = "Temperature/ProofOfLifeReport.aspx";
+            string page = browser.Post(Url, browser.Get(Url), period);
+            Assert.Contains("Rita Prova", page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\""))));
+
+            // The employees' report with its filter as it opens (its first item, all).
+            const string Employees = "Temperature/ProofOfLifeReportEmployees.aspx";
+            page = browser.Get(Employees);
+            Assert.Contains("value=\"0\" checked=\"checked\"", page);
+            page = browser.Post(Employees, page, period[0], period[1], period[2], period[3], P + "ASPxRadioButtonList", "0", period[4], period[5]);
+            Assert.Contains("Rita Prova", page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\""))));
+
+            // The dashboard's Consult reads its source for the dates posted.
+            page = browser.Post("Common/ProofOfLifeDashboard.aspx", browser.Get("Common/ProofOfLifeDashboard.aspx"), period[0], period[1], period[2], period[3], P + "ASPxRadioButtonList", "0", P + "ASPxButtonConsult", "x");
+            Assert.Contains("src=\"../Temperature/ProofOfLifeDashboardSource.aspx?startDate=2026-11-01&amp;endDate=2026-11-30&amp;optionSelected=0\"", page);
+            string source = browser.Get("Temperature/ProofOfLifeDashboardSource.aspx?startDate=2026-11-01&endDate=2026-11-30&optionSelected=2");
+            Assert.Contains("\"Number\": \"81\",\"Name\": \"Rita Prova\",\"Department\": \"Dep prova\",\"DateProofOfLife\": \"2026-11-10\"", source);
+            Assert.Contains("{year: \"2026\", totalPendent: 0, totalSuspended: 0, totalSuccess: 1}", source);
+        }
+
+        /// <summary>An administrator logged in, with the session's licence given the modules.</summary>
+        private Browser LogInWithModules(string modules)
+        {
+            string page = Path.Combine(_site.Folder, "Common", "ModulesBehindGate.aspx");
+            if (!File.Exists(page))
+            {
+                File.WriteAllText(page, "<%@ Page Language=\"C#\" Inherits=\"Program.Tests.ModulesBehindGate\" %>");
+            }
+            Browser browser = LogIn();
+            browser.Get("Common/ModulesBehindGate.aspx?modules=" + modules);
+            return browser;
+        }
+    }
+}
