@@ -3855,6 +3855,200 @@ INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('0c4a81
 IF NOT EXISTS (SELECT * FROM [DevicesType] WHERE [idDevicesType] = '424325e1-33d0-4f6c-b9fb-830f97f8743a')
 INSERT INTO [DevicesType] ([idDevicesType], [name], [createdAt]) VALUES ('424325e1-33d0-4f6c-b9fb-830f97f8743a', N'Mobile', GETDATE())
  GO 
+-- The terminal brands (Oids) and the models of each whose kind the device connections drive (AddDevice
+-- maps a model to its DevicesType; type 0: a clocking terminal), and the news types.
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a70')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ZKTeco', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a71')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a71', N'Anviz', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a72')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'Suprema', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a73')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a73', N'Virdi', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a74')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a74', N'Kimaldi', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a75')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a75', N'Hikvision', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeBrand] WHERE [idDevicesTypeBrand] = '6898426b-2de3-4d5f-9e54-b9cc899f6a76')
+INSERT INTO [DevicesTypeBrand] ([idDevicesTypeBrand], [name], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6a76', N'Outros', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6003')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6003', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASPFFP01', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6004')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6004', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASPFFD07', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6005')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6005', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASFP1022', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6006')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6006', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASMA300', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6007')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6007', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASMA500', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6008')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6008', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASF09', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6009')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6009', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASTF1700', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6010')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6010', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'AS160', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6011')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6011', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'AS260', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6012')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6012', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'AS460', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6016')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6016', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASMB700', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6017')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6017', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASMB800', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6027')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6027', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASTDFP05', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6028')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6028', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRSC403', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6029')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6029', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRBCFP160', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6030')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6030', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRA300', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6031')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6031', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRIN01', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6033')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6033', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRFA1', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6034')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6034', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRFF202', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6035')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6035', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRZS922', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6036')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6036', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRS080C', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6037')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6037', '6898426b-2de3-4d5f-9e54-b9cc899f6a71', N'GRA300W', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6038')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6038', '6898426b-2de3-4d5f-9e54-b9cc899f6a71', N'GRA350', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6039')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6039', '6898426b-2de3-4d5f-9e54-b9cc899f6a71', N'GRD200', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6040')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6040', '6898426b-2de3-4d5f-9e54-b9cc899f6a71', N'GRWP01', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6041')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6041', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRBL00', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6042')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6042', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRBLN2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6043')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6043', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRBT00', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6044')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6044', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRBTA2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6045')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6045', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRBT02', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6046')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6046', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRBTL2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6047')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6047', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GBBEP0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6048')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6048', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GBBEW0', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6049')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6049', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GBBEW2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6050')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6050', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GBBEP2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6051')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6051', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GBBER2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6052')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6052', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRXP00', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6053')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6053', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRXP02', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6054')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6054', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRXPS2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6055')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6055', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRXPD2', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6056')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6056', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRFS00', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6057')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6057', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRFS02', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6058')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6058', '6898426b-2de3-4d5f-9e54-b9cc899f6a72', N'GRFL00', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6074')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6074', '6898426b-2de3-4d5f-9e54-b9cc899f6a76', N'ACAR014', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6075')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6075', '6898426b-2de3-4d5f-9e54-b9cc899f6a76', N'T58', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6076')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6076', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRBC200', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6077')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6077', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRF800', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6078')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6078', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRFF210', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6079')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6079', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRK0100', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6080')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6080', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRBC100', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6085')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6085', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'SpeedFaceRFID', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6087')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6087', '6898426b-2de3-4d5f-9e54-b9cc899f6a76', N'Mobile', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6088')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6088', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'GRF220', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6089')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6089', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'ASPPFXPRO', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [DevicesTypeModel] WHERE [idDevicesTypeModel] = '6898426b-2de3-4d5f-9e54-b9cc899f6091')
+INSERT INTO [DevicesTypeModel] ([idDevicesTypeModel], [idDevicesTypeBrand], [name], [type], [createdAt]) VALUES ('6898426b-2de3-4d5f-9e54-b9cc899f6091', '6898426b-2de3-4d5f-9e54-b9cc899f6a70', N'EFace10', N'0', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [NewsType] WHERE [idNewsType] = '8d6c1f0e-3b7a-4c52-9e1d-2f4a6b8c0d11')
+INSERT INTO [NewsType] ([idNewsType], [name], [createdAt]) VALUES ('8d6c1f0e-3b7a-4c52-9e1d-2f4a6b8c0d11', N'Geral', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [NewsType] WHERE [idNewsType] = '8d6c1f0e-3b7a-4c52-9e1d-2f4a6b8c0d12')
+INSERT INTO [NewsType] ([idNewsType], [name], [createdAt]) VALUES ('8d6c1f0e-3b7a-4c52-9e1d-2f4a6b8c0d12', N'Eventos', GETDATE())
+ GO 
 IF NOT EXISTS (SELECT * FROM [Countries] WHERE [idCountry] = '45eebe60-f844-40e1-92d5-c1cc1527b450')
 INSERT INTO [Countries] ([idCountry], [name], [createdAt]) VALUES ('45eebe60-f844-40e1-92d5-c1cc1527b450', N'Portugal', GETDATE())
  GO 

@@ -494,8 +494,8 @@ namespace Data
 
         #region Devices types
         private const string SQL_GET_AllDevicesType = "SET DATEFORMAT ymd SELECT * FROM DevicesType WHERE deletedAt IS NULL ORDER BY name";
-        private const string SQL_GET_AllDevicesTypeBrand = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeBrand WHERE deletedAt IS NULL ORDER BY name";
-        private const string SQL_GET_DevicesTypeModel = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeModel WHERE deletedAt IS NULL AND idDevicesTypeBrand = @idDevicesTypeBrand AND (@type = '' OR CONVERT(nvarchar(36), type) = @type) ORDER BY name";
+        private const string SQL_GET_AllDevicesTypeBrand = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeBrand WHERE deletedAt IS NULL ORDER BY idDevicesTypeBrand";
+        private const string SQL_GET_DevicesTypeModel = "SET DATEFORMAT ymd SELECT * FROM DevicesTypeModel WHERE deletedAt IS NULL AND idDevicesTypeBrand = @idDevicesTypeBrand AND (@type = '' OR CONVERT(nvarchar(36), type) = @type) ORDER BY idDevicesTypeModel";
 
         public DataTable GetAllDevicesType()
         {

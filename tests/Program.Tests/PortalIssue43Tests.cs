@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Program.Tests
@@ -52,6 +53,28 @@ namespace Program.Tests
             string source = browser.Get("Temperature/ProofOfLifeDashboardSource.aspx?startDate=2026-11-01&endDate=2026-11-30&optionSelected=2");
             Assert.Contains("\"Number\": \"81\",\"Name\": \"Rita Prova\",\"Department\": \"Dep prova\",\"DateProofOfLife\": \"2026-11-10\"", source);
             Assert.Contains("{year: \"2026\", totalPendent: 0, totalSuspended: 0, totalSuccess: 1}", source);
+        }
+
+        /// <summary>A news item is saved with a type of the list, and a terminal with a brand and a model of the lists.</summary>
+        [Fact]
+        public void ANewsItemAndADeviceAreSaved()
+        {
+            Browser browser = LogIn();
+            const string News = "News/AddEditNews.aspx";
+            string page = browser.Get(News);
+            page = browser.Post(News, page, P + "ASPxTextBoxName", "Festa de Natal", P + "ASPxComboBoxType", Regex.Match(page, "<option value=\"(\\d+)\">\\s*Eventos").Groups[1].Value,
+                P + "ASPxDateEditStart", "2026-12-01", P + "ASPxDateEditStop", "2026-12-31", P + "DemoHtmlEditor", "<p>Jantar</p>", P + "ButtonSave", "x");
+            Assert.Equal("Eventos", Scalar("SELECT nt.name FROM News n JOIN NewsType nt ON nt.idNewsType = n.idNewsType WHERE n.name = 'Festa de Natal' AND n.description = '<p>Jantar</p>'", Guid.Empty));
+
+            // The brand chosen lists its models; the first (ZKTeco's ASPFFP01) is the terminal's.
+            const string Device = "Configurations/AddDevice.aspx";
+            page = browser.Get(Device);
+            page = browser.Post(Device, page, P + "ASPxComboBoxBrand", Regex.Match(page, "<option value=\"(\\d+)\">\\s*ZKTeco").Groups[1].Value);
+            string model = Regex.Match(page, "<option value=\"(\\d+)\" selected=\"selected\">\\s*0; ASPFFP01").Groups[1].Value;
+            Assert.NotEqual("", model);
+            browser.Post(Device, page, P + "ASPxComboBoxModel", model, P + "ASPxTextBoxName", "Entrada", P + "ASPxTextBoxIP", "127.0.0.1", P + "ASPxTextBoxPort", "4370",
+                P + "ASPxTextBoxNumber", "1", P + "ASPxTextBoxSerialNumber", "SN-43", P + "ButtonSave", "x");
+            Assert.Equal("7d2495a1-fa23-40a0-a1f2-5f387ebd768b6898426b-2de3-4d5f-9e54-b9cc899f6003", Scalar("SELECT CONVERT(nvarchar(36), type) + CONVERT(nvarchar(36), idDevicesTypeModel) FROM Devices WHERE name = 'Entrada' AND serialNumber = 'SN-43'", Guid.Empty).ToString(), StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>An administrator logged in, with the session's licence given the modules.</summary>

@@ -22,6 +22,10 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
+            <dx:GridViewDataTextColumn FieldName="emplName" Name="emplName" Caption="emplName" />
+            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="depName" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date"><PropertiesTextEdit DisplayFormatString="yyyy-MM-dd" /></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="NotApp" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

@@ -691,11 +691,14 @@ namespace DevExpress.Web
             DataTable table = ASPxDataWebControlBase.ToTable(DataSource);
             if (table == null)
                 return;
+            // A rebind keeps the value chosen; with no TextField the item shows its columns' values.
+            object chosen = SelectedItem?.Value;
             items.Clear();
             foreach (DataRow row in table.Rows)
             {
                 object value = !string.IsNullOrEmpty(ValueField) && table.Columns.Contains(ValueField) ? row[ValueField] : row[0];
-                object text = !string.IsNullOrEmpty(TextField) && table.Columns.Contains(TextField) ? row[TextField] : value;
+                object text = !string.IsNullOrEmpty(TextField) && table.Columns.Contains(TextField) ? row[TextField]
+                    : columns.Count > 0 ? string.Join("; ", System.Linq.Enumerable.Select(columns, c => table.Columns.Contains(c.FieldName) ? Convert.ToString(row[c.FieldName], CultureInfo.CurrentCulture) : "")) : value;
                 string shown = !string.IsNullOrEmpty(TextFormatString)
                     ? string.Format(CultureInfo.CurrentCulture, TextFormatString, row.ItemArray)
                     : Convert.ToString(text, CultureInfo.CurrentCulture);
@@ -704,6 +707,8 @@ namespace DevExpress.Web
                     item.ImageUrl = Convert.ToString(row[ImageUrlField], CultureInfo.InvariantCulture);
                 items.Add(item);
             }
+            if (chosen != null)
+                Value = chosen;
         }
 
         protected override object SaveViewState()
