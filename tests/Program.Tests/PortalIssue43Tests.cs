@@ -77,6 +77,33 @@ namespace Program.Tests
             Assert.Equal("7d2495a1-fa23-40a0-a1f2-5f387ebd768b6898426b-2de3-4d5f-9e54-b9cc899f6003", Scalar("SELECT CONVERT(nvarchar(36), type) + CONVERT(nvarchar(36), idDevicesTypeModel) FROM Devices WHERE name = 'Entrada' AND serialNumber = 'SN-43'", Guid.Empty).ToString(), StringComparer.OrdinalIgnoreCase);
         }
 
+        /// <summary>The canteen plates report lists, per day and plate, the reservations and the confirmed ones.</summary>
+        [Fact]
+        public void TheCanteenPlatesReportListsItsRows()
+        {
+            Guid menu = Guid.NewGuid(), fish = Guid.NewGuid(), meat = Guid.NewGuid(), fishDay = Guid.NewGuid(), meatDay = Guid.NewGuid();
+            string name = "Menu " + menu.ToString("N").Substring(0, 6);
+            Execute("INSERT INTO CanteenMenu (id, name) VALUES (@id, '" + name + "')", menu);
+            Execute("INSERT INTO CanteenPlates (id, name) VALUES (@id, 'Bacalhau')", fish);
+            Execute("INSERT INTO CanteenPlates (id, name) VALUES (@id, 'Frango')", meat);
+            Execute("INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber) VALUES (@id, '" + menu + "', '" + fish + "', '2026-11-10', 1)", fishDay);
+            Execute("INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber) VALUES (@id, '" + menu + "', '" + meat + "', '2026-11-10', 2)", meatDay);
+            foreach (string reservation in new[] { fishDay + "', 1", fishDay + "', 0", meatDay + "', 0" })
+            {
+                Execute("INSERT INTO CanteenMenuReservations (id, idEmployees, idCanteenMenuPlates, checkIn) VALUES (@id, NEWID(), '" + reservation + ")", Guid.NewGuid());
+            }
+            Browser browser = LogIn();
+
+            const string Url = "Canteen/ReportCanteenMenuReservationPlates.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ASPxComboBoxMenu", Regex.Match(page, "<option value=\"(\\d+)\">\\s*" + name).Groups[1].Value,
+                P + "ASPxDateEditStartDate", "2026-11-01", P + "ASPxDateEditEndDate", "2026-11-30", P + "ASPxButtonConsult", "x");
+            string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
+
+            Assert.Matches("<td>2026-11-10</td><td>Bacalhau</td><td>2</td><td>1</td>", document);
+            Assert.Matches("<td>2026-11-10</td><td>Frango</td><td>1</td><td>0</td>", document);
+        }
+
         /// <summary>An administrator logged in, with the session's licence given the modules.</summary>
         private Browser LogInWithModules(string modules)
         {
