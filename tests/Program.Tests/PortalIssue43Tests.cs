@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -102,6 +103,35 @@ namespace Program.Tests
 
             Assert.Matches("<td>2026-11-10</td><td>Bacalhau</td><td>2</td><td>1</td>", document);
             Assert.Matches("<td>2026-11-10</td><td>Frango</td><td>1</td><td>0</td>", document);
+        }
+
+        /// <summary>The PHC export writes each checked employee's approved extra hours and absences with the department's code.</summary>
+        [Fact]
+        public void ThePhcExportWritesEachEmployeesHoursAndAbsences()
+        {
+            Guid dep = Guid.NewGuid(), ana = Guid.NewGuid(), rui = Guid.NewGuid(), absence = Guid.NewGuid();
+            Execute("INSERT INTO Department (idDepartment, name, code) VALUES (@id, 'Armazem', 'CC7')", dep);
+            foreach (Guid emp in new[] { ana, rui })
+            {
+                Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) VALUES (@id, '" + (emp == ana ? "Ana Armazem', '51'" : "Rui Armazem', '52'") + ", '" + dep + "', 1)", emp);
+            }
+            Execute("INSERT INTO WorkResume (idWorkResume, idEmployee, date, extraHours, extraHoursAproved) VALUES (@id, '" + ana + "', '2026-12-01', '1900-01-01 01:30', 1)", Guid.NewGuid());
+            Execute("INSERT INTO ExtraHours (idExtraHours, idEmployees, date, dateOfProccess, idTypeExtraHours, quantity) VALUES (@id, '" + ana + "', '2026-12-01', '2026-12-01', '195c9bcd-dd1d-4396-b276-58519eb3b540', '1.5')", Guid.NewGuid());
+            Execute("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes) VALUES (@id, '2026-12-03', '2026-12-03', 1, '64696ecc-4ffd-4e76-b646-67b947444cbb', 1, 8, 0)", absence);
+            Execute("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences) VALUES (@id, '" + rui + "', '" + absence + "')", Guid.NewGuid());
+            Browser browser = LogInWithModules("ModuleExportation");
+
+            const string Url = "ImportExport/Phc.aspx";
+            string page = browser.Get(Url);
+            Assert.Contains("value=\"0\" checked=\"checked\"", page);
+            string[] fields = { P + "ddNodes$TreeDeps$N", ana.ToString(), P + "ddNodes$TreeDeps$N", rui.ToString(), P + "ddNodes$TreeDeps$S", ana.ToString(), P + "ddNodes$TreeDeps$S", rui.ToString(),
+                P + "ASPxRadioButtonList1", "0", P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-31" };
+            page = browser.Post(Url, page, fields.Concat(new[] { P + "ButtonImport", "x" }).ToArray());
+            browser.Post(Url, page, fields.Concat(new[] { P + "ButtonCreate", "x" }).ToArray());
+
+            string file = File.ReadAllText(Directory.GetFiles(Path.Combine(_site.Folder, "Downloads"), "PHC_*.txt").Single());
+            Assert.Contains("000 00000000051 Ana Armazem          2026-12-01 02 0000000150 0001000000 Default CC7 ", file);
+            Assert.Contains("000 00000000052 Rui Armazem          2026-12-03 01 0000000080 0000000000 Fault CC7 ", file);
         }
 
         /// <summary>An administrator logged in, with the session's licence given the modules.</summary>
