@@ -45,7 +45,6 @@ public partial class ReportAbsenteeism : BasePage
     protected global::DevExpress.XtraReports.Web.ASPxWebDocumentViewer ASPxWebDocumentViewer1;
     #endregion
 
-    private DataTable dtReportAbsenteeism;
     private double totalMinHoursDouble;
     private double totalFault;
     private double totalDelays;

@@ -612,7 +612,7 @@ namespace Data
         private const string SQL_DEL_WorkResume = "SET DATEFORMAT ymd UPDATE [WorkResume] SET deletedAt = @now WHERE idWorkResume = @idWorkResume AND deletedAt IS NULL";
         private const string SQL_GET_CheckIfDayIsLocked = "SET DATEFORMAT ymd SELECT idWorkResume FROM WorkResume WHERE deletedAt IS NULL AND idEmployee = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND closedState = 1";
         private const string SQL_GET_CheckIfDayIsLockedToEmployees = "SET DATEFORMAT ymd SELECT idWorkResume FROM WorkResume WHERE deletedAt IS NULL AND idEmployee = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND closedToEmployeesState = 1";
-        private const string SQL_GET_WorkResume = "SET DATEFORMAT ymd SELECT wr.*, wr.idEmployee AS idEmployees, ISNULL(DATEDIFF(minute, '1900-01-01', wr.expectedWorkHours), 0) AS HoursExpectedWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.efectiveWorkHours), 0) AS HoursEfectiveWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.extraHours), 0) AS HoursExtra, ISNULL(DATEDIFF(minute, '1900-01-01', wr.lateTime), 0) AS HoursLateTime, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, d.name AS depName, s.name AS scheduleName, s.minWorkHours, s.hourToChangeDay, s.startPreviousDay, s.weekSchedule, s.monthIsento FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee LEFT JOIN Department d ON d.idDepartment = e.idDepartment LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.date >= @startDate AND wr.date <= @endDate";
+        private const string SQL_GET_WorkResume = "SET DATEFORMAT ymd SELECT wr.*, wr.idEmployee AS idEmployees, ISNULL(DATEDIFF(minute, '1900-01-01', wr.expectedWorkHours), 0) AS HoursExpectedWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.efectiveWorkHours), 0) AS HoursEfectiveWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.extraHours), 0) AS HoursExtra, ISNULL(DATEDIFF(minute, '1900-01-01', wr.lateTime), 0) AS HoursLateTime, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, d.name AS depName, d.name AS department, ISNULL(wr.existExceptions, 0) AS notTratedExceptions, s.name AS scheduleName, s.minWorkHours AS scheduleMinWorkHours, s.hourToChangeDay, s.startPreviousDay, s.weekSchedule, s.monthIsento FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee LEFT JOIN Department d ON d.idDepartment = e.idDepartment LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.date >= @startDate AND wr.date <= @endDate";
         private const string SQL_GET_WorkResumeMealAllowanceTotal = "SET DATEFORMAT ymd SELECT wr.idEmployee, e.name, e.number, SUM(ISNULL(wr.meal, 0)) AS total FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee WHERE wr.deletedAt IS NULL AND wr.idEmployee IN ({0}) AND wr.date >= @startDate AND wr.date <= @endDate GROUP BY wr.idEmployee, e.name, e.number";
         private const string SQL_GET_TotalWorkResumeExtraHours = "SET DATEFORMAT ymd SELECT COUNT(*) FROM WorkResumeExtraHours weh INNER JOIN WorkResume wr ON wr.idWorkResume = weh.idWorkResume WHERE weh.deletedAt IS NULL AND wr.deletedAt IS NULL AND wr.idEmployee IN ({0}) AND wr.date >= @startDate AND wr.date <= @endDate";
         private const string SQL_INSERT_WorkResumeExtraHours = "SET DATEFORMAT ymd INSERT INTO [WorkResumeExtraHours] (idWorkResumeExtraHours, idWorkResume, extraStart, extraEnd, extraHours, extraHoursApproved, createdAt) VALUES (@id, @idWorkResume, @extraStart, @extraEnd, @extraHours, @extraHoursApproved, @now)";
@@ -743,7 +743,14 @@ namespace Data
             if (onlyExtraHoursGreaterThan0) sql += " AND wr.extraHours > '1900-01-01 00:00:00'";
             if (onlyValidated) sql += " AND wr.validatedForExport = 1";
             sql += orderDesc ? " ORDER BY wr.date DESC, e.name" : " ORDER BY wr.date, e.name";
-            return GetTable(sql, parameters.ToArray());
+            // A day's minWorkHours is its schedule's: WorkResume's own column of that name is never written.
+            DataTable days = GetTable(sql, parameters.ToArray());
+            if (days != null)
+            {
+                if (days.Columns.Contains("minWorkHours")) days.Columns.Remove("minWorkHours");
+                days.Columns["scheduleMinWorkHours"].ColumnName = "minWorkHours";
+            }
+            return days;
         }
 
         public DataTable GetWorkResumeMealAllowanceTotal(string listIdEmployees, DateTime startDate, DateTime endDate)

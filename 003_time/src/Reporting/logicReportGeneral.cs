@@ -48,7 +48,7 @@ namespace Reporting
         /// depName, date, schedule, movEntry1..5/movExit1..5 as HH:mm, expectedHours, efectiveHours,
         /// late, lateTime, fault, extraHoursOriginalValue, extraHoursManualValue,
         /// packageHoursBalanceDayOriginal, packageHoursBalanceDayManual, absenceInfo, observations,
-        /// closed, closedToEmployees, and for the treatment grid idWorkResume, idEmployee, exists,
+        /// closed, closedToEmployees, extraHours (the manual value, else the calculated one), and for the treatment grid idWorkResume, idEmployee, exists,
         /// backColor, textColor, efectiveWorkHoursManual(Value), startOfDay, endOfDay and the stored
         /// m1..m10); selectedEmployees one row per employee (idEmployees, number,
         /// name, depName). The summaries of the day resume pages take result's days of one kind:
@@ -91,6 +91,7 @@ namespace Reporting
                 {
                     result.Columns.Add(column, typeof(DateTime));
                 }
+                result.Columns.Add("extraHours", typeof(string));
                 selectedEmployees = new DataTable();
                 foreach (string column in new[] { "idEmployees", "number", "name", "depName" })
                 {
@@ -144,6 +145,8 @@ namespace Reporting
                         row["fault"] = SharedUtils.GetBool(day["fault"], false) || (includeLateOnFault && SharedUtils.GetBool(day["late"], false)) ? "1" : "0";
                         row["extraHoursOriginalValue"] = Hours(day["extraHours"]);
                         row["extraHoursManualValue"] = SharedUtils.GetBool(day["extraHoursManual"], false) ? Hours(day["extraHoursManualValue"]) : "";
+                        // A day's extra hours are its manual value when it has one, else the calculated one.
+                        row["extraHours"] = row["extraHoursManualValue"].ToString() != "" ? row["extraHoursManualValue"] : row["extraHoursOriginalValue"];
                         row["packageHoursBalanceDayOriginal"] = Hours(day["hoursPackage"]);
                         row["packageHoursBalanceDayManual"] = "";
                         row["absenceInfo"] = day["absenceDescription"].ToString();
@@ -173,8 +176,7 @@ namespace Reporting
                     }
                 }
 
-                // A day's extra hours are its manual value when it has one, else the calculated one.
-                table3 = Days(result, day => !new[] { "", "00:00" }.Contains(day["extraHoursManualValue"].ToString() != "" ? day["extraHoursManualValue"].ToString() : day["extraHoursOriginalValue"].ToString()));
+                table3 = Days(result, day => !new[] { "", "00:00" }.Contains(day["extraHours"].ToString()));
                 table8 = EmployeesOf(selectedEmployees, table3);
                 table4 = Days(result, day => day["late"].ToString() != "");
                 table5 = Days(result, day => day["fault"].ToString() == "1");

@@ -20,6 +20,7 @@ namespace time.track
             this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
             this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
+            this.GroupHeader1 = new DevExpress.XtraReports.UI.GroupHeaderBand();
             this.Detail = new DevExpress.XtraReports.UI.DetailBand();
             this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
             this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
@@ -38,6 +39,10 @@ namespace time.track
             this.xrTableCellHeaderscheduleEfectiveDays = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableEmployee = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRowEmployee = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCellEmployeeSchedules = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellDataEmployee = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellnumber = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelldepartment = new DevExpress.XtraReports.UI.XRTableCell();
@@ -168,9 +173,7 @@ namespace time.track
             // xrTableRowData
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.xrTableCellnumber,
-            this.xrTableCellname,
-            this.xrTableCelldepartment,
+            this.xrTableCellDataEmployee,
             this.xrTableCellscheduleName,
             this.xrTableCellscheduleHours,
             this.xrTableCellscheduleBreakHours,
@@ -178,6 +181,26 @@ namespace time.track
             this.xrTableCellscheduleEfectiveDays});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
+            // 
+            // xrTableEmployee: the employee once, above the rows of the schedules of the period
+            // 
+            this.xrTableEmployee.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
+            this.xrTableEmployee.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrTableEmployee.Name = "xrTableEmployee";
+            this.xrTableEmployee.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRowEmployee});
+            this.xrTableEmployee.SizeF = new System.Drawing.SizeF(750F, 20F);
+            this.xrTableRowEmployee.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCellnumber,
+            this.xrTableCellname,
+            this.xrTableCelldepartment,
+            this.xrTableCellEmployeeSchedules});
+            this.xrTableRowEmployee.Name = "xrTableRowEmployee";
+            this.xrTableRowEmployee.Weight = 1D;
+            this.xrTableCellEmployeeSchedules.Name = "xrTableCellEmployeeSchedules";
+            this.xrTableCellEmployeeSchedules.Weight = 5D;
+            this.xrTableCellDataEmployee.Name = "xrTableCellDataEmployee";
+            this.xrTableCellDataEmployee.Weight = 3D;
             // 
             // xrTableCellnumber
             // 
@@ -233,6 +256,16 @@ namespace time.track
             this.xrTableHeader});
             this.PageHeader.HeightF = 20F;
             this.PageHeader.Name = "PageHeader";
+            // 
+            // GroupHeader1
+            // 
+            this.GroupHeader1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTableEmployee});
+            this.GroupHeader1.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
+            new DevExpress.XtraReports.UI.GroupField("number"),
+            new DevExpress.XtraReports.UI.GroupField("idEmployee")});
+            this.GroupHeader1.HeightF = 20F;
+            this.GroupHeader1.Name = "GroupHeader1";
             // 
             // Detail
             // 
@@ -316,6 +349,7 @@ namespace time.track
             this.TopMargin,
             this.ReportHeader,
             this.PageHeader,
+            this.GroupHeader1,
             this.Detail,
             this.PageFooter,
             this.BottomMargin});
@@ -329,6 +363,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
         private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
+        private DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader1;
         private DevExpress.XtraReports.UI.DetailBand Detail;
         private DevExpress.XtraReports.UI.PageFooterBand PageFooter;
         private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
@@ -347,6 +382,10 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderscheduleEfectiveDays;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
+        private DevExpress.XtraReports.UI.XRTable xrTableEmployee;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowEmployee;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellEmployeeSchedules;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellDataEmployee;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellnumber;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldepartment;
