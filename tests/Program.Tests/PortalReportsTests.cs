@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -70,6 +72,82 @@ namespace Program.Tests
             Assert.True(ana >= 0 && rui > ana, page);
             Assert.InRange(page.IndexOf("09:15"), ana, rui);
             Assert.InRange(page.IndexOf("19:00"), ana, rui);
+            // Each employee's totals (expected, worked, late): Rui's two days of eight hours.
+            Assert.Contains("Total:</td><td>08:00</td><td>08:00</td><td>00:15</td>", page);
+            Assert.Contains("Total:</td><td>16:00</td><td>08:00</td><td>00:00</td>", page);
+        }
+
+        /// <summary>
+        /// The report pages that read the stored days (issue 40), for the two planned employees:
+        /// each prints both employees with the figures of their days.
+        /// </summary>
+        [Fact]
+        public void TheAbsenteeismPrintsEachEmployeesDaysAndExpectedHours()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            string page = Report(LogIn(AdminRole, out _), "Reports/ReportAbsenteeism.aspx", employees);
+            Assert.Contains("<td>41</td><td>Ana Lima</td><td>Sales</td><td>1 dia(s)</td><td>8 h</td>", page);
+            Assert.Contains("<td>42</td><td>Rui Costa</td><td>Sales</td><td>2 dia(s)</td><td>16 h</td>", page);
+        }
+
+        [Fact]
+        public void TheMonthlySummaryPrintsEachEmployeesExpectedAndWorkedHours()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            string page = Report(LogIn(AdminRole, out _), "Reports/EmployeesMonthWorkResume.aspx", employees);
+            Assert.Contains("<td>41</td><td>Ana Lima</td><td>Sales</td><td>8h 0min</td><td>9h 30min</td>", page);
+            Assert.Contains("<td>42</td><td>Rui Costa</td><td>Sales</td><td>16h 0min</td><td>8h 0min</td>", page);
+        }
+
+        [Fact]
+        public void TheBalancePrintsEachEmployeesDaysWithTheAbsenceDay()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            string page = Report(LogIn(AdminRole, out _), "Reports/ReportBalance.aspx", employees);
+            Assert.Matches("Ana Lima</td>[\\s\\S]*<td>01/12/2026 00:00:00</td><td>09:30</td><td>01:30</td>[\\s\\S]*Rui Costa</td>", page);
+            Assert.Contains("<td>02/12/2026 00:00:00</td><td>00:00</td><td>00:00</td><td>00:00</td><td>08:00</td>", page);
+        }
+
+        [Fact]
+        public void TheSchedulesDetailsPrintEachEmployeeOnceAboveTheirSchedules()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            string page = Report(LogIn(AdminRole, out _), "Reports/AllEmployeesDetails.aspx", employees);
+            Assert.Single(Regex.Matches(page, "Ana Lima</td>"));
+            Assert.Equal(2, Regex.Matches(page, "<td>Normal</td><td>09:00 - 18:00</td><td>00:00:00</td><td>08:00:00</td><td>2</td>").Count);
+        }
+
+        [Fact]
+        public void TheAbsencesTypesPrintTheChosenReasonsTime()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            Browser browser = LogIn(AdminRole, out _);
+            const string Url = "Reports/EmployeesAbsencesTypesWithDays.aspx";
+            string[] doctor = Regex.Matches(browser.Get(Url), "listBox\" type=\"checkbox\" id=\"[^\"]*\" value=\"(\\d+)\" />\\s*<label[^>]*>Doctor<").Cast<Match>()
+                .SelectMany(m => new[] { P + "ASPxDropDownEdit1$listBox", m.Groups[1].Value }).ToArray();
+
+            string page = Report(browser, Url, employees, doctor);
+            Assert.Contains("<td>42</td><td>Rui Costa</td><td>Sales</td><td>Doctor</td><td>08:00</td>", page);
+            Assert.DoesNotContain("Ana Lima</td>", page);
+        }
+
+        /// <summary>The month's schedules: a row per employee with the day's schedule or absence and the totals; the export writes the grid.</summary>
+        [Fact]
+        public void TheMonthsSchedulesListEachEmployeesDaysAndTotals()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            Browser browser = LogIn(AdminRole, out _);
+            const string Url = "Reports/ReportSchedulesMonthWithTotals.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$N", employees[1],
+                P + "ddNodes$TreeDeps$S", employees[0], P + "ddNodes$TreeDeps$S", employees[1], P + "ASPxComboBoxYear", Option(page, "ASPxComboBoxYear", "2026"),
+                P + "ASPxComboBoxMonth", Option(page, "ASPxComboBoxMonth", "December"), P + "ButtonGerar", "x");
+
+            // December 2026: 23 weekdays (184 hours to work), 31 days on the 8-hour schedule.
+            Assert.Matches("<td>42</td><td>Rui Costa</td><td>Sales</td><td[^>]*>N</td><td[^>]*>A- N</td>", page);
+            Assert.Matches("<td>41</td><td>Ana Lima</td>(<td[^>]*>[^<]*</td>){32}<td>0</td><td>31</td><td>0</td><td>184</td><td>248</td><td>64</td>", page);
+            string file = Regex.Match(browser.Post(Url, page, P + "ASPxButtonExport", "x"), "Downloads/(ReportSchedulesMonthWithTotals\\d+\\.xlsx)").Groups[1].Value;
+            Assert.True(File.Exists(Path.Combine(_site.Folder, "Downloads", file)), file);
         }
 
         /// <summary>The treatment page lists the chosen employees' days, each with its movements.</summary>
@@ -141,13 +219,13 @@ namespace Program.Tests
         /// The page with both employees checked in its tree and December's first two days, after its
         /// report button: the document its viewer shows (none when the page found no data).
         /// </summary>
-        private static string Report(Browser browser, string url, string[] employees)
+        private static string Report(Browser browser, string url, string[] employees, params string[] more)
         {
             string page = browser.Get(url);
             Assert.EndsWith(url.Split('?')[0], browser.LastUrl);
-            page = browser.Post(url, page, P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$N", employees[1],
+            page = browser.Post(url, page, new[] { P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$N", employees[1],
                 P + "ddNodes$TreeDeps$S", employees[0], P + "ddNodes$TreeDeps$S", employees[1],
-                P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-02", P + "ASPxButtonReport", "x");
+                P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-02", P + "ASPxButtonReport", "x" }.Concat(more).ToArray());
             Assert.DoesNotContain("Server Error", page);
             int viewer = page.IndexOf("ASPxWebDocumentViewer1\"");
             return viewer < 0 ? "" : page.Substring(viewer);
@@ -175,6 +253,40 @@ namespace Program.Tests
                 command.ExecuteNonQuery();
             }
             return new[] { ana, rui };
+        }
+
+        /// <summary>
+        /// The two employees' days with what the day's calculation also stores (their schedule, the
+        /// extra hours by kind and to display), the schedule Normal (N, 9:00-18:00) planned for them
+        /// all December, and Rui's fault of the 2nd justified by an approved absence (Doctor, 8 hours).
+        /// </summary>
+        private string[] PlannedEmployeesWithTheirDays()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            DateTime t = new DateTime(1900, 1, 1);
+            string idSchedule = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Normal"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(9)), ("exitHour", t.AddHours(18)),
+                ("startEntryHour", t.AddHours(2)), ("stopEntryHour", t.AddMinutes(15)), ("startExitHour", t.AddHours(2)), ("stopExitHour", t.AddHours(4)),
+                ("colorHtml", "#ffffff"), ("textColor", "#000000"), ("abbrev", "N"), ("code", Guid.NewGuid().ToString("N").Substring(0, 6)), ("enabled", true), ("availableToAllDepartments", true), ("hourToChangeDay", t));
+            string idProfile = db.addProfile("Profile " + idSchedule, "", "", idSchedule.Substring(0, 6), true, true);
+            db.addProfileMonthSchedule(2026, 12, idProfile, (string)LogicDatabase.Call(db, "addMonthSchedules", Enumerable.Range(1, 31).Select(d => ("day" + d, (object)idSchedule)).ToArray()));
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("UPDATE WorkResume SET idSchedule = @schedule, extraDiurnal = extraHours, extraNight = '1900-01-01', " +
+                    "extraHoursToDisplay = CASE WHEN extraHours > '1900-01-01' THEN '01:30' ELSE '00:00' END, isHoliday = 0, isento = 0, existExceptions = 0 WHERE idEmployee IN (@ana, @rui)", connection);
+                command.Parameters.AddWithValue("@schedule", new Guid(idSchedule));
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
+                command.ExecuteNonQuery();
+            }
+            foreach (string employee in employees)
+            {
+                db.addEmployeeProfile(employee, idProfile, new DateTime(2026, 1, 1), new DateTime(2027, 12, 31));
+            }
+            string doctor = (string)LogicDatabase.Call(db, "addReasons", ("name", "Doctor"), ("code", "DR"), ("countAbsenteeism", true), ("countBalanceReport", true), ("enabled", true));
+            db.addEmployeeAbsences(employees[1], new DateTime(2026, 12, 2, 9, 0, 0), new DateTime(2026, 12, 2, 18, 0, 0), 1, doctor, "Doctor", true, 8, 0, "", out _, true);
+            return employees;
         }
 
         private static string Day(string employee, string date, string entry, string exit, string worked, string extra, int late, string lateTime, int fault)
