@@ -131,6 +131,24 @@ namespace Program.Tests
             Assert.DoesNotContain("Ana Lima</td>", page);
         }
 
+        /// <summary>The work summary's Consult lists the chosen employees' stored days.</summary>
+        [Fact]
+        public void TheWorkSummaryConsultListsEachEmployeesDays()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            Browser browser = LogIn(AdminRole, out _);
+            const string Url = "Employees/EmployeeWorkResumeNew.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$N", employees[1],
+                P + "ddNodes$TreeDeps$S", employees[0], P + "ddNodes$TreeDeps$S", employees[1],
+                P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-02", P + "ASPxButtonConsult", "x");
+            string grid = page.Substring(Math.Max(0, page.IndexOf("ASPxGridView1")));
+
+            // Name, date, vacation, absence, changed schedule, free, expected, worked, extra hours.
+            Assert.Matches("<td>Ana Lima</td><td>01/12/2026 00:00:00</td>(<td>[^<]*</td>){5}<td>[^<]*08:00:00</td><td>[^<]*01:30:00</td>", grid);
+            Assert.Matches("<td>Rui Costa</td><td>02/12/2026 00:00:00</td>", grid);
+        }
+
         /// <summary>The month's schedules: a row per employee with the day's schedule or absence and the totals; the export writes the grid.</summary>
         [Fact]
         public void TheMonthsSchedulesListEachEmployeesDaysAndTotals()
