@@ -64,7 +64,7 @@ namespace Program.Tests
         [Fact]
         public void TheDayResumesDefaultLayoutPrintsBothEmployeesWithTheirMovements()
         {
-            string[] employees = TwoEmployeesWithTheirDays();
+            string[] employees = PlannedEmployeesWithTheirDays();
             Browser browser = LogIn(AdminRole, out _);
 
             string page = Report(browser, "Reports/EmployeeDayResume.aspx?extraHours=false", employees);
@@ -72,9 +72,10 @@ namespace Program.Tests
             Assert.True(ana >= 0 && rui > ana, page);
             Assert.InRange(page.IndexOf("09:15"), ana, rui);
             Assert.InRange(page.IndexOf("19:00"), ana, rui);
-            // Each employee's totals (expected, worked, late): Rui's two days of eight hours.
-            Assert.Contains("Total:</td><td>08:00</td><td>08:00</td><td>00:15</td>", page);
-            Assert.Contains("Total:</td><td>16:00</td><td>08:00</td><td>00:00</td>", page);
+            // Each employee's totals (expected, worked, late, info absence): Rui's two days of eight
+            // hours, with the Doctor absence of 09:00-18:00 counted at its 8 hours.
+            Assert.Contains("Total:</td><td>08:00</td><td>08:00</td><td>00:15</td><td>00:00</td>", page);
+            Assert.Contains("Total:</td><td>16:00</td><td>08:00</td><td>00:00</td><td>08:00</td>", page);
         }
 
         /// <summary>
@@ -292,7 +293,8 @@ namespace Program.Tests
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand("UPDATE WorkResume SET idSchedule = @schedule, extraDiurnal = extraHours, extraNight = '1900-01-01', " +
-                    "extraHoursToDisplay = CASE WHEN extraHours > '1900-01-01' THEN '01:30' ELSE '00:00' END, isHoliday = 0, isento = 0, existExceptions = 0 WHERE idEmployee IN (@ana, @rui)", connection);
+                    "extraHoursToDisplay = CASE WHEN extraHours > '1900-01-01' THEN '01:30' ELSE '00:00' END, isHoliday = 0, isento = 0, existExceptions = 0, " +
+                    "startOfDay = date, endOfDay = DATEADD(second, 86399, date) WHERE idEmployee IN (@ana, @rui)", connection);
                 command.Parameters.AddWithValue("@schedule", new Guid(idSchedule));
                 command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
                 command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
@@ -304,6 +306,8 @@ namespace Program.Tests
             }
             string doctor = (string)LogicDatabase.Call(db, "addReasons", ("name", "Doctor"), ("code", "DR"), ("countAbsenteeism", true), ("countBalanceReport", true), ("enabled", true));
             db.addEmployeeAbsences(employees[1], new DateTime(2026, 12, 2, 9, 0, 0), new DateTime(2026, 12, 2, 18, 0, 0), 1, doctor, "Doctor", true, 8, 0, "", out _, true);
+            // As the back office does once an absence is saved: the day's absence information written.
+            new time.track.logic.Logic("", "", _site.ConnectionString, false, AppDomain.CurrentDomain.BaseDirectory, "PT", "6.0.0.0").Core.UpdateAbsencesInfo(employees[1], new DateTime(2026, 12, 2));
             return employees;
         }
 
