@@ -1195,7 +1195,7 @@ IF NOT EXISTS (SELECT * FROM [Profile] WHERE [idProfile] = '88ef540a-3a00-4187-9
 INSERT INTO [Profile] ([idProfile], [name]) VALUES ('88ef540a-3a00-4187-9cd8-89bd5877e692', N'Profile')
  GO 
 IF NOT EXISTS (SELECT * FROM [Devices] WHERE [idDevices] = '1b427d1e-48e0-43b4-b960-30020af78eaa')
-INSERT INTO [Devices] ([idDevices], [name], [enable], [isTimeDevice], [isAccessDevice], [allMovsTimeAndAccess], [createdAt]) VALUES ('1b427d1e-48e0-43b4-b960-30020af78eaa', N'Portal', 0, 1, 0, 0, GETDATE())
+INSERT INTO [Devices] ([idDevices], [name], [enable], [isTimeDevice], [isAccessDevice], [allMovsTimeAndAccess], [exclusiveTaskDevice], [createdAt]) VALUES ('1b427d1e-48e0-43b4-b960-30020af78eaa', N'Portal', 0, 1, 0, 0, 0, GETDATE())
  GO 
 
 -- ==== Auxiliary tables and schedules ====

@@ -269,7 +269,7 @@ CREATE TABLE [Devices] (
     [lastEmailSend] datetime NULL
 )
  GO 
-UPDATE [Devices] SET [isTimeDevice] = 1, [isAccessDevice] = 0, [allMovsTimeAndAccess] = 0 WHERE [idDevices] = '1b427d1e-48e0-43b4-b960-30020af78eaa' AND [allMovsTimeAndAccess] IS NULL
+UPDATE [Devices] SET [isTimeDevice] = 1, [isAccessDevice] = 0, [allMovsTimeAndAccess] = 0, [exclusiveTaskDevice] = 0 WHERE [idDevices] = '1b427d1e-48e0-43b4-b960-30020af78eaa' AND [exclusiveTaskDevice] IS NULL
  GO 
 IF OBJECT_ID(N'DevicesInbioConfigurations') IS NULL
 CREATE TABLE [DevicesInbioConfigurations] (
@@ -3668,17 +3668,35 @@ CREATE TABLE [Statistics] (
     [createdAt] datetime NULL,
     [date] datetime NULL,
     [deletedAt] datetime NULL,
-    [employeesAbsences] nvarchar(255) NULL,
-    [employeesExtraHours] nvarchar(255) NULL,
-    [employeesFault] nvarchar(255) NULL,
-    [employeesIn] nvarchar(255) NULL,
-    [employeesLate] nvarchar(255) NULL,
-    [employeesLateOut] nvarchar(255) NULL,
-    [employeesOnBreak] nvarchar(255) NULL,
-    [employeesOthers] nvarchar(255) NULL,
-    [employeesVacation] nvarchar(255) NULL,
+    [employeesAbsences] nvarchar(max) NULL,
+    [employeesExtraHours] nvarchar(max) NULL,
+    [employeesFault] nvarchar(max) NULL,
+    [employeesIn] nvarchar(max) NULL,
+    [employeesLate] nvarchar(max) NULL,
+    [employeesLateOut] nvarchar(max) NULL,
+    [employeesOnBreak] nvarchar(max) NULL,
+    [employeesOthers] nvarchar(max) NULL,
+    [employeesVacation] nvarchar(max) NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesAbsences] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesExtraHours] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesFault] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesIn] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesLate] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesLateOut] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesOnBreak] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesOthers] nvarchar(max) NULL
+ GO 
+ALTER TABLE [Statistics] ALTER COLUMN [employeesVacation] nvarchar(max) NULL
  GO 
 IF OBJECT_ID(N'SystemAudit') IS NULL
 CREATE TABLE [SystemAudit] (

@@ -91,5 +91,29 @@ namespace Program.Tests
             Assert.True(logic.Core.VerifyHolidays(new DateTime(2026, 5, 1), idEmployee));
             Assert.False(logic.Core.VerifyHolidays(new DateTime(2027, 5, 1), idEmployee));
         }
+
+        [Fact]
+        public void APasswordChangeClearsTheChangeAtNextLoginFlag()
+        {
+            DataLayer.DataLayer db = Create(_sql, "pass").DbMethods;
+            string idUser = (string)Call(db, "addUsers", ("name", "Rui"), ("login", "rui"), ("password", "first"), ("active", true), ("changePasswordNextLogin", true));
+
+            db.changeUsersPass(idUser, "second");
+
+            DataRow login = db.getUsers("rui", "second").Rows.Cast<DataRow>().Single();
+            Assert.False(Convert.ToBoolean(login["changePasswordNextLogin"]));
+        }
+
+        [Fact]
+        public void AServiceIsStoredAsTheBackOfficeAddsIt()
+        {
+            DataLayer.DataLayer db = Create(_sql, "service").DbMethods;
+
+            // As DetailServices adds it.
+            string id = db.AddScalesServices("34ecb278-a5de-463c-b623-f35231f15a07", "Limpeza", 0, "Escritorios", 1, 3, 12, 12, "0", "", "", "623e6c22-5f51-469d-851e-818b95d5bf33", "",
+                DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", 8);
+
+            Assert.Equal("Limpeza", db.GetScalesServices(id).Rows.Cast<DataRow>().Single()["name"]);
+        }
     }
 }

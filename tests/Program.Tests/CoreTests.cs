@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using Microsoft.ApplicationBlocks.Data;
 using time.track.logic;
 using Xunit;
 using static Program.Tests.LogicDatabase;
@@ -18,6 +19,8 @@ namespace Program.Tests
         private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
         private const string ExitWork = "15fdeb65-f005-4af2-bce3-b65007b2044a";
         private const string AllCities = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+        private const string Portal = "1b427d1e-48e0-43b4-b960-30020af78eaa";
+        private const string Fault = "64696ecc-4ffd-4e76-b646-67b947444cbb";
         private readonly SqlServerFixture _sql;
 
         public CoreTests(SqlServerFixture sql)
@@ -93,6 +96,79 @@ namespace Program.Tests
             Assert.Equal("Employee 1", selected.Rows.Cast<DataRow>().Single()["name"]);
             Assert.Equal(new[] { "2026-03-04 09:30 19:00 08:00 00:15 01:30 0", "2026-03-05   00:00  00:00 1" },
                 result.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["date"], r["movEntry1"], r["movExit1"], r["efectiveHours"], r["late"], r["extraHoursOriginalValue"], r["fault"])).ToArray());
+        }
+
+        [Fact]
+        public void RecalculatingADayAgainReplacesItsExtraHoursDetails()
+        {
+            Logic logic = Create(_sql, "extra");
+            DateTime day = new DateTime(2026, 3, 4);
+            string idEmployee = EmployeeOnDaySchedule(logic, day, 5);
+            Func<DateTime, string> punch = date => (string)Call(logic.DbMethods, "addMoviment", ("date", date), ("idEmp", idEmployee), ("movimentType", ""), ("device", Portal), ("workCode", "0"),
+                ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            punch(day.AddHours(7));
+            string exit = punch(day.AddHours(19));
+            logic.Parameters.ParametersDto.AutomaticAnalyseMovs = true;
+            Func<string> details = () => string.Join(" ", logic.DbMethods.GetWorkResumeExtraHoursDetails(WorkResume(logic, idEmployee, day)["idWorkResume"].ToString()).Rows.Cast<DataRow>()
+                .Select(r => Convert.ToDateTime(r["extraStart"]).ToString("HH:mm") + "-" + Convert.ToDateTime(r["extraEnd"]).ToString("HH:mm"))) + ", extra hours rows: " +
+                SqlHelper.ExecuteScalar(logic.DbMethods.ConnectionString, CommandType.Text, "SELECT COUNT(*) FROM ExtraHours WHERE deletedAt IS NULL");
+
+            logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
+            string first = details();
+            logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
+
+            Assert.Equal("07:00-09:00 17:00-19:00, extra hours rows: 3", first);
+            Assert.Equal(first, details());
+            // The exit corrected to 18:30: the day's details are replaced.
+            logic.DbMethods.setMovimentIgnored(exit, true);
+            punch(day.AddHours(18.5));
+            logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
+            Assert.Equal("07:00-09:00 17:00-18:30, extra hours rows: 3", details());
+        }
+
+        [Fact]
+        public void AMovementEnteredByHandIsStored()
+        {
+            Logic logic = Create(_sql, "manual");
+            DateTime day = new DateTime(2026, 3, 4);
+            string idEmployee = EmployeeOnDaySchedule(logic, day, 6);
+            // As the back office's login leaves it.
+            logic.Parameters.UserAutentication = new AutUser("", "admin", null, null, null, false, false, false, "", false, false, false, false, false, false, false, false);
+
+            logic.Core.NewMoviment(Portal, 0, day.AddHours(9), 6, 0, true, "0", false, -1);
+
+            Assert.Equal(EntryWork, logic.DbMethods.GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployee, day, day.AddDays(1)).Rows.Cast<DataRow>().Single()["movimentType"].ToString());
+        }
+
+        [Fact]
+        public void AFullDayAbsenceKeepsTheLaterDaysInTheBalance()
+        {
+            Logic logic = Create(_sql, "balance");
+            DateTime monday = new DateTime(2026, 3, 2);
+            string idEmployee = EmployeeOnDaySchedule(logic, monday, 7);
+            foreach (DateTime day in new[] { monday, monday.AddDays(2) })
+            {
+                Call(logic.DbMethods, "addMoviment", ("date", day.AddHours(9)), ("idEmp", idEmployee), ("movimentType", EntryWork), ("device", Portal), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+                Call(logic.DbMethods, "addMoviment", ("date", day.AddHours(18)), ("idEmp", idEmployee), ("movimentType", ExitWork), ("device", Portal), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            }
+            logic.DbMethods.addEmployeeAbsences(idEmployee, monday.AddDays(1), monday.AddDays(1).AddMinutes(23 * 60 + 59), 1, Fault, "", true, 0, 0, "", out _, true);
+            logic.Core.RecalcData(null, idEmployee, monday, monday.AddDays(3), false, true, null);
+            DataTable result = null, employees = null;
+
+            Reporting.logicReportBalance.ConsultData(logic, "'" + idEmployee + "'", monday, monday.AddDays(3).AddSeconds(-1), true, true, ref result, ref employees);
+
+            Assert.Equal(new[] { monday, monday.AddDays(1), monday.AddDays(2) }, result.Rows.Cast<DataRow>().Select(r => (DateTime)r["date"]).ToArray());
+        }
+
+        [Fact]
+        public void AnHourBankDayIsListedToJustify()
+        {
+            Logic logic = Create(_sql, "justify");
+            DateTime day = new DateTime(2026, 3, 4);
+            string idEmployee = EmployeeOnDaySchedule(logic, day, 8);
+            logic.DbMethods.InsertHoursPackageResume(idEmployee, 90, day, false, "28e78659-e182-484f-9a16-3db0aaffd012", false);
+
+            Assert.Equal(90, Convert.ToInt32(logic.DbMethods.GetHoursPackageToJustificationByEmployee(idEmployee, day, day.AddDays(1)).Rows.Cast<DataRow>().Single()["total"]));
         }
 
         [Fact]

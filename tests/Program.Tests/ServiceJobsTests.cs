@@ -160,6 +160,20 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void StatisticsTaskCountsTodaysEntryOfAnEmployeeAddedWhileTheServiceRuns()
+        {
+            string id = _svc.AddEmployee(107, "Entrou");
+            Call(_svc.Logic.DbMethods, "addMoviment", ("date", DateTime.Now.AddSeconds(-2)), ("idEmp", id), ("movimentType", EntryWork), ("device", "1b427d1e-48e0-43b4-b960-30020af78eaa"),
+                ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+
+            _svc.RunDueTask(_svc.AddDueTask("23b969b5-500c-4d36-9922-059586f2e2fc"));
+
+            DataRow today = _svc.Table("SELECT employeesIn, employeesOthers FROM Statistics WHERE date >= @today AND deletedAt IS NULL", ServiceFixture.P("@today", DateTime.Now.Date)).Rows.Cast<DataRow>().Single();
+            Assert.Contains(id, today["employeesIn"].ToString().Split(';'));
+            Assert.DoesNotContain(id, today["employeesOthers"].ToString().Split(';'));
+        }
+
+        [Fact]
         public void CsvExportWritesTheImportedPunches()
         {
             DateTime day = DateTime.Now.Date.AddDays(-1);

@@ -25,13 +25,10 @@ namespace time.track.logic
                                                         ref ArrayList employeesFAULTS, ref ArrayList employeesVACANCIES, ref ArrayList employeesABCENSES, ref ArrayList employeesEXTRAHOURS, ref ArrayList employeesOthers)
         {
 
-            // The employee table is loaded once and cached on the shared parameters; later calls
-            // reuse it until something clears it.
-            if (_logic.Parameters.AllAuxTab.Employees == null)
-            {
-                _logic.Parameters.AllAuxTab.Employees = _logic.DbMethods.getAllEmployeesDetails(
-                        _logic.Parameters.UserAutentication.IdUser, false, false);
-            }
+            // The employee table is loaded again on each run, so the employees added since the
+            // program started (and their movements) are counted.
+            _logic.Parameters.AllAuxTab.Employees = _logic.DbMethods.getAllEmployeesDetails(
+                    _logic.Parameters.UserAutentication.IdUser, false, false);
 
             //----------verificar se já não está em vacancia, e ir acertar todos os outros funcionário com status indefenido...
             ArrayList employeesWorkingOnTheDay = new ArrayList();
