@@ -51,6 +51,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AMovementInsertedByTheDataLayerOpensInTheEditPanel()
+        {
+            string idEmployee = AddEmployee("Ana Edit");
+            LogicDatabase.Call(new DataLayer.DataLayer("", "", _site.ConnectionString, false), "addMoviment", ("date", DateTime.Now.Date.AddMinutes(30)), ("idEmp", idEmployee),
+                ("movimentType", "47dbbf47-5a16-4c7b-85eb-f85f88e83cce"), ("device", "1b427d1e-48e0-43b4-b960-30020af78eaa"), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            Browser browser = LogIn();
+            const string Url = "Employees/EmployeeMovements.aspx";
+            string page = browser.Get(Url);
+            page = PostEvent(browser, Url, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
+            browser.Post(Url, page, P + "ASPxButtonNew", "x");
+
+            page = browser.Get("Employees/PanelEditMoviments.aspx");
+
+            Assert.Contains("00:30", page);
+        }
+
+        [Fact]
         public void PanelsOpenedByThemselvesOpenWithNothingChosen()
         {
             Browser browser = LogIn();
