@@ -148,7 +148,7 @@ namespace Program.Tests
                 Click(screen, "simpleButtonSkills");
             });
 
-            Assert.Contains("ALERT_SKILL_NAME", Assert.Single(messages));
+            Assert.Contains("Alert skill name", Assert.Single(messages));
             Assert.Equal(0, db.GetEmployeeSkills(ana).Rows.Count);
         }
 
