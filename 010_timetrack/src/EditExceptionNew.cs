@@ -555,7 +555,7 @@ namespace time.track
         /// Treats the employee's exceptions changed (their type, time, comments, ignored; "no
         /// exception" keeps the stored type): written back as treated. The movements removed are
         /// ignored, those added (with their time) stored as manual movements, as the treatment of
-        /// processed days stores them. The grids are read again.
+        /// processed days stores them, and the days calculated again. The grids are read again.
         /// </summary>
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
@@ -589,8 +589,12 @@ namespace time.track
                     if (row.RowState == DataRowState.Deleted || row["idMoviments"].ToString() != "" || row["Time"] == DBNull.Value) continue;
                     DateTime date = Convert.ToDateTime(row["Date"]).Date.Add(Convert.ToDateTime(row["Time"]).TimeOfDay);
                     if (logic.Core.IsDuplicatedMoviment(date, employeeIDExceptions, false)) continue;
-                    logic.DbMethods.addMoviment(date, employeeIDExceptions, manualMovementType, manualDevice, "", idUser, "", "0", "", "", true, true, false, true, 0, false, "");
+                    // Its place in the day gives its type: the first, third, ... an entry, the others exits.
+                    int before = moviments.AsEnumerable().Count(r => r.RowState != DataRowState.Deleted && r["Time"] != DBNull.Value
+                        && Convert.ToDateTime(r["Date"]).Date == date.Date && Convert.ToDateTime(r["Time"]).TimeOfDay < date.TimeOfDay);
+                    logic.DbMethods.addMoviment(date, employeeIDExceptions, before % 2 == 0 ? Oids.oidMovimentsTypeEntryWork : Oids.oidMovimentsTypeExitWork, manualDevice, "", idUser, "", "0", "", "", true, true, false, true, 0, false, "");
                 }
+                logic.Core.RecalcData(null, employeeIDExceptions, dateEditBeginDate.DateTime.Date, dateEditEndDate.DateTime.Date, false, true, null);
             }
             saved = true;
             this.setData(employeeIDExceptions, this.dateEditBeginDate.DateTime);
@@ -630,10 +634,9 @@ namespace time.track
         }
 
         /// <summary>
-        /// The movement type and the device the movements added here are stored with (the manual
-        /// ones of the treatment of processed days).
+        /// The device the movements added here are stored with (the manual ones of the treatment
+        /// of processed days).
         /// </summary>
-        private const string manualMovementType = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
         private const string manualDevice = "1b427d1e-48e0-43b4-b960-30020af78eaa";
     }
 }

@@ -40,7 +40,7 @@ namespace time.track
 
         /// <summary>
         /// The tree of the departments and, under each, its employees (iid the employee's number,
-        /// etype "d" or "e", sname, inumber), all checked or none: the division the main window
+        /// 0 for a department, which no employee holds; etype "d" or "e", sname, inumber), all checked or none: the division the main window
         /// holds chosen.
         /// </summary>
         public static void fillTreeListCheck(FormMain main, TreeList treeList, bool check)
@@ -49,7 +49,7 @@ namespace time.track
             treeList.ClearNodes();
             foreach (var department in main.getEmployees().Rows.Cast<DataRow>().GroupBy(r => r["departmentName"].ToString()))
             {
-                TreeListNode parent = treeList.AppendNode(new object[] { "", "d", department.Key, "" }, null);
+                TreeListNode parent = treeList.AppendNode(new object[] { "0", "d", department.Key, "" }, null);
                 parent.Checked = check;
                 foreach (DataRow employee in department)
                 {

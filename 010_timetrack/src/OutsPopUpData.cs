@@ -454,7 +454,6 @@ namespace time.track
         {
             float availableVacations = 0;
             var data = QueriesHash.Get("calculateAvaliableVacations");
-            var numDays = QueriesHash.Get("calculateNumberDaysVacations");
             var totalDays = QueriesHash.Get("calculateTotalDaysVacations");
 
             // With no single employee fixed, the query gets a comma-separated list of ids, from
@@ -544,6 +543,20 @@ namespace time.track
                 consumedVacations = 0;
             }
 
+            int nDays = VacationDays(dateStart, dateStop);
+            layoutControlItemNumDays.Text = main.resourceManager.GetString("strDay") + " " + nDays;
+            labelControlAvaliableDays.Text = main.resourceManager.GetString("strAvailableDays") + ": " + availableVacations.ToString();
+            labelControlTotalDays.Text = main.resourceManager.GetString("strTotalDaysVacations") + " : " + Convert.ToString(totalVacations);
+            labelControlUsedDays.Text = main.resourceManager.GetString("strConsumedVacationDays") + " : " + consumedVacations.ToString();
+            labelControlNumDays.Text = main.resourceManager.GetString("strVacationsDays") + " : " + nDays;
+        }
+
+        /// <summary>
+        /// The vacation days from start to stop, as the dialog shows them.
+        /// </summary>
+        private int VacationDays(DateTime dateStart, DateTime dateStop)
+        {
+            var numDays = QueriesHash.Get("calculateNumberDaysVacations");
             int nDays = 0;
             bool sameDay = dateStart.Date == dateStop.Date;
             // Consecutive mode or a single day counts the working days the query returns, with a
@@ -575,11 +588,7 @@ namespace time.track
                     nDays = Convert.ToInt32((dateStop.Subtract(dateStart).TotalDays + 1));
             }
 
-            layoutControlItemNumDays.Text = main.resourceManager.GetString("strDay") + " " + nDays;
-            labelControlAvaliableDays.Text = main.resourceManager.GetString("strAvailableDays") + ": " + availableVacations.ToString();
-            labelControlTotalDays.Text = main.resourceManager.GetString("strTotalDaysVacations") + " : " + Convert.ToString(totalVacations);
-            labelControlUsedDays.Text = main.resourceManager.GetString("strConsumedVacationDays") + " : " + consumedVacations.ToString();
-            labelControlNumDays.Text = main.resourceManager.GetString("strVacationsDays") + " : " + nDays;
+            return nDays;
         }
 
         /// <summary>
@@ -713,7 +722,7 @@ namespace time.track
                 else
                 {
                     string idVacations;
-                    main.database.addEmployeeVacations(idEmpl, start, stop, checkBoxDiasSeguidos.Checked ? (stop.Date - start.Date).TotalDays + 1 : 0, memoEditDescription.Text, true, "", out idVacations, true);
+                    main.database.addEmployeeVacations(idEmpl, start, stop, VacationDays(start, stop), memoEditDescription.Text, true, "", out idVacations, true);
                 }
                 main.logicLayer.Core.RecalcData(null, idEmpl, start.Date, stop.Date, false, true, null);
             }

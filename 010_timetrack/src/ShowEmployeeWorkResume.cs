@@ -370,7 +370,7 @@ namespace time.track
         private void calculateTotalValues()
         {
             this.Invoke((MethodInvoker)(() => gridView1.BeginUpdate()));
-            result = (DataTable)gridControl1.DataSource;
+            result = (DataTable)gridControl1.DataSource ?? result;
             result = result.DefaultView.ToTable();
             this.Invoke((MethodInvoker)(() => gridView1.EndUpdate()));
             this.Invoke((MethodInvoker)(() => gridControl1.DataSource = result));

@@ -28,9 +28,12 @@ namespace Program.Tests
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
             string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
             DateTime day = new DateTime(2026, 12, 1);
+            OnADaySchedule(db, employees, day);
             foreach (string employee in employees)
             {
-                string movement = db.addMoviment(day.AddHours(9), employee, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", "", "0", "", "", true, true, false, true, 0, false, "");
+                // The exit forgotten.
+                LogicDatabaseQuery(db.ConnectionString, "DELETE FROM Moviments WHERE idEmployee = @id AND DATEPART(hour, date) = 18; SELECT 1", employee);
+                string movement = db.GetEmployeeAllMovimentsFrominterval(employee, day, day.AddDays(1)).Rows[0]["idMoviments"].ToString();
                 db.addException(day.AddHours(9), employee, movement, Oids.oidExceptionTypeForgotExit, 1, "Odd movements");
             }
 
@@ -59,7 +62,9 @@ namespace Program.Tests
             Assert.Equal(new[] { 1, 1 }, listed);
             foreach (string employee in employees)
             {
-                Assert.Equal(new[] { "09:00", "18:00" }, db.GetEmployeeAllMovimentsFrominterval(employee, day, day.AddDays(1).AddSeconds(-1)).Rows.Cast<DataRow>().Select(r => ((DateTime)r["date"]).ToString("HH:mm")));
+                Assert.Equal(new[] { "09:00 " + Oids.oidMovimentsTypeEntryWork, "18:00 " + Oids.oidMovimentsTypeExitWork }, db.GetEmployeeAllMovimentsFrominterval(employee, day, day.AddDays(1).AddSeconds(-1)).Rows.Cast<DataRow>().Select(r => ((DateTime)r["date"]).ToString("HH:mm") + " " + r["movimentType"]));
+                // The exit added makes the day's worked hours.
+                Assert.Equal("09:00", Convert.ToDateTime(db.GetWorkResume(day, day, employee).Rows[0]["efectiveWorkHours"]).ToString("HH:mm"));
                 Assert.Empty(db.GetEmployeeExceptionFromDateInterval(employee, day, day.AddDays(1)).Rows);
                 DataTable stored = LogicDatabaseQuery(db.ConnectionString, "SELECT comments, trated, exceptionType FROM Exceptions WHERE idEmployee = @id", employee);
                 Assert.Equal("Exit added " + true + " " + Oids.oidExceptionTypeForgotExit, string.Join(" ", stored.Rows[0].ItemArray.Select(v => v.ToString())));

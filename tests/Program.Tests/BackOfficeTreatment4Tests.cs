@@ -119,7 +119,8 @@ namespace Program.Tests
             Assert.Single(listed.Rows);
             foreach (string employee in employees)
             {
-                Assert.Single(db.getEmployeeVacationsByPeriod(employee, day, day.AddDays(1).AddSeconds(-1)).Rows);
+                // A whole day (numberDays 1), not a half one (0).
+                Assert.Equal(1d, Convert.ToDouble(db.getEmployeeVacationsByPeriod(employee, day, day.AddDays(1).AddSeconds(-1)).Rows.Cast<DataRow>().Single()["numberDays"]));
             }
         }
     }
