@@ -2,7 +2,8 @@
 """sap_web_service.py --port N --dir FOLDER: a SOAP server on 127.0.0.1 taking the employee updates
 (ZhrFmUpdateAddressData, ...BankData, ...CommData, ...Document, ...FiscalData, ...PersonalData).
 Each request is recorded as FOLDER/<n>_<operation>.xml and answered with <operation>Response: an
-empty ObjReturn id when the request names an employee (PPernr), else an error return."""
+empty ObjReturn id when the request names its employee (PPernr, or Pernr in each item of a table
+such as the absences' ItFaltas), else an error return."""
 import argparse, os, re, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.etree import ElementTree
@@ -28,8 +29,10 @@ class Sap(BaseHTTPRequestHandler):
             n = len(os.listdir(opts.dir)) + 1
             with open(os.path.join(opts.dir, "%d_%s.xml" % (n, operation)), "wb") as f:
                 f.write(data)
-        pernr = fields.get("PPernr", "").strip()
-        ok = bool(pernr)
+        # An employee update names its employee (PPernr); a table (ItFaltas, ...) each item's (Pernr).
+        items = [(item.findtext("Pernr") or "").strip() for item in request.iter("item")]
+        pernr = fields.get("PPernr", "").strip() if "PPernr" in fields else ", ".join(items)
+        ok = bool(pernr) and all(items)
         message = ("Employee %s: %s done" % (pernr, operation)) if ok else "Employee number missing"
         if operation == "ZhrFmUpdateAddressData":
             ret = "<Type>%s</Type><Id>%s</Id><Message>%s</Message>" % ("S" if ok else "E", "" if ok else "HR", message)
