@@ -166,12 +166,17 @@ namespace DalbeVia
     public static class EmployeeDB
     {
         /// <summary>
-        /// The employees of a department (the device group does not narrow them: the program has one).
+        /// The employees of a department and of the departments under it (the tree shows the top
+        /// ones only; the device group does not narrow them: the program has one).
         /// </summary>
         public static List<BaseEmployee> ReadBaseEmployees(int deviceGroup, int departmentId, SecurityDatabaseEntities context)
         {
             List<BaseEmployee> employees = new List<BaseEmployee>();
-            DataTable rows = context.Database.GetEmployeesByDep(context.DepartmentId(departmentId));
+            List<string> ids = new List<string> { context.DepartmentId(departmentId) };
+            DataRow[] departments = context.Departments();
+            for (int i = 0; i < ids.Count; i++)
+                ids.AddRange(departments.Where(r => r["idFather"].ToString() == ids[i] && !ids.Contains(r["idDepartment"].ToString())).Select(r => r["idDepartment"].ToString()).ToList());
+            DataTable rows = context.Database.GetEmployeesByDep(string.Join(",", ids));
             if (rows == null)
                 return employees;
             foreach (DataRow row in rows.Rows)

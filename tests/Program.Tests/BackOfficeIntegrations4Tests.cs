@@ -66,8 +66,11 @@ namespace Program.Tests
             DateTime day = DateTime.Now.Date.AddDays(-1);
             Process api;
             string folder = AbsencesOf("Medidata Este", new[] { 2301, 2302 }, day, out api);
+            // Under a top department, as a user creates it: its employees listed under the top one.
+            string top = Guid.NewGuid().ToString();
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'Medidata', GETDATE()); UPDATE Department SET idFather = @id WHERE name = @p1", top, "Medidata Este");
 
-            List<string> messages = OnIntegration(p, "MEDIDATA", 0, screen => ExportChecked(screen, "Medidata Este", day, folder));
+            List<string> messages = OnIntegration(p, "MEDIDATA", 0, screen => ExportChecked(screen, "Medidata", day, folder));
             api.Kill();
             string text = string.Join("\n", Directory.GetFiles(folder, "Absences_*.csv", SearchOption.AllDirectories).Select(File.ReadAllText));
             string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
@@ -110,7 +113,7 @@ namespace Program.Tests
         {
             TreeList tree = Find<TreeList>(screen, "treeList1");
             TreeListNode node = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue("treeListColumnName").ToString() == department);
-            foreach (TreeNode employee in ViewNodes(tree.Controls.OfType<TreeView>().Single().Nodes).Where(v => node.Nodes.Contains((TreeListNode)v.Tag)))
+            foreach (TreeNode employee in ViewNodes(tree.Controls.OfType<TreeView>().Single().Nodes).Where(v => node.Nodes.Contains((TreeListNode)v.Tag) && "Employee".Equals(((TreeListNode)v.Tag).GetValue("treeListColumnType"))))
                 employee.Checked = true;
             tree.Nodes[0].Selected = true;
             Find<DateEdit>(screen, "dateEditStart").DateTime = day;
