@@ -92,4 +92,42 @@ namespace Program.Tests
             Assert.StartsWith("   802F" + day.ToString("yyyyMMdd"), lines[3]);
         }
     }
+
+    public partial class BackOfficeDevicesTests
+    {
+        /// <summary>
+        /// In the Employees screen, New: Rui refused without his name, then created with his number,
+        /// name, department, profile and card; Ana chosen and renamed. Both read back.
+        /// </summary>
+        [Fact]
+        public void EmployeesScreenCreatesAndEditsAnEmployee()
+        {
+            Parametro p = Start("detailemployees");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 5), ("name", "Ana"), ("enable", true), ("insert", true), ("idDepartment", "623e6c22-5f51-469d-851e-818b95d5bf33"));
+            string profile = db.addProfile("Office", "", "", "P1", true, true);
+
+            List<string> messages = OnScreen(p, ListMenus.Employees, (screen, until) =>
+            {
+                Find<SimpleButton>(screen, "simpleButtonNew").PerformClick();
+                Find<TextEdit>(screen, "textEditNumber").Text = "77";
+                Find<SimpleButton>(screen, "simpleButtonSave").PerformClick();
+                Find<TextEdit>(screen, "textEditName").Text = "Rui Sousa";
+                Find<LookUpEdit>(screen, "lookUpEditDepartment").EditValue = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                Find<LookUpEdit>(screen, "lookUpEditProfile").EditValue = profile;
+                Find<TextEdit>(screen, "textEditCard").Text = "C77";
+                Find<SimpleButton>(screen, "simpleButtonSave").PerformClick();
+                Find<LookUpEdit>(screen, "lookUpEditEmployees").EditValue = ana;
+                Find<TextEdit>(screen, "textEditName").Text = "Ana Lima";
+                Find<SimpleButton>(screen, "simpleButtonSave").PerformClick();
+            });
+
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, messages[0]);
+            DataRow rui = db.GetEmployeeFromNumber(77, false, false).Rows.Cast<DataRow>().Single();
+            Assert.Equal("Rui Sousa", rui["name"].ToString());
+            Assert.Equal("C77", db.getEmployeeCardNumber(rui["idEmployees"].ToString()));
+            Assert.Equal(profile, db.getEmployee(rui["idEmployees"].ToString()).Rows[0]["idProfile"].ToString());
+            Assert.Equal("Ana Lima 5", db.getEmployee(ana).Rows[0]["name"] + " " + db.getEmployee(ana).Rows[0]["number"]);
+        }
+    }
 }
