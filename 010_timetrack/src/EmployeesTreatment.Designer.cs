@@ -181,6 +181,7 @@ namespace time.track
             if (row == null) return;
             EmployeesTreatmentAbsences absences = new EmployeesTreatmentAbsences(row["idEmployee"].ToString(), start, end, Convert.ToInt32(row["number"]));
             absences.setFormMainReference(this.main);
+            absences.Text = time.track.logic.Resources.Localization.Resx.Absences;
             absences.InitializeLanguageResource();
             this.main.AddNewPanel(absences, row["idEmployee"].ToString());
         }
@@ -192,6 +193,7 @@ namespace time.track
             if (row == null) return;
             EmployeesTreatmentVacations vacations = new EmployeesTreatmentVacations(row["idEmployee"].ToString(), start, end, Convert.ToInt32(row["number"]));
             vacations.setFormMainReference(this.main);
+            vacations.Text = time.track.logic.Resources.Localization.Resx.Vacations;
             this.main.AddNewPanel(vacations, row["idEmployee"].ToString());
         }
 
@@ -202,6 +204,7 @@ namespace time.track
             if (row == null) return;
             EmployeesTreatmentMovements movements = new EmployeesTreatmentMovements(row["idEmployee"].ToString(), start, end);
             movements.setFormMainReference(this.main);
+            movements.Text = time.track.logic.Resources.Localization.Resx.Movements;
             this.main.AddNewPanel(movements, row["idEmployee"].ToString());
         }
 
@@ -212,6 +215,7 @@ namespace time.track
             if (row == null) return;
             EmployeesTreatmentApprovals approvals = new EmployeesTreatmentApprovals(row["idEmployee"].ToString(), start, end, start);
             approvals.setFormMainReference(this.main);
+            approvals.Text = time.track.logic.Resources.Localization.Resx.Approvals;
             this.main.AddNewPanel(approvals, row["idEmployee"].ToString());
         }
 

@@ -127,6 +127,7 @@ namespace time.track
                     // texts are localized.
                     EmployeesTreatmentAbsences absences = new EmployeesTreatmentAbsences(this.idEmployees, this.startWork, this.stopWork, this.number);
                     absences.setFormMainReference(this.main);
+                    absences.Text = Text;
                     absences.InitializeLanguageResource();
                     this.main.AddNewPanel(absences, this.idEmployees.ToString());
                 }

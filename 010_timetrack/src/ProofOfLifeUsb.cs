@@ -632,6 +632,8 @@ namespace time.track
             // 
             this.simpleButtonAdd.Name = "simpleButtonAdd";
             this.simpleButtonAdd.Text = "Adicionar";
+            // No code of the screen holds a job for it (the validation itself stores the proof of life).
+            this.simpleButtonAdd.Visible = false;
             // 
             // pictureBox1
             // 

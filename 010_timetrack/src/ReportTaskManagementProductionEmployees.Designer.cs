@@ -115,6 +115,8 @@ namespace time.track
             simpleButtonExit.Name = "simpleButtonExit";
             simpleButtonExit.Click += SimpleButtonExit_Click;
             simpleButtonDelete.Name = "simpleButtonDelete";
+            // No code of the report holds a job for it.
+            simpleButtonDelete.Visible = false;
             bttGenerateReport.Name = "bttGenerateReport";
             bttGenerateReport.Click += BttGenerateReport_Click;
             bt_designerReport.Name = "bt_designerReport";

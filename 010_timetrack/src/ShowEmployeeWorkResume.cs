@@ -714,6 +714,7 @@ namespace time.track
             // simpleButtonSair
             // 
             this.simpleButtonSair.Name = "simpleButtonSair";
+            this.simpleButtonSair.Click += (sender, e) => main?.removeXtraUserControl(this);
             // 
             // simpleButtonRefresh
             // 
@@ -733,6 +734,7 @@ namespace time.track
             // bttGenerateReport
             // 
             this.bttGenerateReport.Name = "bttGenerateReport";
+            this.bttGenerateReport.Click += (sender, e) => PrintGrid();
             // 
             // simpleButtonRecalcAllData
             // 
@@ -841,6 +843,12 @@ namespace time.track
             this.gridColumnClosed.Name = "gridColumnClosed";
             this.gridColumnClosed.FieldName = "closedState";
             this.gridColumnClosed.Visible = true;
+            // The hours are times of day 1900-01-01: their hours and minutes shown.
+            foreach (DevExpress.XtraGrid.Columns.GridColumn hours in new[] { this.gridColumnMinWorkHours, this.gridColumnEfectiveWorkHours, this.gridColumnExtraHours, this.gridColumnLateTime, this.gridColumnExpectedBreakTime, this.gridColumnBreakTime })
+            {
+                hours.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                hours.DisplayFormat.FormatString = "HH:mm";
+            }
             // 
             // repositoryItemDateEdit1
             // 
