@@ -188,9 +188,7 @@ namespace time.track
             this.layoutControl1.Controls.Add(this.bttGenerateReport);
             this.layoutControlItem10.Control = this.bttGenerateReport;
             this.layoutControlGroup1.AddItem(this.layoutControlItem10);
-            this.layoutControl1.Controls.Add(this.simpleButtonSaveData);
-            this.layoutControlItem6.Control = this.simpleButtonSaveData;
-            this.layoutControlGroup1.AddItem(this.layoutControlItem6);
+            // Save (SaveDataClick) is not placed: no code holds its job (the hours it would save are never read).
             this.layoutControl1.Controls.Add(this.bttGenerateReportTotals);
             this.layoutControlItem8.Control = this.bttGenerateReportTotals;
             this.layoutControlGroup1.AddItem(this.layoutControlItem8);
