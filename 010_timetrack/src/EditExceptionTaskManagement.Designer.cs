@@ -106,6 +106,8 @@ namespace time.track
             this.popupContainerEdit1.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.popupContainerControl1_Leave);
             this.dateEditBeginDate.Name = "dateEditBeginDate";
             this.dateEditEndDate.Name = "dateEditEndDate";
+            this.dateEditBeginDate.EditValueChanged += new System.EventHandler(this.dateEditDate_EditValueChanged);
+            this.dateEditEndDate.EditValueChanged += new System.EventHandler(this.dateEditDate_EditValueChanged);
             // 
             // task movements of the period
             // 

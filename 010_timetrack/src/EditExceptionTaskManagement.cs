@@ -522,6 +522,10 @@ namespace time.track
                     Int32 xEmpId = Int32.Parse( dr["ID_EMPLOYEES"].ToString() );
                     Int32 xTType = Int32.Parse( dr["TYPE"].ToString() );
                     Int32 xTId = Int32.Parse( dr["ID_TIMETRACK"].ToString() );
+                    // A stored movement (listed on its day) is written on its own day only.
+                    if( xTId > 0 && Convert.ToDateTime( dr["DATE"] ).Date != dt.AddDays( i - 1 ).Date ) {
+                        continue;
+                    }
                     // Current stored data for this employee and day. When xTId > 0 it is compared
                     // column by column for the change log, which needs at least one stored row and
                     // every column of dt_copy present in dr.
@@ -749,10 +753,30 @@ namespace time.track
         /// Lists the task movements of the employees selected in the period.
         /// </summary>
         void loadMoviments() {
-            DateTime begin = dateEditBeginDate.Text != "" ? Convert.ToDateTime( dateEditBeginDate.EditValue ) : DateTime.Today;
-            DateTime end = dateEditEndDate.Text != "" ? Convert.ToDateTime( dateEditEndDate.EditValue ) : begin;
-            moviments = returnMovimentTable( main.trackingDataAccess.getEmployeesTaskMoviments( selectedEmployeesID , begin , end ) );
+            period( out listedBegin , out listedEnd );
+            moviments = returnMovimentTable( main.trackingDataAccess.getEmployeesTaskMoviments( selectedEmployeesID , listedBegin , listedEnd ) );
             gridControlMoviments.DataSource = moviments;
+        }
+
+        /// <summary>
+        /// The period of the dates: today when the begin is empty, the begin day when the end is.
+        /// </summary>
+        void period( out DateTime begin , out DateTime end ) {
+            begin = dateEditBeginDate.Text != "" ? Convert.ToDateTime( dateEditBeginDate.EditValue ) : DateTime.Today;
+            end = dateEditEndDate.Text != "" ? Convert.ToDateTime( dateEditEndDate.EditValue ) : begin;
+        }
+
+        private DateTime listedBegin, listedEnd;
+
+        /// <summary>
+        /// Another period (a valid one) lists its task movements.
+        /// </summary>
+        private void dateEditDate_EditValueChanged( object sender , EventArgs e ) {
+            DateTime begin, end;
+            period( out begin , out end );
+            if( main != null && begin <= end && ( begin != listedBegin || end != listedEnd ) ) {
+                loadMoviments();
+            }
         }
 
         #endregion

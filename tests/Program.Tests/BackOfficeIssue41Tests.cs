@@ -130,4 +130,45 @@ namespace Program.Tests
             Assert.Equal("Ana Lima 5", db.getEmployee(ana).Rows[0]["name"] + " " + db.getEmployee(ana).Rows[0]["number"]);
         }
     }
+
+    public partial class BackOfficeConstructionTests
+    {
+        /// <summary>
+        /// Ana's six task punches of the last two days listed once the period is chosen; one moved
+        /// and saved, each stays on its day.
+        /// </summary>
+        [Fact]
+        public void TaskExceptionsListsThePeriodsTaskMovementsAndMovesOne()
+        {
+            Parametro p = Start("taskperiod");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            DateTime day = DateTime.Today.AddDays(-2);
+            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
+            db.addTaskManagementProfile("Production");
+            db.addTaskManagementUnits("Pieces");
+            db.AddOrUpdateTaskManagement("-1", "11", "Assembly", db.getAllTaskManagementProfile().Rows[0]["idTaskManagementProfile"].ToString(), 1, "", "", "", db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString(), 0, 0, 0, 0, costCenter, "Gate", "", new DateTime(1900, 1, 1), "", "", null, "", "");
+            string idDevice = (string)LogicDatabase.Call(db, "addDevices", ("name", "Gate"), ("enable", true), ("number", 1), ("isTimeDevice", true));
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", db.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
+            foreach (DateTime date in new[] { day, day.AddDays(1) })
+                foreach (int hour in new[] { 8, 10, 12 })
+                    LogicDatabase.Call(db, "addMoviment", ("date", date.AddHours(hour)), ("idEmp", ana), ("movimentType", ""), ("device", idDevice), ("workCode", "11"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+
+            int listed = 0;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.TaskManagementExceptions);
+                Fill(screen, ("dateEditBeginDate", day), ("dateEditEndDate", day.AddDays(1)));
+                DataTable moviments = (DataTable)((GridControl)screen.Controls.Find("gridControlMoviments", true).Single()).DataSource;
+                listed = moviments.Rows.Count;
+                moviments.Rows.Cast<DataRow>().Single(r => r["TIME"].ToString() == "12:00:00" && (DateTime)r["DATE"] == day)["TIME"] = "12:30:00";
+                Click(screen, "simpleButtonSave");
+            });
+
+            Assert.Equal(6, listed);
+            Assert.Equal(new[] { "Record saved." }, messages);
+            Assert.Equal(new[] { "08:00", "10:00", "12:30", "08:00", "10:00", "12:00" }.Select((t, i) => (i < 3 ? day : day.AddDays(1)).ToString("yyyy-MM-dd ") + t),
+                db.GetTaskManagementMovements("'" + ana + "'", day, day.AddDays(2)).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["date"]).ToString("yyyy-MM-dd HH:mm")));
+        }
+    }
 }
