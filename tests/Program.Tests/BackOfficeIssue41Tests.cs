@@ -53,7 +53,7 @@ namespace Program.Tests
     {
         /// <summary>
         /// Two employees of a department under a top one, each with an absence and a vacation in the
-        /// period: every node checked, Refresh lists their rows and Export writes them.
+        /// period: the top one's check box clicked, Refresh lists their rows and Export writes them.
         /// </summary>
         [Fact]
         public void GiafExportWritesThePeriodsAbsencesAndVacations()
@@ -76,9 +76,16 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "Integration_GIAF", 2, screen =>
             {
-                foreach (TreeListNode node in Find<TreeList>(screen, "treeList1").GetNodeList()) node.CheckState = CheckState.Checked;
                 Find<DateEdit>(screen, "dateEditStart").DateTime = day.AddDays(-1);
                 Find<DateEdit>(screen, "dateEditStop").DateTime = day;
+                // The top department's check box clicked in the dropped-down tree: its department and employees checked.
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                Find<PopupContainerEdit>(screen, "popupContainerEdit1").ShowPopup();
+                tree.ExpandAll();
+                Application.DoEvents();
+                System.Drawing.Rectangle box = tree.InnerTree.Nodes.Cast<TreeNode>().Single(n => n.Text.EndsWith("| Giaf")).Bounds;
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree.InnerTree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, box.X - 8, box.Y + box.Height / 2, 0) });
+                Find<PopupContainerEdit>(screen, "popupContainerEdit1").ClosePopup();
                 Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
                 Find<TextEdit>(screen, "textEditFilePath").Text = folder;
                 Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();

@@ -690,17 +690,17 @@ namespace DevExpress.XtraTreeList
     /// <summary>A tree of nodes with a value per column, shown in a TreeView.</summary>
     public class TreeList : Panel, ISupportInitialize
     {
-        readonly TreeView tree;
+        readonly View tree;
         readonly TreeListNode root;
         object dataSource;
         object stateImageList;
         int updates;
-        bool settingCheck;
+        bool settingCheck, mouseDownRaised;
         TreeListNode lastFocused;
 
         public TreeList()
         {
-            tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false, FullRowSelect = false };
+            tree = new View { Dock = DockStyle.Fill, HideSelection = false, FullRowSelect = false };
             Controls.Add(tree);
             root = new TreeListNode(this);
             Columns = new TreeListColumnCollection(this);
@@ -721,7 +721,10 @@ namespace DevExpress.XtraTreeList
             tree.AfterCollapse += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) { n.ExpandedField(false); RefreshStateImage(n); } };
             tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) tree.SelectedNode = e.Node; };
             tree.MouseClick += (s, e) => { TreeListHitInfo hit = CalcHitInfo(e.Location); if (hit.HitInfoType == HitInfoType.StateImage && StateImageClick != null) StateImageClick(this, new GetStateImageEventArgs(hit.Node, hit.Node.StateImageIndex)); OnMouseClick(e); };
-            tree.MouseDown += (s, e) => OnMouseDown(e);
+            // A click on a check box: the TreeView ticks it before its MouseDown; a TreeList raises
+            // MouseDown first, with the node's state before the click.
+            tree.BeforeCheck += (s, e) => { if (e.Action != TreeViewAction.ByMouse || settingCheck || tree.Down == null) return; mouseDownRaised = true; OnMouseDown(tree.Down); };
+            tree.MouseDown += (s, e) => { if (mouseDownRaised) mouseDownRaised = false; else OnMouseDown(e); };
             tree.MouseUp += (s, e) => OnMouseUp(e);
             tree.MouseMove += (s, e) => OnMouseMove(e);
             tree.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
@@ -730,6 +733,13 @@ namespace DevExpress.XtraTreeList
             tree.KeyDown += (s, e) => OnKeyDown(e);
             tree.KeyUp += (s, e) => OnKeyUp(e);
             tree.KeyPress += (s, e) => OnKeyPress(e);
+        }
+
+        /// <summary>The TreeView, which keeps the mouse press it handles.</summary>
+        sealed class View : TreeView
+        {
+            internal MouseEventArgs Down;
+            protected override void OnMouseDown(MouseEventArgs e) { Down = e; base.OnMouseDown(e); Down = null; }
         }
 
         /// <summary>The TreeView the nodes are shown in.</summary>
