@@ -4384,3 +4384,19 @@ IF COL_LENGTH(N'MovimentsFromDevice', N'description') IS NULL ALTER TABLE [Movim
  GO 
 IF COL_LENGTH(N'MovimentsFromDevice', N'updatedAt') IS NULL ALTER TABLE [MovimentsFromDevice] ADD [updatedAt] datetime NULL
  GO 
+-- ==== Task exceptions (010) ====
+-- EMPLOYEES_MOVIMENTS, which the task exceptions screen's SQL updates: the task movements (movements
+-- with the code of a task) with the employee's number, the day and IO 1 for an entry (a task's start),
+-- 0 for an exit (its stop); an IO set makes the movement a task's start or stop.
+IF OBJECT_ID(N'EMPLOYEES_MOVIMENTS') IS NOT NULL DROP VIEW [EMPLOYEES_MOVIMENTS]
+ GO 
+CREATE VIEW [EMPLOYEES_MOVIMENTS] AS
+SELECT m.idMoviments AS ID_MOVIMENTS, e.number AS ID_EMPLOYEES, CONVERT(datetime, CONVERT(date, m.date)) AS [DATE],
+    CASE WHEN m.movimentType = '84d060d0-e5a8-45f9-b867-5f3553d9418c' THEN 1 ELSE 0 END AS IO
+FROM [Moviments] m INNER JOIN [Employees] e ON m.idEmployee = e.idEmployees
+WHERE m.deletedAt IS NULL AND m.workcode IN (SELECT code FROM [TaskManagement] WHERE deletedAt IS NULL)
+ GO 
+CREATE TRIGGER [EMPLOYEES_MOVIMENTS_UPDATE] ON [EMPLOYEES_MOVIMENTS] INSTEAD OF UPDATE AS
+UPDATE [Moviments] SET movimentType = CASE WHEN (SELECT IO FROM inserted WHERE ID_MOVIMENTS = [Moviments].idMoviments) = 1 THEN '84d060d0-e5a8-45f9-b867-5f3553d9418c' ELSE '414bd01e-d4f4-4873-a2f2-30b748b36440' END, updatedAt = GETDATE()
+WHERE idMoviments IN (SELECT i.ID_MOVIMENTS FROM inserted i INNER JOIN deleted d ON i.ID_MOVIMENTS = d.ID_MOVIMENTS WHERE i.IO <> d.IO)
+ GO 

@@ -172,7 +172,25 @@ namespace SqlServerStandIn
                 case "PROC": case "PROCEDURE":
                     CreateProcedure(toks, i);
                     return;
-                case "FUNCTION": case "TRIGGER": case "SCHEMA": case "TYPE": case "LOGIN": case "USER": case "ROLE": case "STATISTICS": case "SYNONYM": case "FULLTEXT":
+                case "TRIGGER":
+                    {
+                        // An INSTEAD OF trigger of a view: a SQLite row trigger, whose inserted and deleted
+                        // rows are its NEW and OLD row. Other triggers are not made.
+                        string name = NameAt(toks, ref i);
+                        i++;
+                        string view = NameAt(toks, ref i);
+                        if (!toks[i].Is("INSTEAD")) return;
+                        string action = toks[i + 2].Text.ToUpperInvariant();
+                        while (!toks[i].Is("AS")) i++;
+                        var cols = Catalog[view].Select(c => c.Item1).ToList();
+                        string body = NewTranslator().Statement(toks.Skip(i + 1).ToList()).Sql;
+                        foreach (var row in new[] { "inserted", "deleted" })
+                            body = System.Text.RegularExpressions.Regex.Replace(body, "(?<![\\w.])(\"" + row + "\"|\\b" + row + "\\b)(?!\\.)", "(SELECT " + string.Join(", ", cols.Select(c => (row == "inserted" ? "NEW." : "OLD.") + Q(c) + " AS " + Q(c))) + ")", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                        Exec("CREATE TRIGGER IF NOT EXISTS " + Q(name) + " INSTEAD OF " + action + " ON " + Q(view) + " FOR EACH ROW BEGIN " + body + "; END");
+                        _server.SchemaChanged();
+                        return;
+                    }
+                case "FUNCTION": case "SCHEMA": case "TYPE": case "LOGIN": case "USER": case "ROLE": case "STATISTICS": case "SYNONYM": case "FULLTEXT":
                     return;
             }
             throw new SqlError(102, "Incorrect syntax near '" + toks[i - 1].Text + "'.");

@@ -141,8 +141,8 @@ namespace Program.Tests
     public partial class BackOfficeConstructionTests
     {
         /// <summary>
-        /// Ana's six task punches of the last two days listed once the period is chosen; one moved
-        /// and saved, each stays on its day.
+        /// Ana's six task punches (starts and stops, classified) of the last two days listed once the
+        /// period is chosen; one moved and saved, each stays on its day and the days' starts are reset.
         /// </summary>
         [Fact]
         public void TaskExceptionsListsThePeriodsTaskMovementsAndMovesOne()
@@ -158,7 +158,7 @@ namespace Program.Tests
             string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 7), ("name", "Ana"), ("idDepartment", db.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
             foreach (DateTime date in new[] { day, day.AddDays(1) })
                 foreach (int hour in new[] { 8, 10, 12 })
-                    LogicDatabase.Call(db, "addMoviment", ("date", date.AddHours(hour)), ("idEmp", ana), ("movimentType", ""), ("device", idDevice), ("workCode", "11"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+                    LogicDatabase.Call(db, "addMoviment", ("date", date.AddHours(hour)), ("idEmp", ana), ("movimentType", hour == 10 ? Oids.oidMovimentsTypeTaskStop : Oids.oidMovimentsTypeTaskStart), ("device", idDevice), ("workCode", "11"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true), ("manualyClassified", true));
 
             int listed = 0;
             List<string> messages = new List<string>();
@@ -176,6 +176,8 @@ namespace Program.Tests
             Assert.Equal(new[] { "Record saved." }, messages);
             Assert.Equal(new[] { "08:00", "10:00", "12:30", "08:00", "10:00", "12:00" }.Select((t, i) => (i < 3 ? day : day.AddDays(1)).ToString("yyyy-MM-dd ") + t),
                 db.GetTaskManagementMovements("'" + ana + "'", day, day.AddDays(2)).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["date"]).ToString("yyyy-MM-dd HH:mm")));
+            // Each row saved resets the day's task starts (EMPLOYEES_MOVIMENTS' IO 1) before it is written.
+            Assert.All(db.GetEmployeesMovimentsFromInterval("'" + ana + "'", day, day.AddDays(2)).Rows.Cast<DataRow>(), r => Assert.Equal(Oids.oidMovimentsTypeTaskStop, r["movimentType"].ToString()));
         }
     }
 }
