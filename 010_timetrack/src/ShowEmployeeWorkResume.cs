@@ -370,7 +370,7 @@ namespace time.track
         private void calculateTotalValues()
         {
             this.Invoke((MethodInvoker)(() => gridView1.BeginUpdate()));
-            result = (DataTable)gridControl1.DataSource;
+            result = (DataTable)gridControl1.DataSource ?? result;
             result = result.DefaultView.ToTable();
             this.Invoke((MethodInvoker)(() => gridView1.EndUpdate()));
             this.Invoke((MethodInvoker)(() => gridControl1.DataSource = result));
@@ -715,6 +715,7 @@ namespace time.track
             // 
             this.simpleButtonSair.Name = "simpleButtonSair";
             this.simpleButtonSair.Text = GeneralUtils.GetResourceByName("Exit");
+            this.simpleButtonSair.Click += (sender, e) => main?.removeXtraUserControl(this);
             // 
             // simpleButtonRefresh
             // 
@@ -737,6 +738,7 @@ namespace time.track
             // 
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.bttGenerateReport.Text = GeneralUtils.GetResourceByName("Report");
+            this.bttGenerateReport.Click += (sender, e) => PrintGrid();
             // 
             // simpleButtonRecalcAllData
             // 
@@ -848,6 +850,12 @@ namespace time.track
             this.gridColumnClosed.Name = "gridColumnClosed";
             this.gridColumnClosed.FieldName = "closedState";
             this.gridColumnClosed.Visible = true;
+            // The hours are times of day 1900-01-01: their hours and minutes shown.
+            foreach (DevExpress.XtraGrid.Columns.GridColumn hours in new[] { this.gridColumnMinWorkHours, this.gridColumnEfectiveWorkHours, this.gridColumnExtraHours, this.gridColumnLateTime, this.gridColumnExpectedBreakTime, this.gridColumnBreakTime })
+            {
+                hours.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                hours.DisplayFormat.FormatString = "HH:mm";
+            }
             // 
             // repositoryItemDateEdit1
             // 
