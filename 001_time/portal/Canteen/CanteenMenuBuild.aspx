@@ -33,9 +33,9 @@
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" Text="Clear" OnClick="ASPxButtonClear_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
-            <dx:GridViewDataTextColumn FieldName="submenuNumber" Name="submenuNumber" Caption="submenuNumber" />
-            <dx:GridViewDataTextColumn FieldName="plateTypeName" Name="plateTypeName" Caption="plateTypeName" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="submenuNumber" Name="submenuNumber" Caption="Submenu number" />
+            <dx:GridViewDataTextColumn FieldName="plateTypeName" Name="plateTypeName" Caption="Plate type" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageCostCenterList" runat="server" AlternateText="Editar" OnCommand="ImageCostCenterList_Command" CommandArgument='<%# Eval("id") + ";" + Eval("idCanteenPlates") + ";" + Eval("date") + ";" + Eval("submenuNumber") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteCanteenMenuBuild" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteCanteenMenuBuild_Command" CommandArgument='<%# Eval("id") + ";" + Eval("name") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>

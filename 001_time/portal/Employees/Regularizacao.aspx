@@ -40,8 +40,8 @@
             <dx:GridViewDataTextColumn FieldName="extraHoursManualValue" Name="extraHoursManualValue" Caption="Extra hours Guide" />
             <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayOriginal" Name="packageHoursBalanceDayOriginal" Caption="Horas do Pacote" />
             <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayManual" Name="packageHoursBalanceDayManual" Caption="Manual package hours" />
-            <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManual" Name="efectiveWorkHoursManual" Caption="efectiveWorkHoursManual" />
-            <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManualValue" Name="efectiveWorkHoursManualValue" Caption="efectiveWorkHoursManualValue" />
+            <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManual" Name="efectiveWorkHoursManual" Caption="Manual hours" />
+            <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManualValue" Name="efectiveWorkHoursManualValue" Caption="Effective hours Guide" />
             <dx:GridViewDataTextColumn FieldName="absenceInfo" Name="absenceInfo" Caption="Absence Information" />
             <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="Observações" />
             <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="Validate" />

@@ -44,7 +44,7 @@
             <dx:GridViewCommandColumn ShowSelectCheckbox="true" SelectAllCheckboxMode="Page" />
             <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="departmentName" Name="departmentName" Caption="departmentName" />
+            <dx:GridViewDataTextColumn FieldName="departmentName" Name="departmentName" Caption="Department" />
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

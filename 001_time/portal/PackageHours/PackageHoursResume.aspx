@@ -21,7 +21,7 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnCustomColumnDisplayText="ASPxGridView1_CustomColumnDisplayText" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="typeOfTracking" Name="typeOfTracking" Caption="typeOfTracking" />
+            <dx:GridViewDataTextColumn FieldName="typeOfTracking" Name="typeOfTracking" Caption="Tipo" />
             <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
             <dx:GridViewDataTextColumn FieldName="total" Name="total" Caption="total" />

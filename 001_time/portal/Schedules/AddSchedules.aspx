@@ -104,7 +104,7 @@
             <dx:GridViewDataTextColumn FieldName="exitHour" Name="exitHour" Caption="exitHour" />
             <dx:GridViewDataTextColumn FieldName="entryHour" Name="entryHour" Caption="entryHour" />
             <dx:GridViewDataTextColumn FieldName="duration" Name="duration" Caption="duration" />
-            <dx:GridViewDataTextColumn FieldName="tolerance" Name="tolerance" Caption="tolerance" />
+            <dx:GridViewDataTextColumn FieldName="tolerance" Name="tolerance" Caption="Toler. Pausa" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditEmployeeProfile" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditEmployeeProfile_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

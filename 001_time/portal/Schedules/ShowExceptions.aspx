@@ -24,10 +24,10 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxGridView ID="gridExceptionList" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
-            <dx:GridViewDataTextColumn FieldName="nameException" Name="nameException" Caption="nameException" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Employee" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="nameException" Name="nameException" Caption="Tipo de Excepções" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("idException") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

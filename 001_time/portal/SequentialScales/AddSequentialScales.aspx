@@ -3,7 +3,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAtive" runat="server" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="idSchedule" Name="idSchedule" Caption="idSchedule" />
+            <dx:GridViewDataTextColumn FieldName="idSchedule" Name="idSchedule" Caption="Schedule" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxSpinEdit ID="ASPxSpinEditNumberDays" runat="server" AutoPostBack="true" OnValueChanged="ASPxSpinEditNumberDays_ValueChanged" />

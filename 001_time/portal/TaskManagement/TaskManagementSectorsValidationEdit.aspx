@@ -15,18 +15,18 @@
     <dx:ASPxGridView ID="gridExceptionList" runat="server" KeyFieldName="idTaskManagementEmployeesOrMachinesMovements" OnHtmlRowCreated="gridExceptionList_HtmlRowCreated" OnRowUpdating="gridExceptionList_RowUpdating">
         <Columns>
             <dx:GridViewCommandColumn ShowSelectCheckbox="true" ShowEditButton="true" />
-            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" ReadOnly="true" />
-            <dx:GridViewDataTextColumn FieldName="employeeName" Name="employeeName" Caption="employeeName" ReadOnly="true" />
-            <dx:GridViewDataTextColumn FieldName="sector" Name="sector" Caption="sector" ReadOnly="true" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" ReadOnly="true" />
-            <dx:GridViewDataTextColumn FieldName="startTime" Name="startTime" Caption="startTime" />
-            <dx:GridViewDataTextColumn FieldName="endTime" Name="endTime" Caption="endTime" />
-            <dx:GridViewDataTextColumn FieldName="normalHoursTime" Name="normalHoursTime" Caption="normalHoursTime" ReadOnly="true" />
-            <dx:GridViewDataTextColumn FieldName="extraHoursTime" Name="extraHoursTime" Caption="extraHoursTime" />
-            <dx:GridViewDataTextColumn FieldName="breakHoursTime" Name="breakHoursTime" Caption="breakHoursTime" />
-            <dx:GridViewDataTextColumn FieldName="driveHoursTime" Name="driveHoursTime" Caption="driveHoursTime" />
-            <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="observations" />
-            <dx:GridViewDataTextColumn FieldName="approved" Name="approved" Caption="approved" />
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="Date" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="employeeName" Name="employeeName" Caption="Name" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="sector" Name="sector" Caption="Sector" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Task" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="startTime" Name="startTime" Caption="Hora inicio" />
+            <dx:GridViewDataTextColumn FieldName="endTime" Name="endTime" Caption="Hora fim" />
+            <dx:GridViewDataTextColumn FieldName="normalHoursTime" Name="normalHoursTime" Caption="Horas normais" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="extraHoursTime" Name="extraHoursTime" Caption="Horas extra" />
+            <dx:GridViewDataTextColumn FieldName="breakHoursTime" Name="breakHoursTime" Caption="Horas almoço" />
+            <dx:GridViewDataTextColumn FieldName="driveHoursTime" Name="driveHoursTime" Caption="Tempo viagem" />
+            <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="Observações" />
+            <dx:GridViewDataTextColumn FieldName="approved" Name="approved" Caption="Aprovada" />
             <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageButtonDelete" runat="server" AlternateText="Apagar" OnCommand="ImageButtonDelete_Command" CommandArgument='<%# Eval("idTaskManagementEmployeesOrMachinesMovements") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

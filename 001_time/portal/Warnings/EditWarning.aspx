@@ -4,8 +4,8 @@
     <dx:ASPxGridView ID="ASPxGridViewWarnings" runat="server" OnHtmlRowPrepared="ASPxGridViewWarnings_HtmlRowPrepared">
         <Columns>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
-            <dx:GridViewDataTextColumn FieldName="title" Name="title" Caption="title" />
-            <dx:GridViewDataTextColumn FieldName="publishDate" Name="publishDate" Caption="publishDate" />
+            <dx:GridViewDataTextColumn FieldName="title" Name="title" Caption="Título" />
+            <dx:GridViewDataTextColumn FieldName="publishDate" Name="publishDate" Caption="Date" />
             <dx:GridViewDataTextColumn Name="SeeWarning" Caption="SeeWarning"><DataItemTemplate><asp:ImageButton ID="ImageButtonView" runat="server" AlternateText="SeeWarning" OnCommand="ImageButtonView_Command" CommandArgument='<%# Eval("idWarnings") + ";" + Eval("title") + ";" + Eval("publishDate") + ";" + Eval("idEmployees") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="DeleteWarning" Caption="DeleteWarning"><DataItemTemplate><asp:ImageButton ID="ImageButtonDelete" runat="server" AlternateText="DeleteWarning" OnCommand="ImageButtonDelete_Command" CommandArgument='<%# Eval("idWarnings") + ";" + Eval("title") + ";" + Eval("publishDate") + ";" + Eval("idEmployees") %>' OnClientClick='<%# "document.getElementById(\"confirm_value\").value = confirm(\"?\") ? \"" + time.track.logic.Resources.Localization.Resx.Confirm + "\" : \"\";" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
