@@ -1305,6 +1305,7 @@ namespace time.track
             treeListColumnType.Visible = false;
             treeListColumnName.FieldName = "Name";
             treeListColumnNumber.FieldName = "Number";
+            treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
 
             lookUpEdit1FromDevices.Name = "lookUpEdit1FromDevices";
             lookUpEdit1FromDevices.EditValueChanged += lookUpEdit1FromDevices_EditValueChanged;

@@ -149,14 +149,18 @@ namespace time.track
             this.treeList1.FocusedNodeChanged += new FocusedNodeChangedEventHandler(this.treeList1_FocusedNodeChanged);
             this.treeList1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TreeList1_KeyDown);
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Name = "treeListColumnId";
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Name = "treeListColumnType";
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnName.VisibleIndex = 0;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             this.treeListColumnNumber.Visible = true;
             this.treeListColumnNumber.VisibleIndex = 1;
@@ -195,6 +199,7 @@ namespace time.track
             this.gridColumnDevice.Name = "gridColumnDevice";
             this.gridColumnDevice.Visible = true;
             this.gridColumn1.FieldName = "IDException";
+            this.gridColumn1.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumnIgnoreToBreakTime.FieldName = "IgnoreToBreakTime";

@@ -799,10 +799,13 @@ namespace time.track
 			this.treeListDepartment.FocusedNodeChanged += (s, e) => this.RefreshEmployees();
 			this.treeListColumnId.Name = "treeListColumnId";
 			this.treeListColumnId.FieldName = "id";
+			this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
 			this.treeListColumnType.Name = "treeListColumnType";
 			this.treeListColumnType.FieldName = "type";
+			this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
 			this.treeListColumnName.Name = "treeListColumnName";
 			this.treeListColumnName.FieldName = "name";
+			this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
 			this.treeListColumnName.Visible = true;
 			this.treeListColumnName.VisibleIndex = 0;
 			this.treeListColumnNumber.Name = "treeListColumnNumber";

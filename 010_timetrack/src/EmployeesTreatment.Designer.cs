@@ -299,13 +299,17 @@ namespace time.track
 
             // The employees to check, in the pop-up of the employees' field.
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Name = "treeListColumnId";
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Name = "treeListColumnType";
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });

@@ -93,10 +93,13 @@ partial class ExportMovementsCSV
         this.gridControl1.MainView = this.gridView1;
         this.gridView1.GridControl = this.gridControl1;
         this.gridColumnNumber.FieldName = "number";
+        this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
         this.gridColumnNumber.Visible = true;
         this.gridColumnName.FieldName = "name";
+        this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
         this.gridColumnName.Visible = true;
         this.gridColumnDate.FieldName = "date";
+        this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
         this.gridColumnDate.Visible = true;
         this.gridView1.Columns.Add(this.gridColumnNumber);
         this.gridView1.Columns.Add(this.gridColumnName);

@@ -83,13 +83,14 @@ namespace time.track
             AddColumn(this.gridColumnTime, "Time");
             this.gridColumnIdEmployee.Name = "gridColumnIdEmployee";
             this.gridColumnIdEmployee.FieldName = "IdEmployee";
+            this.gridColumnIdEmployee.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridControl1.RepositoryItems.Add(this.repositoryItemSpinEditDuration);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemTextEdit1);
             this.treeListColumnId.FieldName = "Id";
-            this.treeListColumnId.Caption = "Id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
-            this.treeListColumnType.Caption = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
             this.treeListColumnName.Caption = "Name";

@@ -103,11 +103,11 @@ namespace time.track
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.treeListColumnId.FieldName = "ID";
-            this.treeListColumnId.Caption = "ID";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
-            this.treeListColumnType.Caption = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";

@@ -108,6 +108,7 @@ partial class MonthScheduleExport
         this.gridControl1.MainView = this.gridView1;
         this.gridView1.GridControl = this.gridControl1;
         this.gridColumnId.FieldName = "Id";
+        this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
         this.gridColumnId.Visible = true;
         this.gridView1.Columns.Add(this.gridColumnId);
         this.gridColumnRegType.FieldName = "RegType";

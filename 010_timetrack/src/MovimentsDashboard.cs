@@ -266,6 +266,7 @@ namespace time.track
             this.SuspendLayout();
 
             this.gridColumnIdMoviments.FieldName = "idMoviments";
+            this.gridColumnIdMoviments.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.Visible = true;
             this.gridColumnName.FieldName = "name";

@@ -53,14 +53,23 @@ namespace time.track
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.gridColumnId.FieldName = "Id";
+            this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnNumber.FieldName = "Number";
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumnName.FieldName = "Name";
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnAddress.FieldName = "Address";
+            this.gridColumnAddress.Caption = GeneralUtils.GetResourceByName("Address");
             this.gridColumnPostalCode.FieldName = "PostalCode";
+            this.gridColumnPostalCode.Caption = GeneralUtils.GetResourceByName("PostalCode");
             this.gridColumnPhone.FieldName = "Phone";
+            this.gridColumnPhone.Caption = GeneralUtils.GetResourceByName("Phone");
             this.gridColumnMobilePhone.FieldName = "MobilePhone";
+            this.gridColumnMobilePhone.Caption = GeneralUtils.GetResourceByName("MobilePhone");
             this.gridColumnEmail.FieldName = "Email";
+            this.gridColumnEmail.Caption = GeneralUtils.GetResourceByName("Email");
             this.gridColumnSexo.FieldName = "Sexo";
+            this.gridColumnSexo.Caption = GeneralUtils.GetResourceByName("Gender");
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in new[] { this.gridColumnId, this.gridColumnNumber, this.gridColumnName, this.gridColumnAddress, this.gridColumnPostalCode, this.gridColumnPhone, this.gridColumnMobilePhone, this.gridColumnEmail, this.gridColumnSexo })
             {
                 column.Name = "gridColumn" + column.FieldName;

@@ -131,7 +131,9 @@ namespace time.track
             this.gridColumnDate.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnDate);
             this.treeListColumnId.FieldName = "ID";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "Name";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "Number";

@@ -112,10 +112,14 @@ namespace time.track
             this.gridControl1.Dock = DockStyle.Fill;
             // The tree's fields (LoadEmployeesTree): id, type ("0" department, "1" employee), name, number.
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
             this.treeList1.StateImageList = this.imageCollection1;

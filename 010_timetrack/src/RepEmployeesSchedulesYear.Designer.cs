@@ -111,11 +111,11 @@ namespace time.track
             this.treeListColumnType.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
-            this.treeListColumnName.Caption = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnName);
             this.treeListColumnNumber.FieldName = "Number";
-            this.treeListColumnNumber.Caption = "Number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnNumber);
             this.gridColumnIdEmployee.FieldName = "idEmployee";

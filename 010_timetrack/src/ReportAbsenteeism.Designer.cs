@@ -92,17 +92,17 @@ namespace time.track
             this.gridView1.GridControl = this.gridControl1;
             // The tree's columns: 0 the key, 1 the kind ("D" department, "E" employee), 2 the name.
             this.treeListColumnId.FieldName = "Id";
-            this.treeListColumnId.Caption = "Id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
-            this.treeListColumnType.Caption = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
-            this.treeListColumnName.Caption = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnName);
             this.treeListColumnNumber.FieldName = "Number";
-            this.treeListColumnNumber.Caption = "Number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnNumber);
             // The grid's columns: the fields of the absenteeism rows (GenerateData).

@@ -77,7 +77,7 @@ namespace time.track
             this.treeListColumnId.Caption = "Id";
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
-            this.treeListColumnType.Caption = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
             this.treeListColumnName.Caption = "Name";
@@ -96,7 +96,7 @@ namespace time.track
             this.gridColumnEmpId.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnEmpId);
             this.gridColumnEmpNumber.FieldName = "rhEmployeeNumber";
-            this.gridColumnEmpNumber.Caption = "rhEmployeeNumber";
+            this.gridColumnEmpNumber.Caption = GeneralUtils.GetResourceByName("rhEmployeeNumber");
             this.gridColumnEmpNumber.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnEmpNumber);
             this.gridColumnEmpName.FieldName = "name";

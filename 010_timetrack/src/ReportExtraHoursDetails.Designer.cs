@@ -84,10 +84,14 @@ namespace time.track
             this.gridControl1.Dock = DockStyle.Fill;
             // The tree's columns: 0 the key, 1 the kind ("D" department, "E" employee), 2 the name, 3 the number.
             this.treeListColumnId.FieldName = "Id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "Number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
             this.treeList1.StateImageList = this.imageCollection1;

@@ -60,7 +60,9 @@ namespace time.track
 			this.treeList1.Name = "treeList1";
 			this.gridControl1.Name = "gridControl1";
 			this.treeListColumnId.FieldName = "ID";
+			this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
 			this.treeListColumnType.FieldName = "type";
+			this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
 			this.treeListColumnName.FieldName = "Name";
 			this.treeListColumnName.Visible = true;
 			this.treeListColumnNumber.FieldName = "Number";

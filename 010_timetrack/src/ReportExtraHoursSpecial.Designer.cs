@@ -77,7 +77,9 @@ namespace time.track
 			this.treeList1.Name = "treeList1";
 			this.gridControl1.Name = "gridControl1";
 			this.treeListColumnId.FieldName = "ID";
+			this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
 			this.treeListColumnType.FieldName = "type";
+			this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
 			this.treeListColumnName.FieldName = "Name";
 			this.treeListColumnName.Visible = true;
 			this.treeListColumnNumber.FieldName = "Number";
@@ -101,12 +103,18 @@ namespace time.track
 			this.simpleButtonExit.Click += new EventHandler(this.ExitHandler);
 
 			this.gridColumnEmpId.FieldName = "EmpId";
+			this.gridColumnEmpId.Caption = GeneralUtils.GetResourceByName("Id");
 			this.gridColumnEmpNumber.FieldName = "EmpNumber";
+			this.gridColumnEmpNumber.Caption = GeneralUtils.GetResourceByName("Number");
 			this.gridColumnEmpName.FieldName = "EmpName";
+			this.gridColumnEmpName.Caption = GeneralUtils.GetResourceByName("Name");
 			this.gridColumnEmpDep.FieldName = "EmpDep";
+			this.gridColumnEmpDep.Caption = GeneralUtils.GetResourceByName("Department");
 			this.gridColumnDate.FieldName = "Date";
 			this.gridColumnExtraHours.FieldName = "ExtraHours";
+			this.gridColumnExtraHours.Caption = GeneralUtils.GetResourceByName("ExtraHours");
 			this.gridColumnExtraInfo.FieldName = "ExtraInfo";
+			this.gridColumnExtraInfo.Caption = GeneralUtils.GetResourceByName("Info");
 			foreach (DevExpress.XtraGrid.Columns.GridColumn column in new[] { this.gridColumnEmpNumber, this.gridColumnEmpName, this.gridColumnEmpDep, this.gridColumnDate, this.gridColumnExtraHours, this.gridColumnExtraInfo })
 			{
 				column.Caption = column.FieldName;

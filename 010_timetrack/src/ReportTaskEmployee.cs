@@ -241,13 +241,17 @@ namespace time.track
 
             // The tasks, checked in the pop-up of their field.
             treeListColumnId.FieldName = "Id";
+            treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             treeListColumnId.Name = "treeListColumnId";
             treeListColumnType.FieldName = "Type";
+            treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             treeListColumnType.Name = "treeListColumnType";
             treeListColumnName.FieldName = "Name";
+            treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             treeListColumnName.Name = "treeListColumnName";
             treeListColumnName.Visible = true;
             treeListColumnNumber.FieldName = "Number";
+            treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             treeListColumnNumber.Name = "treeListColumnNumber";
             treeListColumnNumber.Visible = true;
             treeList1.Columns.AddRange(new[] { treeListColumnId, treeListColumnType, treeListColumnName, treeListColumnNumber });

@@ -255,12 +255,16 @@ namespace time.track
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.groupControl1.Controls.Add(this.layoutControl1);
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Name = "treeListColumnId";
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Name = "treeListColumnType";
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.Visible = true;

@@ -601,27 +601,35 @@ namespace time.track
             // 
             this.gridColumnNumber.Name = "gridColumnNumber";
             this.gridColumnNumber.FieldName = "number";
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumnNumber.VisibleIndex = 0;
             this.gridColumnName.Name = "gridColumnName";
             this.gridColumnName.FieldName = "name";
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnName.VisibleIndex = 1;
             this.gridColumnStartDate.Name = "gridColumnStartDate";
             this.gridColumnStartDate.FieldName = "startDate";
+            this.gridColumnStartDate.Caption = GeneralUtils.GetResourceByName("StartDate");
             this.gridColumnStartDate.VisibleIndex = 2;
             this.gridColumnEndDate.Name = "gridColumnEndDate";
             this.gridColumnEndDate.FieldName = "endDate";
+            this.gridColumnEndDate.Caption = GeneralUtils.GetResourceByName("EndDate");
             this.gridColumnEndDate.VisibleIndex = 3;
             this.gridColumnquantity.Name = "gridColumnquantity";
             this.gridColumnquantity.FieldName = "quantity";
+            this.gridColumnquantity.Caption = GeneralUtils.GetResourceByName("Quantity");
             this.gridColumnquantity.VisibleIndex = 4;
             this.gridColumnstartTime.Name = "gridColumnstartTime";
             this.gridColumnstartTime.FieldName = "startTime";
+            this.gridColumnstartTime.Caption = GeneralUtils.GetResourceByName("StartTime");
             this.gridColumnstartTime.VisibleIndex = 5;
             this.gridColumnendTime.Name = "gridColumnendTime";
             this.gridColumnendTime.FieldName = "endTime";
+            this.gridColumnendTime.Caption = GeneralUtils.GetResourceByName("EndTime");
             this.gridColumnendTime.VisibleIndex = 6;
             this.gridColumnReasonName.Name = "gridColumnReasonName";
             this.gridColumnReasonName.FieldName = "code";
+            this.gridColumnReasonName.Caption = GeneralUtils.GetResourceByName("Code");
             this.gridColumnReasonName.VisibleIndex = 7;
             // 
             // repository items

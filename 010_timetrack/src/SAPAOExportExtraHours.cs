@@ -589,21 +589,27 @@ namespace time.track
             // 
             this.gridColumnId.Name = "gridColumnId";
             this.gridColumnId.FieldName = "idEmployees";
+            this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnId.VisibleIndex = 0;
             this.gridColumnNumber.Name = "gridColumnNumber";
             this.gridColumnNumber.FieldName = "number";
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumnNumber.VisibleIndex = 1;
             this.gridColumnName.Name = "gridColumnName";
             this.gridColumnName.FieldName = "name";
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnName.VisibleIndex = 2;
             this.gridColumnDate.Name = "gridColumnDate";
             this.gridColumnDate.FieldName = "date";
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             this.gridColumnDate.VisibleIndex = 3;
             this.gridColumnNumberHours.Name = "gridColumnNumberHours";
             this.gridColumnNumberHours.FieldName = "quantity";
+            this.gridColumnNumberHours.Caption = GeneralUtils.GetResourceByName("Quantity");
             this.gridColumnNumberHours.VisibleIndex = 4;
             this.gridColumnExtraHoursCode.Name = "gridColumnExtraHoursCode";
             this.gridColumnExtraHoursCode.FieldName = "code";
+            this.gridColumnExtraHoursCode.Caption = GeneralUtils.GetResourceByName("Code");
             this.gridColumnExtraHoursCode.VisibleIndex = 5;
             // 
             // repository items

@@ -97,11 +97,11 @@ namespace time.track
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.treeListColumnId.FieldName = "Id";
-            this.treeListColumnId.Caption = "Id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
-            this.treeListColumnType.Caption = "Type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
@@ -113,7 +113,7 @@ namespace time.track
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnNumber);
             this.gridColumnId.FieldName = "id";
-            this.gridColumnId.Caption = "id";
+            this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnId.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnId);
             this.gridColumnNumber.FieldName = "number";

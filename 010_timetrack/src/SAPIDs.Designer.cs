@@ -88,7 +88,7 @@ namespace time.track
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.treeListColumnId.FieldName = "Id";
-            this.treeListColumnId.Caption = "Id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
@@ -96,7 +96,7 @@ namespace time.track
             this.treeListColumnType.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
-            this.treeListColumnName.Caption = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnName);
             this.treeListColumnNumber.FieldName = "Number";
@@ -104,7 +104,7 @@ namespace time.track
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnNumber);
             this.gridColumnId.FieldName = "id";
-            this.gridColumnId.Caption = "id";
+            this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnId.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnId);
             this.gridColumnNumber.FieldName = "number";
@@ -112,11 +112,11 @@ namespace time.track
             this.gridColumnNumber.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnNumber);
             this.gridColumnName.FieldName = "name";
-            this.gridColumnName.Caption = "name";
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnName.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnName);
             this.gridColumnERP.FieldName = "eRP";
-            this.gridColumnERP.Caption = "eRP";
+            this.gridColumnERP.Caption = GeneralUtils.GetResourceByName("ERP");
             this.gridColumnERP.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnERP);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit1);

@@ -71,14 +71,14 @@ namespace time.track
             this.gridColumnCode.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnCode);
             this.gridColumnFather.FieldName = "father";
-            this.gridColumnFather.Caption = "father";
+            this.gridColumnFather.Caption = GeneralUtils.GetResourceByName("Father");
             this.gridColumnFather.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnFather);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit1);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit2);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
             this.gridColumnName.FieldName = "name";
-            this.gridColumnName.Caption = "name";
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnName.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnName);
             this.layoutControl1.Controls.Add(this.simpleButtonExport);

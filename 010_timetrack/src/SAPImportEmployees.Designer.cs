@@ -69,7 +69,7 @@ namespace time.track
             this.gridColumnNumber.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnNumber);
             this.gridColumnName.FieldName = "name";
-            this.gridColumnName.Caption = "name";
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnName.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnName);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit1);

@@ -66,8 +66,10 @@ namespace time.track
             this.checkEditCyclic.Checked = true;
 
             this.gridColumnId.FieldName = "Id";
+            this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnId.Name = "gridColumnId";
             this.gridColumnIdSchedule.FieldName = "IdSchedule";
+            this.gridColumnIdSchedule.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnIdSchedule.Name = "gridColumnIdSchedule";
             this.gridColumnMinWorkHours.FieldName = "MinWorkHours";
             this.gridColumnMinWorkHours.Name = "gridColumnMinWorkHours";

@@ -343,7 +343,9 @@ namespace time.track
             this.SuspendLayout();
 
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "name";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
@@ -362,8 +364,10 @@ namespace time.track
             this.dateEditEnd.Name = "dateEditEnd";
 
             this.gridColumn1.FieldName = "idWorkResume";
+            this.gridColumn1.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumnIdEmployees.FieldName = "idEmployees";
+            this.gridColumnIdEmployees.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnIdEmployees.Name = "gridColumnIdEmployees";
             this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.Name = "gridColumnNumber";
@@ -384,11 +388,13 @@ namespace time.track
             this.gridColumnMov2.Name = "gridColumnMov2";
             this.gridColumnMov2.Visible = true;
             this.gridColumnExtraHours.FieldName = "extraHours";
+            this.gridColumnExtraHours.Caption = GeneralUtils.GetResourceByName("ExtraHours");
             this.gridColumnExtraHours.Name = "gridColumnExtraHours";
             this.gridColumnExtraHoursToDisplay.FieldName = "extraHoursToDisplay";
             this.gridColumnExtraHoursToDisplay.Name = "gridColumnExtraHoursToDisplay";
             this.gridColumnExtraHoursToDisplay.Visible = true;
             this.gridColumnExtraHoursManual.FieldName = "extraHoursManual";
+            this.gridColumnExtraHoursManual.Caption = GeneralUtils.GetResourceByName("ExtraHoursManual");
             this.gridColumnExtraHoursManual.Name = "gridColumnExtraHoursManual";
             this.gridColumnExtraHoursAprroved.FieldName = "extraHoursAproved";
             this.gridColumnExtraHoursAprroved.Name = "gridColumnExtraHoursAprroved";

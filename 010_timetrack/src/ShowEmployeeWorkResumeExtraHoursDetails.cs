@@ -369,7 +369,9 @@ namespace time.track
             this.SuspendLayout();
 
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "name";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
@@ -388,8 +390,10 @@ namespace time.track
             this.dateEditEnd.Name = "dateEditEnd";
 
             this.gridColumn1.FieldName = "idWorkResumeExtraHours";
+            this.gridColumn1.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumnIdEmployees.FieldName = "idEmployee";
+            this.gridColumnIdEmployees.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnIdEmployees.Name = "gridColumnIdEmployees";
             this.gridColumnNumber.FieldName = "number";
             this.gridColumnNumber.Name = "gridColumnNumber";
@@ -401,6 +405,7 @@ namespace time.track
             this.gridColumnDepartment.Name = "gridColumnDepartment";
             this.gridColumnDepartment.Visible = true;
             this.gridColumnidWorkResumeExtraHours.FieldName = "idWorkResume";
+            this.gridColumnidWorkResumeExtraHours.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnidWorkResumeExtraHours.Name = "gridColumnidWorkResumeExtraHours";
             this.gridColumnStartDate.FieldName = "extraStart";
             this.gridColumnStartDate.Name = "gridColumnStartDate";
@@ -415,8 +420,10 @@ namespace time.track
             this.gridColumnExtraHoursApproved.Name = "gridColumnExtraHoursApproved";
             this.gridColumnExtraHoursApproved.Visible = true;
             this.gridColumnMov1.FieldName = "date";
+            this.gridColumnMov1.Caption = GeneralUtils.GetResourceByName("Date");
             this.gridColumnMov1.Name = "gridColumnMov1";
             this.gridColumnMov2.FieldName = "extraHoursAproved";
+            this.gridColumnMov2.Caption = GeneralUtils.GetResourceByName("Approved");
             this.gridColumnMov2.Name = "gridColumnMov2";
             this.gridColumnCompensation.FieldName = "compensation";
             this.gridColumnCompensation.Name = "gridColumnCompensation";

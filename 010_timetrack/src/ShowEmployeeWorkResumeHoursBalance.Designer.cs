@@ -117,15 +117,15 @@ namespace time.track
             this.treeListColumnType.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnType);
             this.treeListColumnName.FieldName = "Name";
-            this.treeListColumnName.Caption = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnName);
             this.treeListColumnNumber.FieldName = "Number";
-            this.treeListColumnNumber.Caption = "Number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.Add(this.treeListColumnNumber);
             this.gridColumnID.FieldName = "iD";
-            this.gridColumnID.Caption = "iD";
+            this.gridColumnID.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnID.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnID);
             this.gridColumnDate.FieldName = "date";
@@ -135,7 +135,7 @@ namespace time.track
             this.gridControl1.RepositoryItems.Add(this.repositoryItemDateEdit1);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemTimeEdit1);
             this.gridColumnMinWorkHours.FieldName = "minWorkHours";
-            this.gridColumnMinWorkHours.Caption = "minWorkHours";
+            this.gridColumnMinWorkHours.Caption = GeneralUtils.GetResourceByName("minWorkHours");
             this.gridColumnMinWorkHours.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnMinWorkHours);
             this.gridColumnEfectiveWorkHours.FieldName = "efectiveWorkHours";
@@ -161,7 +161,7 @@ namespace time.track
             this.gridControl1.RepositoryItems.Add(this.repositoryItemPopupContainerEdit1);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemImageComboBoxTypeHours);
             this.gridColumnIdHoursPackageRealTime.FieldName = "idHoursPackageRealTime";
-            this.gridColumnIdHoursPackageRealTime.Caption = "idHoursPackageRealTime";
+            this.gridColumnIdHoursPackageRealTime.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnIdHoursPackageRealTime.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnIdHoursPackageRealTime);
             this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;

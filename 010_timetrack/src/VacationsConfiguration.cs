@@ -416,6 +416,7 @@ namespace time.track
             this.spinEditDaysToAdd.Name = "spinEditDaysToAdd";
 
             this.gridColumnId.FieldName = "idVacationsConfiguration";
+            this.gridColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnId.Name = "gridColumnId";
             this.gridColumnFirstYear.FieldName = "firstYear";
             this.gridColumnFirstYear.Name = "gridColumnFirstYear";

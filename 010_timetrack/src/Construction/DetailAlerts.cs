@@ -640,8 +640,10 @@ namespace time.track.Construction
 
             // The tree of the employees, shown in the employees' popup.
             treeListColumnId.FieldName = "id";
+            treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             treeListColumnId.Name = "treeListColumnId";
             treeListColumnType.FieldName = "type";
+            treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             treeListColumnType.Name = "treeListColumnType";
             treeListColumnName.FieldName = "name";
             treeListColumnName.Name = "treeListColumnName";

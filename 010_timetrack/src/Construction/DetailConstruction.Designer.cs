@@ -87,13 +87,17 @@ namespace time.track.Construction
 
             // The cost centers, checked in the pop-up of their field.
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Name = "treeListColumnId";
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Name = "treeListColumnType";
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             this.treeListCostCenter.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
             this.treeListCostCenter.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -114,13 +118,17 @@ namespace time.track.Construction
 
             // The departments, checked in the pop-up of their field.
             this.treeListColumnDepsId.FieldName = "id";
+            this.treeListColumnDepsId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnDepsId.Name = "treeListColumnDepsId";
             this.treeListColumnDepsType.FieldName = "type";
+            this.treeListColumnDepsType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnDepsType.Name = "treeListColumnDepsType";
             this.treeListColumnDepsName.FieldName = "name";
+            this.treeListColumnDepsName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnDepsName.Name = "treeListColumnDepsName";
             this.treeListColumnDepsName.Visible = true;
             this.treeListColumnDepsNumber.FieldName = "number";
+            this.treeListColumnDepsNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnDepsNumber.Name = "treeListColumnDepsNumber";
             this.treeListDeps.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnDepsId, this.treeListColumnDepsType, this.treeListColumnDepsName, this.treeListColumnDepsNumber });
             this.treeListDeps.Dock = System.Windows.Forms.DockStyle.Fill;

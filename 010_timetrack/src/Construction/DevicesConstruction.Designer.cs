@@ -63,15 +63,18 @@ namespace time.track.Construction
 
             // The devices: number and name.
             this.treeListColumnID.FieldName = "idDevices";
+            this.treeListColumnID.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnID.Name = "treeListColumnID";
             this.treeListColumnName.FieldName = "name";
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Caption = "Device";
             this.treeListColumnName.Visible = true;
             this.treeListColumnBeginDate.FieldName = "beginDate";
+            this.treeListColumnBeginDate.Caption = GeneralUtils.GetResourceByName("StartDate");
             this.treeListColumnBeginDate.Name = "treeListColumnBeginDate";
             this.treeListColumnBeginDate.ColumnEdit = this.repositoryItemDateEdit1;
             this.treeListColumnEndDate.FieldName = "endDate";
+            this.treeListColumnEndDate.Caption = GeneralUtils.GetResourceByName("EndDate");
             this.treeListColumnEndDate.Name = "treeListColumnEndDate";
             this.treeListColumnEndDate.ColumnEdit = this.repositoryItemDateEdit2;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnID, this.treeListColumnName, this.treeListColumnBeginDate, this.treeListColumnEndDate });
@@ -83,13 +86,17 @@ namespace time.track.Construction
 
             // The constructions, checked in the pop-up of their field.
             this.treeListConstructionsColumnId.FieldName = "id";
+            this.treeListConstructionsColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListConstructionsColumnId.Name = "treeListConstructionsColumnId";
             this.treeListConstructionsColumnType.FieldName = "type";
+            this.treeListConstructionsColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListConstructionsColumnType.Name = "treeListConstructionsColumnType";
             this.treeListConstructionsColumnName.FieldName = "name";
+            this.treeListConstructionsColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListConstructionsColumnName.Name = "treeListConstructionsColumnName";
             this.treeListConstructionsColumnName.Visible = true;
             this.treeListConstructionsColumnNumber.FieldName = "number";
+            this.treeListConstructionsColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListConstructionsColumnNumber.Name = "treeListConstructionsColumnNumber";
             this.treeListConstructionsColumnNumber.Visible = true;
             this.treeListConstructions.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListConstructionsColumnId, this.treeListConstructionsColumnType, this.treeListConstructionsColumnName, this.treeListConstructionsColumnNumber });

@@ -229,6 +229,7 @@ namespace time.track.Construction
             SuspendLayout();
 
             gridColumnidAlarm.FieldName = "idAlarm";
+            gridColumnidAlarm.Caption = GeneralUtils.GetResourceByName("Id");
             gridColumnName.FieldName = "name";
             gridColumnName.Visible = true;
             gridColumnDate.FieldName = "date";

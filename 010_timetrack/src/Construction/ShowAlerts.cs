@@ -213,6 +213,7 @@ namespace time.track.Construction
             SuspendLayout();
 
             gridColumnidAlerts.FieldName = "idAlerts";
+            gridColumnidAlerts.Caption = GeneralUtils.GetResourceByName("Id");
             gridColumnName.FieldName = "name";
             gridColumnName.Visible = true;
             gridColumnActive.FieldName = "active";
