@@ -11,7 +11,7 @@
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnNodeClick="TreeDeps_NodeClick">
                 <SettingsBehavior AllowFocusedNode="true" />
-                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                <Columns><dx:TreeListDataColumn FieldName="name" Caption="Name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>

@@ -7,7 +7,7 @@
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
-                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                <Columns><dx:TreeListDataColumn FieldName="name" Caption="Name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>

@@ -13,7 +13,7 @@
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
             <SettingsBehavior AllowFocusedNode="true" />
-            <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+            <Columns><dx:TreeListDataColumn FieldName="name" Caption="Name" /></Columns>
         </dx:ASPxTreeList>
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
@@ -22,7 +22,7 @@
         <dx:ASPxDropDownEdit ID="ddNodes2" runat="server">
             <DropDownWindowTemplate>
                 <dx:ASPxTreeList ID="TreeDeps2" runat="server" KeyFieldName="id" ParentFieldName="idFather">
-                    <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                    <Columns><dx:TreeListDataColumn FieldName="name" Caption="Name" /></Columns>
                 </dx:ASPxTreeList>
             </DropDownWindowTemplate>
         </dx:ASPxDropDownEdit>

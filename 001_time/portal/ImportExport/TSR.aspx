@@ -15,7 +15,7 @@
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
                 <SettingsSelection Enabled="true" />
-                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                <Columns><dx:TreeListDataColumn FieldName="name" Caption="Name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
