@@ -735,6 +735,7 @@ namespace time.track
 			this.gridColumnFromIdEmployee.FieldName = "idEmployee";
 			this.gridColumnFromIdEmployee.Name = "gridColumnFromIdEmployee";
 			this.gridColumnFromNumber.FieldName = "number";
+			this.gridColumnFromNumber.Caption = GeneralUtils.GetResourceByName("Number");
 			this.gridColumnFromNumber.Name = "gridColumnFromNumber";
 			this.gridColumnFromNumber.Visible = true;
 			this.gridColumnFromNumber.VisibleIndex = 0;
@@ -765,6 +766,7 @@ namespace time.track
 			this.gridColumnIdEmployee.FieldName = "idEmployee";
 			this.gridColumnIdEmployee.Name = "gridColumnIdEmployee";
 			this.gridColumnNumber.FieldName = "number";
+			this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
 			this.gridColumnNumber.Name = "gridColumnNumber";
 			this.gridColumnNumber.Visible = true;
 			this.gridColumnNumber.VisibleIndex = 0;

@@ -1293,6 +1293,7 @@ namespace time.track
             // treeListColumnName
             // 
             this.treeListColumnName.FieldName = "sname";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnName.VisibleIndex = 0;
@@ -1300,6 +1301,7 @@ namespace time.track
             // treeListColumnNumber
             // 
             this.treeListColumnNumber.FieldName = "inumber";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             // 
             // popupContainerControl1

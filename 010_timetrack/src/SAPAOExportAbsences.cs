@@ -528,6 +528,7 @@ namespace time.track
             // treeListColumnName
             // 
             this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnName.VisibleIndex = 0;
@@ -535,6 +536,7 @@ namespace time.track
             // treeListColumnNumber
             // 
             this.treeListColumnNumber.FieldName = "Number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             this.treeListColumnNumber.Visible = true;
             this.treeListColumnNumber.VisibleIndex = 1;
