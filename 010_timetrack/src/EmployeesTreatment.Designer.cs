@@ -369,9 +369,17 @@ namespace time.track
                 "gridColumnPackageHoursManual", "gridColumnIdHoursPackageResume", "gridColumnefectiveWorkHoursManual", "gridColumnefectiveWorkHoursManualValue", "gridColumnAbsenceInfo",
                 "gridColumnExtraInfo", "gridColumnHasErrors", "gridColumnClosed", "gridColumnAbsences", "gridColumnVacations", "gridColumnMovements", "gridColumnApprovals"
             };
+            // Their captions: the Resx texts of the portal's twin (Regularizacao) and its export.
+            string[] captions =
+            {
+                "Id", "Id", "Date", "Number", "Name", "Department", "Entry1", "Exit1", "Entry2", "Exit2", "Entry3", "Exit3", "Entry4", "Exit4", "Entry5", "Exit5",
+                "ExpectedHours", "EffectiveHours", "ExtraHours", "ExtraHoursGuide", "Delay", "PackageHours", "ManualPackageHours", "Id", "ManualHours",
+                "EffectiveHoursGuide", "AbsenceInfo", "Observations", "MissedWork", "Validate", "Absences", "Vacations", "Movements", "Approvals"
+            };
             for (int i = 0; i < columns.Length; i++)
             {
                 columns[i].Name = names[i];
+                columns[i].Caption = GeneralUtils.GetResourceByName(captions[i]);
             }
             this.gridColumnAbsences.ColumnEdit = this.repositoryItemButtonEditAbsences;
             this.gridColumnVacations.ColumnEdit = this.repositoryItemButtonEditVacations;

@@ -73,7 +73,6 @@ namespace time.track
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in new[] { this.gridColumnId, this.gridColumnNumber, this.gridColumnName, this.gridColumnAddress, this.gridColumnPostalCode, this.gridColumnPhone, this.gridColumnMobilePhone, this.gridColumnEmail, this.gridColumnSexo })
             {
                 column.Name = "gridColumn" + column.FieldName;
-                column.Caption = column.FieldName;
                 column.Visible = true;
                 this.gridView1.Columns.Add(column);
             }

@@ -132,6 +132,7 @@ namespace time.track
             AddColumn(this.gridColumnEmpName, "name", true);
             AddColumn(this.gridColumnEmpDep, "depName", true);
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnMovEntry1, "movEntry1", true);
             AddColumn(this.gridColumnMovExit1, "movExit1", true);
             AddColumn(this.gridColumnMovEntry2, "movEntry2", true);

@@ -29,6 +29,7 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             main = fm;
+            InitializeLanguageResource();
             simpleButtonSearch.Text = main.resourceManager.GetString("Search", main.culture);
 
             treeList1.HorzScrollVisibility = DevExpress.XtraTreeList.ScrollVisibility.Never;

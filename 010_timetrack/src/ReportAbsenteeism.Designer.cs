@@ -108,14 +108,23 @@ namespace time.track
             // The grid's columns: the fields of the absenteeism rows (GenerateData).
             AddColumn(this.gridColumnIdEmployee, "idEmployee", false);
             AddColumn(this.gridColumnNumber, "number", true);
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             AddColumn(this.gridColumnName, "name", true);
+            this.gridColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             AddColumn(this.gridColumnDaysWork, "daysWork", true);
+            this.gridColumnDaysWork.Caption = GeneralUtils.GetResourceByName("DaysWork");
             AddColumn(this.gridColumn1, "minWorkHours", true);
+            this.gridColumn1.Caption = GeneralUtils.GetResourceByName("minWorkHours");
             AddColumn(this.gridColumn3, "absences", true);
+            this.gridColumn3.Caption = GeneralUtils.GetResourceByName("Absences");
             AddColumn(this.gridColumn4, "faults", true);
+            this.gridColumn4.Caption = GeneralUtils.GetResourceByName("Faults");
             AddColumn(this.gridColumn7, "delays", true);
+            this.gridColumn7.Caption = GeneralUtils.GetResourceByName("Delays");
             AddColumn(this.gridColumn2, "totalFaults", true);
+            this.gridColumn2.Caption = GeneralUtils.GetResourceByName("TotalFaults");
             AddColumn(this.gridColumn5, "absenteeism", true);
+            this.gridColumn5.Caption = GeneralUtils.GetResourceByName("Absenteeism");
             this.gridControl1.RepositoryItems.Add(this.repositoryItemTimeEdit1);
             this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.popupContainerControl1.Controls.Add(this.treeList1);

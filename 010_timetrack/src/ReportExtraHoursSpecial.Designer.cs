@@ -111,13 +111,13 @@ namespace time.track
 			this.gridColumnEmpDep.FieldName = "EmpDep";
 			this.gridColumnEmpDep.Caption = GeneralUtils.GetResourceByName("Department");
 			this.gridColumnDate.FieldName = "Date";
+			this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
 			this.gridColumnExtraHours.FieldName = "ExtraHours";
 			this.gridColumnExtraHours.Caption = GeneralUtils.GetResourceByName("ExtraHours");
 			this.gridColumnExtraInfo.FieldName = "ExtraInfo";
 			this.gridColumnExtraInfo.Caption = GeneralUtils.GetResourceByName("Info");
 			foreach (DevExpress.XtraGrid.Columns.GridColumn column in new[] { this.gridColumnEmpNumber, this.gridColumnEmpName, this.gridColumnEmpDep, this.gridColumnDate, this.gridColumnExtraHours, this.gridColumnExtraInfo })
 			{
-				column.Caption = column.FieldName;
 				column.Visible = true;
 			}
 			this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumnEmpId, this.gridColumnEmpNumber, this.gridColumnEmpName, this.gridColumnEmpDep,

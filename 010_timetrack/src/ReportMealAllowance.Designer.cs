@@ -91,12 +91,19 @@ namespace time.track
             // The grid's fields: the builder's days (logicReportMealAllowance).
             AddColumn(this.gridColumnEmpId, "idEmployee", false);
             AddColumn(this.gridColumnEmpNumber, "number", true);
+            this.gridColumnEmpNumber.Caption = GeneralUtils.GetResourceByName("Number");
             AddColumn(this.gridColumnEmpName, "name", true);
+            this.gridColumnEmpName.Caption = GeneralUtils.GetResourceByName("Name");
             AddColumn(this.gridColumnEmpDep, "depName", true);
+            this.gridColumnEmpDep.Caption = GeneralUtils.GetResourceByName("Department");
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnSchedules, "schedule", true);
+            this.gridColumnSchedules.Caption = GeneralUtils.GetResourceByName("Schedule");
             AddColumn(this.gridColumnEffective, "effective", true);
+            this.gridColumnEffective.Caption = GeneralUtils.GetResourceByName("Effective");
             AddColumn(this.gridColumnDiscounts, "discounts", true);
+            this.gridColumnDiscounts.Caption = GeneralUtils.GetResourceByName("Discounts");
 
             this.layoutControlItem8.Control = this.popupContainerEdit1;
             this.layoutControlItem1.Control = this.dateEditStart;

@@ -95,13 +95,21 @@ namespace time.track
             // The grid's fields: the day resume's (logicReportGeneral.ConsultData).
             AddColumn(this.gridColumnEmpId, "idEmployees", false);
             AddColumn(this.gridColumnEmpNumber, "number", true);
+            this.gridColumnEmpNumber.Caption = GeneralUtils.GetResourceByName("Number");
             AddColumn(this.gridColumnEmpName, "name", true);
+            this.gridColumnEmpName.Caption = GeneralUtils.GetResourceByName("Name");
             AddColumn(this.gridColumnEmpDep, "depName", true);
+            this.gridColumnEmpDep.Caption = GeneralUtils.GetResourceByName("Department");
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnMovEntry1, "movEntry1", true);
+            this.gridColumnMovEntry1.Caption = GeneralUtils.GetResourceByName("Entry1");
             AddColumn(this.gridColumnMovExit1, "movExit1", true);
+            this.gridColumnMovExit1.Caption = GeneralUtils.GetResourceByName("Exit1");
             AddColumn(this.gridColumndiurnalWork, "efectiveHours", true);
+            this.gridColumndiurnalWork.Caption = GeneralUtils.GetResourceByName("EffectiveHours");
             AddColumn(this.gridColumnhasAbsences, "absenceInfo", true);
+            this.gridColumnhasAbsences.Caption = GeneralUtils.GetResourceByName("AbsenceInfo");
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
             this.simpleButtonRecalculate.Text = GeneralUtils.GetResourceByName("Recalculate");
             this.layoutControlItem10.Control = this.simpleButtonRecalculate;

@@ -103,11 +103,17 @@ namespace time.track
             AddColumn(this.gridColumnEmpName, "name", true);
             AddColumn(this.gridColumnEmpDep, "depName", true);
             AddColumn(this.gridColumnDateBeforePeriod, "dateBeforePeriod", true);
+            this.gridColumnDateBeforePeriod.Caption = GeneralUtils.GetResourceByName("DateBeforePeriod");
             AddColumn(this.gridColumnBalanceBeforePeriod, "strBalanceBeforePeriod", true);
+            this.gridColumnBalanceBeforePeriod.Caption = GeneralUtils.GetResourceByName("BalanceBeforePeriod");
             AddColumn(this.gridColumnNegativePeriod, "strNegativePeriod", true);
+            this.gridColumnNegativePeriod.Caption = GeneralUtils.GetResourceByName("NegativePeriod");
             AddColumn(this.gridColumnPositivePeriod, "strPositivePeriod", true);
+            this.gridColumnPositivePeriod.Caption = GeneralUtils.GetResourceByName("PositivePeriod");
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnBalance, "strBalance", true);
+            this.gridColumnBalance.Caption = GeneralUtils.GetResourceByName("Balance");
 
             this.layoutControlItem8.Control = this.popupContainerEdit1;
             this.layoutControlItem1.Control = this.dateEditStartDate;

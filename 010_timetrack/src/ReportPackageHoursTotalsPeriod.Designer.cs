@@ -107,15 +107,25 @@ namespace time.track
             AddColumn(this.gridColumnEmpName, "name", true);
             AddColumn(this.gridColumnEmpDep, "depName", true);
             AddColumn(this.gridColumnDateBeforeLast, "dateBeforeLast", true);
+            this.gridColumnDateBeforeLast.Caption = GeneralUtils.GetResourceByName("DateBeforeLast");
             AddColumn(this.gridColumnBalanceBeforeLast, "strBalanceBeforeLast", true);
+            this.gridColumnBalanceBeforeLast.Caption = GeneralUtils.GetResourceByName("BalanceBeforeLast");
             AddColumn(this.gridColumnNegativeBeforeLast, "strNegativeBeforeLast", true);
+            this.gridColumnNegativeBeforeLast.Caption = GeneralUtils.GetResourceByName("NegativeBeforeLast");
             AddColumn(this.gridColumnPositiveBeforeLast, "strPositiveBeforeLast", true);
+            this.gridColumnPositiveBeforeLast.Caption = GeneralUtils.GetResourceByName("PositiveBeforeLast");
             AddColumn(this.gridColumnDateLast, "dateLast", true);
+            this.gridColumnDateLast.Caption = GeneralUtils.GetResourceByName("DateLast");
             AddColumn(this.gridColumnBalanceLast, "strBalanceLast", true);
+            this.gridColumnBalanceLast.Caption = GeneralUtils.GetResourceByName("BalanceLast");
             AddColumn(this.gridColumnNegativeLast, "strNegativeLast", true);
+            this.gridColumnNegativeLast.Caption = GeneralUtils.GetResourceByName("NegativeLast");
             AddColumn(this.gridColumnPositiveLast, "strPositiveLast", true);
+            this.gridColumnPositiveLast.Caption = GeneralUtils.GetResourceByName("PositiveLast");
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnBalance, "strBalance", true);
+            this.gridColumnBalance.Caption = GeneralUtils.GetResourceByName("Balance");
 
             this.layoutControlItem8.Control = this.popupContainerEdit1;
             this.layoutControlItem1.Control = this.dateEditStartDate;

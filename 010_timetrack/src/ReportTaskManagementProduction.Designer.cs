@@ -139,7 +139,7 @@ namespace time.track
             for (int i = 0; i < columns.Length; i++)
             {
                 columns[i].FieldName = fields[i];
-                columns[i].Caption = fields[i];
+                columns[i].Caption = GeneralUtils.GetResourceByName(fields[i]);
                 columns[i].Name = "gridColumn" + fields[i];
                 columns[i].Visible = i > 3;
                 columns[i].VisibleIndex = i > 3 ? i - 4 : -1;

@@ -190,7 +190,7 @@
             <dx:GridViewDataTextColumn FieldName="nTurnos" Name="nTurnos" />
             <dx:GridViewDataTextColumn FieldName="nHoras" Name="nHoras" />
             <dx:GridViewDataTextColumn FieldName="tipo" Name="tipo" Visible="False" />
-            <dx:GridViewDataTextColumn FieldName="sundayDayOff" Name="sundayDayOff" />
+            <dx:GridViewDataTextColumn FieldName="sundayDayOff" Name="sundayDayOff" Caption="Sunday day off" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />

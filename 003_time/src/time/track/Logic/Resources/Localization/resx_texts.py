@@ -10,7 +10,8 @@ rest follow at the end. Keys that stand for ids (GUIDs) stay.
 
 Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName and
 the screens' GetResource over it, LanguageResource.Get, lg.sl, Variables', FormMain.resources' and
-FormMain.GetLanguageMessage's texts, which show the key or nothing) and the portal's menu entries (MasterPage)
+FormMain.GetLanguageMessage's texts, and the column names FormMain.InitializeLanguageResourceRoot
+looks up, which show the key or nothing) and the portal's menu entries (MasterPage)
 are added with their words; a word
 run together in capitals ("NODATATOEXPORT") is split into the words of the other keys ("No data to export").
 A key held in another case is not added again
@@ -128,9 +129,13 @@ def asked_keys(root, held):
         # main.resourceManager is Resx too, asked for a control's caption as "name.Text" (a generic name aside).
         asked.update(re.findall(r'resourceManager\.GetString\("(\w*[A-Za-z](?:\.(?:Text|Caption))?)"', source))
         # A key taken from a list of names: string[] names = { ... } or foreach (string name in new[] { ... })
-        for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|FormMain\.resources\.GetString|GetLanguageMessage)\((\w+)', source):
-            for m in re.finditer(r'(?:string\[\] %s = |foreach \(string %s in new\[\] )\{([^}]*)\}' % (name, name), source):
+        for name in re.findall(r'(?:getResourceMananger\(\)\.GetString|FormMain\.resources\.GetString|GetLanguageMessage|GetResourceByName)\((\w+)', source):
+            for m in re.finditer(r'(?:string\[\] %s =\s*|foreach \(string %s in new\[\] )\{([^}]*)\}' % (name, name), source):
                 asked.update(re.findall(r'"([^"]+)"', m.group(1)))
+        # FormMain.InitializeLanguageResourceRoot gives a grid's or a tree's columns the resource of their name.
+        if "InitializeLanguageResourceRoot(" in source:
+            for sibling in glob.glob(re.sub(r"\.[\w.]*cs$", "", path) + ".*cs"):
+                asked.update(re.findall(r'\.Name = "((?:gridColumn|treeListColumn)\w+)"', open(sibling, encoding="utf-8-sig", errors="replace").read()))
         names = re.findall(r'(?:GetResourceByName|GetResource|getResourceMensage|getResource)\("([^"]+)"', source)
         for m in re.finditer(r"GetMaxTextSize\(new string\[\] \{([^}]*)\}", source):
             names += re.findall(r'"([^"]+)"', m.group(1))
