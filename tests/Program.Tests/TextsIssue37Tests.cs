@@ -51,6 +51,17 @@ namespace Program.Tests
             }
         }
 
+        [Fact]
+        public void GridColumnsReadWordsNotTheirFieldNames()
+        {
+            // ShowExceptions' columns and its employees' tree read their field names ("nameException", "name").
+            string page = System.Text.RegularExpressions.Regex.Replace(LogIn().Get("Schedules/ShowExceptions.aspx"), "<[^>]+>", "|");
+            Assert.Contains("|Employee|", page);
+            Assert.Contains("|Name|", page);
+            Assert.DoesNotContain("|nameException|", page);
+            Assert.DoesNotContain("|name|", page);
+        }
+
         private Browser LogIn()
         {
             string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
