@@ -303,13 +303,17 @@ namespace time.track
 
             // The employees to check, in the pop-up of the employees' field.
             this.treeListColumnId.FieldName = "id";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnId.Name = "treeListColumnId";
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnType.Name = "treeListColumnType";
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
@@ -369,9 +373,17 @@ namespace time.track
                 "gridColumnPackageHoursManual", "gridColumnIdHoursPackageResume", "gridColumnefectiveWorkHoursManual", "gridColumnefectiveWorkHoursManualValue", "gridColumnAbsenceInfo",
                 "gridColumnExtraInfo", "gridColumnHasErrors", "gridColumnClosed", "gridColumnAbsences", "gridColumnVacations", "gridColumnMovements", "gridColumnApprovals"
             };
+            // Their captions: the Resx texts of the portal's twin (Regularizacao) and its export.
+            string[] captions =
+            {
+                "Id", "Id", "Date", "Number", "Name", "Department", "Entry1", "Exit1", "Entry2", "Exit2", "Entry3", "Exit3", "Entry4", "Exit4", "Entry5", "Exit5",
+                "ExpectedHours", "EffectiveHours", "ExtraHours", "ExtraHoursGuide", "Delay", "PackageHours", "ManualPackageHours", "Id", "ManualHours",
+                "EffectiveHoursGuide", "AbsenceInfo", "Observations", "MissedWork", "Validate", "Absences", "Vacations", "Movements", "Approvals"
+            };
             for (int i = 0; i < columns.Length; i++)
             {
                 columns[i].Name = names[i];
+                columns[i].Caption = GeneralUtils.GetResourceByName(captions[i]);
             }
             this.gridColumnAbsences.ColumnEdit = this.repositoryItemButtonEditAbsences;
             this.gridColumnVacations.ColumnEdit = this.repositoryItemButtonEditVacations;

@@ -74,10 +74,14 @@ namespace time.track
             this.gridControl1.Dock = DockStyle.Fill;
             // The tree: id_employee (-1 for all), type ("1" all/department, "0" employee), name, number.
             this.treeListColumnId.FieldName = "id_employee";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
             this.treeList1.StateImageList = this.imageCollection1;
@@ -87,12 +91,19 @@ namespace time.track
             // The grid's fields: the builder's days (logicReportMealAllowance).
             AddColumn(this.gridColumnEmpId, "idEmployee", false);
             AddColumn(this.gridColumnEmpNumber, "number", true);
+            this.gridColumnEmpNumber.Caption = GeneralUtils.GetResourceByName("Number");
             AddColumn(this.gridColumnEmpName, "name", true);
+            this.gridColumnEmpName.Caption = GeneralUtils.GetResourceByName("Name");
             AddColumn(this.gridColumnEmpDep, "depName", true);
+            this.gridColumnEmpDep.Caption = GeneralUtils.GetResourceByName("Department");
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnSchedules, "schedule", true);
+            this.gridColumnSchedules.Caption = GeneralUtils.GetResourceByName("Schedule");
             AddColumn(this.gridColumnEffective, "effective", true);
+            this.gridColumnEffective.Caption = GeneralUtils.GetResourceByName("Effective");
             AddColumn(this.gridColumnDiscounts, "discounts", true);
+            this.gridColumnDiscounts.Caption = GeneralUtils.GetResourceByName("Discounts");
 
             this.layoutControlItem8.Control = this.popupContainerEdit1;
             this.layoutControlItem1.Control = this.dateEditStart;

@@ -78,10 +78,14 @@ namespace time.track
             this.gridControl1.Dock = DockStyle.Fill;
             // The tree: id_employee (-1 for all), type ("1" all/department, "0" employee), name, number.
             this.treeListColumnId.FieldName = "id_employee";
+            this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeListColumnType.FieldName = "type";
+            this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeListColumnName.FieldName = "name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Visible = true;
             this.treeListColumnNumber.FieldName = "number";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
             this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumnId, this.treeListColumnType, this.treeListColumnName, this.treeListColumnNumber });
             this.treeList1.StateImageList = this.imageCollection1;
@@ -91,13 +95,21 @@ namespace time.track
             // The grid's fields: the day resume's (logicReportGeneral.ConsultData).
             AddColumn(this.gridColumnEmpId, "idEmployees", false);
             AddColumn(this.gridColumnEmpNumber, "number", true);
+            this.gridColumnEmpNumber.Caption = GeneralUtils.GetResourceByName("Number");
             AddColumn(this.gridColumnEmpName, "name", true);
+            this.gridColumnEmpName.Caption = GeneralUtils.GetResourceByName("Name");
             AddColumn(this.gridColumnEmpDep, "depName", true);
+            this.gridColumnEmpDep.Caption = GeneralUtils.GetResourceByName("Department");
             AddColumn(this.gridColumnDate, "date", true);
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             AddColumn(this.gridColumnMovEntry1, "movEntry1", true);
+            this.gridColumnMovEntry1.Caption = GeneralUtils.GetResourceByName("Entry1");
             AddColumn(this.gridColumnMovExit1, "movExit1", true);
+            this.gridColumnMovExit1.Caption = GeneralUtils.GetResourceByName("Exit1");
             AddColumn(this.gridColumndiurnalWork, "efectiveHours", true);
+            this.gridColumndiurnalWork.Caption = GeneralUtils.GetResourceByName("EffectiveHours");
             AddColumn(this.gridColumnhasAbsences, "absenceInfo", true);
+            this.gridColumnhasAbsences.Caption = GeneralUtils.GetResourceByName("AbsenceInfo");
             this.simpleButtonRecalculate.Name = "simpleButtonRecalculate";
             this.simpleButtonRecalculate.Text = GeneralUtils.GetResourceByName("Recalculate");
             this.layoutControlItem10.Control = this.simpleButtonRecalculate;

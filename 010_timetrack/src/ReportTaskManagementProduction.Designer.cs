@@ -87,13 +87,17 @@ namespace time.track
 
             // The tasks, checked in the pop-up of their field, under the company's root.
             treeListColumnId.FieldName = "Id";
+            treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             treeListColumnId.Name = "treeListColumnId";
             treeListColumnType.FieldName = "Type";
+            treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             treeListColumnType.Name = "treeListColumnType";
             treeListColumnName.FieldName = "Name";
+            treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             treeListColumnName.Name = "treeListColumnName";
             treeListColumnName.Visible = true;
             treeListColumnNumber.FieldName = "Number";
+            treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             treeListColumnNumber.Name = "treeListColumnNumber";
             treeList1.Columns.AddRange(new[] { treeListColumnId, treeListColumnType, treeListColumnName, treeListColumnNumber });
             treeList1.Dock = DockStyle.Fill;
@@ -136,7 +140,7 @@ namespace time.track
             for (int i = 0; i < columns.Length; i++)
             {
                 columns[i].FieldName = fields[i];
-                columns[i].Caption = fields[i];
+                columns[i].Caption = GeneralUtils.GetResourceByName(fields[i]);
                 columns[i].Name = "gridColumn" + fields[i];
                 columns[i].Visible = i > 3;
                 columns[i].VisibleIndex = i > 3 ? i - 4 : -1;

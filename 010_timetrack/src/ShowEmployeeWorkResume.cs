@@ -797,58 +797,76 @@ namespace time.track
             // 
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.FieldName = "number";
+            this.gridColumn1.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumn1.Visible = true;
             this.gridColumnDate.ColumnEdit = this.repositoryItemDateEdit1;
             this.gridColumnDate.Name = "gridColumnDate";
             this.gridColumnDate.FieldName = "date";
+            this.gridColumnDate.Caption = GeneralUtils.GetResourceByName("Date");
             this.gridColumnDate.Visible = true;
             this.gridColumnEmplName.Name = "gridColumnEmplName";
             this.gridColumnEmplName.FieldName = "emplName";
+            this.gridColumnEmplName.Caption = GeneralUtils.GetResourceByName("Name");
             this.gridColumnEmplName.Visible = true;
             this.gridColumnIsOnVacancies.Name = "gridColumnIsOnVacancies";
             this.gridColumnIsOnVacancies.FieldName = "onVacancies";
+            this.gridColumnIsOnVacancies.Caption = GeneralUtils.GetResourceByName("OnVacation");
             this.gridColumnIsOnVacancies.Visible = true;
             this.gridColumnIsOnAbsences.Name = "gridColumnIsOnAbsences";
             this.gridColumnIsOnAbsences.FieldName = "onAbsences";
+            this.gridColumnIsOnAbsences.Caption = GeneralUtils.GetResourceByName("InAbsence");
             this.gridColumnIsOnAbsences.Visible = true;
             this.gridColumnCangedSchedule.Name = "gridColumnCangedSchedule";
             this.gridColumnCangedSchedule.FieldName = "changedSchedule";
+            this.gridColumnCangedSchedule.Caption = GeneralUtils.GetResourceByName("ChangedSchedule");
             this.gridColumnCangedSchedule.Visible = true;
             this.gridColumnIsento.Name = "gridColumnIsento";
             this.gridColumnIsento.FieldName = "isento";
+            this.gridColumnIsento.Caption = GeneralUtils.GetResourceByName("Free");
             this.gridColumnIsento.Visible = true;
             this.gridColumnMinWorkHours.Name = "gridColumnMinWorkHours";
             this.gridColumnMinWorkHours.FieldName = "minWorkHours";
+            this.gridColumnMinWorkHours.Caption = GeneralUtils.GetResourceByName("minWorkHours");
             this.gridColumnMinWorkHours.Visible = true;
             this.gridColumnEfectiveWorkHours.Name = "gridColumnEfectiveWorkHours";
             this.gridColumnEfectiveWorkHours.FieldName = "efectiveWorkHours";
+            this.gridColumnEfectiveWorkHours.Caption = GeneralUtils.GetResourceByName("EfectiveWorkHours");
             this.gridColumnEfectiveWorkHours.Visible = true;
             this.gridColumnExtraHours.Name = "gridColumnExtraHours";
             this.gridColumnExtraHours.FieldName = "extraHours";
+            this.gridColumnExtraHours.Caption = GeneralUtils.GetResourceByName("ExtraHours");
             this.gridColumnExtraHours.Visible = true;
             this.gridColumnLate.Name = "gridColumnLate";
             this.gridColumnLate.FieldName = "late";
+            this.gridColumnLate.Caption = GeneralUtils.GetResourceByName("Late");
             this.gridColumnLate.Visible = true;
             this.gridColumnLateTime.Name = "gridColumnLateTime";
             this.gridColumnLateTime.FieldName = "lateTime";
+            this.gridColumnLateTime.Caption = GeneralUtils.GetResourceByName("DelayTime");
             this.gridColumnLateTime.Visible = true;
             this.gridColumnFault.Name = "gridColumnFault";
             this.gridColumnFault.FieldName = "fault";
+            this.gridColumnFault.Caption = GeneralUtils.GetResourceByName("MissedWork");
             this.gridColumnFault.Visible = true;
             this.gridColumnHasExceptions.Name = "gridColumnHasExceptions";
             this.gridColumnHasExceptions.FieldName = "existExceptions";
+            this.gridColumnHasExceptions.Caption = GeneralUtils.GetResourceByName("ContainsExceptions");
             this.gridColumnHasExceptions.Visible = true;
             this.gridColumnExpectedBreakTime.Name = "gridColumnExpectedBreakTime";
             this.gridColumnExpectedBreakTime.FieldName = "expectedBreakHours";
+            this.gridColumnExpectedBreakTime.Caption = GeneralUtils.GetResourceByName("ExpectedBreakTime");
             this.gridColumnExpectedBreakTime.Visible = true;
             this.gridColumnBreakTime.Name = "gridColumnBreakTime";
             this.gridColumnBreakTime.FieldName = "breakHours";
+            this.gridColumnBreakTime.Caption = GeneralUtils.GetResourceByName("BreakHours");
             this.gridColumnBreakTime.Visible = true;
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.FieldName = "scheduleName";
+            this.gridColumn2.Caption = GeneralUtils.GetResourceByName("scheduleName");
             this.gridColumn2.Visible = true;
             this.gridColumnClosed.Name = "gridColumnClosed";
             this.gridColumnClosed.FieldName = "closedState";
+            this.gridColumnClosed.Caption = GeneralUtils.GetResourceByName("Closed");
             this.gridColumnClosed.Visible = true;
             // The hours are times of day 1900-01-01: their hours and minutes shown.
             foreach (DevExpress.XtraGrid.Columns.GridColumn hours in new[] { this.gridColumnMinWorkHours, this.gridColumnEfectiveWorkHours, this.gridColumnExtraHours, this.gridColumnLateTime, this.gridColumnExpectedBreakTime, this.gridColumnBreakTime })
@@ -892,6 +910,7 @@ namespace time.track
             // treeListColumnName
             // 
             this.treeListColumnName.FieldName = "sname";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
             this.treeListColumnName.Name = "treeListColumnName";
             this.treeListColumnName.Visible = true;
             this.treeListColumnName.VisibleIndex = 0;
@@ -899,6 +918,7 @@ namespace time.track
             // treeListColumnNumber
             // 
             this.treeListColumnNumber.FieldName = "inumber";
+            this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Name = "treeListColumnNumber";
             // 
             // popupContainerControl1

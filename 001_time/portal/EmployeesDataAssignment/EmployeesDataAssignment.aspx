@@ -31,7 +31,7 @@
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnNodeClick="TreeDeps_NodeClick">
                 <SettingsBehavior AllowFocusedNode="true" />
                 <SettingsSelection Enabled="true" />
-                <Columns><dx:TreeListDataColumn FieldName="name" /></Columns>
+                <Columns><dx:TreeListDataColumn FieldName="name" Caption="Name" /></Columns>
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
@@ -44,7 +44,7 @@
             <dx:GridViewCommandColumn ShowSelectCheckbox="true" SelectAllCheckboxMode="Page" />
             <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="number" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="departmentName" Name="departmentName" Caption="departmentName" />
+            <dx:GridViewDataTextColumn FieldName="departmentName" Name="departmentName" Caption="Department" />
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />

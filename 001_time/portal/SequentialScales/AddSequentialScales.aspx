@@ -3,8 +3,8 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAtive" runat="server" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="id" Name="id" Caption="id" />
-            <dx:GridViewDataComboBoxColumn FieldName="idSchedule" Name="idSchedule" Caption="idSchedule" />
+            <dx:GridViewDataTextColumn FieldName="id" Name="id" Caption="Day" />
+            <dx:GridViewDataComboBoxColumn FieldName="idSchedule" Name="idSchedule" Caption="Schedule" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxSpinEdit ID="ASPxSpinEditNumberDays" runat="server" AutoPostBack="true" OnValueChanged="ASPxSpinEditNumberDays_ValueChanged" />
