@@ -2485,7 +2485,6 @@ namespace Data
         private const string SQL_CANCEL_CanteenMenuReservations = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET canceled = 1, dateCancel = @now, updatedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
         private const string SQL_EXEC_ConfirmCanteenMenuReservations = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET confirmed = 1, updatedAt = @now WHERE deletedAt IS NULL AND id IN ({0})";
         private const string SQL_GET_ListCanteenMenuReservations = "SET DATEFORMAT ymd SELECT r.id, e.number, e.name, cmp.date AS dateReservation, DATEPART(weekday, cmp.date) AS weekDay, cp.name AS plates, r.createdAt, r.canceled, r.dateCancel, r.checkIn, r.dateCheckIn, r.confirmed FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
-        private const string SQL_GET_CanteenMenuReservationsPlates = "SET DATEFORMAT ymd SELECT cmp.date AS dateReservation, cmp.submenuNumber, cp.name AS plates, COUNT(r.id) AS total, SUM(CASE WHEN r.checkIn = 1 THEN 1 ELSE 0 END) AS checkIn FROM CanteenMenuReservations r INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates WHERE r.deletedAt IS NULL AND cmp.idCanteenMenu = @idCanteenMenu AND cmp.date >= @startDate AND cmp.date <= @endDate";
         private const string SQL_GET_CanteenMenuReservationsToPhc = "SET DATEFORMAT ymd SELECT r.id, r.idEmployees, e.number, e.name, e.employeeGroup, e.employeeGroupDescription, e.position, cmp.date, cp.name AS plate, cm.name AS menuName FROM CanteenMenuReservations r INNER JOIN Employees e ON e.idEmployees = r.idEmployees INNER JOIN CanteenMenuPlates cmp ON cmp.id = r.idCanteenMenuPlates INNER JOIN CanteenPlates cp ON cp.id = cmp.idCanteenPlates INNER JOIN CanteenMenu cm ON cm.id = cmp.idCanteenMenu WHERE r.deletedAt IS NULL AND ISNULL(r.canceled, 0) = 0 AND ISNULL(r.sendToPhc, 0) = 0 AND cmp.date >= @startDate AND cmp.date <= @endDate";
         private const string SQL_EXEC_CanteenMenuReservationsSendToPhc = "SET DATEFORMAT ymd UPDATE CanteenMenuReservations SET sendToPhc = 1, updatedAt = @now WHERE id = @id";
 
@@ -2653,8 +2652,8 @@ namespace Data
 
         public DataTable GetCanteenMenuReservationsPlates(string idCanteenMenu, DateTime startDate, DateTime endDate, int option)
         {
-            var parameters = new List<SqlParameter> { Param("@idCanteenMenu", idCanteenMenu), Param("@startDate", startDate), Param("@endDate", endDate) };
-            return GetTable(SQL_GET_CanteenMenuReservationsPlates + CanteenReservationFilter(option) + " GROUP BY cmp.date, cp.name, cmp.submenuNumber ORDER BY cmp.date, cmp.submenuNumber", parameters.ToArray());
+            // One row per reservation (number, name, date, plate, cancelled, checked in), as the plates pages' export reads them.
+            return GetListCanteenMenuReservations(idCanteenMenu, startDate, endDate, option);
         }
 
         public DataTable GetCanteenMenuReservationsToPhc(string listIdEmployees, DateTime startDate, DateTime endDate)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using ClosedXML.Excel;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -78,20 +79,22 @@ namespace Program.Tests
             Assert.Equal("7d2495a1-fa23-40a0-a1f2-5f387ebd768b6898426b-2de3-4d5f-9e54-b9cc899f6003", Scalar("SELECT CONVERT(nvarchar(36), type) + CONVERT(nvarchar(36), idDevicesTypeModel) FROM Devices WHERE name = 'Entrada' AND serialNumber = 'SN-43'", Guid.Empty).ToString(), StringComparer.OrdinalIgnoreCase);
         }
 
-        /// <summary>The canteen plates report lists, per day and plate, the reservations and the confirmed ones.</summary>
+        /// <summary>The canteen plates report counts, per day and plate, the plates reserved, confirmed and cancelled; its Excel button writes one row per reservation.</summary>
         [Fact]
         public void TheCanteenPlatesReportListsItsRows()
         {
-            Guid menu = Guid.NewGuid(), fish = Guid.NewGuid(), meat = Guid.NewGuid(), fishDay = Guid.NewGuid(), meatDay = Guid.NewGuid();
+            Guid menu = Guid.NewGuid(), fish = Guid.NewGuid(), meat = Guid.NewGuid(), fishDay = Guid.NewGuid(), meatDay = Guid.NewGuid(), ana = Guid.NewGuid(), rui = Guid.NewGuid();
             string name = "Menu " + menu.ToString("N").Substring(0, 6);
             Execute("INSERT INTO CanteenMenu (id, name) VALUES (@id, '" + name + "')", menu);
             Execute("INSERT INTO CanteenPlates (id, name) VALUES (@id, 'Bacalhau')", fish);
             Execute("INSERT INTO CanteenPlates (id, name) VALUES (@id, 'Frango')", meat);
             Execute("INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber) VALUES (@id, '" + menu + "', '" + fish + "', '2026-11-10', 1)", fishDay);
             Execute("INSERT INTO CanteenMenuPlates (id, idCanteenMenu, idCanteenPlates, date, submenuNumber) VALUES (@id, '" + menu + "', '" + meat + "', '2026-11-10', 2)", meatDay);
-            foreach (string reservation in new[] { fishDay + "', 1", fishDay + "', 0", meatDay + "', 0" })
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Ana Prato', '431', 1)", ana);
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Rui Prato', '432', 1)", rui);
+            foreach (string reservation in new[] { ana + "', '" + fishDay + "', 1, 0", rui + "', '" + fishDay + "', 0, 0", rui + "', '" + meatDay + "', 0, 1" })
             {
-                Execute("INSERT INTO CanteenMenuReservations (id, idEmployees, idCanteenMenuPlates, checkIn) VALUES (@id, NEWID(), '" + reservation + ")", Guid.NewGuid());
+                Execute("INSERT INTO CanteenMenuReservations (id, idEmployees, idCanteenMenuPlates, checkIn, canceled) VALUES (@id, '" + reservation + ")", Guid.NewGuid());
             }
             Browser browser = LogIn();
 
@@ -101,8 +104,17 @@ namespace Program.Tests
                 P + "ASPxDateEditStartDate", "2026-11-01", P + "ASPxDateEditEndDate", "2026-11-30", P + "ASPxButtonConsult", "x");
             string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
 
-            Assert.Matches("<td>2026-11-10</td><td>Bacalhau</td><td>2</td><td>1</td>", document);
-            Assert.Matches("<td>2026-11-10</td><td>Frango</td><td>1</td><td>0</td>", document);
+            Assert.Matches("<td>2026-11-10</td><td>Bacalhau</td><td>2</td><td>1</td><td>0</td>", document);
+            Assert.Matches("<td>2026-11-10</td><td>Frango</td><td>1</td><td>0</td><td>1</td>", document);
+
+            string opened = browser.Post(Url, page, P + "ImageButtonXLS.x", "1", P + "ImageButtonXLS.y", "1");
+            string file = Regex.Match(opened, @"window\.open\('[^']*Downloads/Excel/(Pratos_[^']+\.xlsx)'").Groups[1].Value;
+            using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "Excel", file)))
+            {
+                IXLWorksheet sheet = workbook.Worksheet(1);
+                Assert.Equal("431 Ana Prato Bacalhau True", string.Join(" ", sheet.Cell(2, 1).GetString(), sheet.Cell(2, 2).GetString(), sheet.Cell(2, 5).GetString(), sheet.Cell(2, 9).GetString()));
+                Assert.Equal("432 Rui Prato Frango True", string.Join(" ", sheet.Cell(4, 1).GetString(), sheet.Cell(4, 2).GetString(), sheet.Cell(4, 5).GetString(), sheet.Cell(4, 7).GetString()));
+            }
         }
 
         /// <summary>The PHC export writes each checked employee's approved extra hours and absences with the department's code.</summary>

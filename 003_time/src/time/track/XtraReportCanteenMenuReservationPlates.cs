@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
@@ -30,7 +31,6 @@ namespace time.track
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
             xrTableCellHeadername.Text = Resx.Date;
-            xrTableCellHeaderConfirmado.Text = Resx.Total;
         }
 
         /// <summary>
@@ -42,7 +42,35 @@ namespace time.track
 
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
 
-            DataSource = data;
+            DataSource = PerPlate(data);
+        }
+
+        /// <summary>
+        /// Counts the reservation rows per date and plate: the plates reserved, confirmed (checked in) and cancelled.
+        /// </summary>
+        internal static DataTable PerPlate(DataTable reservations)
+        {
+            DataTable plates = new DataTable();
+            plates.Columns.Add("dateReservation", typeof(DateTime));
+            plates.Columns.Add("plates", typeof(string));
+            plates.Columns.Add("Pratos", typeof(int));
+            plates.Columns.Add("Confirmado", typeof(int));
+            plates.Columns.Add("Cancelado", typeof(int));
+            var rows = new Dictionary<string, DataRow>();
+            foreach (DataRow reservation in reservations.Rows)
+            {
+                string key = reservation["dateReservation"] + "|" + reservation["plates"];
+                DataRow row;
+                if (!rows.TryGetValue(key, out row))
+                {
+                    row = plates.Rows.Add(reservation["dateReservation"], reservation["plates"], 0, 0, 0);
+                    rows.Add(key, row);
+                }
+                row["Pratos"] = (int)row["Pratos"] + 1;
+                row["Confirmado"] = (int)row["Confirmado"] + (Convert.ToBoolean(reservation["checkIn"]) ? 1 : 0);
+                row["Cancelado"] = (int)row["Cancelado"] + (Convert.ToBoolean(reservation["canceled"]) ? 1 : 0);
+            }
+            return plates;
         }
 
         /// <summary>

@@ -29,12 +29,14 @@ namespace time.track
             this.xrTableHeader = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowHeader = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellHeadername = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderPlate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderPratos = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderConfirmado = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderCancelado = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCellname = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellPlate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellPratos = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellConfirmado = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellCancelado = new DevExpress.XtraReports.UI.XRTableCell();
@@ -90,6 +92,7 @@ namespace time.track
             // 
             this.xrTableRowHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellHeadername,
+            this.xrTableCellHeaderPlate,
             this.xrTableCellHeaderPratos,
             this.xrTableCellHeaderConfirmado,
             this.xrTableCellHeaderCancelado});
@@ -102,6 +105,12 @@ namespace time.track
             this.xrTableCellHeadername.Text = "Data";
             this.xrTableCellHeadername.Weight = 1D;
             // 
+            // xrTableCellHeaderPlate
+            // 
+            this.xrTableCellHeaderPlate.Name = "xrTableCellHeaderPlate";
+            this.xrTableCellHeaderPlate.Text = "Prato";
+            this.xrTableCellHeaderPlate.Weight = 1D;
+            // 
             // xrTableCellHeaderPratos
             // 
             this.xrTableCellHeaderPratos.Name = "xrTableCellHeaderPratos";
@@ -111,13 +120,13 @@ namespace time.track
             // xrTableCellHeaderConfirmado
             // 
             this.xrTableCellHeaderConfirmado.Name = "xrTableCellHeaderConfirmado";
-            this.xrTableCellHeaderConfirmado.Text = "Total";
+            this.xrTableCellHeaderConfirmado.Text = "Confirmado";
             this.xrTableCellHeaderConfirmado.Weight = 1D;
             // 
             // xrTableCellHeaderCancelado
             // 
             this.xrTableCellHeaderCancelado.Name = "xrTableCellHeaderCancelado";
-            this.xrTableCellHeaderCancelado.Text = "Confirmado";
+            this.xrTableCellHeaderCancelado.Text = "Cancelado";
             this.xrTableCellHeaderCancelado.Weight = 1D;
             // 
             // xrTableData
@@ -133,6 +142,7 @@ namespace time.track
             // 
             this.xrTableRowData.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.xrTableCellname,
+            this.xrTableCellPlate,
             this.xrTableCellPratos,
             this.xrTableCellConfirmado,
             this.xrTableCellCancelado});
@@ -146,22 +156,28 @@ namespace time.track
             this.xrTableCellname.TextFormatString = "{0:yyyy-MM-dd}";
             this.xrTableCellname.Weight = 1D;
             // 
+            // xrTableCellPlate
+            // 
+            this.xrTableCellPlate.Name = "xrTableCellPlate";
+            this.xrTableCellPlate.Text = "[plates]";
+            this.xrTableCellPlate.Weight = 1D;
+            // 
             // xrTableCellPratos
             // 
             this.xrTableCellPratos.Name = "xrTableCellPratos";
-            this.xrTableCellPratos.Text = "[plates]";
+            this.xrTableCellPratos.Text = "[Pratos]";
             this.xrTableCellPratos.Weight = 1D;
             // 
             // xrTableCellConfirmado
             // 
             this.xrTableCellConfirmado.Name = "xrTableCellConfirmado";
-            this.xrTableCellConfirmado.Text = "[total]";
+            this.xrTableCellConfirmado.Text = "[Confirmado]";
             this.xrTableCellConfirmado.Weight = 1D;
             // 
             // xrTableCellCancelado
             // 
             this.xrTableCellCancelado.Name = "xrTableCellCancelado";
-            this.xrTableCellCancelado.Text = "[checkIn]";
+            this.xrTableCellCancelado.Text = "[Cancelado]";
             this.xrTableCellCancelado.Weight = 1D;
             // 
             // PageHeader
@@ -275,12 +291,14 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTable xrTableHeader;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowHeader;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeadername;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderPlate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderPratos;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderConfirmado;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderCancelado;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellname;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellPlate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellPratos;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellConfirmado;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellCancelado;

@@ -30,7 +30,6 @@ namespace time.track
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
             xrTableCellHeadername.Text = Resx.Date;
-            xrTableCellHeaderConfirmado.Text = Resx.Total;
         }
 
         /// <summary>
@@ -42,7 +41,7 @@ namespace time.track
 
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
 
-            DataSource = data;
+            DataSource = XtraReportCanteenMenuReservationPlates.PerPlate(data);
         }
 
         /// <summary>
