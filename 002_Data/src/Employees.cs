@@ -108,7 +108,7 @@ namespace Data
 
         #region Employee
 
-        private const string EmployeeSelect = "SELECT e.*, e.idEmployees AS id, e.country AS idCountry, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
+        private const string EmployeeSelect = "SELECT e.*, e.idEmployees AS id, e.country AS idCountry, e.city AS idCity, d.name AS department, d.name AS departmentName, p.name AS profile, p.name AS profileName FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Profile AS p ON p.idProfile = e.idProfile ";
 
         public int GetEnrollNumber(string activeDirName)
         {
@@ -1813,7 +1813,7 @@ namespace Data
         public DataSet getEmployeesDataChanged(bool approved, bool deleted, string order)
         {
             var direction = string.Equals(order, "ASC", StringComparison.OrdinalIgnoreCase) ? "ASC" : "DESC";
-            return GetFromDBWithParameters("SELECT dc.*, e.name AS emplName, e.number, e.name AS employeeName, e.address, e.city, e.postalCode, e.personalMobilePhone, e.personalHousePhone, e.maritalStatus, e.dependenceNumber, e.vigilantNumber FROM EmployeesDataChanged AS dc INNER JOIN Employees AS e ON e.idEmployees = dc.idEmployees WHERE dc.deletedAt IS " + (deleted ? "NOT NULL" : "NULL") + " AND dc.approved = @approved ORDER BY dc.createdAt " + direction, Param("@approved", approved));
+            return GetFromDBWithParameters("SELECT dc.*, e.name AS emplName, e.number, e.name AS employeeName, e.address, e.city, e.postalCode, e.personalMobilePhone, e.personalHousePhone, e.maritalStatus, e.dependenceNumber, e.vigilantNumber, d.name AS depName, dc.createdAt AS [date], u.name AS userName FROM EmployeesDataChanged AS dc INNER JOIN Employees AS e ON e.idEmployees = dc.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment LEFT JOIN Users AS u ON u.idUsers = dc.idUsers WHERE dc.deletedAt IS " + (deleted ? "NOT NULL" : "NULL") + " AND dc.approved = @approved ORDER BY dc.createdAt " + direction, Param("@approved", approved));
         }
 
         public DataSet getEmployeesDataChangedByName(string name, string idEmployees)

@@ -56,7 +56,7 @@ namespace Program.Tests
             const string Device = "Configurations/AddDevice.aspx";
             page = browser.Get(Device);
             page = browser.Post(Device, page, P + "ASPxComboBoxBrand", Regex.Match(page, "<option value=\"(\\d+)\">\\s*ZKTeco").Groups[1].Value);
-            string model = Regex.Match(page, "<option value=\"(\\d+)\" selected=\"selected\">\\s*0; ASPFFP01").Groups[1].Value;
+            string model = Regex.Match(page, "<option value=\"(\\d+)\" selected=\"selected\">\\s*ASPFFP01").Groups[1].Value;
             Assert.NotEqual("", model);
             browser.Post(Device, page, P + "ASPxComboBoxModel", model, P + "ASPxTextBoxName", "Entrada", P + "ASPxTextBoxIP", "127.0.0.1", P + "ASPxTextBoxPort", "4370",
                 P + "ASPxTextBoxNumber", "1", P + "ASPxTextBoxSerialNumber", "SN-43", P + "ButtonSave", "x");

@@ -15,7 +15,20 @@
     <dx:ASPxLabel ID="ASPxLabelFilter" runat="server" />
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="dateReservation" Name="dateReservation" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="weekDay" Name="weekDay" Caption="Weekday" />
+            <dx:GridViewDataTextColumn FieldName="plates" Name="plates" Caption="Pratos" />
+            <dx:GridViewDataTextColumn FieldName="createdAt" Name="createdAt" Caption="Data da reserva" />
+            <dx:GridViewDataTextColumn FieldName="canceled" Name="canceled" Caption="Cancelado" />
+            <dx:GridViewDataTextColumn FieldName="dateCancel" Name="dateCancel" Caption="Data de cancelamento" />
+            <dx:GridViewDataTextColumn FieldName="checkIn" Name="checkIn" Caption="Confirmado" />
+            <dx:GridViewDataTextColumn FieldName="dateCheckIn" Name="dateCheckIn" Caption="Data de confirmação" />
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" Text="New" OnClick="ButtonNew_Click" />

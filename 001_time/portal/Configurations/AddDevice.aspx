@@ -7,7 +7,7 @@
     <dx:ASPxLabel ID="ASPxLabelDeviceBrand" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxBrand" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxBrand_ValueChanged" />
     <dx:ASPxLabel ID="ASPxLabelDeviceModel" runat="server" />
-    <dx:ASPxComboBox ID="ASPxComboBoxModel" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxModel_ValueChanged">
+    <dx:ASPxComboBox ID="ASPxComboBoxModel" runat="server" TextField="name" AutoPostBack="true" OnValueChanged="ASPxComboBoxModel_ValueChanged">
         <Columns><dx:ListBoxColumn FieldName="type" /><dx:ListBoxColumn FieldName="name" /></Columns>
     </dx:ASPxComboBox>
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />

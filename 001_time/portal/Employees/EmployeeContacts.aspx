@@ -15,7 +15,16 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="initials" Name="initials" Caption="Initials" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="phone" Name="phone" Caption="Phone" />
+            <dx:GridViewDataTextColumn FieldName="mobile" Name="mobile" Caption="Mobile" />
+            <dx:GridViewDataTextColumn FieldName="email" Name="email" Caption="Email" />
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -48,14 +48,12 @@
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />
-    <dx:ASPxButton ID="ASPxButtonInvalid" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonValid" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonInvalid" runat="server" OnClick="ButtonDesValidar_Click" />
+    <dx:ASPxButton ID="ASPxButtonValid" runat="server" OnClick="ButtonValidar_Click" />
     <dx:ASPxButton ID="ASPxButtonInvalidToEmployees" runat="server" OnClick="ASPxButtonInvalidToEmployees_Click" />
     <dx:ASPxButton ID="ASPxButtonValidToEmployees" runat="server" OnClick="ASPxButtonValidToEmployees_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonRecalc" runat="server" Text="Recalculate" OnClick="ButtonRecalc_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
-    <dx:ASPxButton ID="ButtonValidar" runat="server" Text="Validate" OnClick="ButtonValidar_Click" />
-    <dx:ASPxButton ID="ButtonDesValidar" runat="server" OnClick="ButtonDesValidar_Click" />
 </asp:Content>

@@ -15,7 +15,7 @@
     <asp:Label ID="Label3" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0">
-        <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /><dx:ListEditItem Value="2" /><dx:ListEditItem Value="3" /></Items>
+        <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Extra hours" /><dx:ListEditItem Value="2" Text="Absences" /><dx:ListEditItem Value="3" Text="Vacations" /></Items>
     </dx:ASPxRadioButtonList>
     <dx:ASPxCheckBox ID="ASPxCheckBoxVacationsOnDays" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />

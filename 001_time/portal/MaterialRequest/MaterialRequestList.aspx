@@ -25,6 +25,12 @@
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /><asp:Image ID="ImagePending" runat="server" AlternateText="Pending" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="Description" />
+            <dx:GridViewDataTextColumn FieldName="size" Name="size" Caption="Tamanho" />
+            <dx:GridViewDataTextColumn FieldName="quantity" Name="quantity" Caption="Quantity" />
+            <dx:GridViewDataTextColumn FieldName="createdAt" Name="createdAt" Caption="Date" />
             <dx:GridViewDataTextColumn Name="alterarEstado" Caption="Aprovar"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idMaterialRequest") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idMaterialRequest") %>' /><asp:ImageButton ID="ImageButtonDisapprove" runat="server" AlternateText="Disapprove" OnCommand="ImageButtonDisapprove_Command" CommandArgument='<%# Eval("idMaterialRequest") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEdit" runat="server" AlternateText="Editar" OnCommand="ImageButtonEdit_Command" CommandArgument='<%# Eval("idMaterialRequest") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>

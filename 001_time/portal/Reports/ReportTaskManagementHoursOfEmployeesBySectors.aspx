@@ -19,7 +19,17 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="taskCode" Name="taskCode" Caption="Code" />
+            <dx:GridViewDataTextColumn FieldName="task" Name="task" Caption="Task" />
+            <dx:GridViewDataTextColumn FieldName="sector" Name="sector" Caption="Sector" />
+            <dx:GridViewDataTextColumn FieldName="employeeNumber" Name="employeeNumber" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="employee" Name="employee" Caption="Employee" />
+            <dx:GridViewDataTextColumn FieldName="totalMinutes" Name="totalMinutes" Caption="Total Minutos" />
+            <dx:GridViewDataTextColumn FieldName="cost" Name="cost" Caption="Value" />
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -11,8 +11,8 @@
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxCode" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAtive" runat="server" />
-    <dx:ASPxButton ID="ButtonBack" runat="server" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="Button1_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="Button2_Click" />
     <dx:ASPxTextBox ID="ASPxTextBoxHidden" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAvailableToAll" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxAvailableToAll_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
@@ -96,9 +96,10 @@
     <dx:ASPxLabel ID="ASPxLabelNotDiscount" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxNotDiscount" runat="server" />
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="ButtonClear_Click" />
-    <dx:ASPxButton ID="ASPxButtonAddBreak" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonChangeBreak" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnCustomDataCallback="grid_CustomDataCallback">
+    <dx:ASPxButton ID="ASPxButtonAddBreak" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ASPxButtonChangeBreak" runat="server" OnClick="ButtonChange_Click" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="id" OnCustomDataCallback="grid_CustomDataCallback">
+        <SettingsBehavior AllowFocusedRow="true" />
         <Columns>
             <dx:GridViewDataTextColumn FieldName="breakTypeString" Name="breakTypeString" Caption="breakTypeString" />
             <dx:GridViewDataTextColumn FieldName="exitHour" Name="exitHour" Caption="exitHour" />
@@ -108,10 +109,5 @@
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditEmployeeProfile" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditEmployeeProfile_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />
-    <dx:ASPxButton ID="ButtonChange" runat="server" OnClick="ButtonChange_Click" />
-    <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />
-    <dx:ASPxButton ID="Button2" runat="server" OnClick="Button2_Click" />
-    <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
-    <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
+    <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" OnClick="ButtonDelete_Click" />
 </asp:Content>

@@ -14,11 +14,11 @@
             <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" Caption="nameDevice" />
             <dx:GridViewDataTextColumn FieldName="costCenter" Name="costCenter" Caption="costCenter" />
             <dx:GridViewDataTextColumn FieldName="profile" Name="profile" Caption="profile" />
-            <dx:GridViewDataTextColumn FieldName="units" Name="units" Caption="units" />
+            <dx:GridViewDataTextColumn Name="units" Caption="Units"><DataItemTemplate><asp:Repeater ID="RepeaterUnits" runat="server" DataSource='<%# DbMethods.getTaskManagementUnitsById(Eval("idTaskManagementUnits").ToString()) %>'><ItemTemplate><%# Eval("name") %></ItemTemplate></asp:Repeater></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="indexName" Name="indexName" Caption="indexName" />
             <dx:GridViewDataTextColumn FieldName="taskManagementIndexValue" Name="taskManagementIndexValue" Caption="taskManagementIndexValue" />
             <dx:GridViewDataTextColumn FieldName="minNumberEmployees" Name="minNumberEmployees" Caption="minNumberEmployees" />
-            <dx:GridViewDataTextColumn FieldName="inmaxNumberEmployeesdexName" Name="inmaxNumberEmployeesdexName" Caption="inmaxNumberEmployeesdexName" />
+            <dx:GridViewDataTextColumn FieldName="maxNumberEmployees" Name="inmaxNumberEmployeesdexName" Caption="Max of employees" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageTaskManagementList" runat="server" AlternateText="Editar" OnCommand="ImageTaskManagementList_Command" CommandArgument='<%# Eval("idTaskManagement") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDelete" runat="server" AlternateText="Apagar" OnCommand="ImageDelete_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="enable" Caption="Ativar/Desativar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEnable" runat="server" AlternateText="Enable" OnCommand="ImageButtonEnable_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /><asp:ImageButton ID="ImageButtonDisable" runat="server" AlternateText="Disable" OnCommand="ImageButtonDisable_Command" CommandArgument='<%# Eval("idTaskManagement") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>

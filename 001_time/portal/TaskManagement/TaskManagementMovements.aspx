@@ -11,12 +11,17 @@
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnPreRender="ASPxGridView1_PreRender">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" />
-            <dx:GridViewDataTextColumn FieldName="sheduleName" Name="sheduleName" Caption="sheduleName" />
-            <dx:GridViewDataTextColumn FieldName="totHoursScales" Name="totHoursScales" Caption="totHoursScales" />
-            <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
-            <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
-            <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
+            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="Day" />
+            <dx:GridViewDataTextColumn FieldName="mov1" Name="mov1" Caption="R1" />
+            <dx:GridViewDataTextColumn FieldName="mov2" Name="mov2" Caption="R2" />
+            <dx:GridViewDataTextColumn FieldName="mov3" Name="mov3" Caption="R3" />
+            <dx:GridViewDataTextColumn FieldName="mov4" Name="mov4" Caption="R4" />
+            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="R5" />
+            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="R6" />
+            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="R7" />
+            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="R8" />
+            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="R9" />
+            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="R10" />
             <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("day") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

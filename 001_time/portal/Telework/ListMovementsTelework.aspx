@@ -19,7 +19,7 @@
             <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="Department" />
             <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="Movement type" />
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
-            <dx:GridViewDataTextColumn FieldName="totalImages" Name="totalImages" Caption="There are currently no catches" />
+            <dx:GridViewDataTextColumn FieldName="totalImages" Name="totalImages" Caption="No. captures" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEdit" runat="server" AlternateText="Editar" OnCommand="ImageButtonEdit_Command" CommandArgument='<%# Eval("idMoviments") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

@@ -29,7 +29,7 @@
     <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
     <asp:RadioButtonList ID="RadioButtonList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="RadioButtonList1_SelectedIndexChanged" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAddNewWarning_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="documentName" Name="documentName" Caption="documentName" />
@@ -42,5 +42,4 @@
     <dx:ASPxUploadControl ID="UploadControl" runat="server" OnFileUploadComplete="UploadControl_FileUploadComplete" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('btnUpload').click(); } }</script>
     <asp:Label ID="lblMessage" runat="server" />
-    <dx:ASPxButton ID="ButtonAddNewWarning" runat="server" Text="Add" OnClick="ButtonAddNewWarning_Click" />
 </asp:Content>

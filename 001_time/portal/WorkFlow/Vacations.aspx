@@ -1,9 +1,55 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="WorkFlow_Vacations" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxButton ID="button1" runat="server" OnClick="ASPxButton1_Click" />
-    <dx:ASPxButton ID="button2" runat="server" />
-    <dx:ASPxButton ID="button3" runat="server" />
-    <dx:ASPxButton ID="button4" runat="server" />
+    <script type="text/javascript">
+        // The year's grid: a button (Mark holidays, half day, Deselect, Approve vacation), or the action
+        // list, chooses what a click on a day does, with the list's values (3, 9, 1, 2); the click changes the
+        // day's state in its month's list (ASPxTextBoxMonth<n>Vacations: a state and a comma a day, read
+        // by Save) and shows it on the cell as the page draws it after Save. A day its month's
+        // CanInteract list gives 0 stays; an approved day is deselected unless the parameters forbid it.
+        var vacationsAction = 0;
+        function vacationsField(name) {
+            return document.getElementsByName('<%= ASPxTextBoxNivel.UniqueID %>'.replace(/ASPxTextBoxNivel$/, name))[0];
+        }
+        function setBKColorByName(indexRow, indexColumn, action) {
+            var cell = (window.event.target || window.event.srcElement).closest('td');
+            var field = vacationsField('ASPxTextBoxMonth' + (indexRow + 1) + 'Vacations');
+            var days = field.value.split(','), day = indexColumn - 1, state = days[day];
+            if (day < 0 || day >= days.length - 1 || vacationsField('ASPxTextBoxMonth' + (indexRow + 1) + 'CanInteract').value.split(',')[day] == '0') {
+                return;
+            }
+            var next = {
+                3: { '1': '3' },
+                9: { '1': '9' },
+                2: { '3': '2', 'B': '2', 'D': '2', '9': 'A', 'C': 'A', 'E': 'A' },
+                1: { '3': '1', '9': '1', 'B': '1', 'C': '1', 'D': '1', 'E': '1', '2': '1', 'A': '1' }
+            }[action || vacationsAction] || {};
+            if (!next[state] || '2A'.indexOf(state) >= 0 && vacationsField('ASPxTextBoxDontAllowCancelApprovedVacations').value == '1') {
+                return;
+            }
+            days[day] = next[state];
+            field.value = days.join(',');
+            var shown = { '1': ['', ''], '3': [' FM', '#EFE15F'], '9': [' FM2', '#EFE15E'], '2': [' FA', '#93C949'], 'A': [' FA2', '#93C949'] }[next[state]];
+            cell.textContent = cell.textContent.replace(/ F[A-Z]*2?$/, '') + shown[0];
+            cell.style.backgroundColor = shown[1];
+        }
+        window.addEventListener('load', function () {
+            // The action list holds the same actions, by the buttons' texts.
+            var buttons = [['ASPxButtonMarkVacations', 3], ['ASPxButtonMarkHalfVacations', 9], ['ASPxButtonUnMarkVacations', 1], ['ASPxButtonApproveVacations', 2]];
+            var list = vacationsField('ASPxComboBoxAction');
+            buttons.forEach(function (button) {
+                if (vacationsField(button[0])) {
+                    vacationsField(button[0]).onclick = function () { vacationsAction = button[1]; };
+                }
+            });
+            list.onchange = function () {
+                buttons.forEach(function (button) {
+                    if (vacationsField(button[0]) && vacationsField(button[0]).value == list.options[list.selectedIndex].text) {
+                        vacationsAction = button[1];
+                    }
+                });
+            };
+        });
+    </script>
     <asp:Panel ID="MainPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
@@ -21,16 +67,18 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel23" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxJustAbs" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonMarkVacations" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonMarkHalfVacations" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonUnMarkVacations" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonApproveVacations" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonMarkVacations" runat="server" AutoPostBack="false" />
+    <dx:ASPxButton ID="ASPxButtonMarkHalfVacations" runat="server" AutoPostBack="false" />
+    <dx:ASPxButton ID="ASPxButtonUnMarkVacations" runat="server" AutoPostBack="false" />
+    <dx:ASPxButton ID="ASPxButtonApproveVacations" runat="server" AutoPostBack="false" />
     <dx:ASPxLabel ID="ASPxLabelYear" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxYear_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowPopups" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxShowPopups_CheckedChanged" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridViewScalesEdit" runat="server" OnHtmlDataCellPrepared="ASPxGridViewScalesEdit_HtmlDataCellPrepared" OnClientLayout="ASPxGridViewScalesEdit_ClientLayout" />
-    <dx:ASPxTextBox ID="ASPxTextBoxAbsenceAsVacations" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridViewScalesEdit" runat="server" OnHtmlDataCellPrepared="ASPxGridViewScalesEdit_HtmlDataCellPrepared" OnClientLayout="ASPxGridViewScalesEdit_ClientLayout">
+        <SettingsPager Mode="ShowAllRecords" />
+    </dx:ASPxGridView>
+    <dx:ASPxTextBox ID="ASPxTextBoxAbsenceAsVacations" runat="server" ClientVisible="false" />
     <dx:ASPxLabel ID="ASPxLabelTotalHave" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTotalVacations" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelDaysOnWhat" runat="server" />
@@ -53,39 +101,39 @@
     <dx:ASPxLabel ID="ASPxLabel22" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel10" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel21" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxWeekendBackColor" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxWeekendTextColor" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxHolidayBackColor" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxHolidayTextColor" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxNivel" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxM13" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxM14" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxApproved" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth1Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth2Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth3Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth4Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth5Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth6Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth7Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth8Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth9Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth10Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth11Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth12Vacations" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth1CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth2CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth3CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth4CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth5CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth6CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth7CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth8CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth9CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth10CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth11CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMonth12CanInteract" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxDontAllowCancelApprovedVacations" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxWeekendBackColor" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxWeekendTextColor" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxHolidayBackColor" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxHolidayTextColor" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxNivel" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxM13" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxM14" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxApproved" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth1Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth2Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth3Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth4Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth5Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth6Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth7Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth8Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth9Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth10Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth11Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth12Vacations" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth1CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth2CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth3CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth4CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth5CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth6CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth7CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth8CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth9CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth10CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth11CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMonth12CanInteract" runat="server" ClientVisible="false" />
+    <dx:ASPxTextBox ID="ASPxTextBoxDontAllowCancelApprovedVacations" runat="server" ClientVisible="false" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButtonPDF_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" GridViewID="ASPxGridViewScalesEdit" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />

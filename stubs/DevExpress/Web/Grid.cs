@@ -180,6 +180,7 @@ namespace DevExpress.Web
         private object dataSource;
         private bool dataSourceSet, bound;
         internal readonly HashSet<string> SelectedKeys = new HashSet<string>();
+        private NameValueCollection postedSelection;
         private readonly GridViewDetailRows detailRows = new GridViewDetailRows();
         private string containersFor;
         private readonly List<KeyValuePair<TableRow, int>> preparedRows = new List<KeyValuePair<TableRow, int>>();
@@ -391,6 +392,8 @@ namespace DevExpress.Web
                 SetRows(TableSnapshot.From(ToTable(dataSource)));
             if (PageIndex >= PageCount)
                 PageIndex = PageCount - 1;
+            if (postedSelection != null)
+                ApplyPostedSelection();
             BuildContainers(true);
         }
 
@@ -696,14 +699,24 @@ namespace DevExpress.Web
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
-            if (rows == null || !HasSelectColumn)
+            // The check boxes were shown while the grid had its select column (which a page may add,
+            // with its rows, only in its Page_Load, after this): the selection waits for the rows.
+            if (!HasSelectColumn && postCollection[UniqueID + "$S"] == null && postCollection[UniqueID + "$SB"] == null)
                 return false;
+            postedSelection = postCollection;
+            return rows != null && ApplyPostedSelection();
+        }
+
+        /// <summary>Selects the rows whose check boxes were posted ticked, and unselects the others shown.</summary>
+        private bool ApplyPostedSelection()
+        {
+            NameValueCollection postCollection = postedSelection;
+            postedSelection = null;
             var posted = new HashSet<string>(postCollection.GetValues(UniqueID + "$S") ?? new string[0]);
             bool allPosted = postCollection[UniqueID + "$SA"] != null;
             bool allBefore = postCollection[UniqueID + "$SB"] == "1";
-            int before = SelectedKeys.Count;
             var had = new HashSet<string>(SelectedKeys);
-            var mode = columns.OfType<GridViewCommandColumn>().First(c => c.ShowSelectCheckbox).SelectAllCheckboxMode;
+            var mode = columns.OfType<GridViewCommandColumn>().FirstOrDefault(c => c.ShowSelectCheckbox)?.SelectAllCheckboxMode;
             if (allPosted != allBefore)
             {
                 var scope = mode == GridViewSelectAllCheckBoxMode.AllPages ? Enumerable.Range(0, VisibleRowCount) : PageRows();

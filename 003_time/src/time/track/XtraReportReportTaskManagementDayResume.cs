@@ -53,7 +53,16 @@ namespace time.track
 
             // The rows are copied, so later changes by the caller do not alter what the report prints.
             result = data.Copy();
-            DataSource = employees.Copy();
+            DataTable rows = employees.Copy();
+            // Each employee's row prints the department its employee record names.
+            rows.Columns.Add("department", typeof(string));
+            foreach (DataRow row in rows.Rows)
+            {
+                DataTable employee = _logic.DbMethods.getEmployee(row["idEmployee"].ToString(), false);
+                if (employee != null && employee.Rows.Count > 0)
+                    row["department"] = employee.Rows[0]["department"].ToString();
+            }
+            DataSource = rows;
         }
 
         /// <summary>
