@@ -974,7 +974,7 @@ namespace time.track
             checkEditSendysImportEmployees.Properties.Caption = "Sendys Import Employees";
             checkEditMicrosoftExcel.Properties.Caption = "Microsoft Excel";
             checkEditAIRC.Properties.Caption = Resx.AIRC;
-            checkEditMINIMAL.Properties.Caption = "MINIMAL";
+            checkEditMINIMAL.Properties.Caption = Resx.Minimal;
             checkEditCASO.Properties.Caption = "CASO";
             checkEditWinGSL.Properties.Caption = "Win GSL";
             checkEditINFOSMulti.Properties.Caption = "INFOSMulti";

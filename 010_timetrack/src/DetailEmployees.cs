@@ -188,7 +188,7 @@ namespace time.track
             }
             if (textEditName.Text.Trim() == "")
             {
-                Warn(Resx.PleaseFillOutTheFieldOfAssignmentName);
+                Warn(Resx.YouHaveToFillInTheNameField);
                 return;
             }
             if (lookUpEditDepartment.EditValue == null || lookUpEditDepartment.EditValue.ToString() == "")

@@ -212,12 +212,12 @@ namespace time.track
             gridColumnNameEmployee.Caption = Text("Name");
             gridColumnDate.Caption = Text("Date");
             gridColumnTime.Caption = Text("Hour");
-            gridColumnAuthType.Caption = Text("VerifyMode");
+            gridColumnAuthType.Caption = Text("AuthenticationType");
             gridColumnMovtype.Caption = Text("Type");
             gridColumnImported.Caption = Text("Imported");
             gridColumnDwEnrollNumber.Caption = Text("Number");
             gridColumnDwDate.Caption = Text("Date");
-            gridColumnDwVerifyMode.Caption = Text("VerifyMode");
+            gridColumnDwVerifyMode.Caption = Text("AuthenticationType");
             gridColumnDwInOUTMode.Caption = Text("Type");
         }
 

@@ -371,7 +371,7 @@ namespace time.track
 
 		public void InitializeLanguageResource()
 		{
-			groupControl1.Text = Text("SearchAndEditDevices");
+			groupControl1.Text = Text("SearchAndEditTerminals");
 			xtraTabPageDeviceInfo.Text = Text("Device");
 			xtraTabPage2.Text = Text("Connection");
 			xtraTabPageOthers.Text = Text("Information");
@@ -400,7 +400,7 @@ namespace time.track
 			checkEditAccessDevice.Text = Text("AccessDevice");
 			checkEditImportFingerPrints.Text = Text("ImportFingerPrints");
 			checkEditImportFaces.Text = Text("ImportFaces");
-			checkEditDeleteMovimentsAfterImport.Text = Text("DeleteMovimentsAfterImport");
+			checkEditDeleteMovimentsAfterImport.Text = Text("DeleteDeviceMovesAfterEachImport");
 			layoutControlItemNrUtils.Text = Text("Users");
 			layoutControlItemNrFingers.Text = Text("FingerPrints");
 			layoutControlItemNLogs.Text = Text("Movements");
@@ -501,7 +501,7 @@ namespace time.track
 		{
 			if (textEditDeviceName.Text.CompareTo(string.Empty) == 0)
 			{
-				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.YouHaveToFillInTheNameField, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (textEditIpAddress.Text.CompareTo(string.Empty) == 0)
@@ -716,10 +716,13 @@ namespace time.track
 			gridColumnID.Visible = false;
 			gridColumnName.FieldName = "name";
 			gridColumnName.Name = "gridColumnName";
+			gridColumnName.Visible = true;
 			gridColumnType.FieldName = "typeName";
 			gridColumnType.Name = "gridColumnType";
+			gridColumnType.Visible = true;
 			gridColumnLocation.FieldName = "location";
 			gridColumnLocation.Name = "gridColumnLocation";
+			gridColumnLocation.Visible = true;
 			gridControl1.MainView = gridView1;
 			gridView1.GridControl = gridControl1;
 			gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumnID, gridColumnName, gridColumnType, gridColumnLocation });

@@ -178,6 +178,7 @@ namespace time.track
             this.simpleButtonDelMoviment.Text = GeneralUtils.GetResourceByName("Delete");
             this.simpleButtonDelMoviment.Click += new System.EventHandler(this.simpleButtonDeleteMoviment_Click);
             this.checkEditRemoveBreakHour.Name = "checkEditRemoveBreakHour";
+            this.checkEditRemoveBreakHour.Text = GeneralUtils.GetResourceByName("STR_FIELDNAME_CONSIDER_BREAK_TIME");
             this.layoutControl2.Controls.Add(this.gridControlMoviments);
             this.layoutControl2.Controls.Add(this.checkEditRemoveBreakHour);
             this.layoutControl2.Controls.Add(this.simpleButtonAddMoviment);

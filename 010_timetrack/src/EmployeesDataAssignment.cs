@@ -292,9 +292,25 @@ namespace time.track
                 }
             }
             gridViewAssignments.Columns.Clear();
+            foreach (string[] field in assignmentFields[kind])
+            {
+                gridViewAssignments.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = field[0], Caption = lg.sl(field[1]), Visible = true });
+            }
             gridControlAssignments.DataSource = rows;
-            gridViewAssignments.PopulateColumns();
         }
+
+        /// <summary>
+        /// The fields the grid lists for each kind of assignment, captioned as its dialog names them.
+        /// </summary>
+        private static readonly Dictionary<string, string[][]> assignmentFields = new Dictionary<string, string[][]>
+        {
+            { FormsAssistant.LAYOUT_EMPLOYEES_SCHEDULES_USER_CONTROL, new[] { new[] { "name", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_SCHEDULE }, new[] { "dataInit", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_START_DATE }, new[] { "dataEnd", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_END_DATE } } },
+            { FormsAssistant.LAYOUT_EMPLOYEES_SCALESSERVICES_USER_CONTROL, new[] { new[] { "name", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_LOOKUP_SCALE_SERVICE }, new[] { "startDate", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_START_DATE }, new[] { "endDate", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_END_DATE } } },
+            { FormsAssistant.LAYOUT_EMPLOYEES_SKILLS_USER_CONTROL, new[] { new[] { "name", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_LOOKUP_SKILL }, new[] { "recicleDate", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_START_DATE } } },
+            { FormsAssistant.LAYOUT_EMPLOYEES_SUPERIOR_USER_CONTROL, new[] { new[] { "nameSuperior", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_LOOKUP_SUPERIOR }, new[] { "level", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_LEVEL }, new[] { "typeOfLevel", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_TYPE_OF_LEVEL } } },
+            { FormsAssistant.LAYOUT_EMPLOYEES_TRAINING_USER_CONTROL, new[] { new[] { "trainingName", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_NAME }, new[] { "trainingDate", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_DATE }, new[] { "numberOfHours", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_HOURS } } },
+            { FormsAssistant.LAYOUT_EMPLOYEES_VACATIONS_USER_CONTROL, new[] { new[] { "year", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_YEAR }, new[] { "total", "Total" }, new[] { "code", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_CODE }, new[] { "notes", FormsAssistant.USER_INTERFACE_SYSTEM_TEXT_NOTES } } },
+        };
 
         private void gridViewEmployees_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {

@@ -82,6 +82,7 @@ namespace time.track
             this.textEditFilePath.Name = "textEditFilePath";
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.simpleButtonChooseLocation.Name = "simpleButtonChooseLocation";
+            this.simpleButtonChooseLocation.Text = GeneralUtils.GetResourceByName("ChooseLocation");
             this.layoutControlItem10.Name = "layoutControlItem10";
             this.gridColumnNumber.Name = "gridColumnNumber";
             this.gridColumnName.Name = "gridColumnName";

@@ -41,5 +41,19 @@ namespace time.track
             }
             return width + 24;
         }
+
+        /// <summary>
+        /// Shows the entries of a list of screens (their class names) as the text of the resource
+        /// that names each one (a name without one names itself).
+        /// </summary>
+        public static void ShowTexts(ListBox list, System.Collections.Generic.IDictionary<string, string> texts)
+        {
+            list.FormattingEnabled = true;
+            list.Format += (sender, e) =>
+            {
+                string name = (string)e.ListItem, key;
+                e.Value = GetResourceByName(texts.TryGetValue(name, out key) ? key : name);
+            };
+        }
     }
 }

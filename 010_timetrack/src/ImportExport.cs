@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -35,9 +36,26 @@ namespace time.track
 
         public int IdEmployee { get; set; }
 
+        /// <summary>
+        /// The resource that names each integration of the list (as the portal's menu names its twin).
+        /// </summary>
+        private static readonly Dictionary<string, string> integrationTexts = new Dictionary<string, string>
+        {
+            { "ArtSoft2File", "Artsoft2" }, { "ArtSoftFile", "Artsoft" }, { "ExportMovementsCSV", "ExportMovementsCSV" }, { "ImportTasks", "ImportTasks" },
+            { "Integration_Access", "MicrosoftAccess" }, { "Integration_Calvafen", "Calvafen" }, { "Integration_Drarilin", "Drarilin" },
+            { "Integration_Dynamics", "DynamicsNav" }, { "Integration_Filosoft", "Filosoft" }, { "Integration_Freesoft", "FreSoft" },
+            { "Integration_GIAF", "GIAF" }, { "Integration_NorreRel", "NorrerelSoftwareManagement" }, { "Integration_PHC", "PhcManagementSoftware" },
+            { "Integration_SAP", "SAP" }, { "IntegrationCentralGest", "CentralGest" }, { "IntegrationPHCAPI", "PhcAPI" },
+            { "IntegrationPowerGest", "PowerGest" }, { "IntegrationSendys_ExportMoviments", "SendysExportMoviments" },
+            { "IntegrationSendys_ExportTaskManagement", "SendysExportTaskManagement" }, { "IntegrationSendys_ImportUsers", "SendysImportUsers" },
+            { "MEDIDATA", "MEDIDATA" }, { "MonthScheduleExport", "MonthScheduleExport" }, { "SageForAccountants", "SageForAccountants" },
+            { "SagePastelPayroll", "SAGEPastel" }, { "WinGSL", "WinGSL" },
+        };
+
         public ImportExport()
         {
             InitializeComponent();
+            GeneralUtils.ShowTexts(listBoxIntegrations, integrationTexts);
             foreach (Type type in typeof(ImportExport).Assembly.GetTypes().Where(IsIntegration).OrderBy(t => t.Name))
             {
                 listBoxIntegrations.Items.Add(type.Name);

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,14 @@ namespace time.track
         /// </summary>
         private static readonly string[] operations = { "PhcAPIEmployees", "PhcAPIAbsences", "PhcAPIExtraHours", "PhcAPIVacations" };
 
+        /// <summary>
+        /// The resource that names each operation of the list.
+        /// </summary>
+        private static readonly Dictionary<string, string> operationTexts = new Dictionary<string, string>
+        {
+            { "PhcAPIEmployees", "Employees" }, { "PhcAPIAbsences", "Absences" }, { "PhcAPIExtraHours", "ExtraHours" }, { "PhcAPIVacations", "Vacations" },
+        };
+
         #endregion
 
         #region Controls
@@ -44,6 +53,7 @@ namespace time.track
         {
             this.main = main;
             InitializeComponent();
+            GeneralUtils.ShowTexts(listBoxOperations, operationTexts);
             foreach (string name in operations)
             {
                 if (typeof(IntegrationPHCAPI).Assembly.GetType("time.track." + name) != null) listBoxOperations.Items.Add(name);

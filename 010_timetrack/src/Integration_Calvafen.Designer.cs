@@ -59,6 +59,7 @@ namespace time.track
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Text = GeneralUtils.GetResourceByName("chooseFile");
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.textEditFilePath.Name = "textEditFilePath";
             this.layoutControlItem5.Name = "layoutControlItem5";

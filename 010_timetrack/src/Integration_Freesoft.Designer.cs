@@ -135,7 +135,7 @@ partial class Integration_Freesoft
         this.gridColumnTime.Visible = true;
         this.gridView1.Columns.Add(this.gridColumnTime);
         // The employee's name, the seventh column of the bound table (FormatGrid sets seven).
-        this.gridView1.Columns.AddVisible("name");
+        this.gridView1.Columns.AddVisible("name", GeneralUtils.GetResourceByName("Name"));
         this.gridControl1.RepositoryItems.Add(this.repositoryItemSpinEditDuration);
         this.gridControl1.RepositoryItems.Add(this.repositoryItemTextEdit1);
         this.treeListColumnId.FieldName = "idString";

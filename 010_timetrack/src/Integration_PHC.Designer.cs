@@ -61,7 +61,9 @@ namespace time.track
             this.dateEditPeriodStart.Name = "dateEditPeriodStart";
             this.dateEditPeriodStop.Name = "dateEditPeriodStop";
             this.simpleButtonClose.Name = "simpleButtonClose";
+            this.simpleButtonClose.Text = GeneralUtils.GetResourceByName("Close");
             this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Text = GeneralUtils.GetResourceByName("Refresh");
             this.layoutControlItemPeriodStart.Name = "layoutControlItemPeriodStart";
             this.layoutControlItemPeriodStop.Name = "layoutControlItemPeriodStop";
             this.layoutControlItemClose.Name = "layoutControlItemClose";

@@ -330,6 +330,7 @@ namespace time.track {
 
             this.gridColumnidManageIRS.Name = "gridColumnidManageIRS";
             this.gridColumnidManageIRS.FieldName = "idManageIRS";
+            this.gridColumnidManageIRS.Caption = GeneralUtils.GetResourceByName("Id");
             this.gridColumnIncomeValue.Name = "gridColumnIncomeValue";
             this.gridColumnIncomeValue.FieldName = "incomeValue";
             this.gridColumnIncomeValue.Caption = GeneralUtils.GetResourceByName("IncomeValue");
@@ -371,6 +372,14 @@ namespace time.track {
                 this.gridColumnTaxAbove,
                 this.gridColumnFixed});
             this.gridView2.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
+            // The list of the entries: what defines an entry, named as its lookups name it, and its values.
+            this.gridView1.Columns.AddVisible("description", Languages.GetTag("tag56", "Descrição"));
+            this.gridView1.Columns.AddVisible("zone", Languages.GetTag("tag1289", "Area"));
+            this.gridView1.Columns.AddVisible("holders", Languages.GetTag("tag2345", "Titular"));
+            this.gridView1.Columns.AddVisible("maritalStatus", Languages.GetTag("tag2430", "Estado Civil"));
+            this.gridView1.Columns.AddVisible("disabledPerson", Languages.GetTag("tag2433", "Pessoa com Invalides"));
+            for (int i = 1; i < this.gridView2.Columns.Count; i++)
+                this.gridView1.Columns.AddVisible(this.gridView2.Columns[i].FieldName, this.gridView2.Columns[i].Caption);
 
             this.btSave.Name = "btSave";
             this.btSave.Text = GeneralUtils.GetResourceByName("Save");

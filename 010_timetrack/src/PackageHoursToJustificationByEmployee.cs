@@ -117,6 +117,7 @@ namespace time.track
 
                 treeListColumnName.Caption = Main.rm.GetString("name", Main.strCulture);
                 treeListColumnNumber.Caption = Main.rm.GetString("number", Main.strCulture);
+                treeListColumnType.Caption = Main.rm.GetString("type", Main.strCulture);
               }
               treeList1.EndUpdate();
 

@@ -62,12 +62,14 @@ namespace time.track
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.simpleButtonDel.Name = "simpleButtonDel";
+            this.simpleButtonDel.Text = GeneralUtils.GetResourceByName("Delete");
             this.simpleButtonExport.Name = "simpleButtonExport";
             this.gridControl1.Name = "gridControl1";
             this.gridView1.Name = "gridView1";
             this.emptySpaceItem1.Name = "emptySpaceItem1";
             this.simpleButtonClose.Name = "simpleButtonClose";
             this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            this.simpleButtonRefresh.Text = GeneralUtils.GetResourceByName("Refresh");
             this.dateEditStop.Name = "dateEditStop";
             this.dateEditStart.Name = "dateEditStart";
             this.popupContainerEdit1.Name = "popupContainerEdit1";

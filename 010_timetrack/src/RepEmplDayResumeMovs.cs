@@ -859,6 +859,7 @@ namespace time.track
             this.gridColumnMovExit5.Name = "gridColumnMovExit5";
             this.gridColumnAbsenceInfo.Name = "gridColumnAbsenceInfo";
             this.checkEditShowAbsenceInfo.Name = "checkEditShowAbsenceInfo";
+            this.checkEditShowAbsenceInfo.Text = GeneralUtils.GetResourceByName("AbsenceInfo");
             this.checkEditShowDetails.Name = "checkEditShowDetails";
             this.layoutControlItem7.Name = "layoutControlItem7";
             this.layoutControlItem9.Name = "layoutControlItem9";
@@ -883,6 +884,7 @@ namespace time.track
             this.bt_ResumeDelays.Name = "bt_ResumeDelays";
             this.layoutControlItem19.Name = "layoutControlItem19";
             this.checkEditShowColors.Name = "checkEditShowColors";
+            this.checkEditShowColors.Text = GeneralUtils.GetResourceByName("SHOW_COLORS");
             this.layoutControlItem21.Name = "layoutControlItem21";
             this.bttGenerateReport.Name = "bttGenerateReport";
             this.layoutControlItem3.Name = "layoutControlItem3";
@@ -893,6 +895,7 @@ namespace time.track
             this.simpleButtonNightWork.Name = "simpleButtonNightWork";
             this.layoutControlItem20.Name = "layoutControlItem20";
             this.checkEditShowFullEfectiveWorkHours.Name = "checkEditShowFullEfectiveWorkHours";
+            this.checkEditShowFullEfectiveWorkHours.Text = GeneralUtils.GetResourceByName("ShowFullEfectiveWorkHours");
             this.layoutControlItem22.Name = "layoutControlItem22";
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -98,8 +98,10 @@ namespace time.track
             this.layoutControlItem9.Control = this.checkedComboBoxEditScales;
             this.layoutControlItem6.Control = this.simpleButtonRefreshData;
             this.layoutControlItem1.Control = this.gridControl1;
+            this.layoutControlItem1.TextVisible = false;
             this.layoutControlItem7.Control = this.bt_designerReport;
             this.layoutControlItem2.Control = this.simpleButtonGenerateReport;
+            this.layoutControlItem2.TextVisible = false;
             this.layoutControlItem3.Control = this.simpleButtonCancel;
             this.layoutControlGroup3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem7, this.layoutControlItem2, this.layoutControlItem3, this.emptySpaceItem2 });
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem5, this.layoutControlItem9, this.layoutControlItem6, this.layoutControlItem1, this.layoutControlGroup3, this.emptySpaceItem1 });

@@ -65,8 +65,10 @@ namespace time.track
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlGroup3.Name = "layoutControlGroup3";
             this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Text = GeneralUtils.GetResourceByName("Export");
             this.textEditFilePath.Name = "textEditFilePath";
             this.simpleButtonGetFileMonthSchedules.Name = "simpleButtonGetFileMonthSchedules";
+            this.simpleButtonGetFileMonthSchedules.Text = GeneralUtils.GetResourceByName("GetFile");
             this.simpleButtonCreateFile.Name = "simpleButtonCreateFile";
             this.gridControl1.Name = "gridControl1";
             this.gridView1.Name = "gridView1";

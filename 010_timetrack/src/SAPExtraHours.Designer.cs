@@ -120,7 +120,7 @@ namespace time.track
             this.gridColumnId.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnId);
             this.gridColumnNumber.FieldName = "number";
-            this.gridColumnNumber.Caption = "number";
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumnNumber.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnNumber);
             this.gridColumnName.FieldName = "name";

@@ -67,7 +67,7 @@ namespace time.track
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.gridColumnCode.FieldName = "code";
-            this.gridColumnCode.Caption = "code";
+            this.gridColumnCode.Caption = GeneralUtils.GetResourceByName("Code");
             this.gridColumnCode.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnCode);
             this.gridColumnFather.FieldName = "father";

@@ -65,7 +65,7 @@ namespace time.track
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.gridColumnNumber.FieldName = "number";
-            this.gridColumnNumber.Caption = "number";
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumnNumber.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnNumber);
             this.gridColumnName.FieldName = "name";

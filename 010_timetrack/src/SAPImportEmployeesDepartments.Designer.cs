@@ -69,7 +69,7 @@ namespace time.track
             this.gridColumnCode.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnCode);
             this.gridColumnNumber.FieldName = "number";
-            this.gridColumnNumber.Caption = "number";
+            this.gridColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.gridColumnNumber.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnNumber);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit1);

@@ -137,7 +137,7 @@ namespace time.track
             this.gridColumnStartDate.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnStartDate);
             this.gridColumnReasonName.FieldName = "code";
-            this.gridColumnReasonName.Caption = "reasonName";
+            this.gridColumnReasonName.Caption = GeneralUtils.GetResourceByName("Reason");
             this.gridColumnReasonName.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnReasonName);
             this.gridColumnEndDate.FieldName = "endDate";
@@ -148,7 +148,7 @@ namespace time.track
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit2);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
             this.gridColumnHours.FieldName = "quantity";
-            this.gridColumnHours.Caption = "hours";
+            this.gridColumnHours.Caption = GeneralUtils.GetResourceByName("Hours");
             this.gridColumnHours.Visible = true;
             this.gridView1.Columns.Add(this.gridColumnHours);
             this.gridColumnstartTime.FieldName = "startTime";

@@ -108,7 +108,7 @@ namespace time.track.Construction
             BaseEditValidating(textEditName);
             if (dxErrorProvider1.HasErrors)
             {
-                throw new InvalidOperationException(Resx.PleaseFillOutTheFieldOfAssignmentName);
+                throw new InvalidOperationException(Resx.YouHaveToFillInTheNameField);
             }
 
             checkedComboBoxEdit.RefreshEditValue();

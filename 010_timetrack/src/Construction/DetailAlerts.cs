@@ -458,7 +458,7 @@ namespace time.track.Construction
             dxErrorProvider1.ClearErrors();
             if (textEditName.Text == string.Empty)
             {
-                dxErrorProvider1.SetError(textEditName, Resx.PleaseFillOutTheFieldOfAssignmentName);
+                dxErrorProvider1.SetError(textEditName, Resx.YouHaveToFillInTheNameField);
                 return;
             }
             if (lookUpEditType.EditValue == null || lookUpEditType.EditValue.ToString() == "")

@@ -496,31 +496,31 @@ namespace time.track
             // xrTableCell1
             //
             this.xrTableCell1.Name = "xrTableCell1";
-            this.xrTableCell1.Text = "day";
+            this.xrTableCell1.Text = logic.Shared.Rm_GetString("Day", "");
             this.xrTableCell1.Weight = 1D;
             //
             // xrTableCell3
             //
             this.xrTableCell3.Name = "xrTableCell3";
-            this.xrTableCell3.Text = "weekDay";
+            this.xrTableCell3.Text = logic.Shared.Rm_GetString("Weekday", "");
             this.xrTableCell3.Weight = 1D;
             //
             // xrTableCell4
             //
             this.xrTableCell4.Name = "xrTableCell4";
-            this.xrTableCell4.Text = "m1";
+            this.xrTableCell4.Text = logic.Shared.Rm_GetString("Movement", "") + " 1";
             this.xrTableCell4.Weight = 1D;
             //
             // xrTableCell5
             //
             this.xrTableCell5.Name = "xrTableCell5";
-            this.xrTableCell5.Text = "m2";
+            this.xrTableCell5.Text = logic.Shared.Rm_GetString("Movement", "") + " 2";
             this.xrTableCell5.Weight = 1D;
             //
             // xrTableCell7
             //
             this.xrTableCell7.Name = "xrTableCell7";
-            this.xrTableCell7.Text = "m3";
+            this.xrTableCell7.Text = logic.Shared.Rm_GetString("Movement", "") + " 3";
             this.xrTableCell7.Weight = 1D;
             //
             // xrTableCellNumber
@@ -749,61 +749,61 @@ namespace time.track
             // xrTableCell8
             //
             this.xrTableCell8.Name = "xrTableCell8";
-            this.xrTableCell8.Text = "m4";
+            this.xrTableCell8.Text = logic.Shared.Rm_GetString("Movement", "") + " 4";
             this.xrTableCell8.Weight = 1D;
             //
             // xrTableCell35
             //
             this.xrTableCell35.Name = "xrTableCell35";
-            this.xrTableCell35.Text = "m5";
+            this.xrTableCell35.Text = logic.Shared.Rm_GetString("Movement", "") + " 5";
             this.xrTableCell35.Weight = 1D;
             //
             // xrTableCell41
             //
             this.xrTableCell41.Name = "xrTableCell41";
-            this.xrTableCell41.Text = "m6";
+            this.xrTableCell41.Text = logic.Shared.Rm_GetString("Movement", "") + " 6";
             this.xrTableCell41.Weight = 1D;
             //
             // xrTableCell42
             //
             this.xrTableCell42.Name = "xrTableCell42";
-            this.xrTableCell42.Text = "break";
+            this.xrTableCell42.Text = logic.Shared.Rm_GetString("BreakPeriod", "");
             this.xrTableCell42.Weight = 1D;
             //
             // xrTableCell43
             //
             this.xrTableCell43.Name = "xrTableCell43";
-            this.xrTableCell43.Text = "effective";
+            this.xrTableCell43.Text = logic.Shared.Rm_GetString("Effective", "");
             this.xrTableCell43.Weight = 1D;
             //
             // xrTableCell45
             //
             this.xrTableCell45.Name = "xrTableCell45";
-            this.xrTableCell45.Text = "meal";
+            this.xrTableCell45.Text = logic.Shared.Rm_GetString("Meal", "");
             this.xrTableCell45.Weight = 1D;
             //
             // xrTableCell48
             //
             this.xrTableCell48.Name = "xrTableCell48";
-            this.xrTableCell48.Text = "packageHoursPositive";
+            this.xrTableCell48.Text = logic.Shared.Rm_GetString("PackageHoursPositive", "");
             this.xrTableCell48.Weight = 1D;
             //
             // xrTableCell51
             //
             this.xrTableCell51.Name = "xrTableCell51";
-            this.xrTableCell51.Text = "packageHoursNegative";
+            this.xrTableCell51.Text = logic.Shared.Rm_GetString("PackageHoursNegative", "");
             this.xrTableCell51.Weight = 1D;
             //
             // xrTableCell53
             //
             this.xrTableCell53.Name = "xrTableCell53";
-            this.xrTableCell53.Text = "extra";
+            this.xrTableCell53.Text = logic.Shared.Rm_GetString("Extra", "");
             this.xrTableCell53.Weight = 1D;
             //
             // xrTableCell9
             //
             this.xrTableCell9.Name = "xrTableCell9";
-            this.xrTableCell9.Text = "extraStart";
+            this.xrTableCell9.Text = logic.Shared.Rm_GetString("ExtraStart", "");
             this.xrTableCell9.Weight = 1D;
             //
             // xrTableCellTotalExtraNightEnd
@@ -824,67 +824,67 @@ namespace time.track
             // xrTableCell37
             //
             this.xrTableCell37.Name = "xrTableCell37";
-            this.xrTableCell37.Text = "extraEnd";
+            this.xrTableCell37.Text = logic.Shared.Rm_GetString("ExtraEnd", "");
             this.xrTableCell37.Weight = 1D;
             //
             // xrTableCell38
             //
             this.xrTableCell38.Name = "xrTableCell38";
-            this.xrTableCell38.Text = "extraNight";
+            this.xrTableCell38.Text = logic.Shared.Rm_GetString("ExtraNight", "");
             this.xrTableCell38.Weight = 1D;
             //
             // xrTableCell40
             //
             this.xrTableCell40.Name = "xrTableCell40";
-            this.xrTableCell40.Text = "extraNightStart";
+            this.xrTableCell40.Text = logic.Shared.Rm_GetString("ExtraNightStart", "");
             this.xrTableCell40.Weight = 1D;
             //
             // xrTableCell39
             //
             this.xrTableCell39.Name = "xrTableCell39";
-            this.xrTableCell39.Text = "extraNightEnd";
+            this.xrTableCell39.Text = logic.Shared.Rm_GetString("ExtraNightEnd", "");
             this.xrTableCell39.Weight = 1D;
             //
             // xrTableCell46
             //
             this.xrTableCell46.Name = "xrTableCell46";
-            this.xrTableCell46.Text = "weeklyComplementaryBreakUntil8h";
+            this.xrTableCell46.Text = logic.Shared.Rm_GetString("WeeklyComplementaryBreakUntil8h", "");
             this.xrTableCell46.Weight = 1D;
             //
             // xrTableCell19
             //
             this.xrTableCell19.Name = "xrTableCell19";
-            this.xrTableCell19.Text = "weeklyComplementaryBreakAfter8h";
+            this.xrTableCell19.Text = logic.Shared.Rm_GetString("WeeklyComplementaryBreakAfter8h", "");
             this.xrTableCell19.Weight = 1D;
             //
             // xrTableCell20
             //
             this.xrTableCell20.Name = "xrTableCell20";
-            this.xrTableCell20.Text = "holidayUntil8h";
+            this.xrTableCell20.Text = logic.Shared.Rm_GetString("HolidayUntil8h", "");
             this.xrTableCell20.Weight = 1D;
             //
             // xrTableCell47
             //
             this.xrTableCell47.Name = "xrTableCell47";
-            this.xrTableCell47.Text = "holidayAfter8h";
+            this.xrTableCell47.Text = logic.Shared.Rm_GetString("HolidayAfter8h", "");
             this.xrTableCell47.Weight = 1D;
             //
             // xrTableCell36
             //
             this.xrTableCell36.Name = "xrTableCell36";
-            this.xrTableCell36.Text = "compensatoryBreak";
+            this.xrTableCell36.Text = logic.Shared.Rm_GetString("CompensatoryBreak", "");
             this.xrTableCell36.Weight = 1D;
             //
             // xrTableCell50
             //
             this.xrTableCell50.Name = "xrTableCell50";
-            this.xrTableCell50.Text = "weeklyRequiredBreakUntil8h";
+            this.xrTableCell50.Text = logic.Shared.Rm_GetString("WeeklyRequiredBreakUntil8h", "");
             this.xrTableCell50.Weight = 1D;
             //
             // xrTableCell49
             //
             this.xrTableCell49.Name = "xrTableCell49";
-            this.xrTableCell49.Text = "weeklyRequiredBreakAfter8h";
+            this.xrTableCell49.Text = logic.Shared.Rm_GetString("WeeklyRequiredBreakAfter8h", "");
             this.xrTableCell49.Weight = 1D;
             //
             // xrTableCell54

@@ -156,25 +156,25 @@ namespace time.track
             // xrTableCellHeaderstrBalanceBeforePeriod
             // 
             this.xrTableCellHeaderstrBalanceBeforePeriod.Name = "xrTableCellHeaderstrBalanceBeforePeriod";
-            this.xrTableCellHeaderstrBalanceBeforePeriod.Text = "Str Balance Before Period";
+            this.xrTableCellHeaderstrBalanceBeforePeriod.Text = logic.Shared.Rm_GetString("BalanceBeforePeriod", "");
             this.xrTableCellHeaderstrBalanceBeforePeriod.Weight = 1D;
             // 
             // xrTableCellHeaderstrNegativePeriod
             // 
             this.xrTableCellHeaderstrNegativePeriod.Name = "xrTableCellHeaderstrNegativePeriod";
-            this.xrTableCellHeaderstrNegativePeriod.Text = "Str Negative Period";
+            this.xrTableCellHeaderstrNegativePeriod.Text = logic.Shared.Rm_GetString("NegativePeriod", "");
             this.xrTableCellHeaderstrNegativePeriod.Weight = 1D;
             // 
             // xrTableCellHeaderstrPositivePeriod
             // 
             this.xrTableCellHeaderstrPositivePeriod.Name = "xrTableCellHeaderstrPositivePeriod";
-            this.xrTableCellHeaderstrPositivePeriod.Text = "Str Positive Period";
+            this.xrTableCellHeaderstrPositivePeriod.Text = logic.Shared.Rm_GetString("PositivePeriod", "");
             this.xrTableCellHeaderstrPositivePeriod.Weight = 1D;
             // 
             // xrTableCellHeaderstrBalance
             // 
             this.xrTableCellHeaderstrBalance.Name = "xrTableCellHeaderstrBalance";
-            this.xrTableCellHeaderstrBalance.Text = "Str Balance";
+            this.xrTableCellHeaderstrBalance.Text = logic.Shared.Rm_GetString("Balance", "");
             this.xrTableCellHeaderstrBalance.Weight = 1D;
             // 
             // xrTableData

@@ -150,31 +150,31 @@ namespace time.track
             // xrTableCellHeaderstrBalanceBeforeLast
             // 
             this.xrTableCellHeaderstrBalanceBeforeLast.Name = "xrTableCellHeaderstrBalanceBeforeLast";
-            this.xrTableCellHeaderstrBalanceBeforeLast.Text = "Str Balance Before Last";
+            this.xrTableCellHeaderstrBalanceBeforeLast.Text = logic.Shared.Rm_GetString("BalanceBeforeLast", "");
             this.xrTableCellHeaderstrBalanceBeforeLast.Weight = 1D;
             // 
             // xrTableCellHeaderstrNegativeLast
             // 
             this.xrTableCellHeaderstrNegativeLast.Name = "xrTableCellHeaderstrNegativeLast";
-            this.xrTableCellHeaderstrNegativeLast.Text = "Str Negative Last";
+            this.xrTableCellHeaderstrNegativeLast.Text = logic.Shared.Rm_GetString("NegativeLast", "");
             this.xrTableCellHeaderstrNegativeLast.Weight = 1D;
             // 
             // xrTableCellHeaderstrPositiveLast
             // 
             this.xrTableCellHeaderstrPositiveLast.Name = "xrTableCellHeaderstrPositiveLast";
-            this.xrTableCellHeaderstrPositiveLast.Text = "Str Positive Last";
+            this.xrTableCellHeaderstrPositiveLast.Text = logic.Shared.Rm_GetString("PositiveLast", "");
             this.xrTableCellHeaderstrPositiveLast.Weight = 1D;
             // 
             // xrTableCellHeaderstrBalanceLast
             // 
             this.xrTableCellHeaderstrBalanceLast.Name = "xrTableCellHeaderstrBalanceLast";
-            this.xrTableCellHeaderstrBalanceLast.Text = "Str Balance Last";
+            this.xrTableCellHeaderstrBalanceLast.Text = logic.Shared.Rm_GetString("BalanceLast", "");
             this.xrTableCellHeaderstrBalanceLast.Weight = 1D;
             // 
             // xrTableCellHeaderstrBalance
             // 
             this.xrTableCellHeaderstrBalance.Name = "xrTableCellHeaderstrBalance";
-            this.xrTableCellHeaderstrBalance.Text = "Str Balance";
+            this.xrTableCellHeaderstrBalance.Text = logic.Shared.Rm_GetString("Balance", "");
             this.xrTableCellHeaderstrBalance.Weight = 1D;
             // 
             // xrTableData

@@ -9,12 +9,13 @@ them ("Page0Of1" -> "Page {0} of {1}", a grid pager's "Page02Records" -> "Page {
 rest follow at the end. Keys that stand for ids (GUIDs) stay.
 
 Keys that the back office asks and no resource holds (its menu entries, GeneralUtils.GetResourceByName and
-the screens' GetResource over it, LanguageResource.Get, lg.sl, Variables', FormMain.resources' and
+the screens' GetResource over it, LanguageResource.Get, lg.sl, the PHC screens' Global.ResMan, Variables', FormMain.resources' and
 FormMain.GetLanguageMessage's texts, and the column names FormMain.InitializeLanguageResourceRoot
 looks up, which show the key or nothing) and the portal's menu entries (MasterPage)
 are added with their words; a word
 run together in capitals ("NODATATOEXPORT") is split into the words of the other keys ("No data to export").
-A key held in another case is not added again
+A key spelled as a control's or a screen's name ("SIMPLEBUTTONCREATEFILE", "checkEditCyclic") takes the text of
+the key that names what it shows (NAMED: "CreateFile"). A key held in another case is not added again
 (names differ in more than case; Resx's lookup ignores case). With --list the script only prints those keys.
 """
 import glob, html, os, re, sys
@@ -122,7 +123,7 @@ def asked_keys(root, held):
     asked.update(texts.get(m, m) for m in screens)
     for path in glob.glob(os.path.join(src, "**", "*.cs"), recursive=True):
         source = open(path, encoding="utf-8-sig", errors="replace").read()
-        asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage|LanguageResource\.Get|lg\.sl)\("([^"]+)"', source))
+        asked.update(re.findall(r'(?:getResourceMananger\(\)\.GetString|GetLanguageMessage|LanguageResource\.Get|lg\.sl|Global\.ResMan\.GetString)\("([^"]+)"', source))
         asked.update(re.findall(r'\bcv\.is_\w+\(.*, "(\w+)"\);', source))  # classvalidations' warnings, read through lg.sl
         # FormMain.resources is Resx too; a designer key ("x.Text") and a format string stay without words.
         asked.update(re.findall(r'(?<!FormatString = )FormMain\.resources\.GetString\("(\w+)"', source))
@@ -137,6 +138,12 @@ def asked_keys(root, held):
             for sibling in glob.glob(re.sub(r"\.[\w.]*cs$", "", path) + ".*cs"):
                 asked.update(re.findall(r'\.Name = "((?:gridColumn|treeListColumn)\w+)"', open(sibling, encoding="utf-8-sig", errors="replace").read()))
         names = re.findall(r'(?:GetResourceByName|GetResource|getResourceMensage|getResource)\("([^"]+)"', source)
+        # A screen's own Text(key) over Resx (DevicesInfo, DeviceLogsSynchronize) shows the key where Resx has none.
+        if "private static string Text(string key)" in source:
+            names += re.findall(r'\bText\("([^"]+)"\)', source)
+        # A list's entries read the resource that names each one: { "Class", "Key" } in a ...Texts dictionary (ImportExport).
+        for m in re.finditer(r'Dictionary<string, string> \w+Texts = new Dictionary<string, string>\s*\{(.*?)\};', source, re.S):
+            asked.update(re.findall(r'\{ "\w+", "(\w+)" \}', m.group(1)))
         for m in re.finditer(r"GetMaxTextSize\(new string\[\] \{([^}]*)\}", source):
             names += re.findall(r'"([^"]+)"', m.group(1))
         for name in names:
@@ -191,6 +198,19 @@ def added_text(key, vocab):
     return words(" ".join(parts).replace(" ", "_")) if parts else key
 
 
+# A key spelled as a control's or a screen's name takes the text of the key that names what it shows.
+NAMED = {
+    "SIMPLEBUTTONCREATEFILE": "CreateFile", "checkEditCyclic": "CyclicSequence", "layoutControlGroupProfile": "Profile",
+    "RPTSCALERICHEDITGENERATEREPORT": "GenerateReport", "USER_DAY_RESUME_SEARCH": "Search", "USER_DAY_RESUME_RECALCULATE": "Recalculate",
+    "ACRSACCESSRULESWINDOWSCALEEMPLOYEE": "Scale", "RPTEMPLOYEESSCALESSCALES": "Scales", "SETUPTIMEUNITINDEX3": "AbsenceInfo",
+    "GRID_USERDAYRESUMEEXPECTEDHOURS": "ExpectedHours", "GRID_USERDAYRESUMEEFECTIVEHOURS": "EffectiveHours",
+    "GRID_USERDAYRESUMEEXTRA_HOURS": "ExtraHours", "GRID_USERDAYRESUMEABSENCEINFO": "AbsenceInfo",
+    "plugin-simulatenexus_main_not_responding_title": "PleaseWait", "plugin-simulatenexus_main_not_responding": "Loading",
+    "ALERT_SKILL_NAME": "Competence", "ALERT_START_DATE": "StartDate", "ALERT_FINISH_DATE": "EndDate",
+    "caption_EditSchedule": "Holiday", "caption_information": "Information",
+}
+
+
 def main():
     root = os.path.normpath(os.path.join(HERE, *[".."] * 7))
     docs, (formats, counts) = doc_texts(), format_arguments(root)
@@ -219,6 +239,9 @@ def main():
         return m.group(1) + m.group(3) + html.escape(text, quote=False) + m.group(5)
 
     content = re.sub(r'(<data name="([^"]+)" xml:space="preserve">\s*)(<value>)([^<]*)(</value>)', value, content)
+    texts = {name.lower(): text for name, text in re.findall(r'<data name="([^"]+)" xml:space="preserve">\s*<value>([^<]*)</value>', content)}
+    content = re.sub(r'(<data name="(%s)" xml:space="preserve">\s*<value>)[^<]*(</value>)' % "|".join(map(re.escape, NAMED)),
+                     lambda m: m.group(1) + texts[NAMED[m.group(2)].lower()] + m.group(3), content)
     open(RESX, "w", encoding="utf-8").write(content)
 
 
