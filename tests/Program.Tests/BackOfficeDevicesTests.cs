@@ -288,7 +288,7 @@ namespace Program.Tests
                 version = Find<LabelControl>(screen, "labelControlFirmwareVersion").Text;
             });
 
-            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName }, messages.ToArray());
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.YouHaveToFillInTheNameField }, messages.ToArray());
             // The terminals of the database (beside the software's own device of the scripts)
             DataTable devices = db.getAllDevices();
             Assert.Equal(new[] { "Entrada Portaria 4370", "Saida Cais 4371" }, devices.Rows.Cast<DataRow>().Where(r => r["idDevices"].ToString() != "1b427d1e-48e0-43b4-b960-30020af78eaa").Select(r => r["name"] + " " + r["location"] + " " + r["port"]).OrderBy(t => t).ToArray());

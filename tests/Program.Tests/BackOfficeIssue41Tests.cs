@@ -129,7 +129,7 @@ namespace Program.Tests
                 Find<SimpleButton>(screen, "simpleButtonSave").PerformClick();
             });
 
-            Assert.Equal(time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, messages[0]);
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.YouHaveToFillInTheNameField, messages[0]);
             DataRow rui = db.GetEmployeeFromNumber(77, false, false).Rows.Cast<DataRow>().Single();
             Assert.Equal("Rui Sousa", rui["name"].ToString());
             Assert.Equal("C77", db.getEmployeeCardNumber(rui["idEmployees"].ToString()));

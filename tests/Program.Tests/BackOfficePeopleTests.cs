@@ -21,7 +21,7 @@ namespace Program.Tests
     /// FormMain's menu, begun behind the licence gate as FormMainTests begins FormMain.
     /// </summary>
     [Collection("SqlServer")]
-    public class BackOfficePeopleTests
+    public partial class BackOfficePeopleTests
     {
         private readonly SqlServerFixture _sql;
 
@@ -148,7 +148,7 @@ namespace Program.Tests
                 Click(screen, "simpleButtonSkills");
             });
 
-            Assert.Contains("Alert skill name", Assert.Single(messages));
+            Assert.Contains("- Competence", Assert.Single(messages));
             Assert.Equal(0, db.GetEmployeeSkills(ana).Rows.Count);
         }
 

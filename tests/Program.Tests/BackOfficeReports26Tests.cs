@@ -198,6 +198,8 @@ namespace Program.Tests
             Assert.Equal(new[] { "41 | Ana Lima | 00:00 | -00:30 | 01:30 | 01:00", "42 | Rui Costa | 01:00 | 00:00 | 00:00 | 01:00" }, rows);
             Assert.Contains("Rui Costa", text);
             Assert.Contains("01:30", text);
+            // The columns' headings read words ("Str Balance Before Last" before).
+            Assert.Contains("Balance before last  |  Negative last", text);
         }
 
         [Fact]

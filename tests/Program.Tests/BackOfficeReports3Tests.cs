@@ -74,6 +74,8 @@ namespace Program.Tests
             // The preview: each employee with his days and totals (effective, meal, extra).
             int a = text.IndexOf("41  |  Name:  |  Ana Lima"), r = text.IndexOf("42  |  Name:  |  Rui Costa");
             Assert.True(a >= 0 && r > a, text);
+            // The columns' headings read words ("day | weekDay | m1 ..." before).
+            Assert.Contains("Day  |  Weekday  |  Movement 1", text);
             Assert.InRange(text.IndexOf("4  |  Wed  |  09:00  |  19:00"), a, r);
             Assert.InRange(text.IndexOf("Total  |    |    |    |    |    |    |    |  00:00  |  19:00  |  2  |  00:00  |  00:00  |  03:00"), a, r);
             Assert.True(text.IndexOf("Total  |    |    |    |    |    |    |    |  00:00  |  17:30  |  2  |  00:00  |  00:00  |  01:30") > r, text);
