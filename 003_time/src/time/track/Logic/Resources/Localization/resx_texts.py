@@ -91,7 +91,7 @@ def words(key):
 
 # Keys whose Designer comment tells another thing than what the code shows with them: the vacations
 # reports' month headings (January3) read their month, the telework list's count of pictures its heading.
-NAMED = dict({month + "3": month for month in ("January", "February", "March", "April", "May", "June", "July",
+SHOWN = dict({month + "3": month for month in ("January", "February", "March", "April", "May", "June", "July",
                                                "August", "September", "October", "November", "December")}, NoCaptures="No. captures")
 
 
@@ -237,8 +237,8 @@ def main():
 
     def value(m):
         key = m.group(2)
-        if key in NAMED:
-            return m.group(1) + m.group(3) + html.escape(NAMED[key], quote=False) + m.group(5)
+        if key in SHOWN:
+            return m.group(1) + m.group(3) + html.escape(SHOWN[key], quote=False) + m.group(5)
         # A value made of the key's words (with or without placeholders) is made again.
         made = re.sub(r" ?\{\d+\}", "", html.unescape(m.group(4))) in (key, words(key))
         if key not in docs and not made or GUID.match(key):
