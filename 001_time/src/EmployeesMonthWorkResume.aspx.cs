@@ -451,8 +451,8 @@ public class EmployeesMonthWorkResume : BasePage
                 }
             }
             // smalltotalABu comes from totalW and fills the injustifiedAbsences column, while
-            // smalltotalABs comes from totalA and fills justifiedAbsences. The matching report
-            // totals at the end of this method are swapped the same way.
+            // smalltotalABs comes from totalA and fills justifiedAbsences; the report shows each
+            // under the other's heading, so they agree with the totals below, which are not swapped.
             smalltotalABu = Utils.BuildTotalAbsenceTime(totalW.Days, totalW.Hours, totalW.Minutes, true);
             smalltotalABs = Utils.BuildTotalAbsenceTime(totalA.Days, totalA.Hours, totalA.Minutes, true);
 

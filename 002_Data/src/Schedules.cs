@@ -29,7 +29,12 @@ namespace Data
         private const string SQL_DEL_Schedule = "SET DATEFORMAT ymd UPDATE [Schedules] SET deletedAt = @now WHERE idSchedules = @idSchedule AND deletedAt IS NULL";
         private const string SQL_GET_SchedulesDepartments = "SET DATEFORMAT ymd SELECT sd.idSchedulesDepartments, sd.idSchedules, sd.idDepartment, d.name FROM SchedulesDepartments sd INNER JOIN Department d ON d.idDepartment = sd.idDepartment WHERE sd.deletedAt IS NULL AND sd.idSchedules = @idSchedules";
         private const string SQL_GET_SchedulesOfService = "SET DATEFORMAT ymd SELECT s.* FROM Schedules s INNER JOIN ScalesServicesSchedules sss ON sss.idSchedules = s.idSchedules WHERE s.deletedAt IS NULL AND sss.deletedAt IS NULL AND sss.id_ScalesServices = @idServ ORDER BY s.name";
-        private const string SQL_GET_EmployeesOnScheduleOnDate = "SET DATEFORMAT ymd SELECT DISTINCT wr.idEmployee, e.name, e.number FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee WHERE wr.deletedAt IS NULL AND e.deletedAt IS NULL AND wr.idSchedule = @idSchedule AND wr.date >= CONVERT(date, @date) AND wr.date < DATEADD(day, 1, CONVERT(date, @date))";
+        // The employees whose plan gives the schedule on the day: the day's last work-plan change, else
+        // the month plan of the profile they hold that day (where the sequences are applied).
+        private const string SQL_GET_EmployeesOnScheduleOnDate = "SET DATEFORMAT ymd SELECT e.idEmployees AS idEmployee, e.number, e.name, d.name AS department FROM Employees e LEFT JOIN Department d ON d.idDepartment = e.idDepartment WHERE e.deletedAt IS NULL AND (" +
+            "e.idEmployees IN (SELECT sc.idEmployee FROM SchedulesChanges sc WHERE sc.deletedAt IS NULL AND sc.date >= @day AND sc.date < @nextDay AND sc.idScheduleAfter = @idSchedule AND NOT EXISTS (SELECT 1 FROM SchedulesChanges later WHERE later.deletedAt IS NULL AND later.idEmployee = sc.idEmployee AND later.date >= @day AND later.date < @nextDay AND later.createdAt > sc.createdAt)) " +
+            "OR (e.idEmployees NOT IN (SELECT sc.idEmployee FROM SchedulesChanges sc WHERE sc.deletedAt IS NULL AND sc.date >= @day AND sc.date < @nextDay AND sc.idEmployee IS NOT NULL) " +
+            "AND e.idEmployees IN (SELECT ep.idEmployee FROM EmployeeProfile ep INNER JOIN ProfileMonthSchedules pms ON pms.idProfile = ep.idProfile INNER JOIN MonthSchedules ms ON ms.idMonthSchedules = pms.idMonthSchedules WHERE ep.deletedAt IS NULL AND pms.deletedAt IS NULL AND pms.year = @year AND pms.month = @month AND ep.dataInit < @nextDay AND (ep.dataEnd IS NULL OR ep.dataEnd >= @day) AND ms.{0} = CONVERT(nvarchar(36), @idSchedule)))) ORDER BY e.name";
 
         public DataTable GetAllSchedules(string filter, bool onlyEnable)
         {
@@ -45,7 +50,15 @@ namespace Data
             {
                 sql += " AND s.enabled = 1";
             }
-            return GetTable(sql + " ORDER BY s.scheduleOrder, s.name", parameters.ToArray());
+            DataTable schedules = GetTable(sql + " ORDER BY s.scheduleOrder, s.name", parameters.ToArray());
+            // The sequence pages and the schedules' hours read a row by position: 0 the id, 1 the
+            // name, 2 minWorkHours, 3 entryHour, 4 exitHour; the other columns follow by name.
+            string[] first = { "idSchedules", "name", "minWorkHours", "entryHour", "exitHour" };
+            for (int i = 0; schedules != null && i < first.Length; i++)
+            {
+                schedules.Columns[first[i]].SetOrdinal(i);
+            }
+            return schedules;
         }
 
         public DataTable GetSchedule(string idSchedules)
@@ -96,7 +109,7 @@ namespace Data
 
         public DataTable GetEmployeesOnScheduleOnDate(DateTime date, string idSchedule)
         {
-            return GetTable(SQL_GET_EmployeesOnScheduleOnDate, Param("@date", date), Param("@idSchedule", idSchedule));
+            return GetTable(string.Format(SQL_GET_EmployeesOnScheduleOnDate, DayColumn(date.Day)), Param("@idSchedule", idSchedule), Param("@year", date.Year), Param("@month", date.Month), Param("@day", date.Date), Param("@nextDay", date.Date.AddDays(1)));
         }
         #endregion
 
@@ -450,7 +463,7 @@ namespace Data
         private const string SQL_DEL_SchedulesChanges = "SET DATEFORMAT ymd UPDATE [SchedulesChanges] SET deletedAt = @now WHERE idSchedulesChange = @idSchedulesChanges AND deletedAt IS NULL";
         private const string SQL_GET_EmployeeScheduleChangeFromDate = "SET DATEFORMAT ymd SELECT sc.*, s.name FROM SchedulesChanges sc LEFT JOIN Schedules s ON s.idSchedules = sc.idScheduleAfter WHERE sc.deletedAt IS NULL AND sc.idEmployee = @idEmployee AND sc.date >= CONVERT(date, @date) AND sc.date < DATEADD(day, 1, CONVERT(date, @date)) ORDER BY sc.createdAt DESC";
         private const string SQL_GET_EmployeeScheduleChangeFromDateSAP = "SET DATEFORMAT ymd SELECT sc.*, s.name, s.code, e.rhEmployeeNumber FROM SchedulesChanges sc LEFT JOIN Schedules s ON s.idSchedules = sc.idScheduleAfter LEFT JOIN Employees e ON e.idEmployees = sc.idEmployee WHERE sc.deletedAt IS NULL AND sc.idEmployee = @idEmployee AND sc.date >= CONVERT(date, @date) AND sc.date < DATEADD(day, 1, CONVERT(date, @date)) AND sc.comments LIKE 'SAP%' ORDER BY sc.createdAt DESC";
-        private const string SQL_GET_SchedulesChanges = "SET DATEFORMAT ymd SELECT sc.*, e.name AS employeeName, e.number, sa.name AS scheduleAfter, sb.name AS scheduleBefore FROM SchedulesChanges sc INNER JOIN Employees e ON e.idEmployees = sc.idEmployee LEFT JOIN Schedules sa ON sa.idSchedules = sc.idScheduleAfter LEFT JOIN Schedules sb ON sb.idSchedules = sc.idScheduleBefore WHERE sc.deletedAt IS NULL AND sc.idEmployee IN ({0}) AND sc.date >= @startDate AND sc.date <= @endDate ORDER BY sc.date";
+        private const string SQL_GET_SchedulesChanges = "SET DATEFORMAT ymd SELECT sc.*, DATEPART(year, sc.date) AS year, DATEPART(month, sc.date) AS month, DATEPART(day, sc.date) AS day, e.name AS employeeName, e.number, sa.name AS scheduleAfter, sb.name AS scheduleBefore FROM SchedulesChanges sc INNER JOIN Employees e ON e.idEmployees = sc.idEmployee LEFT JOIN Schedules sa ON sa.idSchedules = sc.idScheduleAfter LEFT JOIN Schedules sb ON sb.idSchedules = sc.idScheduleBefore WHERE sc.deletedAt IS NULL AND sc.idEmployee IN ({0}) AND sc.date >= @startDate AND sc.date <= @endDate ORDER BY sc.date";
 
         public string addSchedulesChanges(DateTime date, string idEmployee, string idScheduleAfer, string idSchedueBefore, string comments)
         {
@@ -557,7 +570,7 @@ namespace Data
         private const string SQL_EXEC_ExtraHoursFromEmployeeOnDate = "SET DATEFORMAT ymd UPDATE ExtraHours SET deletedAt = @now WHERE idEmployees = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND deletedAt IS NULL";
         private const string SQL_EXEC_ExtraHoursFromEmployeeOnPeriod = "SET DATEFORMAT ymd UPDATE ExtraHours SET deletedAt = @now WHERE idEmployees IN ({0}) AND date >= @startDate AND date <= @endDate AND deletedAt IS NULL";
         private const string SQL_GET_EmployeeExtraHours = "SET DATEFORMAT ymd SELECT * FROM ExtraHours WHERE deletedAt IS NULL AND idEmployees = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date))";
-        private const string SQL_GET_EmployeeDatePeriodExtraHours = "SET DATEFORMAT ymd SELECT eh.*, teh.code, teh.description, teh.factor, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, e.notes, d.code AS departmentCode FROM ExtraHours eh LEFT JOIN TypeExtraHours teh ON teh.idTypeExtraHours = eh.idTypeExtraHours LEFT JOIN Employees e ON e.idEmployees = eh.idEmployees LEFT JOIN Department d ON d.idDepartment = e.idDepartment WHERE eh.deletedAt IS NULL AND eh.idEmployees = @idEmployees AND eh.date >= @startDate AND eh.date <= @endDate AND (ISNULL(@idTypeExtraHours, '') = '' OR CONVERT(nvarchar(36), eh.idTypeExtraHours) = @idTypeExtraHours) ORDER BY eh.date";
+        private const string SQL_GET_EmployeeDatePeriodExtraHours = "SET DATEFORMAT ymd SELECT eh.*, teh.code, teh.description, teh.factor, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, e.notes, e.companyNumber, d.code AS departmentCode FROM ExtraHours eh LEFT JOIN TypeExtraHours teh ON teh.idTypeExtraHours = eh.idTypeExtraHours LEFT JOIN Employees e ON e.idEmployees = eh.idEmployees LEFT JOIN Department d ON d.idDepartment = e.idDepartment WHERE eh.deletedAt IS NULL AND eh.idEmployees = @idEmployees AND eh.date >= @startDate AND eh.date <= @endDate AND (ISNULL(@idTypeExtraHours, '') = '' OR CONVERT(nvarchar(36), eh.idTypeExtraHours) = @idTypeExtraHours) ORDER BY eh.date";
 
         public int AddExtraHours(DateTime date, string quantity, string idTypeExtrahours, string idEmployees, string idTypeExtraHoursByCountry, DateTime dateOfProccess)
         {
@@ -614,7 +627,7 @@ namespace Data
         private const string SQL_DEL_WorkResume = "SET DATEFORMAT ymd UPDATE [WorkResume] SET deletedAt = @now WHERE idWorkResume = @idWorkResume AND deletedAt IS NULL";
         private const string SQL_GET_CheckIfDayIsLocked = "SET DATEFORMAT ymd SELECT idWorkResume FROM WorkResume WHERE deletedAt IS NULL AND idEmployee = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND closedState = 1";
         private const string SQL_GET_CheckIfDayIsLockedToEmployees = "SET DATEFORMAT ymd SELECT idWorkResume FROM WorkResume WHERE deletedAt IS NULL AND idEmployee = @idEmployees AND date >= CONVERT(date, @date) AND date < DATEADD(day, 1, CONVERT(date, @date)) AND closedToEmployeesState = 1";
-        private const string SQL_GET_WorkResume = "SET DATEFORMAT ymd SELECT wr.*, wr.idEmployee AS idEmployees, ISNULL(DATEDIFF(minute, '1900-01-01', wr.expectedWorkHours), 0) AS HoursExpectedWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.efectiveWorkHours), 0) AS HoursEfectiveWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.extraHours), 0) AS HoursExtra, ISNULL(DATEDIFF(minute, '1900-01-01', wr.lateTime), 0) AS HoursLateTime, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, d.name AS depName, d.name AS department, ISNULL(wr.closedState, 0) AS closed, ISNULL(wr.existExceptions, 0) AS notTratedExceptions, s.name AS scheduleName, s.minWorkHours AS scheduleMinWorkHours, s.hourToChangeDay, s.startPreviousDay, s.weekSchedule, s.monthIsento FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee LEFT JOIN Department d ON d.idDepartment = e.idDepartment LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.date >= @startDate AND wr.date <= @endDate";
+        private const string SQL_GET_WorkResume = "SET DATEFORMAT ymd SELECT wr.*, wr.idEmployee AS idEmployees, ISNULL(DATEDIFF(minute, '1900-01-01', wr.expectedWorkHours), 0) AS HoursExpectedWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.efectiveWorkHours), 0) AS HoursEfectiveWork, ISNULL(DATEDIFF(minute, '1900-01-01', wr.extraHours), 0) AS HoursExtra, ISNULL(DATEDIFF(minute, '1900-01-01', wr.lateTime), 0) AS HoursLateTime, e.name, e.name AS emplName, e.number, e.rhEmployeeNumber, d.name AS depName, d.name AS department, ISNULL(wr.closedState, 0) AS closed, ISNULL(wr.existExceptions, 0) AS notTratedExceptions, s.name AS scheduleName, s.name AS schedule, s.minWorkHours AS scheduleMinWorkHours, wr.expectedWorkHours AS dayMinWorkHours, ISNULL(wr.onVacancies, 0) AS isOnVacancies, ISNULL(wr.onAbsences, 0) AS isOnAbsences, ISNULL(wr.closedToEmployeesState, 0) AS closedToEmployees, s.hourToChangeDay, s.startPreviousDay, s.weekSchedule, s.monthIsento FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee LEFT JOIN Department d ON d.idDepartment = e.idDepartment LEFT JOIN Schedules s ON s.idSchedules = wr.idSchedule WHERE wr.deletedAt IS NULL AND wr.date >= @startDate AND wr.date <= @endDate";
         private const string SQL_GET_WorkResumeMealAllowanceTotal = "SET DATEFORMAT ymd SELECT wr.idEmployee, e.name, e.number, SUM(ISNULL(wr.meal, 0)) AS total FROM WorkResume wr INNER JOIN Employees e ON e.idEmployees = wr.idEmployee WHERE wr.deletedAt IS NULL AND wr.idEmployee IN ({0}) AND wr.date >= @startDate AND wr.date <= @endDate GROUP BY wr.idEmployee, e.name, e.number";
         private const string SQL_GET_TotalWorkResumeExtraHours = "SET DATEFORMAT ymd SELECT COUNT(*) FROM WorkResumeExtraHours weh INNER JOIN WorkResume wr ON wr.idWorkResume = weh.idWorkResume WHERE weh.deletedAt IS NULL AND wr.deletedAt IS NULL AND wr.idEmployee IN ({0}) AND wr.date >= @startDate AND wr.date <= @endDate";
         private const string SQL_INSERT_WorkResumeExtraHours = "SET DATEFORMAT ymd INSERT INTO [WorkResumeExtraHours] (idWorkResumeExtraHours, idWorkResume, extraStart, extraEnd, extraHours, extraHoursApproved, createdAt) VALUES (@id, @idWorkResume, @extraStart, @extraEnd, @extraHours, @extraHoursApproved, @now)";
@@ -745,12 +758,14 @@ namespace Data
             if (onlyExtraHoursGreaterThan0) sql += " AND wr.extraHours > '1900-01-01 00:00:00'";
             if (onlyValidated) sql += " AND wr.closedState = 1";
             sql += orderDesc ? " ORDER BY wr.date DESC, e.name" : " ORDER BY wr.date, e.name";
-            // A day's minWorkHours is its schedule's: WorkResume's own column of that name is never written.
+            // A day's minWorkHours is its own expected hours (00:00 on a vacation day, less a full-day
+            // absence whose reason discounts them): WorkResume's own column of that name is never
+            // written. Its schedule's minimum is scheduleMinWorkHours.
             DataTable days = GetTable(sql, parameters.ToArray());
             if (days != null)
             {
                 if (days.Columns.Contains("minWorkHours")) days.Columns.Remove("minWorkHours");
-                days.Columns["scheduleMinWorkHours"].ColumnName = "minWorkHours";
+                days.Columns["dayMinWorkHours"].ColumnName = "minWorkHours";
             }
             return days;
         }

@@ -106,24 +106,7 @@ namespace Program.Tests
                 Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 3, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
                 Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
             }
-            string folder = Path.Combine(Path.GetTempPath(), "centralgest_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-
-            List<string> messages = OnIntegration(p, "IntegrationCentralGest", 0, screen =>
-            {
-                CheckDepartment(screen, "CentralGest Centro");
-                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
-                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
-                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
-                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
-                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
-            });
-            string[] rows;
-            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(Directory.GetFiles(folder, "CentralGest_*.xlsx").Single()))
-            {
-                rows = book.Worksheet(1).RowsUsed().Skip(1).Select(r => string.Join("|", r.Cell(2).GetString(), r.Cell(3).GetString(), r.Cell(4).GetString(), r.Cell(5).GetDateTime().ToString("yyyyMMdd"), r.Cell(6).GetString(), r.Cell(8).GetString())).OrderBy(r => r).ToArray();
-            }
-            Directory.Delete(folder, true);
+            string[] rows = CentralGestRows(p, "CentralGest Centro", yesterday, out List<string> messages);
 
             Assert.Equal(new[] { Resx.FileCreatedSuccess }, messages);
             string day = yesterday.ToString("yyyyMMdd");
@@ -285,6 +268,32 @@ namespace Program.Tests
             Assert.Equal(new[] { "Exportado com sucesso" }, messages);
             string day = yesterday.ToString("yyyyMMdd");
             Assert.Equal(new[] { "    P1" + day + "F 1200000000000000000800", "    P2" + day + "F 1200000000000000000800" }, lines);
+        }
+
+        /// <summary>
+        /// CentralGest's sheet of the day for a department checked in its tree (refresh, then export to
+        /// a folder): each row's allowance/discount, code, HR number, date, quantity and company.
+        /// </summary>
+        private static string[] CentralGestRows(Parametro p, string department, DateTime day, out List<string> messages)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "centralgest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            messages = OnIntegration(p, "IntegrationCentralGest", 0, screen =>
+            {
+                CheckDepartment(screen, department);
+                Find<DateEdit>(screen, "dateEditStart").DateTime = day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = day;
+                Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick();
+                Find<TextEdit>(screen, "textEditFilePath").Text = folder;
+                Find<SimpleButton>(screen, "simpleButtonExport").PerformClick();
+            });
+            string[] rows;
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(Directory.GetFiles(folder, "CentralGest_*.xlsx").Single()))
+            {
+                rows = book.Worksheet(1).RowsUsed().Skip(1).Select(r => string.Join("|", r.Cell(2).GetString(), r.Cell(3).GetString(), r.Cell(4).GetString(), r.Cell(5).GetDateTime().ToString("yyyyMMdd"), r.Cell(6).GetString(), r.Cell(8).GetString())).OrderBy(r => r).ToArray();
+            }
+            Directory.Delete(folder, true);
+            return rows;
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Program.Tests
         /// An employee of a department whose profile plans a 9:00-18:00 schedule (8 hours, entry
         /// tolerance 15 minutes) on every day of the month.
         /// </summary>
-        private static string EmployeeOnDaySchedule(Logic logic, DateTime month, int number)
+        internal static string EmployeeOnDaySchedule(Logic logic, DateTime month, int number)
         {
             DataLayer.DataLayer db = logic.DbMethods;
             DateTime t = new DateTime(1900, 1, 1);

@@ -12,7 +12,12 @@ namespace Program.Tests
     {
         public static Logic Create(SqlServerFixture sql, string prefix)
         {
-            Logic logic = new Logic("", "", sql.ConnectionString(sql.NewDatabaseName(prefix)), false, AppDomain.CurrentDomain.BaseDirectory, "PT", "6.0.0.0");
+            return Create(sql.ConnectionString(sql.NewDatabaseName(prefix)));
+        }
+
+        public static Logic Create(string connectionString)
+        {
+            Logic logic = new Logic("", "", connectionString, false, AppDomain.CurrentDomain.BaseDirectory, "PT", "6.0.0.0");
             // As the back office and the portal load them: the lookup tables, then the parameters.
             logic.Parameters.AllAuxTab = logic.DbMethods.getAllAuxTables(false, true, "", true);
             logic.LoadParameters("");

@@ -125,7 +125,7 @@ namespace Program.Tests
         }
 
         /// <summary>Posts the page back as its controls' links do (__doPostBack with a target and an argument).</summary>
-        private static string PostEvent(Browser browser, string url, string page, string target, string argument, params string[] fields)
+        internal static string PostEvent(Browser browser, string url, string page, string target, string argument, params string[] fields)
         {
             page = Regex.Replace(page, "<input type=\"hidden\" name=\"__EVENT(TARGET|ARGUMENT)\"[^>]*>", "");
             string[] all = new string[fields.Length + 4];

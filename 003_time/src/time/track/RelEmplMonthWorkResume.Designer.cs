@@ -253,13 +253,13 @@ namespace time.track
             // xrTableCellinjustifiedAbsences
             // 
             this.xrTableCellinjustifiedAbsences.Name = "xrTableCellinjustifiedAbsences";
-            this.xrTableCellinjustifiedAbsences.Text = "[injustifiedAbsences]";
+            this.xrTableCellinjustifiedAbsences.Text = "[justifiedAbsences]";
             this.xrTableCellinjustifiedAbsences.Weight = 1D;
             // 
             // xrTableCelljustifiedAbsences
             // 
             this.xrTableCelljustifiedAbsences.Name = "xrTableCelljustifiedAbsences";
-            this.xrTableCelljustifiedAbsences.Text = "[justifiedAbsences]";
+            this.xrTableCelljustifiedAbsences.Text = "[injustifiedAbsences]";
             this.xrTableCelljustifiedAbsences.Weight = 1D;
             // 
             // xrTableCelldaysWork
@@ -322,7 +322,7 @@ namespace time.track
             this.xrLabelCaptionTotalWorkDays.LocationFloat = new DevExpress.Utils.PointFloat(0F, 28F);
             this.xrLabelCaptionTotalWorkDays.Name = "xrLabelCaptionTotalWorkDays";
             this.xrLabelCaptionTotalWorkDays.SizeF = new System.Drawing.SizeF(250F, 23F);
-            this.xrLabelCaptionTotalWorkDays.Text = "Total Work Days:";
+            this.xrLabelCaptionTotalWorkDays.Text = "Total Min Work Hours:";
             // 
             // xrLabelTotalWorkDays
             // 
@@ -338,7 +338,7 @@ namespace time.track
             this.xrLabelCaptionTotalAbsenceTime.LocationFloat = new DevExpress.Utils.PointFloat(0F, 51F);
             this.xrLabelCaptionTotalAbsenceTime.Name = "xrLabelCaptionTotalAbsenceTime";
             this.xrLabelCaptionTotalAbsenceTime.SizeF = new System.Drawing.SizeF(250F, 23F);
-            this.xrLabelCaptionTotalAbsenceTime.Text = "Total Absence Time:";
+            this.xrLabelCaptionTotalAbsenceTime.Text = "Total Work Hours:";
             // 
             // xrLabelTotalAbsenceTime
             // 

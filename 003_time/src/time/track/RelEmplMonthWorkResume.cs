@@ -36,9 +36,13 @@ namespace time.track
         }
 
         /// <summary>
-        /// Fills the header and binds the rows; call once before the report is generated.
+        /// Fills the header and binds the rows; call once before the report is generated. As
+        /// EmployeesMonthWorkResume fills them, a row's injustifiedAbsences holds the time of the
+        /// justified reasons and justifiedAbsences that of the faults (each column under its own
+        /// heading reads the other), and the totals are those of the columns: minimum work hours,
+        /// work hours, unjustified and justified absences.
         /// </summary>
-        public void addData(DataTable data, DateTime start, DateTime stop, string totalVacations, string totalWorkDays, string totalAbsenceTime, string totalInjustifiedAbsenceTime, string totalJustifiedAbsenceTime, string title, bool brandConfig)
+        public void addData(DataTable data, DateTime start, DateTime stop, string totalVacations, string totalMinWorkHours, string totalWorkHours, string totalInjustifiedAbsenceTime, string totalJustifiedAbsenceTime, string title, bool brandConfig)
         {
             setLogo(brandConfig);
 
@@ -48,8 +52,8 @@ namespace time.track
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
             xrLabelPeriod.Text = start.ToString("dd-MM-yyyy") + " - " + stop.ToString("dd-MM-yyyy");
             xrLabelTotalVacations.Text = totalVacations;
-            xrLabelTotalWorkDays.Text = totalWorkDays;
-            xrLabelTotalAbsenceTime.Text = totalAbsenceTime;
+            xrLabelTotalWorkDays.Text = totalMinWorkHours;
+            xrLabelTotalAbsenceTime.Text = totalWorkHours;
             xrLabelTotalInjustifiedAbsenceTime.Text = totalInjustifiedAbsenceTime;
             xrLabelTotalJustifiedAbsenceTime.Text = totalJustifiedAbsenceTime;
 
