@@ -120,6 +120,7 @@ namespace Program.Tests
             foreach (var day in new[] { Tuple.Create(0, normal), Tuple.Create(1, DayOff) })
             {
                 page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "EDIT|" + day.Item1, form);
+                Assert.Matches("<option value=\"" + normal + "\">\\s*Normal 9-18\\s*</option>", page);
                 page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", form.Concat(new[] { Grid + "$E0", (day.Item1 + 1).ToString(), Grid + "$E1", day.Item2 }).ToArray());
                 Assert.DoesNotContain("Server Error", page);
             }

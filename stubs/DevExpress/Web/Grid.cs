@@ -1086,8 +1086,25 @@ namespace DevExpress.Web
                 else if (col is GridViewDataColumn dc && !dc.ReadOnly && !string.IsNullOrEmpty(dc.FieldName))
                 {
                     object value = row >= 0 ? GetRowValues(row, dc.FieldName) : null;
-                    writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
                     writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$E" + dc.Index.ToString(CultureInfo.InvariantCulture));
+                    if (col is GridViewDataComboBoxColumn cb)
+                    {
+                        // A combo box column is edited by choosing one of its items.
+                        writer.RenderBeginTag(HtmlTextWriterTag.Select);
+                        foreach (var choice in cb.PropertiesComboBox.Choices())
+                        {
+                            writer.AddAttribute(HtmlTextWriterAttribute.Value, Convert.ToString(choice.Key, CultureInfo.CurrentCulture));
+                            if (ListEditItemCollection.SameValue(choice.Key, value))
+                                writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
+                            writer.RenderBeginTag(HtmlTextWriterTag.Option);
+                            writer.WriteEncodedText(choice.Value);
+                            writer.RenderEndTag();
+                        }
+                        writer.RenderEndTag();
+                        writer.RenderEndTag();
+                        continue;
+                    }
+                    writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
                     writer.AddAttribute(HtmlTextWriterAttribute.Value, value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.CurrentCulture));
                     writer.RenderBeginTag(HtmlTextWriterTag.Input);
                     writer.RenderEndTag();

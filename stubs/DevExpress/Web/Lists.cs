@@ -608,6 +608,18 @@ namespace DevExpress.Web
             var item = items.FindByValue(value);
             return item != null ? item.Text : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
+
+        /// <summary>The choices of an edit cell: the data source's rows (value, text), else the items.</summary>
+        internal IEnumerable<KeyValuePair<object, string>> Choices()
+        {
+            DataTable t = DataSource != null ? ASPxDataWebControlBase.ToTable(DataSource) : null;
+            if (t != null && !string.IsNullOrEmpty(ValueField) && t.Columns.Contains(ValueField))
+                foreach (DataRow r in t.Rows)
+                    yield return new KeyValuePair<object, string>(r[ValueField], TextOf(r[ValueField]));
+            else
+                foreach (var item in items)
+                    yield return new KeyValuePair<object, string>(item.Value, item.Text);
+        }
     }
 
     public enum DropDownStyle
