@@ -66,10 +66,6 @@ namespace Program.Tests
                     box.Close();
                 };
                 message.Start();
-                // Under Mono the message's window disables the main one: re-enabled, it refreshes
-                // the screen (its Refresh rebuilds the tree, unchecked), so the search that follows
-                // the approval asks for employees again.
-                Answer(DialogResult.OK, new System.Collections.Generic.List<string>());
                 Click(screen, "buttonApprove");
             });
 

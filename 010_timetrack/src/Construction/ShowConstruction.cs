@@ -55,9 +55,8 @@ namespace time.track.Construction
         /// </summary>
         public override void Refresh()
         {
-            //Get data from the database; Mono's WinForms refreshes the control each time its
-            //form is enabled again (after every message box), so an empty list is reported when
-            //the list is first read, not on each refresh
+            //Get data from the database; an empty list is reported when the list is first
+            //read, not on each refresh
             refreshing = true;
             try
             {

@@ -1238,6 +1238,34 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
+
+        static readonly System.Reflection.BindingFlags Hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
+        static readonly System.Reflection.MethodInfo EnableWindow = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI") == null ? null : typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("EnableWindow", Hidden);
+        static readonly System.Reflection.FieldInfo EnabledChangedEvent = typeof(Control).GetField("EnabledChangedEvent", Hidden);
+        static readonly System.Reflection.MethodInfo ParentEnabledChanged = typeof(Control).GetMethod("OnParentEnabledChanged", Hidden);
+
+        /// <summary>
+        /// An enabled change (the form disabled and enabled again around each modal window) repaints
+        /// the control, as the real control does: Mono's Control also calls Refresh() here, which the
+        /// screens override as their own reload.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (EnableWindow == null || EnabledChangedEvent == null || ParentEnabledChanged == null)
+            {
+                base.OnEnabledChanged(e);
+                return;
+            }
+            if (IsHandleCreated)
+            {
+                EnableWindow.Invoke(null, new object[] { Handle, Enabled });
+                Invalidate(true);
+            }
+            EventHandler handler = (EventHandler)Events[EnabledChangedEvent.GetValue(null)];
+            if (handler != null) handler(this, e);
+            foreach (Control child in Controls.Cast<Control>().ToList())
+                ParentEnabledChanged.Invoke(child, new object[] { e });
+        }
     }
 
     /// <summary>Message boxes: the WinForms MessageBox.</summary>

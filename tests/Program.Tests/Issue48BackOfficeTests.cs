@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Issue 48: back-office screens as FormMain opens them, their message boxes answered as a user
+    /// answers them (each box disables the main window and enables it again).
+    /// </summary>
+    public partial class BackOfficeTreatmentTests
+    {
+        /// <summary>Two constructions, the second focused: the one asked about is the one closed.</summary>
+        [Fact]
+        public void ConstructionsDeleteClosesTheConstructionAskedAbout()
+        {
+            Parametro p = Start("delconstruction");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            DataTable roles = new DataTable();
+            roles.Columns.Add("idRoles");
+            roles.Columns.Add("name");
+            roles.Columns.Add("description");
+            roles.Rows.Add(Oids.oidRolesAdmin, "Admin", "");
+            Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser("", "admin", roles, null, null, false, false, false, "", false, false, false, false, false, false, false, false);
+            foreach (int number in new[] { 501, 502 })
+                db.AddOrUpdateConstruction(true, number, "Site " + number, "Porto", new DateTime(2026, 3, 1), new DateTime(2026, 9, 30), true, null, null);
+
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Constructions);
+                GridControl grid = (GridControl)screen.Controls.Find("gridControlSearchConstruction", true).Single();
+                DataTable listed = (DataTable)grid.DataSource;
+                ((GridView)grid.MainView).FocusedRowHandle = listed.Rows.IndexOf(listed.Select("number = 502")[0]);
+                Answer(DialogResult.Yes, messages);
+                Click(screen, "simpleButtonDelete");
+            });
+
+            Assert.Equal(new[] { "Delete the construction 502?" }, messages);
+            Assert.Equal(new[] { "501 True", "502 False" }, db.getAllConstructions(false).Rows.Cast<DataRow>()
+                .Select(r => r["number"] + " " + r["active"]).OrderBy(r => r));
+        }
+
+        /// <summary>
+        /// Ana's and Rui's hour-bank days listed, Ana's approved: after its message the search runs
+        /// again on the employees still checked and lists Rui's day alone.
+        /// </summary>
+        [Fact]
+        public void HoursToJustifyJustifiedRowLeavesTheListAfterItsMessage()
+        {
+            Parametro p = Start("justifyone");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
+            DateTime day = new DateTime(2026, 12, 1);
+            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) SELECT @boss, 'Eva Boss', '40', idDepartment, 1 FROM Employees WHERE idEmployees = @ana; " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @ana, @day, 1, 12, 2026, -60, 0, 0); " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @rui, @day, 1, 12, 2026, -30, 0, 0)", connection);
+                command.Parameters.AddWithValue("@boss", Guid.NewGuid());
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
+                command.Parameters.AddWithValue("@day", day);
+                command.ExecuteNonQuery();
+            }
+            string boss = db.getIdEmployeeByNumber(40);
+            foreach (string employee in employees) db.addEmployeeSuperior(employee, boss, 1, "");
+
+            string[] before = null, after = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.PackageHoursToJustificationByEmployee);
+                ((DateEdit)screen.Controls.Find("dateEditStart", true).Single()).DateTime = day;
+                ((DateEdit)screen.Controls.Find("dateEditStop", true).Single()).DateTime = day;
+                foreach (TreeListNode node in ((TreeList)screen.Controls.Find("treeList1", true).Single()).GetNodeList()) node.Checked = true;
+                GridControl grid = (GridControl)screen.Controls.Find("gridControl1", true).Single();
+                Click(screen, "simpleButtonSearch");
+                before = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["number"].ToString()).OrderBy(n => n).ToArray();
+                GridView view = (GridView)grid.MainView;
+                view.SelectRow(view.LocateByValue("number", "41"));
+                // The approval's message (a window of its own) closed, and any message box kept.
+                Timer message = new Timer { Interval = 100 };
+                message.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.OfType<XtraForm>().FirstOrDefault(f => !(f is FormMain));
+                    if (box != null) box.Close();
+                };
+                message.Start();
+                Answer(DialogResult.OK, messages);
+                Click(screen, "buttonApprove");
+                message.Stop();
+                after = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["number"].ToString()).ToArray();
+            });
+
+            Assert.Equal(new[] { "41", "42" }, before);
+            Assert.Equal(new[] { "42" }, after);
+            Assert.Empty(messages);
+        }
+    }
+}
