@@ -2,6 +2,9 @@ namespace time.track
 {
     partial class RepAllEmployeesExtraHours
     {
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnCheck;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnEmployee;
+
         /// <summary>
         /// Creates the screen's controls (the fields the class declares), lays them out and wires
         /// their events to the handlers named after them.
@@ -25,6 +28,8 @@ namespace time.track
             this.popupContainerEdit1 = new DevExpress.XtraEditors.PopupContainerEdit();
             this.popupContainerControl1 = new DevExpress.XtraEditors.PopupContainerControl();
             this.treeList1 = new DevExpress.XtraTreeList.TreeList();
+            this.treeListColumnCheck = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnEmployee = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumnId = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumnType = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -71,16 +76,22 @@ namespace time.track
             this.groupControl1.Controls.Add(this.layoutControl1);
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
+            // The columns in the order the screen reads them: the tick (0), the name (1), the
+            // employee (2: his id, none for a department), then the tree's id, type and number.
+            this.treeListColumnCheck.FieldName = "Check";
+            this.treeList1.Columns.Add(this.treeListColumnCheck);
+            this.treeListColumnName.FieldName = "Name";
+            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
+            this.treeListColumnName.Visible = true;
+            this.treeList1.Columns.Add(this.treeListColumnName);
+            this.treeListColumnEmployee.FieldName = "Employee";
+            this.treeList1.Columns.Add(this.treeListColumnEmployee);
             this.treeListColumnId.FieldName = "Id";
             this.treeListColumnId.Caption = GeneralUtils.GetResourceByName("Id");
             this.treeList1.Columns.Add(this.treeListColumnId);
             this.treeListColumnType.FieldName = "Type";
             this.treeListColumnType.Caption = GeneralUtils.GetResourceByName("Type");
             this.treeList1.Columns.Add(this.treeListColumnType);
-            this.treeListColumnName.FieldName = "Name";
-            this.treeListColumnName.Caption = GeneralUtils.GetResourceByName("Name");
-            this.treeListColumnName.Visible = true;
-            this.treeList1.Columns.Add(this.treeListColumnName);
             this.treeListColumnNumber.FieldName = "Number";
             this.treeListColumnNumber.Caption = GeneralUtils.GetResourceByName("Number");
             this.treeListColumnNumber.Visible = true;
@@ -140,6 +151,8 @@ namespace time.track
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;
             this.treeList1.KeyDown += this.treeList1_KeyDown;
             this.treeList1.MouseDown += this.treeList1_MouseDown;
+            // A tick the user gives a node is its check column.
+            this.treeList1.AfterCheckNode += (s, e) => e.Node.SetValue(this.treeListColumnCheck, e.Node.Checked);
             this.Load += this.RepAllEmployeesExtraHours_Load;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);

@@ -303,7 +303,8 @@ namespace time.track
         }
         /// <summary>
         /// Column 0 is read as a bool, so a node without a bool there throws. Checked nodes with no
-        /// column 2 value are recorded as departments by their column 1 text.
+        /// column 2 value are recorded as departments by their column 1 text. Each name is followed
+        /// by ", ".
         /// </summary>
         private String getNodeDescription(TreeListNode node)
         {
@@ -316,13 +317,11 @@ namespace time.track
                 }
                 result = time.track.util.tools.desAccent(node.GetValue(1).ToString()) + ", ";
             }
+            // The children's names keep their separators: the list's last one is dropped once, at
+            // its end.
             foreach (TreeListNode child in node.Nodes)
             {
                 result += getNodeDescription(child);
-            }
-            if (result.EndsWith(", "))
-            {
-                result = result.Remove(result.Length - 2);
             }
 
             return result;
@@ -374,6 +373,11 @@ namespace time.track
             dateEditStart.DateTime = DateTime.Now;
             dateEditStop.DateTime = DateTime.Now;
             ReportEmployeesTree.Fill(main, treeList1);
+            foreach (TreeListNode node in treeList1.GetNodeList())
+            {
+                node.SetValue(treeListColumnCheck, false);
+                node.SetValue(treeListColumnEmployee, Equals(node.GetValue(treeListColumnType), "e") ? node.GetValue(treeListColumnId) : null);
+            }
             this.populateEmployeesTree();
         }
 

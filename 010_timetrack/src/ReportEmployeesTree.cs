@@ -41,12 +41,28 @@ namespace time.track
             tree.ClearNodes();
             foreach (DataRow department in departments.Rows)
             {
-                TreeListNode d = tree.AppendNode(new object[] { department["idDepartment"].ToString(), "d", department["name"].ToString(), department["code"].ToString() }, null);
+                TreeListNode d = Append(tree, null, department["idDepartment"].ToString(), "d", department["name"].ToString(), department["code"].ToString());
                 foreach (DataRow employee in employees.Select(string.Format("idDepartment = '{0}'", department["idDepartment"])))
-                    tree.AppendNode(new object[] { employee["idEmployees"].ToString(), "e", employee["name"].ToString(), employee["number"].ToString() }, d);
+                    Append(tree, d, employee["idEmployees"].ToString(), "e", employee["name"].ToString(), employee["number"].ToString());
             }
             tree.EndUnboundLoad();
             tree.ExpandAll();
+        }
+
+        /// <summary>
+        /// A node with its id, type, name and number in the tree's columns of those fields, in the
+        /// order the screen gives them.
+        /// </summary>
+        private static TreeListNode Append(TreeList tree, TreeListNode parent, params string[] values)
+        {
+            string[] fields = { "id", "type", "name", "number" };
+            object[] data = new object[tree.Columns.Count];
+            foreach (DevExpress.XtraTreeList.Columns.TreeListColumn column in tree.Columns)
+            {
+                int i = System.Array.IndexOf(fields, (column.FieldName ?? "").ToLowerInvariant());
+                if (i >= 0) data[column.AbsoluteIndex] = values[i];
+            }
+            return tree.AppendNode(data, parent);
         }
 
         /// <summary>

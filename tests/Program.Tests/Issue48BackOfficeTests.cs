@@ -110,4 +110,30 @@ namespace Program.Tests
             Assert.Empty(messages);
         }
     }
+
+    public partial class BackOfficeReportsTests
+    {
+        /// <summary>Ana and Rui ticked in the extra hours' tree: Refresh lists them in its field.</summary>
+        [Fact]
+        public void ExtraHoursTreeRefreshListsTheTickedEmployees()
+        {
+            Parametro p = Start("rep48extratree", out _, out _);
+            string listed = null;
+
+            OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
+            {
+                // Ticked as the user ticks them, in the check boxes of the tree the field drops down.
+                PopupContainerEdit field = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                field.ShowPopup();
+                foreach (TreeNode node in tree.InnerTree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()))
+                    node.Checked = new[] { "Ana Lima", "Rui Costa" }.Contains(((TreeListNode)node.Tag).GetValue("Name"));
+                field.ClosePopup();
+                Click(screen, "simpleButtonRefresh");
+                listed = field.Text;
+            });
+
+            Assert.Equal("Ana Lima, Rui Costa", listed);
+        }
+    }
 }
