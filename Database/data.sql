@@ -4073,3 +4073,12 @@ INSERT INTO [Users] ([idUsers], [name], [active], [createdAt]) VALUES ('4a4ba34f
 IF NOT EXISTS (SELECT * FROM [UsersRoles] WHERE [idUsers] = '4a4ba34f-3395-4544-843c-db227dd9c1fb' AND [idRoles] = 'd6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d')
 INSERT INTO [UsersRoles] ([idRoles], [idUsers]) VALUES ('d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d', '4a4ba34f-3395-4544-843c-db227dd9c1fb')
  GO 
+-- ==== Report designers (010) ====
+-- The reports the extra hours' report designers look up in ReportType.
+ GO 
+IF NOT EXISTS (SELECT * FROM [ReportType] WHERE [description] = N'Reporte de Horas Extras(Todos)')
+INSERT INTO [ReportType] ([idReportType], [description], [ReportLayout]) VALUES ('5b0d6f3e-2a47-4c1b-9e8d-7f1a3c5e9b21', N'Reporte de Horas Extras(Todos)', N'RepAllEmployeesExtraHours.repx')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ReportType] WHERE [description] = N'Reporte de Horas Extras(Selección)')
+INSERT INTO [ReportType] ([idReportType], [description], [ReportLayout]) VALUES ('8c4e2a91-6d3b-4f70-a5c2-1e9b7d3f4a68', N'Reporte de Horas Extras(Selección)', N'RepEmployeesExtraHoursParam.repx')
+ GO 

@@ -4463,3 +4463,20 @@ CREATE TRIGGER [EMPLOYEES_MOVIMENTS_UPDATE] ON [EMPLOYEES_MOVIMENTS] INSTEAD OF 
 UPDATE [Moviments] SET movimentType = CASE WHEN (SELECT IO FROM inserted WHERE ID_MOVIMENTS = [Moviments].idMoviments) = 1 THEN '84d060d0-e5a8-45f9-b867-5f3553d9418c' ELSE '414bd01e-d4f4-4873-a2f2-30b748b36440' END, updatedAt = GETDATE()
 WHERE idMoviments IN (SELECT i.ID_MOVIMENTS FROM inserted i INNER JOIN deleted d ON i.ID_MOVIMENTS = d.ID_MOVIMENTS WHERE i.IO <> d.IO)
  GO 
+-- ==== Report designers (010) ====
+-- ReportType, which the extra hours' report designers read (DataBaseSQLite.getDataRow): a report's
+-- description and its layout file, under REPORTS in the reports' folder beside the program.
+ GO 
+IF OBJECT_ID(N'ReportType') IS NULL
+CREATE TABLE [ReportType] (
+    [idReportType] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+    [description] nvarchar(255) NULL,
+    [ReportLayout] nvarchar(255) NULL
+)
+ GO 
+IF NOT EXISTS (SELECT * FROM [ReportType] WHERE [description] = N'Reporte de Horas Extras(Todos)')
+INSERT INTO [ReportType] ([idReportType], [description], [ReportLayout]) VALUES ('5b0d6f3e-2a47-4c1b-9e8d-7f1a3c5e9b21', N'Reporte de Horas Extras(Todos)', N'RepAllEmployeesExtraHours.repx')
+ GO 
+IF NOT EXISTS (SELECT * FROM [ReportType] WHERE [description] = N'Reporte de Horas Extras(Selección)')
+INSERT INTO [ReportType] ([idReportType], [description], [ReportLayout]) VALUES ('8c4e2a91-6d3b-4f70-a5c2-1e9b7d3f4a68', N'Reporte de Horas Extras(Selección)', N'RepEmployeesExtraHoursParam.repx')
+ GO 

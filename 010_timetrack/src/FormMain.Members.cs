@@ -128,7 +128,7 @@ namespace time.track
         /// </summary>
         public static string appPath
         {
-            get { return AppDomain.CurrentDomain.BaseDirectory; }
+            get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; }
         }
 
         /// <summary>

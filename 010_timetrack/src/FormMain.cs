@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
@@ -428,6 +429,17 @@ namespace time.track
             this.Controls.Add(this.xtraTabControlMain);
             this.Controls.Add(this.splitterMenu);
             this.Controls.Add(this.treeViewMenu);
+            // The report designers the screens open are the window's MDI children, shown over its
+            // pages while one is open.
+            this.IsMdiContainer = true;
+            this.MdiChildActivate += (s, e) =>
+            {
+                foreach (MdiClient client in this.Controls.OfType<MdiClient>())
+                {
+                    if (this.ActiveMdiChild != null) client.BringToFront();
+                    else client.SendToBack();
+                }
+            };
             this.Name = "FormMain";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);

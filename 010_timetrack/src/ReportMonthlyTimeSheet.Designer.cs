@@ -132,7 +132,14 @@ namespace time.track
             this.treeList1.GetStateImage += this.TreeList1_GetStateImage;
             this.treeList1.KeyDown += this.TreeList1_KeyDown;
             this.treeList1.MouseClick += this.TreeList1_MouseClick;
-            this.simpleButtonRecalculate.Click += (s, e) => { if (treeList1.Nodes.Count > 0 && MyCommon.CheckSelectedItemsListNet(treeList1)) ActivateBackground(true); };
+            // Recalculate runs on the employees checked: the choice applied (a click on the editor),
+            // or else the tree's as it stands.
+            this.simpleButtonRecalculate.Click += (s, e) =>
+            {
+                if (treeList1.Nodes.Count == 0 || !MyCommon.CheckSelectedItemsListNet(treeList1)) return;
+                if (selectedIdEmployees.Count == 0) ApplySelection_Click(s, e);
+                ActivateBackground(true);
+            };
             this.popupContainerEdit1.Click += this.PopupContainerEdit1_Click;
             this.popupContainerEdit1.Closed += this.PopupContainerEdit1_Closed;
             this.dateEditStart.Validating += this.DateEditStart_Validating;

@@ -135,5 +135,42 @@ namespace Program.Tests
 
             Assert.Equal("Ana Lima, Rui Costa", listed);
         }
+
+        /// <summary>
+        /// Ana's and Rui's extra hours listed, Edit model opens the designer on the report's layout
+        /// (its ReportType row's file under REPORTS) with their rows; closed, it saves the layout there.
+        /// </summary>
+        [Fact]
+        public void ExtraHoursDesignerOpensOnItsLayoutAndSavesIt()
+        {
+            Parametro p = Start("rep48designer", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            string layout = System.IO.Path.Combine(FormMain.appPath, "Rep path", "REPORTS", "RepAllEmployeesExtraHours.repx");
+            DateTime written = System.IO.File.GetLastWriteTimeUtc(layout);
+            string title = null, shown = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                CheckAndFocusEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRecalculate");
+                GridRows(screen);
+                Click(screen, "bt_designerReport");
+                DevExpress.XtraReports.UserDesigner.XRDesignFormEx designer = Application.OpenForms.OfType<DevExpress.XtraReports.UserDesigner.XRDesignFormEx>().Single();
+                title = designer.DesignPanel.Report.Bands.Cast<DevExpress.XtraReports.UI.Band>().SelectMany(b => b.Controls.Cast<DevExpress.XtraReports.UI.XRControl>())
+                    .Single(c => c.Name == "xrLabelReportTitle").Text;
+                shown = designer.DesignPanel.Controls.OfType<TextBox>().Single().Text;
+                designer.Close();
+                Application.DoEvents();
+            });
+
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.ExtraHoursPlural, title);
+            Assert.Contains("Ana Lima", shown);
+            Assert.Contains("Rui Costa", shown);
+            // Closing asks whether the changes are lost; OK saves the layout in its file.
+            Assert.Single(messages);
+            Assert.True(System.IO.File.GetLastWriteTimeUtc(layout) > written);
+        }
     }
 }

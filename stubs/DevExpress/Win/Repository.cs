@@ -242,6 +242,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
+    public class CustomDisplayTextEventArgs : EventArgs
+    {
+        public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
+
     public class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button) { Button = button; }
@@ -346,6 +355,17 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value == DBNull.Value) return NullText == null ? string.Empty : NullText.ToString();
             return value.ToString();
+        }
+
+        /// <summary>Changes the text shown for a value.</summary>
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+
+        /// <summary>The text shown for a value, as the CustomDisplayText handlers give it.</summary>
+        internal string DisplayText(object value)
+        {
+            CustomDisplayTextEventArgs e = new CustomDisplayTextEventArgs(value, GetDisplayText(value));
+            if (CustomDisplayText != null) CustomDisplayText(this, e);
+            return e.DisplayText;
         }
     }
 
@@ -561,7 +581,13 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl
         {
             get { return popupControl; }
-            set { popupControl = value; OnPropertiesChanged(); }
+            set
+            {
+                popupControl = value;
+                // The panel belongs to the editor it is given to.
+                if (value != null && OwnerEdit is PopupContainerEdit) value.OwnerEdit = (PopupContainerEdit)OwnerEdit;
+                OnPropertiesChanged();
+            }
         }
     }
 
