@@ -152,6 +152,12 @@ namespace time.track
             comboBoxEditYear.SelectedIndex = 2;
         }
 
+        private void comboBoxEdit_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+        {
+            if (e.Value is KeyValuePair<int, string>)
+                e.DisplayText = ((KeyValuePair<int, string>)e.Value).Value;
+        }
+
         private void loadConstructions()
         {
             // Os centros de custo com as suas obras; as obras sem centro de custo na raiz
@@ -464,6 +470,9 @@ namespace time.track
             // The month and the year are chosen from their lists (the screen reads the chosen item's number).
             this.comboBoxEditMonth.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.comboBoxEditYear.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            // Each shows its items' text (the month's name, the year), the number being their key.
+            this.comboBoxEditMonth.Properties.CustomDisplayText += this.comboBoxEdit_CustomDisplayText;
+            this.comboBoxEditYear.Properties.CustomDisplayText += this.comboBoxEdit_CustomDisplayText;
             this.popupContainerEdit1.Name = "popupContainerEdit1";
             this.popupContainerControl1.Name = "popupContainerControl1";
             this.treeList1.Name = "treeList1";

@@ -137,6 +137,45 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Employees per construction: the month and year lists show the month's name and the year;
+        /// with no site ticked, Generate takes them all (as its code says) and previews both sites.
+        /// </summary>
+        [Fact]
+        public void EmployeesPerConstructionShowsTheMonthsNameAndWithNothingTickedPreviewsEverySite()
+        {
+            Parametro p = Sites("rep48sites");
+            string month = null, year = null, text = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ReportConstructionsEmployees, (form, screen) =>
+            {
+                Find<ComboBoxEdit>(screen, "comboBoxEditMonth").SelectedIndex = 2;
+                Find<ComboBoxEdit>(screen, "comboBoxEditYear").SelectedItem = new KeyValuePair<int, string>(2026, "2026");
+                month = Find<ComboBoxEdit>(screen, "comboBoxEditMonth").Text;
+                year = Find<ComboBoxEdit>(screen, "comboBoxEditYear").Text;
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal((time.track.logic.Resources.Localization.Resx.Culture ?? System.Globalization.CultureInfo.CurrentUICulture).DateTimeFormat.GetMonthName(3) + " 2026", month + " " + year);
+            Assert.Empty(messages);
+            Assert.Contains("501  |  Ponte  |  Porto  |  Obras Norte  |  41  |  Ana Lima", text);
+            Assert.Contains("502  |  Escola  |  Braga  |  Obras Norte  |  42  |  Rui Costa", text);
+        }
+
+        /// <summary>The employees per construction's grid shows the captions its screen gives its columns once bound.</summary>
+        [Fact]
+        public void EmployeesPerConstructionGridShowsTheCaptionsSetAfterItsColumns()
+        {
+            Parametro p = Sites("rep48captions");
+            string[] headers = null;
+
+            OnScreen(p, ListMenus.ReportConstructionsEmployees, (form, screen) =>
+                headers = Find<GridControl>(screen, "gridControl1").InnerGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
+
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Construction, time.track.logic.Resources.Localization.Resx.Number, time.track.logic.Resources.Localization.Resx.Name }, headers);
+        }
+
+        /// <summary>
         /// Ana's and Rui's extra hours listed, Edit model opens the designer on the report's layout
         /// (its ReportType row's file under REPORTS) with their rows; closed, it saves the layout there.
         /// </summary>

@@ -111,7 +111,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnPropertiesChanged() { UpdateDisplay(); }
 
-        public virtual string GetDisplayText(object value) { return properties.GetDisplayText(value); }
+        public virtual string GetDisplayText(object value) { return properties.DisplayText(value); }
 
         public virtual void Reset() { EditValue = null; }
 
@@ -411,7 +411,9 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupContent()
         {
-            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None };
+            // Each item shown with the text the editor shows for it.
+            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, FormattingEnabled = true };
+            list.Format += (s, e) => e.Value = GetDisplayText(ItemValue(e.ListItem));
             foreach (object item in ListItems) list.Items.Add(item);
             list.Height = Math.Min(Math.Max(1, ListItems.Count), Properties.DropDownRows) * list.ItemHeight + 4;
             list.SelectedIndex = SelectedIndex < list.Items.Count ? SelectedIndex : -1;

@@ -385,7 +385,9 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public string Name { get { return name ?? (Site != null ? Site.Name : null); } set { name = value; } }
-        public string Caption { get; set; }
+        string caption;
+        /// <summary>The column's header text, shown as soon as it is set.</summary>
+        public string Caption { get { return caption; } set { caption = value; if (View != null) View.OnCaptionChanged(this); } }
         public string FieldName { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; private set; }
@@ -667,6 +669,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IList Rows { get { return GridControl == null ? new object[0] : GridControl.GetRows(); } }
 
         internal void OnColumnsChanged() { if (!building && IsShown) GridControl.RefreshDataSource(); }
+
+        internal void OnCaptionChanged(GridColumn column)
+        {
+            if (!IsShown) return;
+            foreach (DataGridViewColumn shown in Grid.Columns)
+                if (shown.Tag == column) shown.HeaderText = column.GetCaption();
+        }
 
         #region Rows and cells
         public int RowCount { get { return Rows.Count; } }
