@@ -117,6 +117,7 @@ namespace time.track
         public void setFormMainReference(FormMain fm)
         {
             this.main = fm;
+            FormUtils.fillTreeListDepartments(fm, treeList1);
         }
 
         #endregion ' Public Methods '

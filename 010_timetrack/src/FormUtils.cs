@@ -60,5 +60,26 @@ namespace time.track
             treeList.EndUnboundLoad();
             main.popUpSelectDivision._selectorDivisao.TreeDepartments = treeList;
         }
+
+        /// <summary>
+        /// The tree of the departments the user may see and, under each, its employees, none
+        /// checked: each node's id, type, name and number, and its Tag { type, id, name } (0 for a
+        /// department, FormMain.Employee.Type for an employee).
+        /// </summary>
+        public static void fillTreeListDepartments(FormMain main, TreeList treeList)
+        {
+            treeList.BeginUnboundLoad();
+            treeList.ClearNodes();
+            foreach (object[] item in ReportEmployeesTree.Departments(main.logicLayer))
+            {
+                DataRow department = (DataRow)item[0];
+                TreeListNode parent = treeList.AppendNode(new object[] { department["idDepartment"].ToString(), 0, department["name"].ToString(), department["code"].ToString() }, null,
+                    new System.Collections.ArrayList { 0, department["idDepartment"].ToString(), department["name"].ToString() });
+                foreach (DataRow employee in (DataRow[])item[1])
+                    treeList.AppendNode(new object[] { employee["idEmployees"].ToString(), FormMain.Employee.Type, employee["name"].ToString(), employee["number"].ToString() }, parent,
+                        new System.Collections.ArrayList { FormMain.Employee.Type, employee["idEmployees"].ToString(), employee["name"].ToString() });
+            }
+            treeList.EndUnboundLoad();
+        }
     }
 }

@@ -1008,7 +1008,11 @@ namespace DevExpress.XtraTreeList
         public void EndUpdate()
         {
             if (updates == 0) return;
-            if (--updates == 0) tree.EndUpdate();
+            if (--updates == 0)
+            {
+                tree.EndUpdate();
+                RefreshStateImages();
+            }
         }
 
         public void BeginUnboundLoad() { BeginUpdate(); }
@@ -1111,9 +1115,10 @@ namespace DevExpress.XtraTreeList
             foreach (TreeListNode n in GetNodeList()) RefreshStateImage(n);
         }
 
+        /// <summary>Asks GetStateImage for a node's image; during an update, the images are asked for at its end (as the real tree asks them when it paints).</summary>
         internal void RefreshStateImage(TreeListNode node)
         {
-            if (GetStateImage != null)
+            if (GetStateImage != null && updates == 0)
             {
                 var args = new GetStateImageEventArgs(node, node.StateImageIndex);
                 GetStateImage(this, args);
