@@ -165,7 +165,16 @@ namespace time.track
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null) components.Dispose();
+            if (disposing)
+            {
+                // The screens it keeps besides the one shown (which goes with its panel).
+                foreach (Control cached in CachedControls.Values.ToList())
+                {
+                    if (!cached.IsDisposed) cached.Dispose();
+                }
+                CachedControls.Clear();
+                if (components != null) components.Dispose();
+            }
             base.Dispose(disposing);
         }
 

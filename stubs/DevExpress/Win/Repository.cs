@@ -583,10 +583,10 @@ namespace DevExpress.XtraEditors.Repository
             get { return popupControl; }
             set
             {
+                // The panel, shown when the editor drops down, belongs to the editor it is given to;
+                // the editor itself shows nothing new.
                 popupControl = value;
-                // The panel belongs to the editor it is given to.
                 if (value != null && OwnerEdit is PopupContainerEdit) value.OwnerEdit = (PopupContainerEdit)OwnerEdit;
-                OnPropertiesChanged();
             }
         }
     }
