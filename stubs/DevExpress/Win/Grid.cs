@@ -1121,6 +1121,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Columns that fill the width need no horizontal scroll bar (Mono's grid, asked for both,
+            // shows one bar and then the other for ever when the rows nearly fit).
+            g.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
             if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
             if (Appearance.Row.Options.UseFont) g.DefaultCellStyle.Font = Appearance.Row.Font;
             if (Appearance.Row.Options.UseBackColor) g.DefaultCellStyle.BackColor = Appearance.Row.BackColor;
