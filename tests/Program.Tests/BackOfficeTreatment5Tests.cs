@@ -28,22 +28,8 @@ namespace Program.Tests
         {
             Parametro p = Start("justify");
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
-            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
             DateTime day = new DateTime(2026, 12, 1);
-            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) SELECT @boss, 'Eva Boss', '40', idDepartment, 1 FROM Employees WHERE idEmployees = @ana; " +
-                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @ana, @day, 1, 12, 2026, -60, 0, 0); " +
-                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @rui, @day, 1, 12, 2026, -30, 0, 0)", connection);
-                command.Parameters.AddWithValue("@boss", Guid.NewGuid());
-                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
-                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
-                command.Parameters.AddWithValue("@day", day);
-                command.ExecuteNonQuery();
-            }
-            string boss = db.getIdEmployeeByNumber(40);
-            foreach (string employee in employees) db.addEmployeeSuperior(employee, boss, 1, "");
+            string[] employees = TwoEmployeesWithHoursToJustify(db, day);
 
             DataTable listed = null;
             RunFormMain(p, form =>
@@ -74,6 +60,30 @@ namespace Program.Tests
             {
                 Assert.Empty(db.GetHoursPackageToJustificationByEmployee(employee, day, day.AddDays(1)).Rows);
             }
+        }
+
+        /// <summary>
+        /// Ana (41) and Rui (42) under their superior Eva (40), each with an hour-bank day to justify
+        /// (-1:00 and -0:30).
+        /// </summary>
+        private static string[] TwoEmployeesWithHoursToJustify(DataLayer.DataLayer db, DateTime day)
+        {
+            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
+            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) SELECT @boss, 'Eva Boss', '40', idDepartment, 1 FROM Employees WHERE idEmployees = @ana; " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @ana, @day, 1, 12, 2026, -60, 0, 0); " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @rui, @day, 1, 12, 2026, -30, 0, 0)", connection);
+                command.Parameters.AddWithValue("@boss", Guid.NewGuid());
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
+                command.Parameters.AddWithValue("@day", day);
+                command.ExecuteNonQuery();
+            }
+            string boss = db.getIdEmployeeByNumber(40);
+            foreach (string employee in employees) db.addEmployeeSuperior(employee, boss, 1, "");
+            return employees;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -61,22 +60,8 @@ namespace Program.Tests
         {
             Parametro p = Start("justifyone");
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
-            string[] employees = TwoEmployeesWithTheirDays(db.ConnectionString);
             DateTime day = new DateTime(2026, 12, 1);
-            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) SELECT @boss, 'Eva Boss', '40', idDepartment, 1 FROM Employees WHERE idEmployees = @ana; " +
-                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @ana, @day, 1, 12, 2026, -60, 0, 0); " +
-                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @rui, @day, 1, 12, 2026, -30, 0, 0)", connection);
-                command.Parameters.AddWithValue("@boss", Guid.NewGuid());
-                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
-                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
-                command.Parameters.AddWithValue("@day", day);
-                command.ExecuteNonQuery();
-            }
-            string boss = db.getIdEmployeeByNumber(40);
-            foreach (string employee in employees) db.addEmployeeSuperior(employee, boss, 1, "");
+            TwoEmployeesWithHoursToJustify(db, day);
 
             string[] before = null, after = null;
             List<string> messages = new List<string>();
