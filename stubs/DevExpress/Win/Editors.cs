@@ -111,7 +111,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnPropertiesChanged() { UpdateDisplay(); }
 
-        public virtual string GetDisplayText(object value) { return properties.GetDisplayText(value); }
+        public virtual string GetDisplayText(object value) { return properties.DisplayText(value); }
 
         public virtual void Reset() { EditValue = null; }
 
@@ -411,7 +411,9 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupContent()
         {
-            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None };
+            // Each item shown with the text the editor shows for it.
+            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, FormattingEnabled = true };
+            list.Format += (s, e) => e.Value = GetDisplayText(ItemValue(e.ListItem));
             foreach (object item in ListItems) list.Items.Add(item);
             list.Height = Math.Min(Math.Max(1, ListItems.Count), Properties.DropDownRows) * list.ItemHeight + 4;
             list.SelectedIndex = SelectedIndex < list.Items.Count ? SelectedIndex : -1;
@@ -1238,6 +1240,34 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
+
+        static readonly System.Reflection.BindingFlags Hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
+        static readonly System.Reflection.MethodInfo EnableWindow = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI") == null ? null : typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("EnableWindow", Hidden);
+        static readonly System.Reflection.FieldInfo EnabledChangedEvent = typeof(Control).GetField("EnabledChangedEvent", Hidden);
+        static readonly System.Reflection.MethodInfo ParentEnabledChanged = typeof(Control).GetMethod("OnParentEnabledChanged", Hidden);
+
+        /// <summary>
+        /// An enabled change (the form disabled and enabled again around each modal window) repaints
+        /// the control, as the real control does: Mono's Control also calls Refresh() here, which the
+        /// screens override as their own reload.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (EnableWindow == null || EnabledChangedEvent == null || ParentEnabledChanged == null)
+            {
+                base.OnEnabledChanged(e);
+                return;
+            }
+            if (IsHandleCreated)
+            {
+                EnableWindow.Invoke(null, new object[] { Handle, Enabled });
+                Invalidate(true);
+            }
+            EventHandler handler = (EventHandler)Events[EnabledChangedEvent.GetValue(null)];
+            if (handler != null) handler(this, e);
+            foreach (Control child in Controls.Cast<Control>().ToList())
+                ParentEnabledChanged.Invoke(child, new object[] { e });
+        }
     }
 
     /// <summary>Message boxes: the WinForms MessageBox.</summary>

@@ -385,7 +385,9 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public string Name { get { return name ?? (Site != null ? Site.Name : null); } set { name = value; } }
-        public string Caption { get; set; }
+        string caption;
+        /// <summary>The column's header text, shown as soon as it is set.</summary>
+        public string Caption { get { return caption; } set { caption = value; if (View != null) View.OnCaptionChanged(this); } }
         public string FieldName { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; private set; }
@@ -667,6 +669,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IList Rows { get { return GridControl == null ? new object[0] : GridControl.GetRows(); } }
 
         internal void OnColumnsChanged() { if (!building && IsShown) GridControl.RefreshDataSource(); }
+
+        internal void OnCaptionChanged(GridColumn column)
+        {
+            if (!IsShown) return;
+            foreach (DataGridViewColumn shown in Grid.Columns)
+                if (shown.Tag == column) shown.HeaderText = column.GetCaption();
+        }
 
         #region Rows and cells
         public int RowCount { get { return Rows.Count; } }
@@ -1112,6 +1121,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Columns that fill the width need no horizontal scroll bar (Mono's grid, asked for both,
+            // shows one bar and then the other for ever when the rows nearly fit).
+            g.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
             if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
             if (Appearance.Row.Options.UseFont) g.DefaultCellStyle.Font = Appearance.Row.Font;
             if (Appearance.Row.Options.UseBackColor) g.DefaultCellStyle.BackColor = Appearance.Row.BackColor;

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using time.track;
+using time.track.logic;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Issue 48: back-office screens as FormMain opens them, their message boxes answered as a user
+    /// answers them (each box disables the main window and enables it again).
+    /// </summary>
+    public partial class BackOfficeTreatmentTests
+    {
+        /// <summary>Two constructions, the second focused: the one asked about is the one closed.</summary>
+        [Fact]
+        public void ConstructionsDeleteClosesTheConstructionAskedAbout()
+        {
+            Parametro p = Start("delconstruction");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            DataTable roles = new DataTable();
+            roles.Columns.Add("idRoles");
+            roles.Columns.Add("name");
+            roles.Columns.Add("description");
+            roles.Rows.Add(Oids.oidRolesAdmin, "Admin", "");
+            Parametro.appLogic.Logic.Parameters.UserAutentication = new AutUser("", "admin", roles, null, null, false, false, false, "", false, false, false, false, false, false, false, false);
+            foreach (int number in new[] { 501, 502 })
+                db.AddOrUpdateConstruction(true, number, "Site " + number, "Porto", new DateTime(2026, 3, 1), new DateTime(2026, 9, 30), true, null, null);
+
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Constructions);
+                GridControl grid = (GridControl)screen.Controls.Find("gridControlSearchConstruction", true).Single();
+                DataTable listed = (DataTable)grid.DataSource;
+                ((GridView)grid.MainView).FocusedRowHandle = listed.Rows.IndexOf(listed.Select("number = 502")[0]);
+                Answer(DialogResult.Yes, messages);
+                Click(screen, "simpleButtonDelete");
+            });
+
+            Assert.Equal(new[] { "Delete the construction 502?" }, messages);
+            Assert.Equal(new[] { "501 True", "502 False" }, db.getAllConstructions(false).Rows.Cast<DataRow>()
+                .Select(r => r["number"] + " " + r["active"]).OrderBy(r => r));
+        }
+
+        /// <summary>
+        /// Ana's and Rui's hour-bank days listed, Ana's approved: after its message the search runs
+        /// again on the employees still checked and lists Rui's day alone.
+        /// </summary>
+        [Fact]
+        public void HoursToJustifyJustifiedRowLeavesTheListAfterItsMessage()
+        {
+            Parametro p = Start("justifyone");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            DateTime day = new DateTime(2026, 12, 1);
+            TwoEmployeesWithHoursToJustify(db, day);
+
+            string[] before = null, after = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.PackageHoursToJustificationByEmployee);
+                ((DateEdit)screen.Controls.Find("dateEditStart", true).Single()).DateTime = day;
+                ((DateEdit)screen.Controls.Find("dateEditStop", true).Single()).DateTime = day;
+                foreach (TreeListNode node in ((TreeList)screen.Controls.Find("treeList1", true).Single()).GetNodeList()) node.Checked = true;
+                GridControl grid = (GridControl)screen.Controls.Find("gridControl1", true).Single();
+                Click(screen, "simpleButtonSearch");
+                before = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["number"].ToString()).OrderBy(n => n).ToArray();
+                GridView view = (GridView)grid.MainView;
+                view.SelectRow(view.LocateByValue("number", "41"));
+                // The approval's message (a window of its own) closed, and any message box kept.
+                Timer message = new Timer { Interval = 100 };
+                message.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.OfType<XtraForm>().FirstOrDefault(f => !(f is FormMain));
+                    if (box != null) box.Close();
+                };
+                message.Start();
+                Answer(DialogResult.OK, messages);
+                Click(screen, "buttonApprove");
+                message.Stop();
+                after = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["number"].ToString()).ToArray();
+            });
+
+            Assert.Equal(new[] { "41", "42" }, before);
+            Assert.Equal(new[] { "42" }, after);
+            Assert.Empty(messages);
+        }
+    }
+
+    public partial class BackOfficeReportsTests
+    {
+        /// <summary>Ana and Rui ticked in the extra hours' tree: Refresh lists them in its field.</summary>
+        [Fact]
+        public void ExtraHoursTreeRefreshListsTheTickedEmployees()
+        {
+            Parametro p = Start("rep48extratree", out _, out _);
+            string listed = null;
+
+            OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
+            {
+                // Ticked as the user ticks them, in the check boxes of the tree the field drops down.
+                PopupContainerEdit field = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
+                TreeList tree = Find<TreeList>(screen, "treeList1");
+                field.ShowPopup();
+                foreach (TreeNode node in tree.InnerTree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()))
+                    node.Checked = new[] { "Ana Lima", "Rui Costa" }.Contains(((TreeListNode)node.Tag).GetValue("Name"));
+                field.ClosePopup();
+                Click(screen, "simpleButtonRefresh");
+                listed = field.Text;
+            });
+
+            Assert.Equal("Ana Lima, Rui Costa", listed);
+        }
+
+        /// <summary>
+        /// Employees per construction: the month and year lists show the month's name and the year;
+        /// with no site ticked, Generate takes them all (as its code says) and previews both sites.
+        /// </summary>
+        [Fact]
+        public void EmployeesPerConstructionShowsTheMonthsNameAndWithNothingTickedPreviewsEverySite()
+        {
+            Parametro p = Sites("rep48sites");
+            string month = null, year = null, text = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ReportConstructionsEmployees, (form, screen) =>
+            {
+                Find<ComboBoxEdit>(screen, "comboBoxEditMonth").SelectedIndex = 2;
+                Find<ComboBoxEdit>(screen, "comboBoxEditYear").SelectedItem = new KeyValuePair<int, string>(2026, "2026");
+                month = Find<ComboBoxEdit>(screen, "comboBoxEditMonth").Text;
+                year = Find<ComboBoxEdit>(screen, "comboBoxEditYear").Text;
+                Click(screen, "simpleButtonGenerateReport");
+                text = PreviewText();
+            });
+
+            Assert.Equal((time.track.logic.Resources.Localization.Resx.Culture ?? System.Globalization.CultureInfo.CurrentUICulture).DateTimeFormat.GetMonthName(3) + " 2026", month + " " + year);
+            Assert.Empty(messages);
+            Assert.Contains("501  |  Ponte  |  Porto  |  Obras Norte  |  41  |  Ana Lima", text);
+            Assert.Contains("502  |  Escola  |  Braga  |  Obras Norte  |  42  |  Rui Costa", text);
+        }
+
+        /// <summary>The employees per construction's grid shows the captions its screen gives its columns once bound.</summary>
+        [Fact]
+        public void EmployeesPerConstructionGridShowsTheCaptionsSetAfterItsColumns()
+        {
+            Parametro p = Sites("rep48captions");
+            string[] headers = null;
+
+            OnScreen(p, ListMenus.ReportConstructionsEmployees, (form, screen) =>
+                headers = Find<GridControl>(screen, "gridControl1").InnerGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
+
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Construction, time.track.logic.Resources.Localization.Resx.Number, time.track.logic.Resources.Localization.Resx.Name }, headers);
+        }
+
+        /// <summary>
+        /// Ana's and Rui's extra hours listed, Edit model opens the designer on the report's layout
+        /// (its ReportType row's file under REPORTS) with their rows; closed, it saves the layout there.
+        /// </summary>
+        [Fact]
+        public void ExtraHoursDesignerOpensOnItsLayoutAndSavesIt()
+        {
+            Parametro p = Start("rep48designer", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            string layout = System.IO.Path.Combine(FormMain.appPath, "Rep path", "REPORTS", "RepAllEmployeesExtraHours.repx");
+            DateTime written = System.IO.File.GetLastWriteTimeUtc(layout);
+            string title = null, shown = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                CheckAndFocusEmployees(screen, "Ana Lima", "Rui Costa");
+                Click(screen, "simpleButtonRecalculate");
+                GridRows(screen);
+                Click(screen, "bt_designerReport");
+                DevExpress.XtraReports.UserDesigner.XRDesignFormEx designer = Application.OpenForms.OfType<DevExpress.XtraReports.UserDesigner.XRDesignFormEx>().Single();
+                title = designer.DesignPanel.Report.Bands.Cast<DevExpress.XtraReports.UI.Band>().SelectMany(b => b.Controls.Cast<DevExpress.XtraReports.UI.XRControl>())
+                    .Single(c => c.Name == "xrLabelReportTitle").Text;
+                shown = designer.DesignPanel.Controls.OfType<TextBox>().Single().Text;
+                designer.Close();
+                Application.DoEvents();
+            });
+
+            Assert.Equal(time.track.logic.Resources.Localization.Resx.ExtraHoursPlural, title);
+            Assert.Contains("Ana Lima", shown);
+            Assert.Contains("Rui Costa", shown);
+            // Closing asks whether the changes are lost; OK saves the layout in its file.
+            Assert.Single(messages);
+            Assert.True(System.IO.File.GetLastWriteTimeUtc(layout) > written);
+        }
+    }
+}
