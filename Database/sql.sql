@@ -318,7 +318,7 @@ CREATE TABLE [Employees] (
     [idAcademicDegree] uniqueidentifier NULL,
     [idDepartment] uniqueidentifier NULL,
     [idEmployeePreferences] uniqueidentifier NULL,
-    [identityTicket] uniqueidentifier NULL,
+    [identityTicket] nvarchar(255) NULL,
     [identityTicketCity] uniqueidentifier NULL,
     [identityTicketDate] datetime NULL,
     [idProfile] uniqueidentifier NULL,

@@ -325,7 +325,7 @@ CREATE TABLE [Employees] (
     [idAcademicDegree] uniqueidentifier NULL,
     [idDepartment] uniqueidentifier NULL,
     [idEmployeePreferences] uniqueidentifier NULL,
-    [identityTicket] uniqueidentifier NULL,
+    [identityTicket] nvarchar(255) NULL,
     [identityTicketCity] uniqueidentifier NULL,
     [identityTicketDate] datetime NULL,
     [idProfile] uniqueidentifier NULL,
@@ -426,6 +426,8 @@ CREATE TABLE [Employees] (
     [lunchEntryAllowed] int NULL,
     [companyName] nvarchar(255) NULL
 )
+ GO 
+ALTER TABLE [Employees] ALTER COLUMN [identityTicket] nvarchar(255) NULL
  GO 
 IF OBJECT_ID(N'EmployeesAlerts') IS NULL
 CREATE TABLE [EmployeesAlerts] (

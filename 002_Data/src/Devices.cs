@@ -66,7 +66,11 @@ namespace Data
 
         #region Devices
 
-        private const string DeviceSelect = "SELECT d.*, cc.name AS costCenter FROM Devices AS d LEFT JOIN CostCenter AS cc ON cc.idCostCenter = d.idCostCenter WHERE d.deletedAt IS NULL ";
+        /// <summary>
+        /// lastCommunication is the device's latest connection in its log (DevicesLog), empty when
+        /// it has none.
+        /// </summary>
+        private const string DeviceSelect = "SELECT d.*, cc.name AS costCenter, (SELECT MAX(l.dateConected) FROM DevicesLog AS l WHERE l.deletedAt IS NULL AND l.idDevices = d.idDevices) AS lastCommunication FROM Devices AS d LEFT JOIN CostCenter AS cc ON cc.idCostCenter = d.idCostCenter WHERE d.deletedAt IS NULL ";
 
         /// <summary>
         /// Returns the new device id, or "-1" on failure.

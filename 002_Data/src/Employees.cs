@@ -377,9 +377,33 @@ namespace Data
             return GetFromDBWithParameters(EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.idEmployees IN " + InList(ids, "e", list), list.ToArray());
         }
 
+        /// <summary>
+        /// Every employee the user may see, enabled or not, with what the Excel export writes beside
+        /// the employee's own columns: the card, the QR code, the login, the last aptitude exam
+        /// (its name, date and expiry) and this year's vacation days (total and those of the years before).
+        /// </summary>
         public DataTable GetAllEmployeesToExport(string idUser, bool decrypt)
         {
-            return getAllEmployeesDetails(idUser, true, decrypt);
+            const string Exam = "SELECT TOP 1 {0} FROM AptitudeExamsEmployee AS aee LEFT JOIN AptitudeExams AS ae ON ae.idAptitudeExams = aee.idAptitudeExams WHERE aee.deletedAt IS NULL AND aee.idEmployees = e.idEmployees ORDER BY aee.date DESC";
+            const string Vacations = "SELECT TOP 1 {0} FROM VacationsResume AS vr WHERE vr.deletedAt IS NULL AND vr.idEmployees = e.idEmployees AND vr.year = @year";
+            var columns = ", (SELECT TOP 1 c.number FROM EmployeeRfidCards AS erc INNER JOIN RfidCard AS c ON c.idRfidCard = erc.idRfidCard WHERE erc.deletedAt IS NULL AND c.deletedAt IS NULL AND c.active = 1 AND erc.idEmployees = e.idEmployees) AS card" +
+                ", (SELECT TOP 1 q.text FROM EmployeesQRCode AS q WHERE q.deletedAt IS NULL AND q.idEmployees = e.idEmployees ORDER BY q.createdAt DESC) AS qrcode" +
+                ", (SELECT TOP 1 u.username FROM Users AS u WHERE u.deletedAt IS NULL AND u.idEmployees = e.idEmployees) AS username" +
+                ", (SELECT TOP 1 u.usernameAD FROM Users AS u WHERE u.deletedAt IS NULL AND u.idEmployees = e.idEmployees) AS usernameAD" +
+                ", (" + string.Format(Exam, "ae.name") + ") AS aptitudeExam, (" + string.Format(Exam, "aee.exameDate") + ") AS exameDate, (" + string.Format(Exam, "aee.date") + ") AS expirationDate" +
+                ", (" + string.Format(Vacations, "vr.total") + ") AS vacationsTotal, (" + string.Format(Vacations, "vr.older") + ") AS vacationsOlder";
+            var sql = EmployeeSelect.Replace(" FROM Employees AS e ", columns + " FROM Employees AS e ") + "WHERE e.deletedAt IS NULL";
+            var dt = Select(UserFilter(sql, idUser, "e") + " ORDER BY e.name", Param("@year", DateTime.Now.Year));
+            // The export converts these dates as they come: one stored as none (the identity card
+            // date of an employee the Sendys import adds) reads as 1900-01-01, the code's no date.
+            foreach (DataRow row in dt == null ? new DataRow[0] : dt.Select())
+            {
+                foreach (var column in new[] { "identityTicketDate", "dateBirth", "joinDate" })
+                {
+                    if (row[column] == DBNull.Value) row[column] = new DateTime(1900, 1, 1);
+                }
+            }
+            return dt;
         }
 
         public DataTable GetEmployeesCustomExport(string listIdEmployees, bool decrypt = true)
@@ -470,7 +494,7 @@ namespace Data
         public DataTable GetEmployeesContactsByDepartmentsList(string listDepartments)
         {
             var list = new List<SqlParameter>();
-            return Select("SELECT idEmployees, number, name, companyEmail, personalEmail, companyMobilePhone, personalMobilePhone, companyPhone FROM Employees WHERE deletedAt IS NULL AND enable = 1 AND idDepartment IN " + InList(listDepartments, "d", list) + " ORDER BY name", list.ToArray());
+            return Select("SELECT idEmployees, initials, number, name, companyEmail, personalEmail, companyMobilePhone, personalMobilePhone, companyPhone FROM Employees WHERE deletedAt IS NULL AND enable = 1 AND idDepartment IN " + InList(listDepartments, "d", list) + " ORDER BY name", list.ToArray());
         }
 
         public DataTable GetEmployeesByTask(string idTaskManagement, string listDepartments, string idEmployees)
@@ -485,7 +509,8 @@ namespace Data
         public DataTable GetAllEmployeesByUserAndSector(string idUser, string idSectors, bool filterEmployees)
         {
             var sql = EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.enable = 1";
-            if (filterEmployees) sql += " AND e.idEmployees IN (SELECT idEmployees FROM TaskManagementSectors WHERE deletedAt IS NULL AND idSectors = @idSectors)";
+            // A sector's employees are those with movements in it; a sector with none offers every employee.
+            if (filterEmployees) sql += " AND (e.idEmployees IN (SELECT idEmployees FROM TaskManagementEmployeesOrMachinesMovements WHERE deletedAt IS NULL AND idSectors = @idSectors) OR NOT EXISTS (SELECT 1 FROM TaskManagementEmployeesOrMachinesMovements AS m INNER JOIN Employees AS x ON x.idEmployees = m.idEmployees WHERE m.deletedAt IS NULL AND m.idSectors = @idSectors))";
             return Select(UserFilter(sql, idUser, "e") + " ORDER BY e.name", Param("@idSectors", idSectors));
         }
 
@@ -1362,11 +1387,14 @@ namespace Data
         }
 
         /// <summary>
-        /// option 0 returns the pictures with their bytes, any other value only their keys.
+        /// The movement's pictures, oldest first, as the pages read them: the movement's date, the
+        /// employee's number, the picture's name (its id) and bytes, and the url and portalURL the
+        /// list page fills in. Whatever the option, every picture comes with its bytes: the list
+        /// page saves each one it lists.
         /// </summary>
         public DataTable GetTeleworkPicturesByMovement(string idMoviments, int option)
         {
-            return Select((option == 0 ? "SELECT * " : "SELECT idTeleworkPictures, idMoviments ") + "FROM TeleworkPictures WHERE deletedAt IS NULL AND idMoviments = @id", Param("@id", idMoviments));
+            return Select("SELECT t.idTeleworkPictures, t.idMoviments, m.date, e.number, CAST(t.idTeleworkPictures AS nvarchar(36)) AS imageName, t.picture AS imageBytes, '' AS url, '' AS portalURL FROM TeleworkPictures AS t INNER JOIN Moviments AS m ON m.idMoviments = t.idMoviments LEFT JOIN Employees AS e ON e.idEmployees = m.idEmployee WHERE t.deletedAt IS NULL AND t.idMoviments = @id ORDER BY t.createdAt", Param("@id", idMoviments));
         }
 
         #endregion
@@ -1807,13 +1835,15 @@ namespace Data
         }
 
         /// <summary>
-        /// deleted lists the removed changes instead of the live ones; order is "ASC" or "DESC" on
-        /// the creation date.
+        /// The live changes of the approved state given (false the pending ones, true the approved
+        /// ones still to send); deleted adds the removed ones (refused, or sent after their
+        /// approval), so (true, true) is the history of the changes approved or refused. order is
+        /// "ASC" or "DESC" on the creation date.
         /// </summary>
         public DataSet getEmployeesDataChanged(bool approved, bool deleted, string order)
         {
             var direction = string.Equals(order, "ASC", StringComparison.OrdinalIgnoreCase) ? "ASC" : "DESC";
-            return GetFromDBWithParameters("SELECT dc.*, e.name AS emplName, e.number, e.name AS employeeName, e.address, e.city, e.postalCode, e.personalMobilePhone, e.personalHousePhone, e.maritalStatus, e.dependenceNumber, e.vigilantNumber FROM EmployeesDataChanged AS dc INNER JOIN Employees AS e ON e.idEmployees = dc.idEmployees WHERE dc.deletedAt IS " + (deleted ? "NOT NULL" : "NULL") + " AND dc.approved = @approved ORDER BY dc.createdAt " + direction, Param("@approved", approved));
+            return GetFromDBWithParameters("SELECT dc.*, e.name AS emplName, e.number, e.name AS employeeName, e.address, e.city, e.postalCode, e.personalMobilePhone, e.personalHousePhone, e.maritalStatus, e.dependenceNumber, e.vigilantNumber FROM EmployeesDataChanged AS dc INNER JOIN Employees AS e ON e.idEmployees = dc.idEmployees WHERE (dc.deletedAt IS NULL AND dc.approved = @approved)" + (deleted ? " OR dc.deletedAt IS NOT NULL" : "") + " ORDER BY dc.createdAt " + direction, Param("@approved", approved));
         }
 
         public DataSet getEmployeesDataChangedByName(string name, string idEmployees)
@@ -1999,9 +2029,11 @@ namespace Data
         }
 
         /// <summary>
-        /// status: 0 not done yet, 1 done and valid, 2 done and not valid (as ProofOfLifeStatus).
+        /// status: 0 not done yet, 1 done and valid, 2 done and not valid (as ProofOfLifeStatus);
+        /// statusText the state the reports print, in the words of the pages' filter and dashboard
+        /// (Resx.Regular, Resx.Suspended): Normal for a valid proof, else Suspended.
         /// </summary>
-        private const string ProofOfLifeSelect = "SELECT p.*, p.idEmployeesProofOfLife AS id, CASE WHEN p.dateRealProofOfLife IS NULL THEN 0 WHEN p.valid = 1 THEN 1 ELSE 2 END AS status, e.name, e.number, e.rhEmployeeNumber, d.name AS department FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE p.deletedAt IS NULL ";
+        private const string ProofOfLifeSelect = "SELECT p.*, p.idEmployeesProofOfLife AS id, CASE WHEN p.dateRealProofOfLife IS NULL THEN 0 WHEN p.valid = 1 THEN 1 ELSE 2 END AS status, CASE WHEN p.dateRealProofOfLife IS NOT NULL AND p.valid = 1 THEN 'Normal' ELSE 'Suspended' END AS statusText, e.name, e.number, e.rhEmployeeNumber, d.name AS department FROM EmployeesProofOfLife AS p INNER JOIN Employees AS e ON e.idEmployees = p.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE p.deletedAt IS NULL ";
 
         public DataTable GetEmployeesProofOfLife(string idEmployees)
         {
@@ -2055,7 +2087,7 @@ namespace Data
             if (dt != null && showNotDone)
             {
                 var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-                var missing = Select("SELECT e.idEmployees, e.name, e.number, d.name AS department FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE e.deletedAt IS NULL AND e.enable = 1" + DepartmentFilter(listDepartments, list) +
+                var missing = Select("SELECT e.idEmployees, e.name, e.number, 'Suspended' AS statusText, d.name AS department FROM Employees AS e LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE e.deletedAt IS NULL AND e.enable = 1" + DepartmentFilter(listDepartments, list) +
                     " AND e.idEmployees NOT IN (SELECT idEmployees FROM EmployeesProofOfLife WHERE deletedAt IS NULL AND dateProofOfLife >= @start AND dateProofOfLife <= @end)", list.ToArray());
                 if (missing != null) dt.Merge(missing, false, MissingSchemaAction.Add);
             }

@@ -12,6 +12,14 @@
         <h3><%= titleBithdayAlerts %></h3>
         <div id="warningsDiv"></div>
     </div>
+    <div class="widget" id="devicesWidget">
+        <h3><%= titleDevices %></h3>
+        <div id="devicesDiv"></div>
+    </div>
+    <div class="widget" id="exceptionsWidget">
+        <h3><%= titleExceptions %></h3>
+        <div id="exceptionsDiv"></div>
+    </div>
     <script type="text/javascript" src="DashboardSource.aspx"></script>
     <script type="text/javascript">
         // The warnings widget lists DashboardSource's warnings: a document's link calls the page's
@@ -72,5 +80,32 @@
                 }
             });
         })();
+        // The devices widget lists each terminal with its state and last communication; the
+        // exceptions widget each day to treat with its employee's photo, name, date and description.
+        function dashboardList(show, widget, div, items, fill) {
+            var list = document.getElementById(div);
+            if (!show || typeof items == 'undefined') {
+                document.getElementById(widget).style.display = 'none';
+                return;
+            }
+            if (items.length == 0) {
+                list.textContent = '<%= HttpUtility.JavaScriptStringEncode(textNoData) %>';
+            }
+            items.forEach(function (i) { fill(dashboardElement(list, 'div', 'widgetItem', ''), i); });
+        }
+        function dashboardImage(parent, src) {
+            var image = dashboardElement(parent, 'img', '', '');
+            image.src = src;
+        }
+        dashboardList(<%= showWidgetDevices %>, 'devicesWidget', 'devicesDiv', window.dataSourceDevices, function (item, d) {
+            dashboardImage(item, d.connectedImage);
+            dashboardElement(item, 'div', 'deviceName', '<%= HttpUtility.JavaScriptStringEncode(textName) %> ' + d.name);
+            dashboardElement(item, 'div', 'deviceDate', '<%= HttpUtility.JavaScriptStringEncode(textLastCommunication) %> ' + d.date);
+        });
+        dashboardList(<%= showWidgetExceptions %>, 'exceptionsWidget', 'exceptionsDiv', window.dataSourceExceptions, function (item, x) {
+            dashboardImage(item, x.photo);
+            dashboardElement(item, 'div', 'exceptionUser', x.user);
+            dashboardElement(item, 'div', 'exceptionDate', x.date + ' ' + x.description);
+        });
     </script>
 </asp:Content>

@@ -50,7 +50,8 @@ namespace Reporting
         /// packageHoursBalanceDayOriginal, packageHoursBalanceDayManual, absenceInfo, observations,
         /// closed, closedToEmployees, extraHours (the manual value, else the calculated one), and for the treatment grid idWorkResume, idEmployee, exists,
         /// backColor, textColor, efectiveWorkHoursManual(Value), startOfDay, endOfDay and the stored
-        /// m1..m10); selectedEmployees one row per employee (idEmployees, number,
+        /// m1..m10, then weekDayName and extraInfo (the observations) of the day resume without
+        /// extra hours); selectedEmployees one row per employee (idEmployees, number,
         /// name, depName). The summaries of the day resume pages take result's days of one kind:
         /// table3 the days with extra hours (their employees in table8), table4 the days with a
         /// late, table5 the days with a fault (their employees in table9). The other tables are
@@ -92,6 +93,8 @@ namespace Reporting
                     result.Columns.Add(column, typeof(DateTime));
                 }
                 result.Columns.Add("extraHours", typeof(string));
+                result.Columns.Add("weekDayName", typeof(string));
+                result.Columns.Add("extraInfo", typeof(string));
                 selectedEmployees = new DataTable();
                 foreach (string column in new[] { "idEmployees", "number", "name", "depName" })
                 {
@@ -130,6 +133,7 @@ namespace Reporting
                         row["name"] = day["name"].ToString();
                         row["depName"] = day["depName"].ToString();
                         row["date"] = SharedUtils.GetDateTime(day["date"]).ToString("yyyy-MM-dd");
+                        row["weekDayName"] = Utils.GetWeekDayName(SharedUtils.GetDateTime(day["date"]), 0);
                         row["schedule"] = day["scheduleName"].ToString();
                         // m1..m10 hold the day's movements in order, entry then exit; an unused one
                         // keeps the 1900 date.
@@ -156,6 +160,8 @@ namespace Reporting
                             observations = (observations + " " + day["comments"]).Trim();
                         }
                         row["observations"] = observations;
+                        // The day resume without extra hours prints the day's observations as its details.
+                        row["extraInfo"] = observations;
                         row["closed"] = SharedUtils.GetBool(day["closedState"], false) ? "1" : "0";
                         row["closedToEmployees"] = SharedUtils.GetBool(day["closedToEmployeesState"], false) ? "1" : "0";
                         row["idWorkResume"] = day["idWorkResume"].ToString();
