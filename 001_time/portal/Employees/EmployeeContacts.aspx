@@ -17,8 +17,8 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
             <dx:GridViewDataTextColumn FieldName="initials" Name="initials" Caption="Initials" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
             <dx:GridViewDataTextColumn FieldName="phone" Name="phone" Caption="Phone" />
             <dx:GridViewDataTextColumn FieldName="mobile" Name="mobile" Caption="Mobile" />

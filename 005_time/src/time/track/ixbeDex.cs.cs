@@ -365,6 +365,9 @@ namespace time.track
 
                     if (device.Connected)
                     {
+                        // The terminal's communication, which the dashboard, the devices' list and
+                        // the offline alert read as its lastCommunication.
+                        Logic.DbMethods.InsertDeviceLog(device.IdDevice, device.Name, DateTime.Now);
                         DataTable deviceMovs = new DataTable();
                         int countMovs = 0;
                         // Status code 6 is taken as the record count on the terminal. A count of
