@@ -29,6 +29,8 @@ namespace Program.Tests
             string lunch = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Lunch").Groups[1].Value;
             page = browser.Post(Url, page, Concat(plan, P + "ASPxTimeEditBreakStart", "11:00", P + "ASPxTimeEditBreakEnd", "12:00", P + "ASPxComboBoxBreakType", lunch,
                 P + "ASPxTimeEditBreakDuration", "01:00", P + "ASPxTimeEditBreakTolerance", "00:00", P + "ASPxButtonAddBreak", "x"));
+            // The break's row: its start and end under their headings.
+            Assert.Matches(">Start Time</a></th><th><a [^>]*>End time</a></th>.*<td>11:00</td><td>12:00</td><td>01:00</td>", page.Replace("\n", ""));
             page = browser.Post(Url, page, Concat(plan, P + "ButtonSave", "x"));
 
             Assert.True(page.Contains("AlertSuccess("), Alerts(page));
@@ -50,6 +52,7 @@ namespace Program.Tests
             string field = P + "ASPxTextBoxMonth" + month.Month + "Vacations";
             Browser browser = LogIn();
             string page = browser.Get(url);
+            Assert.Matches(">Month</a></th><th><a [^>]*>1</a></th>", page);
             // The first two working days of next month (state 1: not a weekend or holiday).
             string[] states = Regex.Match(page, "name=\"" + Regex.Escape(field) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value.Split(',');
             int[] days = Enumerable.Range(1, states.Length - 1).Where(d => states[d - 1] == "1").Take(2).ToArray();

@@ -29,7 +29,7 @@
             <dx:GridViewDataTextColumn FieldName="dateCheckIn" Name="dateCheckIn" Caption="Data de confirmação" />
         </Columns>
     </dx:ASPxGridView>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonNew" runat="server" Text="New" OnClick="ButtonNew_Click" />
 </asp:Content>

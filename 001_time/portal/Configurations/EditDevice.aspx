@@ -18,6 +18,6 @@
             <dx:GridViewDataTextColumn Name="ImageImportEmployees" Caption="Import employees"><DataItemTemplate><asp:ImageButton ID="ImageImportEmployees" runat="server" AlternateText="Import employees" OnCommand="ImageImportEmployees_Command" CommandArgument='<%# Eval("idDevices") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -44,7 +44,7 @@
             <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="R8" />
             <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="R9" />
             <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="R10" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="State"><DataItemTemplate><asp:Image ID="ImageNotApp" runat="server" AlternateText="" /><asp:Image ID="ImageApp" runat="server" AlternateText="App" /><asp:Image ID="ImageNotclosedToEmployees" runat="server" AlternateText="NotclosedToEmployees" /><asp:Image ID="ImageclosedToEmployees" runat="server" AlternateText="closedToEmployees" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" OnClick="ASPxButtonRecalc_Click" />
@@ -52,7 +52,7 @@
     <dx:ASPxButton ID="ASPxButtonValid" runat="server" OnClick="ButtonValidar_Click" />
     <dx:ASPxButton ID="ASPxButtonInvalidToEmployees" runat="server" OnClick="ASPxButtonInvalidToEmployees_Click" />
     <dx:ASPxButton ID="ASPxButtonValidToEmployees" runat="server" OnClick="ASPxButtonValidToEmployees_Click" />
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonRecalc" runat="server" Text="Recalculate" OnClick="ButtonRecalc_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />

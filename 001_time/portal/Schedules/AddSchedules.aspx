@@ -102,10 +102,10 @@
         <SettingsBehavior AllowFocusedRow="true" />
         <Columns>
             <dx:GridViewDataTextColumn FieldName="breakTypeString" Name="breakTypeString" Caption="breakTypeString" />
-            <dx:GridViewDataTextColumn FieldName="exitHour" Name="exitHour" Caption="exitHour" />
-            <dx:GridViewDataTextColumn FieldName="entryHour" Name="entryHour" Caption="entryHour" />
-            <dx:GridViewDataTextColumn FieldName="duration" Name="duration" Caption="duration" />
-            <dx:GridViewDataTextColumn FieldName="tolerance" Name="tolerance" Caption="Toler. Pausa" />
+            <dx:GridViewDataTextColumn FieldName="exitHour" Name="entryHour" Caption="entryHour"><PropertiesTextEdit DisplayFormatString="HH:mm" /></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="entryHour" Name="exitHour" Caption="exitHour"><PropertiesTextEdit DisplayFormatString="HH:mm" /></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="duration" Name="duration" Caption="duration"><PropertiesTextEdit DisplayFormatString="HH:mm" /></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="tolerance" Name="tolerance" Caption="Toler. Pausa"><PropertiesTextEdit DisplayFormatString="HH:mm" /></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditEmployeeProfile" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditEmployeeProfile_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>

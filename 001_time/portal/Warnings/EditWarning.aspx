@@ -3,7 +3,7 @@
     <input type="hidden" id="confirm_value" name="confirm_value" />
     <dx:ASPxGridView ID="ASPxGridViewWarnings" runat="server" OnHtmlRowPrepared="ASPxGridViewWarnings_HtmlRowPrepared">
         <Columns>
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="icons" Caption="State"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="title" Name="title" Caption="Título" />
             <dx:GridViewDataTextColumn FieldName="publishDate" Name="publishDate" Caption="Date" />
             <dx:GridViewDataTextColumn Name="SeeWarning" Caption="See"><DataItemTemplate><asp:ImageButton ID="ImageButtonView" runat="server" AlternateText="See" OnCommand="ImageButtonView_Command" CommandArgument='<%# Eval("idWarnings") + ";" + Eval("title") + ";" + Eval("publishDate") + ";" + Eval("idEmployees") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
@@ -11,5 +11,5 @@
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
 </asp:Content>

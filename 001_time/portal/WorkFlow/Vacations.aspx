@@ -77,6 +77,40 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridViewScalesEdit" runat="server" OnHtmlDataCellPrepared="ASPxGridViewScalesEdit_HtmlDataCellPrepared" OnClientLayout="ASPxGridViewScalesEdit_ClientLayout">
         <SettingsPager Mode="ShowAllRecords" />
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Month" />
+            <dx:GridViewDataTextColumn FieldName="day1" Name="day1" Caption="1" />
+            <dx:GridViewDataTextColumn FieldName="day2" Name="day2" Caption="2" />
+            <dx:GridViewDataTextColumn FieldName="day3" Name="day3" Caption="3" />
+            <dx:GridViewDataTextColumn FieldName="day4" Name="day4" Caption="4" />
+            <dx:GridViewDataTextColumn FieldName="day5" Name="day5" Caption="5" />
+            <dx:GridViewDataTextColumn FieldName="day6" Name="day6" Caption="6" />
+            <dx:GridViewDataTextColumn FieldName="day7" Name="day7" Caption="7" />
+            <dx:GridViewDataTextColumn FieldName="day8" Name="day8" Caption="8" />
+            <dx:GridViewDataTextColumn FieldName="day9" Name="day9" Caption="9" />
+            <dx:GridViewDataTextColumn FieldName="day10" Name="day10" Caption="10" />
+            <dx:GridViewDataTextColumn FieldName="day11" Name="day11" Caption="11" />
+            <dx:GridViewDataTextColumn FieldName="day12" Name="day12" Caption="12" />
+            <dx:GridViewDataTextColumn FieldName="day13" Name="day13" Caption="13" />
+            <dx:GridViewDataTextColumn FieldName="day14" Name="day14" Caption="14" />
+            <dx:GridViewDataTextColumn FieldName="day15" Name="day15" Caption="15" />
+            <dx:GridViewDataTextColumn FieldName="day16" Name="day16" Caption="16" />
+            <dx:GridViewDataTextColumn FieldName="day17" Name="day17" Caption="17" />
+            <dx:GridViewDataTextColumn FieldName="day18" Name="day18" Caption="18" />
+            <dx:GridViewDataTextColumn FieldName="day19" Name="day19" Caption="19" />
+            <dx:GridViewDataTextColumn FieldName="day20" Name="day20" Caption="20" />
+            <dx:GridViewDataTextColumn FieldName="day21" Name="day21" Caption="21" />
+            <dx:GridViewDataTextColumn FieldName="day22" Name="day22" Caption="22" />
+            <dx:GridViewDataTextColumn FieldName="day23" Name="day23" Caption="23" />
+            <dx:GridViewDataTextColumn FieldName="day24" Name="day24" Caption="24" />
+            <dx:GridViewDataTextColumn FieldName="day25" Name="day25" Caption="25" />
+            <dx:GridViewDataTextColumn FieldName="day26" Name="day26" Caption="26" />
+            <dx:GridViewDataTextColumn FieldName="day27" Name="day27" Caption="27" />
+            <dx:GridViewDataTextColumn FieldName="day28" Name="day28" Caption="28" />
+            <dx:GridViewDataTextColumn FieldName="day29" Name="day29" Caption="29" />
+            <dx:GridViewDataTextColumn FieldName="day30" Name="day30" Caption="30" />
+            <dx:GridViewDataTextColumn FieldName="day31" Name="day31" Caption="31" />
+        </Columns>
     </dx:ASPxGridView>
     <dx:ASPxTextBox ID="ASPxTextBoxAbsenceAsVacations" runat="server" ClientVisible="false" />
     <dx:ASPxLabel ID="ASPxLabelTotalHave" runat="server" />
@@ -134,7 +168,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxMonth11CanInteract" runat="server" ClientVisible="false" />
     <dx:ASPxTextBox ID="ASPxTextBoxMonth12CanInteract" runat="server" ClientVisible="false" />
     <dx:ASPxTextBox ID="ASPxTextBoxDontAllowCancelApprovedVacations" runat="server" ClientVisible="false" />
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButtonPDF_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" GridViewID="ASPxGridViewScalesEdit" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
     <div id="divFM2" runat="server"></div>

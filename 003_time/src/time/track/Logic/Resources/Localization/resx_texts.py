@@ -90,9 +90,11 @@ def words(key):
 
 
 # Keys whose Designer comment tells another thing than what the code shows with them: the vacations
-# reports' month headings (January3) read their month, the telework list's count of pictures its heading.
+# reports' month headings (January3) and the calendars' months (October) read their month, their weekdays
+# (Monday3) their day, the telework list's count of pictures its heading.
 SHOWN = dict({month + "3": month for month in ("January", "February", "March", "April", "May", "June", "July",
-                                               "August", "September", "October", "November", "December")}, NoCaptures="No. captures")
+                                               "August", "September", "October", "November", "December", "Monday", "Wednesday", "Saturday")},
+             October="October", NoCaptures="No. captures")
 
 
 def with_placeholders(text, count):
