@@ -9,7 +9,7 @@
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="name" />
-            <dx:GridViewDataTextColumn FieldName="active" Name="active" Caption="active" />
+            <dx:GridViewDataTextColumn FieldName="activeText" Name="active" Caption="active" />
             <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="code" />
             <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" Caption="nameDevice" />
             <dx:GridViewDataTextColumn FieldName="costCenter" Name="costCenter" Caption="costCenter" />
