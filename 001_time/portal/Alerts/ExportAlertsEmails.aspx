@@ -13,6 +13,6 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
 </asp:Content>

@@ -11,6 +11,6 @@
     <input type="hidden" id="confirm_value" name="confirm_value" />
     <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
     <asp:Label ID="Label28" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxButton ID="ButtonExportAlertsEmails" runat="server" Text="Export" OnClick="ButtonExportAlertsEmails_Click" />
 </asp:Content>

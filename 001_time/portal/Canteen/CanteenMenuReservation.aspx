@@ -33,6 +33,6 @@
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotReserved" runat="server" AlternateText="" /><asp:Image ID="ImageReserved" runat="server" AlternateText="Reserved" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

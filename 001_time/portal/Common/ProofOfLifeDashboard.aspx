@@ -15,7 +15,6 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
     <div id="divSideBar" runat="server"></div>
     <dx:ASPxDateEdit ID="ASPxDateEditDatedashboard" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEditDatedashboard_DateChanged" />
-    <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButton1_Click" />
     <div class="widget" id="documentsWidget">
         <h3><%= time.track.logic.Resources.Localization.Resx.Warnings.ToUpper() %></h3>
         <div id="documentsDiv"></div>

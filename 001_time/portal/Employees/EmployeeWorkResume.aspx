@@ -25,6 +25,6 @@
             <dx:GridViewDataTextColumn FieldName="SeeDetails" Name="SeeDetails" Caption="SeeDetails"><DataItemTemplate><asp:ImageButton ID="ImageButtonDetails" runat="server" AlternateText="Details" OnCommand="ImageButtonDetails_Command" CommandArgument='<%# Eval("idEmployee") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -28,6 +28,6 @@
             <dx:GridViewDataTextColumn Name="btEnableDisable" Caption="Enable disable"><DataItemTemplate><asp:ImageButton ID="ImageButtonEnable" runat="server" AlternateText="Ativar" OnCommand="ImageButtonEnable_Command" CommandArgument='<%# Eval("idEmployees") + ";" + Eval("name") %>' /><asp:ImageButton ID="ImageButtonDisable" runat="server" AlternateText="Desativar" OnCommand="ImageButtonDisable_Command" CommandArgument='<%# Eval("idEmployees") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -258,7 +258,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxSchedule38" runat="server" ClientVisible="false" />
     <dx:ASPxTextBox ID="ASPxTextBoxSchedule39" runat="server" ClientVisible="false" />
     <dx:ASPxTextBox ID="ASPxTextBoxSchedule40" runat="server" ClientVisible="false" />
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ASPxButtonExportExcel_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ASPxButtonExportExcel_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" Text="Save" OnClick="ASPxButtonSave_Click" />

@@ -15,6 +15,6 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxDelete" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -14,6 +14,6 @@
             <dx:GridViewDataTextColumn Name="copy" Caption="Copiar"><DataItemTemplate><asp:ImageButton ID="ImageButtonCopy" runat="server" AlternateText="Copiar" OnCommand="ImageButtonCopy_Command" CommandArgument='<%# Eval("idRoles") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <asp:ImageButton ID="ImageButtonXLS" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -169,7 +169,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxMonth12CanInteract" runat="server" ClientVisible="false" />
     <dx:ASPxTextBox ID="ASPxTextBoxDontAllowCancelApprovedVacations" runat="server" ClientVisible="false" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
-    <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButtonPDF_Click" />
+    <asp:ImageButton ID="ImageButton1" runat="server" AlternateText="Export PDF" OnClick="ImageButtonPDF_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" GridViewID="ASPxGridViewScalesEdit" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
     <div id="divFM2" runat="server"></div>
     <div id="divFM2Text" runat="server"></div>

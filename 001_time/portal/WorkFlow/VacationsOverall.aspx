@@ -25,40 +25,40 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid1" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlDataCellPrepared="ASPxGridView1_HtmlDataCellPrepared" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated" OnClientLayout="ASPxGridView1_ClientLayout" />
-    <asp:ImageButton ID="ImageButtonXLS1" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS1" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid2" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView2" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS2" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS2" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid3" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView3" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS3" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS3" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid4" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView4" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS4" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS4" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid5" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView5" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS5" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS5" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid6" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView6" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS6" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS6" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid7" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView7" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS7" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS7" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid8" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView8" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS8" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS8" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid9" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView9" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS9" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS9" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid10" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView10" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS10" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS10" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid11" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView11" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS11" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS11" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabelGrid12" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView12" runat="server" />
-    <asp:ImageButton ID="ImageButtonXLS12" runat="server" OnClick="ImageButtonXLS_Click" />
+    <asp:ImageButton ID="ImageButtonXLS12" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
     <asp:ImageButton ID="ImageButtonPDF" runat="server" OnClick="ImageButtonPDF_Click" />
