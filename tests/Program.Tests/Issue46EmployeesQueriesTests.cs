@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using ClosedXML.Excel;
+using time.track.logic.Resources.Localization;
 using Xunit;
 
 namespace Program.Tests
@@ -64,6 +65,8 @@ namespace Program.Tests
             string weekDay = "<td>2026-12-01</td><td>" + System.Net.WebUtility.HtmlEncode(time.track.logic.Utils.GetWeekDayName(new DateTime(2026, 12, 1))) + "</td><td>09:00</td><td>18:00</td>";
             Assert.Matches(Regex.Escape(weekDay) + "[^\n]*<td>Formacao</td>", document);
             Assert.Matches(Regex.Escape(weekDay) + "[^\n]*<td>Visita</td>", document);
+            // Each heading over its column: the absence's information, then the day's details.
+            Assert.Contains("<td>" + Resx.Delay + "</td><td>" + Resx.InfoAbsence + "</td><td>" + Resx.Details + "</td></tr>", document);
         }
 
         /// <summary>

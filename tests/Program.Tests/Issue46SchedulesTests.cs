@@ -172,6 +172,7 @@ namespace Program.Tests
             Assert.Contains("Total Work Hours:</td><td>9h 0min<", page);
             Assert.Contains("Total Injustified Absence Time:</td><td>8h 0min<", page);
             Assert.Contains("Total Justified Absence Time:</td><td>4h 0min<", page);
+            Assert.Contains("<td>Work Days</td><td>Vacations</td><td>Justifications</td><td>Inconsistencies</td>", page);
         }
 
         private string Schedule(string name, int hours, int entry, int exit)

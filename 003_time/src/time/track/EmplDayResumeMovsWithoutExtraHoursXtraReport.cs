@@ -145,8 +145,8 @@ namespace time.track
             xrTableCell2.Text = Localization.Resx.HProvided;
             xrTableCell3.Text = Localization.Resx.ActHours;
             xrTableCell4.Text = Localization.Resx.Delay;
-            xrTableCell7.Text = Localization.Resx.Details;
-            xrTableCell33.Text = Localization.Resx.InfoAbsence;
+            xrTableCell7.Text = Localization.Resx.InfoAbsence;
+            xrTableCell33.Text = Localization.Resx.Details;
 
             xrLabel11.Text = Localization.Resx.RegisteredMovementInTheDaysFollowingTheDateOfTheSummary;
 

@@ -173,25 +173,25 @@ namespace time.track
             // xrTableCellHeaderdaysWork
             // 
             this.xrTableCellHeaderdaysWork.Name = "xrTableCellHeaderdaysWork";
-            this.xrTableCellHeaderdaysWork.Text = "Days Work";
+            this.xrTableCellHeaderdaysWork.Text = "Work Days";
             this.xrTableCellHeaderdaysWork.Weight = 1D;
             // 
             // xrTableCellHeaderholidays
             // 
             this.xrTableCellHeaderholidays.Name = "xrTableCellHeaderholidays";
-            this.xrTableCellHeaderholidays.Text = "Holidays";
+            this.xrTableCellHeaderholidays.Text = "Vacations";
             this.xrTableCellHeaderholidays.Weight = 1D;
             // 
             // xrTableCellHeaderjustifyString
             // 
             this.xrTableCellHeaderjustifyString.Name = "xrTableCellHeaderjustifyString";
-            this.xrTableCellHeaderjustifyString.Text = "Justify String";
+            this.xrTableCellHeaderjustifyString.Text = "Justifications";
             this.xrTableCellHeaderjustifyString.Weight = 1D;
             // 
             // xrTableCellHeaderobs
             // 
             this.xrTableCellHeaderobs.Name = "xrTableCellHeaderobs";
-            this.xrTableCellHeaderobs.Text = "Obs";
+            this.xrTableCellHeaderobs.Text = "Inconsistencies";
             this.xrTableCellHeaderobs.Weight = 1D;
             // 
             // xrTableData
