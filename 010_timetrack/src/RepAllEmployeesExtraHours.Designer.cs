@@ -151,8 +151,14 @@ namespace time.track
             this.treeList1.GetStateImage += this.treeList1_GetStateImage;
             this.treeList1.KeyDown += this.treeList1_KeyDown;
             this.treeList1.MouseDown += this.treeList1_MouseDown;
-            // A tick the user gives a node is its check column.
-            this.treeList1.AfterCheckNode += (s, e) => e.Node.SetValue(this.treeListColumnCheck, e.Node.Checked);
+            // The user ticks the nodes in their check boxes; a tick is the node's check column, and the
+            // field lists the names ticked (as a tick by Space does), which closing the popup keeps.
+            this.treeList1.OptionsView.ShowCheckBoxes = true;
+            this.treeList1.AfterCheckNode += (s, e) =>
+            {
+                e.Node.SetValue(this.treeListColumnCheck, e.Node.Checked);
+                this.popupContainerEdit1.Text = this.getTreeListNodesDescription();
+            };
             this.Load += this.RepAllEmployeesExtraHours_Load;
             this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.groupControl1);

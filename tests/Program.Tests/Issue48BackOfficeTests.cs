@@ -98,26 +98,43 @@ namespace Program.Tests
 
     public partial class BackOfficeReportsTests
     {
-        /// <summary>Ana and Rui ticked in the extra hours' tree: Refresh lists them in its field.</summary>
+        /// <summary>
+        /// Ana and Rui ticked in the check boxes of the extra hours' tree, as a user clicks them: the
+        /// field lists them, closing the popup keeps them, Recalculate lists them under the name and
+        /// number headings, and Refresh lists them in the field.
+        /// </summary>
         [Fact]
-        public void ExtraHoursTreeRefreshListsTheTickedEmployees()
+        public void ExtraHoursTreeTickedInItsPopupIsRecalculatedAndListed()
         {
-            Parametro p = Start("rep48extratree", out _, out _);
-            string listed = null;
+            Parametro p = Start("rep48extratree", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            string ticked = null, listed = null;
+            string[] headers = null, rows = null;
 
-            OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
+            List<string> messages = OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
             {
-                // Ticked as the user ticks them, in the check boxes of the tree the field drops down.
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
                 PopupContainerEdit field = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
-                TreeList tree = Find<TreeList>(screen, "treeList1");
+                TreeView tree = Find<TreeList>(screen, "treeList1").InnerTree;
                 field.ShowPopup();
-                foreach (TreeNode node in tree.InnerTree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()))
-                    node.Checked = new[] { "Ana Lima", "Rui Costa" }.Contains(((TreeListNode)node.Tag).GetValue("Name"));
+                System.Reflection.MethodInfo press = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                foreach (TreeNode node in tree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()).ToList())
+                    press.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.Left - 8, node.Bounds.Top + node.Bounds.Height / 2, 0) });
+                ticked = field.Text;
                 field.ClosePopup();
+                Click(screen, "simpleButtonRecalculate");
+                GridControl grid = Find<GridControl>(screen, "gridControl1");
+                headers = grid.InnerGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["name"]).ToArray();
                 Click(screen, "simpleButtonRefresh");
                 listed = field.Text;
             });
 
+            Assert.Empty(messages);
+            Assert.Equal("Ana Lima, Rui Costa", ticked);
+            Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Name, time.track.logic.Resources.Localization.Resx.Number }, headers);
+            Assert.Equal(new[] { "41 Ana Lima", "42 Rui Costa" }, rows);
             Assert.Equal("Ana Lima, Rui Costa", listed);
         }
 
@@ -197,4 +214,5 @@ namespace Program.Tests
             Assert.True(System.IO.File.GetLastWriteTimeUtc(layout) > written);
         }
     }
+
 }

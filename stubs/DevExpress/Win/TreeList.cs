@@ -1083,6 +1083,8 @@ namespace DevExpress.XtraTreeList
             if (node == null) return;
             CheckState state = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
             SetNodeCheckState(node, state, OptionsBehavior.AllowRecursiveNodeChecking);
+            // A click on a node's check box focuses its row, as the TreeList does.
+            if (e.Action == TreeViewAction.ByMouse) tree.SelectedNode = e.Node;
             RaiseNode(AfterCheckNode, node);
         }
 

@@ -169,7 +169,7 @@ def vocabulary(keys, content):
     vocab = set()
     for key in list(keys) + re.findall(r"<value>([^<]*)</value>", content):
         vocab.update(w.lower() for w in re.findall(r"[A-Z]?[a-z]+", key) if len(w) > 3)
-    return vocab | {"to", "of", "in", "by", "no", "at", "is", "or", "id", "all", "not", "day", "end", "new", "add", "and", "for", "designer", "initiative", "simulate"}
+    return vocab | {"to", "of", "in", "by", "no", "at", "is", "or", "id", "all", "not", "day", "end", "new", "add", "and", "for", "designer", "initiative", "simulate", "params", "comparison"}
 
 
 def split_capitals(word, vocab):
@@ -214,6 +214,8 @@ NAMED = {
     "plugin-simulatenexus_main_not_responding_title": "PleaseWait", "plugin-simulatenexus_main_not_responding": "Loading",
     "ALERT_SKILL_NAME": "Competence", "ALERT_START_DATE": "StartDate", "ALERT_FINISH_DATE": "EndDate",
     "caption_EditSchedule": "Holiday", "caption_information": "Information",
+    # The extra hours' grid (GRILL: grilla) heads its first two columns, the name and the number.
+    "GRILLFIRSTNAME": "Name", "GRILLLELASTNAME": "Number",
 }
 
 
