@@ -215,4 +215,41 @@ namespace Program.Tests
         }
     }
 
+    public partial class BackOfficeConstructionTests
+    {
+        /// <summary>Ana's and Rui's production listed: Edit model opens the report's designer, FormMain's child, on their rows.</summary>
+        [Fact]
+        public void TaskProductionDesignerShowsTheProductionSearched()
+        {
+            Parametro p = Start("rep48production");
+            DateTime day = new DateTime(2026, 3, 4);
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            TaskAndSector(db, out string task, out _);
+            string unit = db.getAllTaskManagementUnits().Rows[0]["idTaskManagementUnits"].ToString();
+            foreach (var (number, name) in new[] { (7, "Ana"), (8, "Rui") })
+            {
+                string id = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", number), ("name", name), ("enable", true), ("insert", true), ("joinDate", day.AddYears(-1)));
+                db.addTaskManagementProduction(task, unit, id, day.AddHours(number), day.AddHours(number + 2), 10 * number, 30, 120, number, 0, 0, false, "");
+            }
+            bool child = false;
+            string shown = null;
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.TaskManagementReportProduction);
+                Fill(screen, ("dateEditStart", day), ("dateEditStop", day));
+                foreach (TreeListNode node in ((TreeList)screen.Controls.Find("treeList1", true).Single()).Nodes[0].Nodes) node.CheckState = CheckState.Checked;
+                Click(screen, "bt_designerReport");
+                DevExpress.XtraReports.UserDesigner.XRDesignRibbonForm designer = Application.OpenForms.OfType<DevExpress.XtraReports.UserDesigner.XRDesignRibbonForm>().Single();
+                child = designer.MdiParent == form;
+                shown = designer.DesignPanel.Controls.OfType<TextBox>().Single().Text;
+                designer.Close();
+            });
+
+            Assert.Empty(messages);
+            Assert.True(child);
+            Assert.Contains("Assembly  |  Ana  |  Pieces", shown);
+            Assert.Contains("Assembly  |  Rui  |  Pieces", shown);
+        }
+    }
 }
