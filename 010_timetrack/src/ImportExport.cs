@@ -91,6 +91,9 @@ namespace time.track
             Control integration = withMain != null ? (Control)withMain.Invoke(new object[] { main }) : (Control)Activator.CreateInstance(type);
             MethodInfo setMain = type.GetMethod("setFormMainReference", new[] { typeof(FormMain) });
             if (setMain != null) setMain.Invoke(integration, new object[] { main });
+            // Its captions (the integrations whose constructor does not give them: NorreRel, PHC, Filosoft, Freesoft).
+            MethodInfo texts = type.GetMethod("InitializeLanguageResource", Type.EmptyTypes);
+            if (texts != null) texts.Invoke(integration, null);
             IntegrationControl = integration;
             type.GetMethod("SetFormReference", new[] { typeof(ImportExport) }).Invoke(integration, new object[] { this });
 

@@ -70,6 +70,12 @@ namespace Program.Tests
                 {
                     raw.AddRange(RawTexts(sap.OpenOperation(operation)).Select(t => "SAP " + operation + ": " + t));
                 }
+                // The database fields of the hubs that give their captions in InitializeLanguageResource.
+                foreach (string name in new[] { "Integration_NorreRel", "Integration_PHC" })
+                {
+                    raw.AddRange(Descendants(importExport.OpenIntegration(name)).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlItem>()
+                        .Where(i => i.TextVisible && i.Control != null && i.Control.GetType() == typeof(TextEdit) && i.Text == "").Select(i => name + ": " + i.Control.Name + " (no caption)"));
+                }
             });
 
             Assert.Empty(raw);
