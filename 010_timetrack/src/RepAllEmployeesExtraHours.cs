@@ -173,7 +173,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// Space toggles the first selected node using column 1 as a bool. Null or false becomes
+        /// Space toggles the first selected node using column 0 as a bool. Null or false becomes
         /// checked.
         /// </summary>
         private void treeList1_KeyDown(object sender, KeyEventArgs e)
@@ -182,7 +182,7 @@ namespace time.track
             {
                 TreeListNode node = treeList1.Selection[0];
                 isAction = true;
-                this.applyNodeState(node, (object)node.GetValue(1) == null || (bool)node.GetValue(1) != true);
+                this.applyNodeState(node, (object)node.GetValue(0) == null || (bool)node.GetValue(0) != true);
                 isAction = false;
                 popupContainerEdit1.Text = this.getTreeListNodesDescription();
                 this.popupContainerControl1.OwnerEdit.ClosePopup();
@@ -222,7 +222,7 @@ namespace time.track
             return result;
         }
         /// <summary>
-        /// Nodes with a value in column 2 are leaves and only have column 1 flipped. Group nodes
+        /// Nodes with a value in column 2 are leaves and only have column 0 flipped. Group nodes
         /// clear every check and then check only the given node, so one group is active at a time.
         /// </summary>
         private void applyNodeState(TreeListNode node, bool setChecked)
@@ -230,9 +230,9 @@ namespace time.track
             if (((object)node.GetValue(2)) != null)
             {
                 if (setChecked)
-                    node.SetValue(1, true);
+                    node.SetValue(0, true);
                 else
-                    node.SetValue(1, false);
+                    node.SetValue(0, false);
 
             }
             else if (this.treeList1.Cursor != Cursors.WaitCursor)

@@ -108,7 +108,7 @@ namespace Program.Tests
         {
             Parametro p = Start("rep48extratree", out string ana, out string rui);
             Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
-            string ticked = null, listed = null;
+            string ticked = null, listed = null, spaced = null;
             string[] headers = null, rows = null;
 
             List<string> messages = OnScreen(p, ListMenus.ReportExtraHours, (form, screen) =>
@@ -129,6 +129,12 @@ namespace Program.Tests
                 rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["name"]).ToArray();
                 Click(screen, "simpleButtonRefresh");
                 listed = field.Text;
+                // Space ticks the employee selected.
+                TreeList list = Find<TreeList>(screen, "treeList1");
+                list.UncheckAll();
+                list.GetNodeList().Single(n => "Rui Costa".Equals(n.GetValue(1))).Selected = true;
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Space) });
+                spaced = field.Text;
             });
 
             Assert.Empty(messages);
@@ -136,6 +142,7 @@ namespace Program.Tests
             Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Name, time.track.logic.Resources.Localization.Resx.Number }, headers);
             Assert.Equal(new[] { "41 Ana Lima", "42 Rui Costa" }, rows);
             Assert.Equal("Ana Lima, Rui Costa", listed);
+            Assert.Equal("Rui Costa", spaced);
         }
 
         /// <summary>
