@@ -116,7 +116,8 @@ namespace Program.Tests
                 Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
                 PopupContainerEdit field = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
-                TreeView tree = Find<TreeList>(screen, "treeList1").InnerTree;
+                TreeList list = Find<TreeList>(screen, "treeList1");
+                TreeView tree = list.InnerTree;
                 field.ShowPopup();
                 System.Reflection.MethodInfo press = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 foreach (TreeNode node in tree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()).ToList())
@@ -129,10 +130,9 @@ namespace Program.Tests
                 rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["name"]).ToArray();
                 Click(screen, "simpleButtonRefresh");
                 listed = field.Text;
-                // Space ticks the employee selected.
-                TreeList list = Find<TreeList>(screen, "treeList1");
-                list.UncheckAll();
-                list.GetNodeList().Single(n => "Rui Costa".Equals(n.GetValue(1))).Selected = true;
+                // Space turns the selected employee's tick over: Rui is left out.
+                field.ShowPopup();
+                list.SetFocusedNode(list.GetNodeList().Single(n => "Rui Costa".Equals(n.GetValue(1))));
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Space) });
                 spaced = field.Text;
             });
@@ -142,7 +142,7 @@ namespace Program.Tests
             Assert.Equal(new[] { time.track.logic.Resources.Localization.Resx.Name, time.track.logic.Resources.Localization.Resx.Number }, headers);
             Assert.Equal(new[] { "41 Ana Lima", "42 Rui Costa" }, rows);
             Assert.Equal("Ana Lima, Rui Costa", listed);
-            Assert.Equal("Rui Costa", spaced);
+            Assert.Equal("Ana Lima", spaced);
         }
 
         /// <summary>
