@@ -41,8 +41,8 @@ namespace time.track
 		/// </summary>
 		private readonly ArrayList selectedEmployees = new ArrayList();
         /// <summary>
-        /// LoadTheDepartment sets this to null, and Search calls it right before the query, so the
-        /// query always receives null here.
+        /// The ids of the employees below the node clicked (comma separated); LoadTheDepartment sets
+        /// it to null, so Search lists all the user's employees.
         /// </summary>
         private string idsEmployeesQuery = "";
         private bool isAction = false;
@@ -253,6 +253,15 @@ namespace time.track
 
         private void treeListDepartment_MouseClick(object sender, MouseEventArgs e)
         {
+            // The department (or employee) clicked is the one whose employees are listed, as
+            // EmployeesSchedules lists the employees of the department clicked.
+            if (treeList1.FocusedNode == null || dxErrorProvider1.HasErrors)
+                return;
+            LoadTheDepartment();
+            GetChildren(treeList1.FocusedNode);
+            this.idsEmployeesQuery = string.Join(",", this.selectedEmployees.ToArray());
+            _dtSuperior = this.main.EmployeesSuperior_GetEmployees(this.idsEmployeesQuery, this.selectedDepartments, checkEditShowEmployeesWithoutSuperior.Checked);
+            gridControl1.DataSource = _dtSuperior;
         }
 
 		#region ' Buttons '

@@ -157,10 +157,11 @@ namespace Program.Tests
         {
             Parametro p = Start("superior");
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
-            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
-            string rui = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 2), ("name", "Rui"), ("enable", true), ("insert", true));
+            string sales = db.addDepartment("", "Sales", "", "S", "");
+            string ana = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true), ("idDepartment", sales));
+            string rui = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", 2), ("name", "Rui"), ("enable", true), ("insert", true), ("idDepartment", sales));
 
-            DataTable withSuperior = null, withoutSuperior = null;
+            DataTable withSuperior = null, withoutSuperior = null, ofAna = null;
             List<string> messages = new List<string>();
             RunFormMain(p, form =>
             {
@@ -180,12 +181,19 @@ namespace Program.Tests
                 ((CheckEdit)list.Controls.Find("checkEditShowEmployeesWithoutSuperior", true).Single()).Checked = true;
                 Click(list, "simpleButtonSearch");
                 withoutSuperior = (DataTable)grid.DataSource;
+                // A click on Ana in the department tree lists Ana alone, with her superior.
+                ((CheckEdit)list.Controls.Find("checkEditShowEmployeesWithoutSuperior", true).Single()).Checked = false;
+                DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)list.Controls.Find("treeList1", true).Single();
+                tree.SetFocusedNode(tree.GetNodeList().Single(n => "Ana".Equals(n.GetValue(2))));
+                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                ofAna = (DataTable)grid.DataSource;
             });
 
             Assert.Empty(messages);
             DataRow row = Assert.Single(withSuperior.Rows.Cast<DataRow>());
             Assert.Equal(new object[] { "Ana", "Rui", "0;1;" }, new[] { row["name"], row["nameSuperior"], row["typeOfLevel"] });
             Assert.Equal("Rui", Assert.Single(withoutSuperior.Rows.Cast<DataRow>())["name"]);
+            Assert.Equal("Rui", Assert.Single(ofAna.Rows.Cast<DataRow>())["nameSuperior"]);
         }
 
         [Fact]
