@@ -75,9 +75,10 @@ public partial class Schedules_AddSchedules : BasePage
 
         for(int i=0; i< dt.Rows.Count; i++)
         {
-            // Columns 5, 4 and 3 go in as the last three arguments. The break is built from the
-            // session row so it can be compared with the candidate.
-            time.track_portal.Schedules.Break b = new time.track_portal.Schedules.Break(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString(), dt.Rows[i][2].ToString(), Convert.ToDateTime(dt.Rows[i][5]), Convert.ToDateTime(dt.Rows[i][4]), Convert.ToDateTime(dt.Rows[i][3]));
+            // Columns 3, 4 and 5 (duration, exitHour, entryHour) go in as the last three
+            // arguments. The break is built from the session row so it can be compared with the
+            // candidate.
+            time.track_portal.Schedules.Break b = new time.track_portal.Schedules.Break(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString(), dt.Rows[i][2].ToString(), Convert.ToDateTime(dt.Rows[i][3]), Convert.ToDateTime(dt.Rows[i][4]), Convert.ToDateTime(dt.Rows[i][5]));
             // The candidate's own row is skipped so that saving an edited break does not clash
             // with its stored copy.
             if (b.Id != br.Id)

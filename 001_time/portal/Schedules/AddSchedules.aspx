@@ -63,9 +63,9 @@
     <dx:ASPxLabel ID="ASPxLabelSecondDateEndFixed" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditSecondDateEndFixed" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelWorkHours0" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMinFunc" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMinFunc" runat="server" Text="0" />
     <dx:ASPxLabel ID="ASPxLabelWorkHours1" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxMaxFunc" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxMaxFunc" runat="server" Text="0" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxScales" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEntryHour" runat="server" />
@@ -94,7 +94,7 @@
     <dx:ASPxLabel ID="ASPxLabelBreakDuration" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditBreakDuration" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelNotDiscount" runat="server" />
-    <dx:ASPxTextBox ID="ASPxTextBoxNotDiscount" runat="server" />
+    <dx:ASPxTextBox ID="ASPxTextBoxNotDiscount" runat="server" Text="00:00" />
     <dx:ASPxButton ID="ASPxButtonClear" runat="server" OnClick="ButtonClear_Click" />
     <dx:ASPxButton ID="ASPxButtonAddBreak" runat="server" OnClick="ButtonNew_Click" />
     <dx:ASPxButton ID="ASPxButtonChangeBreak" runat="server" OnClick="ButtonChange_Click" />

@@ -162,8 +162,8 @@ namespace Reporting
                         row["observations"] = observations;
                         // The day resume without extra hours prints the day's observations as its details.
                         row["extraInfo"] = observations;
-                        row["closed"] = SharedUtils.GetBool(day["closedState"], false) ? "1" : "0";
-                        row["closedToEmployees"] = SharedUtils.GetBool(day["closedToEmployeesState"], false) ? "1" : "0";
+                        row["closed"] = SharedUtils.GetBool(day["closedState"], false).ToString();
+                        row["closedToEmployees"] = SharedUtils.GetBool(day["closedToEmployeesState"], false).ToString();
                         row["idWorkResume"] = day["idWorkResume"].ToString();
                         row["idEmployee"] = idEmployee.ToString();
                         row["exists"] = bool.TrueString;

@@ -44,6 +44,7 @@ using time.track.logic.Resources.Localization;
                 
                 ASPxTextBoxMinFunc.Text = DtScheduleDetails.Rows[0]["minEmpQuant"].ToString();
                 ASPxTextBoxMaxFunc.Text = DtScheduleDetails.Rows[0]["maxEmpQuant"].ToString();
+                ASPxTextBoxNotDiscount.Text = Convert.ToDateTime(DtScheduleDetails.Rows[0]["notDiscountBreakIfWorkLessThan"]).ToString("HH:mm");
 
                 ASPxCheckBoxWithoutH.Checked = Convert.ToBoolean(DtScheduleDetails.Rows[0]["isento"]);
                 // This overwrites the text of whichever item is currently selected instead of

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using time.track.logic.Resources.Localization;
+using Microsoft.ApplicationBlocks.Data;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>Issue 53: a daily plan saved with its boxes as shown, an overlapping break, the treatment grid's save.</summary>
+    public partial class PortalWorkflowTests
+    {
+        /// <summary>
+        /// A new night plan saved with the employees' and pause boxes as the page shows them; opened
+        /// again (its pause threshold stored 04:30), renamed and saved, it keeps what it had.
+        /// </summary>
+        [Fact]
+        public void ADailyPlanIsSavedWithItsBoxesAsShownThenChanged()
+        {
+            Browser browser = LogIn();
+            const string Url = "Schedules/AddSchedules.aspx";
+            string[] boxes = { "ASPxTextBoxMinFunc", "ASPxTextBoxMaxFunc", "ASPxTextBoxNotDiscount" };
+            string name = "Noite " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, Concat(Shown(page, boxes), P + "ASPxTextBoxName", name, P + "ASPxTimeEditEntryHour", "22:00", P + "ASPxTimeEditExitHour", "06:00", P + "ButtonSave", "x"));
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+
+            string id = Scalar("SELECT idSchedules FROM Schedules WHERE name = @p0", name, r => r.GetGuid(0).ToString());
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE Schedules SET notDiscountBreakIfWorkLessThan = '1900-01-01 04:30' WHERE idSchedules = '" + id + "'");
+            page = browser.Get(Url + "?idSchedule=" + id);
+            page = browser.Post(Url + "?idSchedule=" + id, page, Concat(Shown(page, boxes), P + "ASPxTextBoxName", name + "b", P + "ButtonSave", "x"));
+
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.Equal("0 0 04:30", Scalar("SELECT minEmpQuant, maxEmpQuant, notDiscountBreakIfWorkLessThan FROM Schedules WHERE name = @p0", name + "b",
+                r => r.GetInt32(0) + " " + r.GetInt32(1) + " " + r.GetDateTime(2).ToString("HH:mm")));
+        }
+
+        /// <summary>Dinner 10:00-11:15 added over Lunch 11:00-11:30 is refused with the page's warning; Lunch stays alone.</summary>
+        [Fact]
+        public void ABreakOverlappingAnotherIsRefused()
+        {
+            Browser browser = LogIn();
+            const string Url = "Schedules/AddSchedules.aspx";
+            string page = browser.Get(Url);
+            string[] plan = { P + "ASPxTextBoxName", "Dia " + Guid.NewGuid().ToString("N").Substring(0, 6), P + "ASPxTimeEditEntryHour", "09:00", P + "ASPxTimeEditExitHour", "18:00" };
+            string lunch = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Lunch").Groups[1].Value, dinner = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Dinner").Groups[1].Value;
+            page = browser.Post(Url, page, Concat(plan, P + "ASPxTimeEditBreakStart", "11:00", P + "ASPxTimeEditBreakEnd", "11:30", P + "ASPxComboBoxBreakType", lunch,
+                P + "ASPxTimeEditBreakDuration", "00:30", P + "ASPxButtonAddBreak", "x"));
+            page = browser.Post(Url, page, Concat(plan, P + "ASPxTimeEditBreakStart", "10:00", P + "ASPxTimeEditBreakEnd", "11:15", P + "ASPxComboBoxBreakType", dinner,
+                P + "ASPxTimeEditBreakDuration", "01:15", P + "ASPxButtonAddBreak", "x"));
+
+            Assert.Contains(Resx.ThePauseYouWantToAddIsSuperimposedOnAnExisting, page);
+            Assert.Contains("<td>11:00</td><td>11:30</td>", page);
+            Assert.DoesNotContain("<td>10:00</td><td>11:15</td>", page);
+        }
+
+        /// <summary>Yesterday of an employee, recalculated on the treatment page; its row edited with an observation and saved.</summary>
+        [Fact]
+        public void ATreatmentRowsObservationIsSaved()
+        {
+            string idEmployee = AddEmployee("Vera Tratamento");
+            Browser browser = LogIn();
+            const string Url = "Employees/Regularizacao.aspx", Grid = P + "gridExceptionList";
+            string day = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
+                P + "ASPxDateEdit1", day, P + "ASPxDateEdit2", day, P + "ASPxButtonRecalc", "x");
+            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "EDIT|0");
+            // The row's editors as shown, the observations (column 24) typed in.
+            string[] editors = Regex.Matches(page, "name=\"(" + Regex.Escape(Grid) + "\\$E\\d+)\"[^>]*value=\"([^\"]*)\"").Cast<Match>()
+                .SelectMany(m => new[] { m.Groups[1].Value, m.Groups[1].Value == Grid + "$E24" ? "Esqueceu o cartao" : m.Groups[2].Value }).ToArray();
+            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", editors);
+
+            Assert.Equal("Esqueceu o cartao", Scalar("SELECT observations FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetString(0)));
+            Assert.Contains("<td>Esqueceu o cartao</td>", page);
+        }
+
+        /// <summary>The named text boxes with the values the page shows in them, as a browser posts them.</summary>
+        private static string[] Shown(string page, params string[] boxes)
+        {
+            return boxes.SelectMany(b => new[] { P + b, Regex.Match(page, "name=\"" + Regex.Escape(P + b) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value }).ToArray();
+        }
+    }
+}
