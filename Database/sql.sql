@@ -1478,7 +1478,7 @@ CREATE TABLE [Warnings] (
     [deletedAt] datetime NULL,
     [description] nvarchar(max) NULL,
     [entryDate] datetime NULL,
-    [idEmployees] uniqueidentifier NULL,
+    [idEmployees] nvarchar(255) NULL,
     [publishDate] datetime NULL,
     [title] nvarchar(255) NULL,
     [updatedAt] datetime NULL

@@ -1501,11 +1501,13 @@ CREATE TABLE [Warnings] (
     [deletedAt] datetime NULL,
     [description] nvarchar(max) NULL,
     [entryDate] datetime NULL,
-    [idEmployees] uniqueidentifier NULL,
+    [idEmployees] nvarchar(255) NULL,
     [publishDate] datetime NULL,
     [title] nvarchar(255) NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+ALTER TABLE [Warnings] ALTER COLUMN [idEmployees] nvarchar(255) NULL
  GO 
 IF OBJECT_ID(N'WarningsDepartments') IS NULL
 CREATE TABLE [WarningsDepartments] (

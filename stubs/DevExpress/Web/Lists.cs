@@ -570,6 +570,37 @@ namespace DevExpress.Web
             Controls.Add(window);
         }
 
+        /// <summary>
+        /// On a post-back with no text, or with the names it gave last, the text takes the names of
+        /// the ticked nodes of the tree it holds, as the real page's client script writes them; a
+        /// text the page's code gives stays.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ASPxTreeList.ASPxTreeList tree = Page != null && Page.IsPostBack ? TreeIn(window) : null;
+            if (tree == null || !tree.SettingsSelection.Enabled || (Text.Length > 0 && Text != (string)ViewState["Ticked"]))
+                return;
+            var names = new List<string>();
+            foreach (var node in tree.GetSelectedNodes())
+                names.Add(tree.ViewNode(node).Text);
+            Text = string.Join(", ", names);
+            ViewState["Ticked"] = Text;
+        }
+
+        private static ASPxTreeList.ASPxTreeList TreeIn(Control parent)
+        {
+            if (parent == null)
+                return null;
+            foreach (Control c in parent.Controls)
+            {
+                var tree = c as ASPxTreeList.ASPxTreeList ?? TreeIn(c);
+                if (tree != null)
+                    return tree;
+            }
+            return null;
+        }
+
         protected override void RenderContents(HtmlTextWriter writer)
         {
             writer.RenderBeginTag("details");

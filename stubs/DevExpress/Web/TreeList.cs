@@ -426,7 +426,7 @@ namespace DevExpress.Web.ASPxTreeList
             remove { Events.RemoveHandler(EventCheckedChanged, value); }
         }
 
-        private TreeViewNode ViewNode(TreeListNode node)
+        internal TreeViewNode ViewNode(TreeListNode node)
         {
             var cols = DataColumns();
             object text = cols.Count > 0 ? node.GetValue(cols[0].FieldName) : node.Key;
