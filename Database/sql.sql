@@ -617,10 +617,11 @@ CREATE TABLE [LprInfoReceived] (
 IF OBJECT_ID(N'Machines') IS NULL
 CREATE TABLE [Machines] (
     [idMachines] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] int NULL,
+    [name] nvarchar(255) NULL,
     [active] int NULL,
     [canWorkWithoutEmployee] bit NULL,
     [card] nvarchar(255) NULL,
-    [code] int NULL,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
     [done] bit NULL,
@@ -629,7 +630,6 @@ CREATE TABLE [Machines] (
     [idEmployeesThatStarted] uniqueidentifier NULL,
     [idSectors] uniqueidentifier NULL,
     [idTaskManagement] uniqueidentifier NULL,
-    [name] nvarchar(255) NULL,
     [nameDevice] nvarchar(255) NULL,
     [price] int NULL,
     [serialNumber] nvarchar(255) NULL,

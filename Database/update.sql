@@ -630,10 +630,11 @@ CREATE TABLE [LprInfoReceived] (
 IF OBJECT_ID(N'Machines') IS NULL
 CREATE TABLE [Machines] (
     [idMachines] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] int NULL,
+    [name] nvarchar(255) NULL,
     [active] int NULL,
     [canWorkWithoutEmployee] bit NULL,
     [card] nvarchar(255) NULL,
-    [code] int NULL,
     [createdAt] datetime NULL,
     [deletedAt] datetime NULL,
     [done] bit NULL,
@@ -642,7 +643,6 @@ CREATE TABLE [Machines] (
     [idEmployeesThatStarted] uniqueidentifier NULL,
     [idSectors] uniqueidentifier NULL,
     [idTaskManagement] uniqueidentifier NULL,
-    [name] nvarchar(255) NULL,
     [nameDevice] nvarchar(255) NULL,
     [price] int NULL,
     [serialNumber] nvarchar(255) NULL,
@@ -650,6 +650,33 @@ CREATE TABLE [Machines] (
 )
  GO 
 ALTER TABLE [Machines] ALTER COLUMN [active] int NULL
+ GO 
+IF (SELECT [column_id] FROM sys.columns WHERE [object_id] = OBJECT_ID(N'Machines') AND [name] = N'name') <> 3
+BEGIN
+EXEC sp_rename N'Machines', N'Machines_old'
+CREATE TABLE [Machines] (
+    [idMachines] uniqueidentifier NOT NULL PRIMARY KEY,
+    [code] int NULL,
+    [name] nvarchar(255) NULL,
+    [active] int NULL,
+    [canWorkWithoutEmployee] bit NULL,
+    [card] nvarchar(255) NULL,
+    [createdAt] datetime NULL,
+    [deletedAt] datetime NULL,
+    [done] bit NULL,
+    [iconBytes] varbinary(max) NULL,
+    [iconName] nvarchar(255) NULL,
+    [idEmployeesThatStarted] uniqueidentifier NULL,
+    [idSectors] uniqueidentifier NULL,
+    [idTaskManagement] uniqueidentifier NULL,
+    [nameDevice] nvarchar(255) NULL,
+    [price] int NULL,
+    [serialNumber] nvarchar(255) NULL,
+    [updatedAt] datetime NULL
+)
+INSERT INTO [Machines] ([idMachines], [code], [name], [active], [canWorkWithoutEmployee], [card], [createdAt], [deletedAt], [done], [iconBytes], [iconName], [idEmployeesThatStarted], [idSectors], [idTaskManagement], [nameDevice], [price], [serialNumber], [updatedAt]) SELECT [idMachines], [code], [name], [active], [canWorkWithoutEmployee], [card], [createdAt], [deletedAt], [done], [iconBytes], [iconName], [idEmployeesThatStarted], [idSectors], [idTaskManagement], [nameDevice], [price], [serialNumber], [updatedAt] FROM [Machines_old]
+DROP TABLE [Machines_old]
+END
  GO 
 IF OBJECT_ID(N'MailBox') IS NULL
 CREATE TABLE [MailBox] (

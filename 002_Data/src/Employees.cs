@@ -689,13 +689,15 @@ namespace Data
         }
 
         /// <summary>
-        /// Absences touching [startDate, endDate] (or the day date when the period is empty);
-        /// approved keeps only approved ones unless all is set. isento (an exempt schedule) does
-        /// not change which absences there are.
+        /// Absences touching [startDate, endDate] (or the day date when the period is empty; an end
+        /// at midnight, a day picked without its hours, takes that whole day); approved keeps only
+        /// approved ones unless all is set. isento (an exempt schedule) does not change which
+        /// absences there are.
         /// </summary>
         public DataSet GetEmployeeAbsencesFromDate(string idEmployee, DateTime startDate, DateTime endDate, DateTime date, bool isento, bool all, bool approved)
         {
             if (startDate == DateTime.MinValue) { startDate = date.Date; endDate = date.Date.AddDays(1).AddSeconds(-1); }
+            if (endDate == endDate.Date) endDate = endDate.AddDays(1).AddSeconds(-1);
             var filter = "AND ea.idEmployees = @id AND a.startDate <= @end AND a.endDate >= @start";
             if (!all && approved)
             {

@@ -19,7 +19,7 @@ namespace Program.Tests
     /// sequence of two schedules; the absenteeism and the monthly summary of a full-day absence.
     /// </summary>
     [Collection("EncodedSettings")]
-    public class Issue46SchedulesTests : IClassFixture<PortalSite>
+    public partial class Issue46SchedulesTests : IClassFixture<PortalSite>
     {
         private const string P = "ctl00$ContentPlaceHolder1$";
         private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";

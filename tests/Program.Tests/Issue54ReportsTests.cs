@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using ClosedXML.Excel;
+using Microsoft.ApplicationBlocks.Data;
+using Xunit;
+using static Program.Tests.LogicDatabase;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Issue 54: the monthly summary of a period whose last day holds a fault, the Gerhup presences
+    /// file of a day worked past its schedule, the machine hours by sector of two machines.
+    /// </summary>
+    public partial class Issue46SchedulesTests
+    {
+        /// <summary>A day worked and Tuesday's fault: the summary of Monday to Tuesday counts the fault.</summary>
+        [Fact]
+        public void TheMonthlySummaryCountsAFaultOnThePeriodsLastDay()
+        {
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(_logic, Monday, 541);
+            Worked(idEmployee, Monday);
+            _logic.Parameters.ParametersDto.AutomaticApproveSystemFaults = true;
+            _logic.Core.RecalcData(null, idEmployee, Monday, Monday.AddDays(1), false, true, null);
+
+            string page = Report("Reports/EmployeesMonthWorkResume.aspx", idEmployee, "2026-03-03");
+
+            Assert.Contains("Total Injustified Absence Time:</td><td>8h 0min<", page);
+        }
+
+        /// <summary>Monday worked 7:00-20:00 on a 9:00-18:00 schedule, its extra hours approved: the file's two rows.</summary>
+        [Fact]
+        public void TheGerhupPresencesFileHoldsTheDaysRows()
+        {
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(_logic, Monday, 542);
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE Employees SET numberProfessionalSituation = 'SP542' WHERE idEmployees = '" + idEmployee + "'");
+            foreach (var punch in new[] { Tuple.Create(7, EntryWork), Tuple.Create(20, ExitWork) })
+            {
+                Call(_logic.DbMethods, "addMoviment", ("date", Monday.AddHours(punch.Item1)), ("idEmp", idEmployee), ("movimentType", punch.Item2), ("device", Portal), ("workCode", "0"),
+                    ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            }
+            _logic.Core.RecalcData(null, idEmployee, Monday, Monday, false, true, null);
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE WorkResume SET extraHoursAproved = 1 WHERE idEmployee = '" + idEmployee + "'");
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+
+            const string Url = "ImportExport/GerhupPresences.aspx";
+            string[] fields = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02" };
+            string page = browser.Post(Url, browser.Get(Url), fields.Concat(new[] { P + "ButtonImport", "x" }).ToArray());
+            browser.Post(Url, page, fields.Concat(new[] { P + "ButtonCreate", "x" }).ToArray());
+
+            using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "S02_002_Presencas_v1.0_TP.xlsx")))
+            {
+                string[] rows = workbook.Worksheet(1).RowsUsed().Skip(1).Select(r => string.Join(" ", r.Cells(1, 7).Select(c => c.GetString()))).ToArray();
+                Assert.Equal(new[] { "SP542 02.03.2026 02.03.2026 0000  07:00 09:00", "SP542 02.03.2026 02.03.2026 0000  18:00 20:00" }, rows);
+            }
+        }
+
+        /// <summary>Two machines' hours in a sector, the list of machines headed by All: each machine's minutes and cost.</summary>
+        [Fact]
+        public void TheMachineHoursBySectorListEachMachinesMinutes()
+        {
+            DataLayer.DataLayer db = _logic.DbMethods;
+            string sector = db.AddOrUpdateSectors("-1", 54, "Corte 54", true, false, ""), task = Guid.NewGuid().ToString();
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "INSERT INTO TaskManagement (idTaskManagement, code, name, active) VALUES ('" + task + "', 954, 'Tarefa 54', 1)");
+            foreach (var machine in new[] { Tuple.Create(5401, "Prensa 54", 90), Tuple.Create(5402, "Serra 54", 30) })
+            {
+                string id = Guid.NewGuid().ToString();
+                SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text,
+                    "INSERT INTO Machines (idMachines, code, name, price, active) VALUES ('" + id + "', " + machine.Item1 + ", '" + machine.Item2 + "', 10, 1); " +
+                    "INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idMachines, idSectors, idTaskManagement, startDate, endDate) " +
+                    "VALUES (NEWID(), '" + id + "', '" + sector + "', '" + task + "', '2026-03-02 09:00', '" + Monday.AddHours(9).AddMinutes(machine.Item3).ToString("yyyy-MM-dd HH:mm") + "')");
+            }
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleTaskManagement");
+
+            const string Url = "Reports/ReportTaskManagementMachineHoursBySector.aspx";
+            string page = browser.Get(Url);
+            Assert.Matches(">\\s*" + time.track.logic.Resources.Localization.Resx.AllM + "\\s*<[\\s\\S]*>\\s*Prensa 54\\s*<[\\s\\S]*>\\s*Serra 54\\s*<", page);
+            string[] machines = Regex.Matches(page, "listBox\" type=\"checkbox\" id=\"[^\"]*\" value=\"(\\d+)\" />\\s*<label[^>]*>(Prensa|Serra) 54<").Cast<Match>()
+                .SelectMany(m => new[] { P + "ASPxDropDownEdit1$listBox", m.Groups[1].Value }).ToArray();
+            page = browser.Post(Url, page, machines.Concat(new[] { P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02", P + "ASPxButtonReport", "x" }).ToArray());
+
+            Assert.Matches("<td>Corte 54</td>[^\\n]*<td>Prensa 54</td>[^\\n]*<td>90</td>[^\\n]*<td>15[.,]00</td>", page);
+            Assert.Matches("<td>Corte 54</td>[^\\n]*<td>Serra 54</td>[^\\n]*<td>30</td>[^\\n]*<td>5[.,]00</td>", page);
+        }
+    }
+}
