@@ -14,8 +14,9 @@ namespace time.track
     {
         /// <summary>
         /// One row per employee and site running in the month (begun by its end, not ended
-        /// before its start), ordered by site and employee name. Empty lists of sites or cost
-        /// centres take them all; otherwise only the ids listed.
+        /// before its start), ordered by site and employee name. Empty lists of sites and cost
+        /// centres take them all; otherwise the sites listed and those of the cost centres listed
+        /// (Generate with nothing ticked ticks every site and cost centre).
         /// </summary>
         public DataTable getReportEmployeesPerConstruction(ArrayList constructions, int month, int year, ArrayList costCenters)
         {
@@ -25,6 +26,8 @@ namespace time.track
                 new SqlParameter("@start", start),
                 new SqlParameter("@end", start.AddMonths(1))
             };
+            string sites = InList("c.idConstructions", "@construction", constructions, parameters);
+            string centres = InList("c.idCostCenter", "@costCenter", costCenters, parameters);
 
             string query = "SELECT c.number AS constructionNumber, c.name AS constructionName, c.place, cc.name AS costCenter, " +
                 "e.number, e.name, c.beginDate, c.endDate " +
@@ -34,8 +37,7 @@ namespace time.track
                 "LEFT JOIN CostCenter AS cc ON cc.idCostCenter = c.idCostCenter " +
                 "WHERE ce.deletedAt IS NULL AND c.deletedAt IS NULL AND e.deletedAt IS NULL " +
                 "AND (c.beginDate IS NULL OR c.beginDate < @end) AND (c.endDate IS NULL OR c.endDate >= @start)" +
-                InList("c.idConstructions", "@construction", constructions, parameters) +
-                InList("c.idCostCenter", "@costCenter", costCenters, parameters) +
+                (sites.Length > 0 && centres.Length > 0 ? " AND (" + sites.Substring(5) + " OR " + centres.Substring(5) + ")" : sites + centres) +
                 " ORDER BY c.number, c.name, e.name";
 
             return FormMain.LongQuery(query, "EmployeesPerConstruction", -1, parameters, false);

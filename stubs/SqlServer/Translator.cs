@@ -439,7 +439,12 @@ namespace SqlServerStandIn
                     var exprToks = toks.GetRange(s, exprEnd - s);
                     it.Type = TypeOfExpr(exprToks);
                     bool simpleColumn = IsColumnChain(exprToks);
-                    if (simpleColumn && it.Alias == null) it.Alias = exprToks.Last().Text;
+                    if (simpleColumn && it.Alias == null)
+                    {
+                        it.Alias = exprToks.Last().Text;
+                        // A qualified column (tms.createdAt) names its result column, as an ORDER BY createdAt of a UNION reads it in SQL Server.
+                        if (exprToks.Count > 1 && it.AssignVariable == null) { toks.InsertRange(b, new[] { new Tok(TokKind.Ident, "AS"), new Tok(TokKind.QuotedIdent, it.Alias) }); removed -= 2; }
+                    }
                     // A column in parentheses, DISTINCT(m.idEmployee), keeps its name as in SQL Server.
                     if (it.Alias == null && exprToks.Count == 1 && exprToks[0].Kind == TokKind.Group && exprToks[0].Items != null && exprToks[0].Items.Count > 0 && IsColumnChain(exprToks[0].Items))
                     {

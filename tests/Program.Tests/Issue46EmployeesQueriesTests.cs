@@ -61,8 +61,8 @@ namespace Program.Tests
                 P + "ddNodes$TreeDeps$S", rui.ToString(), P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-01", P + "ASPxButtonReport", "x");
             string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
 
-            // The 1st of December 2026 is a Tuesday.
-            string weekDay = "<td>2026-12-01</td><td>" + System.Net.WebUtility.HtmlEncode(time.track.logic.Utils.GetWeekDayName(new DateTime(2026, 12, 1))) + "</td><td>09:00</td><td>18:00</td>";
+            // The 1st of December 2026 is a Tuesday, named in English as the other days (issue 54).
+            string weekDay = "<td>2026-12-01</td><td>Tuesday</td><td>09:00</td><td>18:00</td>";
             Assert.Matches(Regex.Escape(weekDay) + "[^\n]*<td>Formacao</td>", document);
             Assert.Matches(Regex.Escape(weekDay) + "[^\n]*<td>Visita</td>", document);
             // Each heading over its column: the absence's information, then the day's details.

@@ -147,12 +147,16 @@ namespace Program.Tests
 
         /// <summary>
         /// Employees per construction: the month and year lists show the month's name and the year;
-        /// with no site ticked, Generate takes them all (as its code says) and previews both sites.
+        /// with no site ticked, Generate takes them all (as its code says) and previews every site,
+        /// the one of no cost centre too (issue 54).
         /// </summary>
         [Fact]
         public void EmployeesPerConstructionShowsTheMonthsNameAndWithNothingTickedPreviewsEverySite()
         {
             Parametro p = Sites("rep48sites");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            string store = db.AddOrUpdateConstruction(true, 503, "Armazem", "Gaia", Day.AddMonths(-1), Day.AddMonths(2), true, null, null);
+            db.AddConstructionsEmployees(store, db.getAllEmployeesDetails("").Select("number = 41")[0]["idEmployees"].ToString());
             string month = null, year = null, text = null;
 
             List<string> messages = OnScreen(p, ListMenus.ReportConstructionsEmployees, (form, screen) =>
@@ -169,6 +173,7 @@ namespace Program.Tests
             Assert.Empty(messages);
             Assert.Contains("501  |  Ponte  |  Porto  |  Obras Norte  |  41  |  Ana Lima", text);
             Assert.Contains("502  |  Escola  |  Braga  |  Obras Norte  |  42  |  Rui Costa", text);
+            Assert.Contains("503  |  Armazem  |  Gaia  |    |  41  |  Ana Lima", text);
         }
 
         /// <summary>The employees per construction's grid shows the captions its screen gives its columns once bound.</summary>

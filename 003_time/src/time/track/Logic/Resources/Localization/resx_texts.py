@@ -91,10 +91,11 @@ def words(key):
 
 # Keys whose Designer comment tells another thing than what the code shows with them: the vacations
 # reports' month headings (January3) and the calendars' months (October) read their month, their weekdays
-# (Monday3) their day, the telework list's count of pictures its heading.
+# (Monday3) their day, the telework list's count of pictures its heading; Tuesday and Thursday (a Portuguese
+# comment: "Terça", "Quinta") are the English day the reports show beside the other days'.
 SHOWN = dict({month + "3": month for month in ("January", "February", "March", "April", "May", "June", "July",
                                                "August", "September", "October", "November", "December", "Monday", "Wednesday", "Saturday")},
-             October="October", NoCaptures="No. captures")
+             October="October", NoCaptures="No. captures", Tuesday="Tuesday", Thursday="Thursday")
 
 
 def with_placeholders(text, count):

@@ -1,0 +1,37 @@
+using System;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>Issue 54: a sector's movements page lists the sector's task and its employees' movements.</summary>
+    public partial class PortalHandlersTests
+    {
+        /// <summary>Ana's and Rui's open movements in a sector with its task: the sector chosen lists both movements and the task.</summary>
+        [Fact]
+        public void ASectorsMovementsAreListed()
+        {
+            Guid ana = Guid.NewGuid(), rui = Guid.NewGuid(), task = Guid.NewGuid();
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Ana Movimento', '541', 1)", ana);
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Rui Movimento', '542', 1)", rui);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string sector = db.AddOrUpdateSectors("-1", 54, "Corte 54", true, false, "");
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active) VALUES (@id, 954, 'Tarefa 54', 1)", task);
+            db.AddTaskManagementSectors(task.ToString(), sector, 1, false, true);
+            foreach (Guid emp in new[] { ana, rui })
+            {
+                Execute("INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idEmployees, idSectors, idTaskManagement, startDate, done, createdAt) " +
+                    "VALUES (@id, '" + emp + "', '" + sector + "', '" + task + "', '2026-11-10 08:00', 0, '2026-11-10 08:00')", Guid.NewGuid());
+            }
+            Browser browser = LogInWithModules("ModuleTaskManagement");
+
+            const string Url = "TaskManagement/SectorsMovements.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ASPxComboBoxSector", Regex.Match(page, "<option value=\"(\\d+)\">\\s*Corte 54").Groups[1].Value);
+
+            // The grid's rows by their buttons: the two open movements (Exit) first, then the task (Entry, End).
+            Assert.Matches("T0_0\\$ImageButtonExit.*T1_0\\$ImageButtonExit.*T2_0\\$ImageButtonEntry.*T2_0\\$ImageButtonEnd", page.Replace("\n", ""));
+            Assert.DoesNotContain("T3_0", page);
+        }
+    }
+}
