@@ -7,7 +7,7 @@ namespace Program.Tests
     /// <summary>Issue 54: a sector's movements page lists the sector's task and its employees' movements.</summary>
     public partial class PortalHandlersTests
     {
-        /// <summary>Ana's and Rui's open movements in a sector with its task: the sector chosen lists both movements and the task.</summary>
+        /// <summary>Ana's and Rui's open movements in a sector with its task: the sector chosen lists both movements, with their employee, task and start, and the task.</summary>
         [Fact]
         public void ASectorsMovementsAreListed()
         {
@@ -30,8 +30,12 @@ namespace Program.Tests
             page = browser.Post(Url, page, P + "ASPxComboBoxSector", Regex.Match(page, "<option value=\"(\\d+)\">\\s*Corte 54").Groups[1].Value);
 
             // The grid's rows by their buttons: the two open movements (Exit) first, then the task (Entry, End).
-            Assert.Matches("T0_0\\$ImageButtonExit.*T1_0\\$ImageButtonExit.*T2_0\\$ImageButtonEntry.*T2_0\\$ImageButtonEnd", page.Replace("\n", ""));
-            Assert.DoesNotContain("T3_0", page);
+            Assert.Matches("T0_7\\$ImageButtonExit.*T1_7\\$ImageButtonExit.*T2_7\\$ImageButtonEntry.*T2_7\\$ImageButtonEnd", page.Replace("\n", ""));
+            Assert.DoesNotContain("T3_7", page);
+            // Each movement's task, employee and start under the grid's headings.
+            Assert.Contains(">Task</a></th><th><a href=\"javascript:__doPostBack(&#39;ctl00$ContentPlaceHolder1$ASPxGridView1&#39;,&#39;SORT|2&#39;)\">Employee</a></th>", page);
+            foreach (string name in new[] { "Ana", "Rui" })
+                Assert.Matches(">Tarefa 54</td><td[^>]*>" + name + " Movimento</td><td[^>]*></td><td[^>]*>2026-11-10 08:00:00</td>", page);
         }
     }
 }

@@ -13,6 +13,13 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="taskCode" Name="taskCode" Caption="Task Code" />
+            <dx:GridViewDataTextColumn FieldName="taskName" Name="taskName" Caption="Task" />
+            <dx:GridViewDataTextColumn FieldName="employeeName" Name="employeeName" Caption="Employee" />
+            <dx:GridViewDataTextColumn FieldName="machineName" Name="machineName" Caption="Machine" />
+            <dx:GridViewDataTextColumn FieldName="startDate" Name="startDate" Caption="Start Date" />
+            <dx:GridViewDataTextColumn FieldName="endDate" Name="endDate" Caption="End date" />
+            <dx:GridViewDataTextColumn FieldName="duration" Name="duration" Caption="Duration" />
             <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEntry" runat="server" AlternateText="Editar" OnCommand="ImageButtonEntry_Command" CommandArgument='<%# Eval("id") %>' /><asp:ImageButton ID="ImageButtonExit" runat="server" AlternateText="Editar" OnCommand="ImageButtonExit_Command" CommandArgument='<%# Eval("id") %>' /><asp:ImageButton ID="ImageButtonEnd" runat="server" AlternateText="Editar" OnCommand="ImageButtonEnd_Command" CommandArgument='<%# Eval("id") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
