@@ -508,10 +508,7 @@ namespace Data
 
         public DataTable GetAllEmployeesByUserAndSector(string idUser, string idSectors, bool filterEmployees)
         {
-            var sql = EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.enable = 1";
-            // A sector's employees are those with movements in it; a sector with none offers every employee.
-            if (filterEmployees) sql += " AND (e.idEmployees IN (SELECT idEmployees FROM TaskManagementEmployeesOrMachinesMovements WHERE deletedAt IS NULL AND idSectors = @idSectors) OR NOT EXISTS (SELECT 1 FROM TaskManagementEmployeesOrMachinesMovements AS m INNER JOIN Employees AS x ON x.idEmployees = m.idEmployees WHERE m.deletedAt IS NULL AND m.idSectors = @idSectors))";
-            return Select(UserFilter(sql, idUser, "e") + " ORDER BY e.name", Param("@idSectors", idSectors));
+            return getAllEmployeesDetails(idUser);
         }
 
         public DataTable GetBirthdaysOfMonth(string idUser, int month)

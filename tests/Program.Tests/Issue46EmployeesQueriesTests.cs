@@ -174,15 +174,16 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// A sector with no movements offers every employee; once Ana's movement is saved there, the
-        /// sector offers her, not the employees who never worked in it.
+        /// A sector offers every employee the user may see: Ana's and Rui's movements saved there
+        /// one after the other, Eva is still offered and given hers.
         /// </summary>
         [Fact]
-        public void ASectorOffersItsEmployees()
+        public void ASectorOffersEveryEmployee()
         {
-            Guid ana = Guid.NewGuid(), rui = Guid.NewGuid(), task = Guid.NewGuid();
+            Guid ana = Guid.NewGuid(), rui = Guid.NewGuid(), eva = Guid.NewGuid(), task = Guid.NewGuid();
             Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Ana Sector', '473', 1)", ana);
             Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Rui Sector', '474', 1)", rui);
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Eva Sector', '475', 1)", eva);
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
             string sector = db.AddOrUpdateSectors("-1", 46, "Montagem 46", true, false, "");
             Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active) VALUES (@id, 946, 'Tarefa 46', 1)", task);
@@ -190,20 +191,16 @@ namespace Program.Tests
             Browser browser = LogInWithModules("ModuleTaskManagement");
 
             const string Url = "TaskManagement/SectorsAddMovements.aspx";
-            string page = browser.Get(Url);
-            string option = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Montagem 46").Groups[1].Value;
-            page = browser.Post(Url, page, P + "ASPxComboBoxSector", option);
-            Assert.Contains("473 - Ana Sector", page);
-            Assert.Contains("474 - Rui Sector", page);
-
-            string[] chosen = { P + "ASPxComboBoxSector", option, P + "ASPxComboBoxTasks", Regex.Match(page, "<option value=\"(\\d+)\">\\s*Tarefa 46").Groups[1].Value };
-            page = browser.Post(Url, page, chosen);
-            page = browser.Post(Url, page, chosen.Concat(new[] { P + "ddNodes$TreeDeps$N", ana.ToString(), P + "ddNodes$TreeDeps$S", ana.ToString(), P + "ASPxButtonSave", "x" }).ToArray());
-            Assert.Contains("Movimentos adicionados com sucesso!", page);
-            page = browser.Post(Url, browser.Get(Url), P + "ASPxComboBoxSector", option);
-
-            Assert.Contains("473 - Ana Sector", page);
-            Assert.DoesNotContain("474 - Rui Sector", page);
+            string option = Regex.Match(browser.Get(Url), "<option value=\"(\\d+)\">\\s*Montagem 46").Groups[1].Value;
+            foreach (Guid emp in new[] { ana, rui, eva })
+            {
+                string page = browser.Post(Url, browser.Get(Url), P + "ASPxComboBoxSector", option);
+                Assert.Contains("475 - Eva Sector", page);
+                string[] chosen = { P + "ASPxComboBoxSector", option, P + "ASPxComboBoxTasks", Regex.Match(page, "<option value=\"(\\d+)\">\\s*Tarefa 46").Groups[1].Value };
+                page = browser.Post(Url, page, chosen);
+                page = browser.Post(Url, page, chosen.Concat(new[] { P + "ddNodes$TreeDeps$N", emp.ToString(), P + "ddNodes$TreeDeps$S", emp.ToString(), P + "ASPxButtonSave", "x" }).ToArray());
+                Assert.Contains("Movimentos adicionados com sucesso!", page);
+            }
         }
     }
 
