@@ -36,22 +36,27 @@ namespace Program.Tests
                 r => r.GetInt32(0) + " " + r.GetInt32(1) + " " + r.GetDateTime(2).ToString("HH:mm")));
         }
 
-        /// <summary>Dinner 10:00-11:15 added over Lunch 11:00-11:30 is refused with the page's warning; Lunch stays alone.</summary>
+        /// <summary>
+        /// Over Lunch 11:00-11:30, Dinner 10:00-11:15 and a copy of Lunch are refused with the page's
+        /// warning; Snack 11:30-11:45, right after Lunch, is added.
+        /// </summary>
         [Fact]
-        public void ABreakOverlappingAnotherIsRefused()
+        public void ABreakOverlappingAnotherIsRefusedOneRightAfterItAdded()
         {
             Browser browser = LogIn();
             const string Url = "Schedules/AddSchedules.aspx";
             string page = browser.Get(Url);
             string[] plan = { P + "ASPxTextBoxName", "Dia " + Guid.NewGuid().ToString("N").Substring(0, 6), P + "ASPxTimeEditEntryHour", "09:00", P + "ASPxTimeEditExitHour", "18:00" };
-            string lunch = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Lunch").Groups[1].Value, dinner = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Dinner").Groups[1].Value;
-            page = browser.Post(Url, page, Concat(plan, P + "ASPxTimeEditBreakStart", "11:00", P + "ASPxTimeEditBreakEnd", "11:30", P + "ASPxComboBoxBreakType", lunch,
-                P + "ASPxTimeEditBreakDuration", "00:30", P + "ASPxButtonAddBreak", "x"));
-            page = browser.Post(Url, page, Concat(plan, P + "ASPxTimeEditBreakStart", "10:00", P + "ASPxTimeEditBreakEnd", "11:15", P + "ASPxComboBoxBreakType", dinner,
-                P + "ASPxTimeEditBreakDuration", "01:15", P + "ASPxButtonAddBreak", "x"));
+            Func<string, string, string, string, string> add = (start, end, type, duration) => page = browser.Post(Url, page, Concat(plan, P + "ASPxTimeEditBreakStart", start, P + "ASPxTimeEditBreakEnd", end,
+                P + "ASPxComboBoxBreakType", Regex.Match(page, "<option value=\"(\\d+)\">\\s*" + type).Groups[1].Value, P + "ASPxTimeEditBreakDuration", duration, P + "ASPxButtonAddBreak", "x"));
+            add("11:00", "11:30", "Lunch", "00:30");
+            Assert.Contains(Resx.ThePauseYouWantToAddIsSuperimposedOnAnExisting, add("10:00", "11:15", "Dinner", "01:15"));
+            Assert.Contains(Resx.ThePauseYouWantToAddIsSuperimposedOnAnExisting, add("11:00", "11:30", "Lunch", "00:30"));
+            add("11:30", "11:45", "Snack", "00:15");
 
-            Assert.Contains(Resx.ThePauseYouWantToAddIsSuperimposedOnAnExisting, page);
-            Assert.Contains("<td>11:00</td><td>11:30</td>", page);
+            Assert.DoesNotContain(Resx.ThePauseYouWantToAddIsSuperimposedOnAnExisting, page);
+            Assert.Single(Regex.Matches(page, "<td>11:00</td><td>11:30</td>"));
+            Assert.Contains("<td>11:30</td><td>11:45</td>", page);
             Assert.DoesNotContain("<td>10:00</td><td>11:15</td>", page);
         }
 

@@ -452,9 +452,9 @@ using time.track.logic.Resources.Localization;
                 DateTime entryHour2  = this.ASPxTimeEditBreakEnd.DateTime;
                 DateTime duration1   = this.ASPxTimeEditBreakDuration.DateTime;
                 
-                // The Break constructor takes the entry time before the exit time, which is the
-                // reverse of the table row order below.
-                time.track_portal.Schedules.Break newBreakToAdd = new time.track_portal.Schedules.Break(count.ToString(), brkType, breakName, duration1, entryHour2, exitHour1);
+                // The Break constructor takes the exit time (the break's start) before the entry
+                // time (its end), as the table row below stores them.
+                time.track_portal.Schedules.Break newBreakToAdd = new time.track_portal.Schedules.Break(count.ToString(), brkType, breakName, duration1, exitHour1, entryHour2);
                 
                 // An overlapping break is rejected and the grid is rebound. Without the rebind,
                 // the grid would show empty after the postback.
