@@ -12,7 +12,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// Issue 54: the monthly summary of a period whose last day holds a fault, the Gerhup presences
-    /// file of a day worked past its schedule, the machine hours by sector of two machines.
+    /// file of a day worked past its schedule, the machine hours by sector of two machines (and its headings, issue 57).
     /// </summary>
     public partial class Issue46SchedulesTests
     {
@@ -57,7 +57,7 @@ namespace Program.Tests
             }
         }
 
-        /// <summary>Two machines' hours in a sector, the list of machines headed by All: each machine's minutes and cost.</summary>
+        /// <summary>Two machines' hours in a sector, the list of machines headed by All: each machine's minutes and cost under the grid's captions.</summary>
         [Fact]
         public void TheMachineHoursBySectorListEachMachinesMinutes()
         {
@@ -81,6 +81,8 @@ namespace Program.Tests
                 .SelectMany(m => new[] { P + "ASPxDropDownEdit1$listBox", m.Groups[1].Value }).ToArray();
             page = browser.Post(Url, page, machines.Concat(new[] { P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02", P + "ASPxButtonReport", "x" }).ToArray());
 
+            // Issue 57: the grid's headings are its columns' captions, no raw field of the query.
+            Assert.Matches("<tr>\\s*<th><a [^>]*>" + string.Join("</a></th><th><a [^>]*>", "Task", "Sector", "Machine", "Total Minutos", "Value", "Who started", "Who finished") + "</a></th>\\s*</tr>", page);
             Assert.Matches("<td>Corte 54</td>[^\\n]*<td>Prensa 54</td>[^\\n]*<td>90</td>[^\\n]*<td>15[.,]00</td>", page);
             Assert.Matches("<td>Corte 54</td>[^\\n]*<td>Serra 54</td>[^\\n]*<td>30</td>[^\\n]*<td>5[.,]00</td>", page);
         }

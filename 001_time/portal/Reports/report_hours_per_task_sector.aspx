@@ -19,7 +19,17 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="task" Name="task" Caption="task" />
+            <dx:GridViewDataTextColumn FieldName="sector" Name="sector" Caption="sector" />
+            <dx:GridViewDataTextColumn FieldName="employeeNumber" Name="employeeNumber" Caption="employeeNumber" />
+            <dx:GridViewDataTextColumn FieldName="employee" Name="employee" Caption="employee" />
+            <dx:GridViewDataTextColumn FieldName="machine" Name="machine" Caption="machine" />
+            <dx:GridViewDataTextColumn FieldName="totalMinutes" Name="totalMinutes" Caption="totalMinutes" />
+            <dx:GridViewDataTextColumn FieldName="cost" Name="cost" Caption="cost" />
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

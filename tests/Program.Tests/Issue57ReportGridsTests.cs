@@ -1,0 +1,39 @@
+using System;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>Issue 57: the hours per task and sector report shows its grid's columns under their captions.</summary>
+    public partial class PortalHandlersTests
+    {
+        /// <summary>Ana's 90 and Rui's 30 minutes on a task in its sector: the task's, the sector's and each employee's row under the grid's captions.</summary>
+        [Fact]
+        public void TheHoursPerTaskSectorReportShowsItsColumns()
+        {
+            Guid profile = Guid.NewGuid(), task = Guid.NewGuid();
+            Execute("INSERT INTO TaskManagementProfile (idTaskManagementProfile, name) VALUES (@id, 'Perfil 57')", profile);
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active, idTaskManagementProfile, idCostCenter) VALUES (@id, 957, 'Pintar 57', 1, '" + profile + "', '623e6c22-5f51-469d-851e-818b95d5bf32')", task);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string sector = db.AddOrUpdateSectors("-1", 57, "Setor 57", true, false, "");
+            db.AddTaskManagementSectors(task.ToString(), sector, 1, false, true);
+            DateTime day = new DateTime(2026, 11, 10), zero = new DateTime(1900, 1, 1);
+            foreach (var emp in new[] { Tuple.Create("571", "Ana Setor", 90), Tuple.Create("572", "Rui Setor", 30) })
+            {
+                Guid id = Guid.NewGuid();
+                Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, '" + emp.Item2 + "', '" + emp.Item1 + "', 1)", id);
+                db.InsertTaskManagementEmployeesOrMachinesMovements(task.ToString(), id.ToString(), "", sector, id.ToString(), id.ToString(),
+                    day.AddHours(8), day.AddHours(8).AddMinutes(emp.Item3), "1", false, true, zero, zero, zero, "");
+            }
+            Browser browser = LogInWithModules("ModuleTaskManagement");
+
+            const string Url = "Reports/report_hours_per_task_sector.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", task.ToString(), P + "ddNodes$TreeDeps$S", task.ToString(), P + "ASPxButtonReport", "x");
+
+            Assert.Matches("<tr>\\s*<th><a [^>]*>" + string.Join("</a></th><th><a [^>]*>", "Task", "Sector", "Number", "Employee", "Machine", "Total Minutos", "Value") + "</a></th>\\s*</tr>", page);
+            Assert.Contains("<td>Pintar 57</td><td></td><td>0</td><td></td><td></td><td>120</td><td>0</td>", page);
+            Assert.Contains("<td></td><td>Setor 57</td><td>0</td><td></td><td></td><td>120</td><td>0</td>", page);
+            Assert.Contains("<td></td><td></td><td>571</td><td>Ana Setor</td><td></td><td>90</td><td></td>", page);
+            Assert.Contains("<td></td><td></td><td>572</td><td>Rui Setor</td><td></td><td>30</td><td></td>", page);
+        }
+    }
+}
