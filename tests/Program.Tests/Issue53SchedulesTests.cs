@@ -55,25 +55,25 @@ namespace Program.Tests
             Assert.DoesNotContain("<td>10:00</td><td>11:15</td>", page);
         }
 
-        /// <summary>Yesterday of an employee, recalculated on the treatment page; its row edited with an observation and saved.</summary>
+        /// <summary>Yesterday of an employee, recalculated on the treatment page; its row opened by its Edit command, given an entry and an observation and saved.</summary>
         [Fact]
-        public void ATreatmentRowsObservationIsSaved()
+        public void ATreatmentRowsEntryAndObservationAreSaved()
         {
             string idEmployee = AddEmployee("Vera Tratamento");
             Browser browser = LogIn();
             const string Url = "Employees/Regularizacao.aspx", Grid = P + "gridExceptionList";
             string day = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
-            string page = browser.Get(Url);
-            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
-                P + "ASPxDateEdit1", day, P + "ASPxDateEdit2", day, P + "ASPxButtonRecalc", "x");
-            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "EDIT|0");
-            // The row's editors as shown, the observations (column 24) typed in.
-            string[] editors = Regex.Matches(page, "name=\"(" + Regex.Escape(Grid) + "\\$E\\d+)\"[^>]*value=\"([^\"]*)\"").Cast<Match>()
-                .SelectMany(m => new[] { m.Groups[1].Value, m.Groups[1].Value == Grid + "$E24" ? "Esqueceu o cartao" : m.Groups[2].Value }).ToArray();
-            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", editors);
+            string[] recalc = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEdit1", day, P + "ASPxDateEdit2", day, P + "ASPxButtonRecalc", "x" };
+            string page = browser.Post(Url, browser.Get(Url), recalc);
+            page = ClickEdit(browser, Url, page, Grid, "<td>Vera Tratamento</td>");
+            // The row's editors as shown, the first entry (column 4) and the observations (column 24) typed in.
+            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", Editors(page, Grid, "E4", "09:00", "E24", "Esqueceu o cartao"));
 
             Assert.Equal("Esqueceu o cartao", Scalar("SELECT observations FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetString(0)));
             Assert.Contains("<td>Esqueceu o cartao</td>", page);
+            Assert.Equal(day + " 09:00", Scalar("SELECT date FROM Moviments WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetDateTime(0).ToString("yyyy-MM-dd HH:mm")));
+            // The day recalculated shows the entry (with no automatic recalculation, Recalculate does it).
+            Assert.Contains("<td>09:00</td>", browser.Post(Url, page, recalc));
         }
 
         /// <summary>The named text boxes with the values the page shows in them, as a browser posts them.</summary>

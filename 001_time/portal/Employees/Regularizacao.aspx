@@ -19,10 +19,10 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxGridView ID="gridExceptionList" runat="server" KeyFieldName="idWorkResume" OnHtmlRowCreated="gridExceptionList_HtmlRowCreated" OnRowUpdating="gridExceptionList_RowUpdating" OnRowDeleting="gridExceptionList_RowDeleting">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
-            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="Department" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="depName" Name="depName" Caption="Department" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="movEntry1" Name="movEntry1" Caption="E1" />
             <dx:GridViewDataTextColumn FieldName="movExit1" Name="movExit1" Caption="S1" />
             <dx:GridViewDataTextColumn FieldName="movEntry2" Name="movEntry2" Caption="E2" />
@@ -33,20 +33,21 @@
             <dx:GridViewDataTextColumn FieldName="movExit4" Name="movExit4" Caption="S4" />
             <dx:GridViewDataTextColumn FieldName="movEntry5" Name="movEntry5" Caption="E5" />
             <dx:GridViewDataTextColumn FieldName="movExit5" Name="movExit5" Caption="S5" />
-            <dx:GridViewDataTextColumn FieldName="expectedHours" Name="expectedHours" Caption="Expected hours" />
-            <dx:GridViewDataTextColumn FieldName="efectiveHours" Name="efectiveHours" Caption="Effective hours" />
-            <dx:GridViewDataTextColumn FieldName="late" Name="late" Caption="Delay" />
-            <dx:GridViewDataTextColumn FieldName="extraHoursOriginalValue" Name="extraHoursOriginalValue" Caption="Extra hours" />
+            <dx:GridViewDataTextColumn FieldName="expectedHours" Name="expectedHours" Caption="Expected hours" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="efectiveHours" Name="efectiveHours" Caption="Effective hours" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="late" Name="late" Caption="Delay" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="extraHoursOriginalValue" Name="extraHoursOriginalValue" Caption="Extra hours" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="extraHoursManualValue" Name="extraHoursManualValue" Caption="Extra hours Guide" />
-            <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayOriginal" Name="packageHoursBalanceDayOriginal" Caption="Horas do Pacote" />
+            <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayOriginal" Name="packageHoursBalanceDayOriginal" Caption="Horas do Pacote" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="packageHoursBalanceDayManual" Name="packageHoursBalanceDayManual" Caption="Manual package hours" />
             <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManual" Name="efectiveWorkHoursManual" Caption="Manual hours" />
             <dx:GridViewDataTextColumn FieldName="efectiveWorkHoursManualValue" Name="efectiveWorkHoursManualValue" Caption="Effective hours Guide" />
-            <dx:GridViewDataTextColumn FieldName="absenceInfo" Name="absenceInfo" Caption="Absence Information" />
+            <dx:GridViewDataTextColumn FieldName="absenceInfo" Name="absenceInfo" Caption="Absence Information" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="observations" Name="observations" Caption="Observações" />
             <dx:GridViewDataTextColumn FieldName="closed" Name="closed" Caption="Validate" />
             <dx:GridViewDataTextColumn FieldName="closedToEmployees" Name="closedToEmployees" Caption="V.F." />
-            <dx:GridViewDataTextColumn Name="panels" Caption=""><DataItemTemplate><asp:ImageButton ID="ImageButtonAbsencesPanel" runat="server" AlternateText="Absences" OnCommand="ImageButtonAbsencesPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + "" + ";" + Eval("closed").Equals(bool.TrueString) %>' /><asp:ImageButton ID="ImageButtonVacationsPanel" runat="server" AlternateText="Vacations" OnCommand="ImageButtonVacationsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("closed").Equals(bool.TrueString) + ";" + "" %>' /><asp:ImageButton ID="ImageButtonMovimentsPanel" runat="server" AlternateText="Moviments" OnCommand="ImageButtonMovimentsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + "" + ";" + Eval("closed").Equals(bool.TrueString) %>' /><asp:ImageButton ID="ImageButtonApprovalsPanel" runat="server" AlternateText="Approvals" OnCommand="ImageButtonApprovalsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("closed").Equals(bool.TrueString) + ";" + "" %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn Name="panels" Caption=""><DataItemTemplate><asp:ImageButton ID="ImageButtonAbsencesPanel" runat="server" AlternateText="Absences" OnCommand="ImageButtonAbsencesPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + "" + ";" + Eval("closed").Equals(bool.TrueString) %>' /><asp:ImageButton ID="ImageButtonVacationsPanel" runat="server" AlternateText="Vacations" OnCommand="ImageButtonVacationsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("closed").Equals(bool.TrueString) + ";" + "" %>' /><asp:ImageButton ID="ImageButtonMovimentsPanel" runat="server" AlternateText="Moviments" OnCommand="ImageButtonMovimentsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + "" + ";" + Eval("closed").Equals(bool.TrueString) %>' /><asp:ImageButton ID="ImageButtonApprovalsPanel" runat="server" AlternateText="Approvals" OnCommand="ImageButtonApprovalsPanel_Command" CommandArgument='<%# Eval("date") + ";" + Eval("idEmployee") + ";" + Eval("closed").Equals(bool.TrueString) + ";" + Eval("idWorkResume") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewCommandColumn ShowEditButton="true" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonRecalc" runat="server" Text="Recalculate" OnClick="ASPxButtonRecalc_Click" />

@@ -14,9 +14,17 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxCheckBox ID="ASPxCheckBoxDifferentTypeExtraHours" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxDifferentTypeExtraHours" runat="server" Text="Different types of extra hours" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
-        <dx:ASPxGridView ID="ASPxGridViewEmployeesTypeExtraHours" runat="server" OnRowUpdating="ASPxGridViewEmployeesTypeExtraHours_RowUpdating" />
+        <dx:ASPxGridView ID="ASPxGridViewEmployeesTypeExtraHours" runat="server" OnRowUpdating="ASPxGridViewEmployeesTypeExtraHours_RowUpdating">
+            <Columns>
+                <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="Code" />
+                <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="Description" ReadOnly="true" />
+                <dx:GridViewDataTextColumn FieldName="factor" Name="factor" Caption="Factor" />
+                <dx:GridViewDataTextColumn FieldName="numberHours" Name="numberHours" Caption="Number Hours" />
+                <dx:GridViewCommandColumn ShowEditButton="true" />
+            </Columns>
+        </dx:ASPxGridView>
     </form>
 </body>
 </html>

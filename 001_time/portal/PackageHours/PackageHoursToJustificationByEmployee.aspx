@@ -17,11 +17,11 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating" OnRowDeleting="ASPxGridView1_RowDeleting" OnRowInserting="ASPxGridView1_RowInserting">
         <Columns>
-            <dx:GridViewCommandColumn ShowSelectCheckbox="True" />
-            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
-            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Employee" />
-            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
-            <dx:GridViewDataTextColumn FieldName="totalHours" Name="totalHours" Caption="Hours" />
+            <dx:GridViewCommandColumn ShowSelectCheckbox="True" ShowEditButton="True" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Employee" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="totalHours" Name="totalHours" Caption="Hours" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="notesByEmployee" Name="notesByEmployee" Caption="Notes" />
             <dx:GridViewDataTextColumn Name="alterarEstado" Caption="Aprovar"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idHoursPackageResume") + ";" + Eval("idEmployee") + ";" + Eval("date") + ";" + Eval("number") + ";" + Eval("name") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idHoursPackageResume") + ";" + Eval("idEmployee") + ";" + Eval("date") + ";" + Eval("number") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>

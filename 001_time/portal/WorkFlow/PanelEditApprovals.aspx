@@ -31,7 +31,17 @@
         <dx:ASPxButton ID="ASPxButtonApproveSelectedVacations" runat="server" OnClick="ASPxButtonApproveSelectedVacations_Click" />
         <dx:ASPxButton ID="ASPxButtonDeleteSelectedVacations" runat="server" OnClick="ASPxButtonDeleteSelectedVacations_Click" />
         <dx:ContentControl ID="ContentControl3" runat="server" />
-        <dx:ASPxGridView ID="ASPxGridViewExtraHours" runat="server" OnRowUpdating="ASPxGridViewExtraHours_RowUpdating" />
+        <dx:ASPxGridView ID="ASPxGridViewExtraHours" runat="server" OnRowUpdating="ASPxGridViewExtraHours_RowUpdating">
+            <Columns>
+                <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date"><PropertiesTextEdit DisplayFormatString="yyyy-MM-dd" /></dx:GridViewDataTextColumn>
+                <dx:GridViewDataTextColumn FieldName="extraHours" Name="extraHours" Caption="Extra hours"><PropertiesTextEdit DisplayFormatString="HH:mm" /></dx:GridViewDataTextColumn>
+                <dx:GridViewDataTextColumn FieldName="extraHoursAproved" Name="extraHoursAproved" Caption="Approved" />
+                <dx:GridViewDataTextColumn FieldName="compensation" Name="compensation" Caption="Compensation" />
+                <dx:GridViewDataTextColumn FieldName="fundament" Name="fundament" Caption="Fundament" />
+                <dx:GridViewDataTextColumn FieldName="validationObs" Name="validationObs" Caption="Observations" />
+                <dx:GridViewCommandColumn ShowEditButton="true" />
+            </Columns>
+        </dx:ASPxGridView>
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ContentControl ID="ContentControl4" runat="server" />
         <dx:ASPxGridView ID="ASPxGridViewPackageHours" runat="server" />

@@ -521,9 +521,11 @@ namespace DevExpress.Web
             return null;
         }
 
+        /// <summary>Closes the row's editors; the grid takes its rows again from the page's data source before it renders, so a RowUpdating that changed the source shows the change.</summary>
         public void CancelEdit()
         {
             EditingRowVisibleIndex = -1;
+            bound = false;
         }
 
         public void StartEdit(int visibleIndex)
