@@ -323,11 +323,9 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
     {
       if(workRes.Rows[i]["number"].ToString() == e.NewValues["number"].ToString())
       {
-        // Matches the edited grid row by employee number plus the day. The stored date is
-        // "dd-MM-yyyy" and is reformatted to "MM/dd/yyyy" to compare against the date part of the
-        // posted value, e.g. "05-03-2024" becomes "03/05/2024". If the grid posts the date in
-        // another format, no row matches and the edit is silently dropped.
-        if(DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("MM/dd/yyyy") == e.NewValues["date"].ToString().Split(' ')[0])
+        // Matches the edited grid row by employee number plus the day, as the grid shows and posts
+        // it ("dd-MM-yyyy", e.g. "05-03-2024").
+        if(workRes.Rows[i]["date"].ToString() == e.NewValues["date"].ToString())
         {
           workRes.Rows[i]["extraHoursAproved"] = Convert.ToBoolean(e.NewValues["extraHoursAproved"]);
           if(e.NewValues["compensation"] == null)

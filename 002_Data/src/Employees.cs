@@ -414,7 +414,7 @@ namespace Data
 
         public DataTable GetEmployeesDetailAccess()
         {
-            return Select(EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.enable = 1 ORDER BY e.number");
+            return Select(EmployeeSelect.Replace(" FROM Employees AS e ", ", e.devicePrivilege AS privilege FROM Employees AS e ") + "WHERE e.deletedAt IS NULL AND e.enable = 1 ORDER BY e.number");
         }
 
         public DataTable GetEmployeeFromNumber(int number, bool decrypt = false, bool all = false)
@@ -549,11 +549,12 @@ namespace Data
                 Param("@validated", Validated), Param("@hasErrors", HasErrors), Param("@recalculated", Recalculated), Param("@month", month), Param("@year", year)));
         }
 
+        /// <summary>The extra hours periods of the employees' days between the dates, with the employee and department and the period's minutes (HoursExtra).</summary>
         public DataTable GetWorkResumeExtraHoursDetails(string listIdEmployees, DateTime startDate, DateTime endDate, bool onlyApproved)
         {
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select("SELECT w.*, e.name, e.number FROM WorkResume AS w INNER JOIN Employees AS e ON e.idEmployees = w.idEmployee WHERE w.deletedAt IS NULL AND w.idEmployee IN " + InList(listIdEmployees, "e", list) +
-                " AND (w.year * 100 + w.month) BETWEEN (YEAR(@start) * 100 + MONTH(@start)) AND (YEAR(@end) * 100 + MONTH(@end))" + (onlyApproved ? " AND w.approved = 1" : "") + " ORDER BY e.name, w.year, w.month", list.ToArray());
+            return Select("SELECT weh.*, w.idEmployee, e.number, e.name AS emplName, d.name AS depName, ISNULL(DATEDIFF(minute, '1900-01-01', weh.extraHours), 0) AS HoursExtra FROM WorkResumeExtraHours AS weh INNER JOIN WorkResume AS w ON w.idWorkResume = weh.idWorkResume INNER JOIN Employees AS e ON e.idEmployees = w.idEmployee LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment" +
+                " WHERE weh.deletedAt IS NULL AND w.deletedAt IS NULL AND w.idEmployee IN " + InList(listIdEmployees, "e", list) + " AND w.date >= @start AND w.date <= @end" + (onlyApproved ? " AND weh.extraHoursApproved = 1" : "") + " ORDER BY e.name, weh.extraStart", list.ToArray());
         }
 
         public DataTable GetWorkResumeExtraHoursDetailsWithEmployee(string idWorkResume)

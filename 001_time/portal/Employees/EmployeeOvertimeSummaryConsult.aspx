@@ -21,7 +21,17 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="extraHours" Name="extraHours" Caption="Extra Hours" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="extraHoursManualValue" Name="extraHoursManualValue" Caption="Manual Value" />
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><dx:ASPxCheckBox ID="chk" runat="server" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="extraHoursAproved" Name="extraHoursAproved" Caption="Approved" />
+            <dx:GridViewDataTextColumn FieldName="compensation" Name="compensation" Caption="Compensation" />
+            <dx:GridViewDataTextColumn FieldName="fundament" Name="fundament" Caption="Fundament" />
+            <dx:GridViewDataTextColumn FieldName="validationObs" Name="validationObs" Caption="Observations" />
+            <dx:GridViewCommandColumn ShowEditButton="true" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />

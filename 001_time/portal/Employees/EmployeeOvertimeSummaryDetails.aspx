@@ -21,7 +21,17 @@
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnRowDeleting="ASPxGridViewSequentialScales_RowDeleting" OnRowInserting="ASPxGridViewSequentialScales_RowInserting" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="extraStart" Name="extraStart" Caption="Start" />
+            <dx:GridViewDataTextColumn FieldName="extraEnd" Name="extraEnd" Caption="End" />
+            <dx:GridViewDataTextColumn FieldName="extraHours" Name="extraHours" Caption="Extra Hours" />
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><dx:ASPxCheckBox ID="chk" runat="server" /></DataItemTemplate></dx:GridViewDataTextColumn>
+            <dx:GridViewDataTextColumn FieldName="extraHoursApproved" Name="extraHoursApproved" Caption="Approved" />
+            <dx:GridViewDataTextColumn FieldName="compensation" Name="compensation" Caption="Compensation" />
+            <dx:GridViewDataTextColumn FieldName="fundament" Name="fundament" Caption="Fundament" />
+            <dx:GridViewDataTextColumn FieldName="validationObs" Name="validationObs" Caption="Observations" />
+            <dx:GridViewCommandColumn ShowEditButton="true" />
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />

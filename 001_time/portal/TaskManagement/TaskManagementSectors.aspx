@@ -16,7 +16,15 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnRowUpdating="ASPxGridView1_RowUpdating" OnRowDeleting="ASPxGridView1_RowDeleting" OnRowInserting="ASPxGridView1_RowInserting" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idTaskManagementSectors" OnRowUpdating="ASPxGridView1_RowUpdating" OnRowDeleting="ASPxGridView1_RowDeleting" OnRowInserting="ASPxGridView1_RowInserting">
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="taskCode" Name="taskCode" Caption="Task Code" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="taskName" Name="taskName" Caption="Task" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="sectorName" Name="sectorName" Caption="Sector" ReadOnly="true" />
+            <dx:GridViewDataTextColumn FieldName="done" Name="done" Caption="Done" />
+            <dx:GridViewCommandColumn ShowEditButton="true" />
+        </Columns>
+    </dx:ASPxGridView>
     <uc:Export ID="btnExport" runat="server" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
 </asp:Content>

@@ -858,7 +858,13 @@ namespace DevExpress.Web
                 }
                 (Events[EventRowUpdating] as ASPxDataUpdatingEventHandler)?.Invoke(this, e);
                 if (e.Cancel)
+                {
+                    // The page kept the values itself (in the table it binds): the grid lists its
+                    // source again, as DevExpress binds anew after an edit.
+                    if (dataSource != null)
+                        DataBind();
                     return;
+                }
                 foreach (System.Collections.DictionaryEntry kv in e.NewValues)
                 {
                     int c = rows.IndexOf((string)kv.Key);
