@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Program.Tests
@@ -25,8 +23,7 @@ namespace Program.Tests
             const string Url = "TaskManagement/TaskManagementSectors.aspx", Grid = P + "ASPxGridView1";
             string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", task.ToString(), P + "ddNodes$TreeDeps$S", task.ToString(), P + "ASPxButtonConsult", "x");
 
-            Assert.Contains("&#39;EDIT|1&#39;)\">Edit</a>", page);
-            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "EDIT|1");
+            page = PortalWorkflowTests.ClickEdit(browser, Url, page, Grid, "<td>Setor 572</td>");
             page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", Grid + "$E3", "True");
 
             Assert.Equal("Setor 571 False, Setor 572 True", string.Join(", ", db.GetTaskManagementSectorsDetails("'" + task + "'").Select().Select(r => r["sectorName"] + " " + r["done"])));
@@ -49,8 +46,7 @@ namespace Program.Tests
             string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", dep.ToString(), P + "ddNodes$TreeDeps$S", dep.ToString(), P + "ASPxButtonConsult", "x");
 
             Assert.Contains("<td>5701</td><td>Ana Privilegio</td><td>0</td>", page);
-            Assert.Contains("&#39;EDIT|0&#39;)\">Edit</a>", page);
-            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "EDIT|0");
+            page = PortalWorkflowTests.ClickEdit(browser, Url, page, Grid, "<td>Ana Privilegio</td>");
             page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", Grid + "$E2", "2");
 
             Assert.Contains("<td>5701</td><td>Ana Privilegio</td><td>2</td>", page);
@@ -73,7 +69,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Ana (5711) and Rui (5712), each with 01:30 of extra hours on 2026-12-01 (18:00 to 19:30),
-        /// listed; Rui's row (1) opened by its Edit command, the observations (editor 9) typed in among
+        /// listed; Rui's row opened by its Edit command, the observations (editor 9) typed in among
         /// the editors as shown, updated and saved: Rui's row of the table holds them, Ana's none, and
         /// the page shows them.
         /// </summary>
@@ -91,11 +87,8 @@ namespace Program.Tests
             string page = browser.Post(url, browser.Get(url), P + "ddNodes$TreeDeps$N", employees[0].ToString(), P + "ddNodes$TreeDeps$N", employees[1].ToString(), P + "ddNodes$TreeDeps$S", employees[0].ToString(),
                 P + "ddNodes$TreeDeps$S", employees[1].ToString(), P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-01", P + "ButtonRefreshData", "x");
 
-            Assert.Contains("&#39;EDIT|1&#39;)\">Edit</a>", page);
-            page = PortalPanelsTests.PostEvent(browser, url, page, Grid, "EDIT|1");
-            string[] editors = Regex.Matches(page, "name=\"(" + Regex.Escape(Grid) + "\\$E\\d+)\"[^>]*value=\"([^\"]*)\"").Cast<Match>()
-                .SelectMany(m => new[] { m.Groups[1].Value, m.Groups[1].Value == Grid + "$E9" ? text : WebUtility.HtmlDecode(m.Groups[2].Value) }).ToArray();
-            page = PortalPanelsTests.PostEvent(browser, url, page, Grid, "UPDATE", editors);
+            page = PortalWorkflowTests.ClickEdit(browser, url, page, Grid, "Rui Extra");
+            page = PortalPanelsTests.PostEvent(browser, url, page, Grid, "UPDATE", PortalWorkflowTests.Editors(page, Grid, "E9", text));
             page = browser.Post(url, page, P + "ASPxButtonSave", "x");
 
             Assert.Equal(text, Scalar("SELECT validationObs FROM " + table + " WHERE idWorkResume = @id", days[1]));
