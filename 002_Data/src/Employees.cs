@@ -550,7 +550,7 @@ namespace Data
         public DataTable GetWorkResumeExtraHoursDetails(string listIdEmployees, DateTime startDate, DateTime endDate, bool onlyApproved)
         {
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select("SELECT weh.*, w.idEmployee, e.number, e.name AS emplName, d.name AS depName, ISNULL(DATEDIFF(minute, '1900-01-01', weh.extraHours), 0) AS HoursExtra FROM WorkResumeExtraHours AS weh INNER JOIN WorkResume AS w ON w.idWorkResume = weh.idWorkResume INNER JOIN Employees AS e ON e.idEmployees = w.idEmployee LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment" +
+            return Select("SELECT weh.*, w.idEmployee, e.number, e.name AS emplName, d.name AS depName, ISNULL(DATEPART(hour, weh.extraHours) * 60 + DATEPART(minute, weh.extraHours), 0) AS HoursExtra FROM WorkResumeExtraHours AS weh INNER JOIN WorkResume AS w ON w.idWorkResume = weh.idWorkResume INNER JOIN Employees AS e ON e.idEmployees = w.idEmployee LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment" +
                 " WHERE weh.deletedAt IS NULL AND w.deletedAt IS NULL AND w.idEmployee IN " + InList(listIdEmployees, "e", list) + " AND w.date >= @start AND w.date <= @end" + (onlyApproved ? " AND weh.extraHoursApproved = 1" : "") + " ORDER BY e.name, weh.extraStart", list.ToArray());
         }
 

@@ -58,6 +58,22 @@ namespace Program.Tests
             Assert.Single(Regex.Matches(page, "<td>11:00</td><td>11:30</td>"));
             Assert.Contains("<td>11:30</td><td>11:45</td>", page);
             Assert.DoesNotContain("<td>10:00</td><td>11:15</td>", page);
+
+            // The plan saved and opened again: Snack's Editar loads its own times, and changed to
+            // 11:30-11:50 it is saved alone; Lunch stays.
+            page = browser.Post(Url, page, Concat(plan, P + "ButtonSave", "x"));
+            string url = Url + "?idSchedule=" + Scalar("SELECT idSchedules FROM Schedules WHERE name = @p0", plan[1], r => r.GetGuid(0).ToString());
+            page = browser.Get(url);
+            string edit = Regex.Match(page, "<td>11:45</td>.*?name=\"([^\"]*ImageButtonEditEmployeeProfile)\"", RegexOptions.Singleline).Groups[1].Value;
+            page = browser.Post(url, page, edit + ".x", "1", edit + ".y", "1");
+            Assert.Contains("value=\"11:45\"", page);
+            page = browser.Post(url, page, P + "ASPxTimeEditBreakEnd", "11:50", P + "ASPxButtonChangeBreak", "x");
+            page = browser.Post(url, page, P + "ButtonSave", "x");
+
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            DataTable breaks = SqlHelper.ExecuteDataset(_site.ConnectionString, CommandType.Text, "SELECT b.exitHour, b.entryHour FROM SchedulesBreaks sb INNER JOIN Breaks b ON b.idBreaks = sb.idBreaks " +
+                "INNER JOIN Schedules s ON s.idSchedules = sb.idSchedules WHERE sb.deletedAt IS NULL AND b.deletedAt IS NULL AND s.name = '" + plan[1] + "' ORDER BY b.exitHour").Tables[0];
+            Assert.Equal("11:00-11:30 11:30-11:50", string.Join(" ", breaks.Rows.Cast<DataRow>().Select(r => ((DateTime)r[0]).ToString("HH:mm") + "-" + ((DateTime)r[1]).ToString("HH:mm"))));
         }
 
         /// <summary>Yesterday of an employee, recalculated on the treatment page; its row opened by its Edit command, given an entry and an observation and saved.</summary>

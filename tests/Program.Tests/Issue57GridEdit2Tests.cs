@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Program.Tests
@@ -68,8 +69,9 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Ana (5711) and Rui (5712), each with 01:30 of extra hours on 2026-12-01 (18:00 to 19:30),
-        /// listed; Rui's row opened by its Edit command, the observations (editor 9) typed in among
+        /// Ana (5711) and Rui (5712), each with 01:30 of extra hours on 2026-12-01 (18:00 to 19:30, the
+        /// period's hours on 2000-01-01 as the recalculation stores them), listed by Consult with their
+        /// hours; Rui's row opened by its Edit command, the observations (editor 9) typed in among
         /// the editors as shown, updated and saved: Rui's row of the table holds them, Ana's none, and
         /// the page shows them.
         /// </summary>
@@ -81,11 +83,12 @@ namespace Program.Tests
             {
                 Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, '" + (i == 0 ? "Ana Extra', '5711'" : "Rui Extra', '5712'") + ", 1)", employees[i]);
                 Execute("INSERT INTO WorkResume (idWorkResume, idEmployee, date, extraHours, extraHoursAproved) VALUES (@id, '" + employees[i] + "', '2026-12-01', '1900-01-01 01:30', 0)", days[i]);
-                Execute("INSERT INTO WorkResumeExtraHours (idWorkResumeExtraHours, idWorkResume, extraStart, extraEnd, extraHours, extraHoursApproved) VALUES (@id, '" + days[i] + "', '2026-12-01 18:00', '2026-12-01 19:30', '1900-01-01 01:30', 0)", Guid.NewGuid());
+                Execute("INSERT INTO WorkResumeExtraHours (idWorkResumeExtraHours, idWorkResume, extraStart, extraEnd, extraHours, extraHoursApproved) VALUES (@id, '" + days[i] + "', '2026-12-01 18:00', '2026-12-01 19:30', '2000-01-01 01:30', 0)", Guid.NewGuid());
             }
             Browser browser = LogIn();
             string page = browser.Post(url, browser.Get(url), P + "ddNodes$TreeDeps$N", employees[0].ToString(), P + "ddNodes$TreeDeps$N", employees[1].ToString(), P + "ddNodes$TreeDeps$S", employees[0].ToString(),
-                P + "ddNodes$TreeDeps$S", employees[1].ToString(), P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-01", P + "ButtonRefreshData", "x");
+                P + "ddNodes$TreeDeps$S", employees[1].ToString(), P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-01", P + "ASPxButtonConsult", "x");
+            Assert.Equal(2, Regex.Matches(page, "<td>01:30</td>").Count);
 
             page = PortalWorkflowTests.ClickEdit(browser, url, page, Grid, "Rui Extra");
             page = PortalPanelsTests.PostEvent(browser, url, page, Grid, "UPDATE", PortalWorkflowTests.Editors(page, Grid, "E9", text));

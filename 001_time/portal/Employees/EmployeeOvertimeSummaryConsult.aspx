@@ -18,7 +18,7 @@
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
@@ -40,5 +40,4 @@
     <uc:Export ID="btnExport" runat="server" />
     <dx:ASPxButton ID="ButtonDelete" runat="server" Text="Delete" OnClick="ButtonDelete_Click" />
     <dx:ASPxButton ID="Button1" runat="server" Text="Back" OnClick="Button1_Click" />
-    <dx:ASPxButton ID="ButtonRefreshData" runat="server" Text="Refresh" OnClick="ButtonRefreshData_Click" />
 </asp:Content>

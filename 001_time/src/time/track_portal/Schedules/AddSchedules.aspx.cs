@@ -256,8 +256,10 @@ using time.track.logic.Resources.Localization;
                         string brkName = dtBreaks.Rows[i]["name"].ToString();
                         // The value order must match the columns created in LoadSessionVariables.
                         // The break name goes into breakTypeString, and startExitHour fills the
-                        // tolerance column.
-                        sessionDataTableBreaks.Rows.Add(new object[]{ id, brkType, brkName, Convert.ToDateTime(dtBreaks.Rows[i]["duration"]),
+                        // tolerance column. Each break gets its own id from the counter, as added
+                        // ones do, since the grid's key is the id.
+                        sessionCount++;
+                        sessionDataTableBreaks.Rows.Add(new object[]{ sessionCount, brkType, brkName, Convert.ToDateTime(dtBreaks.Rows[i]["duration"]),
                                                     Convert.ToDateTime(dtBreaks.Rows[i]["exitHour"]), Convert.ToDateTime(dtBreaks.Rows[i]["entryHour"]),
                                                     Convert.ToDateTime(dtBreaks.Rows[i]["startExitHour"]), Convert.ToBoolean(dtBreaks.Rows[i]["countToRemoveLunchHour"]),
                                                     Convert.ToBoolean(dtBreaks.Rows[i]["proccessTimeAndMovs"]), });
