@@ -38,7 +38,8 @@ namespace Program.Tests
 
         /// <summary>
         /// Over Lunch 11:00-11:30, Dinner 10:00-11:15 and a copy of Lunch are refused with the page's
-        /// warning; Snack 11:30-11:45, right after Lunch, is added.
+        /// warning; Snack 11:30-11:45, right after Lunch, is added. The plan saved and opened again,
+        /// Snack alone is changed (issue 60).
         /// </summary>
         [Fact]
         public void ABreakOverlappingAnotherIsRefusedOneRightAfterItAdded()
