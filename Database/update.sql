@@ -1126,7 +1126,7 @@ CREATE TABLE [ScalesServicesRules] (
     [idScalesRules] uniqueidentifier NULL,
     [idScalesServices] uniqueidentifier NULL,
     [restrictions] nvarchar(max) NULL,
-    [textColor] int NULL
+    [textColor] nvarchar(255) NULL
 )
  GO 
 IF OBJECT_ID(N'ScalesServicesSchedules') IS NULL

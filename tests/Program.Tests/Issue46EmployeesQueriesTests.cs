@@ -238,6 +238,22 @@ namespace Program.Tests
                 employees.Rows.Cast<System.Data.DataRow>().Where(r => r["name"].ToString().StartsWith("Sendys")).Select(r => r["number"] + " " + r["name"] + " " + r["identityTicket"]).OrderBy(r => r).ToArray());
         }
 
+        /// <summary>Issue 63: a Minimal CSV of two employees, loaded and imported with the page's Import button, stores both.</summary>
+        [Fact]
+        public void TheMinimalImportStoresTheFilesEmployees()
+        {
+            Browser browser = LogInWithExportation();
+            byte[] file = Encoding.UTF8.GetBytes("Minimal\r\nEfectv;rhEmployeeNumber;Nome;DataAdmissao;TipoHor\r\n631;R631;Ana Minimal;2026-01-05;T1\r\n632;R632;Rui Minimal;2026-02-06;T2\r\n");
+
+            const string Url = "ImportExport/Minimal.aspx";
+            string page = browser.PostFile(Url, browser.Get(Url), P + "FileUploadDocument", "minimal.csv", file, P + "ButtonUploadDocument", "x");
+            browser.Post(Url, page, P + "ASPxButton1", "x");
+
+            System.Data.DataTable employees = new DataLayer.DataLayer("", "", _site.ConnectionString, false).getAllEmployeesDetails("", true);
+            Assert.Equal(new[] { "631 Ana Minimal", "632 Rui Minimal" },
+                employees.Rows.Cast<System.Data.DataRow>().Where(r => r["name"].ToString().EndsWith(" Minimal")).Select(r => r["number"] + " " + r["name"]).OrderBy(r => r).ToArray());
+        }
+
         /// <summary>
         /// The Excel export of the current employees writes each one's card with the employee's
         /// columns, Rui's with no identity card date (as the Sendys import stores it).

@@ -37,5 +37,28 @@ namespace Program.Tests
             foreach (string name in new[] { "Ana", "Rui" })
                 Assert.Matches(">Tarefa 54</td><td[^>]*>" + name + " Movimento</td><td[^>]*></td><td[^>]*>2026-11-10 08:00:00</td>", page);
         }
+
+        /// <summary>Issue 63: a movement opened in its edit panel from the sector's movements: Delete entry clears its start and hides its block, then Delete exit clears its end.</summary>
+        [Fact]
+        public void TheMovementsPanelsDeleteButtonsClearTheEntryAndTheExit()
+        {
+            Guid movement = Guid.NewGuid();
+            string sector = new DataLayer.DataLayer("", "", _site.ConnectionString, false).AddOrUpdateSectors("-1", 563, "Corte 563", true, false, "");
+            Execute("INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idSectors, startDate, endDate, done, approved) " +
+                "VALUES (@id, '" + sector + "', '2026-11-10 08:00', '2026-11-10 12:00', 0, 0)", movement);
+            Browser browser = LogInWithModules("ModuleTaskManagement");
+            const string Url = "TaskManagement/TaskManagementSectorsMovements.aspx", Panel = "Employees/PanelEditTaskManagementEmployeesOrMachinesMovements.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/><label[^>]*>Corte 563<").Groups[1].Value,
+                P + "ASPxDateEditStartDate", "2026-11-10", P + "ASPxDateEditEndDate", "2026-11-10", P + "ASPxButtonConsult", "x");
+            string edit = Regex.Match(page, "name=\"([^\"]*ImageButtonEditPanel)\"").Groups[1].Value;
+            browser.Post(Url, page, edit + ".x", "1", edit + ".y", "1");
+
+            string panel = browser.Post(Panel, browser.Get(Panel), "ASPxButtonDeleteEntry", "x");
+            Assert.Equal("NULL 12:00", Scalar("SELECT ISNULL(CONVERT(varchar(5), startDate, 108), 'NULL') + ' ' + ISNULL(CONVERT(varchar(5), endDate, 108), 'NULL') FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagementEmployeesOrMachinesMovements = @id", movement));
+            Assert.DoesNotContain("ASPxButtonDeleteEntry", panel);
+            browser.Post(Panel, panel, "ASPxButtonDeleteExit", "x");
+            Assert.Equal("NULL NULL", Scalar("SELECT ISNULL(CONVERT(varchar(5), startDate, 108), 'NULL') + ' ' + ISNULL(CONVERT(varchar(5), endDate, 108), 'NULL') FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagementEmployeesOrMachinesMovements = @id", movement));
+        }
     }
 }

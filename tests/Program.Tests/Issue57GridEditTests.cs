@@ -13,11 +13,12 @@ namespace Program.Tests
     public partial class PortalWorkflowTests
     {
         /// <summary>
-        /// A treatment day with 01:30 of extra hours not approved: its approvals panel, opened from
-        /// the row, has the day approved with an observation and saved.
+        /// A treatment day with 01:30 of extra hours and a movement not approved: its approvals panel,
+        /// opened from the row, has the day approved with an observation and saved, and the
+        /// movement ticked and approved.
         /// </summary>
         [Fact]
-        public void ADaysExtraHoursAreApprovedInTheApprovalsPanel()
+        public void ADaysExtraHoursAndMovementAreApprovedInTheApprovalsPanel()
         {
             string idEmployee = AddEmployee("Rita Aprovada");
             Browser browser = LogIn();
@@ -27,15 +28,20 @@ namespace Program.Tests
             page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
                 P + "ASPxDateEdit1", day, P + "ASPxDateEdit2", day, P + "ASPxButtonRecalc", "x");
             SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE WorkResume SET extraHours = '1900-01-01 01:30', extraHoursAproved = 0 WHERE idEmployee = '" + idEmployee + "'");
+            new DataLayer.DataLayer("", "", _site.ConnectionString, false).addMoviment(DateTime.Today.AddDays(-1).AddHours(10), idEmployee, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce",
+                "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", "por aprovar", "0", false, true, false, false, 1);
             string button = Regex.Match(page, "name=\"([^\"]*ImageButtonApprovalsPanel)\"").Groups[1].Value;
             browser.Post(Url, page, button + ".x", "1", button + ".y", "1");
 
             page = ClickEdit(browser, Panel, browser.Get(Panel), Grid, "<td>01:30</td>");
             page = PortalPanelsTests.PostEvent(browser, Panel, page, Grid, "UPDATE", Editors(page, Grid, "E2", "True", "E5", "Visto pela chefia"));
             Assert.Contains("<td>01:30</td><td>True</td><td></td><td></td><td>Visto pela chefia</td>", page);
-            browser.Post(Panel, page, "ButtonSave", "x");
+            page = browser.Post(Panel, page, "ButtonSave", "x");
 
             Assert.Equal("True Visto pela chefia", Scalar("SELECT extraHoursAproved, validationObs FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0) + " " + r.GetString(1)));
+            string box = Regex.Match(page, "name=\"ASPxGridView1\\$S\" value=\"(\\d+)\" />(?:(?!</tr>).)*<td>por aprovar</td>", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post(Panel, page, "ASPxGridView1$S", box, "ASPxButtonApproveSelected", "x");
+            Assert.True(Scalar("SELECT approved FROM Moviments WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
         }
 
         /// <summary>Two overtime types given new factors on the types page and saved.</summary>

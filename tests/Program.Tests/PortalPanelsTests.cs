@@ -104,6 +104,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SaveOnAddAbsencesStoresAnAbsenceForTheTickedEmployee()
+        {
+            string idEmployee = AddEmployee("Rita Falta");
+            Browser browser = LogIn();
+            const string Panel = "WorkFlow/PanelEditAbsences.aspx";
+            browser.Post(Panel, browser.Get(Panel), "ButtonNew", "x");
+
+            // The new absence's panel: the employee ticked, today on every day, Save.
+            const string Url = "WorkFlow/AddAbsences.aspx";
+            string page = browser.Get(Url);
+            string today = DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            browser.Post(Url, page, "ddNodes$TreeDeps$N", idEmployee, "ddNodes$TreeDeps$S", idEmployee, "ASPxDateEdit1", today, "ASPxDateEdit2", today, "ASPxCheckBoxDaysFollow", "on", "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM EmployeeAbsences WHERE idEmployees = @id", idEmployee));
+        }
+
+        [Fact]
         public void TheDeleteButtonOfABreakTypesRowDeletesIt()
         {
             string id = Guid.NewGuid().ToString();

@@ -41,8 +41,8 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxdeleteVacationDay" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxaddAbsencesOnHolidaysIfHaveSchedule" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxcountAsDayOff" runat="server" />
-    <dx:ASPxButton ID="ButtonBack" runat="server" />
-    <dx:ASPxButton ID="ButtonSave" runat="server" />
+    <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="Button1_Click" />
+    <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="Button2_Click" />
     <dx:ASPxTextBox ID="ASPxTextBoxHidden" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelBoxColor" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxColor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxColor_SelectedIndexChanged" />
@@ -78,6 +78,4 @@
     <dx:ASPxLabel ID="ASPxLabelMaxDurationMinutes" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMaxDurationMinutes" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDaysCalendar" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxDaysCalendar_CheckedChanged" />
-    <dx:ASPxButton ID="Button2" runat="server" OnClick="Button2_Click" />
-    <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
 </asp:Content>

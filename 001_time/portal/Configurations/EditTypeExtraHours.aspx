@@ -7,7 +7,7 @@
     <dx:ASPxLabel ID="ASPxLabelCountry" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxCountry" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxCountry_ValueChanged" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
-    <dx:ASPxButton ID="ASPxButtonDelete" runat="server" OnClick="ASPxButtonDelete_Click" />
+    <dx:ASPxButton ID="ASPxButtonDelete" runat="server" Text="Delete country types" OnClick="ASPxButtonDelete_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idTypeExtraHours" OnRowUpdating="ASPxGridView1_RowUpdating">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="Code" />

@@ -34,10 +34,9 @@
             <dx:GridViewCommandColumn ShowEditButton="true" />
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxButton ID="ButtonDelete" runat="server" Text="Delete" OnClick="ButtonDelete_Click" />
+    <dx:ASPxButton ID="ButtonDelete" runat="server" Text="Approve / unapprove all" OnClick="ButtonDelete_Click" />
     <dx:ASPxButton ID="Button1" runat="server" Text="Back" OnClick="Button1_Click" />
 </asp:Content>

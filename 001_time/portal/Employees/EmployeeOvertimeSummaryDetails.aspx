@@ -34,8 +34,7 @@
             <dx:GridViewCommandColumn ShowEditButton="true" />
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxButton ID="ASPxButtonDeleteBreak" runat="server" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
-    <dx:ASPxButton ID="ButtonDelete" runat="server" OnClick="ButtonDelete_Click" />
-    <dx:ASPxButton ID="Button1" runat="server" OnClick="Button1_Click" />
+    <dx:ASPxButton ID="ButtonDelete" runat="server" Text="Approve / unapprove all" OnClick="ButtonDelete_Click" />
+    <dx:ASPxButton ID="Button1" runat="server" Text="Back" OnClick="Button1_Click" />
 </asp:Content>

@@ -18,7 +18,7 @@
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit1_DateChanged" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonReport" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="Button1_Click" />
     <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" OnUnload="ReportViewer1_Unload" />
 </asp:Content>

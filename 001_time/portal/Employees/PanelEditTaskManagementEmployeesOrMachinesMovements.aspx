@@ -25,16 +25,16 @@
         <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
         <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
-        <div id="divMov1" runat="server"></div>
-        <dx:ASPxLabel ID="ASPxLabelEntry" runat="server" />
-        <dx:ASPxDateEdit ID="ASPxDateEditEntry" runat="server" />
-        <dx:ASPxButton ID="ASPxButtonDeleteEntry" runat="server" />
-        <div id="divMov2" runat="server"></div>
-        <dx:ASPxLabel ID="ASPxLabelExit" runat="server" />
-        <dx:ASPxDateEdit ID="ASPxDateEditExit" runat="server" />
-        <dx:ASPxButton ID="ASPxButtonDeleteExit" runat="server" />
-        <dx:ASPxButton ID="ASPxButtonDelete1" runat="server" OnClick="ASPxButtonDelete1_Click" />
-        <dx:ASPxButton ID="ASPxButtonDelete2" runat="server" OnClick="ASPxButtonDelete2_Click" />
+        <div id="divMov1" runat="server">
+            <dx:ASPxLabel ID="ASPxLabelEntry" runat="server" />
+            <dx:ASPxDateEdit ID="ASPxDateEditEntry" runat="server" />
+            <dx:ASPxButton ID="ASPxButtonDeleteEntry" runat="server" Text="Delete entry" OnClick="ASPxButtonDelete1_Click" />
+        </div>
+        <div id="divMov2" runat="server">
+            <dx:ASPxLabel ID="ASPxLabelExit" runat="server" />
+            <dx:ASPxDateEdit ID="ASPxDateEditExit" runat="server" />
+            <dx:ASPxButton ID="ASPxButtonDeleteExit" runat="server" Text="Delete exit" OnClick="ASPxButtonDelete2_Click" />
+        </div>
     </form>
 </body>
 </html>

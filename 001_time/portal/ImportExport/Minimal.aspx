@@ -10,8 +10,7 @@
     <asp:FileUpload ID="FileUploadDocument" runat="server" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
-    <dx:ASPxButton ID="ASPxButton1" runat="server" />
+    <dx:ASPxButton ID="ASPxButton1" runat="server" OnClick="ButtonImport_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
-    <dx:ASPxButton ID="ButtonImport" runat="server" Text="Import" OnClick="ButtonImport_Click" />
 </asp:Content>

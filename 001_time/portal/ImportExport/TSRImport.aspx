@@ -10,7 +10,7 @@
     <asp:FileUpload ID="FileUploadDocument" runat="server" />
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
-    <dx:ASPxButton ID="ASPxButton1" runat="server" />
+    <dx:ASPxButton ID="ASPxButton1" runat="server" OnClick="ButtonImport_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
     <asp:Label ID="Label3" runat="server" />
@@ -21,5 +21,4 @@
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
     <dx:ASPxGridView ID="ASPxGridView2" runat="server" />
     <dx:ASPxButton ID="ASPxButton3" runat="server" OnClick="ASPxButton3_Click" />
-    <dx:ASPxButton ID="ButtonImport" runat="server" Text="Import" OnClick="ButtonImport_Click" />
 </asp:Content>

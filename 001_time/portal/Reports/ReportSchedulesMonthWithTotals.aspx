@@ -18,7 +18,7 @@
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonReport" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGerar_Click" />
     <asp:Button ID="ButtonGerar" runat="server" OnClick="ButtonGerar_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idEmployees" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>

@@ -21,7 +21,7 @@
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" OnUnload="ReportViewer1_Unload" />
     <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonReport" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGerar_Click" />
     <asp:Button ID="ButtonGerar" runat="server" OnClick="ButtonGerar_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" />
 </asp:Content>

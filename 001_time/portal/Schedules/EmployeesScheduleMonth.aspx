@@ -20,7 +20,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowScheduleOnVacations" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonReport" runat="server" />
+    <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGerar_Click" />
     <asp:Button ID="ButtonGerar" runat="server" OnClick="ButtonGerar_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" OnUnload="ReportViewer1_Unload" />
 </asp:Content>

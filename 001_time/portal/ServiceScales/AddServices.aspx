@@ -27,8 +27,8 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditEfetive" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxWednesday" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxSaturday" runat="server" />
-    <dx:ASPxButton ID="ButtonNewSchedule" runat="server" OnClick="ButtonNewSchedule_Click" />
-    <dx:ASPxButton ID="ButtonEditSchedule" runat="server" OnClick="ButtonEditSchedule_Click" />
+    <dx:ASPxButton ID="ButtonNewSchedule" runat="server" Text="Add schedule" OnClick="ButtonNewSchedule_Click" />
+    <dx:ASPxButton ID="ButtonEditSchedule" runat="server" Text="Edit schedule" OnClick="ButtonEditSchedule_Click" />
     <dx:ASPxButton ID="ButtonDeleteSchedule" runat="server" OnClick="ButtonDeleteSchedule_Click" />
     <dx:ASPxGridView ID="ASPxGridViewSchedules" runat="server" OnHtmlRowPrepared="ASPxGridViewSchedules_HtmlRowPrepared">
         <Columns>
@@ -46,8 +46,8 @@
     <dx:ASPxComboBox ID="ASPxComboBoxTextColor" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelValue2" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditValue2" runat="server" />
-    <dx:ASPxButton ID="ButtonNewRule" runat="server" OnClick="ButtonNewRule_Click" />
-    <dx:ASPxButton ID="ButtonEditRule" runat="server" OnClick="ButtonEditRule_Click" />
-    <dx:ASPxButton ID="ButtonDeleteRule" runat="server" OnClick="ButtonDeleteRule_Click" />
+    <dx:ASPxButton ID="ButtonNewRule" runat="server" Text="Add rule" OnClick="ButtonNewRule_Click" />
+    <dx:ASPxButton ID="ButtonEditRule" runat="server" Text="Edit rule" OnClick="ButtonEditRule_Click" />
+    <dx:ASPxButton ID="ButtonDeleteRule" runat="server" Text="Delete rule" OnClick="ButtonDeleteRule_Click" />
     <dx:ASPxGridView ID="ASPxGridViewRules" runat="server" OnHtmlDataCellPrepared="ASPxGridViewRules_HtmlDataCellPrepared" />
 </asp:Content>

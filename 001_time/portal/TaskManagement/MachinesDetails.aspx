@@ -22,5 +22,5 @@
     <script type="text/javascript">function UploadFileIcon(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadIcon').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <asp:Label ID="Label28" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonDeletePhoto" runat="server" OnClick="ASPxButtonDeletePhoto_Click" />
+    <dx:ASPxButton ID="ASPxButtonDeletePhoto" runat="server" Text="Delete photo" OnClick="ASPxButtonDeletePhoto_Click" />
 </asp:Content>

@@ -39,7 +39,7 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditMaxEmployees" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSectors" runat="server" />
     <dx:ASPxCheckBoxList ID="ASPxCheckBoxListSectors" runat="server" />
-    <dx:ASPxButton ID="ASPxButtonDeletePhoto" runat="server" OnClick="ASPxButtonDeletePhoto_Click" />
+    <dx:ASPxButton ID="ASPxButtonDeletePhoto" runat="server" Text="Delete photo" OnClick="ASPxButtonDeletePhoto_Click" />
     <dx:ASPxCallbackPanel ID="ASPxCallbackPanel1" runat="server" OnCallback="ASPxCallbackPanel1_Callback" />
     <dx:ASPxImage ID="ASPxImagePhoto" runat="server" />
     <asp:Table ID="Table1" runat="server" />

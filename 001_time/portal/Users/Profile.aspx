@@ -13,7 +13,6 @@
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
     <dx:ASPxTreeView ID="ASPxTreeView1" runat="server" />
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="ButtonBack_Click" />
-    <dx:ASPxButton ID="ButtonAdd" runat="server" />
+    <dx:ASPxButton ID="ButtonAdd" runat="server" OnClick="ButtonSaveProfile_Click" />
     <dx:ASPxComboBox ID="ASPxComboboxRoles" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboboxRoles_SelectedIndexChanged" />
-    <dx:ASPxButton ID="ButtonSaveProfile" runat="server" OnClick="ButtonSaveProfile_Click" />
 </asp:Content>

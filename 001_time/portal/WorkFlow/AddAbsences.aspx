@@ -42,8 +42,7 @@
         <dx:ASPxLabel ID="ASPxLabelFilePath" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxDocFile" runat="server" />
         <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
-        <dx:ASPxButton ID="ButtonSave" runat="server" />
-        <dx:ASPxButton ID="ButtonAdd" runat="server" OnClick="ButtonAdd_Click" />
+        <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
     </form>
 </body>
 </html>

@@ -20,7 +20,7 @@
         <asp:Panel ID="Panel1" runat="server" />
         <dx:ASPxButton ID="ButtonNew" runat="server" OnClick="ButtonNew_Click" />
         <dx:ASPxButton ID="ASPxButtonJustify" runat="server" OnClick="ASPxButtonJustify_Click" />
-        <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" OnClick="ASPxButtonRefreshProfile_Click" />
+        <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" Text="Refresh" OnClick="ASPxButtonRefreshProfile_Click" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxGridView ID="ASPxGridView1" runat="server">
             <Columns>

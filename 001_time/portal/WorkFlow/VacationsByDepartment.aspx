@@ -42,7 +42,7 @@
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <asp:ImageButton ID="ImageButton1" runat="server" AlternateText="Export PDF" OnClick="ImageButtonPDF_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" GridViewID="ASPxGridView1" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
-    <dx:ASPxButton ID="ASPxButtonCancel" runat="server" OnClick="ASPxButtonCancel_Click" />
+    <dx:ASPxButton ID="ASPxButtonCancel" runat="server" Text="Clear month" OnClick="ASPxButtonCancel_Click" />
     <dx:ASPxComboBox ID="ASPxComboBoxDepartments" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxDepartments_SelectedIndexChanged" />
     <ct:ASTreeView ID="TreeDeps" runat="server" OnOnSelectedNodeChanged="TreeDeps_OnSelectedNodeChanged" />
 </asp:Content>
