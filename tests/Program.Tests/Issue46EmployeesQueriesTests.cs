@@ -238,7 +238,7 @@ namespace Program.Tests
                 employees.Rows.Cast<System.Data.DataRow>().Where(r => r["name"].ToString().StartsWith("Sendys")).Select(r => r["number"] + " " + r["name"] + " " + r["identityTicket"]).OrderBy(r => r).ToArray());
         }
 
-        /// <summary>Issue 63: a Minimal CSV of two employees, loaded and imported with the page's Import button, stores both.</summary>
+        /// <summary>A Minimal CSV of two employees, loaded and imported with the page's Import button, stores both.</summary>
         [Fact]
         public void TheMinimalImportStoresTheFilesEmployees()
         {

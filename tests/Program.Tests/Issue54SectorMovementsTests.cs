@@ -38,7 +38,7 @@ namespace Program.Tests
                 Assert.Matches(">Tarefa 54</td><td[^>]*>" + name + " Movimento</td><td[^>]*></td><td[^>]*>2026-11-10 08:00:00</td>", page);
         }
 
-        /// <summary>Issue 63: a movement opened in its edit panel from the sector's movements: Delete entry clears its start and hides its block, then Delete exit clears its end.</summary>
+        /// <summary>A movement opened in its edit panel from the sector's movements: Delete entry clears its start and hides its block, then Delete exit clears its end.</summary>
         [Fact]
         public void TheMovementsPanelsDeleteButtonsClearTheEntryAndTheExit()
         {
@@ -47,7 +47,8 @@ namespace Program.Tests
             Execute("INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idSectors, startDate, endDate, done, approved) " +
                 "VALUES (@id, '" + sector + "', '2026-11-10 08:00', '2026-11-10 12:00', 0, 0)", movement);
             Browser browser = LogInWithModules("ModuleTaskManagement");
-            const string Url = "TaskManagement/TaskManagementSectorsMovements.aspx", Panel = "Employees/PanelEditTaskManagementEmployeesOrMachinesMovements.aspx";
+            const string Url = "TaskManagement/TaskManagementSectorsMovements.aspx", Panel = "Employees/PanelEditTaskManagementEmployeesOrMachinesMovements.aspx",
+                Times = "SELECT ISNULL(CONVERT(varchar(5), startDate, 108), 'NULL') + ' ' + ISNULL(CONVERT(varchar(5), endDate, 108), 'NULL') FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagementEmployeesOrMachinesMovements = @id";
             string page = browser.Get(Url);
             page = browser.Post(Url, page, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/><label[^>]*>Corte 563<").Groups[1].Value,
                 P + "ASPxDateEditStartDate", "2026-11-10", P + "ASPxDateEditEndDate", "2026-11-10", P + "ASPxButtonConsult", "x");
@@ -55,10 +56,10 @@ namespace Program.Tests
             browser.Post(Url, page, edit + ".x", "1", edit + ".y", "1");
 
             string panel = browser.Post(Panel, browser.Get(Panel), "ASPxButtonDeleteEntry", "x");
-            Assert.Equal("NULL 12:00", Scalar("SELECT ISNULL(CONVERT(varchar(5), startDate, 108), 'NULL') + ' ' + ISNULL(CONVERT(varchar(5), endDate, 108), 'NULL') FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagementEmployeesOrMachinesMovements = @id", movement));
+            Assert.Equal("NULL 12:00", Scalar(Times, movement));
             Assert.DoesNotContain("ASPxButtonDeleteEntry", panel);
             browser.Post(Panel, panel, "ASPxButtonDeleteExit", "x");
-            Assert.Equal("NULL NULL", Scalar("SELECT ISNULL(CONVERT(varchar(5), startDate, 108), 'NULL') + ' ' + ISNULL(CONVERT(varchar(5), endDate, 108), 'NULL') FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagementEmployeesOrMachinesMovements = @id", movement));
+            Assert.Equal("NULL NULL", Scalar(Times, movement));
         }
     }
 }
