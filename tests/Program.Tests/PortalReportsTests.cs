@@ -169,6 +169,25 @@ namespace Program.Tests
             Assert.True(File.Exists(Path.Combine(_site.Folder, "Downloads", file)), file);
         }
 
+        /// <summary>
+        /// The year's schedules in the portal's language: each month's days numbered under their
+        /// weekdays, over the day's schedule or absence.
+        /// </summary>
+        [Fact]
+        public void TheYearsSchedulesNumberEachMonthsDaysOverTheirSchedules()
+        {
+            string rui = PlannedEmployeesWithTheirDays()[1];
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleScales");
+            const string Url = "Schedules/EmployeesScheduleYear.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", rui, P + "ddNodes$TreeDeps$S", rui,
+                P + "ASPxComboBoxYear", Option(page, "ASPxComboBoxYear", "2026"), P + "ASPxButtonReport", "x");
+
+            // 2026's weeks start on Thursday (1 January): Tuesday 1 December is the sixth column, Rui's Doctor absence the 2nd.
+            Assert.Contains("</td><td>Qui</td><td>Sex</td><td>S&#225;b</td><td>Dom</td><td>Seg</td><td>Ter</td>", page);
+            Assert.Matches("<tr>(<td></td>){5}<td>1</td><td>2</td>[^\\n]*<td>31</td><td></td></tr>\\s*<tr>(<td></td>){5}<td>N</td><td>A- N</td><td>N</td>", page);
+        }
+
         /// <summary>The treatment page lists the chosen employees' days, each with its movements.</summary>
         [Fact]
         public void TheTreatmentPageListsEachEmployeesDays()
