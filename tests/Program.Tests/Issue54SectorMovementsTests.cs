@@ -38,20 +38,23 @@ namespace Program.Tests
                 Assert.Matches(">Tarefa 54</td><td[^>]*>" + name + " Movimento</td><td[^>]*></td><td[^>]*>2026-11-10 08:00:00</td>", page);
         }
 
-        /// <summary>A movement opened in its edit panel from the sector's movements: Delete entry clears its start and hides its block, then Delete exit clears its end.</summary>
+        /// <summary>Ana's movement on Tarefa 563, listed with its sector, task, employee and times among the sector's movements and opened in its edit panel: Delete entry clears its start and hides its block, then Delete exit clears its end.</summary>
         [Fact]
         public void TheMovementsPanelsDeleteButtonsClearTheEntryAndTheExit()
         {
-            Guid movement = Guid.NewGuid();
+            Guid movement = Guid.NewGuid(), ana = Guid.NewGuid(), task = Guid.NewGuid();
             string sector = new DataLayer.DataLayer("", "", _site.ConnectionString, false).AddOrUpdateSectors("-1", 563, "Corte 563", true, false, "");
-            Execute("INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idSectors, startDate, endDate, done, approved) " +
-                "VALUES (@id, '" + sector + "', '2026-11-10 08:00', '2026-11-10 12:00', 0, 0)", movement);
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Ana Corte', '563', 1)", ana);
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active) VALUES (@id, 563, 'Tarefa 563', 1)", task);
+            Execute("INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idEmployees, idTaskManagement, idSectors, startDate, endDate, done, approved) " +
+                "VALUES (@id, '" + ana + "', '" + task + "', '" + sector + "', '2026-11-10 08:00', '2026-11-10 12:00', 0, 0)", movement);
             Browser browser = LogInWithModules("ModuleTaskManagement");
             const string Url = "TaskManagement/TaskManagementSectorsMovements.aspx", Panel = "Employees/PanelEditTaskManagementEmployeesOrMachinesMovements.aspx",
                 Times = "SELECT ISNULL(CONVERT(varchar(5), startDate, 108), 'NULL') + ' ' + ISNULL(CONVERT(varchar(5), endDate, 108), 'NULL') FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagementEmployeesOrMachinesMovements = @id";
             string page = browser.Get(Url);
             page = browser.Post(Url, page, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/><label[^>]*>Corte 563<").Groups[1].Value,
                 P + "ASPxDateEditStartDate", "2026-11-10", P + "ASPxDateEditEndDate", "2026-11-10", P + "ASPxButtonConsult", "x");
+            Assert.Contains(">Corte 563</td><td>563</td><td>Tarefa 563</td><td></td><td>Ana Corte</td><td>10/11/2026 08:00:00</td><td>10/11/2026 12:00:00</td><td>04:00:00</td>", page);
             string edit = Regex.Match(page, "name=\"([^\"]*ImageButtonEditPanel)\"").Groups[1].Value;
             browser.Post(Url, page, edit + ".x", "1", edit + ".y", "1");
 

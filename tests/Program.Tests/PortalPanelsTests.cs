@@ -120,6 +120,25 @@ namespace Program.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM EmployeeAbsences WHERE idEmployees = @id", idEmployee));
         }
 
+        /// <summary>An employee's approved absence of yesterday: the Absences image of his day on the treatment page opens the absences panel listing it.</summary>
+        [Fact]
+        public void TheTreatmentDaysAbsencesImageOpensThePanelWithItsAbsence()
+        {
+            DateTime day = DateTime.Today.AddDays(-1);
+            time.track.logic.Logic logic = LogicDatabase.Create(_site.ConnectionString);
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(logic, day, 671);
+            string reason = (string)LogicDatabase.Call(logic.DbMethods, "addReasons", ("name", "Consulta 67"), ("code", "C67"), ("enabled", true));
+            logic.DbMethods.addEmployeeAbsences(idEmployee, day.AddHours(9), day.AddHours(11), 1, reason, "", true, 2, 0, "", out _, true);
+            Browser browser = LogIn();
+            const string Url = "Employees/Regularizacao.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
+                P + "ASPxDateEdit1", day.ToString("yyyy-MM-dd"), P + "ASPxDateEdit2", day.ToString("yyyy-MM-dd"), P + "ASPxButtonRecalc", "x");
+            string button = Regex.Match(page, "name=\"([^\"]*ImageButtonAbsencesPanel)\"").Groups[1].Value;
+            browser.Post(Url, page, button + ".x", "1", button + ".y", "1");
+
+            Assert.Contains("<td>Consulta 67</td>", browser.Get("WorkFlow/PanelEditAbsences.aspx"));
+        }
+
         [Fact]
         public void TheDeleteButtonOfABreakTypesRowDeletesIt()
         {

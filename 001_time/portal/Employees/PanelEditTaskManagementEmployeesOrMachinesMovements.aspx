@@ -26,13 +26,13 @@
         <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <div id="divMov1" runat="server">
-            <dx:ASPxLabel ID="ASPxLabelEntry" runat="server" />
-            <dx:ASPxDateEdit ID="ASPxDateEditEntry" runat="server" />
+            <dx:ASPxLabel ID="ASPxLabelEntry" runat="server" Text="Entry" />
+            <dx:ASPxDateEdit ID="ASPxDateEditEntry" runat="server" EditFormat="DateTime" />
             <dx:ASPxButton ID="ASPxButtonDeleteEntry" runat="server" Text="Delete entry" OnClick="ASPxButtonDelete1_Click" />
         </div>
         <div id="divMov2" runat="server">
-            <dx:ASPxLabel ID="ASPxLabelExit" runat="server" />
-            <dx:ASPxDateEdit ID="ASPxDateEditExit" runat="server" />
+            <dx:ASPxLabel ID="ASPxLabelExit" runat="server" Text="Exit" />
+            <dx:ASPxDateEdit ID="ASPxDateEditExit" runat="server" EditFormat="DateTime" />
             <dx:ASPxButton ID="ASPxButtonDeleteExit" runat="server" Text="Delete exit" OnClick="ASPxButtonDelete2_Click" />
         </div>
     </form>

@@ -31,12 +31,15 @@
     <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
-            <dx:GridViewDataTextColumn FieldName="day" Name="day" Caption="day" />
-            <dx:GridViewDataTextColumn FieldName="sheduleName" Name="sheduleName" Caption="sheduleName" />
-            <dx:GridViewDataTextColumn FieldName="totHoursScales" Name="totHoursScales" Caption="totHoursScales" />
-            <dx:GridViewDataTextColumn FieldName="nHorasEfe" Name="nHorasEfe" Caption="nHorasEfe" />
-            <dx:GridViewDataTextColumn FieldName="justFunc" Name="justFunc" Caption="justFunc" />
-            <dx:GridViewDataTextColumn FieldName="terminal" Name="terminal" Caption="terminal" />
+            <dx:GridViewDataTextColumn FieldName="sectorName" Name="sectorName" Caption="Sector" />
+            <dx:GridViewDataTextColumn FieldName="taskCode" Name="taskCode" Caption="Code" />
+            <dx:GridViewDataTextColumn FieldName="taskName" Name="taskName" Caption="Task" />
+            <dx:GridViewDataTextColumn FieldName="machineName" Name="machineName" Caption="Machine" />
+            <dx:GridViewDataTextColumn FieldName="employeeName" Name="employeeName" Caption="Employee" />
+            <dx:GridViewDataTextColumn FieldName="startDate" Name="startDate" Caption="Start" />
+            <dx:GridViewDataTextColumn FieldName="endDate" Name="endDate" Caption="End" />
+            <dx:GridViewDataTextColumn FieldName="duration" Name="duration" Caption="Duration" />
+            <dx:GridViewDataTextColumn FieldName="EmployeesThatStarted" Name="EmployeesThatStarted" Caption="Started by" />
             <dx:GridViewDataTextColumn Name="Editar" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageButtonEditPanel" runat="server" AlternateText="Editar" OnCommand="ImageButtonEditPanel_Command" CommandArgument='<%# Eval("idTaskManagementEmployeesOrMachinesMovements") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="alterarEstado" Caption="Aprovar"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idTaskManagementEmployeesOrMachinesMovements") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idTaskManagementEmployeesOrMachinesMovements") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>

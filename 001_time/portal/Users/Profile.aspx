@@ -11,7 +11,7 @@
     <dx:ASPxLabel ID="ASPxLabel8" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxOnlyIsData" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
-    <dx:ASPxTreeView ID="ASPxTreeView1" runat="server" />
+    <dx:ASPxTreeView ID="ASPxTreeView1" runat="server" AllowCheckNodes="true" />
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonAdd" runat="server" OnClick="ButtonSaveProfile_Click" />
     <dx:ASPxComboBox ID="ASPxComboboxRoles" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboboxRoles_SelectedIndexChanged" />

@@ -14,7 +14,7 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxCheckBox ID="ASPxCheckBoxAdminApproval" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxAdminApproval" runat="server" Text="Approve as administrator" />
         <dx:ASPxPageControl ID="ASPxPageControl1" runat="server" />
         <dx:ContentControl ID="ContentControl1" runat="server" />
         <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idMoviments">
