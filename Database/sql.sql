@@ -4103,7 +4103,7 @@ CREATE TABLE [WorkResume] (
     [startOfDay] datetime NULL,
     [textColor] nvarchar(max) NULL,
     [updatedAt] datetime NULL,
-    [validatedForExport] bit NULL,
+    [validatedForExport] bit NULL CONSTRAINT [DF_WorkResume_validatedForExport] DEFAULT 0,
     [validationObs] nvarchar(255) NULL,
     [weeklyComplementaryBreakAfter8h] datetime NULL,
     [weeklyComplementaryBreakUntil8h] datetime NULL,
@@ -4263,7 +4263,7 @@ IF COL_LENGTH(N'WorkResume', N'textColor') IS NULL ALTER TABLE [WorkResume] ADD 
  GO 
 IF COL_LENGTH(N'WorkResume', N'updatedAt') IS NULL ALTER TABLE [WorkResume] ADD [updatedAt] datetime NULL
  GO 
-IF COL_LENGTH(N'WorkResume', N'validatedForExport') IS NULL ALTER TABLE [WorkResume] ADD [validatedForExport] bit NULL
+IF COL_LENGTH(N'WorkResume', N'validatedForExport') IS NULL ALTER TABLE [WorkResume] ADD [validatedForExport] bit NULL CONSTRAINT [DF_WorkResume_validatedForExport] DEFAULT 0
  GO 
 IF COL_LENGTH(N'WorkResume', N'validationObs') IS NULL ALTER TABLE [WorkResume] ADD [validationObs] nvarchar(255) NULL
  GO 

@@ -412,9 +412,21 @@ namespace Data
             return Select(EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.idEmployees IN " + InList(listIdEmployees, "e", list) + " ORDER BY e.number", list.ToArray());
         }
 
+        /// <summary>
+        /// The enabled employees for the terminals, with their terminal privilege and, as a flag each, whether
+        /// they hold a password, an active card, a fingerprint, a face, a visible light face, a bio photo and a palm.
+        /// </summary>
         public DataTable GetEmployeesDetailAccess()
         {
-            return Select(EmployeeSelect.Replace(" FROM Employees AS e ", ", e.devicePrivilege AS privilege FROM Employees AS e ") + "WHERE e.deletedAt IS NULL AND e.enable = 1 ORDER BY e.number");
+            const string Has = ", CAST(CASE WHEN EXISTS (SELECT 1 FROM {0} AND x.idEmployees = e.idEmployees) THEN 1 ELSE 0 END AS bit) AS {1}";
+            return Select("SELECT e.idEmployees, e.number, e.name, e.idDepartment, e.devicePrivilege AS privilege, CAST(CASE WHEN e.password <> '' THEN 1 ELSE 0 END AS bit) AS password" +
+                string.Format(Has, "EmployeeRfidCards AS x INNER JOIN RfidCard AS c ON c.idRfidCard = x.idRfidCard WHERE x.deletedAt IS NULL AND c.deletedAt IS NULL AND c.active = 1", "card") +
+                string.Format(Has, "EmployeeFingerPrint AS x INNER JOIN FingerPrint AS f ON f.idFingerPrint = x.idFingerPrint WHERE x.deletedAt IS NULL AND f.deletedAt IS NULL", "fingerPrint") +
+                string.Format(Has, "EmployeeFace AS x INNER JOIN Face AS f ON f.idFace = x.idFace WHERE x.deletedAt IS NULL AND f.deletedAt IS NULL", "face") +
+                string.Format(Has, "EmployeeFaceVisibleLight AS x WHERE x.deletedAt IS NULL", "faceVisibleLight") +
+                string.Format(Has, "EmployeeBioPhoto AS x WHERE x.deletedAt IS NULL", "bioPhoto") +
+                string.Format(Has, "Palm AS x WHERE x.deletedAt IS NULL", "hasPalm") +
+                " FROM Employees AS e WHERE e.deletedAt IS NULL AND e.enable = 1 ORDER BY e.number");
         }
 
         public DataTable GetEmployeeFromNumber(int number, bool decrypt = false, bool all = false)
@@ -1089,7 +1101,7 @@ namespace Data
         public DataSet GetOlderVacationsToApprove(string idEmployees, int year)
         {
             var list = new List<SqlParameter> { Param("@year", year) };
-            return GetFromDBWithParameters("SELECT vr.*, vr.idEmployees AS idEmployee, e.name, e.number FROM VacationsResume AS vr INNER JOIN Employees AS e ON e.idEmployees = vr.idEmployees WHERE vr.deletedAt IS NULL AND vr.year = @year AND vr.older > 0 AND ISNULL(vr.olderApproved, 0) = 0 AND vr.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray());
+            return GetFromDBWithParameters("SELECT vr.*, vr.idEmployees AS idEmployee, e.name, e.number, d.name AS depName FROM VacationsResume AS vr INNER JOIN Employees AS e ON e.idEmployees = vr.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment WHERE vr.deletedAt IS NULL AND vr.year = @year AND vr.older > 0 AND ISNULL(vr.olderApproved, 0) = 0 AND vr.idEmployees IN " + InList(idEmployees, "e", list), list.ToArray());
         }
 
         public String AddEmployeesNotAllowVacations(String idEmployees, DateTime startDate, DateTime endDate)

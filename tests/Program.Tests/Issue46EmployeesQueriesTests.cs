@@ -238,7 +238,7 @@ namespace Program.Tests
                 employees.Rows.Cast<System.Data.DataRow>().Where(r => r["name"].ToString().StartsWith("Sendys")).Select(r => r["number"] + " " + r["name"] + " " + r["identityTicket"]).OrderBy(r => r).ToArray());
         }
 
-        /// <summary>A Minimal CSV of two employees, loaded and imported with the page's Import button, stores both.</summary>
+        /// <summary>A Minimal CSV of two employees, loaded, the second row clicked and deleted from the preview, and imported with the page's Import button, stores the first only.</summary>
         [Fact]
         public void TheMinimalImportStoresTheFilesEmployees()
         {
@@ -247,10 +247,13 @@ namespace Program.Tests
 
             const string Url = "ImportExport/Minimal.aspx";
             string page = browser.PostFile(Url, browser.Get(Url), P + "FileUploadDocument", "minimal.csv", file, P + "ButtonUploadDocument", "x");
+            string row = page.Split(new[] { "</tr>" }, StringSplitOptions.None).First(r => r.Contains("<td>Rui Minimal</td>"));
+            page = PortalPanelsTests.PostEvent(browser, Url, page, P + "ASPxGridView1", Regex.Match(row, "FOCUS\\|\\d+").Value);
+            page = browser.Post(Url, page, P + "ASPxButton9", "x");
             browser.Post(Url, page, P + "ASPxButton1", "x");
 
             System.Data.DataTable employees = new DataLayer.DataLayer("", "", _site.ConnectionString, false).getAllEmployeesDetails("", true);
-            Assert.Equal(new[] { "631 Ana Minimal", "632 Rui Minimal" },
+            Assert.Equal(new[] { "631 Ana Minimal" },
                 employees.Rows.Cast<System.Data.DataRow>().Where(r => r["name"].ToString().EndsWith(" Minimal")).Select(r => r["number"] + " " + r["name"]).OrderBy(r => r).ToArray());
         }
 

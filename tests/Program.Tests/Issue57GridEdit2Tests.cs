@@ -32,15 +32,16 @@ namespace Program.Tests
             Assert.Contains("<td>Setor 572</td><td>True</td>", page);
         }
 
-        /// <summary>Two employees' terminal privileges, their department consulted: Ana's row opened by its Edit command and given 2, which the list then shows (and keeps for the sync), Rui's staying 0.</summary>
+        /// <summary>Two employees' terminal privileges, their department consulted: Ana's row opened by its Edit command and given 2, which the list then shows, Rui's staying 0; both ticked and synced to a terminal, which gets a command for each with its privilege and whether it has a password.</summary>
         [Fact]
         public void AnEmployeesDevicePrivilegeIsSetByItsEditCommand()
         {
-            Guid dep = Guid.NewGuid();
+            Guid dep = Guid.NewGuid(), device = Guid.NewGuid();
             Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep privilegios')", dep);
-            foreach (string employee in new[] { "'Ana Privilegio', '5701'", "'Rui Privilegio', '5702'" })
+            Execute("INSERT INTO Devices (idDevices, name, number, createdAt) VALUES (@id, 'Terminal 57', 57, GETDATE())", device);
+            foreach (string employee in new[] { "'Ana Privilegio', '5701', '1234'", "'Rui Privilegio', '5702', ''" })
             {
-                Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable, devicePrivilege) VALUES (@id, " + employee + ", '" + dep + "', 1, 0)", Guid.NewGuid());
+                Execute("INSERT INTO Employees (idEmployees, name, number, password, idDepartment, enable, devicePrivilege) VALUES (@id, " + employee + ", '" + dep + "', 1, 0)", Guid.NewGuid());
             }
             Browser browser = LogIn();
             const string Url = "Employees/EmployeesDeviceSync.aspx", Grid = P + "ASPxGridView1";
@@ -48,10 +49,15 @@ namespace Program.Tests
 
             Assert.Contains("<td>5701</td><td>Ana Privilegio</td><td>0</td>", page);
             page = PortalWorkflowTests.ClickEdit(browser, Url, page, Grid, "<td>Ana Privilegio</td>");
-            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", Grid + "$E2", "2");
+            page = PortalPanelsTests.PostEvent(browser, Url, page, Grid, "UPDATE", Grid + "$E3", "2");
 
             Assert.Contains("<td>5701</td><td>Ana Privilegio</td><td>2</td>", page);
             Assert.Contains("<td>5702</td><td>Rui Privilegio</td><td>0</td>", page);
+            browser.Post(Url, page, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/>\\s*<label[^>]*>Terminal 57<").Groups[1].Value, Grid + "$S", "0", Grid + "$S", "1", P + "Button1", "x");
+
+            const string Rest = "|False|False|False|True|{0}|15|False|False|False|False|False|False|False|False";
+            Assert.Equal("5701|True" + string.Format(Rest, 2), Scalar("SELECT MIN(command) FROM CommandsDevices WHERE idDevices = @id", device));
+            Assert.Equal("5702|False" + string.Format(Rest, 0), Scalar("SELECT MAX(command) FROM CommandsDevices WHERE idDevices = @id", device));
         }
 
         /// <summary>Rui's day on the overtime summary: its observation typed in by the row's Edit command and saved.</summary>

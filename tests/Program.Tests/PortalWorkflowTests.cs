@@ -160,6 +160,30 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Three movements of an employee waiting for approval, consulted on the movements approval
+        /// page: the two ticked are approved together, the third still waits.
+        /// </summary>
+        [Fact]
+        public void TwoTickedMovementsAreApprovedOnApproveMoviments()
+        {
+            string idEmployee = AddEmployee("Vera Santos");
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string[] notes = { "entrada", "pausa", "saida" };
+            for (int i = 0; i < notes.Length; i++)
+            {
+                db.addMoviment(DateTime.Today.AddDays(-1).AddHours(9 + i), idEmployee, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", notes[i], "0", false, true, false, false, 1);
+            }
+            Browser browser = LogIn();
+            const string Url = "Employees/ApproveMoviments.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxButton2", "x");
+            Func<string, string> box = note => Regex.Match(page, "name=\"" + Regex.Escape(P) + "ASPxGridView1\\$S\" value=\"(\\d+)\" />(?:(?!</tr>).)*<td>" + note + "</td>", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post(Url, page, P + "ASPxGridView1$S", box("entrada"), P + "ASPxGridView1$S", box("saida"), P + "ASPxButtonApproveSelected", "x");
+
+            Assert.Equal("1 pausa", Scalar("SELECT COUNT(*), MAX(justification) FROM Moviments WHERE idEmployee = @p0 AND approved = 0", new Guid(idEmployee), r => r.GetInt32(0) + " " + r.GetString(1)));
+        }
+
+        /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
         /// day of last month, this month and the next.
         /// </summary>

@@ -21,8 +21,9 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idMoviments" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Employee" />
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
             <dx:GridViewDataTextColumn FieldName="mtName" Name="mtName" Caption="Tipo" />

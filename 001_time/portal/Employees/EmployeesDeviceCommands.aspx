@@ -18,8 +18,9 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ButtonImport" runat="server" OnClick="ButtonImport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idCommandsDevices" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
             <dx:GridViewDataTextColumn FieldName="device" Name="device" Caption="device" />
             <dx:GridViewDataTextColumn FieldName="requestDate" Name="requestDate" Caption="requestDate" />
             <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />

@@ -31,8 +31,9 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxSendPalm" runat="server" />
     <dx:ASPxButton ID="Button1" runat="server" Text="Sync" OnClick="ButtonSync_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idEmployees" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
             <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" ReadOnly="true" />
             <dx:GridViewDataTextColumn FieldName="privilege" Name="privilege" Caption="Privilege" />

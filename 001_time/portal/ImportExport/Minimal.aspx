@@ -11,6 +11,8 @@
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <dx:ASPxButton ID="ASPxButton1" runat="server" OnClick="ButtonImport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <SettingsBehavior AllowFocusedRow="true" />
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
 </asp:Content>

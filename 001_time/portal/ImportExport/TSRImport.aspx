@@ -11,7 +11,9 @@
     <script type="text/javascript">function UploadFile(fileUpload) { if (fileUpload.value != '') { document.getElementById('ButtonUploadDocument').click(); } }</script>
     <asp:Label ID="Label2" runat="server" />
     <dx:ASPxButton ID="ASPxButton1" runat="server" OnClick="ButtonImport_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <SettingsBehavior AllowFocusedRow="true" />
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButton9" runat="server" OnClick="ASPxButton9_Click" />
     <asp:Label ID="Label3" runat="server" />
     <asp:Button ID="Button1" runat="server" ClientIDMode="Static" OnClick="UploadFile2" style="display: none" />
@@ -19,6 +21,8 @@
     <script type="text/javascript">function UploadFile2(fileUpload) { if (fileUpload.value != '') { document.getElementById('Button1').click(); } }</script>
     <asp:Label ID="Label4" runat="server" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
-    <dx:ASPxGridView ID="ASPxGridView2" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView2" runat="server">
+        <SettingsBehavior AllowFocusedRow="true" />
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButton3" runat="server" OnClick="ASPxButton3_Click" />
 </asp:Content>

@@ -97,6 +97,12 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxVacations" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReasonsCreate" runat="server" Text="New" OnClick="ASPxButtonReasonsCreate_Click" />
     <dx:ASPxButton ID="ASPxButtonReasonsEdit" runat="server" Text="Edit" OnClick="ASPxButtonReasonsEdit_Click" />
-    <dx:ASPxGridView ID="ASPxGridViewReasons" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridViewReasons" runat="server" KeyFieldName="id">
+        <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
+            <dx:GridViewDataTextColumn FieldName="idReasons" Name="idReasons" Caption="Reason" />
+            <dx:GridViewDataTextColumn FieldName="numberMinutes" Name="numberMinutes" Caption="Minutes" />
+        </Columns>
+    </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonReasonsDelete" runat="server" Text="Delete" OnClick="ASPxButtonReasonsDelete_Click" />
 </asp:Content>

@@ -35,8 +35,9 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditDaysToAdd" runat="server" />
     <dx:ASPxButton ID="ASPxButton1" runat="server" OnClick="ASPxButton1_Click" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButton2_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idVacationsConfiguration" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
             <dx:GridViewDataTextColumn FieldName="firstYear" Name="firstYear" Caption="firstYear" />
             <dx:GridViewDataTextColumn FieldName="lastYear" Name="lastYear" Caption="lastYear" />
             <dx:GridViewDataTextColumn FieldName="numberDaysToAdd" Name="numberDaysToAdd" Caption="numberDaysToAdd" />

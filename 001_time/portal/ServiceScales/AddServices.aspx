@@ -31,7 +31,10 @@
     <dx:ASPxButton ID="ButtonEditSchedule" runat="server" Text="Edit schedule" OnClick="ButtonEditSchedule_Click" />
     <dx:ASPxButton ID="ButtonDeleteSchedule" runat="server" OnClick="ButtonDeleteSchedule_Click" />
     <dx:ASPxGridView ID="ASPxGridViewSchedules" runat="server" OnHtmlRowPrepared="ASPxGridViewSchedules_HtmlRowPrepared">
+        <SettingsBehavior AllowFocusedRow="true" />
         <Columns>
+            <dx:GridViewDataTextColumn FieldName="schedule" Name="schedule" Caption="Schedule" />
+            <dx:GridViewDataTextColumn FieldName="numberOfEmpl" Name="numberOfEmpl" Caption="Number of employees" />
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasMonday" runat="server" AlternateText="Monday" /><asp:Image ID="ImageNotHasMonday" runat="server" AlternateText="" /><asp:Image ID="ImageHasTuesday" runat="server" AlternateText="Terça" /><asp:Image ID="ImageNotHasTuesday" runat="server" AlternateText="" /><asp:Image ID="ImageHasWednesday" runat="server" AlternateText="Wednesday" /><asp:Image ID="ImageNotHasWednesday" runat="server" AlternateText="" /><asp:Image ID="ImageHasThursday" runat="server" AlternateText="Quinta" /><asp:Image ID="ImageNotHasThursday" runat="server" AlternateText="" /><asp:Image ID="ImageHasFriday" runat="server" AlternateText="Friday" /><asp:Image ID="ImageNotHasFriday" runat="server" AlternateText="" /><asp:Image ID="ImageHasSaturday" runat="server" AlternateText="Saturday" /><asp:Image ID="ImageNotHasSaturday" runat="server" AlternateText="" /><asp:Image ID="ImageHasSunday" runat="server" AlternateText="Sunday" /><asp:Image ID="ImageNotHasSunday" runat="server" AlternateText="" /><asp:Image ID="ImageHasHoliday" runat="server" AlternateText="Holiday" /><asp:Image ID="ImageNotHasHoliday" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
@@ -49,5 +52,13 @@
     <dx:ASPxButton ID="ButtonNewRule" runat="server" Text="Add rule" OnClick="ButtonNewRule_Click" />
     <dx:ASPxButton ID="ButtonEditRule" runat="server" Text="Edit rule" OnClick="ButtonEditRule_Click" />
     <dx:ASPxButton ID="ButtonDeleteRule" runat="server" Text="Delete rule" OnClick="ButtonDeleteRule_Click" />
-    <dx:ASPxGridView ID="ASPxGridViewRules" runat="server" OnHtmlDataCellPrepared="ASPxGridViewRules_HtmlDataCellPrepared" />
+    <dx:ASPxGridView ID="ASPxGridViewRules" runat="server" OnHtmlDataCellPrepared="ASPxGridViewRules_HtmlDataCellPrepared">
+        <SettingsBehavior AllowFocusedRow="true" />
+        <Columns>
+            <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="Description" />
+            <dx:GridViewDataTextColumn FieldName="restrictions" Name="restrictions" Caption="Values" />
+            <dx:GridViewDataTextColumn FieldName="backColor" Name="backColor" Caption="Back Color" />
+            <dx:GridViewDataTextColumn FieldName="textColor" Name="textColor" Caption="Text color" />
+        </Columns>
+    </dx:ASPxGridView>
 </asp:Content>

@@ -14,7 +14,14 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxDelete" runat="server" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idTaskManagement">
+        <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
+            <dx:GridViewDataTextColumn FieldName="code" Name="code" Caption="Code" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="nameDevice" Name="nameDevice" Caption="Abbreviation" />
+        </Columns>
+    </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
 </asp:Content>

@@ -20,8 +20,25 @@
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idWorkResume" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
+            <dx:GridViewDataTextColumn FieldName="number" Name="number" Caption="Number" />
+            <dx:GridViewDataTextColumn FieldName="name" Name="name" Caption="Name" />
+            <dx:GridViewDataTextColumn FieldName="department" Name="department" Caption="Department" />
+            <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />
+            <dx:GridViewDataTextColumn FieldName="mov1" Name="mov1" Caption="Movement 1" />
+            <dx:GridViewDataTextColumn FieldName="mov2" Name="mov2" Caption="Movement 2" />
+            <dx:GridViewDataTextColumn FieldName="mov3" Name="mov3" Caption="Movement 3" />
+            <dx:GridViewDataTextColumn FieldName="mov4" Name="mov4" Caption="Movement 4" />
+            <dx:GridViewDataTextColumn FieldName="mov5" Name="mov5" Caption="Movement 5" />
+            <dx:GridViewDataTextColumn FieldName="mov6" Name="mov6" Caption="Movement 6" />
+            <dx:GridViewDataTextColumn FieldName="mov7" Name="mov7" Caption="Movement 7" />
+            <dx:GridViewDataTextColumn FieldName="mov8" Name="mov8" Caption="Movement 8" />
+            <dx:GridViewDataTextColumn FieldName="mov9" Name="mov9" Caption="Movement 9" />
+            <dx:GridViewDataTextColumn FieldName="mov10" Name="mov10" Caption="Movement 10" />
+            <dx:GridViewDataTextColumn FieldName="tasks" Name="tasks" Caption="Tasks" />
+            <dx:GridViewDataTextColumn FieldName="total" Name="total" Caption="Total" />
             <dx:GridViewDataTextColumn Name="Validate" Caption="Validate"><DataItemTemplate><asp:ImageButton ID="ButtonAprovar" runat="server" AlternateText="Aprovar" OnCommand="ButtonAprovar_Command" CommandArgument='<%# Eval("idWorkResume") %>' /><asp:ImageButton ID="ButtonRecusar" runat="server" AlternateText="Recusar" OnCommand="ButtonRecusar_Command" CommandArgument='<%# Eval("idWorkResume") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageNotApproved" runat="server" AlternateText="Not approved" /><asp:Image ID="ImageApproved" runat="server" AlternateText="Approved" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>

@@ -16,8 +16,9 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxButton ID="ASPxButton2" runat="server" OnClick="ASPxButtonConsult_Click" />
-    <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
+    <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idAbsences" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>
+            <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
             <dx:GridViewDataTextColumn FieldName="nameEmployee" Name="nameEmployee" Caption="Employee" />
             <dx:GridViewDataTextColumn FieldName="startDate" Name="startDate" Caption="Start Date" />
             <dx:GridViewDataTextColumn FieldName="endDate" Name="endDate" Caption="End date" />

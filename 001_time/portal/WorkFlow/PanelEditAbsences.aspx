@@ -22,8 +22,9 @@
         <dx:ASPxButton ID="ASPxButtonJustify" runat="server" OnClick="ASPxButtonJustify_Click" />
         <dx:ASPxButton ID="ASPxButtonRefreshProfile" runat="server" Text="Refresh" OnClick="ASPxButtonRefreshProfile_Click" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxGridView ID="ASPxGridView1" runat="server">
+        <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idAbsences">
             <Columns>
+                <dx:GridViewCommandColumn ShowSelectCheckbox="true" />
                 <dx:GridViewDataTextColumn FieldName="startDate" Name="startDate" Caption="startDate" />
                 <dx:GridViewDataTextColumn FieldName="endDate" Name="endDate" Caption="endDate" />
                 <dx:GridViewDataTextColumn FieldName="reason" Name="reason" Caption="reason" />

@@ -538,7 +538,7 @@ namespace DevExpress.Web
             EditingRowVisibleIndex = -2;
         }
 
-        /// <summary>Raises RowDeleting for the row; unless cancelled, the row leaves the grid's list.</summary>
+        /// <summary>Raises RowDeleting for the row; unless cancelled, the row leaves the grid's list and the table bound as its data source.</summary>
         public void DeleteRow(int visibleIndex)
         {
             if (rows == null || visibleIndex < 0 || visibleIndex >= rows.Rows.Length)
@@ -552,9 +552,13 @@ namespace DevExpress.Web
                 return;
             SelectedKeys.Remove(KeyText(visibleIndex));
             var list = rows.Rows.ToList();
+            object[] values = list[visibleIndex];
             list.RemoveAt(visibleIndex);
             rows.Rows = list.ToArray();
             rowsTable = null;
+            DataRow source = (dataSource as DataTable)?.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && r.ItemArray.SequenceEqual(values));
+            if (source != null)
+                source.Table.Rows.Remove(source);
         }
 
         private void AddKeys(OrderedDictionary keys, int visibleIndex)

@@ -278,8 +278,8 @@ namespace time.track_portal.ImportExport
                 int linha = ASPxGridView1.FocusedRowIndex;
                 if (linha != -1)
                 {
-                    ASPxGridView1.GetRowValues(linha, new string[] { "id" }).ToString();
-                    string name = ASPxGridView1.GetRowValues(linha, new string[] { "name" }).ToString();
+                    ASPxGridView1.GetRowValues(linha, new string[] { "Efectv" }).ToString();
+                    string name = ASPxGridView1.GetRowValues(linha, new string[] { "Nome" }).ToString();
 
                     ASPxGridView1.DeleteRow(linha);
 
