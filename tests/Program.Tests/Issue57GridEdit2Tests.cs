@@ -38,7 +38,7 @@ namespace Program.Tests
         {
             Guid dep = Guid.NewGuid(), device = Guid.NewGuid();
             Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep privilegios')", dep);
-            Execute("INSERT INTO Devices (idDevices, name, number, createdAt) VALUES (@id, 'Terminal 57', 57, GETDATE())", device);
+            Execute("INSERT INTO Devices (idDevices, name, number, enable, createdAt) VALUES (@id, 'Terminal 57', 57, 1, GETDATE())", device);
             foreach (string employee in new[] { "'Ana Privilegio', '5701', '1234'", "'Rui Privilegio', '5702', ''" })
             {
                 Execute("INSERT INTO Employees (idEmployees, name, number, password, idDepartment, enable, devicePrivilege) VALUES (@id, " + employee + ", '" + dep + "', 1, 0)", Guid.NewGuid());
