@@ -2076,12 +2076,12 @@ namespace Data
 
         public DataTable GetCommands(int option, DateTime startDate, DateTime endDate, string idDevices, string idUsers, bool byUpdatedAt, string listIdDevices, string order)
         {
-            // option: 1 pending, 2 done, any other value every command. Dates filter on createdAt (or
-            // updatedAt with byUpdatedAt) when both are set.
+            // option: 7 not concluded, 4 concluded, any other value (5) every command. Dates filter on
+            // createdAt (or updatedAt with byUpdatedAt) when both are set.
             var parameters = new List<SqlParameter>();
             String sql = SQL_GET_Commands;
-            if (option == 1) sql += " AND cd.done = 0";
-            if (option == 2) sql += " AND cd.done = 1";
+            if (option == 7) sql += " AND cd.done = 0";
+            if (option == 4) sql += " AND cd.done = 1";
             if (startDate != DateTime.MinValue && endDate != DateTime.MinValue)
             {
                 sql += byUpdatedAt ? " AND cd.updatedAt >= @startDate AND cd.updatedAt <= @endDate" : " AND cd.createdAt >= @startDate AND cd.createdAt <= @endDate";

@@ -62,9 +62,9 @@
     <dx:ASPxLabel ID="ASPxLabelProperties" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinProperties" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxAssociateWithNewEmployees" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxonlySendIfEmployeeHasFingerPrint" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxonlySendOnScheduledTime" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxmergeEmailsIntoOne" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxonlySendIfEmployeeHasFingerPrint" runat="server" Text="Only send if the employee has a fingerprint" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxonlySendOnScheduledTime" runat="server" Text="Only send at the scheduled time" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxmergeEmailsIntoOne" runat="server" Text="Merge the emails into one" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonAdd_Click" />
 </asp:Content>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="AuxiliaryTables_MaterialRequestOptionsDetails" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxCheckBox ID="ASPxCheckBoxEnable" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxEnable" runat="server" Text="Active" />
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />

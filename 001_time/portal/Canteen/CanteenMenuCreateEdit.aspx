@@ -6,17 +6,17 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxReservationsNeedToBeInWeekBefore" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxReservationsNeedToBeInWeekBefore" runat="server" Text="Reservations need to be made in the week before" />
     <dx:ASPxLabel ID="ASPxLabelDayOfWeekUntilAllowReservation" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxDayOfWeekUntilAllowReservation" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelStartTime" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditStartTime" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckonlyOnePlateType" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckonlyOnePlateType" runat="server" Text="Only one plate per day" />
     <dx:ASPxLabel ID="ASPxLabelMinNumberDaysToMakeReservation" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMinNumberDaysToMakeReservation" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEndTime" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditEndTime" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxallowSelectIndividualPlates" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxallowSelectIndividualPlates" runat="server" Text="Allow selecting individual plates" />
     <dx:ASPxLabel ID="ASPxLabelMinNumberOfDaysToCancel" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMinNumberOfDaysToCancel" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonBack_Click" />

@@ -13,7 +13,9 @@
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelFilter" runat="server" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
+        <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Not canceled" /><dx:ListEditItem Value="2" Text="Canceled" /><dx:ListEditItem Value="3" Text="Checked in" /></Items>
+    </dx:ASPxRadioButtonList>
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server">
         <Columns>

@@ -9,5 +9,7 @@
     <script type="text/javascript">
         function LoadDataUpdateCharts() { document.getElementById('frameDashTemperature').src = '../Temperature/DashTemperatureSource.aspx'; }
     </script>
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList_SelectedIndexChanged" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList_SelectedIndexChanged">
+        <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /><dx:ListEditItem Value="2" /></Items>
+    </dx:ASPxRadioButtonList>
 </asp:Content>

@@ -11,7 +11,7 @@
     <dx:ASPxDateEdit ID="ASPxDateEditDate" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSecondsToPlay" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditSecondsToPlay" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxAllDevices" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxAllDevices" runat="server" Text="All devices" />
     <dx:ASPxLabel ID="ASPxLabelTime" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditTime" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxRepeat" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxRepeat_CheckedChanged" />

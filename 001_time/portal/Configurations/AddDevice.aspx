@@ -21,7 +21,7 @@
     <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelL" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxL" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxADMS" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxADMS_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxADMS" runat="server" Text="ADMS" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxADMS_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxImportFP" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel9" runat="server" />
@@ -63,5 +63,5 @@
     <dx:ASPxLabel ID="ASPxLabelfleetImei" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxfleetImei" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelfleetActive" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxfleetActive" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxfleetActive" runat="server" Text="Fleet tracking active" />
 </asp:Content>

@@ -38,7 +38,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxabbreviation" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxDescr" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxdeleteVacationDay" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxdeleteVacationDay" runat="server" Text="Delete the vacation day when this absence is added" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxaddAbsencesOnHolidaysIfHaveSchedule" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxcountAsDayOff" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="Button1_Click" />

@@ -19,5 +19,5 @@
     <dx:ASPxGridViewExporter ID="gridExport" runat="server" OnRenderBrick="gridExport_RenderBrick" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
     <uc:Export ID="btnExport" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxFilter" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxFilter_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxFilter" runat="server" Text="Filter" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxFilter_CheckedChanged" />
 </asp:Content>

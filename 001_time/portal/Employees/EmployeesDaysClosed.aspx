@@ -14,7 +14,7 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxOnlyDaysClosed" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxFilter_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxOnlyDaysClosed" runat="server" Text="Only closed days" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxFilter_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelStartDate" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" />

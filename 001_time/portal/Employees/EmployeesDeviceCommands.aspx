@@ -12,7 +12,9 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
+        <Items><dx:ListEditItem Value="5" /><dx:ListEditItem Value="4" /><dx:ListEditItem Value="7" /></Items>
+    </dx:ASPxRadioButtonList>
     <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />

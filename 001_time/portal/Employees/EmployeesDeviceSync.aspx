@@ -22,13 +22,13 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxCheckBox ID="ASPxCheckBoxConvert" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDelete" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPassword" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendCard" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFingerPrint" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFace" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendVisibleLight" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendBioPhoto" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPalm" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPassword" runat="server" Text="Send passwords" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendCard" runat="server" Text="Send cards" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFingerPrint" runat="server" Text="Send fingerprints" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendFace" runat="server" Text="Send faces" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendVisibleLight" runat="server" Text="Send face visible light" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendBioPhoto" runat="server" Text="Send bio photo" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxSendPalm" runat="server" Text="Send palms" />
     <dx:ASPxButton ID="Button1" runat="server" Text="Sync" OnClick="ButtonSync_Click" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" KeyFieldName="idEmployees" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared" OnRowUpdating="ASPxGridView1_RowUpdating">

@@ -30,7 +30,7 @@
         <dx:ASPxComboBox ID="ASPxComboBoxWorkCode" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelJustification1" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification1" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxApproved" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxApproved" runat="server" Text="Aprovado" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>
 </body>

@@ -36,7 +36,7 @@
         <dx:ASPxComboBox ID="ASPxComboBoxWorkCode" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelJustification1" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification1" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxApproved" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxApproved" runat="server" Text="Aprovado" />
     </form>
 </body>
 </html>

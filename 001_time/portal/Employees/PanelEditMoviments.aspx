@@ -24,7 +24,7 @@
         <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDateText" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit" runat="server" AutoPostBack="true" OnDateChanged="ASPxDateEdit_DateChanged" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxAccessMovements" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxAccessMovements" runat="server" Text="Reading Records" />
         <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
@@ -35,12 +35,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType1" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType1" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment1" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment1" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment1" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment1" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification1" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification1" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified1" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime1" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified1" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime1" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete1" runat="server" OnClick="ASPxButtonDelete1_Click" />
         <div id="divMov2" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime2" runat="server" />
@@ -49,12 +49,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones2" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType2" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType2" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment2" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment2" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment2" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment2" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification2" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification2" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified2" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime2" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified2" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime2" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete2" runat="server" OnClick="ASPxButtonDelete2_Click" />
         <div id="divMov3" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime3" runat="server" />
@@ -63,12 +63,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones3" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType3" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType3" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment3" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment3" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment3" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment3" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification3" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification3" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified3" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime3" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified3" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime3" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete3" runat="server" OnClick="ASPxButtonDelete3_Click" />
         <div id="divMov4" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime4" runat="server" />
@@ -77,12 +77,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones4" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType4" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType4" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment4" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment4" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment4" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment4" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification4" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification4" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified4" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime4" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified4" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime4" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete4" runat="server" OnClick="ASPxButtonDelete4_Click" />
         <div id="divMov5" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime5" runat="server" />
@@ -91,12 +91,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones5" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType5" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType5" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment5" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment5" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment5" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment5" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification5" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification5" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified5" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime5" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified5" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime5" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete5" runat="server" OnClick="ASPxButtonDelete5_Click" />
         <div id="divMov6" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime6" runat="server" />
@@ -105,12 +105,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones6" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType6" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType6" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment6" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment6" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment6" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment6" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification6" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification6" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified6" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime6" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified6" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime6" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete6" runat="server" OnClick="ASPxButtonDelete6_Click" />
         <div id="divMov7" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime7" runat="server" />
@@ -119,12 +119,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones7" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType7" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType7" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment7" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment7" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment7" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment7" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification7" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification7" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified7" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime7" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified7" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime7" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete7" runat="server" OnClick="ASPxButtonDelete7_Click" />
         <div id="divMov8" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime8" runat="server" />
@@ -133,12 +133,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones8" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType8" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType8" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment8" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment8" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment8" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment8" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification8" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification8" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified8" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime8" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified8" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime8" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete8" runat="server" OnClick="ASPxButtonDelete8_Click" />
         <div id="divMov9" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime9" runat="server" />
@@ -147,12 +147,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones9" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType9" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType9" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment9" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment9" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment9" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment9" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification9" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification9" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified9" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime9" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified9" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime9" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete9" runat="server" OnClick="ASPxButtonDelete9_Click" />
         <div id="divMov10" runat="server"></div>
         <dx:ASPxLabel ID="ASPxLabelTime10" runat="server" />
@@ -161,12 +161,12 @@
         <dx:ASPxComboBox ID="ASPxComboBoxZones10" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType10" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType10" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment10" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment10" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsTimeMoviment10" runat="server" Text="Time movement" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIsAccessMoviment10" runat="server" Text="Access movement" />
         <dx:ASPxLabel ID="ASPxLabelJustification10" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxJustification10" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified10" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime10" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified10" runat="server" Text="Manually classified" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime10" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete10" runat="server" OnClick="ASPxButtonDelete10_Click" />
     </form>
 </body>

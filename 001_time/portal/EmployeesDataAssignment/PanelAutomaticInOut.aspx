@@ -16,8 +16,8 @@
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <dx:ASPxCheckBox ID="ASPxCheckBoxOnlyAddIfHaveMovements" runat="server" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxSchedule" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxSchedule_CheckedChanged" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxaddEntryExitMovements" runat="server" />
-        <dx:ASPxCheckBox ID="ASPxCheckBoxaddBreakMovements" runat="server" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxaddEntryExitMovements" runat="server" Text="Add entry and exit movements" />
+        <dx:ASPxCheckBox ID="ASPxCheckBoxaddBreakMovements" runat="server" Text="Add break movements" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />

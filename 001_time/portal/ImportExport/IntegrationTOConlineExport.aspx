@@ -17,7 +17,7 @@
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0">
         <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Extra hours" /><dx:ListEditItem Value="2" Text="Absences" /><dx:ListEditItem Value="3" Text="Vacations" /></Items>
     </dx:ASPxRadioButtonList>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxVacationsOnDays" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxVacationsOnDays" runat="server" Text="Export vacations in days" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>

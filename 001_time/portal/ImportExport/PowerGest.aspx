@@ -15,7 +15,9 @@
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0">
+        <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Extra hours" /><dx:ListEditItem Value="2" Text="Absences" /><dx:ListEditItem Value="3" Text="Vacations" /></Items>
+    </dx:ASPxRadioButtonList>
     <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />

@@ -10,9 +10,9 @@
         <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /><dx:ListEditItem Value="2" /><dx:ListEditItem Value="3" /></Items>
     </dx:ASPxRadioButtonList>
     <dx:ASPxCheckBox ID="ASPxCheckBoxCreate" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxExportHolidays" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxGroupAbsences" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxDiscountMealVacations" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxExportHolidays" runat="server" Text="Export vacations in days" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxGroupAbsences" runat="server" Text="Group absences" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxDiscountMealVacations" runat="server" Text="Discount meal subsidy on vacations" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxMonthToExport" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxMonthToExport_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabelMonth" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />

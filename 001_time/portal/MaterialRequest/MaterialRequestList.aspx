@@ -17,7 +17,9 @@
     <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelFilter" runat="server" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
+        <Items><dx:ListEditItem Value="4" Text="All" /><dx:ListEditItem Value="0" Text="Pending" /><dx:ListEditItem Value="1" Text="Approved" /><dx:ListEditItem Value="2" Text="Rejected" /></Items>
+    </dx:ASPxRadioButtonList>
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />

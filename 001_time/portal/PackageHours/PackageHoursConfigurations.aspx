@@ -94,7 +94,7 @@
             <dx:ASPxListBox ID="listBoxReasons" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxVacations" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxVacations" runat="server" Text="Vacations" />
     <dx:ASPxButton ID="ASPxButtonReasonsCreate" runat="server" Text="New" OnClick="ASPxButtonReasonsCreate_Click" />
     <dx:ASPxButton ID="ASPxButtonReasonsEdit" runat="server" Text="Edit" OnClick="ASPxButtonReasonsEdit_Click" />
     <dx:ASPxGridView ID="ASPxGridViewReasons" runat="server" KeyFieldName="id">

@@ -20,8 +20,10 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowDays" runat="server" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
+        <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Approved" /><dx:ListEditItem Value="2" Text="To approve" /></Items>
+    </dx:ASPxRadioButtonList>
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowDays" runat="server" Text="Show days" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" OnUnload="ReportViewer1_Unload" />
 </asp:Content>

@@ -14,7 +14,7 @@
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowPeriodTotal" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxGroupConsecutivePeriods" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxGroupByDepartment" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxGroupByDepartment" runat="server" Text="Group by department" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="Button1_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" OnUnload="ReportViewer1_Unload" />
 </asp:Content>

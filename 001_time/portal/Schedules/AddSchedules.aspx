@@ -87,8 +87,8 @@
     <dx:ASPxComboBox ID="ASPxComboBoxBreakType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxBreakType_SelectedIndexChanged" />
     <dx:ASPxLabel ID="ASPxLabelTolerance" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditBreakTolerance" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxCountToRemoveLunchHour" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxProccessTimeAndMovs" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxCountToRemoveLunchHour" runat="server" Text="Count to remove lunch hour" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxProccessTimeAndMovs" runat="server" Text="Process time and movements" />
     <dx:ASPxLabel ID="ASPxLabelBreakEnd" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditBreakEnd" runat="server" AutoPostBack="true" OnTextChanged="ASPxTimeEditBreakEnd_TextChanged" />
     <dx:ASPxLabel ID="ASPxLabelBreakDuration" runat="server" />

@@ -26,7 +26,7 @@
     <dx:ASPxComboBox ID="ASPxComboBoxEditScheduleMain" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxTipoOperacao" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreHolidays" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreHolidays" runat="server" Text="Ignore holidays" />
     <dx:ASPxButton ID="ASPxButtonApply" runat="server" OnClick="ButtonAplicar_Click" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />

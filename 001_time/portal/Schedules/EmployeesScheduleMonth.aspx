@@ -14,10 +14,10 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxCustom" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxCustom" runat="server" Text="Custom layout" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowScheduleOnVacations" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowScheduleOnVacations" runat="server" Text="Show schedule on vacations" />
     <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGerar_Click" />

@@ -8,8 +8,8 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelSector" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxSector" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxSector_SelectedIndexChanged" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowMovementsDone" runat="server" />
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowTasksDone" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowMovementsDone" runat="server" Text="Show movements done" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowTasksDone" runat="server" Text="Show tasks done" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">
         <Columns>

@@ -10,6 +10,6 @@
         </Columns>
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ButtonRefreshData" runat="server" Text="Refresh" OnClick="ButtonRefreshData_Click" />
-    <dx:ASPxCheckBox ID="ASPxCheckBox_AllEmployee" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBox_AllEmployee_CheckedChanged" />
+    <dx:ASPxCheckBox ID="ASPxCheckBox_AllEmployee" runat="server" Text="All employees" AutoPostBack="true" OnCheckedChanged="ASPxCheckBox_AllEmployee_CheckedChanged" />
     <dx:ASPxButton ID="ASPxButtonBack" runat="server" Text="Back" OnClick="ASPxButtonBack_Click" />
 </asp:Content>

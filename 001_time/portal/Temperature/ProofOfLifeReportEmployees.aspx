@@ -13,7 +13,7 @@
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
         <Items><dx:ListEditItem Value="0" /><dx:ListEditItem Value="1" /><dx:ListEditItem Value="2" /></Items>
     </dx:ASPxRadioButtonList>
-    <dx:ASPxCheckBox ID="ASPxCheckBoxShowNotDone" runat="server" />
+    <dx:ASPxCheckBox ID="ASPxCheckBoxShowNotDone" runat="server" Text="Show not done" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" OnUnload="ReportViewer1_Unload" />
 </asp:Content>

@@ -6,7 +6,9 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel1" runat="server" OnUnload="ReportViewer1_Unload" />
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged">
+        <Items><dx:ListEditItem Value="3" /><dx:ListEditItem Value="4" /><dx:ListEditItem Value="5" /></Items>
+    </dx:ASPxRadioButtonList>
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditStart" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
