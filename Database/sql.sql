@@ -4046,7 +4046,7 @@ CREATE TABLE [WorkResume] (
     [createdAt] datetime NULL,
     [date] datetime NULL,
     [deletedAt] datetime NULL,
-    [driveHour] bit NULL,
+    [driveHour] bit NULL CONSTRAINT [DF_WorkResume_driveHour] DEFAULT 0,
     [efectiveWorkHours] datetime NULL,
     [efectiveWorkHoursManual] bit NULL,
     [efectiveWorkHoursManualValue] datetime NULL,
@@ -4149,7 +4149,7 @@ IF COL_LENGTH(N'WorkResume', N'date') IS NULL ALTER TABLE [WorkResume] ADD [date
  GO 
 IF COL_LENGTH(N'WorkResume', N'deletedAt') IS NULL ALTER TABLE [WorkResume] ADD [deletedAt] datetime NULL
  GO 
-IF COL_LENGTH(N'WorkResume', N'driveHour') IS NULL ALTER TABLE [WorkResume] ADD [driveHour] bit NULL
+IF COL_LENGTH(N'WorkResume', N'driveHour') IS NULL ALTER TABLE [WorkResume] ADD [driveHour] bit NULL CONSTRAINT [DF_WorkResume_driveHour] DEFAULT 0
  GO 
 IF COL_LENGTH(N'WorkResume', N'efectiveWorkHours') IS NULL ALTER TABLE [WorkResume] ADD [efectiveWorkHours] datetime NULL
  GO 

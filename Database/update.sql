@@ -4140,7 +4140,7 @@ CREATE TABLE [WorkResume] (
     [createdAt] datetime NULL,
     [date] datetime NULL,
     [deletedAt] datetime NULL,
-    [driveHour] bit NULL,
+    [driveHour] bit NULL CONSTRAINT [DF_WorkResume_driveHour] DEFAULT 0,
     [efectiveWorkHours] datetime NULL,
     [efectiveWorkHoursManual] bit NULL,
     [efectiveWorkHoursManualValue] datetime NULL,
@@ -4243,7 +4243,11 @@ IF COL_LENGTH(N'WorkResume', N'date') IS NULL ALTER TABLE [WorkResume] ADD [date
  GO 
 IF COL_LENGTH(N'WorkResume', N'deletedAt') IS NULL ALTER TABLE [WorkResume] ADD [deletedAt] datetime NULL
  GO 
-IF COL_LENGTH(N'WorkResume', N'driveHour') IS NULL ALTER TABLE [WorkResume] ADD [driveHour] bit NULL
+IF COL_LENGTH(N'WorkResume', N'driveHour') IS NULL ALTER TABLE [WorkResume] ADD [driveHour] bit NULL CONSTRAINT [DF_WorkResume_driveHour] DEFAULT 0
+ GO 
+IF OBJECT_ID(N'DF_WorkResume_driveHour') IS NULL ALTER TABLE [WorkResume] ADD CONSTRAINT [DF_WorkResume_driveHour] DEFAULT 0 FOR [driveHour]
+ GO 
+UPDATE [WorkResume] SET [driveHour] = 0 WHERE [driveHour] IS NULL
  GO 
 IF COL_LENGTH(N'WorkResume', N'efectiveWorkHours') IS NULL ALTER TABLE [WorkResume] ADD [efectiveWorkHours] datetime NULL
  GO 

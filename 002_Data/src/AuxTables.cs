@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using time.track.logic;
 using time.track.utils.Shared;
 
@@ -2044,7 +2045,12 @@ namespace Data
         private const string SQL_UPDATE_DeleteCommand = "SET DATEFORMAT ymd UPDATE [CommandsDevices] SET done = @done, lastMessage = @lastMessage, logMessage = @logMessage, deletedAt = @now, updatedAt = @now WHERE idCommandsDevices = @idCommandsDevices AND deletedAt IS NULL";
         private const string SQL_GET_Commands = "SET DATEFORMAT ymd SELECT cd.*, d.name AS device, u.name AS userName, cd.createdAt AS requestDate, cd.updatedAt AS conclusionDate FROM CommandsDevices cd LEFT JOIN Devices d ON d.idDevices = cd.idDevices LEFT JOIN Users u ON u.idUsers = cd.idUsers WHERE cd.deletedAt IS NULL";
         private const string SQL_GET_LastCountPeopleRegisterByDevices = "SET DATEFORMAT ymd SELECT cpr.* FROM CountPeopleRegister cpr WHERE cpr.idDevices IN ({0}) AND cpr.date = (SELECT MAX(c2.date) FROM CountPeopleRegister c2 WHERE c2.idDevices = cpr.idDevices)";
-        private const string SQL_GET_TemperatureRecord = "SET DATEFORMAT ymd SELECT tr.*, e.name, e.number FROM TemperatureRecord tr LEFT JOIN Employees e ON e.idEmployees = tr.idEmployees WHERE tr.type = @type AND tr.date >= @startDate AND tr.date <= @endDate ORDER BY tr.date";
+        // Records of type 1 are elevated, of type 2 normal; @type 0 takes them all.
+        private const string SQL_GET_TemperatureRecord = "SET DATEFORMAT ymd SELECT tr.*, CAST(CASE WHEN tr.type = 1 THEN 1 ELSE 0 END AS bit) AS elevated, d.name AS device, e.name, e.number FROM TemperatureRecord tr LEFT JOIN Devices d ON d.idDevices = tr.idDevices LEFT JOIN Employees e ON e.idEmployees = tr.idEmployees WHERE (@type = 0 OR tr.type = @type) AND tr.date >= @startDate AND tr.date <= @endDate ORDER BY tr.date";
+        // One row per day and type, in the words of the report's options, with the records of each hour [0]..[23] and the day's total.
+        private static readonly string SQL_GET_TemperatureRecordTotals = "SET DATEFORMAT ymd SELECT CAST(tr.date AS date) AS [date], CASE WHEN tr.type = 1 THEN N'Elevated temperature' ELSE N'Normal temperature' END AS [type]" +
+            string.Concat(Enumerable.Range(0, 24).Select(h => ", SUM(CASE WHEN DATEPART(hour, tr.date) = " + h + " THEN 1 ELSE 0 END) AS [" + h + "]")) +
+            ", COUNT(*) AS total FROM TemperatureRecord tr WHERE (@type = 0 OR tr.type = @type) AND tr.date >= @startDate AND tr.date <= @endDate GROUP BY CAST(tr.date AS date), tr.type ORDER BY [date], tr.type";
         private const string SQL_GET_TotalDistinctEntriesByDevices = "SET DATEFORMAT ymd SELECT d.idDevices, d.name, COUNT(DISTINCT m.idEmployee) AS total FROM Moviments m INNER JOIN Devices d ON d.idDevices = m.device WHERE m.deletedAt IS NULL AND m.date >= @startDate AND m.date <= @endDate GROUP BY d.idDevices, d.name ORDER BY d.name";
 
         public int AddCommand(string command, string serialNumber, string idDevice, string idUser)
@@ -2156,7 +2162,8 @@ namespace Data
 
         public DataTable GetTemperatureRecord(int type, DateTime startDate, DateTime endDate)
         {
-            return GetTable(SQL_GET_TemperatureRecord, Param("@type", type), Param("@startDate", startDate), Param("@endDate", endDate));
+            // The callers' filter: 0 all, 1 elevated, 2 normal records; 3, 4 and 5 the same as daily totals.
+            return GetTable(type > 2 ? SQL_GET_TemperatureRecordTotals : SQL_GET_TemperatureRecord, Param("@type", type % 3), Param("@startDate", startDate), Param("@endDate", endDate));
         }
 
         public DataTable GetTotalDistinctEntriesByDevices(DateTime startDate, DateTime endDate)

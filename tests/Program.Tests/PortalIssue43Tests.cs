@@ -130,6 +130,50 @@ namespace Program.Tests
             Assert.Contains("000 00000000052 Rui Armazem          2026-12-03 01 0000000080 0000000000 Fault CC7 ", file);
         }
 
+        /// <summary>The temperature dashboard lists today's records with their terminal: all, or those of the option chosen.</summary>
+        [Fact]
+        public void TheTemperatureDashboardListsTodaysRecords()
+        {
+            Guid device = Guid.NewGuid();
+            Execute("INSERT INTO Devices (idDevices, name, enable) VALUES (@id, 'Termometro 74', 0)", device);
+            foreach (string record in new[] { "38.2, 1", "36.4, 2" })
+            {
+                Execute("INSERT INTO TemperatureRecord (idTemperatureRecord, date, idDevices, temperature, type) VALUES (@id, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + device + "', " + record + ")", Guid.NewGuid());
+            }
+            Browser browser = LogInWithModules("ModuleTemperature");
+
+            const string Url = "Common/DashTemperature.aspx", Source = "Temperature/DashTemperatureSource.aspx";
+            string page = browser.Get(Url);
+            string all = browser.Get(Source);
+            Assert.Contains("\"EmployeeClass\": \"red\", \"Temperature\": \"38,2\"", all);
+            Assert.Contains("\"EmployeeClass\": \"green\", \"Temperature\": \"36,4\"", all);
+            Assert.Equal(2, Regex.Matches(all, "\"Device\": \"Termometro 74\"").Count);
+
+            browser.Post(Url, page, P + "ASPxRadioButtonList", "1");
+            string elevated = browser.Get(Source);
+            Assert.Contains("\"Temperature\": \"38,2\"", elevated);
+            Assert.DoesNotContain("36,4", elevated);
+        }
+
+        /// <summary>The temperature report counts a day's records per type and hour, with the day's total.</summary>
+        [Fact]
+        public void TheTemperatureReportCountsTheRecordsOfEachHour()
+        {
+            foreach (string record in new[] { "08:00', 38.2, 1", "08:05', 36.4, 2" })
+            {
+                Execute("INSERT INTO TemperatureRecord (idTemperatureRecord, date, temperature, type) VALUES (@id, '2026-10-07 " + record + ")", Guid.NewGuid());
+            }
+            Browser browser = LogInWithModules("ModuleTemperature");
+
+            const string Url = "Temperature/TemperatureReport.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ASPxRadioButtonList", "0", P + "ASPxDateEditStart", "2026-10-07", P + "ASPxDateEditStop", "2026-10-07", P + "ASPxButtonReport", "x");
+            string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
+
+            string hours = string.Concat(Enumerable.Repeat("<td>0</td>", 8)) + "<td>1</td>" + string.Concat(Enumerable.Repeat("<td>0</td>", 15));
+            Assert.Contains("<tr><td>07-10-2026</td><td>Elevated temperature</td>" + hours + "<td>1</td></tr>", document);
+            Assert.Contains("<tr><td>07-10-2026</td><td>Normal temperature</td>" + hours + "<td>1</td></tr>", document);
+        }
+
         /// <summary>An administrator logged in, with the session's licence given the modules.</summary>
         private Browser LogInWithModules(string modules)
         {

@@ -184,6 +184,42 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A day of an employee whose 13:00 punch is a drive movement, recalculated on the regularization
+        /// page: "Days with drive movements" lists it with the employee, department and date, not yet
+        /// approved, and its Aprovar sets the day's driveHour.
+        /// </summary>
+        [Fact]
+        public void ADriveDayIsListedAndApprovedOnApproveDriveHour()
+        {
+            string idEmployee = AddEmployee("Nuno Pires");
+            DateTime day = DateTime.Today.AddDays(-1);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string drive = null;
+            foreach (int hour in new[] { 9, 13, 18 })
+            {
+                string id = db.addMoviment(day.AddHours(hour), idEmployee, "5ff956ea-5919-43d4-98b9-b3d27ff32067", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", "", "0", true, true, false, true, 1);
+                drive = hour == 13 ? id : drive;
+            }
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                new SqlCommand("UPDATE Moviments SET driveMovement = 1 WHERE idMoviments = '" + drive + "'", connection).ExecuteNonQuery();
+            }
+            Browser browser = LogIn();
+            string date = day.ToString("yyyy-MM-dd");
+            string[] selection = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEdit1", date, P + "ASPxDateEdit2", date, P + "ASPxRadioButtonList", "1" };
+            browser.Post("Employees/Regularizacao.aspx", browser.Get("Employees/Regularizacao.aspx"), Concat(selection, P + "ASPxButtonRecalc", "x"));
+
+            const string Url = "WorkFlow/ApproveDriveHour.aspx";
+            string page = browser.Post(Url, browser.Get(Url), Concat(selection, P + "ASPxButtonConsult", "x"));
+            Assert.Matches("<td>\\d+</td><td>Nuno Pires</td><td>Department \\w{4}</td><td>" + day.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " 00:00:00</td><td><input [^>]*ButtonAprovar[^>]*/><img [^>]*alt=\"Not approved\"", page);
+            string button = Regex.Match(page, "<input type=\"image\" name=\"([^\"]*ButtonAprovar)\"").Groups[1].Value;
+            browser.Post(Url, page, Concat(selection, button + ".x", "1", button + ".y", "1"));
+
+            Assert.True(Scalar("SELECT driveHour FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
+        }
+
+        /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
         /// day of last month, this month and the next.
         /// </summary>
