@@ -2364,7 +2364,7 @@ namespace Data
         public DataTable GetAllEmployeesMovements(string listIdEmployees, DateTime startDate, DateTime endDate)
         {
             var list = new List<SqlParameter> { Param("@start", startDate), Param("@end", endDate) };
-            return Select("SELECT m.*, e.idEmployees, e.number, e.name FROM Moviments AS m INNER JOIN Employees AS e ON e.idEmployees = m.idEmployee WHERE m.deletedAt IS NULL AND m.date >= @start AND m.date <= @end AND m.idEmployee IN " + InList(listIdEmployees, "e", list) + " ORDER BY m.idEmployee, m.date", list.ToArray());
+            return Select("SELECT m.*, e.idEmployees, e.number, e.name, d.name AS deviceName FROM Moviments AS m INNER JOIN Employees AS e ON e.idEmployees = m.idEmployee LEFT JOIN Devices AS d ON d.idDevices = m.device WHERE m.deletedAt IS NULL AND m.date >= @start AND m.date <= @end AND m.idEmployee IN " + InList(listIdEmployees, "e", list) + " ORDER BY m.idEmployee, m.date", list.ToArray());
         }
 
         /// <summary>

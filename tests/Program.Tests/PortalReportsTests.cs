@@ -60,6 +60,27 @@ namespace Program.Tests
             Assert.DoesNotContain("2026-12-02", late);
         }
 
+        /// <summary>With its box ticked, a day resume's observations carry each movement with its terminal or, entered by hand, its justification.</summary>
+        [Fact]
+        public void TheDayResumeShowsTheMovementsDetailsInTheObservationsWhenAsked()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Devices (idDevices, name) VALUES (@device, 'Entrance'); " +
+                    "INSERT INTO Moviments (idMoviments, idEmployee, date, device) VALUES (NEWID(), @ana, '2026-12-01 09:15', @device); " +
+                    "INSERT INTO Moviments (idMoviments, idEmployee, date, device, justification) VALUES (NEWID(), @ana, '2026-12-01 19:00', '1b427d1e-48e0-43b4-b960-30020af78eaa', 'Forgot the card')", connection);
+                command.Parameters.AddWithValue("@device", Guid.NewGuid().ToString());
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.ExecuteNonQuery();
+            }
+            Browser browser = LogIn(AdminRole, out _);
+
+            Assert.DoesNotContain("Entrance", Report(browser, "Reports/EmployeeDayResumeLate.aspx", employees));
+            Assert.Contains("09:15 Entrance; 19:00 Forgot the card", Report(browser, "Reports/EmployeeDayResumeLate.aspx", employees, P + "ASPxCheckBoxShowMovementsDetailsInObservations", "on"));
+        }
+
         /// <summary>The day resume's default layout (the simple day resume): each employee with own days.</summary>
         [Fact]
         public void TheDayResumesDefaultLayoutPrintsBothEmployeesWithTheirMovements()

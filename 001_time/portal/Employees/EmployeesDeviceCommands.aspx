@@ -26,9 +26,8 @@
             <dx:GridViewDataTextColumn FieldName="device" Name="device" Caption="device" />
             <dx:GridViewDataTextColumn FieldName="requestDate" Name="requestDate" Caption="requestDate" />
             <dx:GridViewDataTextColumn FieldName="description" Name="description" Caption="description" />
-            <dx:GridViewDataTextColumn FieldName="hasDone" Name="hasDone" Caption="hasDone" />
+            <dx:GridViewDataTextColumn FieldName="done" Name="hasDone" Caption="hasDone"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="Concluded" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="Not concluded" /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="conclusionDate" Name="conclusionDate" Caption="conclusionDate" />
-            <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDone" runat="server" AlternateText="HasDone" /><asp:Image ID="ImageNotHasDone" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />

@@ -28,7 +28,7 @@
         <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
-        <div id="divMov1" runat="server"></div>
+        <div id="divMov1" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime1" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones1" runat="server" />
@@ -42,7 +42,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified1" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime1" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete1" runat="server" OnClick="ASPxButtonDelete1_Click" />
-        <div id="divMov2" runat="server"></div>
+        </div>
+        <div id="divMov2" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime2" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit2" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones2" runat="server" />
@@ -56,7 +57,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified2" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime2" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete2" runat="server" OnClick="ASPxButtonDelete2_Click" />
-        <div id="divMov3" runat="server"></div>
+        </div>
+        <div id="divMov3" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime3" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit3" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones3" runat="server" />
@@ -70,7 +72,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified3" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime3" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete3" runat="server" OnClick="ASPxButtonDelete3_Click" />
-        <div id="divMov4" runat="server"></div>
+        </div>
+        <div id="divMov4" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime4" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit4" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones4" runat="server" />
@@ -84,7 +87,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified4" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime4" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete4" runat="server" OnClick="ASPxButtonDelete4_Click" />
-        <div id="divMov5" runat="server"></div>
+        </div>
+        <div id="divMov5" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime5" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit5" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones5" runat="server" />
@@ -98,7 +102,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified5" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime5" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete5" runat="server" OnClick="ASPxButtonDelete5_Click" />
-        <div id="divMov6" runat="server"></div>
+        </div>
+        <div id="divMov6" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime6" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit6" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones6" runat="server" />
@@ -112,7 +117,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified6" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime6" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete6" runat="server" OnClick="ASPxButtonDelete6_Click" />
-        <div id="divMov7" runat="server"></div>
+        </div>
+        <div id="divMov7" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime7" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit7" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones7" runat="server" />
@@ -126,7 +132,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified7" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime7" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete7" runat="server" OnClick="ASPxButtonDelete7_Click" />
-        <div id="divMov8" runat="server"></div>
+        </div>
+        <div id="divMov8" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime8" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit8" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones8" runat="server" />
@@ -140,7 +147,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified8" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime8" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete8" runat="server" OnClick="ASPxButtonDelete8_Click" />
-        <div id="divMov9" runat="server"></div>
+        </div>
+        <div id="divMov9" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime9" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit9" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones9" runat="server" />
@@ -154,7 +162,8 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified9" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime9" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete9" runat="server" OnClick="ASPxButtonDelete9_Click" />
-        <div id="divMov10" runat="server"></div>
+        </div>
+        <div id="divMov10" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime10" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit10" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelZones10" runat="server" />
@@ -168,6 +177,7 @@
         <dx:ASPxCheckBox ID="ASPxCheckBoxManualyClassified10" runat="server" Text="Manually classified" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxIgnoreToBreakTime10" runat="server" Text="Ignore for break time" />
         <dx:ASPxButton ID="ASPxButtonDelete10" runat="server" OnClick="ASPxButtonDelete10_Click" />
+        </div>
     </form>
 </body>
 </html>

@@ -24,15 +24,7 @@
         <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
         <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
             <DropDownWindowTemplate>
-                <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn"><Items>
-                    <dx:ListEditItem Value="0" />
-                    <dx:ListEditItem Value="1" />
-                    <dx:ListEditItem Value="2" />
-                    <dx:ListEditItem Value="3" />
-                    <dx:ListEditItem Value="4" />
-                    <dx:ListEditItem Value="5" />
-                    <dx:ListEditItem Value="6" />
-                </Items></dx:ASPxListBox>
+                <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn" />
             </DropDownWindowTemplate>
         </dx:ASPxDropDownEdit>
         <dx:ASPxLabel ID="ASPxLabelType" runat="server" />

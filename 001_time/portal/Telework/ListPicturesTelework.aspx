@@ -1,6 +1,8 @@
 <%@ Page Language="C#" MasterPageFile="~/Common/MasterPage.Master" AutoEventWireup="true" Inherits="Telework_ListPicturesTelework" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged" />
+    <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0" AutoPostBack="true" OnSelectedIndexChanged="ASPxRadioButtonList1_SelectedIndexChanged">
+        <Items><dx:ListEditItem Value="0" Text="All" /></Items>
+    </dx:ASPxRadioButtonList>
     <dx:ASPxGridView ID="gridList" runat="server">
         <Columns>
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="Date" />

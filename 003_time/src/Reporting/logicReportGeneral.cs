@@ -56,7 +56,9 @@ namespace Reporting
         /// table3 the days with extra hours (their employees in table8), table4 the days with a
         /// late, table5 the days with a fault (their employees in table9). The other tables are
         /// left as the caller passed them. With showMovementsLocation each movement time carries
-        /// its tag from GetMovementLocation.
+        /// its tag from GetMovementLocation; with showMovementsDetailsInObservations the day's
+        /// observations end with its movements' times, each with its terminal or, for one entered
+        /// by hand, its justification.
         /// Errors are logged and swallowed, so callers may get partly filled tables.
         /// </summary>
         public static void ConsultData(Logic pLogic, ArrayList selectedIdEmployees, DateTime searchStart, DateTime searchStop, bool showAbsencesColor,
@@ -107,7 +109,7 @@ namespace Reporting
 
                 string listIdEmployees = string.Join(", ", selectedIdEmployees.Cast<object>().Select(id => "'" + id + "'"));
                 DataTable resume = pLogic.DbMethods.GetWorkResume(searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1), "", listIdEmployees);
-                DataTable movements = showMovementsLocation ? pLogic.DbMethods.GetAllEmployeesMovements(listIdEmployees, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1)) : null;
+                DataTable movements = showMovementsLocation || showMovementsDetailsInObservations ? pLogic.DbMethods.GetAllEmployeesMovements(listIdEmployees, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1)) : null;
 
                 foreach (object idEmployee in selectedIdEmployees)
                 {
@@ -158,6 +160,13 @@ namespace Reporting
                         if (showJustification && day["comments"].ToString() != "")
                         {
                             observations = (observations + " " + day["comments"]).Trim();
+                        }
+                        if (showMovementsDetailsInObservations)
+                        {
+                            // Each of the day's movements with the terminal it came from, or the justification of one entered by hand.
+                            observations = (observations + " " + string.Join("; ", movements.Rows.Cast<DataRow>()
+                                .Where(m => m["idEmployee"].ToString() == idEmployee.ToString() && Enumerable.Range(1, 10).Any(i => SharedUtils.GetDateTime(day["m" + i]) == SharedUtils.GetDateTime(m["date"])))
+                                .Select(m => SharedUtils.GetDateTime(m["date"]).ToString("HH:mm") + " " + (m["device"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa" ? m["justification"] : m["deviceName"])))).Trim();
                         }
                         row["observations"] = observations;
                         // The day resume without extra hours prints the day's observations as its details.

@@ -49,6 +49,7 @@ namespace time.track
             this.xrTableCellHeaderextraHoursOriginalValue = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderlate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellHeaderabsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellHeaderextraInfo = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableData = new DevExpress.XtraReports.UI.XRTable();
             this.xrTableRowData = new DevExpress.XtraReports.UI.XRTableRow();
             this.xrTableCelldate = new DevExpress.XtraReports.UI.XRTableCell();
@@ -66,6 +67,7 @@ namespace time.track
             this.xrTableCellextraHoursOriginalValue = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCelllate = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrTableCellabsenceInfo = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellextraInfo = new DevExpress.XtraReports.UI.XRTableCell();
             this.xrLabel_report = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel_DateHour = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
@@ -173,7 +175,8 @@ namespace time.track
             this.xrTableCellHeaderefectiveHours,
             this.xrTableCellHeaderextraHoursOriginalValue,
             this.xrTableCellHeaderlate,
-            this.xrTableCellHeaderabsenceInfo});
+            this.xrTableCellHeaderabsenceInfo,
+            this.xrTableCellHeaderextraInfo});
             this.xrTableRowHeader.Name = "xrTableRowHeader";
             this.xrTableRowHeader.Weight = 1D;
             // 
@@ -267,6 +270,12 @@ namespace time.track
             this.xrTableCellHeaderabsenceInfo.Text = "Absence Info";
             this.xrTableCellHeaderabsenceInfo.Weight = 1D;
             // 
+            // xrTableCellHeaderextraInfo
+            // 
+            this.xrTableCellHeaderextraInfo.Name = "xrTableCellHeaderextraInfo";
+            this.xrTableCellHeaderextraInfo.Text = "Details";
+            this.xrTableCellHeaderextraInfo.Weight = 2D;
+            // 
             // xrTableData
             // 
             this.xrTableData.Font = new System.Drawing.Font("Arial", 8F);
@@ -293,7 +302,8 @@ namespace time.track
             this.xrTableCellefectiveHours,
             this.xrTableCellextraHoursOriginalValue,
             this.xrTableCelllate,
-            this.xrTableCellabsenceInfo});
+            this.xrTableCellabsenceInfo,
+            this.xrTableCellextraInfo});
             this.xrTableRowData.Name = "xrTableRowData";
             this.xrTableRowData.Weight = 1D;
             // 
@@ -386,6 +396,12 @@ namespace time.track
             this.xrTableCellabsenceInfo.Name = "xrTableCellabsenceInfo";
             this.xrTableCellabsenceInfo.Text = "[absenceInfo]";
             this.xrTableCellabsenceInfo.Weight = 1D;
+            // 
+            // xrTableCellextraInfo
+            // 
+            this.xrTableCellextraInfo.Name = "xrTableCellextraInfo";
+            this.xrTableCellextraInfo.Text = "[extraInfo]";
+            this.xrTableCellextraInfo.Weight = 2D;
             // 
             // GroupHeader1
             // 
@@ -530,6 +546,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraHoursOriginalValue;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderlate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderabsenceInfo;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellHeaderextraInfo;
         private DevExpress.XtraReports.UI.XRTable xrTableData;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRowData;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelldate;
@@ -547,6 +564,7 @@ namespace time.track
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraHoursOriginalValue;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCelllate;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCellabsenceInfo;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellextraInfo;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_report;
         private DevExpress.XtraReports.UI.XRLabel xrLabel_DateHour;
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
