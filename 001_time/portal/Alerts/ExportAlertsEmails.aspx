@@ -3,7 +3,7 @@
     <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" Text="Employees:" />
     <asp:Label ID="Label28" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>

@@ -5,21 +5,21 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" Text="Menu:" />
     <dx:ASPxComboBox ID="ASPxComboBoxMenu" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" Text="Month:" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
-    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" Text="Year:" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Week:" />
     <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <asp:Label ID="LabelContact" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelDate" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDate" runat="server" Text="Day of week:" />
     <dx:ASPxComboBox ID="ASPxComboBoxDate" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelSubmenuNumber" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSubmenuNumber" runat="server" Text="Submenu number:" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditSubmenuNumber" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelPlates" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelPlates" runat="server" Text="Plates:" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">

@@ -6,7 +6,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelFather" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelFather" runat="server" Text="Plate type:" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">

@@ -4,9 +4,9 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelName" runat="server" Text="*Name:" />
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelFather" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelFather" runat="server" Text="Father:" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather" OnNodeClick="TreeDeps_NodeClick">

@@ -4,15 +4,15 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" Text="Menu:" />
     <dx:ASPxComboBox ID="ASPxComboBoxMenu" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel000" runat="server" Text="Month:" />
     <dx:ASPxComboBox ID="ASPxComboBoxMonth" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
-    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" Text="Year:" />
     <dx:ASPxComboBox ID="ASPxComboBoxYear" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Week:" />
     <dx:ASPxComboBox ID="ASPxComboBoxWeek" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelFilter" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelFilter" runat="server" Text="Filter:" />
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
         <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Not canceled" /><dx:ListEditItem Value="2" Text="Canceled" /><dx:ListEditItem Value="3" Text="Checked in" /></Items>
     </dx:ASPxRadioButtonList>

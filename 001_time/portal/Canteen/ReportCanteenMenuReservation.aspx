@@ -4,11 +4,11 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMenu" runat="server" Text="Menu:" />
     <dx:ASPxComboBox ID="ASPxComboBoxMenu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxMonth_SelectedIndexChanged" />
-    <dx:ASPxLabel ID="ASPxLabelStartDate" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelStartDate" runat="server" Text="Start Date:" />
     <dx:ASPxDateEdit ID="ASPxDateEditStartDate" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEndDate" runat="server" Text="End date:" />
     <dx:ASPxDateEdit ID="ASPxDateEditEndDate" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" Text="Consult" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxWebDocumentViewer ID="ASPxWebDocumentViewer1" runat="server" />

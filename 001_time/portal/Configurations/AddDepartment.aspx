@@ -10,7 +10,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxCode" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBox2" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" Text="CSS:" />
     <dx:ASPxTextBox ID="ASPxTextBoxCss" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">

@@ -19,7 +19,7 @@
     <dx:ASPxLabel ID="ASPxLabelSerialNumber" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxSerialNumber" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel7" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelL" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelL" runat="server" Text="Login:" />
     <dx:ASPxTextBox ID="ASPxTextBoxL" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxADMS" runat="server" Text="ADMS" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxADMS_CheckedChanged" />
     <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
@@ -32,7 +32,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxLocation" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxTimeDevice" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelIP" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelIP" runat="server" Text="*Ip address:" />
     <dx:ASPxTextBox ID="ASPxTextBoxIP" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel5" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelCommunicationPassword" runat="server" />
@@ -48,20 +48,20 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxAccessDevice" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelPort" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxPort" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelTimezone" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelTimezone" runat="server" Text="Time zone (GMT):" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditTimezone" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelValueAddInSummerTime" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelValueAddInSummerTime" runat="server" Text="Value to add in summer time:" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditValueAddInSummerTime" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabeltimezonePushDevices" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabeltimezonePushDevices" runat="server" Text="Push devices time zone:" />
     <dx:ASPxSpinEdit ID="ASPxSpinEdittimezonePushDevices" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelfleetURL" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelfleetURL" runat="server" Text="Fleet URL:" />
     <dx:ASPxTextBox ID="ASPxTextBoxfleetURL" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelfleetU" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelfleetU" runat="server" Text="Fleet username:" />
     <dx:ASPxTextBox ID="ASPxTextBoxfleetU" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelfleetP" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelfleetP" runat="server" Text="Fleet password:" />
     <dx:ASPxTextBox ID="ASPxTextBoxfleetP" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelfleetImei" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelfleetImei" runat="server" Text="Fleet IMEI:" />
     <dx:ASPxTextBox ID="ASPxTextBoxfleetImei" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelfleetActive" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelfleetActive" runat="server" Text="Fleet tracking:" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxfleetActive" runat="server" Text="Fleet tracking active" />
 </asp:Content>

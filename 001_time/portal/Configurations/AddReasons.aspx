@@ -71,7 +71,7 @@
     <dx:ASPxSpinEdit ID="ASPxSpinEditMinDurationMinutes" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxDaysWork" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxDaysWork_CheckedChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxNeedContingent" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxNeedContingent_CheckedChanged" />
-    <dx:ASPxLabel ID="ASPxLabel4" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel4" runat="server" Text="Contingents:" />
     <dx:ASPxCheckBoxList ID="ASPxCheckBoxList1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEdit1" runat="server" />

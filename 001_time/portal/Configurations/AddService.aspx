@@ -48,7 +48,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxSqlInstance" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSqlLogin" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxSqlLogin" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelApiUrl" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelApiUrl" runat="server" Text="API URL:" />
     <dx:ASPxTextBox ID="ASPxTextBoxApiUrl" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelSqlDatabase" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxSqlDatabase" runat="server" />

@@ -4,7 +4,7 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelCountry" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelCountry" runat="server" Text="Country:" />
     <dx:ASPxComboBox ID="ASPxComboBoxCountry" runat="server" AutoPostBack="true" OnValueChanged="ASPxComboBoxCountry_ValueChanged" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <dx:ASPxButton ID="ASPxButtonDelete" runat="server" Text="Delete country types" OnClick="ASPxButtonDelete_Click" />

@@ -6,7 +6,7 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="ASPxLabel2" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" Text="Employees" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
@@ -17,7 +17,7 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabel000" runat="server" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="End date" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">

@@ -5,7 +5,7 @@
     <asp:Panel ID="MainGridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Employees:" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
@@ -14,9 +14,9 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" Text="Start Date:" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel2" runat="server" Text="End date:" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonRefreshData_Click" />
     <dx:ASPxGridView ID="ASPxGridViewSequentialScales" runat="server" OnRowUpdating="ASPxGridViewSequentialScales_RowUpdating" OnHtmlRowPrepared="ASPxGridViewSequentialScales_HtmlRowPrepared">

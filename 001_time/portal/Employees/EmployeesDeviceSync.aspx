@@ -14,7 +14,7 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Devices" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />

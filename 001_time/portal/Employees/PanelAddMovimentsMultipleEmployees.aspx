@@ -14,7 +14,7 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDepartamento" runat="server" Text="Employees:" />
         <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
             <DropDownWindowTemplate>
                 <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">

@@ -14,7 +14,7 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Employees:" />
         <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
             <DropDownWindowTemplate>
                 <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
@@ -23,9 +23,9 @@
                 </dx:ASPxTreeList>
             </DropDownWindowTemplate>
         </dx:ASPxDropDownEdit>
-        <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" Text="Observations:" />
         <dx:ASPxMemo ID="ASPxMemoobservations" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDep" runat="server" Text="Machines:" />
         <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
             <DropDownWindowTemplate>
                 <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />

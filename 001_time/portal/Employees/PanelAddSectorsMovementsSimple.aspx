@@ -14,9 +14,9 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDep" runat="server" Text="Machines:" />
         <dx:ASPxListBox ID="listBox" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" Text="Observations:" />
         <dx:ASPxMemo ID="ASPxMemoobservations" runat="server" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>

@@ -31,7 +31,7 @@
         <div id="divMov1" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime1" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit1" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones1" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones1" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones1" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType1" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType1" runat="server" />
@@ -46,7 +46,7 @@
         <div id="divMov2" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime2" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit2" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones2" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones2" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones2" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType2" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType2" runat="server" />
@@ -61,7 +61,7 @@
         <div id="divMov3" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime3" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit3" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones3" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones3" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones3" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType3" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType3" runat="server" />
@@ -76,7 +76,7 @@
         <div id="divMov4" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime4" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit4" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones4" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones4" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones4" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType4" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType4" runat="server" />
@@ -91,7 +91,7 @@
         <div id="divMov5" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime5" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit5" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones5" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones5" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones5" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType5" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType5" runat="server" />
@@ -106,7 +106,7 @@
         <div id="divMov6" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime6" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit6" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones6" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones6" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones6" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType6" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType6" runat="server" />
@@ -121,7 +121,7 @@
         <div id="divMov7" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime7" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit7" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones7" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones7" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones7" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType7" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType7" runat="server" />
@@ -136,7 +136,7 @@
         <div id="divMov8" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime8" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit8" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones8" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones8" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones8" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType8" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType8" runat="server" />
@@ -151,7 +151,7 @@
         <div id="divMov9" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime9" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit9" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones9" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones9" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones9" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType9" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType9" runat="server" />
@@ -166,7 +166,7 @@
         <div id="divMov10" runat="server">
         <dx:ASPxLabel ID="ASPxLabelTime10" runat="server" />
         <dx:ASPxTimeEdit ID="ASPxTimeEdit10" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelZones10" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelZones10" runat="server" Text="Zone:" />
         <dx:ASPxComboBox ID="ASPxComboBoxZones10" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelType10" runat="server" />
         <dx:ASPxComboBox ID="ASPxComboBoxType10" runat="server" />

@@ -21,7 +21,7 @@
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
         <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelDaysToRepeat" runat="server" Text="Days to repeat:" />
         <dx:ASPxDropDownEdit ID="ASPxDropDownEditDaysToRepeat" runat="server">
             <DropDownWindowTemplate>
                 <dx:ASPxListBox ID="listBoxDaysToRepeat" runat="server" SelectionMode="CheckColumn" />
@@ -33,7 +33,7 @@
         <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelWorkHours" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxWorkHours" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelRandomTime" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelRandomTime" runat="server" Text="Random time:" />
         <dx:ASPxTimeEdit ID="ASPxTimeEditRandomTime" runat="server" />
     </form>
 </body>

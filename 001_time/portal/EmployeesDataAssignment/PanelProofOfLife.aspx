@@ -14,7 +14,7 @@
         <asp:Panel ID="MainPanel" runat="server" />
         <asp:Panel ID="Panel1" runat="server" />
         <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Date of proof of life:" />
         <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
         <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonSave_Click" />
     </form>

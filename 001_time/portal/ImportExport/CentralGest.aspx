@@ -14,7 +14,7 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" Text="Export data:" />
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList1" runat="server" SelectedIndex="0">
         <Items><dx:ListEditItem Value="0" Text="All" /><dx:ListEditItem Value="1" Text="Extra hours" /><dx:ListEditItem Value="2" Text="Absences" /><dx:ListEditItem Value="3" Text="Vacations" /></Items>
     </dx:ASPxRadioButtonList>

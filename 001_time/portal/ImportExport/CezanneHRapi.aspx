@@ -5,7 +5,7 @@
     <asp:Panel ID="MainGridPanel" runat="server" />
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel2" runat="server" Text="Token URL:" />
     <dx:ASPxTextBox ID="ASPxTextBox1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBox3" runat="server" />

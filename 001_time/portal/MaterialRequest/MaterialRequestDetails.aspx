@@ -14,11 +14,11 @@
             </dx:ASPxTreeList>
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxLabel ID="ASPxLabelSize" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSize" runat="server" Text="Size:" />
     <dx:ASPxTextBox ID="ASPxTextBoxSize" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelMaterialRequestOptions" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMaterialRequestOptions" runat="server" Text="Material request option:" />
     <dx:ASPxComboBox ID="ASPxComboBoxMaterialRequestOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBox1_SelectedIndexChanged" />
-    <dx:ASPxLabel ID="ASPxLabelQuantity" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelQuantity" runat="server" Text="Quantity:" />
     <dx:ASPxTextBox ID="ASPxTextBoxQuantity" runat="server" />
     <dx:ASPxButton ID="ButtonBack" runat="server" OnClick="ButtonCancel_Click" />
     <dx:ASPxButton ID="ButtonSave" runat="server" OnClick="ButtonNew_Click" />

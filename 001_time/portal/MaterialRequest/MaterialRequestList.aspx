@@ -5,7 +5,7 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="ASPxLabel2" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" Text="Employees" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDeps" runat="server" KeyFieldName="id" ParentFieldName="idFather">
@@ -20,7 +20,7 @@
     <dx:ASPxRadioButtonList ID="ASPxRadioButtonList" runat="server" SelectedIndex="0">
         <Items><dx:ListEditItem Value="4" Text="All" /><dx:ListEditItem Value="0" Text="Pending" /><dx:ListEditItem Value="1" Text="Approved" /><dx:ListEditItem Value="2" Text="Rejected" /></Items>
     </dx:ASPxRadioButtonList>
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="End date" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ASPxButtonConsult_Click" />
     <dx:ASPxButton ID="ASPxButtonNew" runat="server" OnClick="ASPxButtonNew_Click" />

@@ -86,9 +86,9 @@
     <dx:ASPxLabel ID="ASPxLabelHourPackageHolidayMinTimeToUseFixedValue" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageHolidayMinTimeToUseFixedValue" runat="server" />
     <asp:Label ID="LabelAbsences" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelReasonsMinutes" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelReasonsMinutes" runat="server" Text="Minutes:" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditReasonsMinutes" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelReasons" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelReasons" runat="server" Text="Reasons:" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEditReasons" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxListBox ID="listBoxReasons" runat="server" SelectionMode="CheckColumn" />

@@ -14,7 +14,7 @@
             <dx:GridViewDataTextColumn Name="icons" Caption="icons"><DataItemTemplate><asp:Image ID="ImageHasDownload" runat="server" AlternateText="Download" /><asp:Image ID="ImageNotHasDownload" runat="server" AlternateText="" /><asp:Image ID="ImageHasReaded" runat="server" AlternateText="Read" /><asp:Image ID="ImageNotHasReaded" runat="server" AlternateText="" /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
-    <dx:ASPxLabel ID="ASPxLabel1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="Employees:" />
     <dx:ASPxLabel ID="ASPxLabelDep" runat="server" />
     <dx:ASPxDropDownEdit ID="ddNodes" runat="server">
         <DropDownWindowTemplate>

@@ -11,9 +11,9 @@
             <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxLabel ID="ASPxLabel3" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel3" runat="server" Text="Start Date:" />
     <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel2" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel2" runat="server" Text="End date:" />
     <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
     <dx:ASPxButton ID="ASPxButtonReport" runat="server" OnClick="ButtonGenerateReport_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowPrepared="ASPxGridView1_HtmlRowPrepared">

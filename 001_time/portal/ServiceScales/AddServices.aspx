@@ -8,11 +8,11 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxLabel ID="ASPxLabelName" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelMinColab" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMinColab" runat="server" Text="Minimum number of employees" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMinColab" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelDescr" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelDescr" runat="server" Text="Description" />
     <dx:ASPxTextBox ID="ASPxTextBoxDescr" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelMaxColab" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelMaxColab" runat="server" Text="Maximum number of employees" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMaxColab" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxMonday" runat="server" />
@@ -23,7 +23,7 @@
     <dx:ASPxCheckBox ID="ASPxCheckBoxTuesday" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxFriday" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxHoliday" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelEfetive" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelEfetive" runat="server" Text="Number of employees" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditEfetive" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxWednesday" runat="server" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxSaturday" runat="server" />
@@ -39,15 +39,15 @@
         </Columns>
     </dx:ASPxGridView>
     <asp:Label ID="LabelRules" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelRule" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelRule" runat="server" Text="Rule" />
     <dx:ASPxComboBox ID="ASPxComboBoxRule" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelBackColor" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelBackColor" runat="server" Text="Back Color" />
     <dx:ASPxComboBox ID="ASPxComboBoxBackColor" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelValue1" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelValue1" runat="server" Text="Value 1" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditValue1" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelTextColor" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxTextColor" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelValue2" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelValue2" runat="server" Text="Value 2" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditValue2" runat="server" />
     <dx:ASPxButton ID="ButtonNewRule" runat="server" Text="Add rule" OnClick="ButtonNewRule_Click" />
     <dx:ASPxButton ID="ButtonEditRule" runat="server" Text="Edit rule" OnClick="ButtonEditRule_Click" />

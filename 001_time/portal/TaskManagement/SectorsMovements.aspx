@@ -6,7 +6,7 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelSector" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSector" runat="server" Text="Sector:" />
     <dx:ASPxComboBox ID="ASPxComboBoxSector" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ASPxComboBoxSector_SelectedIndexChanged" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowMovementsDone" runat="server" Text="Show movements done" />
     <dx:ASPxCheckBox ID="ASPxCheckBoxShowTasksDone" runat="server" Text="Show tasks done" />

@@ -8,7 +8,7 @@
     <dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelCode" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxCode" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelcodeAuxiliar" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelcodeAuxiliar" runat="server" Text="Auxiliary code:" />
     <dx:ASPxTextBox ID="ASPxTextBoxcodeAuxiliar" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelCard" runat="server" />
     <dx:ASPxTextBox ID="ASPxTextBoxCard" runat="server" />
@@ -26,7 +26,7 @@
     <dx:ASPxComboBox ID="ASPxComboBoxCostCenter" runat="server" />
     <dx:ASPxLabel ID="ASPxLabelIndexType" runat="server" />
     <dx:ASPxComboBox ID="ASPxComboBoxIndexType" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" Text="Employee:" />
     <dx:ASPxDropDownEdit ID="ddNodesEmployees" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDepsEmployees" runat="server" KeyFieldName="id" ParentFieldName="idFather">
@@ -37,7 +37,7 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelMaxEmployees" runat="server" />
     <dx:ASPxSpinEdit ID="ASPxSpinEditMaxEmployees" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabelSectors" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSectors" runat="server" Text="Sectors:" />
     <dx:ASPxCheckBoxList ID="ASPxCheckBoxListSectors" runat="server" />
     <dx:ASPxButton ID="ASPxButtonDeletePhoto" runat="server" Text="Delete photo" OnClick="ASPxButtonDeletePhoto_Click" />
     <dx:ASPxCallbackPanel ID="ASPxCallbackPanel1" runat="server" OnCallback="ASPxCallbackPanel1_Callback" />

@@ -7,13 +7,13 @@
     <asp:Image ID="ImageTitle" runat="server" />
     <asp:Label ID="Label28" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dx:ASPxLabel ID="ASPxLabelSectors" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelSectors" runat="server" Text="Sectors:" />
     <dx:ASPxDropDownEdit ID="ASPxDropDownEdit1" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxListBox ID="listBox" runat="server" SelectionMode="CheckColumn" />
         </DropDownWindowTemplate>
     </dx:ASPxDropDownEdit>
-    <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabelobservations" runat="server" Text="Observations:" />
     <dx:ASPxMemo ID="ASPxMemoobservations" runat="server" />
     <dx:ASPxButton ID="ASPxButtonConsult" runat="server" OnClick="ButtonConsult_Click" />
     <dx:ASPxGridView ID="ASPxGridView1" runat="server" OnHtmlRowCreated="ASPxGridView1_HtmlRowCreated">

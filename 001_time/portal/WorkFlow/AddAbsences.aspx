@@ -24,7 +24,7 @@
         </dx:ASPxDropDownEdit>
         <dx:ASPxLabel ID="ASPxLabelDateStart" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit1" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelStartHour" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelStartHour" runat="server" Text="Start Time:" />
         <dx:ASPxTimeEdit ID="ASPxTimeEditStartHour" runat="server" />
         <dx:ASPxCheckBox ID="ASPxCheckBoxDaysFollow" runat="server" />
         <asp:Button ID="ButtonUploadDocument" runat="server" ClientIDMode="Static" OnClick="UploadFileDocument" style="display: none" />
@@ -35,7 +35,7 @@
         <dx:ASPxComboBox ID="ASPxComboBoxMotivo" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDateEnd" runat="server" />
         <dx:ASPxDateEdit ID="ASPxDateEdit2" runat="server" />
-        <dx:ASPxLabel ID="ASPxLabelEndHour" runat="server" />
+        <dx:ASPxLabel ID="ASPxLabelEndHour" runat="server" Text="End time:" />
         <dx:ASPxTimeEdit ID="ASPxTimeEditEndHour" runat="server" />
         <dx:ASPxLabel ID="ASPxLabelDescription" runat="server" />
         <dx:ASPxTextBox ID="ASPxTextBoxDescription" runat="server" />

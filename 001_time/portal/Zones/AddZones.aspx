@@ -19,7 +19,7 @@
     </dx:ASPxDropDownEdit>
     <dx:ASPxLabel ID="ASPxLabelEndHour" runat="server" />
     <dx:ASPxTimeEdit ID="ASPxTimeEditEndHour" runat="server" />
-    <dx:ASPxLabel ID="ASPxLabel6" runat="server" />
+    <dx:ASPxLabel ID="ASPxLabel6" runat="server" Text="Employee:" />
     <dx:ASPxDropDownEdit ID="ddNodesEmployees" runat="server">
         <DropDownWindowTemplate>
             <dx:ASPxTreeList ID="TreeDepsEmployees" runat="server" KeyFieldName="id" ParentFieldName="idFather">
