@@ -81,6 +81,26 @@ namespace Program.Tests
             Assert.Contains("09:15 Entrance; 19:00 Forgot the card", Report(browser, "Reports/EmployeeDayResumeLate.aspx", employees, P + "ASPxCheckBoxShowMovementsDetailsInObservations", "on"));
         }
 
+        /// <summary>With Show movement details ticked, the hour-bank day resume's details report prints each movement with its terminal or, entered by hand, its justification.</summary>
+        [Fact]
+        public void TheHourBankDayResumeShowsTheMovementsDetailsWhenAsked()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Devices (idDevices, name) VALUES (@device, 'Portao'); " +
+                    "INSERT INTO Moviments (idMoviments, idEmployee, date, device) VALUES (NEWID(), @ana, '2026-12-01 09:15', @device); " +
+                    "INSERT INTO Moviments (idMoviments, idEmployee, date, device, justification) VALUES (NEWID(), @ana, '2026-12-01 19:00', '1b427d1e-48e0-43b4-b960-30020af78eaa', 'Esqueceu o cartao')", connection);
+                command.Parameters.AddWithValue("@device", Guid.NewGuid().ToString());
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.ExecuteNonQuery();
+            }
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModulePackageHours");
+
+            Assert.Contains("09:15 Portao; 19:00 Esqueceu o cartao", Report(browser, "PackageHours/ReportEmployeesDayResumeWithPackageHours.aspx", employees, P + "ASPxCheckBoxShowMovementsDetails", "on"));
+        }
+
         /// <summary>The day resume's default layout (the simple day resume): each employee with own days.</summary>
         [Fact]
         public void TheDayResumesDefaultLayoutPrintsBothEmployeesWithTheirMovements()

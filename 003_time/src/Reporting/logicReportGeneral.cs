@@ -56,13 +56,13 @@ namespace Reporting
         /// table3 the days with extra hours (their employees in table8), table4 the days with a
         /// late, table5 the days with a fault (their employees in table9). The other tables are
         /// left as the caller passed them. With showMovementsLocation each movement time carries
-        /// its tag from GetMovementLocation; with showMovementsDetailsInObservations the day's
-        /// observations end with its movements' times, each with its terminal or, for one entered
-        /// by hand, its justification.
+        /// its tag from GetMovementLocation; with showMovementsDetailsInObservations or
+        /// showMovementsDetails the day's observations end with its movements' times, each with
+        /// its terminal or, for one entered by hand, its justification.
         /// Errors are logged and swallowed, so callers may get partly filled tables.
         /// </summary>
         public static void ConsultData(Logic pLogic, ArrayList selectedIdEmployees, DateTime searchStart, DateTime searchStop, bool showAbsencesColor,
-            bool showJustification, bool option1, bool option2, bool option3, bool showMovementsDetailsInObservations,
+            bool showJustification, bool option1, bool option2, bool showMovementsDetails, bool showMovementsDetailsInObservations,
             ref DataTable result, ref DataTable table2, ref DataTable table3, ref DataTable table4, ref DataTable table5,
             ref DataTable selectedEmployees, ref DataTable table7, ref DataTable table8, ref DataTable table9, ref DataTable table10,
             bool option4, bool extraHours, bool showMovementsLocation, bool zones, bool includeLateOnFault, bool option5)
@@ -109,7 +109,7 @@ namespace Reporting
 
                 string listIdEmployees = string.Join(", ", selectedIdEmployees.Cast<object>().Select(id => "'" + id + "'"));
                 DataTable resume = pLogic.DbMethods.GetWorkResume(searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1), "", listIdEmployees);
-                DataTable movements = showMovementsLocation || showMovementsDetailsInObservations ? pLogic.DbMethods.GetAllEmployeesMovements(listIdEmployees, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1)) : null;
+                DataTable movements = showMovementsLocation || showMovementsDetailsInObservations || showMovementsDetails ? pLogic.DbMethods.GetAllEmployeesMovements(listIdEmployees, searchStart.Date, searchStop.Date.AddDays(1).AddSeconds(-1)) : null;
 
                 foreach (object idEmployee in selectedIdEmployees)
                 {
@@ -161,7 +161,7 @@ namespace Reporting
                         {
                             observations = (observations + " " + day["comments"]).Trim();
                         }
-                        if (showMovementsDetailsInObservations)
+                        if (showMovementsDetailsInObservations || showMovementsDetails)
                         {
                             // Each of the day's movements with the terminal it came from, or the justification of one entered by hand.
                             observations = (observations + " " + string.Join("; ", movements.Rows.Cast<DataRow>()
