@@ -21,8 +21,9 @@ for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQLSERVER_PORT) 2>/dev/null
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-# Under Xvfb: the tests of the WinForms programs (device tool, settings) open their windows.
-xvfb-run -a mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml tests/results/results.xml || status=$?
+# Under Xvfb: the tests of the WinForms programs (device tool, settings) open their windows. One test at a time:
+# Mono's WinForms and libgdiplus are not safe to call from two threads at once (a native crash once in CI).
+xvfb-run -a mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -parallel none -xml tests/results/results.xml || status=$?
 
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

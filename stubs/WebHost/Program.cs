@@ -82,7 +82,8 @@ namespace WebHost
 
         private static int Work(string folder, int port, int parent)
         {
-            // The worker ends with the process that started it.
+            // The worker ends with the process that started it, at once: Mono's Environment.Exit can wait
+            // for ever on the portal's domain when its folder was deleted meanwhile (seen spinning two cores).
             new Thread(() =>
             {
                 while (true)
@@ -91,11 +92,11 @@ namespace WebHost
                     try
                     {
                         if (System.Diagnostics.Process.GetProcessById(parent).HasExited)
-                            Environment.Exit(0);
+                            System.Diagnostics.Process.GetCurrentProcess().Kill();
                     }
                     catch (ArgumentException)
                     {
-                        Environment.Exit(0);
+                        System.Diagnostics.Process.GetCurrentProcess().Kill();
                     }
                 }
             }) { IsBackground = true }.Start();
