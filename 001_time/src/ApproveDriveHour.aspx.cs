@@ -363,7 +363,7 @@ public class ApproveDriveHour : BasePage
     {
         setLanguageFromSelect();
         ASPxLabelFilter.Text = Resx.Filter;
-        ASPxLabel000.Text = Resx.Month;
+        ASPxLabel000.Text = Resx.StartDate;
         ASPxButtonConsult.Text = Resx.Consult;
     }
 }

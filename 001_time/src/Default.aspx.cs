@@ -443,7 +443,7 @@ public class Default : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
-        ASPxLabel000.Text = Resx.Month;
+        ASPxLabel000.Text = Resx.StartDate;
         ASPxButtonConsult.Text = Resx.Consult;
     }
 }

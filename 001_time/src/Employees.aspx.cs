@@ -473,7 +473,7 @@ public class Employees : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
-        ASPxLabel000.Text = Resx.Month;
+        ASPxLabel000.Text = Resx.Employees;
         ASPxCheckBoxDisable.Text = Resx.Disable;
         ASPxButtonConsult.Text = Resx.Consult;
     }

@@ -639,7 +639,7 @@ public class EmployeesDeviceSync : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
-        ASPxLabel000.Text = Resx.Month;
+        ASPxLabel000.Text = Resx.Employees;
         ASPxCheckBoxConvert.Text = Resx.Convert;
         ASPxCheckBoxDelete.Text = Resx.Delete;
         ASPxButtonConsult.Text = Resx.Consult;

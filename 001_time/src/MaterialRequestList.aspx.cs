@@ -347,7 +347,7 @@ public partial class MaterialRequestList : BasePage
     private void loadLanguageResources()
     {
         setLanguageFromSelect();
-        ASPxLabel000.Text = Resx.Month;
+        ASPxLabel000.Text = Resx.StartDate;
         ASPxLabelFilter.Text = Resx.Filter;
         ASPxButtonConsult.Text = Resx.Consult;
         ASPxButtonNew.Text = Resx.New;
