@@ -1,7 +1,7 @@
 -- ==== Employees, devices and the 002 classes ====
 -- Base rows of those tables: the parameters row, the movement types, alert types and the default
 -- department, cost center, profile and the portal's own device (its punches) whose GUIDs the code
--- names (006_timetracklogic/src/Oids.cs).
+-- names (006_timetracklogic/src/Oids.cs), and the placeholders of the alerts' templates.
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40', N'IpServer', N'127.0.0.1', N'127.0.0.1', GETDATE())
@@ -1165,6 +1165,83 @@ INSERT INTO [AlertsType] ([idAlertType], [name], [description], [createdAt]) VAL
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsType] WHERE [idAlertType] = '08d8268f-7d1f-4cc5-9380-0238302a9f36')
 INSERT INTO [AlertsType] ([idAlertType], [name], [description], [createdAt]) VALUES ('08d8268f-7d1f-4cc5-9380-0238302a9f36', N'Entry Exit Dependencies', N'Entry Exit Dependencies', GETDATE())
+ GO 
+-- The placeholders the alerts' templates may use (Utils.replaceStringTemplates) and what each becomes:
+-- the portal's AddAlerts lists them, the back office's DetailAlerts adds one to a body.
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e800')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e800', N'#name#', N'The employee''s name (a visitor''s, for the visitors'' alerts)', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e801')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e801', N'#number#', N'The employee''s number', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e802')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e802', N'#rhEmployeeNumber#', N'The employee''s HR number', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e803')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e803', N'#department#', N'The employee''s department', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e804')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e804', N'#date#', N'The day of the occurrence', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e805')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e805', N'#hour#', N'The hour of the occurrence', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e806')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e806', N'#movimentFailure#', N'The type of the movement missing in the day', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e807')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e807', N'#alertLimit#', N'The alert''s limit (days, hours or times)', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e808')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e808', N'#hoursTotal#', N'The hours counted (extra hours, late hours)', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e809')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e809', N'#daysTotal#', N'The days counted (lates in a row, days with extra hours, faults)', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e80a')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e80a', N'#documentType#', N'The employee''s data left empty (NIF, CC/BI, address, ...)', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e80b')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e80b', N'#approvedDeleted#', N'Approved or Disapproved', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e80c')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e80c', N'#url#', N'The portal''s page of the request', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e80d')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e80d', N'#device#', N'The terminal''s name', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e80e')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e80e', N'#listOfDates#', N'The vacation days to approve or delete', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e80f')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e80f', N'#portalUrl#', N'The portal''s address', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e810')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e810', N'#notes#', N'The entry tolerance of the employee''s schedule (hh:mm)', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e811')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e811', N'#absencesVacationsMovements#', N'What the request is (absence, vacations, movement) or the dependant''s entry or exit', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e812')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e812', N'#reason#', N'The absence''s reason', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e813')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e813', N'#value1#', N'The employee''s e-mail', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e814')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e814', N'#value2#', N'The employee''s department', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e815')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e815', N'#value3#', N'The employee''s number', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e816')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e816', N'#value4#', N'The employee''s mobile phone', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e817')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e817', N'#value5#', N'The employee''s name', GETDATE())
+ GO 
+IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e818')
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e818', N'#value6#', N'The employee''s company phone', GETDATE())
  GO 
 -- The rules of the services' scales whose GUIDs the code names (the portal's AddServices).
 IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa0')

@@ -27,7 +27,7 @@ CREATE TABLE [Alerts] (
     [active] int NULL,
     [associateWithNewEmployees] bit NULL,
     [createdAt] datetime NULL,
-    [date] datetime NULL,
+    [date] datetime2 NULL,
     [dayOfMonth] int NULL,
     [daysToRepeat] nvarchar(255) NULL,
     [deletedAt] datetime NULL,
@@ -50,7 +50,7 @@ CREATE TABLE [Alerts] (
     [sendToSuperiorSMS] bit NULL,
     [superiorBodyTemplate] nvarchar(max) NULL,
     [superiorSubjectTemplate] nvarchar(255) NULL,
-    [time] datetime NULL,
+    [time] nvarchar(50) NULL,
     [updatedAt] datetime NULL
 )
  GO 
@@ -73,8 +73,7 @@ CREATE TABLE [AlertsEmailTemplates] (
     [idAlertsEmailTemplates] uniqueidentifier NOT NULL PRIMARY KEY,
     [deletedAt] datetime NULL,
     [name] nvarchar(255) NULL,
-    [subject] nvarchar(255) NULL,
-    [body] nvarchar(max) NULL,
+    [value] nvarchar(max) NULL,
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL
 )

@@ -30,7 +30,7 @@ CREATE TABLE [Alerts] (
     [active] int NULL,
     [associateWithNewEmployees] bit NULL,
     [createdAt] datetime NULL,
-    [date] datetime NULL,
+    [date] datetime2 NULL,
     [dayOfMonth] int NULL,
     [daysToRepeat] nvarchar(255) NULL,
     [deletedAt] datetime NULL,
@@ -53,11 +53,15 @@ CREATE TABLE [Alerts] (
     [sendToSuperiorSMS] bit NULL,
     [superiorBodyTemplate] nvarchar(max) NULL,
     [superiorSubjectTemplate] nvarchar(255) NULL,
-    [time] datetime NULL,
+    [time] nvarchar(50) NULL,
     [updatedAt] datetime NULL
 )
  GO 
 ALTER TABLE [Alerts] ALTER COLUMN [active] int NULL
+ GO 
+ALTER TABLE [Alerts] ALTER COLUMN [date] datetime2 NULL
+ GO 
+ALTER TABLE [Alerts] ALTER COLUMN [time] nvarchar(50) NULL
  GO 
 IF OBJECT_ID(N'AlertsEmail') IS NULL
 CREATE TABLE [AlertsEmail] (
@@ -78,11 +82,12 @@ CREATE TABLE [AlertsEmailTemplates] (
     [idAlertsEmailTemplates] uniqueidentifier NOT NULL PRIMARY KEY,
     [deletedAt] datetime NULL,
     [name] nvarchar(255) NULL,
-    [subject] nvarchar(255) NULL,
-    [body] nvarchar(max) NULL,
+    [value] nvarchar(max) NULL,
     [createdAt] datetime NULL,
     [updatedAt] datetime NULL
 )
+ GO 
+IF COL_LENGTH(N'AlertsEmailTemplates', N'value') IS NULL ALTER TABLE [AlertsEmailTemplates] ADD [value] nvarchar(max) NULL
  GO 
 IF OBJECT_ID(N'AlertsSMS') IS NULL
 CREATE TABLE [AlertsSMS] (
