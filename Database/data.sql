@@ -1169,16 +1169,16 @@ INSERT INTO [AlertsType] ([idAlertType], [name], [description], [createdAt]) VAL
 -- The placeholders the alerts' templates may use (Utils.replaceStringTemplates) and what each becomes:
 -- the portal's AddAlerts lists them, the back office's DetailAlerts adds one to a body.
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e800')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e800', N'#name#', N'The employee''s name (a visitor''s, for the visitors'' alerts)', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e800', N'#name#', N'The employee''s name (a visitor''s, for the visitors'' alerts); the service''s employee alerts give it as #value4#', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e801')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e801', N'#number#', N'The employee''s number', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e801', N'#number#', N'The employee''s number; the service''s employee alerts give it as #value2#', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e802')
 INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e802', N'#rhEmployeeNumber#', N'The employee''s HR number', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e803')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e803', N'#department#', N'The employee''s department', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e803', N'#department#', N'The employee''s department; the service''s employee alerts give it as #value1#', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e804')
 INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e804', N'#date#', N'The day of the occurrence', GETDATE())
@@ -1223,25 +1223,25 @@ IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplate
 INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e811', N'#absencesVacationsMovements#', N'What the request is (absence, vacations, movement) or the dependant''s entry or exit', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e812')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e812', N'#reason#', N'The absence''s reason', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e812', N'#reason#', N'The absence''s reason (the requests'' alerts); the employee''s e-mail (the service''s employee alerts)', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e813')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e813', N'#value1#', N'The employee''s e-mail', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e813', N'#value1#', N'The employee''s department (the service''s employee alerts)', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e814')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e814', N'#value2#', N'The employee''s department', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e814', N'#value2#', N'The employee''s number (the service''s employee alerts)', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e815')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e815', N'#value3#', N'The employee''s number', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e815', N'#value3#', N'The employee''s mobile phone (the service''s employee alerts)', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e816')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e816', N'#value4#', N'The employee''s mobile phone', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e816', N'#value4#', N'The employee''s name (the service''s employee alerts)', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e817')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e817', N'#value5#', N'The employee''s name', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e817', N'#value5#', N'The employee''s company phone (the service''s employee alerts)', GETDATE())
  GO 
 IF NOT EXISTS (SELECT * FROM [AlertsEmailTemplates] WHERE [idAlertsEmailTemplates] = '77e378e3-c942-4eb1-a997-b16a4647e818')
-INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e818', N'#value6#', N'The employee''s company phone', GETDATE())
+INSERT INTO [AlertsEmailTemplates] ([idAlertsEmailTemplates], [name], [value], [createdAt]) VALUES ('77e378e3-c942-4eb1-a997-b16a4647e818', N'#value6#', N'Empty (no alert gives it)', GETDATE())
  GO 
 -- The rules of the services' scales whose GUIDs the code names (the portal's AddServices).
 IF NOT EXISTS (SELECT * FROM [ScalesRules] WHERE [idScalesRules] = '8dad6c65-83f4-4890-a8e4-e6164ab7daa0')
