@@ -555,10 +555,10 @@ namespace time.track
                 return (start, start.AddMonths(1).AddDays(-1));
             }
 
-            /// <summary>A colour written as hex ("#ff8800" or "ff8800").</summary>
+            /// <summary>A colour as the day resume holds it: a name ("White") or hex ("#ff8800" or "ff8800").</summary>
             public static Color hexStringToColor(string hex)
             {
-                return ColorTranslator.FromHtml(hex.StartsWith("#") ? hex : "#" + hex);
+                return ColorTranslator.FromHtml(hex.StartsWith("#") || !int.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out _) ? hex : "#" + hex);
             }
         }
 
