@@ -1310,9 +1310,9 @@ public partial class Alerts_AddAlerts : BasePage
                 // caption on both sides.
                 activeOld += string.Format(Shared.Rm_GetString("ChangedField", PT), Shared.Rm_GetString("AlertProperties", PT), ASPxDropDownEditProperties.Text, ASPxDropDownEditProperties.Text);
 
-                // This comparison runs only when the stored properties value is not empty. It
-                // parses that value as an integer, so it applies to spin-based types.
-                if (!string.IsNullOrEmpty(dtAlert.Rows[0]["properties"].ToString()) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
+                // This comparison runs only when the stored properties value is a number, as the
+                // spin-based types store it; "id;" lists and "Days=n:Documents=ids" are left out.
+                if (int.TryParse(dtAlert.Rows[0]["properties"].ToString(), out _) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
                 {
                     // day is reused here to hold the old properties number.
                     day = Convert.ToInt32(dtAlert.Rows[0]["properties"]);
@@ -1415,7 +1415,7 @@ public partial class Alerts_AddAlerts : BasePage
 
                 activeOld_EN += string.Format(Shared.Rm_GetString("ChangedField", EN), Shared.Rm_GetString("AlertProperties", EN), ASPxDropDownEditProperties.Text, ASPxDropDownEditProperties.Text);
 
-                if (!string.IsNullOrEmpty(dtAlert.Rows[0]["properties"].ToString()) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
+                if (int.TryParse(dtAlert.Rows[0]["properties"].ToString(), out _) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
                 {
                     day = Convert.ToInt32(dtAlert.Rows[0]["properties"]);
                     activeOld_EN += string.Format(Shared.Rm_GetString("ChangedField", EN), Shared.Rm_GetString("AlertProperties", EN), day.ToString(), ASPxSpinProperties.Text);
@@ -1512,7 +1512,7 @@ public partial class Alerts_AddAlerts : BasePage
 
                 activeOld_FR += string.Format(Shared.Rm_GetString("ChangedField", FR), Shared.Rm_GetString("AlertProperties", FR), ASPxDropDownEditProperties.Text, ASPxDropDownEditProperties.Text);
 
-                if (!string.IsNullOrEmpty(dtAlert.Rows[0]["properties"].ToString()) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
+                if (int.TryParse(dtAlert.Rows[0]["properties"].ToString(), out _) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
                 {
                     day = Convert.ToInt32(dtAlert.Rows[0]["properties"]);
                     activeOld_FR += string.Format(Shared.Rm_GetString("ChangedField", FR), Shared.Rm_GetString("AlertProperties", FR), day.ToString(), ASPxSpinProperties.Text);
@@ -1608,7 +1608,7 @@ public partial class Alerts_AddAlerts : BasePage
 
                 activeOld_ES += string.Format(Shared.Rm_GetString("ChangedField", ES), Shared.Rm_GetString("AlertProperties", ES), ASPxDropDownEditProperties.Text, ASPxDropDownEditProperties.Text);
 
-                if (!string.IsNullOrEmpty(dtAlert.Rows[0]["properties"].ToString()) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
+                if (int.TryParse(dtAlert.Rows[0]["properties"].ToString(), out _) && Convert.ToInt32(dtAlert.Rows[0]["properties"].ToString()) != Convert.ToInt32(ASPxSpinProperties.Value))
                 {
                     day = Convert.ToInt32(dtAlert.Rows[0]["properties"]);
                     activeOld_ES += string.Format(Shared.Rm_GetString("ChangedField", ES), Shared.Rm_GetString("AlertProperties", ES), day.ToString(), ASPxSpinProperties.Text);
