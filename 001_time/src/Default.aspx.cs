@@ -166,11 +166,11 @@ public class Default : BasePage
             }
             else if (dtMovsList.Rows[i]["movimentType"].ToString() == "efbee471-0088-4938-b963-2d3ef7b63a55")
             {
-                dtMovsList.Rows[i]["mtName"] = Resx.OutExtraHours;
+                dtMovsList.Rows[i]["mtName"] = Resx.EntryExtraHours;
             }
             else if (dtMovsList.Rows[i]["movimentType"].ToString() == "537680e4-965b-4464-a75d-9571fca36bb5")
             {
-                dtMovsList.Rows[i]["mtName"] = Resx.EntryBreak;
+                dtMovsList.Rows[i]["mtName"] = Resx.OutExtraHours;
             }else if (dtMovsList.Rows[i]["movimentType"].ToString() == "36fed3ea-aede-4fa4-b826-b2e647d372b4") //Acesso Permitido
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.AccessAllowed;

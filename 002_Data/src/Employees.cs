@@ -1045,7 +1045,12 @@ namespace Data
 
         public DataSet GetEmployeeDatePeriodVacations(string idEmployee, DateTime startDate, DateTime endDate)
         {
-            return PeriodVacations(idEmployee, startDate, endDate, "AND v.approved = 1");
+            // Meta4 (JoinVacationsPeriodes) adds its spans by position: idEmployees, idVacations, startDate, endDate, observations, number, emplName,
+            // depName, the day count, old; the other callers read the columns after them.
+            return GetFromDBWithParameters("SELECT ev.idEmployees, v.idVacations, v.startDate, v.endDate, v.observations, e.number, e.name AS emplName, d.name AS depName, v.numberDays, v.old, v.comments, e.idDepartment, e.rhEmployeeNumber " +
+                "FROM Vacations AS v INNER JOIN EmployeeVacations AS ev ON ev.idVacations = v.idVacations AND ev.deletedAt IS NULL INNER JOIN Employees AS e ON e.idEmployees = ev.idEmployees LEFT JOIN Department AS d ON d.idDepartment = e.idDepartment " +
+                "WHERE v.deletedAt IS NULL AND v.approved = 1 AND ev.idEmployees = @id AND v.startDate <= @stop AND v.endDate >= @start ORDER BY v.startDate",
+                Param("@id", idEmployee), Param("@start", startDate.Date), Param("@stop", endDate.Date.AddDays(1).AddSeconds(-1)));
         }
 
         public DataSet GetVacationsApproved(string idVacations)

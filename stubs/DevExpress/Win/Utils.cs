@@ -282,6 +282,7 @@ namespace DevExpress.Data
     using System.Windows.Forms;
 
     /// <summary>The sort order of a column; a WinForms SortOrder converts to it.</summary>
+    [Serializable]
     public struct ColumnSortOrder : IEquatable<ColumnSortOrder>
     {
         readonly int value;
