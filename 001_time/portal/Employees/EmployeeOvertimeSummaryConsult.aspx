@@ -36,7 +36,7 @@
     </dx:ASPxGridView>
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" OnClick="ASPxButtonSave_Click" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
-    <uc:Export ID="btnExport" runat="server" />
+    <uc:Export ID="btnExport" runat="server" Grid="ASPxGridViewSequentialScales" />
     <dx:ASPxButton ID="ButtonDelete" runat="server" Text="Approve / unapprove all" OnClick="ButtonDelete_Click" />
     <dx:ASPxButton ID="Button1" runat="server" Text="Back" OnClick="Button1_Click" />
 </asp:Content>

@@ -260,6 +260,6 @@
     <dx:ASPxTextBox ID="ASPxTextBoxSchedule40" runat="server" ClientVisible="false" />
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ASPxButtonExportExcel_Click" />
     <dx:ASPxGridViewExporter ID="ASPxGridViewExporter1" runat="server" OnRenderBrick="ASPxGridViewExporter1_RenderBrick" />
-    <uc:Export ID="btnExport" runat="server" />
+    <uc:Export ID="btnExport" runat="server" Grid="ASPxGridViewScales" />
     <dx:ASPxButton ID="ASPxButtonSave" runat="server" Text="Save" OnClick="ASPxButtonSave_Click" />
 </asp:Content>

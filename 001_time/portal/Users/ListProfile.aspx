@@ -15,5 +15,5 @@
         </Columns>
     </dx:ASPxGridView>
     <asp:ImageButton ID="ImageButtonXLS" runat="server" AlternateText="Export Excel" OnClick="ImageButtonXLS_Click" />
-    <uc:Export ID="btnExport" runat="server" />
+    <uc:Export ID="btnExport" runat="server" Grid="GridViewEditService" />
 </asp:Content>

@@ -17,8 +17,11 @@ namespace DevExpress.Web
         private readonly AppearanceStyle cellStyle = new AppearanceStyle();
         private readonly AppearanceStyle headerStyle = new AppearanceStyle();
 
-        public string Caption { get; set; }
-        public string Name { get; set; }
+        internal string caption, name;
+
+        /// <summary>The caption and the name: "" when not set, as DevExpress gives them.</summary>
+        public string Caption { get { return caption ?? ""; } set { caption = value; } }
+        public string Name { get { return name ?? ""; } set { name = value; } }
         public string ToolTip { get; set; }
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; } = -1;
@@ -40,7 +43,7 @@ namespace DevExpress.Web
 
         public override string ToString()
         {
-            return Caption ?? Name ?? "";
+            return caption ?? name ?? "";
         }
     }
 
@@ -54,7 +57,7 @@ namespace DevExpress.Web
         /// <summary>The header text: the caption, else the field or column name.</summary>
         internal virtual string HeaderText
         {
-            get { return Caption ?? Name ?? ""; }
+            get { return caption ?? name ?? ""; }
         }
     }
 
@@ -85,7 +88,7 @@ namespace DevExpress.Web
 
         internal override string HeaderText
         {
-            get { return Caption ?? FieldName ?? Name ?? ""; }
+            get { return caption ?? FieldName ?? name ?? ""; }
         }
 
         /// <summary>The text a cell shows for a value.</summary>
