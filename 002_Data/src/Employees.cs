@@ -406,10 +406,45 @@ namespace Data
             return dt;
         }
 
+        /// <summary>
+        /// The employees given, with what the custom export reads beside the employee's own columns:
+        /// the academic degree, nationality and city names, this year's vacation balance, the last
+        /// package hours balance, the training hours, the current contract (name and start), the
+        /// current professional category and the last salary; age and yearsService for the page to fill.
+        /// </summary>
         public DataTable GetEmployeesCustomExport(string listIdEmployees, bool decrypt = true)
         {
-            var list = new List<SqlParameter>();
-            return Select(EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.idEmployees IN " + InList(listIdEmployees, "e", list) + " ORDER BY e.number", list.ToArray());
+            var list = new List<SqlParameter> { Param("@year", DateTime.Now.Year), Param("@now", DateTime.Now) };
+            const string Contract = "SELECT TOP 1 {0} FROM EmployeeContracts AS ec LEFT JOIN Contracts AS c ON c.idContract = ec.idContracts WHERE ec.deletedAt IS NULL AND ec.idEmployees = e.idEmployees AND ec.dateInit <= @now ORDER BY ec.dateInit DESC";
+            var columns = ", ad.name AS academicDegreeName, n.name AS nationalityName, ci.name AS cityName" +
+                ", (SELECT TOP 1 ISNULL(vr.total, 0) + ISNULL(vr.older, 0) - ISNULL(vr.used, 0) FROM VacationsResume AS vr WHERE vr.deletedAt IS NULL AND vr.idEmployees = e.idEmployees AND vr.year = @year) AS vacations" +
+                ", (SELECT TOP 1 hp.balance FROM HoursPackage AS hp WHERE hp.deletedAt IS NULL AND hp.idEmployee = e.idEmployees ORDER BY hp.date DESC) AS hoursPackageBalance" +
+                ", (SELECT SUM(t.numberOfHours) FROM Training AS t WHERE t.deletedAt IS NULL AND t.idEmployees = e.idEmployees) AS training" +
+                ", (" + string.Format(Contract, "c.name") + ") AS contractName, (" + string.Format(Contract, "ec.dateInit") + ") AS contractDate" +
+                ", (SELECT TOP 1 cf.name FROM EmployeeCareerFunction AS ecf INNER JOIN CareerFunctions AS cf ON cf.idCareerFunction = ecf.idCareerFunction WHERE ecf.deletedAt IS NULL AND ecf.idEmployees = e.idEmployees AND ecf.startDate <= @now ORDER BY ecf.startDate DESC) AS category" +
+                ", (SELECT TOP 1 s.value FROM EmployeesSalary AS s WHERE s.deletedAt IS NULL AND s.idEmployees = e.idEmployees ORDER BY s.date DESC) AS salary" +
+                ", CAST(NULL AS int) AS age, CAST(NULL AS int) AS yearsService";
+            var sql = EmployeeSelect.Replace(" FROM Employees AS e ", columns + " FROM Employees AS e LEFT JOIN AcademicDegree AS ad ON ad.idAcademicDegree = e.idAcademicDegree" +
+                " LEFT JOIN Nationalities AS n ON CAST(n.idNationality AS nvarchar(36)) = e.nationality LEFT JOIN Cities AS ci ON CAST(ci.idCity AS nvarchar(36)) = e.city ");
+            var dt = Select(sql + "WHERE e.deletedAt IS NULL AND e.idEmployees IN " + InList(listIdEmployees, "e", list) + " ORDER BY e.number", list.ToArray());
+            // The page reads hourspackage, which the employee's own hoursPackage (a table's column
+            // names ignore case) would answer: the balance takes its place. It converts the dates as
+            // they come: one stored as none reads as 1900-01-01, the code's no date, and no exit date
+            // as today, so the years of service run to today.
+            if (dt != null)
+            {
+                dt.Columns.Remove("hoursPackage");
+                dt.Columns["hoursPackageBalance"].ColumnName = "hourspackage";
+            }
+            foreach (DataRow row in dt == null ? new DataRow[0] : dt.Select())
+            {
+                foreach (var column in new[] { "identityTicketDate", "dateBirth", "joinDate" })
+                {
+                    if (row[column] == DBNull.Value) row[column] = new DateTime(1900, 1, 1);
+                }
+                if (row["exitDate"] == DBNull.Value) row["exitDate"] = DateTime.Today;
+            }
+            return dt;
         }
 
         /// <summary>
