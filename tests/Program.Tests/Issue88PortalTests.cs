@@ -14,7 +14,7 @@ namespace Program.Tests
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
             db.addNationality("Cabo-verdiana");
             string idNationality = db.getNationalitiesByName("Cabo-verdiana").Rows[0]["idNationality"].ToString();
-            string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", new Random().Next(1000, 9999)), ("name", "Ana Exporta"), ("idDepartment", db.addDepartment("", "Exporta", "", "EX88", "")),
+            string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", NextNumber()), ("name", "Ana Exporta"), ("idDepartment", db.addDepartment("", "Exporta", "", "EX88", "")),
                 ("enable", true), ("insert", true), ("dateBirth", DateTime.Today.AddYears(-30)), ("joinDate", DateTime.Today.AddYears(-7)), ("exitDate", DateTime.MinValue), ("nationality", idNationality));
             LogicDatabase.Call(db, "addTraining", ("idEmployee", idEmployee), ("trainingName", "Seguranca"), ("trainingDate", DateTime.Today), ("numberOfHours", 12));
             Browser browser = LogIn();

@@ -238,9 +238,15 @@ namespace Program.Tests
             db.addProfileMonthSchedule(month.Year, month.Month, idProfile, idMonth);
             db.addProfileMonthSchedule(month.AddMonths(1).Year, month.AddMonths(1).Month, idProfile, idMonth);
             string idDepartment = db.addDepartment("", "Department " + code, "", code, "");
-            string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", new Random().Next(1000, 9999)), ("name", name), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", month.AddYears(-1)));
+            string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", NextNumber()), ("name", name), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", month.AddYears(-1)));
             db.addEmployeeProfile(idEmployee, idProfile, month.AddYears(-1), month.AddYears(1));
             return idEmployee;
+        }
+
+        /// <summary>A number no employee holds yet, so an added employee is never refused as a repeat.</summary>
+        private int NextNumber()
+        {
+            return Scalar("SELECT ISNULL(MAX(number), 1000) + 1 FROM Employees WHERE number >= @p0", 1000, r => Convert.ToInt32(r[0]));
         }
 
         /// <summary>Posts a control's post-back event (__EVENTTARGET, __EVENTARGUMENT) with the page's other hidden fields.</summary>
