@@ -17,7 +17,7 @@ CREATE TABLE [Alarm] (
     [relay] int NULL,
     [repeat] bit NULL,
     [secondsToPlay] int NULL,
-    [time] datetime NULL,
+    [time] nvarchar(50) NULL,
     [updatedAt] datetime NULL
 )
  GO 

@@ -18,11 +18,13 @@ CREATE TABLE [Alarm] (
     [relay] int NULL,
     [repeat] bit NULL,
     [secondsToPlay] int NULL,
-    [time] datetime NULL,
+    [time] nvarchar(50) NULL,
     [updatedAt] datetime NULL
 )
  GO 
 ALTER TABLE [Alarm] ALTER COLUMN [active] int NULL
+ GO 
+ALTER TABLE [Alarm] ALTER COLUMN [time] nvarchar(50) NULL
  GO 
 IF OBJECT_ID(N'Alerts') IS NULL
 CREATE TABLE [Alerts] (
