@@ -576,7 +576,9 @@ namespace Data
 
         public DataSet getEmployeesToApprove()
         {
-            return GetFromDBWithParameters(EmployeeSelect + "WHERE e.deletedAt IS NULL AND e.needConfirmData = 1 ORDER BY e.name");
+            // approved: the employee's latest approval (ApproveEmployees' Excel export reads it).
+            var approved = ", (SELECT TOP 1 ap.approved FROM Approvals AS ap WHERE ap.deletedAt IS NULL AND ap.idGeneral = e.idEmployees ORDER BY ap.createdAt DESC) AS approved";
+            return GetFromDBWithParameters(EmployeeSelect.Replace(" FROM Employees AS e ", approved + " FROM Employees AS e ") + "WHERE e.deletedAt IS NULL AND e.needConfirmData = 1 ORDER BY e.name");
         }
 
         public DataTable GetEmployeeWorkResume(string idEmployee, int month, int year)
@@ -826,7 +828,9 @@ namespace Data
 
         public DataSet GetAllAbsencesWDetailsDates(DateTime startDate, DateTime endDate)
         {
-            return AbsencesWhere("AND a.startDate <= @end AND a.endDate >= @start", Param("@start", startDate), Param("@end", endDate));
+            // department: the department's name, as FormConsultAbsences' Excel export reads it.
+            var sql = AbsenceSelect.Replace(" FROM Absences AS a ", ", dp.name AS department FROM Absences AS a ");
+            return GetFromDBWithParameters(sql + "AND a.startDate <= @end AND a.endDate >= @start ORDER BY a.startDate", Param("@start", startDate), Param("@end", endDate));
         }
 
         public DataSet GetAllAbsencesWDetailsYear(string year)
