@@ -49,7 +49,7 @@ namespace time.track
                 xrLabelReportTitle.Text = title;
             xrLabelUsername.Text = _logic.Parameters.UserAutentication.Login;
             xrLabelPeriod.Text = start.ToString("dd-MM-yyyy") + " - " + stop.ToString("dd-MM-yyyy");
-            xrLabelTotal.Text = total.ToString();
+            xrLabelTotal.Text = Utils.TimeSpanToHourFormat(TimeSpan.FromMinutes(total));
 
             // The rows are copied, so later changes by the caller do not alter what the report prints.
             result = data.Copy();
