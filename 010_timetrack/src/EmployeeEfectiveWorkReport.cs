@@ -47,17 +47,17 @@ namespace time.track
                 new Parameter { Name = "endDate", Type = typeof(System.DateTime) } });
 
             ReportHeaderBand header = new ReportHeaderBand();
-            header.Controls.AddRange(new XRControl[] { Label("[Parameters.startDate]", "{0:yyyy-MM-dd}"), Label("[Parameters.endDate]", "{0:yyyy-MM-dd}") });
+            header.Controls.AddRange(new XRControl[] { Label("[Parameters.startDate]", "{0:yyyy-MM-dd}", 58F), Label("[Parameters.endDate]", "{0:yyyy-MM-dd}", 58F) });
 
             GroupHeaderBand employee = new GroupHeaderBand();
             employee.GroupFields.Add(new GroupField("number"));
-            employee.Controls.AddRange(new XRControl[] { Label("[number]", null), Label("[name]", null), Label("[depName]", null) });
+            employee.Controls.AddRange(new XRControl[] { Label("[number]", null, 50F), Label("[name]", null, 250F), Label("[depName]", null, 200F) });
 
             DetailBand day = new DetailBand();
-            schedule = Label("[schedule]", null);
-            absences = Label("[absenceInfo]", null);
+            schedule = Label("[schedule]", null, 62F);
+            absences = Label("[absenceInfo]", null, 87F);
             day.Controls.AddRange(new XRControl[] {
-                Label("[date]", null), schedule,
+                Label("[date]", null, 58F), schedule,
                 Label("[movEntry1]", null), Label("[movExit1]", null), Label("[movEntry2]", null), Label("[movExit2]", null),
                 Label("[movEntry3]", null), Label("[movExit3]", null), Label("[movEntry4]", null), Label("[movExit4]", null),
                 Label("[movEntry5]", null), Label("[movExit5]", null),
@@ -75,9 +75,10 @@ namespace time.track
             Bands.AddRange(new Band[] { new TopMarginBand(), header, employee, day, new BottomMarginBand() });
         }
 
-        private static XRLabel Label(string text, string format)
+        /// <summary>A label as wide as its text needs in Arial 7 (an hour by default), so the day's line fits the A4 page within its margins (627).</summary>
+        private static XRLabel Label(string text, string format, float width = 30F)
         {
-            return new XRLabel { Text = text, TextFormatString = format, WidthF = 45F };
+            return new XRLabel { Text = text, TextFormatString = format, WidthF = width, Font = new System.Drawing.Font("Arial", 7F) };
         }
     }
 }
