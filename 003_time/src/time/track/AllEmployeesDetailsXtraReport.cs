@@ -33,6 +33,10 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderscheduleHours.Text = Resx.Hours;
+            xrTableCellHeaderscheduleBreakHours.Text = Resx.BreakHours;
+            xrTableCellHeaderscheduleWorkHours.Text = Resx.WorkHours;
+            xrTableCellHeaderscheduleEfectiveDays.Text = Resx.Days;
         }
 
         /// <summary>

@@ -33,6 +33,10 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderemplName.Text = Resx.Employee;
+            xrTableCellHeaderoldValue.Text = Resx.OldValue;
+            xrTableCellHeaderuserName.Text = Resx.User;
+            xrTableCellHeadercreatedAt.Text = Resx.Date;
         }
 
         /// <summary>

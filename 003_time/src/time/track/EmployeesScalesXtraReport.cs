@@ -33,6 +33,9 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderemplName.Text = Resx.Employee;
+            xrTableCellHeaderdataInit.Text = Resx.StartDate;
+            xrTableCellHeaderdataEnd.Text = Resx.EndDate;
         }
 
         /// <summary>

@@ -35,6 +35,22 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderdepName.Text = Resx.Department;
+            xrTableCellHeadergridColumnEmployee1.Text = Resx.January3;
+            xrTableCellHeadergridColumnEmployee2.Text = Resx.February3;
+            xrTableCellHeadergridColumnEmployee3.Text = Resx.March3;
+            xrTableCellHeadergridColumnEmployee4.Text = Resx.April3;
+            xrTableCellHeadergridColumnEmployee5.Text = Resx.May3;
+            xrTableCellHeadergridColumnEmployee6.Text = Resx.June3;
+            xrTableCellHeadergridColumnEmployee7.Text = Resx.July3;
+            xrTableCellHeadergridColumnEmployee8.Text = Resx.August3;
+            xrTableCellHeadergridColumnEmployee9.Text = Resx.September3;
+            xrTableCellHeadergridColumnEmployee10.Text = Resx.October3;
+            xrTableCellHeadergridColumnEmployee11.Text = Resx.November3;
+            xrTableCellHeadergridColumnEmployee12.Text = Resx.December3;
+            xrTableCellHeadervacancies.Text = Resx.ApprovedVacation;
+            xrTableCellHeaderenjoyed.Text = Resx.Gozadas;
+            xrTableCellHeaderSaldo.Text = Resx.Balance;
         }
 
         /// <summary>

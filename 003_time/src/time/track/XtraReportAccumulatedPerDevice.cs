@@ -35,6 +35,10 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderweekDayName.Text = Resx.Weekday;
+            xrTableCellHeadermovEntry1.Text = Resx.Entry + " 1";
+            xrTableCellHeadermovExit1.Text = Resx.Exit + " 1";
+            xrTableCellHeaderefectiveHours.Text = Resx.EffectiveHours;
         }
 
         /// <summary>

@@ -206,19 +206,19 @@ namespace time.track
             // xrTableCellHeadernumberHoursNormal
             // 
             this.xrTableCellHeadernumberHoursNormal.Name = "xrTableCellHeadernumberHoursNormal";
-            this.xrTableCellHeadernumberHoursNormal.Text = "Number Hours Normal";
+            this.xrTableCellHeadernumberHoursNormal.Text = "Hours 08:00 - 17:00";
             this.xrTableCellHeadernumberHoursNormal.Weight = 1D;
             // 
             // xrTableCellHeadernumberHours1718
             // 
             this.xrTableCellHeadernumberHours1718.Name = "xrTableCellHeadernumberHours1718";
-            this.xrTableCellHeadernumberHours1718.Text = "Number Hours1718";
+            this.xrTableCellHeadernumberHours1718.Text = "Hours 17:00 - 18:00";
             this.xrTableCellHeadernumberHours1718.Weight = 1D;
             // 
             // xrTableCellHeadernumberHoursAfter18
             // 
             this.xrTableCellHeadernumberHoursAfter18.Name = "xrTableCellHeadernumberHoursAfter18";
-            this.xrTableCellHeadernumberHoursAfter18.Text = "Number Hours After18";
+            this.xrTableCellHeadernumberHoursAfter18.Text = "Hours after 18:00";
             this.xrTableCellHeadernumberHoursAfter18.Weight = 1D;
             // 
             // xrTableData

@@ -35,6 +35,11 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderweekDayName.Text = Resx.Weekday;
+            xrTableCellHeadermov1.Text = Resx.Entry + " 1";
+            xrTableCellHeadermov2.Text = Resx.Exit + " 1";
+            xrTableCellHeadermov3.Text = Resx.Entry + " 2";
+            xrTableCellHeadermov4.Text = Resx.Exit + " 2";
         }
 
         /// <summary>
