@@ -35,6 +35,8 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderfault.Text = Resx.MissedWork;
+            xrTableCellHeaderdifference.Text = Resx.Diference;
         }
 
         /// <summary>

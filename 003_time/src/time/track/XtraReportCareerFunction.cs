@@ -33,6 +33,7 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderemplName.Text = Resx.Employee;
         }
 
         /// <summary>

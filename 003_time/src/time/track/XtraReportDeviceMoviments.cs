@@ -29,6 +29,11 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderdwEnrollNumber.Text = Resx.Number;
+            xrTableCellHeaderdwDate.Text = Resx.Date;
+            xrTableCellHeaderdwInOUTMode.Text = Resx.InOut;
+            xrTableCellHeaderdwVerifyMode.Text = Resx.VerificationType;
+            xrTableCellHeaderdwWorkCode.Text = Resx.CodeWork;
         }
 
         /// <summary>

@@ -35,6 +35,9 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderefectiveHours.Text = Resx.EffectiveHours;
+            xrTableCellHeaderextraHoursOriginalValue.Text = Resx.ExtraHours;
+            xrTableCellHeaderabsenceInfo.Text = Resx.AbsenceInfo;
         }
 
         /// <summary>

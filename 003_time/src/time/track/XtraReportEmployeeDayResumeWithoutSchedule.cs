@@ -35,6 +35,14 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderweekDayName.Text = Resx.Weekday;
+            xrTableCellHeadermovEntry1.Text = Resx.Entry + " 1";
+            xrTableCellHeadermovExit1.Text = Resx.Exit + " 1";
+            xrTableCellHeadermovEntry2.Text = Resx.Entry + " 2";
+            xrTableCellHeadermovExit2.Text = Resx.Exit + " 2";
+            xrTableCellHeadermovEntry3.Text = Resx.Entry + " 3";
+            xrTableCellHeadermovExit3.Text = Resx.Exit + " 3";
+            xrTableCellHeaderefectiveHours.Text = Resx.EffectiveHours;
         }
 
         /// <summary>

@@ -35,6 +35,10 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderm1.Text = Resx.Entry + " 1";
+            xrTableCellHeaderm2.Text = Resx.Exit + " 1";
+            xrTableCellHeaderm3.Text = Resx.Entry + " 2";
+            xrTableCellHeaderm4.Text = Resx.Exit + " 2";
         }
 
         /// <summary>

@@ -35,6 +35,13 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeadermovEntry1.Text = Resx.Entry + " 1";
+            xrTableCellHeadermovExit1.Text = Resx.Exit + " 1";
+            xrTableCellHeadermovEntry2.Text = Resx.Entry + " 2";
+            xrTableCellHeadermovExit2.Text = Resx.Exit + " 2";
+            xrTableCellHeaderefectiveHours.Text = Resx.EffectiveHours;
+            xrTableCellHeaderextraHoursOriginalValue.Text = Resx.ExtraHours;
+            xrTableCellHeaderabsenceInfo.Text = Resx.AbsenceInfo;
         }
 
         /// <summary>

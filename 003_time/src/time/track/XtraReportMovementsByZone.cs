@@ -35,6 +35,7 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeadermovementName.Text = Resx.MovementType;
         }
 
         /// <summary>

@@ -158,31 +158,31 @@ namespace time.track
             // xrTableCellHeaderdescriptionA
             // 
             this.xrTableCellHeaderdescriptionA.Name = "xrTableCellHeaderdescriptionA";
-            this.xrTableCellHeaderdescriptionA.Text = "Description A";
+            this.xrTableCellHeaderdescriptionA.Text = "A";
             this.xrTableCellHeaderdescriptionA.Weight = 1D;
             // 
             // xrTableCellHeaderdescriptionB
             // 
             this.xrTableCellHeaderdescriptionB.Name = "xrTableCellHeaderdescriptionB";
-            this.xrTableCellHeaderdescriptionB.Text = "Description B";
+            this.xrTableCellHeaderdescriptionB.Text = "B";
             this.xrTableCellHeaderdescriptionB.Weight = 1D;
             // 
             // xrTableCellHeaderdescriptionC
             // 
             this.xrTableCellHeaderdescriptionC.Name = "xrTableCellHeaderdescriptionC";
-            this.xrTableCellHeaderdescriptionC.Text = "Description C";
+            this.xrTableCellHeaderdescriptionC.Text = "C";
             this.xrTableCellHeaderdescriptionC.Weight = 1D;
             // 
             // xrTableCellHeaderdescriptionD
             // 
             this.xrTableCellHeaderdescriptionD.Name = "xrTableCellHeaderdescriptionD";
-            this.xrTableCellHeaderdescriptionD.Text = "Description D";
+            this.xrTableCellHeaderdescriptionD.Text = "D";
             this.xrTableCellHeaderdescriptionD.Weight = 1D;
             // 
             // xrTableCellHeaderdescriptionE
             // 
             this.xrTableCellHeaderdescriptionE.Name = "xrTableCellHeaderdescriptionE";
-            this.xrTableCellHeaderdescriptionE.Text = "Description E";
+            this.xrTableCellHeaderdescriptionE.Text = "E";
             this.xrTableCellHeaderdescriptionE.Weight = 1D;
             // 
             // xrTableData

@@ -33,6 +33,9 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderdateProofOfLife.Text = Resx.DateOfProofOfLife;
+            xrTableCellHeaderdateNextProofOfLife.Text = Resx.DateOfNextLifeTest;
+            xrTableCellHeaderdateRealProofOfLife.Text = Resx.RoyalDateOfProofOfLife;
         }
 
         /// <summary>

@@ -29,6 +29,7 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeadervalid.Text = Resx.Validated;
         }
 
         /// <summary>

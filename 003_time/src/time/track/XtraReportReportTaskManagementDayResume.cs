@@ -35,6 +35,9 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeadermoviments.Text = Resx.Movements;
+            xrTableCellHeadertimeHours.Text = Resx.EffectiveHours;
+            xrTableCellHeadertaskHours.Text = Resx.HoursTasks;
         }
 
         /// <summary>

@@ -35,6 +35,15 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderdepName.Text = Resx.Department;
+            xrTableCellHeadermondayMovsStr.Text = Resx.Monday;
+            xrTableCellHeadertuesdayMovsStr.Text = Resx.Tuesday;
+            xrTableCellHeaderwednesdayMovsStr.Text = Resx.Wednesday;
+            xrTableCellHeaderthursdayMovsStr.Text = Resx.Thursday;
+            xrTableCellHeaderfridayMovsStr.Text = Resx.Friday;
+            xrTableCellHeadersaturdayMovsStr.Text = Resx.Saturday;
+            xrTableCellHeadersundayMovsStr.Text = Resx.Sunday;
+            xrTableCellHeadertotalStr.Text = Resx.Total;
         }
 
         /// <summary>

@@ -33,6 +33,9 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeaderdepName.Text = Resx.Department;
+            xrTableCellHeadermtName.Text = Resx.MovementType;
+            xrTableCellHeadertaskname.Text = Resx.TaskName;
         }
 
         /// <summary>

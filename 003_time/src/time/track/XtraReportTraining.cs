@@ -33,6 +33,8 @@ namespace time.track
             xrLabel_DateHour.Text = Resx.DateHour;
             xrLabelUser.Text = Resx.User + ":";
             xrPageInfo.Format = Resx.Page0Of1;
+            xrTableCellHeadertrainings.Text = Resx.Training;
+            xrTableCellHeadernumberOfHours.Text = Resx.NumberOfHours;
         }
 
         /// <summary>
