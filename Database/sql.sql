@@ -2475,7 +2475,7 @@ CREATE TABLE [CloudService] (
     [nextRun] datetime NULL,
     [numberDaysBack] int NULL,
     [onlyFromLastExport] bit NULL,
-    [repeat] bit NULL,
+    [repeat] int NULL,
     [repeatDuration] nvarchar(50) NULL,
     [repeatTime] bit NULL,
     [sqlDatabase] nvarchar(255) NULL,

@@ -2553,7 +2553,7 @@ CREATE TABLE [CloudService] (
     [nextRun] datetime NULL,
     [numberDaysBack] int NULL,
     [onlyFromLastExport] bit NULL,
-    [repeat] bit NULL,
+    [repeat] int NULL,
     [repeatDuration] nvarchar(50) NULL,
     [repeatTime] bit NULL,
     [sqlDatabase] nvarchar(255) NULL,
@@ -2566,6 +2566,8 @@ CREATE TABLE [CloudService] (
 )
  GO 
 ALTER TABLE [CloudService] ALTER COLUMN [active] int NULL
+ GO 
+ALTER TABLE [CloudService] ALTER COLUMN [repeat] int NULL
  GO 
 IF OBJECT_ID(N'CloudServiceEmployees') IS NULL
 CREATE TABLE [CloudServiceEmployees] (

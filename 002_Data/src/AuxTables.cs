@@ -1966,8 +1966,8 @@ namespace Data
 
         public string AddOrUpdateService(string idCloudService, string idCloudServiceType, string name, string time, DateTime date, bool active, bool repeat, string daysToRepeat, int numberDaysBack, bool repeatTime, string timeToRepeat, string repeatDuration, bool allEmployees, string companyCode, bool onlyFromLastExport, string fileName, string sqlInstance, string sqlDatabase, string sqlLogin, string sqlPass, string apiUrl)
         {
-            // An empty id adds the service; the id of the row is returned either way.
-            bool isNew = string.IsNullOrEmpty(idCloudService);
+            // An empty id or the page's "-1" adds the service; the id of the row is returned either way.
+            bool isNew = string.IsNullOrEmpty(idCloudService) || idCloudService == "-1";
             String id = isNew ? Guid.NewGuid().ToString() : idCloudService;
             var parameters = new[] { Param("@id", id), Param("@idCloudServiceType", idCloudServiceType), Param("@name", name), Param("@time", time), Param("@date", date),
                 Param("@active", active), Param("@repeat", repeat), Param("@daysToRepeat", daysToRepeat), Param("@numberDaysBack", numberDaysBack),

@@ -12,6 +12,11 @@
             <dx:GridViewDataTextColumn FieldName="date" Name="date" Caption="date" />
             <dx:GridViewDataTextColumn FieldName="activeText" Name="activeText" Caption="activeText" />
             <dx:GridViewDataTextColumn FieldName="repeatText" Name="repeatText" Caption="repeatText" />
+            <dx:GridViewDataTextColumn FieldName="daysToRepeat" Name="daysToRepeat" Caption="daysToRepeat" />
+            <dx:GridViewDataTextColumn FieldName="numberDaysBack" Name="numberDaysBack" Caption="numberDaysBack" />
+            <dx:GridViewDataTextColumn FieldName="repeatTimeText" Name="repeatTimeText" Caption="repeatTimeText" />
+            <dx:GridViewDataTextColumn FieldName="timeToRepeat" Name="timeToRepeat" Caption="timeToRepeat" />
+            <dx:GridViewDataTextColumn FieldName="repeatDuration" Name="repeatDuration" Caption="repeatDuration" />
             <dx:GridViewDataTextColumn Name="edit" Caption="Editar"><DataItemTemplate><asp:ImageButton ID="ImageEditService" runat="server" AlternateText="Editar" OnCommand="ImageEditBreakType_Command" CommandArgument='<%# Eval("idCloudService") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn Name="delete" Caption="Apagar"><DataItemTemplate><asp:ImageButton ID="ImageDeleteService" runat="server" AlternateText="Apagar" OnCommand="ImageDeleteDepartment_Command" CommandArgument='<%# Eval("idCloudService") + ";" + Eval("name") %>' /></DataItemTemplate></dx:GridViewDataTextColumn>
         </Columns>

@@ -1,0 +1,26 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>Issue 94: a service is added on AddService, and the services list shows its repeat and days.</summary>
+    public partial class PortalWorkflowTests
+    {
+        /// <summary>"Recalculo semanal" (Recalc Data, 06:30, Repeat, Monday to Friday, 2 days back) saved on AddService is listed with Repeat "Sim", its days and days back.</summary>
+        [Fact]
+        public void AServiceSavedOnAddServiceIsListedWithItsRepeatAndDays()
+        {
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleService");
+            const string Url = "Configurations/AddService.aspx";
+            string page = browser.Get(Url);
+            string type = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Recalc Data").Groups[1].Value;
+            page = browser.Post(Url, page, P + "ASPxCheckBoxRepeat", "on");
+            page = browser.Post(Url, page, P + "ASPxTextBox1", "Recalculo semanal", P + "ASPxTimeEditDuration", "06:30", P + "ASPxComboBoxType", type, P + "ASPxCheckBoxAtive", "on", P + "ASPxCheckBoxRepeat", "on",
+                P + "ASPxDropDownEdit1", "Monday; Tuesday; Wednesday; Thursday; Friday; ", P + "ASPxSpinEditNumberDays", "2", P + "ASPxCheckBoxAllEmployees", "on", P + "ButtonSave", "x");
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+
+            page = browser.Get("Configurations/Service.aspx");
+            Assert.Matches("<td>Recalculo semanal</td>.*<td>Sim</td><td>Monday;Tuesday;Wednesday;Thursday;Friday;</td><td>2</td>", page);
+        }
+    }
+}
