@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>Issue 101: a booked canteen plate shows as reserved on CanteenMenuReservation and can be cancelled there.</summary>
+    public partial class PortalWorkflowTests
+    {
+        /// <summary>Ana books today's Caldo Verde: its row then offers the cancel button, which, confirmed, stores the booking cancelled.</summary>
+        [Fact]
+        public void ABookedPlateIsCancelledOnCanteenMenuReservation()
+        {
+            string idEmployee = AddEmployee("Ana Cantina"), name = "Almoco " + NextNumber();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            DateTime late = new DateTime(1900, 1, 1, 23, 59, 59);
+            db.AddCanteenPlates("", name + " Caldo Verde");
+            db.AddCanteenMenu(name, false, true, late, late, false, 1, 0, 0);
+            db.AddCanteenMenuPlates(db.GetCanteenMenuByName(name).Rows[0]["id"].ToString(), new List<string> { db.GetCanteenPlatesByName(name + " Caldo Verde").Rows[0]["id"].ToString() }, DateTime.Today, 1);
+
+            Browser browser = LogIn();
+            const string Url = "Canteen/CanteenMenuReservation.aspx";
+            string page = PostEvent(browser, Url, browser.Get(Url), P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
+            string[] menu = { P + "ASPxComboBoxMenu", Regex.Match(page, "<option value=\"(\\d+)\">\\s*" + name).Groups[1].Value };
+            page = browser.Post(Url, page, Concat(menu, P + "ASPxButtonConsult", "x"));
+            string book = Regex.Match(page, "name=\"([^\"]*ImageMakereservation)\"").Groups[1].Value;
+            page = browser.Post(Url, page, Concat(menu, book + ".x", "1", book + ".y", "1"));
+
+            Match cancel = Regex.Match(page, "name=\"([^\"]*ImageCancelReservation)\"[^>]*confirm\\(&quot;\\?&quot;\\) \\? &quot;(\\w+)");
+            Assert.True(cancel.Success && page.Contains("alt=\"Reserved\""), Alerts(page));
+            page = browser.Post(Url, page, Concat(menu, "confirm_value", cancel.Groups[2].Value, cancel.Groups[1].Value + ".x", "1", cancel.Groups[1].Value + ".y", "1"));
+            Assert.True(page.Contains("ImageMakereservation") && Scalar("SELECT canceled FROM CanteenMenuReservations WHERE idEmployees = @p0 AND dateCancel IS NOT NULL", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
+        }
+    }
+}
