@@ -165,7 +165,12 @@ namespace DevExpress.Web
             response.Clear();
             response.ContentType = contentType;
             response.AddHeader("Content-Disposition", (saveAsFile ? "attachment" : "inline") + "; filename=" + HttpUtility.UrlPathEncode(fileName + "." + extension));
+            response.AddHeader("Content-Length", data.Length.ToString());
             response.BinaryWrite(data);
+            // Mono does not always raise End's abort again after the page's catch, and the page then renders on: the file
+            // is sent now (with its length, so Mono sends it unchunked) and what is written after it is dropped.
+            response.Flush();
+            response.SuppressContent = true;
             response.End();
         }
 
