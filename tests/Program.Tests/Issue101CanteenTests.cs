@@ -27,7 +27,7 @@ namespace Program.Tests
             string book = Regex.Match(page, "name=\"([^\"]*ImageMakereservation)\"").Groups[1].Value;
             page = browser.Post(Url, page, Concat(menu, book + ".x", "1", book + ".y", "1"));
 
-            Match cancel = Regex.Match(page, "name=\"([^\"]*ImageCancelReservation)\"[^>]*confirm\\(&quot;\\?&quot;\\) \\? &quot;(\\w+)");
+            Match cancel = Regex.Match(page, "name=\"([^\"]*ImageCancelReservation)\"[^>]*confirm\\(&quot;Pretende cancelar o pedido de reserva\\?&quot;\\) \\? &quot;(\\w+)");
             Assert.True(cancel.Success && page.Contains("alt=\"Reserved\""), Alerts(page));
             page = browser.Post(Url, page, Concat(menu, "confirm_value", cancel.Groups[2].Value, cancel.Groups[1].Value + ".x", "1", cancel.Groups[1].Value + ".y", "1"));
             Assert.True(page.Contains("ImageMakereservation") && Scalar("SELECT canceled FROM CanteenMenuReservations WHERE idEmployees = @p0 AND dateCancel IS NOT NULL", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
