@@ -184,7 +184,7 @@ namespace DeviceConnections
                         throw;
                     }
                 }
-                catch (IOException) when (File.Exists(lockPath))
+                catch (IOException e) when (File.Exists(lockPath) || e.HResult == unchecked((int)0x80070050)) // the lock is held, or was and is freed since
                 {
                     if (i >= 100)
                     {
