@@ -922,7 +922,7 @@ namespace Data
 
         public DataTable getJustificationNameFromDatabase(string idAbsences)
         {
-            return Select("SELECT idAbsencesJustification, fileName, fileName AS justificationName FROM AbsencesJustification WHERE deletedAt IS NULL AND idAbsences = @id", Param("@id", idAbsences));
+            return Select("SELECT idAbsencesJustification, idEmployees, idAbsences, fileName AS justificationName, [file] AS justificationBytes FROM AbsencesJustification WHERE deletedAt IS NULL AND idAbsences = @id", Param("@id", idAbsences));
         }
 
         public int deleteJustificationFromDatabase(string idAbsencesJustification)

@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -55,8 +56,11 @@ namespace Program.Tests
             string page = browser.Get(NewUrl);
             page = PostEvent(browser, NewUrl, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
             string reason = Regex.Match(page, "<option value=\"(\\d+)\">Fault Justify</option>").Groups[1].Value;
+            page = browser.PostFile(NewUrl, page, P + "FileUpload1", "atestado.txt", Encoding.UTF8.GetBytes("doctor's note"), P + "btnUpload", "x");
+            Assert.True(page.Contains("<td>atestado.txt</td>"), Alerts(page));
             page = browser.Post(NewUrl, page, P + "ASPxComboBoxMotivo", reason, P + "ButtonSave", "x");
             Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.Equal("atestado.txt: doctor's note", Scalar("SELECT j.fileName, j.[file] FROM AbsencesJustification j INNER JOIN EmployeeAbsences ea ON ea.idAbsences = j.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetString(0) + ": " + Encoding.UTF8.GetString((byte[])r[1])));
             Assert.False(Scalar("SELECT a.approved FROM Absences a INNER JOIN EmployeeAbsences ea ON ea.idAbsences = a.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
 
             // The manager consults the employee's absences up to today and approves the row.
