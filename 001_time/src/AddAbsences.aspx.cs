@@ -244,6 +244,8 @@ public class AddAbsences : BasePage {
                     {
                         idEmployeeOnCicle = employeesAux.Rows[i]["idEmp"].ToString();
                         numberOnCicle = employeesAux.Rows[i]["numberEmp"].ToString();
+                        startDate = ASPxDateEdit1.Date;
+                        endDate = ASPxDateEdit2.Date;
                         
                         //Get Schedule.
                         //Apanhar as horas que esta a ser dadas entra IN e OUT de acordo com as do horário nesse dia
@@ -590,6 +592,10 @@ public class AddAbsences : BasePage {
     protected void UploadFileDocument(object sender, EventArgs e)
     {
         fileName = System.IO.Path.GetFileName(FileUploadDocument.FileName);
+        if (IsBlockedExtension(fileName))
+        {
+            return;
+        }
         string baseFolder = System.IO.Path.GetFullPath(tempPath + "\\");
         string path = System.IO.Path.GetFullPath(System.IO.Path.Combine(baseFolder, fileName));
         if (!path.StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase))

@@ -3385,6 +3385,13 @@ public class BasePage : Page
         return System.Text.RegularExpressions.Regex.IsMatch(inputString, pattern);
     }
 
+    // An uploaded file of a type the web server runs is not saved under the site
+    protected static bool IsBlockedExtension(string fileName)
+    {
+        string[] blockedExtensions = { ".asp", ".aspx", ".ascx", ".ashx", ".asmx", ".asax", ".asa", ".axd", ".svc", ".config", ".cshtml", ".vbhtml", ".master", ".shtml", ".shtm", ".stm", ".cer", ".rem", ".soap", ".xamlx", ".dll", ".exe" };
+        return Array.IndexOf(blockedExtensions, System.IO.Path.GetExtension(fileName.TrimEnd('.', ' ')).ToLowerInvariant()) >= 0;
+    }
+
     public void ShowAlertBox(string message, string type, string location = "")
     {
         string title = "AlertInfo";
