@@ -305,6 +305,11 @@ public partial class AddAlarm : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
+        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b824") && idAlarm == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b825") && idAlarm != "-1"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
         // An empty name stops the save before anything is sent to the data layer.
         if (ASPxTextBoxName.Text.CompareTo(string.Empty) == 0)
         {
@@ -329,7 +334,7 @@ public partial class AddAlarm : BasePage
         string devices = "";
         ASPxListBox listBoxDevices = (ASPxListBox)ASPxDropDownEdit1.FindControl("listBox");
         foreach (ListEditItem item in listBoxDevices.SelectedItems)
-            devices += devices == "" ? ";" + item.Value.ToString() : item.Value.ToString();
+            devices += ";" + item.Value.ToString();
 
         // Active and repeat are sent as 1 or 0, while all-devices is sent as a boolean. A return
         // value of "-1" means the save failed.
