@@ -146,10 +146,10 @@ public partial class Configurations_AddBreakType : BasePage
         {
             if (TimeTrackLogic.Logic.DbMethods.addBreakType(ASPxTextBox1.Text, ASPxTextBox2.Text, duration) != -1)
             {
-                string descriptionPT = string.Format(Resources.Rm_GetString("NewBreakType", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
-                string descriptionEN = string.Format(Resources.Rm_GetString("NewBreakType", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
-                string descriptionFR = string.Format(Resources.Rm_GetString("NewBreakType", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
-                string descriptionES = string.Format(Resources.Rm_GetString("NewBreakType", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
+                string descriptionPT = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
+                string descriptionEN = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
+                string descriptionFR = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
+                string descriptionES = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.BreakTypeSuccessfullyAdded, "Success", "");
@@ -193,7 +193,7 @@ public partial class Configurations_AddBreakType : BasePage
                     string[] tmpold = dt.Rows[0]["defaultDuration"].ToString().Split(' ');
                     alteracoes += string.Format(Resources.Rm_GetString("ChangedField", lang), Resources.Rm_GetString("Duration", lang), tmpold[1], ASPxTimeEditDuration.Text);
                 }
-                string descriptionPT = string.Format(Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
+                string descriptionPT = string.Format("{0}", Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
 
                 alteracoes = "";
                 lang = "EN";
@@ -214,7 +214,7 @@ public partial class Configurations_AddBreakType : BasePage
                     alteracoes += string.Format(Resources.Rm_GetString("ChangedField", lang), Resources.Rm_GetString("Duration", lang), tmpold[1], ASPxTimeEditDuration.Text);
                 }
 
-                string descriptionEN = string.Format(Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
+                string descriptionEN = string.Format("{0}", Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
 
                 alteracoes = "";
                 lang = "FR";
@@ -235,7 +235,7 @@ public partial class Configurations_AddBreakType : BasePage
                     alteracoes += string.Format(Resources.Rm_GetString("ChangedField", lang), Resources.Rm_GetString("Duration", lang), tmpold[1], ASPxTimeEditDuration.Text);
                 }
 
-                string descriptionFR = string.Format(Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
+                string descriptionFR = string.Format("{0}", Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
 
                 alteracoes = "";
                 lang = "ES";
@@ -256,7 +256,7 @@ public partial class Configurations_AddBreakType : BasePage
                     alteracoes += string.Format(Resources.Rm_GetString("ChangedField", lang), Resources.Rm_GetString("Duration", lang), tmpold[1], ASPxTimeEditDuration.Text);
                 }
 
-                string descriptionES = string.Format(Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
+                string descriptionES = string.Format("{0}", Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
