@@ -178,10 +178,10 @@ public partial class Configurations_AddDepartment : BasePage
             if (TimeTrackLogic.Logic.DbMethods.addDepartment(idDepAdd, ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBoxCode.Text, ASPxTextBoxCss.Text) != "-1")
             {
                 // Adiciona ao log de auditoria
-                string LogPT = string.Format(Shared.Rm_GetString("NewDepartment", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text, new object[0]);
-                string LogEN = string.Format(Shared.Rm_GetString("NewDepartment", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text, new object[0]);
-                string LogFR = string.Format(Shared.Rm_GetString("NewDepartment", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text, new object[0]);
-                string LogES = string.Format(Shared.Rm_GetString("NewDepartment", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text, new object[0]);
+                string LogPT = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
+                string LogEN = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
+                string LogFR = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
+                string LogES = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.DepartmentSuccessfullyAdded, "Success", "");
@@ -264,7 +264,7 @@ public partial class Configurations_AddDepartment : BasePage
                     sValuesOld_PT += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Department", lang), nameParent, ddNodes.Text);
                 }
 
-                string LogPT = string.Format(Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_PT, new object[0]);
+                string LogPT = string.Format("{0}", Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_PT);
 
                 // EN
                 lang = "EN";
@@ -304,7 +304,7 @@ public partial class Configurations_AddDepartment : BasePage
                     sValuesOld_EN += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Department", lang), nameParent, ddNodes.Text);
                 }
 
-                string LogEN = string.Format(Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_EN, new object[0]);
+                string LogEN = string.Format("{0}", Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_EN);
 
                 // FR
                 lang = "FR";
@@ -344,7 +344,7 @@ public partial class Configurations_AddDepartment : BasePage
                     sValuesOld_FR += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Department", lang), nameParent, ddNodes.Text);
                 }
 
-                string LogFR = string.Format(Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_FR, new object[0]);
+                string LogFR = string.Format("{0}", Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_FR);
 
                 // ES
                 lang = "ES";
@@ -384,7 +384,7 @@ public partial class Configurations_AddDepartment : BasePage
                     sValuesOld_ES += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Department", lang), nameParent, ddNodes.Text);
                 }
 
-                string LogES = string.Format(Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_ES, new object[0]);
+                string LogES = string.Format("{0}", Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_ES);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
 
