@@ -122,6 +122,12 @@ public class News_AddEditNews : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
+        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b153") && idNews == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b154") && idNews != "-1"))
+        {
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         if (ASPxTextBoxName.Text.CompareTo("") == 0)
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, "Warning", "");
@@ -138,10 +144,10 @@ public class News_AddEditNews : BasePage
         {
             if (TimeTrackLogic.Logic.DbMethods.addNews(ASPxTextBoxName.Text, DemoHtmlEditor.Html, ASPxComboBoxType.Value.ToString(), ASPxDateEditStart.Date.Date, ASPxDateEditStop.Date.Date.AddDays(1).AddSeconds(-1)) != "-1")
             {
-                string DescPT = string.Format(time.track.logic.Shared.Rm_GetString("NewsCreated", "PT") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
-                string DescEN = string.Format(time.track.logic.Shared.Rm_GetString("NewsCreated", "EN") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
-                string DescFR = string.Format(time.track.logic.Shared.Rm_GetString("NewsCreated", "FR") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
-                string DescES = string.Format(time.track.logic.Shared.Rm_GetString("NewsCreated", "ES") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
+                string DescPT = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "PT") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
+                string DescEN = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "EN") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
+                string DescFR = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "FR") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
+                string DescES = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "ES") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
                 
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.NewsAddedSuccessfully, "Success", "");
@@ -170,11 +176,11 @@ public class News_AddEditNews : BasePage
                 ChangedFields += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Description", Lang), dtNewsDetails.Rows[0]["description"].ToString(), DemoHtmlEditor.Html);
             }
 
-            if (dtNewsDetails.Rows[0]["start"].ToString() != ASPxDateEditStart.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["start"]).Date != ASPxDateEditStart.Date.Date)
             {
                 ChangedFields += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("StartDate", Lang), dtNewsDetails.Rows[0]["start"].ToString(), ASPxDateEditStart.Text);
             }
-            if (dtNewsDetails.Rows[0]["stop"].ToString() != ASPxDateEditStop.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["stop"]).Date != ASPxDateEditStop.Date.Date)
             {
                 ChangedFields += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("EndDate", Lang), dtNewsDetails.Rows[0]["stop"].ToString(), ASPxDateEditStop.Text);
             }
@@ -185,7 +191,7 @@ public class News_AddEditNews : BasePage
                 ChangedFields += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Type", Lang), result[0]["name"].ToString(), ASPxComboBoxType.SelectedItem.Text);
             }
 
-            string DescPT = string.Format(time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields);
+            string DescPT = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields);
 
             #endregion
 
@@ -203,11 +209,11 @@ public class News_AddEditNews : BasePage
                 ChangedFields_EN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Description", Lang), dtNewsDetails.Rows[0]["description"].ToString(), DemoHtmlEditor.Html);
             }
 
-            if (dtNewsDetails.Rows[0]["start"].ToString() != ASPxDateEditStart.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["start"]).Date != ASPxDateEditStart.Date.Date)
             {
                 ChangedFields_EN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("StartDate", Lang), dtNewsDetails.Rows[0]["start"].ToString(), ASPxDateEditStart.Text);
             }
-            if (dtNewsDetails.Rows[0]["stop"].ToString() != ASPxDateEditStop.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["stop"]).Date != ASPxDateEditStop.Date.Date)
             {
                 ChangedFields_EN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("EndDate", Lang), dtNewsDetails.Rows[0]["stop"].ToString(), ASPxDateEditStop.Text);
             }
@@ -218,7 +224,7 @@ public class News_AddEditNews : BasePage
                 ChangedFields_EN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Type", Lang), result[0]["name"].ToString(), ASPxComboBoxType.SelectedItem.Text);
             }
 
-            string DescEN = string.Format(time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields_EN);
+            string DescEN = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields_EN);
 
             #endregion
 
@@ -236,11 +242,11 @@ public class News_AddEditNews : BasePage
                 ChangedFields_FR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Description", Lang), dtNewsDetails.Rows[0]["description"].ToString(), DemoHtmlEditor.Html);
             }
 
-            if (dtNewsDetails.Rows[0]["start"].ToString() != ASPxDateEditStart.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["start"]).Date != ASPxDateEditStart.Date.Date)
             {
                 ChangedFields_FR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("StartDate", Lang), dtNewsDetails.Rows[0]["start"].ToString(), ASPxDateEditStart.Text);
             }
-            if (dtNewsDetails.Rows[0]["stop"].ToString() != ASPxDateEditStop.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["stop"]).Date != ASPxDateEditStop.Date.Date)
             {
                 ChangedFields_FR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("EndDate", Lang), dtNewsDetails.Rows[0]["stop"].ToString(), ASPxDateEditStop.Text);
             }
@@ -251,7 +257,7 @@ public class News_AddEditNews : BasePage
                 ChangedFields_FR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Type", Lang), result[0]["name"].ToString(), ASPxComboBoxType.SelectedItem.Text);
             }
 
-            string DescFR = string.Format(time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields_FR);
+            string DescFR = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields_FR);
 
             #endregion
 
@@ -269,11 +275,11 @@ public class News_AddEditNews : BasePage
                 ChangedFields_ES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Description", Lang), dtNewsDetails.Rows[0]["description"].ToString(), DemoHtmlEditor.Html);
             }
 
-            if (dtNewsDetails.Rows[0]["start"].ToString() != ASPxDateEditStart.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["start"]).Date != ASPxDateEditStart.Date.Date)
             {
                 ChangedFields_ES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("StartDate", Lang), dtNewsDetails.Rows[0]["start"].ToString(), ASPxDateEditStart.Text);
             }
-            if (dtNewsDetails.Rows[0]["stop"].ToString() != ASPxDateEditStop.Text)
+            if (Convert.ToDateTime(dtNewsDetails.Rows[0]["stop"]).Date != ASPxDateEditStop.Date.Date)
             {
                 ChangedFields_ES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("EndDate", Lang), dtNewsDetails.Rows[0]["stop"].ToString(), ASPxDateEditStop.Text);
             }
@@ -284,7 +290,7 @@ public class News_AddEditNews : BasePage
                 ChangedFields_ES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", Lang), time.track.logic.Shared.Rm_GetString("Type", Lang), result[0]["name"].ToString(), ASPxComboBoxType.SelectedItem.Text);
             }
 
-            string DescES = string.Format(time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields_ES);
+            string DescES = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsChanged", Lang) + " " + ChangedFields_ES);
 
             #endregion
 
