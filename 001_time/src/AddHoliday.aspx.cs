@@ -208,28 +208,28 @@ public partial class Configurations_AddHoliday : BasePage
                 {
                     // The audit records the date as the editor displays it and the city by its
                     // name, with the fields separated by " ; ".
-                    String sAudit1 = string.Format(Shared.Rm_GetString("NewHoliday", "PT") + " "
+                    String sAudit1 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "PT") + " "
                                             + ASPxTextBoxName.Text + " ; "
                                             + ASPxDate.Text + " ; "
                                             + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                             + ASPxTextBoxDescription.Text + " ; "
                                             + Shared.Rm_GetString("Fixed", "PT"));
 
-                    String sAudit2 = string.Format(Shared.Rm_GetString("NewHoliday", "EN") + " "
+                    String sAudit2 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "EN") + " "
                                            + ASPxTextBoxName.Text + " ; "
                                            + ASPxDate.Text + " ; "
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                            + ASPxTextBoxDescription.Text + " ; "
                                            + Shared.Rm_GetString("Fixed", "EN"));
 
-                    String sAudit3 = string.Format(Shared.Rm_GetString("NewHoliday", "FR") + " "
+                    String sAudit3 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "FR") + " "
                                            + ASPxTextBoxName.Text + " ; "
                                            + ASPxDate.Text + " ; "
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                            + ASPxTextBoxDescription.Text + " ; "
                                            + Shared.Rm_GetString("Fixed", "FR"));
 
-                    String sAudit4 = string.Format(Shared.Rm_GetString("NewHoliday", "ES") + " "
+                    String sAudit4 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "ES") + " "
                                            + ASPxTextBoxName.Text + " ; "
                                            + ASPxDate.Text + " ; "
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
@@ -241,25 +241,25 @@ public partial class Configurations_AddHoliday : BasePage
                 }
                 else
                 {
-                    String sAudit1 = string.Format(Shared.Rm_GetString("NewHoliday", "PT") + " "
+                    String sAudit1 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "PT") + " "
                                         + ASPxTextBoxName.Text + " ; "
                                         + ASPxDate.Text + " ; "
                                         + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                         + ASPxTextBoxDescription.Text);
 
-                    String sAudit2 = string.Format(Shared.Rm_GetString("NewHoliday", "EN") + " "
+                    String sAudit2 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "EN") + " "
                                            + ASPxTextBoxName.Text + " ; "
                                            + ASPxDate.Text + " ; "
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                            + ASPxTextBoxDescription.Text);
 
-                    String sAudit3 = string.Format(Shared.Rm_GetString("NewHoliday", "FR") + " "
+                    String sAudit3 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "FR") + " "
                                            + ASPxTextBoxName.Text + " ; "
                                            + ASPxDate.Text + " ; "
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                            + ASPxTextBoxDescription.Text);
 
-                    String sAudit4 = string.Format(Shared.Rm_GetString("NewHoliday", "ES") + " "
+                    String sAudit4 = string.Format("{0}", Shared.Rm_GetString("NewHoliday", "ES") + " "
                                            + ASPxTextBoxName.Text + " ; "
                                            + ASPxDate.Text + " ; "
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
@@ -331,7 +331,7 @@ public partial class Configurations_AddHoliday : BasePage
                     logPT += string.Format(Shared.Rm_GetString("ChangedField", sLang), Shared.Rm_GetString("Fixed", sLang), dtHoliday.Rows[0]["fixed"].ToString(), ASPxCheckBoxFilter.Checked.ToString());
                 }
 
-                String sAudit1 = string.Format(Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logPT);
+                String sAudit1 = string.Format("{0}", Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logPT);
 
                 string logEN = "";
                 sLang = "EN";
@@ -357,7 +357,7 @@ public partial class Configurations_AddHoliday : BasePage
                     logEN += string.Format(Shared.Rm_GetString("ChangedField", sLang), Shared.Rm_GetString("Fixed", sLang), dtHoliday.Rows[0]["fixed"].ToString(), ASPxCheckBoxFilter.Checked.ToString());
                 }
 
-                String sAudit2 = string.Format(Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logEN);
+                String sAudit2 = string.Format("{0}", Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logEN);
 
                 string logFR = "";
                 sLang = "FR";
@@ -383,7 +383,7 @@ public partial class Configurations_AddHoliday : BasePage
                     logFR += string.Format(Shared.Rm_GetString("ChangedField", sLang), Shared.Rm_GetString("Fixed", sLang), dtHoliday.Rows[0]["fixed"].ToString(), ASPxCheckBoxFilter.Checked.ToString());
                 }
 
-                String sAudit3 = string.Format(Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logFR);
+                String sAudit3 = string.Format("{0}", Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logFR);
 
                 string logES = "";
                 sLang = "ES";
@@ -409,7 +409,7 @@ public partial class Configurations_AddHoliday : BasePage
                     logES += string.Format(Shared.Rm_GetString("ChangedField", sLang), Shared.Rm_GetString("Fixed", sLang), dtHoliday.Rows[0]["fixed"].ToString(), ASPxCheckBoxFilter.Checked.ToString());
                 }
 
-                String sAudit4 = string.Format(Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logES);
+                String sAudit4 = string.Format("{0}", Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logES);
 
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", sAudit1, sAudit2, sAudit3, sAudit4,
