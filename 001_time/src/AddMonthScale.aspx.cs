@@ -155,34 +155,34 @@ public partial class Schedules_AddMonthScale : BasePage
                     // is whatever the dropdown currently shows, and it may be empty.
                     if (ASPxCheckBoxAvailable.Checked && ASPxCheckBoxAtive.Checked)
                     {
-                        string DescAuditPT = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "PT") + " ; " + Shared.Rm_GetString("ActiveM", "PT"));
-                        string DescAuditEN = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "EN") + " ; " + Shared.Rm_GetString("ActiveM", "EN"));
-                        string DescAuditFR = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "FR") + " ; " + Shared.Rm_GetString("ActiveM", "FR"));
-                        string DescAuditES = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "ES") + " ; " + Shared.Rm_GetString("ActiveM", "ES"));
+                        string DescAuditPT = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "PT") + " ; " + Shared.Rm_GetString("ActiveM", "PT"));
+                        string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "EN") + " ; " + Shared.Rm_GetString("ActiveM", "EN"));
+                        string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "FR") + " ; " + Shared.Rm_GetString("ActiveM", "FR"));
+                        string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "ES") + " ; " + Shared.Rm_GetString("ActiveM", "ES"));
                         TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     else if (ASPxCheckBoxAvailable.Checked && !ASPxCheckBoxAtive.Checked)
                     {
-                        string DescAuditPT = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "PT"));
-                        string DescAuditEN = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "EN"));
-                        string DescAuditFR = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "FR"));
-                        string DescAuditES = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "ES"));
+                        string DescAuditPT = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "PT"));
+                        string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "EN"));
+                        string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "FR"));
+                        string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "ES"));
                         TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     else if (!ASPxCheckBoxAvailable.Checked && ASPxCheckBoxAtive.Checked)
                     {
-                        string DescAuditPT = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "PT"));
-                        string DescAuditEN = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "EN"));
-                        string DescAuditFR = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "FR"));
-                        string DescAuditES = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "ES"));
+                        string DescAuditPT = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "PT"));
+                        string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "EN"));
+                        string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "FR"));
+                        string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "ES"));
                         TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     else
                     {
-                        string DescAuditPT = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
-                        string DescAuditEN = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
-                        string DescAuditFR = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
-                        string DescAuditES = string.Format(Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
+                        string DescAuditPT = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
+                        string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
+                        string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
+                        string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
                         TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     ShowAlertBox(Resx.MonthlyPlanSuccessfullyAdded, "Success");
@@ -238,7 +238,7 @@ public partial class Schedules_AddMonthScale : BasePage
                     {
                         DescAuditPT2 += (string.Format(Shared.Rm_GetString("ChangedField", code), Shared.Rm_GetString("ActiveM", code), dtProfile[0]["enabled"].ToString(), ASPxCheckBoxAtive.Checked.ToString()));
                     }
-                    string DescAuditPT = string.Format(Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditPT2);
+                    string DescAuditPT = string.Format("{0}", Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditPT2);
                     string DescAuditEN2 = "";
                     code = "EN";
                     if (dtProfile[0]["name"].ToString() != ASPxTextBox1.Text)
@@ -261,7 +261,7 @@ public partial class Schedules_AddMonthScale : BasePage
                     {
                         DescAuditEN2 += (string.Format(Shared.Rm_GetString("ChangedField", code), Shared.Rm_GetString("ActiveM", code), dtProfile[0]["enabled"].ToString(), ASPxCheckBoxAtive.Checked.ToString()));
                     }
-                    string DescAuditEN = string.Format(Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditEN2);
+                    string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditEN2);
                     string DescAuditFR2 = "";
                     code = "FR";
                     if (dtProfile[0]["name"].ToString() != ASPxTextBox1.Text)
@@ -284,7 +284,7 @@ public partial class Schedules_AddMonthScale : BasePage
                     {
                         DescAuditFR2 += (string.Format(Shared.Rm_GetString("ChangedField", code), Shared.Rm_GetString("ActiveM", code), dtProfile[0]["enabled"].ToString(), ASPxCheckBoxAtive.Checked.ToString()));
                     }
-                    string DescAuditFR = string.Format(Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditFR2);
+                    string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditFR2);
                     string DescAuditES2 = "";
                     code = "ES";
                     if (dtProfile[0]["name"].ToString() != ASPxTextBox1.Text)
@@ -307,7 +307,7 @@ public partial class Schedules_AddMonthScale : BasePage
                     {
                         DescAuditES2 += (string.Format(Shared.Rm_GetString("ChangedField", code), Shared.Rm_GetString("ActiveM", code), dtProfile[0]["enabled"].ToString(), ASPxCheckBoxAtive.Checked.ToString()));
                     }
-                    string DescAuditES = string.Format(Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditES2);
+                    string DescAuditES = string.Format("{0}", Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditES2);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     
 
