@@ -268,7 +268,7 @@ public partial class Configurations_AddReasons : BasePage
             string customAppLevelsText = "";
             for (int i = 0; i < lbItems.Items.Count; i++)
             {
-                if (customAppLevels.Contains(lbItems.Items[i].Value.ToString()))
+                if (customAppLevels.Split(',').Contains(lbItems.Items[i].Value.ToString()))
                 {
                     lbItems.Items[i].Selected = true;
                     // This builds a readable summary of the selected levels. For stored "1,3" with
@@ -741,7 +741,7 @@ public partial class Configurations_AddReasons : BasePage
                 }
                     // The header "ChangeReasons" goes before the list of changes. When nothing
                     // changed, the entry holds only the header.
-                    strObs_PT = string.Format(Shared.Rm_GetString("ChangeReasons", "PT") + " " + strObs_PT);
+                    strObs_PT = Shared.Rm_GetString("ChangeReasons", "PT") + " " + strObs_PT;
                     //PORTUGUÊS - FIM
 
                     //INGLÊS - INÍCIO
@@ -943,7 +943,7 @@ public partial class Configurations_AddReasons : BasePage
                     str_newValue = ASPxCheckBoxStandardReason.Checked.ToString();
                     strObs_EN += string.Format(Shared.Rm_GetString("ChangedField", "EN"), Shared.Rm_GetString("StandardAbsenceIntegrationWS", "EN"), str_oldValue, str_newValue);
                 }
-                    strObs_EN = string.Format(Shared.Rm_GetString("ChangeReasons", "EN") + " " + strObs_EN);
+                    strObs_EN = Shared.Rm_GetString("ChangeReasons", "EN") + " " + strObs_EN;
                     //INGLÊS - FIM
 
                     //FRANCÊS - INÍCIO
@@ -1145,7 +1145,7 @@ public partial class Configurations_AddReasons : BasePage
                     str_newValue = ASPxCheckBoxStandardReason.Checked.ToString();
                     strObs_FR += string.Format(Shared.Rm_GetString("ChangedField", "FR"), Shared.Rm_GetString("StandardAbsenceIntegrationWS", "FR"), str_oldValue, str_newValue);
                 }
-                    strObs_FR = string.Format(Shared.Rm_GetString("ChangeReasons", "FR") + " " + strObs_FR);
+                    strObs_FR = Shared.Rm_GetString("ChangeReasons", "FR") + " " + strObs_FR;
                     //FRANCÊS - FIM
 
                     //ESPANHOL - INÍCIO
@@ -1347,7 +1347,7 @@ public partial class Configurations_AddReasons : BasePage
                     str_newValue = ASPxCheckBoxStandardReason.Checked.ToString();
                     strObs_ES += string.Format(Shared.Rm_GetString("ChangedField", "ES"), Shared.Rm_GetString("StandardAbsenceIntegrationWS", "ES"), str_oldValue, str_newValue);
                 }
-                    strObs_ES = string.Format(Shared.Rm_GetString("ChangeReasons", "ES") + " " + strObs_ES);
+                    strObs_ES = Shared.Rm_GetString("ChangeReasons", "ES") + " " + strObs_ES;
                     //ESPANHOL - FIM
                     #endregion
 
@@ -1567,10 +1567,10 @@ public partial class Configurations_AddReasons : BasePage
                 // Each insert entry has the form "NewReasons name ; description ; code ; back
                 // colour ; text colour ; min days ; max days ; " followed by the checked options.
                 // For example: "… Sick ; ; S1 ; White ; Blue ; 0 ; 5 ; Work days ; ".
-                string strOGA_PT = string.Format(Shared.Rm_GetString("NewReasons", "PT") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_PT);
-                string strOGA_EN = string.Format(Shared.Rm_GetString("NewReasons", "EN") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_EN);
-                string strOGA_FR = string.Format(Shared.Rm_GetString("NewReasons", "FR") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_FR);
-                string strOGA_ES = string.Format(Shared.Rm_GetString("NewReasons", "ES") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_ES);
+                string strOGA_PT = Shared.Rm_GetString("NewReasons", "PT") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_PT;
+                string strOGA_EN = Shared.Rm_GetString("NewReasons", "EN") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_EN;
+                string strOGA_FR = Shared.Rm_GetString("NewReasons", "FR") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_FR;
+                string strOGA_ES = Shared.Rm_GetString("NewReasons", "ES") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_ES;
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", strOGA_PT, strOGA_EN, strOGA_FR, strOGA_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 // The insert alert passes no target URL, unlike the update alert, so the user is
                 // not sent back to the list.
