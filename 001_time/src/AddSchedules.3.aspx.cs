@@ -149,9 +149,9 @@ public partial class Schedules_AddSchedules : BasePage
                 if (ASPxTimeEditSecondDateEndFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm")) { cTimePT += String.Format(Shared.Rm_GetString("ChangedField", LcPT), Shared.Rm_GetString("FixPeriod2End", LcPT), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm"), ASPxTimeEditSecondDateEndFixed.Text); }
 
                 // The "DailyPlanChanged" header is followed by a space and every change appended
-                // above. The text is passed through string.Format, so any braces in user-entered
-                // values end up in a format string.
-                string OldPt = string.Format(Shared.Rm_GetString("DailyPlanChanged", LcPT) + " " + cTimePT);
+                // above. The text is passed to string.Format as an argument, so any braces in
+                // user-entered values are kept as they are.
+                string OldPt = string.Format("{0}", Shared.Rm_GetString("DailyPlanChanged", LcPT) + " " + cTimePT);
                 string cTimeEN = "";
                 string LcEN = "EN";
                 // This block repeats the Portuguese comparison with English resources. The four
@@ -190,7 +190,7 @@ public partial class Schedules_AddSchedules : BasePage
                 if (ASPxTimeEditSecondDateInitFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStart2"]).ToString("HH:mm")) { cTimeEN += String.Format(Shared.Rm_GetString("ChangedField", LcEN), Shared.Rm_GetString("FixPeriod2Begin", LcEN), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStart2"]).ToString("HH:mm"), ASPxTimeEditSecondDateInitFixed.Text); }
                 if (ASPxTimeEditSecondDateEndFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm")) { cTimeEN += String.Format(Shared.Rm_GetString("ChangedField", LcEN), Shared.Rm_GetString("FixPeriod2End", LcEN), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm"), ASPxTimeEditSecondDateEndFixed.Text); }
 
-                string OldEn = string.Format(Shared.Rm_GetString("DailyPlanChanged", LcEN) + " " + cTimeEN);
+                string OldEn = string.Format("{0}", Shared.Rm_GetString("DailyPlanChanged", LcEN) + " " + cTimeEN);
 
                 string cTimeFR = "";
                 string LcFr = "FR";
@@ -228,7 +228,7 @@ public partial class Schedules_AddSchedules : BasePage
                 if (ASPxTimeEditSecondDateInitFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStart2"]).ToString("HH:mm")) { cTimeFR += String.Format(Shared.Rm_GetString("ChangedField", LcFr), Shared.Rm_GetString("FixPeriod2Begin", LcFr), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStart2"]).ToString("HH:mm"), ASPxTimeEditSecondDateInitFixed.Text); }
                 if (ASPxTimeEditSecondDateEndFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm")) { cTimeFR += String.Format(Shared.Rm_GetString("ChangedField", LcFr), Shared.Rm_GetString("FixPeriod2End", LcFr), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm"), ASPxTimeEditSecondDateEndFixed.Text); }
 
-                string OldFr = string.Format(Shared.Rm_GetString("DailyPlanChanged", LcFr) + " " + cTimeFR);
+                string OldFr = string.Format("{0}", Shared.Rm_GetString("DailyPlanChanged", LcFr) + " " + cTimeFR);
 
                 string cTimeES = "";
                 string LcEs = "ES";
@@ -266,7 +266,7 @@ public partial class Schedules_AddSchedules : BasePage
                 if (ASPxTimeEditSecondDateInitFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStart2"]).ToString("HH:mm")) { cTimeES += String.Format(Shared.Rm_GetString("ChangedField", LcEs), Shared.Rm_GetString("FixPeriod2Begin", LcEs), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStart2"]).ToString("HH:mm"), ASPxTimeEditSecondDateInitFixed.Text); }
                 if (ASPxTimeEditSecondDateEndFixed.Text != Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm")) { cTimeES += String.Format(Shared.Rm_GetString("ChangedField", LcEs), Shared.Rm_GetString("FixPeriod2End", LcEs), Convert.ToDateTime(DtScheduleDetails.Rows[0]["fixedStop2"]).ToString("HH:mm"), ASPxTimeEditSecondDateEndFixed.Text); }
 
-                string OldEs = string.Format(Shared.Rm_GetString("DailyPlanChanged", LcEs) + " " + cTimeES);
+                string OldEs = string.Format("{0}", Shared.Rm_GetString("DailyPlanChanged", LcEs) + " " + cTimeES);
 
                 // The audit entry is written before the update is attempted, so it exists even
                 // when the update below fails.
@@ -308,7 +308,7 @@ public partial class Schedules_AddSchedules : BasePage
             {
                 // The creation entry lists the values separated by " ; " in a fixed order. The
                 // other three languages must keep that same order.
-                string LogPT = string.Format(Shared.Rm_GetString("DailyPlanCreated", "PT") + " " +
+                string LogPT = string.Format("{0}", Shared.Rm_GetString("DailyPlanCreated", "PT") + " " +
                     name + " ; " +
                     ASPxTextBoxCode.Text + " ; " +
                     ASPxTextBoxAbrev.Text + " ; " +
@@ -340,7 +340,7 @@ public partial class Schedules_AddSchedules : BasePage
                     ASPxTimeEditSecondDateEndFixed.Text + " ; " +
                     ASPxTimeEditToleranceWeekIsento.Text);
 
-                string LogEn = string.Format(Shared.Rm_GetString("DailyPlanCreated", "EN") + " " +
+                string LogEn = string.Format("{0}", Shared.Rm_GetString("DailyPlanCreated", "EN") + " " +
                     name + " ; " +
                     ASPxTextBoxCode.Text + " ; " +
                     ASPxTextBoxAbrev.Text + " ; " +
@@ -372,7 +372,7 @@ public partial class Schedules_AddSchedules : BasePage
                     ASPxTimeEditSecondDateEndFixed.Text + " ; " +
                     ASPxTimeEditToleranceWeekIsento.Text);
 
-                string LogFr = string.Format(Shared.Rm_GetString("DailyPlanCreated", "FR") + " " +
+                string LogFr = string.Format("{0}", Shared.Rm_GetString("DailyPlanCreated", "FR") + " " +
                     name + " ; " +
                     ASPxTextBoxCode.Text + " ; " +
                     ASPxTextBoxAbrev.Text + " ; " +
@@ -404,7 +404,7 @@ public partial class Schedules_AddSchedules : BasePage
                     ASPxTimeEditSecondDateEndFixed.Text + " ; " +
                     ASPxTimeEditToleranceWeekIsento.Text);
 
-                string LogEs = string.Format(Shared.Rm_GetString("DailyPlanCreated", "ES") + " " +
+                string LogEs = string.Format("{0}", Shared.Rm_GetString("DailyPlanCreated", "ES") + " " +
                     name + " ; " +
                     ASPxTextBoxCode.Text + " ; " +
                     ASPxTextBoxAbrev.Text + " ; " +
