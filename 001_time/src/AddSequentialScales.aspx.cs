@@ -318,7 +318,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
                 int aux = Convert.ToInt32(sequence.Rows[i]["id"]);
                 string currentScheduleId = sequence.Rows[i]["idSchedule"].ToString();
                 //If it already is on the database.
-                if (allSSE.Contains(aux))
+                if (allSSEId.Contains(aux))
                 {
                     //Previous schedule id (from db).
                     string previousScheduleId = allSSE[aux].ToString();
@@ -388,7 +388,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             }
             // The prefix is added after the changes are concatenated; when nothing changed, the
             // entry holds only the prefix.
-            toLogPT = string.Format(Shared.Rm_GetString("SequentialScaleChanged", ptToLang) + " " + toLogPT);
+            toLogPT = string.Format("{0} {1}", Shared.Rm_GetString("SequentialScaleChanged", ptToLang), toLogPT);
 
             string toLogEN = "";
             string enToLang = "EN";
@@ -408,7 +408,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             {
                 toLogEN += string.Format(Shared.Rm_GetString("ChangedField", enToLang), Shared.Rm_GetString("ActiveF", enToLang), dtSchedule.Rows[0]["enable"].ToString(), ASPxCheckBoxAtive.Checked);
             }
-            toLogEN = string.Format(Shared.Rm_GetString("SequentialScaleChanged", enToLang) + " " + toLogEN);
+            toLogEN = string.Format("{0} {1}", Shared.Rm_GetString("SequentialScaleChanged", enToLang), toLogEN);
 
             string toLogFR = "";
             string frToLang = "FR";
@@ -428,7 +428,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             {
                 toLogFR += string.Format(Shared.Rm_GetString("ChangedField", frToLang), Shared.Rm_GetString("ActiveF", frToLang), dtSchedule.Rows[0]["enable"].ToString(), ASPxCheckBoxAtive.Checked);
             }
-            toLogFR = string.Format(Shared.Rm_GetString("SequentialScaleChanged", frToLang) + " " + toLogFR);
+            toLogFR = string.Format("{0} {1}", Shared.Rm_GetString("SequentialScaleChanged", frToLang), toLogFR);
 
             string toLogES = "";
             string esToLang = "ES";
@@ -448,7 +448,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             {
                 toLogES += string.Format(Shared.Rm_GetString("ChangedField", esToLang), Shared.Rm_GetString("ActiveF", esToLang), dtSchedule.Rows[0]["enable"].ToString(), ASPxCheckBoxAtive.Checked);
             }
-            toLogES = string.Format(Shared.Rm_GetString("SequentialScaleChanged", esToLang) + " " + toLogES);
+            toLogES = string.Format("{0} {1}", Shared.Rm_GetString("SequentialScaleChanged", esToLang), toLogES);
 
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
@@ -493,19 +493,19 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             //---SYSTEMAUDIT---------------
             if (ASPxCheckBoxAtive.Checked)
             {
-                string toLogPT = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "PT") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; " + Shared.Rm_GetString("ActiveF", "PT"));
-                string toLogEN = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "EN") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; " + Shared.Rm_GetString("ActiveF", "EN"));
-                string toLogFR = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "FR") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; " + Shared.Rm_GetString("ActiveF", "FR"));
-                string toLogES = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "ES") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; " + Shared.Rm_GetString("ActiveF", "ES"));
+                string toLogPT = string.Format("{0} {1} ; {2} ; {3} ; {4}", Shared.Rm_GetString("SequentialScaleCreated", "PT"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text, Shared.Rm_GetString("ActiveF", "PT"));
+                string toLogEN = string.Format("{0} {1} ; {2} ; {3} ; {4}", Shared.Rm_GetString("SequentialScaleCreated", "EN"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text, Shared.Rm_GetString("ActiveF", "EN"));
+                string toLogFR = string.Format("{0} {1} ; {2} ; {3} ; {4}", Shared.Rm_GetString("SequentialScaleCreated", "FR"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text, Shared.Rm_GetString("ActiveF", "FR"));
+                string toLogES = string.Format("{0} {1} ; {2} ; {3} ; {4}", Shared.Rm_GetString("SequentialScaleCreated", "ES"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text, Shared.Rm_GetString("ActiveF", "ES"));
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
-                string toLogPT = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "PT") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; ");
-                string toLogEN = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "EN") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; ");
-                string toLogFR = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "FR") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; ");
-                string toLogES = string.Format(Shared.Rm_GetString("SequentialScaleCreated", "ES") + " " + ASPxTextBoxBreakStart.Text + " ; " + ASPxTextBoxBreakEnd.Text + " ; " + ASPxSpinEditNumberDays.Text + " ; ");
+                string toLogPT = string.Format("{0} {1} ; {2} ; {3} ; ", Shared.Rm_GetString("SequentialScaleCreated", "PT"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text);
+                string toLogEN = string.Format("{0} {1} ; {2} ; {3} ; ", Shared.Rm_GetString("SequentialScaleCreated", "EN"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text);
+                string toLogFR = string.Format("{0} {1} ; {2} ; {3} ; ", Shared.Rm_GetString("SequentialScaleCreated", "FR"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text);
+                string toLogES = string.Format("{0} {1} ; {2} ; {3} ; ", Shared.Rm_GetString("SequentialScaleCreated", "ES"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
@@ -716,12 +716,17 @@ public partial class SequentialScales_AddSequentialScales : BasePage
         ASPxGridViewSequentialScales.CancelEdit();
         e.Cancel = true;
 
-        // Deleting does not renumber the remaining rows. For example, removing day 2 of 1, 2, 3
-        // leaves 1 and 3.
+        // Deleting renumbers the remaining rows. For example, removing day 2 of 1, 2, 3
+        // leaves 1 and 2.
         DataRow[] remove = sequence.Select("id = " + e.Keys[ASPxGridViewSequentialScales.KeyFieldName]);
         if (remove.Length > 0)
         {
             sequence.Rows.Remove(remove[0]);
+            for (int i = 0; i < sequence.Rows.Count; i++)
+            {
+                sequence.Rows[i]["id"] = i + 1;
+            }
+            ASPxSpinEditNumberDays.Value = sequence.Rows.Count;
         }
 
     }
@@ -739,6 +744,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             int aux = sequence.Rows.Count > 0 ? Convert.ToInt32(sequence.Rows[sequence.Rows.Count - 1]["id"]) + 1 : 1;
 
             sequence.Rows.Add(aux, Guid.Parse(e.NewValues[1].ToString()), Convert.ToDateTime(dt[0][2]), Convert.ToDateTime(dt[0][3]), Convert.ToDateTime(dt[0][4]));
+            ASPxSpinEditNumberDays.Value = sequence.Rows.Count;
             if (allSSE != null)
             {
                 // Records the new day's schedule under its number, so allSSE also holds days added
