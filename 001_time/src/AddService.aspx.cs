@@ -333,6 +333,12 @@ public partial class Configurations_AddService : BasePage
         }
         catch (System.Exception) { }
 
+        if (drService == null)
+        {
+            ShowAlertBox(Resx.ErrorUpdatingService, "Error", this.HomeUrl);
+            return;
+        }
+
         ASPxComboBoxType.Value = drService["idCloudServiceType"].ToString();
         ASPxTextBox1.Text = drService["name"].ToString();
 
@@ -552,6 +558,12 @@ public partial class Configurations_AddService : BasePage
     /// </summary>
     protected void ButtonAdd_Click(object sender, System.EventArgs e)
     {
+        if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b656") && idService == "-1") && !(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b657") && idService != "-1"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", this.HomeUrl);
+            return;
+        }
+
         if (ASPxTextBox1.Text.CompareTo(string.Empty) == 0)
         {
             ShowAlertBox(Resx.PleaseFillOutTheFieldOfAssignmentName, "Error", "");
@@ -603,6 +615,12 @@ public partial class Configurations_AddService : BasePage
                 ShowAlertBox(Resx.YouMustHaveAllTheFields + " " + Resx.RepeatTime + ", " + Resx.RepeatDuration, "Warning", "");
                 return;
             }
+        }
+
+        if (string.IsNullOrWhiteSpace(ASPxDateEditDate.Text))
+        {
+            ShowAlertBox(Resx.YouMustHaveAllTheFields + " " + Resx.Date, "Warning", "");
+            return;
         }
 
         string name = ASPxTextBox1.Text;
@@ -669,7 +687,7 @@ public partial class Configurations_AddService : BasePage
 
                 if (ASPxComboBoxType.SelectedItem != null)
                 {
-                    if (ASPxComboBoxType.SelectedItem.Text != drService["idCloudServiceType"].ToString())
+                    if (ASPxComboBoxType.Value.ToString() != drService["idCloudServiceType"].ToString())
                     {
                         // The old type description is looked up from the type table, so the audit
                         // shows a readable name rather than the stored id.
@@ -709,7 +727,7 @@ public partial class Configurations_AddService : BasePage
                     requestChangesSpanish = requestChangesSpanish + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", "ES"), time.track.logic.Shared.Rm_GetString("Hour", "ES"), drService["time"].ToString(), hour);
                 }
 
-                if (date != Convert.ToDateTime(drService["date"]))
+                if (drService["date"] == DBNull.Value || date != Convert.ToDateTime(drService["date"]))
                 {
                     requestChangesPersonalized = requestChangesPersonalized + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", "PT"), time.track.logic.Shared.Rm_GetString("Date", "PT"), drService["date"].ToString(), date.ToString());
                     requestChangesEnglish = requestChangesEnglish + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", "EN"), time.track.logic.Shared.Rm_GetString("Date", "EN"), drService["date"].ToString(), date.ToString());
@@ -940,10 +958,10 @@ public partial class Configurations_AddService : BasePage
                     requestChangesSpanish = requestChangesSpanish + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", "ES"), time.track.logic.Shared.Rm_GetString("FileName", "ES"), drService["fileName"].ToString(), ASPxTextBoxFileName.Text);
                 }
 
-                string requestPersonalized = String.Format(time.track.logic.Shared.Rm_GetString("ServiceChanged", "PT") + " " + requestChangesPersonalized);
-                string requestEnglish = String.Format(time.track.logic.Shared.Rm_GetString("ServiceChanged", "EN") + " " + requestChangesEnglish);
-                string requestFrench = String.Format(time.track.logic.Shared.Rm_GetString("ServiceChanged", "FR") + " " + requestChangesFrench);
-                string requestSpanish = String.Format(time.track.logic.Shared.Rm_GetString("ServiceChanged", "ES") + " " + requestChangesSpanish);
+                string requestPersonalized = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "PT") + " " + requestChangesPersonalized);
+                string requestEnglish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "EN") + " " + requestChangesEnglish);
+                string requestFrench = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "FR") + " " + requestChangesFrench);
+                string requestSpanish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "ES") + " " + requestChangesSpanish);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", requestPersonalized, requestEnglish, requestFrench, requestSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(Resx.ServiceUpdatedSuccessfully, "Success", "");
@@ -995,10 +1013,10 @@ public partial class Configurations_AddService : BasePage
                 }
                 // The creation audit lists the main values in a fixed order separated by "; ",
                 // followed by the names of the checked options.
-                string requestPersonalized = String.Format(time.track.logic.Shared.Rm_GetString("ServiceCreated", "PT") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesPersonalized);
-                string requestEnglish = String.Format(time.track.logic.Shared.Rm_GetString("ServiceCreated", "EN") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesEnglish);
-                string requestFrench = String.Format(time.track.logic.Shared.Rm_GetString("ServiceCreated", "FR") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesFrench);
-                string requestSpanish = String.Format(time.track.logic.Shared.Rm_GetString("ServiceCreated", "ES") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesSpanish);
+                string requestPersonalized = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "PT") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesPersonalized);
+                string requestEnglish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "EN") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesEnglish);
+                string requestFrench = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "FR") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesFrench);
+                string requestSpanish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "ES") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesSpanish);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", requestPersonalized, requestEnglish, requestFrench, requestSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(Resx.ServiceAddedSuccessfully, "Success", "");
