@@ -520,6 +520,13 @@ public class ServiceScales_AddServices : BasePage
             DataRow[] selectRow = dtScalesSchedules.Select("idScalesServicesSchedules = '" + id + "'");
             if (selectRow.Length != 0)
             {
+                // Only one row per schedule is kept, as in ButtonNewSchedule_Click.
+                DataRow[] sameSchedule = dtScalesSchedules.Select("idSchedules = '" + (ASPxComboBoxSchedule.SelectedItem.Value).ToString() + "'");
+                if (sameSchedule.Length > 0 && sameSchedule[0] != selectRow[0])
+                {
+                    ShowAlertBox("Já tem o horário associado!", "Warning", "");
+                    return;
+                }
                 //---------------Track changes----------------
                 if (selectRow[0]["schedule"].ToString() != ASPxComboBoxSchedule.SelectedItem.Text)
                 {
@@ -906,6 +913,7 @@ public class ServiceScales_AddServices : BasePage
             else
             {
                 ShowAlertBox(Resx.ErrorUpdatingService, "Error", "");
+                return;
             }
         }
 
@@ -1025,6 +1033,12 @@ public class ServiceScales_AddServices : BasePage
                 }
             }
 
+            if (alreadyExist)
+            {
+                ShowAlertBox("Já tem a regra associada!", "Warning", "");
+                return;
+            }
+
             if (!alreadyExist)
             {
                 dtScalesServicesRules.Rows.Add(row);
@@ -1071,18 +1085,22 @@ public class ServiceScales_AddServices : BasePage
             DataRow[] selectRow = dtScalesServicesRules.Select("idScalesServicesRules = '" + id + "'");
             if (selectRow.Length != 0)
             {
+                // The description is built from the rule type and restrictions, so those are compared.
+                string newBackColor = System.Drawing.ColorTranslator.ToHtml(ASPxComboBoxBackColor.BackColor);
+                string newTextColor = System.Drawing.ColorTranslator.ToHtml(ASPxComboBoxTextColor.BackColor);
+                bool ruleChanged = selectRow[0]["idScalesRules"].ToString() != (ASPxComboBoxRule.SelectedItem.Value).ToString() || selectRow[0]["restrictions"].ToString() != ASPxSpinEditValue1.Text + "|" + ASPxSpinEditValue2.Text;
                 //---------------Track changes----------------
-                if (selectRow[0]["description"].ToString() != ASPxComboBoxRule.SelectedItem.Text)
+                if (ruleChanged)
                 {
                     changesPT += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), selectRow[0]["description"].ToString(), ASPxComboBoxRule.SelectedItem.Text);
                 }
-                // The stored colour is in HTML form and the combo text is a colour name, so the
-                // two are compared as plain strings.
-                if (selectRow[0]["backColor"].ToString() != ASPxComboBoxBackColor.Text.ToString())
+                // The stored colour is in HTML form, so the combo colour is converted to HTML
+                // before the two are compared.
+                if (selectRow[0]["backColor"].ToString() != newBackColor)
                 {
                     changesPT += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("BackColor", lang), selectRow[0]["backColor"].ToString(), ASPxComboBoxBackColor.Text.ToString());
                 }
-                if (selectRow[0]["textColor"].ToString() != ASPxComboBoxTextColor.Text.ToString())
+                if (selectRow[0]["textColor"].ToString() != newTextColor)
                 {
                     changesPT += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("TextColor", lang), selectRow[0]["textColor"].ToString(), ASPxComboBoxTextColor.Text.ToString());
                 }
@@ -1091,15 +1109,15 @@ public class ServiceScales_AddServices : BasePage
                 //EN
                 lang = "EN";
                 //---------------Track changes----------------
-                if (selectRow[0]["description"].ToString() != ASPxComboBoxRule.SelectedItem.Text)
+                if (ruleChanged)
                 {
                     changesEN += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), selectRow[0]["description"].ToString(), ASPxComboBoxRule.SelectedItem.Text);
                 }
-                if (selectRow[0]["backColor"].ToString() != ASPxComboBoxBackColor.Text.ToString())
+                if (selectRow[0]["backColor"].ToString() != newBackColor)
                 {
                     changesEN += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("BackColor", lang), selectRow[0]["backColor"].ToString(), ASPxComboBoxBackColor.Text.ToString());
                 }
-                if (selectRow[0]["textColor"].ToString() != ASPxComboBoxTextColor.Text.ToString())
+                if (selectRow[0]["textColor"].ToString() != newTextColor)
                 {
                     changesEN += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("TextColor", lang), selectRow[0]["textColor"].ToString(), ASPxComboBoxTextColor.Text.ToString());
                 }
@@ -1108,15 +1126,15 @@ public class ServiceScales_AddServices : BasePage
                 //FR
                 lang = "FR";
                 //---------------Track changes----------------
-                if (selectRow[0]["description"].ToString() != ASPxComboBoxRule.SelectedItem.Text)
+                if (ruleChanged)
                 {
                     changesFR += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), selectRow[0]["description"].ToString(), ASPxComboBoxRule.SelectedItem.Text);
                 }
-                if (selectRow[0]["backColor"].ToString() != ASPxComboBoxBackColor.Text.ToString())
+                if (selectRow[0]["backColor"].ToString() != newBackColor)
                 {
                     changesFR += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("BackColor", lang), selectRow[0]["backColor"].ToString(), ASPxComboBoxBackColor.Text.ToString());
                 }
-                if (selectRow[0]["textColor"].ToString() != ASPxComboBoxTextColor.Text.ToString())
+                if (selectRow[0]["textColor"].ToString() != newTextColor)
                 {
                     changesFR += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("TextColor", lang), selectRow[0]["textColor"].ToString(), ASPxComboBoxTextColor.Text.ToString());
                 }
@@ -1125,20 +1143,30 @@ public class ServiceScales_AddServices : BasePage
                 //ES
                 lang = "ES";
                 //---------------Track changes----------------
-                if (selectRow[0]["description"].ToString() != ASPxComboBoxRule.SelectedItem.Text)
+                if (ruleChanged)
                 {
                     changesES += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), selectRow[0]["description"].ToString(), ASPxComboBoxRule.SelectedItem.Text);
                 }
-                if (selectRow[0]["backColor"].ToString() != ASPxComboBoxBackColor.Text.ToString())
+                if (selectRow[0]["backColor"].ToString() != newBackColor)
                 {
                     changesES += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("BackColor", lang), selectRow[0]["backColor"].ToString(), ASPxComboBoxBackColor.Text.ToString());
                 }
-                if (selectRow[0]["textColor"].ToString() != ASPxComboBoxTextColor.Text.ToString())
+                if (selectRow[0]["textColor"].ToString() != newTextColor)
                 {
                     changesES += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("TextColor", lang), selectRow[0]["textColor"].ToString(), ASPxComboBoxTextColor.Text.ToString());
                 }
                 //-------------------------------------------------------
                 string logES = String.Format(Shared.Rm_GetString("RuleServiceChanged", lang) + " " + changesES);
+
+                // Only one row per rule type is kept, as in ButtonNewRule_Click.
+                foreach (DataRow otherRow in dtScalesServicesRules.Rows)
+                {
+                    if (otherRow != selectRow[0] && otherRow["idScalesRules"].ToString() == (ASPxComboBoxRule.SelectedItem.Value).ToString())
+                    {
+                        ShowAlertBox("Já tem a regra associada!", "Warning", "");
+                        return;
+                    }
+                }
 
                 // The row key is left unchanged. Only the rule type is replaced.
                 selectRow[0]["idScalesRules"] = (ASPxComboBoxRule.SelectedItem.Value).ToString();
@@ -1384,12 +1412,12 @@ public class ServiceScales_AddServices : BasePage
             if (e.DataColumn.FieldName == "textColor")
             {
                 // FromHtml reads the stored HTML form written by the rule handlers.
-                e.DataColumn.CellStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml(textColor);
+                e.Cell.ForeColor = System.Drawing.ColorTranslator.FromHtml(textColor);
                 e.Cell.BackColor = System.Drawing.ColorTranslator.FromHtml(textColor);
             }
             if (e.DataColumn.FieldName == "backColor")
             {
-                e.DataColumn.CellStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml(backColor);
+                e.Cell.ForeColor = System.Drawing.ColorTranslator.FromHtml(backColor);
                 e.Cell.BackColor = System.Drawing.ColorTranslator.FromHtml(backColor);
             }
         }
