@@ -226,6 +226,8 @@ public partial class Warnings_AddWarning : BasePage
 
     protected void ButtonAddNewWarning_Click(object sender, EventArgs e)
     {
+        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b149") && idWarning == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b150") && idWarning != "-1"))
+            return;
         if (ASPxTextBoxTitle.Text.CompareTo(String.Empty) == 0)
         {
             ShowAlertBox(Localization.Resx.PleaseEnterATitleInTheNotice, "Info", "");
@@ -277,7 +279,7 @@ public partial class Warnings_AddWarning : BasePage
                 ptAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("MessageBody", auditLang), dtWarning.Rows[0]["description"].ToString(), ASPxMemo1.Text);
             }
-            if (dtWarning.Rows[0]["publishDate"].ToString() != ASPxDateEditDatePublish.Text)
+            if (Convert.ToDateTime(dtWarning.Rows[0]["publishDate"].ToString()) != ASPxDateEditDatePublish.Date)
             {
                 ptAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("PublicationDate", auditLang), dtWarning.Rows[0]["publishDate"].ToString(), ASPxDateEditDatePublish.Text);
@@ -297,7 +299,7 @@ public partial class Warnings_AddWarning : BasePage
                 enAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("MessageBody", auditLang), dtWarning.Rows[0]["description"].ToString(), ASPxMemo1.Text);
             }
-            if (dtWarning.Rows[0]["publishDate"].ToString() != ASPxDateEditDatePublish.Text)
+            if (Convert.ToDateTime(dtWarning.Rows[0]["publishDate"].ToString()) != ASPxDateEditDatePublish.Date)
             {
                 enAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("PublicationDate", auditLang), dtWarning.Rows[0]["publishDate"].ToString(), ASPxDateEditDatePublish.Text);
@@ -317,7 +319,7 @@ public partial class Warnings_AddWarning : BasePage
                 frAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("MessageBody", auditLang), dtWarning.Rows[0]["description"].ToString(), ASPxMemo1.Text);
             }
-            if (dtWarning.Rows[0]["publishDate"].ToString() != ASPxDateEditDatePublish.Text)
+            if (Convert.ToDateTime(dtWarning.Rows[0]["publishDate"].ToString()) != ASPxDateEditDatePublish.Date)
             {
                 frAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("PublicationDate", auditLang), dtWarning.Rows[0]["publishDate"].ToString(), ASPxDateEditDatePublish.Text);
@@ -337,7 +339,7 @@ public partial class Warnings_AddWarning : BasePage
                 esAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("MessageBody", auditLang), dtWarning.Rows[0]["description"].ToString(), ASPxMemo1.Text);
             }
-            if (dtWarning.Rows[0]["publishDate"].ToString() != ASPxDateEditDatePublish.Text)
+            if (Convert.ToDateTime(dtWarning.Rows[0]["publishDate"].ToString()) != ASPxDateEditDatePublish.Date)
             {
                 esAuditStr += string.Format(Shared.Rm_GetString("ChangedField", auditLang),
                     Shared.Rm_GetString("PublicationDate", auditLang), dtWarning.Rows[0]["publishDate"].ToString(), ASPxDateEditDatePublish.Text);
@@ -442,8 +444,9 @@ public partial class Warnings_AddWarning : BasePage
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
+            time.track.utils.Shared.Log.Error("Error saving warning documents: " + ex.Message, ex);
         }
     }
 
