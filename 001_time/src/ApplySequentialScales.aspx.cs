@@ -365,7 +365,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
         DateTime dateEnd = new DateTime(this.ASPxDateEdit2.Date.Year, this.ASPxDateEdit2.Date.Month, this.ASPxDateEdit2.Date.Day);
         // This profile is removed from the scale list in LoadAllAuxiliarItems; the check here
         // rejects it if it still arrives as the selected value.
-        if (((String)this.ASPxComboBoxScale.Value).ToString() == "88ef540a-3a00-4187-9cd8-89bd5877e692")
+        if (this.ASPxComboBoxScale.Value == null || ((String)this.ASPxComboBoxScale.Value).ToString() == "88ef540a-3a00-4187-9cd8-89bd5877e692")
         {
             ShowAlertBox(Resx.YouMustSelectAMonthlyScale, "Error", "");
             return;
@@ -493,6 +493,11 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
                     // The start position is 1-based; the combo index 0 means element 1. With no
                     // item selected the index is -1, giving 0 here.
                     int index = this.ASPxComboBoxNumber.SelectedIndex + 1;
+                    if (index < 1 || this.sequence2.Rows.Count == 0)
+                    {
+                        ShowAlertBox(Resx.SequentialPlan + " / " + Resx.SequenceStartN, "Error", "");
+                        return;
+                    }
                     if (!this.ASPxCheckBoxSequence.Checked)
                     {
                         // Non-cyclic mode needs one sequence element per selected day from the
