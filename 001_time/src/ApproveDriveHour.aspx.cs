@@ -96,10 +96,10 @@ public class ApproveDriveHour : BasePage
 			//Faz a verifica de quem é o nó selecionado da arvore -> TreeD
 			CheckSelectedEmployeesTree(TreeDeps, ddNodes);
 
-			string descriptionPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("MaterialRequest", "PT"));
-			string descriptionEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("MaterialRequest", "EN"));
-			string descriptionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MaterialRequest", "FR"));
-			string descriptionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MaterialRequest", "ES"));
+			string descriptionPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("ApproveDrivingTime", "PT"));
+			string descriptionEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ApproveDrivingTime", "EN"));
+			string descriptionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ApproveDrivingTime", "FR"));
+			string descriptionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApproveDrivingTime", "ES"));
 			TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
 				descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 			SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -160,7 +160,8 @@ public class ApproveDriveHour : BasePage
 				DataRow[] findWR = table.Select($"idEmployees = '{row["idEmployees"]}' AND " +
 				                                $"startOfDay < '{Utils.DateTimeToString(movDateTime)}' AND endOfDay > '{Utils.DateTimeToString(movDateTime)}'");
 
-				if (findWR != null && findWR.Length > 0)
+				if (findWR != null && findWR.Length > 0 &&
+				    dtApproveDriveHour.Select($"idWorkResume = '{findWR[0]["idWorkResume"]}'").Length == 0)
 				{
 					dtApproveDriveHour.Rows.Add(
 						findWR[0]["idWorkResume"].ToString(),
