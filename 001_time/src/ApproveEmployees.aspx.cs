@@ -534,7 +534,8 @@ public class ApproveEmployees : BasePage
                 // language.
                 string fileName = diretory + "\\" + time.track.logic.Resources.Localization.Resx.ApproveEmployee + "_" + date + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
 
                 var dt = new DataTable();
                 dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Number, typeof(string));
@@ -558,6 +559,7 @@ public class ApproveEmployees : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 System.IO.FileInfo fi = new System.IO.FileInfo(fileName);
                 if (fi.Exists)
