@@ -222,7 +222,7 @@ public partial class ApproveMovimentsAdmin : BasePage
         {
             // A client-side confirm guards approval. Refusal is confirmed through the
             // confirm_value form field instead.
-            ButtonApprove.Attributes.Add("onclick", "return confirm('" + Resx.YouWillApproveTheMovimentIntendsToContinue + "');");
+            ButtonApprove.Attributes.Add("onclick", "return confirm('" + System.Web.HttpUtility.JavaScriptStringEncode(Resx.YouWillApproveTheMovimentIntendsToContinue) + "');");
 
             if (Approved)
             {
@@ -393,12 +393,11 @@ public partial class ApproveMovimentsAdmin : BasePage
     /// </summary>
     private void loadGrid()
     {
-        // The rows are cleared but the table object is kept, so the columns added below already
-        // exist when this runs again. Adding "alreadyApproved", "alreadyApprovedByLower",
-        // "nameApprovals" or "zone" a second time to the same table would throw a
-        // DuplicateNameException, caught by the outer handler.
+        // The rows are cleared and the table object is dropped, so the columns added below are
+        // always added to a fresh copy of the query results.
         if (dtApproveMovimentsAdmin != null)
             dtApproveMovimentsAdmin.Rows.Clear();
+        dtApproveMovimentsAdmin = null;
 
         try
         {
@@ -435,6 +434,14 @@ public partial class ApproveMovimentsAdmin : BasePage
                         }
                     }
                 }
+            }
+
+            if (dtApproveMovimentsAdmin == null)
+            {
+                ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Movements), "Info", "");
+                ASPxGridView1.DataSource = null;
+                ASPxGridView1.DataBind();
+                return;
             }
 
             // These computed columns default to false or empty, so rows skipped by the level logic
@@ -690,8 +697,9 @@ public partial class ApproveMovimentsAdmin : BasePage
                     string idEmployee = rows[0]["idEmployee"].ToString();
                     DateTime date = Convert.ToDateTime(rows[0]["date"]);
 
-                    // Own movements are skipped silently when self-approval is not allowed.
-                    if (!AutomaticApproval && loggedIdEmployees == idEmployee)
+                    // Own movements are skipped silently when self-approval is not allowed, as are
+                    // rows this user may not approve.
+                    if (OnlyIsData || Convert.ToBoolean(rows[0]["alreadyApproved"]) || (!AutomaticApproval && loggedIdEmployees == idEmployee))
                     {
                         continue;
                     }
@@ -833,7 +841,8 @@ public partial class ApproveMovimentsAdmin : BasePage
                 string fileName = path + @"\" + Resx.ApproveMovementsAdministrator + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Date, typeof(string));
@@ -856,6 +865,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo tmpFileInfo = new FileInfo(fileName);
                 if (tmpFileInfo.Exists)
