@@ -540,7 +540,8 @@ public partial class ApproveOlderVacations : BasePage
                 time.track.utils.Shared.Log.Debug("FileName: " + strFile);
 
                 //Excel file
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 //Excel for display on the system
                 DataTable dtInformation = new DataTable();
@@ -567,6 +568,7 @@ public partial class ApproveOlderVacations : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(strFile);
+                }
 
                 FileInfo fi = new FileInfo(strFile);
                 // The download window opens only if the file exists on disk. The URL is built from
