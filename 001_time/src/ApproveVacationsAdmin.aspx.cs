@@ -255,6 +255,8 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+            return;
         try
         {
             // The command argument can hold several values separated by ';'; only the first value,
@@ -324,6 +326,8 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+            return;
         try
         {
             // The confirm dialog on the client appends its answer to confirm_value, so only the
@@ -679,6 +683,8 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ASPxButtonApproveSelected_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+            return;
         try
         {
             List<object> idRowsSelected = ASPxGridView1.GetSelectedFieldValues(new string[] { "idVacations" });
@@ -699,7 +705,8 @@ public class ApproveVacationsAdmin : BasePage
 
                     // Own requests are skipped silently when AutomaticApproval is off, with no
                     // message.
-                    if (AutomaticApproval || loggedIdEmployees != idEmployee)
+                    bool blockedByLevel = Convert.ToBoolean(dr[0]["alreadyApproved"]);
+                    if ((AutomaticApproval || loggedIdEmployees != idEmployee) && !OnlyIsData && !blockedByLevel)
                     {
                         string name = dr[0]["name"].ToString();
 
@@ -754,6 +761,8 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ASPxButtonDeleteSelected_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+            return;
         try
         {
             List<object> idRowsSelected = ASPxGridView1.GetSelectedFieldValues(new string[] { "idVacations" });
@@ -829,7 +838,8 @@ public class ApproveVacationsAdmin : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dtExport = new DataTable();
 
@@ -854,6 +864,7 @@ public class ApproveVacationsAdmin : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 System.IO.FileInfo file = new System.IO.FileInfo(fileName);
 
