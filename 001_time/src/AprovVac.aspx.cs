@@ -502,7 +502,8 @@ public partial class WorkFlow_AprovVac : BasePage
                 string fileName = folderDownloads + "\\" + Resx.ApproveVacation + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
                 
                 
                 DataTable dtGrid = new DataTable();
@@ -529,6 +530,7 @@ public partial class WorkFlow_AprovVac : BasePage
                 workbook.Worksheet(1).Columns().AdjustToContents();
 
                 workbook.SaveAs(fileName);
+                }
 
                 FileInfo file = new FileInfo(fileName);
                 if (file.Exists)
