@@ -214,7 +214,8 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
 
                 UtilsShared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
 
                 DataTable dtExcel = new DataTable();
                 dtExcel.Columns.Add(Resources.Localization.Resx.Name, typeof(System.String));
@@ -227,6 +228,7 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
                 workbook.Worksheets.Add(dtExcel, Resources.Localization.Resx.AptitudeExams);
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(fileName);
+                }
 
                 FileInfo fInfo = new FileInfo(fileName);
 
