@@ -171,7 +171,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 {
                     messPT += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAptitudeExamsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                messPT = string.Format(Shared.Rm_GetString("ChangeAptitudeExam", lang) + " " + messPT);
+                messPT = string.Format("{0} {1}", Shared.Rm_GetString("ChangeAptitudeExam", lang), messPT);
 
                 string messEN = "";
                 lang = "EN";
@@ -179,7 +179,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 {
                     messEN += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAptitudeExamsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                messEN = string.Format(Shared.Rm_GetString("ChangeAptitudeExam", lang) + " " + messEN);
+                messEN = string.Format("{0} {1}", Shared.Rm_GetString("ChangeAptitudeExam", lang), messEN);
 
                 string messFR = "";
                 lang = "FR";
@@ -187,7 +187,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 {
                     messFR += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAptitudeExamsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                messFR = string.Format(Shared.Rm_GetString("ChangeAptitudeExam", lang) + " " + messFR);
+                messFR = string.Format("{0} {1}", Shared.Rm_GetString("ChangeAptitudeExam", lang), messFR);
 
                 string messES = "";
                 lang = "ES";
@@ -195,7 +195,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 {
                     messES += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAptitudeExamsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                messES = string.Format(Shared.Rm_GetString("ChangeAptitudeExam", lang) + " " + messES);
+                messES = string.Format("{0} {1}", Shared.Rm_GetString("ChangeAptitudeExam", lang), messES);
 
                 //update parameters
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.AptitudeExams = TimeTrackLogic.Logic.DbMethods.getAllAptitudeExams();
