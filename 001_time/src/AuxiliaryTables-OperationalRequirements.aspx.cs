@@ -129,8 +129,8 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
     {
         DataTable dtOperReq = TimeTrackLogic.Logic.DbMethods.getAllOperationalRequirements();
 
-        // An empty result leaves the previous session table untouched, which can still hold rows
-        // from an earlier visit in the same session.
+        // An empty result clears the session table, so no rows from an earlier visit in the same
+        // session remain.
         if (dtOperReq != null && dtOperReq.Rows.Count > 0)
         {
             sessionDataTableOperReq = dtOperReq;
@@ -139,6 +139,10 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
             ASPxGridView1.DataSource = sessionDataTableOperReq;
             ASPxGridView1.DataBind();
 
+        }
+        else
+        {
+            sessionDataTableOperReq = null;
         }
 
 
@@ -177,16 +181,15 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
                 string en = String.Format(time.track.logic.Shared.Rm_GetString("OperationalRequirement", "EN") + " {0}", operationalNameValue[1]);
                 string fr = String.Format(time.track.logic.Shared.Rm_GetString("OperationalRequirement", "FR") + " {0}", operationalNameValue[1]);
                 string es = String.Format(time.track.logic.Shared.Rm_GetString("OperationalRequirement", "ES") + " {0}", operationalNameValue[1]);
-                // The audit is written before the delete runs, so a failed delete still leaves a
+                // The audit is written only after the delete succeeds, so a failed delete leaves no
                 // delete entry.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, en, fr, es, loggedIdUser, "Portal");
-
                 int result = TimeTrackLogic.Logic.DbMethods.delOperationalRequirements(operationalNameValue[0]);
 
                 // Here zero from the delete call means success and anything else is reported as
                 // not deleted.
                 if (result == 0)
                 {
+                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, en, fr, es, loggedIdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.ChangeWasSuccessful, ResultType.Success.ToString(), "");
                     DataTable dtOperationalRequirements = TimeTrackLogic.Logic.DbMethods.getAllOperationalRequirements();
 
@@ -206,6 +209,7 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + operationalNameValue[0], ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.OperationalRequirement + " " + (operationalNameValue.Length > 1 ? operationalNameValue[1] : "") + " " + time.track.logic.Resources.Localization.Resx.NotBeenDeleted, ResultType.Error.ToString(), "");
         }
     }
 
@@ -231,21 +235,23 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
                 //Workbook
-                var wb = new ClosedXML.Excel.XLWorkbook();
-                DataTable table = new DataTable();
-                table.Columns.Add(time.track.logic.Resources.Localization.Resx.Name, typeof(string));
-
-                // Only the name column is exported; the sheet header uses the localized Name
-                // caption.
-                for (int ov = 0; ov < sessionDataTableOperReq.Rows.Count; ov++)
+                using (var wb = new ClosedXML.Excel.XLWorkbook())
                 {
-                    table.Rows.Add(sessionDataTableOperReq.Rows[ov]["name"].ToString());
+                    DataTable table = new DataTable();
+                    table.Columns.Add(time.track.logic.Resources.Localization.Resx.Name, typeof(string));
+
+                    // Only the name column is exported; the sheet header uses the localized Name
+                    // caption.
+                    for (int ov = 0; ov < sessionDataTableOperReq.Rows.Count; ov++)
+                    {
+                        table.Rows.Add(sessionDataTableOperReq.Rows[ov]["name"].ToString());
+                    }
+
+                    wb.Worksheets.Add(table, time.track.logic.Resources.Localization.Resx.OperationalSkills);
+                    wb.Worksheet(1).Columns().AdjustToContents();   // Best fit
+
+                    wb.SaveAs(fileName);
                 }
-
-                wb.Worksheets.Add(table, time.track.logic.Resources.Localization.Resx.OperationalSkills);
-                wb.Worksheet(1).Columns().AdjustToContents();   // Best fit
-
-                wb.SaveAs(fileName);
                 FileInfo fileInfo = new FileInfo(fileName);
 
                 if (fileInfo.Exists)
