@@ -148,10 +148,10 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.OperationalRequirements = TimeTrackLogic.Logic.DbMethods.getAllOperationalRequirements();
 
                 //Add Audit
-                string pt = String.Format(time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "PT") + " " + this.ASPxTextBox1.Text);
-                string en = String.Format(time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "EN") + " " + this.ASPxTextBox1.Text);
-                string fr = String.Format(time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "FR") + " " + this.ASPxTextBox1.Text);
-                string es = String.Format(time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "ES") + " " + this.ASPxTextBox1.Text);
+                string pt = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "PT") + " " + this.ASPxTextBox1.Text;
+                string en = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "EN") + " " + this.ASPxTextBox1.Text;
+                string fr = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "FR") + " " + this.ASPxTextBox1.Text;
+                string es = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "ES") + " " + this.ASPxTextBox1.Text;
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", pt, en, fr, es, loggedIdUser, "Portal"); ;
 
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.DataSavedSuccessfully, ResultType.Success.ToString(), "");
@@ -182,28 +182,28 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
                 {
                     changes = changes + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", xi), time.track.logic.Shared.Rm_GetString("Name", xi), this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                string pt = String.Format(time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xi) + " " + changes);
+                string pt = time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xi) + " " + changes;
                 string xe = "EN";
                 changes = "";
                 if (this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString() != this.ASPxTextBox1.Text)
                 {
                     changes = changes + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", xe), time.track.logic.Shared.Rm_GetString("Name", xe), this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                string en = String.Format(time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xe) + " " + changes);
+                string en = time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xe) + " " + changes;
                 string xf = "FR";
                 changes = "";
                 if (this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString() != this.ASPxTextBox1.Text)
                 {
                     changes = changes + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", xf), time.track.logic.Shared.Rm_GetString("Name", xf), this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                string fr = String.Format(time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xf) + " " + changes);
+                string fr = time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xf) + " " + changes;
                 string xs = "ES";
                 changes = "";
                 if (this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString() != this.ASPxTextBox1.Text)
                 {
                     changes = changes + String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", xs), time.track.logic.Shared.Rm_GetString("Name", xs), this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                string es = String.Format(time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xs) + " " + changes);
+                string es = time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xs) + " " + changes;
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", pt, en, fr, es, loggedIdUser, "Portal");
 
