@@ -3307,46 +3307,58 @@ public class BasePage : Page
         }
     }
 
-    private static string motive = "";
-    private static string urlresp = "";
-
     public static string GetMotive()
     {
-        return motive;
+        return GetLoginValue("loginMotive");
     }
     public static string GetUrl()
     {
-        return urlresp;
+        return GetLoginValue("loginUrlResp");
+    }
+
+    private static string GetLoginValue(string key)
+    {
+        HttpContext context = HttpContext.Current;
+        if (context == null || context.Session == null || context.Session[key] == null)
+            return "";
+        return (string)context.Session[key];
+    }
+
+    private static void SetLoginValue(string key, string value)
+    {
+        HttpContext context = HttpContext.Current;
+        if (context != null && context.Session != null)
+            context.Session[key] = value;
     }
 
     public static void RedirectToLoginN(string mot, string url)
     {
-        motive = mot;
-        urlresp = url;
+        SetLoginValue("loginMotive", mot);
+        SetLoginValue("loginUrlResp", url);
         FormsAuthentication.RedirectToLoginPage();
     }
     public static void RedirectToLogin(string mot)
     {
-        motive = mot;
+        SetLoginValue("loginMotive", mot);
         FormsAuthentication.RedirectToLoginPage();
 
     }
 
     public static void LogIn()
     {
-        motive = "";
-        urlresp = "";
+        SetLoginValue("loginMotive", "");
+        SetLoginValue("loginUrlResp", "");
     }
 
     public bool IsNumeric(string inputString)
     {
-        string pattern = @"((\b[0-9]+)?\.)?[0-9]+\b";
+        string pattern = @"^((\b[0-9]+)?\.)?[0-9]+\b$";
         return System.Text.RegularExpressions.Regex.IsMatch(inputString, pattern);
     }
 
     public bool IsValidMinWorkHour(string inputString)
     {
-        string pattern = @"([0-9]*\,[0-9]+|[0-9]+)";
+        string pattern = @"^([0-9]*\,[0-9]+|[0-9]+)$";
         return System.Text.RegularExpressions.Regex.IsMatch(inputString, pattern);
     }
 
@@ -3358,7 +3370,7 @@ public class BasePage : Page
 
     public bool IsName(string inputString)
     {
-        string pattern = @"^[a-zA-Z''-'\s]{1,40}$";
+        string pattern = @"^[\p{L}'\-\s]{1,40}$";
         return System.Text.RegularExpressions.Regex.IsMatch(inputString, pattern);
     }
 
@@ -3369,7 +3381,7 @@ public class BasePage : Page
     }
     public bool IsEmail(string inputString)
     {
-        string pattern = @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*([,;]\s*\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*)*";
+        string pattern = @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*([,;]\s*\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*)*$";
         return System.Text.RegularExpressions.Regex.IsMatch(inputString, pattern);
     }
 
@@ -3686,7 +3698,7 @@ public class BasePage : Page
         catch (Exception ex)
         {
             Shared.Log.Error("", ex);
-            return dt;
+            return dt.Clone();
         }
     }
 
@@ -3884,16 +3896,13 @@ public class BasePage : Page
                     if (year == 0)
                     {
                         DateTime now = DateTime.Now;
-                        DateTime dateRef = new DateTime(now.Year, month, day);
-                        allHolidays.Add(dateRef, descH);
+                        AddRecurringHoliday(now.Year, month, day, descH);
                         for (int y = 1; y < 6; y++)
                         {
                             year = now.AddYears(-y).Year;
-                            DateTime dateRefY = new DateTime(year, month, day);
-                            allHolidays.Add(dateRefY, descH);
+                            AddRecurringHoliday(year, month, day, descH);
                             year = now.AddYears(y).Year;
-                            DateTime dateRefY2 = new DateTime(year, month, day);
-                            allHolidays.Add(dateRefY2, descH);
+                            AddRecurringHoliday(year, month, day, descH);
                         }
                     }
                     else
@@ -3902,11 +3911,20 @@ public class BasePage : Page
                         allHolidays.Add(dateRef, descH);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    Shared.Log.Warn("LoadAllHolidays:  Feriados repetidos ");
+                    Shared.Log.Warn("LoadAllHolidays: " + ex.Message);
                 }
             }
+    }
+
+    private void AddRecurringHoliday(int year, int month, int day, string descH)
+    {
+        if (day > DateTime.DaysInMonth(year, month))
+            return;
+        DateTime date = new DateTime(year, month, day);
+        if (!allHolidays.ContainsKey(date))
+            allHolidays.Add(date, descH);
     }
     #endregion
 }
