@@ -304,6 +304,7 @@ public class CanteenMenuBuild : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + cmArray[0], ex);
+            ShowAlertBox("Erro ao eliminar menu!", "Error", "");
         }
     }
 
@@ -320,9 +321,9 @@ public class CanteenMenuBuild : BasePage
                 {
                     Path += "\\";
                 }
-                // The name is stamped to the second, so two exports within the same second share a
-                // file name.
-                string filePath = Path + "Downloads\\Excel" + "\\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The name is stamped to the second and given a unique suffix, so two exports never
+                // share a file name.
+                string filePath = Path + "Downloads\\Excel" + "\\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + filePath);
 
                 var workbook = new ClosedXML.Excel.XLWorkbook();
@@ -407,9 +408,9 @@ public class CanteenMenuBuild : BasePage
         int defaultSelect = 0;
         for (int i = 0; i < weeks.Count; i++)
         {
-            // The highest i is 4 only when the month has at least 29 days, so i * 7 + 1 stays a
-            // valid day (at most 29).
-            DateTime d = new DateTime(year, month, i * 7 + 1);
+            // The day i * 7 + 1 is capped at the last day of the month, so it stays valid when
+            // the month spans six weeks.
+            DateTime d = new DateTime(year, month, Math.Min(i * 7 + 1, DateTime.DaysInMonth(year, month)));
             // The stored id is the week-of-year of day i*7+1 under the FirstDay rule with Monday
             // start. The text shown comes from the Week object.
             int weekofyear = System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(d, System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Monday);
@@ -435,20 +436,19 @@ public class CanteenMenuBuild : BasePage
     public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
     {
         DateTime firstOfMonth = new DateTime(month.Year, month.Month, 1);
-        // C# % keeps the sign of the left side, so gap runs from -6 to 6. If the 1st is a
+        // C# % keeps the sign of the left side, so gap runs from -6 to 0. If the 1st is a
         // Wednesday (3) and startOfWeek is Monday (1), gap is -2 and the first week starts two
-        // days before the 1st. If the 1st is a Sunday (0), gap is 1 and the first week starts on
-        // the 2nd.
-        int gap = ((int)startOfWeek - (int)month.DayOfWeek) % 7;
+        // days before the 1st. If the 1st is a Sunday (0), gap is -6 and the first week starts
+        // six days before the 1st.
+        int gap = ((int)startOfWeek - (int)month.DayOfWeek - 7) % 7;
         DateTime tmpDate = firstOfMonth.AddDays(gap);
 
 
         var weeks = new ArrayList();
 
         DateTime start = tmpDate;
-        // The count uses the 1st of the month, not tmpDate, so it ignores how the first week is
-        // aligned.
-        int nWeeks = GetNrWeeksInMonth(month.Year, month.Month);
+        // The count covers every day from tmpDate to the last day of the month.
+        int nWeeks = ((firstOfMonth.AddMonths(1) - tmpDate).Days + 6) / 7;
         for (int i = 0; i < nWeeks; i++)
         {
             if (i > 0)
