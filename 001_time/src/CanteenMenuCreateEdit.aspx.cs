@@ -69,10 +69,10 @@ public partial class CanteenMenuCreateEdit : BasePage
                 //-------------------------------
                 //SYSTEM AUDIT
                 //-------------------------------
-                string recordPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("Nationalities", "PT"));
-                string recordEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Nationalities", "EN"));
-                string recordFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Nationalities", "FR"));
-                string recordES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Nationalities", "ES"));
+                string recordPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), "Menu");
+                string recordEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), "Menu");
+                string recordFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "Menu");
+                string recordES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "Menu");
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
 
                 // Create a DataTable with weekdays
@@ -137,10 +137,10 @@ public partial class CanteenMenuCreateEdit : BasePage
             //-------------------------------
             //SYSTEM AUDIT
             //-------------------------------
-            string recordPT = string.Format(Shared.Rm_GetString("Nationality", "PT") + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
-            string recordEN = string.Format(Shared.Rm_GetString("Nationality", "EN") + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
-            string recordFR = string.Format(Shared.Rm_GetString("Nationality", "FR") + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
-            string recordES = string.Format(Shared.Rm_GetString("Nationality", "ES") + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
+            string recordPT = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
+            string recordEN = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
+            string recordFR = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
+            string recordES = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
             ASPxTextBoxName.Text = dtCanteenMenuCreateEdit.Rows[0]["name"].ToString();
             ASPxCheckonlyOnePlateType.Checked = Convert.ToBoolean(dtCanteenMenuCreateEdit.Rows[0]["onlyOnePlateType"]);
