@@ -235,6 +235,7 @@ public partial class CanteenMenuList : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + commandArgs[0], ex);
+            ShowAlertBox("Erro ao eliminar menu!", "Error", "");
         }
     }
 
@@ -268,7 +269,8 @@ public partial class CanteenMenuList : BasePage
                 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                
                 DataTable dtNew = new DataTable();
                 // The only exported column is the name, with a localized header.
@@ -282,6 +284,7 @@ public partial class CanteenMenuList : BasePage
                 // are not cut off when the file opens.
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                }
                 //---------------------------------
                 //OPEN FILE
                 //---------------------------------
