@@ -168,6 +168,7 @@ public class CanteenPlatesList : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + varr[0], ex);
+            ShowAlertBox("Erro ao eliminar prato!", "Error", "");
         }
     }
 
@@ -200,6 +201,7 @@ public class CanteenPlatesList : BasePage
                 wb.Worksheets.Add(datatable, "Pratos");
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                wb.Dispose();
 
                 FileInfo fi = new FileInfo(fileName);
                 if (fi.Exists) //file exists
@@ -211,7 +213,8 @@ public class CanteenPlatesList : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error("Error export canteen plates: " + ex.Message, ex);
+            ShowAlertBox("Erro ao exportar pratos!", "Error", "");
         }
     }
 
