@@ -168,6 +168,11 @@ public partial class CanteenPlatesTypeList : BasePage
     {
         CanteenPlatesTypeList cptl = new CanteenPlatesTypeList();
 
+        if (cptl.TimeTrackLogic == null)
+        {
+            return -1;
+        }
+
         int result = cptl.deleteCanteenPlatesType(id);
 
         return result;
