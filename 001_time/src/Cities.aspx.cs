@@ -109,7 +109,7 @@ public partial class AuxiliaryTables_Cities : BasePage
         DataRow[] rows = dt.Select("idCity = '34e64f4f-07a3-4723-a660-27a1eef32f0d'");
         if (rows.Length > 0)
             dt.Rows.Remove(rows[0]);
-        if (dt != null && dt.Rows.Count > 0)
+        if (dt != null)
         {
             sessionDataTableCostCenter3 = dt;
             ASPxGridView1.DataSource = sessionDataTableCostCenter3;
@@ -193,6 +193,7 @@ public partial class AuxiliaryTables_Cities : BasePage
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 //Save to physical path
                 workbook.SaveAs(strFilePath);
+                workbook.Dispose();
 
                 //Open File
                 FileInfo file = new FileInfo(strFilePath);
