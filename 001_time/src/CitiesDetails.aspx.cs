@@ -123,10 +123,10 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
             int retval = TimeTrackLogic.Logic.DbMethods.addCity(ASPxTextBox1.Text);
             if (retval != -1)
             {
-                String LogInfoPT = String.Format(Shared.Rm_GetString("NewCity", "PT") + " " + ASPxTextBox1.Text);
-                String LogInfoEN = String.Format(Shared.Rm_GetString("NewCity", "EN") + " " + ASPxTextBox1.Text);
-                String LogInfoFR = String.Format(Shared.Rm_GetString("NewCity", "FR") + " " + ASPxTextBox1.Text);
-                String LogInfoES = String.Format(Shared.Rm_GetString("NewCity", "ES") + " " + ASPxTextBox1.Text);
+                String LogInfoPT = String.Format(Shared.Rm_GetString("NewCity", "PT") + " {0}", ASPxTextBox1.Text);
+                String LogInfoEN = String.Format(Shared.Rm_GetString("NewCity", "EN") + " {0}", ASPxTextBox1.Text);
+                String LogInfoFR = String.Format(Shared.Rm_GetString("NewCity", "FR") + " {0}", ASPxTextBox1.Text);
+                String LogInfoES = String.Format(Shared.Rm_GetString("NewCity", "ES") + " {0}", ASPxTextBox1.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.DataSavedSuccessfully, "Success", "");
@@ -151,7 +151,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                     notNulls += String.Format(Shared.Rm_GetString("ChangedField", lingua), Shared.Rm_GetString("Name", lingua), dtCitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
 
-                String LogInfoPT = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " " + notNulls);
+                String LogInfoPT = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " {0}", notNulls);
 
                 notNulls = "";
                 lingua = "EN";
@@ -161,7 +161,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                     notNulls += String.Format(Shared.Rm_GetString("ChangedField", lingua), Shared.Rm_GetString("Name", lingua), dtCitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
 
-                String LogInfoEN = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " " + notNulls);
+                String LogInfoEN = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " {0}", notNulls);
 
                 notNulls = "";
                 lingua = "FR";
@@ -171,7 +171,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                     notNulls += String.Format(Shared.Rm_GetString("ChangedField", lingua), Shared.Rm_GetString("Name", lingua), dtCitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
 
-                String LogInfoFR = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " " + notNulls);
+                String LogInfoFR = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " {0}", notNulls);
 
                 notNulls = "";
                 lingua = "ES";
@@ -181,7 +181,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                     notNulls += String.Format(Shared.Rm_GetString("ChangedField", lingua), Shared.Rm_GetString("Name", lingua), dtCitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
 
-                String LogInfoES = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " " + notNulls);
+                String LogInfoES = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " {0}", notNulls);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.ChangedWithASuccess, "Success", "Cities.aspx");
