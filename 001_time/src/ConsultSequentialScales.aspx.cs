@@ -229,10 +229,10 @@ public partial class ConsultSequentialScales : BasePage
                 return;
             }
 
-            var messageDefaultPT = String.Format(time.track.logic.Shared.Rm_GetString("SequentialScale", "PT") + " " + values[1]);
-            var messageDefaultEN = String.Format(time.track.logic.Shared.Rm_GetString("SequentialScale", "EN") + " " + values[1]);
-            var messageDefaultFR = String.Format(time.track.logic.Shared.Rm_GetString("SequentialScale", "FR") + " " + values[1]);
-            var messageDefaultES = String.Format(time.track.logic.Shared.Rm_GetString("SequentialScale", "ES") + " " + values[1]);
+            var messageDefaultPT = String.Format("{0} {1}", time.track.logic.Shared.Rm_GetString("SequentialScale", "PT"), values[1]);
+            var messageDefaultEN = String.Format("{0} {1}", time.track.logic.Shared.Rm_GetString("SequentialScale", "EN"), values[1]);
+            var messageDefaultFR = String.Format("{0} {1}", time.track.logic.Shared.Rm_GetString("SequentialScale", "FR"), values[1]);
+            var messageDefaultES = String.Format("{0} {1}", time.track.logic.Shared.Rm_GetString("SequentialScale", "ES"), values[1]);
 
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", messageDefaultPT, messageDefaultEN, messageDefaultFR, messageDefaultES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
@@ -295,7 +295,8 @@ public partial class ConsultSequentialScales : BasePage
                 string fileName = directory + "\\" + Resources.Localization.Resx.ConsultPlanDaily + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                var wb = new ClosedXML.Excel.XLWorkbook();
+                using (var wb = new ClosedXML.Excel.XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resources.Localization.Resx.Code, typeof(string));
                 dt.Columns.Add(Resources.Localization.Resx.Name, typeof(string));
@@ -335,6 +336,7 @@ public partial class ConsultSequentialScales : BasePage
                     // The URL is built from PortalUrl and the fixed "Downloads/Excel/" folder, so
                     // it only works while that folder is served under the portal root.
                     ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + Url + "','_blank');", true);
+                }
                 }
 
             }
