@@ -41,6 +41,8 @@ public class ConsultTrackingRequests : BasePage
     protected System.Web.UI.WebControls.ImageButton ImageButtonXLS;
     protected Export btnExport;
 
+    private static readonly Font exportBrickFont = new Font("Arial", 7f);
+
     protected override void OnInit(EventArgs e)
     {
         InitializeComponent();
@@ -200,7 +202,7 @@ public class ConsultTrackingRequests : BasePage
     {
 
         e.BrickStyle.BackColor = Color.White;
-        e.BrickStyle.Font = new Font("Arial", 7f);
+        e.BrickStyle.Font = exportBrickFont;
         if (e.RowType == GridViewRowType.Header)
         {
             e.BrickStyle.BackColor = Color.WhiteSmoke;
@@ -279,13 +281,14 @@ public class ConsultTrackingRequests : BasePage
                 }
                 var tempPath = webPath + "Downloads\\Excel";
 
-                // A timestamp with a resolution of one second keeps file names apart, so two
-                // exports in the same second overwrite each other.
-                var FileName = tempPath + "\\" + Resources.Localization.Resx.TrackingRequests + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // A timestamp plus a unique suffix keeps file names apart, so two exports in the
+                // same second do not overwrite each other.
+                var FileName = tempPath + "\\" + Resources.Localization.Resx.TrackingRequests + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
-                var book = new XLWorkbook();
+                using (var book = new XLWorkbook())
+                {
 
                 DataTable dtGridMachines = new DataTable();
                 dtGridMachines.Columns.Add(Resources.Localization.Resx.DateOccurrence);
@@ -308,10 +311,9 @@ public class ConsultTrackingRequests : BasePage
                 {
 
                     string auxRowDateDeleted = "";
-                    // This compares the formatted text, not the date value, so it only blanks the
-                    // 1900 sentinel when ToString() produces exactly "01/01/1900 00:00:00" under
-                    // the current culture.
-                    if (dtTrackingRequest.Rows[i]["dateDeleted"].ToString()== "01/01/1900 00:00:00")
+                    // This compares the date value, not the formatted text, so the 1900 sentinel
+                    // is blanked whatever the current culture.
+                    if (dtTrackingRequest.Rows[i]["dateDeleted"] is DateTime auxDateDeleted && auxDateDeleted == new DateTime(1900, 1, 1))
                     {
                         auxRowDateDeleted = "";
                     }
@@ -354,6 +356,7 @@ public class ConsultTrackingRequests : BasePage
                 book.Worksheet(1).Columns().AdjustToContents();
 
                 book.SaveAs(FileName);
+                }
 
                 // Create a file info 
                 FileInfo fi = new FileInfo(FileName);
