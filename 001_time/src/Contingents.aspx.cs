@@ -214,6 +214,11 @@ public partial class AuxiliaryTables_Contingents : BasePage
     }
     protected void ImageDeleteContigents_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b554"))
+        {
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
+            return;
+        }
         // The confirmation script may append to "confirm_value" on each prompt, so only the last
         // comma-separated entry reflects the current answer. A missing field makes Split throw
         // here, outside the try block.
@@ -302,6 +307,7 @@ public partial class AuxiliaryTables_Contingents : BasePage
         catch (Exception ex)
         {
             Shared.Log.Error("Error delete cost center: " + args[0], ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.Contingent + " " + time.track.logic.Resources.Localization.Resx.NotBeenDeleted, "Error", "");
         }
     }
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
@@ -327,7 +333,8 @@ public partial class AuxiliaryTables_Contingents : BasePage
                 Shared.Log.Debug("FileName: " + fileName);
                 #endregion
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dt = new DataTable();
                 // Column headers come from the current UI language, so the sheet headers follow
@@ -356,6 +363,7 @@ public partial class AuxiliaryTables_Contingents : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo fi = new FileInfo(fileName);
                 if (fi != null && fi.Exists)
