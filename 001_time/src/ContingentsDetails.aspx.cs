@@ -34,7 +34,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
 
             // One function id grants creating a quota (idContingents is "-1") and a different one
             // grants editing an existing quota; the check runs on every request, postbacks
-            // included, so a user lacking the right is stopped before any save handler runs.
+            // included, and the save handler repeats it so a user lacking the right saves nothing.
             if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b552") && idContingents == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b553") && idContingents != "-1")) {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -171,6 +171,9 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
     }
 
     protected void ButtonAdd_Click(object sender, EventArgs e) {
+        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b552") && idContingents == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b553") && idContingents != "-1")) {
+            return;
+        }
         // Only the name is required; the other fields may be empty, and a blank spin editor is
         // saved as 0 through GetDouble's default.
         if(ASPxTextBox1.Text.CompareTo(string.Empty) == 0) {
@@ -191,10 +194,10 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
 
                     // The creation audit lists the field values separated by " ; " in the order
                     // name, description, code, calculation type, fixed value, period, unit.
-                    string tableDescPT = string.Format(Shared.Rm_GetString("NewContingent", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
-                    string tableDescEN = string.Format(Shared.Rm_GetString("NewContingent", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
-                    string tableDescFR = string.Format(Shared.Rm_GetString("NewContingent", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
-                    string tableDescES = string.Format(Shared.Rm_GetString("NewContingent", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
+                    string tableDescPT = string.Format("{0}", Shared.Rm_GetString("NewContingent", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
+                    string tableDescEN = string.Format("{0}", Shared.Rm_GetString("NewContingent", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
+                    string tableDescFR = string.Format("{0}", Shared.Rm_GetString("NewContingent", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
+                    string tableDescES = string.Format("{0}", Shared.Rm_GetString("NewContingent", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
 
                     ShowAlertBox(Resources.Localization.Resx.DataSavedSuccessfully, "Success", "");
@@ -254,7 +257,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                     }
                     // When no field differs, the entry still gets written with only the
                     // ChangeContingent prefix and an empty list of changes.
-                    tableDescPT = string.Format(Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescPT);
+                    tableDescPT = string.Format("{0}", Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescPT);
 
                     // Each of the four language blocks repeats the same seven checks, changing
                     // only lang and the target string; adding a field means adding it to all four
@@ -281,7 +284,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                     if (dtContingentsDetails.Rows[0]["daysOrHours"].ToString() != ASPxComboBoxDaysOrHours.Value.ToString()) {
                         tableDescEN += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("DaysOrHours", lang), dtContingentsDetails.Rows[0]["daysOrHours"].ToString(), ASPxComboBoxDaysOrHours.SelectedItem.Text);
                     }
-                    tableDescEN = string.Format(Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescEN);
+                    tableDescEN = string.Format("{0}", Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescEN);
 
                     lang = "FR";
                     if (dtContingentsDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) {
@@ -305,7 +308,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                     if (dtContingentsDetails.Rows[0]["daysOrHours"].ToString() != ASPxComboBoxDaysOrHours.Value.ToString()) {
                         tableDescFR += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("DaysOrHours", lang), dtContingentsDetails.Rows[0]["daysOrHours"].ToString(), ASPxComboBoxDaysOrHours.SelectedItem.Text);
                     }
-                    tableDescFR = string.Format(Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescFR);
+                    tableDescFR = string.Format("{0}", Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescFR);
 
                     lang = "ES";
                     if (dtContingentsDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) {
@@ -329,7 +332,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                     if (dtContingentsDetails.Rows[0]["daysOrHours"].ToString() != ASPxComboBoxDaysOrHours.Value.ToString()) {
                         tableDescES += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("DaysOrHours", lang), dtContingentsDetails.Rows[0]["daysOrHours"].ToString(), ASPxComboBoxDaysOrHours.SelectedItem.Text);
                     }
-                    tableDescES = string.Format(Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescES);
+                    tableDescES = string.Format("{0}", Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescES);
 
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
 
