@@ -99,7 +99,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 			{
 				ASPxGridView1.Columns[i].Caption = Resources.Localization.Resx.Edit;
 				// Hiding the edit and delete columns only hides the buttons. The details page
-				// repeats the edit check.
+				// repeats the edit check, the delete command the delete check.
 				if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b541"))
 					ASPxGridView1.Columns[i].Visible = false;
 			}
@@ -155,6 +155,11 @@ public partial class AuxiliaryTables_Contracts : BasePage
 	//---------------------------------------------------------------------
 	protected void ImageDeleteContracts_Command(object sender, CommandEventArgs e)
 	{
+		if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b542"))
+		{
+			ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
+			return;
+		}
 		// The confirm_value field can hold several comma-separated answers, so only the last one,
 		// the most recent dialog, decides whether the delete goes ahead.
 		string[] confirmValue = Request.Form["confirm_value"].Split(',');
@@ -197,6 +202,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 		catch (Exception ex)
 		{
 			Shared.Log.Error("Error delete cost center: " + concat[0], ex);
+			ShowAlertBox(Resources.Localization.Resx.Contract + " " + Resources.Localization.Resx.NotBeenDeleted, "Error", "");
 		}
 	}
 	//---------------------------------------------------------------------
@@ -216,22 +222,23 @@ public partial class AuxiliaryTables_Contracts : BasePage
 				string FileName = Dir + "\\" + Resources.Localization.Resx.Contracts + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
 				Shared.Log.Debug("FileName: " + FileName);
 				//Create the workbook and worksheet
-				XLWorkbook workbook = new XLWorkbook();
-
-				//Add a DataTable as a worksheet
-				DataTable dt = new DataTable();
-				dt.Columns.Add(Resources.Localization.Resx.Name, typeof(string));
-				// Only the name column is exported, with its header localized like the grid
-				// caption.
-				for (int i = 0; i < sessionDataTableCostCenter7.Rows.Count; i++)
+				using (XLWorkbook workbook = new XLWorkbook())
 				{
-					dt.Rows.Add(sessionDataTableCostCenter7.Rows[i]["name"].ToString());
+					//Add a DataTable as a worksheet
+					DataTable dt = new DataTable();
+					dt.Columns.Add(Resources.Localization.Resx.Name, typeof(string));
+					// Only the name column is exported, with its header localized like the grid
+					// caption.
+					for (int i = 0; i < sessionDataTableCostCenter7.Rows.Count; i++)
+					{
+						dt.Rows.Add(sessionDataTableCostCenter7.Rows[i]["name"].ToString());
+					}
+
+					workbook.Worksheets.Add(dt, Resources.Localization.Resx.Contracts);
+					workbook.Worksheet(1).Columns().AdjustToContents();
+
+					workbook.SaveAs(FileName);
 				}
-
-				workbook.Worksheets.Add(dt, Resources.Localization.Resx.Contracts);
-				workbook.Worksheet(1).Columns().AdjustToContents();
-
-				workbook.SaveAs(FileName);
 
 				//Open Browser with downloaded File
 				FileInfo fi = new FileInfo(FileName);
