@@ -147,10 +147,10 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				// sees the new name.
 				TimeTrackLogic.Logic.Parameters.AllAuxTab.Contracts = TimeTrackLogic.Logic.DbMethods.getAllContracts();
 				//addAudit
-				string TrailsPT = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "PT") + " " + ASPxTextBox1.Text);
-				string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "EN") + " " + ASPxTextBox1.Text);
-				string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "FR") + " " + ASPxTextBox1.Text);
-				string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "ES") + " " + ASPxTextBox1.Text);
+				string TrailsPT = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "PT") + " {0}", ASPxTextBox1.Text);
+				string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "EN") + " {0}", ASPxTextBox1.Text);
+				string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "FR") + " {0}", ASPxTextBox1.Text);
+				string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "ES") + " {0}", ASPxTextBox1.Text);
 				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 				ShowAlertBox(Resources.Localization.Resx.DataSavedSuccessfully, "Success", "");
 
@@ -177,7 +177,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				{
 					TrailsPT += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", LangAbbr), time.track.logic.Shared.Rm_GetString("Name", LangAbbr), dtContractsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
 				}
-				TrailsPT = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " " + TrailsPT);
+				TrailsPT = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " {0}", TrailsPT);
 
 				string TrailsEN = "";
 				LangAbbr = "EN";
@@ -185,7 +185,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				{
 					TrailsEN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", LangAbbr), time.track.logic.Shared.Rm_GetString("Name", LangAbbr), dtContractsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
 				}
-				TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " " + TrailsEN);
+				TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " {0}", TrailsEN);
 
 				string TrailsFR = "";
 				LangAbbr = "FR";
@@ -193,7 +193,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				{
 					TrailsFR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", LangAbbr), time.track.logic.Shared.Rm_GetString("Name", LangAbbr), dtContractsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
 				}
-				TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " " + TrailsFR);
+				TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " {0}", TrailsFR);
 
 				string TrailsES = "";
 				LangAbbr = "ES";
@@ -201,7 +201,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				{
 					TrailsES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", LangAbbr), time.track.logic.Shared.Rm_GetString("Name", LangAbbr), dtContractsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
 				}
-				TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " " + TrailsES);
+				TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " {0}", TrailsES);
 
 				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 
