@@ -208,10 +208,10 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
             {
                 // The audit records every entered value, separated by " ; ". The last value is the
                 // parent name shown in the drop-down.
-                string actionDonePT = string.Format(Shared.Rm_GetString("NewCostCenter", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
-                string actionDoneEN = string.Format(Shared.Rm_GetString("NewCostCenter", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
-                string actionDoneFR = string.Format(Shared.Rm_GetString("NewCostCenter", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
-                string actionDoneES = string.Format(Shared.Rm_GetString("NewCostCenter", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
+                string actionDonePT = string.Format("{0}", Shared.Rm_GetString("NewCostCenter", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
+                string actionDoneEN = string.Format("{0}", Shared.Rm_GetString("NewCostCenter", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
+                string actionDoneFR = string.Format("{0}", Shared.Rm_GetString("NewCostCenter", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
+                string actionDoneES = string.Format("{0}", Shared.Rm_GetString("NewCostCenter", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", actionDonePT, actionDoneEN, actionDoneFR, actionDoneES, loggedIdUser, "Portal");
 
@@ -261,7 +261,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 {
                     detailPT = detailPT + string.Format(Shared.Rm_GetString("ChangedField", detailLog), Shared.Rm_GetString("Code", detailLog), dtCostCenterDetails.Rows[0]["code"].ToString(), ASPxTextBoxCode.Text);
                 }
-                string actionDonePT = string.Format(Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailPT);
+                string actionDonePT = string.Format("{0}", Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailPT);
 
 
                 string detailEN = "";
@@ -278,7 +278,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 {
                     detailEN = detailEN + string.Format(Shared.Rm_GetString("ChangedField", detailLog), Shared.Rm_GetString("Code", detailLog), dtCostCenterDetails.Rows[0]["code"].ToString(), ASPxTextBoxCode.Text);
                 }
-                string actionDoneEN = string.Format(Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailEN);
+                string actionDoneEN = string.Format("{0}", Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailEN);
 
 
                 string detailFR = "";
@@ -295,7 +295,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 {
                     detailFR = detailFR + string.Format(Shared.Rm_GetString("ChangedField", detailLog), Shared.Rm_GetString("Code", detailLog), dtCostCenterDetails.Rows[0]["code"].ToString(), ASPxTextBoxCode.Text);
                 }
-                string actionDoneFR = string.Format(Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailFR);
+                string actionDoneFR = string.Format("{0}", Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailFR);
 
 
                 string detailES = "";
@@ -312,7 +312,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 {
                     detailES = detailES + string.Format(Shared.Rm_GetString("ChangedField", detailLog), Shared.Rm_GetString("Code", detailLog), dtCostCenterDetails.Rows[0]["code"].ToString(), ASPxTextBoxCode.Text);
                 }
-                string actionDoneES = string.Format(Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailES);
+                string actionDoneES = string.Format("{0}", Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailES);
 
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", actionDonePT, actionDoneEN, actionDoneFR, actionDoneES, loggedIdUser, "Portal");
