@@ -179,6 +179,7 @@ public class AuxiliaryTables_CostCenterList : BasePage {
         } catch (Exception ex) {
             // Log the error into the Log file
             time.track.utils.Shared.Log.Error("Error delete cost center: " + strCostCenterArg[0], ex);
+            ShowAlertBox(Resx.TheCostCenter + " " + strCostCenterArg[1] + " " + Resx.NotBeenDeleted, "Error", "");
         }
     }
 
@@ -196,7 +197,7 @@ public class AuxiliaryTables_CostCenterList : BasePage {
                 string FileName = FilePath + "\\" + Resx.CostCenter + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
-                var workbook = new XLWorkbook();
+                using (var workbook = new XLWorkbook()) {
 
                 DataTable table = new DataTable();
                 table.Columns.Add(Resx.Name, typeof(string));
@@ -212,6 +213,7 @@ public class AuxiliaryTables_CostCenterList : BasePage {
                 workbook.Worksheet(1).Columns().AdjustToContents();
 
                 workbook.SaveAs(FileName);
+                }
                 FileInfo finalfile = new FileInfo(FileName);
                 if (finalfile.Exists) {
                     string fullFilePath = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + finalfile.Name;
