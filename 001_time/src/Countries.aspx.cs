@@ -176,6 +176,7 @@ public class AuxiliaryTables_Countries : BasePage {
         } catch (Exception ex) {
             // Log the error into the Log file
             time.track.utils.Shared.Log.Error("Error delete cost center: " + strCountriesArg[0], ex);
+            ShowAlertBox(Resx.Country + " " + Resx.NotBeenDeleted, "Error", "");
         }
     }
 
@@ -193,7 +194,7 @@ public class AuxiliaryTables_Countries : BasePage {
                 string FileName = FilePath + "\\" + Resx.Countries + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
-                var workbook = new XLWorkbook();
+                using (var workbook = new XLWorkbook()) {
 
                 DataTable table = new DataTable();
                 table.Columns.Add(Resx.Name, typeof(string));
@@ -207,6 +208,7 @@ public class AuxiliaryTables_Countries : BasePage {
                 workbook.Worksheet(1).Columns().AdjustToContents();
 
                 workbook.SaveAs(FileName);
+                }
                 FileInfo finalfile = new FileInfo(FileName);
                 if (finalfile.Exists) {
                     string fullFilePath = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + finalfile.Name;
@@ -215,7 +217,8 @@ public class AuxiliaryTables_Countries : BasePage {
             }
         }
         catch (Exception ex) {
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error("Error export countries: " + ex.Message, ex);
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 }
