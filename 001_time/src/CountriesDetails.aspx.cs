@@ -140,10 +140,10 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
             {
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.Countries = TimeTrackLogic.Logic.DbMethods.getAllCountries();
 
-                string auditPT = string.Format(Shared.Rm_GetString("NewCountry", "PT") + " " + ASPxTextBox1.Text);
-                string auditEN = string.Format(Shared.Rm_GetString("NewCountry", "EN") + " " + ASPxTextBox1.Text);
-                string auditFR = string.Format(Shared.Rm_GetString("NewCountry", "FR") + " " + ASPxTextBox1.Text);
-                string auditES = string.Format(Shared.Rm_GetString("NewCountry", "ES") + " " + ASPxTextBox1.Text);
+                string auditPT = string.Format(Shared.Rm_GetString("NewCountry", "PT") + " {0}", ASPxTextBox1.Text);
+                string auditEN = string.Format(Shared.Rm_GetString("NewCountry", "EN") + " {0}", ASPxTextBox1.Text);
+                string auditFR = string.Format(Shared.Rm_GetString("NewCountry", "FR") + " {0}", ASPxTextBox1.Text);
+                string auditES = string.Format(Shared.Rm_GetString("NewCountry", "ES") + " {0}", ASPxTextBox1.Text);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
@@ -170,28 +170,28 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
             {
                 auditPT += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("Name", language), dtCountriesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
             }
-            string auditLogPT = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " " + auditPT);
+            string auditLogPT = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " {0}", auditPT);
 
             language = "EN";
             if (dtCountriesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text)
             {
                 auditEN += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("Name", language), dtCountriesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
             }
-            string auditLogEN = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " " + auditEN);
+            string auditLogEN = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " {0}", auditEN);
 
             language = "FR";
             if (dtCountriesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text)
             {
                 auditFR += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("Name", language), dtCountriesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
             }
-            string auditLogFR = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " " + auditFR);
+            string auditLogFR = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " {0}", auditFR);
 
             language = "ES";
             if (dtCountriesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text)
             {
                 auditES += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("Name", language), dtCountriesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
             }
-            string auditLogES = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " " + auditES);
+            string auditLogES = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " {0}", auditES);
 
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", auditLogPT, auditLogEN, auditLogFR, auditLogES, loggedIdUser, "Portal");
 
