@@ -53,7 +53,7 @@ public partial class Schedules_Default : BasePage
             {
                 // The profile id can come in on the query string so the page can open already
                 // showing that profile's month.
-                if (Request.QueryString["idMonthScale"] != null)
+                if (!IsPostBack && !IsCallback && Request.QueryString["idMonthScale"] != null)
                 {
                     selectedProfile = Request.QueryString["idMonthScale"].ToString();
                 }
@@ -695,8 +695,9 @@ public partial class Schedules_Default : BasePage
     }
 
     /// <summary>
-    /// True when startWeekYear is odd. The field is set only by displayTheDaysOfTheMonth in the
-    /// same request and is 0 (even) before that. After a full grid build it has been incremented
+    /// True when startWeekYear is odd. The field is set by displayTheDaysOfTheMonth, or by
+    /// ButtonAplicar_Click outside annual mode, in the same request and is 0 (even) before that.
+    /// After a full grid build it has been incremented
     /// six times, and adding 6 keeps the parity of the first row's week number.
     /// </summary>
     private bool firstMonthWeekOdd()
@@ -913,6 +914,12 @@ public partial class Schedules_Default : BasePage
             return;
         }
 
+        if (ASPxComboBoxEditScheduleMain.SelectedIndex == -1)
+        {
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.PleaseSelectSchedule, "Warning", "");
+            return;
+        }
+
         if (ASPxComboBoxAno.SelectedItem != null)
         {
             year = Convert.ToInt32(ASPxComboBoxAno.SelectedItem.Text);
@@ -929,6 +936,11 @@ public partial class Schedules_Default : BasePage
         else
         {
             month = DateTime.Now.Month;
+        }
+
+        if (!ASPxCheckBoxEditAllYear.Checked)
+        {
+            startWeekYear = System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(new DateTime(year, month, 1), System.Globalization.CalendarWeekRule.FirstDay, System.DayOfWeek.Monday);
         }
 
         int selectedTipoOperacao;
@@ -2206,8 +2218,8 @@ public partial class Schedules_Default : BasePage
     /// </summary>
     protected void Button3_Click(object sender, EventArgs e)
     {
-        // The check is on the operation combo, even though the message asks for a profile.
-        if (ASPxComboBoxTipoOperacao.SelectedIndex == -1)
+        // A profile must be selected before the grid is cleared.
+        if (ASPxComboBoxEditProfile.SelectedIndex == -1)
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouMustSelectAProfile, "Warning", "");
             return;
@@ -2355,7 +2367,7 @@ public partial class Schedules_Default : BasePage
                     {
                         count1++;
                         // Commas are stripped from the stored value, as in the single-month path.
-                        string s = sched.Value.ToString().Replace(",", "");
+                        string s = sched.Value == null ? "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" : sched.Value.ToString().Replace(",", "");
                         if (count1 == 1)
                         {
                             switch (daysCount)
