@@ -349,7 +349,8 @@ public class Default : BasePage
                 string fileName = directory + "\\" + Resx.AllMovements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
 
                 DataTable dt = new DataTable();
@@ -371,6 +372,7 @@ public class Default : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents(); //makes all columns adjust
 
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo fileInfo = new FileInfo(fileName);
                 if (fileInfo.Exists)
@@ -419,7 +421,7 @@ public class Default : BasePage
                 catch (Exception ex)
                 {
                     time.track.utils.Shared.Log.Error("", ex);
-                    
+                    return;
                 }
                 TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(idMoviment, true);
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
