@@ -184,6 +184,7 @@ public partial class AuxiliaryTables_DocumentsTypeList : BasePage
         catch (Exception ex)
         {
             UtilsShared.Log.Error("Error delete cost center: " + arg[0], ex);
+            ShowAlertBox(Resx.TypeOfDocuments + " " + Resx.NotBeenDeleted, "Error", string.Empty);
         }
     }
     #endregion
@@ -206,18 +207,20 @@ public partial class AuxiliaryTables_DocumentsTypeList : BasePage
 
                 UtilsShared.Log.Debug("FileName: " + FileName);
 
-                XLWorkbook wb = new XLWorkbook();
-                DataTable table = new DataTable();
-                table.Columns.Add(Resx.Name, typeof(string));
-
-                for (int i = 0; i < dtDocumentsType.Rows.Count; i++)
+                using (XLWorkbook wb = new XLWorkbook())
                 {
-                    table.Rows.Add(dtDocumentsType.Rows[i]["name"].ToString());
-                }
+                    DataTable table = new DataTable();
+                    table.Columns.Add(Resx.Name, typeof(string));
 
-                wb.Worksheets.Add(table, Resx.TypeOfDocuments);
-                wb.Worksheet(1).Columns().AdjustToContents();
-                wb.SaveAs(FileName);
+                    for (int i = 0; i < dtDocumentsType.Rows.Count; i++)
+                    {
+                        table.Rows.Add(dtDocumentsType.Rows[i]["name"].ToString());
+                    }
+
+                    wb.Worksheets.Add(table, Resx.TypeOfDocuments);
+                    wb.Worksheet(1).Columns().AdjustToContents();
+                    wb.SaveAs(FileName);
+                }
 
                 FileInfo file = new FileInfo(FileName);
                 if (file.Exists)
@@ -230,6 +233,7 @@ public partial class AuxiliaryTables_DocumentsTypeList : BasePage
         catch (Exception er)
         {
             UtilsShared.Log.Error("", er);
+            ShowAlertBox(Resx.ErrorCreatingFile, "Error", string.Empty);
         }
     }
 }
