@@ -129,10 +129,9 @@ public partial class Configurations_EditBreakType : BasePage
             string gb = string.Format(Shared.Rm_GetString("BreakType", "EN") + " {0}", args[1]);
             string fr = string.Format(Shared.Rm_GetString("BreakType", "FR") + " {0}", args[1]);
             string es = string.Format(Shared.Rm_GetString("BreakType", "ES") + " {0}", args[1]);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, gb, fr, es, loggedIdUser, "Portal");
-
             if (TimeTrackLogic.Logic.DbMethods.delBreakType(args[0]) == 0)
             {
+                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, gb, fr, es, loggedIdUser, "Portal");
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.BreakTypeDeletedSuccessfully, "Success", "");
                 LoadInitData();
             }
@@ -144,6 +143,8 @@ public partial class Configurations_EditBreakType : BasePage
         catch (Exception er)
         {
             time.track.utils.Shared.Log.Error("Error delete breaktype: " + args[0], er);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorDeletingBreakType, "Error", "");
+            LoadInitData();
         }
     }
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
@@ -158,7 +159,8 @@ public partial class Configurations_EditBreakType : BasePage
                 string filename = pathexport + "\\" + time.track.logic.Resources.Localization.Resx.BreakTypes + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + filename);
 
-                ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                {
                 DataTable dtBreakTypeExport = new DataTable();
 
                 dtBreakTypeExport.Columns.Add(time.track.logic.Resources.Localization.Resx.Name, typeof(string));
@@ -174,6 +176,7 @@ public partial class Configurations_EditBreakType : BasePage
                 wb.Worksheets.Add(dtBreakTypeExport, time.track.logic.Resources.Localization.Resx.BreakTypes);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(filename);
+                }
 
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(filename);
                 if (fileInfo.Exists)
