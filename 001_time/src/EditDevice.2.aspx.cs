@@ -160,7 +160,8 @@ public partial class Configurations_EditDevice : BasePage
 
                 Shared.Log.Debug("FileName: " + fullFileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Name, typeof(System.String));
@@ -180,6 +181,7 @@ public partial class Configurations_EditDevice : BasePage
                 wb.Worksheets.Add(dt, Resx.Devices);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fullFileName);
+                }
 
                 FileInfo fInfo = new FileInfo(fullFileName);
 
