@@ -199,9 +199,9 @@ public partial class Configurations_EditHoliday : BasePage
             ASPxGridView1.DataSource = _dtHolidaysYear;
             ASPxGridView1.DataBind();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-           
+            Shared.Log.Error("Error loading holidays for year " + year + ": " + ex.Message, ex);
         }
     }
 
@@ -278,24 +278,25 @@ public partial class Configurations_EditHoliday : BasePage
 
                 Shared.Log.Debug("FileName: " + fullFileName);
 
-                XLWorkbook wb = new XLWorkbook();
-
-                DataTable dt = new DataTable();
-                dt.Columns.Add(Resx.Day, typeof(System.String));
-                dt.Columns.Add(Resx.Month, typeof(System.String));
-                dt.Columns.Add(Resx.Name, typeof(System.String));
-
-                for (int sd = 0; sd < _dtHolidaysYear.Rows.Count; sd++)
+                using (XLWorkbook wb = new XLWorkbook())
                 {
-                    dt.Rows.Add(
-                    _dtHolidaysYear.Rows[sd]["day"].ToString(),
-                    _dtHolidaysYear.Rows[sd]["MonthText"].ToString(),
-                    _dtHolidaysYear.Rows[sd]["name"].ToString());
-                }
+                    DataTable dt = new DataTable();
+                    dt.Columns.Add(Resx.Day, typeof(System.String));
+                    dt.Columns.Add(Resx.Month, typeof(System.String));
+                    dt.Columns.Add(Resx.Name, typeof(System.String));
 
-                wb.Worksheets.Add(dt, Resx.Holidays);
-                wb.Worksheet(1).Columns().AdjustToContents();
-                wb.SaveAs(fullFileName);
+                    for (int sd = 0; sd < _dtHolidaysYear.Rows.Count; sd++)
+                    {
+                        dt.Rows.Add(
+                        _dtHolidaysYear.Rows[sd]["day"].ToString(),
+                        _dtHolidaysYear.Rows[sd]["MonthText"].ToString(),
+                        _dtHolidaysYear.Rows[sd]["name"].ToString());
+                    }
+
+                    wb.Worksheets.Add(dt, Resx.Holidays);
+                    wb.Worksheet(1).Columns().AdjustToContents();
+                    wb.SaveAs(fullFileName);
+                }
 
                 FileInfo fInfo = new FileInfo(fullFileName);
 
