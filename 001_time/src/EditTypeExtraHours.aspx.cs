@@ -200,7 +200,8 @@ public class Configurations_EditTypeExtraHours : BasePage
 
 				time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-				XLWorkbook workbook = new XLWorkbook();
+				using (XLWorkbook workbook = new XLWorkbook())
+				{
 				DataTable dataTable = new DataTable();
 				dataTable.Columns.Add(Resx.Code, typeof(string));
 				dataTable.Columns.Add(Resx.Description, typeof(string));
@@ -222,6 +223,7 @@ public class Configurations_EditTypeExtraHours : BasePage
 
 				// save the Excel spreadsheet
 				workbook.SaveAs(fileName);
+				}
 
 				// shows and downloads the file
 				FileInfo fileInfo = new FileInfo(fileName);
