@@ -155,7 +155,8 @@ public partial class Warnings_EditWarning : BasePage
                 string newFile = path + "\\" + Resx.QuickAnnouncements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + newFile);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
                 DataTable dataTable = new DataTable();
 
                 dataTable.Columns.Add(Resx.Title, typeof(string));
@@ -182,11 +183,13 @@ public partial class Warnings_EditWarning : BasePage
                     string url = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + f.Name;
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + url + "','_blank');", true);
                 }
+                }
             }
         }
         catch (Exception ex)
         {
             Shared.Log.Error("", ex);
+            ShowAlertBox("Erro ao exportar o ficheiro!", "Error", "");
         }
     }
     #endregion
