@@ -96,19 +96,18 @@ public class EmployeeAccumulatedPackageHours : BasePage
 
         loadLanguageResources();
 
-        // Unlike the daily report, the permission check here runs only on the first GET and sits
-        // inside this block.
+        // As in the daily report, the permission check runs on every request, before this block.
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b659"))
+        {
+            this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         if (!IsCallback && !IsPostBack)
         {
             // Clears any report left in Session["EmployeeSalary"], the key this page stores its
             // report under.
             Session["EmployeeSalary"] = null;
-
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b659"))
-            {
-                this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
-                return;
-            }
 
             TreeDeps.ExpandAll();
             string msg_pt = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "PT"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "PT"));
@@ -182,6 +181,10 @@ public class EmployeeAccumulatedPackageHours : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b659"))
+        {
+            return;
+        }
         string strNumbers = "";
         foreach (TreeListNode node in TreeDeps.GetSelectedNodes())
         {
@@ -245,6 +248,8 @@ public class EmployeeAccumulatedPackageHours : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.ThereArentDataToGenerateTheReport, "Warning", "");
         }
 
     }
