@@ -61,8 +61,8 @@ public partial class EmployeeContacts : BasePage
 
             loadLanguageResources();
 
-            // Access check, audit and the first load run only on the initial GET; later postbacks
-            // rely on that earlier check.
+            // Access check, audit and the first load run only on the initial GET; the consult
+            // button checks access again.
             if (!IsCallback && !IsPostBack)
             {
                 if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b133"))
@@ -246,6 +246,12 @@ public partial class EmployeeContacts : BasePage
     /// </summary>
     protected void ASPxButtonConsult_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b133"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         //Audit
         string ptLogAuditDescription = string.Format(Shared.Rm_GetString("ConsultContacts", "PT"), Shared.Rm_GetString("ContactList", "PT"), ddNodes.Text);
         string enLogAuditDescription = string.Format(Shared.Rm_GetString("ConsultContacts", "EN"), Shared.Rm_GetString("ContactList", "EN"), ddNodes.Text);
@@ -279,7 +285,8 @@ public partial class EmployeeContacts : BasePage
                 string fileName = pathFilesx2 + "\\" + Resx.Contacts + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
 
                 DataTable dtFinalReport = new DataTable();
@@ -288,16 +295,15 @@ public partial class EmployeeContacts : BasePage
                 dtFinalReport.Columns.Add(Resx.Number, typeof(string));
                 dtFinalReport.Columns.Add(Resx.Initials, typeof(string));
                 dtFinalReport.Columns.Add(Resx.Name, typeof(string));
-                dtFinalReport.Columns.Add(Resx.PersonalHousePhone, typeof(string));
+                dtFinalReport.Columns.Add(Resx.Phone, typeof(string));
                 dtFinalReport.Columns.Add(Resx.Mobile, typeof(string));
                 dtFinalReport.Columns.Add(Resx.Email, typeof(string));
 
                 for (int i = 0; i < dtContactEmployees.Rows.Count; i++)
                 {
 
-                    // The number is converted to Int32 here, so a non-numeric or empty number
-                    // throws and the catch below drops the whole export.
-                    dtFinalReport.Rows.Add(new object[] {Convert.ToInt32(dtContactEmployees.Rows[i]["number"]),
+                    // The number is copied as text, so empty values and leading zeros are kept.
+                    dtFinalReport.Rows.Add(new object[] {dtContactEmployees.Rows[i]["number"].ToString(),
                     dtContactEmployees.Rows[i]["initials"].ToString(),
                     dtContactEmployees.Rows[i]["name"].ToString(),
                     dtContactEmployees.Rows[i]["phone"].ToString(),
@@ -310,6 +316,7 @@ public partial class EmployeeContacts : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo file = new FileInfo(fileName);
                 if (file.Exists)
