@@ -321,6 +321,7 @@ public partial class EmployeeDayResume : BasePage
         catch (Exception ex)
         {
             Shared.Log.Error("", ex);
+            throw;
         }
     }
 
