@@ -213,6 +213,9 @@ public partial class EmployeeDayResumeLate : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, System.EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b177")) // "Dia Resumo - Atrasos"
+            return;
+
         // Audit
         string employeesListMetaData = "";
         foreach (TreeListNode n in TreeDeps.GetSelectedNodes())
