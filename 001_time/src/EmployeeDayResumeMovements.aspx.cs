@@ -242,6 +242,9 @@ public partial class EmployeeDayResumeMovements : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            dtEmployeeDayResumeMovements = null;
+            ASPxWebDocumentViewer1.Visible = false;
+            throw;
         }
     }
 
