@@ -312,6 +312,8 @@ public class EmployeeDayResumeWithZones : BasePage
         catch (Exception er1)
         {
            time.track.utils.Shared.Log.Error("",er1);        
+           result = null;
+           throw;
         }
     }
 
@@ -442,6 +444,7 @@ public class EmployeeDayResumeWithZones : BasePage
         catch (Exception er1)
         {
             time.track.utils.Shared.Log.Error("", er1);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error");
         }
     }
 
