@@ -278,7 +278,6 @@ public partial class Employees_EmployeeMovements : BasePage
         ASPxGridView1.SettingsPager.Summary.Text = Resx.Page02Records;
         ASPxGridView1.SettingsPager.NextPageButton.Text = Resx.Next;
         ASPxGridView1.SettingsPager.PrevPageButton.Text = Resx.Previous;
-        ASPxGridView1.SettingsPager.Summary.Text = Resx.NoDataForPages;
 
         ASPxButtonNew.Text = Resx.New;
         ASPxButtonValid.Text = Resx.ValidateAttendanceSheet;
@@ -750,14 +749,14 @@ public partial class Employees_EmployeeMovements : BasePage
                     }
                 }
 
-                if (dtM.Rows.Count > 0)
+                if (dtM != null && dtM.Rows.Count > 0 && texter.Length > 2)
                 {
                     terminal = texter.Substring(2);
                 }
 
                 if (dtBefore.Date < DateTime.Now.Date)
                 {
-                    if ((dtM.Rows.Count % 2) != 0)
+                    if (dtM != null && (dtM.Rows.Count % 2) != 0)
                     {
                         erro = true;
                     }
@@ -836,7 +835,7 @@ public partial class Employees_EmployeeMovements : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Debug("Error loadData EmployeeMovements: " + ex.Message, ex);
+            time.track.utils.Shared.Log.Error("Error loadData EmployeeMovements: " + ex.Message, ex);
         }
     }
 
@@ -1357,13 +1356,11 @@ public partial class Employees_EmployeeMovements : BasePage
     protected void ASPxButtonValidToEmployees_Click(object sender, EventArgs e)
     {
         CloseToEmployees(true);
-        ShowAlertBox(Resx.LeafValidated, "Success", string.Empty);
     }
 
     protected void ASPxButtonInvalidToEmployees_Click(object sender, EventArgs e)
     {
         CloseToEmployees(false);
-        ShowAlertBox(Resx.LeafNotValidated, "Success", string.Empty);
     }
 
     private void CloseToEmployees(bool state)
@@ -1385,6 +1382,7 @@ public partial class Employees_EmployeeMovements : BasePage
             }
 
             TimeTrackLogic.Logic.DbMethods.UpdateWorkResumeClosedToEmployeesStateByDate(emp, state, dateBf, dateAf);
+            ShowAlertBox(state ? Resx.LeafValidated : Resx.LeafNotValidated, "Success", string.Empty);
         }
         catch (Exception ex)
         {
