@@ -266,8 +266,8 @@ public class EmployeeMoviments : BasePage
                     }
                     );
 
-                    // idLastEmployee is set only after the loop, so within this call each movement
-                    // row adds a header row. The button handler resets idLastEmployee before each
+                    // idLastEmployee is set once the header row is added, so each employee gets
+                    // one header row. The button handler resets idLastEmployee before each
                     // run so that the first employee is never skipped.
                     if (idLastEmployee != idEmployee)
                     {
@@ -276,6 +276,7 @@ public class EmployeeMoviments : BasePage
                     idEmployee, numero, name, depName
                         }
                         );
+                        idLastEmployee = idEmployee;
                     }
                 }
                 idLastEmployee = idEmployee;
