@@ -511,10 +511,10 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
           if (aproveOldValueNewValuePT != "")
           {
             // Audit
-            string aAuditDescPT = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "PT"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), Convert.ToDateTime(workRes.Rows[i]["date"]).ToString("yyyy-MM-dd"), aproveOldValueNewValuePT);
-            string aAuditDescEN = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "EN"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), Convert.ToDateTime(workRes.Rows[i]["date"]).ToString("yyyy-MM-dd"), aproveOldValueNewValueEN);
-            string aAuditDescFR = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "FR"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), Convert.ToDateTime(workRes.Rows[i]["date"]).ToString("yyyy-MM-dd"), aproveOldValueNewValueFR);
-            string aAuditDescES = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "ES"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), Convert.ToDateTime(workRes.Rows[i]["date"]).ToString("yyyy-MM-dd"), aproveOldValueNewValueES);
+            string aAuditDescPT = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "PT"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("yyyy-MM-dd"), aproveOldValueNewValuePT);
+            string aAuditDescEN = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "EN"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("yyyy-MM-dd"), aproveOldValueNewValueEN);
+            string aAuditDescFR = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "FR"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("yyyy-MM-dd"), aproveOldValueNewValueFR);
+            string aAuditDescES = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "ES"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("yyyy-MM-dd"), aproveOldValueNewValueES);
 
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
                           aAuditDescPT, aAuditDescEN, aAuditDescFR, aAuditDescES,
@@ -568,6 +568,7 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
         // END - TRACKING REQUESTS
         //
 
+        workRes.Rows[i]["extraHoursAproved"] = extraHoursAproved;
         TimeTrackLogic.Logic.DbMethods.changeWorkResumeExtraHoursApprovedAndComents(idWorkResume, extraHoursAproved, validationObs, compensation, fundament);
 
         // Se vazio ou 00:00 apaga o valor manual na base de dados; caso contrário grava-o
@@ -578,9 +579,11 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
         else
         {
           string[] temp = workRes.Rows[i]["extraHoursManualValue"].ToString().Split(':');
-          TimeTrackLogic.Logic.DbMethods.changeWorkResumeExtraHoursManual(idWorkResume, true, new DateTime(1800, 1, 1, Convert.ToInt32(temp[0]), Convert.ToInt32(temp[1]), 0));
+          TimeTrackLogic.Logic.DbMethods.changeWorkResumeExtraHoursManual(idWorkResume, true, new DateTime(1800, 1, 1, Convert.ToInt32(temp[0]), temp.Length > 1 ? Convert.ToInt32(temp[1]) : 0, 0));
         }
       }
+
+      workResOriginal = workRes.Copy();
 
       // The warning is shown before the success box, so both alerts appear when some approvals
       // were deferred.
@@ -662,6 +665,7 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
         wb.Worksheet(1).Columns().AdjustToContents();
 
         wb.SaveAs(fn);
+        wb.Dispose();
 
         FileInfo fi = new FileInfo(fn);
         if (fi.Exists)
