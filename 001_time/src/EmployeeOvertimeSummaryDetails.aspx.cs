@@ -207,13 +207,12 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
                 ShowAlertBox(Resx.YouMustSelectAtLeastOneEmployee, "Warning", "");
                 return;
             }
-            string idExtraHoursApproved = "2f890c23-f934-4b95-ad6d-8a7cbda52b22";
 
             DataTable dtEmployee = this.TimeTrackLogic.Logic.DbMethods.GetWorkResumeExtraHoursDetails(idEmployees, StartDateFilters.Date, EndDateFilters.Date.AddDays(1).AddSeconds(-1), false);
 
             foreach (DataRow k in dtEmployee.Rows)
             {
-                k["idEmployee"].ToString();
+                String idEmployee = k["idEmployee"].ToString();
                 String idWorkResume = k["idWorkResume"].ToString();
                 String idWorkResumeExtraHours = k["idWorkResumeExtraHours"].ToString();
                 DateTime extraStart = Convert.ToDateTime(k["extraStart"]);
@@ -228,7 +227,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
                 String validationObs = k["validationObs"].ToString();
 
 
-                workRes2.Rows.Add(new object[] { idExtraHoursApproved, idWorkResume, idWorkResumeExtraHours, number, name, department, extraStart, extraEnd, Utils.TimeSpanToHourFormat(TimeSpan.FromMinutes(extraHours)), extraHoursAproved, compensation, fundament, validationObs });
+                workRes2.Rows.Add(new object[] { idEmployee, idWorkResume, idWorkResumeExtraHours, number, name, department, extraStart, extraEnd, Utils.TimeSpanToHourFormat(TimeSpan.FromMinutes(extraHours)), extraHoursAproved, compensation, fundament, validationObs });
             }
             ASPxGridViewSequentialScales.DataSource = workRes2;
             ASPxGridViewSequentialScales.DataBind();
@@ -285,6 +284,8 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
     {
         try
         {
+            String idEmployeesSaved = string.Join(", ", workRes2.Rows.Cast<DataRow>().Select(r => string.Format("'{0}'", r["idEmployee"])).Distinct());
+            DataTable dtOld = idEmployeesSaved == "" ? null : this.TimeTrackLogic.Logic.DbMethods.GetWorkResumeExtraHoursDetails(idEmployeesSaved, StartDateFilters.Date, EndDateFilters.Date.AddDays(1).AddSeconds(-1), false);
             for (int i = 0; i < workRes2.Rows.Count; i++)
             {
                 String idWorkResumeExtraHours = workRes2.Rows[i]["idWorkResumeExtraHours"].ToString();
@@ -295,15 +296,15 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
                 var compensation = workRes2.Rows[i]["compensation"].ToString();
                 var fundament = workRes2.Rows[i]["fundament"].ToString();
                 var extraHours = workRes2.Rows[i]["extraHours"].ToString().Split(':');
-                DateTime ExtraHours = new DateTime(1800, 1, 1, Convert.ToInt32(extraHours[0]), Convert.ToInt32(extraHours[1]), Convert.ToInt32(extraHours[1]), 0);
+                DateTime ExtraHours = new DateTime(1800, 1, 1).AddHours(Convert.ToInt32(extraHours[0]));
                 if (extraHours.Length > 1)
                 {
-                    ExtraHours = new DateTime(1800, 1, 1, Convert.ToInt32(extraHours[0]), Convert.ToInt32(extraHours[1]), 0);
+                    ExtraHours = new DateTime(1800, 1, 1).AddHours(Convert.ToInt32(extraHours[0])).AddMinutes(Convert.ToInt32(extraHours[1]));
                 }
 
                 try
                 {
-                    var oldValue = workRes2.Select(string.Format("idWorkResumeExtraHours = '{0}'", idWorkResumeExtraHours));
+                    var oldValue = dtOld.Select(string.Format("idWorkResumeExtraHours = '{0}'", idWorkResumeExtraHours));
                     if (oldValue.Length != 0)
                     {
                         string ActionPT = "";
@@ -311,7 +312,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
                         string ActionFR = "";
                         string ActionES = "";
                         bool oldApproval = false;
-                        try { oldApproval = Convert.ToBoolean(oldValue[0]["extraHoursAproved"]); } catch { oldApproval = false; }
+                        try { oldApproval = Convert.ToBoolean(oldValue[0]["extraHoursApproved"]); } catch { oldApproval = false; }
                         var oldValidationObs = oldValue[0]["validationObs"].ToString();
                         var oldCompensation = oldValue[0]["compensation"].ToString();
                         var oldFundament = oldValue[0]["fundament"].ToString();
@@ -367,7 +368,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
                         }
                     }
                 }
-                catch (Exception ex) { time.track.utils.Shared.Log.Error("", ex); }
+                catch (Exception ex) { time.track.utils.Shared.Log.Error("", ex); throw; }
 
                 if (extraHoursApproved)
                 {
