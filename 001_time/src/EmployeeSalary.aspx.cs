@@ -288,9 +288,12 @@ public partial class EmployeeSalary : BasePage
         }
         catch (Exception ex)
         {
-            // Errors from the query or report are logged only; the viewer keeps whatever it showed
-            // before.
+            // Errors from the query or report are logged, the viewer is hidden and the user is told
+            // that no report could be generated.
             time.track.utils.Shared.Log.Error(string.Empty, ex);
+            Session["EmployeeSalary"] = null;
+            this.ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resources.Localization.Resx.ThereArentDataToGenerateTheReport, "Error", "");
         }
     }
 
