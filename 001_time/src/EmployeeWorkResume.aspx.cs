@@ -779,7 +779,8 @@ public class EmployeeWorkResume : BasePage
                     time.track.utils.Shared.Log.Debug("FileName: " + pathExcel);
 
                     //Start Workbook
-                    var wb = new ClosedXML.Excel.XLWorkbook();
+                    using (var wb = new ClosedXML.Excel.XLWorkbook())
+                    {
 
                     // Only name, expected, worked, extra and balance are exported; columns are
                     // headed in the current language and the values stay as "H:mm" text.
@@ -804,6 +805,7 @@ public class EmployeeWorkResume : BasePage
 
                     //save doc
                     wb.SaveAs(pathExcel);
+                    }
 
 
                     System.IO.FileInfo fi = new System.IO.FileInfo(pathExcel);
