@@ -648,7 +648,8 @@ public class EmployeeWorkResumeNew : BasePage
                 string fileName = dir + "\\" + Resources.Localization.Resx.WorkSummary + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dtExport = new DataTable();
                 dtExport.Columns.Add(Resources.Localization.Resx.Name, typeof(string));
@@ -667,7 +668,7 @@ public class EmployeeWorkResumeNew : BasePage
                 dtExport.Columns.Add(Resources.Localization.Resx.PauseTime, typeof(string));
                 dtExport.Columns.Add(Resources.Localization.Resx.Validate, typeof(string));
                 dtExport.Columns.Add(Resources.Localization.Resx.Close, typeof(string));
-                dtExport.Columns.Add(Resources.Localization.Resx.Validate, typeof(string));
+                dtExport.Columns.Add(Resources.Localization.Resx.Validate + " (" + Resources.Localization.Resx.Employees + ")", typeof(string));
 
                 
                 for (int i = 0; i < result.Rows.Count; i++)
@@ -709,6 +710,7 @@ public class EmployeeWorkResumeNew : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo finfo = new FileInfo(fileName);
                 // The browser is only sent the link when the file really exists on disk.
@@ -740,7 +742,7 @@ public class EmployeeWorkResumeNew : BasePage
 
     protected void ImageButtonNotclosedToEmployees_Command(object sender, CommandEventArgs e)
     {
-        ChangeWorkResumeClosedToEmployeesState(e.CommandArgument.ToString().Split(';'), true);
+        ChangeWorkResumeClosedToEmployeesState(e.CommandArgument.ToString().Split(';'), false);
     }
 
     private void ChangeWorkResumeClosedToEmployeesState(string[] arg, bool closedState)
