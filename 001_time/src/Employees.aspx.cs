@@ -156,6 +156,12 @@ public class Employees : BasePage
 
     protected void ImageButtonEnable_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b134") || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b136"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         if (TimeTrackLogic.Logic.DbMethods.getEmployeesCount() >= TimeTrackLogic.fLicence.UsersLimit)
         {
             ShowAlertBox(string.Format(Resx.Version0OnlySupports1Employees, TimeTrackLogic.Logic.Parameters.TimeTrackPermitions.AppVersionName, TimeTrackLogic.fLicence.UsersLimit), "Warning", "");
@@ -210,6 +216,12 @@ public class Employees : BasePage
 
     protected void ImageButtonDisable_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b134") || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b136"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         string[] name = e.CommandArgument.ToString().Split(';');
         string rowId = name[0];
         string txt = name[1];
@@ -431,7 +443,8 @@ public class Employees : BasePage
                 string fileName = folder + "\\" + Resx.Employees + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
                 DataTable table = new DataTable();
                 table.Columns.Add(Resx.Number, typeof(string));
                 table.Columns.Add(Resx.Name, typeof(string));
@@ -452,6 +465,7 @@ public class Employees : BasePage
                 workbook.Worksheets.Add(table, Resx.Employees);
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(fileName);
+                }
 
                 FileInfo file = new FileInfo(fileName);
                 if (file.Exists)
