@@ -214,6 +214,9 @@ public partial class EmployeesAbsences : BasePage
             return 0;
         }
 
+        // Keep the range within one month-length span, as the start date handler does
+        ASPxDateEdit1_DateChanged(this.ASPxDateEdit1, EventArgs.Empty);
+
         // save date filters
         StartDateFilters = ASPxDateEdit1.Date;
         EndDateFilters = ASPxDateEdit2.Date;
@@ -287,9 +290,13 @@ public partial class EmployeesAbsences : BasePage
 
 
         }
-        catch { }
-        // Any exception in the block above is swallowed and 1 is still returned, so a partly
-        // filled table can reach the report.
+        catch (Exception ex)
+        {
+            time.track.utils.Shared.Log.Error(string.Empty, ex);
+            return 0;
+        }
+        // Any exception in the block above is logged and 0 is returned, so a partly
+        // filled table does not reach the report.
         return 1;
     }
 
@@ -330,14 +337,11 @@ public partial class EmployeesAbsences : BasePage
                         if (sDate > eDate) eDate = eDate.AddDays(1);
 
                         // The loop stops at the record end or the report end, whichever is first;
-                        // the start is not clipped to the report start.
-                        for (DateTime date = sDate; date <= endDate && date <= eDate; date = date.AddDays(1))
+                        // the start is clipped to the report start.
+                        for (DateTime date = sDate < startDate ? startDate : sDate; date <= endDate && date <= eDate; date = date.AddDays(1))
                         {
                             if (TimeTrackLogic.Logic.Parameters.ParametersDto.SundayFaultsFD && date.DayOfWeek == DayOfWeek.Sunday)
                             {
-                                // Columns are named by day of month only, so a range over 31 days
-                                // makes two dates share a column name; createGridColumns would add
-                                // it twice and DataTable throws on the duplicate.
                                 this.result.Rows[i]["gridColumnEmployeeDay" + date.Day.ToString()] = "FD-" + BuildAbsenceTime(numberDays, hours, minutes);
 
                                 // Each day in a multi-day record adds the full hours and minutes
@@ -379,7 +383,7 @@ public partial class EmployeesAbsences : BasePage
                         //compensated absences only count the endDate day
                         if (sDate > eDate) eDate = eDate.AddDays(1);
 
-                        for (DateTime date = sDate; date <= endDate && date <= eDate; date = date.AddDays(1))
+                        for (DateTime date = sDate < startDate ? startDate : sDate; date <= endDate && date <= eDate; date = date.AddDays(1))
                         {
                             // Justified absences and vacations are appended to the cell text, so a
                             // day can hold an unjustified mark followed by " J-..." and " F.".
@@ -403,7 +407,7 @@ public partial class EmployeesAbsences : BasePage
                     DateTime sDate = Convert.ToDateTime(vacations.Rows[k]["startDate"]);
                     DateTime eDate = Convert.ToDateTime(vacations.Rows[k]["endDate"]);
 
-                    for (DateTime date = sDate; date <= endDate && date <= eDate; date = date.AddDays(1))
+                    for (DateTime date = sDate < startDate ? startDate : sDate; date <= endDate && date <= eDate; date = date.AddDays(1))
                     {
                         this.result.Rows[i]["gridColumnEmployeeDay" + date.Day.ToString()] = this.result.Rows[i]["gridColumnEmployeeDay" + date.Day.ToString()]?.ToString() + " F.";
                         nVacations++;
@@ -516,9 +520,11 @@ public partial class EmployeesAbsences : BasePage
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
-
+            time.track.utils.Shared.Log.Error(string.Empty, ex);
+            this.ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -552,6 +558,12 @@ public partial class EmployeesAbsences : BasePage
     /// <param name="e">EventArgs</param>
     protected void Button1_Click(object sender, EventArgs e)
     {
+        // Verify if user has permission to access this page
+        if (TimeTrackLogic == null || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b184"))
+        {
+            return;
+        }
+
         #region AUDIT
 
         string Name = "";
