@@ -89,10 +89,10 @@ public class EmployeesChangesReport : BasePage
             TreeDeps.ExpandAll();
             // The page-view audit is written in all four languages, and only on the first GET.
             // Callbacks and postbacks do not log it again.
-            string msgAuditPT = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.PT.ToString()), Shared.Rm_GetString(EnumString.ReportDailySummary.ToString(), EnumLanguages.PT.ToString()));
-            string msgAuditEN = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.EN.ToString()), Shared.Rm_GetString(EnumString.ReportDailySummary.ToString(), EnumLanguages.EN.ToString()));
-            string msgAuditFR = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.FR.ToString()), Shared.Rm_GetString(EnumString.ReportDailySummary.ToString(), EnumLanguages.FR.ToString()));
-            string msgAuditES = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.ES.ToString()), Shared.Rm_GetString(EnumString.ReportDailySummary.ToString(), EnumLanguages.ES.ToString()));
+            string msgAuditPT = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.PT.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.PT.ToString()));
+            string msgAuditEN = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.EN.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.EN.ToString()));
+            string msgAuditFR = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.FR.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.FR.ToString()));
+            string msgAuditES = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.ES.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.ES.ToString()));
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
