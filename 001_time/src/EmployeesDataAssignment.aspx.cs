@@ -98,7 +98,7 @@ public partial class EmployeesDataAssignment : BasePage
 
 
         // This block runs only on the first GET. Later postbacks and callbacks reuse _dtEmployees
-        // and skip the permission check and the audit.
+        // and skip the audit; the assign and export buttons check the permission again.
         if (!IsCallback && !IsPostBack)
         {
             TreeDeps.ExpandAll();
@@ -337,6 +337,12 @@ public partial class EmployeesDataAssignment : BasePage
 
     protected void ButtonSync_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b556"))
+        {//[Employees data assignment]
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         // A type must be chosen before any employee check, so the type warning is shown first.
         if (ASPxComboBoxAction.SelectedItem == null)
         {
@@ -449,6 +455,12 @@ public partial class EmployeesDataAssignment : BasePage
     #region Export events
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
     {            
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b556"))
+        {//[Employees data assignment]
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         try
         {
             // With no rows, nothing is written and the user gets no message.
@@ -476,7 +488,8 @@ public partial class EmployeesDataAssignment : BasePage
             
             time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-            XLWorkbook wb = new XLWorkbook();
+            using (XLWorkbook wb = new XLWorkbook())
+            {
             DataTable dtEmployeesExp = new DataTable();
 
             // The headers are localized, and only number and name are exported.
@@ -497,6 +510,7 @@ public partial class EmployeesDataAssignment : BasePage
             wb.Worksheet(1).Columns().AdjustToContents();
 
             wb.SaveAs(fileName);
+            }
 
             var fileReport = new FileInfo(fileName);
 
