@@ -173,7 +173,7 @@ namespace Program.Tests
             Assert.DoesNotContain("Ana Lima</td>", page);
         }
 
-        /// <summary>The work summary's Consult lists the chosen employees' stored days.</summary>
+        /// <summary>The work summary's Consult lists the chosen employees' stored days; a day validated to the employees is reopened by its other button.</summary>
         [Fact]
         public void TheWorkSummaryConsultListsEachEmployeesDays()
         {
@@ -189,6 +189,25 @@ namespace Program.Tests
             // Name, date, vacation, absence, changed schedule, free, expected, worked, extra hours.
             Assert.Matches("<td>Ana Lima</td><td>01/12/2026 00:00:00</td>(<td>[^<]*</td>){5}<td>[^<]*08:00:00</td><td>[^<]*01:30:00</td>", grid);
             Assert.Matches("<td>Rui Costa</td><td>02/12/2026 00:00:00</td>", grid);
+
+            // Ana's day validated to the employees by its button, then reopened by the other one.
+            string validate = Regex.Match(grid, "name=\"([^\"]*ImageButtonclosedToEmployees)\"").Groups[1].Value;
+            page = browser.Post(Url, page, validate + ".x", "1", validate + ".y", "1");
+            Assert.True(ClosedToEmployees(employees[0]));
+            string reopen = validate.Replace("ImageButtonclosed", "ImageButtonNotclosed");
+            browser.Post(Url, page, reopen + ".x", "1", reopen + ".y", "1");
+            Assert.False(ClosedToEmployees(employees[0]));
+        }
+
+        private bool ClosedToEmployees(string idEmployee)
+        {
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("SELECT closedToEmployeesState FROM WorkResume WHERE idEmployee = @id", connection);
+                command.Parameters.AddWithValue("@id", new Guid(idEmployee));
+                return (bool)command.ExecuteScalar();
+            }
         }
 
         /// <summary>The month's schedules: a row per employee with the day's schedule or absence and the totals; the export writes the grid.</summary>
