@@ -78,8 +78,8 @@ namespace Program.Tests
         /// Ana (5711) and Rui (5712), each with 01:30 of extra hours on 2026-12-01 (18:00 to 19:30, the
         /// period's hours on 2000-01-01 as the recalculation stores them), listed by Consult with their
         /// hours; Rui's row opened by its Edit command, the observations (editor 9) typed in among
-        /// the editors as shown, updated and saved: Rui's row of the table holds them, Ana's none, and
-        /// the page shows them.
+        /// the editors as shown, updated and saved: Rui's row of the table holds them, Ana's none, the
+        /// page shows them and the change is audited.
         /// </summary>
         private void ObservationIsSaved(string url, string table, string text)
         {
@@ -103,6 +103,7 @@ namespace Program.Tests
             Assert.Equal(text, Scalar("SELECT validationObs FROM " + table + " WHERE idWorkResume = @id", days[1]));
             Assert.Equal("", Scalar("SELECT validationObs FROM " + table + " WHERE idWorkResume = @id", days[0]));
             Assert.Contains("<td>" + text + "</td>", page);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SystemAudit WHERE descriptionEN LIKE '%Rui Extra 2026-12-01 %" + text + "'", days[1]));
         }
     }
 }
