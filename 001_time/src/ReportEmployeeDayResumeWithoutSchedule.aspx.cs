@@ -293,9 +293,8 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
         }
         catch (Exception ex)
         {
-            // Failures are only logged, and the result table keeps its earlier contents;
-            // GenerateReport then decides from what is left.
             time.track.utils.Shared.Log.Error("", ex);
+            throw;
         }
     }
 
