@@ -310,6 +310,7 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            throw;
         }
     }
 
