@@ -631,6 +631,8 @@ public partial class WorkFlow_FormNewAbsences : BasePage
             return string.Empty;
 
         string fileName = Path.GetFileName(uploadedFile.FileName);
+        if (IsBlockedExtension(fileName))
+            return string.Empty;
         string filePath = tempPath + "\\" + fileName;
         uploadedFile.SaveAs(filePath, true);
         return fileName;
@@ -638,6 +640,8 @@ public partial class WorkFlow_FormNewAbsences : BasePage
     protected void UploadFile(object sender, EventArgs e)
     {
         string filename = Path.GetFileName(FileUpload1.FileName);
+        if (IsBlockedExtension(filename))
+            return;
         string filePath = tempPath + "\\" + filename;
 
         FileUpload1.SaveAs(filePath);
