@@ -132,6 +132,20 @@ namespace Program.Tests
             Assert.Contains("<td>42</td><td>Rui Costa</td><td>Sales</td><td>2 dia(s)</td><td>16 h</td>", page);
         }
 
+        /// <summary>The absences report marks an absence begun before the report's first day on the days it covers in the report, and counts them.</summary>
+        [Fact]
+        public void TheAbsencesReportCountsAnAbsenceBegunBeforeItsFirstDay()
+        {
+            string[] employees = PlannedEmployeesWithTheirDays();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string leave = (string)LogicDatabase.Call(db, "addReasons", ("name", "Leave"), ("code", "LV"), ("enabled", true));
+            db.addEmployeeAbsences(employees[0], new DateTime(2026, 11, 30, 9, 0, 0), new DateTime(2026, 12, 1, 18, 0, 0), 2, leave, "Leave", true, 8, 0, "", out _, true);
+
+            // Ana's row: the 1st marked, then the totals (vacation days, unjustified, justified).
+            string page = Report(LogIn(AdminRole, out _), "Employees/EmployeesAbsences.aspx", employees);
+            Assert.Matches("Ana Lima</td><td> J-2D 8:0</td>(<td></td>)*<td>0</td><td>00:00</td><td>08:00</td></tr>", page);
+        }
+
         [Fact]
         public void TheMonthlySummaryPrintsEachEmployeesExpectedAndWorkedHours()
         {
