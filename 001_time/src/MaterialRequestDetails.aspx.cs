@@ -466,7 +466,7 @@ public partial class MaterialRequestDetails : BasePage
             return string.Empty;
 
         string pathTemp = GetPathInFolder(materialRequestPath, uploadedFile.FileName);
-        if (pathTemp == null)
+        if (pathTemp == null || IsBlockedExtension(pathTemp))
             return string.Empty;
 
         string fileName = Path.GetFileName(pathTemp);
@@ -485,7 +485,7 @@ public partial class MaterialRequestDetails : BasePage
     protected void UploadFile(object sender, EventArgs e)
     {
         string pathTemp = GetPathInFolder(materialRequestPath, FileUpload1.FileName);
-        if (pathTemp == null)
+        if (pathTemp == null || IsBlockedExtension(pathTemp))
             return;
         FileUpload1.SaveAs(pathTemp);
         lblMessage.Visible = true;
