@@ -248,12 +248,12 @@ public partial class Configurations_AddDevice : BasePage
                     changeES = changeES + time.track.logic.Shared.Rm_GetString("ExclusiveTaskDevice", "ES") + " ; ";
                 }
                 
-                String resultPT = String.Format(time.track.logic.Shared.Rm_GetString("NewDevice", "PT") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changePT);
+                String resultPT = String.Format("{0}", time.track.logic.Shared.Rm_GetString("NewDevice", "PT") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changePT);
                 // Same layout as the PT text, with only the header and option labels in English.
                 // Keep the four lines identical apart from the language.
-                String resultEN = String.Format(time.track.logic.Shared.Rm_GetString("NewDevice", "EN") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeEN);
-                String resultFR = String.Format(time.track.logic.Shared.Rm_GetString("NewDevice", "FR") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeFR);
-                String resultES = String.Format(time.track.logic.Shared.Rm_GetString("NewDevice", "ES") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeES);
+                String resultEN = String.Format("{0}", time.track.logic.Shared.Rm_GetString("NewDevice", "EN") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeEN);
+                String resultFR = String.Format("{0}", time.track.logic.Shared.Rm_GetString("NewDevice", "FR") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeFR);
+                String resultES = String.Format("{0}", time.track.logic.Shared.Rm_GetString("NewDevice", "ES") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeES);
                 // The add entry is written only after addDevices has succeeded. It uses a
                 // different audit id from the edit entry further down.
                 Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", resultPT, resultEN, resultFR, resultES, loggedIdUser, "Portal");
@@ -420,7 +420,7 @@ public partial class Configurations_AddDevice : BasePage
                 
                 // If no field differs, the audit text is just the ChangeDevice header followed by
                 // a space.
-                String originalValuesPT = String.Format(time.track.logic.Shared.Rm_GetString("ChangeDevice", langPT) + " " + oldValuesPT);
+                String originalValuesPT = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ChangeDevice", langPT) + " " + oldValuesPT);
                 
                 // EN
                 string oldValuesEN = "";
@@ -534,7 +534,7 @@ public partial class Configurations_AddDevice : BasePage
                 {
                     oldValuesEN += String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", langEN), time.track.logic.Shared.Rm_GetString("ExclusiveTaskDevice", langEN), dtDevice.Rows[0]["exclusiveTaskDevice"].ToString(), ASPxCheckBoxExclusiveTaskDevice.Checked.ToString());
                 }
-                String originalValuesEN = String.Format(time.track.logic.Shared.Rm_GetString("ChangeDevice", langEN) + " " + oldValuesEN);
+                String originalValuesEN = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ChangeDevice", langEN) + " " + oldValuesEN);
                 
                 // FR
                 string oldValuesFR = "";
@@ -646,7 +646,7 @@ public partial class Configurations_AddDevice : BasePage
                 {
                     oldValuesFR += String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", langFR), time.track.logic.Shared.Rm_GetString("ExclusiveTaskDevice", langFR), dtDevice.Rows[0]["exclusiveTaskDevice"].ToString(), ASPxCheckBoxExclusiveTaskDevice.Checked.ToString());
                 }
-                String originalValuesFR = String.Format(time.track.logic.Shared.Rm_GetString("ChangeDevice", langFR) + " " + oldValuesFR);
+                String originalValuesFR = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ChangeDevice", langFR) + " " + oldValuesFR);
                 
                 // ES
                 string oldValuesES = "";
@@ -758,7 +758,7 @@ public partial class Configurations_AddDevice : BasePage
                 {
                     oldValuesES += String.Format(time.track.logic.Shared.Rm_GetString("ChangedField", langES), time.track.logic.Shared.Rm_GetString("ExclusiveTaskDevice", langES), dtDevice.Rows[0]["exclusiveTaskDevice"].ToString(), ASPxCheckBoxExclusiveTaskDevice.Checked.ToString());
                 }
-                String originalValuesES = String.Format(time.track.logic.Shared.Rm_GetString("ChangeDevice", langES) + " " + oldValuesES);
+                String originalValuesES = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ChangeDevice", langES) + " " + oldValuesES);
                 
                 // The edit entry is written only after changeDevices returns 0, and it uses its
                 // own audit id, separate from the add entry.
