@@ -223,6 +223,19 @@ namespace Program.Tests
             Assert.True(Scalar("SELECT driveHour FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
         }
 
+        /// <summary>A department whose name holds braces is added on AddDepartment, said added and audited with its name.</summary>
+        [Fact]
+        public void ADepartmentNamedWithBracesIsAddedAndAudited()
+        {
+            Browser browser = LogIn();
+            const string Url = "Configurations/AddDepartment.aspx";
+            string name = "Turno {A} " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string page = browser.Post(Url, browser.Get(Url), P + "ASPxTextBox1", name, P + "ASPxTextBoxCode", "TA", P + "ButtonSave", "x");
+
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SystemAudit WHERE descriptionEN LIKE @p0", "New department " + name + " ;%", r => r.GetInt32(0)));
+        }
+
         /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
         /// day of last month, this month and the next.
