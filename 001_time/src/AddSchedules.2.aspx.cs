@@ -119,9 +119,9 @@ public partial class Schedules_AddSchedules : BasePage
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
                     if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
-                    // With no arguments, string.Format still parses the braces in the text. A
-                    // literal brace in the resource or in a value would throw FormatException.
-                    string breakTypeAddedStringPT = string.Format(Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
+                    // The text is passed to string.Format as an argument, so any braces in it
+                    // are kept as they are.
+                    string breakTypeAddedStringPT = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
 
                     // Reset for the next language. Without it, the changes would be listed again
                     // in every later message.
@@ -135,7 +135,7 @@ public partial class Schedules_AddSchedules : BasePage
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
                     if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
-                    string breakTypeAddedStringEN = string.Format(Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
+                    string breakTypeAddedStringEN = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
 
                     auditableChangedField = "";
                     selectedPublicResource = "FR";
@@ -147,7 +147,7 @@ public partial class Schedules_AddSchedules : BasePage
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
                     if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
-                    string breakTypeAddedStringFR = string.Format(Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
+                    string breakTypeAddedStringFR = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
 
                     auditableChangedField = "";
                     selectedPublicResource = "ES";
@@ -159,7 +159,7 @@ public partial class Schedules_AddSchedules : BasePage
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
                     if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
                         auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
-                    string breakTypeAddedStringES = string.Format(Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
+                    string breakTypeAddedStringES = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
                     // Stores one audit entry holding all four language texts. Its id is different
                     // from the one used for deletion.
                     Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", breakTypeAddedStringPT, breakTypeAddedStringEN, breakTypeAddedStringFR, breakTypeAddedStringES, UserAutentication.IdUser, "Portal");
