@@ -42,6 +42,11 @@ namespace Program.Tests
 
             Assert.True(page.Contains("AlertSuccess("), Alerts(page));
             Assert.Equal("09:00-18:00", Scalar("SELECT entryHour, exitHour FROM Schedules WHERE name = @p0", name, r => ((DateTime)r[0]).ToString("HH:mm") + "-" + ((DateTime)r[1]).ToString("HH:mm")));
+
+            // A name with braces is created as typed.
+            page = browser.Post(Url, browser.Get(Url), P + "ASPxTextBoxName", name + " {A}", P + "ASPxTimeEditEntryHour", "09:00", P + "ASPxTimeEditExitHour", "18:00",
+                P + "ASPxTimeEditWorkHours", "08:00", P + "ASPxTextBoxMinFunc", "1", P + "ASPxTextBoxMaxFunc", "10", P + "ASPxTextBoxNotDiscount", "00:00", P + "ButtonSave", "x");
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
         }
 
         [Fact]
