@@ -573,7 +573,7 @@ public class ServiceScales_AddServices : BasePage
                     changesPT += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("EfectiveNo", lang), selectRow[0]["numberOfEmpl"].ToString(), ASPxSpinEditEfetive.Text);
                 }
                 //-------------------------------------------------------
-                string logPT = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " " + changesPT);
+                string logPT = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " {0}", changesPT);
                 //EN
                 lang = "EN";
                 //---------------Track changes----------------
@@ -618,7 +618,7 @@ public class ServiceScales_AddServices : BasePage
                     changesEN += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("EfectiveNo", lang), selectRow[0]["numberOfEmpl"].ToString(), ASPxSpinEditEfetive.Text);
                 }
                 //-------------------------------------------------------
-                string logEN = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " " + changesEN);
+                string logEN = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " {0}", changesEN);
                 //FR
                 lang = "FR";
                 //---------------Track changes----------------
@@ -663,7 +663,7 @@ public class ServiceScales_AddServices : BasePage
                     changesFR += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("EfectiveNo", lang), selectRow[0]["numberOfEmpl"].ToString(), ASPxSpinEditEfetive.Text);
                 }
                 //-------------------------------------------------------
-                string logFR = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " " + changesFR);
+                string logFR = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " {0}", changesFR);
                 //ES
                 lang = "ES";
                 //---------------Track changes----------------
@@ -708,7 +708,7 @@ public class ServiceScales_AddServices : BasePage
                     changesES += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("EfectiveNo", lang), selectRow[0]["numberOfEmpl"].ToString(), ASPxSpinEditEfetive.Text);
                 }
                 //-------------------------------------------------------
-                string logES = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " " + changesES);
+                string logES = String.Format(Shared.Rm_GetString("ScheduleServiceChanged", lang) + " {0}", changesES);
 
                 // The row key is set to the chosen schedule's id, the same value as idSchedules.
                 // ButtonNewSchedule_Click does the same, and its duplicate check on idSchedules
@@ -793,10 +793,10 @@ public class ServiceScales_AddServices : BasePage
             if (idServices != "-1")
             {
                 //Track changes
-                string logPT = String.Format(Shared.Rm_GetString("ServiceCreated", "PT") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
-                string logEN = String.Format(Shared.Rm_GetString("ServiceCreated", "EN") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
-                string logFR = String.Format(Shared.Rm_GetString("ServiceCreated", "FR") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
-                string logES = String.Format(Shared.Rm_GetString("ServiceCreated", "ES") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
+                string logPT = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "PT") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
+                string logEN = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "EN") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
+                string logFR = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "FR") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
+                string logES = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "ES") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
                 // The success alert redirects to Services.aspx, but the schedules and rules are
                 // still written below during this same request.
@@ -843,7 +843,7 @@ public class ServiceScales_AddServices : BasePage
                     changesPT += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("MaxNoOfEmployees", lang), drScaleScervices["maxEmpQuant"].ToString(), ASPxSpinEditMaxColab.Text);
                 }
                 //-------------------------------------------------------
-                string logPT = String.Format(Shared.Rm_GetString("ServiceChanged", lang) + " " + changesPT);
+                string logPT = String.Format("{0}", Shared.Rm_GetString("ServiceChanged", lang) + " " + changesPT);
                 lang = "EN";
                 //---------------Track changes----------------
                 if (drScaleScervices["name"].ToString() != ASPxTextBoxName.Text)
@@ -863,7 +863,7 @@ public class ServiceScales_AddServices : BasePage
                     changesEN += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("MaxNoOfEmployees", lang), drScaleScervices["maxEmpQuant"].ToString(), ASPxSpinEditMaxColab.Text);
                 }
                 //-------------------------------------------------------
-                string logEN = String.Format(Shared.Rm_GetString("ServiceChanged", lang) + " " + changesEN);
+                string logEN = String.Format("{0}", Shared.Rm_GetString("ServiceChanged", lang) + " " + changesEN);
                 //FR
                 lang = "FR";
                 //---------------Track changes----------------
@@ -884,7 +884,7 @@ public class ServiceScales_AddServices : BasePage
                     changesFR += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("MaxNoOfEmployees", lang), drScaleScervices["maxEmpQuant"].ToString(), ASPxSpinEditMaxColab.Text);
                 }
                 //-------------------------------------------------------
-                string logFR = String.Format(Shared.Rm_GetString("ServiceChanged", lang) + " " + changesFR);
+                string logFR = String.Format("{0}", Shared.Rm_GetString("ServiceChanged", lang) + " " + changesFR);
                 //ES
                 lang = "ES";
                 //---------------Track changes----------------
@@ -905,7 +905,7 @@ public class ServiceScales_AddServices : BasePage
                     changesES += String.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("MaxNoOfEmployees", lang), drScaleScervices["maxEmpQuant"].ToString(), ASPxSpinEditMaxColab.Text);
                 }
                 //-------------------------------------------------------
-                string logES = String.Format(Shared.Rm_GetString("ServiceChanged", lang) + " " + changesES);
+                string logES = String.Format("{0}", Shared.Rm_GetString("ServiceChanged", lang) + " " + changesES);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
                 ShowAlertBox(Resx.ServiceUpdatedSuccessfully, "Success", "Services.aspx");
