@@ -314,9 +314,9 @@ public class ListCanteenMenuReservation : BasePage
         // Weeks start on Monday
         for (int i = 0; i < weeks.Count; i++)
         {
-            // Day (i * 7) + 1 stays inside the month, because the week count comes from the same
-            // 7-day steps starting at day 1.
-            DateTime dtTemp = new DateTime(iYear, iMonth, (i * 7) + 1);
+            // Day (i * 7) + 1 is capped at the last day of the month, so it stays valid when the
+            // month spans six weeks.
+            DateTime dtTemp = new DateTime(iYear, iMonth, Math.Min((i * 7) + 1, DateTime.DaysInMonth(iYear, iMonth)));
             int week = System.Globalization.CultureInfo.CurrentCulture.Calendar.
                 GetWeekOfYear(dtTemp, System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Monday);
 
@@ -340,22 +340,22 @@ public class ListCanteenMenuReservation : BasePage
 
     #region GetWeeks
     /// <summary>
-    /// Builds one Monday-to-Sunday Week for each 7-day step from day 1 that stays in the month.
+    /// Builds the Monday-to-Sunday Weeks that cover every day of the month.
     /// </summary>
     public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
     {
         DateTime dtMonth = new DateTime(month.Year, month.Month, 1);
-        // C# keeps the sign of the remainder, so this can be negative. For a month that starts on
-        // a Wednesday: Monday(1) - Wednesday(3) = -2, so the first week starts two days before the
-        // 1st.
-        int diff = (startOfWeek - month.DayOfWeek) % 7;
+        // C# keeps the sign of the remainder, so this runs from -6 to 0. For a month that starts
+        // on a Wednesday: Monday(1) - Wednesday(3) = -2, so the first week starts two days before
+        // the 1st.
+        int diff = (startOfWeek - month.DayOfWeek - 7) % 7;
 
         DateTime dtValue = dtMonth.AddDays(diff);
         ArrayList als = new ArrayList();
 
         // get the month number of weeks
         DateTime begining = dtValue;
-        int iCount = GetNrWeeksInMonth(month.Year, month.Month);
+        int iCount = ((dtMonth.AddMonths(1) - dtValue).Days + 6) / 7;
         for (int i = 0; i < iCount; i++)
         {
             if (i > 0)
