@@ -314,9 +314,9 @@ namespace time.track.portal
 
             for (int idx = 0; idx < weeks.Count; idx++)
             {
-                // Day idx*7+1 always exists: a month has 5 weeks here only if it has at least 29
-                // days, and then idx is at most 4, giving day 29.
-                DateTime t = new DateTime(year, month, (idx * 7) + 1);
+                // Day idx*7+1 is capped at the last day of the month, so it stays valid when the
+                // month spans six weeks.
+                DateTime t = new DateTime(year, month, Math.Min((idx * 7) + 1, DateTime.DaysInMonth(year, month)));
                 // The combo value is the calendar week number of that day, with Monday as the
                 // first day of the week.
                 int week_number = System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(t, System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Monday);
@@ -339,17 +339,17 @@ namespace time.track.portal
         }
 
         /// <summary>
-        /// Returns one Week per seven-day step from the 1st, each running from a Monday to the
+        /// Returns the Weeks that cover every day of the month, each running from a Monday to the
         /// following Sunday. The start is derived from the weekday of the 1st.
         /// </summary>
         public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
         {
             DateTime firstDayOfMonth = new DateTime(month.Year, month.Month, 1);
 
-            // The remainder keeps the sign in C#, so the offset can be negative. If the 1st is a
-            // Sunday: 1-0=1, and the first week starts on the 2nd. If the 1st is a Wednesday:
-            // 1-3=-2, and the first week starts on the Monday two days before the 1st.
-            int dayOfWeek = (int)startOfWeek - (int)month.DayOfWeek;
+            // The remainder keeps the sign in C#, so the offset runs from -6 to 0. If the 1st is a
+            // Sunday: 1-0-7=-6, and the first week starts on the Monday six days before the 1st. If
+            // the 1st is a Wednesday: 1-3-7=-9, and the first week starts two days before the 1st.
+            int dayOfWeek = (int)startOfWeek - (int)month.DayOfWeek - 7;
             int offset = dayOfWeek % 7;
 
             DateTime lastDayOfMonth = firstDayOfMonth.AddDays(offset);
@@ -357,9 +357,8 @@ namespace time.track.portal
             ArrayList weeks = new ArrayList();
 
             DateTime tempDate = lastDayOfMonth;
-            // The number of weeks is the count of 1st, 8th, 15th and so on that fall inside the
-            // month. That gives 4 for a 28-day February and 5 for months of 29 days or more.
-            for (int i = 0, numWeeks = GetNrWeeksInMonth(month.Year, month.Month); i < numWeeks; i++)
+            // The weeks cover every day from the first week's Monday to the last day of the month.
+            for (int i = 0, numWeeks = ((firstDayOfMonth.AddMonths(1) - lastDayOfMonth).Days + 6) / 7; i < numWeeks; i++)
             {
                 if (i > 0)
                 {
