@@ -764,9 +764,9 @@ public class EmployeesSchedule : BasePage
     dtWeeks.Rows.Clear();
     for (int i = 0; i < arrrayListsWeeks.Count; i++)
     {
-      // Reference days are 1, 8, 15, 22 and 29. Day 29 is only reached when GetNrWeeksInMonth
-      // returned 5, which requires a month of at least 29 days, so this date always exists.
-      DateTime refDate = new DateTime(year, monthCod, i * 7 + 1);
+      // Reference days are 1, 8, 15, 22 and 29, capped at the last day of the month, so the date
+      // stays valid when the month spans six weeks.
+      DateTime refDate = new DateTime(year, monthCod, Math.Min(i * 7 + 1, DateTime.DaysInMonth(year, monthCod)));
 
       // FirstDay with Monday means week 1 is the week holding 1 January, counted from Monday. The
       // result is only used as the combo's value field, while selection matching in GenerateData
@@ -800,18 +800,18 @@ public class EmployeesSchedule : BasePage
   public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
   {
     DateTime firstDay = new DateTime(month.Year, month.Month, 1);
-    // Remainder in C# keeps the sign of the dividend, so the offset runs from -6 to 1. A month
-    // starting on Wednesday gives (1 - 3) % 7 = -2, so the first week starts on the Monday before
-    // the 1st. A month starting on Sunday gives (1 - 0) % 7 = 1, so the first week starts on
-    // Monday the 2nd.
-    int offset = ((int)startOfWeek - (int)month.DayOfWeek) % 7;
+    // Remainder in C# keeps the sign of the dividend, so the offset runs from -6 to 0. A month
+    // starting on Wednesday gives (1 - 3 - 7) % 7 = -2, so the first week starts on the Monday
+    // before the 1st. A month starting on Sunday gives (1 - 0 - 7) % 7 = -6, so the first week
+    // starts on the Monday six days before the 1st.
+    int offset = ((int)startOfWeek - (int)month.DayOfWeek - 7) % 7;
     DateTime firstWeekStart = firstDay.AddDays(offset);
 
     ArrayList weeks = new ArrayList();
     DateTime weekStart = firstWeekStart;
-    // The number of weeks depends only on the month's length, not on its first weekday, so week
-    // blocks are built as consecutive 7-day spans from firstWeekStart.
-    int nrWeeks = GetNrWeeksInMonth(month.Year, month.Month);
+    // Week blocks are built as consecutive 7-day spans from firstWeekStart until they cover the
+    // last day of the month.
+    int nrWeeks = ((firstDay.AddMonths(1) - firstWeekStart).Days + 6) / 7;
 
     for (int i = 0; i < nrWeeks; i++)
     {
