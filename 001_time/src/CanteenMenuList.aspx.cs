@@ -262,10 +262,9 @@ public partial class CanteenMenuList : BasePage
                     k += "\\";
                 }
 
-                // The name has the pattern Pratos_yyyy-MM-dd_HHmmss.xlsx. Two exports within the
-                // same second write the same file, and the Downloads\Excel folder must already
-                // exist.
-                string fileName = k + "Downloads\\Excel" + "\\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The name has the pattern Pratos_yyyy-MM-dd_HHmmss_<guid>.xlsx, so two exports
+                // never share a file, and the Downloads\Excel folder must already exist.
+                string fileName = k + "Downloads\\Excel" + "\\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
