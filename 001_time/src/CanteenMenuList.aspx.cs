@@ -302,8 +302,8 @@ public partial class CanteenMenuList : BasePage
         }
         catch (Exception ex)
         {
-            // Export failures are only logged and nothing is shown to the user.
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error("Error export canteen menus: " + ex.Message, ex);
+            ShowAlertBox("Erro ao exportar menus!", "Error", "");
         }
     }
     
