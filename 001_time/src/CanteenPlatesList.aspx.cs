@@ -184,7 +184,7 @@ public class CanteenPlatesList : BasePage
                     outputDir += "\\";
                 }
 
-                string fileName = outputDir + "Downloads\\Excel" + "\\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                string fileName = outputDir + "Downloads\\Excel" + "\\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
                 ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
