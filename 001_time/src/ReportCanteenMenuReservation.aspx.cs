@@ -138,8 +138,8 @@ public class ReportCanteenMenuReservation : BasePage
             {
                 string sServerFolder = Server.MapPath("~");
                 if (!sServerFolder.EndsWith(@"\")) sServerFolder += @"\";
-                // The timestamp to the second keeps earlier export files from being overwritten.
-                string fileLocation = sServerFolder + @"Downloads\Excel" + @"\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The timestamp and a unique suffix keep other export files from being overwritten.
+                string fileLocation = sServerFolder + @"Downloads\Excel" + @"\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileLocation);
 
