@@ -340,6 +340,7 @@ public class CanteenMenuBuild : BasePage
 
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(filePath);
+                workbook.Dispose();
 
                 FileInfo fi = new FileInfo(filePath);
                 // The download window opens only if the file was actually written.
