@@ -353,7 +353,8 @@ public class CanteenMenuBuild : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error("Error export canteen menu plates: " + ex.Message, ex);
+            ShowAlertBox("Erro ao exportar pratos!", "Error", "");
         }
     }
 
