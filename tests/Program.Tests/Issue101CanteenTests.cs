@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -31,6 +32,30 @@ namespace Program.Tests
             Assert.True(cancel.Success && page.Contains("alt=\"Reserved\""), Alerts(page));
             page = browser.Post(Url, page, Concat(menu, "confirm_value", cancel.Groups[2].Value, cancel.Groups[1].Value + ".x", "1", cancel.Groups[1].Value + ".y", "1"));
             Assert.True(page.Contains("ImageMakereservation") && Scalar("SELECT canceled FROM CanteenMenuReservations WHERE idEmployees = @p0 AND dateCancel IS NOT NULL", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
+        }
+
+        /// <summary>On CanteenMenuBuild, a plate put on the Sunday of the first week of a month that begins on a Sunday is stored on the 1st.</summary>
+        [Fact]
+        public void APlateIsBuiltOnTheFirstOfAMonthBeginningOnASunday()
+        {
+            string name = "Jantar " + NextNumber();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            DateTime late = new DateTime(1900, 1, 1, 23, 59, 59);
+            db.AddCanteenPlatesType("f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", name + " Sopas");
+            db.AddCanteenPlates(db.GetCanteenPlatesType("").Select("name = '" + name + " Sopas'")[0]["id"].ToString(), name + " Sopa");
+            db.AddCanteenMenu(name, false, true, late, late, false, 1, 0, 0);
+            string plate = db.GetCanteenPlatesByName(name + " Sopa").Rows[0]["id"].ToString(), menu = db.GetCanteenMenuByName(name).Rows[0]["id"].ToString();
+            DateTime first = Enumerable.Range(1, 12).Select(m => new DateTime(DateTime.Today.Year, m, 1)).First(d => d.DayOfWeek == DayOfWeek.Sunday);
+
+            Browser browser = LogIn();
+            const string Url = "Canteen/CanteenMenuBuild.aspx";
+            string page = browser.Get(Url);
+            string[] month = { P + "ASPxComboBoxMenu", Regex.Match(page, "<option value=\"(\\d+)\">\\s*" + name).Groups[1].Value, P + "ASPxComboBoxMonth", (first.Month - 1).ToString() };
+            page = browser.Post(Url, page, month);
+            page = browser.Post(Url, page, Concat(month, P + "ASPxComboBoxWeek", "0", P + "ASPxComboBoxDate", "6", P + "ddNodes$TreeDeps$N", plate, P + "ddNodes$TreeDeps$S", plate,
+                P + "ASPxSpinEditSubmenuNumber", "1", P + "ASPxButtonAddMenu", "x"));
+
+            Assert.Equal(first, Scalar("SELECT date FROM CanteenMenuPlates WHERE idCanteenMenu = @p0", new Guid(menu), r => r.GetDateTime(0)));
         }
     }
 }
