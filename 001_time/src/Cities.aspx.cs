@@ -158,6 +158,7 @@ public partial class AuxiliaryTables_Cities : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + returnVal[0], ex);
+            ShowAlertBox(Resx.City + " " + Resx.NotBeenDeleted, "Error", "");
         }
     }
 
@@ -206,7 +207,8 @@ public partial class AuxiliaryTables_Cities : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error("Error export cities: " + ex.Message, ex);
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 }
