@@ -670,8 +670,8 @@ public partial class ApproveAbsencesAdmin : BasePage
                     var idEmp = dr[0]["idEmployees"].ToString();
 
                     // In bulk mode, one's own requests are skipped silently unless automatic
-                    // approval is on.
-                    if (AutomaticApproval || loggedIdEmployees != idEmp)
+                    // approval is on, as are rows this user may not approve.
+                    if ((AutomaticApproval || loggedIdEmployees != idEmp) && !OnlyIsData && !Convert.ToBoolean(dr[0]["alreadyApproved"]))
                     {
                         var idReasons = dr[0]["idReasons"].ToString();
 
