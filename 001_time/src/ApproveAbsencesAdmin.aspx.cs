@@ -130,10 +130,11 @@ public partial class ApproveAbsencesAdmin : BasePage
         {
             dtAllAbsencesToApprove.Rows.Clear();
         }
+        dtAllAbsencesToApprove = null;
 
         try
         {
-            // With no tree node selected, the table is returned already emptied, so the grid and
+            // With no tree node selected, no table is returned, so the grid and
             // the export show nothing.
             if (TreeDeps.GetSelectedNodes().Count == 0)
             {
@@ -170,10 +171,15 @@ public partial class ApproveAbsencesAdmin : BasePage
                 }
             }
 
-            // The three columns are added on every call, which relies on dtAllAbsencesToApprove
-            // being a new table each time. When rows were merged into an existing table instead of
-            // copied, adding a column that already exists throws and is caught by the outer
-            // handler.
+            if (dtAllAbsencesToApprove == null)
+            {
+                ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Absences), "Info", "");
+                ASPxGridView1.DataSource = null;
+                ASPxGridView1.DataBind();
+                return null;
+            }
+
+            // The three columns are added on every call, to a new copy of the query results.
             DataColumn dc = new DataColumn("alreadyApproved", typeof(bool));
             dc.DefaultValue = false;
             dtAllAbsencesToApprove.Columns.Add(dc);
