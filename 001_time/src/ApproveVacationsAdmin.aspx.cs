@@ -415,6 +415,7 @@ public class ApproveVacationsAdmin : BasePage
     private void loadGrid()
     {
         if (dtVacationsAdmin != null) dtVacationsAdmin.Rows.Clear();
+        dtVacationsAdmin = null;
         try
         {
             // An empty selection returns right after the table has been cleared, so the grid keeps
@@ -449,10 +450,16 @@ public class ApproveVacationsAdmin : BasePage
                 }
             }
 
-            // These three columns are added on every reload, and the grid binds to them.
-            // Rows.Clear keeps the existing columns, so the table must be a fresh copy from the
-            // database for these Adds to succeed; when an earlier column survives, the Add throws
-            // and the outer catch only logs the error.
+            if (dtVacationsAdmin == null)
+            {
+                ShowAlertBox(string.Format(time.track.logic.Resources.Localization.Resx.NoDataForEmployeesSelected, time.track.logic.Resources.Localization.Resx.Vacations), "Info", "");
+                ASPxGridView1.DataSource = null;
+                ASPxGridView1.DataBind();
+                return;
+            }
+
+            // These three columns are added on every reload, to a fresh copy from the database,
+            // and the grid binds to them.
             DataColumn columnAlreadyApproved = new DataColumn("alreadyApproved", typeof(System.Boolean));
             columnAlreadyApproved.DefaultValue = false;
             dtVacationsAdmin.Columns.Add(columnAlreadyApproved);
