@@ -257,7 +257,7 @@ public partial class ApproveOlderVacations : BasePage
 
             // The info alert shows only after a run with nodes checked, because the no-selection
             // case has already returned.
-            if (dtOlderVacations.Rows.Count == 0)
+            if (dtOlderVacations == null || dtOlderVacations.Rows.Count == 0)
             {
                 ShowAlertBox(string.Format(Resx.NoDataForEmployeesSelected, Resx.Vacations), "Info", "");
             }
