@@ -194,10 +194,10 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
 
                 #region Audit
 
-                var pt = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "PT") + " " + this.ASPxTextBox1.Text);
-                var en = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "EN") + " " + this.ASPxTextBox1.Text);
-                var fr = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "FR") + " " + this.ASPxTextBox1.Text);
-                var es = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "ES") + " " + this.ASPxTextBox1.Text);
+                var pt = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "PT") + " {0}", this.ASPxTextBox1.Text);
+                var en = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "EN") + " {0}", this.ASPxTextBox1.Text);
+                var fr = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "FR") + " {0}", this.ASPxTextBox1.Text);
+                var es = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "ES") + " {0}", this.ASPxTextBox1.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", pt, en, fr, es, this.loggedIdUser, "Portal");
 
                 #endregion
@@ -231,28 +231,28 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
                 {
                     changedFieldsPt += string.Format(Shared.Rm_GetString("ChangedField", languagePt), Shared.Rm_GetString("Name", languagePt), this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                var pt = string.Format(Shared.Rm_GetString("ProfessionalCategory", languagePt) + " " + changedFieldsPt);
+                var pt = string.Format(Shared.Rm_GetString("ProfessionalCategory", languagePt) + " {0}", changedFieldsPt);
                 var changedFieldsEn = "";
                 var languageEn = "EN";
                 if (this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString() != this.ASPxTextBox1.Text)
                 {
                     changedFieldsEn += string.Format(Shared.Rm_GetString("ChangedField", languageEn), Shared.Rm_GetString("Name", languageEn), this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                var en = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageEn) + " " + changedFieldsEn);
+                var en = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageEn) + " {0}", changedFieldsEn);
                 var changedFieldsFr = "";
                 var languageFr = "FR";
                 if (this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString() != this.ASPxTextBox1.Text)
                 {
                     changedFieldsFr += string.Format(Shared.Rm_GetString("ChangedField", languageFr), Shared.Rm_GetString("Name", languageFr), this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                var fr = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageFr) + " " + changedFieldsFr);
+                var fr = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageFr) + " {0}", changedFieldsFr);
                 var changedFieldsEs = "";
                 var languageEs = "ES";
                 if (this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString() != this.ASPxTextBox1.Text)
                 {
                     changedFieldsEs += string.Format(Shared.Rm_GetString("ChangedField", languageEs), Shared.Rm_GetString("Name", languageEs), this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
-                var es = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageEs) + " " + changedFieldsEs);
+                var es = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageEs) + " {0}", changedFieldsEs);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", pt, en, fr, es, this.loggedIdUser, "Portal");
 
                 #endregion
