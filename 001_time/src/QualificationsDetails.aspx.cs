@@ -178,10 +178,10 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
                 // checks see the new name.
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.AcademicDegree = TimeTrackLogic.Logic.DbMethods.getAllAcademicDegree();
 
-                string moduleTitle = String.Format(Shared.Rm_GetString("NewQualification", "PT") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text);
-                string moduleTitleEN = String.Format(Shared.Rm_GetString("NewQualification", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text);
-                string moduleTitleFR = String.Format(Shared.Rm_GetString("NewQualification", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text);
-                string moduleTitleES = String.Format(Shared.Rm_GetString("NewQualification", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text);
+                string moduleTitle = String.Format(Shared.Rm_GetString("NewQualification", "PT") + " {0} ; {1}", ASPxTextBox1.Text, ASPxTextBox2.Text);
+                string moduleTitleEN = String.Format(Shared.Rm_GetString("NewQualification", "EN") + " {0} ; {1}", ASPxTextBox1.Text, ASPxTextBox2.Text);
+                string moduleTitleFR = String.Format(Shared.Rm_GetString("NewQualification", "FR") + " {0} ; {1}", ASPxTextBox1.Text, ASPxTextBox2.Text);
+                string moduleTitleES = String.Format(Shared.Rm_GetString("NewQualification", "ES") + " {0} ; {1}", ASPxTextBox1.Text, ASPxTextBox2.Text);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
 
@@ -214,28 +214,28 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
                 if (dtAcademicDegreeDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) { changevalues += string.Format(Resx.ChangedField, Resx.Name, dtAcademicDegreeDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text); }
                 if (dtAcademicDegreeDetails.Rows[0]["description"].ToString() != ASPxTextBox2.Text) { changevalues += string.Format(Resx.ChangedField, Resx.Description, dtAcademicDegreeDetails.Rows[0]["description"].ToString(), ASPxTextBox2.Text); }
 
-                string s = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " " + changevalues);
+                string s = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " {0}", changevalues);
 
                 string changevaluesEN = "";
                 lang = "EN";
                 if (dtAcademicDegreeDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) { changevaluesEN += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAcademicDegreeDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text); }
                 if (dtAcademicDegreeDetails.Rows[0]["description"].ToString() != ASPxTextBox2.Text) { changevaluesEN += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), dtAcademicDegreeDetails.Rows[0]["description"].ToString(), ASPxTextBox2.Text); }
 
-                string sEN = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " " + changevaluesEN);
+                string sEN = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " {0}", changevaluesEN);
 
                 string changevaluesFR = "";
                 lang = "FR";
                 if (dtAcademicDegreeDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) { changevaluesFR += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAcademicDegreeDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text); }
                 if (dtAcademicDegreeDetails.Rows[0]["description"].ToString() != ASPxTextBox2.Text) { changevaluesFR += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), dtAcademicDegreeDetails.Rows[0]["description"].ToString(), ASPxTextBox2.Text); }
 
-                string sFR = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " " + changevaluesFR);
+                string sFR = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " {0}", changevaluesFR);
 
                 string changevaluesES = "";
                 lang = "ES";
                 if (dtAcademicDegreeDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) { changevaluesES += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Name", lang), dtAcademicDegreeDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text); }
                 if (dtAcademicDegreeDetails.Rows[0]["description"].ToString() != ASPxTextBox2.Text) { changevaluesES += string.Format(Shared.Rm_GetString("ChangedField", lang), Shared.Rm_GetString("Description", lang), dtAcademicDegreeDetails.Rows[0]["description"].ToString(), ASPxTextBox2.Text); }
 
-                string sES = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " " + changevaluesES);
+                string sES = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " {0}", changevaluesES);
 
                 //Audit Log
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", s, sEN, sFR, sES, loggedIdUser, "Portal");
