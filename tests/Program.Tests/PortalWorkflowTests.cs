@@ -193,8 +193,8 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// A day of an employee whose 13:00 punch is a drive movement, recalculated on the regularization
-        /// page: "Days with drive movements" lists it with the employee, department and date, not yet
+        /// A day of an employee whose 13:00 and 14:00 punches are drive movements, recalculated on the regularization
+        /// page: "Days with drive movements" lists it once with the employee, department and date, not yet
         /// approved, and its Aprovar sets the day's driveHour.
         /// </summary>
         [Fact]
@@ -203,16 +203,11 @@ namespace Program.Tests
             string idEmployee = AddEmployee("Nuno Pires");
             DateTime day = DateTime.Today.AddDays(-1);
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
-            string drive = null;
-            foreach (int hour in new[] { 9, 13, 18 })
-            {
-                string id = db.addMoviment(day.AddHours(hour), idEmployee, "5ff956ea-5919-43d4-98b9-b3d27ff32067", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", "", "0", true, true, false, true, 1);
-                drive = hour == 13 ? id : drive;
-            }
+            string[] ids = new[] { 9, 13, 14, 18 }.Select(hour => db.addMoviment(day.AddHours(hour), idEmployee, "5ff956ea-5919-43d4-98b9-b3d27ff32067", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", "", "0", true, true, false, true, 1)).ToArray();
             using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
             {
                 connection.Open();
-                new SqlCommand("UPDATE Moviments SET driveMovement = 1 WHERE idMoviments = '" + drive + "'", connection).ExecuteNonQuery();
+                new SqlCommand("UPDATE Moviments SET driveMovement = 1 WHERE idMoviments IN ('" + ids[1] + "', '" + ids[2] + "')", connection).ExecuteNonQuery();
             }
             Browser browser = LogIn();
             string date = day.ToString("yyyy-MM-dd");
@@ -222,6 +217,7 @@ namespace Program.Tests
             const string Url = "WorkFlow/ApproveDriveHour.aspx";
             string page = browser.Post(Url, browser.Get(Url), Concat(selection, P + "ASPxButtonConsult", "x"));
             Assert.Matches("<td>\\d+</td><td>Nuno Pires</td><td>Department \\w{4}</td><td>" + day.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " 00:00:00</td><td><input [^>]*ButtonAprovar[^>]*/><img [^>]*alt=\"Not approved\"", page);
+            Assert.Single(Regex.Matches(page, "<td>Nuno Pires</td>").Cast<Match>());
             string button = Regex.Match(page, "<input type=\"image\" name=\"([^\"]*ButtonAprovar)\"").Groups[1].Value;
             browser.Post(Url, page, Concat(selection, button + ".x", "1", button + ".y", "1"));
 
