@@ -100,7 +100,10 @@ namespace Program.Tests
             Assert.Matches("\"user\": \"RuiExcecao\", \"photo\": \"../images/defaultMen.gif\"", source);
         }
 
-        /// <summary>The contacts of a department list its employees with their initials.</summary>
+        /// <summary>
+        /// The contacts of a department list its employees with their initials; their Excel export
+        /// writes them under the grid's headers, Eva's without a number.
+        /// </summary>
         [Fact]
         public void TheContactsListEachEmployeesInitials()
         {
@@ -108,6 +111,7 @@ namespace Program.Tests
             Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep contactos 46')", dep);
             Execute("INSERT INTO Employees (idEmployees, name, number, initials, companyEmail, idDepartment, enable) VALUES (@id, 'Ana Contacto', '467', 'AC', 'ana@empresa.pt', '" + dep + "', 1)", Guid.NewGuid());
             Execute("INSERT INTO Employees (idEmployees, name, number, initials, companyEmail, idDepartment, enable) VALUES (@id, 'Rui Contacto', '468', 'RC', 'rui@empresa.pt', '" + dep + "', 1)", Guid.NewGuid());
+            Execute("INSERT INTO Employees (idEmployees, name, initials, companyPhone, idDepartment, enable) VALUES (@id, 'Eva Contacto', 'EC', '210000466', '" + dep + "', 1)", Guid.NewGuid());
             Browser browser = LogIn();
 
             const string Url = "Employees/EmployeeContacts.aspx";
@@ -115,6 +119,16 @@ namespace Program.Tests
 
             Assert.Contains("<td>AC</td><td>467</td><td>Ana Contacto</td><td>...</td><td>...</td><td>ana@empresa.pt</td>", page);
             Assert.Contains("<td>RC</td><td>468</td><td>Rui Contacto</td><td>...</td><td>...</td><td>rui@empresa.pt</td>", page);
+
+            string opened = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", dep.ToString(), P + "ddNodes$TreeDeps$S", dep.ToString(), P + "ImageButtonXLS.x", "1", P + "ImageButtonXLS.y", "1");
+            string file = Regex.Match(opened, @"window\.open\('[^']*Downloads/Excel/([^']+\.xlsx)'").Groups[1].Value;
+            Assert.NotEqual("", file);
+            using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "Excel", file)))
+            {
+                string[] rows = workbook.Worksheet(1).RowsUsed().Select(r => string.Join("|", r.Cells(1, 6).Select(c => c.GetString()))).ToArray();
+                Assert.Equal(Resx.Number + "|" + Resx.Initials + "|" + Resx.Name + "|" + Resx.Phone + "|" + Resx.Mobile + "|" + Resx.Email, rows[0]);
+                Assert.Equal(new[] { "467|AC|Ana Contacto|...|...|ana@empresa.pt", "468|RC|Rui Contacto|...|...|rui@empresa.pt", "|EC|Eva Contacto|210000466|...|" }, rows.Skip(1).OrderBy(r => r, StringComparer.Ordinal).ToArray());
+            }
         }
 
         /// <summary>A telework movement's pictures are listed with the movement's date and the employee's number.</summary>
