@@ -117,10 +117,10 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
                 // name.
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.Nationalities = TimeTrackLogic.Logic.DbMethods.getAllNationalities();
 
-                string description1 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "PT") + " " + ASPxTextBox1.Text);
-                string description2 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "EN") + " " + ASPxTextBox1.Text);
-                string description3 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "FR") + " " + ASPxTextBox1.Text);
-                string description4 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "ES") + " " + ASPxTextBox1.Text);
+                string description1 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "PT") + " {0}", ASPxTextBox1.Text);
+                string description2 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "EN") + " {0}", ASPxTextBox1.Text);
+                string description3 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "FR") + " {0}", ASPxTextBox1.Text);
+                string description4 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "ES") + " {0}", ASPxTextBox1.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855",
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
@@ -141,28 +141,28 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
                 if (dtNationalitiesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) {
                     description1 += string.Format(Logic.Shared.Rm_GetString("ChangedField", language), Logic.Shared.Rm_GetString("Name", language), dtNationalitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                string description2 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "PT") + " " + description1);
+                string description2 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "PT") + " {0}", description1);
 
                 string description3 = "";
                 language = "EN";
                 if (dtNationalitiesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) {
                     description3 += string.Format(Logic.Shared.Rm_GetString("ChangedField", language), Logic.Shared.Rm_GetString("Name", language), dtNationalitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                string description4 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "EN") + " " + description3);
+                string description4 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "EN") + " {0}", description3);
 
                 string description5 = "";
                 language = "FR";
                 if (dtNationalitiesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) {
                     description5 += string.Format(Logic.Shared.Rm_GetString("ChangedField", language), Logic.Shared.Rm_GetString("Name", language), dtNationalitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                string description6 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "FR") + " " + description5);
+                string description6 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "FR") + " {0}", description5);
 
                 string description7 = "";
                 language = "ES";
                 if (dtNationalitiesDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text) {
                     description7 += string.Format(Logic.Shared.Rm_GetString("ChangedField", language), Logic.Shared.Rm_GetString("Name", language), dtNationalitiesDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                 }
-                string description8 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "ES") + " " + description7);
+                string description8 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "ES") + " {0}", description7);
                 // The four texts are passed in PT, EN, FR, ES order, the same order used by the
                 // other audit calls.
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857",
