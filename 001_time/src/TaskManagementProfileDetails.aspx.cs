@@ -188,10 +188,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                         changedProfile_PT += string.Format(Shared.Rm_GetString("ChangedField", PT), Shared.Rm_GetString("Code", PT), dtTask.Rows[0]["name"].ToString(), name);
                     }
 
-                    // The text is built by concatenation before string.Format, so a brace in the
-                    // name or in the resource text can make Format throw; the catch below then
-                    // only logs it and shows no message.
-                    string profileChanged_PT = string.Format(Shared.Rm_GetString("ProfileChanged", PT) + " " + changedProfile_PT);
+                    string profileChanged_PT = string.Format(Shared.Rm_GetString("ProfileChanged", PT) + " {0}", changedProfile_PT);
 
 
 
@@ -202,7 +199,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                         changedProfile_EN += string.Format(Shared.Rm_GetString("ChangedField", EN), Shared.Rm_GetString("Code", EN), dtTask.Rows[0]["name"].ToString(), name);
                     }
 
-                    string profileChanged_EN = string.Format(Shared.Rm_GetString("ProfileChanged", EN) + " " + changedProfile_EN);
+                    string profileChanged_EN = string.Format(Shared.Rm_GetString("ProfileChanged", EN) + " {0}", changedProfile_EN);
 
 
 
@@ -213,7 +210,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                         changedProfile_FR += string.Format(Shared.Rm_GetString("ChangedField", FR), Shared.Rm_GetString("Code", FR), dtTask.Rows[0]["name"].ToString(), name);
                     }
 
-                    string profileChanged_FR = string.Format(Shared.Rm_GetString("ProfileChanged", FR) + " " + changedProfile_FR);
+                    string profileChanged_FR = string.Format(Shared.Rm_GetString("ProfileChanged", FR) + " {0}", changedProfile_FR);
 
 
 
@@ -224,7 +221,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                         changedProfile_ES += string.Format(Shared.Rm_GetString("ChangedField", ES), Shared.Rm_GetString("Code", ES), dtTask.Rows[0]["name"].ToString(), name);
                     }
 
-                    string profileChanged_ES = string.Format(Shared.Rm_GetString("ProfileChanged", ES) + " " + changedProfile_ES);
+                    string profileChanged_ES = string.Format(Shared.Rm_GetString("ProfileChanged", ES) + " {0}", changedProfile_ES);
 
 
                     // Mensagem Audit Trail - END
@@ -248,10 +245,10 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                     TimeTrackLogic.Logic.Parameters.AllAuxTab.TaskManagementProfile = TimeTrackLogic.Logic.DbMethods.getAllTaskManagementProfile();
 
                     // Mensagem Audit Trail
-                    string NewProfile_PT = string.Format(Shared.Rm_GetString("ProfileCreated", "PT") + " " + name);
-                    string NewProfile_EN = string.Format(Shared.Rm_GetString("ProfileCreated", "EN") + " " + name);
-                    string NewProfile_FR = string.Format(Shared.Rm_GetString("ProfileCreated", "FR") + " " + name);
-                    string NewProfile_ES = string.Format(Shared.Rm_GetString("ProfileCreated", "ES") + " " + name);
+                    string NewProfile_PT = string.Format(Shared.Rm_GetString("ProfileCreated", "PT") + " {0}", name);
+                    string NewProfile_EN = string.Format(Shared.Rm_GetString("ProfileCreated", "EN") + " {0}", name);
+                    string NewProfile_FR = string.Format(Shared.Rm_GetString("ProfileCreated", "FR") + " {0}", name);
+                    string NewProfile_ES = string.Format(Shared.Rm_GetString("ProfileCreated", "ES") + " {0}", name);
 
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", NewProfile_PT, NewProfile_EN, NewProfile_FR, NewProfile_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.TaskManagementProfileSuccessfullyAdded, "Success", "TaskManagementProfileList.aspx");
