@@ -200,7 +200,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                         // the new value.
                         descPT += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", sourcePT), time.track.logic.Shared.Rm_GetString("Code", sourcePT), dtTask.Rows[0]["name"].ToString(), name);
                     }
-                    string magPT = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " " + descPT);
+                    string magPT = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " {0}", descPT);
 
                     string descEN = "";
                     sourcePT = "EN";
@@ -209,7 +209,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                     {
                         descEN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", sourcePT), time.track.logic.Shared.Rm_GetString("Code", sourcePT), dtTask.Rows[0]["name"].ToString(), name);
                     }
-                    string magEN = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " " + descEN);
+                    string magEN = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " {0}", descEN);
 
                     string descFR = "";
                     sourcePT = "FR";
@@ -218,7 +218,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                     {
                         descFR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", sourcePT), time.track.logic.Shared.Rm_GetString("Code", sourcePT), dtTask.Rows[0]["name"].ToString(), name);
                     }
-                    string magFR = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " " + descFR);
+                    string magFR = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " {0}", descFR);
 
                     string descES = "";
                     sourcePT = "ES";
@@ -227,7 +227,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                     {
                         descES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", sourcePT), time.track.logic.Shared.Rm_GetString("Code", sourcePT), dtTask.Rows[0]["name"].ToString(), name);
                     }
-                    string magES = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " " + descES);
+                    string magES = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " {0}", descES);
                     // The update audit is only written after the database call succeeds and the
                     // cached list has been reloaded, so later duplicate checks see the new name.
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", magPT, magEN, magFR, magES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
@@ -250,10 +250,10 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                     TimeTrackLogic.Logic.Parameters.AllAuxTab.TaskManagementUnits = TimeTrackLogic.Logic.DbMethods.getAllTaskManagementUnits();
 
                     //audit
-                    string magPT = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "PT") + " " + name);
-                    string magEN = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "EN") + " " + name);
-                    string magFR = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "FR") + " " + name);
-                    string magES = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "ES") + " " + name);
+                    string magPT = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "PT") + " {0}", name);
+                    string magEN = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "EN") + " {0}", name);
+                    string magFR = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "FR") + " {0}", name);
+                    string magES = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "ES") + " {0}", name);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", magPT, magEN, magFR, magES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.UnitSuccessfullyAdded
