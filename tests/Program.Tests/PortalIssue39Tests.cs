@@ -81,6 +81,14 @@ namespace Program.Tests
             // Opened again and consulted, the page shows the saved day off on Thursday 2.
             page = browser.Post(Url, browser.Get(Url), Concat(month, P + "ASPxButtonConsult", "x"));
             Assert.Matches(new Regex("name=\"" + Regex.Escape(P) + "ASPxComboBoxThursday1\"(?:(?!</select>).)*<option value=\"" + dayOff + "\" selected=\"selected\">", RegexOptions.Singleline), page);
+
+            // Opened from another profile's link, the month is saved for the profile chosen in the combo.
+            string other = db.addProfile("Outro " + code, "", "", code + "o", true, true);
+            string linked = Url + "?idMonthScale=" + other;
+            page = browser.Post(linked, browser.Get(linked), Concat(month, P + "ASPxButtonConsult", "x"));
+            page = browser.Post(linked, page, Concat(month, P + "ButtonSave", "x"));
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM ProfileMonthSchedules WHERE idProfile = @p0", new Guid(other), r => r.GetInt32(0)));
         }
 
         [Fact]
