@@ -514,7 +514,7 @@ public partial class Warnings_AddWarning : BasePage
     {
         string baseFolder = Path.GetFullPath(warningPath + "\\");
         string fullPath = Path.GetFullPath(Path.Combine(baseFolder, Path.GetFileName(fileName ?? string.Empty)));
-        if (fullPath.Length <= baseFolder.Length || !fullPath.StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase))
+        if (fullPath.Length <= baseFolder.Length || !fullPath.StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase) || IsBlockedExtension(fullPath))
             return null;
         return fullPath;
     }
