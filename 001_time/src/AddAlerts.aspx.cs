@@ -1365,7 +1365,7 @@ public partial class Alerts_AddAlerts : BasePage
 
                 // The PT record is the "ChangeAlerts" text, a space, and then every changed-field
                 // entry joined with no separator.
-                string auditRecord = string.Format(Shared.Rm_GetString("ChangeAlerts", PT) + " " + activeOld);
+                string auditRecord = string.Format(Shared.Rm_GetString("ChangeAlerts", PT) + " {0}", activeOld);
 
 
                 // The EN, FR and ES blocks repeat the PT comparisons exactly, changing only the
@@ -1465,7 +1465,7 @@ public partial class Alerts_AddAlerts : BasePage
                     activeOld_EN += string.Format(Shared.Rm_GetString("ChangedField", EN), Shared.Rm_GetString("AssociateWithNewEmployees", EN), dtAlert.Rows[0]["associateWithNewEmployees"].ToString(), ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString());
                 }
 
-                string auditRecord_EN = string.Format(Shared.Rm_GetString("ChangeAlerts", "EN") + " " + activeOld_EN);
+                string auditRecord_EN = string.Format(Shared.Rm_GetString("ChangeAlerts", "EN") + " {0}", activeOld_EN);
 
 
                 string activeOld_FR = "";
@@ -1562,7 +1562,7 @@ public partial class Alerts_AddAlerts : BasePage
                     activeOld_FR += string.Format(Shared.Rm_GetString("ChangedField", FR), Shared.Rm_GetString("AssociateWithNewEmployees", FR), dtAlert.Rows[0]["associateWithNewEmployees"].ToString(), ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString());
                 }
 
-                string auditRecord_FR = string.Format(Shared.Rm_GetString("ChangeAlerts", "FR") + " " + activeOld_FR);
+                string auditRecord_FR = string.Format(Shared.Rm_GetString("ChangeAlerts", "FR") + " {0}", activeOld_FR);
 
                 string activeOld_ES = "";
                 string ES = "ES";
@@ -1658,7 +1658,7 @@ public partial class Alerts_AddAlerts : BasePage
                     activeOld_ES += string.Format(Shared.Rm_GetString("ChangedField", ES), Shared.Rm_GetString("AssociateWithNewEmployees", ES), dtAlert.Rows[0]["associateWithNewEmployees"].ToString(), ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString());
                 }
 
-                string auditRecord_ES = string.Format(Shared.Rm_GetString("ChangeAlerts", "ES") + " " + activeOld_ES);
+                string auditRecord_ES = string.Format(Shared.Rm_GetString("ChangeAlerts", "ES") + " {0}", activeOld_ES);
 
                 // The update audit uses its own action id, and the user id from the authentication
                 // parameters, not loggedIdUser.
@@ -1689,7 +1689,7 @@ public partial class Alerts_AddAlerts : BasePage
                 // The new-alert audit is the "NewAlerts" text followed by the form values in a
                 // fixed order, separated by " ; ". One field is always left blank (the " ;  ; "
                 // pair).
-                string auditRecord = string.Format(Shared.Rm_GetString("NewAlerts", PT) + " " + name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
+                string auditRecord = string.Format(Shared.Rm_GetString("NewAlerts", PT) + " {0}", name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
                  ASPxTimeEditTime.Text + " ; " + ASPxDropDownEditDaysToRepeat.Text + " ; " + ASPxSpinEditDay.Text + " ; " + ASPxDateEditDate.Text + " ; " +
                  ASPxDropDownEditProperties.Text + " ; " + ASPxSpinProperties.Text + " ; " + ASPxTextBoxSpecificEmail.Text + " ; " + ASPxTextBoxSMS.Text + " ; " + ASPxCheckBoxSendEmployees.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperior.Checked.ToString() + " ; " + ASPxCheckBoxSendEmployeesSMS.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperiorSMS.Checked.ToString() + " ; " + ASPxTextBoxSubjectEmployee.Text + " ; " + ASPxTextBoxSubjectSuperior.Text + " ; " + ASPxMemoBodyEmployee.Text + " ; " + ASPxMemoBodySuperior.Text + " ;  ; " + ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString()
                 + flags);
@@ -1703,7 +1703,7 @@ public partial class Alerts_AddAlerts : BasePage
                 if (ASPxCheckBoxRepeat.Checked) { flags += Shared.Rm_GetString("RepeatAlertOnMoreThanOneDayOfTheWeek", EN) + ";"; }
                 if (ASPxCheckBoxOneTimeMonth.Checked) { flags += Shared.Rm_GetString("SendAlertOnlyOnceAMonth", EN) + ";"; }
 
-                string auditRecord_EN = string.Format(Shared.Rm_GetString("NewAlerts", "EN") + " " + name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
+                string auditRecord_EN = string.Format(Shared.Rm_GetString("NewAlerts", "EN") + " {0}", name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
                  ASPxTimeEditTime.Text + " ; " + ASPxDropDownEditDaysToRepeat.Text + " ; " + ASPxSpinEditDay.Text + " ; " + ASPxDateEditDate.Text + " ; " +
                  ASPxDropDownEditProperties.Text + " ; " + ASPxSpinProperties.Text + " ; " + ASPxTextBoxSpecificEmail.Text + " ; " + ASPxTextBoxSMS.Text + " ; " + ASPxCheckBoxSendEmployees.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperior.Checked.ToString() + " ; " + ASPxCheckBoxSendEmployeesSMS.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperiorSMS.Checked.ToString() + " ; " + ASPxTextBoxSubjectEmployee.Text + " ; " + ASPxTextBoxSubjectSuperior.Text + " ; " + ASPxMemoBodyEmployee.Text + " ; " + ASPxMemoBodySuperior.Text + " ;  ; " + ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString()
                 + flags);
@@ -1717,7 +1717,7 @@ public partial class Alerts_AddAlerts : BasePage
                 if (ASPxCheckBoxRepeat.Checked) { flags += Shared.Rm_GetString("RepeatAlertOnMoreThanOneDayOfTheWeek", FR) + ";"; }
                 if (ASPxCheckBoxOneTimeMonth.Checked) { flags += Shared.Rm_GetString("SendAlertOnlyOnceAMonth", FR) + ";"; }
 
-                string auditRecord_FR = string.Format(Shared.Rm_GetString("NewAlerts", "FR") + " " + name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
+                string auditRecord_FR = string.Format(Shared.Rm_GetString("NewAlerts", "FR") + " {0}", name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
                  ASPxTimeEditTime.Text + " ; " + ASPxDropDownEditDaysToRepeat.Text + " ; " + ASPxSpinEditDay.Text + " ; " + ASPxDateEditDate.Text + " ; " +
                  ASPxDropDownEditProperties.Text + " ; " + ASPxSpinProperties.Text + " ; " + ASPxTextBoxSpecificEmail.Text + " ; " + ASPxTextBoxSMS.Text + " ; " + ASPxCheckBoxSendEmployees.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperior.Checked.ToString() + " ; " + ASPxCheckBoxSendEmployeesSMS.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperiorSMS.Checked.ToString() + " ; " + ASPxTextBoxSubjectEmployee.Text + " ; " + ASPxTextBoxSubjectSuperior.Text + " ; " + ASPxMemoBodyEmployee.Text + " ; " + ASPxMemoBodySuperior.Text + " ;  ; " + ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString()
                 + flags);
@@ -1732,7 +1732,7 @@ public partial class Alerts_AddAlerts : BasePage
                 if (ASPxCheckBoxRepeat.Checked) { flags += Shared.Rm_GetString("RepeatAlertOnMoreThanOneDayOfTheWeek", ES) + ";"; }
                 if (ASPxCheckBoxOneTimeMonth.Checked) { flags += Shared.Rm_GetString("SendAlertOnlyOnceAMonth", ES) + ";"; }
 
-                auditRecord_ES = string.Format(Shared.Rm_GetString("NewAlerts", "ES") + " " + name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
+                auditRecord_ES = string.Format(Shared.Rm_GetString("NewAlerts", "ES") + " {0}", name + " ; " + ASPxComboBoxType.SelectedItem.Text + " ; " + ddNodes.Text + " ; " +
                  ASPxTimeEditTime.Text + " ; " + ASPxDropDownEditDaysToRepeat.Text + " ; " + ASPxSpinEditDay.Text + " ; " + ASPxDateEditDate.Text + " ; " +
                  ASPxDropDownEditProperties.Text + " ; " + ASPxSpinProperties.Text + " ; " + ASPxTextBoxSpecificEmail.Text + " ; " + ASPxTextBoxSMS.Text + " ; " + ASPxCheckBoxSendEmployees.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperior.Checked.ToString() + " ; " + ASPxCheckBoxSendEmployeesSMS.Checked.ToString() + " ; " + ASPxCheckBoxSendToSuperiorSMS.Checked.ToString() + " ; " + ASPxTextBoxSubjectEmployee.Text + " ; " + ASPxTextBoxSubjectSuperior.Text + " ; " + ASPxMemoBodyEmployee.Text + " ; " + ASPxMemoBodySuperior.Text + " ;  ; " + ASPxCheckBoxAssociateWithNewEmployees.Checked.ToString()
                 + flags);
