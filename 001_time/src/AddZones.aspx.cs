@@ -243,10 +243,10 @@ public partial class Zones_AddZones : BasePage
                     #region SystemAudit
                     // The new-zone audit text ends with three empty ";" slots followed by the
                     // drop-down task text.
-                    string textoPT = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "PT") + " " + ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
-                    string textoEN = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "EN") + " " + ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
-                    string textoFR = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "FR") + " " + ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
-                    string textoES = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "ES") + " " + ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
+                    string textoPT = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "PT") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
+                    string textoEN = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "EN") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
+                    string textoFR = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "FR") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
+                    string textoES = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "ES") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
                     #endregion
                     ShowAlertBox(Resx.ZonesAddingSuccess, "Success", "ListZones.aspx");
@@ -287,28 +287,28 @@ public partial class Zones_AddZones : BasePage
 
                     DTaskant = string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Tasks", laguage), ddNodes.Text, ddNodes.Text) + "";
 
-                    textPTZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " " + textoPT + DTaskant);
+                    textPTZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " {0}", textoPT + DTaskant);
                     laguage = "EN";
                     if (dt.Rows[0]["name"].ToString() != ASPxTextBoxName.Text)
                     {
                         textoEN += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Name", laguage), dt.Rows[0]["name"].ToString(), ASPxTextBoxName.Text) + "";
                     }
                     DTaskEn = string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Tasks", laguage), ddNodes.Text, ddNodes.Text) + "";
-                    textENZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " " + textoEN + DTaskEn);
+                    textENZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " {0}", textoEN + DTaskEn);
                     laguage = "FR";
                     if (dt.Rows[0]["name"].ToString() != ASPxTextBoxName.Text)
                     {
                         textoFR += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Name", laguage), dt.Rows[0]["name"].ToString(), ASPxTextBoxName.Text) + "";
                     }
                     DTaskFR = string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Tasks", laguage), ddNodes.Text, ddNodes.Text) + "";
-                    textFRZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " " + textoFR + DTaskFR);
+                    textFRZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " {0}", textoFR + DTaskFR);
                     laguage = "ES";
                     if (dt.Rows[0]["name"].ToString() != ASPxTextBoxName.Text)
                     {
                         textoES += string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Name", laguage), dt.Rows[0]["name"].ToString(), ASPxTextBoxName.Text) + "";
                     }
                     DTaskES = string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Tasks", laguage), ddNodes.Text, ddNodes.Text) + "";
-                    textESZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " " + textoES + DTaskES);
+                    textESZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " {0}", textoES + DTaskES);
 
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPTZone, textENZone, textFRZone, textESZone, loggedIdUser, "Portal");
                     #endregion
