@@ -114,10 +114,10 @@ public partial class Zones_ListZones : BasePage
             // string in the current UI language.
             if (confirmValue[confirmValue.Length - 1] == time.track.logic.Resources.Localization.Resx.Confirm)
             {
-                string PT = string.Format(Shared.Rm_GetString("Zone", "PT") + " " + commands[1]);
-                string EN = string.Format(Shared.Rm_GetString("Zone", "EN") + " " + commands[1]);
-                string FR = string.Format(Shared.Rm_GetString("Zone", "FR") + " " + commands[1]);
-                string ES = string.Format(Shared.Rm_GetString("Zone", "ES") + " " + commands[1]);
+                string PT = string.Format(Shared.Rm_GetString("Zone", "PT") + " {0}", commands[1]);
+                string EN = string.Format(Shared.Rm_GetString("Zone", "EN") + " {0}", commands[1]);
+                string FR = string.Format(Shared.Rm_GetString("Zone", "FR") + " {0}", commands[1]);
+                string ES = string.Format(Shared.Rm_GetString("Zone", "ES") + " {0}", commands[1]);
                 // The audit entry is written before the delete runs, so it is recorded even if the
                 // delete then fails.
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", PT, EN, FR, ES, loggedIdUser, "Portal");
