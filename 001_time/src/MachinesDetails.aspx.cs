@@ -276,7 +276,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
                     if (dtTask.Rows[0]["serialNumber"].ToString() != ASPxTextBoxSerialNumber.Text)
                         strDiference += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("SerialNumber", language), dtTask.Rows[0]["serialNumber"].ToString(), ASPxTextBoxSerialNumber.Text);
 
-                    string description_pt = String.Format(Shared.Rm_GetString("MachineChanged", language) + " " + strDiference);
+                    string description_pt = String.Format(Shared.Rm_GetString("MachineChanged", language) + " {0}", strDiference);
                     string strDiferencePessoa_en = "";
                     language = "EN";
                     if (dtTask.Rows[0]["code"].ToString() != code)
@@ -294,7 +294,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
                     if (dtTask.Rows[0]["serialNumber"].ToString() != ASPxTextBoxSerialNumber.Text)
                         strDiferencePessoa_en += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("SerialNumber", language), dtTask.Rows[0]["serialNumber"].ToString(), ASPxTextBoxSerialNumber.Text);
 
-                    string description_en = String.Format(Shared.Rm_GetString("MachineChanged", language) + " " + strDiferencePessoa_en);
+                    string description_en = String.Format(Shared.Rm_GetString("MachineChanged", language) + " {0}", strDiferencePessoa_en);
 
                     string strDiferencePessoa_fr = "";
                     language = "FR";
@@ -313,7 +313,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
                     if (dtTask.Rows[0]["serialNumber"].ToString() != ASPxTextBoxSerialNumber.Text)
                         strDiferencePessoa_fr += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("SerialNumber", language), dtTask.Rows[0]["serialNumber"].ToString(), ASPxTextBoxSerialNumber.Text);
 
-                    string description_fr = String.Format(Shared.Rm_GetString("MachineChanged", language) + " " + strDiferencePessoa_fr);
+                    string description_fr = String.Format(Shared.Rm_GetString("MachineChanged", language) + " {0}", strDiferencePessoa_fr);
 
                     string strDiferencePessoa_es = "";
                     language = "ES";
@@ -332,7 +332,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
                     if (dtTask.Rows[0]["serialNumber"].ToString() != ASPxTextBoxSerialNumber.Text)
                         strDiferencePessoa_es += string.Format(Shared.Rm_GetString("ChangedField", language), Shared.Rm_GetString("SerialNumber", language), dtTask.Rows[0]["serialNumber"].ToString(), ASPxTextBoxSerialNumber.Text);
 
-                    string description_es = String.Format(Shared.Rm_GetString("MachineChanged", language) + " " + strDiferencePessoa_es);
+                    string description_es = String.Format(Shared.Rm_GetString("MachineChanged", language) + " {0}", strDiferencePessoa_es);
 
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", description_pt, description_en, description_fr, description_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.MachineUpdatedSuccessfully, "Success", "MachinesList.aspx");
@@ -340,10 +340,10 @@ public partial class TaskManagement_MachinesDetails : BasePage
                 else
                 {
                     // The creation audit records every field in one line, separated by ";".
-                    string description_pt = String.Format(Shared.Rm_GetString("MachineCreated", "PT") + " " + description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice +" ; "+price+ ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
-                    string description_en = String.Format(Shared.Rm_GetString("MachineCreated", "EN") + " " + description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
-                    string description_fr = String.Format(Shared.Rm_GetString("MachineCreated", "FR") + " " + description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
-                    string description_es = String.Format(Shared.Rm_GetString("MachineCreated", "ES") + " " + description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
+                    string description_pt = String.Format(Shared.Rm_GetString("MachineCreated", "PT") + " {0}", description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice +" ; "+price+ ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
+                    string description_en = String.Format(Shared.Rm_GetString("MachineCreated", "EN") + " {0}", description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
+                    string description_fr = String.Format(Shared.Rm_GetString("MachineCreated", "FR") + " {0}", description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
+                    string description_es = String.Format(Shared.Rm_GetString("MachineCreated", "ES") + " {0}", description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
 
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", description_pt, description_en, description_fr, description_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.MachineAddedSuccessfully, "Success", "MachinesList.aspx");
