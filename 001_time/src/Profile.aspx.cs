@@ -302,10 +302,10 @@ public partial class Profile : BasePage
 						esData = esData + node.Text + " ; ";
 					}
 				}
-				string ptText = String.Format(Shared.Rm_GetString("NewProfile", "PT") + " " + TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + ptData);
-				string enText = String.Format(Shared.Rm_GetString("NewProfile", "EN") + " " + TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + enData);
-				string frText = String.Format(Shared.Rm_GetString("NewProfile", "FR") + " " + TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + frData);
-				string esText = String.Format(Shared.Rm_GetString("NewProfile", "ES") + " " + TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + esData);
+				string ptText = String.Format(Shared.Rm_GetString("NewProfile", "PT") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + ptData);
+				string enText = String.Format(Shared.Rm_GetString("NewProfile", "EN") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + enData);
+				string frText = String.Format(Shared.Rm_GetString("NewProfile", "FR") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + frData);
+				string esText = String.Format(Shared.Rm_GetString("NewProfile", "ES") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + esData);
 				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", ptText, enText, frText, esText, loggedIdUser, "Portal");
 			}
 			else
@@ -370,10 +370,10 @@ public partial class Profile : BasePage
 				}
 
 
-				string ptChange = String.Format(Shared.Rm_GetString("ChangeProfile", "PT") + " " + ptCP);
-				string enChange = String.Format(Shared.Rm_GetString("ChangeProfile", "EN") + " " + enCP);
-				string frChange = String.Format(Shared.Rm_GetString("ChangeProfile", "FR") + " " + frCP);
-				string esChange = String.Format(Shared.Rm_GetString("ChangeProfile", "ES") + " " + esCP);
+				string ptChange = String.Format(Shared.Rm_GetString("ChangeProfile", "PT") + " {0}", ptCP);
+				string enChange = String.Format(Shared.Rm_GetString("ChangeProfile", "EN") + " {0}", enCP);
+				string frChange = String.Format(Shared.Rm_GetString("ChangeProfile", "FR") + " {0}", frCP);
+				string esChange = String.Format(Shared.Rm_GetString("ChangeProfile", "ES") + " {0}", esCP);
 				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", ptChange, enChange, frChange, esChange, loggedIdUser, "Portal");
 				#endregion
 			}
