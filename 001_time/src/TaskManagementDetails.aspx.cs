@@ -648,12 +648,12 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                 LoadCostCenter();
                 if (idTaskManagement != "-1")
                 {
-                    // string.Format receives a single already-concatenated string, so the change
-                    // list ends up as literal text after the "TaskChanged" prefix.
-                    string s_pt_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "PT") + " " + s_pt);
-                    string s_en_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "EN") + " " + s_en);
-                    string s_fr_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "FR") + " " + s_fr);
-                    string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "ES") + " " + s_es);
+                    // The change list is passed as the argument of string.Format, so it ends up as
+                    // literal text after the "TaskChanged" prefix.
+                    string s_pt_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "PT") + " {0}", s_pt);
+                    string s_en_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "EN") + " {0}", s_en);
+                    string s_fr_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "FR") + " {0}", s_fr);
+                    string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "ES") + " {0}", s_es);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.TaskUpdateSuccessfully, "Success", "TaskManagementList.aspx");
                 }
@@ -662,16 +662,16 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                     // The creation audit lists the fields in a fixed " ; " separated order, with
                     // the display texts of profile, unit and index type. Card is appended after a
                     // bare ";".
-                    string s_pt_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "PT") + " " + nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
+                    string s_pt_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "PT") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
                                     + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
-                    string s_en_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "EN") + " " + nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
+                    string s_en_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "EN") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
                                     + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
-                    string s_fr_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "FR") + " " + nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
+                    string s_fr_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "FR") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
                                     + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
-                    string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "ES") + " " + nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
+                    string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "ES") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
                                     + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
