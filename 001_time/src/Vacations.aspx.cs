@@ -396,7 +396,7 @@ public class Vacations : BasePage
                 addMoreInfoPT = addMoreInfoPT + string.Format(Shared.Rm_GetString("ChangedField", langPT), Shared.Rm_GetString("DoNotAllowEmployeesToCancelApprovedVacations", langPT), TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations.ToString(), ASPxCheckBoxDontAllowCancelApprovedVacations.Checked.ToString());
             }
 
-            string TextAuditoriaPT = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langPT) + " " + addMoreInfoPT);
+            string TextAuditoriaPT = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langPT) + " {0}", addMoreInfoPT);
 
 
 
@@ -457,7 +457,7 @@ public class Vacations : BasePage
                 addMoreInfoEN = addMoreInfoEN + string.Format(Shared.Rm_GetString("ChangedField", langEN), Shared.Rm_GetString("DoNotAllowEmployeesToCancelApprovedVacations", langEN), TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations.ToString(), ASPxCheckBoxDontAllowCancelApprovedVacations.Checked.ToString());
             }
 
-            string TextAuditoriaEN = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langEN) + " " + addMoreInfoEN);
+            string TextAuditoriaEN = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langEN) + " {0}", addMoreInfoEN);
 
 
 
@@ -517,7 +517,7 @@ public class Vacations : BasePage
                 addMoreInfoFR = addMoreInfoFR + string.Format(Shared.Rm_GetString("ChangedField", langFR), Shared.Rm_GetString("DoNotAllowEmployeesToCancelApprovedVacations", langFR), TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations.ToString(), ASPxCheckBoxDontAllowCancelApprovedVacations.Checked.ToString());
             }
 
-            string TextAuditoriaFR = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langFR) + " " + addMoreInfoFR);
+            string TextAuditoriaFR = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langFR) + " {0}", addMoreInfoFR);
 
 
 
@@ -577,7 +577,7 @@ public class Vacations : BasePage
                 addMoreInfoES = addMoreInfoES + string.Format(Shared.Rm_GetString("ChangedField", langES), Shared.Rm_GetString("DoNotAllowEmployeesToCancelApprovedVacations", langES), TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations.ToString(), ASPxCheckBoxDontAllowCancelApprovedVacations.Checked.ToString());
             }
 
-            string TextAuditoriaES = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langES) + " " + addMoreInfoES);
+            string TextAuditoriaES = string.Format(Shared.Rm_GetString("VacationsConfigurationsChanged", langES) + " {0}", addMoreInfoES);
 
             // One audit record carries all four language texts. It is written even when no field
             // differs; in that case only the VacationsConfigurationsChanged header is logged.
