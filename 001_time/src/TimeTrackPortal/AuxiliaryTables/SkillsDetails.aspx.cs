@@ -154,10 +154,10 @@ namespace TimeTrackPortal.AuxiliaryTables
                     // duplicate checks see the new name.
                     Parameters.AllAuxTab.Skills = DbMethods.getAllSkills();
 
-                    string descPT = string.Format(Rm_GetString("NewCompetence", "PT") + " " + ASPxTextBox1.Text);
-                    string descEN = string.Format(Rm_GetString("NewCompetence", "EN") + " " + ASPxTextBox1.Text);
-                    string descFR = string.Format(Rm_GetString("NewCompetence", "FR") + " " + ASPxTextBox1.Text);
-                    string descES = string.Format(Rm_GetString("NewCompetence", "ES") + " " + ASPxTextBox1.Text);
+                    string descPT = string.Format(Rm_GetString("NewCompetence", "PT") + " {0}", ASPxTextBox1.Text);
+                    string descEN = string.Format(Rm_GetString("NewCompetence", "EN") + " {0}", ASPxTextBox1.Text);
+                    string descFR = string.Format(Rm_GetString("NewCompetence", "FR") + " {0}", ASPxTextBox1.Text);
+                    string descES = string.Format(Rm_GetString("NewCompetence", "ES") + " {0}", ASPxTextBox1.Text);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     ShowAlertBox(Resx.DataSavedSuccessfully, "Success", "");
                     // The box is cleared and the page stays in create mode, ready for the next
@@ -183,28 +183,28 @@ namespace TimeTrackPortal.AuxiliaryTables
                     {
                         descPT += string.Format(Rm_GetString("ChangedField", sLang), Rm_GetString("Name", sLang), dtSkillsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                     }
-                    descPT = string.Format(Rm_GetString("ChangeCompetence", sLang) + " " + descPT);
+                    descPT = string.Format(Rm_GetString("ChangeCompetence", sLang) + " {0}", descPT);
                     string descEN = "";
                     sLang = "EN";
                     if (dtSkillsDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text)
                     {
                         descEN += string.Format(Rm_GetString("ChangedField", sLang), Rm_GetString("Name", sLang), dtSkillsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                     }
-                    descEN = string.Format(Rm_GetString("ChangeCompetence", sLang) + " " + descEN);
+                    descEN = string.Format(Rm_GetString("ChangeCompetence", sLang) + " {0}", descEN);
                     string descFR = "";
                     sLang = "FR";
                     if (dtSkillsDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text)
                     {
                         descFR += string.Format(Rm_GetString("ChangedField", sLang), Rm_GetString("Name", sLang), dtSkillsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                     }
-                    descFR = string.Format(Rm_GetString("ChangeCompetence", sLang) + " " + descFR);
+                    descFR = string.Format(Rm_GetString("ChangeCompetence", sLang) + " {0}", descFR);
                     string descES = "";
                     sLang = "ES";
                     if (dtSkillsDetails.Rows[0]["name"].ToString() != ASPxTextBox1.Text)
                     {
                         descES += string.Format(Rm_GetString("ChangedField", sLang), Rm_GetString("Name", sLang), dtSkillsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                     }
-                    descES = string.Format(Rm_GetString("ChangeCompetence", sLang) + " " + descES);
+                    descES = string.Format(Rm_GetString("ChangeCompetence", sLang) + " {0}", descES);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     // After a successful edit the alert sends the user back to the list page.
                     ShowAlertBox(Resx.ChangedWithASuccess, "Success", "Skills.aspx");
