@@ -480,15 +480,15 @@ using time.track.logic.Resources.Localization;
                 ASPxGridView1.DataBind();
 
                 // The audit records the break as it was typed, joined with " ; ". string.Format is
-                // applied to the already joined text, so a brace in the resource or in the input
-                // will throw.
-                var auditMessPT = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "PT") + " " + ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString() 
+                // given the joined text as an argument, so a brace in the input is kept as it
+                // is.
+                var auditMessPT = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "PT") + " {0}", ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString() 
                         + " ; " + ASPxTimeEditBreakDuration.Text.ToString() + " ; " + ASPxTimeEditBreakTolerance.Text + " ; " + ASPxTextBoxNotDiscount.Text);
-                var auditMessEN = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "EN") + " " + ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
+                var auditMessEN = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "EN") + " {0}", ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
                         + " ; " + ASPxTimeEditBreakDuration.Text.ToString() + " ; " + ASPxTimeEditBreakTolerance.Text + " ; " + ASPxTextBoxNotDiscount.Text);
-                var auditMessFR = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "FR") + " " + ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
+                var auditMessFR = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "FR") + " {0}", ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
                        + " ; " + ASPxTimeEditBreakDuration.Text.ToString() + " ; " + ASPxTimeEditBreakTolerance.Text + " ; " + ASPxTextBoxNotDiscount.Text);
-                var auditMessES = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "ES") + " " + ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
+                var auditMessES = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "ES") + " {0}", ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
                        + " ; " + ASPxTimeEditBreakDuration.Text.ToString() + " ; " + ASPxTimeEditBreakTolerance.Text + " ; " + ASPxTextBoxNotDiscount.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", auditMessPT, auditMessEN, auditMessFR, auditMessES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
  
