@@ -156,6 +156,10 @@ public class EmployeesDetail : BasePage
     /// </summary>
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b182"))//id of the table, primary key is the table TableFunctions
+        {
+            return;
+        }
         //Para o log das tarefas concretizadas
         string selectedUsers = "";
         foreach (TreeListNode node in TreeDeps.GetSelectedNodes())
