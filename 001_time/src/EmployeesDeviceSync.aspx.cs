@@ -86,8 +86,9 @@ public class EmployeesDeviceSync : BasePage
 
         loadLanguageResources();
 
-        // Permission check, auditing and loading the employee table run only on the first GET;
-        // postbacks and callbacks reuse the stored _dtAllEmployees and _dtEmployees.
+        // Permission check, auditing and loading the employee table run only on the first GET
+        // (ButtonSync_Click checks the right again); postbacks and callbacks reuse the stored
+        // _dtAllEmployees and _dtEmployees.
         if (!IsCallback && !IsPostBack)
         {
             TreeDeps.ExpandAll();
@@ -197,6 +198,12 @@ public class EmployeesDeviceSync : BasePage
 
     protected void ButtonSync_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b138")) //Funcionarios - Dispositivos
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         string lstNumber = "";
         ASPxListBox listBox = (ASPxListBox)ASPxDropDownEdit1.FindControl("listBox");
         if (listBox.SelectedItems.Count == 0)
@@ -272,9 +279,8 @@ public class EmployeesDeviceSync : BasePage
                         // Palm is sent as true for every employee regardless of the row's
                         // "hasPalm" column.
                         ePalm = true;   // É novo  
-                        // The visible-light flag is taken from the "face" column, not
-                        // "faceVisibleLight", so the payload carries the same value as eFace.
-                        eFaceVisibleLight = Convert.ToBoolean(dr[0]["face"]);
+                        // The visible-light flag is taken from the "faceVisibleLight" column.
+                        eFaceVisibleLight = Convert.ToBoolean(dr[0]["faceVisibleLight"]);
 
                         // Delete mode ignores all Send* checkboxes and queues only the removal of
                         // the employee number from the terminal.
@@ -487,7 +493,8 @@ public class EmployeesDeviceSync : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
-                var workbook = new XLWorkbook();
+                using (var workbook = new XLWorkbook())
+                {
 
                 //Cria uma nova tabela
                 DataTable dt = new DataTable();
@@ -615,6 +622,7 @@ public class EmployeesDeviceSync : BasePage
                 // SaveAs expects the Downloads\Excel folder to exist already; a failure is only
                 // logged and no window is opened.
                 workbook.SaveAs(FileName);
+                }
 
                 FileInfo file = new System.IO.FileInfo(FileName);
 

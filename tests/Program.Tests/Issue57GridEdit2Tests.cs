@@ -32,17 +32,20 @@ namespace Program.Tests
             Assert.Contains("<td>Setor 572</td><td>True</td>", page);
         }
 
-        /// <summary>Two employees' terminal privileges, their department consulted: Ana's row opened by its Edit command and given 2, which the list then shows, Rui's staying 0; both ticked and synced to a terminal, which gets a command for each with its privilege and whether it has a password.</summary>
+        /// <summary>Two employees' terminal privileges, their department consulted: Ana's row opened by its Edit command and given 2, which the list then shows, Rui's staying 0; both ticked and synced to a terminal, which gets a command for each with its privilege and whether it has a password and a visible light face.</summary>
         [Fact]
         public void AnEmployeesDevicePrivilegeIsSetByItsEditCommand()
         {
             Guid dep = Guid.NewGuid(), device = Guid.NewGuid();
             Execute("INSERT INTO Department (idDepartment, name) VALUES (@id, 'Dep privilegios')", dep);
             Execute("INSERT INTO Devices (idDevices, name, number, enable, createdAt) VALUES (@id, 'Terminal 57', 57, 1, GETDATE())", device);
+            Guid ana = Guid.NewGuid();
             foreach (string employee in new[] { "'Ana Privilegio', '5701', '1234'", "'Rui Privilegio', '5702', ''" })
             {
-                Execute("INSERT INTO Employees (idEmployees, name, number, password, idDepartment, enable, devicePrivilege) VALUES (@id, " + employee + ", '" + dep + "', 1, 0)", Guid.NewGuid());
+                Execute("INSERT INTO Employees (idEmployees, name, number, password, idDepartment, enable, devicePrivilege) VALUES (@id, " + employee + ", '" + dep + "', 1, 0)", employee.Contains("Ana") ? ana : Guid.NewGuid());
             }
+            // Ana has a visible light face (and no other face).
+            Execute("INSERT INTO EmployeeFaceVisibleLight (idEmployeeFaceVisibleLight, idEmployees) VALUES (@id, '" + ana + "')", Guid.NewGuid());
             Browser browser = LogIn();
             const string Url = "Employees/EmployeesDeviceSync.aspx", Grid = P + "ASPxGridView1";
             string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", dep.ToString(), P + "ddNodes$TreeDeps$S", dep.ToString(), P + "ASPxButtonConsult", "x");
@@ -55,9 +58,9 @@ namespace Program.Tests
             Assert.Contains("<td>5702</td><td>Rui Privilegio</td><td>0</td>", page);
             browser.Post(Url, page, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/>\\s*<label[^>]*>Terminal 57<").Groups[1].Value, Grid + "$S", "0", Grid + "$S", "1", P + "Button1", "x");
 
-            const string Rest = "|False|False|False|True|{0}|15|False|False|False|False|False|False|False|False";
-            Assert.Equal("5701|True" + string.Format(Rest, 2), Scalar("SELECT MIN(command) FROM CommandsDevices WHERE idDevices = @id", device));
-            Assert.Equal("5702|False" + string.Format(Rest, 0), Scalar("SELECT MAX(command) FROM CommandsDevices WHERE idDevices = @id", device));
+            const string Rest = "|False|False|False|True|{0}|15|{1}|False|False|False|False|False|False|False";
+            Assert.Equal("5701|True" + string.Format(Rest, 2, "True"), Scalar("SELECT MIN(command) FROM CommandsDevices WHERE idDevices = @id", device));
+            Assert.Equal("5702|False" + string.Format(Rest, 0, "False"), Scalar("SELECT MAX(command) FROM CommandsDevices WHERE idDevices = @id", device));
         }
 
         /// <summary>Rui's day on the overtime summary: its observation typed in by the row's Edit command and saved.</summary>
