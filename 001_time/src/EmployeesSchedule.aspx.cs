@@ -194,7 +194,13 @@ public class EmployeesSchedule : BasePage
         }
       }
     }
-    catch { }
+    catch (Exception ex)
+    {
+      time.track.utils.Shared.Log.Error("RepEmployeesSchedules - GenerateReport: " + ex.ToString());
+
+      ASPxWebDocumentViewer1.Visible = false;
+      ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
+    }
   }
 
   private void InitData()
@@ -486,9 +492,8 @@ public class EmployeesSchedule : BasePage
         // selected week.
         daysDescription = temp;
 
-        // The holiday check is made once, for the week's first day, and the same result is applied
-        // to every day in the loop below.
-        bool isHolidayForEmp = TimeTrackLogic.Logic.Core.VerifyHolidays(weekDay.Date, idEmployee);
+        // The holiday check is made for each day in the loop below.
+        bool isHolidayForEmp = false;
 
         //
         // Cálculo das faltas e dos movimentos.
@@ -496,6 +501,8 @@ public class EmployeesSchedule : BasePage
         while (weekDay.Date != week.StopWeek.Date.AddDays(1))
         {
           Schedules empSchedule = new Schedules(TimeTrackLogic.Logic, idEmployee, weekDay.Date);
+
+          isHolidayForEmp = TimeTrackLogic.Logic.Core.VerifyHolidays(weekDay.Date, idEmployee);
 
           switch (weekDay.DayOfWeek)
           {
@@ -695,7 +702,12 @@ public class EmployeesSchedule : BasePage
 
       selectedEmployeesDetails.Rows.Clear();
     }
-    catch { }
+    catch (Exception ex)
+    {
+      time.track.utils.Shared.Log.Error("RepEmployeesSchedules - GenerateData: " + ex.ToString());
+
+      dtResume2 = null;
+    }
   }
 
   //cria uma lista com os funcionários selecionados
@@ -733,7 +745,7 @@ public class EmployeesSchedule : BasePage
     result2.Columns.Add("gridColumnEmployeeWeekSex", typeof(string));
     result2.Columns.Add("gridColumnEmployeeWeekSab", typeof(string));
     result2.Columns.Add("gridColumnEmployeeWeekDom", typeof(string));
-    result2.Columns.Add("weekInfo", typeof(string));
+    result2.Columns.Add("weekInfo", typeof(Hashtable));
   }
 
   private void LoadComboMonth()
