@@ -150,6 +150,8 @@ public partial class EmployeesScheduleYear : BasePage
         }
         catch
         {
+            this.ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error");
         }
     }
 
@@ -280,8 +282,8 @@ public partial class EmployeesScheduleYear : BasePage
         string nameVac = null, hexColorVac = null, abAcronym = null, abTextARgb = null, abARgb = null, abName = null;
         try
         {
-            // The whole method runs inside try with an empty catch, so any failure leaves result3
-            // partly built or as it was before; GenerateReport only checks it for null or empty.
+            // The whole method runs inside try, and any failure clears result3; GenerateReport
+            // only checks it for null or empty.
             Page.Session["generatedReport"] = null;
             // The year combo holds last year, this year and next year at indexes 0..2, so index +
             // (current year - 1) gives the chosen year; e.g. index 1 in 2025 gives 2025.
@@ -495,6 +497,7 @@ public partial class EmployeesScheduleYear : BasePage
         }
         catch
         {
+            result3 = null;
         }
     }
 
@@ -632,7 +635,7 @@ public partial class EmployeesScheduleYear : BasePage
         DateTime newMonth = new DateTime(month.Year, month.Month, 1);
 
         // Determines the first day of the week in that month.
-        int offset = (startOfWeek - month.DayOfWeek) % 7;
+        int offset = (startOfWeek - newMonth.DayOfWeek) % 7;
         DateTime firstDay = newMonth.AddDays(offset);
 
         ArrayList weeks = new ArrayList();
