@@ -194,9 +194,11 @@ public partial class EmployeesSubordinate : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
+            return;
         }
-        // This also covers the case where the query threw and was only logged, so the user sees
-        // "no data" instead of an error.
+        // A query that threw has already been reported above, so this only covers a real empty
+        // result.
         if (dtSuperior == null || dtSuperior.Rows.Count == 0)
         {
             ShowAlertBox(Resources.Localization.Resx.DontExistDataForSelectedEmployeesAndInterval, "Info", "");
@@ -264,7 +266,7 @@ public partial class EmployeesSubordinate : BasePage
                     for (int i = 0; i < dtSuperior.Rows.Count; i++)
                     {
                         // Convert.ToInt32 throws on DBNull or non-numeric numbers; the catch below
-                        // then logs it and no file is offered.
+                        // then logs and reports it and no file is offered.
                         ds.Rows.Add(
                             Convert.ToInt32(dtSuperior.Rows[i]["numberSup"]),
                             dtSuperior.Rows[i]["nameSup"].ToString(),
@@ -296,6 +298,7 @@ public partial class EmployeesSubordinate : BasePage
         }
         catch (Exception ex) {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
         }
     }
 }
