@@ -51,8 +51,8 @@ public class Export : System.Web.UI.UserControl
                 // Walks backwards because hiding a column removes it from VisibleColumns; going
                 // forwards would skip the column that shifts into the freed index.
                 for (int i = gridExport.GridView.VisibleColumns.Count - 1; i >= 0; i--) {
-                    // Name and caption are lowered here, so the PDF match ignores case, unlike the
-                    // Excel branch, whose comparisons are exact.
+                    // Name and caption are lowered here, so the PDF match ignores case, as the
+                    // Excel branch does.
                     String nameCol = gridExport.GridView.VisibleColumns[i].Name.ToLower();
                     String nameCap = gridExport.GridView.VisibleColumns[i].Caption.ToLower();
                     if ((nameCol == "apagar") || (nameCap == "apagar")) 
@@ -95,26 +95,31 @@ public class Export : System.Web.UI.UserControl
             if (ASPxGridViewExport.VisibleRowCount != 0) {
                 // Remove columns not needed
                 for (int i = gridExport.GridView.VisibleColumns.Count - 1; i >= 0; i--) {
-                    // Matching is case-sensitive and the list differs from the PDF one (no
-                    // "eliminar" or "delete"), so a column can be hidden in one format and kept in
-                    // the other.
-                    if (gridExport.GridView.VisibleColumns[i].Name == "Apagar" || gridExport.GridView.VisibleColumns[i].Caption == "Apagar")
+                    // Name and caption are lowered here, so the match ignores case and uses the
+                    // same list as the PDF branch.
+                    String nameCol = gridExport.GridView.VisibleColumns[i].Name.ToLower();
+                    String nameCap = gridExport.GridView.VisibleColumns[i].Caption.ToLower();
+                    if (nameCol == "apagar" || nameCap == "apagar")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "Editar" || gridExport.GridView.VisibleColumns[i].Caption == "Editar")
+                    else if (nameCol == "editar" || nameCap == "editar")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "Aprovar" || gridExport.GridView.VisibleColumns[i].Caption == "Aprovar")
+                    else if (nameCol == "aprovar" || nameCap == "aprovar")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "verDetalhes" || gridExport.GridView.VisibleColumns[i].Caption == "verDetalhes")
+                    else if (nameCol == "verdetalhes" || nameCap == "verdetalhes")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "val/app" || gridExport.GridView.VisibleColumns[i].Caption == "val/app")
+                    else if (nameCol == "val/app" || nameCap == "val/app")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "edit" || gridExport.GridView.VisibleColumns[i].Caption == "edit")
+                    else if (nameCol == "edit" || nameCap == "edit")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "SeeDetails" || gridExport.GridView.VisibleColumns[i].Caption == "SeeDetails")
+                    else if (nameCol == "seedetails" || nameCap == "seedetails")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "SeeWarning" || gridExport.GridView.VisibleColumns[i].Caption == "SeeWarning")
+                    else if (nameCol == "seewarning" || nameCap == "seewarning")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
-                    else if (gridExport.GridView.VisibleColumns[i].Name == "DeleteWarning" || gridExport.GridView.VisibleColumns[i].Caption == "DeleteWarning")
+                    else if (nameCol == "deletewarning" || nameCap == "deletewarning")
+                        gridExport.GridView.VisibleColumns[i].Visible = false;
+                    else if (nameCol == "eliminar" || nameCap == "eliminar")
+                        gridExport.GridView.VisibleColumns[i].Visible = false;
+                    else if (nameCol == "delete" || nameCap == "delete")
                         gridExport.GridView.VisibleColumns[i].Visible = false;
                 }
                 // Caps each exported column at 140 so long text does not stretch the sheet.
@@ -122,7 +127,10 @@ public class Export : System.Web.UI.UserControl
                 gridExport.WriteXlsToResponse("GridExport");
             }
         }
-        catch { }
+        catch (Exception ex)
+        {
+            time.track.utils.Shared.Log.Error("", ex);
+        }
     }
    
     /// <summary>
