@@ -154,6 +154,7 @@ public class FormChangePassword : System.Web.UI.Page
             if (!IsCallback && !IsPostBack)
             {
                 idUsersPasswordRequestChange = "";
+                dtUsersPasswordRequestChange = null;
                 if (Request.QueryString["id"] != null)
                 {
                     idUsersPasswordRequestChange = Request.QueryString["id"].ToString();
@@ -366,6 +367,10 @@ public class FormChangePassword : System.Web.UI.Page
     {
         try
         {
+            if (dtUsersPasswordRequestChange != null)
+            {
+                dtUsersPasswordRequestChange = _timeTrack.Logic.DbMethods.GetUsersPasswordRequestChange(idUsersPasswordRequestChange);
+            }
             if (dtUsersPasswordRequestChange == null || dtUsersPasswordRequestChange.Rows.Count == 0
                 || Convert.ToBoolean(dtUsersPasswordRequestChange.Rows[0]["passwordChanged"])
                 || !(Convert.ToDateTime(dtUsersPasswordRequestChange.Rows[0]["createdAt"]).AddMinutes(30) > System.DateTime.Now))
