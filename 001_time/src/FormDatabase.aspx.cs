@@ -343,7 +343,12 @@ public partial class FormDatabase : System.Web.UI.Page
 
                             if (time.track.logic.UtilsDatabase.RunScripts(connectionString, 3, Server.MapPath("~"), "PT", ASPxTextBoxDatabase.Text) >= 0)
                             {
-                                time.track.logic.UtilsDatabase.RunScripts(connectionString, 5, Server.MapPath("~"), "PT", ASPxTextBoxDatabase.Text);
+                                if (time.track.logic.UtilsDatabase.RunScripts(connectionString, 5, Server.MapPath("~"), "PT", ASPxTextBoxDatabase.Text) < 0)
+                                {
+                                    Shared.Log.Error("error updating database");
+                                    ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, this.GetType(), "AlertError", "AlertError(\"<div>Erro ao atualizar a base de dados!</div>\");", true);
+                                    return;
+                                }
 
                                 Shared.Log.Debug("success run update script");
 
@@ -379,7 +384,12 @@ public partial class FormDatabase : System.Web.UI.Page
 
                                         if (time.track.logic.UtilsDatabase.RunScripts(connectionString, 2, Server.MapPath("~"), "PT", ASPxTextBoxDatabase.Text) >= 0)
                                         {
-                                            time.track.logic.UtilsDatabase.RunScripts(connectionString, 4, Server.MapPath("~"), "PT", ASPxTextBoxDatabase.Text);
+                                            if (time.track.logic.UtilsDatabase.RunScripts(connectionString, 4, Server.MapPath("~"), "PT", ASPxTextBoxDatabase.Text) < 0)
+                                            {
+                                                Shared.Log.Error("error run country data");
+                                                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, this.GetType(), "AlertError", "AlertError(\"<div>Erro ao introduzir dados na base de dados!</div>\");", true);
+                                                return;
+                                            }
 
                                             Shared.Log.Debug("success insert country data");
 
@@ -440,6 +450,8 @@ public partial class FormDatabase : System.Web.UI.Page
             catch (Exception ex)
             {
                 Shared.Log.Error("", ex);
+                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, this.GetType(), "AlertError", "AlertError(\"<div>Erro ao verificar a base de dados!</div>\");", true);
+                return;
             }
 
             string writeResult = time.track.logic.Globals.Encode(false.ToString() + "|" + connectionString + "|" + isService.ToString() + "|" + Server.MapPath("~") + "|PT", Server.MapPath("~"));
