@@ -71,7 +71,9 @@ public class FormLogin : System.Web.UI.Page
     [DebuggerStepThrough]
     private void InitializeComponent()
     { 
+        this.Load -= new System.EventHandler(this.Page_Load);
         this.Load += new System.EventHandler(this.Page_Load);
+        this.Init -= new EventHandler(this.Page_Init);
         this.Init += new EventHandler(this.Page_Init);
     }
     void Page_Init(Object sender, EventArgs e)
@@ -607,17 +609,6 @@ public class FormLogin : System.Web.UI.Page
                     bool isAdmin=false;
                     int onlyIsDataVal=-1;
                     int adminApprovalInt = Convert.ToInt32(login_dt.Rows[0]["adminApproval"]);
-                    if (adminApprovalInt == -1)
-                    {
-                        if (roles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
-                        {
-                            adminApprovalInt = 1;
-                        }
-                        else
-                        {
-                            adminApprovalInt = 0;
-                        }
-                    }
                     foreach (DataRow r in dt.Rows)
                     {
                         if (strRoles.Length > 0)
@@ -644,12 +635,23 @@ public class FormLogin : System.Web.UI.Page
                             functions.Add(row["idFunctions"].ToString());
                         }
                     }
+                    if (adminApprovalInt == -1)
+                    {
+                        if (roles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                        {
+                            adminApprovalInt = 1;
+                        }
+                        else
+                        {
+                            adminApprovalInt = 0;
+                        }
+                    }
                     try
                     {
                         automaticApproval = Convert.ToBoolean(login_dt.Rows[0]["automaticApproval"]);
                         if (Convert.ToInt32(login_dt.Rows[0]["adminApproval"]) == -1)
                         {
-                            if (dt.Rows[0]["idRoles"].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+                            if (dt.Rows.Count > 0 && dt.Rows[0]["idRoles"].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
                             {
                                 adminApproval = true;
                             }
@@ -914,7 +916,7 @@ public class FormLogin : System.Web.UI.Page
 
                     FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(
                     1,
-                    txtBoxLogin1.Text,
+                    login,
                     DateTime.Now,
                     DateTime.Now.AddMonths(1),
                     true,
@@ -1006,8 +1008,8 @@ public class FormLogin : System.Web.UI.Page
             _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
 
 
-            SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
-            Shared.Log.Debug("Error in login", ex);
+            SetErrMsg(time.track.logic.Resources.Localization.Resx.AnErrorOccurred);
+            Shared.Log.Error("Error in login", ex);
         }
     }
 
