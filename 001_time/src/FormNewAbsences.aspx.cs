@@ -50,7 +50,7 @@ public partial class WorkFlow_FormNewAbsences : BasePage
         loadLanguageResources();
 
 
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b166") && idAbsence == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b167") && idAbsence != "-1"))
+        if (!CanAccessAbsence())
         {
             ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -238,8 +238,22 @@ public partial class WorkFlow_FormNewAbsences : BasePage
 
         dtJustifications = TimeTrackLogic.Logic.DbMethods.getJustificationNameFromDatabase("00000000-0000-0000-0000-000000000000");
     }
+    private bool CanAccessAbsence()
+    {
+        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b166") && idAbsence == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b167") && idAbsence != "-1"))
+            return false;
+        if (OnlyIsData && idAbsence != "-1")
+        {
+            DataTable table = TimeTrackLogic.Logic.DbMethods.GetAbsence(idAbsence);
+            if (table != null && table.Rows.Count > 0 && !string.Equals(table.Rows[0]["idEmployee"].ToString(), loggedIdEmployees, StringComparison.OrdinalIgnoreCase))
+                return false;
+        }
+        return true;
+    }
     protected void ButtonNew_Click(object sender, EventArgs e)
     {
+        if (!CanAccessAbsence())
+            return;
         try
         {
             //Save the record
@@ -586,7 +600,7 @@ public partial class WorkFlow_FormNewAbsences : BasePage
                 if (file.Exists)
                 {
                     string script = TimeTrackLogic.PortalUrl + "Downloads/" + idJustification + "/" + file.Name;
-                    ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + script + "','_blank');", true);
+                    ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + HttpUtility.JavaScriptStringEncode(script) + "','_blank');", true);
                 }
             }
 

@@ -79,6 +79,23 @@ namespace Program.Tests
             page = browser.Post(Url, page, Concat(selection, button.Groups[1].Value + ".x", "1", button.Groups[1].Value + ".y", "1"));
 
             Assert.True(Scalar("SELECT a.approved FROM Absences a INNER JOIN EmployeeAbsences ea ON ea.idAbsences = a.idAbsences WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetBoolean(0)), Alerts(page));
+
+            // Another employee, allowed to edit absences of his own data only, opens Rui's absence
+            // by its id and saves it with a remark: Rui's absence stays as it was.
+            string other = AddEmployee("Ana Lima");
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", other, "", true, false, true, false, true, true, true, true, true, false, false);
+            string role = db.addRoles("Own " + login, "", true, false, true);
+            db.AddFunctionsRoles("6ed1555a-481d-41e7-aee1-a5eea3c4b167", role);
+            db.addUserRoles(idUser, role);
+            browser = new Browser(_site.Url);
+            browser.Post("Common/FormLoginBehindGate.aspx", browser.Get("Common/FormLoginBehindGate.aspx"), "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+            string idAbsence = Scalar("SELECT ea.idAbsences FROM EmployeeAbsences ea WHERE ea.idEmployees = @p0", new Guid(idEmployee), r => r.GetGuid(0).ToString());
+            string editUrl = NewUrl + "?idAbsence=" + idAbsence, comments = "SELECT ISNULL(a.comments, '') FROM Absences a WHERE a.idAbsences = @p0";
+            string before = Scalar(comments, new Guid(idAbsence), r => r.GetString(0));
+            browser.Post(editUrl, browser.Get(editUrl), P + "ASPxComboBoxMotivo", reason, P + "ASPxMemoObservacoes", "Alterada", P + "ButtonSave", "x");
+            Assert.Equal(before, Scalar(comments, new Guid(idAbsence), r => r.GetString(0)));
         }
 
         [Fact]
