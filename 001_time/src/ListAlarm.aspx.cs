@@ -234,7 +234,8 @@ public class ListAlarm : BasePage
 
 				time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-				XLWorkbook workbook = new XLWorkbook();
+				using (XLWorkbook workbook = new XLWorkbook())
+				{
 				DataTable dataTable = new DataTable();
 				dataTable.Columns.Add(Resx.Name, typeof(string));
 				dataTable.Columns.Add(Resx.ActiveM, typeof(string));
@@ -252,6 +253,7 @@ public class ListAlarm : BasePage
 			
 				// save the Excel spreadsheet
 				workbook.SaveAs(fileName);
+				}
 				
 				// shows and downloads the file
 				FileInfo fileInfo = new FileInfo(fileName);
