@@ -188,7 +188,7 @@ public partial class Telework_ListMovementsTelework : BasePage
                 ShowAlertBox(Resx.DontExistDataForSelectedEmployeesAndInterval, "Info", "");
             }
             
-            gridList.DataSource = dtTeleworkMovements.Copy();
+            gridList.DataSource = dtTeleworkMovements?.Copy();
             gridList.DataBind();
         }
         catch (Exception ex)
@@ -221,7 +221,8 @@ public partial class Telework_ListMovementsTelework : BasePage
                 string filename = route + "\\" + Resx.Telework + "_" + System.DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + filename);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dtTerm = new DataTable();
 
@@ -250,6 +251,7 @@ public partial class Telework_ListMovementsTelework : BasePage
                 wb.Worksheets.Add(dtTerm, Resx.Telework);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(filename);
+                }
 
                 FileInfo fileOut = new FileInfo(filename);
                 if (fileOut.Exists)
