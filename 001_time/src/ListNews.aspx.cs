@@ -184,19 +184,21 @@ public partial class News_ListNews : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + filename);
 
-                var workbook = new XLWorkbook();
-                DataTable dtAux = new DataTable();
-
-                dtAux.Columns.Add(Resx.Name, typeof(string));
-
-                for (int i = 0; i < dtNews.Rows.Count; i++)
+                using (var workbook = new XLWorkbook())
                 {
-                    dtAux.Rows.Add(dtNews.Rows[i]["name"].ToString());
-                }
+                    DataTable dtAux = new DataTable();
 
-                workbook.Worksheets.Add(dtAux, Resx.News);
-                workbook.Worksheet(1).Columns().AdjustToContents();
-                workbook.SaveAs(filename);
+                    dtAux.Columns.Add(Resx.Name, typeof(string));
+
+                    for (int i = 0; i < dtNews.Rows.Count; i++)
+                    {
+                        dtAux.Rows.Add(dtNews.Rows[i]["name"].ToString());
+                    }
+
+                    workbook.Worksheets.Add(dtAux, Resx.News);
+                    workbook.Worksheet(1).Columns().AdjustToContents();
+                    workbook.SaveAs(filename);
+                }
 
                 FileInfo fi = new FileInfo(filename);
                 if (fi.Exists)
