@@ -126,7 +126,10 @@ public partial class Telework_ListPicturesTelework : BasePage
 
                     if (!File.Exists(filePathSaveTemp))
                     {
-                        Utils.Bytes2Bitmap((byte[])row["imageBytes"]).Save(filePathSaveTemp);
+                        using (var bitmap = Utils.Bytes2Bitmap((byte[])row["imageBytes"]))
+                        {
+                            bitmap.Save(filePathSaveTemp);
+                        }
                     }
 
                     // add a unique GUID to the image name to force the browser to reload it (to not use the browser cache)
