@@ -173,11 +173,11 @@ public class TaskManagement_MachinesList : BasePage
             // shown as inactive.
             if (sessionDataTableMachines.Rows[i]["active"].ToString() == "1")
             {
-                sessionDataTableMachines.Rows[i]["activeText"] = "Sim";
+                sessionDataTableMachines.Rows[i]["activeText"] = Resx.Yes;
             }
             else
             {
-                sessionDataTableMachines.Rows[i]["activeText"] = "Não";
+                sessionDataTableMachines.Rows[i]["activeText"] = Resx.No;
             }
         }
         ASPxGridView1.DataSource = sessionDataTableMachines;
