@@ -23,7 +23,7 @@ public partial class MakeThumbnail : System.Web.UI.Page
         {
             byte[] picturebyte = _timeLogic.Logic.DbMethods.getEmployeePicture(photoName);
                         
-            Response.ContentType = "image";
+            Response.ContentType = "image/bmp";
             try
             {
                 Response.BinaryWrite(picturebyte);
@@ -32,6 +32,8 @@ public partial class MakeThumbnail : System.Web.UI.Page
             {
                 // default picture
                 picturebyte = _timeLogic.Logic.DbMethods.getEmployeePicture("defaultMen.gif");
+                if (picturebyte != null)
+                    Response.BinaryWrite(picturebyte);
             }
         }
     }
