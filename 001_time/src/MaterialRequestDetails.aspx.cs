@@ -434,8 +434,8 @@ public partial class MaterialRequestDetails : BasePage
                 FileInfo fi = new FileInfo(pathTemp);
                 if (fi.Exists)
                 {
-                    string pURL = TimeTrackLogic.PortalUrl + "Downloads/" + id + "/" + fi.Name;
-                    ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + pURL + "','_blank');", true);
+                    string pURL = TimeTrackLogic.PortalUrl + "Downloads/" + id + "/" + Uri.EscapeDataString(fi.Name);
+                    ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + HttpUtility.JavaScriptStringEncode(pURL) + "','_blank');", true);
                 }
             }
         }
