@@ -238,7 +238,8 @@ public partial class MaterialRequestList : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
 
 
                 DataTable dt = new DataTable();
@@ -282,6 +283,7 @@ public partial class MaterialRequestList : BasePage
                 wb.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.AllMovements);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo newFile = new FileInfo(fileName);
                 if (newFile.Exists)
@@ -311,6 +313,7 @@ public partial class MaterialRequestList : BasePage
 
     protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
     {
+        if (OnlyIsData) { ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", ""); return; }
         string idMaterialRequest = e.CommandArgument.ToString();
         int statusApproved = 1;
 
@@ -320,6 +323,7 @@ public partial class MaterialRequestList : BasePage
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
+        if (OnlyIsData) { ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", ""); return; }
         string idMaterialRequest = e.CommandArgument.ToString();
         int statusApproved = 2;
 
@@ -329,6 +333,7 @@ public partial class MaterialRequestList : BasePage
 
     protected void ImageButtonDisapprove_Command(object sender, CommandEventArgs e)
     {
+        if (OnlyIsData) { ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", ""); return; }
         string idMaterialRequest = e.CommandArgument.ToString();
         int statusApproved = 0;
 

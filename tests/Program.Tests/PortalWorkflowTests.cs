@@ -255,6 +255,34 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A user whose profile sees only their own data lists their pending material request on
+        /// MaterialRequestList; its Aprovar leaves it pending.
+        /// </summary>
+        [Fact]
+        public void AnOwnDataUserCannotApproveTheirOwnMaterialRequest()
+        {
+            string idEmployee = AddEmployee("Rita Lopes");
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string idRequest = db.AddMaterialRequest(idEmployee, "Botas", 0, "", null, "42", "1");
+            string idRole = db.addRoles("Own data " + Guid.NewGuid().ToString("N").Substring(0, 6), "", true, true, true);
+            db.AddFunctionsRoles("6ed1555a-481d-41e7-aee1-a5eea3c4b693", idRole);
+            string login = "own" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", idEmployee, "", false, true, true, false, true, true, true, true, true, false, false);
+            db.addUserRoles(idUser, idRole);
+            Browser browser = new Browser(_site.Url);
+            browser.Post("Common/FormLoginBehindGate.aspx", browser.Get("Common/FormLoginBehindGate.aspx"), "txtBoxLogin1", login, "txtBoxPassword1", "secret");
+
+            const string Url = "MaterialRequest/MaterialRequestList.aspx";
+            string[] dates = { P + "ASPxDateEdit1", DateTime.Today.ToString("yyyy-MM-dd"), P + "ASPxDateEdit2", DateTime.Today.ToString("yyyy-MM-dd") };
+            string page = browser.Post(Url, browser.Get(Url), Concat(dates, P + "ASPxButtonConsult", "x"));
+            string button = Regex.Match(page, "<input type=\"image\" name=\"([^\"]*ButtonAprovar)\"").Groups[1].Value;
+            Assert.True(button.Length > 0, Alerts(page));
+            browser.Post(Url, page, Concat(dates, button + ".x", "1", button + ".y", "1"));
+
+            Assert.Equal(0, Scalar("SELECT status FROM MaterialRequest WHERE idMaterialRequest = @p0", new Guid(idRequest), r => Convert.ToInt32(r[0])));
+        }
+
+        /// <summary>
         /// An employee of a department of its own whose profile plans a 9:00-18:00 schedule on every
         /// day of last month, this month and the next.
         /// </summary>
