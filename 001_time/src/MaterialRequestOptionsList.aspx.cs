@@ -46,8 +46,8 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
             // If is the first time data is loaded
             if (!IsCallback && !IsPostBack)
             {
-                string OperationEN = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("Search", "PT") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "PT"));
-                string OperationPT = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "EN"));
+                string OperationEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "EN"));
+                string OperationPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("Search", "PT") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "PT"));
                 string OperationFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "FR"));
                 string OperationES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "ES"));
 
@@ -145,10 +145,10 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
             {
 
                 // ADDED SystemAudit Delete MaterialRequestOptions
-                string OperationEN = string.Format(Shared.Rm_GetString("TypeOfDocuments", "PT") + " {0}", strArgs[1]);
-                string OperationPT = string.Format(Shared.Rm_GetString("TypeOfDocuments", "EN") + " {0}", strArgs[1]);
-                string OperationFR = string.Format(Shared.Rm_GetString("TypeOfDocuments", "FR") + " {0}", strArgs[1]);
-                string OperationES = string.Format(Shared.Rm_GetString("TypeOfDocuments", "ES") + " {0}", strArgs[1]);
+                string OperationEN = string.Format(Shared.Rm_GetString("MaterialRequest", "EN") + " {0}", strArgs[1]);
+                string OperationPT = string.Format(Shared.Rm_GetString("MaterialRequest", "PT") + " {0}", strArgs[1]);
+                string OperationFR = string.Format(Shared.Rm_GetString("MaterialRequest", "FR") + " {0}", strArgs[1]);
+                string OperationES = string.Format(Shared.Rm_GetString("MaterialRequest", "ES") + " {0}", strArgs[1]);
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
 
@@ -159,13 +159,15 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
                 }
                 else
                 {
-                    ShowAlertBox(time.track.logic.Resources.Localization.Resx.TypeOfDocuments + " " + strArgs[1] + " " + time.track.logic.Resources.Localization.Resx.NotBeenDeleted, "Error", "");
+                    ShowAlertBox(time.track.logic.Resources.Localization.Resx.MaterialRequest + " " + strArgs[1] + " " + time.track.logic.Resources.Localization.Resx.NotBeenDeleted, "Error", "");
                 }
             }
         }
         catch (Exception exc)
         {
             Log.Error("Error delete cost center: " + strArgs[0], exc);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.MaterialRequest + " " + strArgs[1] + " " + time.track.logic.Resources.Localization.Resx.NotBeenDeleted, "Error", "");
+            LoadMaterialRequestOptions();
         }
     }
 
@@ -179,7 +181,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
                 if (!sPath.EndsWith(@"\"))
                     sPath += @"\";
                 string pathD = sPath + @"Downloads\Excel";
-                string fileExcel = pathD + @"\" + time.track.logic.Resources.Localization.Resx.TypeOfDocuments + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                string fileExcel = pathD + @"\" + time.track.logic.Resources.Localization.Resx.MaterialRequest + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
 
                 Log.Debug("FileName: " + fileExcel);
 
@@ -192,7 +194,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
                     dt.Rows.Add(dtMaterialRequestOptions.Rows[i]["name"].ToString());
                 }
 
-                wb.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.TypeOfDocuments);
+                wb.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.MaterialRequest);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileExcel);
 
