@@ -46,8 +46,8 @@ public partial class AuxiliaryTables_MovimentsReasons : BasePage
 
             if (!IsCallback && !IsPostBack)
             {
-                string OperationEN = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("Search", "PT") + " " + Shared.Rm_GetString("MovimentsReasons", "PT"));
-                string OperationPT = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("MovimentsReasons", "EN"));
+                string OperationEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("MovimentsReasons", "EN"));
+                string OperationPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("Search", "PT") + " " + Shared.Rm_GetString("MovimentsReasons", "PT"));
                 string OperationFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("MovimentsReasons", "FR"));
                 string OperationES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("MovimentsReasons", "ES"));
 
@@ -170,6 +170,7 @@ public partial class AuxiliaryTables_MovimentsReasons : BasePage
         catch (Exception exc)
         {
             Log.Error("Error delete cost center: " + strArgs[0], exc);
+            ShowAlertBox("Razões de movimentos " + time.track.logic.Resources.Localization.Resx.NotBeenDeleted, "Error", "");
         }
     }
 
@@ -212,6 +213,7 @@ public partial class AuxiliaryTables_MovimentsReasons : BasePage
         catch (Exception ex)
         {
             Log.Error("", ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
         }
     }
 }
