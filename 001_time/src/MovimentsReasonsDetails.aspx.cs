@@ -87,8 +87,8 @@ public partial class AuxiliaryTables_MovimentsReasonsDetails : BasePage {
     }
 
     protected void ButtonAdd_Click(object sender, EventArgs e) {
-        // Only an exactly empty string is rejected; a name of spaces passes this check.
-        if (ASPxTextBoxName.Text.CompareTo(string.Empty) == 0) {
+        // A name that is empty or made only of whitespace is rejected.
+        if (string.IsNullOrWhiteSpace(ASPxTextBoxName.Text)) {
             ShowAlertBox(Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, "Error");
             return;
         }
