@@ -115,9 +115,8 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
         if (drName.Length > 0)
             dt.Rows.Remove(drName[0]);
 
-        // When no rows remain, the session table is left unchanged and may still hold an earlier
-        // list.
-        if (dt != null && dt.Rows.Count > 0) {
+        // An empty result is still bound, so the session table never keeps an earlier list.
+        if (dt != null) {
             sessionDataTableCostCenter2 = dt;
             ASPxGridView1.DataSource = sessionDataTableCostCenter2;
             ASPxGridView1.DataBind();
@@ -164,7 +163,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
                     if (drName.Length > 0)
                         dt.Rows.Remove(drName[0]);
 
-                    // Unlike LoadInitData, an empty result is still bound here, so deleting the
+                    // As in LoadInitData, an empty result is still bound here, so deleting the
                     // last entry clears the grid.
                     if (dt != null) {
                         sessionDataTableCostCenter2 = dt;
@@ -177,6 +176,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
             }
         } catch (Exception ex) {
             Shared.Log.Error("Error delete cost center: " + columns[0], ex);
+            ShowAlertBox(Localization.Resx.Nationality + " " + Localization.Resx.NotBeenDeleted, "Error");
         }
     }//ImageDeleteNationalities_Command
 
@@ -198,7 +198,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
 
                 Shared.Log.Debug("FileName: " + arquivoPDF);
 
-                XLWorkbook objXLWorkbook = new XLWorkbook();
+                using (XLWorkbook objXLWorkbook = new XLWorkbook()) {
 
                 DataTable dt = new DataTable();
 
@@ -215,6 +215,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
                 objXLWorkbook.Worksheet(1).Columns().AdjustToContents();
 
                 objXLWorkbook.SaveAs(arquivoPDF);
+                }
 
                 FileInfo file = new FileInfo(arquivoPDF);
                 if (file.Exists) {
