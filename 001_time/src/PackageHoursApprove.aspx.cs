@@ -175,18 +175,18 @@ public partial class PackageHoursApprove : BasePage
         {
             foreach (DataRow row in data.Rows)
             {
-                // For example, total = -90 gives -01:30. The "hh\:mm" custom format never writes
-                // the sign, so "-" is added by hand. hh shows only the hours within a day, so 1500
-                // minutes (1 day 1 h) renders as "01:00".
+                // For example, total = -90 gives -01:30. The hours and minutes are written without
+                // the sign, so "-" is added by hand. Whole days count as hours, so 1500
+                // minutes (1 day 1 h) renders as "25:00".
                 TimeSpan t = TimeSpan.FromMinutes(Convert.ToInt32(row["total"]));
-                row["totalHours"] = t.ToString(@"hh\:mm");
+                row["totalHours"] = String.Format("{0:00}:{1:00}", (int)Math.Abs(t.TotalHours), Math.Abs(t.Minutes));
                 if (t.TotalMinutes < 0)
                 {
                     row["totalHours"] = "-" + row["totalHours"]?.ToString();
                 }
 
                 t = TimeSpan.FromMinutes(Convert.ToInt32(row["totalManual"]));
-                row["totalManualHours"] = t.ToString(@"hh\:mm");
+                row["totalManualHours"] = String.Format("{0:00}:{1:00}", (int)Math.Abs(t.TotalHours), Math.Abs(t.Minutes));
                 if (t.TotalMinutes < 0)
                 {
                     row["totalManualHours"] = "-" + row["totalManualHours"]?.ToString();
@@ -542,11 +542,12 @@ public partial class PackageHoursApprove : BasePage
                     pathFiles = pathFiles + @"\";
                 }
                 var path = pathFiles + @"Downloads\Excel";
-                // The file name is stamped to the second, so two exports in the same second share
-                // one name.
-                var fileName = path + @"\" + time.track.logic.Resources.Localization.Resx.ApprovePackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The file name is stamped to the second and carries a random suffix, so each
+                // export gets its own name.
+                var fileName = path + @"\" + time.track.logic.Resources.Localization.Resx.ApprovePackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Number, typeof(string));
                 dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Date, typeof(string));
@@ -562,6 +563,7 @@ public partial class PackageHoursApprove : BasePage
                 wb.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.ApprovePackageHours);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo toDownload = new FileInfo(fileName);
                 // The file is opened through the public portal URL, which must map to the same
