@@ -233,7 +233,7 @@ public partial class PackageHoursResume : BasePage
         ASPxGridView1.KeyFieldName = "idEmployee";
         ASPxGridView1.DataBind();
 
-        if (dtPackageHoursResume.Rows.Count == 0)
+        if (dtPackageHoursResume == null || dtPackageHoursResume.Rows.Count == 0)
         {
             ShowAlertBox(Resx.DontExistDataForSelectedEmployeesAndInterval,
                          "Info", "");
@@ -374,7 +374,8 @@ public partial class PackageHoursResume : BasePage
                 string filePath = rootPath + "\\" + Resx.PackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + filePath);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dt = new DataTable();
 
@@ -403,6 +404,7 @@ public partial class PackageHoursResume : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(filePath);
+                }
 
                 FileInfo file = new FileInfo(filePath);
                 if (file.Exists)
