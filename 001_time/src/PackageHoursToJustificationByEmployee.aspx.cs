@@ -217,8 +217,8 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				// GetTable's catch then logs it and the grid keeps whatever was loaded before the
 				// failure.
 				TimeSpan timeSpan = TimeSpan.FromMinutes(Convert.ToInt32(row["total"]));
-				row["totalHours"] = timeSpan.ToString("hh\\:mm");
-				// The custom "hh\\:mm" format never prints a sign, so negatives get it added here,
+				row["totalHours"] = ((int)Math.Abs(timeSpan.TotalHours)).ToString("00") + ":" + Math.Abs(timeSpan.Minutes).ToString("00");
+				// The hours and minutes are formatted without a sign, so negatives get it added here,
 				// e.g. -90 minutes shows as "-01:30".
 				if (timeSpan.TotalMinutes < 0.0)
 				{
@@ -506,22 +506,24 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 			// overwrite each other unless they happen within the same second.
 			string text3 = text2 + "\\" + Localization.Resx.ApprovePackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
 			time.track.utils.Shared.Log.Debug("FileName: " + text3);
-			XLWorkbook xLWorkbook = new XLWorkbook();
-			DataTable dataTable = new DataTable();
-			dataTable.Columns.Add(Localization.Resx.Number, typeof(string));
-			dataTable.Columns.Add(Localization.Resx.Date, typeof(string));
-			dataTable.Columns.Add(Localization.Resx.Employee, typeof(string));
-			dataTable.Columns.Add(Localization.Resx.TotalMinutes, typeof(string));
-			dataTable.Columns.Add(Localization.Resx.TotalInHours, typeof(string));
-			for (int i = 0; i < dtPackageHours.Rows.Count; i++)
+			using (XLWorkbook xLWorkbook = new XLWorkbook())
 			{
-				// The export writes total as raw minutes next to the formatted hours, and every
-				// value is written as text.
-				dataTable.Rows.Add(dtPackageHours.Rows[i]["number"].ToString(), dtPackageHours.Rows[i]["date"].ToString(), dtPackageHours.Rows[i]["name"].ToString(), dtPackageHours.Rows[i]["total"].ToString(), dtPackageHours.Rows[i]["totalHours"].ToString());
+				DataTable dataTable = new DataTable();
+				dataTable.Columns.Add(Localization.Resx.Number, typeof(string));
+				dataTable.Columns.Add(Localization.Resx.Date, typeof(string));
+				dataTable.Columns.Add(Localization.Resx.Employee, typeof(string));
+				dataTable.Columns.Add(Localization.Resx.TotalMinutes, typeof(string));
+				dataTable.Columns.Add(Localization.Resx.TotalInHours, typeof(string));
+				for (int i = 0; i < dtPackageHours.Rows.Count; i++)
+				{
+					// The export writes total as raw minutes next to the formatted hours, and every
+					// value is written as text.
+					dataTable.Rows.Add(dtPackageHours.Rows[i]["number"].ToString(), dtPackageHours.Rows[i]["date"].ToString(), dtPackageHours.Rows[i]["name"].ToString(), dtPackageHours.Rows[i]["total"].ToString(), dtPackageHours.Rows[i]["totalHours"].ToString());
+				}
+				xLWorkbook.Worksheets.Add(dataTable, Localization.Resx.ApprovePackageHours);
+				xLWorkbook.Worksheet(1).Columns().AdjustToContents();
+				xLWorkbook.SaveAs(text3);
 			}
-			xLWorkbook.Worksheets.Add(dataTable, Localization.Resx.ApprovePackageHours);
-			xLWorkbook.Worksheet(1).Columns().AdjustToContents();
-			xLWorkbook.SaveAs(text3);
 			FileInfo fileInfo = new FileInfo(text3);
 			if (fileInfo.Exists)
 			{
