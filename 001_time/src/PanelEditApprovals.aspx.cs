@@ -993,7 +993,8 @@ public partial class PanelEditApprovals : BasePage
                 string compensation = sessionDataTableExtraHours.Rows[i]["compensation"].ToString();
                 string fundament = sessionDataTableExtraHours.Rows[i]["fundament"].ToString();
 
-                // The "old" values are read from the same session table that holds the edits.
+                // The "old" values are read from the original version of the rows in the session
+                // table that holds the edits.
                 DataRow[] drs = sessionDataTableExtraHours.Select(string.Format("idWorkResume = '{0}'", idWorkResume));
 
                 if (drs.Length > 0)
@@ -1003,19 +1004,21 @@ public partial class PanelEditApprovals : BasePage
                     string res_fr = "";
                     string res_es = "";
 
+                    DataRowVersion oldVersion = drs[0].HasVersion(DataRowVersion.Original) ? DataRowVersion.Original : DataRowVersion.Current;
+
                     Boolean old_approval = false;
                     try
                     {
-                        old_approval = Convert.ToBoolean(drs[0]["extraHoursAproved"]);
+                        old_approval = Convert.ToBoolean(drs[0]["extraHoursAproved", oldVersion]);
                     }
                     catch
                     {
                         old_approval = false;
                     }
 
-                    string old_observations = drs[0]["validationObs"].ToString();
-                    string old_compensation = drs[0]["compensation"].ToString();
-                    string old_fundament = drs[0]["fundament"].ToString();
+                    string old_observations = drs[0]["validationObs", oldVersion].ToString();
+                    string old_compensation = drs[0]["compensation", oldVersion].ToString();
+                    string old_fundament = drs[0]["fundament", oldVersion].ToString();
 
                     if (old_approval != approval)
                     {
@@ -1077,6 +1080,8 @@ public partial class PanelEditApprovals : BasePage
                 // The update runs for every row, even when no change was detected.
                 TimeTrackLogic.Logic.DbMethods.changeWorkResumeExtraHoursApprovedAndComents(idWorkResume, approval, observations, compensation, fundament);
             }
+
+            sessionDataTableExtraHours.AcceptChanges();
 
             ShowAlertBox(Resx.DataSavedSuccessfully, "Success", "");
         }
