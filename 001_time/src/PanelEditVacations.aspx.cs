@@ -190,6 +190,9 @@ public class PanelEditVacations : BasePage
 
     protected void ImageDeletePlane_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b160"))
+            return;
+
         string[] confirmValue = Request.Form["confirm_value"].Split(',');
 
         string[] arg = e.CommandArgument.ToString().Split(';');
@@ -207,6 +210,8 @@ public class PanelEditVacations : BasePage
                 ArrayList arlResults = new ArrayList();
                 arlResults.Add(TimeTrackLogic.Logic.DbMethods.delEmployeeVacations(idEmployees, idWorkResume));
 
+                if (!arlResults.Contains(-1))
+                {
                 DataTable resume = TimeTrackLogic.Logic.DbMethods.GetEmployeeYearVacationsResume(idEmployees, Convert.ToDateTime(strartDate).Year);
 
                 if(resume != null && resume.Rows.Count > 0)
@@ -216,6 +221,7 @@ public class PanelEditVacations : BasePage
                         resume.Rows[0]["code"].ToString(), resume.Rows[0]["notes"].ToString());
 
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idWorkResume, "vacations", idEmployees, true, true, String.Empty);
+                }
 
 
                 if (arlResults.Contains(-1))
