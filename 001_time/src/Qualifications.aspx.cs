@@ -279,7 +279,8 @@ public partial class AuxiliaryTables_Qualifications : BasePage
 
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook excel = new XLWorkbook();
+                using (XLWorkbook excel = new XLWorkbook())
+                {
 
                 // Only name and description are exported, under localized headers, so ids never
                 // reach the file.
@@ -299,6 +300,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                 excel.Worksheets.Add(dataTable, Resx.Qualifications);
                 excel.Worksheet(1).Columns().AdjustToContents();
                 excel.SaveAs(fileName);
+                }
 
 
                 // The download window opens only if the file was actually written. The URL points
@@ -318,7 +320,8 @@ public partial class AuxiliaryTables_Qualifications : BasePage
         }
         catch (Exception ex)
         {
-            Shared.Log.Error("", ex);
+            Shared.Log.Error("Error exporting qualifications to Excel: " + ex.Message, ex);
+            ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
         }
     }
 }
