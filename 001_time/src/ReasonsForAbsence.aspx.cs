@@ -171,7 +171,8 @@ public partial class ReasonsForAbsence : BasePage
 
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Name, typeof(string));
                 dt.Columns.Add(Resx.Code, typeof(string));
@@ -185,8 +186,8 @@ public partial class ReasonsForAbsence : BasePage
                        dtReasons.Rows[i]["name"].ToString(),
                        dtReasons.Rows[i]["code"].ToString(),
                        dtReasons.Rows[i]["description"].ToString(),
-                       dtReasons.Rows[i]["backColorColor"].ToString(),
-                       dtReasons.Rows[i]["textColorColor"].ToString()
+                       dtReasons.Rows[i]["backColor"].ToString(),
+                       dtReasons.Rows[i]["textColor"].ToString()
                               );
                 }
 
@@ -195,6 +196,7 @@ public partial class ReasonsForAbsence : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName); 
+                }
 
                 FileInfo file = new FileInfo(fileName);
                 if (file.Exists)

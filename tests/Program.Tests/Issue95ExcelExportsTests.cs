@@ -44,6 +44,18 @@ namespace Program.Tests
             Assert.EndsWith(" Rui Ausente " + department + " Consulta 95 1 2 30", ExportedRow(browser, Url, page, "Rui Ausente", selection));
         }
 
+        /// <summary>The reasons for absence are exported with their stored colour codes.</summary>
+        [Fact]
+        public void TheReasonsForAbsenceAreExportedWithTheirColours()
+        {
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            LogicDatabase.Call(db, "addReasons", ("name", "Cores 95"), ("code", "K95"), ("backColor", "#FF0000"), ("textColor", "#000000"));
+            Browser browser = LogIn();
+
+            const string Url = "Configurations/ReasonsForAbsence.aspx";
+            Assert.Equal("Cores 95 K95 #FF0000 #000000", ExportedRow(browser, Url, browser.Get(Url), "Cores 95"));
+        }
+
         /// <summary>The page's Excel button pressed: the cells of the row naming the employee in the sheet it opens.</summary>
         private string ExportedRow(Browser browser, string url, string page, string name, params string[] fields)
         {
