@@ -199,9 +199,9 @@ public class EmployeesTreatment : BasePage
                 { path += "\\"; }
 
                 string subpath = path + "Downloads\\" + "Excel";
-                // The name carries the time to the second, so two exports in the same second share
-                // one file name.
-                string fileName = subpath + "\\" + Resx.Treating + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The name carries the time to the second and a unique suffix, so two exports in
+                // the same second get separate files.
+                string fileName = subpath + "\\" + Resx.Treating + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
@@ -434,6 +434,13 @@ public class EmployeesTreatment : BasePage
                 bool closed = Convert.ToBoolean(rows[0]["closed"].ToString());
                 bool closedToEmployees = Convert.ToBoolean(rows[0]["closedToEmployees"].ToString());
 
+                // Se o colaborador estiver a tentar alterar os dados do dia dele após ter sido validado, então nao deixar
+                if (closedToEmployees && idEmployee == loggedIdEmployees)
+                {
+                    ShowAlertBox(Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
+                    return;
+                }
+
                 // Turning "closed" on reloads and returns at once, so any other field edited in
                 // the same row during that save is not written. Turning it off falls through and
                 // the remaining edits are applied.
@@ -461,13 +468,6 @@ public class EmployeesTreatment : BasePage
                         RefreshData(false);
                         return;
                     }
-                }
-
-                // Se o colaborador estiver a tentar alterar os dados do dia dele após ter sido validado, então nao deixar
-                if (closedToEmployees && idEmployee == loggedIdEmployees)
-                {
-                    ShowAlertBox(Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
-                    return;
                 }
 
                 bool needToRecalc = false;
