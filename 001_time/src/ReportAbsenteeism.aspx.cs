@@ -383,7 +383,11 @@ public partial class ReportAbsenteeism : BasePage
                 }
             }
         }
-        catch (Exception e) { time.track.utils.Shared.Log.Error("", e); }
+        catch (Exception e)
+        {
+            time.track.utils.Shared.Log.Error("", e);
+            throw;
+        }
 
     }
 
@@ -577,6 +581,8 @@ public partial class ReportAbsenteeism : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
