@@ -261,6 +261,9 @@ public class ReportAccessMoviments : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        // Protect Page for Functions
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180")) return;
+
         string idsEmployee = "";
         // Builds the comma-separated list of employee numbers for the audit text, for example "12,
         // 40". Selected nodes that do not match a row in loggedEmployeeEmployees, such as
