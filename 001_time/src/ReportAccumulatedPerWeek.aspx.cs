@@ -368,6 +368,8 @@ public partial class ReportAccumulatedPerWeek : BasePage
         catch (Exception exc)
         {
             time.track.utils.Shared.Log.Error("", exc);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
