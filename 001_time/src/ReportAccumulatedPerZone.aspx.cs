@@ -188,6 +188,8 @@ public partial class ReportAccumulatedPerZone : BasePage
         catch (Exception exc)
         {
             time.track.utils.Shared.Log.Error("", exc);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
