@@ -51,8 +51,8 @@ public partial class ReportBirthdays : BasePage
             // reused before this visit generates one.
             Session["ReportBirthdays"] = null;
 
-            // The access check runs only on first load; postbacks and callbacks rely on having
-            // passed it then.
+            // This access check runs only on first load; the report handler repeats it on
+            // postback.
             if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
@@ -100,6 +100,11 @@ public partial class ReportBirthdays : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        {
+            ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
         // The selected date text fills both period slots of the audit format, and there is no
         // employee list, so that slot is empty.
         string logTextPT = string.Format(Rm_GetString("ConsultReport", "PT"), Rm_GetString("Birthdays", "PT"), "", ASPxDateEdit1.Text, ASPxDateEdit1.Text);
@@ -118,6 +123,8 @@ public partial class ReportBirthdays : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            this.ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
