@@ -143,7 +143,8 @@ public class ReportCanteenMenuReservation : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileLocation);
 
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
 
                 DataTable temp = new DataTable();
 
@@ -180,6 +181,7 @@ public class ReportCanteenMenuReservation : BasePage
                 // Adjust column widths
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileLocation);
+                }
 
                 FileInfo attach = new FileInfo(fileLocation);
                 if (attach.Exists)
@@ -193,6 +195,7 @@ public class ReportCanteenMenuReservation : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
         }
     }
 
@@ -261,22 +264,21 @@ public class ReportCanteenMenuReservation : BasePage
 
     #region GetWeeks
     /// <summary>
-    /// Builds one Week per 7-day step from day 1 inside the month; the start can fall before the
-    /// 1st.
+    /// Builds the Weeks that cover every day of the month; the start can fall before the 1st.
     /// </summary>
     public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
     {
         DateTime dtMonth = new DateTime(month.Year, month.Month, 1);
-        // The sign of the remainder is kept: for a month that starts on a Wednesday with Monday as
-        // the first day, diff is -2.
-        int diff = (startOfWeek - month.DayOfWeek) % 7;
+        // The sign of the remainder is kept, so diff runs from -6 to 0: for a month that starts on
+        // a Wednesday with Monday as the first day, diff is -2.
+        int diff = (startOfWeek - dtMonth.DayOfWeek - 7) % 7;
 
         DateTime dtValue = dtMonth.AddDays(diff);
         ArrayList als = new ArrayList();
 
         // get the month number of weeks
         DateTime begining = dtValue;
-        int iCount = GetNrWeeksInMonth(month.Year, month.Month);
+        int iCount = ((dtMonth.AddMonths(1) - dtValue).Days + 6) / 7;
         for (int i = 0; i < iCount; i++)
         {
             if (i > 0)
