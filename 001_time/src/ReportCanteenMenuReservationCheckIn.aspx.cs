@@ -137,7 +137,7 @@ public class ReportCanteenMenuReservationCheckIn : BasePage
     /// <summary>
     /// Writes the last query result to an .xlsx file under Downloads\Excel in the site root, then
     /// opens it in a new browser window through its portal URL. The file name uses a timestamp down
-    /// to the second, so two exports in the same second share a name.
+    /// to the second plus a unique suffix, so two exports in the same second get different names.
     /// </summary>
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
     {
@@ -154,7 +154,7 @@ public class ReportCanteenMenuReservationCheckIn : BasePage
                     portalSaveFileLocation = portalSaveFileLocation + "\\";
                 }
 
-                String FileName = portalSaveFileLocation + "Downloads\\Excel" + "\\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                String FileName = portalSaveFileLocation + "Downloads\\Excel" + "\\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
                 XLWorkbook workbook = new XLWorkbook();
@@ -178,7 +178,7 @@ public class ReportCanteenMenuReservationCheckIn : BasePage
                 {
                     // Convert.ToInt32 and Convert.ToBoolean throw on DBNull, so "number",
                     // "canceled" and "checkIn" must be non-null in every row; the catch below
-                    // would then stop the export without any message.
+                    // would then stop the export and warn the user.
                     dtFirstWorkSheet.Rows.Add(Convert.ToInt32(dtReportCanteenMenuReservationCheckIn.Rows[iReader]["number"]),
                         dtReportCanteenMenuReservationCheckIn.Rows[iReader]["name"].ToString(),
                         dtReportCanteenMenuReservationCheckIn.Rows[iReader]["dateReservation"].ToString(),
@@ -210,7 +210,8 @@ public class ReportCanteenMenuReservationCheckIn : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error((TimeTrackLogic.UseCloud ? string.Format("{0,-20}", AccountID) : "") + ex.Message, ex);
+            ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
         }
     }
 
@@ -290,18 +291,18 @@ public class ReportCanteenMenuReservationCheckIn : BasePage
     }
 
     /// <summary>
-    /// Builds one Week of seven days for each week counted by GetNrWeeksInMonth, starting from the
-    /// day given by the offset. Each week after the first starts 7 days after the previous one.
+    /// Builds the seven-day Weeks that cover every day of the month, starting from the day given
+    /// by the offset. Each week after the first starts 7 days after the previous one.
     /// </summary>
     public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
     {
         DateTime firstDayOfMonth = new DateTime(month.Year, month.Month, 1);
-        int offset = (startOfWeek - month.DayOfWeek) % 7;
+        int offset = ((int)startOfWeek - (int)firstDayOfMonth.DayOfWeek - 7) % 7;
         DateTime firstWeekStart = firstDayOfMonth.AddDays(offset);
 
         ArrayList weeks = new ArrayList();
         DateTime weekStart = firstWeekStart;
-        int nrWeeks = GetNrWeeksInMonth(month.Year, month.Month);
+        int nrWeeks = ((firstDayOfMonth.AddMonths(1) - firstWeekStart).Days + 6) / 7;
 
         for (int iWeek = 0; iWeek < nrWeeks; iWeek++)
         {
