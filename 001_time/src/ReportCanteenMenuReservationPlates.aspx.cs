@@ -153,7 +153,8 @@ public class ReportCanteenMenuReservationPlates : BasePage
                 String FileName = portalSaveFileLocation + "Downloads\\Excel" + "\\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
 
                 DataTable dtFirstWorkSheet = new DataTable();
 
@@ -192,6 +193,7 @@ public class ReportCanteenMenuReservationPlates : BasePage
                 workbook.Worksheets.Add(dtFirstWorkSheet, "Pratos");
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(FileName);
+                }
 
                 var fileInfo = new FileInfo(FileName);
                 // The window is opened only if the file was actually written.
@@ -280,18 +282,18 @@ public class ReportCanteenMenuReservationPlates : BasePage
     }
 
     /// <summary>
-    /// Builds one seven-day Week for each week counted by GetNrWeeksInMonth, each starting 7 days
-    /// after the previous one.
+    /// Builds the seven-day Weeks that cover every day of the month, each starting 7 days after
+    /// the previous one.
     /// </summary>
     public ArrayList GetWeeks(DateTime month, DayOfWeek startOfWeek)
     {
         DateTime firstDayOfMonth = new DateTime(month.Year, month.Month, 1);
-        int offset = (startOfWeek - month.DayOfWeek) % 7;
+        int offset = ((int)startOfWeek - (int)firstDayOfMonth.DayOfWeek - 7) % 7;
         DateTime firstWeekStart = firstDayOfMonth.AddDays(offset);
 
         ArrayList weeks = new ArrayList();
         DateTime weekStart = firstWeekStart;
-        int nrWeeks = GetNrWeeksInMonth(month.Year, month.Month);
+        int nrWeeks = ((firstDayOfMonth.AddMonths(1) - firstWeekStart).Days + 6) / 7;
 
         for (int iWeek = 0; iWeek < nrWeeks; iWeek++)
         {
