@@ -95,7 +95,8 @@ public partial class ReportCanteenMenuReservationPlatesCheckIn : BasePage
                 if (!serverMapPath.EndsWith("\\")) { serverMapPath = serverMapPath + "\\"; }
                 string path = serverMapPath + @"Downloads\Excel" + @"\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Utils.Shared.Log.Debug("FileName: " + path);
-                ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                {
 
                 DataTable dtTemp = new DataTable();
                 dtTemp.Columns.Add(Resx.Number, typeof(int));
@@ -126,6 +127,7 @@ public partial class ReportCanteenMenuReservationPlatesCheckIn : BasePage
                 wb.Worksheets.Add(dtTemp, "Pratos");
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(path);
+                }
                 FileInfo fi = new FileInfo(path);
                 if(fi.Exists)
                 {
@@ -136,7 +138,8 @@ public partial class ReportCanteenMenuReservationPlatesCheckIn : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Error("", ex);
+            time.track.utils.Shared.Log.Error(ex.Message, ex);
+            ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
         }
     }
 
@@ -190,11 +193,11 @@ public partial class ReportCanteenMenuReservationPlatesCheckIn : BasePage
         ArrayList weeksResult = new ArrayList();
 
         var firstDay = new DateTime(month.Year, month.Month, 1);
-        int offset = ((int)startOfWeek - (int)month.DayOfWeek) % 7;
+        int offset = ((int)startOfWeek - (int)firstDay.DayOfWeek - 7) % 7;
         var firstWeekFirstDay = firstDay.AddDays(offset);
 
         var currentSunday = firstWeekFirstDay;
-        for (int count = GetNrWeeksInMonth(month.Year, month.Month), i = 0; i < count; ++i)
+        for (int count = ((firstDay.AddMonths(1) - firstWeekFirstDay).Days + 6) / 7, i = 0; i < count; ++i)
         {
             if (i > 0) currentSunday = currentSunday.AddDays(7);
             var toDate = currentSunday.AddDays(6);
