@@ -132,6 +132,12 @@ public partial class ReportCareerFunction : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        {
+            ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         string strEmployeesNumbers = "";
 
         // Only selected nodes found in the logged-in employee's employee table count, so
