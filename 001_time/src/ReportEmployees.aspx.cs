@@ -210,14 +210,13 @@ public class ReportEmployees : BasePage
                     string name = employeesReport.Rows[i]["name"].ToString();
                     string department = employeesReport.Rows[i]["department"].ToString();
                     string idDepartment = employeesReport.Rows[i]["idDepartment"].ToString();
-                    // In the selection branch, each sensitive column goes through
-                    // CryptorEngine.Decrypt before use, and the birth date is parsed from the
-                    // result.
-                    DateTime dateBirth = Convert.ToDateTime(CryptorEngine.Decrypt(employeesReport.Rows[i]["dateBirth"].ToString()));
-                    string identityTicket = CryptorEngine.Decrypt(employeesReport.Rows[i]["identityTicket"].ToString());
-                    string fiscalNumber = CryptorEngine.Decrypt(employeesReport.Rows[i]["fiscalNumber"].ToString());
-                    string socialSecurity = CryptorEngine.Decrypt(employeesReport.Rows[i]["socialSecurity"].ToString());
-                    string personalHousePhone = CryptorEngine.Decrypt(employeesReport.Rows[i]["personalHousePhone"].ToString());
+                    // In the selection branch, the sensitive columns were already decrypted by
+                    // the click handler, and the birth date is parsed from the stored text.
+                    DateTime dateBirth = Convert.ToDateTime(employeesReport.Rows[i]["dateBirth"].ToString());
+                    string identityTicket = employeesReport.Rows[i]["identityTicket"].ToString();
+                    string fiscalNumber = employeesReport.Rows[i]["fiscalNumber"].ToString();
+                    string socialSecurity = employeesReport.Rows[i]["socialSecurity"].ToString();
+                    string personalHousePhone = employeesReport.Rows[i]["personalHousePhone"].ToString();
 
                     emplToShow.Rows.Add(
                         idEmployee,
