@@ -268,6 +268,10 @@ private void GenerateReport()
 
 protected void ButtonGenerateReport_Click(object sender, EventArgs e)
 {
+   if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389"))
+   {
+       return;
+   }
 
    // The audit entry is written before the dates are validated, so attempts with an invalid range
    // are recorded as well.
