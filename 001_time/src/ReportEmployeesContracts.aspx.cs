@@ -246,9 +246,11 @@ public partial class ReportEmployeesContracts : BasePage
         }
         catch (Exception ex)
         {
-            // Any failure while querying or building rows is only logged, so the page shows
-            // neither a report nor a message.
+            // Any failure while querying or building rows is logged, the viewer is hidden and
+            // the user is told that an error occurred.
             time.track.utils.Shared.Log.Error("", ex);
+            this.ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
