@@ -272,6 +272,7 @@ public class ReportHoursByEmployees : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            throw;
         }
     }
 
