@@ -191,8 +191,8 @@ public class ReportMealAllowance : BasePage
         loadLanguageResources();
 
         // Only the first GET resets the cached report, checks access, writes the audit entry and
-        // sets default dates. Postbacks skip all of this, so the access check here does not run
-        // again on a button click.
+        // sets default dates. Postbacks skip all of this, so the button handler repeats the
+        // access check.
         if (!IsCallback && !IsPostBack)
         {
             //reset session
@@ -286,6 +286,13 @@ public class ReportMealAllowance : BasePage
     /// </summary>
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        {
+            // You are not allowed to access this page
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         string employees = "";
         foreach (TreeListNode nodeEmployee in TreeDeps.GetSelectedNodes())
         {
