@@ -258,6 +258,7 @@ private void GenerateData()
    catch (Exception myEx)
    {
        time.track.utils.Shared.Log.Error("", myEx);
+       throw;
    }
 }
 
@@ -283,6 +284,8 @@ private void GenerateReport()
 
 protected void ButtonGenerateReport_Click(object sender, EventArgs e)
 {
+   if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b864"))
+       return;
    // The audit text lists employee numbers rather than ids. Only nodes that match a visible
    // employee are counted, so department nodes are ignored.
    string listIds = "";
