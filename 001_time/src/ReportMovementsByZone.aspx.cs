@@ -240,8 +240,10 @@ public class ReportMovementsByZone : BasePage
         }
         catch (Exception ex)
         {           
-            // Any failure is only logged, so the user sees no message.
+            // Any failure is logged, the viewer is hidden and the user is told that an error occurred.
             Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
