@@ -97,8 +97,8 @@ public class ReportMovimentsDescriptionA : BasePage
     }
 
     /// <summary>
-    /// On failure the error is only logged and result stays an empty table, so GenerateReport then
-    /// shows the no-data alert.
+    /// On failure the error is logged and rethrown, so GenerateReport does not run and no no-data
+    /// alert is shown.
     /// </summary>
     private void GenerateData()
     {
@@ -122,6 +122,7 @@ public class ReportMovimentsDescriptionA : BasePage
         catch (Exception ex)
         {           
             Shared.Log.Error("", ex);
+            throw;
         }
     }
 
@@ -165,6 +166,8 @@ public class ReportMovimentsDescriptionA : BasePage
         catch (Exception ex)
         {          
             Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
