@@ -90,8 +90,8 @@ public class ReportMovimentsDescriptionB : BasePage
     }
 
     /// <summary>
-    /// Errors are only logged and result stays empty, which leads to the no-data alert in
-    /// GenerateReport.
+    /// Errors are logged and passed on to the caller, which shows an error alert instead of
+    /// building the report.
     /// </summary>
     private void GenerateData()
     {
@@ -114,6 +114,7 @@ public class ReportMovimentsDescriptionB : BasePage
         catch (Exception ex)
         {           
             Shared.Log.Error("", ex);
+            throw;
         }
     }
 
@@ -158,6 +159,8 @@ public class ReportMovimentsDescriptionB : BasePage
         catch (Exception ex)
         {          
             Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
