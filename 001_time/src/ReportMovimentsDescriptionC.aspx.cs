@@ -176,6 +176,7 @@ public class ReportMovimentsDescriptionC : BasePage
         catch (Exception ex)
         {           
             Shared.Log.Error("", ex);
+            throw;
         }
     }
 
@@ -266,8 +267,10 @@ public class ReportMovimentsDescriptionC : BasePage
         }
         catch (Exception ex)
         {           
-            // Failures are only logged, and the user gets no alert.
+            // Failures are logged, the viewer is hidden and the user gets an alert.
             Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
