@@ -386,6 +386,8 @@ public class ReportPackageHoursDetailsPeriod : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error");
         }
     }
 
