@@ -383,6 +383,8 @@ public class ReportPackageHoursTotalsPeriod : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error");
         }
     }
 
