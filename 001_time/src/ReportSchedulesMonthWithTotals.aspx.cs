@@ -332,10 +332,11 @@ public class ReportSchedulesMonthWithTotals : BasePage
                         // the three branches are exclusive and each date is visited once per
                         // employee.
                         weekInfo.Add(startDay.Date, Parameters.OutsTypes.VACATION);
-                        // This adds balanceExpected (8) per vacation day. The
+                        // This adds balanceExpected (8) per vacation working day. The
                         // "Férias"/gridColumnVacations total is therefore in hours, not days,
                         // which keeps it in the same unit as the expected-hours formula.
-                        daysVacations += balanceExpected;
+                        if (startDay.DayOfWeek != DayOfWeek.Saturday && startDay.DayOfWeek != DayOfWeek.Sunday && (!isHoliday || TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays))
+                            daysVacations += balanceExpected;
                     }
                     else if (absences.IsOnAbsenceForDay(employeeAbsencesFromTable, startDay.Date, out comment, out whatabsence, out absenceInfo, out absenceDetail, out free1))
                     {
@@ -424,8 +425,11 @@ public class ReportSchedulesMonthWithTotals : BasePage
             // and export.
             selectedEmployeesDetails.Rows.Clear();
         }
-        catch
+        catch (Exception ex)
         {
+            result = null;
+            time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
 
     }
@@ -657,7 +661,8 @@ public class ReportSchedulesMonthWithTotals : BasePage
         {
             try
             {
-                ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                {
                 wb.Worksheets.Add(export, "Relatório");
 
                 string path = Server.MapPath("~");
@@ -666,9 +671,9 @@ public class ReportSchedulesMonthWithTotals : BasePage
                 if (!path.EndsWith("\\"))
                     path += "\\";
 
-                // The file name is unique only to the second. Two exports in the same second write
-                // to the same file.
-                string datetime = DateTime.Now.ToString("yyyyMMddHHmmss");
+                // The file name carries the time and a unique suffix, so each export writes its
+                // own file.
+                string datetime = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + Guid.NewGuid().ToString("N");
                 string pathFile = path + "Downloads\\ReportSchedulesMonthWithTotals" + datetime + ".xlsx";
 
                 wb.Worksheet(1).Columns().AdjustToContents();
@@ -682,6 +687,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
 
                     string downloadLink = TimeTrackLogic.PortalUrl + "Downloads/ReportSchedulesMonthWithTotals" + datetime + ".xlsx";
                     ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + downloadLink + "','_blank');", true);
+                }
                 }
             }
             catch (Exception ex)

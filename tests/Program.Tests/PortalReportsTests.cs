@@ -239,8 +239,15 @@ namespace Program.Tests
             // December 2026: 23 weekdays (184 hours to work), 31 days on the 8-hour schedule.
             Assert.Matches("<td>42</td><td>Rui Costa</td><td>Sales</td><td[^>]*>N</td><td[^>]*>A- N</td>", page);
             Assert.Matches("<td>41</td><td>Ana Lima</td>(<td[^>]*>[^<]*</td>){32}<td>0</td><td>31</td><td>0</td><td>184</td><td>248</td><td>64</td>", page);
-            string file = Regex.Match(browser.Post(Url, page, P + "ASPxButtonExport", "x"), "Downloads/(ReportSchedulesMonthWithTotals\\d+\\.xlsx)").Groups[1].Value;
+            string file = Regex.Match(browser.Post(Url, page, P + "ASPxButtonExport", "x"), "Downloads/(ReportSchedulesMonthWithTotals\\d+_[0-9a-f]{32}\\.xlsx)").Groups[1].Value;
             Assert.True(File.Exists(Path.Combine(_site.Folder, "Downloads", file)), file);
+
+            // Ana's vacation from Friday 4 to Monday 7 December: only its two weekdays (16 hours)
+            // come off the hours to work; her four scheduled days come off the scheduled hours.
+            new DataLayer.DataLayer("", "", _site.ConnectionString, false).addEmployeeVacations(employees[0], new DateTime(2026, 12, 4), new DateTime(2026, 12, 7), 2, "", true, "", out _, true);
+            page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$S", employees[0],
+                P + "ASPxComboBoxYear", Option(page, "ASPxComboBoxYear", "2026"), P + "ASPxComboBoxMonth", Option(page, "ASPxComboBoxMonth", "December"), P + "ButtonGerar", "x");
+            Assert.Matches("<td>41</td><td>Ana Lima</td>(<td[^>]*>[^<]*</td>){32}<td>0</td><td>27</td><td>16</td><td>168</td><td>216</td><td>48</td>", page);
         }
 
         /// <summary>
