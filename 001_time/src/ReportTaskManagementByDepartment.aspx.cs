@@ -281,9 +281,10 @@ public class ReportTaskManagementByDepartment : BasePage
         }
         catch (Exception ex)
         {
-            // A failure is only logged; GenerateReport still runs and shows whatever result the
-            // fields hold.
+            // A failure is logged and the result is cleared, so GenerateReport hides the viewer
+            // instead of showing an earlier result.
             time.track.utils.Shared.Log.Error("", ex);
+            resultReportTaskManagementByDepartment = null;
         }
         GenerateReport();
     }
