@@ -190,12 +190,12 @@ public class ReportTaskManagementDayResume : BasePage
             ArrayList array_Selected_ids_employees = new ArrayList();
             string EmployeeList = "";
 
-            // In this branch EmployeeList stays empty and the only id goes into an array that
-            // ConsultData is not given, so the query receives no employee list.
+            // In this branch EmployeeList holds only the logged employee's id.
             if (OnlyIsData)
             {
                 //Só tenho o funcionario loggado disponivel
                 array_Selected_ids_employees.Add(loggedIdEmployees);
+                EmployeeList = string.Format("'{0}'", loggedIdEmployees);
                 DataTable dtEmployee = TimeTrackLogic.Logic.DbMethods.getEmployee(loggedIdEmployees, false);
                 if (dtEmployee != null && dtEmployee.Rows.Count > 0)
                     selectedEmployees.Rows.Add(loggedIdEmployees, Convert.ToInt32(dtEmployee.Rows[0]["number"]), dtEmployee.Rows[0]["name"].ToString(), "");
@@ -250,9 +250,9 @@ public class ReportTaskManagementDayResume : BasePage
         }
         catch (Exception ex)
         {
-            // On failure result is not replaced and keeps its earlier value, and GenerateReport
-            // then shows that value or the no data alert.
+            // On failure the error is logged and passed on to the caller, which reports it.
             time.track.utils.Shared.Log.Error("", ex);
+            throw;
         }
         #endregion calculo maxima
     }
@@ -334,8 +334,8 @@ public class ReportTaskManagementDayResume : BasePage
 
                     ListEmployeesSelected.Add(node.Key);
                     // Requires loggedEmployeeEmployees to have a "department" column and a numeric
-                    // "number"; a conversion failure is caught below and ends the request with
-                    // only a log entry.
+                    // "number"; a conversion failure is caught below, logged and shown to the
+                    // user.
                     dtemployeesSelected.Rows.Add(node.Key, Convert.ToInt32(foundRows[0]["number"]), foundRows[0]["name"].ToString(), foundRows[0]["department"].ToString());
                 }
 
@@ -358,6 +358,8 @@ public class ReportTaskManagementDayResume : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
         #endregion Filtros
     }
