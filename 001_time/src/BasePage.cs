@@ -3404,6 +3404,19 @@ public class BasePage : Page
         return Array.IndexOf(blockedExtensions, System.IO.Path.GetExtension(fileName.TrimEnd('.', ' ')).ToLowerInvariant()) >= 0;
     }
 
+    // An hours total "HH:mm", past 24 hours too
+    protected static TimeSpan ParseHours(string value)
+    {
+        string[] parts = value.Split(':');
+        return new TimeSpan(int.Parse(parts[0]), int.Parse(parts[1]), 0);
+    }
+
+    // An hours total as "HH:mm", its whole days counted in the hours
+    protected static string FormatHours(TimeSpan value)
+    {
+        return ((int)value.TotalHours).ToString("00") + ":" + value.Minutes.ToString("00");
+    }
+
     public void ShowAlertBox(string message, string type, string location = "")
     {
         string title = "AlertInfo";

@@ -203,14 +203,14 @@ public class ReportTaskManagementDaySheet : BasePage
                 } else
                 {
 
-                    TimeSpan totalNormalHours = TimeSpan.Parse(foundRows[0]["totalNormalHours"].ToString());
-                    foundRows[0]["totalNormalHours"] = totalNormalHours.Add(new TimeSpan(normalHours.Hour, normalHours.Minute, normalHours.Second)).ToString(@"hh\:mm");
+                    TimeSpan totalNormalHours = ParseHours(foundRows[0]["totalNormalHours"].ToString());
+                    foundRows[0]["totalNormalHours"] = FormatHours(totalNormalHours.Add(new TimeSpan(normalHours.Hour, normalHours.Minute, normalHours.Second)));
 
-                    totalNormalHours = TimeSpan.Parse(foundRows[0]["totalExtraHours"].ToString());
-                    foundRows[0]["totalExtraHOurs"] = totalNormalHours.Add(new TimeSpan(extraHours.Hour, extraHours.Minute, extraHours.Second)).ToString(@"hh\:mm");
+                    totalNormalHours = ParseHours(foundRows[0]["totalExtraHours"].ToString());
+                    foundRows[0]["totalExtraHOurs"] = FormatHours(totalNormalHours.Add(new TimeSpan(extraHours.Hour, extraHours.Minute, extraHours.Second)));
 
-                    totalNormalHours = TimeSpan.Parse(foundRows[0]["totalDriveHours"].ToString());
-                    foundRows[0]["totalDriveHours"] = totalNormalHours.Add(new TimeSpan(driveHours.Hour, driveHours.Minute, driveHours.Second)).ToString(@"hh\:mm");
+                    totalNormalHours = ParseHours(foundRows[0]["totalDriveHours"].ToString());
+                    foundRows[0]["totalDriveHours"] = FormatHours(totalNormalHours.Add(new TimeSpan(driveHours.Hour, driveHours.Minute, driveHours.Second)));
 
                     if (!foundRows[0]["observations"].ToString().Contains(row["observations"].ToString()))
                     {
@@ -235,6 +235,8 @@ public class ReportTaskManagementDaySheet : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -252,7 +254,8 @@ public class ReportTaskManagementDaySheet : BasePage
                 string folder = path + "Downloads" + "\\" + "Excel";
                 string file = folder + "\\" + time.track.logic.Resources.Localization.Resx.HoursOfTasksBySectors + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + file);
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable reportDt = new DataTable();
                 reportDt.Columns.Add(time.track.logic.Resources.Localization.Resx.Code, typeof(string));
@@ -282,6 +285,7 @@ public class ReportTaskManagementDaySheet : BasePage
 
 
                 wb.SaveAs(file);
+                }
                 FileInfo f = new FileInfo(file);
                 if (f.Exists)
                 {

@@ -45,5 +45,27 @@ namespace Program.Tests
             Assert.Contains("Setor 53", page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\""))));
             Assert.Equal("04:30", ((DateTime)Scalar("SELECT normalHours FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagement = @id", task)).ToString("HH:mm"));
         }
+
+        /// <summary>The day sheet of a task with 4:30 and twice 10 hours on one day in one sector: the sector's total is 24:30.</summary>
+        [Fact]
+        public void TheDaySheetTotalsADaysHoursPastTwentyFour()
+        {
+            Guid emp = Guid.NewGuid(), profile = Guid.NewGuid(), task = Guid.NewGuid(), sector = Guid.NewGuid();
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Rui Folha', '533', 1)", emp);
+            Execute("INSERT INTO TaskManagementProfile (idTaskManagementProfile, name) VALUES (@id, 'Perfil 534')", profile);
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active, idTaskManagementProfile, idCostCenter) VALUES (@id, 934, 'Pintar 534', 1, '" + profile + "', '623e6c22-5f51-469d-851e-818b95d5bf32')", task);
+            Execute("INSERT INTO Sectors (idSectors, name) VALUES (@id, 'Setor 534')", sector);
+            DateTime day = new DateTime(2026, 11, 10), zero = new DateTime(1900, 1, 1);
+            foreach (double[] hours in new[] { new[] { 8, 12.5 }, new[] { 13.0, 23 }, new[] { 13.0, 23 } })
+                new DataLayer.DataLayer("", "", _site.ConnectionString, false).InsertTaskManagementEmployeesOrMachinesMovements(task.ToString(), emp.ToString(), "", sector.ToString(), emp.ToString(), emp.ToString(),
+                    day.AddHours(hours[0]), day.AddHours(hours[1]), "1", false, true, zero, zero, zero, "");
+            Browser browser = LogInWithModules("ModuleTaskManagement");
+
+            const string Url = "Reports/ReportTaskManagementDaySheet.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", task.ToString(), P + "ddNodes$TreeDeps$S", task.ToString(),
+                P + "ASPxDateEditStartDate", "2026-11-10", P + "ASPxDateEditEndDate", "2026-11-10", P + "ASPxButtonReport", "x");
+
+            Assert.Contains("24:30", page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\""))));
+        }
     }
 }
