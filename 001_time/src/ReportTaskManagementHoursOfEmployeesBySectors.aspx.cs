@@ -225,7 +225,8 @@ public class ReportTaskManagementHoursOfEmployeesBySectors : BasePage
                 string folder = path + "Downloads" + "\\" + "Excel";
                 string file = folder + "\\" + time.track.logic.Resources.Localization.Resx.HoursOfEmployeesBySectors + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + file);
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable reportDt = new DataTable();
                 reportDt.Columns.Add(time.track.logic.Resources.Localization.Resx.Code, typeof(string));
@@ -253,6 +254,7 @@ public class ReportTaskManagementHoursOfEmployeesBySectors : BasePage
 
 
                 wb.SaveAs(file);
+                }
                 FileInfo f = new FileInfo(file);
                 if (f.Exists)
                 {
