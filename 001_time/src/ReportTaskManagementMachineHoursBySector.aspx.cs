@@ -255,6 +255,10 @@ public partial class ReportTaskManagementMachineHoursBySector : BasePage
         catch (Exception ex)
         {
             Shared.Log.Error("", ex);
+            resultMachinesBySectors = new DataTable();
+            ASPxGridView1.DataSource = resultMachinesBySectors;
+            ASPxGridView1.DataBind();
+            this.ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
     #endregion
@@ -273,7 +277,8 @@ public partial class ReportTaskManagementMachineHoursBySector : BasePage
                 // second write the same file and the later one replaces the earlier.
                 path = path + "\\" + Resx.MachineHoursBySector + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + path);
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
                 // Every cell is written as text, so numbers come out in the server culture's
                 // ToString format and Excel treats them as strings. The column order here must
                 // match the order of values in each row added below.
@@ -296,6 +301,7 @@ public partial class ReportTaskManagementMachineHoursBySector : BasePage
                 wb.Worksheets.Add(dtExport, Resx.Report);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(path);
+                }
                 FileInfo TheFile = new FileInfo(path);
                 // The browser window opens only if SaveAs really produced the file. The link is
                 // built from PortalUrl plus the same Downloads/Excel folder used for the disk
