@@ -81,10 +81,10 @@ public class ReportVacationsOverall : BasePage
             TreeDeps.ExpandAll();
 
             //add to audit
-            string msgAuditPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("ReportDailySummary", "PT")),
-                msgAuditEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN")),
-                msgAuditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR")),
-                msgAuditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"));
+            string msgAuditPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("VacationByGroup", "PT")),
+                msgAuditEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("VacationByGroup", "EN")),
+                msgAuditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("VacationByGroup", "FR")),
+                msgAuditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("VacationByGroup", "ES"));
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
             //save log
@@ -146,7 +146,7 @@ public class ReportVacationsOverall : BasePage
             TreeDeps.Enabled = false;
             TreeDeps.Visible = false;
             ddNodes.Visible = false;
-            ASPxLabel1.Visible = false;
+            ASPxLabel6.Visible = false;
         }
 
         //Filter
@@ -180,8 +180,8 @@ public class ReportVacationsOverall : BasePage
 
     private void GenerateData()
     {
-        // Any failure is logged and swallowed, leaving the result fields as they were before the
-        // call.
+        // Any failure is logged and rethrown, so no report is built from the result fields as they
+        // were before the call.
         try
         {
             ListEmployeesSelected = new List<string>();
@@ -236,6 +236,8 @@ public class ReportVacationsOverall : BasePage
         catch (Exception e)
         {
             time.track.utils.Shared.Log.Error("", e);
+            ASPxWebDocumentViewer1.Visible = false;
+            throw;
         }
     }
 
@@ -295,6 +297,7 @@ public class ReportVacationsOverall : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error");
         }
     }
     protected void ReportViewer1_Unload(object sender, EventArgs e)
