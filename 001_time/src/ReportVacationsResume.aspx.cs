@@ -265,15 +265,23 @@ public partial class ReportVacationsResume : BasePage
                         }
                         else
                         {
-                            // Unapproved requests add 1 or 0.5 per request, not per day, and never
-                            // appear in the month text.
-                            if (Convert.ToInt32(vacationsMonthData.Rows[row]["numberDays"]) < 1)
+                            // Unapproved requests add 1 or 0.5 per day that falls in this month,
+                            // and never appear in the month text.
+                            for (DateTime pendingDay = Convert.ToDateTime(vacationsMonthData.Rows[row]["startDate"]); pendingDay <= Convert.ToDateTime(vacationsMonthData.Rows[row]["endDate"]); pendingDay = pendingDay.AddDays(1))
                             {
-                                unapprovedVacations+=0.5;
-                            }
-                            else
-                            {
-                                unapprovedVacations++;
+                                if (pendingDay.Year != year || pendingDay.Month != month)
+                                {
+                                    continue;
+                                }
+
+                                if (Convert.ToInt32(vacationsMonthData.Rows[row]["numberDays"]) < 1)
+                                {
+                                    unapprovedVacations+=0.5;
+                                }
+                                else
+                                {
+                                    unapprovedVacations++;
+                                }
                             }
 
                         }
