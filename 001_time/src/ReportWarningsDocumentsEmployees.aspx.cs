@@ -163,6 +163,7 @@ public partial class ReportWarningsDocumentsEmployees : BasePage
         catch (Exception ex)
         {
             Shared.Log.Error("", ex);
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -180,7 +181,8 @@ public partial class ReportWarningsDocumentsEmployees : BasePage
                 string newFile = path + "\\" + Resx.Report + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + newFile);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
                 DataTable dataTable = new DataTable();
 
 
@@ -219,6 +221,7 @@ public partial class ReportWarningsDocumentsEmployees : BasePage
                 workbook.Worksheets.Add(dataTable, Resx.Report);
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(newFile);
+                }
 
                 FileInfo f = new FileInfo(newFile);
 
