@@ -363,7 +363,7 @@ public partial class ServiceScales_Scales : BasePage
                     }
                 }
 
-                int hours = System.Convert.ToInt32(workedHours / 60);
+                int hours = (int)(workedHours / 60);
                 int minutes = System.Convert.ToInt32(workedHours % 60);
                 var Hrs = string.Format("{0:00}", hours) + ":" + string.Format("{0:00}", minutes);
 
@@ -375,7 +375,7 @@ public partial class ServiceScales_Scales : BasePage
                         , listDays[30], listDays[31], listDays[32], listDays[33], listDays[34], listDays[35], listDays[36], listDays[37], listDays[38], listDays[39]
                         , listDays[40], listDays[41], listDays[42], listDays[43], listDays[44], listDays[45], listDays[46], listDays[47], listDays[48], listDays[49]
                         , listDays[50], listDays[51], listDays[52], listDays[53], listDays[54], listDays[55], listDays[56], listDays[57], listDays[58], listDays[59]
-                        , listDays[60], listDays[61], dtSchedules.Rows.Count, Hrs, "0", sundayWorkendCount);
+                        , listDays[60], listDays[61], dtSchedules != null ? dtSchedules.Rows.Count : 0, Hrs, "0", sundayWorkendCount);
                 }
             }
         }
@@ -466,7 +466,7 @@ public partial class ServiceScales_Scales : BasePage
                     if (ASPxCheckBoxShowDetails.Checked)
                     {
                         DateTime f_day = column_date.Date, e_day = column_date.Date.AddDays(1).AddSeconds(-1);
-                        DataRow[] rowsDay = dtScalesWorkResume.Select($"idEmployees = '{id_emp}' AND date >= '{f_day:yyyy-MM-dd HH:mm:ss}' AND date <= '{e_day:yyyy-MM-dd HH:mm:ss}' ");
+                        DataRow[] rowsDay = dtScalesWorkResume != null ? dtScalesWorkResume.Select($"idEmployees = '{id_emp}' AND date >= '{f_day:yyyy-MM-dd HH:mm:ss}' AND date <= '{e_day:yyyy-MM-dd HH:mm:ss}' ") : new DataRow[0];
                         if (dtScalesWorkResume != null && rowsDay.Length > 0)
                         {
                             f_day = Convert.ToDateTime(rowsDay[0]["startOfDay"]);
@@ -1188,9 +1188,9 @@ public partial class ServiceScales_Scales : BasePage
         }
         else
         {
-            if (ASPxDateEditEndDate.Date > ASPxDateEditStartDate.Date.AddDays(62))
+            if (ASPxDateEditEndDate.Date > ASPxDateEditStartDate.Date.AddDays(61))
             {
-                ASPxDateEditEndDate.Date = ASPxDateEditStartDate.Date.AddDays(62);
+                ASPxDateEditEndDate.Date = ASPxDateEditStartDate.Date.AddDays(61);
             }
         }
     }
@@ -1212,9 +1212,9 @@ public partial class ServiceScales_Scales : BasePage
         }
         else
         {
-            if (ASPxDateEditEndDate.Date > ASPxDateEditStartDate.Date.AddDays(62))
+            if (ASPxDateEditEndDate.Date > ASPxDateEditStartDate.Date.AddDays(61))
             {
-                ASPxDateEditEndDate.Date = ASPxDateEditStartDate.Date.AddDays(62);
+                ASPxDateEditEndDate.Date = ASPxDateEditStartDate.Date.AddDays(61);
             }
         }
     }
@@ -1262,7 +1262,7 @@ public partial class ServiceScales_Scales : BasePage
                     if (conf.ContainsKey(d))
                     {
                         var shchedule = (Schedules)conf[d];
-                        weekHours +=shchedule.SchedulesDto.ExpectedWorkHours.Hour * 60;
+                        weekHours +=shchedule.SchedulesDto.ExpectedWorkHours.Hour * 60 + shchedule.SchedulesDto.ExpectedWorkHours.Minute;
                     }
                     d = d.AddDays(1);
                 }
@@ -1387,7 +1387,8 @@ public partial class ServiceScales_Scales : BasePage
                 string fileName = path + @"\" + Resx.Scales + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wbSourceInfo = new XLWorkbook();
+                using (XLWorkbook wbSourceInfo = new XLWorkbook())
+                {
                 DataTable dtSource = new DataTable();
                 dtSource.Columns.Add(Resx.Number, typeof(Int32));
                 dtSource.Columns.Add(Resx.Name, typeof(string));
@@ -1536,6 +1537,7 @@ public partial class ServiceScales_Scales : BasePage
                 {
                     string filePath = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + fInfo.Name;
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + filePath + "','_blank');", true);
+                }
                 }
             }
         }
