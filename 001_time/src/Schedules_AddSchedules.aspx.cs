@@ -162,14 +162,16 @@ public partial class Schedules_AddSchedules : BasePage
         }
     }
     /// <summary>
-    /// Each step overwrites HasError, so the value left at the end comes from validateEqualBreaks.
-    /// Keep that check last if equal start and end must block the break.
+    /// Each step overwrites HasError, so the result of every step is kept and combined at the end.
     /// </summary>
     private void ValidateFields2()
     {
                 Validate_breakBettweenScheduleHour(ASPxTimeEditBreakStart.DateTime);
+                bool startError = HasError;
                 Validate_breakBettweenScheduleHour(ASPxTimeEditBreakEnd.DateTime);
+                bool endError = HasError;
                 validateEqualBreaks();
+                HasError = HasError || startError || endError;
 
     }
     private void Validate_breakBettweenScheduleHour(DateTime time)

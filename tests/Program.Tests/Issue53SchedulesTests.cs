@@ -38,7 +38,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Over Lunch 11:00-11:30, Dinner 10:00-11:15 and a copy of Lunch are refused with the page's
-        /// warning; Snack 11:30-11:45, right after Lunch, is added. The plan saved and opened again,
+        /// warning, Dinner 07:00-07:30, before the plan's hours, with its own; Snack 11:30-11:45, right after Lunch, is added. The plan saved and opened again,
         /// Snack alone is changed (issue 60).
         /// </summary>
         [Fact]
@@ -59,6 +59,7 @@ namespace Program.Tests
             Assert.Single(Regex.Matches(page, "<td>11:00</td><td>11:30</td>"));
             Assert.Contains("<td>11:30</td><td>11:45</td>", page);
             Assert.DoesNotContain("<td>10:00</td><td>11:15</td>", page);
+            Assert.DoesNotContain("<td>07:00</td><td>07:30</td>", add("07:00", "07:30", "Dinner", "00:30"));
 
             // The plan saved and opened again: Snack's Editar loads its own times, and changed to
             // 11:30-11:50 it is saved alone; Lunch stays.
