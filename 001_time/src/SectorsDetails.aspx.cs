@@ -245,7 +245,8 @@ public class TaskManagement_SectorsDetails : BasePage
                 }
                 catch (Exception ex)
                 {
-                    Log.Error("", ex);
+                    Log.Error("Error saving sector machines or dependent sectors: ", ex);
+                    result = "-1";
                 }
             }
 
@@ -288,7 +289,8 @@ public class TaskManagement_SectorsDetails : BasePage
         }
         catch (Exception ex)
         {
-            Log.Error("", ex);
+            Log.Error("Error saving sector: ", ex);
+            ShowAlertBox(idSectors == "-1" ? global::time.track.logic.Resources.Localization.Resx.ErrorAddingSector : global::time.track.logic.Resources.Localization.Resx.ErrorUpdatingSector, "Error", "");
         }
     }
 
