@@ -214,6 +214,7 @@ public partial class Configurations_Service : BasePage
         catch (Exception ex)
         {
             Shared.Log.Error("Error delete service: " + args[1], ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorDeleteService, "Error", "");
         }
     }
 
@@ -233,7 +234,8 @@ public partial class Configurations_Service : BasePage
 
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Name, typeof(string));
                 dt.Columns.Add(Resx.Hour, typeof(string));
@@ -267,6 +269,7 @@ public partial class Configurations_Service : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName); 
+                }
 
                 FileInfo file = new FileInfo(fileName);
                 if (file.Exists)
