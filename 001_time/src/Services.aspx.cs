@@ -145,9 +145,9 @@ public partial class ServiceScales_Services : BasePage
             sessionDataTableServices = TimeTrackLogic.Logic.DbMethods.GetUsersScales(this.TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser);
         }
 
-        // When no services come back the grid is left unbound and shows its empty-data text; the
-        // session table is still replaced.
-        if (sessionDataTableServices != null && sessionDataTableServices.Rows.Count > 0)
+        // When no services come back the grid is bound to the empty table and shows its
+        // empty-data text; the session table is still replaced.
+        if (sessionDataTableServices != null)
         {
             ASPxGridView1.DataSource = sessionDataTableServices;
             ASPxGridView1.DataBind();
@@ -204,7 +204,8 @@ public partial class ServiceScales_Services : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook _workbook = new XLWorkbook();
+                using (XLWorkbook _workbook = new XLWorkbook())
+                {
                 // All values are copied as strings, so minimum and maximum headcounts appear as
                 // text cells in the sheet.
                 DataTable table = new DataTable();
@@ -226,6 +227,7 @@ public partial class ServiceScales_Services : BasePage
                 _workbook.Worksheet(1).Columns().AdjustToContents();
 
                 _workbook.SaveAs(fileName);
+                }
 
                 FileInfo downloadFile = new FileInfo(fileName);
 
