@@ -110,8 +110,7 @@ public partial class Schedules_ShowExceptions : BasePage
         {
             DataTable dtException = TimeTrackLogic.Logic.DbMethods.GetAllExceptionType();
             // Declared outside the row loop, so its value carries from one row to the next. The
-            // catalogue match also never writes it into the row, so only the five known types get
-            // a name.
+            // catalogue match writes it into the row, and the five known types then override it.
             String nameException = String.Empty;
 
             dt.Columns.Add("nameException", typeof(String));
@@ -125,6 +124,7 @@ public partial class Schedules_ShowExceptions : BasePage
                         try
                         {
                             nameException = System.Convert.ToString(dtException.Rows[j]["name"]);
+                            dt.Rows[i]["nameException"] = nameException;
                             break;
                         }
                         catch
@@ -133,7 +133,7 @@ public partial class Schedules_ShowExceptions : BasePage
                     }
                 }
 
-                // Ids outside these five leave nameException as DBNull.
+                // Ids outside these five keep the catalogue name, or DBNull when not in the catalogue.
                 if (dt.Rows[i]["exceptionType"].ToString() == "4c99d0aa-cc86-4d44-bcff-442817240f74")
                 {
                     dt.Rows[i]["nameException"] = Resources.Localization.Resx.ExtraHours;
@@ -161,8 +161,9 @@ public partial class Schedules_ShowExceptions : BasePage
                 }
             }
         }
-        catch
+        catch (Exception x)
         {
+            time.track.utils.Shared.Log.Error("", x);
         }
 
         return dt;
@@ -241,8 +242,10 @@ public partial class Schedules_ShowExceptions : BasePage
                 employeesReport = null;
             }
         }
-        catch
+        catch (Exception x)
         {
+            time.track.utils.Shared.Log.Error("", x);
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -324,8 +327,10 @@ public partial class Schedules_ShowExceptions : BasePage
                 if (sessionDtNotTrated.Rows.Count == 0) ShowAlertBox(Resources.Localization.Resx.DontExistDataForSelectedEmployeesAndInterval, "Info", "");
             }
         }
-        catch
+        catch (Exception x)
         {
+            time.track.utils.Shared.Log.Error("", x);
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -363,7 +368,8 @@ public partial class Schedules_ShowExceptions : BasePage
                     string fileName = pathDir + "\\" + Resources.Localization.Resx.Exceptions + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                     time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                    XLWorkbook wb = new XLWorkbook();
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
 
                     DataTable dt = new DataTable();
                     dt.Columns.Add(Resources.Localization.Resx.NFunc, typeof(string));
@@ -390,6 +396,7 @@ public partial class Schedules_ShowExceptions : BasePage
                     wb.Worksheet(1).Columns().AdjustToContents();
 
                     wb.SaveAs(fileName);
+                    }
 
                     FileInfo fileInfo = new FileInfo(fileName);
                     if (fileInfo.Exists)
