@@ -73,7 +73,7 @@ public partial class WebShowSchedules : BasePage
             return;
         }
 
-        // This second right only hides the New button. Edit and delete are not gated here.
+        // This second right hides the New button; the delete command checks it too. Edit is not gated here.
         if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157"))
         {
             ButtonNew.Visible = false;
@@ -112,7 +112,10 @@ public partial class WebShowSchedules : BasePage
         // survives postbacks.
         sched = TimeTrackLogic.Logic.DbMethods.getAllSchedules(loggedListDepartments, false);
         //Remove o primeiro porque geralmente são SCHEDULE DEFAULT, EMPLOYEE, REMOVED _ EMPLOYEE, PRESENTS AT WORK
-        sched.Rows.RemoveAt(0);
+        if (sched.Rows.Count > 0)
+        {
+            sched.Rows.RemoveAt(0);
+        }
         if (sched.Rows.Count > 0)
         {
             // The primary key is set only when rows remain. An empty table is stored without a
@@ -162,6 +165,11 @@ public partial class WebShowSchedules : BasePage
     /// </summary>
     protected void ImageDeleteSchedule_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157"))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, MessageBoxType.Warning.ToString(), "");
+            return;
+        }
         string[] val = Request.Form["confirm_value"].Split(',');
         string[] arg = e.CommandArgument.ToString().Split(';');
         try
@@ -174,7 +182,6 @@ public partial class WebShowSchedules : BasePage
                 string logEn = string.Format(time.track.logic.Shared.Rm_GetString("DailyPlan0", "EN"), arg[1]);
                 string logFr = string.Format(time.track.logic.Shared.Rm_GetString("DailyPlan0", "FR"), arg[1]);
                 string logEs = string.Format(time.track.logic.Shared.Rm_GetString("DailyPlan0", "ES"), arg[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPt, logEn, logFr, logEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // Breaks are read before deletion so they can be re-added if the schedule itself
                 // cannot be deleted.
@@ -224,6 +231,7 @@ public partial class WebShowSchedules : BasePage
                 // session table.
                 if (ret >= 0)
                 {
+                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPt, logEn, logFr, logEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ASPxGridView1.KeyFieldName = "idSchedules";
                     ASPxGridView1.DataSource = GetTable();
                     ASPxGridView1.DataBind();
@@ -298,7 +306,8 @@ public partial class WebShowSchedules : BasePage
                 // overwrite each other.
                 string FileName = strFilePath + @"\" + Resx.DailyPlans + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Name, typeof(string));
                 dt.Columns.Add(Resx.DailyWorkHours, typeof(string));
@@ -317,9 +326,9 @@ public partial class WebShowSchedules : BasePage
                     string[] exitHour = sessionSchedules.Rows[i]["exitHour"].ToString().Split();
                     string isento = "";
 
-                    // Only the exact text "False" maps to No. DBNull or any other value is shown
-                    // as Yes.
-                    if (sessionSchedules.Rows[i]["isento"].ToString() == "False")
+                    // Values that do not read as true, including DBNull, map to No, as in the
+                    // grid.
+                    if (!global::time.track.utils.Shared.SharedUtils.GetBool(sessionSchedules.Rows[i]["isento"], false))
                     {
                         isento = Resx.No;
                     }
@@ -335,6 +344,7 @@ public partial class WebShowSchedules : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(FileName);
+                }
 
                 System.IO.FileInfo toDownload = new System.IO.FileInfo(FileName);
                 if (toDownload.Exists)
