@@ -59,7 +59,7 @@ public class Schedules_ShowSchedulesDay : BasePage
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             fillScheduleComboBox();
-            // Defaults to today on first visit; every load then shows this session date in the
+            // Defaults to today on first visit; the first load then shows this session date in the
             // date picker.
             sessionSelDate = DateTime.Today;
         }
@@ -69,9 +69,8 @@ public class Schedules_ShowSchedulesDay : BasePage
             ASPxGridViewEmployeesForSchedule.DataBind();
         }
 
-        // Runs after the postback rebind on every load, so the picker shows the last consulted
-        // date.
-        ASPxDateEditFind.Date = sessionSelDate;
+        // Runs on the first load only; on postbacks the picker keeps the date the user chose.
+        if (!IsCallback && !IsPostBack) ASPxDateEditFind.Date = sessionSelDate;
 
     }
 
@@ -135,9 +134,9 @@ public class Schedules_ShowSchedulesDay : BasePage
 
     public void fillDataGridview()
     {
-        // SelectedItem is null when nothing is chosen, which throws here. The placeholder value -1
-        // passes the "0" test, and the text of a DateTime is never empty.
-        if (ASPxComboBoxSchedule.SelectedItem.Value.ToString() != "0" && !String.IsNullOrEmpty(Convert.ToString(sessionSelDate)))
+        // Nothing is consulted when no item or the placeholder value -1 is chosen, and the text
+        // of a DateTime is never empty.
+        if (ASPxComboBoxSchedule.SelectedItem != null && ASPxComboBoxSchedule.SelectedItem.Value.ToString() != "-1" && !String.IsNullOrEmpty(Convert.ToString(sessionSelDate)))
         {
             // The grid is bound to a new empty table, so after a consult it shows its empty-data
             // text.
