@@ -212,7 +212,8 @@ public class Schedules_ShowSchedulesEmployes : BasePage
                 // each other.
                 string FileName = strFilePath + @"\" + Resx.ConsultPlanDaily + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 // Column headers are localized, but the values are still read by the fixed source
                 // column names number, name and department.
@@ -229,6 +230,7 @@ public class Schedules_ShowSchedulesEmployes : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(FileName);
+                }
 
                 System.IO.FileInfo toDownload = new System.IO.FileInfo(FileName);
                 if (toDownload.Exists)
