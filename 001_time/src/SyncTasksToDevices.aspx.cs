@@ -309,7 +309,8 @@ public partial class SyncTasksToDevices : BasePage
                 string path = dirFullPath + "\\"+ Localization.Resx .Devices+"_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + path);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dtx = new DataTable();
                 // The headers are localized, so the sheet's column names follow the current
                 // language. The column order is code, name, abbreviation.
@@ -324,6 +325,7 @@ public partial class SyncTasksToDevices : BasePage
                 // The workbook is new, so worksheet 1 is the sheet just added.
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(path);
+                }
                 var fi = new FileInfo(path);
                 // The browser is told to open the file only if it was actually written. The URL
                 // mirrors the Downloads/Excel folder under the portal URL.
