@@ -311,7 +311,7 @@ public class TaskManagement_TaskManagementList : BasePage {
                 string fileName = folderPath + "\\" + time.track.logic.Resources.Localization.Resx.Tasks + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                ClosedXML.Excel.XLWorkbook excelWB = new ClosedXML.Excel.XLWorkbook();
+                using (ClosedXML.Excel.XLWorkbook excelWB = new ClosedXML.Excel.XLWorkbook()) {
                 DataTable table = new DataTable();
                 table.Columns.Add(time.track.logic.Resources.Localization.Resx.ActiveF, typeof(string));
                 table.Columns.Add(time.track.logic.Resources.Localization.Resx.Code, typeof(string));
@@ -354,6 +354,7 @@ public class TaskManagement_TaskManagementList : BasePage {
                 // in the workbook.
                 excelWB.Worksheet(1).Columns().AdjustToContents();
                 excelWB.SaveAs(fileName);
+                }
 
                 System.IO.FileInfo file = new System.IO.FileInfo(fileName);
                 // The download window is opened only when the save actually produced the file.
