@@ -126,8 +126,9 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
                     SetFocusedNode(TreeDeps, Emp);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                time.track.utils.Shared.Log.Error("", ex);
             }
 
             if (OnlyIsData)
@@ -144,7 +145,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
 
                 LoadData(idEmployeeTaskManagementMovements, yearTaskManagementMovements, monthTaskManagementMovements);
             }
-            else if (Emp != "0")
+            else if (Emp != "0" && IsManagedEmployee(Emp))
             {
                 buildTaskManagement(this.loggedEmployeeEmployees.Copy());
                 SetFocusedNode(TreeDeps, Emp);
@@ -190,7 +191,6 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
         ASPxGridView1.SettingsPager.Summary.Text = Resources.Localization.Resx.Page02Records;
         ASPxGridView1.SettingsPager.NextPageButton.Text = Resources.Localization.Resx.Next;
         ASPxGridView1.SettingsPager.PrevPageButton.Text = Resources.Localization.Resx.Previous;
-        ASPxGridView1.SettingsPager.Summary.Text = Resources.Localization.Resx.NoDataForPages;
         ASPxButtonNew.Text = Resources.Localization.Resx.New;
 
         textMoviments = Resources.Localization.Resx.Movements;
@@ -429,7 +429,11 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
         }
         catch (Exception e)
         {
-            time.track.utils.Shared.Log.Debug("Error loadData TaskManagementMovements: " + e.Message, e);
+            time.track.utils.Shared.Log.Error("Error loadData TaskManagementMovements: " + e.Message, e);
+            dtTaskManagementMovements = null;
+            ASPxGridView1.DataSource = null;
+            ASPxGridView1.DataBind();
+            ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -453,6 +457,19 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
             }
         };
         return dt;
+    }
+
+    private bool IsManagedEmployee(string idEmployee)
+    {
+        DataTable dt = this.loggedEmployeeEmployees;
+        if (dt == null) return false;
+        string col = dt.Columns.Contains("idEmployees") ? "idEmployees" : "id";
+        if (!dt.Columns.Contains(col)) return false;
+        foreach (DataRow r in dt.Rows)
+        {
+            if (r[col].ToString() == idEmployee) return true;
+        }
+        return false;
     }
 
     protected string textMoviments = "Movimentos";
@@ -685,7 +702,8 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
                 string fileName = downloadPath + "\\" + Resources.Localization.Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                var workbook = new XLWorkbook();
+                using (var workbook = new XLWorkbook())
+                {
                 DataTable dtExport = new DataTable();
                 dtExport.Columns.Add(Resources.Localization.Resx.Day, typeof(string));
                 dtExport.Columns.Add("R1", typeof(string));
@@ -718,6 +736,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
 
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(fileName);
+                }
 
                 FileInfo info = new FileInfo(fileName);
                 if (info.Exists)

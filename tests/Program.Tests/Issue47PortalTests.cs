@@ -113,7 +113,7 @@ namespace Program.Tests
 
     public partial class PortalHandlersTests
     {
-        /// <summary>The task movements page lists a consulted employee's punches of a day with their tasks, in the columns its page fills.</summary>
+        /// <summary>The task movements page lists a consulted employee's punches of a day with their tasks, in the columns its page fills; not to a user without right over him.</summary>
         [Fact]
         public void TheTaskMovementsGridListsADaysPunchesWithTheirTasks()
         {
@@ -137,6 +137,11 @@ namespace Program.Tests
 
             Assert.Contains(">R1</a></th>", page);
             Assert.Contains("<td>10</td><td>08:00 - Embalar</td><td>10:00 - Embalar</td><td></td>", page);
+
+            // A user whose role has the page's function only, not over this employee, opens it with him in the query: none of his punches show.
+            browser = LogInEmployee(Guid.NewGuid(), "6ed1555a-481d-41e7-aee1-a5eea3c4b141");
+            browser.Get("Common/ModulesBehindGate.aspx?module=ModuleTaskManagement");
+            Assert.DoesNotContain("08:00 - Embalar", browser.Get(Url + "?idEmployee=" + emp + "&date=2026-11-10"));
         }
 
         /// <summary>
