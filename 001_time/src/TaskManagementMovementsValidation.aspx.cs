@@ -157,18 +157,30 @@ public partial class TaskManagementMovementsValidation : BasePage
     /// </summary>
     protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        {
+            return;
+        }
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(e.CommandArgument.ToString(), true);
         loadGrid();
     }
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        {
+            return;
+        }
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(e.CommandArgument.ToString(), false);
         loadGrid();
     }
 
     protected void ASPxButtonConsult_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        {
+            return;
+        }
         loadGrid();
     }
 
@@ -266,9 +278,9 @@ public partial class TaskManagementMovementsValidation : BasePage
                     // Movements that are not approved are marked with " (P)" after the time.
                     string apovado = Convert.ToBoolean(dtMovements[i]["approved"]) ? "" : " (P)";
                     movements[i] = time.ToString("HH:mm") + apovado;
-                    // This is a substring check on the joined text, so a task whose name appears
-                    // inside an earlier task's name is not added again.
-                    if (!tasks.Contains(dtMovements[i]["task"].ToString()))
+                    // Each task name is compared with the names already listed, so every distinct
+                    // task is added once.
+                    if (!tasks.Split(new[] { " | " }, StringSplitOptions.None).Contains(dtMovements[i]["task"].ToString()))
                     {
                         tasks += string.IsNullOrEmpty(tasks) ? dtMovements[i]["task"].ToString() : " | " + dtMovements[i]["task"].ToString();
                     }
@@ -303,6 +315,10 @@ public partial class TaskManagementMovementsValidation : BasePage
     /// </summary>
     protected void ASPxButtonApproveSelected_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        {
+            return;
+        }
         try
         {
             List<object> objects = ASPxGridView1.GetSelectedFieldValues("idWorkResume");
@@ -314,7 +330,7 @@ public partial class TaskManagementMovementsValidation : BasePage
             }
 
             // Each id is cast to string; a key of any other type would throw here, and the error
-            // is only logged.
+            // is logged and shown as an alert.
             foreach (string Id in objects)
             {
                 TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(Id, true);
@@ -326,6 +342,7 @@ public partial class TaskManagementMovementsValidation : BasePage
         catch (Exception err)
         {
             time.track.utils.Shared.Log.Error("", err);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Warning", "");
         }
     }
 
@@ -335,6 +352,10 @@ public partial class TaskManagementMovementsValidation : BasePage
     /// </summary>
     protected void ASPxButtonDeleteSelected_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        {
+            return;
+        }
         try
         {
             List<object> objects = ASPxGridView1.GetSelectedFieldValues("idWorkResume");
@@ -356,11 +377,16 @@ public partial class TaskManagementMovementsValidation : BasePage
         catch (Exception err)
         {
             time.track.utils.Shared.Log.Error("", err);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Warning", "");
         }
     }
 
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        {
+            return;
+        }
         try
         {
             // The export uses the last table built by loadGrid, not what is on screen after a
@@ -375,12 +401,13 @@ public partial class TaskManagementMovementsValidation : BasePage
                     documentsPath += "\\";
                 }
 
-                // The file name comes from the current time down to the second, so two exports in
-                // the same second use the same path.
-                string newFilePath = documentsPath + "Downloads\\Excel" + "\\" + "Excel_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The file name comes from the current time down to the second plus a random
+                // part, so each export gets its own path.
+                string newFilePath = documentsPath + "Downloads\\Excel" + "\\" + "Excel_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 				time.track.utils.Shared.Log.Debug("FileName: " + newFilePath);
 				
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 var dt = new DataTable();
 
@@ -433,6 +460,7 @@ public partial class TaskManagementMovementsValidation : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(newFilePath);
+                }
 
                 FileInfo file = new FileInfo(newFilePath);
                 if (file.Exists)
@@ -447,6 +475,7 @@ public partial class TaskManagementMovementsValidation : BasePage
         catch (Exception err)
         {
             time.track.utils.Shared.Log.Error("", err);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, "Warning", "");
         }
     }
 
