@@ -136,8 +136,8 @@ public partial class TaskManagementMovementsWeekView : BasePage
             return;
 
         // The empty-string check runs first so Convert.ToBoolean is not called on an empty value;
-        // a null value would still throw at ToString.
-        if (!string.IsNullOrEmpty(e.GetValue("validatedForExport").ToString()) && Convert.ToBoolean(e.GetValue("validatedForExport")))
+        // a null value is read as empty.
+        if (!string.IsNullOrEmpty(Convert.ToString(e.GetValue("validatedForExport"))) && Convert.ToBoolean(e.GetValue("validatedForExport")))
         {
             // An approved row shows the approved icon and offers only the reject button; otherwise
             // the reverse, so exactly one action is available per state.
@@ -173,12 +173,16 @@ public partial class TaskManagementMovementsWeekView : BasePage
     {
         // The command argument identifies the record whose validatedForExport flag is set; the
         // grid is then reloaded to show the new state.
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b848"))
+            return;
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(e.CommandArgument.ToString(), true);
         loadGrid();
     }
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b848"))
+            return;
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(e.CommandArgument.ToString(), false);
         loadGrid();
     }
@@ -318,10 +322,9 @@ public partial class TaskManagementMovementsWeekView : BasePage
         string tasksList = string.Empty;
         string employeesList = string.Empty;
 
-        // Only movements strictly inside the day are taken: one exactly at midnight, or in the
-        // last second (23:59:59), falls outside both bounds and is never listed or counted.
+        // All movements from midnight up to, but not including, the next midnight are taken.
         DataRow[] employeeMovements = dtMovements.Select(
-            $"idEmployees = '{employeeId}' AND date > '{date:yyyy-MM-dd HH:mm:ss}' AND date < '{date.AddDays(1).AddSeconds(-1):yyyy-MM-dd HH:mm:ss}'");
+            $"idEmployees = '{employeeId}' AND date >= '{date:yyyy-MM-dd HH:mm:ss}' AND date < '{date.AddDays(1):yyyy-MM-dd HH:mm:ss}'");
 
         // Process employee movements
         for (int i = 0; i < employeeMovements.Length; i++)
@@ -334,9 +337,8 @@ public partial class TaskManagementMovementsWeekView : BasePage
             employeesList += employeeName + "; ";
             movsList += Convert.ToDateTime(employeeMovements[i]["date"]).ToString("HH:mm") + approvedSymbol;
 
-            // Duplicate detection is a substring test, so a task whose name is contained in one
-            // already listed (e.g. "Pack" after "Packing") is skipped.
-            if (!tasksList.Contains(employeeMovements[i]["task"].ToString()))
+            // Duplicate detection compares whole task names already listed.
+            if (!tasksList.Split(new[] { " | " }, StringSplitOptions.None).Contains(employeeMovements[i]["task"].ToString()))
             {
                 tasksList += string.IsNullOrEmpty(tasksList) ? employeeMovements[i]["task"].ToString() : " | " + employeeMovements[i]["task"].ToString();
             }
@@ -462,9 +464,9 @@ public partial class TaskManagementMovementsWeekView : BasePage
                 if (!sPath.EndsWith("\\"))
                     sPath += "\\";
 
-                // The name includes the time to the second, so two exports within the same second
-                // map to the same file.
-                var sFileName = sPath + @"Downloads\Excel" + @"\Excel_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The name includes the time to the second and a unique suffix, so each export
+                // maps to its own file.
+                var sFileName = sPath + @"Downloads\Excel" + @"\Excel_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug($"FileName: {sFileName}");
 
                 XLWorkbook wb = new XLWorkbook();

@@ -32,7 +32,7 @@ namespace Program.Tests
             Assert.Contains("Contrato de teste", page);
         }
 
-        /// <summary>The task week view lists a chosen employee's week: the day's movements, hours and task.</summary>
+        /// <summary>The task week view lists a chosen employee's week: the day's movements (one at midnight too), hours and task.</summary>
         [Fact]
         public void TheTaskWeekViewListsTheChosenEmployeesWeek()
         {
@@ -41,9 +41,9 @@ namespace Program.Tests
             Execute("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable, typeOfApproval, removeLunchHour, removeLunchHourWithoutMoviments) " +
                 "VALUES (@id, 'Ana Semana', '77', '" + dep + "', 1, 0, 0, 0)", emp);
             Execute("INSERT INTO TaskManagement (idTaskManagement, code, name) VALUES (@id, 901, 'Embalar')", Guid.NewGuid());
-            foreach (string time in new[] { "09:00", "12:30" })
+            foreach (string time in new[] { "2026-12-02 09:00", "2026-12-02 12:30", "2026-12-03 00:00", "2026-12-03 06:00" })
             {
-                Execute("INSERT INTO Moviments (idMoviments, idEmployee, date, workCode, approved, ignored) VALUES (@id, '" + emp + "', '2026-12-02 " + time + "', 901, 1, 0)", Guid.NewGuid());
+                Execute("INSERT INTO Moviments (idMoviments, idEmployee, date, workCode, approved, ignored) VALUES (@id, '" + emp + "', '" + time + "', 901, 1, 0)", Guid.NewGuid());
             }
             Browser browser = LogIn();
 
@@ -54,6 +54,7 @@ namespace Program.Tests
 
             Assert.Contains("<td>77</td><td>Ana Semana</td><td>2026-11-30</td>", page);
             Assert.Contains("<td>2026-12-02</td><td>09:00; 12:30; </td><td>03:30</td><td>Embalar</td>", page);
+            Assert.Contains("<td>2026-12-03</td><td>00:00; 06:00; </td>", page);
         }
 
         private void Execute(string sql, Guid id)
