@@ -156,14 +156,12 @@ public partial class TaskManagement_TaskManagementProfileList : BasePage
                 string DeletedProfile_FR = string.Format(Shared.Rm_GetString("Profile", "FR") + " {0}", CommandArgument[1]);
                 string DeletedProfile_ES = string.Format(Shared.Rm_GetString("Profile", "ES") + " {0}", CommandArgument[1]);
 
-                // The audit entry is written before the delete, so a delete that fails still
-                // leaves a "deleted" entry.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", DeletedProfile_PT, DeletedProfile_EN, DeletedProfile_FR, DeletedProfile_ES, loggedIdUser, "Portal");
-
+                // The audit entry is written only after the delete succeeds.
                 // Here zero means success, unlike the create and rename calls, which only treat a
                 // negative result as an error.
                 if (TimeTrackLogic.Logic.DbMethods.deleteTaskManagementProfile(CommandArgument[0]) == 0)
                 {
+                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", DeletedProfile_PT, DeletedProfile_EN, DeletedProfile_FR, DeletedProfile_ES, loggedIdUser, "Portal");
 
                     ShowAlertBox(Resx.TaskManagementProfileSuccessfullyDeleted, "Success", "");
                     LoadInitData();
@@ -177,6 +175,8 @@ public partial class TaskManagement_TaskManagementProfileList : BasePage
         catch (Exception exc)
         {
             time.track.utils.Shared.Log.Error("Error delete task: " + CommandArgument[0], exc);
+            ShowAlertBox(Resx.ErrorDeletingTaskManagementProfile, "Error", "");
+            LoadInitData();
         }
     }
 
@@ -194,26 +194,27 @@ public partial class TaskManagement_TaskManagementProfileList : BasePage
                 }
                 string pathDownloadsExcel = serverpath + "Downloads\\Excel";
 
-                // The timestamp down to the second keeps file names unique; for example
-                // "Profile_2024-01-31_142501.xlsx" if Resx.Profile is "Profile".
-                string fileName = pathDownloadsExcel + "\\" + Resx.Profile + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The timestamp plus a random GUID keeps file names unique; for example
+                // "Profile_2024-01-31_142501_<guid>.xlsx" if Resx.Profile is "Profile".
+                string fileName = pathDownloadsExcel + "\\" + Resx.Profile + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                var wb = new XLWorkbook();
-
-                DataTable dt = new DataTable();
-                dt.Columns.Add(Resx.Name, typeof(string));
-
-                for (int i = 0; i < sessionDataTableTaskManagementProfile.Rows.Count; i++)
+                using (var wb = new XLWorkbook())
                 {
-                    dt.Rows.Add(new object[] { sessionDataTableTaskManagementProfile.Rows[i]["name"].ToString() });
-                }
+                    DataTable dt = new DataTable();
+                    dt.Columns.Add(Resx.Name, typeof(string));
 
-                // Only the name column is exported, under its localized header; the ids are left
-                // out.
-                wb.Worksheets.Add(dt, Resx.Profile);
-                wb.Worksheet(1).Columns().AdjustToContents();
-                wb.SaveAs(fileName);
+                    for (int i = 0; i < sessionDataTableTaskManagementProfile.Rows.Count; i++)
+                    {
+                        dt.Rows.Add(new object[] { sessionDataTableTaskManagementProfile.Rows[i]["name"].ToString() });
+                    }
+
+                    // Only the name column is exported, under its localized header; the ids are left
+                    // out.
+                    wb.Worksheets.Add(dt, Resx.Profile);
+                    wb.Worksheet(1).Columns().AdjustToContents();
+                    wb.SaveAs(fileName);
+                }
 
                 var FileInfo = new FileInfo(fileName);
                 if (FileInfo.Exists)
