@@ -135,7 +135,6 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
         ASPxGridView1.SettingsPager.Summary.Text = time.track.logic.Resources.Localization.Resx.Page02Records;
         ASPxGridView1.SettingsPager.NextPageButton.Text = time.track.logic.Resources.Localization.Resx.Next;
         ASPxGridView1.SettingsPager.PrevPageButton.Text = time.track.logic.Resources.Localization.Resx.Previous;
-        ASPxGridView1.SettingsPager.Summary.Text = time.track.logic.Resources.Localization.Resx.NoDataForPages;
 
         ASPxButtonNew.Text = time.track.logic.Resources.Localization.Resx.New;
         textMoviments = time.track.logic.Resources.Localization.Resx.Movements;
@@ -288,9 +287,10 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
         // each row offers just the opposite action.
         if (e.RowType != GridViewRowType.Data) return;
         
-        // Convert.ToBoolean turns a DBNull value into false, so a row without a value is shown as
+        // A null or DBNull value is treated as false, so a row without a value is shown as
         // not approved.
-        if ((bool)Convert.ToBoolean(e.GetValue("approved")))
+        object approved = e.GetValue("approved");
+        if (approved != null && approved != DBNull.Value && Convert.ToBoolean(approved))
         {
             ImageNotApproved.Visible = false;
             ButtonAprovar.Visible = false;
@@ -348,7 +348,8 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
                 string fileName = path + "\\" + time.track.logic.Resources.Localization.Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                var wb = new ClosedXML.Excel.XLWorkbook();
+                using (var wb = new ClosedXML.Excel.XLWorkbook())
+                {
 
                 // The sheet gets its own fixed headers and column order, independent of the grid's
                 // layout, and every value is written as text.
@@ -382,6 +383,7 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
                 // Worksheet(1) is the sheet just added, because the workbook is new.
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                }
                 FileInfo fiExcel = new System.IO.FileInfo(fileName);
 
                 if (fiExcel.Exists)
