@@ -96,7 +96,6 @@ public class TaskManagement_TaskManagementSectorsMovementsSimple : BasePage
         ASPxGridView1.SettingsPager.Summary.Text = Resx.Page02Records;
         ASPxGridView1.SettingsPager.NextPageButton.Text = Resx.Next;
         ASPxGridView1.SettingsPager.PrevPageButton.Text = Resx.Previous;
-        ASPxGridView1.SettingsPager.Summary.Text = Resx.NoDataForPages;
         textMoviments = Resx.Movements;
         delete = "Tem a certeza que pretende finalizar a tarefa neste setor?";
         yes = Resx.Confirm;
@@ -214,7 +213,8 @@ public class TaskManagement_TaskManagementSectorsMovementsSimple : BasePage
         }
         catch (Exception ex)
         {
-            time.track.utils.Shared.Log.Debug("Error loadData TaskManagementSectorsMovementsSimple: " + ex.Message, ex);
+            time.track.utils.Shared.Log.Error("Error loadData TaskManagementSectorsMovementsSimple: " + ex.Message, ex);
+            ShowAlertBox("Erro ao carregar os movimentos!", "Error", "");
         }
     }
 
@@ -287,7 +287,8 @@ public class TaskManagement_TaskManagementSectorsMovementsSimple : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + nomeficheiro);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dt1 = new DataTable();
                 dt1.Columns.Add(Resx.Day, typeof(string));
@@ -322,6 +323,7 @@ public class TaskManagement_TaskManagementSectorsMovementsSimple : BasePage
                 wb.Worksheets.Add(dt1, Resx.Movements);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(nomeficheiro);
+                }
                 FileInfo newF = new FileInfo(nomeficheiro);
                 if (newF.Exists)
                 {
