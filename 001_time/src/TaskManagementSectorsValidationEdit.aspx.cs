@@ -113,7 +113,8 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
                                   ".xlsx";
                 Shared.Log.Debug("FileName: " + FullPath);
 
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
 
                 var dtRender = new DataTable();
 
@@ -162,6 +163,7 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + flSignedDocumentUrl + "','_blank');", true);
                 }
                 #endregion
+                }
             }
         }
         catch (Exception Ex)
@@ -266,7 +268,7 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
                 {
                     e.NewValues["observations"] = "";
                 }
-                if (e.OldValues["observations"].ToString() != e.NewValues["observations"].ToString())
+                if (e.OldValues["observations"]?.ToString() != e.NewValues["observations"].ToString())
                 {
                     newObservations = e.NewValues["observations"].ToString();
                 }
@@ -300,8 +302,8 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
     }
     private DateTime UpdateDateTimeField(DateTime originalDate, string fieldName, ASPxDataUpdatingEventArgs e)
     {
-        if (e.OldValues[fieldName].ToString() != e.NewValues[fieldName].ToString()
-            && TimeSpan.TryParse(e.NewValues[fieldName].ToString(), out TimeSpan newTimeSpan))
+        if (e.OldValues[fieldName]?.ToString() != e.NewValues[fieldName]?.ToString()
+            && TimeSpan.TryParse(e.NewValues[fieldName]?.ToString(), out TimeSpan newTimeSpan))
         {
             return new DateTime(
                 originalDate.Year, originalDate.Month, originalDate.Day,
