@@ -194,6 +194,7 @@ public partial class TaskManagement_TaskManagementUnitsList : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete task: " + arg[0], ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorDeletingUnit, "Error", "");
         }
     }
 
@@ -222,21 +223,23 @@ public partial class TaskManagement_TaskManagementUnitsList : BasePage
 
                 time.track.utils.Shared.Log.Debug("FileName: " + file);
 
-                ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
-                DataTable table = new DataTable();
-
-                // The export holds only the name column, with the localised header as its title.
-                table.Columns.Add(Resx.Name, typeof(string));
-
-                for (int i = 0; i < sessionDataTableTaskManagementUnits.Rows.Count; i++)
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
                 {
-                    //get line
-                    table.Rows.Add(new object[] { sessionDataTableTaskManagementUnits.Rows[i]["name"].ToString() });
-                }
+                    DataTable table = new DataTable();
 
-                wb.Worksheets.Add(table, Resx.Units);
-                wb.Worksheet(1).Columns().AdjustToContents(); // Adjust column width to text
-                wb.SaveAs(file);
+                    // The export holds only the name column, with the localised header as its title.
+                    table.Columns.Add(Resx.Name, typeof(string));
+
+                    for (int i = 0; i < sessionDataTableTaskManagementUnits.Rows.Count; i++)
+                    {
+                        //get line
+                        table.Rows.Add(new object[] { sessionDataTableTaskManagementUnits.Rows[i]["name"].ToString() });
+                    }
+
+                    wb.Worksheets.Add(table, Resx.Units);
+                    wb.Worksheet(1).Columns().AdjustToContents(); // Adjust column width to text
+                    wb.SaveAs(file);
+                }
 
                 FileInfo fi = new FileInfo(file);
                 if (fi.Exists)
