@@ -188,14 +188,14 @@ public partial class ReportTaskManagementTaskSheet : BasePage
                     }
                     else
                     {
-                        TimeSpan ts = TimeSpan.Parse(rows[0]["totalNormalHours"].ToString());
-                        rows[0]["totalNormalHours"] = ts.Add(new TimeSpan(normalHours.Hour, normalHours.Minute, normalHours.Second)).ToString(@"hh\:mm");
+                        TimeSpan ts = ParseHours(rows[0]["totalNormalHours"].ToString());
+                        rows[0]["totalNormalHours"] = FormatHours(ts.Add(new TimeSpan(normalHours.Hour, normalHours.Minute, normalHours.Second)));
 
-                        ts = TimeSpan.Parse(rows[0]["totalExtraHours"].ToString());
-                        rows[0]["totalExtraHOurs"] = ts.Add(new TimeSpan(extraHours.Hour, extraHours.Minute, extraHours.Second)).ToString(@"hh\:mm");
+                        ts = ParseHours(rows[0]["totalExtraHours"].ToString());
+                        rows[0]["totalExtraHOurs"] = FormatHours(ts.Add(new TimeSpan(extraHours.Hour, extraHours.Minute, extraHours.Second)));
 
-                        ts = TimeSpan.Parse(rows[0]["totalDriveHours"].ToString());
-                        rows[0]["totalDriveHours"] = ts.Add(new TimeSpan(driveHours.Hour, driveHours.Minute, driveHours.Second)).ToString(@"hh\:mm");
+                        ts = ParseHours(rows[0]["totalDriveHours"].ToString());
+                        rows[0]["totalDriveHours"] = FormatHours(ts.Add(new TimeSpan(driveHours.Hour, driveHours.Minute, driveHours.Second)));
 
                         if (!rows[0]["observations"].ToString().Contains(dr["observations"].ToString()))
                         {
@@ -224,6 +224,8 @@ public partial class ReportTaskManagementTaskSheet : BasePage
         catch (Exception exc)
         {
             Shared.Log.Error("", exc);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
@@ -237,12 +239,14 @@ public partial class ReportTaskManagementTaskSheet : BasePage
                 string directory = Server.MapPath(@"~");
                 if (!directory.EndsWith(@"\")) directory += @"\";
                 string dir_to_create = directory + "Downloads" + @"\" + "Excel";
+                Directory.CreateDirectory(dir_to_create);
                 string path = dir_to_create + @"\" + Resx.HoursOfTasksBySectors + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
 
 
                 Shared.Log.Debug("FileName: " + path);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dTable = new DataTable();
                 dTable.Columns.Add(Resx.Code, typeof(string));
@@ -271,6 +275,7 @@ public partial class ReportTaskManagementTaskSheet : BasePage
                 wb.Worksheets.Add(dTable, Resx.Report);
                 wb.Worksheet(1).Columns().AdjustToContents(); // ajustar tudo
                 wb.SaveAs(path);
+                }
 
                 FileInfo Fil = new FileInfo(path);
                 if (Fil.Exists)

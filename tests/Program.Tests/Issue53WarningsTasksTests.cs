@@ -44,6 +44,13 @@ namespace Program.Tests
 
             Assert.Contains("Setor 53", page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\""))));
             Assert.Equal("04:30", ((DateTime)Scalar("SELECT normalHours FROM TaskManagementEmployeesOrMachinesMovements WHERE idTaskManagement = @id", task)).ToString("HH:mm"));
+            // Two more movements of 10 hours on the same day, task and sector: the total passes 24 hours.
+            for (int i = 0; i < 2; i++)
+                new DataLayer.DataLayer("", "", _site.ConnectionString, false).InsertTaskManagementEmployeesOrMachinesMovements(task.ToString(), emp.ToString(), "", sector.ToString(), emp.ToString(), emp.ToString(),
+                    day.AddHours(13), day.AddHours(23), "1", false, true, zero, zero, zero, "");
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", task.ToString(), P + "ddNodes$TreeDeps$S", task.ToString(),
+                P + "ASPxDateEditStartDate", "2026-11-10", P + "ASPxDateEditEndDate", "2026-11-10", P + "ASPxButtonReport", "x");
+            Assert.Contains("24:30", page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\""))));
         }
 
         /// <summary>The day sheet of a task with 4:30 and twice 10 hours on one day in one sector: the sector's total is 24:30.</summary>
