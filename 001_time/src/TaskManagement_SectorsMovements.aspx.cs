@@ -230,7 +230,8 @@ public partial class TaskManagement_SectorsMovements : BasePage
                 time.track.utils.Shared.Log.Debug("FileName: " + finalFile);
 
                 //Create the excel file
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 System.Data.DataTable dtData = new System.Data.DataTable();
 
@@ -270,6 +271,7 @@ public partial class TaskManagement_SectorsMovements : BasePage
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(finalFile);
+                }
 
                 FileInfo finalFileFileInfo = new FileInfo(finalFile);
 
@@ -390,9 +392,9 @@ public partial class TaskManagement_SectorsMovements : BasePage
         // colours so both stay recognisable when the done filters are ticked.
         if (Convert.ToBoolean(e.GetValue("done")))
         {
-            lb1.Visible = false;
-            lb3.Visible = false;
-            lb2.Visible = false;
+            if (lb1 != null) lb1.Visible = false;
+            if (lb3 != null) lb3.Visible = false;
+            if (lb2 != null) lb2.Visible = false;
 
             if (type == 0)
                 row_Cor = "#EE8371";
@@ -404,11 +406,13 @@ public partial class TaskManagement_SectorsMovements : BasePage
             // An open task offers entry and finish but no exit. An open movement offers only exit,
             // because exits apply to movements.
             if (type == 0)          // task
-                lb2.Visible = false;
+            {
+                if (lb2 != null) lb2.Visible = false;
+            }
             else                    // Movement
             {
-                lb1.Visible = false;
-                lb3.Visible = false;
+                if (lb1 != null) lb1.Visible = false;
+                if (lb3 != null) lb3.Visible = false;
                 row_Cor = "#FDF5A9";
             }
         }
