@@ -142,13 +142,13 @@ namespace TimeTrackPortal.AuxiliaryTables
         }
 
         /// <summary>
-        /// The session table is only replaced when the query returns rows, so an empty result
-        /// leaves any earlier session data in place and the grid unbound.
+        /// The session table is replaced whenever the query returns a table, so an empty result
+        /// clears any earlier session data and binds an empty grid.
         /// </summary>
         private void LoadInitData()
         {
             DataTable dtCost = DbMethods.getAllSkills();
-            if (dtCost != null && dtCost.Rows.Count > 0)
+            if (dtCost != null)
             {
                 sessionDataTableCostCenter8 = dtCost;
                 ASPxGridView1.DataSource = sessionDataTableCostCenter8;
@@ -217,6 +217,7 @@ namespace TimeTrackPortal.AuxiliaryTables
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("Error delete cost center: " + commandValue[0], ex);
+                ShowAlertBox(Resx.Competence + " " + (commandValue.Length > 1 ? commandValue[1] : commandValue[0]) + " " + Resx.NotBeenDeleted, "Error", "");
             }
         }
 
@@ -247,7 +248,8 @@ namespace TimeTrackPortal.AuxiliaryTables
 
                     time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                    ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
+                    using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                    {
 
                     DataTable dt = new DataTable();
 
@@ -263,6 +265,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                     wb.Worksheet(1).Columns().AdjustToContents();
 
                     wb.SaveAs(fileName);
+                    }
 
                     System.IO.FileInfo criarArquivo = new System.IO.FileInfo(fileName);
                     // The download URL uses the public portal URL plus the same Downloads/Excel
