@@ -346,7 +346,7 @@ namespace TimeTrackWeb
                 if (!result.Columns.Contains("profile"))
                     result.Columns.Add("profile", typeof(string));
                 result.Columns.Add("dayOff", typeof(string));
-                result.Columns.Add("vacations", typeof(int));
+                result.Columns.Add("vacations", typeof(double));
 
                 for (int i = 0; i < result.Rows.Count; i++)
                 {
