@@ -1127,8 +1127,9 @@ namespace Time_Track
             }
             catch (Exception ex)
             {
-                // Any failure is only logged. The user sees no message and no file.
+                // Any failure is logged and reported to the user with an error alert.
                 time.track.utils.Shared.Log.Error("", ex);
+                ShowAlertBox(Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
             }
 
         }
@@ -1265,11 +1266,11 @@ namespace Time_Track
         }
 
         /// <summary>
-        /// Only clears the month selection. The grid is not reloaded.
+        /// Only restores the default month selection, the current month. The grid is not reloaded.
         /// </summary>
         protected void ASPxButtonCancel_Click(object sender, EventArgs e)
         {
-            ASPxComboBoxMonth.SelectedIndex = -1;
+            ASPxComboBoxMonth.SelectedIndex = DateTime.Now.Month - 1;
         }
 
         /// <summary>
