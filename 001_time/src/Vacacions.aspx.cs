@@ -239,16 +239,16 @@ public class Vacacions : BasePage
                                 if (Convert.ToInt32(employeeMonthVacations.Rows[vac]["numberDays"]) < 1)
                                 {
                                     monthVacations += 0.5; //meio dia
-                                    // Days only count as enjoyed when the request starts before
+                                    // Days only count as enjoyed when the day itself is before
                                     // now. Future approved days count towards the month total but
                                     // not towards enjoyed.
-                                    if (Convert.ToDateTime(employeeMonthVacations.Rows[vac]["startDate"]) < DateTime.Now)
+                                    if (runDate < DateTime.Now)
                                         enjoyed += 0.5; //meio dia
                                 }
                                 else
                                 {
                                     monthVacations += 1;
-                                    if (Convert.ToDateTime(employeeMonthVacations.Rows[vac]["startDate"]) < DateTime.Now)
+                                    if (runDate < DateTime.Now)
                                         enjoyed++;
                                 }
                             }
@@ -257,11 +257,19 @@ public class Vacacions : BasePage
                         {
 
                             // Requests that are not approved are not shown in the month cell. They
-                            // add only to the pending total, one unit per request and not per day.
-                            if (Convert.ToInt32(employeeMonthVacations.Rows[vac]["numberDays"]) < 1)
-                                notApproved += 0.5;//meio dia
-                            else
-                                notApproved += 1.0;
+                            // add only to the pending total, one unit for each of their days in
+                            // this month.
+                            var p1 = Convert.ToDateTime(employeeMonthVacations.Rows[vac]["startDate"]);
+                            var p2 = Convert.ToDateTime(employeeMonthVacations.Rows[vac]["endDate"]);
+                            for (var pDate = p1; pDate <= p2; pDate = pDate.AddDays(1))
+                            {
+                                if (pDate.Month != month || pDate.Year != year)
+                                    continue;
+                                if (Convert.ToInt32(employeeMonthVacations.Rows[vac]["numberDays"]) < 1)
+                                    notApproved += 0.5;//meio dia
+                                else
+                                    notApproved += 1.0;
+                            }
                         }
                     }
 
@@ -384,6 +392,7 @@ public class Vacacions : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            dtResultVacacions = null;
         }
         return 1;
     }
