@@ -170,7 +170,7 @@ public class WorkFlow_Vacations : BasePage
 
             try
             {
-                if (!OnlyIsData && Request.QueryString["idEmployee"] != null && Request.QueryString["year"] != null)
+                if (!OnlyIsData && Request.QueryString["idEmployee"] != null && Request.QueryString["year"] != null && loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", Request.QueryString["idEmployee"].ToString().Replace("'", "''"))).Length > 0)
                 {
                     ASPxComboBoxYear.SelectedIndex = ASPxComboBoxYear.Items.IndexOfValue(Request.QueryString["year"].ToString());
                     idEmpVacSel = Request.QueryString["idEmployee"].ToString();
@@ -190,8 +190,9 @@ public class WorkFlow_Vacations : BasePage
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Shared.Log.Error("Error load grid data on vacations", ex);
             }
 
         }
@@ -881,7 +882,7 @@ public class WorkFlow_Vacations : BasePage
 
                     if (dtDepVac != null && dtDepVac.Rows.Count > 0)
                     {
-                        DataRow[] dr = dtDepVac.Select(string.Format("startDate >= '{0}' AND endDate <= '{1}' AND idEmployees <> '{2}' ", time.track.logic.Utils.DateTimeToString(dateVacation), time.track.logic.Utils.DateTimeToString(dateVacation), idEmpVacSel));
+                        DataRow[] dr = dtDepVac.Select(string.Format("startDate <= '{0}' AND endDate >= '{1}' AND idEmployees <> '{2}' ", time.track.logic.Utils.DateTimeToString(dateVacation), time.track.logic.Utils.DateTimeToString(dateVacation), idEmpVacSel));
                         if (dr.Length > 0)
                         {
                             string nameList = dateVacation.ToString("yyyy-MM-dd");
@@ -1325,7 +1326,9 @@ public class WorkFlow_Vacations : BasePage
                                             if (TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("vacations", idVacation, loggedIdEmployees, idEmpVacSel, emailPassed, true) == -2)
                                             {
                                                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouHaveAlreadyApprovedThisRegistryThisIsStillPendingBecauseItNeedsOtherApprovals, "Warning", "");
-                                                return;
+                                                h++;
+                                                j++;
+                                                continue;
                                             }
                                         }
                                     }
@@ -1598,7 +1601,8 @@ public class WorkFlow_Vacations : BasePage
                     Shared.Log.Debug("FileName: " + filePath);
 
                     // Cria workbook
-                    ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook();
+                    using (ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook())
+                    {
 
                     DataTable dataTable = new DataTable();
                     dataTable.Columns.Add(time.track.logic.Resources.Localization.Resx.Month, typeof(string));
@@ -1679,6 +1683,7 @@ public class WorkFlow_Vacations : BasePage
 
                     //Grava
                     workbook.SaveAs(filePath);
+                    }
 
                     System.IO.FileInfo file = new System.IO.FileInfo(filePath);
 
