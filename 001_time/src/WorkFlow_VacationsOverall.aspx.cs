@@ -906,6 +906,9 @@ public class WorkFlow_VacationsOverall : BasePage {
         {
             DateTime dateIn = Convert.ToDateTime(dt.Rows[i]["startDate"].ToString());
             DateTime dateOut = Convert.ToDateTime(dt.Rows[i]["endDate"].ToString());
+            DateTime monthStart = new DateTime(year, month, 1);
+            if (dateIn < monthStart) dateIn = monthStart;
+            if (dateOut >= monthStart.AddMonths(1)) dateOut = monthStart.AddMonths(1).AddTicks(-1);
             // Any value other than the text "True" counts as not approved and goes into the
             // pending totals.
             bool app = (dt.Rows[i]["approved"].ToString() == "True");
@@ -974,6 +977,9 @@ public class WorkFlow_VacationsOverall : BasePage {
         {
             DateTime dateIn = Convert.ToDateTime(dt.Rows[i]["startDate"].ToString());
             DateTime dateOut = Convert.ToDateTime(dt.Rows[i]["endDate"].ToString());
+            DateTime monthStart = new DateTime(year, month, 1);
+            if (dateIn < monthStart) dateIn = monthStart;
+            if (dateOut >= monthStart.AddMonths(1)) dateOut = monthStart.AddMonths(1).AddTicks(-1);
             PaintAbsenses(dateIn, dateOut, dt.Rows[i]);
         }
     }
@@ -1142,7 +1148,8 @@ public class WorkFlow_VacationsOverall : BasePage {
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fname);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
 
                 dt.Columns.Add(Resx.EmployeeDay, typeof(String));
@@ -1189,6 +1196,7 @@ public class WorkFlow_VacationsOverall : BasePage {
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fname);
+                }
 
                 FileInfo fileInfo = new FileInfo(fname);
                 if (fileInfo.Exists)
@@ -1249,14 +1257,14 @@ public class WorkFlow_VacationsOverall : BasePage {
         {
             //Cor Férias Aprovada
             e.Cell.BackColor = System.Drawing.Color.FromArgb(100, 147, 201, 73);
-            e.Cell.Text = e.CellValue.ToString().Replace("|F|", "F").Replace("|F2|", "F2");
+            e.Cell.Text = e.CellValue.ToString().Replace("|F|", "F").Replace("|F2|", "F2").Replace("|H|", "H");
             return;
         }
         if (e.CellValue.ToString().Contains(" |FM|") || e.CellValue.ToString().Contains(" |FM2|"))
         {
             //Cor Férias Por Aprovar
             e.Cell.BackColor = System.Drawing.Color.FromArgb(100, 239, 225, 95);
-            e.Cell.Text = e.CellValue.ToString().Replace("|FM|", "FM").Replace("|FM2|", "FM2");
+            e.Cell.Text = e.CellValue.ToString().Replace("|FM|", "FM").Replace("|FM2|", "FM2").Replace("|H|", "H");
             return;
         }
         // Colour parsing sits inside try/catch, so a colour string that ColorTranslator cannot
@@ -1367,7 +1375,7 @@ public class WorkFlow_VacationsOverall : BasePage {
         }
         else if (e.Column.Index == 0)
         {
-            if (e.Text == Resx.TotalApproved || e.Text == Resx.TotalForApproving)
+            if (e.Text == " - " + Resx.TotalApproved || e.Text == " - " + Resx.TotalForApproving)
             {
                 e.BrickStyle.BackColor = System.Drawing.Color.FromArgb(255, 190, 190, 190);
                 return;
