@@ -346,10 +346,9 @@ public class ReportTaskManagementHoursPerSectors : BasePage
                 for (int i = 0; i < resultHoursPerSectors.Rows.Count; i++)
                 {
                     string hasDone = "";
-                    // Convert.ToBoolean throws on DBNull; the total row added in
-                    // ButtonGenerateReport_Click never sets "done", so exporting after a report
-                    // has been run reaches the catch below.
-                    if (Convert.ToBoolean(resultHoursPerSectors.Rows[i]["done"]))
+                    // A missing "done" value, as on the total row added in
+                    // ButtonGenerateReport_Click, counts as not done.
+                    if (SharedUtils.GetBool(resultHoursPerSectors.Rows[i]["done"], false))
                     {
                         hasDone = Localization.Resx.Yes;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Program.Tests
@@ -34,6 +35,24 @@ namespace Program.Tests
             Assert.Contains("<td></td><td>Setor 57</td><td>0</td><td></td><td></td><td>120</td><td>0</td>", page);
             Assert.Contains("<td></td><td></td><td>571</td><td>Ana Setor</td><td></td><td>90</td><td></td>", page);
             Assert.Contains("<td></td><td></td><td>572</td><td>Rui Setor</td><td></td><td>30</td><td></td>", page);
+        }
+
+        /// <summary>The hours per sector report of a sector with a task, then its Excel button: the sheet is opened.</summary>
+        [Fact]
+        public void TheHoursPerSectorReportIsExportedAfterItRuns()
+        {
+            Guid task = Guid.NewGuid();
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active) VALUES (@id, 958, 'Pintar 58', 1)", task);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            db.AddTaskManagementSectors(task.ToString(), db.AddOrUpdateSectors("-1", 58, "Setor 58", true, false, ""), 1, false, true);
+            Browser browser = LogInWithModules("ModuleTaskManagement");
+
+            const string Url = "Reports/report_hours_per_sector.aspx";
+            string page = browser.Get(Url);
+            string[] selection = { P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/>\\s*<label[^>]*>Setor 58<").Groups[1].Value };
+            page = browser.Post(Url, page, Concat(selection, P + "ASPxButtonReport", "x"));
+            string opened = browser.Post(Url, page, Concat(selection, P + "ImageButtonXLS.x", "1", P + "ImageButtonXLS.y", "1"));
+            Assert.True(Regex.IsMatch(opened, @"window\.open\('[^']*Downloads/Excel/[^']+\.xlsx'"), Regex.Match(opened, @"Alert\w+\([^)]*\)").Value);
         }
     }
 }
