@@ -271,6 +271,8 @@ public class ReportTaskManagementHoursPerTaskPerSectors : BasePage
         catch (Exception ex)
         {
             Log.Error("", ex);
+            InitData();
+            ShowAlertBox(Localization.Resx.AnErrorOccurred, "Error", "");
         }
 
     }
@@ -303,7 +305,8 @@ public class ReportTaskManagementHoursPerTaskPerSectors : BasePage
 
                 Log.Debug("FileName: " + fileName);
 
-                IXLWorkbook wb = new XLWorkbook();
+                using (IXLWorkbook wb = new XLWorkbook())
+                {
 
 
                 DataTable dt = new DataTable();
@@ -338,6 +341,7 @@ public class ReportTaskManagementHoursPerTaskPerSectors : BasePage
 
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo newExcelFile = new FileInfo(fileName);
 
