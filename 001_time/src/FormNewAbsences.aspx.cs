@@ -613,6 +613,8 @@ public partial class WorkFlow_FormNewAbsences : BasePage
 
     protected void ImageButtonDelete_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
     {
+        if (!CanAccessAbsence())
+            return;
         try
         {
             if (Request.Form["confirm_value"] == Localization.Resx.Confirm)
