@@ -257,7 +257,10 @@ namespace time.track_portal.Telework
                         // number and image name, stays the same across requests.
                         if (!File.Exists(imgFileName))
                         {
-                            global::time.track.logic.Utils.Bytes2Bitmap((byte[])row["imageBytes"]).Save(imgFileName);
+                            using (var bitmap = global::time.track.logic.Utils.Bytes2Bitmap((byte[])row["imageBytes"]))
+                            {
+                                bitmap.Save(imgFileName);
+                            }
                         }
                         // A random query-string value makes each page load use a new URL, so the
                         // browser does not show a cached copy. The "=" padding and "+" characters
