@@ -35,7 +35,9 @@ public partial class FormDatabase : System.Web.UI.Page
     [System.Diagnostics.DebuggerStepThrough()]
     private void InitializeComponent()
     {
+        this.Load -= new System.EventHandler(this.Page_Load);
         this.Load += new System.EventHandler(this.Page_Load);
+        this.Init -= new System.EventHandler(this.Page_Init);
         this.Init += new System.EventHandler(this.Page_Init);
     }
 
