@@ -57,7 +57,9 @@ public class FormChangePassword : System.Web.UI.Page
     [System.Diagnostics.DebuggerStepThrough]
     private void InitializeComponent()
     {
+        this.Load -= new System.EventHandler(Page_Load);
         this.Load += new System.EventHandler(Page_Load);
+        this.Init -= new System.EventHandler(Page_Init);
         this.Init += new System.EventHandler(Page_Init);
     }
     private void Page_Init(object sender, EventArgs e) {
