@@ -90,7 +90,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsDetails : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
-        if (ASPxTextBoxName.Text.CompareTo(string.Empty) == 0)
+        if (string.IsNullOrWhiteSpace(ASPxTextBoxName.Text))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, "Error", "");
             return;
