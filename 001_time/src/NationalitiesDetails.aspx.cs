@@ -87,7 +87,7 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
     }
 
     protected void ButtonAdd_Click(object sender, EventArgs e) {
-        if (ASPxTextBox1.Text.CompareTo(string.Empty) == 0) {
+        if (string.IsNullOrWhiteSpace(ASPxTextBox1.Text)) {
             ShowAlertBox(Localization.Resx.PleaseFillOutTheFieldOfAssignmentName, "Error");
             return;
         }
