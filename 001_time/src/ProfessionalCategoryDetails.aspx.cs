@@ -133,8 +133,8 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
             return;
         }
 
-        // Only the exact empty string is rejected; whitespace-only names pass.
-        if (this.ASPxTextBox1.Text.CompareTo(string.Empty) == 0)
+        // A name that is empty or made only of whitespace is rejected.
+        if (string.IsNullOrWhiteSpace(this.ASPxTextBox1.Text))
         {
             ShowAlertBox(
                 global::time.track.logic.Resources.Localization.Resx.
