@@ -131,7 +131,7 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
         // A name is required. The description may be empty.
-        if (ASPxTextBox1.Text.CompareTo(string.Empty) == 0)
+        if (string.IsNullOrWhiteSpace(ASPxTextBox1.Text))
         {
             ShowAlertBox(Resx.PleaseFillOutTheFieldOfAssignmentName, "Error", "");
             return;
