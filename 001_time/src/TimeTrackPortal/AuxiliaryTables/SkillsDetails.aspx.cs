@@ -110,8 +110,8 @@ namespace TimeTrackPortal.AuxiliaryTables
 
         protected void ButtonAdd_Click(object sender, EventArgs e)
         {
-            // An empty name is rejected. A name made only of spaces passes this check.
-            if (ASPxTextBox1.Text.CompareTo(string.Empty) == 0)
+            // A name that is empty or made only of spaces is rejected.
+            if (string.IsNullOrWhiteSpace(ASPxTextBox1.Text))
             {
                 ShowAlertBox(Resx.PleaseFillOutTheFieldOfAssignmentName, "Error", "");
                 return;
