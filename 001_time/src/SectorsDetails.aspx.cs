@@ -200,7 +200,7 @@ public class TaskManagement_SectorsDetails : BasePage
             string result = "-1";
 
             string name = ASPxTextBoxName.Text;
-            if (name == string.Empty)
+            if (string.IsNullOrWhiteSpace(name))
             {
                 ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.IntroduceName, "Warning", "");
                 return;
