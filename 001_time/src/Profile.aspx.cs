@@ -158,7 +158,7 @@ public partial class Profile : BasePage
 
 	protected void BindProfile(string idRoles)
 	{
-		drRole = dtRoles.Select(string.Format("idRoles = '{0}'", idRoles));
+		drRole = dtRoles.Select(string.Format("idRoles = '{0}'", idRoles.Replace("'", "''")));
 		if (drRole != null && drRole.Length > 0)
 		{
 			if (!(string.IsNullOrEmpty(drRole[0]["name"].ToString())))
