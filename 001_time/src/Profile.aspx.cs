@@ -229,7 +229,7 @@ public partial class Profile : BasePage
 
 			if (idRoles == "-1")
 			{
-				idRoles = TimeTrackLogic.Logic.DbMethods.addRoles(TextBoxName.Text, TextBoxDescription.Text, true, true, false);
+				idRoles = TimeTrackLogic.Logic.DbMethods.addRoles(TextBoxName.Text, TextBoxDescription.Text, true, true, ASPxCheckBoxOnlyIsData.Checked);
 				if (idRoles != "-1")
 				{
 					SaveRoleFunctions(true);

@@ -93,7 +93,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Users/Profile lists the functions by name, each with its check box; a new profile saved
-        /// with two of them ticked holds those two.
+        /// with two of them ticked holds those two, and its see-your-data-only box ticked.
         /// </summary>
         [Fact]
         public void ANewProfileSavedWithTwoTickedFunctionsHoldsThem()
@@ -105,12 +105,13 @@ namespace Program.Tests
             string[] ticked = new[] { "timetrack App Monitor", "timetrack Portal Devices Sync" }.SelectMany(text =>
                 Regex.Match(page, "<input type=\"checkbox\" name=\"([^\"]*)\" value=\"(\\d+)\" /><a [^>]*>" + text + "</a>") is Match m && m.Success
                     ? new[] { m.Groups[1].Value, m.Groups[2].Value } : throw new Exception(text + " has no check box")).ToArray();
-            page = browser.Post("Users/Profile.aspx", page, Form(page, "TextBoxName", name, "ButtonAdd", "").Concat(ticked).ToArray());
+            page = browser.Post("Users/Profile.aspx", page, Form(page, "TextBoxName", name, "ASPxCheckBoxOnlyIsData", "on", "ButtonAdd", "").Concat(ticked).ToArray());
 
             Assert.Contains("AlertSuccess(", page);
             string stored = "SELECT COUNT(*) FROM FunctionsRoles f INNER JOIN Roles r ON r.idRoles = f.idRoles WHERE r.name = '" + name + "'";
             Assert.Equal(2, Convert.ToInt32(Scalar(stored)));
             Assert.Equal(2, Convert.ToInt32(Scalar(stored + " AND f.idFunctions IN ('6ed1555a-481d-41e7-aee1-a5eea3c4b000', '6ed1555a-481d-41e7-aee1-a5eea3c4b138')")));
+            Assert.True(Convert.ToBoolean(Scalar("SELECT onlyIsData FROM Roles WHERE name = '" + name + "'")));
         }
 
         /// <summary>
