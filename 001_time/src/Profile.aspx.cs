@@ -361,7 +361,7 @@ public partial class Profile : BasePage
 					esCP = esCP + String.Format(Shared.Rm_GetString("ChangedField", "ES"), Shared.Rm_GetString("Description", "ES"), drRole[0]["description"].ToString(), TextBoxDescription.Text);
 				}
 
-				if (Convert.ToBoolean(drRole[0]["onlyIsData"]) != ASPxCheckBoxOnlyIsData.Checked)
+				if ((drRole[0]["onlyIsData"] != DBNull.Value && Convert.ToBoolean(drRole[0]["onlyIsData"])) != ASPxCheckBoxOnlyIsData.Checked)
 				{
 					ptCP = ptCP + String.Format(Shared.Rm_GetString("ChangedField", "PT"), Shared.Rm_GetString("SeeYourDataOnly", "PT"), drRole[0]["onlyIsData"].ToString(), ASPxCheckBoxOnlyIsData.Checked.ToString());
 					enCP = enCP + String.Format(Shared.Rm_GetString("ChangedField", "EN"), Shared.Rm_GetString("SeeYourDataOnly", "EN"), drRole[0]["onlyIsData"].ToString(), ASPxCheckBoxOnlyIsData.Checked.ToString());
