@@ -262,6 +262,7 @@ public partial class Profile : BasePage
 		catch (Exception ex)
 		{
 			time.track.utils.Shared.Log.Error("Erro in updating role: " + ex);
+			ScriptManager.RegisterStartupScript(this, this.GetType(), "AlertError", "AlertError(\"<div>" + Localization.Resx.FailedToUpdatePermissions + "</div>\");", true);
 		}
 	}
 
