@@ -185,7 +185,8 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
 
                 Log.Debug("FileName: " + fileExcel);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 System.Data.DataTable dt = new System.Data.DataTable();
                 dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Name, typeof(string));
 
@@ -197,6 +198,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
                 wb.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.MaterialRequest);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileExcel);
+                }
 
                 FileInfo fileInfo = new FileInfo(fileExcel);
                 if (fileInfo.Exists)
