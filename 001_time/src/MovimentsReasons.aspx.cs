@@ -189,7 +189,8 @@ public partial class AuxiliaryTables_MovimentsReasons : BasePage
 
                 Log.Debug("FileName: " + fileExcel);
 
-                ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook();
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                {
                 System.Data.DataTable dt = new System.Data.DataTable();
                 dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Name, typeof(string));
 
@@ -201,6 +202,7 @@ public partial class AuxiliaryTables_MovimentsReasons : BasePage
                 wb.Worksheets.Add(dt, "Razões de movimentos");
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileExcel);
+                }
 
                 FileInfo fileInfo = new FileInfo(fileExcel);
                 if (fileInfo.Exists)
