@@ -263,7 +263,8 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
                 var filename = folderDownloads + "\\" + global::time.track.logic.Resources.Localization.Resx.ProfessionalCategory + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + filename);
 
-                ClosedXML.Excel.XLWorkbook oXLWorkbook = new ClosedXML.Excel.XLWorkbook();
+                using (ClosedXML.Excel.XLWorkbook oXLWorkbook = new ClosedXML.Excel.XLWorkbook())
+                {
 
                 var dtExport = new System.Data.DataTable();
                 dtExport.Columns.Add(global::time.track.logic.Resources.Localization.Resx.Name, typeof(string));
@@ -277,6 +278,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
                 oXLWorkbook.Worksheets.Add(dtExport, global::time.track.logic.Resources.Localization.Resx.ProfessionalCategory);
                 oXLWorkbook.Worksheet(1).Columns().AdjustToContents();
                 oXLWorkbook.SaveAs(filename);
+                }
 
                 FileInfo finfo = new FileInfo(filename);
 
