@@ -174,9 +174,8 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                    "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c"));
         if (qualifications_nd.Length != 0) qualifications_list.Rows.Remove(qualifications_nd[0]);
 
-        // The session table is replaced only when rows remain. An empty result leaves any earlier
-        // session table in place.
-        if (qualifications_list != null && qualifications_list.Rows.Count > 0)
+        // An empty result is still bound, so the session table never keeps an earlier list.
+        if (qualifications_list != null)
         {
             sessionDataTableCostCenter5 = qualifications_list;
             ASPxGridView1.DataSource = sessionDataTableCostCenter5;
@@ -232,7 +231,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                     DataTable qualifications_list = TimeTrackLogic.Logic.DbMethods.getAllAcademicDegree();
 
                     // After a delete the list is reloaded and the same fixed degree is removed
-                    // again. Unlike the first load, an empty result still replaces the session
+                    // again. As on the first load, an empty result still replaces the session
                     // table, so the grid clears when the last row goes.
                     DataRow[] qualifications_nd = qualifications_list.Select(string.Format("idAcademicDegree = '{0}'",
                                "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c"));
