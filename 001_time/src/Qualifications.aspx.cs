@@ -253,8 +253,9 @@ public partial class AuxiliaryTables_Qualifications : BasePage
         }
         catch (Exception ex)
         {
-            // Exceptions are only logged, and the user sees no alert.
+            // Exceptions are logged, and the user is told the qualification was not deleted.
             Shared.Log.Error("Error delete cost center: " + arg[0], ex);
+            ShowAlertBox(Resx.Qualifications + " " + arg[1] + " " + Resx.NotBeenDeleted, "Error", "");
         }
 
 
