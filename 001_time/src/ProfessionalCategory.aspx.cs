@@ -154,10 +154,9 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
     /// </summary>
     private void LoadInitData()
     {
-        // The session copy is set only when rows exist. An empty table leaves any earlier session
-        // value in place.
+        // An empty result is still bound, so the session copy never keeps an earlier list.
         var dt = TimeTrackLogic.Logic.DbMethods.getAllCareerFunctions();
-        if (dt != null && dt.Rows.Count > 0)
+        if (dt != null)
         {
             sessionDataTableCostCenter9 = dt;
             this.ASPxGridView1.DataSource = sessionDataTableCostCenter9;
