@@ -239,6 +239,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + parameters[0], ex);
+            ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.ProfessionalCategory + " " + parameters[1] + " " + global::time.track.logic.Resources.Localization.Resx.NotBeenDeleted, "Error", "");
         }
     }
 
