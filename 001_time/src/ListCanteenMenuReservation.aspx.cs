@@ -188,9 +188,9 @@ public class ListCanteenMenuReservation : BasePage
             {
                 string sServerFolder = Server.MapPath("~");
                 if (!sServerFolder.EndsWith(@"\")) sServerFolder += @"\";
-                // The file name carries a timestamp to the second, for example
-                // Pratos_2024-03-05_142310.xlsx, so earlier exports are not overwritten.
-                string fileLocation = sServerFolder + @"Downloads\Excel" + @"\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The file name carries a timestamp to the second and a unique suffix, for example
+                // Pratos_2024-03-05_142310_<suffix>.xlsx, so earlier exports are not overwritten.
+                string fileLocation = sServerFolder + @"Downloads\Excel" + @"\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 
                 time.track.utils.Shared.Log.Debug("FileName: " + fileLocation);
 
