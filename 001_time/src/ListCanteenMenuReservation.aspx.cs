@@ -248,6 +248,7 @@ public class ListCanteenMenuReservation : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
         }
     }
 
