@@ -133,7 +133,7 @@ public class ReportCanteenMenuReservationPlates : BasePage
     /// <summary>
     /// Writes the last query result to an .xlsx file under Downloads\Excel in the site root and
     /// opens it in a new window through its portal URL. The name uses a timestamp down to the
-    /// second, the same pattern as the check-in export.
+    /// second and a unique suffix, the same pattern as the check-in export.
     /// </summary>
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
     {
@@ -150,7 +150,7 @@ public class ReportCanteenMenuReservationPlates : BasePage
                     portalSaveFileLocation = portalSaveFileLocation + "\\";
                 }
 
-                String FileName = portalSaveFileLocation + "Downloads\\Excel" + "\\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                String FileName = portalSaveFileLocation + "Downloads\\Excel" + "\\" + "Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
 
                 using (XLWorkbook workbook = new XLWorkbook())
