@@ -209,6 +209,7 @@ public class ReportCanteenMenuReservationPlates : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
         }
     }
 
