@@ -93,7 +93,7 @@ public partial class ReportCanteenMenuReservationPlatesCheckIn : BasePage
             {
                 string serverMapPath = Server.MapPath("~");
                 if (!serverMapPath.EndsWith("\\")) { serverMapPath = serverMapPath + "\\"; }
-                string path = serverMapPath + @"Downloads\Excel" + @"\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                string path = serverMapPath + @"Downloads\Excel" + @"\Pratos_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 Utils.Shared.Log.Debug("FileName: " + path);
                 using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
                 {
