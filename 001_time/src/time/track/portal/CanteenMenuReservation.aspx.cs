@@ -182,9 +182,9 @@ namespace time.track.portal
                         sServerPath += @"\";
                     }
 
-                    // A timestamp to the second keeps file names apart, e.g.
-                    // Pratos_2024-03-05_142310.xlsx. Two exports in the same second share a name.
-                    string fileName = sServerPath + "Downloads\\Excel" + "\\Pratos_" + System.DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                    // A timestamp to the second and a unique suffix keep file names apart, e.g.
+                    // Pratos_2024-03-05_142310_<suffix>.xlsx.
+                    string fileName = sServerPath + "Downloads\\Excel" + "\\Pratos_" + System.DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 
                     time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
