@@ -269,6 +269,27 @@ namespace Program.Tests
             Assert.Matches("<tr>(<td></td>){5}<td>1</td><td>2</td>[^\\n]*<td>31</td><td></td></tr>\\s*<tr>(<td></td>){5}<td>N</td><td>A- N</td><td>N</td>", page);
         }
 
+        /// <summary>The week's schedules mark a holiday on the Wednesday it falls on, not from the week's Monday.</summary>
+        [Fact]
+        public void TheWeeksSchedulesMarkAHolidayOnItsOwnDay()
+        {
+            string rui = PlannedEmployeesWithTheirDays()[1];
+            new DataLayer.DataLayer("", "", _site.ConnectionString, false).addHolidays(7, 10, 2026, false, "Feriado semana", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", false);
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleScales");
+            const string Url = "Schedules/EmployeesSchedule.aspx";
+            string page = browser.Get(Url);
+            string months = page.Substring(page.IndexOf(P + "ASPxComboBoxMonth"));
+            page = browser.Post(Url, page, P + "ASPxComboBoxYear", Option(page, "ASPxComboBoxYear", "2026"),
+                P + "ASPxComboBoxMonth", Regex.Matches(months, "<option[^>]*value=\"([^\"]*)\"")[10].Groups[1].Value);
+            string weeks = page.Substring(page.IndexOf(P + "ASPxComboBoxWeek"));
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", rui, P + "ddNodes$TreeDeps$S", rui,
+                P + "ASPxComboBoxWeek", Regex.Matches(weeks, "<option[^>]*value=\"([^\"]*)\"")[2].Groups[1].Value, P + "ASPxButtonReport", "x");
+            string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
+
+            // Monday 5 to Sunday 11 October 2026: the Wednesday is the third day.
+            Assert.Matches("Rui Costa</td><td>(?!H- )[^<]*</td><td>(?!H- )[^<]*</td><td>H- ", document);
+        }
+
         /// <summary>The treatment page lists the chosen employees' days, each with its movements.</summary>
         [Fact]
         public void TheTreatmentPageListsEachEmployeesDays()
