@@ -101,6 +101,11 @@ public partial class Zones_ListZones : BasePage
 
     protected void ImageDeleteDepartment_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b343"))
+        {
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
+            return;
+        }
         // The client script writes its answers into confirm_value and separates them with commas.
         // Only the last answer counts, so older answers from earlier dialogs are ignored.
         string[] confirmValue = Request.Form["confirm_value"].Split(',');
