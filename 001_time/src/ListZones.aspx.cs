@@ -220,6 +220,11 @@ public partial class Zones_ListZones : BasePage
 
     private void ProccessEnableDisable(string[] commandArgs, bool active)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b342"))
+        {
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
+            return;
+        }
         // Only the first part of the command argument is used, which is the zone id.
         string idZones = commandArgs[0];
         TimeTrackLogic.Logic.DbMethods.UpdateZonesActive(idZones, active);
