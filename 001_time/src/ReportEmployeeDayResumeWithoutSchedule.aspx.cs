@@ -326,6 +326,11 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b176")))
+        {
+            return;
+        }
+
         // Collects the numbers of the selected employees the user may see, e.g. "12, 47", for the
         // audit text only.
         string check_names = "";
