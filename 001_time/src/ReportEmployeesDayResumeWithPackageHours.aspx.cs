@@ -192,8 +192,8 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePage
 
     /// <summary>
     /// Stores the chosen dates back into the shared filters, then loads the rows and selected
-    /// employees used by GenerateReport. Exceptions are only logged, so on failure result stays an
-    /// empty table and the report step shows the no-data alert.
+    /// employees used by GenerateReport. Exceptions are logged and passed on to the caller, so a
+    /// failure is not shown as the no-data alert.
     /// </summary>
     private void GenerateData()
     {
@@ -442,6 +442,8 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error", "");
         }
     }
 
