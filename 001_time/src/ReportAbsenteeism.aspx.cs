@@ -492,6 +492,9 @@ public partial class ReportAbsenteeism : BasePage
     }
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        // Protect Page for Functions
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b339")) return;
+
         #region Logs
 
         String eventInfoEN = string.Empty;
