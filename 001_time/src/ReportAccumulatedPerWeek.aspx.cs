@@ -294,6 +294,9 @@ public partial class ReportAccumulatedPerWeek : BasePage
     /// </summary>
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        // Protect Page for Functions
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389")) return;
+
         string nodes = "";
         foreach (DevExpress.Web.ASPxTreeList.TreeListNode node in TreeDeps.GetSelectedNodes())
         {
