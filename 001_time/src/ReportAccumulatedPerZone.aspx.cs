@@ -126,6 +126,9 @@ public partial class ReportAccumulatedPerZone : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        // Protect Page for Functions
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389")) return;
+
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {
             ShowAlertBox(Resx.TheStartDateMayNotExceedTheEndDate, "Warning", "");
