@@ -271,6 +271,9 @@ public class ReportEmployees : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        // Protect Page for Functions
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b181")) return;
+
         ListEmployeesSelected = new List<string>();
 
         // Collects the numbers of the visible selected employees, e.g. "12, 47", for the audit
