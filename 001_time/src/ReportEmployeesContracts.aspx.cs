@@ -128,6 +128,11 @@ public partial class ReportEmployeesContracts : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        {
+            ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
         // The period runs from now to the chosen date, so an end date earlier than the current
         // moment is rejected before any auditing or querying.
         if (ASPxDateEdit1.Date < DateTime.Now)
