@@ -68,13 +68,13 @@ namespace Program.Tests
             }
         }
 
-        private Browser LogIn(string idEmployee = null)
+        private Browser LogIn(string idEmployee = null, string idRole = AdminRole)
         {
             string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
             string idUser = db.addUsers("Tester " + login, "", login, "secret", true, "", idEmployee ?? Guid.NewGuid().ToString(), "", true, true,
                 true, false, true, true, true, true, true, false, false);
-            db.addUserRoles(idUser, AdminRole);
+            db.addUserRoles(idUser, idRole);
             Browser browser = new Browser(_site.Url);
             string page = browser.Get("Common/FormLoginBehindGate.aspx");
             browser.Post("Common/FormLoginBehindGate.aspx", page, "txtBoxLogin1", login, "txtBoxPassword1", "secret");
