@@ -263,8 +263,9 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
         }
         catch (Exception ex)
         {
-            // Errors are only logged, so the user sees no message when saving throws.
+            // Errors are logged and the user is shown an error message when saving throws.
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(idTaskManagementUnits == "-1" ? time.track.logic.Resources.Localization.Resx.ErrorAddingUnit : time.track.logic.Resources.Localization.Resx.ErrorUpdatingUnit, "Error", "");
         }
     }
 
