@@ -225,7 +225,8 @@ public class TaskManagement_TaskManagementSectors : BasePage
                 string DownloadFilePath = strDownloadDirPath + "\\" + Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + DownloadFilePath);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
 
                 // The export covers only the day and the ten movement columns, mov1 to mov10; the
@@ -265,6 +266,7 @@ public class TaskManagement_TaskManagementSectors : BasePage
                 wb.Worksheets.Add(dt, Resx.Movements);
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(DownloadFilePath);
+                }
 
                 FileInfo objSourceFile = new FileInfo(DownloadFilePath);
                 // A link is offered only when the file is actually on disk, served from the
