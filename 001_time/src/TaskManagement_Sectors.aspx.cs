@@ -258,7 +258,8 @@ public partial class TaskManagement_Sectors : BasePage
 
                 Shared.Log.Debug("FileName: " + path);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dTable = new DataTable();
                 dTable.Columns.Add(Resx.ActiveM, typeof(string));
@@ -283,6 +284,7 @@ public partial class TaskManagement_Sectors : BasePage
                 wb.Worksheets.Add(dTable, Resx.Sectors);
                 wb.Worksheet(1).Columns().AdjustToContents(); // ajustar tudo
                 wb.SaveAs(path);
+                }
 
                 FileInfo Fil = new FileInfo(path);
                 if (Fil.Exists)
