@@ -1209,6 +1209,7 @@ public class WorkFlow_VacationsOverall : BasePage {
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
         }
     }
 
