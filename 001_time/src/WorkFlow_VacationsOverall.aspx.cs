@@ -1338,7 +1338,7 @@ public class WorkFlow_VacationsOverall : BasePage {
 
     protected void ASPxButtonCancel_Click(object sender, EventArgs e)
     {
-        ASPxComboBoxMonth.SelectedIndex = -1;
+        ASPxComboBoxMonth.SelectedIndex = DateTime.Now.Month - 1;
     }
 
     protected void ASPxComboBoxYear_SelectedIndexChanged(object sender, EventArgs e)
