@@ -877,6 +877,9 @@ namespace Time_Track
             {
                 DateTime init = Convert.ToDateTime(dt.Rows[i]["startDate"].ToString());
                 DateTime end = Convert.ToDateTime(dt.Rows[i]["endDate"].ToString());
+                DateTime monthStart = new DateTime(year, month, 1);
+                if (init < monthStart) init = monthStart;
+                if (end >= monthStart.AddMonths(1)) end = monthStart.AddMonths(1).AddTicks(-1);
                 // Compared as text, so only a value that prints as "True" counts as approved.
                 bool app = (dt.Rows[i]["approved"].ToString() == "True");
                 // A missing or unreadable numberDays becomes 0, which PaintVacations treats as a
