@@ -1187,12 +1187,12 @@ namespace Time_Track
             {
                 // Alpha 100 out of 255 lets the page background show through.
                 e.Cell.BackColor = Color.FromArgb(100, 147, 201, 73);    //opacidade 40%
-                e.Cell.Text = e.CellValue.ToString().Replace("|F|", "F").Replace("|F2|", "F2");
+                e.Cell.Text = e.CellValue.ToString().Replace("|F|", "F").Replace("|F2|", "F2").Replace("|H|", "H");
             }
             else if (e.CellValue.ToString().Contains(" |FM|") || e.CellValue.ToString().Contains(" |FM2|"))
             {
                 e.Cell.BackColor = Color.FromArgb(100, 239, 225, 95);    //opacidade 40%
-                e.Cell.Text = e.CellValue.ToString().Replace("|FM|", "FM").Replace("|FM2|", "FM2");
+                e.Cell.Text = e.CellValue.ToString().Replace("|FM|", "FM").Replace("|FM2|", "FM2").Replace("|H|", "H");
             }
             else
             {
