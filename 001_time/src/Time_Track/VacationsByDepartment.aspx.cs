@@ -1034,7 +1034,8 @@ namespace Time_Track
 
                     time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                    XLWorkbook wb = new XLWorkbook();
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
                     // A separate table with day numbers as headers, so the sheet shows 1 to 31
                     // instead of day1 to day31.
                     DataTable data = new DataTable();
@@ -1116,6 +1117,7 @@ namespace Time_Track
                     wb.Worksheet(1).Columns().AdjustToContents();
                     // The Downloads\Excel folder must already exist and be writable.
                     wb.SaveAs(fileName);
+                    }
 
                     // Opens the file only if it was actually written.
                     System.IO.FileInfo fiExcel = new System.IO.FileInfo(fileName);
