@@ -102,8 +102,8 @@ public class Vacations : BasePage
         // audit is written once per visit for the same reason.
         if (!IsCallback && !IsPostBack)
         {
-            // Must run before loadData. That method writes into SelectedItem, which exists only
-            // after this sets SelectedIndex = 0 on each combo.
+            // Must run before loadData. That method selects the stored colours among the items
+            // this binds to each combo.
             LoadAllAuxiliarItems();
             loadData();
             string TextAuditoriaPT = string.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("Vacations", "PT"));
@@ -173,23 +173,23 @@ public class Vacations : BasePage
         string NameColor1 = Convert.IsDBNull(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColor) ? "White" : Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColor);
         Color PreviewColor1 = System.Drawing.ColorTranslator.FromHtml(NameColor1);
         ASPxComboBoxColor.BackColor = PreviewColor1;
-        // This renames the currently selected item, index 0 after LoadAllAuxiliarItems, to the
-        // stored name. It does not search the list for a matching item.
-        ASPxComboBoxColor.SelectedItem.Text = NameColor1;
+        // This selects the list item whose text is the stored name, adding one when the list has
+        // none.
+        ASPxComboBoxColor.SelectedItem = ASPxComboBoxColor.Items.FindByText(NameColor1) ?? ASPxComboBoxColor.Items.Add(NameColor1);
         string NameColor2 = Convert.IsDBNull(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColor) ? "Yellow" : Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColor);
         Color PreviewColor2 = System.Drawing.ColorTranslator.FromHtml(NameColor2);
         ASPxComboBoxTextColor.BackColor = PreviewColor2;
-        ASPxComboBoxTextColor.SelectedItem.Text = NameColor2;
+        ASPxComboBoxTextColor.SelectedItem = ASPxComboBoxTextColor.Items.FindByText(NameColor2) ?? ASPxComboBoxTextColor.Items.Add(NameColor2);
 
         //Cores
         string NameColor3 = Convert.IsDBNull(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements) ? "White" : Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements);
         Color PreviewColor3 = System.Drawing.ColorTranslator.FromHtml(NameColor3);
         ASPxComboBoxColorWhenMovements.BackColor = PreviewColor3;
-        ASPxComboBoxColorWhenMovements.SelectedItem.Text = NameColor3;
+        ASPxComboBoxColorWhenMovements.SelectedItem = ASPxComboBoxColorWhenMovements.Items.FindByText(NameColor3) ?? ASPxComboBoxColorWhenMovements.Items.Add(NameColor3);
         string NameColor4 = Convert.IsDBNull(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements) ? "Yellow" : Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements);
         Color PreviewColor4 = System.Drawing.ColorTranslator.FromHtml(NameColor4);
         ASPxComboBoxTextColorWhenMovements.BackColor = PreviewColor4;
-        ASPxComboBoxTextColorWhenMovements.SelectedItem.Text = NameColor4;
+        ASPxComboBoxTextColorWhenMovements.SelectedItem = ASPxComboBoxTextColorWhenMovements.Items.FindByText(NameColor4) ?? ASPxComboBoxTextColorWhenMovements.Items.Add(NameColor4);
     }
 
     /// <summary>
