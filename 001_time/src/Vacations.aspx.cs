@@ -383,12 +383,12 @@ public class Vacations : BasePage
             //Cores
             if (ASPxComboBoxColorWhenMovements.SelectedItem != null && ASPxComboBoxColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements))
             {
-                addMoreInfoPT = addMoreInfoPT + string.Format(Shared.Rm_GetString("ChangedField", langPT), Shared.Rm_GetString("VacationBackgroundColor", langPT), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
+                addMoreInfoPT = addMoreInfoPT + string.Format(Shared.Rm_GetString("ChangedField", langPT), Shared.Rm_GetString("BackColorWhenMovements", langPT), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxComboBoxTextColorWhenMovements.SelectedItem != null && ASPxComboBoxTextColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements))
             {
-                addMoreInfoPT = addMoreInfoPT + string.Format(Shared.Rm_GetString("ChangedField", langPT), Shared.Rm_GetString("VacationForegroundColor", langPT), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
+                addMoreInfoPT = addMoreInfoPT + string.Format(Shared.Rm_GetString("ChangedField", langPT), Shared.Rm_GetString("TextColorWhenMovements", langPT), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxCheckBoxDontAllowCancelApprovedVacations.Checked != TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations)
@@ -444,12 +444,12 @@ public class Vacations : BasePage
             //Cores
             if (ASPxComboBoxColorWhenMovements.SelectedItem != null && ASPxComboBoxColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements))
             {
-                addMoreInfoEN = addMoreInfoEN + string.Format(Shared.Rm_GetString("ChangedField", langEN), Shared.Rm_GetString("VacationBackgroundColor", langEN), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
+                addMoreInfoEN = addMoreInfoEN + string.Format(Shared.Rm_GetString("ChangedField", langEN), Shared.Rm_GetString("BackColorWhenMovements", langEN), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxComboBoxTextColorWhenMovements.SelectedItem != null && ASPxComboBoxTextColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements))
             {
-                addMoreInfoEN = addMoreInfoEN + string.Format(Shared.Rm_GetString("ChangedField", langEN), Shared.Rm_GetString("VacationForegroundColor", langEN), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
+                addMoreInfoEN = addMoreInfoEN + string.Format(Shared.Rm_GetString("ChangedField", langEN), Shared.Rm_GetString("TextColorWhenMovements", langEN), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxCheckBoxDontAllowCancelApprovedVacations.Checked != TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations)
@@ -504,12 +504,12 @@ public class Vacations : BasePage
             //Cores
             if (ASPxComboBoxColorWhenMovements.SelectedItem != null && ASPxComboBoxColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements))
             {
-                addMoreInfoFR = addMoreInfoFR + string.Format(Shared.Rm_GetString("ChangedField", langFR), Shared.Rm_GetString("VacationBackgroundColor", langFR), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
+                addMoreInfoFR = addMoreInfoFR + string.Format(Shared.Rm_GetString("ChangedField", langFR), Shared.Rm_GetString("BackColorWhenMovements", langFR), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxComboBoxTextColorWhenMovements.SelectedItem != null && ASPxComboBoxTextColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements))
             {
-                addMoreInfoFR = addMoreInfoFR + string.Format(Shared.Rm_GetString("ChangedField", langFR), Shared.Rm_GetString("VacationForegroundColor", langFR), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
+                addMoreInfoFR = addMoreInfoFR + string.Format(Shared.Rm_GetString("ChangedField", langFR), Shared.Rm_GetString("TextColorWhenMovements", langFR), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxCheckBoxDontAllowCancelApprovedVacations.Checked != TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations)
@@ -564,12 +564,12 @@ public class Vacations : BasePage
             //Cores
             if (ASPxComboBoxColorWhenMovements.SelectedItem != null && ASPxComboBoxColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements))
             {
-                addMoreInfoES = addMoreInfoES + string.Format(Shared.Rm_GetString("ChangedField", langES), Shared.Rm_GetString("VacationBackgroundColor", langES), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
+                addMoreInfoES = addMoreInfoES + string.Format(Shared.Rm_GetString("ChangedField", langES), Shared.Rm_GetString("BackColorWhenMovements", langES), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsBackColorWhenMovements), ASPxComboBoxColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxComboBoxTextColorWhenMovements.SelectedItem != null && ASPxComboBoxTextColorWhenMovements.SelectedItem.Text != Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements))
             {
-                addMoreInfoES = addMoreInfoES + string.Format(Shared.Rm_GetString("ChangedField", langES), Shared.Rm_GetString("VacationForegroundColor", langES), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
+                addMoreInfoES = addMoreInfoES + string.Format(Shared.Rm_GetString("ChangedField", langES), Shared.Rm_GetString("TextColorWhenMovements", langES), Convert.ToString(TimeTrackLogic.Logic.Parameters.ParametersDto.VacationsTextColorWhenMovements), ASPxComboBoxTextColorWhenMovements.SelectedItem.Text);
             }
 
             if (ASPxCheckBoxDontAllowCancelApprovedVacations.Checked != TimeTrackLogic.Logic.Parameters.ParametersDto.DontAllowCancelApprovedVacations)
