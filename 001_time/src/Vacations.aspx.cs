@@ -905,6 +905,7 @@ public class Vacations : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", string.Empty);
         }
     }
 
