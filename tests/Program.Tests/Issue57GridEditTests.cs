@@ -39,6 +39,8 @@ namespace Program.Tests
             page = browser.Post(Panel, page, "ButtonSave", "x");
 
             Assert.Equal("True Visto pela chefia", Scalar("SELECT extraHoursAproved, validationObs FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0) + " " + r.GetString(1)));
+            // The save's audit tells the approval and the observation from the values the day had.
+            Assert.Contains("Visto pela chefia", Scalar("SELECT descriptionEN FROM SystemAudit WHERE descriptionEN LIKE @p0", "%Rita Aprovada%", r => r.GetString(0)));
             string box = Regex.Match(page, "name=\"ASPxGridView1\\$S\" value=\"(\\d+)\" />(?:(?!</tr>).)*<td>por aprovar</td>", RegexOptions.Singleline).Groups[1].Value;
             browser.Post(Panel, page, "ASPxGridView1$S", box, "ASPxButtonApproveSelected", "x");
             Assert.True(Scalar("SELECT approved FROM Moviments WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));

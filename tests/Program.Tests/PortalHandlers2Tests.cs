@@ -49,6 +49,21 @@ namespace Program.Tests
             Assert.Contains("(Rita Mapa) Tj", pdf);
             // The exporter's RenderBrick paints the two approved days in the approved vacations' colour.
             Assert.Equal(2, Regex.Matches(pdf, "0.576 0.788 0.286 rg").Count);
+
+            // A vacation from the month before into the 2nd marks the month's days 1 and 2.
+            Guid across = Guid.NewGuid();
+            Execute("INSERT INTO Vacations (idVacations, startDate, endDate, numberDays, approved, approvedBySuperior) VALUES (@id, '" +
+                start.AddDays(-11).ToString("yyyy-MM-dd") + "', '" + start.AddDays(-8).ToString("yyyy-MM-dd") + "', 4, 1, 1)", across);
+            Execute("INSERT INTO EmployeeVacations (idEmployeeVacations, idEmployees, idVacations) VALUES (@id, '" + emp + "', '" + across + "')", Guid.NewGuid());
+            page = browser.Post(Url, page, Concat(selection, P + "ASPxButtonConsult", "x"));
+            opened = browser.Post(Url, page, Concat(selection, P + "ImageButtonXLS1.x", "1", P + "ImageButtonXLS1.y", "1"));
+            file = Regex.Match(opened, @"window\.open\('[^']*Downloads/Excel/([^']+\.xlsx)'").Groups[1].Value;
+            using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "Excel", file)))
+            {
+                IXLWorksheet sheet = workbook.Worksheet(1);
+                Assert.EndsWith(" F", sheet.Cell(2, 2).GetString());
+                Assert.EndsWith(" F", sheet.Cell(2, 3).GetString());
+            }
         }
 
         /// <summary>The vacations map of the user's department exports its month as a PDF through its exporter.</summary>
