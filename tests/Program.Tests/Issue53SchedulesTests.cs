@@ -97,6 +97,14 @@ namespace Program.Tests
             Assert.Equal(day + " 09:00", Scalar("SELECT date FROM Moviments WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetDateTime(0).ToString("yyyy-MM-dd HH:mm")));
             // The day recalculated shows the entry (with no automatic recalculation, Recalculate does it).
             Assert.Contains("<td>09:00</td>", browser.Post(Url, page, recalc));
+
+            // The day validated to employees: the employee himself unticks it and changes the observation in the same save, and neither is saved.
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE WorkResume SET closedToEmployeesState = 1 WHERE idEmployee = '" + idEmployee + "'");
+            Browser own = LogIn(idEmployee);
+            page = own.Post(Url, own.Get(Url), recalc);
+            page = ClickEdit(own, Url, page, Grid, "<td>Vera Tratamento</td>");
+            PortalPanelsTests.PostEvent(own, Url, page, Grid, "UPDATE", Editors(page, Grid, "E24", "Mudou", "E26", "False"));
+            Assert.Equal("Esqueceu o cartao True", Scalar("SELECT observations, closedToEmployeesState FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetString(0) + " " + r.GetBoolean(1)));
         }
 
         /// <summary>The named text boxes with the values the page shows in them, as a browser posts them.</summary>
