@@ -107,6 +107,22 @@ namespace Program.Tests
             Assert.Equal("Esqueceu o cartao True", Scalar("SELECT observations, closedToEmployeesState FROM WorkResume WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetString(0) + " " + r.GetBoolean(1)));
         }
 
+        /// <summary>An employee's exception of a catalogue type other than the page's own five, listed on ShowExceptions with the catalogue's name.</summary>
+        [Fact]
+        public void AnExceptionOfACatalogueTypeIsListedWithItsName()
+        {
+            string idEmployee = AddEmployee("Rui Excecao");
+            string day = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "INSERT INTO Exceptions (idException, date, day, month, year, exceptionType, idEmployee, priority, comments, trated, ignored, createdAt) VALUES (NEWID(), '" + day +
+                "', DAY('" + day + "'), MONTH('" + day + "'), YEAR('" + day + "'), '24c92363-f52f-44f1-b8c0-c10a09961cd8', '" + idEmployee + "', 1, '', 0, 0, GETDATE())");
+            Browser browser = LogIn();
+            const string Url = "Schedules/ShowExceptions.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEdit1", day, P + "ASPxDateEdit2", day, P + "ASPxButtonConsult", "x");
+
+            Assert.Contains("<td>Rui Excecao</td>", page);
+            Assert.Contains("<td>Odd Moviments</td>", page);
+        }
+
         /// <summary>The named text boxes with the values the page shows in them, as a browser posts them.</summary>
         private static string[] Shown(string page, params string[] boxes)
         {
