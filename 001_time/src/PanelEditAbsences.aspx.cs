@@ -174,6 +174,9 @@ public partial class PanelEditAbsences : BasePage
 
     protected void ImageDeletePlane_Command(object sender, CommandEventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b160"))
+            return;
+
         var aux = Request.Form["confirm_value"].Split(',');
         // For delete, the fifth field (index 4) carries the reason id, not comments.
         var args = e.CommandArgument.ToString().Split(';');
