@@ -303,6 +303,7 @@ public partial class ServiceScales_Services : BasePage
         catch (Exception exc)
         {
             time.track.utils.Shared.Log.Error("Error delete cost center: " + argument[0], exc);
+            ShowAlertBox(Resources.Localization.Resx.ErrorDeleteService, "Error", "");
         }
 
     }
