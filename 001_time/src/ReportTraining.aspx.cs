@@ -247,6 +247,13 @@ public class ReportTraining : BasePage
     }
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        {
+            // You are not allowed to access this page
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         string employees = "";
         foreach (TreeListNode nodeEmployee in TreeDeps.GetSelectedNodes())
         {
