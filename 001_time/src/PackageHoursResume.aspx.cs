@@ -275,7 +275,7 @@ public partial class PackageHoursResume : BasePage
                     }
 
                     TimeSpan timespan = TimeSpan.FromMinutes(Convert.ToInt32(dtPackageHoursResumeTemp.Rows[i]["total"]));
-                    dtPackageHoursResumeTemp.Rows[i]["totalHours"] = timespan.ToString(@"hh\:mm");
+                    dtPackageHoursResumeTemp.Rows[i]["totalHours"] = String.Format("{0:00}:{1:00}", (int)Math.Abs(timespan.TotalHours), Math.Abs(timespan.Minutes));
                     if (timespan.TotalMinutes < 0)
                     {
                         dtPackageHoursResumeTemp.Rows[i]["totalHours"] = "-" + dtPackageHoursResumeTemp.Rows[i]["totalHours"];
