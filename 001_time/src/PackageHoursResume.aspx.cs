@@ -371,7 +371,7 @@ public partial class PackageHoursResume : BasePage
                     serverpath += "\\";
                 }
                 string rootPath = serverpath + "Downloads" + "\\" + "Excel";
-                string filePath = rootPath + "\\" + Resx.PackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                string filePath = rootPath + "\\" + Resx.PackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + filePath);
 
                 using (XLWorkbook wb = new XLWorkbook())
