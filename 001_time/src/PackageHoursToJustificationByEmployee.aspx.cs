@@ -502,9 +502,9 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				text += "\\";
 			}
 			string text2 = text + "Downloads\\Excel";
-			// The file name carries a timestamp down to the second, so repeated exports do not
-			// overwrite each other unless they happen within the same second.
-			string text3 = text2 + "\\" + Localization.Resx.ApprovePackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+			// The file name carries a timestamp down to the second and a random suffix, so
+			// repeated exports do not overwrite each other.
+			string text3 = text2 + "\\" + Localization.Resx.ApprovePackageHours + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 			time.track.utils.Shared.Log.Debug("FileName: " + text3);
 			using (XLWorkbook xLWorkbook = new XLWorkbook())
 			{
