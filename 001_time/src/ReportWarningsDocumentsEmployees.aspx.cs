@@ -178,7 +178,7 @@ public partial class ReportWarningsDocumentsEmployees : BasePage
                 if (!directory.EndsWith("\\"))
                     directory = directory + "\\";
                 string path = directory + "Downloads\\Excel";
-                string newFile = path + "\\" + Resx.Report + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                string newFile = path + "\\" + Resx.Report + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 Shared.Log.Debug("FileName: " + newFile);
 
                 using (XLWorkbook workbook = new XLWorkbook())
