@@ -38,6 +38,35 @@ namespace Program.Tests
             Assert.DoesNotContain("Reports/ReportBirthdays.aspx", page);
         }
 
+        /// <summary>
+        /// The employee registration (with passwords and cards) is not built on a post by a user of
+        /// the employees' department whose role lacks its function.
+        /// </summary>
+        [Fact]
+        public void TheEmployeeRegistrationIsNotBuiltForAUserWithoutItsFunction()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string idRole = db.addRoles("Reports " + Guid.NewGuid().ToString("N").Substring(0, 6), "", true, false, false);
+            db.AddFunctionsRoles("6ed1555a-481d-41e7-aee1-a5eea3c4b178", idRole);
+            string login = "user" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string idUser = db.addUsers("Tester " + login, "", login, "pw-" + login, true, "", Guid.NewGuid().ToString(), "", true, true,
+                true, false, true, true, true, true, true, false, false);
+            db.addUserRoles(idUser, idRole);
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO UsersDepartment (idUsersDepartment, idUsers, idDepartment, createdAt) SELECT NEWID(), @user, idDepartment, GETDATE() FROM Employees WHERE idEmployees = @ana", connection);
+                command.Parameters.AddWithValue("@user", new Guid(idUser));
+                command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
+                command.ExecuteNonQuery();
+            }
+            Browser browser = new Browser(_site.Url);
+            browser.Post("Common/FormLoginBehindGate.aspx", browser.Get("Common/FormLoginBehindGate.aspx"), "txtBoxLogin1", login, "txtBoxPassword1", "pw-" + login);
+
+            Assert.DoesNotContain("Ana Lima", Report(browser, "Reports/ReportRegisterEmployees.aspx", employees));
+        }
+
         [Fact]
         public void TheDayResumeSummariesPrintEachEmployeesDaysOfTheirKind()
         {
