@@ -67,6 +67,22 @@ namespace Program.Tests
             Assert.DoesNotContain("Ana Lima", Report(browser, "Reports/ReportRegisterEmployees.aspx", employees));
         }
 
+        /// <summary>The vacations summary takes each day of a pending three-day request off the balance.</summary>
+        [Fact]
+        public void TheVacationsSummaryCountsEachDayOfAPendingRequest()
+        {
+            string[] employees = TwoEmployeesWithTheirDays();
+            new DataLayer.DataLayer("", "", _site.ConnectionString, false).addEmployeeVacations(employees[0], new DateTime(2026, 12, 1), new DateTime(2026, 12, 3), 3, "", false, "", out _, false);
+            Browser browser = LogIn(AdminRole, out _);
+            const string Url = "Reports/ReportVacationsResume.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", employees[0], P + "ddNodes$TreeDeps$S", employees[0],
+                P + "ASPxComboBoxYear", Option(page, "ASPxComboBoxYear", "2026"), P + "ASPxButtonReport", "x");
+
+            // Balance (F = C - D - E, less the pending days): nothing granted, three days pending.
+            Assert.Contains("<td>41</td><td>Ana Lima</td><td>0,0</td><td>0,0</td><td>0,0</td><td>0,0</td><td>0,0</td><td>-3,0</td>", page);
+        }
+
         [Fact]
         public void TheDayResumeSummariesPrintEachEmployeesDaysOfTheirKind()
         {
