@@ -198,9 +198,8 @@ public class ReportPackageHoursDetailsPeriod : BasePage
     }
 
     /// <summary>
-    /// Loads report rows for the chosen period. The tables are reset before the query, so if
-    /// ConsultData throws, result stays empty and GenerateReport shows the no-data message instead
-    /// of stale rows.
+    /// Loads report rows for the chosen period. If ConsultData throws, the error is logged and
+    /// passed on, so the click shows an error alert instead of the no-data message.
     /// </summary>
     private void GenerateData()
     {
@@ -274,6 +273,7 @@ public class ReportPackageHoursDetailsPeriod : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            throw;
         }
     }
 
