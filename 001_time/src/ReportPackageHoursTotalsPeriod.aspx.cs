@@ -196,9 +196,8 @@ public class ReportPackageHoursTotalsPeriod : BasePage
     }
 
     /// <summary>
-    /// Loads totals for the chosen period. The tables are reset before the query, so if ConsultData
-    /// throws, result stays empty and GenerateReport shows the no-data message instead of stale
-    /// rows.
+    /// Loads totals for the chosen period. If ConsultData throws, the error is logged and passed
+    /// on, so the click shows an error alert instead of the no-data message.
     /// </summary>
     private void GenerateData()
     {
@@ -271,6 +270,7 @@ public class ReportPackageHoursTotalsPeriod : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            throw;
         }
     }
 
