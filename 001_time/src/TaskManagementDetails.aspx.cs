@@ -260,22 +260,25 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                     bool b;
                     // The stored icon is written to disk again on every load, so the image URL
                     // below points to an existing file.
-                    Bitmap bitmapI = time.track.logic.Utils.ScaleImage(time.track.logic.Utils.Bytes2Bitmap(this.iconFileBytes), out b);
-                    string directoryPath = TimeTrackLogic.Logic.Parameters.PicturesLocation + "icons\\";
-
-                    if (TimeTrackLogic.IsCloud())
+                    using (var sourceI = time.track.logic.Utils.Bytes2Bitmap(this.iconFileBytes))
+                    using (Bitmap bitmapI = time.track.logic.Utils.ScaleImage(sourceI, out b))
                     {
-                        // In cloud mode each client gets its own subfolder under icons, keyed by
-                        // the session ClientID. The URL below uses the same folder.
-                        directoryPath = directoryPath + Session["ClientID"].ToString() + "\\";
-                    }
+                        string directoryPath = TimeTrackLogic.Logic.Parameters.PicturesLocation + "icons\\";
 
-                    if (!Directory.Exists(directoryPath))
-                    {
-                        Directory.CreateDirectory(directoryPath);
+                        if (TimeTrackLogic.IsCloud())
+                        {
+                            // In cloud mode each client gets its own subfolder under icons, keyed by
+                            // the session ClientID. The URL below uses the same folder.
+                            directoryPath = directoryPath + Session["ClientID"].ToString() + "\\";
+                        }
+
+                        if (!Directory.Exists(directoryPath))
+                        {
+                            Directory.CreateDirectory(directoryPath);
+                        }
+                        directoryPath = GetIconFilePath(directoryPath, this.iconFileName);
+                        bitmapI.Save(directoryPath);
                     }
-                    directoryPath = GetIconFilePath(directoryPath, this.iconFileName);
-                    bitmapI.Save(directoryPath);
 
                     // A random query value makes each load request a new URL, so an icon replaced
                     // under the same file name is not served from cache. A Guid gives 24 Base64
