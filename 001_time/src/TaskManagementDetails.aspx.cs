@@ -362,6 +362,7 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
+        bool isNewTask = idTaskManagement == "-1";
         try
         {
             #region Fields
@@ -649,7 +650,7 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
             if (id != "-1")
             {
                 LoadCostCenter();
-                if (idTaskManagement != "-1")
+                if (!isNewTask)
                 {
                     // The change list is passed as the argument of string.Format, so it ends up as
                     // literal text after the "TaskChanged" prefix.
@@ -667,16 +668,16 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                     // bare ";".
                     string s_pt_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "PT") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
-                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
+                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.Text + ";" + card);
                     string s_en_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "EN") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
-                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
+                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.Text + ";" + card);
                     string s_fr_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "FR") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
-                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
+                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.Text + ";" + card);
                     string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "ES") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
-                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.SelectedItem.Text + ";" + card);
+                                    + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.Text + ";" + card);
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.TaskAddedSuccessfully, "Success", "TaskManagementList.aspx");
                 }
