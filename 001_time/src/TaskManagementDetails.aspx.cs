@@ -699,6 +699,7 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ShowAlertBox(isNewTask ? time.track.logic.Resources.Localization.Resx.ErrorAddTask : time.track.logic.Resources.Localization.Resx.ErrorUpdateTask, "Error", "");
         }
     }
 
