@@ -769,8 +769,12 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
         directoryPath = GetIconFilePath(directoryPath, this.iconFileName);
         bool b;
         // The image is decoded from the posted stream, not from FileBytes.
-        Bitmap bitmap = time.track.logic.Utils.ScaleImage(new Bitmap(System.Drawing.Image.FromStream(FileUploadIcon.PostedFile.InputStream)), out b);
-        bitmap.Save(directoryPath, ImageFormat.Jpeg);
+        using (System.Drawing.Image uploadedImage = System.Drawing.Image.FromStream(FileUploadIcon.PostedFile.InputStream))
+        using (Bitmap uploadedBitmap = new Bitmap(uploadedImage))
+        using (Bitmap bitmap = time.track.logic.Utils.ScaleImage(uploadedBitmap, out b))
+        {
+            bitmap.Save(directoryPath, ImageFormat.Jpeg);
+        }
 
         Guid g = Guid.NewGuid();
         string GuidString = Convert.ToBase64String(g.ToByteArray());
