@@ -305,10 +305,10 @@ public class TaskManagement_TaskManagementList : BasePage {
                 }
 
                 string folderPath = path + "Downloads\\Excel";
-                // The name is the localized Tasks caption, an underscore and a timestamp to the
-                // second, in the form yyyy-MM-dd_HHmmss. Two exports within the same second get
-                // the same name.
-                string fileName = folderPath + "\\" + time.track.logic.Resources.Localization.Resx.Tasks + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The name is the localized Tasks caption, an underscore, a timestamp to the
+                // second in the form yyyy-MM-dd_HHmmss and a unique suffix, so each export gets
+                // its own name.
+                string fileName = folderPath + "\\" + time.track.logic.Resources.Localization.Resx.Tasks + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
                 using (ClosedXML.Excel.XLWorkbook excelWB = new ClosedXML.Excel.XLWorkbook()) {
