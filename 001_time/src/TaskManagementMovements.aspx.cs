@@ -699,7 +699,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
                 }
 
                 string downloadPath = basePath + "Downloads\\Excel";
-                string fileName = downloadPath + "\\" + Resources.Localization.Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                string fileName = downloadPath + "\\" + Resources.Localization.Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
                 using (var workbook = new XLWorkbook())
