@@ -302,9 +302,9 @@ public partial class WebShowSchedules : BasePage
                     strFilePath += @"\";
                 }
                 strFilePath += @"Downloads\Excel";
-                // The file name uses a timestamp to the second, so two exports in the same second
-                // overwrite each other.
-                string FileName = strFilePath + @"\" + Resx.DailyPlans + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // The file name uses a timestamp to the second and a unique suffix, so each export
+                // gets its own file.
+                string FileName = strFilePath + @"\" + Resx.DailyPlans + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
                 using (var wb = new XLWorkbook())
                 {
