@@ -208,9 +208,9 @@ public class Schedules_ShowSchedulesEmployes : BasePage
                 }
                 strFilePath += @"Downloads\Excel";
                 // The file name uses the localized page title and a timestamp to the second, for
-                // example "…_2024-01-31_142530.xlsx". Two exports in the same second overwrite
-                // each other.
-                string FileName = strFilePath + @"\" + Resx.ConsultPlanDaily + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                // example "…_2024-01-31_142530_<guid>.xlsx", with a unique suffix so each export
+                // gets its own file.
+                string FileName = strFilePath + @"\" + Resx.ConsultPlanDaily + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + FileName);
                 using (var wb = new XLWorkbook())
                 {
