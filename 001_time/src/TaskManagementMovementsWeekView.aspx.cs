@@ -469,7 +469,8 @@ public partial class TaskManagementMovementsWeekView : BasePage
                 var sFileName = sPath + @"Downloads\Excel" + @"\Excel_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                 time.track.utils.Shared.Log.Debug($"FileName: {sFileName}");
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Number, typeof(int));
@@ -514,6 +515,7 @@ public partial class TaskManagementMovementsWeekView : BasePage
                 wb.Worksheets.Add(dt, "Excel"); // Note that it must contain at least one character
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(sFileName);
+                }
 
                 FileInfo file = new FileInfo(sFileName);
                 // The download window opens only if the file was written; the URL is built from
