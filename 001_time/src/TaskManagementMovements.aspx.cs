@@ -314,6 +314,10 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
 
     public void refreshData()
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+        {
+            return;
+        }
         if (!OnlyIsData)
         {
             if (TreeDeps.FocusedNode == null)
