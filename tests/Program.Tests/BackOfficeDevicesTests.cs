@@ -41,7 +41,8 @@ namespace Program.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable(Terminals.FolderVariable, null);
-            Directory.Delete(_folder, true);
+            // A connection's poll under way may still lock a terminal's file there, as in DeviceToolTests.
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
         }
 
         /// <summary>
