@@ -145,8 +145,8 @@ namespace time.track
 
         /// <summary>
         /// Rebuilds emplToShow2 from scratch, with one employee (the logged one) when OnlyIsData is
-        /// set and otherwise every row of employeesReport. Any exception is logged and leaves a
-        /// partly filled table.
+        /// set and otherwise every row of employeesReport. Any exception is logged and passed on
+        /// to the caller.
         /// </summary>
         private void GenerateData()
         {
@@ -196,13 +196,13 @@ namespace time.track
                     }
                 }
             }
-            catch (Exception e) { Shared.Log.Error("", e); }
+            catch (Exception e) { Shared.Log.Error("", e); throw; }
         }
 
         /// <summary>
         /// Builds the report rows for one employee over the inclusive date range from the two date
-        /// editors, with two schedule lookups per day. Errors are logged and swallowed, so a
-        /// failing employee may leave some rows and not others.
+        /// editors, with two schedule lookups per day. Errors are logged and passed on to the
+        /// caller.
         /// </summary>
         private void doSomething(string idEmployee, int emplNumber, string emplName, string department, string rhEmployeeNumber)
         {
@@ -314,11 +314,11 @@ namespace time.track
                             string hours = entHours.ToString("HH:mm") + " - " + leaHours.ToString("HH:mm");
 
 
-                            // Only the first schedule found for an employee gets a row: rows for
+                            // Each distinct schedule found for an employee gets a row: rows for
                             // the same employee are appended one after another, so checking the
-                            // last row is enough, and later distinct schedules in the range are
-                            // not added.
-                            if (emplToShow2.Rows.Count == 0 || (emplToShow2.Rows[emplToShow2.Rows.Count - 1]["idEmployee"].ToString() != idEmployee))
+                            // last row is enough to avoid repeating the same schedule.
+                            if (emplToShow2.Rows.Count == 0 || (emplToShow2.Rows[emplToShow2.Rows.Count - 1]["idEmployee"].ToString() != idEmployee)
+                                || (emplToShow2.Rows[emplToShow2.Rows.Count - 1]["scheduleId"].ToString() != schedule))
                             {
                                 emplToShow2.Rows.Add(idEmployee, emplNumber,
                                 emplName,
@@ -349,7 +349,7 @@ namespace time.track
                                countDeletedSchedule + countWithoutSchedule,
                                rhEmployeeNumber);
             }
-            catch (Exception e) { Shared.Log.Error("", e); }
+            catch (Exception e) { Shared.Log.Error("", e); throw; }
 
         }
 
@@ -382,6 +382,12 @@ namespace time.track
         /// </summary>
         protected void ButtonGenerateReport_Click(object sender, EventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b179"))
+            {
+                ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+                return;
+            }
+
             //add to audit table
             string employeeNumbers = "";
             // Only selected nodes whose key matches an employee in loggedEmployeeEmployees are
@@ -459,7 +465,12 @@ namespace time.track
 
                 }
             }
-            catch (Exception ex) { Shared.Log.Error("", ex); }
+            catch (Exception ex)
+            {
+                Shared.Log.Error("", ex);
+                ASPxWebDocumentViewer1.Visible = false;
+                ShowAlertBox(Resources.Localization.Resx.AnErrorOccurred, "Error", "");
+            }
         }
 
         protected void ReportViewer1_Unload(object sender, EventArgs e)
