@@ -169,8 +169,8 @@ namespace time.track
         /// </summary>
         private void GenerateData()
         {
-            // Any exception is logged and swallowed. The result tables then keep their previous
-            // contents, and GenerateReport decides from those.
+            // Any exception is logged and swallowed. The result table is then cleared, so
+            // GenerateReport shows no report from an earlier run.
             try
             {
                 StartDateFilters = ASPxDateEdit1.Date;
@@ -178,7 +178,7 @@ namespace time.track
 
 
                 // Clears any report left in the session by an earlier run.
-                Page.Session["generatedReport"] = null;
+                Page.Session["EmployeeDayResumeExtraHours"] = null;
 
                 ArrayList employeesID = new ArrayList();
 
@@ -228,6 +228,7 @@ namespace time.track
             catch (Exception e)
             {
                 utils.Shared.Log.Error("", e);
+                resultResumeExtraHours = null;
             }
         }
 
