@@ -211,7 +211,7 @@ namespace time.track
                 EndDateFilters = ASPxDateEdit2.Date;
 
                 // Clears any report left in the session by an earlier run.
-                Page.Session["generatedReport"] = null;
+                Page.Session["EmployeeDayResumeFaults"] = null;
 
                 ArrayList employeesID = new ArrayList();
 
