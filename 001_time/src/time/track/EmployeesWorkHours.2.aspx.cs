@@ -237,12 +237,14 @@ namespace time.track
                     result = dt;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                utils.Shared.Log.Error("", ex);
+                return -1;
             }
 
-            // Returns 1 even when an exception was swallowed above, so a partial result can still
-            // reach the report.
+            // Returns 1 once the result table has been built; an exception above returns -1, so a
+            // partial result does not reach the report.
             return 1;
         }
 
@@ -290,6 +292,8 @@ namespace time.track
         #region Events
         protected void Button1_Click(object sender, EventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b187"))//Permissão de Consultar Página
+                return;
             string strNumbers = string.Empty;
             foreach (TreeListNode node in TreeDeps.GetSelectedNodes())
             {
