@@ -172,8 +172,7 @@ namespace time.track
         /// <summary>
         /// Columns are named by day of month only, so the range must stay within one month. For
         /// example, 31 Jan to 1 Mar would add "gridColumnEmployeeDay1" twice, and DataTable throws
-        /// on the duplicate. The date-changed handler keeps the end date within one month of the
-        /// start date.
+        /// on the duplicate. GenerateData caps the end date so that no day of month repeats.
         /// </summary>
         private void createGridColumns()
         {
@@ -197,6 +196,12 @@ namespace time.track
                 ShowAlertBox(Resx.TheStartDateMayNotExceedTheEndDate, "Error", "");
                 return -1;
             }
+
+            DateTime maxEndDate = ASPxDateEdit1.Date.AddMonths(1);
+            if (maxEndDate.Day == ASPxDateEdit1.Date.Day)
+                maxEndDate = maxEndDate.AddDays(-1);
+            if (ASPxDateEdit2.Date > maxEndDate)
+                ASPxDateEdit2.Date = maxEndDate;
 
             StartDateFilters = ASPxDateEdit1.Date;
             EndDateFilters = ASPxDateEdit2.Date;
@@ -260,12 +265,13 @@ namespace time.track
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                utils.Shared.Log.Error("", ex);
+                return -1;
             }
 
-            // Returns 1 even when an exception was swallowed above. A partly built result then
-            // still goes on to the report.
+            // Returns 1 once the result table has been built for the selected employees.
             return 1;
         }
 
