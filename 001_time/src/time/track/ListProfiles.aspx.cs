@@ -112,7 +112,8 @@ namespace time.track
 
                     utils.Shared.Log.Debug("FileName: " + fileName);
 
-                    XLWorkbook wb = new XLWorkbook();
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
 
                     DataTable dataTable = new DataTable();
 
@@ -131,6 +132,7 @@ namespace time.track
                     wb.Worksheets.Add(dataTable, Resx.Profiles);
                     wb.Worksheet(1).Columns().AdjustToContents();
                     wb.SaveAs(fileName);
+                    }
 
                     var file = new FileInfo(fileName);
                     // The download window opens only if the file was actually written.
