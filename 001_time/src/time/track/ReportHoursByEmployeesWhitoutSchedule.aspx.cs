@@ -199,8 +199,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Any failure here is logged and swallowed. The previous result stays in place, so
-        /// GenerateReport may show older data or the "no data" alert.
+        /// Any failure here is logged, the previous result is cleared, the viewer is hidden and
+        /// the exception is passed on to the caller.
         /// </summary>
         private void GenerateData()
         {
@@ -245,6 +245,9 @@ namespace time.track
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                this.result = null;
+                ASPxWebDocumentViewer1.Visible = false;
+                throw;
             }
         }
 
@@ -364,6 +367,7 @@ namespace time.track
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                ShowAlertBox(Localization.Resx.AnErrorOccurred, "Error", "");
             }
         }
 
