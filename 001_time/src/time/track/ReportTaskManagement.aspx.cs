@@ -102,10 +102,10 @@ namespace time.track
                 TreeDeps.ExpandAll();
 
                 // Guardar Logs Portal
-                string descPT = String.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("ReportDailySummary", "PT"));
-                string descENG = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"));
-                string descFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"));
-                string descSP = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"));
+                string descPT = String.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("HoursPerTask", "PT"));
+                string descENG = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("HoursPerTask", "EN"));
+                string descFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("HoursPerTask", "FR"));
+                string descSP = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("HoursPerTask", "ES"));
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -157,8 +157,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Failures are logged and swallowed. The table from the previous run may still be shown by
-        /// GenerateReport.
+        /// Failures are logged and swallowed. The table is cleared so GenerateReport shows no
+        /// previous result.
         /// </summary>
         private void GenerateData()
         {
@@ -190,6 +190,7 @@ namespace time.track
             }
             catch (Exception ex)
             {
+                this.dtReportTaskManagement = null;
                 time.track.utils.Shared.Log.Error("", ex);
             }
         }
