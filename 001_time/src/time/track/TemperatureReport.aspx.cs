@@ -168,9 +168,11 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                // Any failure while querying or building the report is only logged, so the user
-                // sees no alert for it.
+                // Any failure while querying or building the report is logged, the viewer is
+                // hidden and the user is shown an error alert.
                 utils.Shared.Log.Error("", ex);
+                ASPxWebDocumentViewer1.Visible = false;
+                ShowAlertBox(Resx.AnErrorOccurred, "Error");
             }
 
         }
