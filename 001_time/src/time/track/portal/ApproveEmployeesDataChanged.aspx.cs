@@ -234,10 +234,12 @@ using Shared = time.track.utils.Shared;
             return dtEmployeesDataChanged;
         }
 
+        private static readonly Font exportFont = new Font("Arial", 7);
+
         protected void gridExport_RenderBrick(object sender, ASPxGridViewExportRenderingEventArgs e)
         {
             e.BrickStyle.BackColor = Color.White;
-            e.BrickStyle.Font = new Font("Arial", 7);
+            e.BrickStyle.Font = exportFont;
 
             if (e.RowType == GridViewRowType.Header)
             {
@@ -276,13 +278,13 @@ using Shared = time.track.utils.Shared;
                 string[] confirm = Request.Form["confirm_value"].Split(',');
                 string[] fields = e.CommandArgument.ToString().Split(';');
 
-                string descPT = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "PT"), fields[2], fields[5], fields[3], fields[6]);
-                string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "EN"), fields[2], fields[5], fields[3], fields[6]);
-                string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "FR"), fields[2], fields[5], fields[3], fields[6]);
-                string descES = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "ES"), fields[2], fields[5], fields[3], fields[6]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                 if (confirm[confirm.Length - 1] == Resx.Confirm)
                 {
+                    string descPT = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "PT"), fields[2], fields[5], fields[3], fields[6]);
+                    string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "EN"), fields[2], fields[5], fields[3], fields[6]);
+                    string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "FR"), fields[2], fields[5], fields[3], fields[6]);
+                    string descES = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "ES"), fields[2], fields[5], fields[3], fields[6]);
+                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     string idEmployeesDataChanged = fields[0];
                     string idEmployee = fields[1];
                     string key = fields[2];
