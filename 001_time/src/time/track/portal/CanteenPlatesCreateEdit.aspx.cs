@@ -73,10 +73,10 @@ namespace time.track.portal
                 {
                     TreeDeps.ExpandAll();
 
-                    String logPT = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "PT"), time.track.logic.Shared.Rm_GetString("Nationalities", "PT"));
-                    String logUK = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Nationalities", "EN"));
-                    String logFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Nationalities", "FR"));
-                    String logES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Nationalities", "ES"));
+                    String logPT = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "PT"), time.track.logic.Shared.Rm_GetString("Plate", "PT"));
+                    String logUK = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Plate", "EN"));
+                    String logFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Plate", "FR"));
+                    String logES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Plate", "ES"));
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logUK, logFR, logES, loggedIdUser, "Portal");
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -102,10 +102,10 @@ namespace time.track.portal
             // An unknown id leaves the name empty, and saving then edits that id.
             if (dtCanteenPlatesCreateEdit != null && dtCanteenPlatesCreateEdit.Rows.Count > 0)
             {
-                string logPT = string.Format(time.track.logic.Shared.Rm_GetString("Nationality", "PT") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
-                string logUK = string.Format(time.track.logic.Shared.Rm_GetString("Nationality", "EN") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
-                string logFR = string.Format(time.track.logic.Shared.Rm_GetString("Nationality", "FR") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
-                string logES = string.Format(time.track.logic.Shared.Rm_GetString("Nationality", "ES") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
+                string logPT = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "PT") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
+                string logUK = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "EN") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
+                string logFR = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "FR") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
+                string logES = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "ES") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", logPT, logUK, logFR, logES, loggedIdUser, "Portal");
 
 
