@@ -184,13 +184,14 @@ namespace time.track.portal
             }
 
             //Horário de consulta
+            ASPxTextBoxOldSchedule.Text = string.Empty;
+            tbIdOldSchedule.Text = string.Empty;
             if (dtSchedule != null && dtSchedule.Rows.Count > 0)
             {
                 string idSchedule = dtSchedule.Rows[0]["idSchedules"].ToString();
 
                 // The name is found by matching the id against the schedules loaded for the
-                // new-schedule list; if there is no match the old text box keeps its previous
-                // value.
+                // new-schedule list; if there is no match the old text box stays empty.
                 foreach (DataRow row in dtSchedules.Rows)
                 {
                     if (row["idSchedules"].ToString() == idSchedule)
@@ -281,6 +282,11 @@ namespace time.track.portal
         /// </summary>
         protected void ButtonChange_Click(object sender, EventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b164"))
+            {
+                return;
+            }
+
             DateTime date = ASPxDateEdit1.Date;
             string idEmployee;
             string idOldSchedule;
@@ -305,11 +311,15 @@ namespace time.track.portal
                 return;
             }
 
-            // These compare full date-times including the current clock time, so they match only
-            // when the picked value carries exactly that time.
-            if (date == DateTime.Now.AddDays(+1) || date == DateTime.Now.AddDays(+1).AddDays(-1))
+            // Only calendar days after today may be changed.
+            if (date.Date < DateTime.Today.AddDays(1))
             {
                 ShowAlertBox(Resx.TheDateOfTheAlterationCannotBePriorTheTheDayFollowingTheCurrentDate, "Warning", "");
+                return;
+            }
+
+            if (ASPxComboBoxNewSchedule.SelectedItem == null)
+            {
                 return;
             }
 
@@ -320,6 +330,14 @@ namespace time.track.portal
                 if (sessionIdSchedulesChange != "0")
                 {
                     TimeTrackLogic.Logic.DbMethods.DelSchedulesChanges(sessionIdSchedulesChange);
+                    sessionIdSchedulesChange = "0";
+                    string delPT = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "PT"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
+                    string delEN = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "EN"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
+                    string delFR = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "FR"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
+                    string delES = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "ES"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
+                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", delPT, delEN, delFR, delES, loggedIdUser, "Portal");
+                    ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");
+                    return;
                 }
             }
 
