@@ -160,9 +160,9 @@ namespace time.track.portal
                 dtProfiles.Rows.Remove(rowsUnlock[0]);
             }
 
-            // When no profiles remain the session table is not replaced, so a postback can rebind
-            // the previous list.
-            if (dtProfiles != null && dtProfiles.Rows.Count > 0)
+            // The session table is always replaced, so a postback rebinds the current list even
+            // when no profiles remain.
+            if (dtProfiles != null)
             {
                 sessionDataTableProfilesEdit = dtProfiles;
 
