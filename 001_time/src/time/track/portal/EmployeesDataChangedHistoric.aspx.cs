@@ -357,7 +357,8 @@ namespace time.track.portal
                     // would map to the same file name.
                     String _pathWithFilename = _filepath + @"\" + time.track.logic.Resources.Localization.Resx.ChangeHistory + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                     time.track.utils.Shared.Log.Debug("FileName: " + _pathWithFilename);
-                    ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook();
+                    using (ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook())
+                    {
 
                     System.Data.DataTable dt = new System.Data.DataTable();
                     // Column headers follow the current UI language, unlike the audit labels,
@@ -390,6 +391,7 @@ namespace time.track.portal
                     // Worksheet(1) is the sheet just added, since the workbook starts with none.
                     workbook.Worksheet(1).Columns().AdjustToContents();
                     workbook.SaveAs(_pathWithFilename);
+                    }
 
                     System.IO.FileInfo fileInfoPortal = new System.IO.FileInfo(_pathWithFilename);
                     // The download is offered only if the file is found on disk; it is opened in a
