@@ -179,9 +179,10 @@ namespace time.track.portal
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error", "");
+                return;
             }
-            // Also reached after a logged failure, so an error shows the same no-data message as
-            // an empty result.
+            // Reached only when the query succeeded, so the no-data message means an empty result.
             if (dtSuperior == null || dtSuperior.Rows.Count == 0)
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.DontExistDataForSelectedEmployeesAndInterval, "Info", "");
@@ -226,8 +227,8 @@ namespace time.track.portal
                     }
                     String _filepath = AppPath + "Downloads\\Excel";
                     // The file name takes the current-language Leadership text plus a timestamp to
-                    // the second; two exports in the same second map to one name.
-                    String _pathWithFilename = _filepath + @"\" + time.track.logic.Resources.Localization.Resx.Leadership + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                    // the second and a unique suffix, so each export gets its own name.
+                    String _pathWithFilename = _filepath + @"\" + time.track.logic.Resources.Localization.Resx.Leadership + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                     time.track.utils.Shared.Log.Debug("FileName: " + _pathWithFilename);
                     ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook();
 
@@ -235,19 +236,21 @@ namespace time.track.portal
                     dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Number, typeof(Int32));
                     dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Name, typeof(string));
                     dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Department, typeof(string));
-                    // A superior number column is typed as Int32; Convert.ToInt32 below throws on
-                    // DBNull, which aborts the export, and the failure is only logged.
+                    // A superior number column is typed as Int32; a missing superior number, or
+                    // the list of employees without a superior, which has no superior columns, is
+                    // written as empty cells.
                     dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Number + " " + time.track.logic.Resources.Localization.Resx.Higher, typeof(Int32));
                     dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Name + " " + time.track.logic.Resources.Localization.Resx.Higher, typeof(string));
 
 
+                    bool hasSuperior = dtSuperior.Columns.Contains("numberSup");
                     for (int i = 0; i < dtSuperior.Rows.Count; i++)
                     {
                         dt.Rows.Add(Convert.ToInt32(dtSuperior.Rows[i]["number"]),
                            dtSuperior.Rows[i]["name"].ToString(),
                            dtSuperior.Rows[i]["department"].ToString(),
-                           Convert.ToInt32(dtSuperior.Rows[i]["numberSup"]),
-                           dtSuperior.Rows[i]["nameSup"].ToString());
+                           !hasSuperior || dtSuperior.Rows[i]["numberSup"] == DBNull.Value ? (object)DBNull.Value : Convert.ToInt32(dtSuperior.Rows[i]["numberSup"]),
+                           hasSuperior ? dtSuperior.Rows[i]["nameSup"].ToString() : "");
                     }
 
                     workbook.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.Leadership);
@@ -266,6 +269,7 @@ namespace time.track.portal
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
             }
         }
 
