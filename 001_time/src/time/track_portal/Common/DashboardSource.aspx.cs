@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Web;
 using time.track.utils.Shared;
 using logic = time.track.logic;
 
@@ -370,7 +371,8 @@ namespace time.track_portal.Common
                                         {
                                             try
                                             {
-                                                Bitmap bmp = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(dt.Rows[i]["photo"].ToString(), idEmployees, false));
+                                                using (Bitmap bmp = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(dt.Rows[i]["photo"].ToString(), idEmployees, false)))
+                                                {
                                                 string dir = TimeTrackLogic.Logic.Parameters.PicturesLocation;
                                                 PhotoUrl = @"../images/" + dt.Rows[i]["photo"].ToString();
 
@@ -391,6 +393,7 @@ namespace time.track_portal.Common
                                                     throw new IOException("Picture path is outside the pictures location: " + dt.Rows[i]["photo"].ToString());
                                                 }
                                                 bmp.Save(dir);
+                                                }
                                             }
                                             catch (Exception exdir)
                                             {
@@ -575,7 +578,8 @@ namespace time.track_portal.Common
                         { 
                             try
                             {
-                                Bitmap bmp = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(dt.Rows[i]["photo"].ToString(), employeeId, false));
+                                using (Bitmap bmp = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(dt.Rows[i]["photo"].ToString(), employeeId, false)))
+                                {
                                 string dir = TimeTrackLogic.Logic.Parameters.PicturesLocation;
                                 PhotoUrl = @"../images/" + dt.Rows[i]["photo"].ToString();
 
@@ -596,6 +600,7 @@ namespace time.track_portal.Common
                                     throw new IOException("Picture path is outside the pictures location: " + dt.Rows[i]["photo"].ToString());
                                 }
                                 bmp.Save(dir);
+                                }
                             }
                             catch (Exception exdir)
                             {
@@ -693,8 +698,8 @@ namespace time.track_portal.Common
                         double balanceHours = SharedUtils.GetDouble(dt.Rows[i]["balanceHours"], 0);
                         double usedHours = SharedUtils.GetDouble(dt.Rows[i]["usedHours"], 0);
 
-                        string balance = TimeSpan.FromHours(balanceHours).ToString("hh\\:mm");
-                        string balanceUsed = TimeSpan.FromHours(usedHours).ToString("hh\\:mm");
+                        string balance = (balanceHours < 0 ? "-" : "") + FormatHours(TimeSpan.FromHours(Math.Abs(balanceHours)));
+                        string balanceUsed = (usedHours < 0 ? "-" : "") + FormatHours(TimeSpan.FromHours(Math.Abs(usedHours)));
 
                         dt.Rows[i]["balance"] = balance;
                         dt.Rows[i]["balanceUsed"] = balanceUsed;
@@ -1806,7 +1811,7 @@ namespace time.track_portal.Common
                     {
                         dataSourceMail += ", ";
                     }
-                    dataSourceMail += "{\"ID\": \"" + dt.Rows[i]["idMailBox"].ToString() + "\",\"message\": \"" + dt.Rows[i]["message"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r", "").Replace("\r\n", "") + "\",\"image\": \"../images/buttons/approve.png\"}";
+                    dataSourceMail += "{\"ID\": \"" + dt.Rows[i]["idMailBox"].ToString() + "\",\"message\": \"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["message"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r", "").Replace("\r\n", "")) + "\",\"image\": \"../images/buttons/approve.png\"}";
                 }
             }
         }
@@ -1944,7 +1949,7 @@ namespace time.track_portal.Common
 
                     string name = dt.Rows[i]["name"].ToString();
                     string idWarnings = dt.Rows[i]["idWarnings"].ToString();
-                    string title = dt.Rows[i]["title"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r", "").Replace("\r\n", "");
+                    string title = HttpUtility.JavaScriptStringEncode(dt.Rows[i]["title"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r", "").Replace("\r\n", ""));
                     string description = dt.Rows[i]["description"].ToString().Replace("\"", "").Replace("'", "").Replace("\n", "").Replace("\t", "").Replace("\r", "").Replace("\r\n", "");
                     string publishDate = Convert.ToDateTime(dt.Rows[i]["publishDate"]).ToString("yyy-MM-dd");
                     string depar = "";
@@ -2297,12 +2302,12 @@ namespace time.track_portal.Common
                 {
                     if (s1.Schedule.Rows.Count > 0 && Convert.ToBoolean(s1.Schedule.Rows[0]["isento"]))
                     {
-                        if (s1.Date.Day < dateToday.Day)
+                        if (s1.Date.Date < dateToday.Date)
                         {
                             schedulesForIteration.Remove(s1);
                             continue;
                         }
-                        else if (s1.Date.Day > dateToday.Day)
+                        else if (s1.Date.Date > dateToday.Date)
                         {
                             lwillFinishOutTomorrow.Add(s1.Id);
                         }
@@ -2679,7 +2684,8 @@ namespace time.track_portal.Common
                         {
                             try
                             {
-                                Bitmap bmp = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(dt.Rows[i]["photo"].ToString(), idEmployee, false));
+                                using (Bitmap bmp = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(dt.Rows[i]["photo"].ToString(), idEmployee, false)))
+                                {
                                 string dir = TimeTrackLogic.Logic.Parameters.PicturesLocation;
                                 PhotoUrl = @"../images/" + dt.Rows[i]["photo"].ToString();
 
@@ -2700,6 +2706,7 @@ namespace time.track_portal.Common
                                     throw new IOException("Picture path is outside the pictures location: " + dt.Rows[i]["photo"].ToString());
                                 }
                                 bmp.Save(dir);
+                                }
                             }
                             catch (Exception exdir)
                             {
@@ -2712,7 +2719,7 @@ namespace time.track_portal.Common
                         Log.Error("buildDataSourceMoviments error: " + ex.Message, ex);
                     }
 
-                    string userName = dt.Rows[i]["emplName"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r" ,"").Replace(" ", "").Replace("\r\n", "").Replace("\r\n", "");
+                    string userName = dt.Rows[i]["emplName"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r" ,"").Replace("\r\n", "").Replace("\r\n", "");
 
                     dataSourceExceptions += "{\"ID\": \"" + dt.Rows[i]["idWorkResume"].ToString() + "\", \"idEmployee\": \"" + idEmployee + "\", \"description\": \"" + description + "\",\"date\": \"" + logic.Utils.DateTimeToStringOnlyDate(Convert.ToDateTime(dt.Rows[i]["date"])) + "\",\"user\": \"" + userName + "\", \"photo\": \"" + PhotoUrl + "\"}";
                 }
