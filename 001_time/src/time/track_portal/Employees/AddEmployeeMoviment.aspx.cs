@@ -189,10 +189,12 @@ namespace time.track_portal.Employees {
                 // 09:00 means the window runs from 08:55 to 09:05.
                 if ((dtMoviments == null) || (dtMoviments.Rows.Count == 0)) {
 
+                    // This member is filled in Page_Load on the first request. The web methods
+                    // create a fresh page instance, so it is loaded here when it is still null.
+                    if (dtEmployeesParameters == null) {
+                        dtEmployeesParameters = TimeTrackLogic.Logic.DbMethods.GetEmployeesParameters(loggedIdEmployees);
+                    }
                     try {
-                        // This member is filled only in Page_Load on the first request. The web
-                        // methods create a fresh page instance, so here it may be null, and then
-                        // the portal-movement check is skipped.
                         if (dtEmployeesParameters != null && dtEmployeesParameters.Rows.Count > 0) {
                             for (int i = 0; i < dtEmployeesParameters.Rows.Count; i = i + 1) {
                                 if (dtEmployeesParameters.Rows[i]["name"].ToString() == "allowPortalMovement") {
