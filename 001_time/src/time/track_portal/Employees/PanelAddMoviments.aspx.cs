@@ -307,6 +307,16 @@ namespace time.track_portal.Employees
 
                         #endregion
                     }
+                    else
+                    {
+                        if (!String.IsNullOrEmpty(idMovimentsEdit))
+                        {
+                            TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(idMovimentsEdit, false);
+                        }
+
+                        ShowAlertBox(Resx.ErrorAddingMovement, "Error");
+                        return;
+                    }
 
                     #region check if needs to send the alert to admin/supervisors
 
