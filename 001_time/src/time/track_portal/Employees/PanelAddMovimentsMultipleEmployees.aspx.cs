@@ -155,10 +155,10 @@ namespace time.track_portal.Employees
                 // control carries a full DateTime and only its own part is meaningful.
                 DateTime dia = new DateTime(ASPxDateEdit.Date.Year, ASPxDateEdit.Date.Month, ASPxDateEdit.Date.Day, ASPxTimeEdit1.DateTime.Hour, ASPxTimeEdit1.DateTime.Minute, ASPxTimeEdit1.DateTime.Second);
 
-                // Only the first selected employee with no movement inside the duplicate window
-                // gets a movement: the loop returns right after saving it, so the rest of the
-                // selection is never processed. If every selected employee is skipped or has a
-                // nearby movement, control falls through to the error alert.
+                // Every selected employee with no movement inside the duplicate window gets a
+                // movement. If every selected employee is skipped or has a nearby movement,
+                // control falls through to the error alert.
+                bool added = false;
                 foreach (var node in TreeDeps.GetSelectedNodes())
                 {
                     // Employees outside the signed-in user's own list are skipped silently, even
@@ -167,8 +167,9 @@ namespace time.track_portal.Employees
                         continue;
 
                     // A day locked for everyone blocks any target; the employee-level lock is
-                    // checked only when the target is the signed-in employee. Either case aborts
-                    // the whole save, leaving earlier employees untouched but none after it.
+                    // checked only when the target is the signed-in employee. Either case stops
+                    // the save there: movements already added for earlier employees stay, and no
+                    // later employee gets one.
                     if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(node.Key, dia) || (node.Key == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(node.Key, dia)))
                     {
                         ShowAlertBox(Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning");
@@ -218,9 +219,8 @@ namespace time.track_portal.Employees
                             workCode, latitude, longitude, approved, true, false, needsApproval,
                             0, true, idZones);
 
-                        // "-1" means the insert failed; approvals, tracking requests and
-                        // movement-parameter checks are then skipped, yet the alerts and success
-                        // message below still run.
+                        // "-1" means the insert failed; approvals, tracking requests,
+                        // movement-parameter checks and the alerts below are then skipped.
                         if (idmov != "-1")
                         {
                             TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("moviments", idmov, loggedIdEmployees,
@@ -229,6 +229,10 @@ namespace time.track_portal.Employees
                                 false, loggedIdEmployees);
                             TimeTrackLogic.Logic.Core.CheckMovementsParameters(node.Key, workCode, dia,
                                 "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", null, approved);
+                        }
+                        else
+                        {
+                            continue;
                         }
 
 
@@ -249,7 +253,7 @@ namespace time.track_portal.Employees
                                 dia.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement);
                         }
 
-                        ShowAlertBox(Resx.SuccessfullyAddedMovement, "Success");
+                        added = true;
 
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                         {
@@ -257,11 +261,17 @@ namespace time.track_portal.Employees
                             TimeTrackLogic.Logic.Core.RecalcData(null, node.Key, dia, dia, false, false, null);
                         }
 
-                        // Rebinding resets the type, task code, date and time to their defaults
-                        // after a successful save.
-                        loadInitialData();
-                        return;
                     }
+                }
+
+                if (added)
+                {
+                    ShowAlertBox(Resx.SuccessfullyAddedMovement, "Success");
+
+                    // Rebinding resets the type, task code, date and time to their defaults
+                    // after a successful save.
+                    loadInitialData();
+                    return;
                 }
             }
             catch (Exception ex)
