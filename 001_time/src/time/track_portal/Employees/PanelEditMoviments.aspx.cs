@@ -1174,9 +1174,10 @@ namespace time.track_portal.Employees
                     TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPortuguese, textEnglish, textFrench,
                         textSpanish, loggedIdUser, "Portal");
 
-                    // The type is updated only when it differs from the stored one; otherwise only
-                    // the flags and the zone are written.
-                    if (newMovimentType != dtMoviments.Rows[i]["movimentType"].ToString())
+                    // The type is updated only when it differs from the stored one and the stored
+                    // one is not a company access-control type; otherwise only the flags and the
+                    // zone are written.
+                    if (newMovimentType != dtMoviments.Rows[i]["movimentType"].ToString() && dtMoviments.Rows[i]["movimentType"].ToString() != AppConsts.idMovimentsType_EntryCompanyAccessControl && dtMoviments.Rows[i]["movimentType"].ToString() != AppConsts.idMovimentsType_ExitCompanyAccessControl)
                     {
                         TimeTrackLogic.Logic.DbMethods.updateMovimentType(idMoviments, newMovimentType, isTimeMoviment, isAccessMoviment, ignoreToBreakTime, idZones);
                     }
