@@ -111,7 +111,7 @@ namespace time.track_portal.EmployeesDataAssignment
         {
             // The schedule flag is sent as 1 or 0.
             int sch =Convert.ToInt32(ASPxCheckBoxSchedule.Checked);
-            string type = ASPxComboBoxEditType.Value.ToString();
+            string type = Convert.ToString(ASPxComboBoxEditType.Value);
             string workTime = ASPxTextBoxWorkHours.Text;
             DateTime dataIni = ASPxDateEdit1.Date;
             DateTime dataEnd = ASPxDateEdit2.Date;
