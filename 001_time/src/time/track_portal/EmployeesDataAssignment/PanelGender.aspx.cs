@@ -56,6 +56,11 @@ namespace time.track_portal.EmployeesDataAssignment
             // The selected index is used as the stored gender, so item order must follow the
             // values 0 and 1; with no selection it is -1.
             int gender = ASPxRadioButtonListGender.SelectedIndex;
+            if (gender < 0)
+            {
+                ShowAlertBox(Resx.RequiredFields + ": " + Resx.Gender, "Error", "");
+                return;
+            }
 
             bool toImport = false;
             foreach (string id in idsValues)
@@ -94,8 +99,8 @@ namespace time.track_portal.EmployeesDataAssignment
                 joined += toAppend;
             }
 
-            // SelectedItem is read without a null check, so saving with nothing selected throws
-            // here, after the database writes.
+            // SelectedItem is read without a null check; saving with nothing selected returns
+            // before the database writes.
             var messagePT = string.Format(Shared.Rm_GetString("DataAttribsGender", "PT"), ASPxRadioButtonListGender.SelectedItem.Text, joined);
             var messageEN = string.Format(Shared.Rm_GetString("DataAttribsGender", "EN"), ASPxRadioButtonListGender.SelectedItem.Text, joined);
             var messageFR = string.Format(Shared.Rm_GetString("DataAttribsGender", "FR"), ASPxRadioButtonListGender.SelectedItem.Text, joined);
