@@ -72,9 +72,12 @@ namespace time.track_portal.EmployeesDataAssignment
                 }
             }
 
-            // The drop-down text is reset to all three types on every load; the audit message
-            // below reads this text, not the actual selection.
-            ASPxDropDownEditTypeOfLevel.Text = Resx.Absences + ";" + Resx.Vacations + ";" + Resx.Movements + ";";
+            // The drop-down text is set to all three types on the first load only, so on a postback
+            // the audit message below reads the text of the actual selection.
+            if (!IsCallback && !IsPostBack)
+            {
+                ASPxDropDownEditTypeOfLevel.Text = Resx.Absences + ";" + Resx.Vacations + ";" + Resx.Movements + ";";
+            }
         }
 
         /// <summary>
