@@ -80,6 +80,11 @@ namespace time.track_portal.EmployeesDataAssignment
             // SelectedIndex is stored as the status code, so the radio items must stay in code
             // order 0..5; reordering them would save the wrong status.
             int maritalStat = ASPxRadioButtonListMaritalStatus.SelectedIndex;
+            if (maritalStat < 0)
+            {
+                ShowAlertBox(Localization.Resx.RequiredFields + ": " + Localization.Resx.MaritalStatus, "Error", "");
+                return;
+            }
             
             bool flagSame = false;
 
@@ -127,7 +132,7 @@ namespace time.track_portal.EmployeesDataAssignment
             }
 
             // Uses the displayed item text in the current UI language for all four audit
-            // languages; with no selection SelectedItem is null and this throws.
+            // languages; the check at the top ensures SelectedItem is set here.
             string auditPT = string.Format(Shared.Rm_GetString("DataAttribsMarital", "PT"), ASPxRadioButtonListMaritalStatus.SelectedItem.Text, numbersListToAudit);
             string auditEN = string.Format(Shared.Rm_GetString("DataAttribsMarital", "EN"), ASPxRadioButtonListMaritalStatus.SelectedItem.Text, numbersListToAudit);
             string auditFR = string.Format(Shared.Rm_GetString("DataAttribsMarital", "FR"), ASPxRadioButtonListMaritalStatus.SelectedItem.Text, numbersListToAudit);
