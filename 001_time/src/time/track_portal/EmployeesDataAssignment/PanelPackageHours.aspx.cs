@@ -147,15 +147,15 @@ namespace time.track_portal.EmployeesDataAssignment
                 }
 
                 // Sets the text shown in the closed drop-down. It is built only from resource
-                // names, Sunday through Saturday, each followed by ";". The list box selection is
-                // set separately above.
+                // names, Sunday through Saturday and Holiday, each followed by ";". The list box
+                // selection is set separately above.
                 ASPxDropDownEditPackagePos.Text = Resx.Sunday + ";" + Resx.Monday + ";" + Resx.Tuesday + ";" +
                                                   Resx.Wednesday + ";" + Resx.Thursday + ";" + Resx.Friday +
-                                                  ";" + Resx.Saturday + ";";
+                                                  ";" + Resx.Saturday + ";" + Resx.Holiday + ";";
 
                 ASPxDropDownEditDaysToUsePackageHoursNegative.Text = Resx.Sunday + ";" + Resx.Monday + ";" + Resx.Tuesday + ";" +
                                                                      Resx.Wednesday + ";" + Resx.Thursday + ";" + Resx.Friday + ";"
-                                                                     + Resx.Saturday + ";";
+                                                                     + Resx.Saturday + ";" + Resx.Holiday + ";";
 
                 // This drop-down's text also ends with the Holiday name.
                 ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours.Text =
@@ -240,20 +240,20 @@ namespace time.track_portal.EmployeesDataAssignment
             bool cbAutomaticPackHourAbsences = ASPxCheckBoxAutomaticallyUsePackageHoursAbsences.Checked;
             bool cbAutomaticPackHourDelays = ASPxCheckBoxAutomaticallyUsePackageHoursDelays.Checked;
             bool cbAllowDiscountForFullDayOfAbsence = ASPxCheckBoxPermitDiscountFullDayOfAbsence.Checked;
-            // Spin-edit values are passed on as text through ToString(). The spin edits read here
-            // with Value are used without an empty check, unlike the ones read later through Text.
-            string cbCountAsPackageHoursMaxTimeMins = ASPxSpinEdit2.Value.ToString();
-            string cbCountAsPackageHoursMinTimeMins = ASPxSpinEdit3.Value.ToString();
-            string cbCountAsPackageHoursMaxTimeMinsMaxMonth = ASPxSpinEdit4.Value.ToString();
-            string etHourPackageMaxQuarterPass = ASPxSpinEditHourPackageMaxQuarterPass.Value.ToString();
-            string cbCountAsPackageHoursMaxTimeMinsNegatives = ASPxSpinEdit1.Value.ToString();
+            // Spin-edit values are passed on as text through ToString(). An empty spin edit read
+            // here with Value is passed as "0", like the ones read later through Text.
+            string cbCountAsPackageHoursMaxTimeMins = (ASPxSpinEdit2.Value ?? 0).ToString();
+            string cbCountAsPackageHoursMinTimeMins = (ASPxSpinEdit3.Value ?? 0).ToString();
+            string cbCountAsPackageHoursMaxTimeMinsMaxMonth = (ASPxSpinEdit4.Value ?? 0).ToString();
+            string etHourPackageMaxQuarterPass = (ASPxSpinEditHourPackageMaxQuarterPass.Value ?? 0).ToString();
+            string cbCountAsPackageHoursMaxTimeMinsNegatives = (ASPxSpinEdit1.Value ?? 0).ToString();
             bool cbCountAsPackageHoursFullDayOfWorkWhenWorkOnRestOrHoliday = ASPxCheckBoxHolidayFullDay.Checked;
             bool cbHourPackageNotCountNightWork = ASPxCheckBoxHourPackageNotCountNightWork.Checked;
-            string etHourPackageFirstToExtraHours = ASPxSpinEditHourPackageFirstToExtraHours.Value.ToString();
-            string etHourPackageFirstToPackageHours = ASPxSpinEditHourPackageFirstToPackageHours.Value.ToString();
-            string etHoursPackagePercent = ASPxSpinEditHoursPackagePercent.Value.ToString();
-            string etHourPackageMaxDayMinutesNegative = ASPxSpinEditHourPackageMaxDayMinutesNegative.Value.ToString();
-            string etHourPackageMaxMonthMinutesNegative = ASPxSpinEditHourPackageMaxMonthMinutesNegative.Value.ToString();
+            string etHourPackageFirstToExtraHours = (ASPxSpinEditHourPackageFirstToExtraHours.Value ?? 0).ToString();
+            string etHourPackageFirstToPackageHours = (ASPxSpinEditHourPackageFirstToPackageHours.Value ?? 0).ToString();
+            string etHoursPackagePercent = (ASPxSpinEditHoursPackagePercent.Value ?? 0).ToString();
+            string etHourPackageMaxDayMinutesNegative = (ASPxSpinEditHourPackageMaxDayMinutesNegative.Value ?? 0).ToString();
+            string etHourPackageMaxMonthMinutesNegative = (ASPxSpinEditHourPackageMaxMonthMinutesNegative.Value ?? 0).ToString();
 
             // Stays empty when the list box is not found or has no items. An empty string then
             // means no positive days are selected.
@@ -715,11 +715,11 @@ namespace time.track_portal.EmployeesDataAssignment
                     // as on first load.
                     ASPxDropDownEditPackagePos.Text = Resx.Sunday + ";" + Resx.Monday + ";" + Resx.Tuesday + ";" +
                                                       Resx.Wednesday + ";" + Resx.Thursday + ";" + Resx.Friday +
-                                                      ";" + Resx.Saturday + ";";
+                                                      ";" + Resx.Saturday + ";" + Resx.Holiday + ";";
 
                     ASPxDropDownEditDaysToUsePackageHoursNegative.Text = Resx.Sunday + ";" + Resx.Monday + ";" + Resx.Tuesday + ";" +
                                                                          Resx.Wednesday + ";" + Resx.Thursday + ";" + Resx.Friday + ";"
-                                                                         + Resx.Saturday + ";";
+                                                                         + Resx.Saturday + ";" + Resx.Holiday + ";";
 
                     ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours.Text =
                         Resx.Sunday + ";" + Resx.Monday + ";" + Resx.Tuesday + ";" + Resx.Wednesday +
@@ -795,23 +795,23 @@ namespace time.track_portal.EmployeesDataAssignment
 
         protected void ASPxSpinEditHoursPackagePercent_ValueChanged(object sender, EventArgs e)
         {
-            // This handler fires on a HoursPackagePercent change but tests FirstToPackageHours,
-            // and zeroes FirstToExtraHours and HoursPackagePercent.
-            if (Convert.ToInt32(ASPxSpinEditHourPackageFirstToPackageHours.Value) > 0)
-            {
-                ASPxSpinEditHourPackageFirstToExtraHours.Value = 0;
-                ASPxSpinEditHoursPackagePercent.Value = 0;
-            }
-        }
-
-        protected void ASPxSpinEditHourPackageFirstToPackageHours_ValueChanged(object sender, EventArgs e)
-        {
-            // This handler fires on a FirstToPackageHours change but tests HoursPackagePercent,
+            // This handler fires on a HoursPackagePercent change, tests HoursPackagePercent,
             // and zeroes FirstToExtraHours and FirstToPackageHours.
             if (Convert.ToInt32(ASPxSpinEditHoursPackagePercent.Value) > 0)
             {
                 ASPxSpinEditHourPackageFirstToExtraHours.Value = 0;
                 ASPxSpinEditHourPackageFirstToPackageHours.Value = 0;
+            }
+        }
+
+        protected void ASPxSpinEditHourPackageFirstToPackageHours_ValueChanged(object sender, EventArgs e)
+        {
+            // This handler fires on a FirstToPackageHours change, tests FirstToPackageHours,
+            // and zeroes FirstToExtraHours and HoursPackagePercent.
+            if (Convert.ToInt32(ASPxSpinEditHourPackageFirstToPackageHours.Value) > 0)
+            {
+                ASPxSpinEditHourPackageFirstToExtraHours.Value = 0;
+                ASPxSpinEditHoursPackagePercent.Value = 0;
             }
         }
 
