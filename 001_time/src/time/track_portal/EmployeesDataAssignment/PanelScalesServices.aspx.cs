@@ -101,10 +101,9 @@ namespace time.track_portal.EmployeesDataAssignment
 
                 DataTable dtscalesServices = TimeTrackLogic.Logic.DbMethods.GetScalesServicesOfEmployee(ids);
 
-                // This only finds existing scales that contain the new start or the new end. An
-                // existing scale lying wholly inside the new range matches neither test, so it
-                // does not block the insert.
-                if (dtscalesServices.Select(string.Format("startDate <= '{0}' AND endDate >= '{1}'", startTime, startTime)).Length > 0)
+                // This finds existing scales that overlap the new range in any way, including one
+                // lying wholly inside it.
+                if (dtscalesServices.Select(string.Format("startDate <= '{0}' AND endDate >= '{1}'", endTime, startTime)).Length > 0)
                 {
                     confirmSameSchedule = true;
                 }
