@@ -124,8 +124,8 @@ namespace time.track_portal.EmployeesDataAssignment
                 TimeTrackLogic.Logic.DbMethods.getEmployee(ids, false);
 
                 // The employee is skipped if a profile already exists on the start date, or
-                // failing that on the end date. A profile lying wholly inside the range is not
-                // found by these lookups.
+                // failing that on the end date, or failing that anywhere in the range, so a
+                // profile lying wholly inside it is also found.
                 DataTable employeesProfile = TimeTrackLogic.Logic.DbMethods.getEmployeeProfileByDate(ids, startTime);
                 if (employeesProfile != null && employeesProfile.Rows.Count > 0)
                 {
@@ -134,6 +134,13 @@ namespace time.track_portal.EmployeesDataAssignment
                 }
 
                 employeesProfile = TimeTrackLogic.Logic.DbMethods.getEmployeeProfileByDate(ids, endTime);
+                if (employeesProfile != null && employeesProfile.Rows.Count > 0)
+                {
+                    confirmSameSchedule = true;
+                    continue;
+                }
+
+                employeesProfile = TimeTrackLogic.Logic.DbMethods.GetEmployeesProfilesByDate(ids, "", startTime, endTime);
                 if (employeesProfile != null && employeesProfile.Rows.Count > 0)
                 {
                     confirmSameSchedule = true;
