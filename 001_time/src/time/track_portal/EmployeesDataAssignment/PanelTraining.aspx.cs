@@ -111,7 +111,7 @@ namespace time.track_portal.EmployeesDataAssignment
             // The hours box holds "H:MM" text, which is converted to total minutes: "07:30" gives
             // 7*60+30 = 450.
             var s = ASPxTextBoxWorkHours.Text.Split(':');
-            var hours = (Convert.ToInt32(s[0]) * 60) + Convert.ToInt32(s[1]);
+            var hours = (s[0] == "" ? 0 : Convert.ToInt32(s[0]) * 60) + (s.Length > 1 && s[1] != "" ? Convert.ToInt32(s[1]) : 0);
             // p1 is the "present" flag and p2 the "efficiency" flag. Their order here must match
             // the parameter order of addTraining.
             var p1 = ASPxCheckBox1.Checked;
