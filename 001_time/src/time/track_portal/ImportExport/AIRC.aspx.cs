@@ -79,9 +79,9 @@ namespace time.track_portal.ImportExport
             {
                 // On postbacks the grid is rebound from the stored table, because a grid without a
                 // data source cannot page or sort.
-                if (_finalresult12 != null)
+                if (_finalresultForm9 != null)
                 {
-                    ASPxGridView1.DataSource = _finalresult12;
+                    ASPxGridView1.DataSource = _finalresultForm9;
                     ASPxGridView1.DataBind();
                 }
             }
