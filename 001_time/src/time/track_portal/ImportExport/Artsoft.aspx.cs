@@ -450,10 +450,9 @@ namespace time.track_portal.ImportExport
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", namePage, namePageEn, namePageFr, namePageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
-                // The name carries the time only down to the minute. Two exports of the same kind
-                // in the same minute produce the same path, and File.CreateText overwrites the
-                // earlier file.
-                string fileName = "Artsoft_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                // The name carries the time down to the minute plus a unique suffix, so two exports
+                // of the same kind in the same minute produce different paths.
+                string fileName = "Artsoft_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 // Type 0 ("all") falls through and keeps the bare "Artsoft_" name. Types 1 and 2
                 // prefix the localized label, with spaces removed from the overtime label.
                 switch (Convert.ToInt32(ASPxRadioButtonList1.Value))
