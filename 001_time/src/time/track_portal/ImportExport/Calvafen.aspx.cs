@@ -389,16 +389,17 @@ using Resources = time.track.logic.Resources;
                 if (!fileXML.EndsWith("\\"))
                     fileXML += "\\";
                 fileXML += "Downloads\\";
-                // The name carries the current date and time down to the minute, e.g.
-                // Integration_Calvafen_20240305_0930.txt, so two exports within the same minute
-                // write to the same file.
-                string processTransMun = string.Format("{0}Integration_Calvafen_{1}{2}{3}_{4}{5}.txt",
+                // The name carries the current date and time down to the minute plus a unique
+                // suffix, e.g. Integration_Calvafen_20240305_0930_<id>.txt, so two exports within
+                // the same minute write to different files.
+                string processTransMun = string.Format("{0}Integration_Calvafen_{1}{2}{3}_{4}{5}_{6}.txt",
                     fileXML,
                     DateTime.Now.Year,
                     (DateTime.Now.Month < 10) ? "0" + DateTime.Now.Month.ToString() : DateTime.Now.Month.ToString(),
                     (DateTime.Now.Day < 10) ? "0" + DateTime.Now.Day.ToString() : DateTime.Now.Day.ToString(),
                     (DateTime.Now.Hour < 10) ? "0" + DateTime.Now.Hour.ToString() : DateTime.Now.Hour.ToString(),
-                    (DateTime.Now.Minute < 10) ? "0" + DateTime.Now.Minute.ToString() : DateTime.Now.Minute.ToString());
+                    (DateTime.Now.Minute < 10) ? "0" + DateTime.Now.Minute.ToString() : DateTime.Now.Minute.ToString(),
+                    Guid.NewGuid().ToString("N"));
 
                 FileInfo fi;
 
@@ -438,6 +439,8 @@ using Resources = time.track.logic.Resources;
                     catch (Exception exc)
                     {
                         Log.Error("BuildConfFile1", exc);
+                        sw.Close();
+                        throw;
                     }
 
                     if (sw != null)
@@ -446,18 +449,18 @@ using Resources = time.track.logic.Resources;
                 catch (Exception Exc)
                 {
                     Log.Error("BuildConfFile1", Exc);
+                    throw;
                 }
 
                 fi = new FileInfo(processTransMun);
-                // The download window only opens when the file actually exists, since write errors
-                // above are swallowed after logging.
+                // The download window only opens when the file actually exists.
                 if (fi.Exists)
                 {
                     var downloadPath = TimeTrackLogic.PortalUrl + "Downloads/" + fi.Name;
                     ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + downloadPath + "','_blank');", true);
                 }
-                // The success message is shown even when the file could not be written, because
-                // the inner errors are caught and logged without rethrowing.
+                // The success message is shown only when the file was written; write errors are
+                // logged and rethrown to the error alert below.
                 ShowAlertBox(Resources.Localization.Resx.FileCreatedSuccess, "Success", "");
             }
             catch
