@@ -10,6 +10,7 @@ using time.track.logic.Resources.Localization;
 using time.track.utils;
 using ClosedXML.Excel;
 using System.IO;
+using System.Globalization;
 using Shared = time.track.utils.Shared;
 
 
@@ -297,7 +298,7 @@ namespace time.track_portal.ImportExport
                                 if (Convert.ToDateTime(tabl.Rows[i]["date"]).ToString("dd/MM/yyyy") == date)
                                 {
                                     endHour = Convert.ToDateTime(tabl.Rows[i]["date"]).ToString("HH:mm:ss");
-                                    _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, date, code, activity, timeCode, beginHour, endHour, comments, action });
+                                    _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, DateTime.ParseExact(date, "dd/MM/yyyy", CultureInfo.InvariantCulture), code, activity, timeCode, beginHour, endHour, comments, action });
 
                                     // Reset everything except the fixed values, so the next record
                                     // starts a new pair instead of extending this one.
@@ -312,7 +313,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     // The previous record had no matching end on its day. It is
                                     // written with the endHour still empty.
-                                    _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, date, code, activity, timeCode, beginHour, endHour, comments, action });
+                                    _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, DateTime.ParseExact(date, "dd/MM/yyyy", CultureInfo.InvariantCulture), code, activity, timeCode, beginHour, endHour, comments, action });
 
                                     numberAux = tabl.Rows[i]["number"].ToString();
                                     nameAux = tabl.Rows[i]["name"].ToString();
@@ -324,7 +325,7 @@ namespace time.track_portal.ImportExport
                             else
                             {
                                 //insert new row after new employee
-                                _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, date, code, activity, timeCode, beginHour, endHour, comments, action });
+                                _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, DateTime.ParseExact(date, "dd/MM/yyyy", CultureInfo.InvariantCulture), code, activity, timeCode, beginHour, endHour, comments, action });
 
                                 numberAux = tabl.Rows[i]["number"].ToString();
                                 nameAux = tabl.Rows[i]["name"].ToString();
@@ -338,7 +339,7 @@ namespace time.track_portal.ImportExport
                     // follows it.
                     if (numberAux != "")
                     {
-                        _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, date, code, activity, timeCode, beginHour, endHour, comments, action });
+                        _finalresult22.Rows.Add(new object[] { numberAux, nameAux, lastnameAux, nameType, DateTime.ParseExact(date, "dd/MM/yyyy", CultureInfo.InvariantCulture), code, activity, timeCode, beginHour, endHour, comments, action });
                     }
 
                 }
@@ -421,7 +422,8 @@ namespace time.track_portal.ImportExport
                     Shared.Log.Error("", ex);
                 }
 
-                var workbook = new XLWorkbook();
+                using (var workbook = new XLWorkbook())
+                {
                 var ws1 = workbook.Worksheets.Add("CezanneHR");
 
                 for (int i = 0; i < _finalresult22.Rows.Count; i++)
@@ -457,6 +459,7 @@ namespace time.track_portal.ImportExport
                 workbook.Worksheet(1).Columns().AdjustToContents();
 
                 workbook.SaveAs(downPath + fn);
+                }
 
                 
             FileInfo fi1 = new FileInfo(downPath + fn);
