@@ -146,16 +146,23 @@ namespace time.track_portal.ImportExport
             try
             {
                 BuildFinalTable();
-                if (File.Exists("CezanneHR.txt"))
+                try
                 {
-                    File.WriteAllText("CezanneHR.txt", string.Format("{0}|{1}|{2}|{3}", ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text, ASPxTextBox4.Text));
-                }
-                else
-                {
-                    using (StreamWriter sw = File.CreateText("CezanneHR.txt"))
+                    if (File.Exists("CezanneHR.txt"))
                     {
-                        sw.WriteLine(string.Format("{0}|{1}|{2}|{3}", ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text, ASPxTextBox4.Text));
+                        File.WriteAllText("CezanneHR.txt", string.Format("{0}|{1}|{2}|{3}", ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text, ""));
                     }
+                    else
+                    {
+                        using (StreamWriter sw = File.CreateText("CezanneHR.txt"))
+                        {
+                            sw.WriteLine(string.Format("{0}|{1}|{2}|{3}", ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text, ""));
+                        }
+                    }
+                }
+                catch (Exception exFile)
+                {
+                    Shared.Log.Error("", exFile);
                 }
 
                 if (token == "" || token == null)
@@ -167,7 +174,7 @@ namespace time.track_portal.ImportExport
                     request.AddHeader("cache-control", "no-cache");
                     request.AddHeader("content-type", "application/x-www-form-urlencoded");
                     request.AddParameter("application/x-www-form-urlencoded",
-                        "grant_type=client_credentials&client_id=" + client_id + "&client_secret=" +  client_secret, ParameterType.RequestBody);
+                        "grant_type=client_credentials&client_id=" + Uri.EscapeDataString(client_id) + "&client_secret=" + Uri.EscapeDataString(client_secret), ParameterType.RequestBody);
                     var accessTokenResponse = restClient.Execute(request);
                     dynamic jsonResponse = JObject.Parse(accessTokenResponse.Content);
                     token = jsonResponse.access_token;
@@ -231,6 +238,8 @@ namespace time.track_portal.ImportExport
             {
                 for (int t = 0; t < _finalresult23.Rows.Count; t++)
                 {
+                    try
+                    {
                     codeimport += _finalresult23.Rows[t]["PersonCode"].ToString() + " ; ";
                     string idPerson = _finalresult23.Rows[t]["PersonCode"].ToString();
                     string personName = _finalresult23.Rows[t]["FullName"].ToString();
@@ -341,6 +350,11 @@ namespace time.track_portal.ImportExport
                                 false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true);
                     }
 
+                    }
+                    catch (Exception exRow)
+                    {
+                        Shared.Log.Error("", exRow);
+                    }
                 }
             }
             catch (Exception ert)
