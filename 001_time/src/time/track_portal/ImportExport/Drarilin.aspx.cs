@@ -420,6 +420,7 @@ namespace time.track_portal.ImportExport
 
             } catch (Exception ex) {
                 time.track.utils.Shared.Log.Error("BuildConfFile1", ex);
+                throw;
             }
         }
     }
