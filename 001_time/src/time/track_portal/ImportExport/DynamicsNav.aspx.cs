@@ -447,9 +447,9 @@ namespace time.track_portal.ImportExport
             {
                 if ((((object)ASPxRadioButtonList1.Value).ToString().CompareTo("3") == 0) || absences)
                 {
-                    // One pass per day, starting at the start date. The comparison is strict, and
+                    // One pass per day, starting at the start date. The end date is included, and
                     // both dates come from the date editors.
-                    for (var k = ASPxDateEdit1.Date; k < ASPxDateEdit2.Date; k = k.AddDays(1))
+                    for (var k = ASPxDateEdit1.Date; k.Date <= ASPxDateEdit2.Date.Date; k = k.AddDays(1))
                     {
                         // This default of midnight holds unless the schedule provides
                         // hourToChangeDay.
@@ -593,13 +593,14 @@ namespace time.track_portal.ImportExport
                                     }
                                     // Reached only when neither night branch above cleared the
                                     // flag. It adds time from the start to the night end of day k,
-                                    // even when the interval closed earlier than that.
+                                    // or to the closing time when the interval closed earlier.
                                     if (fHMinCalculated)
                                     {
                                         var lastShiftDayFHMinStay = newEndShiftDay.AddDays(-1);
-                                        if (lastTimeEmployWorks < lastShiftDayFHMinStay) //a última hora no trabalho é antes da hora de inicio da noite menos um dia
+                                        var fHMinStayEnd = newDate < lastShiftDayFHMinStay ? newDate : lastShiftDayFHMinStay;
+                                        if (lastTimeEmployWorks < fHMinStayEnd) //a última hora no trabalho é antes da hora de inicio da noite menos um dia
                                         {
-                                            totalTimeWorked += lastShiftDayFHMinStay - lastTimeEmployWorks;
+                                            totalTimeWorked += fHMinStayEnd - lastTimeEmployWorks;
                                         }
                                         fHMinCalculated = false;
                                     }
