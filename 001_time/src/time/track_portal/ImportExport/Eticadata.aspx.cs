@@ -618,8 +618,9 @@ namespace time.track_portal.ImportExport
             }
             catch (Exception ex)
             {
-                // Errors here are only logged, and no message is shown to the user.
+                // Errors here are logged, and an error message is shown to the user.
                 time.track.utils.Shared.Log.Error("", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
         }
     }
