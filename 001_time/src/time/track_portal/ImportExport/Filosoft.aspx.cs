@@ -252,15 +252,15 @@ namespace time.track_portal.ImportExport
                     time.track.logic.Shared.Rm_GetString("SetMonthForExport", "PT"), ASPxComboBoxMonth.SelectedItem.Text,
                     ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string txtEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimaveraMonth", "EN"),
-                    time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
+                    time.track.logic.Shared.Rm_GetString("Filosoft", "EN"), ASPxRadioButtonList1.SelectedItem.Text,
                     time.track.logic.Shared.Rm_GetString("SetMonthForExport", "EN"), ASPxComboBoxMonth.SelectedItem.Text,
                     ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string txtFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimaveraMonth", "FR"),
-                    time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
+                    time.track.logic.Shared.Rm_GetString("Filosoft", "FR"), ASPxRadioButtonList1.SelectedItem.Text,
                     time.track.logic.Shared.Rm_GetString("SetMonthForExport", "FR"), ASPxComboBoxMonth.SelectedItem.Text,
                     ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string txtES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimaveraMonth", "ES"),
-                    time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
+                    time.track.logic.Shared.Rm_GetString("Filosoft", "ES"), ASPxRadioButtonList1.SelectedItem.Text,
                     time.track.logic.Shared.Rm_GetString("SetMonthForExport", "ES"), ASPxComboBoxMonth.SelectedItem.Text,
                     ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
@@ -271,13 +271,13 @@ namespace time.track_portal.ImportExport
                     time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
                     ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string txtEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEticadata", "EN"),
-                    time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
+                    time.track.logic.Shared.Rm_GetString("Filosoft", "EN"), ASPxRadioButtonList1.SelectedItem.Text,
                     ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string txtFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEticadata", "FR"),
-                    time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
+                    time.track.logic.Shared.Rm_GetString("Filosoft", "FR"), ASPxRadioButtonList1.SelectedItem.Text,
                     ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string txtES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEticadata", "ES"),
-                    time.track.logic.Shared.Rm_GetString("Filosoft", "PT"), ASPxRadioButtonList1.SelectedItem.Text,
+                    time.track.logic.Shared.Rm_GetString("Filosoft", "ES"), ASPxRadioButtonList1.SelectedItem.Text,
                     ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
@@ -624,7 +624,7 @@ namespace time.track_portal.ImportExport
                 if (SharedUtils.GetDouble(resF.Rows[i]["numberDays"]) < 1) { numHours = numHours / 2; }
                 // A single-day vacation with a start time uses its actual span. For example, 09:00
                 // to 13:00 gives 4.
-                if (startVacationsDate == endVacationsDate && startVacationsDate.Hour > 0)
+                if (Convert.ToDateTime(resF.Rows[i]["startDate"]).Date == endVacationsDate.Date && startVacationsDate.Hour > 0)
                 {
                     TimeSpan tsCalcHours = new TimeSpan(startVacationsDate.Hour, startVacationsDate.Minute, startVacationsDate.Second);
                     tsResultParam = new TimeSpan(endVacationsDate.Hour, endVacationsDate.Minute, endVacationsDate.Second) - tsCalcHours;
@@ -683,33 +683,35 @@ namespace time.track_portal.ImportExport
                     }
 
                     Log.Debug("FileName: " + fileConfName);
-                    XLWorkbook wb = new XLWorkbook();
-                    System.Data.DataTable table = new System.Data.DataTable();
-                    // These headers and their order form the spreadsheet layout of the export.
-                    table.Columns.Add("Numero do Funcionário", typeof(string));
-                    table.Columns.Add("Tipo do Funcionário", typeof(string));
-                    table.Columns.Add("Abono / Falta", typeof(string));
-                    table.Columns.Add("Cod. Abono / Falta", typeof(string));
-                    table.Columns.Add("Quantidade", typeof(string));
-                    table.Columns.Add("Unidade", typeof(string));
-                    table.Columns.Add("Data Inicio", typeof(string));
-                    table.Columns.Add("Data Fim", typeof(string));
-                    for (int i = 0; i < finalresult.Rows.Count; i++)
+                    using (XLWorkbook wb = new XLWorkbook())
                     {
-                        table.Rows.Add(
-                            finalresult.Rows[i]["number"].ToString(),
-                            finalresult.Rows[i]["type"].ToString(),
-                            finalresult.Rows[i]["allowanceAbsence"].ToString(),
-                            finalresult.Rows[i]["code"].ToString(),
-                            finalresult.Rows[i]["quantity"].ToString(),
-                            finalresult.Rows[i]["unity"].ToString(),
-                            finalresult.Rows[i]["startDate"].ToString(),
-                            finalresult.Rows[i]["endDate"].ToString()
-                            );
+                        System.Data.DataTable table = new System.Data.DataTable();
+                        // These headers and their order form the spreadsheet layout of the export.
+                        table.Columns.Add("Numero do Funcionário", typeof(string));
+                        table.Columns.Add("Tipo do Funcionário", typeof(string));
+                        table.Columns.Add("Abono / Falta", typeof(string));
+                        table.Columns.Add("Cod. Abono / Falta", typeof(string));
+                        table.Columns.Add("Quantidade", typeof(string));
+                        table.Columns.Add("Unidade", typeof(string));
+                        table.Columns.Add("Data Inicio", typeof(string));
+                        table.Columns.Add("Data Fim", typeof(string));
+                        for (int i = 0; i < finalresult.Rows.Count; i++)
+                        {
+                            table.Rows.Add(
+                                finalresult.Rows[i]["number"].ToString(),
+                                finalresult.Rows[i]["type"].ToString(),
+                                finalresult.Rows[i]["allowanceAbsence"].ToString(),
+                                finalresult.Rows[i]["code"].ToString(),
+                                finalresult.Rows[i]["quantity"].ToString(),
+                                finalresult.Rows[i]["unity"].ToString(),
+                                finalresult.Rows[i]["startDate"].ToString(),
+                                finalresult.Rows[i]["endDate"].ToString()
+                                );
+                        }
+                        wb.Worksheets.Add(table, "Filosoft");
+                        wb.Worksheet(1).Columns().AdjustToContents();
+                        wb.SaveAs(pathDownloads + fileConfName);
                     }
-                    wb.Worksheets.Add(table, "Filosoft");
-                    wb.Worksheet(1).Columns().AdjustToContents();
-                    wb.SaveAs(pathDownloads + fileConfName);
 
                     FileInfo fi = new FileInfo(pathDownloads + fileConfName);
 
