@@ -650,9 +650,9 @@ namespace time.track_portal.ImportExport
                     aux /= 2;
                 }
 
-                // Only when start and end are the exact same DateTime with a non-zero hour is the
+                // Only when start and end fall on the same day with a non-zero start hour is the
                 // duration taken from their time difference instead of the schedule.
-                if(startVacationsDate == endVacationsDate  && startVacationsDate.Hour > 0)
+                if(startVacationsDate.Date == endVacationsDate.Date  && startVacationsDate.Hour > 0)
                 {
                     TimeSpan tsv = new TimeSpan(startVacationsDate.Hour, startVacationsDate.Minute, startVacationsDate.Second);
                     baux = new TimeSpan(endVacationsDate.Hour, endVacationsDate.Minute, endVacationsDate.Second) - tsv;
