@@ -147,8 +147,8 @@ namespace time.track_portal.ImportExport
             // The table is rebuilt before the queries, so a failed query leaves an empty grid
             // instead of showing the previous result.
             BuildFinalTable();
-            // Any error while loading is only logged; the audit entry and the grid binding below
-            // still run, with whatever rows were added before the error.
+            // An error while loading is logged and alerted; any rows added before it are
+            // discarded, the grid is bound empty and no audit entry is written.
             try
             {
                 loadData();
@@ -240,6 +240,11 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                BuildFinalTable();
+                ASPxGridView1.DataSource = _finalresult33;
+                ASPxGridView1.DataBind();
+                ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error", "");
+                return;
             }
             // The audit entry records the selection text and both dates as shown in the editors.
             String valuePT = String.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "PT"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "PT"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
@@ -312,7 +317,8 @@ namespace time.track_portal.ImportExport
                     {
                         time.track.utils.Shared.Log.Error("", ex);
                     }
-                    var workbook = new ClosedXML.Excel.XLWorkbook();
+                    using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                    {
                     DataTable dt = new DataTable();
                     dt.Columns.Add("Sit.Prof", typeof(String));
                     dt.Columns.Add("Início", typeof(String));
@@ -361,6 +367,7 @@ namespace time.track_portal.ImportExport
                 workbook.Worksheets.Add(dt, "S02_001_Ausencias_v1.0_TP");
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(newpath + fileName);
+                    }
                 System.IO.FileInfo fi1 = new System.IO.FileInfo(newpath + fileName);
                 // The download window opens only when the file exists on disk after saving.
                 if (fi1.Exists)
