@@ -390,6 +390,10 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("", ex);
+                BuildFinalTable();
+                ASPxGridView1.DataSource = _finalresult34;
+                ASPxGridView1.DataBind();
+                ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
             }
         }
 
