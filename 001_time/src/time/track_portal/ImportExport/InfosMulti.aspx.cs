@@ -321,7 +321,8 @@ namespace time.track_portal.ImportExport
                 if (!logonPath.EndsWith(@"\"))
                     logonPath += @"\";
 
-                string downloadPathForFiles = logonPath + @"Downloads\";
+                string downloadFolder = Guid.NewGuid().ToString("N");
+                string downloadPathForFiles = logonPath + @"Downloads\" + downloadFolder + @"\";
 
                 try
                 {
@@ -334,9 +335,8 @@ namespace time.track_portal.ImportExport
                     Log.Error("", ex);
                 }
 
-                // Every export writes to the same file name under Downloads and overwrites it. A
-                // second export started before the first download is opened replaces the first
-                // file.
+                // Every export writes the same file name into its own folder under Downloads, so
+                // exports made at the same time do not overwrite each other.
                 swFormTipo8 = File.CreateText(downloadPathForFiles + fileType);
 
                 try
@@ -416,7 +416,7 @@ namespace time.track_portal.ImportExport
                     {
                         // The browser opens the file through the portal URL, so the Downloads
                         // folder must be served from the application root.
-                        string filePath = TimeTrackLogic.PortalUrl + "Downloads/" + myFile8.Name;
+                        string filePath = TimeTrackLogic.PortalUrl + "Downloads/" + downloadFolder + "/" + myFile8.Name;
                         ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + filePath + "','_blank');", true);
                     }
 
