@@ -657,16 +657,16 @@ namespace time.track_portal.ImportExport
         string QuantityBuilder(string Quantity)
         {
             // Turns the decimal comma back into a point, so the file always uses a point whatever
-            // the locale. The padding below gives a six-character field: lengths 1 to 3 are padded
-            // to four characters and lengths 4 and 5 to six. For example "1.5" becomes " 1.5" and
+            // the locale. The padding below gives a six-character field: lengths 1 to 5 are padded
+            // to six characters. For example "1.5" becomes "   1.5" and
             // "12.50" becomes " 12.50". Any other length, including an empty string, is written as
             // "   0.0".
             Quantity = Quantity.Replace(",", ".");
             switch (Quantity.Length)
             {
-                case 1: return "   " + Quantity;
-                case 2: return "  " + Quantity;
-                case 3: return " " + Quantity;
+                case 1: return "     " + Quantity;
+                case 2: return "    " + Quantity;
+                case 3: return "   " + Quantity;
                 case 4: return "  " + Quantity;
                 case 5: return " " + Quantity;
                 case 6: return Quantity;
