@@ -175,8 +175,8 @@ namespace time.track_portal.ImportExport
                                 string name = row[1].ToString();
                                 DateTime employeeBirthday = dt.AddYears(-1);
                                 DateTime employeeAdmissionDate = dt;
-                                int gender = 0;
-                                int marstat = 0;
+                                int gender = -1;
+                                int marstat = -1;
                                 string deptId = "623e6c22-5f51-469d-851e-818b95d5bf33";
                                 string employeeIdentityNumber = "";
                                 DateTime employeeIdentityTicketDate = dt.AddYears(5);
@@ -425,11 +425,11 @@ namespace time.track_portal.ImportExport
                                 }
 
                                 string card = "";
-                                if (dtExcel.Columns.Count > 29 && row[29].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 29 && row[29].ToString() != "")
                                 {
                                     card = row[29].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 30 && row[30].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 30 && row[30].ToString() != "")
                                 {
                                     if (Guid.TryParse(row[30].ToString(), out Guid idCity))
                                     {
@@ -444,31 +444,31 @@ namespace time.track_portal.ImportExport
                                         }
                                     }
                                 }
-                                if (dtExcel.Columns.Count > 31 && row[31] != null && row[31].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 31 && row[31] != null && row[31].ToString() != "")
                                 {
                                     idEmpQrcode = row[31].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 32 && row[32] != null && row[32].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 32 && row[32] != null && row[32].ToString() != "")
                                 {
                                     username = row[32].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 33 && row[33] != null && row[33].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 33 && row[33] != null && row[33].ToString() != "")
                                 {
                                     password = row[33].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 35 && row[35] != null && row[35].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 35 && row[35] != null && row[35].ToString() != "")
                                 {
                                     insuranceType = row[35].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 36 && row[36] != null && row[36].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 36 && row[36] != null && row[36].ToString() != "")
                                 {
                                     insuranceCompany = row[36].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 37 && row[37] != null && row[37].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 37 && row[37] != null && row[37].ToString() != "")
                                 {
                                     insurancePolicy = row[37].ToString();
                                 }
-                                if (dtExcel.Columns.Count > 38 && row[38] != null && row[38].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 38 && row[38] != null && row[38].ToString() != "")
                                 {
                                     try
                                     {
@@ -476,7 +476,7 @@ namespace time.track_portal.ImportExport
                                     }
                                     catch { }
                                 }
-                                if (dtExcel.Columns.Count > 39 && row[39] != null && row[39].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 39 && row[39] != null && row[39].ToString() != "")
                                 {
                                     try
                                     {
@@ -484,7 +484,7 @@ namespace time.track_portal.ImportExport
                                     }
                                     catch { }
                                 }
-                                if (dtExcel.Columns.Count > 43 && row[43] != null && row[43].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 43 && row[43] != null && row[43].ToString() != "")
                                 {
                                     try
                                     {
@@ -495,7 +495,7 @@ namespace time.track_portal.ImportExport
                                 double employeeVacationsDays = -1d;
                                 double employeeVacationsDaysAnterior = -1d;
 
-                                if (dtExcel.Columns.Count > 44 && row[44].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 44 && row[44].ToString() != "")
                                 {
                                     try
                                     {
@@ -503,7 +503,7 @@ namespace time.track_portal.ImportExport
                                     }
                                     catch { }
                                 }
-                                if (dtExcel.Columns.Count > 45 && row[45].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 45 && row[45].ToString() != "")
                                 {
                                     try
                                     {
@@ -512,7 +512,7 @@ namespace time.track_portal.ImportExport
                                     catch { }
                                 }
 
-                                if (dtExcel.Columns.Count > 46 && row[46] != null && row[46].ToString() != "")
+                                if (dtExcel.Columns.IndexOf("id") > 46 && row[46] != null && row[46].ToString() != "")
                                 {
                                     usernameAD = row[46].ToString();
                                 }
@@ -553,7 +553,7 @@ namespace time.track_portal.ImportExport
                                                 employeeAdmissionDate = Convert.ToDateTime(dtEmpAux.Rows[0]["joinDate"]);
                                             }
                                         }
-                                        if (gender == 0)
+                                        if (gender == -1)
                                         {
                                             gender = Convert.ToInt32(dtEmpAux.Rows[0]["gender"]);
                                         }
@@ -654,7 +654,7 @@ namespace time.track_portal.ImportExport
                                             {
                                                 marstat = Convert.ToInt32(dtEmpAux.Rows[0]["maritalStatus"]);
                                             }
-                                            catch { }
+                                            catch { marstat = 0; }
                                         }
 
                                         string qrcodeId = dtEmpAux.Rows[0]["nib4"].ToString();
@@ -766,10 +766,13 @@ namespace time.track_portal.ImportExport
                                         }
                                         if (idEmpQrcode != "")
                                         {
-                                            QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                                            QRCodeData qrCodeData = qrGenerator.CreateQrCode(idEmpQrcode, ECCLevel.Q);
-                                            QRCode qrCode = new QRCode(qrCodeData);
-                                            TimeTrackLogic.Logic.DbMethods.AddEmployeesQRCode(idEmpQrcode, Utils.Bitmap2Bytes(qrCode.GetGraphic(8)), dtEmpAux.Rows[0]["idEmployees"].ToString());
+                                            using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
+                                            using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(idEmpQrcode, ECCLevel.Q))
+                                            using (QRCode qrCode = new QRCode(qrCodeData))
+                                            using (var qrBitmap = qrCode.GetGraphic(8))
+                                            {
+                                                TimeTrackLogic.Logic.DbMethods.AddEmployeesQRCode(idEmpQrcode, Utils.Bitmap2Bytes(qrBitmap), dtEmpAux.Rows[0]["idEmployees"].ToString());
+                                            }
                                         }
 
                                         if (username != "" && password != "")
@@ -849,6 +852,15 @@ namespace time.track_portal.ImportExport
                                         deviceName = deviceName.Substring(0, 10);
                                     }
 
+                                    if (gender == -1)
+                                    {
+                                        gender = 0;
+                                    }
+                                    if (marstat == -1)
+                                    {
+                                        marstat = 0;
+                                    }
+
                                     Shared.Log.Debug("Number does not exists, insert employee");
                                     string employeeId = TimeTrackLogic.Logic.DbMethods.AddOrUpdateEmployee(employeeNum, name, gender, 0, employeeBirthday, deptId,
                                                                                            employeeFiscalNumber, employeeIdentityNumber, employeeIdentityTicketDate, "34e64f4f-07a3-4723-a660-27a1eef32f0d",
@@ -885,10 +897,13 @@ namespace time.track_portal.ImportExport
                                         }
                                         if (idEmpQrcode != "")
                                         {
-                                            QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                                            QRCodeData qrCodeData = qrGenerator.CreateQrCode(idEmpQrcode, ECCLevel.Q);
-                                            QRCode qrCode = new QRCode(qrCodeData);
-                                            TimeTrackLogic.Logic.DbMethods.AddEmployeesQRCode(idEmpQrcode, Utils.Bitmap2Bytes(qrCode.GetGraphic(8)), employeeId);
+                                            using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
+                                            using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(idEmpQrcode, ECCLevel.Q))
+                                            using (QRCode qrCode = new QRCode(qrCodeData))
+                                            using (var qrBitmap = qrCode.GetGraphic(8))
+                                            {
+                                                TimeTrackLogic.Logic.DbMethods.AddEmployeesQRCode(idEmpQrcode, Utils.Bitmap2Bytes(qrBitmap), employeeId);
+                                            }
                                         }
                                         if (username != "" && password != "")
                                         {
@@ -1224,7 +1239,7 @@ namespace time.track_portal.ImportExport
                         string insuranceStartDate = dtAllEmployees.Rows[i]["insuranceStartDate"].ToString();
                         if (insuranceStartDate != "" && DateTime.TryParse(insuranceStartDate, out aux))
                         {
-                            if (aux.Day != 1 && aux.Month != 1 && aux.Year != 2000)
+                            if (aux.Year > 1900 && (aux.Day != 1 || aux.Month != 1 || aux.Year != 2000))
                             {
                                 insuranceStartDate = aux.ToString("yyyy-MM-dd");
                             }
@@ -1241,7 +1256,7 @@ namespace time.track_portal.ImportExport
                         string insuranceEndDate = dtAllEmployees.Rows[i]["insuranceEndDate"].ToString();
                         if (insuranceEndDate != "" && DateTime.TryParse(insuranceEndDate, out aux))
                         {
-                            if (aux.Day != 1 && aux.Month != 1 && aux.Year != 2000)
+                            if (aux.Year > 1900 && (aux.Day != 1 || aux.Month != 1 || aux.Year != 2000))
                             {
                                 insuranceEndDate = aux.ToString("yyyy-MM-dd");
                             }
@@ -1258,7 +1273,7 @@ namespace time.track_portal.ImportExport
                         string exameDate = dtAllEmployees.Rows[i]["exameDate"].ToString();
                         if (exameDate != "" && DateTime.TryParse(exameDate, out aux))
                         {
-                            if (aux.Day != 1 && aux.Month != 1 && aux.Year != 2000)
+                            if (aux.Year > 1900 && (aux.Day != 1 || aux.Month != 1 || aux.Year != 2000))
                             {
                                 exameDate = aux.ToString("yyyy-MM-dd");
                             }
@@ -1275,7 +1290,7 @@ namespace time.track_portal.ImportExport
                         string exameExpirationDate = dtAllEmployees.Rows[i]["expirationDate"].ToString();
                         if (exameExpirationDate != "" && DateTime.TryParse(exameExpirationDate, out aux))
                         {
-                            if (aux.Day != 1 && aux.Month != 1 && aux.Year != 2000)
+                            if (aux.Year > 1900 && (aux.Day != 1 || aux.Month != 1 || aux.Year != 2000))
                             {
                                 exameExpirationDate = aux.ToString("yyyy-MM-dd");
                             }
@@ -1293,7 +1308,7 @@ namespace time.track_portal.ImportExport
                         string exitDate = dtAllEmployees.Rows[i]["exitDate"].ToString();
                         if (exitDate != "" && DateTime.TryParse(exitDate, out aux))
                         {
-                            if (aux.Day != 31 && aux.Month != 11 && aux.Year != 2100)
+                            if (aux.Day != 31 || aux.Month != 12 || aux.Year != 2100)
                             {
                                 exitDate = aux.ToString("yyyy-MM-dd");
                             }
@@ -1352,7 +1367,7 @@ namespace time.track_portal.ImportExport
                                     dtAllEmployees.Rows[i]["workCity"].ToString(),
                                     qrcode,
                                     dtAllEmployees.Rows[i]["username"].ToString(),
-                                    dtAllEmployees.Rows[i]["password"].ToString(),
+                                    "",
                                     dtAllEmployees.Rows[i]["companyName"].ToString(),
                                     dtAllEmployees.Rows[i]["insuranceType"].ToString(),
                                     dtAllEmployees.Rows[i]["insuranceCompany"].ToString(),
