@@ -93,9 +93,9 @@ namespace time.track_portal.ImportExport
                 // empty in the check above.
                 for (int i = 1; i < dtExcel.Rows.Count; i++)
                 {
-                    // Columns are read by position: code, name, abbreviation, description. The
-                    // downloaded template lists description before abbreviation, so a filled
-                    // template swaps those two fields.
+                    // Columns are read by position in the downloaded template's order: code, name,
+                    // description, abbreviation. Abreviatura holds the description and Descricao the
+                    // abbreviation, and each is passed to its own field below.
                     string Codigo = dtExcel.Rows[i][0].ToString();
                     string Nome = dtExcel.Rows[i][1].ToString();
                     string Abreviatura = dtExcel.Rows[i][2].ToString();
@@ -138,9 +138,9 @@ namespace time.track_portal.ImportExport
         protected void UploadFile(object sender, EventArgs e)
         {
             string fileName = Path.GetFileName(FileUploadDocument.FileName);
-            // Ordinal prefix match accepts .xls and .xlsx (and any extension starting with .xls);
+            // Case-insensitive prefix match accepts .xls and .xlsx (and any extension starting with .xls);
             // other files are not saved and not read, but Import is still enabled.
-            bool isExcelFile = Path.GetExtension(fileName).StartsWith(".xls", StringComparison.Ordinal);
+            bool isExcelFile = Path.GetExtension(fileName).StartsWith(".xls", StringComparison.OrdinalIgnoreCase);
             string filePath = tempPath2 + "\\" + fileName;
             if (isExcelFile)
             {
