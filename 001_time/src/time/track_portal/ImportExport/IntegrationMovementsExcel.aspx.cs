@@ -295,20 +295,20 @@ namespace time.track_portal.ImportExport
         protected void UploadFile(object sender, EventArgs e)
         {
             string fileName = Path.GetFileName(FileUploadDocument.FileName);
-            // Ordinal prefix match accepts .xls and .xlsx; other files are neither saved nor read,
+            // Case-insensitive prefix match accepts .xls and .xlsx; other files are neither saved nor read,
             // though Import is still enabled.
-            bool isExcelFile = Path.GetExtension(fileName).StartsWith(".xls", StringComparison.Ordinal);
+            bool isExcelFile = Path.GetExtension(fileName).StartsWith(".xls", StringComparison.OrdinalIgnoreCase);
             string filePath = tempPath2 + "\\" + fileName;
-            if (isExcelFile)
-            {
-                FileUploadDocument.SaveAs(filePath);
-            }
             Label1.Visible = true;
 
             try
             {
                 ButtonImport.Enabled = true;
                 time.track.utils.Shared.Log.Debug("Process file: " + fileName);
+                if (isExcelFile)
+                {
+                    FileUploadDocument.SaveAs(filePath);
+                }
 
                 if (isExcelFile)
                 {
@@ -345,6 +345,9 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("Error open: " + ex.Message, ex);
+                dtExcel = null;
+                ButtonImport.Enabled = false;
+                ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurredImportProcessMakeSure, "Error");
             }
         }
 
