@@ -469,6 +469,9 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("Error open: " + ex.Message, ex);
+                dtExcel2 = null;
+                ButtonImport.Enabled = false;
+                ASPxGridView1.Visible = false;
             }
         }
 
