@@ -125,7 +125,7 @@ namespace time.track_portal.ImportExport
                 {
                     if (dtTOConline != null)
                     {
-                        ASPxGridView1.KeyFieldName = "id";
+                        ASPxGridView1.KeyFieldName = "";
                         ASPxGridView1.Visible = true;
                         ASPxGridView1.DataSource = dtTOConline;
                         ASPxGridView1.DataBind();
@@ -162,7 +162,7 @@ namespace time.track_portal.ImportExport
 
                             while (worksheet.Cells[row, 1].Value != null)
                             {
-                                string typeCode = worksheet.Cells[row, 2].Value.ToString();
+                                string typeCode = Convert.ToString(worksheet.Cells[row, 2].Value);
                                 if (typeCode == "h" || typeCode == "d")
                                 {
                                     string[] splitadd = worksheet.Cells[row, 1].Value.ToString().Split(new char[] { '-' });
@@ -205,7 +205,7 @@ namespace time.track_portal.ImportExport
 
         protected void UploadFile(object sender, EventArgs e)
         {
-            filenameTocExport = FileUploadDocument.FileName;
+            filenameTocExport = Path.GetFileNameWithoutExtension(FileUploadDocument.FileName) + ".xlsx";
             fullPathTocExport = tempPath + "\\" + filenameTocExport;
             FileUploadDocument.SaveAs(fullPathTocExport);
 
@@ -493,7 +493,7 @@ namespace time.track_portal.ImportExport
 
                 TimeSpan ts = new TimeSpan(workHours.Hour, workHours.Minute, workHours.Second);
                 double h = ts.TotalHours;
-                if (startVacationsDate == endVacationsDate && startVacationsDate.Hour > 0)
+                if (startVacationsDate.Date == endVacationsDate.Date && startVacationsDate.Hour > 0)
                 {
                     TimeSpan ts1 = new TimeSpan(startVacationsDate.Hour, startVacationsDate.Minute, startVacationsDate.Second);
                     TimeSpan ts2 = new TimeSpan(endVacationsDate.Hour, endVacationsDate.Minute, endVacationsDate.Second);
@@ -627,12 +627,12 @@ namespace time.track_portal.ImportExport
                             recorsNewLine++;
                         }
 
-                        string employeeFound = employeesList.Find(x => x.Contains(string.Format("{0} -", dtTOConline.Rows[i]["number"])));
-                        string codeFound = codesList.Find(x => x.Contains(string.Format("{0} -", dtTOConline.Rows[i]["code"])));
+                        string employeeFound = employeesList.Find(x => x.StartsWith(string.Format("{0} -", dtTOConline.Rows[i]["number"])));
+                        string codeFound = codesList.Find(x => x.StartsWith(string.Format("{0} -", dtTOConline.Rows[i]["code"])));
                         string yearFound = yearsList.Find(x => x.Contains(string.Format("{0}", dtTOConline.Rows[i]["year"])));
                         string yearRFound = yearsList.Find(x => x.Contains(string.Format("{0}", dtTOConline.Rows[i]["yearRef"])));
                         string monthFound = monthsList.Find(x => x.ToLower().Contains(Utils.GetMonthFromInt(Convert.ToInt32(dtTOConline.Rows[i]["month"])) ?? ""));
-                        string monthRFound = monthsList.Find(x => x.Contains(Utils.GetMonthFromInt(Convert.ToInt32(dtTOConline.Rows[i]["monthRef"])) ?? ""));
+                        string monthRFound = monthsList.Find(x => x.ToLower().Contains(Utils.GetMonthFromInt(Convert.ToInt32(dtTOConline.Rows[i]["monthRef"])) ?? ""));
 
                         if (employeeFound != null
                             && codeFound != null
@@ -665,6 +665,8 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Log.Error("", ex);
+
+                ShowAlertBox(Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
             }
         }
     }
