@@ -164,7 +164,7 @@ namespace time.track_portal.ImportExport
                             var name = row[1].ToString();
                             DateTime birthDate = noDate.AddYears(-1);
                             DateTime joinDate = noDate;
-                            var gender = 0;
+                            var gender = -1;
                             var department = "623e6c22-5f51-469d-851e-818b95d5bf33";
                             var identityTicket = "";
                             var fiscalNumber = "";
@@ -217,7 +217,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     gender = convertGender;
                                     if (gender > 1)
-                                        gender = 0;
+                                        gender = -1;
                                 }
                                 else if (row[10].ToString().Equals("masculino", StringComparison.OrdinalIgnoreCase) ||
                                     row[10].ToString().Equals("m.", StringComparison.OrdinalIgnoreCase) ||
@@ -318,7 +318,7 @@ namespace time.track_portal.ImportExport
                                         joinDate = Convert.ToDateTime(dt2.Rows[0]["joinDate"]);
                                     }
 
-                                    if (gender == 0)
+                                    if (gender == -1)
                                     {
                                         gender = Convert.ToInt32(dt2.Rows[0]["gender"]);
                                     }
@@ -419,7 +419,7 @@ namespace time.track_portal.ImportExport
                                         theDeviceName = theDeviceName.Substring(0, 10);
 
                                     Shared.Log.Debug("Number does not exists, insert employee");
-                                    TimeTrackLogic.Logic.DbMethods.AddOrUpdateEmployee(userId, name, gender, 0, birthDate, department,
+                                    TimeTrackLogic.Logic.DbMethods.AddOrUpdateEmployee(userId, name, gender == -1 ? 0 : gender, 0, birthDate, department,
                                         fiscalNumber, identityTicket, DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "", "45eebe60-f844-40e1-92d5-c1cc1527b450", joinDate, "56a231af-85fe-4511-aca6-8a823a0ee22a", address, postalCode, "", city, "45eebe60-f844-40e1-92d5-c1cc1527b450", personalHousePhone, personalMobilePhone, personalMail,
                                         "", "", "", "", "", "", "", "", "", nickName, "", "-1", true, "88ef540a-3a00-4187-9cd8-89bd5877e692", socialSecurity, "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "", theDeviceName, 0,
                                         "", "", "", 0, 0, "", "", 0, 0, 0,
@@ -525,6 +525,8 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("Error open: " + ex.Message, ex);
+                ButtonImport.Enabled = false;
+                ShowAlertBox(Resx.AnErrorOccurredImportProcessMakeSure, "Error", "");
             }
         }
 
@@ -828,7 +830,7 @@ namespace time.track_portal.ImportExport
                             employees.Rows[i]["workCity"].ToString(),
                             qrcode,
                             employees.Rows[i]["username"].ToString(),
-                            employees.Rows[i]["password"].ToString(),
+                            "",
                             employees.Rows[i]["companyName"].ToString(),
                             employees.Rows[i]["insuranceType"].ToString(),
                             employees.Rows[i]["insuranceCompany"].ToString(),
