@@ -63,9 +63,9 @@ namespace time.track_portal.ImportExport
             }
             else
             {
-                if (_finalresult10 != null)
+                if (_finalresultForm7 != null)
                 {
-                    ASPxGridView1.DataSource = _finalresult10;
+                    ASPxGridView1.DataSource = _finalresultForm7;
                     ASPxGridView1.DataBind();
                 }
             }
@@ -347,7 +347,7 @@ namespace time.track_portal.ImportExport
                 {
                     appPath1 = appPath1 + @"\";
                 }
-                string appPath2 = appPath1 + @"Downloads\";
+                string appPath2 = appPath1 + @"Downloads\" + Guid.NewGuid().ToString("N") + @"\";
                 try
                 {
                     Directory.CreateDirectory(appPath2);
@@ -360,7 +360,7 @@ namespace time.track_portal.ImportExport
                 try
                 {
                     string str = "";
-                    DataTable iResult11 = (DataTable)ASPxGridView1.DataSource;
+                    DataTable iResult11 = _finalresult10;
                     for (int i1 = 0; i1 < iResult11.Rows.Count; i1++)
                     {
                         str = iResult11.Rows[i1]["numFunc"].ToString();
@@ -378,7 +378,7 @@ namespace time.track_portal.ImportExport
                     System.IO.FileInfo fi = new System.IO.FileInfo(appPath2 + fileName1);
                     if (fi.Exists)
                     {
-                        string javascriptCode = TimeTrackLogic.PortalUrl + "Downloads/" + fi.Name;
+                        string javascriptCode = TimeTrackLogic.PortalUrl + "Downloads/" + fi.Directory.Name + "/" + fi.Name;
                         ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + javascriptCode + "','_blank');", true);
                     }
 
