@@ -362,10 +362,9 @@ namespace time.track_portal.ImportExport
         {
             try
             {
-                // The name only goes down to the minute, and the writer opens with append set to
-                // false, so a second export within the same minute overwrites the first file. The
-                // content is tab-separated text even though the name ends in .xls.
-                string newFile = "META4" + System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".xls";
+                // The name carries the minute and a unique suffix, so each export writes its own
+                // file. The content is tab-separated text even though the name ends in .xls.
+                string newFile = "META4" + System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".xls";
                 string pathdld = Server.MapPath("~");
                 // MapPath may or may not end in a backslash, so one is added to keep the Downloads
                 // folder under the site root.
