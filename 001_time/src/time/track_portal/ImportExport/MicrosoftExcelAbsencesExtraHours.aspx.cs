@@ -358,7 +358,8 @@ namespace time.track_portal.ImportExport
                         // different seconds do not overwrite each other.
                         string sFile = pathFolder + "Downloads\\Excel" + "\\MicrosoftExcelAbsencesExtraHours_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                         time.track.utils.Shared.Log.Debug("FileName: " + sFile);
-                        var wb = new XLWorkbook();
+                        using (var wb = new XLWorkbook())
+                        {
 
                         DataTable dt = new DataTable();
                         dt.Columns.Add("Número", typeof(string));
@@ -405,11 +406,12 @@ namespace time.track_portal.ImportExport
                         wb.SaveAs(sFile);
                         FileInfo fiDestination = new FileInfo(sFile);
                         // The download window is opened only if the file exists on disk after
-                        // saving. Any exception is only logged, so the user gets no window.
+                        // saving. Any exception is logged and shown to the user, and no window opens.
                         if (fiDestination.Exists)
                         {
                             string sNewUrl = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + fiDestination.Name;
                             System.Web.UI.ScriptManager.RegisterStartupScript(this, GetType(), "OpenWindow", "window.open('" + sNewUrl + "','_blank');", true);
+                        }
                         }
 
                     }
@@ -417,7 +419,8 @@ namespace time.track_portal.ImportExport
             }
             catch (Exception ex)
             {
-                time.track.utils.Shared.Log.Error("", ex);
+                time.track.utils.Shared.Log.Error("Creating Excel MicrosoftExcelAbsencesExtraHours", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
         }
     }
