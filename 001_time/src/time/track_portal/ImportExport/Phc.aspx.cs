@@ -393,6 +393,8 @@ namespace time.track_portal.ImportExport
                         {
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
+                                try
+                                {
                                 // The hours and minutes columns must be integers. Rows with a zero
                                 // duration are skipped.
                                 TimeSpan timePeriod = new TimeSpan(Convert.ToInt32(dt.Rows[i]["hours"]), Convert.ToInt32(dt.Rows[i]["minutes"]), 0);
@@ -407,23 +409,23 @@ namespace time.track_portal.ImportExport
 
                                     // Minutes are rounded to half hours using a comma separator.
                                     // 2h00 gives "2,0", 2h01 to 2h30 gives "2,5", and 2h31 to 2h59
-                                    // gives "3,0". Only the Hours component is used, not
-                                    // TotalHours.
+                                    // gives "3,0". The whole hours of TotalHours are used, so
+                                    // full days are counted.
                                     String timeAbsencesToImportPHC = "";
                                     if (timePeriod.Minutes != 0)
                                     {
                                         if (timePeriod.Minutes > 30)
                                         {
-                                            timeAbsencesToImportPHC = (timePeriod.Hours + 1).ToString() + ",0";
+                                            timeAbsencesToImportPHC = ((int)timePeriod.TotalHours + 1).ToString() + ",0";
                                         }
                                         else
                                         {
-                                            timeAbsencesToImportPHC = timePeriod.Hours.ToString() + ",5";
+                                            timeAbsencesToImportPHC = ((int)timePeriod.TotalHours).ToString() + ",5";
                                         }
                                     }
                                     else
                                     {
-                                        timeAbsencesToImportPHC = timePeriod.Hours.ToString() + ",0";
+                                        timeAbsencesToImportPHC = ((int)timePeriod.TotalHours).ToString() + ",0";
                                     }
 
                                     _finalresult2.Rows.Add();
@@ -437,6 +439,11 @@ namespace time.track_portal.ImportExport
                                     _finalresult2.Rows[_finalresult2.Rows.Count - 1]["factor"] = "0.000000";
                                     _finalresult2.Rows[_finalresult2.Rows.Count - 1]["code"] = dt.Rows[i]["codeReason"];
                                     _finalresult2.Rows[_finalresult2.Rows.Count - 1]["codeDepartment"] = dt.Rows[i]["departmentCode"];
+                                }
+                                }
+                                catch (Exception e)
+                                {
+                                    UtilsShared.Log.Error("Adding GetEmployeeDatePeriodAbsences PHC Soft", e);
                                 }
                             }
                         }
