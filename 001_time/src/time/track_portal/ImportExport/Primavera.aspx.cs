@@ -592,7 +592,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm.Rows[_finalresultForm.Rows.Count - 1]["Horas"] = "Horas";
                                 }
-                                if (ASPxCheckBoxCreate.Checked && durationHoursCalc > 3)
+                                if (ASPxCheckBoxCreate.Checked && duration.TotalHours > 3)
                                 {
                                     if (resF.Rows[i]["codeReason"].ToString() == "F01" || resF.Rows[i]["codeReason"].ToString() == "F81" || resF.Rows[i]["codeReason"].ToString() == "F10" || resF.Rows[i]["codeReason"].ToString() == "F09" || resF.Rows[i]["codeReason"].ToString() == "F62")
                                     {
@@ -835,7 +835,7 @@ namespace time.track_portal.ImportExport
                 TimeSpan ts = new TimeSpan(minWorkHours.Hour, minWorkHours.Minute, minWorkHours.Second);
                 double duration = ts.TotalHours;
 
-                if (startVacationsDate == endVacationsDate && startVacationsDate.Hour > 0)
+                if (startVacationsDate.Date == endVacationsDate.Date && startVacationsDate.Hour > 0)
                 {
                     TimeSpan tsTempVacationsStart = new TimeSpan(startVacationsDate.Hour, startVacationsDate.Minute, startVacationsDate.Second);
                     TimeSpan tsTempVacationsEnd = new TimeSpan(endVacationsDate.Hour, endVacationsDate.Minute, endVacationsDate.Second);
@@ -1012,7 +1012,7 @@ namespace time.track_portal.ImportExport
         {
             try
             {
-                string file = "Primavera" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                string file = "Primavera" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 switch (Convert.ToInt32(ASPxRadioButtonList1.Value))
                 {
                     case 1: file = Resources.Localization.Resx.ExtraHrs.Replace(" ", "") + file; break;
