@@ -278,9 +278,9 @@ namespace time.track_portal.ImportExport
                 }
                 catch (Exception e)
                 {
-                    // If the folder cannot be created, the error is logged and the export carries
-                    // on.
+                    // If the folder cannot be created, the error is logged and the export stops.
                     time.track.utils.Shared.Log.Error("", e);
+                    throw;
                 }
 
                 string strDescricaoAudit = "";
@@ -314,9 +314,10 @@ namespace time.track_portal.ImportExport
 
         public void generateFile(string fileName, DataTable dtSource)
         {
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = File.CreateText(fileName);
+                sw = File.CreateText(fileName);
                 StringBuilder auxGeradorTexto = new StringBuilder();
 
                 for (int i = 0; i < dtSource.Rows.Count; i++)
@@ -335,9 +336,14 @@ namespace time.track_portal.ImportExport
             }
             catch (Exception ex)
             {
-                // A write error is logged here and not rethrown, so BuildConfFile1 does not see
-                // it.
+                // A write error is logged here and rethrown, so BuildConfFile1 reports it.
                 time.track.utils.Shared.Log.Error("BuildConfFile1", ex);
+                throw;
+            }
+            finally
+            {
+                if (sw != null)
+                    sw.Close();
             }
         }
     }
