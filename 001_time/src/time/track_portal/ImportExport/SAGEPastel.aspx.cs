@@ -909,10 +909,10 @@ namespace time.track_portal.ImportExport
 
                 StreamWriter sw;
 
-                // The file name is "Sage" plus the creation minute, with a localised prefix for
-                // the extra-hours and absences choices. Two exports in the same minute with the
-                // same choice use the same name.
-                string fileName = "Sage" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                // The file name is "Sage" plus the creation minute and a random part, with a
+                // localised prefix for the extra-hours and absences choices. Each export gets its
+                // own name.
+                string fileName = "Sage" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 switch (Convert.ToInt32(ASPxRadioButtonList1.Value))
                 {
                     case 1: fileName = (Resx.ExtraHrs.Replace(" ", "")) + fileName; break;
