@@ -703,6 +703,7 @@ public class SAGERH : BasePage
                 continue;
             }
 
+            DateTime timeSchedule = Convert.ToDateTime(dtSchedule.Rows[0]["minWorkHours"]);
             _finalresult20.Rows.Add();
             _finalresult20.Rows[_finalresult20.Rows.Count - 1]["HorasFaltas"] = "F";
             _finalresult20.Rows[_finalresult20.Rows.Count - 1]["Funcionario"] = resF.Rows[i]["rhEmployeeNumber"];
@@ -717,7 +718,6 @@ public class SAGERH : BasePage
 
             // A vacation day is worth the schedule's minimum work hours. For example, 07:30 gives
             // 7.5 hours.
-            DateTime timeSchedule = Convert.ToDateTime(dtSchedule.Rows[0]["minWorkHours"]);
             TimeSpan timesp = new TimeSpan(timeSchedule.Hour, timeSchedule.Minute, timeSchedule.Second);
             double durationVac = timesp.TotalHours;
 
@@ -728,7 +728,7 @@ public class SAGERH : BasePage
                 durationVac = durationVac / 2;
             }
 
-            if (startVacationsDate == endVacationsDate && startVacationsDate.Hour > 0)
+            if (startVacationsDate.Date == endVacationsDate.Date && startVacationsDate.Hour > 0 && endVacationsDate > startVacationsDate)
             {
                 TimeSpan timeSta = new TimeSpan(startVacationsDate.Hour, startVacationsDate.Minute, startVacationsDate.Second);
                 TimeSpan timeEnd = new TimeSpan(endVacationsDate.Hour, endVacationsDate.Minute, endVacationsDate.Second);
@@ -812,9 +812,9 @@ public class SAGERH : BasePage
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
-            // The name has minute resolution, so two exports of the same type in the same minute
-            // write to the same file.
-            string fileName = "Sage" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+            // The name has minute resolution plus a unique suffix, so each export writes its own
+            // file.
+            string fileName = "Sage" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
 
             // Only overtime (1) and absences (2) get a prefix; "all" and vacations use the bare
             // name.
