@@ -336,16 +336,16 @@ namespace time.track_portal.ImportExport
                                     {
                                         if (TotalCalc.Minutes > 30)
                                         {
-                                            TotalDoms = (TotalCalc.Hours + 1).ToString() + ",0";
+                                            TotalDoms = ((int)TotalCalc.TotalHours + 1).ToString() + ",0";
                                         }
                                         else
                                         {
-                                            TotalDoms = TotalCalc.Hours.ToString() + ",5";
+                                            TotalDoms = ((int)TotalCalc.TotalHours).ToString() + ",5";
                                         }
                                     }
                                     else
                                     {
-                                        TotalDoms = TotalCalc.Hours.ToString() + ",0";
+                                        TotalDoms = ((int)TotalCalc.TotalHours).ToString() + ",0";
                                     }
                                     _finalresult3.Rows[_finalresult3.Rows.Count - 1]["Duracao"] = TotalDoms;
                                 }
