@@ -88,11 +88,11 @@ namespace time.track_portal.ImportExport
             }
             else
             {
-                // On postbacks and callbacks the grid is rebound to _finalresult13 when it is not
+                // On postbacks and callbacks the grid is rebound to _finalresultForm10 when it is not
                 // null. ButtonImport_Click then binds the grid to _finalresultForm10.
-                if (_finalresult13 != null)
+                if (_finalresultForm10 != null)
                 {
-                    ASPxGridView1.DataSource = _finalresult13;
+                    ASPxGridView1.DataSource = _finalresultForm10;
                     ASPxGridView1.DataBind();
                 }
             }
@@ -402,9 +402,9 @@ namespace time.track_portal.ImportExport
 
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description, descriptionEn, descriptionFr, descriptionEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
-                // The file name uses minutes, so two exports in the same minute write to the same
+                // The file name uses minutes plus a random part, so each export writes to its own
                 // path. File.CreateText overwrites an existing file.
-                string fileName1 = "Sendys" + Resx.Absences + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                string fileName1 = "Sendys" + Resx.Absences + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 string rootPath = Server.MapPath("~");
                 if (!rootPath.EndsWith("\\"))
                 {
