@@ -90,11 +90,11 @@ namespace time.track_portal.ImportExport
             }
             else
             {
-                // Postbacks bind _finalresult8, the table holding raw dates. ButtonImport_Click
-                // rebinds the grid to _finalresultForm5 later in the same request.
-                if (_finalresult8 != null)
+                // Postbacks bind _finalresultForm5, the table holding formatted dates.
+                // ButtonImport_Click rebinds the grid to _finalresultForm5 later in the same request.
+                if (_finalresultForm5 != null)
                 {
-                    ASPxGridView1.DataSource = _finalresult8;
+                    ASPxGridView1.DataSource = _finalresultForm5;
                     ASPxGridView1.DataBind();
                 }
             }
@@ -406,9 +406,8 @@ namespace time.track_portal.ImportExport
                     _finalresultForm5.Rows[_finalresultForm5.Rows.Count - 1]["ref"] = "000";
                     _finalresultForm5.Rows[_finalresultForm5.Rows.Count - 1]["numFunc"] = ExtraHoursDetailTeams.Rows[i]["number"];
                     _finalresultForm5.Rows[_finalresultForm5.Rows.Count - 1]["Data"] = formatDate;
-                    // This table takes the quantity straight from the source row, not
-                    // finalQuantity.
-                    _finalresultForm5.Rows[_finalresultForm5.Rows.Count - 1]["nHoras"] = ExtraHoursDetailTeams.Rows[i]["quantity"].ToString();
+                    // This table takes the same finalQuantity as _finalresult8.
+                    _finalresultForm5.Rows[_finalresultForm5.Rows.Count - 1]["nHoras"] = finalQuantity;
                     idColumn++;
                 }
             }
@@ -488,12 +487,12 @@ namespace time.track_portal.ImportExport
 
                         DateTime dateInput = Convert.ToDateTime(Vacations.Rows[i]["startDate"]);
 
-                        // This date is built without separators, so vacation rows read yyyyMMdd.
-                        // For example, month 3 and day 7 give "0307".
-                        var dataFormat = dateInput.Year.ToString();
+                        // This date is built as yyyy-MM-dd, like the other rows.
+                        // For example, month 3 and day 7 give "-03-07".
+                        var dataFormat = dateInput.Year + "-";
                         if (dateInput.Month < 10)
                             dataFormat += "0";
-                        dataFormat += dateInput.Month.ToString();
+                        dataFormat += dateInput.Month + "-";
                         if (dateInput.Day < 10)
                             dataFormat += "0";
                         dataFormat += dateInput.Day.ToString();
@@ -557,9 +556,9 @@ namespace time.track_portal.ImportExport
                 try
                 {
                     string Line;
-                    // In this request, Page_Load bound the grid to _finalresult8, so the rows
-                    // written here come from that table, not from the formatted grid table.
-                    DataTable formData = (DataTable)ASPxGridView1.DataSource;
+                    // The rows written here come from _finalresult8, not from the formatted grid
+                    // table.
+                    DataTable formData = _finalresult8;
 
                     string messagePT = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "PT"), "SiRHus");
                     string messageEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "SiRHus");
