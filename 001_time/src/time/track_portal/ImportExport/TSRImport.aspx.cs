@@ -331,6 +331,8 @@ namespace time.track_portal.ImportExport
             int id = 0;
             // A new upload replaces the preview; it does not append to it.
             dtExcel5.Rows.Clear();
+            try
+            {
             while (textReader.Read())
             {
                 if (textReader.NodeType == XmlNodeType.Element)
@@ -405,6 +407,15 @@ namespace time.track_portal.ImportExport
                     }
                 }
             }
+            }
+            catch (XmlException)
+            {
+                ShowAlertBox(Resx.TheSelectedFileIsInvalidPleaseSelectAnother, "Error", ""); return;
+            }
+            finally
+            {
+                textReader.Close();
+            }
             if (dtExcel5.Rows.Count == 0)
             {
                 ShowAlertBox(Resx.TheXmlFileContainsNoInformationAboutWorkPlans, "Error", ""); ASPxButton1.Enabled = false; return;
@@ -444,6 +455,8 @@ namespace time.track_portal.ImportExport
 
             int id = 0;
             dtExcel6.Rows.Clear();
+            try
+            {
             while (textReader.Read())
             {
                 if (textReader.NodeType == XmlNodeType.Element)
@@ -556,6 +569,15 @@ namespace time.track_portal.ImportExport
                         time.track.utils.Shared.Log.Error("Integration_TSR - MonthSchedule Error parsing XML.", exc);
                     }
                 }
+            }
+            }
+            catch (XmlException)
+            {
+                ShowAlertBox(Resx.TheSelectedFileIsInvalidPleaseSelectAnother, "Error", ""); return;
+            }
+            finally
+            {
+                textReader.Close();
             }
             if (dtExcel6.Rows.Count == 0)
             {
