@@ -315,11 +315,11 @@ namespace time.track_portal.ImportExport
                 string msgLogES = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "WinGSL");
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgLogPT, msgLogEN, msgLogFR, msgLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
-                string strFileName = "WinGSL_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + ".txt";
+                string strFileName = "WinGSL_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 string strCompanyName = "";
                 try
                 {
-                    strCompanyName = TimeTrackLogic.Logic.Parameters.ParametersDto.CompanyName;
+                    strCompanyName = TimeTrackLogic.Logic.Parameters.ParametersDto.CompanyName ?? "";
                     while (strCompanyName.Length < 4)
                     {
                         strCompanyName += " ";
