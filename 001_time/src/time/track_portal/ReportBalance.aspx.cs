@@ -162,7 +162,7 @@ namespace time.track_portal
 
 		/// <summary>
 		/// Runs the balance query for the current filters into result and selectedEmployees. On any
-		/// exception it only logs, and the tables may be left empty.
+		/// exception it logs and rethrows it to the caller.
 		/// </summary>
 		private void GenerateData()
 		{
@@ -255,6 +255,7 @@ namespace time.track_portal
 			catch (Exception exc)
 			{
 				Shared.Log.Error("", exc);
+				throw;
 			}
 		}
 
@@ -364,6 +365,8 @@ namespace time.track_portal
 				catch (Exception exc)
 				{
 					Shared.Log.Error("", exc);
+					ASPxWebDocumentViewer1.Visible = false;
+					ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
 				}
 			}
 
