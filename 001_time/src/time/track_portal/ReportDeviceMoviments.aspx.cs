@@ -205,6 +205,8 @@ namespace time.track_portal
 				catch (Exception exc)
 				{
 					time.track.utils.Shared.Log.Error("", exc);
+					ASPxWebDocumentViewer1.Visible = false;
+					ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
 				}
 			}
 
