@@ -405,7 +405,7 @@ namespace Data
             " AND numberToSend = '{0}'" +
             " AND messageToSend = '{1}'" +
             " AND (dateSend IS NULL OR dateSend > '{2}') "
-            , Escape(numberToSend), Escape(messageToSend), DateTime.Now.AddMinutes(minutes).ToString("yyyy-MM-dd"));
+            , Escape(numberToSend), Escape(messageToSend), SharedUtils.DateTimeToString(DateTime.Now.AddMinutes(minutes), "yyyy-MM-dd HH:mm:ss"));
 
             try {
                 
