@@ -65,8 +65,7 @@ namespace Data
 
                     DataSet dContConstruction = GetFromDB(sSQLt);
 
-                    // When GetFromDB returns null, neither branch runs and the method falls
-                    // through to "0" with no id returned.
+                    // When GetFromDB returns null, the method logs and returns "-1".
                     if (dContConstruction != null)
                     {
                         if (dContConstruction.Tables.Count > 0)
@@ -81,6 +80,11 @@ namespace Data
                             time.track.utils.Shared.Log.Error("Error select construction id!");
                             return "-1";
                         }
+                    }
+                    else
+                    {
+                        time.track.utils.Shared.Log.Error("Error select construction id!");
+                        return "-1";
                     }
                 }
                 catch (Exception e)
@@ -345,10 +349,10 @@ namespace Data
             // instant also match.
             String sSQLt = String.Format("SET DATEFORMAT ymd " +
                                          "SELECT idConstructionDevices, idConstructions, idDevices, beginDate, endDate FROM ConstructionDevices WHERE deletedAt IS NULL AND " +
-                                         "('{0}' BETWEEN '{2}' AND '{3}' OR " +
-                                         "'{1}' BETWEEN '{2}' AND '{3}' OR " +
-                                         "'{2}' BETWEEN '{0}' AND '{1}' OR " +
-                                         "'{3}' BETWEEN '{0}' AND '{1}') " +
+                                         "('{0}' BETWEEN beginDate AND endDate OR " +
+                                         "'{1}' BETWEEN beginDate AND endDate OR " +
+                                         "beginDate BETWEEN '{0}' AND '{1}' OR " +
+                                         "endDate BETWEEN '{0}' AND '{1}') " +
                                          "AND idDevices ='{4}'", SharedUtils.DateTimeToString(bDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(eDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(beginDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), EscapeSql(idDevices));
 
             DataSet dt = GetFromDB(sSQLt);
