@@ -112,7 +112,7 @@ namespace Data
         public int DeleteCostCenter(string idCostCenter)
         {
             var sql = HasConstruction(idCostCenter);
-            if (sql == "-1")
+            if (sql != "0")
                 return -1;
             
             var sql1 = string.Format("SET DATEFORMAT ymd UPDATE CostCenter " + "SET deletedAt = '{1}' "
