@@ -9,6 +9,7 @@ namespace Data
 {
     public class DBUtils
     {
+        [ThreadStatic]
         private static SqlConnection _connection;
         public static int MaxTentativas = 3;
 
