@@ -60,7 +60,7 @@ namespace Data
 
                         int newTotalResumeByType2 =
                             GetRealHourBalanceByEmployeeTotalByTypeAndDate(idEmployee, idType, date);
-                        UpdateHourPackageRealResumeOfEmpAndTypeDB(idEmployee, idType, newTotalResumeByType2, date);
+                        UpdateHourPackageRealResumeOfEmpAndTypeDB(idEmployee, idType, newTotalResumeByType2 + nMinutes, date);
                         
                         r = 1;
                     }
