@@ -523,8 +523,8 @@ namespace Data
                     // Every queued write blocks the calling thread for 100 ms.
                     Thread.Sleep(100);
                     if (strSql.ToUpper().Contains("INSERT") ||
-                        strSql.Contains("UPDATE") ||
-                        strSql.Contains("DELETE"))
+                        strSql.ToUpper().Contains("UPDATE") ||
+                        strSql.ToUpper().Contains("DELETE"))
                     {
                         String sqlSyncTable = @"INSERT INTO [SyncToServer] ([oid],[query],[crt_at],[upl_at],[state]) " +
                             "VALUES " +
