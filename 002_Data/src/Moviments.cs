@@ -20,7 +20,7 @@ namespace Data
         private static readonly string SQL_INSERT_MovimentSuggested = @"SET DATEFORMAT ymd INSERT INTO [MovimentSuggested] (idMovimentSuggested, date, day, month, year, idEmployee, movimentType, idException, createdAt) VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}')";
         private static readonly string SQL_UPDATE_Exception = @"SET DATEFORMAT ymd UPDATE [Exceptions] SET day = '{0}', month = '{1}', year = '{2}', date = '{3}', idEmployee = '{4}', idMoviment = '{5}', exceptionType = '{6}', priority = '{7}', comments = '{8}', trated = '{9}', ignored = '{10}', updatedAt = '{12}' WHERE idException = '{11}'";
         private static readonly string SQL_UPDATE_Moviment_TypeAndDate = @"SET DATEFORMAT ymd UPDATE [Moviments] SET movimentType = '{0}', date = '{2}', updatedAt = '{3}' WHERE idMoviments = '{1}'";
-        private readonly string SQL_UPDATE_Moviment_JUST = @"SET DATEFORMAT ymd UPDATE [Moviments] SET justification = '{0}', idUserJust = '{2}', updatedAt = '{3}' WHERE idMoviments = {1}";
+        private readonly string SQL_UPDATE_Moviment_JUST = @"SET DATEFORMAT ymd UPDATE [Moviments] SET justification = '{0}', idUserJust = '{2}', updatedAt = '{3}' WHERE idMoviments = '{1}'";
 
         private static readonly string SQL_SET_Exception_Trated = @"SET DATEFORMAT ymd UPDATE [Exceptions] SET trated = '{0}', updatedAt = '{2}' WHERE idException = '{1}'";
         private static readonly string SQL_SET_Moviment_Ignored = @"SET DATEFORMAT ymd UPDATE [Moviments] SET ignored = '{0}', updatedAt = '{2}' WHERE idMoviments = '{1}'";
@@ -142,7 +142,7 @@ namespace Data
                     }
                 }
 
-                string strQuery = string.Format(@"SET DATEFORMAT ymd SELECT e.idException, e.day, e.month, e.year, e.date, e.idEmployee, e.idMoviment, e.exceptionType, e.priority, e.comments, e.trated, e.ignored, emp.name, emp.number, dp.name as dep FROM Exceptions as e, Employees as emp ,Department as dp WHERE e.deletedAt IS NULL AND e.idEmployee = emp.idEmployees AND dp.idDepartment=emp.idDepartment AND ignored = 0 AND trated = 0 AND emp.enable = 1 AND emp.name = '{0}' AND dp.name = '{1}' AND e.date >= '{2}' and  e.date <= '{3}' ", emplName, department, String.Format("{0:yyyy-MM-dd}", start.Date), String.Format("{0:yyyy-MM-dd}", stop.Date));
+                string strQuery = string.Format(@"SET DATEFORMAT ymd SELECT e.idException, e.day, e.month, e.year, e.date, e.idEmployee, e.idMoviment, e.exceptionType, e.priority, e.comments, e.trated, e.ignored, emp.name, emp.number, dp.name as dep FROM Exceptions as e, Employees as emp ,Department as dp WHERE e.deletedAt IS NULL AND e.idEmployee = emp.idEmployees AND dp.idDepartment=emp.idDepartment AND ignored = 0 AND trated = 0 AND emp.enable = 1 AND emp.name = '{0}' AND dp.name = '{1}' AND e.date >= '{2}' and  e.date <= '{3}' ", emplName?.Replace("'", "''"), department?.Replace("'", "''"), String.Format("{0:yyyy-MM-dd}", start.Date), String.Format("{0:yyyy-MM-dd}", stop.Date));
                 System.Data.DataSet ds3;
 
                 if (!isAdmin)
@@ -332,8 +332,8 @@ namespace Data
             VALUES ('{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}', '0', '{10}', '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}', '{21}', '{22}','{23}', '{24}', '{25}', '{26}', '{27}', '{28}', '{29}')", 
                 conditionNotExist,
                 strID1, SharedUtils.DateTimeToString(date, "yyyy-MM-dd HH:mm:ss"),
-                date.Day, date.Month, date.Year, idEmp, movimentType, device, photo, idUser, just, workCode, latitude, longitude, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), SharedUtils.BoolToInt(approved),
-                isTimeMoviment, isAccessMoviment, approvedBySuperior, insertType, SharedUtils.BoolToInt(manualyClassified), doorId, descriptionA, descriptionB, descriptionC, descriptionD, descriptionE, idZone, driverStatus);
+                date.Day, date.Month, date.Year, idEmp, movimentType, device, photo, idUser, just?.Replace("'", "''"), workCode, latitude, longitude, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), SharedUtils.BoolToInt(approved),
+                isTimeMoviment, isAccessMoviment, approvedBySuperior, insertType, SharedUtils.BoolToInt(manualyClassified), doorId, descriptionA?.Replace("'", "''"), descriptionB?.Replace("'", "''"), descriptionC?.Replace("'", "''"), descriptionD?.Replace("'", "''"), descriptionE?.Replace("'", "''"), idZone, driverStatus);
 
             strQuery1 = strQuery1.Replace("'NULL'", "NULL");
 
@@ -418,7 +418,7 @@ namespace Data
             {
                 if (ds != null)
                 {
-                    if (ds.Tables.Count > 0)
+                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
                         idEmployee = ds.Tables[0].Rows[0][0].ToString();
                     }
@@ -446,6 +446,8 @@ namespace Data
                 string strPath = path + @"\" + strPhoto;
                 img.Save(strPath);
             }
+            img.Dispose();
+            ms.Dispose();
 
             addMoviment(date, idEmployee, movimentType, "1b427d1e-48e0-43b4-b960-30020af78eaa", strPhoto, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "", "0", latitude.ToString().Replace(',', '.'), longitude.ToString().Replace(',', '.'), approved, true, false, approvedBySuperior, 0, false, 0);
             AddMovimentsLogs(idEmployee, date, date.Day, date.Month, date.Year, 1, "1b427d1e-48e0-43b4-b960-30020af78eaa");
@@ -737,7 +739,7 @@ namespace Data
         public System.Data.DataTable GetLastMovimentLogFromDateTime(int numbMovs, string idEmployee, DateTime date)
         {
 
-            string strQuery = string.Format("SET DATEFORMAT ymd SELECT TOP 1 [idMovimentsLogs],[idEmployee],[date],[day],[month],[year],[accessMethod],[idDevice] FROM [MovimentsLogs] WHERE deletedAt IS NULL AND idEmployee = '{1}' AND ignored = 0 AND idEmployee = '{1}' AND date <= '{2}' ORDER BY date DESC ", numbMovs, idEmployee, SharedUtils.DateTimeToString(date, "yyyy-MM-dd HH:mm:ss"));
+            string strQuery = string.Format("SET DATEFORMAT ymd SELECT TOP {0} [idMovimentsLogs],[idEmployee],[date],[day],[month],[year],[accessMethod],[idDevice] FROM [MovimentsLogs] WHERE deletedAt IS NULL AND idEmployee = '{1}' AND ignored = 0 AND idEmployee = '{1}' AND date <= '{2}' ORDER BY date DESC ", numbMovs, idEmployee, SharedUtils.DateTimeToString(date, "yyyy-MM-dd HH:mm:ss"));
 
             return GetFromDBDataTable(strQuery, 0);
         }
@@ -1106,6 +1108,11 @@ namespace Data
                     {
                         strQuery = Parameters.AddUserDepartmentsPermissions(strQuery, ds2.Tables[0], "e", aux.getIdEmployee(idUser));
                     }
+                    else
+                    {
+                        string idEmployee = aux.getIdEmployee(idUser);
+                        strQuery = strQuery + @" AND (e.idEmployees = '" + idEmployee + @"' OR e.idEmployees IN (SELECT idEmployees FROM EmployeeSuperior WHERE deletedAt IS NULL AND idEmployeesSuperior = '" + idEmployee + @"')) ";
+                    }
                 }
                 else
                 {
@@ -1275,7 +1282,8 @@ namespace Data
                 strIdDep.Append(" '" + strId.ToString() + "',");
 
             }
-            strIdDep.Remove(strIdDep.Length - 1, 1);
+            if (strIdDep.Length > 0) strIdDep.Remove(strIdDep.Length - 1, 1);
+            else strIdDep.Append("NULL");
             string strQuery = string.Format("SET DATEFORMAT ymd " +
             @"SELECT e.idEmployees, e.number, e.name, dep.idDepartment, dep.name as depName, m.idMoviments, m.idEmployee, m.day, m.month, m.year, m.date, m.movimentType, mt.name as mtName, 
             m.device, d.name as deviceName, m.photo, m.justification, CAST(m.latitude as varchar) as latitude, CAST(m.longitude as varchar) as longitude, 
@@ -1300,7 +1308,8 @@ namespace Data
             {
                 strIdEmpls.Append(" '" + strId.ToString() + "',");
             }
-            strIdEmpls.Remove(strIdEmpls.Length - 1, 1);
+            if (idEmpl.Count > 0) strIdEmpls.Remove(strIdEmpls.Length - 1, 1);
+            else strIdEmpls.Append("NULL");
             strIdEmpls.Append(")");
             string strQuery = @"SET DATEFORMAT ymd 
             SELECT e.idEmployees, e.number, e.name, dep.name as depName, m.idMoviments, m.idEmployee, m.day, m.month, m.year, m.date, m.movimentType, mt.name as mtName, 
@@ -1508,7 +1517,7 @@ namespace Data
         {
             string strID1 = Guid.NewGuid().ToString();
             string strQuery = " INSERT INTO CHECKINOUT (id, USERID,CHECKTIME,CHECKTYPE,VERIFYCODE,SENSORID,Memoinfo,WorkCode,MACHINE,TRATED, createdAt) "
-             + " VALUES ('" + strID1 + "', '" + pin + "','" + time + "','" + status + "','" + verify + "',' ',' ','0','" + id + "','" + SharedUtils.BoolToInt(false) + "', '" + SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false) + "') ";
+             + " VALUES ('" + strID1 + "', '" + pin?.Replace("'", "''") + "','" + time?.Replace("'", "''") + "','" + status?.Replace("'", "''") + "','" + verify?.Replace("'", "''") + "',' ',' ','0','" + id?.Replace("'", "''") + "','" + SharedUtils.BoolToInt(false) + "', '" + SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false) + "') ";
             ExecuteScalar(strQuery, false, false);
             return 0;
         }
@@ -1582,7 +1591,7 @@ namespace Data
 
         public int updateMovimentJust(string idMoviment, string just, string iduser)
         {
-            string strQuery = string.Format(SQL_UPDATE_Moviment_JUST, just, idMoviment, iduser, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false));
+            string strQuery = string.Format(SQL_UPDATE_Moviment_JUST, just?.Replace("'", "''"), idMoviment, iduser, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false));
             ExecuteScalar(strQuery, false, false);
             return 0;
         }
@@ -1790,7 +1799,7 @@ namespace Data
 
         public int updateMoviment(string idMoviments, string movimentType, bool ignored, string justification, bool approved, bool approvedBySuperior)
         {
-            string strQuery = string.Format("SET DATEFORMAT ymd UPDATE [Moviments] SET movimentType = '{1}', ignored = '{2}', justification = '{3}', approved = '{4}', approvedBySuperior = '{5}', updatedAt = '{6}' WHERE idMoviments = '{0}'", idMoviments, movimentType, SharedUtils.BoolToInt(ignored), justification, SharedUtils.BoolToInt(approved), SharedUtils.BoolToInt(approvedBySuperior), SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false));
+            string strQuery = string.Format("SET DATEFORMAT ymd UPDATE [Moviments] SET movimentType = '{1}', ignored = '{2}', justification = '{3}', approved = '{4}', approvedBySuperior = '{5}', updatedAt = '{6}' WHERE idMoviments = '{0}'", idMoviments, movimentType, SharedUtils.BoolToInt(ignored), justification?.Replace("'", "''"), SharedUtils.BoolToInt(approved), SharedUtils.BoolToInt(approvedBySuperior), SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false));
             ExecuteScalar(strQuery, false, false);
             return 0;
         }
