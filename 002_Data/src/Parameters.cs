@@ -66,6 +66,11 @@ namespace Data
                     }
                 }
 
+                if (empty)
+                {
+                    query = query + (hasWhere ? " (1 = 0" : " AND (1 = 0");
+                }
+
                 if (hasEmployees)
                 {
                     string safeIdEmployees = EscapeSqlValue(idEmployees);
@@ -155,6 +160,11 @@ namespace Data
                             }
                         }
                     }
+                }
+
+                if (empty)
+                {
+                    query = query + (hasWhere ? " (1 = 0" : " AND (1 = 0");
                 }
 
                 query = query + ")";
