@@ -340,7 +340,7 @@ namespace Data
                 "Employees.name as EmployeeName, ScalesServices.name as ServiceName, ScalesServices.id_Father, ScalesServices.abbreviation,ScalesServices.unitary,ScalesServices.minEmpQuant,ScalesServices.maxEmpQuant, percentage, " +
                 "ScalesServices.numberOfHoursPerWorkingDay, EmployeesScalesServices.startDate, EmployeesScalesServices.endDate " +
                 "FROM EmployeesScalesServices, Employees,ScalesServices WHERE " +
-                "EmployeesScalesServices.deletedAt IS NULL AND EmployeesScalesServices.deletedAt IS NULL AND  EmployeesScalesServices.idEmployees=Employees.idEmployees " +
+                "EmployeesScalesServices.deletedAt IS NULL AND ScalesServices.deletedAt IS NULL AND  EmployeesScalesServices.idEmployees=Employees.idEmployees " +
                 "AND EmployeesScalesServices.id_ScalesServices=ScalesServices.id_ScalesServices " +
                 "AND EmployeesScalesServices.idEmployees = '{0}'", EscapeSql(idEmployee));
 
@@ -569,7 +569,7 @@ namespace Data
 
         public DataTable GetAllScalesServicesWithSchedule()
         {
-            string select = @"SET DATEFORMAT ymd SELECT ss.id_ScalesServices, ss.id_Father, ss.name, ss.unitary, ss.description, ss.minEmpQuant, ss.maxEmpQuant, ss.switchTimeLimit, ss.preferenceTimeLimit, ss.code, ss.abbreviation, ss.xmlRules, ss.idDepartment, ss.numberOfHoursPerWorkingDay FROM ScalesServices ss WHERE ss.deletedAt IS NULL AND ";
+            string select = @"SET DATEFORMAT ymd SELECT ss.id_ScalesServices, ss.id_Father, ss.name, ss.unitary, ss.description, ss.minEmpQuant, ss.maxEmpQuant, ss.switchTimeLimit, ss.preferenceTimeLimit, ss.code, ss.abbreviation, ss.xmlRules, ss.idDepartment, ss.numberOfHoursPerWorkingDay FROM ScalesServices ss WHERE ss.deletedAt IS NULL AND ss.id_ScalesServices IN (SELECT id_ScalesServices FROM ScalesServicesSchedules WHERE deletedAt IS NULL)";
             DataSet ds = GetFromDB(select);
             if (ds != null)
                 if (ds.Tables.Count > 0)
