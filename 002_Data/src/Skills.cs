@@ -82,8 +82,8 @@ namespace Data
 
         public DataTable GetEmployeeBySkillNotWorking(string idSkill, DateTime date)
         {
-            string query = "SELECT distinct(e.idEmployees),number,name,idDepartment,idProfile,initials, e.id_ScalesServices,idSuperior FROM Employees e, EmployeeSkill es, Scale sc " +
-                "WHERE es.deletedAt IS NULL AND e.idEmployees=es.idEmployee AND es.idSkill= '{0}' AND sc.date <> '{1}'";
+            string query = "SELECT distinct(e.idEmployees),number,name,idDepartment,idProfile,initials, e.id_ScalesServices,idSuperior FROM Employees e, EmployeeSkill es " +
+                "WHERE es.deletedAt IS NULL AND e.idEmployees=es.idEmployee AND es.idSkill= '{0}' AND NOT EXISTS (SELECT 1 FROM Scale sc WHERE sc.deletedAt IS NULL AND sc.idEmployees=e.idEmployees AND sc.date = '{1}')";
             query = string.Format(query, Escape(idSkill), SharedUtils.DateTimeToString(date, "yyyy-MM-dd HH:mm:ss"));
             DataSet ds = this.GetFromDB(query);
             if (ds != null)
@@ -102,7 +102,7 @@ namespace Data
         public DataTable GetEmployeeNotWorkingSkill(string idSkill, DateTime date)
         {
             string query = "SELECT distinct(e.idEmployees),number,name,idDepartment,idProfile,initials, e.id_ScalesServices,idSuperior FROM Employees e, EmployeeSkill es " +
-                "WHERE es.deletedAt IS NULL AND e.idEmployees=es.idEmployee AND es.idSkill= '{0}'";
+                "WHERE es.deletedAt IS NULL AND e.idEmployees=es.idEmployee AND es.idSkill= '{0}' AND NOT EXISTS (SELECT 1 FROM Scale sc WHERE sc.deletedAt IS NULL AND sc.idEmployees=e.idEmployees AND sc.date = '{1}')";
             query = string.Format(query, Escape(idSkill), SharedUtils.DateTimeToString(date, "yyyy-MM-dd HH:mm:ss"));
             DataSet ds = this.GetFromDB(query);
             if (ds != null)
