@@ -15,6 +15,11 @@ namespace Data
             aux = new AuxTables(conn);
         }
 
+        private static string EscapeSql(string value)
+        {
+            return value?.Replace("'", "''");
+        }
+
         public string newOrUpdateTaskManagement(string idTaskManagement, string code, string name, string idTaskManagementProfile, int active, string barcodeNumber, string idParent, string idMachine, string idTaskManagementUnits, int minNumberEmployees, int maxNumberEmployees, int taskManagementIndexType, double taskManagementIndexValue, string idCostCenter, string nameDevice, string observations, DateTime expectedHours, string card, string iconName, byte[] iconBytes, string codeAuxiliar, string idEmployees, string codSeccao = "", string codExercicio = "", string numDoc = "", string tipoDoc = "", 
             string codSeccao_encomenda = "", string codExercicio_encomenda = "", string numDoc_encomenda = "", string tipoDoc_encomenda = "", bool sendedEticadata = false)
         {
@@ -43,7 +48,7 @@ namespace Data
 
                         string stringSQL = string.Format("SET DATEFORMAT ymd " +
                         "INSERT INTO TaskManagement (idTaskManagement, code, name, idTaskManagementProfile, active, barcodeNumber, createdAt, idParent, idMachine, idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue, idCostCenter, nameDevice, observations, expectedHours, card, codSeccao, codExercicio, numDoc, tipoDoc, codSeccao_encomenda, codExercicio_encomenda, numDoc_encomenda, tipoDoc_encomenda, sendedEticadata, codeAuxiliar, idEmployees, closedOnSgm, ignoreToSgm) " +
-                        "VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}', '{21}', '{22}', '{23}', '{24}', '{25}', '{26}', '{27}', '{28}', '{29}', '0', '0')", idTaskManagementLocal, code, name, idTaskManagementProfile, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idParent, idMachine, idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, observations, SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, codSeccao, codExercicio, numDoc, tipoDoc, codSeccao_encomenda, codExercicio_encomenda, numDoc_encomenda, tipoDoc_encomenda, SharedUtils.BoolToInt(sendedEticadata), codeAuxiliar, idEmployees);
+                        "VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}', '{21}', '{22}', '{23}', '{24}', '{25}', '{26}', '{27}', '{28}', '{29}', '0', '0')", idTaskManagementLocal, code, EscapeSql(name), idTaskManagementProfile, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idParent, idMachine, idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, EscapeSql(observations), SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, codSeccao, codExercicio, numDoc, tipoDoc, codSeccao_encomenda, codExercicio_encomenda, numDoc_encomenda, tipoDoc_encomenda, SharedUtils.BoolToInt(sendedEticadata), codeAuxiliar, idEmployees);
                         stringSQL = stringSQL.Replace("'NULL'", "NULL");
                         int idTaskManagementPrint = this.ExecuteScalar(stringSQL, false, false);
 
@@ -67,7 +72,7 @@ namespace Data
                     try
                     {
                         string stringSQL = string.Format("SET DATEFORMAT ymd " +
-                        "UPDATE TaskManagement SET code = '{0}', name = '{1}', idTaskManagementProfile = '{2}', active = '{4}', barcodeNumber = '{5}', updatedAt = '{6}', idTaskManagementUnits = '{7}', minNumberEmployees = '{8}', maxNumberEmployees = '{9}', taskManagementIndexType = '{10}', taskManagementIndexValue = '{11}', idCostCenter = '{12}', nameDevice = '{13}', observations = '{14}', expectedHours = '{15}', card = '{16}', codeAuxiliar = '{17}', idEmployees = '{18}' WHERE idTaskManagement = '{3}'", code, name, idTaskManagementProfile, idTaskManagement, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, observations, SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, codeAuxiliar, idEmployees);
+                        "UPDATE TaskManagement SET code = '{0}', name = '{1}', idTaskManagementProfile = '{2}', active = '{4}', barcodeNumber = '{5}', updatedAt = '{6}', idTaskManagementUnits = '{7}', minNumberEmployees = '{8}', maxNumberEmployees = '{9}', taskManagementIndexType = '{10}', taskManagementIndexValue = '{11}', idCostCenter = '{12}', nameDevice = '{13}', observations = '{14}', expectedHours = '{15}', card = '{16}', codeAuxiliar = '{17}', idEmployees = '{18}' WHERE idTaskManagement = '{3}'", code, EscapeSql(name), idTaskManagementProfile, idTaskManagement, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, EscapeSql(observations), SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, codeAuxiliar, idEmployees);
                         stringSQL = stringSQL.Replace("'NULL'", "NULL");
                         int idDocumentResult = this.ExecuteScalar(stringSQL, false, false);
 
@@ -97,7 +102,7 @@ namespace Data
 
                         string stringSQL = string.Format("SET DATEFORMAT ymd " +
                         "INSERT INTO TaskManagement (idTaskManagement, code, name, idTaskManagementProfile, active, barcodeNumber, createdAt, idParent, idMachine, idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue, idCostCenter, nameDevice, observations, expectedHours, card, codSeccao, codExercicio, numDoc, tipoDoc, codSeccao_encomenda, codExercicio_encomenda, numDoc_encomenda, tipoDoc_encomenda, sendedEticadata, iconName, iconBytes, codeAuxiliar, idEmployees, closedOnSgm, ignoreToSgm) " +
-                        "VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}', '{21}', '{22}', '{23}', '{24}', '{25}', '{26}', '{27}', '{28}', {29}, '{30}', '{31}', '0', '0')", idTaskManagementLocal, code, name, idTaskManagementProfile, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idParent, idMachine, idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, observations, SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, codSeccao, codExercicio, numDoc, tipoDoc, codSeccao_encomenda, codExercicio_encomenda, numDoc_encomenda, tipoDoc_encomenda, SharedUtils.BoolToInt(sendedEticadata), iconName, "@iconBytes", codeAuxiliar, idEmployees);
+                        "VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}', '{21}', '{22}', '{23}', '{24}', '{25}', '{26}', '{27}', '{28}', {29}, '{30}', '{31}', '0', '0')", idTaskManagementLocal, code, EscapeSql(name), idTaskManagementProfile, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idParent, idMachine, idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, EscapeSql(observations), SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, codSeccao, codExercicio, numDoc, tipoDoc, codSeccao_encomenda, codExercicio_encomenda, numDoc_encomenda, tipoDoc_encomenda, SharedUtils.BoolToInt(sendedEticadata), iconName, "@iconBytes", codeAuxiliar, idEmployees);
                         stringSQL = stringSQL.Replace("'NULL'", "NULL");
 
                         try
@@ -131,7 +136,7 @@ namespace Data
                     try
                     {
                         string stringSQL = string.Format("SET DATEFORMAT ymd " +
-                        "UPDATE TaskManagement SET code = '{0}', name = '{1}', idTaskManagementProfile = '{2}', active = '{4}', barcodeNumber = '{5}', updatedAt = '{6}', idTaskManagementUnits = '{7}', minNumberEmployees = '{8}', maxNumberEmployees = '{9}', taskManagementIndexType = '{10}', taskManagementIndexValue = '{11}', idCostCenter = '{12}', nameDevice = '{13}', observations = '{14}', expectedHours = '{15}', card = '{16}', iconName = '{17}', iconBytes = {18}, codeAuxiliar = '{19}', idEmployees = '{20}' WHERE idTaskManagement = '{3}'", code, name, idTaskManagementProfile, idTaskManagement, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, observations, SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, iconName, "@iconBytes", codeAuxiliar, idEmployees);
+                        "UPDATE TaskManagement SET code = '{0}', name = '{1}', idTaskManagementProfile = '{2}', active = '{4}', barcodeNumber = '{5}', updatedAt = '{6}', idTaskManagementUnits = '{7}', minNumberEmployees = '{8}', maxNumberEmployees = '{9}', taskManagementIndexType = '{10}', taskManagementIndexValue = '{11}', idCostCenter = '{12}', nameDevice = '{13}', observations = '{14}', expectedHours = '{15}', card = '{16}', iconName = '{17}', iconBytes = {18}, codeAuxiliar = '{19}', idEmployees = '{20}' WHERE idTaskManagement = '{3}'", code, EscapeSql(name), idTaskManagementProfile, idTaskManagement, active, barcodeNumber, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), idTaskManagementUnits, minNumberEmployees, maxNumberEmployees, taskManagementIndexType, taskManagementIndexValue.ToString().Replace(",", "."), idCostCenter, nameDevice, EscapeSql(observations), SharedUtils.DateTimeToString(expectedHours, "yyyy-MM-dd HH:mm:ss"), card, iconName, "@iconBytes", codeAuxiliar, idEmployees);
                         stringSQL = stringSQL.Replace("'NULL'", "NULL");
 
                         try
@@ -229,7 +234,7 @@ namespace Data
             string stringSQL = string.Format("SET DATEFORMAT ymd " +
                 "SELECT tm.[idTaskManagement], tm.[code], tm.codeAuxiliar, tm.[name], tm.[idTaskManagementProfile], tm.active, tmp.name as profile, tm.barcodeNumber, tm.idTaskManagementUnits, tm.minNumberEmployees, tm.maxNumberEmployees, tm.taskManagementIndexType, tm.taskManagementIndexValue, tm.idCostCenter, tm.nameDevice, tm.observations, tm.expectedHours, tm.card, tm.iconName, tm.iconBytes, tm.idEmployees " +
                 "FROM TaskManagement tm, TaskManagementProfile tmp " +
-                "WHERE tm.deletedAt IS NULL AND tmp.deletedAt IS NULL AND tm.idTaskManagementProfile = tmp.idTaskManagementProfile AND name = '{0}'", name);
+                "WHERE tm.deletedAt IS NULL AND tmp.deletedAt IS NULL AND tm.idTaskManagementProfile = tmp.idTaskManagementProfile AND tm.name = '{0}'", name);
 
             DataSet ds = this.GetFromDB(stringSQL);
             if (ds != null)
@@ -566,7 +571,7 @@ namespace Data
         public DataTable GetSectors(string idSectors, int number)
         {
             string filterSector = string.IsNullOrEmpty(idSectors) ? "" : string.Format("AND idSectors = '{0}'", idSectors);
-            filterSector = number == -1 ? filterSector : string.Format("AND number = '{0}'", number);
+            filterSector = number == -1 ? filterSector : filterSector + string.Format(" AND number = '{0}'", number);
 
             string stringSQL = string.Format("SET DATEFORMAT ymd " +
             "SELECT *\r\n" +
@@ -2009,7 +2014,7 @@ namespace Data
         public int UpdateTaskManagementName(string idTaskManagement, string name, string idEmployees)
         {
             string filterEmployee = string.IsNullOrEmpty(idEmployees) ? "idEmployees = NULL" : "idEmployees = '" + idEmployees + "'";
-            string stringSQL = "SET DATEFORMAT ymd UPDATE TaskManagement SET name = '" + name + "', updatedAt = '" + SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false) + "', " + filterEmployee + " WHERE idTaskManagement = '" + idTaskManagement + "'";
+            string stringSQL = "SET DATEFORMAT ymd UPDATE TaskManagement SET name = '" + EscapeSql(name) + "', updatedAt = '" + SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false) + "', " + filterEmployee + " WHERE idTaskManagement = '" + idTaskManagement + "'";
 
             return this.ExecuteScalar(stringSQL, false, false);
         }
