@@ -19,7 +19,7 @@ namespace Data
         private readonly string SQL_GET_AllRoles = "SELECT idRoles ,name ,description ,system FROM Roles WHERE deletedAt IS NULL ";
 
         private readonly string SQL_VERIFY_USER = "SET DATEFORMAT ymd SELECT idUsers FROM USERS WHERE deletedAt IS NULL AND userName = '{0}'";
-        private readonly string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, createdAt, usernameAD) VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{6}', '{7}', '{8}', '{9}') ";
+        private readonly string SQL_INSERT_Users = "SET DATEFORMAT ymd INSERT INTO [Users] (idUsers, name, email, username, password, active, phone, idEmployees, createdAt, usernameAD) VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}') ";
         private readonly string SQL_UPDATE_Users = "SET DATEFORMAT ymd UPDATE [Users] SET name = '{0}', email = '{1}', username = '{2}', active = '{3}', phone = '{4}', idEmployees = '{5}', updatedAt = '{7}', usernameAD = '{8}' WHERE idUsers = '{6}'";
         private readonly string SQL_UPDATE_UsersPass = "SET DATEFORMAT ymd UPDATE [Users] SET password = '{0}', updatedAt = '{2}' WHERE idUsers = '{1}'";
         private readonly string SQL_DEL_Users = "SET DATEFORMAT ymd UPDATE Users SET deletedAt = '{1}' WHERE deletedAt IS NULL AND idUsers = '{0}'";
