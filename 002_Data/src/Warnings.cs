@@ -213,10 +213,10 @@ namespace Data
                 );
 
 
-            ExecuteScalar(consulta);
+            int resultado = ExecuteScalar(consulta);
 
 
-            return 0;
+            return resultado < 0 ? resultado : 0;
         }
 
         public DataTable GetAllWarnings(string idEmployees)
@@ -328,7 +328,7 @@ namespace Data
 
         public DataTable GetWarningByublishDate(DateTime InitDate,DateTime EndDate)
         {
-            string consulta = string.Format(" SELECT idWarnings,title,description,publishDate,entryDate FROM Warnings WHERE deletedAt IS NULL AND publishDate='{0}'", InitDate, EndDate);
+            string consulta = string.Format(" SELECT idWarnings,title,description,publishDate,entryDate FROM Warnings WHERE deletedAt IS NULL AND publishDate BETWEEN '{0}' AND '{1}'", SharedUtils.DateTimeToString(InitDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(EndDate, "yyyy-MM-dd HH:mm:ss"));
 
             DataSet ds = GetFromDB(consulta);
 
@@ -360,9 +360,9 @@ namespace Data
                     SqlText(AddWarningResult),
                     1, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss"));
             }
-            ExecuteScalar(consulta);
+            int resultado = ExecuteScalar(consulta);
 
-            return 0;
+            return resultado < 0 ? resultado : 0;
         }
 
         public DataTable GetDepsByWarnings(string idWarnings)
