@@ -33,7 +33,7 @@ namespace Data
             string sql = string.Format(SQL_SELECT_ALL_WorkFunctionsByName, Escape(name));
 
             DataSet dUsers;
-            DataTable dTablaUsers = new DataTable();
+            DataTable dTablaUsers = null;
             dUsers = GetFromDB(sql);
             if (dUsers != null)
                 if (dUsers.Tables.Count > 0)
@@ -54,7 +54,7 @@ namespace Data
             string sql = string.Format(SQL_CHECKifNameExistWhenUpdated, Escape(name), Escape(idWorkFunctions));
 
             DataSet dUsers;
-            DataTable dTablaUsers = new DataTable();
+            DataTable dTablaUsers = null;
             dUsers = GetFromDB(sql);
             if (dUsers != null)
                 if (dUsers.Tables.Count > 0)
