@@ -109,7 +109,7 @@ namespace Reporting
                             while (datemp < datefn)
                             {
                                 // for each day alllastMovimentsEmployeesFilterTemp
-                                DataRow[] dr = alllastMovimentsEmployeesFilter.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp), Utils.DateTimeToString(datemp.AddDays(1))));
+                                DataRow[] dr = alllastMovimentsEmployeesFilter.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp), Utils.DateTimeToString(datemp.AddDays(1))));
 
                                 if (dr.Length > 0)
                                 {
@@ -161,7 +161,7 @@ namespace Reporting
                                                 // exit slot for the unmatched entry. The earlier
                                                 // entry is dropped from the total, and pos stays 1
                                                 // because this new entry is now the open one.
-                                                entryInstant = new DateTime();
+                                                entryInstant = instant;
                                                 listMov.Add("");
                                                 listMov.Add(instant.ToString("HH:mm"));
                                                 pos = 1;
@@ -189,7 +189,7 @@ namespace Reporting
                                     // is marked with "*" and counted on the start day.
                                     if (pos == 1)
                                     {
-                                        DataRow[] dr2 = alllastMovimentsEmployeesFilter.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp.AddDays(1)), Utils.DateTimeToString(datemp.AddDays(2))));
+                                        DataRow[] dr2 = alllastMovimentsEmployeesFilter.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp.AddDays(1)), Utils.DateTimeToString(datemp.AddDays(2))));
 
                                         // Only dr2[0] is checked. If that movement is an entry,
                                         // the shift stays open and nothing is added.
@@ -342,7 +342,7 @@ namespace Reporting
                         while (datemp < datefn)
                         {
                             // for each day alllastMovimentsEmployeesFilterTemp
-                            DataRow[] dr = alllastMovimentsEmployeesFilter.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp), Utils.DateTimeToString(datemp.AddDays(1))));
+                            DataRow[] dr = alllastMovimentsEmployeesFilter.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp), Utils.DateTimeToString(datemp.AddDays(1))));
 
                             if (dr.Length > 0)
                             {
@@ -476,7 +476,7 @@ namespace Reporting
                                     // An odd type means the day ended with an open entry. The
                                     // first movement of the next day, if it is an exit, closes it
                                     // with "*" and is counted on this day.
-                                    DataRow[] dr2 = alllastMovimentsEmployeesFilter.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp.AddDays(1)), Utils.DateTimeToString(datemp.AddDays(2))));
+                                    DataRow[] dr2 = alllastMovimentsEmployeesFilter.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(datemp.AddDays(1)), Utils.DateTimeToString(datemp.AddDays(2))));
 
                                     if (dr2.Length > 0 && (SharedUtils.IsExitMovement(dr2[0]["movimentType"].ToString(), false)))
                                     {
