@@ -146,6 +146,7 @@ namespace Reporting
             catch (Exception lErr)
             {
                 time.track.utils.Shared.Log.Error("", lErr);
+                throw;
             }
 
             return result;
