@@ -600,6 +600,11 @@ namespace Reporting
                                                 movEntry4Aux, movExit4Aux, movEntry5Aux, movExit5Aux, movEntry6Aux, movExit6Aux, "", totalTrabalhado.ToString(@"hh\:mm"), "", "", deviceName, "", "false", 0, 0, 0, 0, "#000000", "#FFFFFF", "false");
                                             workedTime.Clear();
                                             deviceName = lastMoviments.Rows[j]["deviceName"].ToString();
+                                            deviceId = lastMoviments.Rows[j]["device"].ToString();
+                                            workedTime.Add(movDatetime);
+                                        }
+                                        else
+                                        {
                                             workedTime.Add(movDatetime);
                                         }
 
