@@ -238,7 +238,7 @@ namespace Reporting
                                 }
 
                                 string typeDay = "DIA DE DESCANSO";
-                                if (pLogic.Core.GetHolidayFromWorkResume(row, auxDateFill, idEmployee))
+                                if (pLogic.Core.VerifyHolidays(auxDateFill, currentIdEmployee))
                                 {
                                     typeDay = "DIA FERIADO";
                                 }
