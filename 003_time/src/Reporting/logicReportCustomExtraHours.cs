@@ -74,10 +74,11 @@ namespace Reporting
                                 {
 
                                     // When this is the only detail row of an approved day, or the
-                                    // only approved detail, and the day's displayed total differs
+                                    // only approved detail of a day not approved as a whole, and
+                                    // the day's displayed total differs
                                     // from the detail's own total, the day total wins and the
                                     // start is recomputed from it.
-                                    if (((dtDetails.Rows.Count == 1 & isAproved) || (numberOfApproves == 1)) && dt.Rows[i]["extraHoursToDisplay"].ToString() != totalExtraHours.ToString("HH:mm"))
+                                    if (((dtDetails.Rows.Count == 1 & isAproved) || (numberOfApproves == 1 & !isAproved)) && dt.Rows[i]["extraHoursToDisplay"].ToString() != totalExtraHours.ToString("HH:mm"))
                                     {
                                         // A displayed total of "00:00" adds no row and leaves isOk
                                         // false, so that employee-day is kept out of
