@@ -88,10 +88,11 @@ namespace Reporting
             {                
                 for (DateTime dateIndex = searchStart; dateIndex <= searchStop; dateIndex = dateIndex.AddDays(1))
                 {
-                    // One row per device and week number; the first day met creates the row and
-                    // later days of the same week fill in their own column, so a partial week
-                    // keeps blanks for days outside the search range.
-                    DataRow[] devWeeks = selectedDevicesWeeks.Select(string.Format("idDevices = '{0}' AND number = '{1}'", idDevice.Key, logic.Utils.GetWeekCalc(dateIndex)));
+                    // One row per device and week (the same number in another year gets its own
+                    // row); the first day met creates the row and later days of the same week
+                    // fill in their own column, so a partial week keeps blanks for days outside
+                    // the search range.
+                    DataRow[] devWeeks = selectedDevicesWeeks.Select(string.Format("idDevices = '{0}' AND number = '{1}' AND (monday = '{2}' OR tuesday = '{2}' OR wednesday = '{2}' OR thursday = '{2}' OR friday = '{2}' OR saturday = '{2}' OR sunday = '{2}')", idDevice.Key, logic.Utils.GetWeekCalc(dateIndex), dateIndex.AddDays(-1).ToString("yyyy-MM-dd")));
 
                     if (devWeeks.Length == 0)
                     {
@@ -281,10 +282,10 @@ namespace Reporting
 
                         #endregion
 
-                        // Both bounds are strict, so a punch at exactly midnight on the first day
-                        // or at 23:59:59 on the last one is left out. The dates are written with
+                        // Both bounds are inclusive, so a punch at exactly midnight on the first day
+                        // or at 23:59:59 on the last one is counted. The dates are written with
                         // the current culture's default format.
-                        DataRow[] rows = dtAllEmployeesMovements.Select(string.Format("idDepartment = '{0}' AND device = '{1}' AND date > '{2}' AND date < '{3}' ", dep, rWeeks["idDevices"], dateStart, dateStop));
+                        DataRow[] rows = dtAllEmployeesMovements.Select(string.Format("idDepartment = '{0}' AND device = '{1}' AND date >= '{2}' AND date <= '{3}' ", dep, rWeeks["idDevices"], dateStart, dateStop));
 
                         if(rows != null && rows.Length > 0)
                         {
@@ -309,7 +310,7 @@ namespace Reporting
                             // order and CalcNumberMinutes pairs them in sequence.
                             foreach (DataRow row in logic.Utils.OrderDataTable(rows.CopyToDataTable(), "idEmployees, date").Rows)
                             {
-                                DataRow[] resultRows = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idDevices = '{2}'",row["idEmployees"], rWeeks["number"], rWeeks["idDevices"]));
+                                DataRow[] resultRows = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idDevices = '{2}' AND mondayDate = '{3}' AND sundayDate = '{4}'",row["idEmployees"], rWeeks["number"], rWeeks["idDevices"], rWeeks["monday"], rWeeks["sunday"]));
                                 
                                 if (resultRows != null && resultRows.Length == 0)
                                 {                                    
@@ -327,7 +328,7 @@ namespace Reporting
 
                                     // Read again after adding, so the code below always updates
                                     // the row that was just created.
-                                    resultRows = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idDevices = '{2}'", row["idEmployees"], rWeeks["number"], rWeeks["idDevices"]));
+                                    resultRows = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idDevices = '{2}' AND mondayDate = '{3}' AND sundayDate = '{4}'", row["idEmployees"], rWeeks["number"], rWeeks["idDevices"], rWeeks["monday"], rWeeks["sunday"]));
                                 }
 
                                 if (resultRows != null && resultRows.Length > 0)
@@ -365,9 +366,9 @@ namespace Reporting
                                     // becomes 09:00, 08:14 becomes 08:00.
                                     if (minute >= 45)
                                     {
-                                        // Rounding 23:45 or later gives hour 24, which the
-                                        // DateTime constructor below rejects; the outer catch then
-                                        // logs it and stops the rest of the report.
+                                        // Rounding 23:45 or later gives hour 24, which rolls over
+                                        // to midnight of the next day; the punch still counts on
+                                        // its own day.
                                         hour++;
                                         minute = 0;
                                     }
@@ -381,12 +382,12 @@ namespace Reporting
                                     }
                                     
 
-                                    dateMov = new DateTime(dateMov.Year, dateMov.Month, dateMov.Day, hour, minute, 0);
+                                    dateMov = new DateTime(dateMov.Year, dateMov.Month, dateMov.Day, 0, minute, 0).AddHours(hour);
 
 
                                     #endregion
 
-                                    switch (dateMov.DayOfWeek)
+                                    switch (Convert.ToDateTime(row["date"]).DayOfWeek)
                                     {
                                         case DayOfWeek.Sunday:
                                             sundayMovs.Add(dateMov);
