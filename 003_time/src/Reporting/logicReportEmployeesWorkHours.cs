@@ -193,9 +193,9 @@ namespace Reporting
                             minWorkHoursTimeSpan += new TimeSpan(minWorkHours.Hour, minWorkHours.Minute,
                                 minWorkHours.Second);
                             // Seconds are dropped, and the Days part of a daily total over 24
-                            // hours is lost here, even though the daily column above shows it.
+                            // hours is kept, matching the daily column above.
                             totalWorkHoursTimeSpan +=
-                                new TimeSpan(totalWorkHourForDayTimeSpan.Hours, totalWorkHourForDayTimeSpan.Minutes, 0);
+                                new TimeSpan(totalWorkHourForDayTimeSpan.Days, totalWorkHourForDayTimeSpan.Hours, totalWorkHourForDayTimeSpan.Minutes, 0);
 
                             // This is the exact complement of the day-hours branch above: extra
                             // hours are summed only on days where they are not already folded into
