@@ -363,19 +363,19 @@ namespace Reporting
                         string pM5Txt = "";
                         string pM6Txt = "";
 
-                        // A stamp not later than one year before the current moment prints as
+                        // A stamp not later than one year before the record's date prints as
                         // blank. Only more recent stamps are shown as HH:mm.
-                        if (pM1 > DateTime.Now.AddYears(-1))
+                        if (pM1 > pFullDate.AddYears(-1))
                             pM1Txt = pM1.ToString("HH:mm");
-                        if (pM2 > DateTime.Now.AddYears(-1))
+                        if (pM2 > pFullDate.AddYears(-1))
                             pM2Txt = pM2.ToString("HH:mm");
-                        if (pM3 > DateTime.Now.AddYears(-1))
+                        if (pM3 > pFullDate.AddYears(-1))
                             pM3Txt = pM3.ToString("HH:mm");
-                        if (pM4 > DateTime.Now.AddYears(-1))
+                        if (pM4 > pFullDate.AddYears(-1))
                             pM4Txt = pM4.ToString("HH:mm");
-                        if (pM5 > DateTime.Now.AddYears(-1))
+                        if (pM5 > pFullDate.AddYears(-1))
                             pM5Txt = pM5.ToString("HH:mm");
-                        if (pM6 > DateTime.Now.AddYears(-1))
+                        if (pM6 > pFullDate.AddYears(-1))
                             pM6Txt = pM6.ToString("HH:mm");
 
                         string pBreakTxt = pBreakTimeSpan.ToString("hh\\:mm");
