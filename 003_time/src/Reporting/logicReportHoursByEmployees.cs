@@ -223,10 +223,10 @@ namespace Reporting
                                         if (removeLunchHour | removeLunchHourWithoutMove && 
                                             idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
                                         {
-                                            // The break values are read from the first row of
-                                            // empTable, not from the current day's row.
-                                            DateTime expectedBreakHours = Convert.ToDateTime(empTable.Rows[0]["expectedBreakHours"]);
-                                            DateTime breakHours = Convert.ToDateTime(empTable.Rows[0]["breakHours"]);
+                                            // The break values are read from the current day's
+                                            // row of empTable.
+                                            DateTime expectedBreakHours = Convert.ToDateTime(empTable.Rows[i]["expectedBreakHours"]);
+                                            DateTime breakHours = Convert.ToDateTime(empTable.Rows[i]["breakHours"]);
                                             // The shortfall between expected and taken break is
                                             // deducted, e.g. 01:00 expected and 00:20 taken
                                             // removes 00:40.
