@@ -83,9 +83,9 @@ namespace Reporting
                         for (; startOfDay < stopOfday; startOfDay = startOfDay.AddDays(1))
                         {
 
-                            // Both bounds are exclusive, so a movement stamped exactly at midnight
-                            // matches neither day.
-                            DataRow[] day = employeeWorkCodeTable.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(startOfDay), Utils.DateTimeToString(startOfDay.AddDays(1))));
+                            // The start bound is inclusive, so a movement stamped exactly at
+                            // midnight belongs to the day it starts.
+                            DataRow[] day = employeeWorkCodeTable.Select(string.Format("date >= '{0}' AND date < '{1}' ", Utils.DateTimeToString(startOfDay), Utils.DateTimeToString(startOfDay.AddDays(1))));
                             if (day.Length>0)
                             {
                                 Dictionary<string, List<MovementObject> > WorkcodeDic = new Dictionary<string, List<MovementObject>>();
@@ -231,11 +231,11 @@ namespace Reporting
                                     {
 
                                         // quando n tem nenhuma saida, procura no dia seguinte a primeira saida e adiciona ao dia atual.
-                                        DataRow[] day2 = employeeWorkCodeTable.Select(string.Format("date > '{0}' AND date < '{1}' ", Utils.DateTimeToString(startOfDay.AddDays(1)), Utils.DateTimeToString(startOfDay.AddDays(2))));
+                                        DataRow[] day2 = employeeWorkCodeTable.Select(string.Format("date >= '{0}' AND date < '{1}' AND ISNULL(CONVERT(workCode, 'System.String'), '') = '{2}' ", Utils.DateTimeToString(startOfDay.AddDays(1)), Utils.DateTimeToString(startOfDay.AddDays(2)), key.Replace("'", "''")));
                                         if (day2.Length != 0)
                                         {
-                                            // Only if the very first remaining movement of the
-                                            // next day is an exit is it borrowed; it is marked
+                                            // Only if the very first remaining movement of this
+                                            // workcode on the next day is an exit is it borrowed; it is marked
                                             // with "*" and removed so that next day does not count
                                             // it again.
                                             if (day2[0]["movimentType"].ToString() == "414bd01e-d4f4-4873-a2f2-30b748b36440" || day2[0]["movimentType"].ToString() == "85c61383-cda8-4aed-a743-0a4c2c2eb03b")
