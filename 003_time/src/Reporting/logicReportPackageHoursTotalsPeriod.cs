@@ -85,7 +85,7 @@ namespace Reporting
                 /**********************************************************************************/
                 // DETERMINA A DATA INFERIOR DO PERIODO FICTICIO ANTERIOR
                 /**********************************************************************************/
-                DateTime tmpEndDate = endDate.AddDays(-numberOfDays * 2);
+                DateTime tmpEndDate = endDate.AddDays(-numberOfDays * 2 - 2);
                 // The comparison period starts one day after this point. It therefore spans
                 // numberOfDays+1 days ending at endDateFictApnLast, which is the same length as
                 // the chosen period.
@@ -98,9 +98,9 @@ namespace Reporting
                 /**********************************************************************************/
                 DateTime endDateFictApnLast = endDate.AddDays(-numberOfDays - 1);
 
-                // Example: choosing 03-11..03-20 gives numberOfDays=9. tmpEndDate is 03-02
-                // 23:59:59, the comparison period is 03-03 00:00 to 03-10 23:59:59, and the
-                // balance before it is taken at 03-02 23:59:59.
+                // Example: choosing 03-11..03-20 gives numberOfDays=9. tmpEndDate is the last day
+                // of February at 23:59:59, the comparison period is 03-01 00:00 to 03-10 23:59:59,
+                // and the balance before it is taken at that last day of February at 23:59:59.
                 foreach (string idOneEmployee in selectedIdEmployees)
                 {
                     // Only the first row returned for the employee is used. Missing ids are
