@@ -122,11 +122,11 @@ namespace Reporting
                     Dictionary<string, List<DateTime>> memo = new Dictionary<string, List<DateTime>>();
                     if (dtMovementsTask != null)
                     {
-                        // An empty movement table on any day returns zero for the whole search and
-                        // discards time already collected on earlier days.
+                        // A day with an empty movement table adds nothing, and the time collected
+                        // on the other days is kept.
                         if (dtMovementsTask.Rows.Count == 0) {
                             //Apenas é válido se tem movimentos
-                            return new TimeSpan(0);
+                            continue;
                         }
                         // Movements with workCode 0 through 10 are left out, so only task codes
                         // are paired.
