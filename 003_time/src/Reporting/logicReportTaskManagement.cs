@@ -83,11 +83,9 @@ namespace Reporting
                                 Procura os employees que trabalharam com este code
                                 ********************************************************************/
                                 DataTable oResultEmployee = pLogic.DbMethods.GetEmployeeWithWorkCode(code, start, end);
-                                if (oResultEmployee != null)
                                 {
-                                    if (oResultEmployee.Rows.Count > 0)
                                     {
-                                        for (int i = 0; i < oResultEmployee.Rows.Count; i++)
+                                        for (int i = 0; oResultEmployee != null && i < oResultEmployee.Rows.Count; i++)
                                         {
                                             // hasMoviments is overwritten on every call, so useIt
                                             // is what remembers whether any employee had movements
@@ -100,9 +98,8 @@ namespace Reporting
 
                                         }
 
-                                        // Children are only looked at when some employee used the
-                                        // parent code that day, so child-only time on a day with
-                                        // no parent use is never counted.
+                                        // Children are looked at whether or not any employee used
+                                        // the parent code that day.
                                         DataTable dtChildrens = pLogic.DbMethods.getTaskManagementChildrens(idTaskManagement);
                                         if (dtChildrens != null) {
                                             if (dtChildrens.Rows.Count > 0) {
@@ -110,10 +107,8 @@ namespace Reporting
                                                     string child = dtChildrens.Rows[z]["code"].ToString();
                                                     oResultEmployee = pLogic.DbMethods.GetEmployeeWithWorkCode(child, start, end);
 
-                                                    // This result is not checked for null the way the
-                                                    // parent's is, so a null here throws and stops the
-                                                    // whole report.
-                                                    for (int i = 0; i < oResultEmployee.Rows.Count; i++)
+                                                    // A null result for a child adds nothing.
+                                                    for (int i = 0; oResultEmployee != null && i < oResultEmployee.Rows.Count; i++)
                                                     {
                                                         total += doSomething(pLogic, oResultEmployee.Rows[i]["idEmployee"].ToString(), child, start, end, ref hasMoviments);
                                                         if (hasMoviments)
