@@ -259,7 +259,7 @@ namespace Reporting
                         if (filterWorkCode != "")
                         {
                             // Adicinar à tabela final apenas os registos no departamento em causa
-                            DataRow[] dataRow = allData.Select(string.Format("idDepartment = '{0}' AND ({1}) AND date > '{2}' AND date < '{3}' ", idDepartment, filterWorkCode, mondayDate, sundayDate));
+                            DataRow[] dataRow = allData.Select(string.Format("idDepartment = '{0}' AND ({1}) AND date >= '{2}' AND date <= '{3}' ", idDepartment, filterWorkCode, mondayDate, sundayDate));
                             if (dataRow != null && dataRow.Length > 0)
                             {
                                 alreadyOnData = true;
