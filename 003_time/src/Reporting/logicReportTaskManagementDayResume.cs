@@ -96,7 +96,7 @@ namespace Reporting
                             lastMovDate = firstMovDate.AddDays(1).AddSeconds(-1);
 
                             // Buscar os movimentos do dia
-                            DataRow[] tempMovs = allData.Select(string.Format("idEmployees = '{0}' AND date > '{1}' AND date < '{2}'", idEmployee, Utils.DateTimeToString(firstMovDate), Utils.DateTimeToString(lastMovDate)));
+                            DataRow[] tempMovs = allData.Select(string.Format("idEmployees = '{0}' AND date >= '{1}' AND date <= '{2}'", idEmployee, Utils.DateTimeToString(firstMovDate), Utils.DateTimeToString(lastMovDate)));
                             if (tempMovs.Length > 0)
                             {
                                 DateTime pausedDate = new DateTime();
