@@ -555,9 +555,9 @@ namespace Reporting
             }
             catch (Exception ex)
             {
-                // Any error is only logged. Whatever rows are already in result and
-                // selectedEmployees are returned as they are.
+                // Any error is logged and then passed on to the caller.
                 Shared.Log.Error("", ex);
+                throw;
             }
         }
 
