@@ -8,8 +8,8 @@ namespace time.track {
         readonly Logic _logic;
         DataTable result;
         readonly DataTable employeeDetails;
-        float totalValueBase, totalSubVacances, totalFood, totalOthersf, totalCPrevid, totalIRS, totalSeal, totalOthers, totalLiquid;
-        float totalLoan, totalSubTransp, totalHoursExtra;
+        decimal totalValueBase, totalSubVacances, totalFood, totalOthersf, totalCPrevid, totalIRS, totalSeal, totalOthers, totalLiquid;
+        decimal totalLoan, totalSubTransp, totalHoursExtra;
 
         public EmplOrdainedSheetCompletedXtraReport(Logic logic) {
             InitializeComponent();
@@ -43,18 +43,18 @@ namespace time.track {
             string filterString = $"idEmployee = '{item[property: "idEmployee"].ToString().Replace("'", "''")}'";
             DataTable resultTable = Utils.FilterTable(result.Copy(), filterString);
             for (int i = 0; i < resultTable.Rows.Count; i++) {
-                float valueBase = float.Parse(resultTable.Rows[i][columnName: "valueBase"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    subVacances = float.Parse(resultTable.Rows[i][columnName: "subVacances"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    loan = float.Parse(resultTable.Rows[i][columnName: "loan"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    food = float.Parse(resultTable.Rows[i][columnName: "food"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    othersf = float.Parse(resultTable.Rows[i][columnName: "othersf"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    cprevid = float.Parse(resultTable.Rows[i][columnName: "cprevid"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    irs = float.Parse(resultTable.Rows[i][columnName: "irs"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    seal = float.Parse(resultTable.Rows[i][columnName: "seal"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    others = float.Parse(resultTable.Rows[i][columnName: "others"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    totalLiquid = float.Parse(resultTable.Rows[i][columnName: "totalLiquid"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    subTransp = float.Parse(resultTable.Rows[i][columnName: "subTransp"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
-                    hoursExtra = float.Parse(resultTable.Rows[i][columnName: "hoursExtra"].ToString().Replace(oldValue: "\u00A0", newValue: ""));
+                decimal valueBase = decimal.Parse(resultTable.Rows[i][columnName: "valueBase"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    subVacances = decimal.Parse(resultTable.Rows[i][columnName: "subVacances"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    loan = decimal.Parse(resultTable.Rows[i][columnName: "loan"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    food = decimal.Parse(resultTable.Rows[i][columnName: "food"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    othersf = decimal.Parse(resultTable.Rows[i][columnName: "othersf"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    cprevid = decimal.Parse(resultTable.Rows[i][columnName: "cprevid"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    irs = decimal.Parse(resultTable.Rows[i][columnName: "irs"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    seal = decimal.Parse(resultTable.Rows[i][columnName: "seal"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    others = decimal.Parse(resultTable.Rows[i][columnName: "others"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    totalLiquid = decimal.Parse(resultTable.Rows[i][columnName: "totalLiquid"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    subTransp = decimal.Parse(resultTable.Rows[i][columnName: "subTransp"].ToString().Replace(oldValue: "\u00A0", newValue: "")),
+                    hoursExtra = decimal.Parse(resultTable.Rows[i][columnName: "hoursExtra"].ToString().Replace(oldValue: "\u00A0", newValue: ""));
 
                 this.totalValueBase += valueBase;
                 this.totalSubVacances += subVacances;
