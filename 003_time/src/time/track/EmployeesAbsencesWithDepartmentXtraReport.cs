@@ -397,9 +397,9 @@ namespace time.track
                     if (data.Columns[k].ColumnName.Contains("gridColumnEmployeeDay") && !data.Columns[k].ColumnName.Contains("_Color"))
                     {
                         i++;
-                        // Caps the mapping at the number of header cells, so extra day columns in
-                        // data are ignored rather than indexing past the row.
-                        if (i < xrTableRow6.Cells.Count) {
+                        // Caps the mapping at the day header cells (all but the last, the total),
+                        // so extra day columns in data are ignored rather than indexing past them.
+                        if (i + 1 < xrTableRow6.Cells.Count - 1) {
 
                             // The day label is taken from the last two characters of the column
                             // name. For a name ending in "12" the label is "12". For a name ending
@@ -451,8 +451,9 @@ namespace time.track
                 }     
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Shared.Log.Error("addData: " + e.Message, e);
             }
 
             // Walks every date from start to stop inclusive. startDate is a DateTime value, so
