@@ -503,7 +503,7 @@ namespace time.track
                             xrTableHeader.Rows.AddRange(new XRTableRow[] { xrTableRowHeader });
                         }
 
-                        xrTableHeader.Name = _dsContacts.DataSetName;
+                        xrTableHeader.Name = _dsCompanyData.DataSetName;
 
                         posCompleteTable = xrTableHeader.HeightF + posCompleteTable + 20;
 
@@ -549,7 +549,7 @@ namespace time.track
                             xrTableHeader.Rows.AddRange(new XRTableRow[] { xrTableRowHeader });
                         }
 
-                        xrTableHeader.Name = _dsContacts.DataSetName;
+                        xrTableHeader.Name = _dsOthers.DataSetName;
 
                         posCompleteTable = xrTableHeader.HeightF + posCompleteTable + 20;
 
