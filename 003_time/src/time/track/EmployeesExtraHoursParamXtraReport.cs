@@ -232,14 +232,17 @@ namespace time.track
             DataSource = employeeDetails;
 
             // This pre-binds the detail band to the employee on the first data row before
-            // rendering starts. If data has no rows, Rows[0] throws.
-            var filterExpression2 = $"idEmployees = '{this.result.Rows[0]["idEmployees"]}'";
+            // rendering starts. If data has no rows, the pre-binding is skipped.
+            if (this.result.Rows.Count > 0)
+            {
+                var filterExpression2 = $"idEmployees = '{this.result.Rows[0]["idEmployees"]}'";
 
-            // FilterTable is given a fresh copy each time, so repeated filtering never shrinks the
-            // stored result table.
-            var dt1 = Utils.FilterTable(this.result.Copy(), filterExpression2);
+                // FilterTable is given a fresh copy each time, so repeated filtering never shrinks the
+                // stored result table.
+                var dt1 = Utils.FilterTable(this.result.Copy(), filterExpression2);
 
-            DetailReport.DataSource = dt1;
+                DetailReport.DataSource = dt1;
+            }
         }
 
         //set your data table in here 
