@@ -29,6 +29,14 @@ namespace time.track
                 return;
             }
 
+            // Colours of the previous row are reset. A day past the month's end (returned above)
+            // keeps its shading from addData, a weekend day its shading from DataSourceRowChanged.
+            if (tableCell.BackColor != Color.Gainsboro)
+            {
+                tableCell.BackColor = Color.White;
+            }
+            tableCell.ForeColor = Color.Black;
+
             if (textCell != "")
             {
                 // Single quotes are doubled so an abbreviation containing one does not break the
@@ -54,8 +62,8 @@ namespace time.track
                         // example "!SL-2" looks up "SL"; with no "-", the whole rest is used.
                         string abbtevationReson = textCell.Substring(1).Split('-')[0];
                         // Any failure here, such as a colour string that ColorTranslator cannot
-                        // parse, is swallowed, leaving the cell with its text trimmed but its
-                        // previous colours.
+                        // parse, is swallowed, leaving the cell with its text trimmed but the
+                        // colours reset above.
                         DataRow[] result1 = DtReasonsDetails.Select("abbreviation = '" + abbtevationReson.Replace("'", "''") + "'");
                         if (result1.Length > 0)
                         {
@@ -84,7 +92,7 @@ namespace time.track
                 }
                 else if (textCell.StartsWith("A- "))
                 {
-                    // Only the text colour is computed here; the back colour is left unchanged.
+                    // Only the text colour is computed here; the back colour stays as reset above.
                     tableCell.ForeColor = _logic.Core.GetColorForCell(textCell, false);
                 }
                 else
