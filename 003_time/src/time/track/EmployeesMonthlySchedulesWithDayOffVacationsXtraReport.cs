@@ -316,10 +316,10 @@ namespace time.track
                         month = u + 1;
                     }
                 }
-                // Delete only marks a row as Deleted, and Rows.Count stays the same until changes
-                // are accepted. That keeps index i on the same rows throughout the loop. BeginEdit
-                // is called first so the delete happens inside an edit on that row.
-                for (int i = 0; i < LegendReport.Rows.Count; i++)
+                // Delete removes an added row at once but only marks a loaded one, so the loop runs
+                // backwards and the deletions are accepted after it. BeginEdit is called first so
+                // the delete happens inside an edit on that row.
+                for (int i = LegendReport.Rows.Count - 1; i >= 0; i--)
                 {
                     if (LegendReport.Rows[i]["abbreviation"].ToString() == "")
                     {
@@ -327,6 +327,7 @@ namespace time.track
                         LegendReport.Rows[i].Delete();
                     }
                 }
+                LegendReport.AcceptChanges();
                 int a = 0;
                 // Each shift takes two cells in the legend row: a coloured abbreviation cell, then
                 // its name. That is why a steps by 2 and at most 9 shifts fit. The hours row
