@@ -311,7 +311,7 @@ namespace time.track
                 }
 
                 // Rows without an abbreviation are deleted so they have no legend slot.
-                for (int i = 0; i < LegendReport.Rows.Count; i++)
+                for (int i = LegendReport.Rows.Count - 1; i >= 0; i--)
                 {
                     if (LegendReport.Rows[i]["abbreviation"].ToString() == "")
                     {
@@ -319,6 +319,7 @@ namespace time.track
                         LegendReport.Rows[i].Delete();
                     }
                 }
+                LegendReport.AcceptChanges();
 
 
 
