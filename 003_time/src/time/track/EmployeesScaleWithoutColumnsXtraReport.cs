@@ -408,11 +408,11 @@ namespace time.track {
 				i++;
 			}
 
-			// The loop leaves tempDate one day past stopDate, so stepping back gives stopDate. If
-			// that is the 1st, no columns are removed at all.
+			// The loop leaves tempDate one day past stopDate, so stepping back gives stopDate.
+			// Columns are removed only when the range holds fewer than 31 days.
 			tempDate = tempDate.AddDays(-1);
 
-			if (tempDate.Day != 1) {
+			if (i < 31) {
 				// Cells from the range's day count plus one up to 31 are removed from both header
 				// rows and the detail row, so all three tables keep the same number of day
 				// columns. Example: 1 to 28 gives 28 days, so j runs 29..31 and cells 29, 30 and
@@ -513,10 +513,10 @@ namespace time.track {
 				if (dayDate < DateStartInit) // caso seja dezembro para janeiro
 					dayDate = dayDate.AddMonths(1);
 
-				// cell.Row.Index is used as the position in dtResult. Past the end of the data,
-				// the header's weekday text is used instead of the employee's holidays.
-				if (dtResult.Rows.Count > cell.Row.Index) {
-					string IDS = dtResult.Rows[cell.Row.Index]["idEmployee"].ToString();
+				// The report's current row index is used as the position in dtResult. Past the end
+				// of the data, the header's weekday text is used instead of the employee's holidays.
+				if (dtResult.Rows.Count > CurrentRowIndex) {
+					string IDS = dtResult.Rows[CurrentRowIndex]["idEmployee"].ToString();
 
 					// An employee id of "0" marks a row without an employee, and holidays are not
 					// checked for it. Holiday colour takes precedence over weekend colour.
