@@ -475,8 +475,8 @@ namespace time.track
             // After the loop, curr is one day past stopDate. Stepping back makes it the last date
             // shown.
             curr = curr.AddDays(-1);
-            // Column removal is skipped when the last shown date is the 1st of a month.
-            if (curr.Day != 1)
+            // Column removal is skipped when all 31 day columns are shown.
+            if (i < 31)
             {
                 // limit is the number of shown dates plus one, so it is the first unused column,
                 // counted from 1. For example, 01-02-2023 to 28-02-2023 gives 28 + 1 = 29, and
