@@ -196,9 +196,16 @@ namespace time.track
                 xrTableCellDayValueDom.ForeColor = Utils.GetColorForCell(weekInfo, System.DayOfWeek.Sunday);
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                utils.Shared.Log.Error("DataSourceRowChanged: " + ex.Message, ex);
+                xrTableCellDayValueSeg.ForeColor = Color.Empty;
+                xrTableCellDayValueTer.ForeColor = Color.Empty;
+                xrTableCellDayValueQua.ForeColor = Color.Empty;
+                xrTableCellDayValueQui.ForeColor = Color.Empty;
+                xrTableCellDayValueSex.ForeColor = Color.Empty;
+                xrTableCellDayValueSab.ForeColor = Color.Empty;
+                xrTableCellDayValueDom.ForeColor = Color.Empty;
             }
         }
 
