@@ -96,8 +96,8 @@ namespace Program.Tests
 
             Assert.Contains("\"name\": \"Portaria 46-1\", \"ImageMovimentType\": \"../images/Devices/96x96/GRFF210.png\", \"connectedImage\": \"../images/desativado.png\", \"date\": \"2026-12-11 09:01:00\"}", source);
             Assert.Contains("\"name\": \"Portaria 46-2\", \"ImageMovimentType\": \"../images/Devices/96x96/GRFF210.png\", \"connectedImage\": \"../images/desativado.png\", \"date\": \"2026-12-11 09:02:00\"}", source);
-            Assert.Matches("\"user\": \"AnaExcecao\", \"photo\": \"../images/defaultWomen.gif\"", source);
-            Assert.Matches("\"user\": \"RuiExcecao\", \"photo\": \"../images/defaultMen.gif\"", source);
+            Assert.Matches("\"user\": \"Ana Excecao\", \"photo\": \"../images/defaultWomen.gif\"", source);
+            Assert.Matches("\"user\": \"Rui Excecao\", \"photo\": \"../images/defaultMen.gif\"", source);
         }
 
         /// <summary>
