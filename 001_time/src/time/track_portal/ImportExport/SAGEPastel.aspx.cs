@@ -811,9 +811,10 @@ namespace time.track_portal.ImportExport
                 {
                     totalduration = totalduration / 2;
                 }
-                // A vacation starting and ending at the same instant, with a non-zero start hour,
-                // is treated as a partial day. Its length is the end time minus the start time.
-                if (startVacationsDate == endVacationsDate && startVacationsDate.Hour > 0)
+                // A vacation starting and ending on the same day, with a non-zero start hour and a
+                // later end, is treated as a partial day. Its length is the end time minus the
+                // start time.
+                if (startVacationsDate.Date == endVacationsDate.Date && startVacationsDate.Hour > 0 && endVacationsDate > startVacationsDate)
                 {
                     TimeSpan s = new TimeSpan(startVacationsDate.Hour, startVacationsDate.Minute, startVacationsDate.Second);
                     TimeSpan e = new TimeSpan(endVacationsDate.Hour, endVacationsDate.Minute, endVacationsDate.Second);
