@@ -749,10 +749,9 @@ namespace time.track_portal.ImportExport
                     {
                         totalHours = totalHours / 2;
                     }
-                    // For a vacation that starts and ends at the same instant, a start hour above
-                    // zero makes the duration the gap between the two time parts. Since the two
-                    // times are equal here, this gives 0.
-                    if (startVacationsDate == endVacationsDate)
+                    // For a vacation that starts and ends later on the same day, a start hour above
+                    // zero makes the duration the gap between the two time parts.
+                    if (startVacationsDate.Date == endVacationsDate.Date && endVacationsDate > startVacationsDate)
                     {
                         if (startVacationsDate.Hour > 0)
                         {
