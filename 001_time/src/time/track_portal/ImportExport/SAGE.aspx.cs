@@ -868,10 +868,10 @@ namespace time.track_portal.ImportExport
 
                 StreamWriter sw;
 
-                string name = "Sage" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                string name = "Sage" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 // Only extra hours (1) and absences (2) get a prefix on the file name. "All" and
-                // vacations keep the plain Sage name, which has minute precision, so two exports
-                // in the same minute overwrite each other.
+                // vacations keep the plain Sage name, which has minute precision and a unique
+                // suffix, so each export writes its own file.
                 switch (Convert.ToInt32(ASPxRadioButtonList1.Value))
                 {
                     case 1:
