@@ -301,9 +301,9 @@ namespace time.track_portal.ImportExport
                 string mensES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "CASO");
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensPT, mensEN, mensFR, mensES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
-                // The name carries only year and month, so a second export in the same month
-                // overwrites the earlier file.
-                string filePath = "CASO_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + ".txt";
+                // The name carries year, month and a unique suffix, so each export writes its own
+                // file.
+                string filePath = "CASO_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + "_" + Guid.NewGuid().ToString("N") + ".txt";
 
                 System.IO.StreamWriter sw;
                 string localPath = Server.MapPath("~");
