@@ -105,7 +105,7 @@ namespace Program.Tests
         [Fact]
         public void ThePhcExportWritesEachEmployeesHoursAndAbsences()
         {
-            Guid dep = Guid.NewGuid(), ana = Guid.NewGuid(), rui = Guid.NewGuid(), absence = Guid.NewGuid();
+            Guid dep = Guid.NewGuid(), ana = Guid.NewGuid(), rui = Guid.NewGuid(), absence = Guid.NewGuid(), longAbsence = Guid.NewGuid();
             Execute("INSERT INTO Department (idDepartment, name, code) VALUES (@id, 'Armazem', 'CC7')", dep);
             foreach (Guid emp in new[] { ana, rui })
             {
@@ -115,6 +115,9 @@ namespace Program.Tests
             Execute("INSERT INTO ExtraHours (idExtraHours, idEmployees, date, dateOfProccess, idTypeExtraHours, quantity) VALUES (@id, '" + ana + "', '2026-12-01', '2026-12-01', '195c9bcd-dd1d-4396-b276-58519eb3b540', '1.5')", Guid.NewGuid());
             Execute("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes) VALUES (@id, '2026-12-03', '2026-12-03', 1, '64696ecc-4ffd-4e76-b646-67b947444cbb', 1, 8, 0)", absence);
             Execute("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences) VALUES (@id, '" + rui + "', '" + absence + "')", Guid.NewGuid());
+            // An absence of 25 hours keeps its whole day in the file: 25,0, not 1,0.
+            Execute("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes) VALUES (@id, '2026-12-07', '2026-12-08', 2, '64696ecc-4ffd-4e76-b646-67b947444cbb', 1, 25, 0)", longAbsence);
+            Execute("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences) VALUES (@id, '" + rui + "', '" + longAbsence + "')", Guid.NewGuid());
             Browser browser = LogInWithModules("ModuleExportation");
 
             const string Url = "ImportExport/Phc.aspx";
@@ -128,6 +131,7 @@ namespace Program.Tests
             string file = File.ReadAllText(Directory.GetFiles(Path.Combine(_site.Folder, "Downloads"), "PHC_*.txt").Single());
             Assert.Contains("000 00000000051 Ana Armazem          2026-12-01 02 0000000150 0001000000 Default CC7 ", file);
             Assert.Contains("000 00000000052 Rui Armazem          2026-12-03 01 0000000080 0000000000 Fault CC7 ", file);
+            Assert.Contains("000 00000000052 Rui Armazem          2026-12-07 01 0000000250 0000000000 Fault CC7 ", file);
         }
 
         /// <summary>The temperature dashboard lists today's records with their terminal: all, or those of the option chosen.</summary>
