@@ -495,7 +495,8 @@ namespace time.track_portal.ImportExport
 
                 Shared.Log.Debug("FileName: " + fullFileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 DataTable dtTemp = new DataTable();
                 dtTemp.Columns.Add(Resx.Number, typeof(int));
@@ -538,8 +539,9 @@ namespace time.track_portal.ImportExport
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 // This write assumes the Downloads\Excel folder already exists under the site
-                // root; a failure is only logged and no window is opened.
+                // root; a failure is logged and shown to the user, and no window is opened.
                 wb.SaveAs(fullFileName);
+                }
 
                 System.IO.FileInfo finfo = new System.IO.FileInfo(fullFileName);
                 if (finfo.Exists)
@@ -554,6 +556,7 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
         }
     }
