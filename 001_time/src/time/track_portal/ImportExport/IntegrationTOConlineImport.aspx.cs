@@ -543,7 +543,8 @@ namespace time.track_portal.ImportExport
                 string fileName = exePath + "\\" + Resx.Employees + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
 
                 //Creation Main table
                 System.Data.DataTable dt = new System.Data.DataTable { };
@@ -598,6 +599,7 @@ namespace time.track_portal.ImportExport
 
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(fileName);
+                }
                 var fi = new System.IO.FileInfo(fileName);
                 if (fi.Exists)
                 {
@@ -608,6 +610,7 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
         }
 
@@ -627,7 +630,8 @@ namespace time.track_portal.ImportExport
                     string fileName = exePath + "\\" + Resx.Employees + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                     Shared.Log.Debug("FileName: " + fileName);
 
-                    XLWorkbook wb = new XLWorkbook();
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
 
                     //Creation Main table
                     System.Data.DataTable dt = new System.Data.DataTable { };
@@ -848,6 +852,7 @@ namespace time.track_portal.ImportExport
 
                     wb.Worksheet(1).Columns().AdjustToContents();
                     wb.SaveAs(fileName);
+                    }
                     var fi = new System.IO.FileInfo(fileName);
                     if (fi.Exists)
                     {
@@ -859,6 +864,7 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
         }
     }
