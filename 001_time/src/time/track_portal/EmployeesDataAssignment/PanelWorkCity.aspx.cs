@@ -67,7 +67,13 @@ namespace time.track_portal.EmployeesDataAssignment
 
         protected void ButtonSave_Click(object sender, EventArgs e)
         {
-            // This requires a selected city. A null value throws before any employee is updated.
+            // This requires a selected city; without one nothing is updated.
+            if (ASPxComboBoxWorkCity.Value == null)
+            {
+                ShowAlertBox(Resx.RequiredFields + ": " + Resx.CityOfWork, "Error");
+                return;
+            }
+
             var city = ASPxComboBoxWorkCity.Value.ToString();
 
             foreach (var item in idsValues)
