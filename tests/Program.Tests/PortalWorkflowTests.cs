@@ -254,6 +254,60 @@ namespace Program.Tests
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SystemAudit WHERE descriptionEN LIKE @p0", "New department " + name + " ;%", r => r.GetInt32(0)));
         }
 
+        /// <summary>Save pressed on the gender, marital status and work city panels with nothing chosen: each asks for it, and the employee gets no -1 for gender or status.</summary>
+        [Fact]
+        public void TheGenderMaritalStatusAndWorkCityPanelsStoreNothingWhenNothingIsChosen()
+        {
+            string idEmployee = AddEmployee("Vera Nada");
+            Browser browser = LogIn();
+            foreach (var panel in new[] { Tuple.Create("12", "EmployeesDataAssignment/PanelGender.aspx"), Tuple.Create("11", "EmployeesDataAssignment/PanelMaritalStatus.aspx"),
+                Tuple.Create("16", "EmployeesDataAssignment/PanelWorkCity.aspx") })
+            {
+                string page = browser.Post(panel.Item2, AssignmentPanel(browser, idEmployee, panel.Item1, panel.Item2), "ButtonSave", "x");
+                Assert.True(page.Contains("AlertError("), Alerts(page));
+            }
+
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Employees WHERE idEmployees = @p0 AND (gender = -1 OR maritalStatus = -1)", new Guid(idEmployee), r => r.GetInt32(0)));
+        }
+
+        /// <summary>The schedules panel given a profile from two years before to two years after the employee's own profile: it overlaps, so none is added.</summary>
+        [Fact]
+        public void TheSchedulesPanelAddsNoProfileOverARangeHoldingTheEmployeesOwn()
+        {
+            string idEmployee = AddEmployee("Tiago Perfil");
+            Browser browser = LogIn();
+            const string Panel = "EmployeesDataAssignment/PanelSchedules.aspx";
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            string page = browser.Post(Panel, AssignmentPanel(browser, idEmployee, "2", Panel), "ASPxComboBoxEditScheduleMain", "0",
+                "ASPxDateEdit1", month.AddYears(-2).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), "ASPxDateEdit2", month.AddYears(2).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), "ButtonSave", "x");
+
+            Assert.True(page.Contains("AlertInfo("), Alerts(page));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM EmployeeProfile WHERE deletedAt IS NULL AND idEmployee = @p0", new Guid(idEmployee), r => r.GetInt32(0)));
+        }
+
+        /// <summary>
+        /// The package hours panel with its own rules: 5 first to package hours, then a 20 percent,
+        /// which clears the 5, saved with the other boxes empty; then a training of 8 hours, typed
+        /// with no minutes, saved as 480 minutes.
+        /// </summary>
+        [Fact]
+        public void PackageHoursWithAPercentAndATrainingOfWholeHoursAreSaved()
+        {
+            string idEmployee = AddEmployee("Paula Bolsa");
+            Browser browser = LogIn();
+            const string Panel = "EmployeesDataAssignment/PanelPackageHours.aspx";
+            string page = browser.Post(Panel, AssignmentPanel(browser, idEmployee, "7", Panel), "ASPxCheckBoxSchedule", "on");
+            page = browser.Post(Panel, page, "ASPxCheckBoxSchedule", "on", "ASPxSpinEditHourPackageFirstToPackageHours", "5");
+            page = browser.Post(Panel, page, "ASPxCheckBoxSchedule", "on", "ASPxSpinEditHourPackageFirstToPackageHours", "5", "ASPxSpinEditHoursPackagePercent", "20", "ButtonSave", "x");
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.Equal("0 20", Scalar("SELECT a.value, b.value FROM EmployeesPackageHours a, EmployeesPackageHours b WHERE a.idEmployees = @p0 AND b.idEmployees = a.idEmployees AND a.deletedAt IS NULL AND b.deletedAt IS NULL " +
+                "AND a.name = 'hourPackageFirstToPackageHours' AND b.name = 'hoursPackagePercent'", new Guid(idEmployee), r => r.GetString(0) + " " + r.GetString(1)));
+
+            const string Training = "EmployeesDataAssignment/PanelTraining.aspx";
+            page = browser.Post(Training, AssignmentPanel(browser, idEmployee, "10", Training), "ASPxTextBox1", "Primeiros socorros", "ASPxTextBoxWorkHours", "8", "ButtonSave", "x");
+            Assert.Equal(480, Scalar("SELECT numberOfHours FROM Training WHERE idEmployees = @p0", new Guid(idEmployee), r => Convert.ToInt32(r[0])));
+        }
+
         /// <summary>
         /// A user whose profile sees only their own data lists their pending material request on
         /// MaterialRequestList; its Aprovar leaves it pending.
@@ -304,6 +358,16 @@ namespace Program.Tests
             string idEmployee = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", NextNumber()), ("name", name), ("idDepartment", idDepartment), ("enable", true), ("insert", true), ("joinDate", month.AddYears(-1)));
             db.addEmployeeProfile(idEmployee, idProfile, month.AddYears(-1), month.AddYears(1));
             return idEmployee;
+        }
+
+        /// <summary>The employee's department consulted on the data assignment page, his row ticked and the action chosen: the panel it opens.</summary>
+        private string AssignmentPanel(Browser browser, string idEmployee, string action, string panel)
+        {
+            const string Url = "EmployeesDataAssignment/EmployeesDataAssignment.aspx";
+            string idDepartment = Scalar("SELECT idDepartment FROM Employees WHERE idEmployees = @p0", new Guid(idEmployee), r => r.GetGuid(0).ToString());
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idDepartment, P + "ddNodes$TreeDeps$S", idDepartment, P + "ASPxButtonConsult", "x");
+            browser.Post(Url, page, P + "ASPxGridView1$S", "0", P + "ASPxComboBoxAction", action, P + "Button1", "x");
+            return browser.Get(panel);
         }
 
         /// <summary>A number no employee holds yet, so an added employee is never refused as a repeat.</summary>
