@@ -47,11 +47,10 @@ using time.track.logic.Resources.Localization;
                 ASPxTextBoxNotDiscount.Text = Convert.ToDateTime(DtScheduleDetails.Rows[0]["notDiscountBreakIfWorkLessThan"]).ToString("HH:mm");
 
                 ASPxCheckBoxWithoutH.Checked = Convert.ToBoolean(DtScheduleDetails.Rows[0]["isento"]);
-                // This overwrites the text of whichever item is currently selected instead of
-                // selecting the matching item. It relies on LoadAllAuxiliarItems having set a
-                // default selection first, otherwise SelectedItem is null.
-                ASPxComboBoxColor.SelectedItem.Text = DtScheduleDetails.Rows[0]["color"].ToString();
-                ASPxComboBoxTextColor.SelectedItem.Text = DtScheduleDetails.Rows[0]["textColor"].ToString();
+                // The item matching the stored colour is selected; a stored colour missing from the
+                // list is added to it, so that a save keeps it.
+                ASPxComboBoxColor.SelectedItem = ASPxComboBoxColor.Items.FindByText(DtScheduleDetails.Rows[0]["color"].ToString()) ?? ASPxComboBoxColor.Items.Add(DtScheduleDetails.Rows[0]["color"].ToString());
+                ASPxComboBoxTextColor.SelectedItem = ASPxComboBoxTextColor.Items.FindByText(DtScheduleDetails.Rows[0]["textColor"].ToString()) ?? ASPxComboBoxTextColor.Items.Add(DtScheduleDetails.Rows[0]["textColor"].ToString());
                 ASPxCheckBoxAtive.Checked = Convert.ToBoolean(DtScheduleDetails.Rows[0]["enabled"]);
                 ASPxCheckBoxAvailableToAll.Checked = Convert.ToBoolean(DtScheduleDetails.Rows[0]["availableToAllDepartments"]);
                 ASPxCheckBoxIsentWeek.Checked = Convert.ToBoolean(DtScheduleDetails.Rows[0]["weekSchedule"]);
