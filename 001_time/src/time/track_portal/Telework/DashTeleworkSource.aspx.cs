@@ -72,7 +72,8 @@ namespace time.track_portal.Telework
         public void buildDataSourceMoviments()
         {
             // Builds the body of a JSON array by concatenating strings, with no surrounding
-            // brackets; the page markup must add them. Values are inserted without JSON escaping.
+            // brackets; the page markup must add them. Name, schedule and movement type text is
+            // escaped with JavaScriptStringEncode.
             dataSourceMoviments = string.Empty;
             DataTable tbl = GetTable(maxMovs);
             if (tbl != null)
@@ -191,9 +192,10 @@ namespace time.track_portal.Telework
                             }
                             else
                             {
+                                Bitmap bit = null;
                                 try
                                 {
-                                    Bitmap bit = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(tbl.Rows[i]["photo"].ToString(), idEmployee, false));
+                                    bit = Bytes2Bitmap(TimeTrackLogic.Logic.DbMethods.getEmployeeProfilePicture(tbl.Rows[i]["photo"].ToString(), idEmployee, false));
 
                                     string dirImages = TimeTrackLogic.Logic.Parameters.PicturesLocation;
                                     imgEmp = "../images/" + tbl.Rows[i]["photo"].ToString();
@@ -217,6 +219,13 @@ namespace time.track_portal.Telework
                                     // If saving fails, imgEmp may still point to a file path that
                                     // was never written.
                                     Shared.Log.Error("Error creating pictures directory or save file!", ex);
+                                }
+                                finally
+                                {
+                                    if (bit != null)
+                                    {
+                                        bit.Dispose();
+                                    }
                                 }
                             }
                         }
@@ -286,9 +295,9 @@ namespace time.track_portal.Telework
                         "\"idEmployee\": \"" + idEmployee + "\"," +
                         "\"divMovimentType\": \"" + classDivMovimentType + "\"," +
                         "\"EmployeeClass\": \"" + imgColor + "\", " +
-                        "\"Name\": \"" + name + "\", " +
-                        "\"Schedule\": \"" + profile + "\", " +
-                        "\"MovimentType\": \"" + movimentType + "\", " +
+                        "\"Name\": \"" + HttpUtility.JavaScriptStringEncode(name) + "\", " +
+                        "\"Schedule\": \"" + HttpUtility.JavaScriptStringEncode(profile) + "\", " +
+                        "\"MovimentType\": \"" + HttpUtility.JavaScriptStringEncode(movimentType) + "\", " +
                         "\"ImageMovimentType\": \"" + imgMovimentType + "\", " +
                         "\"MovimentDate\": \"" + moveDate + "\", " +
                         "\"MovimentHour\": \"" + time + "\", " +
