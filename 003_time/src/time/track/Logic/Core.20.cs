@@ -599,13 +599,11 @@ namespace time.track.logic
                         {
                             if (Convert.ToBoolean(coreSchedule.Schedule.Rows[0]["isento"]))
                             {
-                                // Only the day of the month is compared, so dates in different
-                                // months can be ordered wrongly here.
-                                if (coreSchedule.Date.Day < _logic.Core.DateToday.Day)
+                                if (coreSchedule.Date.Date < _logic.Core.DateToday.Date)
                                 {
                                     continue;
                                 }
-                                if (coreSchedule.Date.Day > _logic.Core.DateToday.Day)
+                                if (coreSchedule.Date.Date > _logic.Core.DateToday.Date)
                                 {
                                     // An exempt schedule on a later day is treated as not started
                                     // even without a type 3 operation.
