@@ -67,6 +67,40 @@ namespace Program.Tests
             Assert.Contains("00:30", page);
         }
 
+        /// <summary>A movement saved on the multi-employee panel for two ticked employees is stored for both.</summary>
+        [Fact]
+        public void AMovementSavedForTwoTickedEmployeesIsStoredForBoth()
+        {
+            string first = AddEmployee("Rui Multi"), second = AddEmployee("Ana Multi");
+            Browser browser = LogIn();
+            const string Panel = "Employees/PanelAddMovimentsMultipleEmployees.aspx";
+            string page = browser.Get(Panel);
+            browser.Post(Panel, page, "ddNodes$TreeDeps$N", first, "ddNodes$TreeDeps$N", second, "ddNodes$TreeDeps$S", first, "ddNodes$TreeDeps$S", second,
+                "ASPxDateEdit", Value(page, "ASPxDateEdit"), "ASPxTimeEdit1", "09:15", "ASPxTextBoxJustification1", "for both", "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id AND justification = 'for both'", first));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id AND justification = 'for both'", second));
+        }
+
+        /// <summary>Saving the edit panel keeps an access-control movement's type, which is none of the type list's options.</summary>
+        [Fact]
+        public void SavingTheEditPanelKeepsAnAccessControlMovementsType()
+        {
+            string idEmployee = AddEmployee("Rui Acesso");
+            LogicDatabase.Call(new DataLayer.DataLayer("", "", _site.ConnectionString, false), "addMoviment", ("date", DateTime.Now.Date.AddMinutes(40)), ("idEmp", idEmployee),
+                ("movimentType", "36fed3ea-aede-4fa4-b826-b2e647d372b4"), ("device", "1b427d1e-48e0-43b4-b960-30020af78eaa"), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            Browser browser = LogIn();
+            const string Url = "Employees/EmployeeMovements.aspx";
+            string page = browser.Get(Url);
+            page = PostEvent(browser, Url, page, P + "ddNodes$TreeDeps", "FOCUS|" + idEmployee);
+            browser.Post(Url, page, P + "ASPxButtonNew", "x");
+
+            const string Panel = "Employees/PanelEditMoviments.aspx";
+            browser.Post(Panel, browser.Get(Panel), "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id AND movimentType = '36fed3ea-aede-4fa4-b826-b2e647d372b4'", idEmployee));
+        }
+
         [Fact]
         public void PanelsOpenedByThemselvesOpenWithNothingChosen()
         {
