@@ -136,6 +136,22 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>An employee whose parameters forbid portal punches is refused by the punch page's method, even when the page was not loaded first.</summary>
+        [Fact]
+        public void AnEmployeeForbiddenPortalPunchesIsRefusedByThePunchMethod()
+        {
+            Guid emp = Guid.NewGuid();
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Ze Proibido', '55', 1)", emp);
+            Execute("INSERT INTO EmployeesParameters (idEmployeesParameters, idEmployees, name, value) VALUES (@id, '" + emp + "', 'allowPortalMovement', '0')", Guid.NewGuid());
+            Execute("UPDATE Parameters SET value = 'Europe/Lisbon' WHERE name = 'GmtTime' AND idParameters <> @id", Guid.NewGuid());
+            Browser browser = LogIn(emp.ToString());
+
+            string answer = browser.PostJson("Employees/AddEmployeeMoviment.aspx/EntryWork", "{\"latitude\":\"38.7\",\"longitude\":\"-9.1\",\"checkedValue\":\"true\",\"workCodeIndex\":\"0\"}");
+
+            Assert.Equal("{\"d\":\"NotAllowPortalMovement\"}", answer);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Moviments WHERE idEmployee = @id", emp)));
+        }
+
         /// <summary>A department deleted through its row's delete button (the page's DeleteDepartment method) leaves the list.</summary>
         [Fact]
         public void ADepartmentIsDeletedThroughItsRowButton()
