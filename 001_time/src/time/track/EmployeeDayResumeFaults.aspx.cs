@@ -203,8 +203,8 @@ namespace time.track
         /// </summary>
         private void GenerateData()
         {
-            // Any exception is logged and swallowed. result and selectedEmployees then keep their
-            // earlier contents, and GenerateReport decides from those.
+            // Any exception is logged and swallowed. The result table is then cleared, so
+            // GenerateReport shows no report from an earlier run.
             try
             {
                 StartDateFilters = ASPxDateEdit1.Date;
@@ -262,6 +262,7 @@ namespace time.track
             catch (Exception e)
             {
                 utils.Shared.Log.Error("", e);
+                result = null;
             }
         }
 
