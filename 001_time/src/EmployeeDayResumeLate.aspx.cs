@@ -186,6 +186,7 @@ public partial class EmployeeDayResumeLate : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            resultResumeDelays = null;
         }
     }
 
