@@ -170,6 +170,12 @@ namespace time.track
                 return -1;
             }
 
+            DateTime maxEndDate = ASPxDateEdit1.Date.AddMonths(1);
+            if (maxEndDate.Day == ASPxDateEdit1.Date.Day)
+                maxEndDate = maxEndDate.AddDays(-1);
+            if (ASPxDateEdit2.Date > maxEndDate)
+                ASPxDateEdit2.Date = maxEndDate;
+
             StartDateFilters = ASPxDateEdit1.Date;
             EndDateFilters = ASPxDateEdit2.Date;
 
