@@ -399,7 +399,8 @@ namespace time.track
         #region Events
         protected void Button1_Click(object sender, EventArgs e)
         {
-            
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b186"))//Permissão de Consultar Página
+                return;
             string strNumbers = string.Empty;
             foreach (TreeListNode node in TreeDeps.GetSelectedNodes())
             {
