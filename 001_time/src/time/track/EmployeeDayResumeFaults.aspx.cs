@@ -301,6 +301,8 @@ namespace time.track
         /// </summary>
         protected void ButtonGenerateReport_Click(object sender, EventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b190"))
+                return;
 
             string employees = "";
             foreach (DevExpress.Web.ASPxTreeList.TreeListNode node in TreeDeps.GetSelectedNodes())
