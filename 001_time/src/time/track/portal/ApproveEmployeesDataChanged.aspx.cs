@@ -250,6 +250,9 @@ using Shared = time.track.utils.Shared;
 
         protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b503"))
+                return;
+
             try
             {
                 string[] fields = e.CommandArgument.ToString().Split(';');
@@ -273,6 +276,9 @@ using Shared = time.track.utils.Shared;
 
         protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b503"))
+                return;
+
             try
             {
                 string[] confirm = Request.Form["confirm_value"].Split(',');
