@@ -237,6 +237,9 @@ namespace time.track.portal
 
         protected void ImageDeletePlane_Command(object sender, CommandEventArgs e)
         {
+            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b162"))
+                return;
+
             // The hidden field may hold several answers separated by commas; only the last one
             // decides.
             string confirmValue = Request.Form["confirm_value"];
