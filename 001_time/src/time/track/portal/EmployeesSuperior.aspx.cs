@@ -230,7 +230,8 @@ namespace time.track.portal
                     // the second and a unique suffix, so each export gets its own name.
                     String _pathWithFilename = _filepath + @"\" + time.track.logic.Resources.Localization.Resx.Leadership + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                     time.track.utils.Shared.Log.Debug("FileName: " + _pathWithFilename);
-                    ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook();
+                    using (ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook())
+                    {
 
                     System.Data.DataTable dt = new System.Data.DataTable();
                     dt.Columns.Add(time.track.logic.Resources.Localization.Resx.Number, typeof(Int32));
@@ -256,6 +257,7 @@ namespace time.track.portal
                     workbook.Worksheets.Add(dt, time.track.logic.Resources.Localization.Resx.Leadership);
                     workbook.Worksheet(1).Columns().AdjustToContents();
                     workbook.SaveAs(_pathWithFilename);
+                    }
 
                     System.IO.FileInfo fileInfoPortal = new System.IO.FileInfo(_pathWithFilename);
                     if (fileInfoPortal.Exists)
