@@ -352,10 +352,10 @@ namespace time.track.portal
                         AppPath += "\\";
                     }
                     String _filepath = AppPath + "Downloads\\Excel";
-                    // The name carries a timestamp down to the second, e.g.
-                    // "<ChangeHistory>_2024-01-31_142530.xlsx"; two exports within the same second
-                    // would map to the same file name.
-                    String _pathWithFilename = _filepath + @"\" + time.track.logic.Resources.Localization.Resx.ChangeHistory + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                    // The name carries a timestamp down to the second and a unique suffix, e.g.
+                    // "<ChangeHistory>_2024-01-31_142530_<guid>.xlsx", so each export gets its own
+                    // name.
+                    String _pathWithFilename = _filepath + @"\" + time.track.logic.Resources.Localization.Resx.ChangeHistory + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                     time.track.utils.Shared.Log.Debug("FileName: " + _pathWithFilename);
                     using (ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook())
                     {
@@ -375,8 +375,8 @@ namespace time.track.portal
                     for (int i = 0; i < dtEmployeesDataChanged.Rows.Count; i++)
                     {
                         // Convert.ToInt32 on "number" and Convert.ToDateTime on "date" throw on
-                        // DBNull or unparsable text, which aborts the whole export and is only
-                        // logged.
+                        // DBNull or unparsable text, which aborts the whole export with an error
+                        // alert.
                         dt.Rows.Add(Convert.ToInt32(dtEmployeesDataChanged.Rows[i]["number"]),
                            dtEmployeesDataChanged.Rows[i]["employeeName"].ToString(),
                            dtEmployeesDataChanged.Rows[i]["depName"].ToString(),
@@ -407,6 +407,7 @@ namespace time.track.portal
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                ShowAlertBox(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, "Error", "");
             }
         }
 
