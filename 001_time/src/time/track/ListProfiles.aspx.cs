@@ -105,10 +105,9 @@ namespace time.track
                     if (!path.EndsWith(@"\")) path = path + @"\";
 
                     string pathFolderDownload = path + "Downloads" + @"\" + "Excel";
-                    // The timestamp down to seconds keeps exports distinct, e.g.
-                    // Profiles_2024-05-01_134502.xlsx; two exports in the same second share a
-                    // name.
-                    string fileName = pathFolderDownload + @"\" + Resx.Profiles + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                    // The timestamp down to seconds and a unique suffix keep exports distinct,
+                    // e.g. Profiles_2024-05-01_134502_<guid>.xlsx.
+                    string fileName = pathFolderDownload + @"\" + Resx.Profiles + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
 
                     utils.Shared.Log.Debug("FileName: " + fileName);
 
@@ -147,8 +146,9 @@ namespace time.track
             }
             catch (Exception ex)
             {
-                // Export failures are only logged; the user gets no message.
+                // Export failures are logged and the user gets an error alert.
                 utils.Shared.Log.Error("", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
 
         }
