@@ -336,10 +336,11 @@ using Shared = time.track.utils.Shared;
                     }
 
                     string dir = filePath + "Downloads\\Excel";
-                    string filename = dir + "\\" + Resx.ApproveEmployeeChanges + "_" + System.DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
+                    string filename = dir + "\\" + Resx.ApproveEmployeeChanges + "_" + System.DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_" + System.Guid.NewGuid().ToString("N") + ".xlsx";
                     Shared.Log.Debug($"FileName: {filename}");
 
-                    var workbook = new XLWorkbook();
+                    using (var workbook = new XLWorkbook())
+                    {
                     DataTable dt = new DataTable();
                     dt.Columns.Add(Resx.Number, typeof(string));
                     dt.Columns.Add(Resx.Employee, typeof(string));
@@ -360,6 +361,7 @@ using Shared = time.track.utils.Shared;
                     workbook.Worksheets.Add(dt, Resx.ApproveEmployeeChanges);
                     workbook.Worksheet(1).Columns().AdjustToContents();
                     workbook.SaveAs(filename);
+                    }
 
                     FileInfo fi = new FileInfo(filename);
                     if (fi.Exists)
@@ -372,6 +374,7 @@ using Shared = time.track.utils.Shared;
             catch (Exception ex)
             {
                 Shared.Log.Error("", ex);
+                ShowAlertBox(Resx.ErrorCreatingFile, "Error", "");
             }
         }
         #endregion
