@@ -107,10 +107,10 @@ namespace time.track
                 TreeDeps.ExpandAll();
 
                 // Guardar Logs Portal
-                string descPT = String.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("ReportDailySummary", "PT"));
-                string descENG = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"));
-                string descFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"));
-                string descSP = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"));
+                string descPT = String.Format(Shared.Rm_GetString("ViewPage", "PT"), Shared.Rm_GetString("HoursByEmployees", "PT"));
+                string descENG = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("HoursByEmployees", "EN"));
+                string descFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("HoursByEmployees", "FR"));
+                string descSP = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("HoursByEmployees", "ES"));
                 // One audit row carries the same message in four languages, built from the same
                 // resource keys per language code.
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
@@ -298,13 +298,13 @@ namespace time.track
                 }
             }
 
-            string descPT = String.Format(Shared.Rm_GetString("ConsultReport", "PT"), Shared.Rm_GetString("ReportDailySummary", "PT"),
+            string descPT = String.Format(Shared.Rm_GetString("ConsultReport", "PT"), Shared.Rm_GetString("HoursByEmployees", "PT"),
                 employees, this.ASPxDateEdit1.Text.ToString(), this.ASPxDateEdit2.Text.ToString());
-            string descENG = String.Format(Shared.Rm_GetString("ConsultReport", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"),
+            string descENG = String.Format(Shared.Rm_GetString("ConsultReport", "EN"), Shared.Rm_GetString("HoursByEmployees", "EN"),
                 employees, this.ASPxDateEdit1.Text.ToString(), this.ASPxDateEdit2.Text.ToString());
-            string descFR = String.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"),
+            string descFR = String.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("HoursByEmployees", "FR"),
                 employees, this.ASPxDateEdit1.Text.ToString(), this.ASPxDateEdit2.Text.ToString());
-            string descSP = String.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"),
+            string descSP = String.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("HoursByEmployees", "ES"),
                 employees, this.ASPxDateEdit1.Text.ToString(), this.ASPxDateEdit2.Text.ToString());
             TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
 
