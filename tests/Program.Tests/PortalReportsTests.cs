@@ -39,8 +39,9 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// The employee registration (with passwords and cards) is not built on a post by a user of
-        /// the employees' department whose role lacks its function.
+        /// The employee registration (with passwords and cards), the schedules details and the faults
+        /// summary are not built on a post by a user of the employees' department whose role lacks
+        /// their function.
         /// </summary>
         [Fact]
         public void TheEmployeeRegistrationIsNotBuiltForAUserWithoutItsFunction()
@@ -65,6 +66,8 @@ namespace Program.Tests
             browser.Post("Common/FormLoginBehindGate.aspx", browser.Get("Common/FormLoginBehindGate.aspx"), "txtBoxLogin1", login, "txtBoxPassword1", "pw-" + login);
 
             Assert.DoesNotContain("Ana Lima", Report(browser, "Reports/ReportRegisterEmployees.aspx", employees));
+            Assert.DoesNotContain("Ana Lima", Report(browser, "Reports/AllEmployeesDetails.aspx", employees));
+            Assert.DoesNotContain("Rui Costa", Report(browser, "Reports/EmployeeDayResumeFaults.aspx", employees));
         }
 
         /// <summary>The vacations summary takes each day of a pending three-day request off the balance.</summary>
@@ -216,6 +219,16 @@ namespace Program.Tests
             string page = Report(LogIn(AdminRole, out _), "Reports/AllEmployeesDetails.aspx", employees);
             Assert.Single(Regex.Matches(page, "Ana Lima</td>"));
             Assert.Equal(2, Regex.Matches(page, "<td>Normal</td><td>09:00 - 18:00</td><td>00:00:00</td><td>08:00:00</td><td>2</td>").Count);
+
+            // Rui's 2nd changed to a second schedule: each of his schedules gets its row with its day.
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            DateTime t = new DateTime(1900, 1, 1);
+            string late = (string)LogicDatabase.Call(db, "addSchedules", ("name", "Late"), ("minWorkHours", t.AddHours(8)), ("entryHour", t.AddHours(13)), ("exitHour", t.AddHours(22)),
+                ("abbrev", "L"), ("code", Guid.NewGuid().ToString("N").Substring(0, 6)), ("enabled", true), ("availableToAllDepartments", true));
+            db.addSchedulesChanges(new DateTime(2026, 12, 2), employees[1], late, late, "");
+            page = Report(LogIn(AdminRole, out _), "Reports/AllEmployeesDetails.aspx", employees);
+            Assert.Contains("<td>Normal</td><td>09:00 - 18:00</td><td>00:00:00</td><td>08:00:00</td><td>1</td>", page);
+            Assert.Contains("<td>Late</td><td>13:00 - 22:00</td><td>00:00:00</td><td>08:00:00</td><td>1</td>", page);
         }
 
         [Fact]
