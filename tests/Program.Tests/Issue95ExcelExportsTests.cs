@@ -56,6 +56,19 @@ namespace Program.Tests
             Assert.Equal("Cores 95 K95 #FF0000 #000000", ExportedRow(browser, Url, browser.Get(Url), "Cores 95"));
         }
 
+        /// <summary>The employees consulted as without a superior are exported, their superior's cells empty.</summary>
+        [Fact]
+        public void TheEmployeesWithoutASuperiorAreExported()
+        {
+            string idEmployee = AddEmployee("Eva Sem Chefe");
+            Browser browser = LogIn();
+
+            const string Url = "Employees/EmployeesSuperior.aspx";
+            string[] selection = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxCheckBoxShowEmployeesWithoutSuperior", "on" };
+            string page = browser.Post(Url, browser.Get(Url), Concat(selection, P + "ASPxButton2", "x"));
+            Assert.Contains("Eva Sem Chefe", ExportedRow(browser, Url, page, "Eva Sem Chefe", selection));
+        }
+
         /// <summary>The page's Excel button pressed: the cells of the row naming the employee in the sheet it opens.</summary>
         private string ExportedRow(Browser browser, string url, string page, string name, params string[] fields)
         {
