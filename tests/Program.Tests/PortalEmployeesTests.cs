@@ -86,6 +86,13 @@ namespace Program.Tests
             page = browser.Get(List);
             Assert.Contains("Rui M. Costa</td><td>" + department + "</td><td>" + night + "</td>", page);
             Assert.Contains("Rui M. Costa", browser.Get("Schedules/ChangeWorkPlane.aspx"));
+            // A work plan change saved for yesterday is refused.
+            string plan = "Plano " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            LogicDatabase.Call(new DataLayer.DataLayer("", "", _site.ConnectionString, false), "addSchedules", ("name", plan), ("code", plan.Substring(6)), ("enabled", true), ("availableToAllDepartments", true));
+            string change = browser.Get("Schedules/ChangeWorkPlane.aspx");
+            browser.Post("Schedules/ChangeWorkPlane.aspx", change, P + "ASPxComboBoxEmployee", Option(change, "ASPxComboBoxEmployee", "Rui M. Costa"),
+                P + "ASPxDateEdit1", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), P + "ASPxComboBoxNewSchedule", Option(change, "ASPxComboBoxNewSchedule", plan), P + "ButtonSave", "x");
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM SchedulesChanges WHERE idEmployee = '" + idEmployee + "'")));
             string disable = Regex.Match(page, "rowId=\"" + idEmployee + "\"[^<]*/></td><td><input type=\"image\" name=\"([^\"]*ImageButtonDisable)\"").Groups[1].Value;
             browser.Post(List, page, disable + ".x", "1", disable + ".y", "1");
             Assert.False(Convert.ToBoolean(Scalar("SELECT enable FROM Employees WHERE idEmployees = '" + idEmployee + "'")));
