@@ -181,6 +181,7 @@ namespace Reporting
         {
             
             TimeSpan span = new TimeSpan(0);
+            hasMoviments = false;
 
             DataTable oResultS = pLogic.DbMethods.GetWorkResume(startDate, stopDate, idEmployee, "", false, false, false, false, false, false);
             if (oResultS != null)
@@ -245,12 +246,11 @@ namespace Reporting
                     if(dtMovementsTask != null)
                     {
                         
-                        // An empty movement table makes the whole call return zero with no
-                        // movements, which discards the spans already collected on earlier rows.
+                        // A day with an empty movement table adds nothing, and the spans
+                        // collected on the other rows are kept.
                         if (dtMovementsTask.Rows.Count == 0) {
                             //Apenas é válido se tem movimentos
-                            hasMoviments = false;
-                            return new TimeSpan(0); 
+                            continue;
                         }
                         
                         hasMoviments = true;
