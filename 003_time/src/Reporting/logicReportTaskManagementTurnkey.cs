@@ -85,11 +85,9 @@ namespace Reporting
                                 int totalEmployees = 0;
 
                                 DataTable oResultEmployee = pLogic.DbMethods.GetEmployeeWithWorkCode(code, startCalc, endCalc);
-                                if (oResultEmployee != null)
                                 {
-                                    if (oResultEmployee.Rows.Count > 0)
                                     {
-                                        for (int i = 0; i < oResultEmployee.Rows.Count; i++)
+                                        for (int i = 0; oResultEmployee != null && i < oResultEmployee.Rows.Count; i++)
                                         {
                                             total += doSomething(pLogic, oResultEmployee.Rows[i]["idEmployee"].ToString(), code, startCalc, endCalc);
                                         }
@@ -97,10 +95,10 @@ namespace Reporting
                                         // This counts rows, not distinct people. An employee who
                                         // worked on both the parent and a child code is counted
                                         // twice.
-                                        totalEmployees = oResultEmployee.Rows.Count;
+                                        totalEmployees = oResultEmployee != null ? oResultEmployee.Rows.Count : 0;
 
-                                        // Child codes are only added when the parent code had at
-                                        // least one employee that day.
+                                        // Child codes are added whether or not the parent code
+                                        // had an employee that day.
                                         DataTable dtChildrens = pLogic.DbMethods.getTaskManagementChildrens(idTaskManagement);
                                         if (dtChildrens != null) {
                                             if (dtChildrens.Rows.Count > 0) {
@@ -261,12 +259,12 @@ namespace Reporting
                     if (dtMovementsTask != null)
                     {
 
-                        // Any day with no movements returns zero for the whole call and discards
-                        // time already collected.
+                        // A day with no movements adds nothing, and the time collected on the
+                        // other days is kept.
                         if (dtMovementsTask.Rows.Count == 0)
                         {
                             //Apenas é válido se tem movimentos
-                            return new TimeSpan(0);
+                            continue;
                         }
 
                         // Workcodes 0 to 10 are excluded, so only task codes take part in pairing.
