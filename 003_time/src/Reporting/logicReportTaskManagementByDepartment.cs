@@ -97,10 +97,10 @@ namespace Reporting
                 // the last day.
                 for (DateTime day = searchStart; day <= searchStop; day = day.AddDays(1))
                 {
-                    // Utils.GetWeekCalc groups days into weeks. Every day with the same week
-                    // number updates the same row, so the row's columns depend on how that
-                    // function numbers weeks.
-                    DataRow[] dataRow = selectedCostCenterWeeks.Select(string.Format("idCostCenter = '{0}' AND number = '{1}'", entry.Key, Utils.GetWeekCalc(day)));
+                    // Utils.GetWeekCalc groups days into weeks. A day updates the row of its
+                    // week number that holds the day before, so a week of another year with the
+                    // same number gets its own row.
+                    DataRow[] dataRow = selectedCostCenterWeeks.Select(string.Format("idCostCenter = '{0}' AND number = '{1}' AND (monday = '{2}' OR tuesday = '{2}' OR wednesday = '{2}' OR thursday = '{2}' OR friday = '{2}' OR saturday = '{2}' OR sunday = '{2}')", entry.Key, Utils.GetWeekCalc(day), day.AddDays(-1).ToString("yyyy-MM-dd")));
                     if (dataRow.Length == 0)
                     {
                         // Sunday is the last column, so the week layout runs Monday to Sunday and
@@ -282,7 +282,7 @@ namespace Reporting
                                     // lookup does not filter by department, so an employee already
                                     // found under another department in the same week reuses that
                                     // row.
-                                    DataRow[] dataRowWeeks = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idCostCenter = '{2}'", mov["idEmployees"], row["number"], row["idCostCenter"]));
+                                    DataRow[] dataRowWeeks = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idCostCenter = '{2}' AND mondayDate = '{3}' AND sundayDate = '{4}'", mov["idEmployees"], row["number"], row["idCostCenter"], row["monday"], row["sunday"]));
                                     if (dataRowWeeks != null && dataRowWeeks.Length == 0)
                                     {
                                         // First punch for this employee in this week creates the
@@ -291,7 +291,7 @@ namespace Reporting
                                         // has a row to work on.
                                         result.Rows.Add(row["idCostCenter"].ToString(), row["name"].ToString(), mov["idEmployees"].ToString(), Convert.ToInt32(mov["number"]), mov["rhEmployeeNumber"].ToString(), mov["name"].ToString(), mov["depName"].ToString(), Convert.ToInt32(row["number"]),
                                          row["monday"].ToString(), new List<DateTime>(), "", 0, "00:00", row["tuesday"].ToString(), new List<DateTime>(), "", 0, "00:00", row["wednesday"].ToString(), new List<DateTime>(), "", 0, "00:00", row["thursday"].ToString(), new List<DateTime>(), "", 0, "00:00", row["friday"].ToString(), new List<DateTime>(), "", 0, "00:00", row["saturday"].ToString(), new List<DateTime>(), "", 0, "00:00", row["sunday"].ToString(), new List<DateTime>(), "", 0, "00:00", 0, "00:00");
-                                        dataRowWeeks = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idCostCenter = '{2}'", mov["idEmployees"], row["number"], row["idCostCenter"]));
+                                        dataRowWeeks = result.Select(string.Format("idEmployees = '{0}' AND week = '{1}' AND idCostCenter = '{2}' AND mondayDate = '{3}' AND sundayDate = '{4}'", mov["idEmployees"], row["number"], row["idCostCenter"], row["monday"], row["sunday"]));
                                     }
                                     if (dataRowWeeks != null && dataRowWeeks.Length > 0)
                                     {
