@@ -100,8 +100,8 @@ namespace time.track
                 return;
             }
             string filter = string.Format("idCostCenter = '{0}'", row["idCostCenter"].ToString().Replace("'", "''"));
-            // A cost centre has one master row per week: the week number picks its rows.
-            filter += string.Format(" AND week = '{0}'", row["number"]);
+            // A cost centre has one master row per week: the week number and its dates pick its rows.
+            filter += string.Format(" AND week = '{0}' AND mondayDate = '{1}' AND sundayDate = '{2}'", row["number"], row["monday"], row["sunday"]);
             DetailReport.DataSource = Utils.FilterTable(result.Copy(), filter);
         }
     }
