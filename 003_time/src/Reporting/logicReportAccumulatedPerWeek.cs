@@ -16,7 +16,7 @@ namespace Reporting
         /// Builds the attendance report rows and the list of employees that have data. Both ref
         /// tables are always recreated, so callers must not rely on earlier contents. The method
         /// returns the same table it assigns to result. If an exception occurs, it is logged and
-        /// the rows added so far are returned.
+        /// passed on to the caller.
         /// </summary>
         public static DataTable ConsultData(time.track.logic.Logic pLogic, System.Collections.ArrayList selectedIdEmployees, System.DateTime searchStart,
             System.DateTime searchStop, bool showColor,
@@ -936,6 +936,7 @@ namespace Reporting
             catch (Exception ex)
             {
                 Log.Error("", ex);
+                throw;
             }
 
             return result;
