@@ -8,8 +8,8 @@ namespace Reporting
     {
         /// <summary>
         /// Builds the per-zone report for the period. It returns the result table and also fills
-        /// the selected zones and employees tables through ref. The tables are created before the
-        /// try, so on any exception the caller still gets empty tables with the expected columns.
+        /// the selected zones and employees tables through ref. Any exception is logged and passed
+        /// on to the caller.
         /// </summary>
         public static DataTable ConsultData(time.track.logic.Logic pLogic, ArrayList selectedIdZones, DataTable dtZones, DateTime searchStart, DateTime searchStop, ref DataTable result, ref DataTable selectedZones, ref DataTable selectedEmployees)
         {
@@ -259,9 +259,9 @@ namespace Reporting
             }
             catch (Exception ex)
             {
-                // Errors are only logged. Whatever rows were added before the failure are still
-                // returned.
+                // Errors are logged and passed on to the caller.
                 time.track.utils.Shared.Log.Error("", ex);
+                throw;
             }
 
             return result;
