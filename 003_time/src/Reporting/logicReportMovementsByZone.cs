@@ -103,6 +103,7 @@ namespace Reporting
             catch (Exception e)
             {
                 Shared.Log.Error("", e);
+                throw;
             }
 
             return result;
