@@ -256,6 +256,8 @@ public class ReportAccumulatedPerDevice : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            ASPxWebDocumentViewer1.Visible = false;
+            ShowAlertBox(Resx.AnErrorOccurred, "Error", "");
         }
     }
 
