@@ -29,5 +29,24 @@ namespace Program.Tests
                 P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-03", P + "ASPxButtonReport", "x");
             Assert.Contains("Total:</td><td>27:00</td>", page);
         }
+
+        /// <summary>Rui punches 16:00-23:50 on Entrada 98: the exit rounds to midnight and the day counts 08:00, the report is not abandoned.</summary>
+        [Fact]
+        public void TheMovementsPerDeviceReportCountsAnExitAfter2345()
+        {
+            string idEmployee = AddEmployee("Rui Entrada");
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string idDevice = (string)LogicDatabase.Call(db, "addDevices", ("name", "Entrada 98"), ("enable", true), ("number", 98), ("isTimeDevice", true));
+            DateTime day = new DateTime(2026, 12, 1);
+            foreach (var punch in new[] { (16 * 60, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce"), (23 * 60 + 50, "15fdeb65-f005-4af2-bce3-b65007b2044a") })
+                LogicDatabase.Call(db, "addMoviment", ("date", day.AddMinutes(punch.Item1)), ("idEmp", idEmployee), ("movimentType", punch.Item2), ("device", idDevice), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            Browser browser = LogIn();
+
+            const string Url = "Reports/ReportEmployeesByDevice.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/>\\s*<label[^>]*>Entrada 98<").Groups[1].Value,
+                P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-01", P + "ASPxButtonReport", "x");
+            Assert.Contains("Total:</td><td>08:00</td>", page);
+        }
     }
 }
