@@ -107,7 +107,7 @@ namespace Program.Tests
             DateTime day = new DateTime(2026, 3, 4);
             TwoTasksWorkedOn(Parametro.appLogic.Logic, day);
 
-            DataTable listed = null;
+            DataTable listed = null, twoDays = null;
             List<string> messages = new List<string>();
             RunFormMain(p, messages, form =>
             {
@@ -117,10 +117,15 @@ namespace Program.Tests
                 foreach (TreeListNode node in tasks.Nodes) tasks.SetNodeCheckState(node, CheckState.Checked);
                 Click(screen, "simpleButtonSearch");
                 listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+                // The next day, recalculated without movements, keeps the hours of the day before.
+                Fill(screen, ("dateEditStop", day.AddDays(1)));
+                Click(screen, "simpleButtonSearch");
+                twoDays = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
             });
 
             Assert.Empty(messages);
             Assert.Equal(new[] { "Assembly 2 7", "Painting 3 7" }, listed.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["numberOfHours"] + " " + r["number"]).OrderBy(n => n));
+            Assert.Equal(new[] { "Assembly 2 7", "Painting 3 7" }, twoDays.Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["numberOfHours"] + " " + r["number"]).OrderBy(n => n));
         }
 
         [Fact]
