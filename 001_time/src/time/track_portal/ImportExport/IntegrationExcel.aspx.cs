@@ -1043,6 +1043,9 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 Shared.Log.Error("Error open: " + ex.Message, ex);
+                dtExcel = null;
+                ButtonImport.Enabled = false;
+                ShowAlertBox(Resx.AnErrorOccurredImportProcessMakeSure, "Error", "");
             }
         }   
 
