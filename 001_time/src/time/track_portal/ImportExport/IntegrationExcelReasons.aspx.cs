@@ -188,6 +188,9 @@ namespace time.track_portal.ImportExport
             catch (Exception ex)
             {
                 time.track.utils.Shared.Log.Error("Error open: " + ex.Message, ex);
+                dtExcel = null;
+                ButtonImport.Enabled = false;
+                ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurredImportProcessMakeSure, "Error");
             }
         }
 
