@@ -423,9 +423,9 @@ namespace time.track_portal.ImportExport
                 #endregion
                 string FileName = "AIRC";
                 
-                // The timestamp has minute precision, so two exports in the same minute get the
-                // same name. File.CreateText then overwrites the earlier file.
-                FileName += DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                // The timestamp has minute precision plus a unique suffix, so two exports in the
+                // same minute get different names.
+                FileName += DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 FileName = Localization.Absences + FileName;
 
                 // Server.MapPath may return the root without a trailing backslash, so one is added
