@@ -459,7 +459,7 @@ namespace time.track_portal.ImportExport
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES,
                     TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
-                var nameFile = "Eticadata_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                var nameFile = "Eticadata_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 // "All" (0) keeps the plain name, while the other choices add a localized prefix
                 // with spaces removed for overtime.
                 switch (Convert.ToInt32(ASPxRadioButtonList1.Value))
