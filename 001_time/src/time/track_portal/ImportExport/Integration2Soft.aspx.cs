@@ -539,9 +539,9 @@ namespace time.track_portal.ImportExport
 
             try
             {
-                // The timestamp in the name has minute precision, so a second export in the same
-                // minute with the same type reuses the same file name.
-                string fileNameReturn = "2Soft"+ DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + ".txt";
+                // The timestamp in the name has minute precision plus a unique suffix, so a second
+                // export in the same minute with the same type gets its own file name.
+                string fileNameReturn = "2Soft"+ DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";
 
 
 
