@@ -562,7 +562,8 @@ namespace time.track_portal.ImportExport
                     time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
                     // Criar o objeto XLWorkbook
-                    XLWorkbook wb = new XLWorkbook();
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
 
                     // Criar Datatable de sumarização
                     DataTable summary = new DataTable();
@@ -608,6 +609,7 @@ namespace time.track_portal.ImportExport
                     wb.Worksheet(1).Columns().AdjustToContents();
 
                     wb.SaveAs(fileName);
+                    }
                     FileInfo fi = new FileInfo(fileName);
                     if (fi.Exists)
                     {
