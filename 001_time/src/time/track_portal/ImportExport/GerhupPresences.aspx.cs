@@ -444,7 +444,8 @@ namespace time.track_portal.ImportExport
 
                 Shared.Log.Debug("FileName: " + FileName);
 
-                var wb = new XLWorkbook();
+                using (var wb = new XLWorkbook())
+                {
                 var dataTable = new DataTable();
                 dataTable.Columns.Add("Sit.Prof", typeof(string));
                 dataTable.Columns.Add("Início", typeof(string));
@@ -495,6 +496,7 @@ namespace time.track_portal.ImportExport
                 wb.Worksheets.Add(dataTable, "S02_002_Presencas_v1.0_TP");
                 wb.Worksheet(1).Columns().AdjustToContents();
                 wb.SaveAs(sPathsDownloads + FileName);
+                }
 
                 //abrir novamente o ficheiro para fazer download
                 FileInfo fileInfo = new FileInfo(sPathsDownloads + FileName);
