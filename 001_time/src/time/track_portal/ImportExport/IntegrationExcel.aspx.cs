@@ -1062,7 +1062,8 @@ namespace time.track_portal.ImportExport
                 string fileName = downloadPath + "\\" + Resx.Employees + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook wb = new XLWorkbook();
+                using (XLWorkbook wb = new XLWorkbook())
+                {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(Resx.Number, typeof(int));
                 dt.Columns.Add(Resx.Name, typeof(string));
@@ -1118,6 +1119,7 @@ namespace time.track_portal.ImportExport
                 wb.Worksheet(1).Columns().AdjustToContents();
 
                 wb.SaveAs(fileName);
+                }
 
                 FileInfo fileInfo = new FileInfo(fileName);
                 if (fileInfo.Exists)
@@ -1148,7 +1150,8 @@ namespace time.track_portal.ImportExport
                     string fileName = downloadPath + "\\" + Resx.Employees + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                     Shared.Log.Debug("FileName: " + fileName);
 
-                    XLWorkbook wb = new XLWorkbook();
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
                     DataTable dt = new DataTable();
                     dt.Columns.Add(Resx.Number, typeof(int));
                     dt.Columns.Add(Resx.Name, typeof(string));
@@ -1389,6 +1392,7 @@ namespace time.track_portal.ImportExport
                     wb.Worksheet(1).Columns().AdjustToContents();
 
                     wb.SaveAs(fileName);
+                    }
 
                     FileInfo fileInfo = new FileInfo(fileName);
                     if (fileInfo.Exists)
