@@ -206,7 +206,8 @@ namespace time.track_portal.ImportExport
                 String fileName = pathExcel + "\\" + time.track.logic.Resources.Localization.Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
                 DataTable dtTemplate = new DataTable();
                 dtTemplate.Columns.Add("Código", typeof(string));
                 dtTemplate.Columns.Add("Nome", typeof(string));
@@ -215,6 +216,7 @@ namespace time.track_portal.ImportExport
                 workbook.Worksheets.Add(dtTemplate, time.track.logic.Resources.Localization.Resx.Movements);
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(fileName);
+                }
 
                 FileInfo fileInfo = new FileInfo(fileName);
                 if (fileInfo.Exists)
