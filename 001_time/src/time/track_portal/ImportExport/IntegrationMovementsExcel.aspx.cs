@@ -361,7 +361,8 @@ namespace time.track_portal.ImportExport
                 String fileName = pathExcel + "\\" + time.track.logic.Resources.Localization.Resx.Movements + "_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".xlsx";
                 time.track.utils.Shared.Log.Debug("FileName: " + fileName);
 
-                XLWorkbook workbook = new XLWorkbook();
+                using (XLWorkbook workbook = new XLWorkbook())
+                {
                 DataTable dtTemplate = new DataTable();
                 // Template columns follow the read order of the import: task code, employee
                 // number, date-time, in/out type.
@@ -372,6 +373,7 @@ namespace time.track_portal.ImportExport
                 workbook.Worksheets.Add(dtTemplate, time.track.logic.Resources.Localization.Resx.Movements);
                 workbook.Worksheet(1).Columns().AdjustToContents();
                 workbook.SaveAs(fileName);
+                }
 
                 FileInfo fileInfo = new FileInfo(fileName);
                 if (fileInfo.Exists)
