@@ -146,7 +146,8 @@ namespace Program.Tests
 
         /// <summary>
         /// Three employees of an Excel file uploaded to the import page: the two rows ticked update
-        /// their employees' names, the third stays.
+        /// their employees' names, the third stays; a male gender in the file is stored, an empty
+        /// marital status keeps the stored one.
         /// </summary>
         [Fact]
         public void TheTwoTickedRowsOfAnExcelFileAreImported()
@@ -154,7 +155,8 @@ namespace Program.Tests
             DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
             foreach (int number in new[] { 4711, 4712, 4713 })
             {
-                LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", number), ("name", "Antigo " + number), ("idDepartment", "623e6c22-5f51-469d-851e-818b95d5bf33"), ("enable", true), ("insert", true));
+                LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", number), ("name", "Antigo " + number), ("idDepartment", "623e6c22-5f51-469d-851e-818b95d5bf33"), ("enable", true), ("insert", true),
+                    ("gender", 1), ("maritalStat", 1));
             }
             byte[] file;
             using (XLWorkbook workbook = new XLWorkbook())
@@ -164,6 +166,7 @@ namespace Program.Tests
                 sheet.Cell(1, 1).Value = "Number";
                 sheet.Cell(1, 2).Value = "Name";
                 sheet.Cell(1, 30).Value = "Card";
+                sheet.Cell(2, 5).Value = 0;
                 for (int row = 2; row <= 4; row++)
                 {
                     sheet.Cell(row, 1).Value = "471" + (row - 1);
@@ -181,6 +184,7 @@ namespace Program.Tests
             page = browser.Post(Url, page, grid, "1", grid, "2", P + "ASPxCheckBoxUpdateEmployees", "on", P + "ButtonImport", "x");
 
             Assert.Equal("Novo 4711|Novo 4712|Antigo 4713", string.Join("|", new[] { "4711", "4712", "4713" }.Select(n => Scalar("SELECT name FROM Employees WHERE number = '" + n + "'", Guid.Empty))));
+            Assert.Equal("0|1", string.Join("|", new[] { "gender", "maritalStatus" }.Select(c => Scalar("SELECT " + c + " FROM Employees WHERE number = '4711'", Guid.Empty))));
         }
     }
 }
