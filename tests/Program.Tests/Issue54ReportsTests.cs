@@ -57,6 +57,27 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>A two-hour vacation on a scheduled Monday: the Filosoft file counts its two hours, not half the day.</summary>
+        [Fact]
+        public void TheFilosoftFileCountsAShortVacationsHours()
+        {
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(_logic, Monday, 543), vacation = Guid.NewGuid().ToString();
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE Employees SET rhEmployeeNumber = '543' WHERE idEmployees = '" + idEmployee + "'; " +
+                "INSERT INTO Vacations (idVacations, startDate, endDate, numberDays, approved, approvedBySuperior) VALUES ('" + vacation + "', '2026-03-02 09:00', '2026-03-02 11:00', 0.25, 1, 1); " +
+                "INSERT INTO EmployeeVacations (idEmployeeVacations, idEmployees, idVacations) VALUES (NEWID(), '" + idEmployee + "', '" + vacation + "')");
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+
+            const string Url = "ImportExport/Filosoft.aspx";
+            string[] fields = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxRadioButtonList1", "3", P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02" };
+            string page = browser.Post(Url, browser.Get(Url), fields.Concat(new[] { P + "ButtonImport", "x" }).ToArray());
+            browser.Post(Url, page, fields.Concat(new[] { P + "ButtonCreate", "x" }).ToArray());
+
+            using (XLWorkbook workbook = new XLWorkbook(Directory.GetFiles(Path.Combine(_site.Folder, "Downloads"), "Filosoft_*.xlsx").Single()))
+            {
+                Assert.Equal("00543 2", string.Join(" ", workbook.Worksheet(1).Cell(2, 1).GetString(), workbook.Worksheet(1).Cell(2, 5).GetString()));
+            }
+        }
+
         /// <summary>Two machines' hours in a sector, the list of machines headed by All: each machine's minutes and cost under the grid's captions.</summary>
         [Fact]
         public void TheMachineHoursBySectorListEachMachinesMinutes()
