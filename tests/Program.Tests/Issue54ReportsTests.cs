@@ -12,7 +12,8 @@ namespace Program.Tests
 {
     /// <summary>
     /// Issue 54: the monthly summary of a period whose last day holds a fault, the Gerhup presences
-    /// file of a day worked past its schedule, the machine hours by sector of two machines (and its headings, issue 57).
+    /// file of a day worked past its schedule, the machine hours by sector of two machines (and its headings, issue 57);
+    /// issue 116: the Filosoft file of a short vacation, the Dynamics file of one day's night hours.
     /// </summary>
     public partial class Issue46SchedulesTests
     {
@@ -76,6 +77,28 @@ namespace Program.Tests
             {
                 Assert.Equal("00543 2", string.Join(" ", workbook.Worksheet(1).Cell(2, 1).GetString(), workbook.Worksheet(1).Cell(2, 5).GetString()));
             }
+        }
+
+        /// <summary>Monday worked 1:00-4:00 in a 22:00-6:00 night, consulted on that day alone: the Dynamics file's three night hours.</summary>
+        [Fact]
+        public void TheDynamicsFileCountsTheNightHoursOfTheConsultedDay()
+        {
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(_logic, Monday, 544);
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE Employees SET differentParameters = 1 WHERE idEmployees = '" + idEmployee + "'; " +
+                "INSERT INTO EmployeesParameters (idEmployeesParameters, idEmployees, name, value) VALUES (NEWID(), '" + idEmployee + "', 'initHourNightShift', '2000-01-01 22:00'), (NEWID(), '" + idEmployee + "', 'endHourNightShift', '2000-01-01 06:00')");
+            foreach (var punch in new[] { Tuple.Create(1, EntryWork), Tuple.Create(4, ExitWork) })
+            {
+                Call(_logic.DbMethods, "addMoviment", ("date", Monday.AddHours(punch.Item1)), ("idEmp", idEmployee), ("movimentType", punch.Item2), ("device", Portal), ("workCode", "0"),
+                    ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            }
+            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+
+            const string Url = "ImportExport/DynamicsNav.aspx";
+            string[] fields = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxRadioButtonList1", "3", P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02" };
+            string page = browser.Post(Url, browser.Get(Url), fields.Concat(new[] { P + "ButtonImport", "x" }).ToArray());
+            browser.Post(Url, page, fields.Concat(new[] { P + "ButtonCreate", "x" }).ToArray());
+
+            Assert.Matches("^00544;TS05;[^;]*;3;H$", File.ReadAllLines(Directory.GetFiles(Path.Combine(_site.Folder, "Downloads"), "Dynamics*.txt").Single()).Single());
         }
 
         /// <summary>Two machines' hours in a sector, the list of machines headed by All: each machine's minutes and cost under the grid's captions.</summary>
