@@ -147,7 +147,8 @@ namespace Program.Tests
         /// <summary>
         /// Three employees of an Excel file uploaded to the import page: the two rows ticked update
         /// their employees' names, the third stays; a male gender in the file is stored, an empty
-        /// marital status keeps the stored one.
+        /// marital status keeps the stored one. An older file without the card column updates the third
+        /// with no card.
         /// </summary>
         [Fact]
         public void TheTwoTickedRowsOfAnExcelFileAreImported()
@@ -185,6 +186,22 @@ namespace Program.Tests
 
             Assert.Equal("Novo 4711|Novo 4712|Antigo 4713", string.Join("|", new[] { "4711", "4712", "4713" }.Select(n => Scalar("SELECT name FROM Employees WHERE number = '" + n + "'", Guid.Empty))));
             Assert.Equal("0|1", string.Join("|", new[] { "gender", "maritalStatus" }.Select(c => Scalar("SELECT " + c + " FROM Employees WHERE number = '4711'", Guid.Empty))));
+
+            // An older file without the card column: the id the page appends to each row is not stored as a card.
+            using (XLWorkbook workbook = new XLWorkbook())
+            using (MemoryStream stream = new MemoryStream())
+            {
+                IXLWorksheet sheet = workbook.AddWorksheet("Employees");
+                sheet.Cell(1, 29).Value = "Nº";
+                sheet.Cell(2, 1).Value = "4713";
+                sheet.Cell(2, 2).Value = "Novo 4713";
+                workbook.SaveAs(stream);
+                file = stream.ToArray();
+            }
+            page = browser.PostFile(Url, browser.Get(Url), P + "FileUploadDocument", "old.xlsx", file, P + "ButtonUploadDocument", "Load");
+            browser.Post(Url, page, grid, "1", P + "ASPxCheckBoxUpdateEmployees", "on", P + "ButtonImport", "x");
+            Assert.Equal("Novo 4713|0", string.Join("|", Scalar("SELECT name FROM Employees WHERE number = '4713'", Guid.Empty),
+                Scalar("SELECT COUNT(*) FROM EmployeeRfidCards ec INNER JOIN Employees e ON e.idEmployees = ec.idEmployees WHERE e.number = '4713'", Guid.Empty)));
         }
     }
 }
