@@ -273,7 +273,8 @@ namespace Program.Tests
 
         /// <summary>
         /// The Excel export of the current employees writes each one's card with the employee's
-        /// columns, Rui's with no identity card date (as the Sendys import stores it).
+        /// columns, Rui's with no identity card date (as the Sendys import stores it); Ana's insurance
+        /// start on a 1st of January is written, Rui's stored 1900-01-01 (no date) is blank.
         /// </summary>
         [Fact]
         public void TheExcelExportWritesEachEmployeesCard()
@@ -283,7 +284,7 @@ namespace Program.Tests
             foreach (int number in new[] { 471, 472 })
             {
                 string emp = (string)LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", number), ("name", (number == 471 ? "Ana" : "Rui") + " Exportado"), ("enable", true), ("insert", true),
-                    ("dateBirth", day), ("joinDate", day), ("identityTicketDate", number == 471 ? day : DateTime.MinValue));
+                    ("dateBirth", day), ("joinDate", day), ("identityTicketDate", number == 471 ? day : DateTime.MinValue), ("insuranceStartDate", number == 471 ? new DateTime(2026, 1, 1) : new DateTime(1900, 1, 1)));
                 db.addRfidCards(emp, "CARD" + number, true, "");
             }
             Browser browser = LogInWithExportation();
@@ -294,9 +295,9 @@ namespace Program.Tests
 
             using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "Excel", file)))
             {
-                string[] rows = workbook.Worksheet(1).RowsUsed().Select(r => r.Cell(1).GetString() + " " + r.Cell(2).GetString() + " " + r.Cell(30).GetString()).ToArray();
-                Assert.Contains("471 Ana Exportado CARD471", rows);
-                Assert.Contains("472 Rui Exportado CARD472", rows);
+                string[] rows = workbook.Worksheet(1).RowsUsed().Select(r => r.Cell(1).GetString() + " " + r.Cell(2).GetString() + " " + r.Cell(30).GetString() + " " + r.Cell(39).GetString()).ToArray();
+                Assert.Contains("471 Ana Exportado CARD471 2026-01-01", rows);
+                Assert.Contains("472 Rui Exportado CARD472 ", rows);
             }
         }
 
