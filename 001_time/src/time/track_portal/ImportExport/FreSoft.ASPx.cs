@@ -275,7 +275,7 @@ namespace time.track_portal.ImportExport
                     ASPxDateEdit1.Text,
                     ASPxDateEdit2.Text);
                 string titleEng = string.Format(Shared.Rm_GetString("ConsultPrimaveraMonth", "EN"),
-                    Shared.Rm_GetString("FreSoft", "PT"),
+                    Shared.Rm_GetString("FreSoft", "EN"),
                     ASPxRadioButtonList1.SelectedItem.Text,
                     Shared.Rm_GetString("SetMonthForExport", "EN"),
                     ASPxComboBoxMonth.SelectedItem.Text,
@@ -284,7 +284,7 @@ namespace time.track_portal.ImportExport
                     ASPxDateEdit1.Text,
                     ASPxDateEdit2.Text);
                 string titleFr = string.Format(Shared.Rm_GetString("ConsultPrimaveraMonth", "FR"),
-                    Shared.Rm_GetString("FreSoft", "PT"),
+                    Shared.Rm_GetString("FreSoft", "FR"),
                     ASPxRadioButtonList1.SelectedItem.Text,
                     Shared.Rm_GetString("SetMonthForExport", "FR"),
                     ASPxComboBoxMonth.SelectedItem.Text,
@@ -293,7 +293,7 @@ namespace time.track_portal.ImportExport
                     ASPxDateEdit1.Text,
                     ASPxDateEdit2.Text);
                 string titleEs = string.Format(Shared.Rm_GetString("ConsultPrimaveraMonth", "ES"),
-                    Shared.Rm_GetString("FreSoft", "PT"),
+                    Shared.Rm_GetString("FreSoft", "ES"),
                     ASPxRadioButtonList1.SelectedItem.Text,
                     Shared.Rm_GetString("SetMonthForExport", "ES"),
                     ASPxComboBoxMonth.SelectedItem.Text,
@@ -307,11 +307,11 @@ namespace time.track_portal.ImportExport
             {
                 string titlePort = string.Format(Shared.Rm_GetString("ConsultEticadata", "PT"), Shared.Rm_GetString("FreSoft", "PT"),
                     ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                string titleEng = string.Format(Shared.Rm_GetString("ConsultEticadata", "EN"), Shared.Rm_GetString("FreSoft", "PT"),
+                string titleEng = string.Format(Shared.Rm_GetString("ConsultEticadata", "EN"), Shared.Rm_GetString("FreSoft", "EN"),
                     ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                string titleFr = string.Format(Shared.Rm_GetString("ConsultEticadata", "FR"), Shared.Rm_GetString("FreSoft", "PT"),
+                string titleFr = string.Format(Shared.Rm_GetString("ConsultEticadata", "FR"), Shared.Rm_GetString("FreSoft", "FR"),
                     ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                string titleEs = string.Format(Shared.Rm_GetString("ConsultEticadata", "ES"), Shared.Rm_GetString("FreSoft", "PT"),
+                string titleEs = string.Format(Shared.Rm_GetString("ConsultEticadata", "ES"), Shared.Rm_GetString("FreSoft", "ES"),
                     ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
