@@ -438,7 +438,10 @@ namespace time.track_portal.ImportExport
                     Caminho += "\\";
                 }
 
-                string sPathsDownloads = Caminho + "Downloads\\";
+                // Each export goes to its own folder with a random name, so exports with the same
+                // file name do not overwrite each other.
+                string exportFolder = Guid.NewGuid().ToString("N");
+                string sPathsDownloads = Caminho + "Downloads\\" + exportFolder + "\\";
                 try { Directory.CreateDirectory(sPathsDownloads); }
                 catch (Exception ex) { Shared.Log.Error("", ex); }
 
@@ -502,7 +505,7 @@ namespace time.track_portal.ImportExport
                 FileInfo fileInfo = new FileInfo(sPathsDownloads + FileName);
                 if (fileInfo.Exists)
                 {
-                    string sDirLocalUrl = TimeTrackLogic.PortalUrl + "Downloads/" + fileInfo.Name;
+                    string sDirLocalUrl = TimeTrackLogic.PortalUrl + "Downloads/" + exportFolder + "/" + fileInfo.Name;
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + sDirLocalUrl + "','_blank');", true);
                 }
 
