@@ -51,7 +51,7 @@ namespace Program.Tests
             string page = browser.Post(Url, browser.Get(Url), fields.Concat(new[] { P + "ButtonImport", "x" }).ToArray());
             browser.Post(Url, page, fields.Concat(new[] { P + "ButtonCreate", "x" }).ToArray());
 
-            using (XLWorkbook workbook = new XLWorkbook(Path.Combine(_site.Folder, "Downloads", "S02_002_Presencas_v1.0_TP.xlsx")))
+            using (XLWorkbook workbook = new XLWorkbook(Directory.GetFiles(Path.Combine(_site.Folder, "Downloads"), "S02_002_Presencas_v1.0_TP.xlsx", SearchOption.AllDirectories).Single()))
             {
                 string[] rows = workbook.Worksheet(1).RowsUsed().Skip(1).Select(r => string.Join(" ", r.Cells(1, 7).Select(c => c.GetString()))).ToArray();
                 Assert.Equal(new[] { "SP542 02.03.2026 02.03.2026 0000  07:00 09:00", "SP542 02.03.2026 02.03.2026 0000  18:00 20:00" }, rows);
