@@ -360,15 +360,18 @@ namespace time.track_portal.ImportExport
                 if (!path.EndsWith(@"\")) {
                     path = path + @"\";
                 }
-                string directory = path + @"Downloads\";
+                // Each export goes to its own folder with a random name, so exports of the same month
+                // keep their file name and do not overwrite each other.
+                string exportFolder = Guid.NewGuid().ToString("N");
+                string directory = path + @"Downloads\" + exportFolder + @"\";
                 try {
                     System.IO.Directory.CreateDirectory(directory);
                 } catch (Exception Ex) {
                     time.track.utils.Shared.Log.Error("", Ex);
                 }
 
-                // The file name carries only the year and month, so every export in the same month
-                // overwrites the same file, for example Integration_Drarilin_2025_3.txt. The rows
+                // The file name carries only the year and month, for example
+                // Integration_Drarilin_2025_3.txt. The rows
                 // come from the grid's DataSource, which Page_Load re-binds to _finalresult16 on
                 // postbacks.
                 generateFileDrarilin(directory + "Integration_Drarilin_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + ".txt", (DataTable)ASPxGridView1.DataSource);
@@ -376,7 +379,7 @@ namespace time.track_portal.ImportExport
                 FileInfo fileExcel = new FileInfo(directory + "Integration_Drarilin_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + ".txt");
 
                 if (fileExcel.Exists) {
-                    string pathR = TimeTrackLogic.PortalUrl + @"Downloads/" + fileExcel.Name;
+                    string pathR = TimeTrackLogic.PortalUrl + @"Downloads/" + exportFolder + "/" + fileExcel.Name;
                     System.Web.UI.ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + pathR + "','_blank');", true);
                 }
 
