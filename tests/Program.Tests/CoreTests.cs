@@ -138,6 +138,10 @@ namespace Program.Tests
             logic.Core.NewMoviment(Portal, 0, day.AddHours(9), 6, 0, true, "0", false, -1);
 
             Assert.Equal(EntryWork, logic.DbMethods.GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployee, day, day.AddDays(1)).Rows.Cast<DataRow>().Single()["movimentType"].ToString());
+
+            // A justification with an apostrophe is stored as typed.
+            Call(logic.DbMethods, "addMoviment", ("date", day.AddHours(18)), ("idEmp", idEmployee), ("movimentType", ExitWork), ("device", Portal), ("just", "Doctor's appointment"), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            Assert.Equal("Doctor's appointment", SqlHelper.ExecuteScalar(logic.DbMethods.ConnectionString, CommandType.Text, "SELECT justification FROM Moviments WHERE movimentType = '" + ExitWork + "'"));
         }
 
         [Fact]
