@@ -314,7 +314,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void TaskManagementAddsTwoTasksAndRefusesAnAttendanceCode()
+        public void TaskManagementAddsThreeTasksAndRefusesAnAttendanceCode()
         {
             Parametro p = Start("tasks");
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
@@ -335,7 +335,7 @@ namespace Program.Tests
             RunFormMain(p, form =>
             {
                 Control screen = form.OpenScreen(ListMenus.TaskManagement);
-                foreach (string[] task in new[] { new[] { "11", "Assembly" }, new[] { "12", "Painting" }, new[] { "5", "Cleaning" } })
+                foreach (string[] task in new[] { new[] { "11", "Assembly" }, new[] { "12", "Painting" }, new[] { "13", "Welder's bench" }, new[] { "5", "Cleaning" } })
                 {
                     Answer(dialog => Fill(dialog, ("textEditCode", task[0]), ("textEditName", task[1]), ("lookUpEditProfile", profile), ("lookUpEditUnit", unit), ("lookUpEditCostCenter", costCenter)), messages);
                     Click(screen, "simpleButtonNew");
@@ -343,9 +343,9 @@ namespace Program.Tests
                 listed = (DataTable)((GridControl)screen.Controls.Find("gridControlSearchTaskManagements", true).Single()).DataSource;
             });
 
-            // Codes 0 to 10 are the attendance's: the third task is refused.
+            // Codes 0 to 10 are the attendance's: the last task is refused.
             Assert.Single(messages);
-            Assert.Equal(new[] { "Assembly", "Painting" }, listed.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+            Assert.Equal(new[] { "Assembly", "Painting", "Welder's bench" }, listed.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
             Assert.Equal("Plant", listed.Rows[0]["costCenter"]);
             Assert.Equal(0, db.getTaskManagementByCode("5").Rows.Count);
         }
