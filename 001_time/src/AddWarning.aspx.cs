@@ -355,6 +355,10 @@ public partial class Warnings_AddWarning : BasePage
                 SaveFiles(dtEmployees);
                 ShowAlertBox(Localization.Resx.DataUpdatedSuccessfully, "Success", "EditWarning.aspx");
             }
+            else
+            {
+                ShowAlertBox(Localization.Resx.AnErrorOccurred, "Error", "");
+            }
         }
         else
         {
