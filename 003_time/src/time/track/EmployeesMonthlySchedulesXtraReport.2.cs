@@ -29,6 +29,14 @@ namespace time.track
                 return;
             }
 
+            // Colours of the previous row are reset. A day past the month's end (returned above)
+            // keeps its shading from addData, a weekend day its shading from DataSourceRowChanged.
+            if (tableCell.BackColor != Color.Gainsboro)
+            {
+                tableCell.BackColor = Color.White;
+            }
+            tableCell.ForeColor = Color.Black;
+
             if (textCell != "")
             {
                 // Single quotes are doubled because the text goes into a DataTable filter
@@ -93,8 +101,8 @@ namespace time.track
                             {
                                 if (textCell.StartsWith("A- "))
                                 {
-                                    // Only the text colour is set here. The background stays at
-                                    // the cell's default, even on a weekend.
+                                    // Only the text colour is set here. The background stays as
+                                    // reset above.
                                     tableCell.ForeColor = _logic.Core.GetColorForCell(textCell, false);
                                 }
                                 else
