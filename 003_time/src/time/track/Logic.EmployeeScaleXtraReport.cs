@@ -80,9 +80,9 @@ namespace time.track
 
                 // Rows past the end of dtResult have no employee, so the weekday header text
                 // decides the weekend shading.
-                if (dtResult.Rows.Count > cell.Row.Index)
+                if (dtResult.Rows.Count > CurrentRowIndex)
                 {
-                    string idEmployee = dtResult.Rows[cell.Row.Index]["idEmployee"].ToString();
+                    string idEmployee = dtResult.Rows[CurrentRowIndex]["idEmployee"].ToString();
 
                     // An idEmployee of "0" marks a placeholder row and gets no holiday lookup.
                     if (idEmployee != "0" && _logic.Core.VerifyHolidays(fecha, idEmployee))
