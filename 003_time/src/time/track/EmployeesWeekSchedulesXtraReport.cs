@@ -112,8 +112,8 @@ namespace time.track
             try
             {
                 // Each data row is expected to carry a Hashtable in the "weekInfo" column; a
-                // missing column, non-Hashtable value or lookup failure is swallowed, so the day
-                // cells keep the colours set for the previous row.
+                // missing column, non-Hashtable value or lookup failure is logged and the day
+                // cells get the default colour.
                 var weekInfo = (Hashtable)((DataRowView)GetCurrentRow()).Row["weekInfo"];
                 xrTableCellDayValueSeg.ForeColor = Utils.GetColorForCell(weekInfo, DayOfWeek.Monday);
                 xrTableCellDayValueTer.ForeColor = Utils.GetColorForCell(weekInfo, DayOfWeek.Tuesday);
@@ -123,7 +123,17 @@ namespace time.track
                 xrTableCellDayValueSab.ForeColor = Utils.GetColorForCell(weekInfo, DayOfWeek.Saturday);
                 xrTableCellDayValueDom.ForeColor = Utils.GetColorForCell(weekInfo, DayOfWeek.Sunday);
             }
-            catch  {}
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("DataSourceRowChanged: " + ex.Message, ex);
+                xrTableCellDayValueSeg.ForeColor = Color.Empty;
+                xrTableCellDayValueTer.ForeColor = Color.Empty;
+                xrTableCellDayValueQua.ForeColor = Color.Empty;
+                xrTableCellDayValueQui.ForeColor = Color.Empty;
+                xrTableCellDayValueSex.ForeColor = Color.Empty;
+                xrTableCellDayValueSab.ForeColor = Color.Empty;
+                xrTableCellDayValueDom.ForeColor = Color.Empty;
+            }
         }
     }
 }
