@@ -386,7 +386,7 @@ namespace time.track
                         // columns beyond the cells the layout has are dropped, and the header row,
                         // the weekday row and the detail row are assumed to have the same number
                         // of cells.
-                        if (nrCellPositionDeparmentsFilter < xrTableRow6.Cells.Count)
+                        if (nrCellPositionDeparmentsFilter + 1 < xrTableRow6.Cells.Count - 1)
                         {
                             // Takes the last two characters of the column name as the day label.
                             // For example, "gridColumnEmployeeDay5" gives "y5", and
