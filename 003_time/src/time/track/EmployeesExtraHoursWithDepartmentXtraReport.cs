@@ -349,7 +349,7 @@ namespace time.track
                     idx++;
                     // This guard stops the count from running past the header row. Day columns
                     // beyond the available cells are silently left out.
-                    if (idx < xrTableRow6.Cells.Count)
+                    if (idx + 1 < xrTableRow6.Cells.Count - 1)
                     {
                         // The last two characters of the column name give the day label. For
                         // "gridColumnEmployeeDay17" that is "17". For "gridColumnEmployeeDay5" it
