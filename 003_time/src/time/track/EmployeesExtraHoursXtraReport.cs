@@ -376,7 +376,7 @@ namespace time.track
                     countPosition++;
                     // Keeps the target cell inside the header row. Day columns beyond the
                     // available cells are ignored.
-                    if (countPosition < this.xrTableRow6.Cells.Count)
+                    if (countPosition + 1 < this.xrTableRow6.Cells.Count - 1)
                     {
                         // The day number is read from the last two characters of the column name.
                         // A name ending in "Day15" gives "15". A name ending in "Day7" gives "y7",
