@@ -375,7 +375,7 @@ namespace time.track
                     // cells. Other columns in between do not move the day cells.
                     colNumber++;
                     // preencher linha 6
-                    if (colNumber < xrTableRow6.Cells.Count)
+                    if (colNumber + 1 < xrTableRow6.Cells.Count - 1)
                     {
                         // The day label is the last two characters of the column name. When the
                         // second-to-last character is "y" the day has one digit: for a name ending
