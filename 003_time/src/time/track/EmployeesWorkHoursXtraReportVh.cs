@@ -346,7 +346,7 @@ namespace time.track {
                 if (data.Columns[i].ColumnName.Contains("gridColumnEmployeeDay")) {
                     count++;
                     // Columns beyond the number of header cells are ignored.
-                    if (count < xrTableRow6.Cells.Count) {
+                    if (count + 1 < xrTableRow6.Cells.Count - 1) {
                         // The last two characters of the column name give the day.
                         // "gridColumnEmployeeDay15" gives "15". For a one-digit day the name ends
                         // like "...y7", so the leading "y" is dropped and "7" is shown without a
