@@ -366,7 +366,7 @@ namespace time.track
                 if (data.Columns[i].ColumnName.Contains("gridColumnEmployeeDay"))
                 {
                     columnTabBone++;
-                    if (columnTabBone < xrTableRow6.Cells.Count)
+                    if (columnTabBone + 1 < xrTableRow6.Cells.Count - 1)
                     {
                         // The day number is read from the last two characters of the column name.
                         // For "gridColumnEmployeeDay5" this gives "y5", which becomes "5". For
