@@ -439,8 +439,10 @@ namespace time.track
                 }
 
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                Log.Error($"addData: {ex.Message}", ex);
+            }
 
             // This walks every date in the range, including both ends. It advances the parameter
             // itself, which is a value copy, so the caller's date does not change, but startDate
