@@ -191,9 +191,9 @@ namespace time.track.logic
             for (int i = 0; i < absences.Count; i++)
             {
                 Absences abs = (Absences)absences[i];
-                // Only the start date is checked, so a day inside a multi-day range after its
-                // start is not matched; the first match in list order wins.
-                if (abs.StartDate.Date == day.Date)
+                // A day matches when it falls between the start and end dates; the first match in
+                // list order wins.
+                if (abs.StartDate.Date == day.Date || (abs.StartDate.Date <= day.Date && day.Date <= abs.EndDate.Date))
                 {
                     hasAbsence = true;
                     textColor = abs.TextColor;
