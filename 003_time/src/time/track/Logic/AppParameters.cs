@@ -432,9 +432,9 @@ namespace time.track.logic
                 // PathToExe always comes from the running assembly instead.
                 string[] data = Globals.Decode(File.ReadAllText(RootFolder + "AppDatabase.txt"), RootFolder).Split('|');
 
-                SqlConnectionString = (data.Length > 1 ? data[1] : "");
-                UseCloud = (data.Length > 2 ? Convert.ToBoolean(data[2]) : false);
-                Language = (data.Length > 4 ? data[4] : "PT");
+                SqlConnectionString = (data.Length > 4 ? string.Join("|", data, 1, data.Length - 4) : (data.Length > 1 ? data[1] : ""));
+                UseCloud = (data.Length > 4 ? Convert.ToBoolean(data[data.Length - 3]) : (data.Length > 2 ? Convert.ToBoolean(data[2]) : false));
+                Language = (data.Length > 4 ? data[data.Length - 1] : "PT");
             }
             else
             {
