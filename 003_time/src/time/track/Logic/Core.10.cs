@@ -32,10 +32,10 @@ namespace time.track.logic
                         endDateInteger = endDateInteger.AddMinutes(59);
                         endDateInteger = endDateInteger.AddSeconds(59);
 
-                        // Moves forward one whole day at a time while lastRun is earlier than one
-                        // day before beginDate. Days before the rule's start are never processed.
+                        // Moves forward one whole day at a time while lastRun is earlier than
+                        // beginDate. Days before the rule's start are never processed.
                         // The time stays at 23:59:59.
-                        while (lastRun < beginDate.AddDays(-1))
+                        while (lastRun < beginDate)
                         {
                             lastRun = lastRun.AddDays(1);
                             lastRun = new DateTime(lastRun.Year, lastRun.Month, lastRun.Day, 23, 59, 59);
@@ -253,7 +253,7 @@ namespace time.track.logic
                     // the deduction for previous-year absences below are then skipped.
                     if (isManual)
                     {
-                        dvTotal = Convert.ToInt32(dtVacationsResume.Rows[0]["total"]);
+                        dvTotal = SharedUtils.GetDouble(dtVacationsResume.Rows[0]["total"], 0);
                     }
                 }
 
@@ -625,11 +625,11 @@ namespace time.track.logic
 
                                     //verificar se foi gerado recentemente
                                     DataRow[] dRows = dtEmployeeContigentValues.Select(string.Format("startDate >= '{0}' AND startDate <= '{1}'", tryStartDateCheck, dateCalc));
-                                    // If a value already starts inside the window, the method
-                                    // returns. The remaining contingents in the loop are not
-                                    // processed on this call.
+                                    // If a value already starts inside the window, this
+                                    // contingent is skipped. The remaining contingents in the
+                                    // loop are still processed on this call.
                                     if (dRows.Length > 0)
-                                        return; //ja foi gerado recentemente entao nao repetir
+                                        continue; //ja foi gerado recentemente entao nao repetir
 
                                     DataTable dtLocations = _logic.DbMethods.GetDeviceMovementsLocation(idEmployee, tryStartDateCheck, endDateCheck.AddDays(1).AddSeconds(-1));
                                     // The fixed value is granted only when all three conditions
