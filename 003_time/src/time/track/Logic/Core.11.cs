@@ -281,11 +281,11 @@ namespace time.track.logic
             {
 
                 Shared.Log.Error(_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "", ex);
+                return Resources.Localization.Resx.AnErrorOccurred + " " + emplNumber + "!";
             }
 
-            // An empty string means the request passed. Any other return is a localized message
-            // ending with the employee number. It also returns empty after a logged exception or
-            // an unknown reason.
+            // An empty string means the request passed. Any other return is a message ending
+            // with the employee number. It also returns empty for an unknown reason.
             return "";
         }
 
@@ -347,7 +347,7 @@ namespace time.track.logic
                         // the 10th with N = 3 covers the 7th from 00:00 to the 9th at 23:59:59.
                         DateTime lastDays = startDate.Date.AddSeconds(-1);
                         // N can be fractional here. The window start is then truncated to a date.
-                        DateTime firstDay = lastDays.AddDays(-taskManagementIndexValue);
+                        DateTime firstDay = startDate.Date.AddDays(-taskManagementIndexValue);
                         DataTable dtProdDays = _logic.DbMethods.getTaskManagementProductionByDateAndIdEmployees(firstDay.Date, lastDays, idEmployees);
                         if (dtProdDays != null && dtProdDays.Rows.Count > 0)
                         {
@@ -609,9 +609,8 @@ namespace time.track.logic
                 {
                     if (isToApprove)
                     {
-                        // The first approver starts the list. UpdateApproval then appends the same
-                        // id again after a ';' separator.
-                        listIdEmployees = idEmployeeMakesRequest;
+                        // The list starts empty, and UpdateApproval adds the first approver.
+                        listIdEmployees = "";
                         UpdateApproval(ref listIdEmployees, idEmployeeMakesRequest, ref numberOfApprovals, ref levelOfApproval, type, idEmployeeForWichIsRequest, approved, idGeneral);
                     }
                     else if (_logic.Parameters.ParametersDto.ApprovalByLevels && type == "absences" && _logic.Parameters.ParametersDto.ApprovalByLevelsAbsences)
@@ -673,14 +672,12 @@ namespace time.track.logic
         /// <returns></returns>
         private bool IsApprovalByLevelsRequired(string type, bool numberOfApprovals)
         {
-            // For extraHours, this tests the approval-required flag, while CheckApprovedOrNot
-            // tests the level flag for extra hours. With numberOfApprovals true, count approval
-            // also returns true.
+            // With numberOfApprovals true, count approval also returns true.
             return (_logic.Parameters.ParametersDto.ApprovalByLevels &&
                    ((type == "vacations" && _logic.Parameters.ParametersDto.ApprovalByLevelsVacations) ||
                    (type == "absences" && _logic.Parameters.ParametersDto.ApprovalByLevelsAbsences) ||
                    (type == "moviments" && _logic.Parameters.ParametersDto.ApprovalByLevelsMoviments) ||
-                   (type == "extraHours" && _logic.Parameters.ParametersDto.ApprovalExtraHoursRequired)))
+                   (type == "extraHours" && _logic.Parameters.ParametersDto.ApprovalByLevelsExtraHours)))
                 || (numberOfApprovals && _logic.Parameters.ParametersDto.RequiredNumberOfApprovals);
         }
 
@@ -719,10 +716,9 @@ namespace time.track.logic
                 {
                     string customApprovalLevels = dtAbsence.Rows[0]["customApprovalLevels"].ToString();
                     // Advances the level until the next level's number appears in the custom level
-                    // list, stopping at 20. The check is a substring match on the text, so with
-                    // levels "1,12" and a current level of 0, "1" is found at once. With "3,5",
-                    // the level moves from 0 to 2, so that 3 is the next required level.
-                    while (!customApprovalLevels.Contains((levelOfApproval + 1).ToString()) && levelOfApproval < 20)
+                    // list, stopping at 20. With "3,5", the level moves from 0 to 2, so that 3 is
+                    // the next required level.
+                    while (!customApprovalLevels.Split(',').Select(l => l.Trim()).Contains((levelOfApproval + 1).ToString()) && levelOfApproval < 20)
                     {
                         levelOfApproval++;
                     }
