@@ -309,10 +309,16 @@ namespace time.track.logic
                     startHour = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, startHour.Hour, startHour.Minute, startHour.Second);
                     endHour = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, endHour.Hour, endHour.Minute, endHour.Second);
 
-                    // A window that crosses midnight has its end moved to the next day. For
-                    // example, 22:00 to 06:00 becomes today 22:00 to tomorrow 06:00.
+                    // A window that crosses midnight has its end moved to the next day, or its
+                    // start moved to the previous day when checked before the end. For example,
+                    // 22:00 to 06:00 becomes today 22:00 to tomorrow 06:00.
                     if (endHour < startHour)
-                        endHour = endHour.AddDays(1);
+                    {
+                        if (DateTime.Now <= endHour)
+                            startHour = startHour.AddDays(-1);
+                        else
+                            endHour = endHour.AddDays(1);
+                    }
 
                     if (DateTime.Now >= startHour && DateTime.Now <= endHour)
                         return zoneIdResult;
@@ -516,7 +522,7 @@ namespace time.track.logic
                 }
                 else
                 {
-                    weeklyRequiredBreakUntil8h = SharedUtils.GetMinimunDate().Add(tsFullEffectiveWorkHours);
+                    weeklyComplementaryBreakUntil8h = SharedUtils.GetMinimunDate().Add(tsFullEffectiveWorkHours);
                 }
             }
             else if (isHoliday)
@@ -528,7 +534,7 @@ namespace time.track.logic
                 }
                 else
                 {
-                    weeklyRequiredBreakUntil8h = SharedUtils.GetMinimunDate().Add(tsFullEffectiveWorkHours);
+                    holidayUntil8h = SharedUtils.GetMinimunDate().Add(tsFullEffectiveWorkHours);
                 }
             }
             else if (tsFullEffectiveWorkHours.TotalMinutes > tsExpectedWorkHours.TotalMinutes)
