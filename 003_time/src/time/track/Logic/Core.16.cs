@@ -1190,7 +1190,7 @@ public partial class Core
                             if (schedule.SchedulesDto.StartExitHourDate <= lastMovDate &&
                                 lastMovDate <= schedule.SchedulesDto.StopExitHourDate)
                             {
-                                if (_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed)
+                                if (!_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed)
                                 {
                                     if (update)
                                     {
@@ -2016,10 +2016,10 @@ public partial class Core
                                 else
                                 {
                                     Shared.Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee,
+                                    AddMovement(movementDate, idEmployees, nameEmployee,
                                         schedule.SchedulesDto.IdSchedules.ToString(),
                                         ApplicationConstants.MovimentType.ScheduleOUT.ToString(), idDevice, string.Empty,
-                                        "Employee -" + nameEmployee + " schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent,
+                                        "Employee -" + nameEmployee + " schedule OUT on date: " + movementDate, workCode, tnaEvent,
                                         dtReason);
                                 }
                             }
