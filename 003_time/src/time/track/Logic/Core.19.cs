@@ -193,7 +193,7 @@ public partial class Core
                         }
                     }
                 }
-                else
+                else if (dt != null)
                 {
                     // Only the last attendance movement in the interval matters; if it is an exit,
                     // the employee is out and a new entry is needed before the task.
