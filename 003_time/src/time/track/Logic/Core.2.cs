@@ -140,15 +140,15 @@ namespace time.track.logic
                                 // weekly package regime. Saturday goes back 1 day and Sunday goes
                                 // back 2.
                                 Schedules scheduleTemp = new Schedules(_logic, idEmployee, date.DayOfWeek == DayOfWeek.Saturday ? date.AddDays(-1) : date.AddDays(-2));
-                                // The check uses the Friday schedule, but the branches below read
-                                // the flags of the day's own schedule, and that schedule is the
+                                // The check and the branches below read the flags of the Friday
+                                // schedule, and the day's own schedule is the
                                 // one passed on.
                                 if(scheduleTemp.EmployeeHasSchedule && (scheduleTemp.SchedulesDto.MonthIsento || scheduleTemp.SchedulesDto.WeekSchedule))
                                 {
-                                    if (schedule.SchedulesDto.MonthIsento)
+                                    if (scheduleTemp.SchedulesDto.MonthIsento)
                                         return ResumePackageHoursMonth(idEmployee, date, schedule, employeeParameters.EmployeeParametersDto.HoursPackageAutomaticallyApproved, employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification, employeeParameters, dtEmployee);
 
-                                    if (schedule.SchedulesDto.WeekSchedule)
+                                    if (scheduleTemp.SchedulesDto.WeekSchedule)
                                         return ResumePackageHoursWeek(idEmployee, date, schedule, employeeParameters.EmployeeParametersDto.HoursPackageAutomaticallyApproved, employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification, employeeParameters.EmployeeParametersDto.HourPackageDayToUse, employeeParameters, dtEmployee);
 
                                 }
@@ -510,6 +510,7 @@ namespace time.track.logic
                                                     Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "Discount hours for the delay : " + minutesAbsence);
 
                                                     valueToUpdate -= (Convert.ToInt32(dtWorkresume.Rows[i]["hours"]) * 60) + Convert.ToInt32(dtWorkresume.Rows[i]["minutes"]);
+                                                    totalHourPackage -= minutesAbsence;
                                                     // After a debit, the absence is moved to a fixed
                                                     // reason id and the day's absence info is refreshed,
                                                     // so the same row is not picked up again as an
@@ -585,7 +586,7 @@ namespace time.track.logic
                                     {
                                         // If the absence query already ran above, its result is
                                         // reused here.
-                                        if(dtWorkresume==null)
+                                        if(dtWorkresume==null || !(isNegativeHourPackageDay && schedule.EmployeeHasSchedule))
                                             dtWorkresume = _logic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, schedule.SchedulesDto.StartOfDay, schedule.SchedulesDto.EndOfDay, date, schedule.SchedulesDto.Isento, false, true);
                                         if (dtWorkresume != null && dtWorkresume.Rows.Count > 0)
                                         {
@@ -639,8 +640,8 @@ namespace time.track.logic
                                         // hour, and everything over 120 minutes, each with its own
                                         // percentage, e.g. 150 min at 100/150/200% gives 60 + 90 +
                                         // 60 = 210. A tier with a 0% setting is not split off and
-                                        // falls into the tier below it. However, a first-hour
-                                        // setting of 0% makes that share 0.
+                                        // falls into the tier below it. A first-hour setting
+                                        // of 0% leaves that share unscaled.
                                         int firstHours = 0, secondHours = 0, thirdHours = 0;
 
                                         if (valueToUpdate > 120 && employeeParameters.EmployeeParametersDto.HourPackageThirdHourPercentage > 0)
@@ -661,6 +662,8 @@ namespace time.track.logic
                                             firstHours = valueToUpdate;
                                             firstHours = (firstHours * employeeParameters.EmployeeParametersDto.HourPackageFirstHourPercentage) / 100;
                                         }
+                                        else
+                                            firstHours = valueToUpdate;
 
 
                                         valueToUpdate = firstHours + secondHours + thirdHours;
@@ -696,16 +699,16 @@ namespace time.track.logic
                                         valueToUpdate = daysMinMinutes;
                                     }
 
-                                    // The monthly floor uses the raw setting, which was not forced
-                                    // negative, so it applies only when stored as a negative
+                                    // The monthly floor uses the setting forced negative above,
+                                    // so it applies whether stored as a positive or a negative
                                     // number.
-                                    if (valueToUpdate + monthValue < employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutesNegative && employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutesNegative < 0)
+                                    if (valueToUpdate + monthValue < monthlyMinMinutes && monthlyMinMinutes < 0)
                                     {
                                         Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "Minutes to discount greater than the defined to the max of the month, valueToUpdate: " + valueToUpdate + " + monthValue: " + monthValue + "  >  " + employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutesNegative);
                                         // Debits only up to the remaining room, e.g. a -600 limit
                                         // with -550 already used allows at most -50. If the month
-                                        // is already past the limit, the result can be positive.
-                                        valueToUpdate = employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutesNegative - monthValue;
+                                        // is already past the limit, nothing more is debited.
+                                        valueToUpdate = Math.Min(0, monthlyMinMinutes - monthValue);
                                     }
                                 }
                                 else if (valueToUpdate >= employeeParameters.EmployeeParametersDto.HourPackageMinDayMinutes) //Enough minutes to count, will verify max minutes in a day and month
@@ -739,9 +742,9 @@ namespace time.track.logic
                                     {
                                         Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "Minutes to add greater than the defined to the max of the month, valueToUpdate: " + valueToUpdate + " + monthValue: " + monthValue + "  >  " + employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutes);
                                         // Credits only up to the remaining monthly room. If the
-                                        // month is already over the limit, this turns the credit
-                                        // into a debit.
-                                        valueToUpdate = employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutes - monthValue;
+                                        // month is already over the limit, the credit becomes
+                                        // zero.
+                                        valueToUpdate = Math.Max(0, employeeParameters.EmployeeParametersDto.HourPackageMaxMonthMinutes - monthValue);
                                     }
 
                                 }
