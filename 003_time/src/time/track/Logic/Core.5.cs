@@ -153,10 +153,10 @@ namespace time.track.logic
 								// Caso os movimentos de intervalo estejam dentro da tolerancia da entrada no horario
 								TimeSpan differenceFinal = difference - breakScheduleTmp.TsDuration;
 								// The break overrun counts as work only when it is shorter, in
-								// minutes, than the time of day of the break's StartEntryHour.
+								// minutes, than the break's entry tolerance (EntryHour - StartEntryHour).
 								// Example: a 60 minute break taken as 75 minutes gives 15 minutes,
-								// which is added when StartEntryHour is 13:00 (780 minutes).
-								if (differenceFinal.TotalMinutes < breakScheduleTmp.StartEntryHour.TimeOfDay.TotalMinutes) {
+								// which is added when the entry tolerance is 20 minutes.
+								if (differenceFinal.TotalMinutes < (breakScheduleTmp.EntryHour - breakScheduleTmp.StartEntryHour).TotalMinutes) {
 									tsWorkHours = tsWorkHours.Add(differenceFinal);
 								}
 							}
