@@ -155,7 +155,8 @@ namespace time.track.logic
                 HandleExtraHoursLimits(date, ref tsExtraHours, isHoliday, schedule, idEmployees);
             }
 
-            (bool extraHoursTypeChange, DataTable dtExtraHoursType) = GetExtraHoursType(idEmployees, employeeParameters, dtEmployee.Rows[0]["idCountry"].ToString());
+            string idCountry = (dtEmployee != null && dtEmployee.Rows.Count > 0) ? dtEmployee.Rows[0]["idCountry"].ToString() : "";
+            (bool extraHoursTypeChange, DataTable dtExtraHoursType) = GetExtraHoursType(idEmployees, employeeParameters, idCountry);
 
 
             // Extra hours are recorded unless hidden on scheduled days, but always on absence,
