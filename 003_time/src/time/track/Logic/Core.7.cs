@@ -329,9 +329,9 @@ namespace time.track.logic
                                         DateTime dateNextMoviment = SharedUtils.GetDateTime(todayMoviments.Rows[i + 1]["date"],
                                             _logic.Parameters.ParametersDto.IgnoreSecondsOfMovements);
                                         TimeSpan tsLate = dateNextMoviment - dateMoviment;
-                                        // Only a break longer than its scheduled duration is
+                                        // Only a break shorter than its scheduled duration is
                                         // charged.
-                                        if (tsLate > new TimeSpan
+                                        if (tsLate < new TimeSpan
                                                 (dtoBreak.Duration.Hour, dtoBreak.Duration.Minute, dtoBreak.Duration.Second))
                                         {
                                             //Validar se é maior que a hora de entrada do horário
@@ -665,7 +665,7 @@ namespace time.track.logic
                         // Only the day that crosses the limit gets a full-day absence. With a
                         // limit of 60, 50 already used and 20 today: 70 > 60 and 50 < 60, so the
                         // absence is added. On later days the earlier total is already past 60.
-                        if (totalLateTime - lateTime.TotalMinutes < _logic.Parameters.ParametersDto.MaxLateMonth)
+                        if (totalLateTime - lateTime.TotalMinutes <= _logic.Parameters.ParametersDto.MaxLateMonth)
                         {
                             addFaultToAbsences(idEmployees, date, true, schedule.SchedulesDto.TsExpectedWorkHours, todayMoviments, schedule, ref dtAbsencessAdded, ref tsTotalAbsences, null);
                         }
