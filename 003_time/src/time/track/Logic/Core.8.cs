@@ -370,6 +370,7 @@ namespace time.track.logic
             }
 
             //horas noturnas
+            double extraHoursNightBefore = extraHoursNight;
             if (extraHoursNight > 0)
             {
                 if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff29f") || typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff217") || typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff218"))
@@ -426,9 +427,9 @@ namespace time.track.logic
                 }
             }
 
-            // The value is rebuilt from the day/night split. Amounts taken off extraHoursReference
-            // in the earlier blocks are not carried into the tiers below.
-            extraHoursReference = extraHoursDay + extraHoursNight;
+            // Night hours stored in the block above are taken off the running value. Amounts taken
+            // off extraHoursReference in the earlier blocks are carried into the tiers below.
+            extraHoursReference -= extraHoursNightBefore - extraHoursNight;
             //acima das 2 horas
             if (extraHoursReference > 2 && typeExtraHoursResult.ContainsKey("61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d"))
             {
