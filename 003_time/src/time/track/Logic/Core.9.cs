@@ -75,7 +75,8 @@ namespace time.track.logic
 
             // This case only fires when no earlier rule matched, so it keeps the same schedule-end
             // clip for starts after the schedule start.
-            if (absenceStopAux > endScheduleAux && absenceStartAux > startScheduleAux)
+            if (absenceStopAux > endScheduleAux && absenceStartAux > startScheduleAux &&
+                absenceStartAux < endScheduleAux)
             {
                 absenceDuration = endScheduleAux.Subtract(absenceStartAux);
                 return absenceDuration;
@@ -401,10 +402,9 @@ namespace time.track.logic
                     currentDay = Convert.ToDateTime(dayData[0]["date"].ToString());
                 }
 
-                // The holiday lookup uses startDate.Date for every day, not the day being
-                // processed.
+                // The holiday lookup uses the working day being processed.
                 var isHoliday = GetHolidayFromWorkResume(dayData != null && dayData.Length != 0 ? dayData[0] : null,
-                    startDate.Date, idEmployee);
+                    currentDay.Date, idEmployee);
 
                 var schedule = new Schedules(_logic, idEmployee, currentDay, true, true, true, false);
 
