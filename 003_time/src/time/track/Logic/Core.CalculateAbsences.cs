@@ -267,7 +267,7 @@ namespace time.track.logic {
                                 // Once the night time reaches what is left, all remaining extra
                                 // hours are night time and the split ends here.
                                 if (nightHours.TotalHours >= extraHours) {
-                                    return (0.0, extraHours);
+                                    return (0.0, nightHoursTotal + extraHours);
                                 }
                                 nightHoursTotal += nightHours.TotalHours;
                                 extraHours -= nightHours.TotalHours;
@@ -291,7 +291,7 @@ namespace time.track.logic {
                             if (data != null) {
                                 TimeSpan nightHours = CalculateNightHours(data, nightPeriods);
                                 if (nightHours.TotalHours >= extraHours) {
-                                    return (0.0, extraHours);
+                                    return (0.0, nightHoursTotal + extraHours);
                                 }
                                 nightHoursTotal += nightHours.TotalHours;
                                 extraHours -= nightHours.TotalHours;
@@ -313,7 +313,7 @@ namespace time.track.logic {
                                         DataTable data = BuildMovementsDataTable(todayMovimentNextMovimentTime, todayMovimentNextMovimentTime.AddMinutes((correctBreak.TsDuration - remainingTime).TotalMinutes));
                                         TimeSpan nightHours = CalculateNightHours(data, nightPeriods);
                                         if (nightHours.TotalHours >= extraHours) {
-                                            return (0.0, extraHours);
+                                            return (0.0, nightHoursTotal + extraHours);
                                         }
                                         nightHoursTotal += nightHours.TotalHours;
                                         extraHours -= nightHours.TotalHours;
