@@ -214,9 +214,13 @@ namespace time.track.logic
                 DateTime lastAbsenceStopTime = startFixedDate;
                 // Gaps are taken in table order, so this relies on the rows being ordered by start
                 // time.
-                foreach (DataRow row in dtAbsencessAdded.Rows)
+                foreach (DataRow row in dtAbsencessAdded.Rows.Cast<DataRow>().ToArray())
                 {
                     DateTime startDate = Convert.ToDateTime(row["start"]);
+                    if (startDate > stopFixedDate)
+                    {
+                        startDate = stopFixedDate;
+                    }
 
                     if (lastAbsenceStopTime < startDate)
                     {
@@ -224,8 +228,12 @@ namespace time.track.logic
                             false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
                     }
 
-                    // Move the cursor to this absence's end, so the next gap starts after it.
-                    lastAbsenceStopTime = Convert.ToDateTime(row["stop"]);
+                    // Move the cursor forward to this absence's end, so the next gap starts after it.
+                    DateTime stopDate = Convert.ToDateTime(row["stop"]);
+                    if (stopDate > lastAbsenceStopTime)
+                    {
+                        lastAbsenceStopTime = stopDate;
+                    }
                 }
 
                 // Charge whatever remains between the last recorded absence and the fixed stop.
@@ -626,7 +634,7 @@ namespace time.track.logic
                 {
                     // Extra hours are cut to what is left of the allowance after previous days.
                     // For example, a 600-minute limit with 540 used leaves 60.
-                    int newExtraHours = maxExtraHoursWeek - totalExtraHoursWeek;
+                    int newExtraHours = Math.Max(0, maxExtraHoursWeek - totalExtraHoursWeek);
                     tsExtraHours = TimeSpan.FromMinutes(newExtraHours);
                 }
             }
@@ -657,7 +665,7 @@ namespace time.track.logic
 
                 if (totalExtraHoursMonth + tsExtraHours.TotalMinutes > maxExtraHoursMonth)
                 {
-                    int newExtraHours = maxExtraHoursMonth - totalExtraHoursMonth;
+                    int newExtraHours = Math.Max(0, maxExtraHoursMonth - totalExtraHoursMonth);
                     tsExtraHours = TimeSpan.FromMinutes(newExtraHours);
                 }
             }
@@ -688,7 +696,7 @@ namespace time.track.logic
 
                 if (totalExtraHoursYear + tsExtraHours.TotalMinutes > maxExtraHoursYear)
                 {
-                    int newExtraHours = maxExtraHoursYear - totalExtraHoursYear;
+                    int newExtraHours = Math.Max(0, maxExtraHoursYear - totalExtraHoursYear);
                     tsExtraHours = TimeSpan.FromMinutes(newExtraHours);
                 }
             }
