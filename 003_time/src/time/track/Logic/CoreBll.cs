@@ -66,7 +66,7 @@ namespace time.track.logic
                 double hoursWorkPerDay = workTime.TotalHours / 5;
 
                 // INICIOS DE CONTRATOS
-                if (startDate.Month < date.Month)
+                if (startDate.Month != date.Month)
                 {
                     DataTable dtSchedule;
                     bool changedSchedule;
@@ -128,9 +128,8 @@ namespace time.track.logic
 
                     int daysOnVacations;
                     bool isOnVacations = IsEmployeeOnVacations(idEmployees, day, out daysOnVacations);
-                    // Vacation takes off a day's quota on any day, weekends included. Holidays
-                    // below count only on weekdays.
-                    if (isOnVacations) { workTime = workTime.Subtract(TimeSpan.FromHours(hoursWorkPerDay)); }
+                    // Vacation and holidays take off a day's quota only on weekdays.
+                    if (isOnVacations && day.DayOfWeek != DayOfWeek.Saturday && day.DayOfWeek != DayOfWeek.Sunday) { workTime = workTime.Subtract(TimeSpan.FromHours(hoursWorkPerDay)); }
 
                     if (day.DayOfWeek != DayOfWeek.Saturday && day.DayOfWeek != DayOfWeek.Sunday && VerifyHolidays(day, idEmployees))
                     {
@@ -173,9 +172,9 @@ namespace time.track.logic
                 // VERIFICAR SE O TRABALHO EXCEDE OU FALTA TRABALHO PARA O PERIODO
                 if (minutesLeftToExtraHours < 0)
                 {
-                    // A shortfall is only booked while the week's end is still later than the
+                    // A shortfall is only booked once the week's end is earlier than the
                     // current time.
-                    if (endDate > DateTime.Now)
+                    if (endDate < DateTime.Now)
                     {
                         // POR EM POSITIVO
                         minutesLeftToExtraHours = minutesLeftToExtraHours * (-1);
@@ -754,7 +753,7 @@ namespace time.track.logic
                                     endAbsenceDate = schedule.SchedulesDto.ExitHourDate;
                                     // The remainder is placed so that it ends at the scheduled
                                     // exit time.
-                                    startAbsenceDate = endAbsenceDate.AddMinutes(-ts.TotalMinutes);
+                                    startAbsenceDate = endAbsenceDate.AddMinutes(-tsAbsence.TotalMinutes);
                                 }
                             }
                             else
