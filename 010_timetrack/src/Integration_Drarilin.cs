@@ -7,6 +7,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using time.track.logic;
 using DevExpress.XtraEditors;
+using time.track.logic.Resources.Localization;
 
 
 namespace time.track
@@ -322,11 +323,19 @@ namespace time.track
         }
 
         /// <summary>
-        /// Writes Integration_Drarilin_ year _ month .txt in the chosen folder.
+        /// Writes Integration_Drarilin_ year _ month .txt in the chosen folder; on an error the
+        /// partial file is removed and the error text shown.
         /// </summary>
         private void ExportFile()
         {
-            drarilin.generateFileDrarilin(System.IO.Path.Combine(textEditFilePath.Text, "Integration_Drarilin_" + DateTime.Now.Year + "_" + DateTime.Now.Month + ".txt"), _finalresult);
+            try
+            {
+                drarilin.generateFileDrarilin(System.IO.Path.Combine(textEditFilePath.Text, "Integration_Drarilin_" + DateTime.Now.Year + "_" + DateTime.Now.Month + ".txt"), _finalresult);
+            }
+            catch (Exception)
+            {
+                FormPrincipalBase2.ShowMessage(Resx.ErrorCreatingFile);
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -147,9 +147,18 @@ namespace time.track.logic
                 }
                 catch (Exception ex)
                 {
-                    // A failure on one row stops the loop but the lines already written are still
-                    // kept when the file is closed below.
+                    // A failure on one row stops the loop; the partial file is removed and the
+                    // error is passed on to the caller.
                     Log.Error("BuildConfFile1", ex);
+                    try
+                    {
+                        stFile.Close();
+                    }
+                    finally
+                    {
+                        System.IO.File.Delete(fileName);
+                    }
+                    throw;
                 }
 
 
@@ -160,6 +169,7 @@ namespace time.track.logic
             catch (Exception ex)
             {
                 Log.Error("BuildConfFile1", ex);
+                throw;
             }
 
         }
