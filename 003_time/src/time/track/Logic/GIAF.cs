@@ -145,10 +145,11 @@ namespace time.track.logic
 
                 string idEmployee = "0";
 
-                // Both dates must be exactly yyyyMMdd, e.g. 20230115; an empty or other format
-                // throws and stops the whole import, leaving earlier rows already saved.
+                // Both dates must be exactly yyyyMMdd, e.g. 20230115; an empty leaving date means
+                // no end of contract, any other empty or wrong format throws and stops the whole
+                // import, leaving earlier rows already saved.
                 DateTime createdBy = DateTime.ParseExact(DateAdmit, "yyyyMMdd", CultureInfo.InvariantCulture);
-                DateTime dateOfEndContract = DateTime.ParseExact(DatedDmit, "yyyyMMdd", CultureInfo.InvariantCulture);
+                DateTime dateOfEndContract = string.IsNullOrEmpty(DatedDmit) ? new DateTime(2100, 12, 31) : DateTime.ParseExact(DatedDmit, "yyyyMMdd", CultureInfo.InvariantCulture);
                 // Fallback department id used when no department matches the file's name; only the
                 // first match is used.
                 string idDepartment = "623e6c22-5f51-469d-851e-818b95d5bf33";
