@@ -411,9 +411,9 @@ namespace time.track.logic
                 }
                 dataC += employeeCode;
                 dataC += Convert.ToDateTime(dtData.Rows[row]["date"]).ToString("yyyyMMdd");
-                // Vacation rows have an empty type, so their lines are one character shorter and
-                // later fields move left.
-                dataC += dtData.Rows[row]["type"].ToString();
+                // Vacation rows have an empty type, which is padded to one space so later fields
+                // keep their positions.
+                dataC += dtData.Rows[row]["type"].ToString().PadRight(1);
                 string code = dtData.Rows[row]["code"].ToString();
                 while (code.Length < 3)
                 {
@@ -448,7 +448,8 @@ namespace time.track.logic
                 if (dtData != null && dtData.Rows.Count > 0)
                 {
                     Log.Debug("FileName: " + fileName);
-                    XLWorkbook wbook = new XLWorkbook();
+                    using (XLWorkbook wbook = new XLWorkbook())
+                    {
                     DataTable table = new DataTable
                     {
                         Columns =
@@ -474,6 +475,7 @@ namespace time.track.logic
                     wbook.Worksheets.Add(table, "Funcionários");
                     wbook.Worksheet(1).Columns().AdjustToContents();
                     wbook.SaveAs(fileName);
+                    }
                 }
             }
             catch (Exception ex)
