@@ -205,8 +205,8 @@ namespace time.track.logic.Objects
                             };
 
                             // The cursor moves forward only after the row is built. An exception
-                            // in this block therefore skips the increment, and the next pass
-                            // retries the same date.
+                            // in this block skips this increment, and the catch moves the cursor
+                            // on instead.
                             startDate = startDate.AddDays(1);
                             listEmployeesCalendar.Add(tmpEmpCal);
                         }
@@ -215,6 +215,7 @@ namespace time.track.logic.Objects
                             // Errors are logged and the loop carries on. The caller gets a list
                             // that may be missing those days, with no exception raised.
                             _logger.Error("Error on GetListEmployeesCalendar", ex);
+                            startDate = startDate.AddDays(1);
                         }
                     };
                 }
