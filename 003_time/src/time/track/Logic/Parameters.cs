@@ -773,9 +773,8 @@ namespace time.track.logic
         {
             try
             {
-                // This calls DataRow.ToString(), which returns the type name rather than a field
-                // value, so the result is always false.
-                String value = dataRow.ToString().ToLower();
+                // Reads the row's "value" field, as LoadParameters does for the Parameters table.
+                String value = dataRow["value"].ToString().ToLower();
                 switch (value)
                 {
                     case "0":
