@@ -182,11 +182,11 @@ namespace time.track.logic
                 // The date is written with a literal "+00:00" offset and no conversion, so a local
                 // time is sent as if it were UTC.
                 string dateUtc = string.Format("{0:yyyy-MM-ddTHH:mm:ss.fffffff+00:00}", date);
-                // JSON is built by string formatting, so a name or description containing a quote
-                // or backslash yields invalid JSON.
+                // JSON is built by string formatting; the name and description are written as
+                // escaped JSON strings.
                 StringContent httpContent = new StringContent(
-                string.Format("{{ \"factor\": {0},\"obs\": \"time.track\",\"horas\": {1},\"tipohora\": \"{2}\",\"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"hshecod\": {3},\"ntipo\": 1,\"no\": {4},\"ntipo1\": \"Horas Extraordinárias\",\"data\": \"{5}\",\"nome\": \"{6}\",\"hsstamp\": \"{7}\"}}",
-                factor.ToString().Replace(',', '.'), quantity.ToString().Replace(',', '.'), typeEhDesc, typeEhCode, emplNumb, dateUtc, empName, id),
+                string.Format("{{ \"factor\": {0},\"obs\": \"time.track\",\"horas\": {1},\"tipohora\": {2},\"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"hshecod\": {3},\"ntipo\": 1,\"no\": {4},\"ntipo1\": \"Horas Extraordinárias\",\"data\": \"{5}\",\"nome\": {6},\"hsstamp\": \"{7}\"}}",
+                factor.ToString().Replace(',', '.'), quantity.ToString().Replace(',', '.'), JsonConvert.ToString(typeEhDesc ?? ""), typeEhCode, emplNumb, dateUtc, JsonConvert.ToString(empName ?? ""), id),
                 Encoding.UTF8, "application/json");
                 HttpResponseMessage rawMessage = await client.PostAsync("api/OverTime", httpContent).ConfigureAwait(false);
                 // The body is read only to drain the response; success is judged by the status
@@ -215,8 +215,8 @@ namespace time.track.logic
             {
                 string dateUtc = string.Format("{0:yyyy-MM-ddTHH:mm:ss.fffffff+00:00}", date);
                 StringContent httpContent = new StringContent(
-                string.Format("{{ \"factor\": {0},\"obs\": \"time.track\",\"horas\": {1},\"tipohora\": \"{2}\",\"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"hshecod\": {3},\"ntipo\": 1,\"no\": {4},\"ntipo1\": \"Horas Extraordinárias\",\"data\": \"{5}\",\"nome\": \"{6}\",\"hsstamp\": \"{7}\"}}",
-                                       factor.ToString().Replace(',', '.'), quantity.ToString().Replace(',', '.'), typeEhDesc, typeEhCode, emplNumb, dateUtc, empName, id),
+                string.Format("{{ \"factor\": {0},\"obs\": \"time.track\",\"horas\": {1},\"tipohora\": {2},\"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"hshecod\": {3},\"ntipo\": 1,\"no\": {4},\"ntipo1\": \"Horas Extraordinárias\",\"data\": \"{5}\",\"nome\": {6},\"hsstamp\": \"{7}\"}}",
+                                       factor.ToString().Replace(',', '.'), quantity.ToString().Replace(',', '.'), JsonConvert.ToString(typeEhDesc ?? ""), typeEhCode, emplNumb, dateUtc, JsonConvert.ToString(empName ?? ""), id),
                                        Encoding.UTF8, "application/json");
                 HttpResponseMessage rawMessage = await client.PutAsync("api/OverTime", httpContent).ConfigureAwait(false);
                 await rawMessage.Content.ReadAsStringAsync().ConfigureAwait(false);
@@ -307,8 +307,8 @@ namespace time.track.logic
             {
                 string dateUtc = string.Format("{0:yyyy-MM-ddTHH:mm:ss.fffffff+00:00}", date);
                 StringContent httpContent = new StringContent(
-                string.Format("{{ \"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"anabsen\": true,\"fano\": {0},\"fmes\": \"{1}\",\"nfmes\": {2},\"tydescricao\": \"{3}\",\"tyfalta\": {4},\"ocorrencia\": 1,\"fdia\": {5},\"refe\": {6},\"just\": {7},\"desconta\": {8},\"obs\": \"time.track\",\"ntipo\": 2,\"no\": {9},\"ntipo1\": \"Faltas\",\"data\": \"{10}\",\"nome\": \"{11}\",\"hsstamp\": \"{12}\"}}",
-                date.Year, date.Month, date.Month, nameReason, idReason, numbDays, discontaSubsidioRefe.ToString().ToLower(), absenceJustified.ToString().ToLower(), descontaVenc.ToString().ToLower(), emplNumb, dateUtc, empName, id
+                string.Format("{{ \"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"anabsen\": true,\"fano\": {0},\"fmes\": \"{1}\",\"nfmes\": {2},\"tydescricao\": {3},\"tyfalta\": {4},\"ocorrencia\": 1,\"fdia\": {5},\"refe\": {6},\"just\": {7},\"desconta\": {8},\"obs\": \"time.track\",\"ntipo\": 2,\"no\": {9},\"ntipo1\": \"Faltas\",\"data\": \"{10}\",\"nome\": {11},\"hsstamp\": \"{12}\"}}",
+                date.Year, date.Month, date.Month, JsonConvert.ToString(nameReason ?? ""), idReason, numbDays, discontaSubsidioRefe.ToString().ToLower(), absenceJustified.ToString().ToLower(), descontaVenc.ToString().ToLower(), emplNumb, dateUtc, JsonConvert.ToString(empName ?? ""), id
                 ),
                 Encoding.UTF8, "application/json");
                 HttpResponseMessage rawMessage = await client.PostAsync("api/Absence", httpContent).ConfigureAwait(false);
@@ -332,8 +332,8 @@ namespace time.track.logic
             {
                 string dateUtc = string.Format("{0:yyyy-MM-ddTHH:mm:ss.fffffff+00:00}", date);
                 StringContent httpContent = new StringContent(
-                string.Format("{{ \"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"anabsen\": true,\"fano\": {0},\"fmes\": \"{1}\",\"nfmes\": {2},\"tydescricao\": \"{3}\",\"tyfalta\": {4},\"ocorrencia\": 1,\"fdia\": {5},\"refe\": {6},\"just\": {7},\"desconta\": {8},\"obs\": \"time.track\",\"ntipo\": 2,\"no\": {9},\"ntipo1\": \"Faltas\",\"data\": \"{10}\",\"nome\": \"{11}\",\"hsstamp\": \"{12}\"}}",
-                date.Year, date.Month, date.Month, nameReason, idReason, numbDays, discontaSubsidioRefe.ToString().ToLower(), absenceJustified.ToString().ToLower(), descontaVenc.ToString().ToLower(), emplNumb, dateUtc, empName, id),
+                string.Format("{{ \"ousrinis\": \"ADM\",\"usrinis\": \"ADM\",\"anabsen\": true,\"fano\": {0},\"fmes\": \"{1}\",\"nfmes\": {2},\"tydescricao\": {3},\"tyfalta\": {4},\"ocorrencia\": 1,\"fdia\": {5},\"refe\": {6},\"just\": {7},\"desconta\": {8},\"obs\": \"time.track\",\"ntipo\": 2,\"no\": {9},\"ntipo1\": \"Faltas\",\"data\": \"{10}\",\"nome\": {11},\"hsstamp\": \"{12}\"}}",
+                date.Year, date.Month, date.Month, JsonConvert.ToString(nameReason ?? ""), idReason, numbDays, discontaSubsidioRefe.ToString().ToLower(), absenceJustified.ToString().ToLower(), descontaVenc.ToString().ToLower(), emplNumb, dateUtc, JsonConvert.ToString(empName ?? ""), id),
                 Encoding.UTF8, "application/json");
                 HttpResponseMessage rawMessage = await client.PutAsync("api/Absence", httpContent).ConfigureAwait(false);
                 await rawMessage.Content.ReadAsStringAsync().ConfigureAwait(false);
