@@ -239,7 +239,7 @@ namespace Program.Tests
             {
                 new Primavera().generateFile(rows, "faltas.txt", folder, "", false);
 
-                Assert.Equal(new[] { "F        4205032026001 8.5HSN1", "F   123456709032026002   4HNN0" }, File.ReadAllLines(Path.Combine(folder, "faltas.txt")));
+                Assert.Equal(new[] { "F        4205032026001   8.5HSN1", "F   123456709032026002     4HNN0" }, File.ReadAllLines(Path.Combine(folder, "faltas.txt")));
             }
             finally
             {

@@ -29,6 +29,7 @@ namespace time.track.logic
         /// <param name="statistics"></param>
         public void generateFile(DataTable dtResult, string fileName, string path, string mealAllowance = "", bool statistics = true)
         {
+            System.IO.StreamWriter stFile = null;
             try
             {
                 string fileLine;
@@ -37,9 +38,8 @@ namespace time.track.logic
                 string fileLineCodReason;
                 string fileLineDuration;
 
-                // The file is overwritten if it exists; an exception before Close leaves the
-                // writer open.
-                System.IO.StreamWriter stFile = System.IO.File.CreateText(path + "\\" + fileName);
+                // The file is overwritten if it exists; the writer is closed in the finally block.
+                stFile = System.IO.File.CreateText(path + "\\" + fileName);
                 for (int i = 0; i < dtResult.Rows.Count; i++)//processar cada feriado da empregado
                 {
                     // Rows are skipped only when hours, employee and code are all empty; a row
@@ -106,6 +106,10 @@ namespace time.track.logic
                 // complete.
                 Log.Error("", ex);
             }
+            finally
+            {
+                if (stFile != null) stFile.Close();
+            }
         }
 
         /// <summary>
@@ -153,16 +157,16 @@ namespace time.track.logic
         {
             //retiro vírgula por ponto
             Quantity = Quantity.Replace(",", ".");
-            // Lengths 1–3 pad to four characters and 4–6 pad to six, e.g. "8" gives "   8" but
-            // "8.5" gives " 8.5"; anything longer becomes "   0.0".
+            // Lengths 1–6 pad to six characters, e.g. "8" gives "     8" and
+            // "8.5" gives "   8.5"; anything longer becomes "   0.0".
             switch (Quantity.Length)
             {
                 case 1:
-                    return "   " + Quantity;
+                    return "     " + Quantity;
                 case 2:
-                    return "  " + Quantity;
+                    return "    " + Quantity;
                 case 3:
-                    return " " + Quantity;
+                    return "   " + Quantity;
                 case 4:
                     return "  " + Quantity;
                 case 5:
