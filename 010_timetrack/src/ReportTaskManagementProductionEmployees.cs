@@ -257,7 +257,17 @@ namespace time.track
 
                 // The production of the employees checked between the dates
                 this.Cursor = Cursors.WaitCursor;
-                this.result = ConsultProduction();
+                try
+                {
+                    this.result = ConsultProduction();
+                }
+                catch (Exception)
+                {
+                    // The logic has logged the error; the user gets the program's own text.
+                    this.Cursor = Cursors.Default;
+                    XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.AnErrorOccurred);
+                    return;
+                }
                 this.gridControl1.DataSource = this.result;
                 this.gridControl1.Visible = true;
                 this.Cursor = Cursors.Default;

@@ -46,9 +46,9 @@ namespace time.track.logic.Reporting
 			}
 			catch (Exception e)
 			{
-				// On any failure the error is logged and the table is returned as filled so far,
-				// or null.
+				// On any failure the error is logged and passed on to the caller.
 				Shared.Log.Error("", e);
+				throw;
 			}
 			return dtResult;
 		}
