@@ -165,28 +165,33 @@ namespace time.track.logic
         /// </summary>
         public void generateFileMoviments(string fileName, System.Data.DataTable dtData)
         {
-            // File.CreateText overwrites any existing file and writes UTF-8. If a row throws, the
-            // writer is never closed, so the file may stay locked or come out partial.
+            // File.CreateText overwrites any existing file and writes UTF-8. The writer is closed
+            // even if a row throws, though the file may then come out partial.
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                // Rows with an empty RH number are skipped entirely, because the receiving side
-                // needs the number to identify the employee.
-                if (dtData.Rows[i]["rhEmployeeNumber"].ToString().Length >= 1) //RH numero deve ter pelo menos 1 caracter, caso contratio não foi preenchido o campo RH número
+                for (int i = 0; i < dtData.Rows.Count; i++)
                 {
-                    string txt = "";
-                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                    // Punch time is written to the minute; seconds are dropped.
-                    txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMddHHmm");
-                    txt += dtData.Rows[i]["movimentTypeSAP"].ToString();
-                    txt += dtData.Rows[i]["codeSAP"].ToString();
-                    writer.WriteLine(txt);
+                    // Rows with an empty RH number are skipped entirely, because the receiving side
+                    // needs the number to identify the employee.
+                    if (dtData.Rows[i]["rhEmployeeNumber"].ToString().Length >= 1) //RH numero deve ter pelo menos 1 caracter, caso contratio não foi preenchido o campo RH número
+                    {
+                        string txt = "";
+                        txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                        // Punch time is written to the minute; seconds are dropped.
+                        txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMddHHmm");
+                        txt += dtData.Rows[i]["movimentTypeSAP"].ToString();
+                        txt += dtData.Rows[i]["codeSAP"].ToString();
+                        writer.WriteLine(txt);
+                    }
                 }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -649,12 +654,11 @@ namespace time.track.logic
                             }
                         }
                     }
-                    // Minute rounding: more than 55 minutes adds an hour, e.g. 2 h 57 min becomes
-                    // 3 h 57 min. Only the hour part then gates output, and TotalHours still
-                    // carries the minutes.
+                    // Minute rounding: more than 55 minutes rounds up to the next whole hour, e.g.
+                    // 2 h 57 min becomes 3 h. Only the hour part then gates output.
                     if (t.Minutes > 55)
                     {
-                        t = t + new TimeSpan(1, 0, 0);
+                        t = new TimeSpan(t.Days, t.Hours + 1, 0, 0);
                     }
 
                     // t.Hours is the hours component (0–23), not TotalHours, so a total under one
@@ -1136,7 +1140,7 @@ namespace time.track.logic
 
                 // A parse failure in this block is swallowed, so the row goes on being imported as
                 // active.
-                string datev = dtResult.Rows[i]["number"].ToString();
+                string datev = dtResult.Rows[i]["endDate"].ToString();
                 try
                 {
                     // Se tiver data de desligamento ignorar utilizador
@@ -3174,7 +3178,7 @@ namespace time.track.logic
                     dependenceInt = outD;
                 }
 
-                int vacationsDaysInt = 0;
+                int vacationsDaysInt = -1;
                 if (int.TryParse(vacationsDays, out int out2))
                 {
                     vacationsDaysInt = out2;
@@ -3198,11 +3202,10 @@ namespace time.track.logic
                     BDate = d1;
                 }
 
-                // The map's keys are strings and number is an int, so ContainsKey never matches
-                // and every row takes the insert path.
-                if (ht.ContainsKey(number))
+                // The map's keys are strings, so number is looked up in its string form.
+                if (ht.ContainsKey(number.ToString()))
                 {
-                    devicePass = ht[number].ToString();
+                    devicePass = ht[number.ToString()].ToString();
                 }
 
                 if (devicePass != "0")
