@@ -258,7 +258,12 @@ namespace time.track.logic
 
                 if (dtEmployeeSchoolSchedule != null && dtEmployeeSchoolSchedule.Rows.Count > 0)
                 {
-                    return LoadSchoolSchedule(date, dtEmployeeSchoolSchedule, ref schoolSchedule, ref dtSchedule);
+                    bool loaded = LoadSchoolSchedule(date, dtEmployeeSchoolSchedule, ref schoolSchedule, ref dtSchedule);
+                    if (loaded)
+                    {
+                        dtSchedule = AddColumnsStartAndEndOfDay(dtSchedule, date);
+                    }
+                    return loaded;
                 }
             }
             catch (Exception e)
@@ -396,7 +401,7 @@ namespace time.track.logic
                         StopExitHour = stopEntryHour,
                         CountToRemoveLunchHour = SharedUtils.GetBool(row["countToRemoveLunchHour"], false),
                         ProccessTimeAndMovs = SharedUtils.GetBool(row["proccessTimeAndMovs"], false),
-                        TsInterval = SchedulesDto.ExitHour - SchedulesDto.EntryHour,
+                        TsInterval = entryHour - exitHour,
                         TsDuration = duration.TimeOfDay
                     }) ;
                 }
