@@ -41,6 +41,18 @@ namespace time.track.logic
                 _url = _url + "/";
             }
 
+            // The static client is kept while the address is the same: ExportTasks is not
+            // awaited by its callers, so an earlier export may still be using it.
+            if (client != null && client.BaseAddress == new Uri(_url))
+            {
+                return;
+            }
+
+            if (client != null)
+            {
+                client.Dispose();
+            }
+
             client = new HttpClient(handler) { BaseAddress = new Uri(_url), Timeout = new TimeSpan(0, 1, 0) };
             client.DefaultRequestHeaders.Add("ContentType", "application/json");
         }
