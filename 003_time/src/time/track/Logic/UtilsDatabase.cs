@@ -181,7 +181,7 @@ namespace time.track.logic
                 {
                     script = script.Replace("DB_NAME", database);
                 }
-                else if (script.StartsWith("USE "))
+                else if (script.StartsWith("USE ") && script.IndexOf("IF") >= 0)
                 {
                     script = script.Remove(0, script.IndexOf("IF"));
                 }
