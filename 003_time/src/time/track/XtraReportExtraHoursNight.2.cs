@@ -163,7 +163,7 @@ namespace time.track {
                     }
 
                     // Unlike the table cell above, the summary label keeps the minus sign.
-                    xrLabelTotalPackageHoursNegative.Text = string.Format("{0}:{1:mm}:00", (int)timespan.TotalHours, timespan);
+                    xrLabelTotalPackageHoursNegative.Text = string.Format("{0}{1}:{2:mm}:00", timespan < System.TimeSpan.Zero ? "-" : "", (int)Math.Abs(timespan.TotalHours), timespan);
                     while (xrLabelTotalPackageHoursNegative.Text.Length < 5) {
                         xrLabelTotalPackageHoursNegative.Text = "0" + xrLabelTotalPackageHoursNegative.Text;
                     }
@@ -173,7 +173,7 @@ namespace time.track {
                     // Hour-bank balance carried in from before the period, in minutes, shown as
                     // h:mm:00.
                     timespan = System.TimeSpan.FromMinutes(Convert.ToInt32(newDataSourceEmployee.Rows[0]["totalPackageHoursBefore"]));
-                    xrLabelTotalPackageHoursBefore.Text = string.Format("{0}:{1:mm}:00", (int)timespan.TotalHours, timespan);
+                    xrLabelTotalPackageHoursBefore.Text = string.Format("{0}{1}:{2:mm}:00", timespan < System.TimeSpan.Zero ? "-" : "", (int)Math.Abs(timespan.TotalHours), timespan);
                     while (xrLabelTotalPackageHoursBefore.Text.Length < 5) {
                         xrLabelTotalPackageHoursBefore.Text = "0" + xrLabelTotalPackageHoursBefore.Text;
                     }
@@ -183,7 +183,7 @@ namespace time.track {
                     // Hour-bank total in minutes, shown in the same h:mm:00 form as the other
                     // hour-bank labels.
                     timespan = System.TimeSpan.FromMinutes(Convert.ToInt32(newDataSourceEmployee.Rows[0]["totalPackageHours"]));
-                    xrLabelTotalPackageHours.Text = string.Format("{0}:{1:mm}:00", (int)timespan.TotalHours, timespan);
+                    xrLabelTotalPackageHours.Text = string.Format("{0}{1}:{2:mm}:00", timespan < System.TimeSpan.Zero ? "-" : "", (int)Math.Abs(timespan.TotalHours), timespan);
                     while (xrLabelTotalPackageHours.Text.Length < 5) {
                         xrLabelTotalPackageHours.Text = "0" + xrLabelTotalPackageHours.Text;
                     }
