@@ -166,7 +166,7 @@ namespace time.track
                     result.Rows[j]["totalExtra2"] = "0" + result.Rows[j]["totalExtra2"];
                 // Balance and total are not padded, so 125 minutes prints as "2:05".
                 span = TimeSpan.FromMinutes(Convert.ToInt32(result.Rows[j]["totalDayBalance"]));
-                result.Rows[j]["totalDayBalance"] = string.Format("{0}:{1:mm}", (int) span.TotalHours, span);
+                result.Rows[j]["totalDayBalance"] = string.Format("{0}{1}:{2:mm}", span < TimeSpan.Zero ? "-" : "", (int) Math.Abs(span.TotalHours), span);
                 span = TimeSpan.FromMinutes(Convert.ToInt32(result.Rows[j]["total"]));
                 result.Rows[j]["total"] = string.Format("{0}:{1:mm}", (int) span.TotalHours, span);
             }
