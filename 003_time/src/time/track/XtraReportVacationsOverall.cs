@@ -353,9 +353,10 @@ namespace time.track
                     xrTableCellTotalNotApproved30.Text = daysInMonth >= 30 ? dtFilterTotals.Rows[1]["day30"].ToString() : "";
                     xrTableCellTotalNotApproved31.Text = daysInMonth >= 31 ? dtFilterTotals.Rows[1]["day31"].ToString() : "";
 
-                    // The grey is only ever set, never reset, on these shared cells. Once a short
-                    // month has printed, a later longer month keeps the grey back colour on days
-                    // 29 to 31 unless something else restores it.
+                    // These cells are shared across months, so days 29 to 31 first take the back
+                    // colour of day 28 and are then greyed as needed for the current month.
+                    xrTableCellTotalApproved29.BackColor = xrTableCellTotalApproved30.BackColor = xrTableCellTotalApproved31.BackColor = xrTableCellTotalApproved28.BackColor;
+                    xrTableCellTotalNotApproved29.BackColor = xrTableCellTotalNotApproved30.BackColor = xrTableCellTotalNotApproved31.BackColor = xrTableCellTotalNotApproved28.BackColor;
                     if (daysInMonth < 29)
                     {
                         xrTableCellTotalApproved29.BackColor = Color.FromArgb(227, 227, 227);
@@ -405,9 +406,8 @@ namespace time.track
             DataTable dtFilter = time.track.logic.Utils.FilterTable(dtResult.Copy(), strFilter);
 
             // number is the text of xrTableCellNumberValue at print time. When rhEmployeeNumber is
-            // shown instead, this still filters on the "number" column, so a row only matches if
-            // the two values agree.
-            strFilter = string.Format("number = '{0}'", number);
+            // shown instead, this filters on the "rhEmployeeNumber" column, otherwise on "number".
+            strFilter = string.Format("{0} = '{1}'", _logic.Parameters.ParametersDto.ShowRhNumberInsteadNumberOnReports ? "rhEmployeeNumber" : "number", number);
             dtFilter = time.track.logic.Utils.FilterTable(dtFilter.Copy(), strFilter);
 
             // With no matching row the cell keeps whatever colours it already has. Nothing is
