@@ -272,10 +272,13 @@ namespace time.track
 
             // Binds the detail band to the month of the first data row before any month row event
             // fires. The first data row is expected to belong to the first selected month.
-            string filter = string.Format("month = '{0}'", dtResult.Rows[0]["month"].ToString());
-            DataTable result = logic.Utils.FilterTable(dtResult.Copy(), filter);
+            if (dtResult.Rows.Count > 0)
+            {
+                string filter = string.Format("month = '{0}'", dtResult.Rows[0]["month"].ToString());
+                DataTable result = logic.Utils.FilterTable(dtResult.Copy(), filter);
 
-            DetailReport.DataSource = result;
+                DetailReport.DataSource = result;
+            }
         }
 
         /// <summary>
@@ -371,6 +374,13 @@ namespace time.track
                     xrTableCellTotalNotApproved30.Text = (daysOnMonth >= 30) ? resultTotals.Rows[1]["day30"].ToString() : "";
                     xrTableCellTotalNotApproved31.Text = (daysOnMonth >= 31) ? resultTotals.Rows[1]["day31"].ToString() : "";
 
+                    xrTableCellTotalApproved29.BackColor = xrTableCellTotalApproved28.BackColor;
+                    xrTableCellTotalApproved30.BackColor = xrTableCellTotalApproved28.BackColor;
+                    xrTableCellTotalApproved31.BackColor = xrTableCellTotalApproved28.BackColor;
+                    xrTableCellTotalNotApproved29.BackColor = xrTableCellTotalNotApproved28.BackColor;
+                    xrTableCellTotalNotApproved30.BackColor = xrTableCellTotalNotApproved28.BackColor;
+                    xrTableCellTotalNotApproved31.BackColor = xrTableCellTotalNotApproved28.BackColor;
+
                     // Greys the total cells for days past the month's end. A 28-day month greys 29
                     // to 31, a 29-day month greys 30 and 31, and a 30-day month greys only 31. A
                     // 31-day month reaches none of these branches.
@@ -414,7 +424,8 @@ namespace time.track
 
         /// <summary>
         /// Colours one day cell of the employee currently being printed. It looks up that
-        /// employee's row for the current month by the "number" column and reads colours from
+        /// employee's row for the current month by the "number" column, or by "rhEmployeeNumber"
+        /// when that setting is on, and reads colours from
         /// columns named after the day. For example, day 5 uses "day5BackColor" and
         /// "day5TextColor".
         /// </summary>
@@ -429,7 +440,7 @@ namespace time.track
             // Filters on a copy so dtResult keeps every month for the following month rows.
             DataTable resultMonth = logic.Utils.FilterTable(dtResult.Copy(), filter);
 
-            filter = string.Format("number = '{0}'", number);
+            filter = string.Format("{0} = '{1}'", _logic.Parameters.ParametersDto.ShowRhNumberInsteadNumberOnReports ? "rhEmployeeNumber" : "number", number);
             DataTable resultEmployee = logic.Utils.FilterTable(resultMonth.Copy(), filter);
 
             // When no row matches the employee number, the cell keeps the colours it already had.
