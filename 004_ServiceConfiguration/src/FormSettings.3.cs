@@ -121,7 +121,8 @@ namespace ServiceConfiguration
                         // Each creation step runs only if the previous one returned a non-negative
                         // value, in this order: database, tables, insertions, procedures, country
                         // data. The version is stamped only after the procedures succeed. If a
-                        // step fails, execution still falls through to saving the settings below.
+                        // step fails, an error is shown and the settings are not saved.
+                        bool created = false;
                         if (UtilsDatabase.CreateDatabase(connectionStringToCreateDatabase, textEditDatabase.Text) >= 0)
                         {
                             Log.Debug("success CreateDatabase");
@@ -140,9 +141,15 @@ namespace ServiceConfiguration
                                         Log.Debug("success insert country data");
 
                                         UtilsDatabase.UpdateDatabaseVersion(connectionString, currentVerion);
+                                        created = true;
                                     }
                                 }
                             }
+                        }
+                        if (!created)
+                        {
+                            XtraMessageBox.Show(Resx.AnErrorOccurred, Resx.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                     }
                 }
