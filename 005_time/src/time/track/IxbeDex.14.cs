@@ -18,7 +18,7 @@ namespace time.track
         /// <summary>
         /// Reads the pending change records, builds up one employee's changes across consecutive
         /// rows, and sends them grouped by topic (address, bank, fiscal, personal, comm, document).
-        /// It then deletes each record. When the query returns null or no rows, nothing is sent.
+        /// It deletes a group's records once all of its sends succeeded. When the query returns null or no rows, nothing is sent.
         /// </summary>
         private void ProcessSapWS()
         {
@@ -66,6 +66,9 @@ namespace time.track
 
                     string numberDoc = "";
 
+                    int groupStart = 0;
+                    bool groupSent = true;
+
                     for (int i = 0; i < dtEmployeesDataChanged.Rows.Count; i++)
                     {
                         number = dtEmployeesDataChanged.Rows[i]["number"].ToString();
@@ -111,11 +114,11 @@ namespace time.track
                                 // For example, "PT50003509950066660053019" (25 characters) loses
                                 // its first 4 characters and becomes "003509950066660053019". That
                                 // gives bankl "00350995" (8), bankn "00666600530" (11) and bkont
-                                // "19" (2). A value of exactly 21 characters or fewer leaves the
-                                // three parts empty, yet the full value is still sent as the IBAN
-                                // below.
+                                // "19" (2). A value of exactly 21 characters is split as it is. A
+                                // shorter value leaves the three parts empty, yet the full value
+                                // is still sent as the IBAN below.
                                 nib = value;
-                                if (nib.Length > 21)
+                                if (nib.Length >= 21)
                                 {
                                     string nibDigits = nib;
                                     // This strips characters from the front one at a time until 21
@@ -177,10 +180,16 @@ namespace time.track
                                 break;
 
                             case "numberOfChilds":
-                                // A value that is not an integer throws here. The exception
-                                // reaches the outer catch, which ends the whole run before this
-                                // row is deleted.
-                                vigilantNumber = Convert.ToInt32(value);
+                                // A value that is not an integer is logged and ignored.
+                                int childsNumber;
+                                if (int.TryParse(value, out childsNumber))
+                                {
+                                    vigilantNumber = childsNumber;
+                                }
+                                else
+                                {
+                                    Shared.Log.Error((UseCloud ? ClientId : "") + " Invalid numberOfChilds value: " + value);
+                                }
                                 break;
                             #endregion
                             //update comm data
@@ -199,11 +208,19 @@ namespace time.track
                                 break;
                             case "identityTicketDate":
                                 // The date is stored as yyyy-MM-dd for the document call. A value
-                                // that cannot be parsed throws into the outer catch and stops the
-                                // run, as with numberOfChilds. emissionDate is passed on to
+                                // that cannot be parsed is logged and ignored, as with
+                                // numberOfChilds. emissionDate is passed on to
                                 // UpdateDocument, but that method does not use it.
-                                identityTicketDate = Convert.ToDateTime(value).ToString("yyyy-MM-dd");
-                                emissionDate = identityTicketDate;
+                                DateTime ticketDate;
+                                if (DateTime.TryParse(value, out ticketDate))
+                                {
+                                    identityTicketDate = ticketDate.ToString("yyyy-MM-dd");
+                                    emissionDate = identityTicketDate;
+                                }
+                                else
+                                {
+                                    Shared.Log.Error((UseCloud ? ClientId : "") + " Invalid identityTicketDate value: " + value);
+                                }
                                 break;
                             case "identityTicketCity":
                                 DataTable dtCities2 = Logic.DbMethods.getCitiesById(value);
@@ -298,12 +315,14 @@ namespace time.track
                                     else
                                     {
                                         Shared.Log.Error($"Error UPDATE ADDRESS DATA: \n{response.ObjReturn.Message}\n{response.ObjReturn.MessageV1}\n{response.ObjReturn.MessageV2}\n{response.ObjReturn.MessageV3}\n{response.ObjReturn.MessageV4}\n ");
+                                        groupSent = false;
                                     }
                                 }
                             }
                             catch (Exception ex)
                             {
                                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error update address data: " + ex.Message, ex);
+                                groupSent = false;
                             }
                             #endregion
                             //BANK
@@ -339,12 +358,14 @@ namespace time.track
                                     else
                                     {
                                         Shared.Log.Error($"Error UPDATE BANK DATA: \n{response.ObjReturn.MESSAGE}\n{response.ObjReturn.MESSAGE_V1}\n{response.ObjReturn.MESSAGE_V2}\n{response.ObjReturn.MESSAGE_V3}\n{response.ObjReturn.MESSAGE_V4}\n ");
+                                        groupSent = false;
                                     }
                                 }
                             }
                             catch (Exception ex)
                             {
                                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error update bank data: " + ex.Message, ex);
+                                groupSent = false;
                             }
                             #endregion
                             //FISCAL
@@ -398,12 +419,14 @@ namespace time.track
                                     else
                                     {
                                         Shared.Log.Error($"Error UPDATE FISCAL DATA: \n{response.ObjReturn.MESSAGE}\n{response.ObjReturn.MESSAGE_V1}\n{response.ObjReturn.MESSAGE_V2}\n{response.ObjReturn.MESSAGE_V3}\n{response.ObjReturn.MESSAGE_V4}\n ");
+                                        groupSent = false;
                                     }
                                 }
                             }
                             catch (Exception ex)
                             {
                                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error update fiscal data: " + ex.Message, ex);
+                                groupSent = false;
                             }
                             #endregion
                             //PERSONAL
@@ -477,12 +500,14 @@ namespace time.track
                                     else
                                     {
                                         Shared.Log.Error($"Error UPDATE PERSONAL DATA: \n{response.ObjReturn.MESSAGE}\n{response.ObjReturn.MESSAGE_V1}\n{response.ObjReturn.MESSAGE_V2}\n{response.ObjReturn.MESSAGE_V3}\n{response.ObjReturn.MESSAGE_V4}\n ");
+                                        groupSent = false;
                                     }
                                 }
                             }
                             catch (Exception ex)
                             {
                                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error update personal data: " + ex.Message, ex);
+                                groupSent = false;
                             }
                             #endregion
                             //COMM
@@ -509,12 +534,14 @@ namespace time.track
                                     else
                                     {
                                         Shared.Log.Error($"Error UPDATE COMM DATA: \n{response.ObjReturn.MESSAGE}\n{response.ObjReturn.MESSAGE_V1}\n{response.ObjReturn.MESSAGE_V2}\n{response.ObjReturn.MESSAGE_V3}\n{response.ObjReturn.MESSAGE_V4}\n ");
+                                        groupSent = false;
                                     }
                                 }
                             }
                             catch (Exception ex)
                             {
                                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error update comm data: " + ex.Message, ex);
+                                groupSent = false;
                             }
                             #endregion
                             //DOCUMENT
@@ -524,6 +551,7 @@ namespace time.track
                                 // The passport and the identity card are sent as separate document
                                 // calls with codes "02" and "06". Both calls receive the same
                                 // identity card city and date.
+                                documentUpdateFailed = false;
                                 if (passport != "")
                                 {
                                     UpdateDocument(lv_ws_employee, identityTicketCity, identityTicketDate, emissionDate, passport, "02", number, dtEmployeesDataChanged, i);
@@ -534,10 +562,15 @@ namespace time.track
                                 {
                                     UpdateDocument(lv_ws_employee, identityTicketCity, identityTicketDate, emissionDate, numberDoc, "06", number, dtEmployeesDataChanged, i);
                                 }
+                                if (documentUpdateFailed)
+                                {
+                                    groupSent = false;
+                                }
                             }
                             catch (Exception ex)
                             {
                                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error update document: " + ex.Message, ex);
+                                groupSent = false;
                             }
                             #endregion
 
@@ -570,14 +603,21 @@ namespace time.track
                             vigilantNumber = -1;
 
                             numberDoc = "";
-                        }
 
-                        // The change record is deleted on every pass, whether or not its group has
-                        // been sent yet and whether or not the web service call succeeded. Each
-                        // section below catches and logs its own exceptions, so a failed send is
-                        // not retried. Only an exception that reaches the outer catch stops the
-                        // loop, and it leaves the current row and all later rows in the table.
-                        Logic.DbMethods.deleteEmployeesDataChanged(dtEmployeesDataChanged.Rows[i]["idEmployeesDataChanged"].ToString());
+                            // The group's change records are deleted only after every send of the
+                            // group succeeded. If a send failed, or an exception reaches the outer
+                            // catch first, the records stay in the table and are sent again on a
+                            // later run.
+                            if (groupSent)
+                            {
+                                for (int k = groupStart; k <= i; k++)
+                                {
+                                    Logic.DbMethods.deleteEmployeesDataChanged(dtEmployeesDataChanged.Rows[k]["idEmployeesDataChanged"].ToString());
+                                }
+                            }
+                            groupStart = i + 1;
+                            groupSent = true;
+                        }
                     }
                 }
             }
@@ -586,6 +626,9 @@ namespace time.track
                 Shared.Log.Error((UseCloud ? ClientId : "") + " ERROR: " + exception.Message, exception);
             }
         }
+
+        // Set when a document call returns an error.
+        private bool documentUpdateFailed;
 
         /// <summary>
         /// Sends one identity document for the employee on row i. Any blank city, date or number is
@@ -640,6 +683,7 @@ namespace time.track
             else
             {
                 Shared.Log.Error($"Error UPDATE Document: \n{response.ObjReturn.MESSAGE}\n{response.ObjReturn.MESSAGE_V1}\n{response.ObjReturn.MESSAGE_V2}\n{response.ObjReturn.MESSAGE_V3}\n{response.ObjReturn.MESSAGE_V4}\n ");
+                documentUpdateFailed = true;
             }
         }
 
