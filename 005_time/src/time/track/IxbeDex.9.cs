@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Text.RegularExpressions;
 using time.track.logic;
 using time.track.utils;
 
@@ -747,25 +748,25 @@ namespace time.track
 
                                             if (dt != null && dt.Rows.Count > 0)
                                             {
-                                                // Each code is matched by substring on the
+                                                // Each code is matched as a whole number in the
                                                 // properties text, and each missing field sends its
                                                 // own notification. Several empty fields produce
                                                 // several sends on the same run.
-                                                if (alertProperty.Contains("1"))
+                                                if (HasPropertyCode(alertProperty, "1"))
                                                 {
                                                     if (dt.Rows[0]["fiscalNumber"].ToString() == "")
                                                     {
                                                         NeedToSendEmails(dr, today, "", "", "", "", "", false, false, "NIF");
                                                     }
                                                 }
-                                                if (alertProperty.Contains("2"))
+                                                if (HasPropertyCode(alertProperty, "2"))
                                                 {
                                                     if (dt.Rows[0]["identityTicket"].ToString() == "")
                                                     {
                                                         NeedToSendEmails(dr, today, "", "", "", "", "", false, false, "CC/BI");
                                                     }
                                                 }
-                                                if (alertProperty.Contains("3"))
+                                                if (HasPropertyCode(alertProperty, "3"))
                                                 {
                                                     if (dt.Rows[0]["passportNumber"].ToString() == "")
                                                     {
@@ -1230,6 +1231,11 @@ namespace time.track
                 // failing one are not processed or rescheduled on this run.
                 Shared.Log.Error((UseCloud ? ClientId : "") + " Error process alerts: " + ex.Message, ex);
             }
+        }
+
+        private static bool HasPropertyCode(string properties, string code)
+        {
+            return Regex.IsMatch(properties, "(?<![0-9])" + code + "(?![0-9])");
         }
 
         #endregion Alerts
