@@ -18,6 +18,7 @@ namespace time.track
         // Our state object.
         private static AutoResetEvent autoEvent;
         private static readonly List<ixbeDex> listServices = new List<ixbeDex>();
+        private static int checkRunning;
 
         [STAThread]
         private static void Main()
@@ -71,15 +72,20 @@ namespace time.track
                 listServices.Add(new ixbeDex(""));
             }
 
-            foreach (var item in listServices)
+            foreach (var item in listServices.ToList())
             {
-                // One client without a connection string stops startup for all clients, and
-                // autoEvent is never waited on.
+                // A client without a connection string is skipped; the others still start.
                 if(string.IsNullOrEmpty(item.SqlConnectionString))
                 {
                     Log.Info($"Client {item.ClientId} does not have a database or it is invalid!");
-                    return;
+                    listServices.Remove(item);
                 }
+            }
+
+            // With no client left there is nothing to run: startup ends as before.
+            if (listServices.Count == 0)
+            {
+                return;
             }
 
             Log.Info("Starting " + startMode);
@@ -106,6 +112,8 @@ namespace time.track
 
         public static void CheckStatus(object stateInfo)
         {
+            if (Interlocked.CompareExchange(ref checkRunning, 1, 0) != 0)
+                return;
             try
             {
                 var tasks = new List<System.Threading.Tasks.Task>();
@@ -128,13 +136,17 @@ namespace time.track
                     tasks.Add(task);
                 }
 
-                // Waiting here means a tick returns only after every client finishes; a slow run
-                // can overlap the next timer callback, which starts its own batch.
+                // Waiting here means a tick returns only after every client finishes; a timer
+                // callback arriving during a slow run is skipped.
                 System.Threading.Tasks.Task.WaitAll(tasks.ToArray());
             }
             catch (Exception ex)
             {
                 Log.Error("", ex);
+            }
+            finally
+            {
+                Interlocked.Exchange(ref checkRunning, 0);
             }
         }
 
