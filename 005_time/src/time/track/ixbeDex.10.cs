@@ -247,8 +247,8 @@ namespace time.track
                                             DateTime dtDataNascimento = Convert.ToDateTime(dtVisitor.Rows[0]["dateBirth"]);
                                             // Same projection as the annuity check: birth month
                                             // and day in the current year. A 29 February birthday
-                                            // throws in non-leap years and is skipped.
-                                            dtDataNascimento = new DateTime(DateTime.Now.Year, dtDataNascimento.Month, dtDataNascimento.Day, 0, 0, 0);
+                                            // falls on 28 February in non-leap years.
+                                            dtDataNascimento = dtDataNascimento.AddYears(DateTime.Now.Year - dtDataNascimento.Year).Date;
 
                                             if (dtDataNascimento.Date == DateTime.Now.Date)//verifica se o dia e mesmo dia e mes
                                             {
@@ -256,9 +256,9 @@ namespace time.track
                                             }
                                         }
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
-
+                                        Shared.Log.Error((UseCloud ? ClientId : "") + " Error process alerts: " + ex.Message, ex);
                                     }
 
 
@@ -386,7 +386,7 @@ namespace time.track
                     {
                         // Rows that NeedToExecute turns down are only rescheduled to the 04:00
                         // next-run time; nothing is queued for them.
-                        Logic.DbMethods.UpdateEmployeesAlertsLastProcess(dtAlerts.Rows[i]["idEmployeesAlerts"].ToString(), proximoAgendamentoInterno);
+                        Logic.DbMethods.UpdateVisitorsAlertsLastProcess(dtAlerts.Rows[i]["idVisitorsAlerts"].ToString(), proximoAgendamentoInterno);
                     }
                 }
             }
@@ -539,9 +539,9 @@ namespace time.track
                                 {
                                     foreach (string sEmail in splitEmails)
                                     {
-                                        // Duplicate check is a substring test on the accumulated
+                                        // Duplicate check compares whole entries of the accumulated
                                         // list, so an address already present is not added again.
-                                        if (!_dtEmployeesMissingSchedule.Rows[0]["emails"].ToString().Contains(sEmail))
+                                        if (!_dtEmployeesMissingSchedule.Rows[0]["emails"].ToString().Split(';').Contains(sEmail))
                                         {
                                             _dtEmployeesMissingSchedule.Rows[0]["emails"] = _dtEmployeesMissingSchedule.Rows[0]["emails"]?.ToString() + sEmail + ";";
                                         }
@@ -817,13 +817,15 @@ namespace time.track
 
                     #region Criar o arquivo da planimlha
                     // An empty sheet is still created and sent when no movements were found.
-                    XLWorkbook wb = new XLWorkbook();
-                    wb.Worksheets.Add(dtMovimentos, "Movimentos de acesso");
-
                     string path = SaveReportsFiles +
                         string.Format("\\Relatorio_{0}.xlsx", DateTime.Now.ToString("yyyyMMdd_HHmmss"));
 
-                    wb.SaveAs(path);
+                    using (XLWorkbook wb = new XLWorkbook())
+                    {
+                        wb.Worksheets.Add(dtMovimentos, "Movimentos de acesso");
+
+                        wb.SaveAs(path);
+                    }
                     #endregion
 
                     #region Salvar todos os registros
