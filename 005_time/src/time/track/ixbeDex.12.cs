@@ -204,7 +204,7 @@ namespace time.track
                                                                                                         0, 0, 0, 0,
                                                                                                         /*entidade padrão*/"623e6c22-5f51-469d-851e-818b95d5bf32",
                                                                                                         "",
-                                                                                                        /*desc*/ desc.Replace("'", ""),
+                                                                                                        /*desc*/ (desc ?? "").Replace("'", ""),
                                                                                                         /*creation*/ DateTime.Now.Date,
                                                                                                         "", "", null, "", "",
                                                                                                         /*eticadataSection*/ codSection,
@@ -1157,7 +1157,7 @@ namespace time.track
                                                     if (!Double.TryParse(dtEmployeeCost.Rows[0][0].ToString(), out custoMaoObra)) custoMaoObra = 0;
                                                 }
 
-                                                DataRow[] r = dtEmployeeCost.Select("");
+                                                DataRow[] r = dtEmployeeCost?.Select("");
                                                 // Minutes become decimal hours, e.g. 90 gives "1.5"
                                                 // and 100 gives "1.67".
                                                 string minutes2 = String.Format("{0:0.##}", minutes / 60.0).Replace(",", ".");
@@ -1402,7 +1402,7 @@ namespace time.track
                                 // The zone is created with its end one second before its start
                                 // day.
                                 string idZone = Logic.DbMethods.AddZones(description, DateTime.Now.Date, DateTime.Now.Date.AddSeconds(-1), idWorkDirector);
-                                Logic.DbMethods.AddGeofences(new Guid().ToString(), idZone, "circle", "50", "39.44045, -9.185469");
+                                Logic.DbMethods.AddGeofences(Guid.NewGuid().ToString(), idZone, "circle", "50", "39.44045, -9.185469");
                                 // The zone is linked only when both the zone and the task were
                                 // created.
                                 if (idZone != "-1" && idMainTaskManagement != "-1") Logic.DbMethods.AddZonesTaskManagement(idZone, idMainTaskManagement);
@@ -1655,7 +1655,7 @@ namespace time.track
                         IRestResponse response = client.Execute(request);
                         // proccess list of employees
                         List<Object> list = JsonConvert.DeserializeObject<List<Object>>(response.Content);
-                        DataTable dbEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", /*onlyActive*/ true, /*onlyTerminals*/ false);
+                        DataTable dbEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", /*onlyActive*/ false, /*onlyTerminals*/ false);
 
                         for (int i = 0; i < list.Count; i++)
                         {
