@@ -112,6 +112,7 @@ namespace time.track
             }
         }
         private void ExecuteTasks() {
+            ManualResetEvent doneEvent = this.m_shutdownEvent;
             this.CheckFolderSAP();
             this.CheckAlerts();
             this.CheckEmails();
@@ -128,7 +129,7 @@ namespace time.track
             // Setting the event is the signal that lets ProcessService start the next batch. If
             // one of the checks above throws, the event is not set here, and a new worker is
             // started only after the time limit expires.
-            this.m_shutdownEvent.Set();
+            doneEvent.Set();
             Shared.Log.Debug(((this.UseCloud ? this.ClientId : "") + " End running thread: " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
         }
 
