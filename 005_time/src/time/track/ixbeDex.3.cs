@@ -102,7 +102,7 @@ namespace time.track {
                     // work-resume shift. In that case it counts for that shift's date, so a night
                     // shift crossing midnight stays one day.
                     DateTime dayOfProccess = dateMove.Date;
-                    DataRow[] drs = dtWorkResume.Select(string.Format("'{0:yyyy-MM-dd HH:mm:ss}' > startOfDay AND '{1:yyyy-MM-dd HH:mm:ss}' < endOfDay", dateMove, dateMove));
+                    DataRow[] drs = dtWorkResume.Select(string.Format("'{0:yyyy-MM-dd HH:mm:ss}' > startOfDay AND '{1:yyyy-MM-dd HH:mm:ss}' < endOfDay AND idEmployees = {2}", dateMove, dateMove, QuoteLiteral(idEmployees)));
                     if (drs != null && drs.Length > 0)
                     {
                         dayOfProccess = Convert.ToDateTime(drs[0]["date"]);
@@ -214,6 +214,8 @@ namespace time.track {
         /// </summary>
         private async void TalentiaImportEmployees(string apiUrl, string login, string pass)
         {
+          try
+          {
             TalentiaApi talentiaApi = new TalentiaApi(Logic, apiUrl, login, pass);
 
             bool testConnection = await talentiaApi.TestConnectionAsync();
@@ -288,6 +290,15 @@ namespace time.track {
             {
                 Log.Debug((UseCloud ? ClientId : "") + " Error connect to Talentia API");
             }
+          }
+          catch (Exception ex)
+          {
+              Log.Error((UseCloud ? ClientId : "") + " Error " + ex.Message, ex);
+          }
+          finally
+          {
+              Log.Debug((UseCloud ? ClientId : "") + " Finish Talentia employees import task " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+          }
         }
 
         /// <summary>
