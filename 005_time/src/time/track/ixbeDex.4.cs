@@ -301,8 +301,8 @@ namespace time.track
                                         // reference, or by the auxiliary code, so a project whose
                                         // code changed between imports is updated instead of
                                         // duplicated. Quotes were stripped from the text fields,
-                                        // but code and codeAux still go into the filter unescaped.
-                                        DataRow[] selectedRows = dt.Select("code = '" + code + "' OR code = '" + codeAux + "' OR codeAuxiliar = '" + codeAux + "'");
+                                        // and code and codeAux have their quotes doubled in the filter.
+                                        DataRow[] selectedRows = dt.Select("code = '" + code.Replace("'", "''") + "' OR code = '" + codeAux.Replace("'", "''") + "' OR codeAuxiliar = '" + codeAux.Replace("'", "''") + "'");
                                         if (selectedRows.Length > 0)
                                         {
                                             Logic.DbMethods.UpdateTaskManagementNameAndDevice(selectedRows[0]["idTaskManagement"].ToString(), fdesign, fdesign);
@@ -410,11 +410,12 @@ namespace time.track
                                                 string result;
                                                 // When tasks are exported as employees, the task
                                                 // code is sent as a user id and must therefore parse
-                                                // as an integer, otherwise Convert.ToInt32 throws
-                                                // and ends the whole run.
+                                                // as an integer, otherwise the task is reported
+                                                // as not sent.
                                                 if (Logic.Parameters.ParametersDto.TasksAreExportedAsEmployees)
                                                 {
-                                                    if (dev.SetUserInfo(Convert.ToInt32(tarefas[0]["code"]), tarefas[0]["name"].ToString(), "", 0, true, tarefas[0]["card"].ToString(), "", ""))
+                                                    int userCode;
+                                                    if (int.TryParse(tarefas[0]["code"].ToString(), out userCode) && dev.SetUserInfo(userCode, tarefas[0]["name"].ToString(), "", 0, true, tarefas[0]["card"].ToString(), "", ""))
                                                     {
                                                         result = "ok";
                                                     }
