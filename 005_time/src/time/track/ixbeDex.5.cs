@@ -508,10 +508,9 @@ namespace time.track
                                     dt.Rows[dt.Rows.Count - 1]["Duracao"] = duracao.ToString().Replace('.', ',');
                                     dt.Rows[dt.Rows.Count - 1]["Horas"] = "1";
 
-                                    // The meal allowance here depends on numberDays being 8 or
-                                    // more. A fractional numberDays such as 0.5 throws in
-                                    // Convert.ToInt32 and fails the whole export.
-                                    if (Convert.ToInt32(dtVacations.Rows[j]["numberDays"].ToString()) >= 8)
+                                    // The meal allowance here is set only when numberDays is at
+                                    // least one full day.
+                                    if (numberDays >= 1)
                                     {
                                         subsAlim = 1;
                                     }
@@ -783,6 +782,7 @@ namespace time.track
 
         private bool ProcessInfosMULTIFiles(DateTime startDate, DateTime endDate, String companyCode, DataTable dtEmployees, String fileName)
         {
+            StreamWriter sw = null;
             try
             {
                 DateTime now = DateTime.Now;
@@ -808,8 +808,8 @@ namespace time.track
                     fileName = InfosMULTIFolderLocation + "\\" + fileName;
                 }
 
-                // The writer is closed only on the success path.
-                StreamWriter sw = File.CreateText(fileName);
+                // The writer is closed when the method leaves, on success or failure.
+                sw = File.CreateText(fileName);
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < dtMoviments.Rows.Count; i++)
                 {
@@ -876,6 +876,10 @@ namespace time.track
             {
                 Log.Error((UseCloud ? this.ClientId : "") + " Error processing Out Files", ex);
                 return false;
+            }
+            finally
+            {
+                if (sw != null) sw.Close();
             }
         }
     }
