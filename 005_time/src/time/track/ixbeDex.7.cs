@@ -400,7 +400,8 @@ namespace time.track
                             try
                             {
                                 // Get the temperature record not checked between the last check and the current date
-                                DataTable dtEntryRecord = Logic.DbMethods.GetTemperatureRecord(1, lastTemperatureNotificationCheck, DateTime.Now);
+                                DateTime temperatureCheckEnd = DateTime.Now;
+                                DataTable dtEntryRecord = Logic.DbMethods.GetTemperatureRecord(1, lastTemperatureNotificationCheck, temperatureCheckEnd);
                                 if (dtEntryRecord != null && dtEntryRecord.Rows.Count > 0)
                                 {
                                     Log.Debug((UseCloud ? ClientId : "") + " Have temperature records to notify");
@@ -442,7 +443,7 @@ namespace time.track
                                 // throws, the same window from lastTemperatureNotificationCheck is
                                 // read again on the next run, so records in it can be notified
                                 // more than once.
-                                lastTemperatureNotificationCheck = DateTime.Now;
+                                lastTemperatureNotificationCheck = temperatureCheckEnd;
                             }
                             catch (Exception exp)
                             {
@@ -739,7 +740,7 @@ namespace time.track
                             {
                                 Log.Debug((UseCloud ? ClientId : "") + " oidAlertsTypeImmediateMovimentFailure");
                                 DataTable dtEmployeeAlertsLate = Logic.DbMethods.getEmployeesAlertsByAlerts(dt.Rows[index]["idAlerts"].ToString());
-                                Log.Debug(string.Format("{0} dtEmployeesAlertsLate.Rows.Count: {1}", (UseCloud ? ClientId : ""), dtEmployeeAlertsLate.Rows.Count));
+                                Log.Debug(string.Format("{0} dtEmployeesAlertsLate.Rows.Count: {1}", (UseCloud ? ClientId : ""), dtEmployeeAlertsLate != null ? dtEmployeeAlertsLate.Rows.Count : 0));
                                 if (dtEmployeeAlertsLate != null && dtEmployeeAlertsLate.Rows.Count > 0)
                                 {
                                     foreach (DataRow row in dtEmployeeAlertsLate.Rows)
