@@ -217,6 +217,10 @@ namespace time.track
             {
                 foreach (DataRow dr in dtDocuments.Rows)
                 {
+                    if (dr.IsNull(dateColumnName))
+                    {
+                        continue;
+                    }
                     DateTime date = Convert.ToDateTime(dr[dateColumnName]);
                     // Only the date parts are compared, so time of day in the stored value does
                     // not matter.
