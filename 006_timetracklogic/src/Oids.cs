@@ -1455,7 +1455,7 @@ namespace time.track.logic
 
          public const string   oidFunctionstimetrackPortalCanteen                                     =     "6ed1555a-481d-41e7-aee1-a5eea3c4b809";
          public const string   oidFunctionstimetrackPortalCanteenPlatesTypes                          =     "6ed1555a-481d-41e7-aee1-a5eea3c4b810";
-         public const string   oidFunctionstimetrackPortalCanteenPlates                               =     "6ed1555a-481d-41e7-aee1-a5eea3c4b8011";
+         public const string   oidFunctionstimetrackPortalCanteenPlates                               =     "6ed1555a-481d-41e7-aee1-a5eea3c4b811";
          public const string   oidFunctionstimetrackPortalCanteenMenu                                 =     "6ed1555a-481d-41e7-aee1-a5eea3c4b812";
          public const string   oidFunctionstimetrackPortalCanteenMenuBuild                            =     "6ed1555a-481d-41e7-aee1-a5eea3c4b813";
          public const string   oidFunctionstimetrackPortalCanteenMenuReservation                      =     "6ed1555a-481d-41e7-aee1-a5eea3c4b814";
