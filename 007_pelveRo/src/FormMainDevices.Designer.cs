@@ -95,7 +95,13 @@ namespace pelveRo
         public void showControl(System.Windows.Forms.Control ctrl)
         {
             ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
+            System.Windows.Forms.Control[] oldControls = new System.Windows.Forms.Control[this.panelControlMain.Controls.Count];
+            this.panelControlMain.Controls.CopyTo(oldControls, 0);
             this.panelControlMain.Controls.Clear();
+            foreach (System.Windows.Forms.Control oldControl in oldControls)
+            {
+                if (oldControl != ctrl) oldControl.Dispose();
+            }
             this.panelControlMain.Controls.Add(ctrl);
         }
 
@@ -220,6 +226,7 @@ namespace pelveRo
             _simpleButtonRefresh = psimpleButtonRefresh;
             _simpleButtonConfigure = psimpleButtonConfigure;
             _simpleButtonClose = psimpleButtonClose;
+            setLanguage();
         }
 
         protected override void Dispose(bool disposing)
