@@ -77,7 +77,7 @@ namespace pelveRo
             }
             catch
             {
-
+                XtraMessageBox.Show("Erro ao inicializar SDK", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -192,7 +192,7 @@ namespace pelveRo
             }
             catch
             {
-
+                XtraMessageBox.Show("Ocorreu um erro", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // The data source is set even when the loop above threw, so any rows added before the
             // failure are still shown.
@@ -209,9 +209,8 @@ namespace pelveRo
                 if (selectedRows.Length == 0)
                     return;
                 // Only the first selected row is used, even though multi-select is on. The row
-                // handle is used directly as an index into the SDK arrays, which assumes the grid
-                // rows are still in the order they were added.
-                int intTemp = Convert.ToInt32(selectedRows[0]);
+                // handle is converted to its data source index, which matches the SDK array order.
+                int intTemp = this.gridView.GetDataSourceRowIndex(selectedRows[0]);
                 FormDefaultDevices frmEditDevice = new FormDefaultDevices();
                 setSuprema supremaControl = new setSuprema();
                 // The configuration control shares this panel's UDP handle instead of opening its
@@ -221,10 +220,11 @@ namespace pelveRo
                 // stay in use during that time.
                 frmEditDevice.setMainParametro(this.main, "Suprema", new Size(500, 600), supremaControl);
                 frmEditDevice.ShowDialog();
+                frmEditDevice.Dispose();
             }
             catch
             {
-
+                XtraMessageBox.Show("Ocorreu um erro", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

@@ -688,6 +688,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
         }
 
+        /// <summary>The row's index in the data source; the rows are shown in the data source's order.</summary>
+        public int GetDataSourceRowIndex(int rowHandle) { return GetRow(rowHandle) == null ? -1 : rowHandle; }
+
         public DataRow GetDataRow(int rowHandle)
         {
             object row = GetRow(rowHandle);
