@@ -486,8 +486,10 @@ string positionDescription, string profession, string professionDescription, boo
                 String path = GetPictureFilePath(strFileName);
                 // Bad image bytes, or a name rejected by GetPictureFilePath, end up in the catch
                 // and give -1.
-                Bitmap bmp = Bytes2Bitmap(picture);
-                bmp.Save(path);
+                using (Bitmap bmp = Bytes2Bitmap(picture))
+                {
+                    bmp.Save(path);
+                }
                 return 0;
             }
             catch (Exception ex)
@@ -510,8 +512,10 @@ string positionDescription, string profession, string professionDescription, boo
                     Directory.CreateDirectory(picturesLocation);
                 }
                 String path = GetPictureFilePath(strFileName);
-                Bitmap bmp = Bytes2Bitmap(picture);
-                bmp.Save(path);
+                using (Bitmap bmp = Bytes2Bitmap(picture))
+                {
+                    bmp.Save(path);
+                }
                 // The database copy is the one that getEmployeeProfilePicture reads for names that
                 // are not defaults.
                 dbEmployees.savePictureToDatabase(strFileName, picture, idEmployee);
@@ -546,10 +550,13 @@ string positionDescription, string profession, string professionDescription, boo
                 bool exists = File.Exists(path);
                 if (exists)
                 {
-                    Bitmap bmp = Image.FromFile(path) as Bitmap;
-                    if (bmp != null)
+                    using (Image img = Image.FromFile(path))
                     {
-                        return Bitmap2Bytes(bmp);
+                        Bitmap bmp = img as Bitmap;
+                        if (bmp != null)
+                        {
+                            return Bitmap2Bytes(bmp);
+                        }
                     }
                 }
                 return null;
@@ -598,10 +605,13 @@ string positionDescription, string profession, string professionDescription, boo
                 // That file must exist in picturesLocation, or FromFile throws and the result is
                 // null.
                 String path = GetPictureFilePath(strFileName);
-                Bitmap bmp = Image.FromFile(path) as Bitmap;
-                if (bmp != null)
+                using (Image img = Image.FromFile(path))
                 {
-                    return Bitmap2Bytes(bmp);
+                    Bitmap bmp = img as Bitmap;
+                    if (bmp != null)
+                    {
+                        return Bitmap2Bytes(bmp);
+                    }
                 }
                 return null;
             }
@@ -696,7 +706,7 @@ string positionDescription, string profession, string professionDescription, boo
                             // gives an empty entry, which is skipped here too.
                             if (File.Exists(path))
                             {
-                                FileStream inFile = new FileStream(path, FileMode.Open);
+                                FileStream inFile = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                                 byte[] binFile = new byte[inFile.Length];
                                 inFile.Read(binFile, 0, (int)inFile.Length);
                                 inFile.Close();
@@ -731,7 +741,7 @@ string positionDescription, string profession, string professionDescription, boo
                 {
                     if (File.Exists(path))
                     {
-                        FileStream inFile = new FileStream(path, FileMode.Open);
+                        FileStream inFile = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         byte[] binFile = new byte[inFile.Length];
                         inFile.Read(binFile, 0, (int)inFile.Length);
                         inFile.Close();
@@ -742,8 +752,9 @@ string positionDescription, string profession, string professionDescription, boo
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Error("updateAbsences", ex);
             }
             return result;
         }
