@@ -841,7 +841,7 @@ namespace Data
         private const string SQL_GET_AllTypeExtraHours = "SET DATEFORMAT ymd SELECT * FROM TypeExtraHours WHERE deletedAt IS NULL ORDER BY code";
         private const string SQL_UPDATE_TypeExtraHours = "SET DATEFORMAT ymd UPDATE [TypeExtraHours] SET code = @code, factor = @factor, numberHours = @numberHours, updatedAt = @now WHERE idTypeExtraHours = @idTypeExtraHours AND deletedAt IS NULL";
         private const string SQL_GET_TypeExtraHoursByCountry = "SET DATEFORMAT ymd SELECT * FROM TypeExtraHoursByCountry WHERE deletedAt IS NULL AND idCountry = @idCountry ORDER BY code";
-        private const string SQL_INSERT_TypeExtraHoursByCountry = "SET DATEFORMAT ymd INSERT INTO [TypeExtraHoursByCountry] (idTypeExtraHoursByCountry, idTypeExtraHours, idCountry, code, description, factor, createdAt) VALUES (@id, @idTypeExtraHours, @idCountry, @code, @description, @factor, @now)";
+        private const string SQL_INSERT_TypeExtraHoursByCountry = "SET DATEFORMAT ymd INSERT INTO [TypeExtraHoursByCountry] (idTypeExtraHoursByCountry, idTypeExtraHours, idCountry, code, description, factor, numberHours, createdAt) VALUES (@id, @idTypeExtraHours, @idCountry, @code, @description, @factor, @numberHours, @now)";
         private const string SQL_UPDATE_TypeExtraHoursByCountry = "SET DATEFORMAT ymd UPDATE [TypeExtraHoursByCountry] SET code = @code, factor = @factor, numberHours = @numberHours, updatedAt = @now WHERE idTypeExtraHoursByCountry = @idTypeExtraHoursByCountry AND deletedAt IS NULL";
         private const string SQL_EXEC_TypeExtraHoursByCountry = "SET DATEFORMAT ymd UPDATE TypeExtraHoursByCountry SET deletedAt = @now WHERE idCountry = @idCountry AND deletedAt IS NULL";
         private const string SQL_GET_EmployeesTypeExtraHours = "SET DATEFORMAT ymd SELECT * FROM EmployeesTypeExtraHours WHERE deletedAt IS NULL AND idEmployees = @idEmployees ORDER BY code";
@@ -864,10 +864,10 @@ namespace Data
             return GetTable(SQL_GET_TypeExtraHoursByCountry, Param("@idCountry", idCountry));
         }
 
-        public int AddTypeExtraHoursByCountry(string idTypeExtraHours, string idCountry, string code, string description, string factor)
+        public int AddTypeExtraHoursByCountry(string idTypeExtraHours, string idCountry, string code, string description, string factor, int numberHours)
         {
             String id = Guid.NewGuid().ToString();
-            return ExecuteScalarWithParameters(SQL_INSERT_TypeExtraHoursByCountry, Param("@id", id), Param("@idTypeExtraHours", idTypeExtraHours), Param("@idCountry", idCountry), Param("@code", code), Param("@description", description), Param("@factor", factor), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
+            return ExecuteScalarWithParameters(SQL_INSERT_TypeExtraHoursByCountry, Param("@id", id), Param("@idTypeExtraHours", idTypeExtraHours), Param("@idCountry", idCountry), Param("@code", code), Param("@description", description), Param("@factor", factor), Param("@numberHours", numberHours), Param("@now", DateTime.Now)) < 0 ? -1 : 0;
         }
 
         public int ChangeTypeExtraHoursByCountry(string idTypeExtraHoursByCountry, string code, string factor, int numberHours)

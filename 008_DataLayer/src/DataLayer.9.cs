@@ -718,7 +718,7 @@ namespace DataLayer
 
         public int AddTypeExtraHoursByCountry(string idTypeExtraHours, string idCountry, string code, string description, string factor, int numberHours)
         {
-            return dbAuxTables.AddTypeExtraHoursByCountry(idTypeExtraHours, idCountry, code, description, factor);
+            return dbAuxTables.AddTypeExtraHoursByCountry(idTypeExtraHours, idCountry, code, description, factor, numberHours);
         }
 
         public int ChangeTypeExtraHoursByCountry(string idTypeExtraHoursByCountry, string code, string factor, int numberHours)
