@@ -291,23 +291,24 @@ namespace DataLayer
             {
                 try
                 {
-                    // This connection is not disposed, so if the query throws, the Close call
-                    // further down is skipped.
-                    var sqlConnCloud = new SqlConnection
+                    // This connection is disposed when the block ends, even if the query throws.
+                    using (var sqlConnCloud = new SqlConnection
                     {
                         ConnectionString = ConfigurationManager.AppSettings["CloudDbConnSQLServer"].ToString()
-                    };
-                    if (sqlConnCloud.State != ConnectionState.Open)
+                    })
                     {
-                        sqlConnCloud.Open();
+                        if (sqlConnCloud.State != ConnectionState.Open)
+                        {
+                            sqlConnCloud.Open();
+                        }
+
+                        var _Ds = SqlHelper.ExecuteDataset(sqlConnCloud, CommandType.Text, commandCloudDB, new SqlParameter("@AccountID", pAccountID ?? ""));
+
+                        if (_Ds.Tables.Count > 0)
+                            accChosed = _Ds.Tables[0];
+
+                        sqlConnCloud.Close();
                     }
-
-                    var _Ds = SqlHelper.ExecuteDataset(sqlConnCloud, CommandType.Text, commandCloudDB, new SqlParameter("@AccountID", pAccountID ?? ""));
-
-                    if (_Ds.Tables.Count > 0)
-                        accChosed = _Ds.Tables[0];
-
-                    sqlConnCloud.Close();
                 }
                 catch (Exception e)
                 {
