@@ -257,8 +257,9 @@ namespace time.track
                 {
                     this.Owner.NewMovimentCall(null, this.Args);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    time.track.utils.Shared.Log.Error("ApplicationCore: the movement call failed", ex);
                 }
             }
         }
