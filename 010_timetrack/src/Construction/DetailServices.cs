@@ -241,15 +241,15 @@ namespace time.track.Construction
                     spinEditNumberOfHoursCompensation.EditValue = dt.Rows[0]["numberOfHoursCompensation"];
                     textEditName.Text = dt.Rows[0]["Name"].ToString();
                     textEditDescription.Text = dt.Rows[0]["Description"].ToString();
-                    // Skills is applied as a single text value through SelectedText.
-                    checkedComboBoxEditSkills.SelectedText = dt.Rows[0]["Skills"].ToString();
+                    // Skills is applied as the edit value, so the stored items are checked.
+                    checkedComboBoxEditSkills.SetEditValue(dt.Rows[0]["Skills"].ToString());
                     // Assigned as text, so the spin editor parses the string form of the column.
                     spinEditEmployeesNumber.Text           = dt.Rows[0]["employeesNumber"].ToString();
                 }
             }
             catch (Exception ex)
             {
-
+                sucess = -1;
             }
             LoadServiceDetails();
             

@@ -819,6 +819,8 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        public void SetEditValue(object value) { EditValue = value; }
+
         /// <summary>Checks the items named in the value text.</summary>
         void SetChecksFromValue(object value)
         {
