@@ -234,6 +234,7 @@ namespace time.track.Construction
         {
             // When its closed attach value ids
             idSelectedConstructions = "";
+            this.selectedConstructions.Clear();
             // The id string and names are rebuilt on each close, so only the current state is
             // shown.
             String names = "";
