@@ -414,9 +414,9 @@ namespace time.track.Construction
             // row 1, the column names in row 2 and a construction a row from row 3.
             string resultsPath = System.IO.Path.Combine(FormMain.appPath, "Assests", "Excel", "Results");
             Directory.CreateDirectory(resultsPath);
-            // Using the "hh" format gives a 12-hour clock, so morning and afternoon exports differ
-            // only by the date; for example, 14:05:09 is written as 02.05.09.
-            string name = InformationManager.getDecision("labelChckTimeSlot").ToString() + DateTime.Now.ToString("-yyyy-MM-dd_hh.mm.ss") + ".xlsx";
+            // Using the "HH" format gives a 24-hour clock, so morning and afternoon exports differ
+            // by the time; for example, 14:05:09 is written as 14.05.09.
+            string name = InformationManager.getDecision("labelChckTimeSlot").ToString() + DateTime.Now.ToString("-yyyy-MM-dd_HH.mm.ss") + ".xlsx";
 
             string savePath = System.IO.Path.Combine(resultsPath, name);
 
