@@ -227,9 +227,9 @@ namespace time.track.Construction
 
         private void popupContainerControl1_Resize(object sender, EventArgs e)
         {
-            // The Name column takes up whatever the popup's width differs from 358. A width of 400
-            // gives i = -42 and a column of 77; a width of 300 gives i = 58 and a column of 177.
-            var i = 358 - this.popupContainerControl1.Width;
+            // The Name column grows by whatever the popup's width exceeds 358. A width of 400
+            // gives i = 42 and a column of 161; a width of 300 gives i = -58 and a column of 61.
+            var i = this.popupContainerControl1.Width - 358;
             // This looks the column up by the key "Name", so the tree must have a column
             // registered under that key, or the lookup will not find it.
             this.treeList1.Columns["Name"].Width = 119 + i;
