@@ -21,7 +21,7 @@ namespace time.track.Core
                 // File.Copy throws if that name already exists or the backups folder under the
                 // current directory is missing.
                 File.Copy(sourcePath + fileName, System.IO.Directory.GetCurrentDirectory() + @"\backups\" + backupFileName);
-                result = fi.LastWriteTime.ToString("'backup'[yyyyMMdd]'_'[hhmmss]'.db'");
+                result = backupFileName;
             }
             return result;
         }
