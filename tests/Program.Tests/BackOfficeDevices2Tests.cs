@@ -99,7 +99,7 @@ namespace Program.Tests
                 Assert.True(until(() => WMPLib.WindowsMediaPlayer.Played.Count > played));
             });
 
-            Assert.Equal(@"sound\sound.mp3", WMPLib.WindowsMediaPlayer.Played.Last());
+            Assert.Equal(Application.StartupPath + @"\sound\sound.mp3", WMPLib.WindowsMediaPlayer.Played.Last());
         }
 
         [Fact]

@@ -23,9 +23,8 @@ namespace time.track.Core
             {
                 case SoundType.MOVIMENT:
                     wplayer = new WindowsMediaPlayer();
-                    // This path is relative and resolves against the current directory, while the
-                    // wave files are built from Application.StartupPath.
-                    wplayer.URL = @"sound\sound.mp3";
+                    // This path is built from Application.StartupPath, like the wave files.
+                    wplayer.URL = Application.StartupPath + @"\sound\sound.mp3";
                     break;
                 case SoundType.EXCEPTION:
                     _myPlayer = new SoundPlayer(Application.StartupPath + @"\sound\exception.wav");
