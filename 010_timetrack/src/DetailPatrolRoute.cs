@@ -251,11 +251,10 @@ namespace time.track
         private void DeletePatrolRoutePoint_from_Table(object sender, EventArgs e)
         {
             // Negative handles, which are group and new-item rows, are skipped. The row handle is
-            // a position in the view but is used as a DataTable index, so it matches the focused
-            // row only while the grid shows rows in table order.
+            // resolved to its data row, so the focused row is removed whatever the grid's order.
             if (gridViewPatrolRoutePoints.FocusedRowHandle >= 0)
             {
-                dtPatrolRoutePoints.Rows.RemoveAt(gridViewPatrolRoutePoints.FocusedRowHandle);
+                dtPatrolRoutePoints.Rows.Remove(gridViewPatrolRoutePoints.GetDataRow(gridViewPatrolRoutePoints.FocusedRowHandle));
             }
         }
 
@@ -280,11 +279,11 @@ namespace time.track
 
         private void DeletePatrolRouteEvent_from_Table(object sender, EventArgs e)
         {
-            // Negative handles are skipped. The view position is used as the table index, so it
-            // holds only while the grid shows rows in table order.
+            // Negative handles are skipped. The view position is resolved to its data row, so it
+            // holds whatever the grid's order.
             if (gridViewPatrolRouteEvents.FocusedRowHandle >= 0)
             {
-                dtPatrolRouteEvents.Rows.RemoveAt(gridViewPatrolRouteEvents.FocusedRowHandle);
+                dtPatrolRouteEvents.Rows.Remove(gridViewPatrolRouteEvents.GetDataRow(gridViewPatrolRouteEvents.FocusedRowHandle));
             }
         }
 
