@@ -345,7 +345,11 @@ namespace time.track
         {
             try
             {
-                PingReply reply = new Ping().Send(ipDevice);
+                PingReply reply;
+                using (Ping ping = new Ping())
+                {
+                    reply = ping.Send(ipDevice);
+                }
 
                 if (reply == null)
                 {
@@ -435,32 +439,32 @@ namespace time.track
             ArrayList arrayList;
             int userCount = 0;
 
-            // EditValue is used as a 1-based row number in allDevices. Example: an EditValue of 3
-            // reads Rows[2].
-            CurrentDevice.IpMachine = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Ip"].ToString();
-            CurrentDevice.PortMachine = Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Port"].ToString());
-            CurrentDevice.PasswordMachine = Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Password"].ToString());
-            CurrentDevice.TimeAdjustMachine = Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["TimeAdjust"].ToString());
-            CurrentDevice.IdDevice = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["IdDevice"].ToString();
-            oidTimeTrack = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["OIDTimeTrack"].ToString();
+            // EditValue is matched against the IdDevice column of allDevices to find the device row.
+            DataRow deviceRow = allDevices.Rows.Cast<DataRow>().First(r => r["IdDevice"].ToString() == lookUpEdit1FromDevices.EditValue.ToString());
+            CurrentDevice.IpMachine = deviceRow["Ip"].ToString();
+            CurrentDevice.PortMachine = Convert.ToInt32(deviceRow["Port"].ToString());
+            CurrentDevice.PasswordMachine = Convert.ToInt32(deviceRow["Password"].ToString());
+            CurrentDevice.TimeAdjustMachine = Convert.ToInt32(deviceRow["TimeAdjust"].ToString());
+            CurrentDevice.IdDevice = deviceRow["IdDevice"].ToString();
+            oidTimeTrack = deviceRow["OIDTimeTrack"].ToString();
 
-            oidGPRS = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["OIDGPRS"] as string;
+            oidGPRS = deviceRow["OIDGPRS"] as string;
             CurrentDevice.OIDGPRS = oidGPRS;
 
             if (!IsDeviceConnected(CurrentDevice.IpMachine))
             {
-                XtraMessageBox.Show(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Alias"].ToString() +
+                XtraMessageBox.Show(deviceRow["Alias"].ToString() +
                                     " " + LanguageResource.Get("is-disconnected"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             // A DBNull access profile means OPEN.
-            CurrentDevice.AccessProfile = (allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["AccessProfile"] == DBNull.Value) ? (int)ACCESSPROFILE.OPEN : Convert.ToInt32(allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["AccessProfile"].ToString());
-            CurrentDevice.AccessPassword = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["AccessPassword"].ToString();
+            CurrentDevice.AccessProfile = (deviceRow["AccessProfile"] == DBNull.Value) ? (int)ACCESSPROFILE.OPEN : Convert.ToInt32(deviceRow["AccessProfile"].ToString());
+            CurrentDevice.AccessPassword = deviceRow["AccessPassword"].ToString();
 
             // Only the first character of GPRSEnabled is kept. DBNull means 'N'.
-            CurrentDevice.GPRSEnabled = (allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["GPRSEnabled"] != DBNull.Value) ? allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["GPRSEnabled"].ToString()[0] : 'N';
-            CurrentDevice.Imei = allDevices.Rows[Convert.ToInt32(lookUpEdit1FromDevices.EditValue.ToString()) - 1]["Imei"].ToString();
+            CurrentDevice.GPRSEnabled = (deviceRow["GPRSEnabled"] != DBNull.Value) ? deviceRow["GPRSEnabled"].ToString()[0] : 'N';
+            CurrentDevice.Imei = deviceRow["Imei"].ToString();
 
             id = CurrentDevice.DeviceType;
 

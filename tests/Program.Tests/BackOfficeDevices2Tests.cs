@@ -35,6 +35,9 @@ namespace Program.Tests
             {
                 // The terminal chosen: the numbers no employee has are said.
                 Find<LookUpEdit>(screen, "lookUpEdit1FromDevices").EditValue = 1;
+                // Not imported, nothing is listed on the left: Add all sends nobody on.
+                Find<SimpleButton>(screen, "simpleButtonAddAll").PerformClick();
+                Assert.Empty(((DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlTo").DataSource).Rows);
                 // Asked to import, they become employees and are listed to be sent on.
                 Find<CheckEdit>(screen, "checkEditImport").Checked = true;
                 listed = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "gridControlFrom").DataSource;
