@@ -221,8 +221,7 @@ namespace time.track
             gridControlExceptions.BeginUpdate();
             try
             {
-                // Any exception from here on is swallowed, and the grids are still rebound in the
-                // code after finally.
+                // An exception from here on is shown and the grids are not rebound.
                 moviments = DBMovimentLightCommand.GetMovimentsbyIntervalv2(idEmpl, dd,
                     (DateTime)this.dateEditEndDate.EditValue);
                 objectMoviment.Clear();
@@ -247,7 +246,7 @@ namespace time.track
                             // grid and triggers the warning once after the loop.
                             if ((string)dataRow["IDException"] != "")
                             {
-                                rem.Add(dataRow);
+                                if (!rem.Contains(dataRow)) rem.Add(dataRow);
                                 flag = true;
                                 dataRow["IDException"] = (string)dataRow["IDException"] + ",";
                             }
@@ -262,7 +261,8 @@ namespace time.track
             }
             catch (Exception)
             {
-                //ignore
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.AnErrorOccurred);
+                return;
             }
             finally
             {
@@ -345,7 +345,7 @@ namespace time.track
             popupContainerEdit.Text += stat + (e.Clicks > 1 ? "2+ " : "") +
                                        ((this.employees != null) ? this.employees.Count((x => x.flag == 0)) : 0) +
                                        " " + langResx.GetString("STR_CONTROL_AUTH_ORPHAN");
-            popupContainerEdit.Text += "; Checked: " + ((employees?.Count((x => x.flag == 0))) ?? 0);
+            popupContainerEdit.Text += "; Checked: " + ((employees?.Count((x => x.flag == 1))) ?? 0);
             treeList.EndUpdate();
         }
 
