@@ -225,6 +225,10 @@ namespace time.track
             hoursPackagePercent = spinEditHoursPackagePercent.Value.ToString(CultureInfo.InvariantCulture);
 
             hourPackageNumberOfMinutesToAccumulateForEachExtraHours = spinEditHourPackageNumberOfMinutesToAccumulateForEachExtraHours.Value.ToString(CultureInfo.InvariantCulture);
+            if (checkedComboBoxEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours.Properties.Items.GetCheckedItemsCount() > 0)
+                hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours = checkedComboBoxEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours.EditValue.ToString();
+            else
+                hourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours = null;
             hourPackageOnlyUnroundedTimeOfExtraHoursCounts = checkEditHourPackageOnlyUnroundedTimeOfExtraHoursCounts.Checked;
 
             hourPackageFirstHourPercentage = spinEditHourPackageFirstHourPercentage.Value.ToString(CultureInfo.InvariantCulture);
