@@ -152,7 +152,7 @@ namespace time.track
             allowDrag = checkEditAllowDrag.Checked;
             notAllowRemoveSendPosition = checkEditNotAllowRemoveSendPosition.Checked;
             needToSendDetails = checkEditNeedToSendDetails.Checked;
-            gmtTime = lookUpEditGmtTime.EditValue.ToString();
+            gmtTime = lookUpEditGmtTime.EditValue?.ToString();
             // This is read even while the box is disabled by different configurations, so the
             // caller gets its last ticked state.
             usePackageHours = checkEditDefaultHourPackage.Checked;
