@@ -54,9 +54,23 @@ namespace time.track
         /// </summary>
         private void SimpleButtonSave_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.ClearErrors();
+            if (lookUpEditCargo.EditValue == null)
+            {
+                dxErrorProvider1.SetError(lookUpEditCargo, time.track.logic.Resources.Localization.Resx.SelectProfessionalCategory);
+                return;
+            }
             idCareerFunction = lookUpEditCargo.EditValue.ToString();
-            startDate = Convert.ToDateTime(dateEditBeginDate.Text);
-            endDate = Convert.ToDateTime(dateEditEndDate.Text);
+            if (!DateTime.TryParse(dateEditBeginDate.Text, out startDate))
+            {
+                dxErrorProvider1.SetError(dateEditBeginDate, time.track.logic.Resources.Localization.Resx.RequiredField);
+                return;
+            }
+            if (!DateTime.TryParse(dateEditEndDate.Text, out endDate))
+            {
+                dxErrorProvider1.SetError(dateEditEndDate, time.track.logic.Resources.Localization.Resx.RequiredField);
+                return;
+            }
             ParentForm?.Close();
         }
 
