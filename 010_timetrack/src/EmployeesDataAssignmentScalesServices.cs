@@ -194,7 +194,12 @@ namespace time.track
             lookUpEditSchedule.Properties.ValueMember = "CODE";
         }
 
-        protected override void Dispose(bool disposing) => base.Dispose(disposing);
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
 
 		private void SetMultilanguageControls()
 		{
