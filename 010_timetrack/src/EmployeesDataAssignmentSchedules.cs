@@ -192,7 +192,14 @@ namespace time.track
             lookUpEditSchedule.Properties.ValueMember = "ID_SCHEDULES";
         }
 
-        protected override void Dispose(bool disposing) => base.Dispose(disposing);
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
 		private void SetMultilanguageControls()
 		{
