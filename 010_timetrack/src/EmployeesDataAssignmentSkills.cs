@@ -81,7 +81,7 @@ namespace time.track
             cv.message_finish = lg.sl(FormsAssistant.USER_INTERFACE_MESSAGE_FINISH_BOX);
 
             cv.is_mandatory(Convert.ToString(dateEditBeginDate.EditValue), "ALERT_START_DATE");
-            cv.is_date(Convert.ToString(dateEditBeginDate.EditValue), "ALERT_FINISH_DATE");
+            cv.is_date(Convert.ToString(dateEditBeginDate.EditValue), "ALERT_START_DATE");
             cv.is_mandatory(Convert.ToString(lookUpEditSkill.EditValue), "ALERT_SKILL_NAME");
 
             // Reads ID_SKILL from the lookup row behind the current value. Text with no matching
@@ -143,7 +143,7 @@ namespace time.track
             lookUpEditSkill.Properties.ValueMember = "ID_SKILL";
         }
 
-        protected override void Dispose(bool disposing) => base.Dispose(disposing);
+        protected override void Dispose(bool disposing) { if (disposing) components?.Dispose(); base.Dispose(disposing); }
 
 		private void SetMultilanguageControls()
 		{
