@@ -202,7 +202,7 @@ namespace time.track
             lookUpEditSuperior.Properties.ValueMember = "CODE";
         }
 
-        protected override void Dispose(bool disposing) => base.Dispose(disposing);
+        protected override void Dispose(bool disposing) { if (disposing) components?.Dispose(); base.Dispose(disposing); }
 
         private void SetMultilanguageControls()
         {
