@@ -213,7 +213,14 @@ namespace time.track
             name = textEditTrainingName.Text;
         }
 
-        protected override void Dispose(bool disposing) => base.Dispose(disposing);
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         private void SetMultilanguageControls()
         {
