@@ -199,7 +199,12 @@ namespace time.track
             notes = dxi.Ivalue(textEditVacationsNotes);
         }
 
-        protected override void Dispose(bool disposing) => base.Dispose(disposing);
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
 
         private void SetMultilanguageControls()
         {
