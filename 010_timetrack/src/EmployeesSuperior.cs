@@ -154,6 +154,7 @@ namespace time.track
             image.Dock = DockStyle.Fill;
             form.Controls.Add(image);
             form.ShowDialog();
+            form.Dispose();
         }
 
         #endregion ' Internal Methods '
