@@ -171,9 +171,11 @@ namespace time.track
         {
             try
             {
-                // Handlers are added on every call, so a second call to this method runs DoWork
-                // and RunWorkerCompleted once per subscription.
+                // Handlers are removed before being added, so each call leaves a single
+                // subscription for DoWork and RunWorkerCompleted.
+                this._worker.DoWork -= new DoWorkEventHandler(this.Worker_DoWork);
                 this._worker.DoWork += new DoWorkEventHandler(this.Worker_DoWork);
+                this._worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.Worker_RunWorkerCompleted);
                 this._worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.Worker_RunWorkerCompleted);
                 this._worker.WorkerSupportsCancellation = true;
                 // RunWorkerAsync throws InvalidOperationException while the worker is busy; that
