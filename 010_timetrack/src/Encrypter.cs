@@ -61,7 +61,10 @@ namespace time.track
         {
             // First we are going to open the file streams 
             FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            FileStream fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
+            FileStream fsOut = null;
+            try
+            {
+            fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
 
             // Then we are going to derive a Key and an IV from the
             // Password and use that to encrypt
@@ -98,7 +101,12 @@ namespace time.track
 
             // this will also close the output stream 
             cs.Close();
-            fsIn.Close();
+            }
+            finally
+            {
+                if (fsOut != null) fsOut.Close();
+                fsIn.Close();
+            }
         } // end EncryptFile
 
         // Decrypt Byte to Byte
@@ -148,7 +156,10 @@ namespace time.track
         {
             // First we are going to open the file streams 
             FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            FileStream fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
+            FileStream fsOut = null;
+            try
+            {
+            fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
 
             // Then we are going to derive a Key and an IV from the
             // Password and use that to decrypt
@@ -184,7 +195,12 @@ namespace time.track
             // close everything 
             fsOut.Close();
             cs.Close();
-            fsIn.Close();
+            }
+            finally
+            {
+                if (fsOut != null) fsOut.Close();
+                fsIn.Close();
+            }
         }// end DecryptFile
 
     } // End class Encrypter
