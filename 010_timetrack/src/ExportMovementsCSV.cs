@@ -97,6 +97,7 @@ public partial class ExportMovementsCSV : XtraUserControl
         // The tree has two levels: rows of categories 1 and 3 at the top, with their child rows
         // under them. Node ids follow append order, so each parent's children get consecutive ids,
         // e.g. parent 0, children 1 to 3, next parent 4. The id-range loops below rely on this.
+        bool unboundLoading = false;
         try
         {
             Cursor = Cursors.WaitCursor;
@@ -114,6 +115,7 @@ public partial class ExportMovementsCSV : XtraUserControl
             // ClearNodes sits inside the unbound load, so a reload replaces the tree instead of
             // adding to it.
             treeList1.BeginUnboundLoad();
+            unboundLoading = true;
             treeList1.ClearNodes();
 
             foreach(DataRow row in dtDepartmentsPos.Select("id_categoria IN (1,3) "))
@@ -149,12 +151,16 @@ public partial class ExportMovementsCSV : XtraUserControl
                 }
             }
 
+            unboundLoading = false;
             treeList1.EndUnboundLoad();
 
             Cursor = Cursors.Default;
         }
         catch (Exception err)
         {
+            if (unboundLoading)
+                treeList1.EndUnboundLoad();
+            Cursor = Cursors.Default;
             UtilExceptions.SaveException(err);
             NoticeError(err.Message);
         }
@@ -298,8 +304,8 @@ public partial class ExportMovementsCSV : XtraUserControl
         {
             // A null EditValue collapses the tree and returns below. Otherwise the first character
             // of the first comma-separated part picks the view: 'G' hides the first two columns
-            // and collapses, anything else shows them and expands. A non-null EditValue must hold
-            // at least one character, since that character is read directly.
+            // and collapses, anything else shows them and expands. An empty EditValue also
+            // returns there.
             if (popupContainerEdit2.EditValue == null)
             {
                 Focus();
@@ -313,7 +319,7 @@ public partial class ExportMovementsCSV : XtraUserControl
                 treeList1.CollapseAll();
             }
 
-            if (popupContainerEdit2.EditValue == null)
+            if (popupContainerEdit2.EditValue == null || string.IsNullOrEmpty(popupContainerEdit2.EditValue.ToString()))
                 return;
 
             string[] value = popupContainerEdit2.EditValue.ToString().Split(',');
@@ -596,9 +602,14 @@ public partial class ExportMovementsCSV : XtraUserControl
             if (treeList1.AllNodesCount > 0)
                 _selectedEmployees = GetSelectedEmployees();
 
-            // Joins values as "12,11,10," and then drops the trailing comma. At least one node
-            // must be checked here, because Remove(Length - 1) needs that comma to drop.
+            // Joins values as "12,11,10," and then drops the trailing comma. With no node checked
+            // the department warning is shown instead.
             ArrayList idArrayListResult = _selectedEmployees;
+            if (idArrayListResult.Count == 0)
+            {
+                Warning(LanguageResource.Get("f_departmentValidation"));
+                return;
+            }
             var strBuilder = new System.Text.StringBuilder();
             foreach (var item in idArrayListResult)
             {

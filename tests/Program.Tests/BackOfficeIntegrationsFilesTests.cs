@@ -132,9 +132,15 @@ namespace Program.Tests
         {
             Parametro p = Start("exportmovementscsvnofolder");
 
-            List<string> messages = OnIntegration(p, "ExportMovementsCSV", 0, screen => Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick());
+            List<string> messages = OnIntegration(p, "ExportMovementsCSV", 0, screen =>
+            {
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+                // A folder but no department checked.
+                Find<TextEdit>(screen, "textEditFilePath").Text = Path.GetTempPath();
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
 
-            Assert.Equal(new[] { LanguageResource.Get("f_selectFileLocationValidation") }, messages);
+            Assert.Equal(new[] { LanguageResource.Get("f_selectFileLocationValidation"), LanguageResource.Get("f_departmentValidation") }, messages);
         }
     }
 }
