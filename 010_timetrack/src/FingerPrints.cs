@@ -204,8 +204,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Deletes only the employee's rows of the given type. On an exception -1 is returned with
-        /// nothing logged.
+        /// Deletes only the employee's rows of the given type. On an exception the error is logged
+        /// and -1 is returned.
         /// </summary>
         public int DelAllEmployeeFingerPrint(string idEmployee, string fingerType)
         {
@@ -222,7 +222,10 @@ namespace time.track
                 }
             } catch(Exception ex)
             {
-
+                Debug.WriteLine(ex.ToString());
+                StackTrace st = new StackTrace(new StackFrame(true));
+                StackFrame sf = st.GetFrame(0);
+                LogicLayer.WritePluginEventError(null, null, sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber(), result, EventErrorLogType.ERROR, ex);
             }
             return result;
         }
@@ -240,7 +243,10 @@ namespace time.track
             }
             catch(Exception ex)
             {
-
+                Debug.WriteLine(ex.ToString());
+                StackTrace st = new StackTrace(new StackFrame(true));
+                StackFrame sf = st.GetFrame(0);
+                LogicLayer.WritePluginEventError(null, null, sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber(), result, EventErrorLogType.ERROR, ex);
             }
             return result;
         }
