@@ -118,8 +118,8 @@ namespace time.track
 
 
                 string str = "INSERT INTO SECURITY_USERS_ONLINE  (CODEMP, IN_OUT, INPUT_DATE, INPUT_HOUR,  INPUT_DATE_TIME , PC_NAME, IP, HOST_NAME, LAST_UPDATE_DATA,ENCRYPTEDKEY) " +
-                                     " values ( " + datatable.Rows[0]["CodEmp"].ToString() + ", '2', " + DataHelperClient.Datetime_ddMMyyyyHHmmss(now_Out).ToString() +
-                                                   ",'9999','" + DataHelperClient.Datetime_ddMMyyyyHHmmss(now_Out) + "', 'Iphone - " +
+                                     " values ( " + datatable.Rows[0]["CodEmp"].ToString() + ", '2', '" + DataHelperClient.Datetime_ddMMyyyyHHmmss(now_Out).ToString() +
+                                                   "','9999','" + DataHelperClient.Datetime_ddMMyyyyHHmmss(now_Out) + "', 'Iphone - " +
                                                    Environment.MachineName + "', '" + IPAddressHelper.GetIPAddressOnly() + "', 'LOCAL'" + ", '" +
                                                    DataHelperClient.Datetime_ddMMyyyyHHmmss(now) + "'" + ",'" + UserIpName.Replace("'", "''") + "')";
 
