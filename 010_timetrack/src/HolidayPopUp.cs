@@ -92,7 +92,7 @@ namespace time.track
         {
             DevExpress.XtraTab.XtraTabPage tabPage = new DevExpress.XtraTab.XtraTabPage();
             HolidayPopUpData hpud = new HolidayPopUpData(this.main);
-            hpud.addDataToForm("", this.selectedDay, this.selectedMonth, this.selectedYear, false, Variables.getResourceMananger().GetString("holidayName"), "", false, tabPage, this);
+            hpud.addDataToForm("", this.selectedDay, this.selectedMonth, this.selectedYear, false, Variables.getResourceMananger().GetString("holidayName", Variables.culture), "", false, tabPage, this);
             tabPage.Controls.Add(hpud);
             this.xtraTabControl1.TabPages.Add(tabPage);
             this.xtraTabControl1.SelectedTabPage = tabPage;
