@@ -97,12 +97,12 @@ namespace time.track
         {
             this.idHoliday = id;
             this.textEditDay.Text = day == 0 ? "" : day + "";
-            this.comboBoxEditMonth.SelectedIndex = month;
             this.textEditYear.Text = year == 0 ? "" : year + "";
             this.selectedYear = year;
-            // Set after SelectedIndex; a change raises checkEditFixed_CheckedChanged, which clears
+            // Set before SelectedIndex; a change raises checkEditFixed_CheckedChanged, which clears
             // and refills the month list.
             this.checkEditFixed.Checked = fixe;
+            this.comboBoxEditMonth.SelectedIndex = month;
             this.textEditName.Text = name;
             this.checkEditHalfDay.Checked = halfDay;
             this.memoEditDescription.Text = desc;
@@ -254,12 +254,11 @@ namespace time.track
                     ErrorType.Information);
                 this.layoutControlItem9.Text = Variables.getResourceMananger().GetString("caprion_warning_holidays");
             }
-            else if (this.comboBoxEditMonth.SelectedIndex == 3 || this.comboBoxEditMonth.SelectedIndex == 5 ||
-                this.comboBoxEditMonth.SelectedIndex == 8 || this.comboBoxEditMonth.SelectedIndex == 10)
+            else if ((this.comboBoxEditMonth.SelectedIndex == 3 || this.comboBoxEditMonth.SelectedIndex == 5 ||
+                this.comboBoxEditMonth.SelectedIndex == 8 || this.comboBoxEditMonth.SelectedIndex == 10) && int.Parse(this.textEditDay.Text) > 30)
             {
-                if (int.Parse(this.textEditDay.Text) > 30)
-                    this.dxErrorProvider1.SetError(this.comboBoxEditMonth, Variables.getResourceMananger().GetString("importDatePopUpMonth"),
-                        ErrorType.Warning);
+                this.dxErrorProvider1.SetError(this.comboBoxEditMonth, Variables.getResourceMananger().GetString("importDatePopUpMonth"),
+                    ErrorType.Warning);
                 this.layoutControlItem9.Text = Variables.getResourceMananger().GetString("caprion_warning_holidays");
             }
             else if (int.Parse(this.textEditDay.Text) > 31)
