@@ -74,8 +74,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// A cancelled dialog gives an empty name. The warning is shown, the grid is still rebound
-        /// to a fresh empty table, and the read then fails inside ReadExcel.
+        /// A cancelled dialog gives an empty name. The warning is shown and nothing is read.
         /// </summary>
         private void simpleButtonOpenFile_Click(object sender, EventArgs e)
         {
@@ -84,7 +83,10 @@ namespace time.track
             var fileName = textEditExcelFile.Text;
 
             if (string.IsNullOrEmpty(fileName))
+            {
                 FormPrincipalBase2.ShowMessage(FormMain.resources.GetString("EnterAtFileName"));
+                return;
+            }
 
             excelFileName = fileName;
 
@@ -115,7 +117,8 @@ namespace time.track
         /// </summary>
         private string ImportFile()
         {
-            OpenFileDialog dlg = new OpenFileDialog(){Filter = "Excel Files|*.xlsx|All Files| *.*" };
+            using (OpenFileDialog dlg = new OpenFileDialog(){Filter = "Excel Files|*.xlsx|All Files| *.*" })
+            {
 
             if (string.IsNullOrEmpty(textEditExcelFile.Text))
                 dlg.InitialDirectory = FormMain.Desktop;
@@ -123,6 +126,7 @@ namespace time.track
                 dlg.InitialDirectory = Path.GetDirectoryName(textEditExcelFile.Text);
             
             return dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dlg.FileName : string.Empty;
+            }
         }
 
         private void ReadExcel(string fileName)
@@ -136,17 +140,23 @@ namespace time.track
                 var path = fileName.Substring(0, fileName.LastIndexOf('\\'));
                 var file = fileName.Substring(fileName.LastIndexOf('\\') + 1);
 
-                // Data Source is the folder, and the file name is used as the table in the query.
+                // Data Source is the workbook, and its first sheet is used as the table in the query.
                 // The ".xls" match is case-sensitive, so ".XLS" goes to ACE 12.0. HDR=Yes reads
                 // the first row as column names; IMEX=1 on the Jet branch reads mixed columns as
                 // text.
-                strConn = Path.GetExtension(file).Equals(".xls") ? @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + path + ";Extended Properties=" + "\"Excel 8.0;HDR=Yes;IMEX=1\"" : @"Provider=Microsoft.ACE.OLEDB.12.0;" + @"Data Source=" + path + @";Extended Properties=""Excel 12.0;HDR=Yes;""";
+                strConn = Path.GetExtension(file).Equals(".xls") ? @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fileName + ";Extended Properties=" + "\"Excel 8.0;HDR=Yes;IMEX=1\"" : @"Provider=Microsoft.ACE.OLEDB.12.0;" + @"Data Source=" + fileName + @";Extended Properties=""Excel 12.0;HDR=Yes;""";
 
-                // Any ']' in the file name is doubled so it cannot close the bracketed name early.
-                var selectStatement = "SELECT * FROM [" + file.Replace("]", "]]") + "]";
-                var adapter = new OleDbDataAdapter(selectStatement, strConn);
+                // The adapter makes the connection, which first reads the sheet names.
+                var adapter = new OleDbDataAdapter(string.Empty, strConn);
+                using (var oleDbConnection = adapter.SelectCommand.Connection)
+                {
+                    oleDbConnection.Open();
+                    var sheet = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null).Rows[0]["TABLE_NAME"].ToString();
 
-                adapter.Fill(dtExcel);
+                    // Any ']' in the sheet name is doubled so it cannot close the bracketed name early.
+                    adapter.SelectCommand.CommandText = "SELECT * FROM [" + sheet.Replace("]", "]]") + "]";
+                    adapter.Fill(dtExcel);
+                }
 
                 gridControlEmployees.DataSource = dtExcel;
 
@@ -176,12 +186,18 @@ namespace time.track
             var errors = 0;
             var commandSql = string.Format("insert into Tasks(Number, Name, ExpectedHours, Observations) values (@Number, @Name, @ExpectedHours, @Observations)");
             
+            if (dtExcel == null) {
+                FormPrincipalBase2.ShowMessage(FormMain.resources.GetString("EnterAtFileName"));
+                return;
+            }
+
             var con = new SqlConnection(FormMain.connectionString);
 
             if (con.State == ConnectionState.Closed)
                 con.Open();
 
             var tran = con.BeginTransaction();
+            try {
             
             var af = FormPrincipalBase2.ShowConfirmation(FormMain.resources.GetString("ConfirmImportHumanity"));
 
@@ -208,7 +224,7 @@ namespace time.track
                     userTask = (bool)result == false ? 0 : 1;
 
                 // When UserTasks is set, a task with the same Observations counts as existing.
-                // Otherwise a task with the same ExpectedHours does, and rows without hours skip
+                // Otherwise a task with the same Name and ExpectedHours does, and rows without hours skip
                 // that check.
                 if (userTask == 1) {
                     query = "select * from Tasks where Observations=@Observations";
@@ -227,8 +243,9 @@ namespace time.track
                 }
                 else if(dtExcel.Rows[i]["ExpectedHours"].ToString() != string.Empty)
                 {
-                    query = "select * from Tasks where ExpectedHours=@ExpectedHours";
+                    query = "select * from Tasks where Name=@Name and ExpectedHours=@ExpectedHours";
                     cmd = new SqlCommand(query, con, tran);
+                    cmd.Parameters.AddWithValue("@Name", dtExcel.Rows[i]["Name"].ToString());
                     cmd.Parameters.AddWithValue("@ExpectedHours", dtExcel.Rows[i]["ExpectedHours"].ToString());
                     var ds = new DataSet();
                     var da = new SqlDataAdapter(cmd);
@@ -242,8 +259,9 @@ namespace time.track
                     }
                 }
 
-                // cmd is still the last command built above, so this runs it again. Any non-null
-                // first value marks the row as existing.
+                // A task with the same Number marks the row as existing.
+                cmd = new SqlCommand("select Number from Tasks where Number=@Number", con, tran);
+                cmd.Parameters.AddWithValue("@Number", dtExcel.Rows[i]["Number"].ToString());
                 result = cmd.ExecuteScalar();
 
                 if (result != null) {
@@ -255,8 +273,8 @@ namespace time.track
                 try {
                     var sqlCommand = new SqlCommand(commandSql, con, tran);
                     sqlCommand.Parameters.AddWithValue("@Number", dtExcel.Rows[i]["Number"].ToString());
-                    // Both @Name and @Observations take the Observations cell.
-                    sqlCommand.Parameters.AddWithValue("@Name", dtExcel.Rows[i]["Observations"].ToString());
+                    // @Name takes the Name cell.
+                    sqlCommand.Parameters.AddWithValue("@Name", dtExcel.Rows[i]["Name"].ToString());
                     sqlCommand.Parameters.AddWithValue("@ExpectedHours", dtExcel.Rows[i]["ExpectedHours"].ToString());
                     sqlCommand.Parameters.AddWithValue("@Observations", dtExcel.Rows[i]["Observations"].ToString());
 
@@ -279,6 +297,10 @@ namespace time.track
 
             if (errors != 0)
                 FormPrincipalBase2.ShowMessage(FormMain.resources.GetString("existingTasks"));
+            } finally {
+                tran.Dispose();
+                con.Dispose();
+            }
         }
 
         /// <summary>

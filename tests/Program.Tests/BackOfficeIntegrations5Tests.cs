@@ -22,7 +22,7 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "ImportTasks", 0, screen =>
             {
-                // The table the Excel read fills: its columns, two rows of the sheet (one without observations).
+                // The table the Excel read fills: its columns, three rows of the sheet (one without observations, one with T-1's hours).
                 DataTable sheet = new DataTable();
                 sheet.Columns.Add("Number", typeof(string));
                 sheet.Columns.Add("Name", typeof(string));
@@ -30,8 +30,9 @@ namespace Program.Tests
                 sheet.Columns.Add("ExpectedHours", typeof(int));
                 sheet.Columns.Add("result", typeof(int));
                 sheet.Columns.Add("obs", typeof(string));
-                sheet.Rows.Add("T-1", "Corte", "Corte", 8);
+                sheet.Rows.Add("T-1", "Corte", "Corte de chapa", 8);
                 sheet.Rows.Add("T-2", "Solda", "", 4);
+                sheet.Rows.Add("T-3", "Pintura", "Pintura", 8);
                 screen.GetType().GetField("dtExcel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, sheet);
                 Find<SimpleButton>(screen, "simpleButtonImpEmployees").PerformClick();
                 Application.DoEvents();
@@ -41,7 +42,7 @@ namespace Program.Tests
             // The confirmation, the row without observations, and the read's failure.
             Assert.Equal(new[] { "Confirm import humanity", "Existing tasks", "OleDb is not implemented." }, messages);
             DataTable rows = Table("SELECT Number, Name, ExpectedHours, Observations FROM Tasks");
-            Assert.Equal(new[] { "T-1|Corte|8|Corte" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+            Assert.Equal(new[] { "T-1|Corte|8|Corte de chapa", "T-3|Pintura|8|Pintura" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(r => r).ToArray());
         }
 
         [Fact]
