@@ -121,7 +121,7 @@ namespace time.track
             if (!checkParent)
                 parent.CheckState = CheckState.Unchecked;
 
-            if (ulCheckParent)
+            if (checkParent && !ulCheckParent)
                 parent.CheckState = CheckState.Checked;
 
             NodeCheckUncheckAllParents(parent);
@@ -181,7 +181,7 @@ namespace time.track
 
         /// <summary>
         /// TYPE 1 is a department and any other value is an employee. Only the subtree under the
-        /// node passed in is visited, so a selection outside the focused branch is not collected.
+        /// node passed in is visited.
         /// </summary>
         private void GetCheckedDepartmentsEmployees(TreeListNode node)
         {
@@ -227,14 +227,15 @@ namespace time.track
                 this.selectedEmployees.Clear();
                 TreeListNode treeListNode;
                 treeListNode = treeList1.FocusedNode;
-                this.GetCheckedDepartmentsEmployees(treeListNode);
+                foreach (TreeListNode root in treeList1.Nodes)
+                    this.GetCheckedDepartmentsEmployees(root);
                 string depAux = string.Join("|", this.selectedDepartments.ToArray());
                 string empAux = string.Join("|", this.selectedEmployees.ToArray());
                 // With no employees checked, or with a root node focused, the employee part is
                 // left empty, giving "3|7;;".
                 if (empAux.Equals(""))
                     this.popupContainerEdit1.EditValue = depAux + ";;";
-                else if (treeListNode.ParentNode == null)
+                else if (treeListNode != null && treeListNode.ParentNode == null)
                     this.popupContainerEdit1.EditValue = depAux + ";;";
                 else
                     this.popupContainerEdit1.EditValue = depAux + ";" + empAux + ";";
