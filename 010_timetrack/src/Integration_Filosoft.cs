@@ -338,6 +338,11 @@ public partial class Integration_Filosoft : XtraUserControl
                 strBuilder.Append(item + ",");
             }
             string listIdEmployees = strBuilder.ToString();
+            if (listIdEmployees.Length == 0)
+            {
+                Warning(LanguageResource.Get("f_departmentValidation"));
+                return;
+            }
             listIdEmployees = listIdEmployees.Remove(listIdEmployees.Length - 1);
 
             int type;
@@ -352,11 +357,10 @@ public partial class Integration_Filosoft : XtraUserControl
             else
                 type = 1;
 
-            // _finalresult is passed as left by the most recent dialogShowFile call.
-            // dialogShowFile runs after this call and reloads it for the grid.
-            FileHandling.ExportIntegration_Filosoft(path, dateEditStart.DateTime, dateEditStop.DateTime, _finalresult, type);
-
+            // dialogShowFile runs first and reloads _finalresult for the grid and for this export.
             dialogShowFile();
+
+            FileHandling.ExportIntegration_Filosoft(path, dateEditStart.DateTime, dateEditStop.DateTime, _finalresult, type);
         }
         catch (Exception err)
         {
@@ -389,8 +393,8 @@ public partial class Integration_Filosoft : XtraUserControl
         {
             // A null EditValue collapses the tree and returns below. Otherwise the first character
             // of the first comma-separated part decides: 'G' hides the first two columns and
-            // collapses, any other character shows them and expands. A non-null EditValue must not
-            // be empty.
+            // collapses, any other character shows them and expands. An empty EditValue also
+            // returns.
             if (popupContainerEdit2.EditValue == null)
             {
                 Focus();
@@ -404,7 +408,7 @@ public partial class Integration_Filosoft : XtraUserControl
                 treeList1.CollapseAll();
             }
 
-            if (popupContainerEdit2.EditValue == null)
+            if (popupContainerEdit2.EditValue == null || string.IsNullOrEmpty(popupContainerEdit2.EditValue.ToString()))
                 return;
 
             string[] value = popupContainerEdit2.EditValue.ToString().Split(',');
@@ -574,7 +578,7 @@ public partial class Integration_Filosoft : XtraUserControl
                 toDate = lastDayMonth + "-" + GetMonthDouble(comboBoxEditMonth.Text) + "-" + comboBoxEditYear.Text;
             }
 
-            // Kept in _finalresult so that the next export can pass it to FileHandling.
+            // Kept in _finalresult so that the export can pass it to FileHandling.
             _finalresult = Core.BLL_Employee_Calendar.GenerateIntregrationTableIntervals_Filosoft(fromDate, toDate, listIdEmployees, Core.BLL.ConnectionString);
 
             // Bind first so the grid has columns before FormatGrid addresses them by position.
@@ -655,6 +659,7 @@ public partial class Integration_Filosoft : XtraUserControl
             DevExpress.XtraTreeList.TreeListHitInfo info = treeList1.CalcHitInfo(new Point(e.X, e.Y));
             // Every mouse down creates a fresh menu, so the ItemClicked handler below is attached
             // once per menu. The item is added only for a checked node.
+            treeList1.ContextMenuStrip?.Dispose();
             treeList1.ContextMenuStrip = new ContextMenuStrip();
 
             if (info.Node != null)
@@ -808,8 +813,11 @@ public partial class Integration_Filosoft : XtraUserControl
             // Fills the date editors with year, month and day run together. For example, 2024,
             // "02" and 29 give "20240201" and "20240229". The month branch of dialogShowFile uses
             // dd-MM-yyyy instead.
-            dateEditStart.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + "01";
-            dateEditStop.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + DateTime.DaysInMonth(Convert.ToInt32(comboBoxEditYear.Text), Convert.ToInt32(GetMonthDouble(comboBoxEditMonth.Text))).ToString("00");
+            if (!string.IsNullOrEmpty(comboBoxEditMonth.Text))
+            {
+                dateEditStart.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + "01";
+                dateEditStop.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + DateTime.DaysInMonth(Convert.ToInt32(comboBoxEditYear.Text), Convert.ToInt32(GetMonthDouble(comboBoxEditMonth.Text))).ToString("00");
+            }
         }
         else
         {

@@ -65,8 +65,7 @@ namespace Program.Tests
                 Find<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
                 Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
-                // The first reads the rows into the grid, the second writes them.
-                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+                // One click reads the rows into the grid and writes them.
                 Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
             });
             string[] lines = Directory.GetFiles(folder, "Calendar_*.csv").SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
