@@ -333,6 +333,11 @@ public partial class Integration_Freesoft : XtraUserControl
                 strBuilder.Append(item + ",");
             }
             string listIdEmployees = strBuilder.ToString();
+            if (listIdEmployees.Length == 0)
+            {
+                Warning(LanguageResource.Get("f_departmentValidation"));
+                return;
+            }
             listIdEmployees = listIdEmployees.Remove(listIdEmployees.Length - 1);
 
             // The export ends by loading the preview. dialogShowFile builds its own id list again
@@ -634,7 +639,9 @@ public partial class Integration_Freesoft : XtraUserControl
             DevExpress.XtraTreeList.TreeListHitInfo info = treeList1.CalcHitInfo(new Point(e.X, e.Y));
             // A new menu is made on each mouse down, so the ItemClicked handler below is attached
             // once per menu. Only a checked node gets the item.
+            ContextMenuStrip oldMenu = treeList1.ContextMenuStrip;
             treeList1.ContextMenuStrip = new ContextMenuStrip();
+            oldMenu?.Dispose();
 
             if (info.Node != null)
             {
@@ -786,8 +793,11 @@ public partial class Integration_Freesoft : XtraUserControl
             // Fills the date editors with year, month and day run together. For example, 2024,
             // "02" and 29 give "20240201" and "20240229". The month branch of dialogShowFile uses
             // dd-MM-yyyy instead.
-            dateEditStart.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + "01";
-            dateEditStop.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + DateTime.DaysInMonth(Convert.ToInt32(comboBoxEditYear.Text), Convert.ToInt32(GetMonthDouble(comboBoxEditMonth.Text))).ToString("00");
+            if (comboBoxEditMonth.SelectedIndex >= 0)
+            {
+                dateEditStart.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + "01";
+                dateEditStop.Text = comboBoxEditYear.Text + GetMonthDouble(comboBoxEditMonth.Text) + DateTime.DaysInMonth(Convert.ToInt32(comboBoxEditYear.Text), Convert.ToInt32(GetMonthDouble(comboBoxEditMonth.Text))).ToString("00");
+            }
         }
         else
         {
