@@ -95,14 +95,14 @@ namespace time.track
         }
 
         /// <summary>
-        /// EditValue must not be null, since ToString is called on it. Any value other than 0 hides
+        /// A null EditValue is treated as 0. Any value other than 0 hides
         /// the title, creates both screens on first use (again once closed) and shows the chosen one.
         /// </summary>
         private void OnValueChanged(object sender, EventArgs e)
         {
             layoutControlItemOperations.Location = new System.Drawing.Point(-2, -2);
             layoutControlGroupOperationTitle.Location = new System.Drawing.Point(-2, -2);
-            if (((DevExpress.XtraEditors.LookUpEdit)sender).EditValue.ToString() == "0")
+            if ((((DevExpress.XtraEditors.LookUpEdit)sender).EditValue ?? 0).ToString() == "0")
             {
                 layoutControlItemOperations.CustomizationFormText = FormMain.resources.GetString("Operation");
                 layoutControlItemOperationTitl.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -127,7 +127,7 @@ namespace time.track
 
                 YetAnotherOnValueChanged(Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)sender).EditValue), "");
                 
-                layoutControlItemOperations.CustomizationFormText = ((Control)allControls[0]).Text;
+                layoutControlItemOperations.CustomizationFormText = ((Control)allControls[Convert.ToInt32(((DevExpress.XtraEditors.LookUpEdit)sender).EditValue) - 1]).Text;
             }
         }
 
