@@ -214,12 +214,14 @@ namespace time.track
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
                 // Stops the ticks before the designer components are released, so no tick fires
                 // against disposed controls.
                 this._timer.Enabled = false;
-                components.Dispose();
+                this._timer.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             // Runs in every case, even without a designer container, so the base control releases
             // its window handle.
