@@ -355,7 +355,7 @@ namespace time.track
             memoEditDescription.Text = comments;
 
             addEmployeeNumber(empNumber);
-            addEmployeeName(emplName);
+            addEmployeeName(idEmpl);
 
             CalculateNumbDaysAbsences(startDate, stopDate);
         }
@@ -375,7 +375,7 @@ namespace time.track
             memoEditDescription.Text = comments;
 
             addEmployeeNumber(empNumber);
-            addEmployeeName(emplName);
+            addEmployeeName(idEmpl);
 
             CalculateNumbDaysVacations(startDate, stopDate);
         }
@@ -427,7 +427,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// The parameter is the employee text that goes straight into the lookup, despite its name.
+        /// The parameter is the employee id, the lookup's value, despite its name.
         /// </summary>
         private void addEmployeeName(string number)
         {
@@ -972,7 +972,7 @@ namespace time.track
                 }
                 else if (info.HitInfoType == HitInfoType.StateImage)
                 {
-                    if (this.treeList1.FocusedNode.Nodes.Count > 0)
+                    if (info.Node.Nodes.Count > 0)
                     {
                         selectDeselectChilds(info.Node, !info.Node.Checked);
                         info.Node.Checked = !info.Node.Checked;
@@ -1003,7 +1003,7 @@ namespace time.track
         /// <summary>
         /// Returns "Column/es Selected" as soon as an employee (etype "1") under the node is
         /// checked or partly checked, and also puts that text in the popup editor; otherwise it
-        /// returns the last result from the child subtrees.
+        /// returns the first non-empty result from the child subtrees, or an empty string.
         /// </summary>
         private string GetTreeListString(DevExpress.XtraTreeList.Nodes.TreeListNode tcNode)
         {
@@ -1021,6 +1021,7 @@ namespace time.track
                 if (tcNode.Nodes[i].Nodes.Count > 0)
                 {
                     result = GetTreeListString(tcNode.Nodes[i]);
+                    if (result != "") break;
                 }
             }
             return result;
