@@ -446,7 +446,15 @@ namespace time.track
                         _isAction = true; Show();
                     }));
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                Invoke(new MethodInvoker(() => {
+                    Cursor = current;
+                    Standards.HideWaitForm();
+                    _isAction = true; Show();
+                    XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile);
+                }));
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -466,6 +474,11 @@ namespace time.track
                 if (result == DialogResult.OK) path = folderBrowserDialog1.SelectedPath;
             }
             var folderOut = path;
+            if (!string.IsNullOrEmpty(folderOut))
+            {
+                Start.PhcFilePath = folderOut;
+                textEditFilePath.Text = folderOut + @"\PHC.txt";
+            }
         }
 
         protected override void Dispose(bool disposing)
