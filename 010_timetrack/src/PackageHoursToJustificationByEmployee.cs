@@ -224,7 +224,7 @@ namespace time.track
                                 ArrayList subSubordinates = Employee.GetEmployeesBySupervisorId(cb3.EmployeeId, Employees);
 
                                 // LoadSubordinates appends under this node the employees
-                                // supervised by Main.CurrentSupervisorOrEmployeeId and their
+                                // supervised by this node's employee and their
                                 // direct reports, all as type 3.
                                 if (subSubordinates.Count > 0)
                                     LoadSubordinates((TreeListNode)supersubnode);
@@ -246,7 +246,7 @@ namespace time.track
 
             // The supervisor-scoped employee list is fetched again here and at each inner level
             // rather than passed in.
-            ArrayList Employees = Employee.GetEmployeesBySupervisorId(Main.CurrentSupervisorOrEmployeeId, Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
+            ArrayList Employees = Employee.GetEmployeesBySupervisorId(Convert.ToInt64(c.GetValue("Str_Id")), Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
 
             treeList1.BeginUpdate();
             {
@@ -266,7 +266,10 @@ namespace time.track
                         else
                         {
                             if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count) == null)
-                                ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2)).Expanded = false;
+                            {
+                                if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2) != null)
+                                    ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2)).Expanded = false;
+                            }
                             else
                                 ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1)).Expanded = false;
                         }
@@ -277,7 +280,10 @@ namespace time.track
                     else
                     {
                         if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count) == null)
-                            ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2)).Expanded = false;
+                        {
+                            if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2) != null)
+                                ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2)).Expanded = false;
+                        }
                         else
                             ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1)).Expanded = false;
                     }
