@@ -500,7 +500,8 @@ namespace time.track
             SaveFileDialog.Title = "";
             if (SaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                DevExpress.XtraPrintingLinks.CompositeLink compositeLink = new DevExpress.XtraPrintingLinks.CompositeLink(new PrintingSystem());
+                PrintingSystem printingSystem = new PrintingSystem();
+                DevExpress.XtraPrintingLinks.CompositeLink compositeLink = new DevExpress.XtraPrintingLinks.CompositeLink(printingSystem);
                 DevExpress.XtraPrinting.PrintableComponentLink printableComponentLink0 = new PrintableComponentLink();
                 DevExpress.XtraPrinting.PrintableComponentLink printableComponentLink1 = new PrintableComponentLink();
 
@@ -554,7 +555,11 @@ namespace time.track
                     compositeLink.ExportToCsv(SaveFileDialog.FileName);
                     this.gridControl1.ExportToCsv(SaveFileDialog.FileName);
                 }
+
+                compositeLink.Dispose();
+                printingSystem.Dispose();
             }
+            SaveFileDialog.Dispose();
         }
 
         /// <summary>
