@@ -447,7 +447,13 @@ namespace time.track
                     compositeLink.ExportToCsv(SaveFileDialog.FileName);
                     this.gridControl1.ExportToCsv(SaveFileDialog.FileName);
                 }
+
+                PrintingSystemBase printingSystem = compositeLink.PrintingSystem;
+                printableComponentLink0.Dispose();
+                compositeLink.Dispose();
+                printingSystem.Dispose();
             }
+            SaveFileDialog.Dispose();
         }
 
         /// <summary>
