@@ -390,7 +390,7 @@ namespace time.track
             catch (Exception msg)
             {
                 this.msgBox.Show(this.ButtonOK, Global.ResMan.GetString("Error_Load_Data"), Global.ResMan.GetString("Error"),
-                    MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                    MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -430,19 +430,9 @@ namespace time.track
                         }
                         else
                         {
-                            // NextVisibleNode follows display order, so nodes under collapsed
-                            // parents are not reached. The walk also continues past this root's
-                            // subtree into the roots after it.
-                            TreeListNode child = node.FirstNode;
-                            while (child != null)
-                            {
-                                if (child.GetValue("Number").Equals(response.Number) && child.GetValue("Type").Equals("E"))
-                                {
-                                    child.Checked = true;
-                                }
-
-                                child = child.NextVisibleNode;
-                            }
+                            // Every descendant of this root is visited, including nodes under
+                            // collapsed parents.
+                            SetResponseEmployeeChecked(node.Nodes, response.Number, true);
                         }
                     }
                 }
@@ -472,18 +462,9 @@ namespace time.track
                         }
                         else
                         {
-                            // Only visible nodes are reached, in display order, continuing into
-                            // later roots. The lists and popup text are not updated here.
-                            TreeListNode child = node.FirstNode;
-                            while (child != null)
-                            {
-                                if (child.GetValue("Number").Equals(response.Number) && child.GetValue("Type").Equals("E"))
-                                {
-                                    child.Checked = false;
-                                }
-
-                                child = child.NextVisibleNode;
-                            }
+                            // Every descendant of this root is visited, including nodes under
+                            // collapsed parents. The lists and popup text are not updated here.
+                            SetResponseEmployeeChecked(node.Nodes, response.Number, false);
                         }
                     }
                 }
@@ -565,6 +546,19 @@ namespace time.track
                     MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             loaduditems();
+        }
+
+        private void SetResponseEmployeeChecked(TreeListNodes nodes, object number, bool isChecked)
+        {
+            foreach (TreeListNode child in nodes)
+            {
+                if (child.GetValue("Number").Equals(number) && child.GetValue("Type").Equals("E"))
+                {
+                    child.Checked = isChecked;
+                }
+
+                SetResponseEmployeeChecked(child.Nodes, number, isChecked);
+            }
         }
 
         private void popupContainerEdit1_Click(object sender, EventArgs e)
