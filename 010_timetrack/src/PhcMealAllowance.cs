@@ -168,15 +168,15 @@ namespace time.track
 
                         return;
                     }
-                    patternForm._main.SetAlertMsg(fMTBooleanLogicMethods.GetLanguageControlerMessage("ERROR_GENERIC"), "TimeTrack Engage", 10, 10, "Error.png");
+                    main.SetAlertMsg(fMTBooleanLogicMethods.GetLanguageControlerMessage("ERROR_GENERIC"), "TimeTrack Engage", 10, 10, "Error.png");
                     return;
                 }
-                patternForm._main.SetAlertMsg(fMTBooleanLogicMethods.GetLanguageControlerMessage("ERROR_GENERIC"), "TimeTrack Engage", 10, 10, "Error.png");
+                main.SetAlertMsg(fMTBooleanLogicMethods.GetLanguageControlerMessage("ERROR_GENERIC"), "TimeTrack Engage", 10, 10, "Error.png");
                 return;
             }
             if (queryStatus != Status.NODATA)
             {
-                patternForm._main.SetAlertMsg(fMTBooleanLogicMethods.GetLanguageControlerMessage("ERROR_GENERIC"), "TimeTrack Engage", 10, 10, "Error.png");
+                main.SetAlertMsg(fMTBooleanLogicMethods.GetLanguageControlerMessage("ERROR_GENERIC"), "TimeTrack Engage", 10, 10, "Error.png");
             }
         }
 
