@@ -313,7 +313,7 @@ namespace time.track
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
                 useNextHandler = !(command == ReportCommand.SaveFile);
-                return true;
+                return !useNextHandler;
             }
 
             void saveReport()
