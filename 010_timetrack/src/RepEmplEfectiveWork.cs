@@ -212,9 +212,9 @@ namespace time.track
                 gridControl1.DataSource = null;
                 simpleButtonSearch.Text = main.resourceManager.GetString("Search", main.culture);
             }
-            // This flips editability on both paths, including a search that found nothing, so the
-            // tree's editable state can drift out of step with the button caption.
-            treeList1.OptionsBehavior.Editable = !treeList1.OptionsBehavior.Editable;
+            // The tree is editable only while the button is in search mode, so its editable state
+            // follows the button caption.
+            treeList1.OptionsBehavior.Editable = simpleButtonSearch.Text.ToString() == main.resourceManager.GetString("Search", main.culture);
 
         }
 
