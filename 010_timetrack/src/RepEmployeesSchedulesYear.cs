@@ -581,12 +581,15 @@ namespace time.track
         protected override void Dispose(bool disposing)
         {
             // Drops the reference to the main form and empties the selection lists. The tree is
-            // disposed whether or not disposing is true.
-            main = null;
-            selectedDepartments.Clear();
-            selectedEmployees.Clear();
-            if (treeList1 != null)
-                treeList1.Dispose();
+            // disposed only on an explicit Dispose.
+            if (disposing)
+            {
+                main = null;
+                selectedDepartments.Clear();
+                selectedEmployees.Clear();
+                if (treeList1 != null)
+                    treeList1.Dispose();
+            }
 
             // Designer components are released only on an explicit Dispose, not from the finalizer
             // path.
