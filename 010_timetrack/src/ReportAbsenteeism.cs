@@ -216,12 +216,12 @@ namespace time.track
 
         /// <summary>
         /// Updates each parent's image from the state of its siblings, then calls itself on the
-        /// parent until it reaches null. Each level can also drop the parent and its children from
+        /// parent until it reaches a top-level node. Each level can also drop the parent and its children from
         /// the selection lists.
         /// </summary>
         private void ChangeParentCheckState(TreeListNode node)
         {
-            if (node == null)
+            if (node == null || node.ParentNode == null)
                 return;
             if (IsAllSiblingsChecked(node))
             {
@@ -396,9 +396,9 @@ namespace time.track
                 {
                     for (int i = 0; i < this.selectedDepartments.Count; i++)
                     {
-                        // The text is reset for each selected node, so after the loop it holds
-                        // only the last node's path, unless a break for "All" ended the loop
-                        // first.
+                        // Each selected node's path is appended to the earlier paths, unless a
+                        // break for "All" ends the loop first.
+                        string previous = text;
                         text = ((TreeListNode)this.selectedDepartments[i]).GetValue(2).ToString();
                         node = ((TreeListNode)this.selectedDepartments[i]).ParentNode;
                         while (node != null)
@@ -444,12 +444,14 @@ namespace time.track
                             {
                             }
                         }
+                        if (previous.Length > 0)
+                            text = string.Concat(previous, ", ", text);
                         if (all)
                             break;
                     }
 
-                    // Later branches cover the earlier ones. Any text containing the substring
-                    // "All", even inside a longer name, ends up as "".
+                    // Later branches cover the earlier ones. Any text with an "All" root or a
+                    // name that is exactly "All" ends up as "".
                     if (text.Equals("All"))
                     {
                         text = "";
@@ -458,7 +460,7 @@ namespace time.track
                     {
                         text = "";
                     }
-                    else if (text.Contains("All"))
+                    else if (Array.IndexOf(text.Split(separators1, StringSplitOptions.None), "All") >= 0)
                     {
                         text = "";
                     }
@@ -508,10 +510,9 @@ namespace time.track
                         {
                             if (text.ToString().Contains(item1.ToString()))
                             {
-                                // Replace removes every occurrence of the name, including where it
-                                // appears inside a longer name. That can leave stray ", "
-                                // separators in the text.
-                                text = text.ToString().Replace(item1.ToString(), "");
+                                // Removes every path segment equal to the name and joins the
+                                // remaining segments with ", " again.
+                                text = string.Join(", ", Array.FindAll(text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries), s => s != item1.ToString()));
                             }
                         }
 
@@ -548,7 +549,7 @@ namespace time.track
                             {
                                 text = "";
                             }
-                            else if (text.Contains("All"))
+                            else if (Array.IndexOf(text.Split(separators1, StringSplitOptions.None), "All") >= 0)
                             {
                                 text = "";
                             }
@@ -558,8 +559,9 @@ namespace time.track
                 popupContainerEdit1.Text = text;
             }
             // The handlers are attached each time this method runs. KeyPress is detached in the
-            // Closed handler; Click is not detached anywhere in this class.
+            // Closed handler; Click is detached first, so only one Click handler stays attached.
             popupContainerEdit1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.popupContainerEdit1_KeyPress);
+            popupContainerEdit1.Click -= new EventHandler(popupContainerEdit1_Click);
             popupContainerEdit1.Click += new EventHandler(popupContainerEdit1_Click);
         }
 
@@ -671,6 +673,7 @@ namespace time.track
                 {
                     for (int i = 0; i < this.selectedDepartments.Count; i++)
                     {
+                        string previous = text;
                         text = ((TreeListNode)this.selectedDepartments[i]).GetValue(2).ToString();
                         TreeListNode node = ((TreeListNode)this.selectedDepartments[i]).ParentNode;
                         while (node != null)
@@ -712,18 +715,20 @@ namespace time.track
 
                             }
                         }
+                        if (previous.Length > 0)
+                            text = string.Concat(previous, ", ", text);
                         if (all)
                             break;
                     }
                 }
 
-                // Any remaining text that contains "All" clears the editor, which matches the
-                // popup query rule.
+                // Any remaining text with an "All" root or a name that is exactly "All" clears the
+                // editor, which matches the popup query rule.
                 if (text.Equals("All Departments") == true)
                 {
                     text = "";
                 }
-                else if (text.Contains("All Employees") || text.Contains("All Departments") || text.Contains("All"))
+                else if (text.Contains("All Employees") || text.Contains("All Departments") || Array.IndexOf(text.Split(separators1, StringSplitOptions.None), "All") >= 0)
                 {
                     text = "";
                 }
@@ -766,7 +771,7 @@ namespace time.track
                     {
                         if (text.ToString().Contains(item1.ToString()))
                         {
-                            text = text.ToString().Replace(item1.ToString(), "");
+                            text = string.Join(", ", Array.FindAll(text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries), s => s != item1.ToString()));
                         }
                     }
 
@@ -814,7 +819,7 @@ namespace time.track
                             {
                                 text = "";
                             }
-                            else if (text.Contains("All"))
+                            else if (Array.IndexOf(text.Split(separators1, StringSplitOptions.None), "All") >= 0)
                             {
                                 text = "";
                             }
@@ -828,7 +833,7 @@ namespace time.track
         /// <summary>
         /// Opens the absenteeism report in the ribbon designer. The report is filtered with the
         /// grid's current row filter, printed with zero margins, and given the layout-saving
-        /// handler. This needs a prior generation, because result is read here.
+        /// handler. Without a prior generation the report opens unfiltered.
         /// </summary>
         private void bt_designerReport_Click(object sender, System.EventArgs e)
         {
@@ -842,7 +847,7 @@ namespace time.track
             XtraReport currentReport = GenerateReport.designReportEmployeeCompanyAbsenteeism();
             // Copying the grid's RowFilter keeps the report limited to the same rows the user
             // sees.
-            currentReport.FilterString = result.DefaultView.RowFilter;
+            currentReport.FilterString = result != null ? result.DefaultView.RowFilter : "";
             System.Drawing.Printing.PageSettings pageSettings = new System.Drawing.Printing.PageSettings();
             pageSettings.Margins = new System.Drawing.Printing.Margins(0, 0, 0, 0);
             currentReport.DefaultPageSettings = pageSettings;
@@ -854,7 +859,7 @@ namespace time.track
             // A second report and design form are set up the same way. Only designForm is passed
             // to the MDI controller.
             XtraReport currentReport1 = GenerateReport.designReportEmployeeCompanyAbsenteeism();
-            currentReport1.FilterString = result.DefaultView.RowFilter;
+            currentReport1.FilterString = result != null ? result.DefaultView.RowFilter : "";
             XRDesignFormEx form = new XRDesignFormEx();
             XRDesignPanel panel = new XRDesignPanel();
             form.Panel = panel;
@@ -903,8 +908,7 @@ namespace time.track
             public void HandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, object[] args)
             {
                 bool useNextHandler = false;
-                // CanHandleCommand always returns true, so any command sent to this handler
-                // rewrites the file.
+                // Only save commands pass CanHandleCommand, so only they rewrite the file.
                 if (!CanHandleCommand(command, ref useNextHandler))
                     return;
 
@@ -915,9 +919,9 @@ namespace time.track
             }
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler)
             {
-                // With useNextHandler false, no handler further down the chain gets the command.
-                useNextHandler = false;
-                return true;
+                // Save commands stay with this handler; other commands go on down the chain.
+                useNextHandler = !(command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs);
+                return !useNextHandler;
             }
         }
     }
