@@ -308,6 +308,8 @@ namespace time.track
             if (bttGenerateReport != null && bttGenerateReport.Enabled == true)
             {
                 bttGenerateReport.Enabled = false;
+                try
+                {
                 // Runs before the Count check below, which reads the lists right after this call.
                 this.collectSelectedIDs();
 
@@ -331,8 +333,11 @@ namespace time.track
                 FormReportViewer r = new FormReportViewer();
                 r.Initialize(report);
                 r.Show();
-
+                }
+                finally
+                {
                 bttGenerateReport.Enabled = true;
+                }
             }
             else 
             {
@@ -557,10 +562,10 @@ namespace time.track
 
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                // Accepts every command and leaves useNextHandler true, so the designer's next
+                // Accepts only save commands and leaves useNextHandler true, so the designer's next
                 // handler still runs after this one.
                 useNextHandler = true;
-                return true;
+                return command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs;
             }
 
             private void Save()
