@@ -129,7 +129,7 @@ namespace time.track
 				// Only Save and Save As stop the handler chain, so the designer's own save dialog
 				// never runs for them. Every other command is also passed on to the next handler.
 				useNextHandler = !(command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs);
-				return true;
+				return !useNextHandler;
 			}
 		}
 
