@@ -560,7 +560,8 @@ namespace time.track
 
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = !(command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs);
+                return !useNextHandler;
             }
         }
 
