@@ -585,10 +585,10 @@ namespace time.track
 
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                // Accepts every command and leaves useNextHandler true, so the designer's next
+                // Accepts only save commands and leaves useNextHandler true, so the designer's next
                 // handler still runs after this one.
                 useNextHandler = true;
-                return true;
+                return command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs;
             }
 
             private void Save()
