@@ -320,10 +320,9 @@ namespace time.track
             else
                 dxErrorProvider1.SetError(dateEditStart, "", DevExpress.XtraEditors.DXErrorProvider.ErrorType.User1);
 
-            // Compares the displayed text of the two editors with string.CompareTo, which follows
-            // culture text order rather than date order. Stop text that sorts before start text
+            // Compares the calendar dates of the two editors. A stop date before the start date
             // counts as an error.
-            error = e.Text.CompareTo(c.Text) < 0;
+            error = Convert.ToDateTime(e.EditValue).Date < Convert.ToDateTime(c.EditValue).Date;
 
             if (error)
             {
@@ -480,9 +479,8 @@ namespace time.track
                         {
                             if (text.ToString().Contains(item1.ToString()))
                             {
-                                // Replace removes every occurrence of the name, including where it
-                                // appears inside a longer name.
-                                text = text.ToString().Replace(item1.ToString(), "");
+                                // Removes every path entry that equals the name as a whole.
+                                text = string.Join(", ", Array.FindAll(text.ToString().Split(separators1, StringSplitOptions.None), s => s != item1.ToString()));
                             }
                         }
 
@@ -526,8 +524,9 @@ namespace time.track
                 }
                 popupContainerEdit1.Text = text;
             }
-            // KeyPress is detached again in CloseUp; Click is attached on every popup query.
+            // KeyPress is detached again in CloseUp; Click is detached first, so it stays attached once.
             popupContainerEdit1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.popupContainerEdit1_KeyPress);
+            popupContainerEdit1.Click -= new EventHandler(popupContainerEdit1_Click);
             popupContainerEdit1.Click += new EventHandler(popupContainerEdit1_Click);
         }
 
@@ -569,7 +568,7 @@ namespace time.track
 
         /// <summary>
         /// Opens the overtime report in the ribbon designer, filtered with the grid's row filter
-        /// and printed with zero margins. This reads result, so a search must have run first.
+        /// and printed with zero margins. Before any search, the report opens without a filter.
         /// </summary>
         private void designRDLactionPerformed(object sender, EventArgs e)
         {
@@ -582,7 +581,8 @@ namespace time.track
             }
 
             XtraReport currentReport = GenerateReport.designReportExtraHoursDetails();
-            currentReport.FilterString = result.DefaultView.RowFilter;
+            if (result != null)
+                currentReport.FilterString = result.DefaultView.RowFilter;
 
             System.Drawing.Printing.PageSettings pageSettings = new System.Drawing.Printing.PageSettings();
             pageSettings.Margins = new System.Drawing.Printing.Margins(0, 0, 0, 0);
@@ -597,15 +597,18 @@ namespace time.track
             // the report because of its name.
             designForm.Shown += formDesign_Shown;
             // A second report and form are prepared the same way, but only designForm is passed to
-            // the MDI controller.
+            // the MDI controller; the second ones are disposed.
             XtraReport currentReport1 = GenerateReport.designReportExtraHoursDetails();
-            currentReport1.FilterString = result.DefaultView.RowFilter;
+            if (result != null)
+                currentReport1.FilterString = result.DefaultView.RowFilter;
             XRDesignFormEx form = new XRDesignFormEx();
             XRDesignPanel panel = new XRDesignPanel();
             form.Panel = panel;
             form.OpenReport(currentReport1);
             form.DesignPanel.AddCommandHandler(new SaveCommandHandler(form.DesignPanel));
             form.Shown += designDocTool_DesignDocumentLoaded;
+            form.Dispose();
+            currentReport1.Dispose();
             mdiController.ShowRibbonDesignForm(designForm);
         }
 
@@ -669,9 +672,9 @@ namespace time.track
             }
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler)
             {
-                // With useNextHandler false, no handler further down the chain gets the command.
-                useNextHandler = false;
-                return true;
+                // Only the save commands are handled here; other commands go to the next handler.
+                useNextHandler = !(command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile || command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFileAs);
+                return !useNextHandler;
             }
         }
 
