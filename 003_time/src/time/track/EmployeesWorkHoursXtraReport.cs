@@ -428,37 +428,42 @@ namespace time.track
             }
 
             //while !equals(startdate - stopdate) check dayofweek and day
+            int firstCol = 0;
             while (startDate <= stopDate)
             {
-                // Weekday names are matched to columns only through the day number shown in row 6.
-                // When the range covers the same day number twice (for example the 3rd of two
-                // different months), every column with that number gets the label and shading of
-                // the later date, because later dates overwrite earlier ones.
+                // Weekday names are matched to columns through the day number shown in row 6.
+                // The search starts after the column matched by the previous date, so when the
+                // range covers the same day number twice (for example the 3rd of two different
+                // months), each date goes to its own column.
                 switch (startDate.DayOfWeek)
                 {
                     case DayOfWeek.Friday:
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             // The comparison is plain text: Day.ToString() has no leading zero, so
                             // "7" matches a header cell holding "7" but would not match "07".
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[j].Text = Resx.Friday3;
+                                firstCol = j + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Monday:
 
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[j].Text = Resx.Monday3;
+                                firstCol = j + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Saturday:
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
@@ -470,11 +475,13 @@ namespace time.track
                                 xrTableRow7.Cells[j].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[j].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[j].Text = Resx.Saturday3;
+                                firstCol = j + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Sunday:
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
@@ -482,34 +489,42 @@ namespace time.track
                                 xrTableRow7.Cells[j].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[j].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[j].Text = Resx.Sunday3;
+                                firstCol = j + 1;
+                                break;
 
                             }
                         }
                         break;
                     case DayOfWeek.Thursday:
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[j].Text = Resx.Thursday3;
+                                firstCol = j + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Tuesday:
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[j].Text = Resx.Tuesday3;
+                                firstCol = j + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Wednesday:
-                        for (int j = 0; j < xrTableRow6.Cells.Count; j++)
+                        for (int j = firstCol; j < xrTableRow6.Cells.Count; j++)
                         {
                             if (xrTableRow6.Cells[j].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[j].Text = Resx.Wednesday3;
+                                firstCol = j + 1;
+                                break;
                             }
                         }
                         break;
