@@ -383,23 +383,28 @@ namespace time.track {
             }
             // Walks every date from start to stop inclusive. A weekday is only written where a
             // header cell's text equals the day number without padding, such as "7" and not "07",
-            // which matches the stripping above. If the range is longer than a month, a day number
-            // occurs twice, and the later date's label and shading win. An empty range, where
-            // start is after stop, leaves the weekday row unset.
+            // which matches the stripping above. The search starts after the column matched by the
+            // previous date, so when a day number occurs twice each date goes to its own column.
+            // An empty range, where start is after stop, leaves the weekday row unset.
+            int firstCol = 0;
             while (startDate <= stopDate) {
                 switch (startDate.DayOfWeek) {
                     case DayOfWeek.Friday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Friday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Monday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Monday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
@@ -408,43 +413,53 @@ namespace time.track {
                     // default. This must run after the WhiteSmoke pass, or that pass would hide
                     // the weekend shading.
                     case DayOfWeek.Saturday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow6.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Saturday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Sunday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow6.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Sunday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Thursday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Thursday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Tuesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Tuesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Wednesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++) {
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++) {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString()) {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Wednesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
