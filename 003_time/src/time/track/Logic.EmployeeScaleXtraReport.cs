@@ -95,6 +95,10 @@ namespace time.track
                         {
                             cell.BackColor = ColorTranslator.FromHtml(_logic.Parameters.ParametersDto.WeekendsBackColor);
                         }
+                        else
+                        {
+                            cell.BackColor = Color.Empty;
+                        }
                     }
                 }
                 else
@@ -141,6 +145,14 @@ namespace time.track
 
                 xrTableCellName.BackColor = Color.LightGray;
                 xrTableCellName.ForeColor = Color.Black;
+            }
+            else
+            {
+                xrTableCellNumber.BackColor = Color.Empty;
+                xrTableCellNumber.ForeColor = Color.Empty;
+
+                xrTableCellName.BackColor = Color.Empty;
+                xrTableCellName.ForeColor = Color.Empty;
             }
         }
 
