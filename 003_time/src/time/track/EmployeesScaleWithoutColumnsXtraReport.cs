@@ -534,6 +534,8 @@ namespace time.track {
 						//Fundo célula
 						return;
 					}
+
+					cell.BackColor = Color.Empty;
 				} else {
 					XRTableCell fdsCell =
 						(XRTableCell) daysOfWeeks[id - 1];
@@ -582,12 +584,17 @@ namespace time.track {
 			DataRow row = currentRow.Row;
 
 			// Column 0 holding "0" marks a non-employee row, which is greyed in the number and
-			// name cells. These colours are never reset, so they persist for later rows.
+			// name cells. Other rows get the default colours back.
 			if (row[0].ToString() == "0") {
 				xrTableCellNumber.BackColor = Color.LightGray;
 				xrTableCellNumber.ForeColor = Color.Black;
 				xrTableCellName.BackColor = Color.LightGray;
 				xrTableCellName.ForeColor = Color.Black;
+			} else {
+				xrTableCellNumber.BackColor = Color.Empty;
+				xrTableCellNumber.ForeColor = Color.Empty;
+				xrTableCellName.BackColor = Color.Empty;
+				xrTableCellName.ForeColor = Color.Empty;
 			}
 		}
 
