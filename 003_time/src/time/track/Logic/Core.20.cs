@@ -123,10 +123,9 @@ namespace time.track.logic
                                                 //n supoe-se q isto se verifique, mas n faz mal verificar..ou suposto nunca ter fero ou ausencia sem estar 
                                                 //marcado o dia em q tem...a n ser que um dia n existe schedule....o q n suposto tb
                                                 Log.Error((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + "ApplicationCore (LoadEmployeesInfoBasedOnTheLastMovs) - the employee can´t have this moviment(type " + 3 + ")...");
-                                                // The continue skips the addToListOthers check
-                                                // below, so an employee with this last movement
-                                                // lands in no list at all after being taken off
-                                                // employeesWorkingOnTheDay.
+                                                // The employee is put in others here, since the
+                                                // continue skips the addToListOthers check below.
+                                                employeesOthers.Add(employeeId);
                                                 continue;
                                             }
                                             else
@@ -134,6 +133,7 @@ namespace time.track.logic
                                                 if (operationType == "0570cc01-35b1-4060-a64b-dc047fcb5276")
                                                 {
                                                     Log.Error((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + "ApplicationCore (LoadEmployeesInfoBasedOnTheLastMovs) - the employee can´t have this moviment(type " + 4 + ")...");
+                                                    employeesOthers.Add(employeeId);
                                                     continue;
                                                 }
                                             }
@@ -320,11 +320,10 @@ namespace time.track.logic
                 {
                     if (lastMoviments.Rows.Count != 0)
                     {
-                        // Here the first row is read, while the schedule loops above read the last
-                        // row; which one is the latest movement depends on the order
-                        // GetLastEmployeeMovimentsWithoutWorkCodeFrominterval returns.
-                        var operationType = lastMoviments.Rows[0]["movimentType"].ToString();
-                        var movDate = Convert.ToDateTime(lastMoviments.Rows[0]["date"]);
+                        // Here the last row is read as the latest movement, as in the schedule
+                        // loops above.
+                        var operationType = lastMoviments.Rows[lastMoviments.Rows.Count - 1]["movimentType"].ToString();
+                        var movDate = Convert.ToDateTime(lastMoviments.Rows[lastMoviments.Rows.Count - 1]["date"]);
                         //verificar se o movimento é do dia baseado no dia anterior à meia noite!!
                         if (movDate < DateTime.Now.Date.AddDays(-1))
                         {
@@ -481,8 +480,12 @@ namespace time.track.logic
                 TimeSpan durationOfWholeDay = TimeSpan.MinValue;
                 try
                 {
-                    // An exit earlier than the entry gives a negative span, because both times sit
-                    // on the same dummy day.
+                    // An exit earlier than the entry is taken as the next day, so overnight
+                    // schedules give their real length.
+                    if (exit < enter)
+                    {
+                        exit = exit.AddDays(1);
+                    }
                     durationOfWholeDay = exit - enter;
                     for (var ii = 0; ii < tempDataTable.Rows.Count; ii++)
                     {
@@ -517,6 +520,13 @@ namespace time.track.logic
         /// </summary>
         public void calcStatistics()
         {
+            ArrayList[] previousLists =
+            {
+                _logic.Core.EmployeesIN, _logic.Core.EmployeesLATE, _logic.Core.EmployeesONBREAK,
+                _logic.Core.EmployeesLATEOUT, _logic.Core.EmployeesFAULTS, _logic.Core.EmployeesEXTRAHOURS,
+                _logic.Core.EmployeesVACANCIES, _logic.Core.EmployeesABCENSES, _logic.Core.EmployeesOthers
+            };
+            bool statisticsComplete = false;
             try
             {
                 {
@@ -819,6 +829,7 @@ namespace time.track.logic
                     _logic.Core.EmployeesABCENSES = employeesABCENSES;
                     _logic.Core.EmployeesEXTRAHOURS = employeesEXTRAHOURS;
                     _logic.Core.EmployeesOthers = employeesOthers;
+                    statisticsComplete = true;
                     // An empty string is passed as the date argument of addStatisticsToDB.
                     string dateMinHour = string.Empty;
 
@@ -832,6 +843,18 @@ namespace time.track.logic
             catch (Exception e)
             {
                 Log.Error((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + " Error calc statistics: " + e.Message, e);
+                if (!statisticsComplete)
+                {
+                    _logic.Core.EmployeesIN = previousLists[0] ?? _logic.Core.EmployeesIN;
+                    _logic.Core.EmployeesLATE = previousLists[1] ?? _logic.Core.EmployeesLATE;
+                    _logic.Core.EmployeesONBREAK = previousLists[2] ?? _logic.Core.EmployeesONBREAK;
+                    _logic.Core.EmployeesLATEOUT = previousLists[3] ?? _logic.Core.EmployeesLATEOUT;
+                    _logic.Core.EmployeesFAULTS = previousLists[4] ?? _logic.Core.EmployeesFAULTS;
+                    _logic.Core.EmployeesEXTRAHOURS = previousLists[5] ?? _logic.Core.EmployeesEXTRAHOURS;
+                    _logic.Core.EmployeesVACANCIES = previousLists[6] ?? _logic.Core.EmployeesVACANCIES;
+                    _logic.Core.EmployeesABCENSES = previousLists[7] ?? _logic.Core.EmployeesABCENSES;
+                    _logic.Core.EmployeesOthers = previousLists[8] ?? _logic.Core.EmployeesOthers;
+                }
             }
             finally
             {
