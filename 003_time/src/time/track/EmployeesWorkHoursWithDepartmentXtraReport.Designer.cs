@@ -326,7 +326,7 @@ namespace time.track
                 if (data.Columns[a].ColumnName.Contains("gridColumnEmployeeDay"))
                 {
                     count++;
-                    if (count < xrTableRow6.Cells.Count)
+                    if (count + 1 < xrTableRow6.Cells.Count - 1)
                     {
                         string text = data.Columns[a].ColumnName.Substring(data.Columns[a].ColumnName.Length - 2);
                         if (text.StartsWith("y"))
