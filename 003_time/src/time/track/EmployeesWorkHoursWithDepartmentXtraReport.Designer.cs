@@ -360,35 +360,40 @@ namespace time.track
                 }
             }
 
+            int firstCol = 0;
             while (startDate <= stopDate)
             {
                 switch (startDate.DayOfWeek)
                 {
                     case DayOfWeek.Friday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Friday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
                         }
                     case DayOfWeek.Monday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Monday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
                         }
                     case DayOfWeek.Saturday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
@@ -396,13 +401,15 @@ namespace time.track
                                     xrTableRow7.Cells[z].BackColor = Color.FromArgb(190, 190, 190);
                                     xrTableRow2.Cells[z].BackColor = Color.FromArgb(190, 190, 190);
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Saturday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
                         }
                     case DayOfWeek.Sunday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
@@ -410,39 +417,47 @@ namespace time.track
                                     xrTableRow7.Cells[z].BackColor = Color.FromArgb(190, 190, 190);
                                     xrTableRow2.Cells[z].BackColor = Color.FromArgb(190, 190, 190);
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Sunday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
                         }
                     case DayOfWeek.Thursday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Thursday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
                         }
                     case DayOfWeek.Tuesday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Tuesday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
                         }
                     case DayOfWeek.Wednesday:
                         {
-                            for (int z = 0; z < xrTableRow6.Cells.Count; z++)
+                            for (int z = firstCol; z < xrTableRow6.Cells.Count; z++)
                             {
                                 if (xrTableRow6.Cells[z].Text == startDate.Day.ToString())
                                 {
                                     xrTableRow7.Cells[z].Text = logic.Resources.Localization.Resx.Wednesday3;
+                                    firstCol = z + 1;
+                                    break;
                                 }
                             }
                             break;
