@@ -414,8 +414,10 @@ namespace time.track
 
             // This walks every date from startDate to stopDate, including both ends. A column is
             // found by comparing its header text with the day of the month only, not the month.
-            // Any column whose text equals that day number is labelled, so the pass depends on the
-            // header texts set above.
+            // The search starts after the column matched by the previous date, so a day number that
+            // occurs twice labels each of its columns once. The pass depends on the header texts
+            // set above.
+            int firstCol = 0;
             while (startDate <= stopDate)
             {
                 switch (startDate.DayOfWeek)
@@ -423,27 +425,31 @@ namespace time.track
                     // Weekdays only get a label in the second header row. Saturday and Sunday also
                     // get the darker 190 grey across all three rows.
                     case DayOfWeek.Friday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Friday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Monday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Monday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Saturday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
@@ -451,12 +457,14 @@ namespace time.track
                                 xrTableRow7.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resx.Saturday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Sunday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
@@ -464,36 +472,44 @@ namespace time.track
                                 xrTableRow7.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resx.Sunday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Thursday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Thursday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Tuesday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Tuesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
                         break;
                     case DayOfWeek.Wednesday:
-                        for (var i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (var i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Wednesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
 
