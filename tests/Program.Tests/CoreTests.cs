@@ -144,6 +144,24 @@ namespace Program.Tests
             Assert.Equal("Doctor's appointment", SqlHelper.ExecuteScalar(logic.DbMethods.ConnectionString, CommandType.Text, "SELECT justification FROM Moviments WHERE movimentType = '" + ExitWork + "'"));
         }
 
+        /// <summary>The dashboard's status of an employee with no schedule today follows today's latest movement.</summary>
+        [Fact]
+        public void AnEmployeeWithoutScheduleTakesTheStatusOfTodaysLastMovement()
+        {
+            Logic logic = Create(_sql, "lastmovs");
+            logic.Parameters.UserAutentication = new AutUser("", "admin", null, null, null, false, false, false, "", false, false, false, false, false, false, false, false);
+            string idEmployee = (string)Call(logic.DbMethods, "AddOrUpdateEmployee", ("number", 9), ("name", "Employee 9"), ("idDepartment", logic.DbMethods.addDepartment("", "Works", "", "W", "")), ("enable", true), ("insert", true));
+            // An entry, then an exit for break.
+            foreach (var (at, type) in new[] { (DateTime.Now.Date, EntryWork), (DateTime.Now.Date.AddSeconds(1), "0570cc01-35b1-4060-a64b-dc047fcb5276") })
+                Call(logic.DbMethods, "addMoviment", ("date", at), ("idEmp", idEmployee), ("movimentType", type), ("device", Portal), ("workCode", "0"), ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
+            System.Collections.ArrayList[] l = Enumerable.Range(0, 9).Select(_ => new System.Collections.ArrayList()).ToArray();
+
+            logic.Core.LoadEmployeesInfoBasedOnTheLastMovs(new System.Collections.ArrayList(), new System.Collections.ArrayList(), DateTime.Now, ref l[0], ref l[1], ref l[2], ref l[3], ref l[4], ref l[5], ref l[6], ref l[7], ref l[8]);
+
+            // In, late, late out, on break, ...: on break only.
+            Assert.Equal(new[] { 3 }, Enumerable.Range(0, 9).Where(i => l[i].Contains(idEmployee)));
+        }
+
         [Fact]
         public void AFullDayAbsenceKeepsTheLaterDaysInTheBalance()
         {
