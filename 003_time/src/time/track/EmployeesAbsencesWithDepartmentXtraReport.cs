@@ -459,35 +459,40 @@ namespace time.track
             // Walks every date from start to stop inclusive. startDate is a DateTime value, so
             // advancing it here does not affect the caller. An empty range (start after stop)
             // labels nothing.
+            int firstCol = 0;
             for (; startDate <= stopDate; startDate = startDate.AddDays(1))
             {
-                // Cells are matched on the day number text only, not the full date. In a range
-                // longer than a month a day number can occur twice, and the later date's weekday
-                // overwrites the earlier one.
+                // Cells are matched on the day number text only, not the full date. The search
+                // starts after the column matched by the previous date, so in a range longer than
+                // a month each date labels its own column.
                 switch (startDate.DayOfWeek)
                 {
                     case DayOfWeek.Friday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
 
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Friday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Monday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
 
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Monday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Saturday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
@@ -498,12 +503,14 @@ namespace time.track
                                 xrTableRow7.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resx.Saturday3;                               
+                                firstCol = i + 1;
+                                break;
 
                             }
                         }
                         break;
                     case DayOfWeek.Sunday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
@@ -511,33 +518,41 @@ namespace time.track
                                 xrTableRow7.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = System.Drawing.Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resx.Sunday3;
+                                firstCol = i + 1;
+                                break;
                         }
                         }
                         break;
                     case DayOfWeek.Thursday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Thursday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Tuesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Tuesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Wednesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Wednesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
