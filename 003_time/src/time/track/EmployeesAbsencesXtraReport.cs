@@ -447,34 +447,40 @@ namespace time.track
             // This walks every date in the range, including both ends. It advances the parameter
             // itself, which is a value copy, so the caller's date does not change, but startDate
             // no longer holds the range start after this loop.
+            int firstCol = 0;
             for (; startDate <= stopDate; startDate = startDate.AddDays(1d))
             {
                 switch (startDate.DayOfWeek)
                 {
                     case DayOfWeek.Friday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             // The date is tied to a column only by comparing the header text with
                             // Day.ToString(), which has no leading zero. It must run after the
-                            // header loop has filled row 6. If the range covers the same day
-                            // number twice, the weekday of the later date is written last.
+                            // header loop has filled row 6. The search starts after the column
+                            // of the previous date, so a day number that occurs twice is labelled
+                            // once per date.
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Friday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Monday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Monday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Saturday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
@@ -485,11 +491,13 @@ namespace time.track
                                 xrTableRow7.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resx.Saturday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Sunday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
@@ -497,33 +505,41 @@ namespace time.track
                                 xrTableRow7.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resx.Sunday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Thursday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Thursday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Tuesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Tuesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
                     case DayOfWeek.Wednesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                         {
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow7.Cells[i].Text = Resx.Wednesday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         }
                         break;
