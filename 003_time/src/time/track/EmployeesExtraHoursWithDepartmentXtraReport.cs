@@ -401,59 +401,85 @@ namespace time.track
                 }
             }
             // Walks every date from start to stop inclusive and labels the column whose header
-            // matches the day of the month. If the range contains the same day number twice, the
-            // later date's label and colour win. Cleared or empty headers never match. startDate
-            // is a local copy, so the caller's value is unchanged.
+            // matches the day of the month. The search starts after the column matched by the
+            // previous date, so a day number that occurs twice labels each of its columns once.
+            // Cleared or empty headers never match. startDate is a local copy, so the caller's
+            // value is unchanged.
+            int firstCol = 0;
             while (startDate <= stopDate)
             {
                 switch (startDate.DayOfWeek)
                 {
                     case DayOfWeek.Friday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
+                            {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Friday3;
+                                firstCol = i + 1;
+                                break;
+                            }
                         break;
                     case DayOfWeek.Monday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
+                            {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Monday3;
+                                firstCol = i + 1;
+                                break;
+                            }
                         break;
                     // Weekends get a darker grey across all three rows. This runs after the
                     // WhiteSmoke pass, so it overrides it for matching columns.
                     case DayOfWeek.Saturday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow6.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Saturday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         break;
                     case DayOfWeek.Sunday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
                             {
                                 xrTableRow6.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow2.Cells[i].BackColor = Color.FromArgb(190, 190, 190);
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Sunday3;
+                                firstCol = i + 1;
+                                break;
                             }
                         break;
                     case DayOfWeek.Thursday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
+                            {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Thursday3;
+                                firstCol = i + 1;
+                                break;
+                            }
                         break;
                     case DayOfWeek.Tuesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
+                            {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Tuesday3;
+                                firstCol = i + 1;
+                                break;
+                            }
                         break;
                     case DayOfWeek.Wednesday:
-                        for (int i = 0; i < xrTableRow6.Cells.Count; i++)
+                        for (int i = firstCol; i < xrTableRow6.Cells.Count; i++)
                             if (xrTableRow6.Cells[i].Text == startDate.Day.ToString())
+                            {
                                 xrTableRow7.Cells[i].Text = Resources.Localization.Resx.Wednesday3;
+                                firstCol = i + 1;
+                                break;
+                            }
                         break;
                 }
                 startDate = startDate.AddDays(1);
