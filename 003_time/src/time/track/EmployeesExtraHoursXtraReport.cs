@@ -428,55 +428,66 @@ namespace time.track
             // Walks every date from start to stop inclusive. startDate is a local copy here, so
             // advancing it does not affect the caller. If stop is before start, no weekday names
             // are written.
+            int firstCol = 0;
             while (startDate <= stopDate)
             {
-                // Cells are matched by the day-of-month text in the header, not by position. A
-                // period longer than a month therefore hits the same cell more than once, and the
-                // later date's weekday wins.
+                // Cells are matched by the day-of-month text in the header, not by position. The
+                // search starts after the column matched by the previous date, so in a period
+                // longer than a month each date labels its own column.
                 switch (startDate.DayOfWeek)
                 {
                     case System.DayOfWeek.Monday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Monday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
                     case System.DayOfWeek.Tuesday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Tuesday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
                     case System.DayOfWeek.Wednesday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Wednesday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
                     case System.DayOfWeek.Thursday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Thursday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
                     case System.DayOfWeek.Friday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Friday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
@@ -484,7 +495,7 @@ namespace time.track
                     // This step must stay after the column pass, or the lighter colour would cover
                     // the weekend shading.
                     case System.DayOfWeek.Saturday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
@@ -492,11 +503,13 @@ namespace time.track
                                 this.xrTableRow7.Cells[c].BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(190)))), ((int)(((byte)(190)))), ((int)(((byte)(190)))));
                                 this.xrTableRow2.Cells[c].BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(190)))), ((int)(((byte)(190)))), ((int)(((byte)(190)))));
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Saturday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
                     case System.DayOfWeek.Sunday:
-                        for (int c = 0; c < this.xrTableRow6.Cells.Count; c++)
+                        for (int c = firstCol; c < this.xrTableRow6.Cells.Count; c++)
                         {
                             if (this.xrTableRow6.Cells[c].Text == startDate.Day.ToString())
                             {
@@ -504,6 +517,8 @@ namespace time.track
                                 this.xrTableRow7.Cells[c].BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(190)))), ((int)(((byte)(190)))), ((int)(((byte)(190)))));
                                 this.xrTableRow2.Cells[c].BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(190)))), ((int)(((byte)(190)))), ((int)(((byte)(190)))));
                                 this.xrTableRow7.Cells[c].Text = Resources.Localization.Resx.Sunday3;
+                                firstCol = c + 1;
+                                break;
                             }
                         }
                         break;
