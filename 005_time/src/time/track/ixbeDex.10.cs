@@ -211,9 +211,9 @@ namespace time.track
                                             // into the current year. The alert fires once a year
                                             // on that day.
                                             DateTime dtDiaAnuidade = Convert.ToDateTime(dtVisitor.Rows[0]["annuity"]);
-                                            // A 29 February date throws in a non-leap year. The
-                                            // catch swallows it, so no notice is queued that year.
-                                            dtDiaAnuidade = new DateTime(DateTime.Now.Year, dtDiaAnuidade.Month, dtDiaAnuidade.Day, 0, 0, 0);
+                                            // A 29 February date falls on 28 February in
+                                            // non-leap years.
+                                            dtDiaAnuidade = dtDiaAnuidade.AddYears(DateTime.Now.Year - dtDiaAnuidade.Year).Date;
 
                                             if (dtDiaAnuidade.Date == DateTime.Now.Date)//verifica se o dia é igual
                                             {
@@ -222,9 +222,9 @@ namespace time.track
                                         }
 
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
-
+                                        Shared.Log.Error((UseCloud ? ClientId : "") + " Error process alerts: " + ex.Message, ex);
                                     }
 
                                     // Rescheduling happens even when the date did not match, so
