@@ -601,7 +601,7 @@ namespace time.track
                                 {
                                     foreach (string sEmail in splitEmails)
                                     {
-                                        if (!_dtEmployeesMissingSchedule.Rows[0]["emails"].ToString().Contains(sEmail))
+                                        if (!_dtEmployeesMissingSchedule.Rows[0]["emails"].ToString().Split(';').Contains(sEmail))
                                         {
                                             _dtEmployeesMissingSchedule.Rows[0]["emails"] = _dtEmployeesMissingSchedule.Rows[0]["emails"]?.ToString() + sEmail + ";";
                                         }
