@@ -16,8 +16,7 @@ namespace time.track.Core
             if (File.Exists(sourcePath + fileName))
             {
                 FileInfo fi = new FileInfo(sourcePath + fileName);
-                // hh is the 12-hour hour, so two writes twelve hours apart share one stamp.
-                backupFileName = backupFileName.Replace("[FileNameDateTime]", fi.LastWriteTime.ToString("yyyyMMddhhmmss"));
+                backupFileName = backupFileName.Replace("[FileNameDateTime]", fi.LastWriteTime.ToString("yyyyMMddHHmmss"));
                 // File.Copy throws if that name already exists or the backups folder under the
                 // current directory is missing.
                 File.Copy(sourcePath + fileName, System.IO.Directory.GetCurrentDirectory() + @"\backups\" + backupFileName);
