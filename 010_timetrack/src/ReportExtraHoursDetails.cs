@@ -380,8 +380,9 @@ namespace time.track
                 {
                     for (int i = 0; i < this.selectedDepartmentsName.Count; i++)
                     {
-                        // Each selected node overwrites the text, so only the last path, or the
-                        // path where an "All" root was found, remains.
+                        // Each selected node's path is appended to the earlier paths, unless a
+                        // break for "All" ends the loop first.
+                        string previous = text;
                         text = ((TreeListNode)this.selectedDepartmentsName[i]).GetValue(2).ToString();
                         node = ((TreeListNode)this.selectedDepartmentsName[i]).ParentNode;
                         while (node != null)
@@ -422,6 +423,8 @@ namespace time.track
                             {
                             }
                         }
+                        if (previous.Length > 0)
+                            text = string.Concat(previous, ", ", text);
                         if (all)
                             break;
                     }
@@ -434,7 +437,7 @@ namespace time.track
                     {
                         text = "";
                     }
-                    else if (text.Contains("All"))
+                    else if (Array.IndexOf(text.Split(separators1, StringSplitOptions.None), "All") >= 0)
                     {
                         text = "";
                     }
@@ -515,7 +518,7 @@ namespace time.track
                             {
                                 text = "";
                             }
-                            else if (text.Contains("All"))
+                            else if (Array.IndexOf(text.Split(separators1, StringSplitOptions.None), "All") >= 0)
                             {
                                 text = "";
                             }
