@@ -538,12 +538,12 @@ namespace time.track
             }
 
             /// <summary>
-            /// Returns true for every command, so this handler claims all designer commands it
-            /// receives.
+            /// Claims only SaveFile; every other designer command goes on to the next handler.
             /// </summary>
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = command != ReportCommand.SaveFile;
+                return !useNextHandler;
             }
 
             void Save()
