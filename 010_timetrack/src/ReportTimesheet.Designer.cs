@@ -125,7 +125,7 @@ namespace time.track
                 gridControl1.DataSource = null;
                 simpleButtonSearch.Text = main.resourceManager.GetString("Search", main.culture);
             }
-            treeList1.OptionsBehavior.Editable = !treeList1.OptionsBehavior.Editable;
+            treeList1.OptionsBehavior.Editable = simpleButtonSearch.Text.ToString() == main.resourceManager.GetString("Search", main.culture);
 
         }
 
