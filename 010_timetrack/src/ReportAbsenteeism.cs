@@ -857,7 +857,7 @@ namespace time.track
             designForm.OpenReport(currentReport);
             designForm.DesignPanel.AddCommandHandler(new SaveCommandHandler(designForm.DesignPanel));
             // A second report and design form are set up the same way. Only designForm is passed
-            // to the MDI controller.
+            // to the MDI controller; the second ones are disposed.
             XtraReport currentReport1 = GenerateReport.designReportEmployeeCompanyAbsenteeism();
             currentReport1.FilterString = result != null ? result.DefaultView.RowFilter : "";
             XRDesignFormEx form = new XRDesignFormEx();
@@ -866,6 +866,8 @@ namespace time.track
             form.OpenReport(currentReport1);
             form.DesignPanel.AddCommandHandler(new SaveCommandHandler(form.DesignPanel));
             form.Shown += designDocTool_DesignDocumentLoaded;
+            form.Dispose();
+            currentReport1.Dispose();
             mdiController.ShowRibbonDesignForm(designForm);
         }
 
