@@ -85,6 +85,9 @@ namespace Program.Tests
 
             List<string> messages = OnScreen(p, ListMenus.ReportAbsenteeism, (form, screen) =>
             {
+                // The designer opens unfiltered before any report was generated.
+                Click(screen, "bt_designerReport");
+                Application.OpenForms.OfType<DevExpress.XtraReports.UserDesigner.XRDesignDocumentForm>().Single().Close();
                 Click(screen, "simpleButtonRefresh");
                 System.Threading.Thread.Sleep(300);
                 Application.DoEvents();
@@ -102,7 +105,7 @@ namespace Program.Tests
             string[] before = null, rows = null;
             string text = null;
 
-            OnScreen(p, ListMenus.ReportExtraHoursDetails, (form, screen) =>
+            List<string> messages = OnScreen(p, ListMenus.ReportExtraHoursDetails, (form, screen) =>
             {
                 Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
@@ -114,8 +117,12 @@ namespace Program.Tests
                 rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => string.Join(" ", r["ROW_NUMBER"], r["EmpNumber"], ((DateTime)r["Date"]).ToString("yyyy-MM-dd"), r["MovEntry1"], r["MovExit1"], r["DayTotal"], r["MonthTotal"])).ToArray();
                 Click(screen, "bttGenerateReport");
                 text = PreviewText();
+                // A range whose start's text sorts after its stop's text is still valid.
+                Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2025, 9, 30);
+                Click(screen, "simpleButtonSearch");
             });
 
+            Assert.Empty(messages);
             Assert.Empty(before);
             Assert.Equal(new[] { "1 41 2026-03-04 09:00 19:00 02:00 02:00", "2 41 2026-03-05 09:00 18:00 01:00 03:00", "3 42 2026-03-04 09:30 18:00 00:30 00:30", "4 42 2026-03-05 09:00 18:00 01:00 01:30" }, rows);
             int a = text.IndexOf("Ana Lima"), r = text.IndexOf("Rui Costa");
