@@ -375,8 +375,7 @@ public partial class Integration_Freesoft : XtraUserControl
         {
             // A null EditValue collapses the tree and returns below. Otherwise the first character
             // of the first comma-separated part decides: 'G' hides the first two columns and
-            // collapses, anything else shows them and expands. A non-null EditValue must not be
-            // empty.
+            // collapses, anything else shows them and expands. An empty EditValue also returns.
             if (popupContainerEdit2.EditValue == null)
             {
                 Focus();
@@ -390,7 +389,7 @@ public partial class Integration_Freesoft : XtraUserControl
                 treeList1.CollapseAll();
             }
 
-            if (popupContainerEdit2.EditValue == null)
+            if (popupContainerEdit2.EditValue == null || string.IsNullOrEmpty(popupContainerEdit2.EditValue.ToString()))
                 return;
 
             string[] value = popupContainerEdit2.EditValue.ToString().Split(',');
