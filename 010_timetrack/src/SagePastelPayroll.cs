@@ -335,7 +335,7 @@ namespace time.track
             }
             if (!checkParent)
                 parent.CheckState = CheckState.Unchecked;
-            if (ulCheckParent)
+            if (checkParent && !ulCheckParent)
                 parent.CheckState = CheckState.Checked;
             NodeCheckUncheckAllParents(parent);
         }
@@ -388,7 +388,7 @@ namespace time.track
         /// <summary>
         /// The direct casts need TYPE and ID to be boxed ints; another type throws
         /// InvalidCastException. TYPE 1 is a department and everything else is an employee. Only
-        /// the focused subtree is visited.
+        /// the subtree of the node passed in is visited.
         /// </summary>
         private void GetCheckedDepartmentsEmployees(TreeListNode node)
         {
@@ -439,12 +439,13 @@ namespace time.track
                 _selectedEmployees.Clear();
                 TreeListNode treeListNode;
                 treeListNode = treeList1.FocusedNode;
-                GetCheckedDepartmentsEmployees(treeListNode);
+                foreach (TreeListNode root in treeList1.Nodes)
+                    GetCheckedDepartmentsEmployees(root);
                 string depAux = string.Join("|", _selectedDepartments.ToArray());
                 string empAux = string.Join("|", _selectedEmployees.ToArray());
                 if (empAux.Equals(""))
                     popupContainerEdit2.EditValue = depAux + ";;";
-                else if (treeListNode.ParentNode == null)
+                else if (treeListNode != null && treeListNode.ParentNode == null)
                     popupContainerEdit2.EditValue = depAux + ";;";
                 else
                     popupContainerEdit2.EditValue = depAux + ";" + empAux + ";";
