@@ -233,13 +233,14 @@ namespace Program.Tests
         {
             Parametro p = Start("powergest");
             DateTime yesterday = DateTime.Now.Date.AddDays(-1);
-            string idDepartment = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString();
+            string idDepartment = Guid.NewGuid().ToString(), idWest = Guid.NewGuid().ToString(), idReason = Guid.NewGuid().ToString();
             Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'PowerGest Leste', GETDATE())", idDepartment);
+            Sql("INSERT INTO Department (idDepartment, name, createdAt) VALUES (@id, 'PowerGest Oeste', GETDATE())", idWest);
             Sql("INSERT INTO Reasons (idReasons, code, name, createdAt) VALUES (@id, '12', 'Falta', GETDATE())", idReason);
-            foreach (int number in new[] { 1, 2 })
+            foreach (int number in new[] { 1, 2, 3 })
             {
                 string idEmployee = Guid.NewGuid().ToString(), idAbsence = Guid.NewGuid().ToString();
-                Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (960 + number) + ", 'P" + number + "', 'PowerGest " + number + "', 1, 0, @p1, GETDATE())", idEmployee, idDepartment);
+                Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (960 + number) + ", 'P" + number + "', 'PowerGest " + number + "', 1, 0, @p1, GETDATE())", idEmployee, number == 3 ? idWest : idDepartment);
                 Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 8, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
                 Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
             }
@@ -251,10 +252,13 @@ namespace Program.Tests
                 PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
                 TreeList tree = Find<TreeList>(screen, "treeList1");
                 employees.ShowPopup();
-                TreeListNode department = tree.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("NAME").ToString() == "PowerGest Leste");
-                department.Checked = true;
-                foreach (TreeListNode employee in department.Nodes) employee.Checked = true;
-                tree.FocusedNode = department;
+                // Both departments checked, the first focused: the second's employee is exported too.
+                foreach (TreeListNode department in tree.Nodes.Cast<TreeListNode>().Where(n => n.GetValue("NAME").ToString().StartsWith("PowerGest ")))
+                {
+                    department.Checked = true;
+                    foreach (TreeListNode employee in department.Nodes) employee.Checked = true;
+                }
+                tree.FocusedNode = tree.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("NAME").ToString() == "PowerGest Leste");
                 employees.ClosePopup();
                 Application.DoEvents();
                 Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
@@ -267,7 +271,7 @@ namespace Program.Tests
 
             Assert.Equal(new[] { "Exportado com sucesso" }, messages);
             string day = yesterday.ToString("yyyyMMdd");
-            Assert.Equal(new[] { "    P1" + day + "F 1200000000000000000800", "    P2" + day + "F 1200000000000000000800" }, lines);
+            Assert.Equal(new[] { "    P1" + day + "F 1200000000000000000800", "    P2" + day + "F 1200000000000000000800", "    P3" + day + "F 1200000000000000000800" }, lines);
         }
 
         /// <summary>
