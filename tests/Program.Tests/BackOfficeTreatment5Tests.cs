@@ -30,6 +30,20 @@ namespace Program.Tests
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
             DateTime day = new DateTime(2026, 12, 1);
             string[] employees = TwoEmployeesWithHoursToJustify(db, day);
+            // Lia (43), under Rui, with -0:15: listed under Rui's node.
+            string lia = Guid.NewGuid().ToString();
+            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO Employees (idEmployees, name, number, idDepartment, enable) SELECT @lia, 'Lia', '43', idDepartment, 1 FROM Employees WHERE idEmployees = @rui; " +
+                    "INSERT INTO HoursPackageResume (idHoursPackageResume, idEmployee, date, day, month, year, total, justificationByEmployee, locked) VALUES (NEWID(), @lia, @day, 1, 12, 2026, -15, 0, 0)", connection);
+                command.Parameters.AddWithValue("@lia", new Guid(lia));
+                command.Parameters.AddWithValue("@rui", new Guid(employees[1]));
+                command.Parameters.AddWithValue("@day", day);
+                command.ExecuteNonQuery();
+            }
+            db.addEmployeeSuperior(lia, employees[1], 1, "");
+            employees = new[] { employees[0], employees[1], lia };
 
             DataTable listed = null;
             RunFormMain(p, form =>
@@ -55,7 +69,7 @@ namespace Program.Tests
                 Click(screen, "buttonApprove");
             });
 
-            Assert.Equal(new[] { "41 -01:00", "42 -00:30" }, listed.Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["totalHours"]).OrderBy(r => r));
+            Assert.Equal(new[] { "41 -01:00", "42 -00:30", "43 -00:15" }, listed.Rows.Cast<DataRow>().Select(r => r["number"] + " " + r["totalHours"]).OrderBy(r => r));
             foreach (string employee in employees)
             {
                 Assert.Empty(db.GetHoursPackageToJustificationByEmployee(employee, day, day.AddDays(1)).Rows);
