@@ -480,6 +480,7 @@ public partial class ExportMovementsCSV : XtraUserControl
             DevExpress.XtraTreeList.TreeListHitInfo info = treeList1.CalcHitInfo(new Point(e.X, e.Y));
             // A new menu is built on every mouse down, so the ItemClicked handler added below is
             // attached once per menu. The menu item appears only for a checked node.
+            treeList1.ContextMenuStrip?.Dispose();
             treeList1.ContextMenuStrip = new ContextMenuStrip();
 
             if (info.Node != null)
