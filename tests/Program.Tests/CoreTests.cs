@@ -124,6 +124,12 @@ namespace Program.Tests
             punch(day.AddHours(18.5));
             logic.Core.RecalcData(null, idEmployee, day, day.AddDays(1), false, true, null);
             Assert.Equal("07:00-09:00 17:00-18:30, extra hours rows: 3", details());
+            // A weekly limit of 1 hour, already passed on the 4th, leaves the 5th no extra hours.
+            logic.Parameters.ParametersDto.MaxExtraHoursWeek = 1;
+            punch(day.AddDays(1).AddHours(7));
+            punch(day.AddDays(1).AddHours(19));
+            logic.Core.RecalcData(null, idEmployee, day.AddDays(1), day.AddDays(1), false, true, null);
+            Assert.Equal(0, Convert.ToInt32(WorkResume(logic, idEmployee, day.AddDays(1))["HoursExtra"]));
         }
 
         [Fact]
