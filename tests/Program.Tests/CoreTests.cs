@@ -244,6 +244,11 @@ namespace Program.Tests
             DataRow holiday = WorkResume(logic, idEmployee, monday.AddDays(2));
             Assert.True((bool)holiday["isHoliday"]);
             Assert.False((bool)holiday["fault"]);
+            // A year's summary classified by hand keeps its total, half days included.
+            string idSummary = logic.DbMethods.AddVacationsResume(idEmployee, 2025, 22.5, 0, 0, "", "", true);
+            SqlHelper.ExecuteNonQuery(logic.DbMethods.ConnectionString, CommandType.Text, "UPDATE VacationsResume SET manualyClassified = 1 WHERE idVacationsResume = '" + idSummary + "'");
+            logic.Core.CalcVacationsResume(idEmployee, 2025);
+            Assert.Equal(22.5, Convert.ToDouble(logic.DbMethods.GetEmployeeYearVacationsResume(idEmployee, 2025).Rows[0]["total"]));
         }
 
         [Fact]
