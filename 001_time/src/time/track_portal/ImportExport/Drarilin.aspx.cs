@@ -393,8 +393,8 @@ namespace time.track_portal.ImportExport
         public void generateFileDrarilin(string fileName, DataTable dtSource) {
 
             try {
-                // An error while writing rows is logged and the file is still closed, leaving a
-                // partial file. BuildConfFile1 then reports success whenever the file exists.
+                // An error while writing rows is logged, the partial file removed and the error
+                // passed on, so BuildConfFile1 reports it.
                 System.IO.StreamWriter file = System.IO.File.CreateText(fileName);
 
                 //write each row of the DataTable as one line
@@ -417,6 +417,9 @@ namespace time.track_portal.ImportExport
                     }
                 } catch (Exception ex) {
                     time.track.utils.Shared.Log.Error("BuildConfFile1", ex);
+                    file.Close();
+                    System.IO.File.Delete(fileName);
+                    throw;
                 }
                 if (file != null)
                     file.Close();
