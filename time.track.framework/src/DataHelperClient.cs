@@ -36,7 +36,7 @@ namespace time.track.framework
                     if (File.Exists(file))
                     {
                         string[] data = Globals.Decode(File.ReadAllText(file), folder).Split('|');
-                        connectionString = data.Length > 1 ? data[1] : "";
+                        connectionString = data.Length > 4 ? string.Join("|", data, 1, data.Length - 4) : (data.Length > 1 ? data[1] : "");
                     }
                     _connectionString = connectionString;
                 }
