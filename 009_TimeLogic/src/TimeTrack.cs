@@ -165,13 +165,14 @@ namespace TimeLogic
                 // With no settings file, Logic stays null and LoadParameters will fail.
                 if (appDatabase != "")
                 {
-                    // The decoded text must hold at least five '|'-separated fields; index 1 is
-                    // the server, 2 the cloud flag, 4 the database name. Fewer fields or a
-                    // non-boolean at index 2 throws into the catch.
+                    // The decoded text must hold at least five '|'-separated fields; from index 1
+                    // up to the last three is the server (a connection string may hold '|'), then
+                    // the cloud flag, the path and the database name. Fewer fields or a
+                    // non-boolean cloud flag throws into the catch.
                     string[] values = Globals.Decode(appDatabase, serverPath).Split('|');
-                    string serverName = values[1];
-                    UseCloud = Convert.ToBoolean(values[2]);
-                    string appDatabaseName = values[4];
+                    string serverName = string.Join("|", values, 1, values.Length - 4);
+                    UseCloud = Convert.ToBoolean(values[values.Length - 3]);
+                    string appDatabaseName = values[values.Length - 1];
                     string cloudAccountID = "";
                     if (IsCloud())
                     {
