@@ -183,17 +183,17 @@ namespace ServiceConfiguration
             {
                 // Without AppSettings.txt, database and language settings come from
                 // AppDatabase.txt in the parent of this program's folder. Its layout differs: 0 is
-                // UseSQLLite, 1 the connection string, 2 UseCloud and 4 Language, and index 3 is
-                // not read. There is no Length check, so the file needs at least five fields or
-                // the constructor throws IndexOutOfRangeException.
+                // UseSQLLite, 1 up to the last three the connection string (which may hold '|'),
+                // then UseCloud, a path that is not read, and Language. There is no Length check,
+                // so the file needs at least five fields or the constructor throws.
                 string appConfigFilePath = pathDirGeral + "\\AppDatabase.txt";
                 if (File.Exists(appConfigFilePath))
                 {
                     string[] listDataBaseSettings = Globals.Decode(File.ReadAllText(appConfigFilePath), pathDirectory).Split('|');
                     this.UseSQLLite = System.Convert.ToBoolean(listDataBaseSettings[0]);                    
-                    this.SqlConnectionString = listDataBaseSettings[1];  
-                    this.UseCloud = System.Convert.ToBoolean(listDataBaseSettings[2]);
-                    this.Language = listDataBaseSettings[4];
+                    this.SqlConnectionString = string.Join("|", listDataBaseSettings, 1, listDataBaseSettings.Length - 4);
+                    this.UseCloud = System.Convert.ToBoolean(listDataBaseSettings[listDataBaseSettings.Length - 3]);
+                    this.Language = listDataBaseSettings[listDataBaseSettings.Length - 1];
                 }
                 else
                 {
