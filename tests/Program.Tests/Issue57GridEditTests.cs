@@ -46,15 +46,16 @@ namespace Program.Tests
             Assert.True(Scalar("SELECT approved FROM Moviments WHERE idEmployee = @p0", new Guid(idEmployee), r => r.GetBoolean(0)));
         }
 
-        /// <summary>Two overtime types given new factors on the types page and saved.</summary>
+        /// <summary>Two overtime types given new factors on the types page and saved, then saved for a country.</summary>
         [Fact]
         public void TwoOvertimeTypesGetNewFactors()
         {
             foreach (string type in new[] { "um", "dois" })
             {
                 SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "INSERT INTO TypeExtraHours (idTypeExtraHours, name, code, description, factor, numberHours, createdAt) " +
-                    "VALUES (NEWID(), 'A57 " + type + "', 'A57 " + type + "', 'Tipo 57 " + type + "', '1', 0, GETDATE())");
+                    "VALUES (NEWID(), 'A57 " + type + "', 'A57 " + type + "', 'Tipo 57 " + type + "', '1', 4, GETDATE())");
             }
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "INSERT INTO Countries (idCountry, name, createdAt) VALUES (NEWID(), 'Pais 57', GETDATE())");
             Browser browser = LogIn();
             const string Url = "Configurations/EditTypeExtraHours.aspx", Grid = P + "ASPxGridView1";
             string page = browser.Get(Url);
@@ -67,6 +68,12 @@ namespace Program.Tests
             browser.Post(Url, page, P + "ASPxButtonSave", "x");
 
             Assert.Equal("2 3", Scalar("SELECT a.factor, b.factor FROM TypeExtraHours a, TypeExtraHours b WHERE a.code = @p0 AND b.code = 'A57 dois'", "A57 um", r => r.GetString(0) + " " + r.GetString(1)));
+
+            // A country without types of its own saved: it gets the types with their hours.
+            page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ASPxComboBoxCountry", Regex.Match(page, "<option value=\"(\\d+)\">\\s*Pais 57\\s*</option>").Groups[1].Value);
+            browser.Post(Url, page, P + "ASPxButtonSave", "x");
+            Assert.Equal(4, Scalar("SELECT numberHours FROM TypeExtraHoursByCountry WHERE code = @p0", "A57 um", r => r.GetInt32(0)));
         }
 
         /// <summary>
