@@ -243,6 +243,8 @@ namespace Program.Tests
                 Sql("INSERT INTO Employees (idEmployees, number, rhEmployeeNumber, name, enable, typeOfApproval, idDepartment, createdAt) VALUES (@id, " + (960 + number) + ", 'P" + number + "', 'PowerGest " + number + "', 1, 0, @p1, GETDATE())", idEmployee, number == 3 ? idWest : idDepartment);
                 Sql("INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes, createdAt) VALUES (@id, @p1, @p1, 1, '" + idReason + "', 1, 8, 0, GETDATE())", idAbsence, yesterday.AddHours(9));
                 Sql("INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences, createdAt) VALUES (NEWID(), @id, @p1, GETDATE())", idEmployee, idAbsence);
+                if (number == 1)
+                    Parametro.appLogic.Logic.DbMethods.addEmployeeVacations(idEmployee, yesterday, yesterday, 1, "", true, "", out _, true);
             }
             string folder = Path.Combine(Path.GetTempPath(), "powergest_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -271,7 +273,9 @@ namespace Program.Tests
 
             Assert.Equal(new[] { "Exportado com sucesso" }, messages);
             string day = yesterday.ToString("yyyyMMdd");
-            Assert.Equal(new[] { "    P1" + day + "F 1200000000000000000800", "    P2" + day + "F 1200000000000000000800", "    P3" + day + "F 1200000000000000000800" }, lines);
+            // The vacation's empty type keeps its one-character place in the line.
+            Assert.Matches("^    P1" + day + " [ \\w]{3}0{14}\\d{6}$", lines[0]);
+            Assert.Equal(new[] { "    P1" + day + "F 1200000000000000000800", "    P2" + day + "F 1200000000000000000800", "    P3" + day + "F 1200000000000000000800" }, lines.Skip(1));
         }
 
         /// <summary>
