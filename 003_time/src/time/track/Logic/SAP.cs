@@ -211,32 +211,37 @@ namespace time.track.logic
         public void generateFileExtraHours(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
-                txt += dtData.Rows[i]["code"].ToString();
-                // The quantity is rounded to 2 decimals and then zero-padded, e.g. 7.5 -> "7.50"
-                // -> "0000007.50". The decimal separator follows the current culture, so it can be
-                // "," instead of ".".
-                string hours = String.Format("{0:0.00}", Math.Round(SharedUtils.GetDouble(dtData.Rows[i]["quantity"], 0), 2));
-
-                // Padding only lengthens the string; a value already 10 or more characters long is
-                // written unchanged and shifts every column after it.
-                while (hours.Length < 10)
+                for (int i = 0; i < dtData.Rows.Count; i++)
                 {
-                    hours = "0" + hours;
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
+                    txt += dtData.Rows[i]["code"].ToString();
+                    // The quantity is rounded to 2 decimals and then zero-padded, e.g. 7.5 -> "7.50"
+                    // -> "0000007.50". The decimal separator follows the current culture, so it can be
+                    // "," instead of ".".
+                    string hours = String.Format("{0:0.00}", Math.Round(SharedUtils.GetDouble(dtData.Rows[i]["quantity"], 0), 2));
+
+                    // Padding only lengthens the string; a value already 10 or more characters long is
+                    // written unchanged and shifts every column after it.
+                    while (hours.Length < 10)
+                    {
+                        hours = "0" + hours;
+                    }
+
+                    txt += hours;
+
+                    writer.WriteLine(txt);
                 }
-
-                txt += hours;
-
-                writer.WriteLine(txt);
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -300,20 +305,25 @@ namespace time.track.logic
         public void generateFileAbsences(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += Convert.ToDateTime(dtData.Rows[i]["startDate"]).ToString("yyyyMMddHHmm");
-                txt += Convert.ToDateTime(dtData.Rows[i]["endDate"]).ToString("yyyyMMddHHmm");
-                txt += dtData.Rows[i]["codereason"].ToString();
+                for (int i = 0; i < dtData.Rows.Count; i++)
+                {
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += Convert.ToDateTime(dtData.Rows[i]["startDate"]).ToString("yyyyMMddHHmm");
+                    txt += Convert.ToDateTime(dtData.Rows[i]["endDate"]).ToString("yyyyMMddHHmm");
+                    txt += dtData.Rows[i]["codereason"].ToString();
 
-                writer.WriteLine(txt);
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -332,20 +342,25 @@ namespace time.track.logic
         public void generateFileChangeScale(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += Convert.ToDateTime(dtData.Rows[i]["dataInit"]).ToString("yyyyMMdd");
-                txt += Convert.ToDateTime(dtData.Rows[i]["dataEnd"]).ToString("yyyyMMdd");
-                txt += dtData.Rows[i]["code"].ToString();
+                for (int i = 0; i < dtData.Rows.Count; i++)
+                {
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += Convert.ToDateTime(dtData.Rows[i]["dataInit"]).ToString("yyyyMMdd");
+                    txt += Convert.ToDateTime(dtData.Rows[i]["dataEnd"]).ToString("yyyyMMdd");
+                    txt += dtData.Rows[i]["code"].ToString();
 
-                writer.WriteLine(txt);
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -394,19 +409,24 @@ namespace time.track.logic
         public void generateFileChangeSchedule(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
-                txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
-                txt += dtData.Rows[i]["code"].ToString();
-                writer.WriteLine(txt);
+                for (int i = 0; i < dtData.Rows.Count; i++)
+                {
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
+                    txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
+                    txt += dtData.Rows[i]["code"].ToString();
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -456,24 +476,29 @@ namespace time.track.logic
         public void generateFileIDs(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-
-                string id = dtData.Rows[i]["number"].ToString();
-                while (id.Length < 8)
+                for (int i = 0; i < dtData.Rows.Count; i++)
                 {
-                    id = "0" + id;
-                }
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
 
-                txt += id;
-                writer.WriteLine(txt);
+                    string id = dtData.Rows[i]["number"].ToString();
+                    while (id.Length < 8)
+                    {
+                        id = "0" + id;
+                    }
+
+                    txt += id;
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -710,26 +735,32 @@ namespace time.track.logic
         public void generateFileNightWork(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
-                txt += dtData.Rows[i]["code"].ToString();
-                string hours = String.Format("{0:0.00}", Math.Round(SharedUtils.GetDouble(dtData.Rows[i]["hours"], 0), 2));
-
-                while (hours.Length < 10)
+                for (int i = 0; i < dtData.Rows.Count; i++)
                 {
-                    hours = "0" + hours;
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += Convert.ToDateTime(dtData.Rows[i]["date"]).ToString("yyyyMMdd");
+                    txt += dtData.Rows[i]["code"].ToString();
+                    string hours = String.Format("{0:0.00}", Math.Round(SharedUtils.GetDouble(dtData.Rows[i]["hours"], 0), 2));
+
+                    while (hours.Length < 10)
+                    {
+                        hours = "0" + hours;
+                    }
+
+                    txt += hours;
+
+                    writer.WriteLine(txt);
                 }
-
-                txt += hours;
-
-                writer.WriteLine(txt);
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -785,20 +816,25 @@ namespace time.track.logic
         public void generateFilePresences(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += Convert.ToDateTime(dtData.Rows[i]["beginDate"]).ToString("yyyyMMddHHmm");
-                txt += Convert.ToDateTime(dtData.Rows[i]["endDate"]).ToString("yyyyMMddHHmm");
-                txt += dtData.Rows[i]["code"].ToString();
+                for (int i = 0; i < dtData.Rows.Count; i++)
+                {
+                    string txt = "";
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += Convert.ToDateTime(dtData.Rows[i]["beginDate"]).ToString("yyyyMMddHHmm");
+                    txt += Convert.ToDateTime(dtData.Rows[i]["endDate"]).ToString("yyyyMMddHHmm");
+                    txt += dtData.Rows[i]["code"].ToString();
 
-                writer.WriteLine(txt);
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -839,25 +875,30 @@ namespace time.track.logic
         public void generateFileVacations(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                string code = dtData.Rows[i]["code"].ToString();
-                if (code == "") code = "50";
+                for (int i = 0; i < dtData.Rows.Count; i++)
+                {
+                    string txt = "";
+                    string code = dtData.Rows[i]["code"].ToString();
+                    if (code == "") code = "50";
 
-                txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
-                txt += dtData.Rows[i]["year"].ToString();
-                txt += code;
-                // total is written with plain ToString(), with no padding or fixed decimals, so
-                // the line length depends on the value.
-                txt += dtData.Rows[i]["total"].ToString();
+                    txt += dtData.Rows[i]["rhEmployeeNumber"].ToString();
+                    txt += dtData.Rows[i]["year"].ToString();
+                    txt += code;
+                    // total is written with plain ToString(), with no padding or fixed decimals, so
+                    // the line length depends on the value.
+                    txt += dtData.Rows[i]["total"].ToString();
 
-                writer.WriteLine(txt);
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -3748,72 +3789,78 @@ namespace time.track.logic
         public void generateFileAbsencesAO(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                string val = dtData.Rows[i]["number"].ToString();
-                while (val.Length < 8)
+                for (int i = 0; i < dtData.Rows.Count; i++)
                 {
-                    val = " " + val;
+                    string txt = "";
+                    string val = dtData.Rows[i]["number"].ToString();
+                    while (val.Length < 8)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    val = dtData.Rows[i]["code"].ToString();
+                    while (val.Length < 4)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    val = dtData.Rows[i]["startDate"].ToString();
+                    while (val.Length < 8)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    val = dtData.Rows[i]["endDate"].ToString();
+                    while (val.Length < 8)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    // The separator is removed so the quantity holds hundredths, e.g. "7.50" -> "750"
+                    // -> "    750".
+                    val = dtData.Rows[i]["quantity"].ToString().Replace(",", "").Replace(".", "");
+                    while (val.Length < 7)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    val = dtData.Rows[i]["startTime"].ToString();
+                    while (val.Length < 4)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    val = dtData.Rows[i]["endTime"].ToString();
+                    while (val.Length < 4)
+                    {
+                        val = " " + val;
+                    }
+
+                    txt += val;
+
+                    writer.WriteLine(txt);
                 }
-
-                txt += val;
-
-                val = dtData.Rows[i]["code"].ToString();
-                while (val.Length < 4)
-                {
-                    val = " " + val;
-                }
-
-                txt += val;
-
-                val = dtData.Rows[i]["startDate"].ToString();
-                while (val.Length < 8)
-                {
-                    val = " " + val;
-                }
-
-                txt += val;
-
-                val = dtData.Rows[i]["endDate"].ToString();
-                while (val.Length < 8)
-                {
-                    val = " " + val;
-                }
-
-                txt += val;
-
-                // The separator is removed so the quantity holds hundredths, e.g. "7.50" -> "750"
-                // -> "    750".
-                val = dtData.Rows[i]["quantity"].ToString().Replace(",", "").Replace(".", "");
-                while (val.Length < 7)
-                {
-                    val = " " + val;
-                }
-
-                txt += val;
-
-                val = dtData.Rows[i]["startTime"].ToString();
-                while (val.Length < 4)
-                {
-                    val = " " + val;
-                }
-
-                txt += val;
-
-                val = dtData.Rows[i]["endTime"].ToString();
-                while (val.Length < 4)
-                {
-                    val = " " + val;
-                }
-
-                txt += val;
-
-                writer.WriteLine(txt);
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
@@ -3829,75 +3876,80 @@ namespace time.track.logic
         public void generateFileExtraHoursAO(string fileName, System.Data.DataTable dtData)
         {
             StreamWriter writer = File.CreateText(fileName);
-
-            for (int i = 0; i < dtData.Rows.Count; i++)
+            try
             {
-                string txt = "";
-                DateTime date = Convert.ToDateTime(dtData.Rows[i]["date"]);
-                string val = dtData.Rows[i]["number"].ToString();
-                while (val.Length < 8)
+                for (int i = 0; i < dtData.Rows.Count; i++)
                 {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    string txt = "";
+                    DateTime date = Convert.ToDateTime(dtData.Rows[i]["date"]);
+                    string val = dtData.Rows[i]["number"].ToString();
+                    while (val.Length < 8)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                val = date.ToString("ddMMyyyy");
-                while (val.Length < 8)
-                {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    val = date.ToString("ddMMyyyy");
+                    while (val.Length < 8)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                val = date.ToString("ddMMyyyy");
-                while (val.Length < 8)
-                {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    val = date.ToString("ddMMyyyy");
+                    while (val.Length < 8)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                val = dtData.Rows[i]["code"].ToString();
-                while (val.Length < 4)
-                {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    val = dtData.Rows[i]["code"].ToString();
+                    while (val.Length < 4)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                // Quantity in culture format with 2 decimals, space-padded to 9, e.g. 2.5 -> "
-                // 2.50".
-                val = String.Format("{0:0.00}", Math.Round(SharedUtils.GetDouble(dtData.Rows[i]["quantity"], 0), 2));
-                while (val.Length < 9)
-                {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    // Quantity in culture format with 2 decimals, space-padded to 9, e.g. 2.5 -> "
+                    // 2.50".
+                    val = String.Format("{0:0.00}", Math.Round(SharedUtils.GetDouble(dtData.Rows[i]["quantity"], 0), 2));
+                    while (val.Length < 9)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                val = date.ToString("HHmm");
-                while (val.Length < 4)
-                {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    val = date.ToString("HHmm");
+                    while (val.Length < 4)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                val = date.ToString("HHmm");
-                while (val.Length < 4)
-                {
-                    val = " " + val;
-                }
-                txt += val + "|";
+                    val = date.ToString("HHmm");
+                    while (val.Length < 4)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val + "|";
 
-                // The last field is always one space; the padding loop never runs.
-                val = " ";
-                while (val.Length < 1)
-                {
-                    val = " " + val;
-                }
-                txt += val;
+                    // The last field is always one space; the padding loop never runs.
+                    val = " ";
+                    while (val.Length < 1)
+                    {
+                        val = " " + val;
+                    }
+                    txt += val;
 
-                writer.WriteLine(txt);
+                    writer.WriteLine(txt);
+                }
             }
-            if (writer != null)
+            finally
             {
-                writer.Close();
+                if (writer != null)
+                {
+                    writer.Close();
+                }
             }
         }
 
