@@ -152,15 +152,18 @@ namespace time.track
 				selectedEmployees = main.dataSet.Tables["selectedEmployeesNew"];
 				if(selectedEmployees.Rows.Count <= 0)
 				{
-					selectedEmployees = ((DataView)treeList1.DataSource).ToTable().AsEnumerable().Where(p => p.Field<bool?>("CHECK") == true)
-						.CopyToDataTable<DataRow>();
+					var checkedRows = ((DataView)treeList1.DataSource).ToTable().AsEnumerable().Where(p => p.Field<bool?>("CHECK") == true);
+					selectedEmployees = checkedRows.Any() ? checkedRows.CopyToDataTable<DataRow>() : null;
 				}
 			}
 
 			//---------- FILTER EMPLOYEES
 
 			if(selectedEmployees != null)
-				selectedEmployees = selectedEmployees.AsEnumerable().Where(r => r.Field<Int32>("type") == 2).CopyToDataTable();
+			{
+				var leafRows = selectedEmployees.AsEnumerable().Where(r => r.Field<Int32>("type") == 2);
+				selectedEmployees = leafRows.Any() ? leafRows.CopyToDataTable() : null;
+			}
 
 			//---------
 			popupContainerEdit1.EditValue = "";
@@ -258,9 +261,8 @@ namespace time.track
 		}
 
 		/// <summary>
-		/// Recurses before touching the node. Only nodes with children are written: checked when
-		/// isChecked is true, and cleared only when no child stays checked. Leaves are left as they
-		/// are.
+		/// Recurses before touching the node. Nodes with children are checked when isChecked is
+		/// true, and cleared only when no child stays checked. Leaves take isChecked.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetChildNodesChecked(TreeListNode node, bool isChecked)
@@ -285,6 +287,10 @@ namespace time.track
 						node.SetValue("CHECK", false);
 					}
 				}
+			}
+			else
+			{
+				node.SetValue("CHECK", isChecked);
 			}
 		}
 
@@ -322,7 +328,8 @@ namespace time.track
 			if(e.Control && e.KeyCode == Keys.A)
 			{
 				popupContainerControl1.selectAll = popupContainerControl1.selectAll ? false : true;
-				SetLeafNodesChecked(this.treeList1.Nodes[0], popupContainerControl1.selectAll);
+				if(this.treeList1.Nodes.Count > 0)
+					SetLeafNodesChecked(this.treeList1.Nodes[0], popupContainerControl1.selectAll);
 				UpdateSelectedEmployeesText();
 			}
 
@@ -360,7 +367,8 @@ namespace time.track
 
 				if(t.HasChildren)
 				{
-					SetChildNodesChecked(t, t.Checked);
+					// The children take the CHECK just written; t.Checked does not follow that column.
+					SetChildNodesChecked(t, Convert.ToBoolean(t.GetValue("CHECK")));
 
 					// A checked parent marks all ancestors, top-level node included.
 					if(t.Checked)
@@ -524,7 +532,7 @@ namespace time.track
 		}
 
 		/// <summary>
-		/// Returns true from CanHandleCommand for every command, and HandleCommand does nothing.
+		/// Returns false from CanHandleCommand, passing every command on, and HandleCommand does nothing.
 		/// </summary>
 		public class SaveCommandHandler : ICommandHandler
 		{
@@ -544,7 +552,8 @@ namespace time.track
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
 			{
-				return true;
+				useNextHandler = true;
+				return false;
 			}
 		}
 	}

@@ -350,5 +350,26 @@ namespace Program.Tests
             Assert.InRange(text.IndexOf("|  03:00  |    |    |  00:00  |    |    |  00:00  |  00:00  |  00:00  |  00:00  |  0:45:00"), a, r);
             Assert.True(text.IndexOf("|  01:30  |    |    |  00:00  |    |    |  00:00  |  00:00  |  00:00  |  00:00  |  0:22:30") > r, text);
         }
+
+        [Fact]
+        public void SpecialExtraHoursOfACheckedDepartmentListItsEmployees()
+        {
+            Parametro p = Start("repspecialdep", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            string[] rows = null;
+
+            List<string> messages = OnScreen(p, ListMenus.ReportExtraHoursSpecial, (form, screen) =>
+            {
+                Find<DateEdit>(screen, "dateEditStart").DateTime = Day;
+                Find<DateEdit>(screen, "dateEditStop").DateTime = Day.AddDays(1);
+                // The department clicked checks its employees.
+                ClickEmployees(screen, "Sales");
+                Click(screen, "simpleButtonSearch");
+                rows = GridRows(screen).Rows.Cast<DataRow>().Select(r => r["EmpNumber"].ToString()).Distinct().ToArray();
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "41", "42" }, rows);
+        }
     }
 }
