@@ -127,12 +127,13 @@ namespace time.track
         }
 
         /// <summary>
-        /// Adds the fourth column of each machine row as an item. Items are appended, not replaced,
-        /// so every InitializeLanguageResource call adds the whole list again. Search casts each
+        /// Adds the fourth column of each machine row as an item. Existing items are cleared first,
+        /// so repeated InitializeLanguageResource calls do not duplicate the list. Search casts each
         /// value to string, so that column must hold strings.
         /// </summary>
         private void LoadMachines()
         {
+            checkedComboBoxEditMachines.Properties.Items.Clear();
             foreach (DataRow row in Machine.Select(false, null, null, 0).Rows)
                 checkedComboBoxEditMachines.Properties.Items.Add(row[3]);
         }
@@ -164,8 +165,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// The start EditValue must be a DateTime, since it is cast unchecked. A default date only
-        /// warns, and the query still runs.
+        /// An empty or default start date only warns, and the query still runs.
         /// </summary>
         private void search(object sender, EventArgs e)
         {
@@ -175,7 +175,7 @@ namespace time.track
 
             dxErrorProvider1.ClearErrors();
 
-            if (((DateTime)dateEditStart.EditValue).Year == 1)
+            if (dateEditStart.EditValue == null || dateEditStart.EditValue is DBNull || ((DateTime)dateEditStart.EditValue).Year == 1)
                 dxErrorProvider1.SetError(dateEditStart, (string)FormMain.resources.GetObject("validationProviderBeginDate.Text"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
 
             FormMain.InitializeLanguageResourceRoot(gridView1);
