@@ -30,7 +30,7 @@ namespace time.track {
         DataTable selectedEmployees;
         /// <summary>
         /// The three lists are filled by CollectSelectedEmployees and passed on to the report. The
-        /// references are readonly, but their contents grow with each call.
+        /// references are readonly, and their contents are cleared on each apply.
         /// </summary>
         readonly ArrayList selectedDepartmentsName = new ArrayList();
         readonly ArrayList selectedEmployeesName = new ArrayList();
@@ -248,27 +248,30 @@ namespace time.track {
         }
 
         /// <summary>
-        /// When checking, the walk goes up to the top first. Then, if any sibling of the node is
-        /// not fully checked, the parent is set to Unchecked and the loop stops. When unchecking,
-        /// SelectChilds(node, false) runs once for each sibling of the node.
+        /// The parent follows its children: Checked when all are checked, Indeterminate when some
+        /// are checked or partly checked, otherwise Unchecked. The walk then goes on up to the top.
         /// </summary>
         private void SetParentSelected(TreeListNode node, bool isChecked) {
             TreeListNode pnode = node.ParentNode;
             if (pnode == null) {
             } else {
-                if (isChecked == true) {
-                    SetParentSelected(pnode, isChecked);
-                }
+                int checkedCount = 0;
+                bool partly = false;
                 foreach (TreeListNode cnode in pnode.Nodes) {
-                    if (isChecked == true) {
-                        if (cnode.CheckState != System.Windows.Forms.CheckState.Checked) {
-                            pnode.CheckState = System.Windows.Forms.CheckState.Unchecked;
-                            return;
-                        }
-                    } else {
-                        SelectChilds(node, isChecked);
+                    if (cnode.CheckState == System.Windows.Forms.CheckState.Checked) {
+                        checkedCount++;
+                    } else if (cnode.CheckState == System.Windows.Forms.CheckState.Indeterminate) {
+                        partly = true;
                     }
                 }
+                if (checkedCount == pnode.Nodes.Count) {
+                    pnode.CheckState = System.Windows.Forms.CheckState.Checked;
+                } else if (checkedCount > 0 || partly) {
+                    pnode.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+                } else {
+                    pnode.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                }
+                SetParentSelected(pnode, isChecked);
             }
         }
 
@@ -428,6 +431,9 @@ namespace time.track {
         /// depends on the current language strings.
         /// </summary>
         private void ApplySelection_Click(object sender, EventArgs e) {
+            this.selectedDepartmentsName.Clear();
+            this.selectedEmployeesName.Clear();
+            this.selectedIdEmployees.Clear();
             if (popupContainerEdit1.Text.Equals(LanguageHelper.AllSelected)) {
                 this.SelectChilds(this.treeList1.Nodes[0], true);
             } else {
@@ -509,18 +515,19 @@ namespace time.track {
             }
 
             /// <summary>
-            /// Only SaveFile is taken over; every other command is left to the next handler.
+            /// Only SaveFile with a file name is taken over; every other command, and a save
+            /// without a file name, is left to the next handler.
             /// Returns false when the report is already saved, so a repeated save does nothing.
             /// </summary>
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler) {
-                useNextHandler = command != ReportCommand.SaveFile;
+                useNextHandler = command != ReportCommand.SaveFile || panel.FileName == "";
                 return !useNextHandler
                     && panel.ReportState != ReportState.Saved;
             }
 
             /// <summary>
-            /// With an empty FileName nothing is written, yet HandleCommand still marks the panel
-            /// as saved.
+            /// With an empty FileName nothing is written; CanHandleCommand leaves that case to the
+            /// next handler.
             /// </summary>
             private void SaveReport() {
                 if (panel.FileName != "") {
