@@ -134,14 +134,16 @@ namespace time.track {
 
         public void ActivateBackground(bool value)
         {
-            _worker.RunWorkerAsync(value);
+            // The dates and ids are read here on the UI thread and handed to the worker.
+            _worker.RunWorkerAsync(new object[] { value, dateEditStart.DateTime, dateEditStop.DateTime, String.Join(",", this.selectedIdEmployees.ToArray()) });
         }
 
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Stored in the field so that completion, the designer and the report see the mode of
-            // the last run.
-            isAction = (bool)e.Argument;
+            object[] args = (object[])e.Argument;
+            // Returned with the results so that completion stores it in the field, and the
+            // designer and the report see the mode of the last run.
+            bool action = (bool)args[0];
             // BeginInvoke is needed because controls may only be touched on the UI thread. It is
             // queued, so the disabling can happen after the queries below have started.
             BeginInvoke(new Action(() =>
@@ -150,24 +152,25 @@ namespace time.track {
                 treeList1.Enabled = false;
             }));
 
-            searchStart = dateEditStart.DateTime;
-            searchStop = dateEditStop.DateTime;
-            string startDate = dateEditStart.DateTime.ToString("yyyy-MM-dd");
-            string endDate = dateEditStop.DateTime.ToString("yyyy-MM-dd");
-            string idEmployeeslist = String.Join(",", this.selectedIdEmployees.ToArray());
+            string startDate = ((DateTime)args[1]).ToString("yyyy-MM-dd");
+            string endDate = ((DateTime)args[2]).ToString("yyyy-MM-dd");
+            string idEmployeeslist = (string)args[3];
             // The recalculation has to finish before the searches so that they read the updated
             // values.
-            if (isAction)
+            if (action)
             {
                 SqlHelper.RecalculateBonificationHoursTable(idEmployeeslist, startDate, endDate);
             }
             // All five queries use the same id list and date range, so the tables describe the
             // same employees and period.
-            result = SqlHelper.SearchMonthlyTimeSheetReportBonifications(idEmployeeslist, startDate, endDate);
-            resultResumeAbsences = SqlHelper.SearchReportJustifications(idEmployeeslist, startDate, endDate);
-            resultResumeDelays = SqlHelper.SearchReportDelays(idEmployeeslist, startDate, endDate);
-            resultResumeExtraHours = SqlHelper.SearchReportHoursToZero(idEmployeeslist, startDate, endDate);
-            resultResumeFaults = SqlHelper.SearchReportFaults(idEmployeeslist, startDate, endDate);
+            e.Result = new object[] {
+                action, args[1], args[2],
+                SqlHelper.SearchMonthlyTimeSheetReportBonifications(idEmployeeslist, startDate, endDate),
+                SqlHelper.SearchReportJustifications(idEmployeeslist, startDate, endDate),
+                SqlHelper.SearchReportDelays(idEmployeeslist, startDate, endDate),
+                SqlHelper.SearchReportHoursToZero(idEmployeeslist, startDate, endDate),
+                SqlHelper.SearchReportFaults(idEmployeeslist, startDate, endDate)
+            };
         }
 
         /// <summary>
@@ -201,12 +204,22 @@ namespace time.track {
                 treeList1.Enabled = true;
             }));
 
-            // After an error the fields may hold only some of the new tables. Nothing is shown,
+            // After an error the fields keep the tables of the previous run. The error is shown,
             // and the grid keeps its previous data.
             if (e.Error != null)
             {
+                XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, LanguageHelper.MsgTimetrackInfoTitle, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
+            object[] run = (object[])e.Result;
+            isAction = (bool)run[0];
+            searchStart = (DateTime)run[1];
+            searchStop = (DateTime)run[2];
+            result = (DataTable)run[3];
+            resultResumeAbsences = (DataTable)run[4];
+            resultResumeDelays = (DataTable)run[5];
+            resultResumeExtraHours = (DataTable)run[6];
+            resultResumeFaults = (DataTable)run[7];
             // A result with one column or fewer is treated as no data, so nothing is bound and the
             // fault table is left unchanged.
             if (result.Columns.Count > 1)
@@ -217,16 +230,18 @@ namespace time.track {
                 // filled right after.
                 resultResumeFaults.Columns.Add(new DataColumn("startDate", typeof(DateTime))
                 {
+                    DefaultValue = searchStart,
                     AllowDBNull = false
                 });
                 resultResumeFaults.Columns.Add(new DataColumn("endDate", typeof(DateTime))
                 {
+                    DefaultValue = searchStop,
                     AllowDBNull = false
                 });
                 foreach (DataRow item in resultResumeFaults.Rows)
                 {
-                    item["startDate"] = dateEditStart.DateTime;
-                    item["endDate"] = dateEditStop.DateTime;
+                    item["startDate"] = searchStart;
+                    item["endDate"] = searchStop;
                 }
             }
         }
@@ -550,8 +565,12 @@ namespace time.track {
         /// The "all" case is detected by comparing against the localized AllSelected text.
         /// </summary>
         private void ApplySelection_Click(object sender, EventArgs e) {
+            this.selectedDepartmentsName.Clear();
+            this.selectedEmployeesName.Clear();
+            this.selectedIdEmployees.Clear();
             if (popupContainerEdit1.Text.Equals(LanguageHelper.AllSelected)) {
                 this.SetParentSelected(this.treeList1.Nodes[0], true);
+                this.CollectSelectedEmployees(this.treeList1.Nodes[0]);
             } else {
                 /*Gets the selected Department name to generate the report*/
                 this.CollectSelectedEmployees(this.treeList1.Nodes[0]);
@@ -565,14 +584,14 @@ namespace time.track {
 
         /// <summary>
         /// Rows are coloured only when they have the default border colour and column 12 of the
-        /// result is not "HH:mm". The result is indexed by row handle, which assumes the grid rows
-        /// are in the same order as the table.
+        /// row is not "HH:mm". The row is read from the grid by its handle, so the grid order
+        /// does not matter.
         /// </summary>
         private void GridView1_RowStyle(object sender, RowStyleEventArgs e) {
             DataRow row = gridView1.GetDataRow(e.RowHandle);
             if (row == null) return;
 
-            if (e.Appearance.BorderColor == gridView1.Appearance.VertLine.BorderColor && !result.Rows[e.RowHandle][12].ToString().Equals("HH:mm")) {
+            if (e.Appearance.BorderColor == gridView1.Appearance.VertLine.BorderColor && !row[12].ToString().Equals("HH:mm")) {
                 if (row["imprecision"].ToString().Contains(LanguageHelper.Late)) {
                     e.HighPriority = true;
                     e.Appearance.ForeColor = System.Drawing.Color.Orange;
