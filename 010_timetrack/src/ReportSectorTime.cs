@@ -169,7 +169,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// The start EditValue must be a DateTime, since it is cast unchecked. A default date only
+        /// An empty start EditValue (null or DBNull) counts as a default date. A default date only
         /// warns, and the query still runs.
         /// </summary>
         private void search(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace time.track
 
             dxErrorProvider1.ClearErrors();
 
-            if (((DateTime)dateEditStart.EditValue).Year == 1)
+            if (dateEditStart.EditValue == null || dateEditStart.EditValue is DBNull || ((DateTime)dateEditStart.EditValue).Year == 1)
                 dxErrorProvider1.SetError(dateEditStart, (string)FormMain.resources.GetObject("validationProviderBeginDate.Text"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
 
             FormMain.InitializeLanguageResourceRoot(gridView1);
