@@ -124,7 +124,7 @@ namespace time.track
         #endregion
         #region Designer Events
         /// <summary>
-        /// Claims every designer command, because CanHandleCommand always returns true. Any command
+        /// Claims only the save commands; other commands pass to the next handler. Any command
         /// routed here opens the save file dialog.
         /// </summary>
         public class SaveCommandHandler : ICommandHandler {
@@ -136,7 +136,8 @@ namespace time.track
                 panel.ShowSaveFileDialog();
             }
             public bool CanHandleCommand( ReportCommand command , ref bool useNextHandler ) {
-                return true;
+                useNextHandler = !( command == ReportCommand.SaveFile || command == ReportCommand.SaveFileAs );
+                return !useNextHandler;
             }
         }
 
