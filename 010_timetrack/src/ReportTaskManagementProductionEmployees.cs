@@ -346,6 +346,8 @@ namespace time.track
             if (node.Checked == true)
                 return;
 
+            node.Checked = true;
+
             SetCheckedChildNodes(node, true);
 
             SetCheckedParentNodes(node, true);
@@ -429,9 +431,9 @@ namespace time.track
                 // A focused node is required; with none, this throws NullReferenceException.
                 if (treeList1.FocusedNode.Checked == false)
                 {
-                    treeList1.FocusedNode.Checked = true;
-
                     CheckNode(treeList1.FocusedNode);
+
+                    treeList1.FocusedNode.Checked = true;
 
                     // Unlike ButtonSelect_Click, the lists and the table are not cleared first, so
                     // GetSelectedEmployees receives their previous contents.
@@ -932,10 +934,9 @@ namespace time.track
             public void HandleCommand(ReportCommand command, object[] args)
             {
 
-                // Only an exact empty string opens the dialog. Any other value, including null,
-                // goes straight to SaveReport, so Save As on a named report overwrites that file
-                // without asking.
-                if (this.panel.ReportFileName == "")
+                // Save As, or an exact empty string, opens the dialog. For Save, any other value,
+                // including null, goes straight to SaveReport.
+                if (this.panel.ReportFileName == "" || command == ReportCommand.SaveFileAs)
                 {
                     SaveFileDialog Openfiledialog1 = new SaveFileDialog();
                     Openfiledialog1.FilterIndex = 0;
