@@ -172,7 +172,8 @@ namespace time.track
 
         private void ReportTaskSector_Load(object sender, EventArgs e)
         {
-            // A result (empty) lets Search run; the tasks' tree is built from the tasks read.
+            // A result (empty) keeps the grid hidden until a search; the tasks' tree is built
+            // from the tasks read.
             this.result = new DataTable();
             InitializeControls();
             FillTaskManagementsTree();
@@ -198,7 +199,6 @@ namespace time.track
 
         private void Search()
         {
-            if (this.result != null)
             {
                 // The grid is hidden while the query runs and shown again after
                 // syncGridWithDataTable.
@@ -273,6 +273,8 @@ namespace time.track
         {
             if (node.Checked == true)
                 return;
+
+            node.Checked = true;
 
             SetCheckedChildNodes(node, true);
 
@@ -356,8 +358,6 @@ namespace time.track
             {
                 if (treeList1.FocusedNode.Checked == false)
                 {
-                    treeList1.FocusedNode.Checked = true;
-
                     CheckNode(treeList1.FocusedNode);
 
                     // The lists are not cleared first, so GetSelectedTaskManagements receives
@@ -402,8 +402,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Runs every time the popup closes and needs a focused node. Afterwards the grid's rows
-        /// are dropped.
+        /// Runs every time the popup closes and needs a focused node. A visible grid is searched
+        /// again; otherwise the grid's rows are dropped.
         /// </summary>
         private void PopupContainerEdit1_Closed(object sender, ClosedEventArgs e)
         {
@@ -415,8 +415,8 @@ namespace time.track
 
             if (this.gridControl1.Visible == true)
                 Search();
-
-            this.gridControl1.DataSource = null;
+            else
+                this.gridControl1.DataSource = null;
         }
 
         private void ClearForm()
@@ -739,10 +739,9 @@ namespace time.track
             public void HandleCommand(ReportCommand command, object[] args)
             {
 
-                // Only an exact empty string opens the dialog. Any other value, including null,
-                // goes straight to SaveReport, so Save As on a named report overwrites that file
-                // without asking.
-                if (this.panel.ReportFileName == "")
+                // Save As or an exact empty string opens the dialog. Any other value, including
+                // null, goes straight to SaveReport.
+                if (this.panel.ReportFileName == "" || command == ReportCommand.SaveFileAs)
                 {
                     SaveFileDialog Openfiledialog1 = new SaveFileDialog();
                     Openfiledialog1.FilterIndex = 0;
