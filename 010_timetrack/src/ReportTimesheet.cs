@@ -50,8 +50,9 @@ namespace time.track
             report = ReportTimesheet3D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet3D.ReportName + ".repx");
 
             // Overwrites the 1D layout just saved with the one from a new ReportTimesheet1D
-            // instance.
+            // instance, on A4 as the report is generated from it.
             ReportTimesheet1D r = new ReportTimesheet1D();
+            r.PaperKind = System.Drawing.Printing.PaperKind.A4;
             r.SaveLayoutToXml(System.Windows.Forms.Application.LocalUserAppDataPath + "\\" + ReportTimesheet1D.ReportName + ".repx");
             treeList1.ExpandAll();
         }
@@ -143,11 +144,11 @@ namespace time.track
 
             XtraReport report;
 
-            // Rewriting the layouts here replaces any designer edits before the 1D report is
-            // loaded.
-            report = ReportTimesheet1D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet1D.ReportName + ".repx");
-            report = ReportTimesheet2D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet2D.ReportName + ".repx");
-            report = ReportTimesheet3D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet3D.ReportName + ".repx");
+            // Default layouts are written here only when no saved layout exists, so designer
+            // edits are kept before the 1D report is loaded.
+            if (!System.IO.File.Exists(Application.LocalUserAppDataPath + "\\" + ReportTimesheet1D.ReportName + ".repx")) { report = ReportTimesheet1D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet1D.ReportName + ".repx"); }
+            if (!System.IO.File.Exists(Application.LocalUserAppDataPath + "\\" + ReportTimesheet2D.ReportName + ".repx")) { report = ReportTimesheet2D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet2D.ReportName + ".repx"); }
+            if (!System.IO.File.Exists(Application.LocalUserAppDataPath + "\\" + ReportTimesheet3D.ReportName + ".repx")) { report = ReportTimesheet3D.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet3D.ReportName + ".repx"); }
 
             ReportTimesheet1D r = new ReportTimesheet1D();
             r.LoadLayoutFromXml(Application.LocalUserAppDataPath + "\\" + ReportTimesheet1D.ReportName + ".repx");
