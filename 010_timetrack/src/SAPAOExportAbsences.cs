@@ -126,8 +126,8 @@ namespace time.track
         #region Helpers
 
         /// <summary>
-        /// Appends to the two lists and never clears them, so callers clear first. Every department
-        /// and employee node is gathered whether checked or not.
+        /// Appends to the two lists and never clears them, so callers clear first. Only checked
+        /// nodes and the nodes under a checked department are gathered; with none checked, all.
         /// </summary>
         private void CollectSelection()
         {
@@ -136,9 +136,10 @@ namespace time.track
             if (nNodes == null)
                 return;
 
+            bool all = !treeList1.GetNodeList().Exists(n => n.Checked);
             foreach (TreeListNode current in nNodes)
             {
-                CollectNode(current);
+                CollectNode(current, all);
             }
         }
 
@@ -146,16 +147,17 @@ namespace time.track
         /// Type "1" goes to the department list and "2" to the employee list. Any other type is
         /// only descended into. A non-string Type value makes the cast throw.
         /// </summary>
-        private void CollectNode(TreeListNode N)
+        private void CollectNode(TreeListNode N, bool picked)
         {
+            picked = picked || N.Checked;
 
-            if ((string)N.GetValue(treeListColumnType) == "1")
+            if ((string)N.GetValue(treeListColumnType) == "1" && picked)
             {
                 selectedDepartments.Add(N.GetValue(treeListColumnId));
             }
 
 
-            if ((string)N.GetValue(treeListColumnType) == "2")
+            if ((string)N.GetValue(treeListColumnType) == "2" && picked)
             {
                 selectedEmployees.Add(N.GetValue(treeListColumnId));
             }
@@ -164,7 +166,7 @@ namespace time.track
             // Recursion reaches employees at any depth under a department.
             foreach (TreeListNode current in N.Nodes)
             {
-                CollectNode(current);
+                CollectNode(current, picked);
             }
 
         }
@@ -357,7 +359,7 @@ namespace time.track
         {
             this.selectedDepartments.Clear();
             selectedEmployees.Clear();
-            treeList1.Visible = false;
+            treeList1.Visible = true;
             CollectSelection();
             LoadData();
         }

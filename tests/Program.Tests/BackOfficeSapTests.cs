@@ -116,6 +116,13 @@ namespace Program.Tests
                 messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
                 Find<TextEdit>(screen, "textEditfileName").Text = "absences.txt";
                 messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+                // One employee ticked in the popup tree: only that employee's absences are written.
+                employees.ShowPopup();
+                Find<DevExpress.XtraTreeList.TreeList>(employees.PopupControl, "treeList1").GetNodeList().Single(n => "Employee 00000101".Equals(n["Name"])).Checked = true;
+                employees.ClosePopup();
+                Application.DoEvents();
+                Find<TextEdit>(screen, "textEditfileName").Text = "ticked.txt";
+                AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
             }, () =>
             {
                 DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
@@ -126,7 +133,9 @@ namespace Program.Tests
 
             Assert.Equal(expected, messages);
             string[] lines = File.ReadAllLines(Path.Combine(folder, "absences.txt"));
+            string[] ticked = File.ReadAllLines(Path.Combine(folder, "ticked.txt"));
             Directory.Delete(folder, true);
+            Assert.StartsWith("00000101", ticked.Single());
             Assert.Equal(2, lines.Length);
             Assert.StartsWith("00000101", lines.Single(l => l.Contains("02032026")));
             Assert.StartsWith("00000102", lines.Single(l => l.Contains("09032026")));
