@@ -95,8 +95,9 @@ namespace time.track
             dateEditStop.DateTime = DateTime.Now;
 
             // Adds a "HorasExtras" table to the shared DataRelatorios set. A second instance built
-            // while that name is present makes the add throw.
-            FormMain.DataRelatorios.Tables.Add("HorasExtras");
+            // while that name is present reuses the existing table.
+            if (!FormMain.DataRelatorios.Tables.Contains("HorasExtras"))
+                FormMain.DataRelatorios.Tables.Add("HorasExtras");
 
         }
 
@@ -127,8 +128,8 @@ namespace time.track
         #region Helpers
 
         /// <summary>
-        /// Adds to the lists without clearing them, so callers clear first. Nodes are gathered
-        /// whether checked or not.
+        /// Adds to the lists without clearing them, so callers clear first. Only checked nodes and
+        /// the nodes under a checked department are gathered; with none checked, all.
         /// </summary>
         private void CollectSelection()
         {
@@ -137,26 +138,28 @@ namespace time.track
             if (nNodes == null)
                 return;
 
+            bool all = !treeList1.GetNodeList().Exists(n => n.Checked);
             foreach (TreeListNode current in nNodes)
             {
-                CollectNode(current);
+                CollectNode(current, all);
             }
         }
 
         /// <summary>
-        /// Type "1" is stored as a department and "2" as an employee. Other types are only walked
+        /// A picked node of type "1" is stored as a department and "2" as an employee. Other types are only walked
         /// through. A Type value that is not a string fails the cast.
         /// </summary>
-        private void CollectNode(TreeListNode N)
+        private void CollectNode(TreeListNode N, bool picked)
         {
+            picked = picked || N.Checked;
 
-            if ((string)N.GetValue(treeListColumnType) == "1")
+            if (picked && (string)N.GetValue(treeListColumnType) == "1")
             {
                 selectedDepartments.Add(N.GetValue(treeListColumnId));
             }
 
 
-            if ((string)N.GetValue(treeListColumnType) == "2")
+            if (picked && (string)N.GetValue(treeListColumnType) == "2")
             {
                 selectedEmployees.Add(N.GetValue(treeListColumnId));
             }
@@ -164,7 +167,7 @@ namespace time.track
 
             foreach (TreeListNode current in N.Nodes)
             {
-                CollectNode(current);
+                CollectNode(current, picked);
             }
 
         }

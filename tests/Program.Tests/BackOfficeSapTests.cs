@@ -158,6 +158,9 @@ namespace Program.Tests
                 messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
                 Find<TextEdit>(screen, "textEditFilePath").Text = file;
                 messages = messages.Concat(AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick())).ToArray();
+                // The screen built anew (the hub opened again) while the shared report set keeps its table.
+                hub.CachedControls.Remove("SAPAOExportExtraHours");
+                Assert.NotNull(hub.OpenOperation(17));
             }, () =>
             {
                 DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
