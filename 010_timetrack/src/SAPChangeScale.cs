@@ -127,6 +127,11 @@ namespace time.track {
 				GetChangeScaleInfo(ids, result);
 				if (result.Rows.Count > 0) {
 					TreeListNode parentNode = treeList1.FocusedNode;
+					for (int i = parentNode.Nodes.Count - 1; i >= 0; i--) {
+						if (parentNode.Nodes[i].GetValue(treeListColumnType).ToString().Equals("1")) {
+							treeList1.DeleteNode(parentNode.Nodes[i]);
+						}
+					}
 					foreach (DataRow row in result.Rows) {
 						// Type 1 marks these nodes as employees, keeping them out of the type "0"
 						// branches. The array follows the tree column order.
