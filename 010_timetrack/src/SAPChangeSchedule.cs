@@ -156,6 +156,11 @@ namespace time.track {
 				GetChangeScheduleInfo(dateEditStart.DateTime, dateEditStop.DateTime, ids, result);
 				if (result.Rows.Count > 0) {
 					TreeListNode parentNode = treeList1.FocusedNode;
+					for (int i = parentNode.Nodes.Count - 1; i >= 0; i--) {
+						if (parentNode.Nodes[i].GetValue(treeListColumnType).ToString().Equals("1")) {
+							treeList1.DeleteNode(parentNode.Nodes[i]);
+						}
+					}
 					foreach (DataRow row in result.Rows) {
 						// Type 1 keeps these nodes out of the type "0" checks. Values match the
 						// tree column order.
@@ -251,7 +256,7 @@ namespace time.track {
 									}
 
 									treeList1.GetNodeList().ForEach(delegate (TreeListNode childNode) {
-										if (childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
+										if (data != null && childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
 											// Iterating backwards survives Delete removing added
 											// rows from the collection.
 											for (int i = data.Rows.Count - 1; i >= 0; i--) {
