@@ -95,8 +95,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// The string argument is never read. main, sap and selectedDepartments stay null on this
-        /// path. Close hands an instance built this way to togglePanel.
+        /// The string argument is never read. main is the open main form.
         /// </summary>
         public SAPExtraHours(string SAP)
         {
@@ -426,7 +425,7 @@ namespace time.track
             // The cache key must match the one used when the control was cached. The cached
             // instance is dropped and a new one goes to togglePanel with index 4.
             patternForm.CachedControls.Remove("SAPExtraHours");
-            patternForm.togglePanel(new SAPExtraHours("SAP"), 4, null, this);
+            patternForm.togglePanel(new SAPExtraHours(main), 4, null, this);
         }
 
         private void simpleButtonChooseLocation_Click(object sender, EventArgs e)
@@ -488,10 +487,13 @@ namespace time.track
         {
             try
             {
-                gridControl1.DataSource = result;
-                // The helper gets the grid and the dates as they are when it runs, not as they
-                // were at the click.
-                CustomExportHelper.newExportExtraHoursSAP(this.gridControl1, p_path, dateEditStart.DateTime, dateEditStop.DateTime, 9, "TBL_EMPLOYEES_ERP = @dateFrom", "", 1, "SAPExtraHours", false, false);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    gridControl1.DataSource = result;
+                    // The helper gets the grid and the dates as they are when it runs, not as they
+                    // were at the click.
+                    CustomExportHelper.newExportExtraHoursSAP(this.gridControl1, p_path, dateEditStart.DateTime, dateEditStop.DateTime, 9, "TBL_EMPLOYEES_ERP = @dateFrom", "", 1, "SAPExtraHours", false, false);
+                });
                 XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
