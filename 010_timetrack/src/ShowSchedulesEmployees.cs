@@ -182,8 +182,8 @@ namespace time.track {
         private DateTime changeYear(DateTime yearSource, DateTime date) { return new DateTime(yearSource.Year, date.Month, date.Day); }
 
         /// <summary>
-        /// Holidays are reloaded only when the year differs from the shared
-        /// Variables.globalHolidayTime; a date change within the same year keeps the rows.
+        /// Holidays are reloaded on every date change, and the shared
+        /// Variables.globalHolidayTime takes the chosen year.
         /// </summary>
         private void dateEdit1_EditValueChanged(object sender, EventArgs e)
         {
@@ -193,8 +193,8 @@ namespace time.track {
                 if (this.selectedDate.Year != Variables.globalHolidayTime)
                 {
                     Variables.globalHolidayTime = this.selectedDate.Year;
-                    refreshHolidays(Variables.globalHolidayTime);
                 }
+                refreshHolidays(this.selectedDate.Year);
             }
         }
 
