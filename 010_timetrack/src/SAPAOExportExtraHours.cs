@@ -361,7 +361,7 @@ namespace time.track
         {
             this.selectedDepartments.Clear();
             selectedEmployees.Clear();
-            treeList1.Visible = false;
+            treeList1.Visible = true;
             CollectSelection();
             LoadData();
         }
