@@ -98,10 +98,10 @@ namespace time.track
 
             dateEditStop.DateTime = DateTime.Now;
 
-            // This adds a table named "AusenciasAtrasos" to the shared DataRelatorios set. Adding
-            // a name the set already holds throws, so only one instance can be built while that
-            // table remains.
-            FormMain.DataRelatorios.Tables.Add("AusenciasAtrasos");
+            // This adds a table named "AusenciasAtrasos" to the shared DataRelatorios set. A later
+            // instance, built while that table remains, reuses it.
+            if (!FormMain.DataRelatorios.Tables.Contains("AusenciasAtrasos"))
+                FormMain.DataRelatorios.Tables.Add("AusenciasAtrasos");
 
         }
 
