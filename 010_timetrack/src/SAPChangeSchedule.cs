@@ -295,7 +295,7 @@ namespace time.track {
 		private void treeList1_KeyDown(object sender, KeyEventArgs e) {
 			try {
 				if (Keys.Left == e.KeyCode) {
-					if (treeList1.FocusedNode.Expanded) {
+					if (treeList1.FocusedNode != null && treeList1.FocusedNode.Expanded) {
 						treeList1.FocusedNode.Expanded = false;
 					} else if (treeList1.FocusedNode != null) {
 						treeList1.FocusedNode = treeList1.FocusedNode.ParentNode;
