@@ -161,6 +161,11 @@ namespace time.track {
 				// state.
 				if (result.Rows.Count > 0) {
 					TreeListNode parentNode = treeList1.FocusedNode;
+					for (int i = parentNode.Nodes.Count - 1; i >= 0; i--) {
+						if (parentNode.Nodes[i].GetValue(treeListColumnType).ToString().Equals("1")) {
+							treeList1.DeleteNode(parentNode.Nodes[i]);
+						}
+					}
 					foreach (DataRow row in result.Rows) {
 						// Values follow the tree column order. Type 1 keeps these nodes out of the
 						// branches that look for type "0".
