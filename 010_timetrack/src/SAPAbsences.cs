@@ -264,7 +264,7 @@ namespace time.track {
 									}
 
 									treeList1.GetNodeList().ForEach(delegate (TreeListNode childNode) {
-										if (childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
+										if (data != null && childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
 											// Walking backwards keeps the unvisited indices valid
 											// when Delete drops a newly added row from the
 											// collection.
