@@ -230,7 +230,7 @@ namespace time.track {
 									}
 
 									treeList1.GetNodeList().ForEach(delegate (TreeListNode childNode) {
-										if (childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
+										if (data != null && childNode.GetValue(treeListColumnType).ToString().Equals("0")) {
 											// Reverse order keeps indices valid when Delete
 											// removes an added row outright.
 											for (int i = data.Rows.Count - 1; i >= 0; i--) {
