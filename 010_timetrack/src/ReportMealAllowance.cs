@@ -436,6 +436,7 @@ namespace time.track {
             this.selectedIdEmployees.Clear();
             if (popupContainerEdit1.Text.Equals(LanguageHelper.AllSelected)) {
                 this.SelectChilds(this.treeList1.Nodes[0], true);
+                this.CollectSelectedEmployees(this.treeList1.Nodes[0]);
             } else {
                 /*Gets the selected Department name to generate the report*/
                 this.CollectSelectedEmployees(this.treeList1.Nodes[0]);
