@@ -389,27 +389,30 @@ namespace time.track {
         }
 
         /// <summary>
-        /// When checking, ancestors are handled from the top down. Any sibling that is not checked
-        /// sets the parent to Unchecked and ends the loop. When unchecking, the node's descendants
-        /// are cleared once per sibling.
+        /// The parent follows its children: Checked when all are checked, Indeterminate when some
+        /// are checked or partly checked, otherwise Unchecked. The walk then goes on up to the top.
         /// </summary>
         private void SetParentSelected(TreeListNode node, bool isChecked) {
             TreeListNode pnode = node.ParentNode;
             if (pnode == null) {
             } else {
-                if (isChecked == true) {
-                    SetParentSelected(pnode, isChecked);
-                }
+                int checkedCount = 0;
+                bool partly = false;
                 foreach (TreeListNode cnode in pnode.Nodes) {
-                    if (isChecked == true) {
-                        if (cnode.CheckState != System.Windows.Forms.CheckState.Checked) {
-                            pnode.CheckState = System.Windows.Forms.CheckState.Unchecked;
-                            return;
-                        }
-                    } else {
-                        SelectChilds(node, isChecked);
+                    if (cnode.CheckState == System.Windows.Forms.CheckState.Checked) {
+                        checkedCount++;
+                    } else if (cnode.CheckState == System.Windows.Forms.CheckState.Indeterminate) {
+                        partly = true;
                     }
                 }
+                if (checkedCount == pnode.Nodes.Count) {
+                    pnode.CheckState = System.Windows.Forms.CheckState.Checked;
+                } else if (checkedCount > 0 || partly) {
+                    pnode.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+                } else {
+                    pnode.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                }
+                SetParentSelected(pnode, isChecked);
             }
         }
 
