@@ -303,8 +303,10 @@ namespace time.track
 			//---------- FILTER EMPLOYEES
 
 			if(selectedEmployees != null)
-				selectedEmployees = selectedEmployees.AsEnumerable()
-				.Where(r => r.Field<Int32>("type") == 2).CopyToDataTable();
+			{
+				var leafRows = selectedEmployees.AsEnumerable().Where(r => r.Field<Int32>("type") == 2);
+				selectedEmployees = leafRows.Any() ? leafRows.CopyToDataTable() : null;
+			}
 
 			//---------
 			popupContainerEdit1.EditValue = "";
@@ -405,9 +407,9 @@ namespace time.track
 		}
 
 		/// <summary>
-		/// Children are handled before the node itself. Only nodes that have children are written:
-		/// checking sets them, and unchecking clears one only when none of its children is still
-		/// checked. Leaves keep their state.
+		/// Children are handled before the node itself. Nodes that have children are set when
+		/// checking, and cleared when unchecking only when none of their children is still checked.
+		/// Leaves take isChecked.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetChildNodesChecked(TreeListNode node, bool isChecked)
@@ -432,6 +434,10 @@ namespace time.track
 						node.SetValue("CHECK", false);
 					}
 				}
+			}
+			else
+			{
+				node.SetValue("CHECK", isChecked);
 			}
 		}
 
@@ -470,7 +476,8 @@ namespace time.track
 			if(e.Control && e.KeyCode == Keys.A)
 			{
 				popupContainerControl1.selectAll = popupContainerControl1.selectAll ? false : true;
-				SetLeafNodesChecked(this.treeList1.Nodes[0], popupContainerControl1.selectAll);
+				if(this.treeList1.Nodes.Count > 0)
+					SetLeafNodesChecked(this.treeList1.Nodes[0], popupContainerControl1.selectAll);
 				UpdateSelectedEmployeesText();
 			}
 
@@ -510,7 +517,8 @@ namespace time.track
 
 				if(t.HasChildren)
 				{
-					SetChildNodesChecked(t, t.Checked);
+					// The children take the CHECK just written.
+					SetChildNodesChecked(t, Convert.ToBoolean(t.GetValue("CHECK")));
 
 					// Checking a parent marks every ancestor up to the top.
 					if(t.Checked)
@@ -820,8 +828,8 @@ namespace time.track
 		}
 
 		/// <summary>
-		/// CanHandleCommand returns true for every designer command, and HandleCommand performs no
-		/// action.
+		/// CanHandleCommand returns false, passing every designer command on, and HandleCommand
+		/// performs no action.
 		/// </summary>
 		public class SaveCommandHandler : ICommandHandler
 		{
@@ -841,7 +849,8 @@ namespace time.track
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
 			{
-				return true;
+				useNextHandler = true;
+				return false;
 			}
 		}
 	}
