@@ -221,7 +221,7 @@ namespace time.track
         DevExpress.XtraReports.UI.XtraReport report = null;
         /// <summary>
         /// Attached to each design panel in mdiController_DesignPanelLoaded. CanHandleCommand
-        /// returns true for every command, so every command routed here ends in Save.
+        /// passes every command on to the next handler.
         /// </summary>
         public class SaveCommandHandler : ICommandHandler
         {
@@ -241,7 +241,8 @@ namespace time.track
             }
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
         /// <summary>
