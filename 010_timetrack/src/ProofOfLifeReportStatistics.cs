@@ -216,7 +216,7 @@ namespace time.track
         /// </summary>
         DevExpress.XtraReports.UI.XtraReport report = null;
         /// <summary>
-        /// Added to each design panel. It accepts every command and sends each one to Save.
+        /// Added to each design panel. It passes every command on to the next handler.
         /// </summary>
         public class SaveCommandHandler : ICommandHandler
         {
@@ -236,7 +236,8 @@ namespace time.track
             }
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
         private void bt_designerReport_Click(object sender, EventArgs e)
