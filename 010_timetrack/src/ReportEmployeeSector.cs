@@ -400,8 +400,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// dateEditStart must hold a DateTime, because its EditValue is cast without a check. A
-        /// default start date only raises a warning, and the query still runs.
+        /// An empty start EditValue (null or DBNull) counts as a default date. A default start
+        /// date only raises a warning, and the query still runs.
         /// </summary>
         private void search(object sender, EventArgs e)
         {
@@ -442,7 +442,7 @@ namespace time.track
 
             dxErrorProvider1.ClearErrors();
 
-            if (((DateTime)dateEditStart.EditValue).Year == 1)
+            if (dateEditStart.EditValue == null || dateEditStart.EditValue is DBNull || ((DateTime)dateEditStart.EditValue).Year == 1)
                 dxErrorProvider1.SetError(popupContainerEdit1, (string)FormMain.resources.GetObject("simpleButtonClear.AccessibleDescription"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
 
             // Without a confirmed selection, the popup is reopened instead of running the query.
