@@ -35,6 +35,9 @@ namespace Program.Tests
                     item.CheckState = CheckState.Checked;
                 Click(screen, "simpleButtonSearch");
                 listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
+                // A cleared start date only warns.
+                Fill(screen, ("dateEditStart", null));
+                Click(screen, "simpleButtonSearch");
             });
 
             Assert.Empty(messages);
@@ -134,6 +137,9 @@ namespace Program.Tests
                 tree.FocusedNode = tree.Nodes[0];
                 tasks.ClosePopup();
                 Click(screen, "simpleButtonSearch");
+                // Closing the popup over the results searches again.
+                tasks.ShowPopup();
+                tasks.ClosePopup();
                 listed = (DataTable)((GridControl)screen.Controls.Find("gridControl1", true).Single()).DataSource;
             });
 
