@@ -65,7 +65,8 @@ namespace time.track
             report = EmployeeEfectiveWorkReport.GetReport2(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "2.repx");
             report = EmployeeEfectiveWorkReport.GetReport3(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "3.repx");
             EmployeeEfectiveWorkReport r = new EmployeeEfectiveWorkReport();
-            // Overwrites the ".repx" file written just above with the layout of a plain
+            r.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            // Overwrites the ".repx" file written just above with the layout of a plain A4
             // EmployeeEfectiveWorkReport instance, so the last write decides what is loaded later.
             r.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + ".repx");
 
@@ -267,11 +268,11 @@ namespace time.track
 
             XtraReport report;
 
-            // Regenerating the layouts here overwrites any layout saved from the designer before
-            // the preview loads it.
-            report = EmployeeEfectiveWorkReport.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + ".repx");
-            report = EmployeeEfectiveWorkReport.GetReport2(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "2.repx");
-            report = EmployeeEfectiveWorkReport.GetReport3(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "3.repx");
+            // The layouts are regenerated here only when no saved layout exists, so a layout saved
+            // from the designer reaches the preview.
+            if (!System.IO.File.Exists(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + ".repx")) { report = EmployeeEfectiveWorkReport.GetReport1(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + ".repx"); }
+            if (!System.IO.File.Exists(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "2.repx")) { report = EmployeeEfectiveWorkReport.GetReport2(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "2.repx"); }
+            if (!System.IO.File.Exists(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "3.repx")) { report = EmployeeEfectiveWorkReport.GetReport3(); report.PaperKind = System.Drawing.Printing.PaperKind.A4; report.SaveLayoutToXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + "3.repx"); }
 
             EmployeeEfectiveWorkReport r = new EmployeeEfectiveWorkReport();
             r.LoadLayoutFromXml(Application.LocalUserAppDataPath + "\\" + EmployeeEfectiveWorkReport.ReportName + ".repx");
