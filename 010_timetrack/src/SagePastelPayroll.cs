@@ -137,11 +137,22 @@ namespace time.track
             _isAction = true;
             simpleButtonCreateFile.Enabled = false;
             simpleButton1.Enabled = false;
-            IntegrationSagePayroll integration = new IntegrationSagePayroll();
-            integration.CreateFile(BER_Controls.Date.GetFirstDayOfRange(dateEditStart.DateTime), dateEditStop.DateTime, _finalresult, comboBoxEditMonth.SelectedIndex + 1);
-            _isAction = false;
-            simpleButtonCreateFile.Enabled = true;
-            simpleButton1.Enabled = true;
+            try
+            {
+                IntegrationSagePayroll integration = new IntegrationSagePayroll();
+                integration.CreateFile(BER_Controls.Date.GetFirstDayOfRange(dateEditStart.DateTime), dateEditStop.DateTime, _finalresult, comboBoxEditMonth.SelectedIndex + 1);
+            }
+            catch (Exception ex)
+            {
+                time.track.utils.Shared.Log.Error("SagePastelPayroll.CreateFile", ex);
+                main.DisplayMessage(time.track.logic.Resources.Localization.Resx.ErrorCreatingFile, eMessageType.Error);
+            }
+            finally
+            {
+                _isAction = false;
+                simpleButtonCreateFile.Enabled = true;
+                simpleButton1.Enabled = true;
+            }
         }
 
         private void simpleButtonGetFileMonthSchedules_Click(object sender, EventArgs e)
