@@ -242,9 +242,10 @@ namespace time.track
             treeList1.ExpandToLevel(1);
 
             selectedDepartments = new ArrayList();
-            // Seeds department id 1. The loop below checks that node if found and runs
-            // OnAfterCheckNode on it, which rebuilds both lists and sets the popup text.
-            selectedDepartments.Add(1);
+            // Seeds department id 1, a string as the ids OnAfterCheckNode adds. The loop below
+            // checks that node if found and runs OnAfterCheckNode on it, which adds it to the lists
+            // and sets the popup text.
+            selectedDepartments.Add("1");
 
             selectedEmployees = new ArrayList();
 
@@ -285,9 +286,10 @@ namespace time.track
         /// <param name="node"></param>
         private void OnBeforeCheckNode(TreeListNode node)
         {
-            // A department click first checks every node. The caller then inverts the clicked
-            // node.
-            if (node.GetValue("Type").ToString() == "Department") treeList1.CheckAll();
+            // A department click first gives its employees the state the department is about to
+            // take. The caller then inverts the clicked node.
+            if (node.GetValue("Type").ToString() == "Department")
+                foreach (TreeListNode child in node.Nodes) child.Checked = !node.Checked;
         }
 
         /// <summary>
@@ -296,12 +298,10 @@ namespace time.track
         /// <param name="node"></param>
         private void OnAfterCheckNode(TreeListNode node)
         {
-            // Both lists are rebuilt from the toggled node alone, and earlier toggles are dropped.
-            selectedDepartments.Clear();
+            // Both lists are updated from the toggled node, and earlier toggles are kept.
             if (node.Checked && node.Nodes.Count > 0 && node.GetValue("Type").ToString() == "Department")
                 AddNodesToSelectedDepartments(node, true);
 
-            selectedEmployees.Clear();
             if (node.Checked && node.Nodes.Count == 0 && node.GetValue("Type").ToString() == "Employee") AddNodesToSelectedEmployees(node, true);
             else if (node.Checked && node.Nodes.Count > 0) AddNodesToSelectedEmployees(node, true);
 
@@ -449,8 +449,8 @@ namespace time.track
         /// <param name="e"></param>
         private void popupContainerEdit1_QueryPopUp(object sender, EventArgs e)
         {
-            // Rebuilding on every opening resets both selections to the seed department.
-            LoadPopupContainerData();
+            // The tree is built only when it is empty, so earlier selections are kept.
+            if (treeList1.Nodes.Count == 0) LoadPopupContainerData();
         }
 
         /// <summary>
