@@ -463,8 +463,11 @@ namespace time.track
         {
             try
             {
-                gridControl1.DataSource = result;
-                CustomExportHelper.newExportEmployeesIDSAP(this.gridControl1, p_path, 15, "", "", 1, "SAPIDs", false, false);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    gridControl1.DataSource = result;
+                    CustomExportHelper.newExportEmployeesIDSAP(this.gridControl1, p_path, 15, "", "", 1, "SAPIDs", false, false);
+                });
                 XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
