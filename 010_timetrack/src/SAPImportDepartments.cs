@@ -189,8 +189,11 @@ namespace time.track
             try
             {
                 string p_path = GlobalClass.filePath;
-                gridControl1.DataSource = result;
-                CustomExportHelper.newExportDepartmentsSAP(this.gridControl1, p_path, 4, "", "", 1, "SAPImportDepartments", false, false);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    gridControl1.DataSource = result;
+                    CustomExportHelper.newExportDepartmentsSAP(this.gridControl1, p_path, 4, "", "", 1, "SAPImportDepartments", false, false);
+                });
                 XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 
             }
