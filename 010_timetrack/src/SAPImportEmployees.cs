@@ -179,8 +179,11 @@ namespace time.track
             try
             {
                 string p_path = GlobalClass.filePath;
-                gridControl1.DataSource = result;
-                CustomExportHelper.newExportEmployeesSAP(this.gridControl1, p_path, 13, "", "", 1, "SAPImportEmployeesNew", false, false);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    gridControl1.DataSource = result;
+                    CustomExportHelper.newExportEmployeesSAP(this.gridControl1, p_path, 13, "", "", 1, "SAPImportEmployeesNew", false, false);
+                });
                 XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
