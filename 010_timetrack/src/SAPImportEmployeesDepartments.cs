@@ -186,8 +186,11 @@ namespace time.track
             try
             {
                 string p_path = GlobalClass.filePath;
-                gridControl1.DataSource = result;
-                CustomExportHelper.newExportEmployeesDepartmentsSAP(this.gridControl1, p_path, 11, "", "", 1, "SAPImportEmployeesDepartments", false, false);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    gridControl1.DataSource = result;
+                    CustomExportHelper.newExportEmployeesDepartmentsSAP(this.gridControl1, p_path, 11, "", "", 1, "SAPImportEmployeesDepartments", false, false);
+                });
                 XtraMessageBox.Show(strings.success1 + " " + p_path + strings.success2, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch
