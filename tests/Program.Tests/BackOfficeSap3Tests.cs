@@ -177,8 +177,8 @@ namespace Program.Tests
 
         /// <summary>
         /// A Pelbevo export as the user works it, against the SAP web service stand-in on a free port:
-        /// the dates of March, the two employees checked in the popup tree (each focused, space pressed),
-        /// the list refreshed, Export refused without the service's address and then sent to it. Gives
+        /// the dates of March, the two employees checked in the popup tree (each focused, space pressed;
+        /// both counted when it closes), the list refreshed, Export refused without the service's address and then sent to it. Gives
         /// back the request the stand-in recorded for the operation.
         /// </summary>
         private string SendToSap(string database, int operation, string soapOperation, Action<DataLayer.DataLayer> setup)
@@ -186,6 +186,7 @@ namespace Program.Tests
             string sap = Path.Combine(Path.GetTempPath(), "sappelbevo_" + Guid.NewGuid().ToString("N"));
             int port = ServiceFixture.FreePort();
             string[] messages = null, expected = null, refreshed = null;
+            string shown = null, selected = null;
             System.Diagnostics.Process standIn = ServiceFixture.StandIn("SapWebService/sap_web_service.py", port, sap);
             try
             {
@@ -203,6 +204,8 @@ namespace Program.Tests
                     }
                     employees.ClosePopup();
                     Application.DoEvents();
+                    shown = employees.Text;
+                    selected = "2 " + hub.MainForm.GetLanguageMessage("Selected");
                     refreshed = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonRefresh").PerformClick());
                     expected = new[] { hub.MainForm.GetLanguageMessage("FileInformationRequired"), hub.MainForm.GetLanguageMessage("FileSuccessfullyExported") };
                     messages = AnswerBoxes(() => Find<SimpleButton>(screen, "simpleButtonExport").PerformClick());
@@ -216,6 +219,7 @@ namespace Program.Tests
                 standIn.Dispose();
             }
 
+            Assert.Equal(selected, shown);
             Assert.Empty(refreshed);
             Assert.Equal(expected, messages);
             string request = File.ReadAllText(Directory.GetFiles(sap, "*_" + soapOperation + ".xml").Single());
