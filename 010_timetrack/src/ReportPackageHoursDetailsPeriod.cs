@@ -357,7 +357,8 @@ namespace time.track
 
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
 
