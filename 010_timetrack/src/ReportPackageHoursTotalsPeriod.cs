@@ -393,7 +393,8 @@ namespace time.track
 
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
 
