@@ -438,13 +438,13 @@ namespace time.track
             }
 
             /// <summary>
-            /// Returning true reports every command as handled by this object. Because
-            /// HandleCommand is empty, a claimed command has no effect, and useNextHandler is left
-            /// as passed in.
+            /// Returning false passes every command on to the next handler, since HandleCommand is
+            /// empty.
             /// </summary>
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
     }
