@@ -178,8 +178,8 @@ namespace Program.Tests
         /// <summary>
         /// A Pelbevo export as the user works it, against the SAP web service stand-in on a free port:
         /// the dates of March, the two employees checked in the popup tree (each focused, space pressed;
-        /// both counted when it closes), the list refreshed, Export refused without the service's address and then sent to it. Gives
-        /// back the request the stand-in recorded for the operation.
+        /// both counted when it closes), the list refreshed, Export refused without the service's
+        /// address and then sent to it. Gives back the request the stand-in recorded for the operation.
         /// </summary>
         private string SendToSap(string database, int operation, string soapOperation, Action<DataLayer.DataLayer> setup)
         {
