@@ -1,7 +1,7 @@
 -- ==== Employees, devices and the 002 classes ====
 -- Base rows of those tables: the parameters row, the movement types, alert types and the default
 -- department, cost center, profile and the portal's own device (its punches) whose GUIDs the code
--- names (006_timetracklogic/src/Oids.cs), and the placeholders of the alerts' templates.
+-- names (timetracklogic/src/Oids.cs), and the placeholders of the alerts' templates.
  GO 
 IF NOT EXISTS (SELECT * FROM [Parameters] WHERE [idParameters] = '0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40')
 INSERT INTO [Parameters] ([idParameters], [name], [value], [defaultValue], [createdAt]) VALUES ('0b2d4f8e-6a1c-4c3e-9f57-2a9d3c1e7b40', N'IpServer', N'127.0.0.1', N'127.0.0.1', GETDATE())
@@ -1277,7 +1277,7 @@ INSERT INTO [Devices] ([idDevices], [name], [enable], [isTimeDevice], [isAccessD
 
 -- ==== Auxiliary tables and schedules ====
 -- Base rows of those tables: the database version row that CheckDatabaseVersion stamps, the roles
--- and functions whose GUIDs the code names (006_timetracklogic/src/Oids.cs; the administrator role
+-- and functions whose GUIDs the code names (timetracklogic/src/Oids.cs; the administrator role
 -- holds every function), break types, exception types, extra-hour types, service types, the
 -- reasons the code names, document and vacation types, the terminal kinds (DevicesType, those the
 -- device connections are built for), the audit types (their resource {0} keeps the description

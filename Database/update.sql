@@ -1,6 +1,6 @@
 -- ==== Employees, devices and the 002 classes ====
 -- Update: the tables of sql.sql that an older database lacks (each is created only when absent).
--- Tables named by the SQL of 002_Data (Moviments, Alerts, Users, TaskManagement, Payroll, ...), by
+-- Tables named by the SQL of Data (Moviments, Alerts, Users, TaskManagement, Payroll, ...), by
 -- Data.Employees and Data.Devices, with the columns their callers read. Each table is created only when
 -- absent, so a table that another section also defines is made once.
  GO 

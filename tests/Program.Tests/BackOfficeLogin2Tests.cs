@@ -19,7 +19,7 @@ namespace Program.Tests
             // its settings file AppDatabase.txt (the code's writer) and its desktop entry already made:
             // it creates the database, audits its start and stops at the licence window.
             string folder = Path.Combine(Path.GetTempPath(), "backoffice-" + Guid.NewGuid().ToString("N"));
-            string program = Path.Combine(ServiceFixture.Root, "010_timetrack", "bin", "Debug", "net48");
+            string program = Path.Combine(ServiceFixture.Root, "time.track", "bin", "Debug", "net48");
             Directory.CreateDirectory(Path.Combine(folder, "xdg", "applications"));
             foreach (string file in Directory.GetFiles(program, "*", SearchOption.AllDirectories))
             {

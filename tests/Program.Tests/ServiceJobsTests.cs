@@ -196,7 +196,7 @@ namespace Program.Tests
         {
             // The service's build output as it is (with its key file), in a folder of its own.
             string folder = Path.Combine(_svc.Work, "ixbeDex");
-            string built = Path.Combine(ServiceFixture.Root, "005_time", "bin", "Debug", "net48");
+            string built = Path.Combine(ServiceFixture.Root, "ixbeDex", "bin", "Debug", "net48");
             foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
             {
                 string copy = Path.Combine(folder, file.Substring(built.Length + 1));

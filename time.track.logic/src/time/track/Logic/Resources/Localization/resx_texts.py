@@ -124,7 +124,7 @@ def with_placeholders(text, count):
 def asked_keys(root, held):
     """The keys the back office's lookups ask that no resource holds (GetResourceByName: for a
     LABEL_ name, the key of its words, the one it reads second)."""
-    src = os.path.join(root, "010_timetrack", "src")
+    src = os.path.join(root, "time.track", "src")
     asked = set()
     menu = open(os.path.join(src, "FormMain.cs"), encoding="utf-8-sig").read()
     screens = re.findall(r'\{ ListMenus\.(\w+), "\w+" \}', menu.split("menuTexts")[0])
@@ -160,7 +160,7 @@ def asked_keys(root, held):
             if name not in held and second not in held:
                 asked.add(second if name.startswith("LABEL_") else name)
     # The portal's menu entries: MasterPage shows a title key's text, or the key where Resx has none.
-    master = open(os.path.join(root, "001_time", "src", "MasterPage.Master.cs"), encoding="utf-8-sig").read()
+    master = open(os.path.join(root, "time", "src", "MasterPage.Master.cs"), encoding="utf-8-sig").read()
     asked.update(re.findall(r'\{ "[^"]*", "[^"]*", "([A-Z][a-z0-9]*[A-Z][A-Za-z0-9]*)", "[^"]*" \}', master))
     # Resource names differ in more than case (the lookup ignores case: "CLOSE" reads "Close").
     lower = {key.lower() for key in held}

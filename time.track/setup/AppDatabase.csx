@@ -2,7 +2,7 @@
 // code's own writer (AppParameters.SaveDatabaseParameters: Globals.Encode with the install's key file
 // BrandingItens.dll, which must be there first). Run with Mono's C# shell (see README):
 //   MONO_IOMAP=all PROGRAM_DIR=<program folder> CONNECTION_STRING="<connection string>" \
-//     csharp -r:<program folder>/time.track.utils.dll -r:<program folder>/time.track.logic.dll 010_timetrack/setup/AppDatabase.csx
+//     csharp -r:<program folder>/time.track.utils.dll -r:<program folder>/time.track.logic.dll time.track/setup/AppDatabase.csx
 // AppParameters' constructor reads and writes the files beside the entry program (here the C# shell),
 // so the settings are set on an instance made without it, as the constructor would set them for the
 // back office's folder.
