@@ -11,11 +11,11 @@ using static Program.Tests.LogicDatabase;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 54: the monthly summary of a period whose last day holds a fault, the Gerhup presences
-    /// file of a day worked past its schedule, the machine hours by sector of two machines (and its headings, issue 57);
-    /// issue 116: the Filosoft file of a short vacation, the Dynamics file of one day's night hours.
+    /// The monthly summary of a period whose last day holds a fault, the Gerhup presences
+    /// file of a day worked past its schedule, the machine hours by sector of two machines (and its headings);
+    /// the Filosoft file of a short vacation, the Dynamics file of one day's night hours.
     /// </summary>
-    public partial class Issue46SchedulesTests
+    public partial class PortalSchedulesTests
     {
         /// <summary>A day worked and Tuesday's fault: the summary of Monday to Tuesday counts the fault.</summary>
         [Fact]
@@ -125,7 +125,7 @@ namespace Program.Tests
                 .SelectMany(m => new[] { P + "ASPxDropDownEdit1$listBox", m.Groups[1].Value }).ToArray();
             page = browser.Post(Url, page, machines.Concat(new[] { P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02", P + "ASPxButtonReport", "x" }).ToArray());
 
-            // Issue 57: the grid's headings are its columns' captions, no raw field of the query.
+            // The grid's headings are its columns' captions, no raw field of the query.
             Assert.Matches("<tr>\\s*<th><a [^>]*>" + string.Join("</a></th><th><a [^>]*>", "Task", "Sector", "Machine", "Total Minutos", "Value", "Who started", "Who finished") + "</a></th>\\s*</tr>", page);
             Assert.Matches("<td>Corte 54</td>[^\\n]*<td>Prensa 54</td>[^\\n]*<td>90</td>[^\\n]*<td>15[.,]00</td>", page);
             Assert.Matches("<td>Corte 54</td>[^\\n]*<td>Serra 54</td>[^\\n]*<td>30</td>[^\\n]*<td>5[.,]00</td>", page);

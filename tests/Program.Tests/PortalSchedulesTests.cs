@@ -13,13 +13,13 @@ using static Program.Tests.LogicDatabase;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 46: the schedules' queries as their readers read them, through the portal behind its
+    /// The schedules' queries as their readers read them, through the portal behind its
     /// login (and the recalculation the pages start): a changed day recalculated on its schedule, a
     /// processed day's movements, the work summary's vacation day, a planned day's employees, a
     /// sequence of two schedules; the absenteeism and the monthly summary of a full-day absence.
     /// </summary>
     [Collection("EncodedSettings")]
-    public partial class Issue46SchedulesTests : IClassFixture<PortalSite>
+    public partial class PortalSchedulesTests : IClassFixture<PortalSite>
     {
         private const string P = "ctl00$ContentPlaceHolder1$";
         private const string EntryWork = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
@@ -29,7 +29,7 @@ namespace Program.Tests
         private readonly PortalSite _site;
         private readonly Logic _logic;
 
-        public Issue46SchedulesTests(PortalSite site)
+        public PortalSchedulesTests(PortalSite site)
         {
             _site = site;
             _logic = Create(site.ConnectionString);
