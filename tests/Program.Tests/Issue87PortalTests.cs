@@ -40,7 +40,7 @@ namespace Program.Tests
             {
                 db.addEmployeeVacations(carla, d, d.AddDays(1).AddMinutes(-1), 1, "", true, "", out _, true);
             }
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleExportation");
 
             const string Url = "ImportExport/Meta4.aspx";
             string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", carla, P + "ddNodes$TreeDeps$S", carla,

@@ -12,7 +12,7 @@ namespace Program.Tests
         public void AServiceSavedOnAddServiceIsListedWithItsRepeatAndDays()
         {
             string idEmployee = AddEmployee("Rita Servico");
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleService");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleService");
             const string Url = "Configurations/AddService.aspx";
             string page = browser.Get(Url);
             string type = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Recalc Data").Groups[1].Value;

@@ -144,7 +144,7 @@ namespace Program.Tests
                 command.Parameters.AddWithValue("@ana", new Guid(employees[0]));
                 command.ExecuteNonQuery();
             }
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModulePackageHours");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModulePackageHours");
 
             Assert.Contains("09:15 Portao; 19:00 Esqueceu o cartao", Report(browser, "PackageHours/ReportEmployeesDayResumeWithPackageHours.aspx", employees, P + "ASPxCheckBoxShowMovementsDetails", "on"));
         }
@@ -316,7 +316,7 @@ namespace Program.Tests
         public void TheYearsSchedulesNumberEachMonthsDaysOverTheirSchedules()
         {
             string rui = PlannedEmployeesWithTheirDays()[1];
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleScales");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleScales");
             const string Url = "Schedules/EmployeesScheduleYear.aspx";
             string page = browser.Get(Url);
             page = browser.Post(Url, page, P + "ddNodes$TreeDeps$N", rui, P + "ddNodes$TreeDeps$S", rui,
@@ -333,7 +333,7 @@ namespace Program.Tests
         {
             string rui = PlannedEmployeesWithTheirDays()[1];
             new DataLayer.DataLayer("", "", _site.ConnectionString, false).addHolidays(7, 10, 2026, false, "Feriado semana", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", false);
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleScales");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleScales");
             const string Url = "Schedules/EmployeesSchedule.aspx";
             string page = browser.Get(Url);
             string months = page.Substring(page.IndexOf(P + "ASPxComboBoxMonth"));

@@ -44,7 +44,7 @@ namespace Program.Tests
             }
             _logic.Core.RecalcData(null, idEmployee, Monday, Monday, false, true, null);
             SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE WorkResume SET extraHoursAproved = 1 WHERE idEmployee = '" + idEmployee + "'");
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleExportation");
 
             const string Url = "ImportExport/GerhupPresences.aspx";
             string[] fields = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02" };
@@ -66,7 +66,7 @@ namespace Program.Tests
             SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE Employees SET rhEmployeeNumber = '543' WHERE idEmployees = '" + idEmployee + "'; " +
                 "INSERT INTO Vacations (idVacations, startDate, endDate, numberDays, approved, approvedBySuperior) VALUES ('" + vacation + "', '2026-03-02 09:00', '2026-03-02 11:00', 0.25, 1, 1); " +
                 "INSERT INTO EmployeeVacations (idEmployeeVacations, idEmployees, idVacations) VALUES (NEWID(), '" + idEmployee + "', '" + vacation + "')");
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleExportation");
 
             const string Url = "ImportExport/Filosoft.aspx";
             string[] fields = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxRadioButtonList1", "3", P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02" };
@@ -91,7 +91,7 @@ namespace Program.Tests
                 Call(_logic.DbMethods, "addMoviment", ("date", Monday.AddHours(punch.Item1)), ("idEmp", idEmployee), ("movimentType", punch.Item2), ("device", Portal), ("workCode", "0"),
                     ("approved", true), ("isTimeMoviment", true), ("approvedBySuperior", true));
             }
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleExportation");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleExportation");
 
             const string Url = "ImportExport/DynamicsNav.aspx";
             string[] fields = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxRadioButtonList1", "3", P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02" };
@@ -116,7 +116,7 @@ namespace Program.Tests
                     "INSERT INTO TaskManagementEmployeesOrMachinesMovements (idTaskManagementEmployeesOrMachinesMovements, idMachines, idSectors, idTaskManagement, startDate, endDate) " +
                     "VALUES (NEWID(), '" + id + "', '" + sector + "', '" + task + "', '2026-03-02 09:00', '" + Monday.AddHours(9).AddMinutes(machine.Item3).ToString("yyyy-MM-dd HH:mm") + "')");
             }
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleTaskManagement");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleTaskManagement");
 
             const string Url = "Reports/ReportTaskManagementMachineHoursBySector.aspx";
             string page = browser.Get(Url);

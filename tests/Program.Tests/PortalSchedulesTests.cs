@@ -62,7 +62,7 @@ namespace Program.Tests
             Worked(idEmployee, Monday);
             _logic.Core.RecalcData(null, idEmployee, Monday, Monday.AddDays(1), false, true, null);
 
-            string page = PortalModulesIssue43Tests.LogIn(_site).Get("Employees/EmployeeMovements.aspx?emp=" + idEmployee + "&month=3&year=2026");
+            string page = PortalModulesTests.LogIn(_site).Get("Employees/EmployeeMovements.aspx?emp=" + idEmployee + "&month=3&year=2026");
 
             Assert.Matches("<td>2</td><td>Day</td><td>08:00</td><td>09:00</td>", page);
         }
@@ -74,7 +74,7 @@ namespace Program.Tests
             Worked(idEmployee, Monday);
             _logic.DbMethods.addEmployeeVacations(idEmployee, Monday.AddDays(1), Monday.AddDays(1), 1, "", true, "", out _, true);
             _logic.Core.RecalcData(null, idEmployee, Monday, Monday.AddDays(2), false, true, null);
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site);
+            Browser browser = PortalModulesTests.LogIn(_site);
 
             const string Url = "Employees/EmployeeWorkResumeNew.aspx";
             string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
@@ -97,7 +97,7 @@ namespace Program.Tests
             _logic.DbMethods.addSchedulesChanges(Monday, changed, idSchedule, "", "");
             // 466 holds 464's profile, but a change moves its Monday to the night.
             _logic.DbMethods.addSchedulesChanges(Monday, moved, Schedule("Night", 8, 22, 6), "", "");
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site);
+            Browser browser = PortalModulesTests.LogIn(_site);
 
             const string Url = "Schedules/ShowSchedulesEmployes.aspx";
             string page = browser.Get(Url);
@@ -113,7 +113,7 @@ namespace Program.Tests
         {
             string normal = Schedule("Normal 9-18", 8, 9, 18);
             const string DayOff = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site, "ModuleScales");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleScales");
             const string Url = "SequentialScales/AddSequentialScales.aspx", Grid = P + "ASPxGridViewSequentialScales";
             string[] form = { P + "ASPxTextBoxBreakStart", "S46", P + "ASPxTextBoxBreakEnd", "Week 46", P + "ASPxSpinEditNumberDays", "2", P + "ASPxCheckBoxAtive", "on" };
             string page = browser.Post(Url, browser.Get(Url), form);
@@ -207,7 +207,7 @@ namespace Program.Tests
         /// <summary>The report page with the employee checked in its tree, from Monday to the end given: the document its viewer shows.</summary>
         private string Report(string url, string idEmployee, string end)
         {
-            Browser browser = PortalModulesIssue43Tests.LogIn(_site);
+            Browser browser = PortalModulesTests.LogIn(_site);
             string page = browser.Post(url, browser.Get(url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
                 P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", end, P + "ASPxButtonReport", "x");
             Assert.DoesNotContain("Server Error", page);
