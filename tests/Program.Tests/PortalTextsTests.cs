@@ -9,11 +9,11 @@ namespace Program.Tests
     /// another key's, and a formatted title filled.
     /// </summary>
     [Collection("EncodedSettings")]
-    public class TextsIssue37Tests : IClassFixture<PortalSite>
+    public class PortalTextsTests : IClassFixture<PortalSite>
     {
         private readonly PortalSite _site;
 
-        public TextsIssue37Tests(PortalSite site)
+        public PortalTextsTests(PortalSite site)
         {
             _site = site;
         }
