@@ -12,7 +12,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// The portal's pages of issue 46 whose queries give what the pages read, through the web host
+    /// The portal's pages whose queries give what the pages read, through the web host
     /// behind the login and module checks: the proof-of-life report's state, the day resume's
     /// weekday, the dashboard's devices and exceptions, the contacts, a telework picture, the
     /// history of the data changes, the employees' Excel export and a sector's employees.
@@ -61,7 +61,7 @@ namespace Program.Tests
                 P + "ddNodes$TreeDeps$S", rui.ToString(), P + "ASPxDateEdit1", "2026-12-01", P + "ASPxDateEdit2", "2026-12-01", P + "ASPxButtonReport", "x");
             string document = page.Substring(Math.Max(0, page.IndexOf("ASPxWebDocumentViewer1\"")));
 
-            // The 1st of December 2026 is a Tuesday, named in English as the other days (issue 54).
+            // The 1st of December 2026 is a Tuesday, named in English as the other days.
             string weekDay = "<td>2026-12-01</td><td>Tuesday</td><td>09:00</td><td>18:00</td>";
             Assert.Matches(Regex.Escape(weekDay) + "[^\n]*<td>Formacao</td>", document);
             Assert.Matches(Regex.Escape(weekDay) + "[^\n]*<td>Visita</td>", document);
@@ -224,12 +224,12 @@ namespace Program.Tests
     /// page passes, and the Excel export of the current employees writes each one's card.
     /// </summary>
     [Collection("EncodedSettings")]
-    public class PortalIssue46ImportExportTests : IClassFixture<PortalSite>
+    public class PortalImportExportTests : IClassFixture<PortalSite>
     {
         private const string P = "ctl00$ContentPlaceHolder1$";
         private readonly PortalSite _site;
 
-        public PortalIssue46ImportExportTests(PortalSite site)
+        public PortalImportExportTests(PortalSite site)
         {
             _site = site;
         }
