@@ -14,7 +14,7 @@ namespace Program.Tests
     public partial class BackOfficeReportsTests
     {
         /// <summary>
-        /// Issue 90: the effective work screen paints a day's row with the colour the day resume
+        /// The effective work screen paints a day's row with the colour the day resume
         /// holds, a name as the reasons page stores it ("Yellow"), with no exception.
         /// </summary>
         [Fact]

@@ -15,7 +15,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 42: report screens of the back office opened from FormMain's menu as
+    /// Report screens of the back office opened from FormMain's menu as
     /// BackOfficeReportsTests opens them, the employees ticked in their trees, a figure of the
     /// report read back against the punches entered.
     /// </summary>
