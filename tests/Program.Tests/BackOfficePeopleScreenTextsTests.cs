@@ -16,7 +16,7 @@ using static Program.Tests.LogicDatabase;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 48: the back office's screens, opened from FormMain's menu behind the licence gate,
+    /// The back office's screens, opened from FormMain's menu behind the licence gate,
     /// show words where they showed field names, resource keys, class names or nothing.
     /// </summary>
     public partial class BackOfficePeopleTests
