@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 89: EmployeesMovementsResume's employee combo lists the employees, and a day chosen in its grid opens in EmployeeMovements.</summary>
+    /// <summary>EmployeesMovementsResume's employee combo lists the employees, and a day chosen in its grid opens in EmployeeMovements.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>An employee chosen in the combo and consulted, the second day's row clicked, Analisar opens EmployeeMovements on that employee.</summary>

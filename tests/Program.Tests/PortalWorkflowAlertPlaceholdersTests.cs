@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 82: the templates' placeholders are listed, and an alert that uses them is saved on the portal.</summary>
+    /// <summary>The templates' placeholders are listed, and an alert that uses them is saved on the portal.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>AddAlerts' help panel lists the placeholders a template may use, each with what it becomes.</summary>

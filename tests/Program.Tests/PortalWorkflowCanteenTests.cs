@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 101: a booked canteen plate shows as reserved on CanteenMenuReservation and can be cancelled there.</summary>
+    /// <summary>A booked canteen plate shows as reserved on CanteenMenuReservation and can be cancelled there.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>Ana books today's Caldo Verde: its row then offers the cancel button, which, confirmed, stores the booking cancelled.</summary>

@@ -5,7 +5,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 39, through the portal's post-backs behind the licence gate: approving movements, an
+    /// Through the portal's post-backs behind the licence gate: approving movements, an
     /// approval grid's data, a December month plan and the monthly scale panel.
     /// </summary>
     public partial class PortalWorkflowTests

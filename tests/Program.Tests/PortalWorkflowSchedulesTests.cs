@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 53: a daily plan saved with its boxes as shown, an overlapping break, the treatment grid's save.</summary>
+    /// <summary>A daily plan saved with its boxes as shown, an overlapping break, the treatment grid's save.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>
@@ -39,7 +39,7 @@ namespace Program.Tests
         /// <summary>
         /// Over Lunch 11:00-11:30, Dinner 10:00-11:15 and a copy of Lunch are refused with the page's
         /// warning, Dinner 07:00-07:30, before the plan's hours, with its own; Snack 11:30-11:45, right after Lunch, is added. The plan saved and opened again,
-        /// Snack alone is changed (issue 60).
+        /// Snack alone is changed.
         /// </summary>
         [Fact]
         public void ABreakOverlappingAnotherIsRefusedOneRightAfterItAdded()

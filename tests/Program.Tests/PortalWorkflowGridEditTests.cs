@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 57: grids whose rows a user opens through their Edit command, changes and saves.</summary>
+    /// <summary>Grids whose rows a user opens through their Edit command, changes and saves.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>

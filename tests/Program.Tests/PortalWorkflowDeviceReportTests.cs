@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 97: the movements per device weekly report prints its grand total in hours and minutes.</summary>
+    /// <summary>The movements per device weekly report prints its grand total in hours and minutes.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>Ana punches 09:00-18:00 on Entrada 97 on three days: the report ends with "Total: 27:00" (hours past 24 kept), not the minutes.</summary>

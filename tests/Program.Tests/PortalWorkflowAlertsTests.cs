@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 86: a change to an alert whose properties are a list of ids is saved on the portal.</summary>
+    /// <summary>A change to an alert whose properties are a list of ids is saved on the portal.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>A Documents Not Filled alert (NIF, Monday to Friday at 17:55, Bruno), changed to 18:30 from Monday to Thursday, is updated and keeps Bruno's link.</summary>

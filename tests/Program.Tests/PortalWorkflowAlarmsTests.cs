@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 93: an alarm's time is kept as the "HH:mm" text its writers give.</summary>
+    /// <summary>An alarm's time is kept as the "HH:mm" text its writers give.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>An alarm saved at 13:00 (5 s, relay 1) opens on AddAlarm with its seconds and time.</summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 94: a service is added on AddService, and the services list shows its repeat and days.</summary>
+    /// <summary>A service is added on AddService, and the services list shows its repeat and days.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>"Recalculo semanal" (Recalc Data, 06:30, Repeat, Monday to Friday, 2 days back) saved on AddService is listed with Repeat "Sim", its days and days back; a name with braces is saved too.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 95: the Excel exports of the employees to approve and of the consulted absences write their rows.</summary>
+    /// <summary>The Excel exports of the employees to approve and of the consulted absences write their rows.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>The employees to approve are exported with each one's latest approval.</summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 88: the custom employee export and the week accumulation report get the columns they read.</summary>
+    /// <summary>The custom employee export and the week accumulation report get the columns they read.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>Consult on the custom export lists the ticked employee with the nationality's name, the training hours, the age and the years of service.</summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 87: EmployeeWorkResume's Consult keeps its sorted grid in view state; Meta4 lists an employee's vacation span.</summary>
+    /// <summary>EmployeeWorkResume's Consult keeps its sorted grid in view state; Meta4 lists an employee's vacation span.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>Two employees' recalculated day, consulted twice on EmployeeWorkResume: the rows come sorted by name both times.</summary>
