@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 57: the hours per task and sector report shows its grid's columns under their captions.</summary>
+    /// <summary>The hours per task and sector report shows its grid's columns under their captions.</summary>
     public partial class PortalHandlersTests
     {
         /// <summary>Ana's 90 and Rui's 30 minutes on a task in its sector: the task's, the sector's and each employee's row under the grid's captions.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>The module pages of issue 43 through their post-backs, behind the login and module checks.</summary>
+    /// <summary>The module pages through their post-backs, behind the login and module checks.</summary>
     public partial class PortalHandlersTests
     {
         /// <summary>An administrator's proof-of-life reports and dashboard list an employee's proof of the period.</summary>

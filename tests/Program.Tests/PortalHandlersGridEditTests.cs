@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 57: grids whose rows a user opens by their Edit command and saves through the grid's row update.</summary>
+    /// <summary>Grids whose rows a user opens by their Edit command and saves through the grid's row update.</summary>
     public partial class PortalHandlersTests
     {
         /// <summary>A task on two sectors: the second sector's row opened by its Edit command and set done; it reads done in the database and on the page, the first not.</summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 54: a sector's movements page lists the sector's task and its employees' movements.</summary>
+    /// <summary>A sector's movements page lists the sector's task and its employees' movements.</summary>
     public partial class PortalHandlersTests
     {
         /// <summary>Ana's and Rui's open movements in a sector with its task: the sector chosen lists both movements, with their employee, task and start, and the task.</summary>

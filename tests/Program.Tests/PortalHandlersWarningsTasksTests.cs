@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 53: a warning added by a user who is no employee; the per-task/sector report of a task ticked in its tree.</summary>
+    /// <summary>A warning added by a user who is no employee; the per-task/sector report of a task ticked in its tree.</summary>
     public partial class PortalHandlersTests
     {
         /// <summary>The administrator, who is no employee, adds a warning for an employee ticked in the tree; the warnings' list shows it.</summary>
