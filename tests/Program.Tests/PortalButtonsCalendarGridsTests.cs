@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 47: the portal's captioned buttons, the vacation calendar's script, a grid's columns and its ticked rows.</summary>
+    /// <summary>The portal's captioned buttons, the vacation calendar's script, a grid's columns and its ticked rows.</summary>
     public partial class PortalWorkflowTests
     {
         /// <summary>A daily plan with a break, added and saved through the captioned Add and Save; a plan without a name is refused.</summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 48: back-office screens as FormMain opens them, their message boxes answered as a user
+    /// Back-office screens as FormMain opens them, their message boxes answered as a user
     /// answers them (each box disables the main window and enables it again).
     /// </summary>
     public partial class BackOfficeTreatmentTests
@@ -148,7 +148,7 @@ namespace Program.Tests
         /// <summary>
         /// Employees per construction: the month and year lists show the month's name and the year;
         /// with no site ticked, Generate takes them all (as its code says) and previews every site,
-        /// the one of no cost centre too (issue 54).
+        /// the one of no cost centre too.
         /// </summary>
         [Fact]
         public void EmployeesPerConstructionShowsTheMonthsNameAndWithNothingTickedPreviewsEverySite()

@@ -15,7 +15,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Issue 41: the back office's employee screens as FormMain opens them.
+    /// The back office's employee screens as FormMain opens them.
     /// </summary>
     public partial class BackOfficeTreatmentTests
     {
