@@ -168,7 +168,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// The report pages that read the stored days (issue 40), for the two planned employees:
+        /// The report pages that read the stored days, for the two planned employees:
         /// each prints both employees with the figures of their days.
         /// </summary>
         [Fact]
