@@ -538,7 +538,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                 TimeTrackLogic.Logic.DbMethods.updateAbsencesApprovedAdmin(idAbsence, true, "", idReasons);
 
 
-                //Feature #0007822 - Options that can be selected at the moment of the one approves apply automatic recalc data
+                //Options that can be selected at the moment of the one approves apply automatic recalc data
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                 {
                     TimeTrackLogic.Logic.Core.RecalcData(null, idEmp, dtFormat, dtFormat, false, false, null);
@@ -614,7 +614,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                     // path.
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmp, idAbsence);
 
-                    //Feature #0007822 - Options that can be selected at the moment of the one approves apply automatic recalc data
+                    //Options that can be selected at the moment of the one approves apply automatic recalc data
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                     {
                         TimeTrackLogic.Logic.Core.RecalcData(null, idEmp, dtFormat, dtFormat, false, false, null);
@@ -706,7 +706,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                         TimeTrackLogic.Logic.DbMethods.updateAbsencesApprovedAdmin(idAbsence, true, "", idReasons);
 
 
-                        //Feature #0007822 - Options that can be selected at the moment of the one approves apply automatic recalc data
+                        //Options that can be selected at the moment of the one approves apply automatic recalc data
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                         {
                             TimeTrackLogic.Logic.Core.RecalcData(null, idEmp, dtFormat, dtFormat, false, false, null);
@@ -770,7 +770,7 @@ public partial class ApproveAbsencesAdmin : BasePage
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmp, idAbsence);
 
-                    //Feature #0007822 - Options that can be selected at the moment of the one approves apply automatic recalc data
+                    //Options that can be selected at the moment of the one approves apply automatic recalc data
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
                     {
                         TimeTrackLogic.Logic.Core.RecalcData(null, idEmp, dtFormat, dtFormat, false, false, null);
