@@ -152,10 +152,10 @@ public partial class ApproveAbsencesAdmin : BasePage
                 {
                     ListEmployeesSelected.Add(item.Key);
 
-                    var dt = doSomething(item.Key);
+                    var dt = GetEmployeeAbsencesToApprove(item.Key);
 
                     // The first employee's rows are copied with their schema. Rows from later
-                    // employees are appended by ItemArray, so every table returned by doSomething
+                    // employees are appended by ItemArray, so every table returned by GetEmployeeAbsencesToApprove
                     // must have the same column order.
                     if (dtAllAbsencesToApprove == null || dtAllAbsencesToApprove.Rows.Count == 0)
                     {
@@ -379,7 +379,7 @@ public partial class ApproveAbsencesAdmin : BasePage
         return dtAllAbsencesToApprove;
     }
 
-    private DataTable doSomething(string idEmployee)
+    private DataTable GetEmployeeAbsencesToApprove(string idEmployee)
     {
         // Returns the pending absence rows of one employee, which GetTable merges into the page
         // table.

@@ -231,7 +231,7 @@ public partial class ApproveOlderVacations : BasePage
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", node.Key)).Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    DataTable dtVacs = doSomething(node.Key);
+                    DataTable dtVacs = GetEmployeeOlderVacationsToApprove(node.Key);
 
                     // The first non-empty result is copied so the table takes its schema. Later
                     // results are appended by ItemArray, which depends on every query returning
@@ -271,7 +271,7 @@ public partial class ApproveOlderVacations : BasePage
         return dtOlderVacations;
     }
 
-    private DataTable doSomething(string idEmployee)
+    private DataTable GetEmployeeOlderVacationsToApprove(string idEmployee)
     {
         // The year comes from the combo's value, not its text. Having no selected item throws
         // here.

@@ -116,7 +116,7 @@ public class ApproveVacationsAdmin : BasePage
         ASPxGridView1.DataBind();
 
     }
-    private DataTable doSomething(string idEmployee)
+    private DataTable GetEmployeeVacationsToApprove(string idEmployee)
     {
         return TimeTrackLogic.Logic.DbMethods.GetVacationsToApproveAdmin(idEmployee);
     }
@@ -435,7 +435,7 @@ public class ApproveVacationsAdmin : BasePage
                 if (loggedEmployeeEmployees.Select(String.Format("idEmployees = '{0}'", node.Key)).Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    DataTable tbl = doSomething(node.Key);
+                    DataTable tbl = GetEmployeeVacationsToApprove(node.Key);
 
                     // The first table from the database is copied so that it supplies the schema;
                     // later employees' rows are appended by value and rely on every call returning

@@ -127,9 +127,9 @@ public partial class PackageHoursApprove : BasePage
                 if (loggedEmployeeEmployees.Select(String.Format("idEmployees = '{0}'", resultNode.Key)).Count() > 0)
                 {
                     ListEmployeesSelected.Add(resultNode.Key);
-                    DataTable dt = doSomething(resultNode.Key);
+                    DataTable dt = GetEmployeePackageHoursToApprove(resultNode.Key);
                     // The first employee's table is copied to set the schema. Later tables are
-                    // appended by ItemArray, which relies on every call to doSomething returning
+                    // appended by ItemArray, which relies on every call to GetEmployeePackageHoursToApprove returning
                     // the same column order.
                     if (dtPackageHours == null || dtPackageHours.Rows.Count == 0)
                     {
@@ -166,7 +166,7 @@ public partial class PackageHoursApprove : BasePage
     /// Loads the records awaiting approval from 2010-01-01 up to now and adds formatted h:mm copies
     /// of total and totalManual.
     /// </summary>
-    private DataTable doSomething(string idEmployee)
+    private DataTable GetEmployeePackageHoursToApprove(string idEmployee)
     {
         DataTable data = TimeTrackLogic.Logic.DbMethods.GetHoursPackageToApprove(idEmployee, new DateTime(2010, 1, 1), DateTime.Now);
         data.Columns.Add("totalHours", typeof(string));

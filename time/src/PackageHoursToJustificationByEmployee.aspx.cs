@@ -150,7 +150,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 		{
 			if (OnlyIsData)
 			{
-				dtPackageHours = doSomething(loggedIdEmployees);
+				dtPackageHours = GetEmployeePackageHoursToJustify(loggedIdEmployees);
 			}
 			else
 			{
@@ -171,10 +171,10 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 						continue;
 					}
 					ListEmployeesSelected.Add(selectedNode.Key);
-					DataTable dataTable = doSomething(selectedNode.Key);
+					DataTable dataTable = GetEmployeePackageHoursToJustify(selectedNode.Key);
 					// The first employee whose result is non-empty supplies the table (a copy,
 					// with its schema), and later employees are appended by ItemArray. This relies
-					// on every call to doSomething returning the same columns in the same order.
+					// on every call to GetEmployeePackageHoursToJustify returning the same columns in the same order.
 					if (dtPackageHours == null || dtPackageHours.Rows.Count == 0)
 					{
 						dtPackageHours = dataTable.Copy();
@@ -201,7 +201,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 		return dtPackageHours;
 	}
 
-	private DataTable doSomething(string idEmployee)
+	private DataTable GetEmployeePackageHoursToJustify(string idEmployee)
 	{
 		// Loads every entry from 2010-01-01 up to the current moment, so the grid covers the
 		// employee's whole history, not a chosen period.
