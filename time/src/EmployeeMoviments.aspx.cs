@@ -212,14 +212,14 @@ public class EmployeeMoviments : BasePage
 
             if (OnlyIsData)
             {
-                doSomething(loggedIdEmployees);
+                AddEmployeeMovements(loggedIdEmployees);
             }
             else
             {
                 for (int i = 0; i < employeesReport.Rows.Count; i++)
                 {
                     string idEmployee = employeesReport.Rows[i]["idEmployees"].ToString();
-                    doSomething(idEmployee);
+                    AddEmployeeMovements(idEmployee);
                 }
             }
         }
@@ -233,7 +233,7 @@ public class EmployeeMoviments : BasePage
     /// Appends one employee's movements to result. It also adds a header row for that employee to
     /// selectedEmployees when the id differs from the previous one.
     /// </summary>
-    private void doSomething(string idEmployee)
+    private void AddEmployeeMovements(string idEmployee)
     {
         try
         {
@@ -356,7 +356,7 @@ public class EmployeeMoviments : BasePage
         }
 
         ListEmployeesSelected = new List<string>();
-        // Reset so doSomething treats the first employee of this run as new.
+        // Reset so AddEmployeeMovements treats the first employee of this run as new.
         idLastEmployee = "";
 
         DataTable dtEmployeesReport = new DataTable();
@@ -396,7 +396,7 @@ public class EmployeeMoviments : BasePage
                     return;
                 }
 
-                // doSomething iterates employeesReport, so it must be set before GenerateData. It
+                // AddEmployeeMovements iterates employeesReport, so it must be set before GenerateData. It
                 // is nulled after the report is built.
                 employeesReport = dtEmployeesReport;
 

@@ -237,7 +237,7 @@ public partial class EmployeesAbsences : BasePage
                 result = loggedEmployeeDataTable.Copy();
                 createGridColumns();
 
-                doSomething(loggedIdEmployees, 0);
+                FillEmployeeRow(loggedIdEmployees, 0);
             }
             else
             {
@@ -284,7 +284,7 @@ public partial class EmployeesAbsences : BasePage
                         id = result.Rows[i]["id"].ToString();
                     }
 
-                    doSomething(id, i);
+                    FillEmployeeRow(id, i);
                 }
             }
 
@@ -305,7 +305,7 @@ public partial class EmployeesAbsences : BasePage
     /// </summary>
     /// <param name="idEmployee">Employee id</param>
     /// <param name="i">Result row index</param>
-    private void doSomething(string idEmployee, int i)
+    private void FillEmployeeRow(string idEmployee, int i)
     {
         try
         {

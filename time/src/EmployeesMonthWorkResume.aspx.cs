@@ -225,7 +225,7 @@ public class EmployeesMonthWorkResume : BasePage
             {
                 // In OnlyIsData mode the tree is hidden, and the report uses only
                 // loggedIdEmployees.
-                doSomething(loggedIdEmployees);
+                AddEmployeeResumeRow(loggedIdEmployees);
             }
             else
             {
@@ -246,7 +246,7 @@ public class EmployeesMonthWorkResume : BasePage
                     if (row.Length > 0)
                     {
                         ListEmployeesSelected.Add(node.Key);
-                        doSomething(node.Key);
+                        AddEmployeeResumeRow(node.Key);
                     }
                 }
             }
@@ -261,7 +261,7 @@ public class EmployeesMonthWorkResume : BasePage
         return 1;
     }
 
-    void doSomething(string idEmployee)
+    void AddEmployeeResumeRow(string idEmployee)
     {
         try
         {

@@ -190,14 +190,14 @@ public class ReportAccessMoviments : BasePage
 
             if (OnlyIsData)
             {
-                doSomething(loggedIdEmployees);
+                AddEmployeeMovements(loggedIdEmployees);
             }
             else
             {
                 for (int i = 0; i < employeesReport.Rows.Count; i++)
                 {
                     string idEmployee = employeesReport.Rows[i]["idEmployees"].ToString();
-                    doSomething(idEmployee);
+                    AddEmployeeMovements(idEmployee);
                 }
             }
         }
@@ -212,7 +212,7 @@ public class ReportAccessMoviments : BasePage
     /// per-employee query must return columns in the same order as the schema of result2. Failures
     /// for one employee are swallowed so the other employees still appear.
     /// </summary>
-    private void doSomething(string idEmployee)
+    private void AddEmployeeMovements(string idEmployee)
     {
         try
         {

@@ -134,7 +134,7 @@ public partial class ReportTaskManagementMovements : BasePage
 
         }
 
-        // The result schema must stay in the same column order as the arrays added in doSomething,
+        // The result schema must stay in the same column order as the arrays added in AddEmployeeMovements,
         // which fill it by position.
         result = new DataTable();
         result.Columns.Add("idEmployee", typeof(string));
@@ -193,7 +193,7 @@ public partial class ReportTaskManagementMovements : BasePage
 
             if (OnlyIsData)
             {
-                doSomething(loggedIdEmployees);
+                AddEmployeeMovements(loggedIdEmployees);
             }
             else
             {
@@ -202,7 +202,7 @@ public partial class ReportTaskManagementMovements : BasePage
                     // Rows read here must carry "idEmployees", which both loggedEmployeeEmployees
                     // and the click handler's table provide.
                     string idEmployee = employeesReport.Rows[i]["idEmployees"].ToString();
-                    doSomething(idEmployee);
+                    AddEmployeeMovements(idEmployee);
                 }
             }
 
@@ -219,7 +219,7 @@ public partial class ReportTaskManagementMovements : BasePage
     /// employee once in selectedEmployees. A failure is logged and skips only this employee, so the
     /// others still load.
     /// </summary>
-    private void doSomething(string idEmployee)
+    private void AddEmployeeMovements(string idEmployee)
     {
         try
         {

@@ -177,7 +177,7 @@ namespace time.track
                     // GenerateReport shows the no-data alert.
                     if( loggedEmployeeDataTable != null && loggedEmployeeDataTable.Rows.Count > 0)
                     {
-                        doSomething(id, Convert.ToInt32(loggedEmployeeDataTable.Rows[0]["number"]),
+                        AddEmployeeRows(id, Convert.ToInt32(loggedEmployeeDataTable.Rows[0]["number"]),
                                 loggedEmployeeDataTable.Rows[0]["name"].ToString(),
                                 loggedEmployeeDataTable.Rows[0]["department"].ToString(),
                                 loggedEmployeeDataTable.Rows[0]["rhEmployeeNumber"].ToString());
@@ -188,7 +188,7 @@ namespace time.track
                     for (int i = 0; i < employeesReport.Rows.Count; i++)
                     {
                         string id = employeesReport.Rows[i]["idEmployees"].ToString();
-                        doSomething(id,
+                        AddEmployeeRows(id,
                                 Convert.ToInt32(employeesReport.Rows[i]["number"]),
                                 employeesReport.Rows[i]["name"].ToString(),
                                 employeesReport.Rows[i]["department"].ToString(),
@@ -204,7 +204,7 @@ namespace time.track
         /// editors, with two schedule lookups per day. Errors are logged and passed on to the
         /// caller.
         /// </summary>
-        private void doSomething(string idEmployee, int emplNumber, string emplName, string department, string rhEmployeeNumber)
+        private void AddEmployeeRows(string idEmployee, int emplNumber, string emplName, string department, string rhEmployeeNumber)
         {
             try
             {

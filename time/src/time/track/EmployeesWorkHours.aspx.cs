@@ -218,7 +218,7 @@ namespace time.track
                     result = loggedEmployeeDataTable.Copy();
                     createGridColumns();
 
-                    doSomething(loggedIdEmployees, 0);
+                    FillEmployeeRow(loggedIdEmployees, 0);
                 }
                 else
                 {
@@ -250,7 +250,7 @@ namespace time.track
                     string idEmployee = string.Empty;
 
                     // The index i is used as the row position in result, so result must not be
-                    // re-sorted or filtered before doSomething runs.
+                    // re-sorted or filtered before FillEmployeeRow runs.
                     for (int i = 0; i < result.Rows.Count; i++)
                     {
                         if (result.Columns.Contains("idEmployees"))
@@ -261,7 +261,7 @@ namespace time.track
                         {
                             idEmployee = result.Rows[i]["id"].ToString();
                         }
-                        doSomething(idEmployee, i);
+                        FillEmployeeRow(idEmployee, i);
                     }
                 }
             }
@@ -280,7 +280,7 @@ namespace time.track
         /// there are extra hours on a day with no minimum hours. The three totals are day counts,
         /// not hour sums.
         /// </summary>
-        private void doSomething(string idEmployee, int i)
+        private void FillEmployeeRow(string idEmployee, int i)
         {
             try
             {
