@@ -229,11 +229,11 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", (eNode.Key ?? string.Empty).Replace("'", "''"))).Length > 0)
                 {
                     ListEmployeesSelected.Add(eNode.Key);
-                    doSomething(eNode.Key);
+                    AddEmployeeRows(eNode.Key);
                 }
             }
         }
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             try
             {

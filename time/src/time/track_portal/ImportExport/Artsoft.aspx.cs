@@ -233,12 +233,12 @@ namespace time.track_portal.ImportExport
                 if (rowsTemp.Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool allExport = false;
             try

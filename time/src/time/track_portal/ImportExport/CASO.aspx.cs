@@ -182,7 +182,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + node.Key + "'").Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
 
@@ -197,7 +197,7 @@ namespace time.track_portal.ImportExport
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             int lineNumberCount = 0;
             // Only the date parts of the pickers are kept, so any time of day on the controls

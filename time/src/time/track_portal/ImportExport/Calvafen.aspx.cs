@@ -272,12 +272,12 @@ using Resources = time.track.logic.Resources;
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", selectedEmployee.Key)).Length > 0)
                 {
                     ListEmployeesSelected.Add(selectedEmployee.Key);
-                    doSomething(selectedEmployee.Key);
+                    AddEmployeeRows(selectedEmployee.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             DateTime startDate = new DateTime(ASPxDateEdit1.Date.Year, ASPxDateEdit1.Date.Month, ASPxDateEdit1.Date.Day, 0, 0, 0);
             // The end date is stretched to 23:59:59 so work on the last selected day is included;

@@ -185,11 +185,11 @@ namespace time.track_portal.ImportExport
                     continue;
                 ListEmployeesSelected.Add(node.Key);
 
-                doSomething(node.Key);
+                AddEmployeeRows(node.Key);
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             // Index 0 selects every status; 1, 2 and 3 select approved, waiting and refused moves
             // respectively, so exactly one or all three flags are true.

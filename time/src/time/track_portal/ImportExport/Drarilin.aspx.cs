@@ -220,7 +220,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(String.Format("idEmployees = '{0}'", node.Key.ToString())).Length > 0) {
                     ListEmployeesSelected.Add(node.Key);
 
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
@@ -254,7 +254,7 @@ namespace time.track_portal.ImportExport
             return listMoviments;
         }
 
-        private void doSomething(string idEmployee) {
+        private void AddEmployeeRows(string idEmployee) {
 
             // The range runs from midnight of the start day through 23:59:59 of the end day, so
             // the end date is inclusive. Times are taken from the date editors, not from

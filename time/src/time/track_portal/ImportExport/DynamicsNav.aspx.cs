@@ -226,7 +226,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", newNode.Key)).Length != 0)
                 {
                     ListEmployeesSelected.Add(newNode.Key);
-                    doSomething(newNode.Key);
+                    AddEmployeeRows(newNode.Key);
                 }
             }
         }
@@ -236,7 +236,7 @@ namespace time.track_portal.ImportExport
         /// "1" extra hours, "2" absences and "3" night work. Each section has its own try/catch, so
         /// if one section fails it is logged and the others still run.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             var absences = false;
             // The global night-shift limits are the defaults. They are replaced only when the

@@ -212,12 +212,12 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", selectedNode.Key)).Length > 0)
                 {
                     ListEmployeesSelected.Add(selectedNode.Key);
-                    doSomething(selectedNode.Key);
+                    AddEmployeeRows(selectedNode.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool test = false;
             try

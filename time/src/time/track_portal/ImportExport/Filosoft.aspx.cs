@@ -328,7 +328,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", (node.Key ?? string.Empty).Replace("'", "''"))).Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
@@ -338,7 +338,7 @@ namespace time.track_portal.ImportExport
         /// vacations, and "0" all three. Each section has its own try, so a failure in one is
         /// logged and the others still run.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool LoadAbsences = false;
 

@@ -239,7 +239,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select($"idEmployees = '{tln.Key}'").Any())
                 {
                     ListEmployeesSelected.Add(tln.Key);
-                    doSomething(tln.Key);
+                    AddEmployeeRows(tln.Key);
                 }
             }
         }
@@ -250,7 +250,7 @@ namespace time.track_portal.ImportExport
         /// Sim/Não and Dias/Horas for the grid. Both tables receive the same rows in the same
         /// order.
         /// </summary>
-        void doSomething(string idEmployee)
+        void AddEmployeeRows(string idEmployee)
         {
 
             #region Extra Hours

@@ -248,12 +248,12 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + node.Key + "'").Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool alsoExtraHours = false;
 

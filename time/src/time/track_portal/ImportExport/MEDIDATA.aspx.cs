@@ -194,13 +194,13 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + node.Key + "'").Length != 0) //certirifica se o employee pertence à empresa nodos seleccionados
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
 
                 #endregion Trabalhadores das Empresas seleccionadas
             }
         }
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             int i = 0;
             DateTime iDate = new DateTime(ASPxDateEdit1.Date.Year, ASPxDateEdit1.Date.Month, ASPxDateEdit1.Date.Day);

@@ -232,7 +232,7 @@ namespace time.track_portal.ImportExport
                 else
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
@@ -240,7 +240,7 @@ namespace time.track_portal.ImportExport
         /// <summary>
         /// Appends one grid row per merged holiday span of one employee.
         /// </summary>
-        private void doSomething(String idEmployee)
+        private void AddEmployeeRows(String idEmployee)
         {
             // The idColumn counter restarts at 0 for each employee, so it is unique only within
             // one employee's rows.

@@ -187,12 +187,12 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", nodeKeyFilter)).Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
 
             bool extraHours = false;
@@ -387,7 +387,7 @@ namespace time.track_portal.ImportExport
                             else
                             {
                                 // The cast relies on the total column always holding a TimeSpan.
-                                // Both loaders in doSomething set it on every row they add.
+                                // Both loaders in AddEmployeeRows set it on every row they add.
                                 TimeSpan tscombined = (TimeSpan)(item["total"]);
                                 tscombined = tscombined.Add((TimeSpan)dFinder[0]["Quantidade (H)"]);
                                 dFinder[0]["Quantidade (H)"] = tscombined;

@@ -227,11 +227,11 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + node.Key + "'").Length > 0)
                 {
                     ListEmployeesSelected.Add((String)node.Key);
-                    doSomething((String)node.Key);
+                    AddEmployeeRows((String)node.Key);
                 }
             }
         }
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             // Radio values: "0" both, "1" overtime only, "2" absences only. Value "0" sets
             // exportall so both sections run.

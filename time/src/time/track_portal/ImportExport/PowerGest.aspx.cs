@@ -192,7 +192,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + total.Key + "'").Length > 0)
                 {
                     ListEmployeesSelected.Add(total.Key);
-                    doSomething(total.Key);
+                    AddEmployeeRows(total.Key);
                 }
             }
 
@@ -205,7 +205,7 @@ namespace time.track_portal.ImportExport
         /// DtIntegrationPowerGest, which must already be non-null or hold rows from earlier
         /// employees in the same query.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             // Radio index 0 turns on all three flags; indexes 1, 2 and 3 each turn on exactly one
             // of them (counters, calcAll, statuses).

@@ -210,12 +210,12 @@ namespace time.track_portal.ImportExport
                 {
                     ListEmployeesSelected.Add(node.Key);
 
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             // Only the calendar day of each picker is used, and any time part is dropped. The
             // range starts at midnight of the start day.

@@ -341,7 +341,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", node.Key)).Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
@@ -349,7 +349,7 @@ namespace time.track_portal.ImportExport
         /// <summary>
         /// Loads the employee's extra hours, absences and vacations for the selected period into the final tables.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             // export all extras
             bool tmpAll = false;
@@ -946,7 +946,7 @@ namespace time.track_portal.ImportExport
 
                             // Duracao is read from the grid's source table by the same index as
                             // the row of _finalresult14, so both tables must hold the same rows in
-                            // the same order. Every add in doSomething and
+                            // the same order. Every add in AddEmployeeRows and
                             // calcVacationsDaysToExport appends to both tables together, and
                             // absence grouping updates both, which keeps them aligned.
                             var totalMinutesD= SharedUtils.GetDouble(dt.Rows[i]["Duracao"],0);
@@ -1035,7 +1035,7 @@ namespace time.track_portal.ImportExport
                 string currEmp = _finalresult14.Rows[i]["Funcionario"].ToString();
                 if (_finalresult14.Rows[i]["HorasFaltas"].ToString().CompareTo("") != 0 || currEmp.CompareTo("") != 0 || _finalresult14.Rows[i]["Codigo"].ToString().CompareTo("") != 0)
                 {
-                    // Rows are expected to be grouped by employee. doSomething adds them per
+                    // Rows are expected to be grouped by employee. AddEmployeeRows adds them per
                     // employee, so a change of Funcionario resets the day index and the hour
                     // total.
                     if (i == 0) lastEmp = currEmp;

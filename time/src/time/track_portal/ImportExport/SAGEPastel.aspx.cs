@@ -384,7 +384,7 @@ namespace time.track_portal.ImportExport
                 if(loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", t.Key)).Length != 0)
                 {
                     ListEmployeesSelected.Add(t.Key);
-                    doSomething(t.Key);
+                    AddEmployeeRows(t.Key);
                 }
                 
             }
@@ -396,7 +396,7 @@ namespace time.track_portal.ImportExport
         /// everything, "1" extra hours, "2" absences and "3" vacations. Each category has its own
         /// try block, so a failure in one is logged and the others still run.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool tudo = false;
             try

@@ -353,11 +353,11 @@ public class SAGERH : BasePage
                 continue;
             }
             ListEmployeesSelected.Add(node.Key);
-            doSomething(node.Key);
+            AddEmployeeRows(node.Key);
         }
     }
 
-    private void doSomething(string idEmployee)
+    private void AddEmployeeRows(string idEmployee)
     {
 
         bool clickedAll = false;

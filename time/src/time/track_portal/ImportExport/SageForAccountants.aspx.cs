@@ -186,7 +186,7 @@ namespace time.track_portal.ImportExport
             {
                 if (loggedEmployeeEmployees.Select(String.Format("idEmployees = '{0}'", lnode.Key)).Length == 0) continue;
                 ListEmployeesSelected.Add(lnode.Key);
-                doSomething(lnode.Key);
+                AddEmployeeRows(lnode.Key);
             }
         }
         /// <summary>
@@ -195,7 +195,7 @@ namespace time.track_portal.ImportExport
         /// vacations. Each section has its own try/catch, so a failure in one is logged and the
         /// others still run.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool all = false;
             #region Horas Extras

@@ -175,7 +175,7 @@ namespace time.track_portal.ImportExport
             _finalresultForm10.Columns.Add("Duracao", typeof(string));
             _finalresultForm10.Columns.Add("Horas", typeof(string));
             // Column names here use "Sub." while _finalresult13 uses "Subs.". The ItemArray copy
-            // in doSomething maps values by position, so both tables must keep the same column
+            // in AddEmployeeRows maps values by position, so both tables must keep the same column
             // order.
             _finalresultForm10.Columns.Add("Sub.Alimentacao", typeof(string));
             _finalresultForm10.Columns.Add("Sub.Turno", typeof(string));
@@ -254,12 +254,12 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select(string.Format("idEmployees = '{0}'", item.Key)).Length != 0)
                 {
                     ListEmployeesSelected.Add(item.Key);
-                    doSomething(item.Key);
+                    AddEmployeeRows(item.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             try
             {
@@ -450,7 +450,7 @@ namespace time.track_portal.ImportExport
 
                             // The quantity is read from the grid's data source by the same index i
                             // as _finalresult13. This relies on both tables having the same row
-                            // count and order, which holds only while doSomething adds one row to
+                            // count and order, which holds only while AddEmployeeRows adds one row to
                             // each per absence.
                             quantity = dt.Rows[i]["Duracao"].ToString();
                             quantity = Utils.FormatQuantity(quantity);

@@ -240,12 +240,12 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select($"idEmployees = '{node.Key}'").Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
 
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             // The counter restarts at 0 for each employee, so idColumn is unique only within one
             // employee's rows, not across the whole table.

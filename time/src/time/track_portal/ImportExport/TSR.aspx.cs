@@ -201,7 +201,7 @@ namespace time.track_portal.ImportExport
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + node.Key + "'").Length > 0)
                 {
                     ListEmployeesSelected.Add(node.Key);
-                    doSomething(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
@@ -211,7 +211,7 @@ namespace time.track_portal.ImportExport
         /// depending on the export type. Errors are logged per section, so a failure in one section
         /// does not stop the other.
         /// </summary>
-        private void doSomething(string idEmployee)
+        private void AddEmployeeRows(string idEmployee)
         {
             bool create = false;
             DataTable dt;
