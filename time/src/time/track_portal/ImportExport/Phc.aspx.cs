@@ -226,8 +226,8 @@ namespace time.track_portal.ImportExport
             {
                 if (loggedEmployeeEmployees.Select("idEmployees = '" + node.Key + "'").Length > 0)
                 {
-                    ListEmployeesSelected.Add((String)node.Key);
-                    AddEmployeeRows((String)node.Key);
+                    ListEmployeesSelected.Add(node.Key);
+                    AddEmployeeRows(node.Key);
                 }
             }
         }
