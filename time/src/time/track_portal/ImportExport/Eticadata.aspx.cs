@@ -219,16 +219,16 @@ namespace time.track_portal.ImportExport
 
         private void AddEmployeeRows(string idEmployee)
         {
-            bool test = false;
+            bool exportAll = false;
             try
             {
-                // Value "0" means all types, and test then enables both the overtime block and the
+                // Value "0" means all types, and exportAll then enables both the overtime block and the
                 // absence block. "1" means overtime only, and "2" means absences only.
                 if (ASPxRadioButtonList1.Value.ToString().CompareTo("0") == 0)
                 {
-                    test = true;
+                    exportAll = true;
                 }
-                if (ASPxRadioButtonList1.Value.ToString().CompareTo("1") == 0 || test)
+                if (ASPxRadioButtonList1.Value.ToString().CompareTo("1") == 0 || exportAll)
                 {
                     DataTable dtall = null;
                     // The end date is pushed to 23:59:59 of the chosen day, so the last day is
@@ -340,7 +340,7 @@ namespace time.track_portal.ImportExport
             // other add its rows.
             try
             {
-                if (ASPxRadioButtonList1.Value.ToString().CompareTo("2") == 0 || test)
+                if (ASPxRadioButtonList1.Value.ToString().CompareTo("2") == 0 || exportAll)
                 {
                     var dtall = TimeTrackLogic.Logic.DbMethods.GetEmployeeDatePeriodAbsencesAll(idEmployee, ASPxDateEdit1.Date.Date, ASPxDateEdit2.Date.Date.AddDays(1).AddSeconds(-1), true);
                     if (dtall != null && dtall.Rows.Count > 0)
