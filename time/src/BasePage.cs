@@ -3468,9 +3468,9 @@ public class BasePage : Page
 
     public bool checkIfNodeExist(TreeViewNode listNodes, string idCompare)
     {
-        foreach (var test in listNodes.Nodes)
+        foreach (var node in listNodes.Nodes)
         {
-            if (((TreeViewNode)test).Name == idCompare)
+            if (((TreeViewNode)node).Name == idCompare)
                 return true;
         }
         return false;
