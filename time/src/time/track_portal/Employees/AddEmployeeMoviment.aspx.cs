@@ -131,30 +131,26 @@ namespace time.track_portal.Employees {
             // Each AJAX call builds a new page instance with no page lifecycle, so the instance
             // state set in Page_Load is not present for addMoviment.
             AddEmployeeMoviment add = new AddEmployeeMoviment();
-            String res = add.addMoviment(MovimentTypeBreakExit, latitude, longitude, checkedValue, workCodeIndex);
-            return res;
+            return add.addMoviment(MovimentTypeBreakExit, latitude, longitude, checkedValue, workCodeIndex);
         }
 
         [System.Web.Services.WebMethod]
         public static string BreakEntry(string latitude, string longitude, string checkedValue, string workCodeIndex) {
             AddEmployeeMoviment add = new AddEmployeeMoviment();
-            String res = add.addMoviment(MovimentTypeBreakEntry, latitude, longitude, checkedValue, workCodeIndex);
-            return res;
+            return add.addMoviment(MovimentTypeBreakEntry, latitude, longitude, checkedValue, workCodeIndex);
         }
 
         [System.Web.Services.WebMethod]
         public static string ExitWork(string latitude, string longitude, string checkedValue, string workCodeIndex) {
             AddEmployeeMoviment add = new AddEmployeeMoviment();
-            String res = add.addMoviment(MovimentTypeWorkExit, latitude, longitude, checkedValue, workCodeIndex);
-            return res;
+            return add.addMoviment(MovimentTypeWorkExit, latitude, longitude, checkedValue, workCodeIndex);
         }
 
         [System.Web.Services.WebMethod]
         public static string EntryWork(string latitude, string longitude, string checkedValue, string workCodeIndex) {
             time.track.utils.Shared.Log.Debug("Entry Work");
             AddEmployeeMoviment add = new AddEmployeeMoviment();
-            String res = add.addMoviment(MovimentTypeWorkEntry, latitude, longitude, checkedValue, workCodeIndex);
-            return res;
+            return add.addMoviment(MovimentTypeWorkEntry, latitude, longitude, checkedValue, workCodeIndex);
         }
 
 
