@@ -843,8 +843,7 @@ namespace time.track_portal.ImportExport
                 newYear = "  ";
             }
 
-            var newFinalDate = newDay + newMonth + newYear;
-            return newFinalDate;
+            return newDay + newMonth + newYear;
         }
 
         #endregion DynamicsNav
