@@ -74,7 +74,7 @@ namespace time.track.portal
 
             // Working on a copy keeps the session table of the logged employee's employees from
             // being changed here.
-            employees = (DataTable)loggedEmployeeEmployees.Copy();
+            employees = loggedEmployeeEmployees.Copy();
 
             DataTable dtEmployee = new DataTable();
             dtEmployee.Columns.Add("id", typeof(string));
