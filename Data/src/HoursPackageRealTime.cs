@@ -330,21 +330,21 @@ namespace Data
 
         public DataTable GetHoursPackageResume(string idEmployee, DateTime startDate, DateTime endDate, bool onlyPackageHours, bool all)
         {
-            string sth = "";
+            string typeFilter = "";
             if (onlyPackageHours == true)
             {
-                sth = " AND (hpr.idTypeHourPackageReal = '28e78659-e182-484f-9a16-3db0aaffd012' OR hpr.idTypeHourPackageReal IS NULL)";
+                typeFilter = " AND (hpr.idTypeHourPackageReal = '28e78659-e182-484f-9a16-3db0aaffd012' OR hpr.idTypeHourPackageReal IS NULL)";
             }
 
-            string al = "";
+            string approvedFilter = "";
             if (all == false)
             {
-                al = "AND (hpr.approved = 'true' OR hpr.approved IS NULL)";
+                approvedFilter = "AND (hpr.approved = 'true' OR hpr.approved IS NULL)";
             }
 
             String sql = string.Format(
                 @"SELECT hpr.idHoursPackageResume, hpr.idEmployee, hpr.total, hpr.date, hpr.day, hpr.month, hpr.year, hpr.approved, hpr.idTypeHourPackageReal, e.name, e.number, hpr.locked, hpr.manual, hpr.totalManual, hpr.justificationByEmployee, hpr.notesByEmployee FROM HoursPackageResume hpr, Employees e WHERE hpr.deletedAt IS NULL AND hpr.idEmployee = '{0}'AND hpr.date BETWEEN '{1}' AND '{2}' AND e.idEmployees = hpr.idEmployee AND hpr.justificationByEmployee = 'true' {3} {4} ORDER BY hpr.date ASC ",
-                EscapeSql(idEmployee), SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), sth, al);
+                EscapeSql(idEmployee), SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), typeFilter, approvedFilter);
 
             DataSet ds = GetFromDB(sql);
             if (ds != null)
