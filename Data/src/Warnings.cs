@@ -587,8 +587,8 @@ namespace Data
                     using (SqlCommand command = new SqlCommand(sql))
                     {
                         command.Parameters.Add(sqlParameter);
-                        command.Parameters.AddWithValue("@idWarnings", (object)idWarnings ?? string.Empty);
-                        command.Parameters.AddWithValue("@documentName", (object)filename ?? string.Empty);
+                        command.Parameters.AddWithValue("@idWarnings", idWarnings ?? string.Empty);
+                        command.Parameters.AddWithValue("@documentName", filename ?? string.Empty);
                         this.ExecuteNonQuery(command);
                     }
 
