@@ -597,8 +597,7 @@ namespace DataLayer
             {
                 // Only the first row is mapped; if the lookup ever returns several rows for one
                 // id, the rest are silently ignored.
-                var employeeDto = SharedUtils.MapDataRowToObject<EmployeeDto>(dt.Rows[0]);
-                return employeeDto;
+                return SharedUtils.MapDataRowToObject<EmployeeDto>(dt.Rows[0]);
             }
             return null;
         }
@@ -610,8 +609,7 @@ namespace DataLayer
             DataTable dt = dbSchedules.GetSchedule(idSchedules);
             if(dt != null && dt.Rows.Count > 0)
             {
-                var scheduleDto = SharedUtils.MapDataRowToObject<SchedulesDto>(dt.Rows[0]);
-                return scheduleDto;
+                return SharedUtils.MapDataRowToObject<SchedulesDto>(dt.Rows[0]);
             }
             return null;
         }
@@ -626,8 +624,7 @@ namespace DataLayer
             {
                 // Every row becomes one MovementDto in table order; the query's ordering is
                 // therefore the list's ordering.
-                var movementDtos = SharedUtils.MapDataTableToList<MovementDto>(dt);
-                return movementDtos;
+                return SharedUtils.MapDataTableToList<MovementDto>(dt);
             }
             return null;
         }

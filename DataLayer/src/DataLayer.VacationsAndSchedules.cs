@@ -821,20 +821,17 @@ namespace DataLayer
 		/// </summary>
 		public DataTable GetDateIdSchedules(DateTime date)
 		{
-			var result = dbSchedules.GetDateIdSchedules(date);
-			return result;
+			return dbSchedules.GetDateIdSchedules(date);
 		}
 
 		public DataTable GetEmployeeScheduleFromDate(string idEmployee, DateTime date)
 		{
-			var result = dbSchedules.GetEmployeeScheduleFromDate(idEmployee, date);
-			return result;
+			return dbSchedules.GetEmployeeScheduleFromDate(idEmployee, date);
 		}
 
 		public DataTable GetEmployeeShiftScheduleFromDate(string idEmployee, DateTime date)
 		{
-			var result = dbSchedules.GetEmployeeShiftScheduleFromDate(idEmployee, date);
-			return result;
+			return dbSchedules.GetEmployeeShiftScheduleFromDate(idEmployee, date);
 		}
 
 		#endregion
