@@ -206,14 +206,14 @@ namespace TimeLogic
         {
             bool allReasonsAvailable = true;
             bool isAuthenticated = false;
-            string idUser = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
+            string idUser = Oids.oidUsers;
             // Without an authenticated user, the fixed id above is used with all reasons available
             // and not authenticated.
             if (Logic.Parameters.UserAutentication != null)
             {
                 allReasonsAvailable = Logic.Parameters.UserAutentication.AllReasonsAvailable;
                 idUser = Logic.Parameters.UserAutentication.IdUser;
-                isAuthenticated = Logic.Parameters.UserAutentication.UserRoles.ContainsKey("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d");
+                isAuthenticated = Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin);
             }
 
             this.Logic.Parameters.AllAuxTab = this.Logic.DbMethods.getAllAuxTables(this.fLicence.ModulePortal, allReasonsAvailable, idUser, isAuthenticated);
