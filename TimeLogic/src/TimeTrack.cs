@@ -205,18 +205,18 @@ namespace TimeLogic
         public void LoadParameters()
         {
             bool allReasonsAvailable = true;
-            bool isAuthenticated = false;
+            bool isAdmin = false;
             string idUser = Oids.oidUsers;
             // Without an authenticated user, the fixed id above is used with all reasons available
-            // and not authenticated.
+            // and not as admin.
             if (Logic.Parameters.UserAutentication != null)
             {
                 allReasonsAvailable = Logic.Parameters.UserAutentication.AllReasonsAvailable;
                 idUser = Logic.Parameters.UserAutentication.IdUser;
-                isAuthenticated = Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin);
+                isAdmin = Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin);
             }
 
-            this.Logic.Parameters.AllAuxTab = this.Logic.DbMethods.getAllAuxTables(this.fLicence.ModulePortal, allReasonsAvailable, idUser, isAuthenticated);
+            this.Logic.Parameters.AllAuxTab = this.Logic.DbMethods.getAllAuxTables(this.fLicence.ModulePortal, allReasonsAvailable, idUser, isAdmin);
 
             this.Logic.LoadParameters(PicturesPath);
             this.Logic.Parameters.LoadAuxiliarParameters();
