@@ -737,9 +737,7 @@ namespace DataLayer
 		{
 			// This reads from the schedules store even though it sits in the scales and services
 			// region. The table is returned as the store gives it, with no unwrap.
-			var dTable = dbSchedules.GetScheduleFromEnrollNumberAndDate(enrollNumber, idDevice, year, month, day);
-
-			return dTable;
+			return dbSchedules.GetScheduleFromEnrollNumberAndDate(enrollNumber, idDevice, year, month, day);
 		}
 		#endregion
 
