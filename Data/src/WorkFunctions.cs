@@ -32,19 +32,19 @@ namespace Data
         {
             string sql = string.Format(SQL_SELECT_ALL_WorkFunctionsByName, Escape(name));
 
-            DataSet dUsers;
-            DataTable dTablaUsers = null;
-            dUsers = GetFromDB(sql);
-            if (dUsers != null)
-                if (dUsers.Tables.Count > 0)
+            DataSet dsWorkFunctions;
+            DataTable dtWorkFunctions = null;
+            dsWorkFunctions = GetFromDB(sql);
+            if (dsWorkFunctions != null)
+                if (dsWorkFunctions.Tables.Count > 0)
                 {
-                    dTablaUsers = dUsers.Tables[0];
+                    dtWorkFunctions = dsWorkFunctions.Tables[0];
                 }
 
 
-            if (dTablaUsers == null) return -1;
+            if (dtWorkFunctions == null) return -1;
             else
-            if (dTablaUsers.Rows.Count > 0) return -2;
+            if (dtWorkFunctions.Rows.Count > 0) return -2;
             else
             return 0;
         }
@@ -53,19 +53,19 @@ namespace Data
         {
             string sql = string.Format(SQL_CHECKifNameExistWhenUpdated, Escape(name), Escape(idWorkFunctions));
 
-            DataSet dUsers;
-            DataTable dTablaUsers = null;
-            dUsers = GetFromDB(sql);
-            if (dUsers != null)
-                if (dUsers.Tables.Count > 0)
+            DataSet dsWorkFunctions;
+            DataTable dtWorkFunctions = null;
+            dsWorkFunctions = GetFromDB(sql);
+            if (dsWorkFunctions != null)
+                if (dsWorkFunctions.Tables.Count > 0)
                 {
-                    dTablaUsers = dUsers.Tables[0];
+                    dtWorkFunctions = dsWorkFunctions.Tables[0];
                 }
 
 
-            if (dTablaUsers == null) return -1;
+            if (dtWorkFunctions == null) return -1;
             else
-            if (dTablaUsers.Rows.Count > 0) return -2;
+            if (dtWorkFunctions.Rows.Count > 0) return -2;
             else
              return 0;
         }
