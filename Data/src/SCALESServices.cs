@@ -416,9 +416,9 @@ namespace Data
         /// </summary>
         public DataTable GetScalesServicesByDepTree(string idDepartment)
         {
-            DataTable baseT = new DataTable();
+            DataTable services = new DataTable();
 
-            DataTable thisidDepartmentT = new DataTable();
+            DataTable subDepartmentServices = new DataTable();
             DataTable subDepartment = new DataTable();
 
 
@@ -428,10 +428,10 @@ namespace Data
 
             if (ds != null)
                 if (ds.Tables.Count > 0)
-                    baseT = ds.Tables[0];
+                    services = ds.Tables[0];
 
             // This is the same query as sel2. It is run once per child department, and its rows
-            // are copied into baseT by value through ItemArray, so both queries must keep the same
+            // are copied into services by value through ItemArray, so both queries must keep the same
             // column list and order.
             string sel3 = "SET DATEFORMAT ymd SELECT id_ScalesServices, id_Father, name, unitary, description, minEmpQuant, maxEmpQuant, switchTimeLimit, preferenceTimeLimit, code, abbreviation, numberOfHoursPerWorkingDay FROM ScalesServices WHERE deletedAt IS NULL AND idDepartment= '{0}' ORDER BY name ";
 
@@ -446,25 +446,25 @@ namespace Data
             if (subDepartment != null)
                 for (int i = 0; i < subDepartment.Rows.Count; i++)
                 {
-                    string StringidDepartment = subDepartment.Rows[i]["idDepartment"].ToString();
+                    string idSubDepartment = subDepartment.Rows[i]["idDepartment"].ToString();
 
                     // Clearing before each child stops rows from the previous child being appended
                     // again if the query for this child returns no table.
-                    thisidDepartmentT.Clear();
+                    subDepartmentServices.Clear();
 
-                    select = string.Format(sel3, EscapeSql(StringidDepartment));
+                    select = string.Format(sel3, EscapeSql(idSubDepartment));
                     ds = GetFromDB(select);
 
                     if (ds != null)
                         if (ds.Tables.Count > 0)
-                            thisidDepartmentT = ds.Tables[0];
+                            subDepartmentServices = ds.Tables[0];
 
-                    if (thisidDepartmentT != null)
-                        for (int l2 = 0; l2 < thisidDepartmentT.Rows.Count; l2++)
-                            baseT.Rows.Add(thisidDepartmentT.Rows[l2].ItemArray);
+                    if (subDepartmentServices != null)
+                        for (int l2 = 0; l2 < subDepartmentServices.Rows.Count; l2++)
+                            services.Rows.Add(subDepartmentServices.Rows[l2].ItemArray);
                 }
 
-            return baseT;
+            return services;
         }
 
         /// <summary>
