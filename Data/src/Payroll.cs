@@ -389,9 +389,9 @@ namespace Data {
                         // Tax is the part of the income above taxAbove, times the rate, plus the
                         // fixed amount. Example: income 100000, taxAbove 70000, rate 10 and fixed
                         // 3000 give 30000 * 0.10 + 3000 = 6000.
-                        double calc1 = income - tA;
-                        double calc2 = (calc1 * (AmountTax * 0.01)) + f;
-                        dt.Rows.Add(AmountTax, calc2);     
+                        double incomeAboveLimit = income - tA;
+                        double taxValue = (incomeAboveLimit * (AmountTax * 0.01)) + f;
+                        dt.Rows.Add(AmountTax, taxValue);     
                         // Only one row is ever added, because the loop stops at the first bracket
                         // that fits.
                         break;
