@@ -484,16 +484,16 @@ namespace Data
 
         public int updateMovimentType(string idMoviment, string idMovimentType, bool isTimeMoviment, bool isAccessMoviment, bool ignoreToBreakTime, string idZones)
         {
-            string v = string.IsNullOrEmpty(idZones) ? ", idZones = NULL" : @", idZones = '" + idZones + "'";
-            string strQuery = string.Format("SET DATEFORMAT ymd UPDATE [Moviments] SET manualyClassified = '1', movimentType = '{0}', updatedAt = '{1}', isTimeMoviment = '{2}', isAccessMoviment = '{3}', ignoreToBreakTime = '{4}'{5} WHERE idMoviments = '{6}'", idMovimentType, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), SharedUtils.BoolToInt(isTimeMoviment), SharedUtils.BoolToInt(isAccessMoviment), SharedUtils.BoolToInt(ignoreToBreakTime), v, idMoviment);
+            string zonesClause = string.IsNullOrEmpty(idZones) ? ", idZones = NULL" : @", idZones = '" + idZones + "'";
+            string strQuery = string.Format("SET DATEFORMAT ymd UPDATE [Moviments] SET manualyClassified = '1', movimentType = '{0}', updatedAt = '{1}', isTimeMoviment = '{2}', isAccessMoviment = '{3}', ignoreToBreakTime = '{4}'{5} WHERE idMoviments = '{6}'", idMovimentType, SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), SharedUtils.BoolToInt(isTimeMoviment), SharedUtils.BoolToInt(isAccessMoviment), SharedUtils.BoolToInt(ignoreToBreakTime), zonesClause, idMoviment);
             ExecuteScalar(strQuery, false, false);
             return 0;
         }
 
         public int updateTimeAccessMoviment(string idMoviment, bool isTimeMoviment, bool isAccessMoviment, bool ignoreToBreakTime, string idZones)
         {
-            string v = string.IsNullOrEmpty(idZones) ? ", idZones = NULL" : @", idZones = '" + idZones + "'";
-            string strQuery = string.Format("SET DATEFORMAT ymd UPDATE [Moviments] SET updatedAt = '{0}', isTimeMoviment = '{1}', isAccessMoviment = '{2}', ignoreToBreakTime = '{3}'{4} WHERE idMoviments = '{5}'", SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), SharedUtils.BoolToInt(isTimeMoviment), SharedUtils.BoolToInt(isAccessMoviment), SharedUtils.BoolToInt(ignoreToBreakTime), v, idMoviment);
+            string zonesClause = string.IsNullOrEmpty(idZones) ? ", idZones = NULL" : @", idZones = '" + idZones + "'";
+            string strQuery = string.Format("SET DATEFORMAT ymd UPDATE [Moviments] SET updatedAt = '{0}', isTimeMoviment = '{1}', isAccessMoviment = '{2}', ignoreToBreakTime = '{3}'{4} WHERE idMoviments = '{5}'", SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false), SharedUtils.BoolToInt(isTimeMoviment), SharedUtils.BoolToInt(isAccessMoviment), SharedUtils.BoolToInt(ignoreToBreakTime), zonesClause, idMoviment);
             ExecuteScalar(strQuery, false, false);
             return 0;
         }
@@ -912,10 +912,10 @@ namespace Data
                 str = string.Format("TOP {0}", numberOfMovs);
             }
 
-            string str1 = string.Empty;
+            string deviceFilter = string.Empty;
             if (idDevices != "")
             {
-                str1 = string.Format("AND d.idDevices = '{0}'", idDevices);
+                deviceFilter = string.Format("AND d.idDevices = '{0}'", idDevices);
             }
 
             string approvedState = "";
@@ -935,7 +935,7 @@ namespace Data
             WHERE m.deletedAt IS NULL AND d.deletedAt IS NULL AND e.deletedAt IS NULL 
             AND e.enable = 1 AND (m.isTimeMoviment = 'True' OR m.isTimeMoviment IS NULL) 
             AND e.idEmployees = m.idEmployee AND m.device = d.idDevices AND e.idDepartment = dep.idDepartment AND m.movimentType = mt.idMovimentsType AND ignored = 0 AND (m.approved IS NULL OR m.approved = '{3}') AND m.idUser = u.idUsers AND m.approvedBySuperior = 1 AND m.date BETWEEN '{1}' AND '{2}' {4}",
-                str, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), approvedState, str1);
+                str, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), approvedState, deviceFilter);
 
             if (isAccessMoviment)
             {
@@ -944,7 +944,7 @@ namespace Data
 
             FROM Moviments as m, devices as d, Employees as e, department as dep, MovimentsType as mt, Users as u 
 
-            WHERE (m.isAccessMoviment = 'True' OR m.isAccessMoviment IS NULL) AND m.deletedAt IS NULL AND e.idEmployees = m.idEmployee AND m.device = d.idDevices AND e.idDepartment = dep.idDepartment AND m.movimentType = mt.idMovimentsType AND ignored = 0 AND m.idEmployee = e.idEmployees AND (m.approved IS NULL OR m.approved = 'True') AND m.idUser = u.idUsers AND m.approvedBySuperior = 1 AND m.date BETWEEN '{1}' AND '{2}' {3}", str, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), str1);
+            WHERE (m.isAccessMoviment = 'True' OR m.isAccessMoviment IS NULL) AND m.deletedAt IS NULL AND e.idEmployees = m.idEmployee AND m.device = d.idDevices AND e.idDepartment = dep.idDepartment AND m.movimentType = mt.idMovimentsType AND ignored = 0 AND m.idEmployee = e.idEmployees AND (m.approved IS NULL OR m.approved = 'True') AND m.idUser = u.idUsers AND m.approvedBySuperior = 1 AND m.date BETWEEN '{1}' AND '{2}' {3}", str, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), deviceFilter);
             }
 
             System.Data.DataSet ds = aux.GetUserRoles(idUser);
@@ -1023,10 +1023,10 @@ namespace Data
                 str = string.Format(" TOP {0} ", numberOfMovs);
             }
 
-            string str1 = string.Empty;
+            string deviceFilter = string.Empty;
             if (idDevices != "")
             {
-                str1 = string.Format("AND d.idDevices = '{0}'", idDevices);
+                deviceFilter = string.Format("AND d.idDevices = '{0}'", idDevices);
             }
 
             string strQuery = string.Format(@"SET DATEFORMAT ymd SELECT {0} a.* FROM( SELECT  e.idEmployees, e.number, e.name, dep.name as depName, 
@@ -1047,7 +1047,7 @@ namespace Data
 			FROM MovimentsVisitors mv, Visitors v, MovimentsType as mt, devices d
 
 			WHERE mv.deletedAt IS NULL AND v.idVisitors = mv.idVisitors AND mv.device = d.idDevices AND mv.movimentType = mt.idMovimentsType AND ignored = 0 
-			AND mv.date BETWEEN '{1}' AND '{2}' {3} ) AS a ORDER BY date DESC", str, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), str1);
+			AND mv.date BETWEEN '{1}' AND '{2}' {3} ) AS a ORDER BY date DESC", str, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"), deviceFilter);
 
             strQuery += " ";
 
