@@ -34,8 +34,8 @@ namespace Data
                 
                 if (dtBalance.Rows.Count > 0) // si encuentra registros del día
                 {
-                    string vartmpType = dtBalance.Rows[0]["idType"].ToString();
-                    if (vartmpType == idType) //update del mismo type
+                    string existingType = dtBalance.Rows[0]["idType"].ToString();
+                    if (existingType == idType) //update del mismo type
                     {
                         int newTotalResumeByType =
                             GetRealHourBalanceByEmployeeTotalByTypeAndDate(idEmployee, idType, date);
@@ -51,9 +51,9 @@ namespace Data
                     else //delete y insert de nuevo registro del nuevo type
                     {
                         int newTotalResumeByType =
-                            GetRealHourBalanceByEmployeeTotalByTypeAndDate(idEmployee, vartmpType, date);
+                            GetRealHourBalanceByEmployeeTotalByTypeAndDate(idEmployee, existingType, date);
                         newTotalResumeByType -= Convert.ToInt32(dtBalance.Rows[0]["nMinutes"]);
-                        UpdateHourPackageRealResumeOfEmpAndTypeDB(idEmployee, vartmpType, newTotalResumeByType, date);
+                        UpdateHourPackageRealResumeOfEmpAndTypeDB(idEmployee, existingType, newTotalResumeByType, date);
 
                         DeleteHourPackageRealDB(dtBalance.Rows[0]["idHoursPackageRealTime"].ToString());
                         InsertHourPackageRealTimeDB(idEmployee, idType, date, nMinutes);
