@@ -166,13 +166,13 @@ namespace TimeLogic
                 if (appDatabase != "")
                 {
                     // The decoded text must hold at least five '|'-separated fields; from index 1
-                    // up to the last three is the server (a connection string may hold '|'), then
-                    // the cloud flag, the path and the database name. Fewer fields or a
+                    // up to the last three is the connection string (it may hold '|'), then
+                    // the cloud flag, the path and the language. Fewer fields or a
                     // non-boolean cloud flag throws into the catch.
                     string[] values = Globals.Decode(appDatabase, serverPath).Split('|');
-                    string serverName = string.Join("|", values, 1, values.Length - 4);
+                    string sqlConnectionString = string.Join("|", values, 1, values.Length - 4);
                     UseCloud = Convert.ToBoolean(values[values.Length - 3]);
-                    string appDatabaseName = values[values.Length - 1];
+                    string language = values[values.Length - 1];
                     string cloudAccountID = "";
                     if (IsCloud())
                     {
@@ -185,7 +185,7 @@ namespace TimeLogic
                         }
                     }
 
-                    Logic = new Logic(cloudAccountID, PicturesPath, serverName, UseCloud, serverPath, appDatabaseName, appVersion);
+                    Logic = new Logic(cloudAccountID, PicturesPath, sqlConnectionString, UseCloud, serverPath, language, appVersion);
                 }
             }
             catch(Exception ex)
