@@ -178,10 +178,10 @@ namespace time.track
 			try
 			{
 				idEmployeeslist = "";
-				var aa = popupContainerEdit1.EditValue.ToString();
+				var pickerText = popupContainerEdit1.EditValue.ToString();
 				// The picker text is cut at each occurrence of Resources.Employees. Segment 1
 				// starts the query and later segments are appended with UNION.
-				var bb = aa.Split(new string[]
+				var segments = pickerText.Split(new string[]
 							{
 									Resources.Employees
 							},
@@ -196,28 +196,28 @@ namespace time.track
 					euAdministrador = true;
 				}
 
-				for(int z = 0; z < bb.Length; z++)
+				for(int z = 0; z < segments.Length; z++)
 				{
 					// A segment whose characters 2 to 4 are " - " carries a two-character employee
 					// id, so "12 - ..." gives 12. Any other segment is read as a one-character
 					// department id.
-					if(bb[z].Length >= 6 && bb[z].Substring(2, 3) == " - ")
+					if(segments[z].Length >= 6 && segments[z].Substring(2, 3) == " - ")
 					{
 						if(z == 1)
 						{
-							idEmployeeslist = "SELECT " + ToSqlId(bb[z].Substring(0, 2));
+							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 2));
 
 							if(euAdministrador)
 							{
-								CacheReportRelationshipHierarchyLogic.AddEmployeesCache(bb[z].Substring(0, 2));
+								CacheReportRelationshipHierarchyLogic.AddEmployeesCache(segments[z].Substring(0, 2));
 							}
 						}
 						else
 						{
-							idEmployeeslist = idEmployeeslist + " UNION SELECT " + ToSqlId(bb[z].Substring(0, 2));
+							idEmployeeslist = idEmployeeslist + " UNION SELECT " + ToSqlId(segments[z].Substring(0, 2));
 							if(euAdministrador)
 							{
-								CacheReportRelationshipHierarchyLogic.AddEmployeesCache(bb[z].Substring(0, 2));
+								CacheReportRelationshipHierarchyLogic.AddEmployeesCache(segments[z].Substring(0, 2));
 							}
 						}
 					}
@@ -225,20 +225,20 @@ namespace time.track
 					{
 						if(z == 1)
 						{
-							idEmployeeslist = "SELECT " + ToSqlId(bb[z].Substring(0, 1));
+							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 1));
 							if(euAdministrador)
 							{
-								CacheReportRelationshipHierarchyLogic.AddDepartmentCache(bb[z].Substring(0, 1));
+								CacheReportRelationshipHierarchyLogic.AddDepartmentCache(segments[z].Substring(0, 1));
 							}
 						}
 						else
 						{
 							// Department segments after the first expand to every employee with
 							// that departmentid.
-							idEmployeeslist = idEmployeeslist + " UNION SELECT EMPLOYEEID from employees WHERE departmentid in (" + ToSqlId(bb[z].Substring(0, 1)) + ")";
+							idEmployeeslist = idEmployeeslist + " UNION SELECT EMPLOYEEID from employees WHERE departmentid in (" + ToSqlId(segments[z].Substring(0, 1)) + ")";
 							if(euAdministrador)
 							{
-								CacheReportRelationshipHierarchyLogic.AddDepartmentCache(bb[z].Substring(0, 1));
+								CacheReportRelationshipHierarchyLogic.AddDepartmentCache(segments[z].Substring(0, 1));
 							}
 						}
 					}
