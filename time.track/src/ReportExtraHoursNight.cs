@@ -601,9 +601,9 @@ namespace time.track
 
 			if(keyValue != null)
 			{
-				var v2 = Convert.ToBoolean(keyValue.ToString());
+				var nodeChecked = Convert.ToBoolean(keyValue.ToString());
 
-				if(v2)
+				if(nodeChecked)
 				{
 					treeList1.CheckNode(t);
 
