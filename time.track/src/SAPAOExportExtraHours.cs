@@ -222,24 +222,24 @@ namespace time.track
         /// A checked employee makes its siblings and itself visible, which requires the employee to
         /// have a parent node.
         /// </summary>
-        private void ShowNode(TreeListNode A)
+        private void ShowNode(TreeListNode node)
         {
 
-            if ((string)A.GetValue(treeListColumnType) == "1")
+            if ((string)node.GetValue(treeListColumnType) == "1")
             {
 
                 return;
             }
 
-            if ((string)A.GetValue(treeListColumnType) == "2" && A.Checked)
+            if ((string)node.GetValue(treeListColumnType) == "2" && node.Checked)
             {
 
-                foreach (TreeListNode current in A.ParentNode.Nodes)
+                foreach (TreeListNode current in node.ParentNode.Nodes)
                 {
                     current.Visible = true;
                 }
 
-                A.Visible = true;
+                node.Visible = true;
 
             }
         }
@@ -248,17 +248,17 @@ namespace time.track
         /// Whitespace-only or null text hides the tree, other text shows it, and the grid reloads
         /// either way.
         /// </summary>
-        private void FilterTree(string A)
+        private void FilterTree(string text)
         {
-            bool flag1 = (A ?? string.Empty).Trim() == string.Empty;
+            bool blank = (text ?? string.Empty).Trim() == string.Empty;
 
-            if (flag1)
+            if (blank)
             {
                 treeList1.Visible = false;
             }
             else
             {
-                treeList1.FindNodeByFieldValue("Name", A);
+                treeList1.FindNodeByFieldValue("Name", text);
                 treeList1.Visible = true;
             }
             LoadData();
