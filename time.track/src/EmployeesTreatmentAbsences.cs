@@ -102,19 +102,19 @@ namespace time.track
                             Employee employee = new Employee();
                             // ToString throws when a cell has no value; the catch below then
                             // closes the panel, and removals already made stay in place.
-                            string str = this.gridView1.GetRowCellValue(num, "gridColumnID").ToString();
-                            string str2 = this.gridView1.GetRowCellValue(num, "gridColumnFuncId").ToString();
-                            string str4 = this.gridView1.GetRowCellValue(num, "gridColumnIdReasons") as string;
+                            string idAbsence = this.gridView1.GetRowCellValue(num, "gridColumnID").ToString();
+                            string employeeId = this.gridView1.GetRowCellValue(num, "gridColumnFuncId").ToString();
+                            string idReason = this.gridView1.GetRowCellValue(num, "gridColumnIdReasons") as string;
                             // A row with reason "10" is removed by its absence id, and the work
                             // resume reason linked to that absence is cleared as well.
-                            if (!string.IsNullOrEmpty(str4) && str4.Equals("10"))
+                            if (!string.IsNullOrEmpty(idReason) && idReason.Equals("10"))
                             {
-                                employee.RemoveAbsence(str, "True");
-                                new Employee().RemoveReasonWorkResumeByIdAbsences(str);
+                                employee.RemoveAbsence(idAbsence, "True");
+                                new Employee().RemoveReasonWorkResumeByIdAbsences(idAbsence);
                             }
                             else
                             {
-                                employee.RemoveAbsence(str, "True");
+                                employee.RemoveAbsence(idAbsence, "True");
                             }
                         }
                     }
