@@ -596,21 +596,21 @@ namespace time.track
                                     DateTime dtH = dt.AddDays( i - 1 );
                                     Double dH;
                                     try {
-                                        String xxx = dr["TIME"].ToString();
+                                        String timeText = dr["TIME"].ToString();
                                         // Time without a colon is normalised before parsing.
                                         // Example: "0930" becomes "09:30" and then "09:30:00". A
                                         // parse failure is swallowed and the time stays at
                                         // midnight.
-                                        if( !xxx.Contains( ":" ) ) {
-                                            if( xxx.Length < 3 ) {
-                                                xxx = "0" + xxx;
+                                        if( !timeText.Contains( ":" ) ) {
+                                            if( timeText.Length < 3 ) {
+                                                timeText = "0" + timeText;
                                             }
-                                            xxx = xxx.Insert( 2 , ":" );
+                                            timeText = timeText.Insert( 2 , ":" );
                                         }
-                                        if( xxx.Split( ':' ).Length == 2 ) {
-                                            xxx += ":00";
+                                        if( timeText.Split( ':' ).Length == 2 ) {
+                                            timeText += ":00";
                                         }
-                                        TimeSpan ts = TimeSpan.Parse( xxx );
+                                        TimeSpan ts = TimeSpan.Parse( timeText );
                                         dtH = dtH.Add( ts );
 
                                     }
