@@ -404,10 +404,10 @@ namespace time.track
         /// This removes every single quote, so "a'b'c" becomes "abc". A null argument throws on
         /// Replace.
         /// </summary>
-        private string CorrectName(string teste)
+        private string CorrectName(string name)
         {
-            teste = teste.Replace("'", "");
-            return teste;
+            name = name.Replace("'", "");
+            return name;
         }
         #endregion
 
