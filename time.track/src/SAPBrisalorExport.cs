@@ -494,7 +494,7 @@ namespace time.track
 
                 foreach (DataRow dataRow in data.Rows)
                 {
-                    Debug.WriteLine("Processing Row:  " + (DataRow)dataRow);
+                    Debug.WriteLine("Processing Row:  " + dataRow);
 
                     // Create & Fill in the Row
                     var newRow = _finalresult.NewRow();
