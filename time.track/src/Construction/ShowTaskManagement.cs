@@ -151,8 +151,7 @@ namespace time.track.Construction
             var rowHandles = this.gridViewTaskManagements.GetSelectedRows();
             // Returns one id string per selected row, in the order the grid reports them. A null
             // cell makes ToString throw.
-            var value = rowHandles.Select(rowHandle => gridViewTaskManagements.GetRowCellValue(rowHandle, "idTaskManagement").ToString()).ToList();
-            return value;
+            return rowHandles.Select(rowHandle => gridViewTaskManagements.GetRowCellValue(rowHandle, "idTaskManagement").ToString()).ToList();
         }
 
         public string getSelectedRowName()
@@ -163,8 +162,7 @@ namespace time.track.Construction
                 return string.Empty;
             // Column 2 of the underlying row is read as the name. A DBNull value there makes the
             // cast throw.
-            var name = (string)row.Row.ItemArray[2];
-            return name;
+            return (string)row.Row.ItemArray[2];
         }
 
         public int getSelectedRowConstructionNumber()
@@ -176,8 +174,7 @@ namespace time.track.Construction
                 return 0;
             // Column 3 is read as the construction number. A DBNull or non-int value makes the
             // unboxing throw.
-            var number = (int)row.Row.ItemArray[3];
-            return number;
+            return (int)row.Row.ItemArray[3];
         }
 
         private void simpleButtonConsult_Click(object sender, EventArgs e)
