@@ -179,8 +179,7 @@ namespace time.track
 
         private Control OldControl(int c)
         {
-            var uc = new Control();
-            return uc;
+            return new Control();
         }
 
         /// <summary>
