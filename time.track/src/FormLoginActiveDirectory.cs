@@ -134,7 +134,7 @@ namespace time.track
                 formMain1.UserIPAndNameStr = UserIpName;
 
                 formMain1.main1.FirstRun();
-                formMain1.bool_0 = true;
+                formMain1.activeDirectoryLogin = true;
                 formMain1.Show();
                 this.Hide();
                 return;

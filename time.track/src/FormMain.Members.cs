@@ -369,7 +369,7 @@ namespace time.track
         /// <summary>
         /// Set once the session was started by the Active Directory login.
         /// </summary>
-        public bool bool_0;
+        public bool activeDirectoryLogin;
 
         /// <summary>
         /// True when the user logged in has the administrator's role.
