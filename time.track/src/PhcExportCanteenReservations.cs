@@ -320,8 +320,7 @@ namespace time.track
                 this.selectedDepartments.Clear();
                 this.selectedEmployees.Clear();
 
-                TreeList chck = treeList1;
-                CollectSelection(chck, null);
+                CollectSelection(treeList1, null);
 
                 string textdep = "";
 
