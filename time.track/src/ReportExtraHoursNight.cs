@@ -685,9 +685,9 @@ namespace time.track
 
 				// The report needs the grid bound to an ArrayList with rows. Otherwise a message is
 				// shown and nothing is built.
-				var ada = this.gridControl1.DataSource as ArrayList;
+				var rows = this.gridControl1.DataSource as ArrayList;
 
-				if(ada == null || ada.Count == 0)
+				if(rows == null || rows.Count == 0)
 				{
 					XtraMessageBox.Show(Resources.PleaseGenerateTheReport, Resources.Report, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
