@@ -262,30 +262,30 @@ namespace time.track
 
                         ArrayList Employee2 = Employee.GetEmployeesBySupervisorId(cb3.EmployeeId, Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
                         if (Employee2.Count > 0)
-                            ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1)).Expanded = false;
+                            this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1).Expanded = false;
                         else
                         {
                             if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count) == null)
                             {
                                 if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2) != null)
-                                    ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2)).Expanded = false;
+                                    this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2).Expanded = false;
                             }
                             else
-                                ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1)).Expanded = false;
+                                this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1).Expanded = false;
                         }
                     }
 
                     if (Employee1.Count > 0)
-                        ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1)).Expanded = false;
+                        this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1).Expanded = false;
                     else
                     {
                         if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count) == null)
                         {
                             if (this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2) != null)
-                                ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2)).Expanded = false;
+                                this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 2).Expanded = false;
                         }
                         else
-                            ((TreeListNode)this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1)).Expanded = false;
+                            this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1).Expanded = false;
                     }
                 }
             }
