@@ -254,14 +254,14 @@ namespace time.track
                 {
                     node = treeList1.AppendNode(new object[] { cb2.EmployeeId, 3, cb2.Name, cb2.Number }, c);
 
-                    ArrayList Employee1 = Employee.GetEmployeesBySupervisorId(cb2.EmployeeId, Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
+                    ArrayList subordinates = Employee.GetEmployeesBySupervisorId(cb2.EmployeeId, Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
 
-                    foreach (Employee cb3 in Employee1)
+                    foreach (Employee cb3 in subordinates)
                     {
                         subnode = treeList1.AppendNode(new object[] { cb3.EmployeeId, 3, cb3.Name, cb3.Number }, node);
 
-                        ArrayList Employee2 = Employee.GetEmployeesBySupervisorId(cb3.EmployeeId, Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
-                        if (Employee2.Count > 0)
+                        ArrayList subSubordinates = Employee.GetEmployeesBySupervisorId(cb3.EmployeeId, Employee.SearchTimeAttendanceEmployeesBySupervisorId(Main.user_employee_id));
+                        if (subSubordinates.Count > 0)
                             this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1).Expanded = false;
                         else
                         {
@@ -275,7 +275,7 @@ namespace time.track
                         }
                     }
 
-                    if (Employee1.Count > 0)
+                    if (subordinates.Count > 0)
                         this.treeList1.GetNodeByVisibleIndex(this.treeList1.Nodes.Count - 1).Expanded = false;
                     else
                     {
