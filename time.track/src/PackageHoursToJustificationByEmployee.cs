@@ -227,7 +227,7 @@ namespace time.track
                                 // supervised by this node's employee and their
                                 // direct reports, all as type 3.
                                 if (subSubordinates.Count > 0)
-                                    LoadSubordinates((TreeListNode)supersubnode);
+                                    LoadSubordinates(supersubnode);
                             }
 
                             subnode.Expanded = true;
