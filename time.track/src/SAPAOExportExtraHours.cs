@@ -188,33 +188,33 @@ namespace time.track
         }
 
         /// <summary>
-        /// Marks the parent only when all siblings and their direct children already match S, then
+        /// Marks the parent only when all siblings and their direct children already match state, then
         /// repeats upward until a root. Deeper levels are not checked.
         /// </summary>
-        private void SetParentChecked(TreeListNode P, bool S)
+        private void SetParentChecked(TreeListNode node, bool state)
         {
             TreeListNodes treeListNodes = null;
-            if (P.ParentNode != null && P.ParentNode.Nodes != null)
+            if (node.ParentNode != null && node.ParentNode.Nodes != null)
             {
-                treeListNodes = P.ParentNode.Nodes;
-                foreach (TreeListNode p in treeListNodes)
+                treeListNodes = node.ParentNode.Nodes;
+                foreach (TreeListNode sibling in treeListNodes)
                 {
-                    if (p.Nodes != null)
+                    if (sibling.Nodes != null)
                     {
-                        foreach (object obj in p.Nodes)
+                        foreach (object obj in sibling.Nodes)
                         {
                             TreeListNode q = (TreeListNode)obj;
-                            if (q.Checked != S)
+                            if (q.Checked != state)
                                 return;
                         }
                     }
 
-                    bool flag = p.Checked != S;
+                    bool flag = sibling.Checked != state;
                     if (flag)
                         return;
                 }
-                P.ParentNode.Checked = S;
-                this.SetParentChecked(P.ParentNode, S);
+                node.ParentNode.Checked = state;
+                this.SetParentChecked(node.ParentNode, state);
             }
         }
 
