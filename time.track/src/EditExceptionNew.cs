@@ -228,7 +228,7 @@ namespace time.track
                 if (moviments != null)
                     for (var i = 0; i < moviments.Rows.Count; i++)
                         objectMoviment.Add(new RowID((int)moviments.Rows[i].ItemArray[0], null, 0, null, null, null));
-                bool flag = false;
+                bool severalExceptions = false;
                 // Returning here still runs finally (EndUpdate), but it skips the grid binding
                 // below, so a null movement table leaves the grids unbound.
                 if (moviments == null) return;
@@ -247,7 +247,7 @@ namespace time.track
                             if ((string)dataRow["IDException"] != "")
                             {
                                 if (!rem.Contains(dataRow)) rem.Add(dataRow);
-                                flag = true;
+                                severalExceptions = true;
                                 dataRow["IDException"] = (string)dataRow["IDException"] + ",";
                             }
 
@@ -257,7 +257,7 @@ namespace time.track
                 // Rows are removed after the loop because removing them while iterating the Rows
                 // collection would throw.
                 foreach (var k in rem) moviments.Rows.Remove(k);
-                if (flag) XtraMessageBox.Show(langResx.GetString("STR_WARNING_SEVERAL_EX"));
+                if (severalExceptions) XtraMessageBox.Show(langResx.GetString("STR_WARNING_SEVERAL_EX"));
             }
             catch (Exception)
             {
