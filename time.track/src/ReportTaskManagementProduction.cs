@@ -337,20 +337,20 @@ namespace time.track
 
             // ID columns are hidden only for the export and then restored to their earlier
             // visibility.
-            Boolean _isVisible = gridColumnIdTaskManagement.Visible;
-            Boolean _isVisible2 = gridColumnIdTaskManagementProduction.Visible;
-            Boolean _isVisible3 = gridColumnIdEmployees.Visible;
-            Boolean _isVisible4 = gridColumnIdTaskManagementUnits.Visible;
+            Boolean taskVisible = gridColumnIdTaskManagement.Visible;
+            Boolean productionVisible = gridColumnIdTaskManagementProduction.Visible;
+            Boolean employeesVisible = gridColumnIdEmployees.Visible;
+            Boolean unitsVisible = gridColumnIdTaskManagementUnits.Visible;
             gridColumnIdTaskManagement.Visible = gridColumnIdTaskManagementProduction.Visible = gridColumnIdEmployees.Visible = gridColumnIdTaskManagementUnits.Visible = false;
             // File name: report path + two localized labels + start and stop dates with '/'
             // replaced by '_', for example d_m_y, + ".xlsx".
             gridView1.ExportToXlsx( main.DefaultReportPath + main.resourceManager.GetString("hdPropertyTypesTaskManagement") + "_" + 
                 main.resourceManager.GetString( "reportTaskManagementProduction" ) +
                 dateEditStart.Text.Replace( '/' , '_' ) + "_" + dateEditStop.Text.Replace( '/' , '_' ) + ".xlsx" );
-            gridColumnIdTaskManagement.Visible = _isVisible;
-            gridColumnIdTaskManagementProduction.Visible = _isVisible2;
-            gridColumnIdEmployees.Visible = _isVisible3;
-            gridColumnIdTaskManagementUnits.Visible = _isVisible4;
+            gridColumnIdTaskManagement.Visible = taskVisible;
+            gridColumnIdTaskManagementProduction.Visible = productionVisible;
+            gridColumnIdEmployees.Visible = employeesVisible;
+            gridColumnIdTaskManagementUnits.Visible = unitsVisible;
         }
 
         /// <summary>
