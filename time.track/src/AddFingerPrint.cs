@@ -174,9 +174,9 @@ public partial class AddFingerPrint : XtraUserControl
 			{
 				// GetHandFinger returns a 1-based button number, so 1 maps to _buttons[0]; a
 				// result of 0 would index -1 and throw.
-				int num = main.GetHandFinger(Convert.ToInt32(row[DtsEmployees.Columns.IDHAND_FIELD]), Convert.ToInt32(row[DtsEmployees.Columns.IDFINGER_FIELD]));
-				((Control)_buttons[num - 1]).BackColor = Color.CornflowerBlue;
-				((Control)_buttons[num - 1]).ForeColor = Color.White;
+				int buttonNumber = main.GetHandFinger(Convert.ToInt32(row[DtsEmployees.Columns.IDHAND_FIELD]), Convert.ToInt32(row[DtsEmployees.Columns.IDFINGER_FIELD]));
+				((Control)_buttons[buttonNumber - 1]).BackColor = Color.CornflowerBlue;
+				((Control)_buttons[buttonNumber - 1]).ForeColor = Color.White;
 				// Columns 6 and 7 are read by position, not by name, so this test changes meaning
 				// if the table's column order changes.
 				if (Convert.ToInt32(row[7]) == 1 && Convert.ToInt32(row[6]) == 31)
@@ -195,9 +195,9 @@ public partial class AddFingerPrint : XtraUserControl
 			{
 				// This branch unboxes with (int) where the one above uses Convert.ToInt32, so it
 				// throws InvalidCastException if these columns hold another numeric type.
-				int num2 = main.GetHandFinger((int)row[DtsEmployees.Columns.IDHAND_FIELD], (int)row[DtsEmployees.Columns.IDFINGER_FIELD]);
-				((Control)_buttons[num2 - 1]).BackColor = Color.CornflowerBlue;
-				((Control)_buttons[num2 - 1]).ForeColor = Color.White;
+				int buttonNumber = main.GetHandFinger((int)row[DtsEmployees.Columns.IDHAND_FIELD], (int)row[DtsEmployees.Columns.IDFINGER_FIELD]);
+				((Control)_buttons[buttonNumber - 1]).BackColor = Color.CornflowerBlue;
+				((Control)_buttons[buttonNumber - 1]).ForeColor = Color.White;
 				if (Convert.ToInt32(row[7]) == 1 && Convert.ToInt32(row[6]) == 31)
 				{
 					buttonNormalFinger.Text = LanguageManager.GetString((DefaultLanguageResource)1117);
