@@ -245,7 +245,7 @@ namespace time.track
 				}
 
 				//melhoro a pesquisa da lista..
-				string aux = "SELECT rr.EmployeeId FROM( SELECT e.EmployeeId, LEFT(e.Number, LEN(e.Number) - 2) AS Number, e.Name, e.DepartmentId\r\n\t\t\t\t\t\t\t\t\t FROM (" +
+				string query = "SELECT rr.EmployeeId FROM( SELECT e.EmployeeId, LEFT(e.Number, LEN(e.Number) - 2) AS Number, e.Name, e.DepartmentId\r\n\t\t\t\t\t\t\t\t\t FROM (" +
 										idEmployeeslist +
 										") AS ct1 INNER JOIN Employees AS e ON e.EmployeeId = ct1.EmployeeId WHERE ISNUMERIC(e.Number) = 0 " +
 										 "UNION SELECT e.EmployeeId, e.Number, e.Name, e.DepartmentId\r\n\t\t\t\t\t\t\t\t\t FROM (" + idEmployeeslist +
@@ -255,7 +255,7 @@ namespace time.track
 				// stays and "12345" drops. UNION also leaves one row for an id picked twice, for
 				// example directly and through its department. Only the EmployeeId column is read
 				// back.
-				result = ConnDB.getInstance().GetSqlDataTable(aux);
+				result = ConnDB.getInstance().GetSqlDataTable(query);
 
 				// With no rows back, the unfiltered query text stays in idEmployeeslist. Otherwise
 				// it becomes a literal list, so ids 5 and 9 give "SELECT 5 UNION SELECT 9".
