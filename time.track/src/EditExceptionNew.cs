@@ -201,15 +201,15 @@ namespace time.track
         }
 
         /// <summary>
-        /// Loads exceptions and movements for idEmpl from dd to the end-date editor. A failure
+        /// Loads exceptions and movements for idEmpl from begin to the end-date editor. A failure
         /// loading exceptions shows the message and leaves both grids unchanged.
         /// </summary>
-        public void LoadExceptions(string idEmpl, DateTime dd)
+        public void LoadExceptions(string idEmpl, DateTime begin)
         {
             exceptions?.Clear();
             try
             {
-                exceptions = DBExceptionLightCommand.GetExceptionsByInterval(idEmpl, dd, (DateTime)dateEditEndDate.EditValue);
+                exceptions = DBExceptionLightCommand.GetExceptionsByInterval(idEmpl, begin, (DateTime)dateEditEndDate.EditValue);
             }
             catch (Exception error)
             {
@@ -222,7 +222,7 @@ namespace time.track
             try
             {
                 // An exception from here on is shown and the grids are not rebound.
-                moviments = DBMovimentLightCommand.GetMovimentsbyIntervalv2(idEmpl, dd,
+                moviments = DBMovimentLightCommand.GetMovimentsbyIntervalv2(idEmpl, begin,
                     (DateTime)this.dateEditEndDate.EditValue);
                 objectMoviment.Clear();
                 if (moviments != null)
