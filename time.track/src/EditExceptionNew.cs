@@ -335,8 +335,8 @@ namespace time.track
             TreeList treeList1 = this.treeList1;
             // The editor text is built from employees with flag 1 as the selected roots, and the
             // count of flag 0 entries is appended after it.
-            popupContainerEdit.Text = treeList1.GetRootString(this.employees.Where(x => x.flag == 1).ToArray(), st1,
-                st2);
+            popupContainerEdit.Text = treeList1.GetRootString(this.employees.Where(x => x.flag == 1).ToArray(), departmentText,
+                departmentsText);
             TreeList treeList2 = this.treeList1;
             this.SelectedEmployeesCollection(treeList2.GetRootList(this.employees.Where(x => x.flag == 1).ToArray()));
             // A separator is added only when the root string is not empty, so the text never
@@ -418,9 +418,9 @@ namespace time.track
 
         private readonly System.Resources.ResourceManager langResx = Language.rm;
 
-        private readonly string st1 = Language.rm.GetString("Department", Language.ci);
+        private readonly string departmentText = Language.rm.GetString("Department", Language.ci);
 
-        private readonly string st2 = Language.rm.GetString("Departments", Language.ci);
+        private readonly string departmentsText = Language.rm.GetString("Departments", Language.ci);
 
         private string stat = "";
 
@@ -546,7 +546,7 @@ namespace time.track
             if (treeList.FocusedNode == null) return;
             treeList.BeginUpdate();
             this.ChangeNodeNoUpdate(treeList.FocusedNode, treeList.FocusedNode.CheckState != CheckState.Checked);
-            popupContainerEdit1.Text = treeList.GetRootString(this.employees.Where(x => x.flag == 1).ToArray(), st1, st2);
+            popupContainerEdit1.Text = treeList.GetRootString(this.employees.Where(x => x.flag == 1).ToArray(), departmentText, departmentsText);
             this.SelectedEmployeesCollection(treeList.GetRootList(this.employees.Where(x => x.flag == 1).ToArray()));
             treeList.EndUpdate();
         }
