@@ -375,9 +375,9 @@ namespace time.track
            var result = Data.Integration_Calvafen.GetPoints(dateEditStart.DateTime.Date, dateEditStop.DateTime.Date, _selectedDepartments);
             if (result != null && result.Rows.Count > 0)
             {
-                DateTime d1;
+                DateTime pointDate;
                 string time;
-                DateTime d2;
+                DateTime pointTime;
                 string date;
 
                 gridControl1.DataSource = result;
@@ -391,19 +391,19 @@ namespace time.track
                     linhaNova["EmployeeNumber"] = row["Number"];
                     // DBNull is not null, but its text fails TryParse, so rows without a date are
                     // dropped.
-                    if (row["Date"] != null && DateTime.TryParse(row["Date"].ToString(), out d1)) {
+                    if (row["Date"] != null && DateTime.TryParse(row["Date"].ToString(), out pointDate)) {
                         // Date and TimeID come from the same point. Example: a point at 08:30:45
                         // gives TimeID 511, since 510.75 minutes rounds to the nearest whole
                         // minute; 08:30:15 gives 510.
-                        date = new DateTime(d1.Year, d1.Month, d1.Day, 0, 0, 0).ToString("yyyy/MM/dd");
-                        time = new DateTime(d1.Year, d1.Month, d1.Day, d1.Hour, d1.Minute, d1.Second).ToString("yyyy/MM/dd HH:mm:ss");
+                        date = new DateTime(pointDate.Year, pointDate.Month, pointDate.Day, 0, 0, 0).ToString("yyyy/MM/dd");
+                        time = new DateTime(pointDate.Year, pointDate.Month, pointDate.Day, pointDate.Hour, pointDate.Minute, pointDate.Second).ToString("yyyy/MM/dd HH:mm:ss");
                         // The '/' in these formats is the culture's date separator. ToString uses
                         // the current culture while ParseExact uses en-GB's '/', so the round trip
                         // needs a current culture whose separator is '/'.
-                        d2 = DateTime.ParseExact(time, "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
+                        pointTime = DateTime.ParseExact(time, "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
 
                         linhaNova["Date"] = date;
-                        linhaNova["TimeID"] = Convert.ToInt32(d2.Subtract(DateTime.ParseExact(date, "yyyy/MM/dd", System.Globalization.CultureInfo.GetCultureInfo("en-GB"))).TotalMinutes);;
+                        linhaNova["TimeID"] = Convert.ToInt32(pointTime.Subtract(DateTime.ParseExact(date, "yyyy/MM/dd", System.Globalization.CultureInfo.GetCultureInfo("en-GB"))).TotalMinutes);;
                             // A cell value is never null, so this always copies, DBNull included.
                             if (row["TaskNumber"] != null)
                                 linhaNova["TaskNumber"] = row["TaskNumber"];
