@@ -408,10 +408,10 @@ namespace time.track
 
             if (ret > 0)
             {
-                var db1 = (byte[])DT_Templates.Rows[0]["templateBytes"];
-                templatePlaceHolder.Add(db1);
-                var db2 = (byte[])DT_Templates.Rows[1]["templateBytes"];
-                templatePlaceHolder.Add(db2);
+                var firstTemplate = (byte[])DT_Templates.Rows[0]["templateBytes"];
+                templatePlaceHolder.Add(firstTemplate);
+                var secondTemplate = (byte[])DT_Templates.Rows[1]["templateBytes"];
+                templatePlaceHolder.Add(secondTemplate);
                 cbFPTemplates = 2;
             }
             return templatePlaceHolder;
