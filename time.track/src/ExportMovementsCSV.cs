@@ -563,7 +563,7 @@ public partial class ExportMovementsCSV : XtraUserControl
     /// <returns></returns>
     ArrayList GetSelectedEmployees()
     {
-        ArrayList er = new();
+        ArrayList selected = new();
         // Walks from the highest id down, so values come out in reverse creation order, with
         // checked parents listed alongside their checked children. For example, ids 0 to 2 with
         // idString 10, 11 and 12, all checked, give 12, 11, 10. A null idString becomes an empty
@@ -574,11 +574,11 @@ public partial class ExportMovementsCSV : XtraUserControl
 
             if (c != null && c.CheckState == CheckState.Checked)
             {
-                er.Add("" + c.GetValue("idString") + "");
+                selected.Add("" + c.GetValue("idString") + "");
             }
         }
 
-        return er;
+        return selected;
     }
     
     private void simpleButtonCreateFile_Click(object sender, EventArgs e)

@@ -303,7 +303,7 @@ public partial class Integration_Filosoft : XtraUserControl
                 return;
             }
 
-            ArrayList er = new();
+            ArrayList selected = new();
             _selectedEmployees = new ArrayList();
             string[] globals;
 
@@ -326,12 +326,12 @@ public partial class Integration_Filosoft : XtraUserControl
                     }
                 }
 
-                er = GetSelectedEmployees();
+                selected = GetSelectedEmployees();
             }
 
             // Joins the values with commas and drops the last one, e.g. "12,11," becomes "12,11".
             // At least one value is needed for Remove(Length - 1).
-            ArrayList idArrayListResult = er;
+            ArrayList idArrayListResult = selected;
             var strBuilder = new System.Text.StringBuilder();
             foreach (var item in idArrayListResult)
             {
@@ -742,7 +742,7 @@ public partial class Integration_Filosoft : XtraUserControl
     /// <returns></returns>
     ArrayList GetSelectedEmployees()
     {
-        ArrayList er = new();
+        ArrayList selected = new();
         // Runs from the highest id down, so values come out in reverse creation order, and checked
         // parents appear alongside their children. For example, ids 0 to 2 with idString 5, 6 and
         // 7, all checked, give 7, 6, 5.
@@ -752,10 +752,10 @@ public partial class Integration_Filosoft : XtraUserControl
 
             if (c != null && c.CheckState == CheckState.Checked)
             {
-                er.Add("" + c.GetValue("idString") + "");
+                selected.Add("" + c.GetValue("idString") + "");
             }
         }
-        return er;
+        return selected;
     }
 
     private void simpleButton1_Click(object sender, EventArgs e)

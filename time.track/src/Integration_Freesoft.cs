@@ -298,7 +298,7 @@ public partial class Integration_Freesoft : XtraUserControl
                 return;
             }
 
-            ArrayList er = new();
+            ArrayList selected = new();
             _selectedEmployees = new ArrayList();
             string[] globals;
 
@@ -321,12 +321,12 @@ public partial class Integration_Freesoft : XtraUserControl
                     }
                 }
 
-                er = GetSelectedEmployees();
+                selected = GetSelectedEmployees();
             }
 
             // Joins the values with commas and removes the last one, e.g. "12,11," becomes
             // "12,11". The selection must hold at least one value for Remove(Length - 1).
-            ArrayList idArrayListResult = er;
+            ArrayList idArrayListResult = selected;
             var strBuilder = new System.Text.StringBuilder();
             foreach (var item in idArrayListResult)
             {
@@ -722,7 +722,7 @@ public partial class Integration_Freesoft : XtraUserControl
     /// <returns></returns>
     ArrayList GetSelectedEmployees()
     {
-        ArrayList er = new();
+        ArrayList selected = new();
         // Counts down from the highest id, so values come out in reverse creation order, with
         // checked parents listed too. For example, ids 0 to 2 with idString 20, 21 and 22, all
         // checked, give 22, 21, 20.
@@ -732,10 +732,10 @@ public partial class Integration_Freesoft : XtraUserControl
 
             if (c != null && c.CheckState == CheckState.Checked)
             {
-                er.Add("" + c.GetValue("idString") + "");
+                selected.Add("" + c.GetValue("idString") + "");
             }
         }
-        return er;
+        return selected;
     }
 
     private void simpleButton1_Click(object sender, EventArgs e)
