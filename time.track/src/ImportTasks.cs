@@ -199,9 +199,9 @@ namespace time.track
             var tran = con.BeginTransaction();
             try {
             
-            var af = FormPrincipalBase2.ShowConfirmation(FormMain.resources.GetString("ConfirmImportHumanity"));
+            var answer = FormPrincipalBase2.ShowConfirmation(FormMain.resources.GetString("ConfirmImportHumanity"));
 
-            if (af == DialogResult.No)
+            if (answer == DialogResult.No)
                 return;
 
             for (var i = 0; i != dtExcel.Rows.Count - 0; ++i) {
