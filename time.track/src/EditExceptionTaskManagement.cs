@@ -629,9 +629,9 @@ namespace time.track
                                             drNew[drNew.Table.Columns[h].ColumnName] = dH;
                                         }
                                         else if( drNew.Table.Columns[h].DataType == typeof( TimeSpan ) ) {
-                                            DateTime xt = DateTime.Now;
-                                            DateTime.TryParse( dr[drNew.Table.Columns[h].ColumnName].ToString() , out xt );
-                                            drNew[drNew.Table.Columns[h].ColumnName] = xt.TimeOfDay;
+                                            DateTime parsed = DateTime.Now;
+                                            DateTime.TryParse( dr[drNew.Table.Columns[h].ColumnName].ToString() , out parsed );
+                                            drNew[drNew.Table.Columns[h].ColumnName] = parsed.TimeOfDay;
                                         }
                                         else {
                                             drNew[drNew.Table.Columns[h].ColumnName] = dr[drNew.Table.Columns[h].ColumnName].ToString();
