@@ -359,24 +359,24 @@ namespace time.track
             {
                 // A comma at index 0 is not taken as a separator, so the whole remainder then
                 // counts as one name.
-                int il = ((n.IndexOf(",") > 0) ? n.IndexOf(",") : n.Length);
-                SetNodeChecked(current, n.Substring(0, il).Equals(treeList1.Nodes[0].GetDisplayText("treeListColumnName").Trim()));
+                int nameLength = ((n.IndexOf(",") > 0) ? n.IndexOf(",") : n.Length);
+                SetNodeChecked(current, n.Substring(0, nameLength).Equals(treeList1.Nodes[0].GetDisplayText("treeListColumnName").Trim()));
 
                 // A one-character name ends the loop before the rest of the text is read.
-                if (il == 1)
+                if (nameLength == 1)
                     break;
 
                 current = treeList1.Nodes[0];
 
                 foreach (TreeListNode node in current.Nodes)
-                    if (node.GetDisplayText("treeListColumnName").Equals(n.Substring(0, il).Trim()))
+                    if (node.GetDisplayText("treeListColumnName").Equals(n.Substring(0, nameLength).Trim()))
                         current = node;
                 // Parsing stops at the first name whose node is unchecked. A name that matches no
                 // child leaves current on the root, so the root's state decides.
                 if (current.Checked == false)
                     break;
 
-                n = n.Substring(il);
+                n = n.Substring(nameLength);
 
                 if (n.StartsWith(", "))
                     n = n.Substring(2);
