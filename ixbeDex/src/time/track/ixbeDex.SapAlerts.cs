@@ -29,10 +29,10 @@ namespace time.track
                 // previous month, and on January 1st the yearly windows fall in the previous year.
                 DateTime nowDate = DateTime.Now.AddDays(-1);
 
-                DataTable dt = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
-                for (int i = 0; i < dt.Rows.Count; i++)
+                DataTable dtEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                for (int i = 0; i < dtEmployees.Rows.Count; i++)
                 {
-                    string idEmployee = dt.Rows[i]["idEmployees"].ToString();
+                    string idEmployee = dtEmployees.Rows[i]["idEmployees"].ToString();
 
                     //Consecutive delays
                     DateTime startDate = nowDate.AddDays(-30);
@@ -40,17 +40,17 @@ namespace time.track
                     // yesterday minus 30 through the end of yesterday.
                     startDate = new DateTime(startDate.Year, startDate.Month, startDate.Day, 0, 0, 0);
                     DateTime endDate = SharedUtils.GetEndDay(nowDate);
-                    DataTable dt2 = Logic.DbMethods.GetWorkResume(startDate, endDate, idEmployee, "", false, false, false, false, false, false);
+                    DataTable dtWorkResume = Logic.DbMethods.GetWorkResume(startDate, endDate, idEmployee, "", false, false, false, false, false, false);
                     int numConsecutiveLates = 0;
                     // Walks backwards from the last row and stops at the first day that is not
                     // late. This counts only the unbroken run that ends at the newest row, and it
                     // relies on GetWorkResume returning rows in ascending date order. A late flag
                     // that is DBNull makes Convert.ToBoolean throw, and that aborts the remaining
                     // employees.
-                    for (int j = dt2.Rows.Count - 1; j >= 0; j--)
+                    for (int j = dtWorkResume.Rows.Count - 1; j >= 0; j--)
                     {
-                        bool lateAux = Convert.ToBoolean(dt2.Rows[j]["late"]);
-                        if (lateAux)
+                        bool late = Convert.ToBoolean(dtWorkResume.Rows[j]["late"]);
+                        if (late)
                             numConsecutiveLates++;
                         else
                             break;
@@ -64,19 +64,19 @@ namespace time.track
                     //Monthly faults
                     startDate = new DateTime(nowDate.Year, nowDate.Month, 1, 0, 0, 0);
                     endDate = SharedUtils.GetEndDay(nowDate);
-                    DataTable dt3 = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+                    DataTable dtMonthAbsences = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
                     // More than 3 rows is the trigger, so a fourth absence is the first to alert.
                     // The email text in ProcessEmail says 3.
-                    if (dt3 != null && dt3.Rows.Count > 3)
+                    if (dtMonthAbsences != null && dtMonthAbsences.Rows.Count > 3)
                         ProcessEmail(idEmployee, "MonthFaults");
 
                     //Annual faults
                     startDate = new DateTime(nowDate.Year, 1, 1, 0, 0, 0);
                     endDate = SharedUtils.GetEndDay(nowDate);
-                    DataTable dt4 = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+                    DataTable dtYearAbsences = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
                     // More than 12 rows is the trigger, so a thirteenth absence is the first to
                     // alert. The email text says 12.
-                    if (dt4 != null && dt4.Rows.Count > 12)
+                    if (dtYearAbsences != null && dtYearAbsences.Rows.Count > 12)
                         ProcessEmail(idEmployee, "YearFaults");
 
                     //Extra day hours
@@ -85,19 +85,19 @@ namespace time.track
                     // The limits are in the same unit as the quantity column: 2 per day, 40 per
                     // month and 200 per year. Each is a strict greater-than, so exactly 2.0 does
                     // not alert.
-                    int numHoursAux = 2;
+                    int hoursLimit = 2;
                     // An empty result or null skips the check entirely, so no alert is sent.
-                    DataTable dt5 = sap.getExtraHours(idEmployee, startDate, endDate);
-                    if (dt5 != null && dt5.Rows.Count > 0)
+                    DataTable dtExtraHours = sap.getExtraHours(idEmployee, startDate, endDate);
+                    if (dtExtraHours != null && dtExtraHours.Rows.Count > 0)
                     {
-                        double agg = 0;
-                        for (int j = 0; j < dt5.Rows.Count; j++)
+                        double totalHours = 0;
+                        for (int j = 0; j < dtExtraHours.Rows.Count; j++)
                         {
                             // Example: quantities of 1.5 and 1.0 sum to 2.5, which is over 2 and
                             // triggers ExtraHoursDay.
-                            agg += Convert.ToDouble(dt5.Rows[j]["quantity"]);
+                            totalHours += Convert.ToDouble(dtExtraHours.Rows[j]["quantity"]);
                         }
-                        if (agg > numHoursAux)
+                        if (totalHours > hoursLimit)
                             ProcessEmail(idEmployee, "ExtraHoursDay");
                     }
 
@@ -105,36 +105,36 @@ namespace time.track
                     //Extra month hours
                     startDate = new DateTime(nowDate.Year, nowDate.Month, 1, 0, 0, 0);
                     endDate = SharedUtils.GetEndDay(nowDate);
-                    numHoursAux = 40;
-                    dt5 = sap.getExtraHours(idEmployee, startDate, endDate);
-                    if (dt5 != null && dt5.Rows.Count > 0)
+                    hoursLimit = 40;
+                    dtExtraHours = sap.getExtraHours(idEmployee, startDate, endDate);
+                    if (dtExtraHours != null && dtExtraHours.Rows.Count > 0)
                     {
-                        double agg = 0;
-                        for (int j = 0; j < dt5.Rows.Count; j++)
+                        double totalHours = 0;
+                        for (int j = 0; j < dtExtraHours.Rows.Count; j++)
                         {
-                            agg += Convert.ToDouble(dt5.Rows[j]["quantity"]);
+                            totalHours += Convert.ToDouble(dtExtraHours.Rows[j]["quantity"]);
                         }
                         // The total is cumulative from the first of the month, so once it passes
                         // 40 the alert repeats on every later run that month.
-                        if (agg > numHoursAux)
+                        if (totalHours > hoursLimit)
                             ProcessEmail(idEmployee, "ExtraHoursMonth");
                     }
 
                     //Extra year hours
                     startDate = new DateTime(nowDate.Year, 1, 1, 0, 0, 0);
                     endDate = SharedUtils.GetEndDay(nowDate);
-                    numHoursAux = 200;
-                    dt5 = sap.getExtraHours(idEmployee, startDate, endDate);
-                    if (dt5 != null && dt5.Rows.Count > 0)
+                    hoursLimit = 200;
+                    dtExtraHours = sap.getExtraHours(idEmployee, startDate, endDate);
+                    if (dtExtraHours != null && dtExtraHours.Rows.Count > 0)
                     {
-                        double agg = 0;
-                        for (int j = 0; j < dt5.Rows.Count; j++)
+                        double totalHours = 0;
+                        for (int j = 0; j < dtExtraHours.Rows.Count; j++)
                         {
-                            agg += Convert.ToDouble(dt5.Rows[j]["quantity"]);
+                            totalHours += Convert.ToDouble(dtExtraHours.Rows[j]["quantity"]);
                         }
                         // Cumulative from January 1st, so after passing 200 the alert repeats
                         // daily for the rest of the year.
-                        if (agg > numHoursAux)
+                        if (totalHours > hoursLimit)
                             ProcessEmail(idEmployee, "ExtraHoursYear");
                     }
                 }
