@@ -56,7 +56,7 @@ namespace time.track
                             this.Logic.DbMethods.UpdateServiceNextRun(idCloudService, SharedUtils.GetNextRunDate(time.track.logic.Utils.GetBoolFromString(serviceRow["repeat"].ToString(), true), Convert.ToDateTime(serviceRow["date"]), serviceRow["daysToRepeat"].ToString(), serviceRow["time"].ToString(), time.track.logic.Utils.GetBoolFromString(serviceRow["repeatTime"].ToString(), true), serviceRow["timeToRepeat"].ToString(), serviceRow["repeatDuration"].ToString()));
                         }
                         else {
-                            Thread serviecThread = new Thread(() => {
+                            Thread serviceThread = new Thread(() => {
                                 // The id is added inside the new thread, so a pass that runs
                                 // before the thread starts will not yet see the service as
                                 // running. RunningServices is shared with these threads.
@@ -68,8 +68,8 @@ namespace time.track
                                 this.Logic.DbMethods.UpdateServiceNextRun(idCloudService, SharedUtils.GetNextRunDate(time.track.logic.Utils.GetBoolFromString(serviceRow["repeat"].ToString(), true), Convert.ToDateTime(serviceRow["date"]), serviceRow["daysToRepeat"].ToString(), serviceRow["time"].ToString(), time.track.logic.Utils.GetBoolFromString(serviceRow["repeatTime"].ToString(), true), serviceRow["timeToRepeat"].ToString(), serviceRow["repeatDuration"].ToString()));
                                 this.RunningServices.Remove(idCloudService);
                             });
-                            serviecThread.IsBackground = true;
-                            serviecThread.Start();
+                            serviceThread.IsBackground = true;
+                            serviceThread.Start();
                         }
                     }
                 }
