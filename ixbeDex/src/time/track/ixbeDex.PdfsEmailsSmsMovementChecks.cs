@@ -674,7 +674,7 @@ namespace time.track
                                 // parameters checked, so their classification is kept.
                                 if (!Convert.ToBoolean(dtMovimentsToProcess.Rows[k]["manualyClassified"]))
                                 {
-                                    this.Logic.Core.NewMoviment(dtMovimentsToProcess.Rows[k]["device"].ToString(), (int)0, Convert.ToDateTime(dtMovimentsToProcess.Rows[k]["date"]), Convert.ToInt32(dtMovimentsToProcess.Rows[k]["number"]), (int)0, false, dtMovimentsToProcess.Rows[k]["workCode"].ToString(), true, (int)-1, dtMovimentsToProcess.Rows[k]["idEmployee"].ToString(), dtMovimentsToProcess.Rows[k]["name"].ToString(), null, null);
+                                    this.Logic.Core.NewMoviment(dtMovimentsToProcess.Rows[k]["device"].ToString(), 0, Convert.ToDateTime(dtMovimentsToProcess.Rows[k]["date"]), Convert.ToInt32(dtMovimentsToProcess.Rows[k]["number"]), 0, false, dtMovimentsToProcess.Rows[k]["workCode"].ToString(), true, -1, dtMovimentsToProcess.Rows[k]["idEmployee"].ToString(), dtMovimentsToProcess.Rows[k]["name"].ToString(), null, null);
                                 }
                                 else
                                 {
