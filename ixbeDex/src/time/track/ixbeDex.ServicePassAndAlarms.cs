@@ -391,7 +391,7 @@ namespace time.track
                         DateTime duration = Convert.ToDateTime((DateTime.Now.ToString("yyyy-MM-dd") + " " + repeatDuration));
 
                         DateTime currDate = baseDate.AddHours(cadence.Hour).AddMinutes(cadence.Minute).AddSeconds(cadence.Second);
-                        DateTime currdeny = baseDate.AddHours(duration.Hour).AddMinutes(duration.Minute).AddSeconds(duration.Second);
+                        DateTime windowEnd = baseDate.AddHours(duration.Hour).AddMinutes(duration.Minute).AddSeconds(duration.Second);
 
                         // A cadence of 00:00 would leave currDate unchanged on every pass and the
                         // loop below would never end, so it is raised to one hour. currDate was
@@ -407,7 +407,7 @@ namespace time.track
                         // match at 08:30, 09:00, 09:30 and 10:00. The exact start time is matched
                         // by the check above. A zero cadence never reaches this loop as zero,
                         // because of the reset just above.
-                        while (currDate <= currdeny) {
+                        while (currDate <= windowEnd) {
                             if (currDate.Hour == timeNow.Hour && currDate.Minute == timeNow.Minute) {
                                 shouldExecute = true;
                                 break;
