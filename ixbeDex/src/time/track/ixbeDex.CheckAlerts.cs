@@ -786,12 +786,12 @@ namespace time.track
                                                 DateTime stopExitHour = Convert.ToDateTime(workingSchedule.Rows[0]["stopExitHour"]);
                                                 DateTime stopExitInterval = exitHour.AddHours(stopExitHour.Hour).AddMinutes(stopExitHour.Minute).AddSeconds(stopExitHour.Second);
 
-                                                DataTable absenceed2 = Logic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, startOfDay, endOfDay, dateAlert.Date,
+                                                DataTable dtDayAbsences = Logic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, startOfDay, endOfDay, dateAlert.Date,
                                                     Convert.ToBoolean(workingSchedule.Rows[0]["isento"]), false, true);
                                                 // Any absence on this date suppresses every
                                                 // notification for the employee. Only a debug line
                                                 // is written.
-                                                if (absenceed2 != null && absenceed2.Rows.Count > 0)
+                                                if (dtDayAbsences != null && dtDayAbsences.Rows.Count > 0)
                                                 {
                                                     Log.Debug((UseCloud ? ClientId : "") + " absence");
                                                 }
