@@ -46,9 +46,9 @@ namespace ServiceConfiguration
                     // The version of the executable at PathToExe is preferred, and its product
                     // version string is used as it stands. Only when that file is missing is the
                     // entry assembly version used.
-                    if (PathToExe != null && PathToExe.ToString() != "" && File.Exists(PathToExe.ToString()))
+                    if (PathToExe != null && PathToExe != "" && File.Exists(PathToExe))
                     {
-                        FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(PathToExe.ToString());
+                        FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(PathToExe);
                         currentVerion = versionInfo.ProductVersion;
                     }
                     else
@@ -76,7 +76,7 @@ namespace ServiceConfiguration
                             {
                                 String[] serviceVersion = currentVerion.Split('.');
                                 long serviceVersionValue = (Int32.Parse(serviceVersion[0]) * 10000000) + (Int32.Parse(serviceVersion[1]) * 10000) + Int32.Parse(serviceVersion[2]);
-                                String[] dataBaseVersion = databaseVersion.ToString().Split('.');
+                                String[] dataBaseVersion = databaseVersion.Split('.');
                                 long databaseVersionValue = (Int32.Parse(dataBaseVersion[0]) * 10000000) + (Int32.Parse(dataBaseVersion[1]) * 10000) + Int32.Parse(dataBaseVersion[2]);
                                 if (serviceVersionValue > databaseVersionValue)
                                 {
