@@ -61,7 +61,7 @@ namespace time.track
                         else
                         {
                             Log.Info($"Account, does not have service on cloud: {par[0]}");
-                            var s = new ixbeDex(par[0]);
+                            new ixbeDex(par[0]);
                         }
                     }
                 }
