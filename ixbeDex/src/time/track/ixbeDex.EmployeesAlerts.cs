@@ -308,7 +308,7 @@ namespace time.track
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, yesterday.Month, 1, 0, 0, 0);
                                             DateTime today_Month_endDate = yesterday.GetEndDay();
                                             int limit = Convert.ToInt32(dr["properties"]);
-                                            DataTable dtFaults = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, today_Month_startDate, today_Month_endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+                                            DataTable dtFaults = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, today_Month_startDate, today_Month_endDate, SharedUtils.IdJustificationTypeFault);
                                             // The fault rows are counted, and the rule fires only
                                             // when the count is strictly above the limit. Example:
                                             // a limit of 3 needs 4 rows.
@@ -427,7 +427,7 @@ namespace time.track
                                             DateTime today_Month_startDate = new DateTime(yesterday.Year, 1, 1, 0, 0, 0);
                                             DateTime today_Month_endDate = yesterday.GetEndDay();
                                             int limit = Convert.ToInt32(dr["properties"]);
-                                            DataTable dtFaults = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, today_Month_startDate, today_Month_endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+                                            DataTable dtFaults = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, today_Month_startDate, today_Month_endDate, SharedUtils.IdJustificationTypeFault);
                                             if (dtFaults != null && dtFaults.Rows.Count > limit)
                                             {
                                                 NeedToSendEmails(dr, yesterday, "", limit.ToString(), "", dtFaults.Rows.Count.ToString());
@@ -682,7 +682,7 @@ namespace time.track
                                                         DataTable dtAbsencesFeriasNotCountWebServices = Logic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, i, i.AddDays(1).AddSeconds(-1), i, Convert.ToBoolean(dtEmployeeSchedule.Rows[0]["isento"]), false, true);
                                                         for (int j = 0; j < dtAbsencesFeriasNotCountWebServices.Rows.Count; j++)
                                                         {
-                                                            if (dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != "64696ecc-4ffd-4e76-b646-67b947444cbb" && dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != "de0032ab-357b-42e9-9188-d61592dbe2c5")
+                                                            if (dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != SharedUtils.IdJustificationTypeFault && dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != "de0032ab-357b-42e9-9188-d61592dbe2c5")
                                                             {
                                                                 // Each qualifying absence row on a day takes a fixed
                                                                 // 8 hours off the weekly target. Two such rows on

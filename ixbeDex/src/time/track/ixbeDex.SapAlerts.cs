@@ -64,7 +64,7 @@ namespace time.track
                     //Monthly faults
                     startDate = new DateTime(nowDate.Year, nowDate.Month, 1, 0, 0, 0);
                     endDate = SharedUtils.GetEndDay(nowDate);
-                    DataTable dtMonthAbsences = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+                    DataTable dtMonthAbsences = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, SharedUtils.IdJustificationTypeFault);
                     // More than 3 rows is the trigger, so a fourth absence is the first to alert.
                     // The email text in ProcessEmail says 3.
                     if (dtMonthAbsences != null && dtMonthAbsences.Rows.Count > 3)
@@ -73,7 +73,7 @@ namespace time.track
                     //Annual faults
                     startDate = new DateTime(nowDate.Year, 1, 1, 0, 0, 0);
                     endDate = SharedUtils.GetEndDay(nowDate);
-                    DataTable dtYearAbsences = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+                    DataTable dtYearAbsences = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, SharedUtils.IdJustificationTypeFault);
                     // More than 12 rows is the trigger, so a thirteenth absence is the first to
                     // alert. The email text says 12.
                     if (dtYearAbsences != null && dtYearAbsences.Rows.Count > 12)
