@@ -528,7 +528,7 @@ namespace time.track
                                     }
 
                                     break;
-                                case "773eaf06-ac37-4f37-b3e3-e32aef851850":
+                                case Utils.IdAlertType.BIRTHDAY:
                                     try
                                     {
                                         DataTable dtEmployee = Logic.DbMethods.getEmployee(idEmployee);
@@ -555,7 +555,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "cc298845-8754-4c4b-9227-28c1364be6db":
+                                case Utils.IdAlertType.SCHEDULE_FAILURE:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -891,7 +891,7 @@ namespace time.track
                                             // Absences for yesterday alone with the given reason
                                             // are counted. Any row at all fires, and the count is
                                             // passed in the message.
-                                            DataTable dtFaults = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, today_Month_startDate, today_Month_endDate, "64696ecc-4ffd-4e76-b646-67b947444cbc");
+                                            DataTable dtFaults = Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, today_Month_startDate, today_Month_endDate, SharedUtils.IdJustificationTypeAlfaInjusticeAbsenceGENreports);
                                             if (dtFaults != null && dtFaults.Rows.Count > 0)
                                             {
                                                 NeedToSendEmails(dr, yesterday, "", "", "", dtFaults.Rows.Count.ToString());
