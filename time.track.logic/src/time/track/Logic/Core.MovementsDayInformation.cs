@@ -303,13 +303,13 @@ public partial class Core
             // A null table leaves EmployeesOnVacations as DaysInformation set it.
             if (dtEmployeesOnVacations != null)
             {
-                var coonsend = new ArrayList();
+                var employeesOnVacations = new ArrayList();
                 for (var index = 0; index < dtEmployeesOnVacations.Rows.Count; index++)
                 {
-                    coonsend.Add(dtEmployeesOnVacations.Rows[index][0].ToString());
+                    employeesOnVacations.Add(dtEmployeesOnVacations.Rows[index][0].ToString());
                 }
 
-                res.EmployeesOnVacations = coonsend;
+                res.EmployeesOnVacations = employeesOnVacations;
             }
 
             // Obter funcionarios com ausencias ou faltas neste dia
@@ -358,14 +358,14 @@ public partial class Core
     /// </summary>
     private ArrayList LoadAllEmployeesOnSchedules(ArrayList coreSchedules)
     {
-        var coonsend = new ArrayList();
+        var employees = new ArrayList();
         for (var index = 0; index < coreSchedules.Count; index++)
         {
             var coreschedulles = (CoreSchedules)coreSchedules[index];
-            coonsend.AddRange(coreschedulles.Employees);
+            employees.AddRange(coreschedulles.Employees);
         }
 
-        return coonsend;
+        return employees;
     }
 
     /*
@@ -403,28 +403,28 @@ public partial class Core
                     var allEmployeesOnProfile =
                         RemoveEmployeesOnAbsencesOrOnVacations(dtEmployeesOnProfiles, res.Date, isento);
                     //funcao remove ps funcionarios que estao de ferias ou em baixa ou formacao (excepto isentos) retornando a lista de funcionarios a trabalhar nesse dia
-                    var coonsend = (ArrayList)allEmployeesOnProfile.Clone();
+                    var workingEmployees = (ArrayList)allEmployeesOnProfile.Clone();
 
                     //funcao tem de verificar se existem alteraçoes ao horario. Caso o funcionario esteja com alterações vai retirar o funcionario do horario principal e coloca-lo em horarios auxiliares
-                    for (var indexxx = 0; indexxx < coonsend.Count; indexxx++)
+                    for (var indexxx = 0; indexxx < workingEmployees.Count; indexxx++)
                     {
                         var dtEmployeesScheduleChangesAux =
-                            _logic.DbMethods.GetEmployeeScheduleChangeFromDate(coonsend[indexxx].ToString(), res.Date);
+                            _logic.DbMethods.GetEmployeeScheduleChangeFromDate(workingEmployees[indexxx].ToString(), res.Date);
                         if (dtEmployeesScheduleChangesAux != null && dtEmployeesScheduleChangesAux.Rows.Count > 0)
                         {
-                            allEmployeesOnProfile.Remove(coonsend[indexxx]);
+                            allEmployeesOnProfile.Remove(workingEmployees[indexxx]);
                             var idScheduleb = dtEmployeesScheduleChangesAux.Rows[0]["idScheduleBefore"].ToString();
 
                             if (employeesScheduleChanges[idScheduleb] == null)
                             {
-                                var a = new ArrayList() { coonsend[indexxx].ToString() };
+                                var a = new ArrayList() { workingEmployees[indexxx].ToString() };
 
                                 employeesScheduleChanges.Add(idScheduleb, a);
                             }
                             else
                             {
                                 var aux = (ArrayList)employeesScheduleChanges[idScheduleb];
-                                aux.Add(coonsend[indexxx].ToString());
+                                aux.Add(workingEmployees[indexxx].ToString());
                                 employeesScheduleChanges[idScheduleb] = aux;
                             }
                         }
