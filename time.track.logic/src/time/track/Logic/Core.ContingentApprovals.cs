@@ -463,10 +463,10 @@ namespace time.track.logic
                                 // not set to all superior levels.
                                 if (type == "absences" && idGeneral != "-1") //Editar
                                 {
-                                    DataTable dtBosence = _logic.DbMethods.GetAbsence(idGeneral);
-                                    if (dtBosence != null && dtBosence.Rows.Count > 0 && !Convert.ToBoolean(dtBosence.Rows[0]["allSuperiorLevels"])) //Caso seja custom approval 
+                                    DataTable dtAbsence = _logic.DbMethods.GetAbsence(idGeneral);
+                                    if (dtAbsence != null && dtAbsence.Rows.Count > 0 && !Convert.ToBoolean(dtAbsence.Rows[0]["allSuperiorLevels"])) //Caso seja custom approval 
                                     {
-                                        string[] levelsRequired = dtBosence.Rows[0]["customApprovalLevels"].ToString().Split(',');
+                                        string[] levelsRequired = dtAbsence.Rows[0]["customApprovalLevels"].ToString().Split(',');
 
                                         // Only the last entry of the comma-separated custom level
                                         // list sets maxLevel. If it does not parse, maxLevel stays
@@ -517,10 +517,10 @@ namespace time.track.logic
 
                             if (type == "absences" && idGeneral != "-1") //Caso seja uma ausencia editaremos os aprovadores
                             {
-                                DataTable dtBosence = _logic.DbMethods.GetAbsence(idGeneral);
+                                DataTable dtAbsence = _logic.DbMethods.GetAbsence(idGeneral);
                                 // An absence can override the global number of approvals with its
                                 // own positive value.
-                                if (dtBosence != null && dtBosence.Rows.Count > 0 && Int32.TryParse(dtBosence.Rows[0]["numberOfApprovalsRequired"].ToString(), out int numberofApprovalsCustom) && numberofApprovalsCustom > 0)
+                                if (dtAbsence != null && dtAbsence.Rows.Count > 0 && Int32.TryParse(dtAbsence.Rows[0]["numberOfApprovalsRequired"].ToString(), out int numberofApprovalsCustom) && numberofApprovalsCustom > 0)
                                 {
                                     numberOfApprovalsRequired = numberofApprovalsCustom;
                                 }
