@@ -119,13 +119,13 @@ namespace time.track.logic
 
             // MinWeekWorkHours is kept as a DateTime offset from 2001-01-01, so subtracting that
             // base gives a duration. For example, 2001-01-02 16:00 gives 40 hours.
-            var weekWorkga = schedule.SchedulesDto.MinWeekWorkHours - new DateTime(2001, 1, 1);
+            var weekMinWorkHours = schedule.SchedulesDto.MinWeekWorkHours - new DateTime(2001, 1, 1);
             // Only the time-of-day part of the tolerance counts, so it is always below 24 hours.
             var tolerancia = schedule.SchedulesDto.ToleranceWeekIsento.TimeOfDay;
 
             // The weekly target is spread over 5 weekdays. For example, 40 h gives 8 h per day.
             // This share is what each reducing day below takes off the target.
-            var cargaHorariaMinDia = weekWorkga.TotalHours / 5;
+            var cargaHorariaMinDia = weekMinWorkHours.TotalHours / 5;
 
             // When the week begins in the previous month, the start moves forward to the first day
             // that has a schedule. Each weekday skipped takes one daily share off the target. The
@@ -143,7 +143,7 @@ namespace time.track.logic
                         startDay.DayOfWeek == DayOfWeek.Thursday ||
                         startDay.DayOfWeek == DayOfWeek.Friday)
                     {
-                        weekWorkga = weekWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                        weekMinWorkHours = weekMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                     }
                     startDay = startDay.AddDays(1);
                 }
@@ -159,7 +159,7 @@ namespace time.track.logic
                 // as it is.
                 if (schedulesEmployee.EmployeeHasSchedule && schedulesEmployee.SchedulesDto.IdSchedules.ToString() != schedule.SchedulesDto.IdSchedules.ToString())
                 {
-                    weekWorkga = weekWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                    weekMinWorkHours = weekMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                     continue;
                 }
 
@@ -187,8 +187,8 @@ namespace time.track.logic
                         var hours1 = Convert.ToInt32(results1.Rows[j]["hours"]);
                         var min1 = Convert.ToInt32(results1.Rows[j]["minutes"]);
 
-                        weekWorkga = weekWorkga.Subtract(TimeSpan.FromHours(hours1));
-                        weekWorkga = weekWorkga.Subtract(TimeSpan.FromMinutes(min1));
+                        weekMinWorkHours = weekMinWorkHours.Subtract(TimeSpan.FromHours(hours1));
+                        weekMinWorkHours = weekMinWorkHours.Subtract(TimeSpan.FromMinutes(min1));
                     }
                 }
 
@@ -198,14 +198,14 @@ namespace time.track.logic
                 // configured hour-bank days.
                 if (IsEmployeeOnVacations(idEmployee, d, out _) && employeeParameters.EmployeeParametersDto.HourPackageDayToUse.Contains(holidayDayOfWeek))
                 {
-                    weekWorkga = weekWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                    weekMinWorkHours = weekMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                 }
 
                 // A holiday on a weekday takes off one daily share. A holiday on a weekend changes
                 // nothing, because weekends are not part of the 5-day split.
                 if (d.DayOfWeek != DayOfWeek.Sunday && d.DayOfWeek != DayOfWeek.Saturday && VerifyHolidays(d, idEmployee))
                 {
-                    weekWorkga = weekWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                    weekMinWorkHours = weekMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                 }
             }
 
@@ -235,7 +235,7 @@ namespace time.track.logic
 
             // Positive means surplus and negative means deficit, in whole minutes. For example,
             // 2460 worked against a 2400 target gives +60.
-            var total = (int)(horasTrabalhadasMinutos - weekWorkga.TotalMinutes);
+            var total = (int)(horasTrabalhadasMinutos - weekMinWorkHours.TotalMinutes);
 
             // Tolerance only reduces a surplus, and never turns it into a deficit. For example,
             // +60 with 30 gives +30, and +20 with 30 gives 0. Deficits are kept in full.
@@ -286,7 +286,7 @@ namespace time.track.logic
             // ends on the 29th at 23:59:59.
             var endDay = startDay.AddMonths(1).AddSeconds(-1);
 
-            var monthWorkga = schedule.SchedulesDto.MinMonthWorkHours - new DateTime(2001, 1, 1);
+            var monthMinWorkHours = schedule.SchedulesDto.MinMonthWorkHours - new DateTime(2001, 1, 1);
             var tolerancia = schedule.SchedulesDto.ToleranceMonthIsento.TimeOfDay;
 
             // No holidays are passed, so every Monday–Friday counts toward the daily share.
@@ -296,7 +296,7 @@ namespace time.track.logic
             var workDaysAtMonth = Utils.BusinessDaysUntil(startDay, endDay, holidays);
 
             // For example, 160 h over 22 business days gives about 7.27 h per day.
-            var cargaHorariaMinDia = monthWorkga.TotalHours / workDaysAtMonth;
+            var cargaHorariaMinDia = monthMinWorkHours.TotalHours / workDaysAtMonth;
 
             for (var d = startDay; d < endDay; d = d.AddDays(1))
             {
@@ -304,7 +304,7 @@ namespace time.track.logic
 
                 if (schedulesEmployee.EmployeeHasSchedule && schedulesEmployee.SchedulesDto.IdSchedules.ToString() != schedule.SchedulesDto.IdSchedules.ToString())
                 {
-                    monthWorkga = monthWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                    monthMinWorkHours = monthMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                     continue;
                 }
 
@@ -324,20 +324,20 @@ namespace time.track.logic
                         var hours1 = Convert.ToInt32(results1.Rows[j]["hours"]);
                         var min1 = Convert.ToInt32(results1.Rows[j]["minutes"]);
 
-                        monthWorkga = monthWorkga.Subtract(TimeSpan.FromHours(hours1));
-                        monthWorkga = monthWorkga.Subtract(TimeSpan.FromMinutes(min1));
+                        monthMinWorkHours = monthMinWorkHours.Subtract(TimeSpan.FromHours(hours1));
+                        monthMinWorkHours = monthMinWorkHours.Subtract(TimeSpan.FromMinutes(min1));
                     }
                 }
 
                 if (IsEmployeeOnVacations(idEmployee, d, out _))
                 {
-                    monthWorkga = monthWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                    monthMinWorkHours = monthMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                 }
 
                 // Weekday holidays take off one daily share, as in the weekly version.
                 if (d.DayOfWeek != DayOfWeek.Sunday && d.DayOfWeek != DayOfWeek.Saturday && VerifyHolidays(d, idEmployee))
                 {
-                    monthWorkga = monthWorkga.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
+                    monthMinWorkHours = monthMinWorkHours.Subtract(TimeSpan.FromHours(cargaHorariaMinDia));
                 }
             }
 
@@ -356,7 +356,7 @@ namespace time.track.logic
                 horasTrabalhadasMinutos += ((hours.Hour * 60) + hours.Minute) + ((extraHours.Hour * 60) + extraHours.Minute);
             }
 
-            var total = (int)(horasTrabalhadasMinutos - monthWorkga.TotalMinutes);
+            var total = (int)(horasTrabalhadasMinutos - monthMinWorkHours.TotalMinutes);
 
             if (total > 0 && tolerancia.TotalMinutes > 0)
             {
