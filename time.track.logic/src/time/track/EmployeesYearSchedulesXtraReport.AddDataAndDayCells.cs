@@ -351,15 +351,15 @@ namespace time.track
             if (textCell != "")
             {
                 //procura se existe na legenda se não estiver é LEAVE-CODE-REASON-XXX
-                var findasd = this.LegendReport.Select("abbreviation = '" + textCell.Replace("'", "''") + "'");
+                var legendRows = this.LegendReport.Select("abbreviation = '" + textCell.Replace("'", "''") + "'");
 
-                if (findasd.Length > 0)
+                if (legendRows.Length > 0)
                 {
                     // If several legend rows share the abbreviation, the last one's colours win.
-                    for (int j = 0; j < findasd.Length; j++)
+                    for (int j = 0; j < legendRows.Length; j++)
                     {
-                        tableCell.BackColor = ColorTranslator.FromHtml(findasd[j]["color"].ToString());
-                        tableCell.ForeColor = ColorTranslator.FromHtml(findasd[j]["textColor"].ToString());
+                        tableCell.BackColor = ColorTranslator.FromHtml(legendRows[j]["color"].ToString());
+                        tableCell.ForeColor = ColorTranslator.FromHtml(legendRows[j]["textColor"].ToString());
                     }
                 }
                 else
@@ -376,14 +376,14 @@ namespace time.track
                             // The reason code is the text between "!" and the first '-'. For
                             // "!AB-2" the lookup is for "AB".
                             string abbreviation = textCell.Substring(1).Split('-')[0];
-                            var findasr = this.DtReasonsDetails.Select("abbreviation = '" + abbreviation.Replace("'", "''") + "'");
+                            var reasonRows = this.DtReasonsDetails.Select("abbreviation = '" + abbreviation.Replace("'", "''") + "'");
 
-                            if (findasr.Length > 0)
+                            if (reasonRows.Length > 0)
                             {
-                                for (int j = 0; j < findasr.Length; j++)
+                                for (int j = 0; j < reasonRows.Length; j++)
                                 {
-                                    tableCell.BackColor = ColorTranslator.FromHtml(findasr[j]["color"].ToString());
-                                    tableCell.ForeColor = ColorTranslator.FromHtml(findasr[j]["textColor"].ToString());
+                                    tableCell.BackColor = ColorTranslator.FromHtml(reasonRows[j]["color"].ToString());
+                                    tableCell.ForeColor = ColorTranslator.FromHtml(reasonRows[j]["textColor"].ToString());
                                 }
                             }
                         }
