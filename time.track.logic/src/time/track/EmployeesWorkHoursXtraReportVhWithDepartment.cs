@@ -346,17 +346,17 @@ namespace time.track
             xrLabelMonth.Text = startDate.ToString("dd-MM-yyyy");
             xrLabelYear.Text = stopDate.ToString("dd-MM-yyyy");
 
-            var columnTabBone = 0;
+            var dayColumn = 0;
             var lastColumn = 0;
             var listaDatas = new List<string>();
             // Before any column is filled, every cell except the first two and the last is shaded
             // light grey (227) in all three rows. Columns matched to data below are then set to
             // WhiteSmoke, so day columns with no matching data column stay grey.
-            for (var xxx = 2; xxx < xrTableRow6.Cells.Count - 1; xxx++)
+            for (var cellIndex = 2; cellIndex < xrTableRow6.Cells.Count - 1; cellIndex++)
             {
-                xrTableRow6.Cells[xxx].BackColor = Color.FromArgb(227, 227, 227);
-                xrTableRow7.Cells[xxx].BackColor = Color.FromArgb(227, 227, 227);
-                xrTableRow2.Cells[xxx].BackColor = Color.FromArgb(227, 227, 227);
+                xrTableRow6.Cells[cellIndex].BackColor = Color.FromArgb(227, 227, 227);
+                xrTableRow7.Cells[cellIndex].BackColor = Color.FromArgb(227, 227, 227);
+                xrTableRow2.Cells[cellIndex].BackColor = Color.FromArgb(227, 227, 227);
             }
 
             // Only data columns whose name contains "gridColumnEmployeeDay" become day columns,
@@ -365,8 +365,8 @@ namespace time.track
             for (var i = 0; i < data.Columns.Count; i++)
                 if (data.Columns[i].ColumnName.Contains("gridColumnEmployeeDay"))
                 {
-                    columnTabBone++;
-                    if (columnTabBone + 1 < xrTableRow6.Cells.Count - 1)
+                    dayColumn++;
+                    if (dayColumn + 1 < xrTableRow6.Cells.Count - 1)
                     {
                         // The day number is read from the last two characters of the column name.
                         // For "gridColumnEmployeeDay5" this gives "y5", which becomes "5". For
@@ -375,27 +375,27 @@ namespace time.track
                         var day = data.Columns[i].ColumnName.Substring(data.Columns[i].ColumnName.Length - 2);
                         if (day.StartsWith("y"))
                         {
-                            xrTableRow6.Cells[columnTabBone + 1].Text = day.Substring(day.Length - 1, 1);
-                            xrTableRow6.Cells[columnTabBone + 1].BackColor = Color.WhiteSmoke;
-                            xrTableRow7.Cells[columnTabBone + 1].BackColor = Color.WhiteSmoke;
-                            xrTableRow2.Cells[columnTabBone + 1].BackColor = Color.WhiteSmoke;
+                            xrTableRow6.Cells[dayColumn + 1].Text = day.Substring(day.Length - 1, 1);
+                            xrTableRow6.Cells[dayColumn + 1].BackColor = Color.WhiteSmoke;
+                            xrTableRow7.Cells[dayColumn + 1].BackColor = Color.WhiteSmoke;
+                            xrTableRow2.Cells[dayColumn + 1].BackColor = Color.WhiteSmoke;
                             // Setting the text to "[columnName]" binds the detail cell to that
                             // data column, so each row prints its own value for that day.
-                            xrTableRow2.Cells[columnTabBone + 1].Text = "[" + data.Columns[i].ColumnName + "]";
+                            xrTableRow2.Cells[dayColumn + 1].Text = "[" + data.Columns[i].ColumnName + "]";
                             listaDatas.Add(day.Substring(day.Length - 1, 1));
                         }
                         else
                         {
-                            xrTableRow6.Cells[columnTabBone + 1].Text = day;
-                            xrTableRow6.Cells[columnTabBone + 1].BackColor = Color.WhiteSmoke;
-                            xrTableRow7.Cells[columnTabBone + 1].BackColor = Color.WhiteSmoke;
-                            xrTableRow2.Cells[columnTabBone + 1].BackColor = Color.WhiteSmoke;
-                            xrTableRow2.Cells[columnTabBone + 1].Text = "[" + data.Columns[i].ColumnName + "]";
+                            xrTableRow6.Cells[dayColumn + 1].Text = day;
+                            xrTableRow6.Cells[dayColumn + 1].BackColor = Color.WhiteSmoke;
+                            xrTableRow7.Cells[dayColumn + 1].BackColor = Color.WhiteSmoke;
+                            xrTableRow2.Cells[dayColumn + 1].BackColor = Color.WhiteSmoke;
+                            xrTableRow2.Cells[dayColumn + 1].Text = "[" + data.Columns[i].ColumnName + "]";
                         }
 
                         // lastColumn holds the cell index of the last filled day column. It stays
                         // 0 when the data has no day columns.
-                        lastColumn = Convert.ToInt32(columnTabBone + 1);
+                        lastColumn = Convert.ToInt32(dayColumn + 1);
                     }
                 }
 
