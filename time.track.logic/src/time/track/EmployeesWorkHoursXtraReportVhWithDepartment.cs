@@ -395,7 +395,7 @@ namespace time.track
 
                         // lastColumn holds the cell index of the last filled day column. It stays
                         // 0 when the data has no day columns.
-                        lastColumn = Convert.ToInt32(dayColumn + 1);
+                        lastColumn = dayColumn + 1;
                     }
                 }
 
