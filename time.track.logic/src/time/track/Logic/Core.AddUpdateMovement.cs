@@ -63,7 +63,7 @@ namespace time.track.logic
                                     // permission to file the absence.
                                     if (CheckReasonsContingent(idEmployee, "", dtReason.Rows[0]["idReasons"].ToString(), entryDate, date, false, true, false) == "")
                                     {
-                                        ProcessAbsencesToDB(idEmployee, entryDate, date, dtReason.Rows[0]["idReasons"].ToString().ToString(), "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
+                                        ProcessAbsencesToDB(idEmployee, entryDate, date, dtReason.Rows[0]["idReasons"].ToString(), "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
                                     }
                                 }
                             }
@@ -84,7 +84,7 @@ namespace time.track.logic
                                 {
                                     if (CheckReasonsContingent(idEmployee, "", dtReason.Rows[0]["idReasons"].ToString(), date, exitDate, false, true, false) == "")
                                     {
-                                        ProcessAbsencesToDB(idEmployee, date, exitDate, dtReason.Rows[0]["idReasons"].ToString().ToString(), "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
+                                        ProcessAbsencesToDB(idEmployee, date, exitDate, dtReason.Rows[0]["idReasons"].ToString(), "", true, true, "-1", false, "", true, true, out var absenceID, "", "");
                                     }
                                 }
                             }
@@ -463,7 +463,7 @@ namespace time.track.logic
             #region Contingency reason
             if (SharedUtils.IsWorkCodeMovement(workCode) && dtReason != null && dtReason.Rows.Count > 0 && schedule.EmployeeHasSchedule)
             {
-                var reasonID = dtReason.Rows[0]["idReasons"].ToString().ToString();
+                var reasonID = dtReason.Rows[0]["idReasons"].ToString();
                 
                 if (SharedUtils.IsEntryMovement(movementType, false)) //Verify if we need to add contingency reason because employee has algering in entry
                 {
