@@ -368,8 +368,7 @@ namespace time.track.logic
 
 
                     // The new movement id is returned; "-1" means duplicate or error.
-                    var id = _logic.DbMethods.addMoviment(date, idEmployee, moveType, idDevice, photo, _logic.Parameters.UserAutentication.IdUser, "", workCode, "", "", isApproved, isTimeMovement, isAccessMovement, true, insertType, false);
-                    return id;
+                    return _logic.DbMethods.addMoviment(date, idEmployee, moveType, idDevice, photo, _logic.Parameters.UserAutentication.IdUser, "", workCode, "", "", isApproved, isTimeMovement, isAccessMovement, true, insertType, false);
                 }
             }
             catch (Exception ex)
