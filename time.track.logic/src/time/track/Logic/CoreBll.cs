@@ -204,7 +204,7 @@ namespace time.track.logic
                                 }
                                 else
                                 {
-                                    minutesToAddInEndOfDay = (int)minutesLeftToExtraHours;
+                                    minutesToAddInEndOfDay = minutesLeftToExtraHours;
                                     minutesLeftToExtraHours = 0;
                                 }
 
