@@ -347,10 +347,10 @@ namespace time.track
                     System.Drawing.Bitmap lImage = time.track.logic.Utils.Bytes2Bitmap(_logic.DbMethods.getEmployeeProfilePicture("company.jpg", "99999999-9999-9999-9999-999999999999", true));
                     if (lImage != null)
                     {
-                        xrPictureBox1.Image = (System.Drawing.Image)lImage;
+                        xrPictureBox1.Image = lImage;
                     }
                     else {
-                        xrPictureBox1.Image = (System.Drawing.Image)time.track.logic.Utils.Bytes2Bitmap(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
+                        xrPictureBox1.Image = time.track.logic.Utils.Bytes2Bitmap(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
                     }
                 }
 

@@ -39,7 +39,7 @@ namespace time.track
                     }
                     else
                     {
-                        this.xrPictureBox1.Image = (Image)Utils.Bytes2Bitmap(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
+                        this.xrPictureBox1.Image = Utils.Bytes2Bitmap(_logic.DbMethods.getEmployeePicture(_logic.Parameters.ParametersDto.CompanyLogo));
                     }
                 }
             }

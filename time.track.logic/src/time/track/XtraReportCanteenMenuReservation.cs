@@ -140,11 +140,11 @@ namespace time.track
                     // found.
                     if (brandBitmap != null)
                     {
-                        this.xrPictureBox1.Image = (Image) brandBitmap;
+                        this.xrPictureBox1.Image = brandBitmap;
                     }
                     else
                     {
-                        this.xrPictureBox1.Image = (Image) logic.Utils.Bytes2Bitmap(this._logic.DbMethods.getEmployeePicture(this._logic.Parameters.ParametersDto.CompanyLogo));
+                        this.xrPictureBox1.Image = logic.Utils.Bytes2Bitmap(this._logic.DbMethods.getEmployeePicture(this._logic.Parameters.ParametersDto.CompanyLogo));
                     }
                 }
             }
