@@ -83,7 +83,7 @@ namespace time.track
                         // skipped in the branches that check it.
                         bool onlySendIfEmployeeHasFingerPrint = Utils.GetBoolFromString(dt.Rows[index]["onlySendIfEmployeeHasFingerPrint"].ToString());
 
-                        if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f10")
+                        if (idAlertType == Oids.oidAlertsTypeVisitorRegister)
                         {
                             try
                             {
@@ -155,7 +155,7 @@ namespace time.track
                             // work began.
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f11")
+                        else if (idAlertType == Oids.oidAlertsTypeAccessOnUnauthorizedDoors)
                         {
                             try
                             {
@@ -282,7 +282,7 @@ namespace time.track
 
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f13")
+                        else if (idAlertType == Oids.oidAlertsTypeNetworkFailure)
                         {
                             try
                             {
@@ -324,7 +324,7 @@ namespace time.track
                                         // the one excluded id and devices that have never
                                         // communicated are always skipped.
                                         if ((deviceList == "" || deviceList.Contains(row["idDevices"].ToString())) &&
-                                            (row["idDevices"].ToString() != "1b427d1e-48e0-43b4-b960-30020af78eaa" && Convert.ToBoolean(row["enable"])) &&
+                                            (row["idDevices"].ToString() != Oids.oidDevices && Convert.ToBoolean(row["enable"])) &&
                                             lastCommunication != "")
                                         {
                                             DateTime dateNow2 = DateTime.Now;
@@ -395,7 +395,7 @@ namespace time.track
                             }
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f16")
+                        else if (idAlertType == Oids.oidAlertsTypeTemperature)
                         {
                             try
                             {
@@ -452,7 +452,7 @@ namespace time.track
 
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f18")
+                        else if (idAlertType == Oids.oidAlertsTypeImmediateWhenMovementsOutsideSchedule)
                         {
                             try
                             {
@@ -619,7 +619,7 @@ namespace time.track
                             lastImmediateWhenMovementsOutsideSchedule = dateAlert;
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f19")
+                        else if (idAlertType == Oids.oidAlertsTypeImmediateWhenMissingMovementsOnSchedule)
                         {
                             try
                             {
@@ -734,7 +734,7 @@ namespace time.track
                             }
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f24")
+                        else if (idAlertType == Oids.oidAlertsTypeImmediateMovimentFailure)
                         {
                             try
                             {
@@ -912,8 +912,8 @@ namespace time.track
                             }
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f32" ||
-                            idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f33")
+                        else if (idAlertType == Oids.oidAlertsTypeCountPeopleMinimunPeople ||
+                            idAlertType == Oids.oidAlertsTypeCountPeopleMaximunPeople)
                         {
                             try
                             {
@@ -1011,8 +1011,8 @@ namespace time.track
                                             // One type alerts when occupancy is at or below the
                                             // threshold, the other when it is above it. Both are
                                             // handled by this single branch.
-                                            if ((idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f32" && currentCountPeople <= checkValueInterval) ||
-                                               (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f33" && currentCountPeople > checkValueInterval))
+                                            if ((idAlertType == Oids.oidAlertsTypeCountPeopleMinimunPeople && currentCountPeople <= checkValueInterval) ||
+                                               (idAlertType == Oids.oidAlertsTypeCountPeopleMaximunPeople && currentCountPeople > checkValueInterval))
                                             {
                                                 if (dt.Rows[index]["sendToSpecificEmail"].ToString() != "" || dt.Rows[index]["sendToSpecificSMS"].ToString() != "")
                                                 {
@@ -1054,7 +1054,7 @@ namespace time.track
 
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f34" || idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f12")
+                        else if (idAlertType == Oids.oidAlertsTypeNoMovementsUntilEntryTolerance || idAlertType == Oids.oidAlertsTypeImmediateLate)
                         {
                             try
                             {
@@ -1115,7 +1115,7 @@ namespace time.track
                             }
                             Logic.DbMethods.UpdateAlertsLastProcess(dt.Rows[index]["idAlerts"].ToString(), dateAlert);
                         }
-                        else if (idAlertType == "08d8268f-7d1f-4cc5-9380-0238302a9f36")
+                        else if (idAlertType == Oids.oidAlertsTypeEntryExitDependencies)
                         {
                             try
                             {

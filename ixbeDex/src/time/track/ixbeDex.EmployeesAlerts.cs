@@ -48,22 +48,22 @@ namespace time.track
                             DateTime yesterday = today.Date.AddDays(-1);
                             switch (idAlertType)
                             {
-                                case "f2c5c798-6c3f-45f2-b943-00db280ca1a1":
-                                case "a09ef9a1-0b2a-45eb-a11d-9d55572efee1":
-                                case "520c60be-a294-4a5d-a37a-e2b20fafb567":
-                                case "48dedf33-5a46-4842-a112-01c15a3f46bb":
-                                case "c843159b-7162-46b3-93fa-6620b5e95190":
-                                case "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc":
-                                case "6534b33a-e945-432a-90fa-645669c3eb03":
-                                case "9b2888f4-b719-4c9c-9201-3964eab4e3e6":
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f27":
+                                case Oids.oidAlertsTypeApprovedRejectedInfo:
+                                case Oids.oidAlertsTypeEmployeesVacationsFaults:
+                                case Oids.oidAlertsTypeMarkVacations:
+                                case Oids.oidAlertsTypeApproveVacations:
+                                case Oids.oidAlertsTypeMarkAbsences:
+                                case Oids.oidAlertsTypeApproveAbences:
+                                case Oids.oidAlertsTypeMarkMoviments:
+                                case Oids.oidAlertsTypeApproveMoviments:
+                                case Oids.oidAlertsTypeProofOfLifeSuccess:
                                     // These types are evaluated elsewhere or not here. Their next
                                     // check is moved 50 years ahead, so this loop leaves them
                                     // alone from now on. Example: a run on 2024-03-10 stores
                                     // 2074-03-10.
                                     nextAnalization = nextAnalization.AddYears(50);
                                     break;
-                                case "76fb09a9-5686-4a33-931c-6aa55d710ecc":
+                                case Oids.oidAlertsTypeConsecutiveFaults:
                                     // AlertCanBeProcessed gates the whole branch. When it fails,
                                     // the day is not added, so the rule is retried on the next
                                     // run. RecalcData runs first so the work summary read below
@@ -114,7 +114,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "3aea44ce-39e5-4fba-b13c-4493a5fb3071":
+                                case Oids.oidAlertsTypeConsecutivesLates:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -155,7 +155,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "a3c091dd-6fb4-44cd-9ee7-561ff38df8e2":
+                                case Oids.oidAlertsTypeDayExtraHours:
                                     try
                                     {
                                         // Both ends cover only yesterday, so the extra-hours sum
@@ -191,7 +191,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "d22cd6a4-51f5-4ad0-b1bf-921ac7d277c5":
+                                case Oids.oidAlertsTypeDocumentsEnding:
                                     Shared.Log.Debug((UseCloud ? ClientId : "") + " Documents");
                                     try
                                     {
@@ -216,7 +216,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "85c40452-0eb8-40b8-a3b1-2ab9791e5391":
+                                case Oids.oidAlertsTypeLateLimite:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -266,7 +266,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "85651ab8-fb3b-4f41-b106-16970aef36bf":
+                                case Oids.oidAlertsTypeMonthExtraHours:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -299,7 +299,7 @@ namespace time.track
                                     }
 
                                     break;
-                                case "99212d54-b58a-46dd-9ea5-1459cf96f003":
+                                case Oids.oidAlertsTypeMonthFaults:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -326,13 +326,13 @@ namespace time.track
                                     }
 
                                     break;
-                                case "47234c52-0764-42ae-8202-55e6d168c81e":
+                                case Oids.oidAlertsTypePackageHoursAvailable:
                                     // This type sends on every evaluated run with no condition of
                                     // its own, dated today rather than yesterday.
                                     NeedToSendEmails(dr, today);
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "cd5df96e-2a65-42b7-9369-7dde78d2419a":
+                                case Oids.oidAlertsTypeReportsAvailaible:
                                     try
                                     {
                                         string properties = dr["properties"].ToString();
@@ -380,7 +380,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "3610e268-2b8a-44ae-9ece-647569501c4a":
+                                case Oids.oidAlertsTypeYearExtraHours:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -418,7 +418,7 @@ namespace time.track
                                     }
 
                                     break;
-                                case "27e955cd-6bda-4490-96e9-c1e7c53a4f1d":
+                                case Oids.oidAlertsTypeYearFaults:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -442,7 +442,7 @@ namespace time.track
                                     }
 
                                     break;
-                                case "27e955cd-6bda-4490-96e9-c1e7c53a4f1e":
+                                case Oids.oidAlertsTypeMovimentFailure:
                                     // This branch uses dayChecker, and its schedule bounds define
                                     // the clocking window. Unlike the other day branches, it does
                                     // not call RecalcData first.
@@ -491,7 +491,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "27e955cd-6bda-4490-96e9-c1e7c53a4f1f":
+                                case Oids.oidAlertsTypeMonthLate:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -569,7 +569,7 @@ namespace time.track
                                                 // is not exempt for the month, and is not a holiday.
                                                 // Weekly schedules are handled by the week-based
                                                 // case further down.
-                                                if (dtResume.Rows[i]["idSchedule"].ToString() != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" &&
+                                                if (dtResume.Rows[i]["idSchedule"].ToString() != Oids.oidSchedules &&
                                                     !Convert.ToBoolean(dtResume.Rows[i]["weekSchedule"]) &&
                                                     !Convert.ToBoolean(dtResume.Rows[i]["monthIsento"]) &&
                                                     !Logic.Core.GetHolidayFromWorkResume(dtResume.Rows[i], yesterday, idEmployee)
@@ -622,7 +622,7 @@ namespace time.track
                                     }
 
                                     break;
-                                case "ffcf7be3-257b-488b-bca7-2fea19a3353e":
+                                case Oids.oidAlertsTypeLate:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -649,7 +649,7 @@ namespace time.track
                                     }
 
                                     break;
-                                case "ffcf7be3-257b-488b-bca7-2fea19a3353f":
+                                case Oids.oidAlertsTypeWeekScheduleFailure:
                                     try
                                     {
                                         // This check runs only when yesterday was a Sunday, so it
@@ -682,7 +682,7 @@ namespace time.track
                                                         DataTable dtAbsencesFeriasNotCountWebServices = Logic.DbMethods.GetEmployeeAbsencesFromDate(idEmployee, i, i.AddDays(1).AddSeconds(-1), i, Convert.ToBoolean(dtEmployeeSchedule.Rows[0]["isento"]), false, true);
                                                         for (int j = 0; j < dtAbsencesFeriasNotCountWebServices.Rows.Count; j++)
                                                         {
-                                                            if (dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != SharedUtils.IdJustificationTypeFault && dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != "de0032ab-357b-42e9-9188-d61592dbe2c5")
+                                                            if (dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != SharedUtils.IdJustificationTypeFault && dtAbsencesFeriasNotCountWebServices.Rows[j]["idReason"].ToString() != Oids.oidReasonsLate)
                                                             {
                                                                 // Each qualifying absence row on a day takes a fixed
                                                                 // 8 hours off the weekly target. Two such rows on
@@ -736,7 +736,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "7406a2d9-1f29-4953-8228-e6620f73b735":
+                                case Oids.oidAlertsTypeDocumentsNotFilled:
                                     try
                                     {
 
@@ -852,7 +852,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f09":
+                                case Oids.oidAlertsTypeHomeYears:
                                     try
                                     {
                                         int years = Convert.ToInt32(dr["properties"]);
@@ -880,7 +880,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f14":
+                                case Oids.oidAlertsTypeFixedScheduleFailure:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -905,7 +905,7 @@ namespace time.track
 
                                     }
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f17":
+                                case Oids.oidAlertsTypeMovementsWithReasons:
                                     // Only this type can set the next check to today instead of a
                                     // later day. It does so while a qualifying absence or vacation
                                     // is found but no movement has been seen yet, so the rule is
@@ -982,7 +982,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f20":
+                                case Oids.oidAlertsTypeInfoOfSchedule:
                                     try
                                     {
                                         int validDates = Convert.ToInt32(dr["properties"]);
@@ -1011,7 +1011,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f22":
+                                case Oids.oidAlertsTypeMovimentMissing:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayChecker, today))
                                     {
                                         Logic.Core.RecalcData(null, idEmployee, yesterday, yesterday, false, false, null);
@@ -1026,7 +1026,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f23":
+                                case Oids.oidAlertsTypeMovementsTasksToBeApproved:
                                     if (AlertCanBeProcessed(idEmployee, yesterday, out dayHolder, today))
                                     {
                                         try
@@ -1048,7 +1048,7 @@ namespace time.track
                                         nextAnalization = nextAnalization.AddDays(1);
                                     }
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f25":
+                                case Oids.oidAlertsTypeProofOfLifeApproachingDate:
                                     try
                                     {
                                         int days = Convert.ToInt32(dr["properties"]);
@@ -1067,7 +1067,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f26":
+                                case Oids.oidAlertsTypeProofOfLifeSuspended:
                                     try
                                     {
                                         DataTable dt = Logic.DbMethods.GetEmployeesProofOfLifeApprochingDate(today.AddDays(-1), idEmployee);
@@ -1082,7 +1082,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f29":
+                                case Oids.oidAlertsTypeTravelBreakYearLimit:
                                     try
                                     {
                                         int daysHoursLimit = Convert.ToInt32(dr["properties"]);
@@ -1112,7 +1112,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f30":
+                                case Oids.oidAlertsTypeTravelBreakDaysWithoutBreak:
                                     try
                                     {
                                         int daysWithoutBreak = Convert.ToInt32(dr["properties"]);
@@ -1140,7 +1140,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f31":
+                                case Oids.oidAlertsTypeTravelBreakOutsideHomeArea:
                                     try
                                     {
                                         int daysBeforeSend = Convert.ToInt32(dr["properties"]);
@@ -1185,7 +1185,7 @@ namespace time.track
                                     }
                                     nextAnalization = nextAnalization.AddDays(1);
                                     break;
-                                case "08d8268f-7d1f-4cc5-9380-0238302a9f35":
+                                case Oids.oidAlertsTypeNoMovementsInWorkDay:
                                     try
                                     {
                                         DataTable dtSchedule = null;

@@ -4,6 +4,7 @@ using System.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
+using time.track.logic;
 using time.track.utils;
 using ixbeDex.Models;
 using Utils = time.track.logic.Utils;
@@ -154,7 +155,7 @@ namespace time.track
                         {
                             // Reloaded for every listed task, so tasks inserted earlier in this
                             // loop count for both the code number and the duplicate check.
-                            DataTable dtAllTaskManagement = Logic.DbMethods.getAllTaskManagement("", true, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false, false);
+                            DataTable dtAllTaskManagement = Logic.DbMethods.getAllTaskManagement("", true, Oids.oidUsers, true, false, false);
                             // Next code is the code of the most recently created task plus one,
                             // e.g. newest code 157 gives 158. With no tasks the code is 100.
                             int codeNumber = 100;
@@ -197,12 +198,12 @@ namespace time.track
                                 string idMainTaskManagement2 = Logic.DbMethods.AddOrUpdateTaskManagement("-1",
                                                                                                         codeNumber.ToString(),
                                                                                                         strDescriptionFile,
-                                                                                                        /* Standard */ "0c478f84-30b1-4ee7-a636-295799c9be24",
+                                                                                                        /* Standard */ Oids.oidTaskManagementProfileTask,
                                                                                                         1,
                                                                                                         "", "", "",
                                                                                                         /* Unit */ stdUnit.Rows[0]["idTaskManagementUnits"].ToString(),
                                                                                                         0, 0, 0, 0,
-                                                                                                        /*entidade padrão*/"623e6c22-5f51-469d-851e-818b95d5bf32",
+                                                                                                        /*entidade padrão*/Oids.oidCostCenter,
                                                                                                         "",
                                                                                                         /*desc*/ (desc ?? "").Replace("'", ""),
                                                                                                         /*creation*/ DateTime.Now.Date,
@@ -1062,7 +1063,7 @@ namespace time.track
                     }
 
                     // atualizar estado/fase da tarefa e atualizar custo maquina e mao obra quando fecha tarefa, desde a ultima atualização (campo "lastEticadataUpdate")
-                    DataTable dt2 = Logic.DbMethods.getAllTaskManagement("", false, "4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false, false);
+                    DataTable dt2 = Logic.DbMethods.getAllTaskManagement("", false, Oids.oidUsers, false, false, false);
                     foreach (DataRow row2 in dt2.Rows)
                     {
                         // State is pushed only for tasks with employee or machine movements since
@@ -1318,7 +1319,7 @@ namespace time.track
                         }
                         // Loaded once per import. Tasks created in this loop are not seen by later
                         // lookups in the same run.
-                        DataTable dtTaskManagement = Logic.DbMethods.getAllTaskManagement("", true, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false, false);
+                        DataTable dtTaskManagement = Logic.DbMethods.getAllTaskManagement("", true, Oids.oidUsers, true, false, false);
                         for (int i = 0; i < list.Count; i++)
                         {
                             dynamic task = JObject.Parse(list[i].ToString());
@@ -1369,7 +1370,7 @@ namespace time.track
                             else
                             {
                                 idCostcenter = Logic.DbMethods.AddCentrosCusto(
-                                    /*idEntity*/"623e6c22-5f51-469d-851e-818b95d5bf32",
+                                    /*idEntity*/Oids.oidCostCenter,
                                     description.Replace("'", ""),
                                     "",
                                     code
@@ -1385,7 +1386,7 @@ namespace time.track
                                 idMainTaskManagement = Logic.DbMethods.AddOrUpdateTaskManagement("-1",
                                                                 code,
                                                                 description,
-                                                                /* Standard */ "0c478f84-30b1-4ee7-a636-295799c9be24",
+                                                                /* Standard */ Oids.oidTaskManagementProfileTask,
                                                                 1,
                                                                 "", "", "",
                                                                 /* Unit */ dtUnit.Rows[0]["idTaskManagementUnits"].ToString(),
@@ -1451,7 +1452,7 @@ namespace time.track
                                             "-1",
                                             code2,
                                             strDescricao2,
-                                            /* Standard */ "0c478f84-30b1-4ee7-a636-295799c9be24",
+                                            /* Standard */ Oids.oidTaskManagementProfileTask,
                                             1,
                                             "", idMainTaskManagement, "",
                                             /* Unit */ dtUnit.Rows[0]["idTaskManagementUnits"].ToString(),
@@ -1495,9 +1496,9 @@ namespace time.track
                             string workCode = dtMovimentsNotSent.Rows[i]["workCode"].ToString();
 
                             /* rules to group rows */
-                            if (movimentType == "84d060d0-e5a8-45f9-b867-5f3553d9418c" &&
+                            if (movimentType == Oids.oidMovimentsTypeTaskStart &&
                                 number == Convert.ToInt32(dtMovimentsNotSent.Rows[i + 1]["number"]) &&
-                                Convert.ToString(dtMovimentsNotSent.Rows[i + 1]["movimentType"]) == "414bd01e-d4f4-4873-a2f2-30b748b36440" &&
+                                Convert.ToString(dtMovimentsNotSent.Rows[i + 1]["movimentType"]) == Oids.oidMovimentsTypeTaskStop &&
                                 workCode == Convert.ToString(dtMovimentsNotSent.Rows[i + 1]["workCode"]))
                             {
 
@@ -1655,7 +1656,7 @@ namespace time.track
                         IRestResponse response = client.Execute(request);
                         // proccess list of employees
                         List<Object> list = JsonConvert.DeserializeObject<List<Object>>(response.Content);
-                        DataTable dbEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", /*onlyActive*/ false, /*onlyTerminals*/ false);
+                        DataTable dbEmployees = Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, /*onlyActive*/ false, /*onlyTerminals*/ false);
 
                         for (int i = 0; i < list.Count; i++)
                         {
@@ -1670,7 +1671,7 @@ namespace time.track
                             string postCode = task.strCodPostal ?? "";
                             string city = task.strCidade ?? "";
                             // Used when no city with this name exists.
-                            string idCity = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+                            string idCity = Oids.oidCity;
                             DataTable dtCities = Logic.DbMethods.getCitiesByName(city);
                             if (dtCities != null && dtCities.Rows.Count > 0)
                             {
@@ -1714,20 +1715,20 @@ namespace time.track
                                     0, //Total Anos Empresa
                                     0, //Total Anos Grupo
                                     new DateTime(2000, 1, 1), //Data Admissão
-                                    "623e6c22-5f51-469d-851e-818b95d5bf33", //Entidade
+                                    Oids.oidDepartment, //Entidade
                                     "", //Numero Dependentes
                                     "", //Numero Identificação
                                     DateTime.Now, //Data Validade Identificação
-                                    /*idCountries*/ "34e64f4f-07a3-4723-a660-27a1eef32f0d", // Portugal
+                                    /*idCountries*/ Oids.oidCity, // Portugal
                                     "0", //Código da País
-                                    "45eebe60-f844-40e1-92d5-c1cc1527b450", // Categoria Padrão
+                                    Oids.oidCountry, // Categoria Padrão
                                     DateTime.Now, // Data de Rescisão
-                                    "56a231af-85fe-4511-aca6-8a823a0ee22a", // Estabelecimento
+                                    Oids.oidNationality, // Estabelecimento
                                     address, //Morada
                                     postCode, //CodigoPostal
                                     string.Empty, //NIB
                                     idCity,
-                                    "45eebe60-f844-40e1-92d5-c1cc1527b450", // Posto de Trabalho
+                                    Oids.oidCountry, // Posto de Trabalho
                                     phone, // Telefone
                                     mobilePhone, //Telemovel
                                     email, //CA_email
@@ -1744,9 +1745,9 @@ namespace time.track
                                     string.Empty, // "idLoginType"
                                     "0", // "iColor"
                                     true, //"lvSector"
-                                    "88ef540a-3a00-4187-9cd8-89bd5877e692", // "idShiftType"
+                                    Oids.oidProfile, // "idShiftType"
                                     "", //"idShifts"
-                                    "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", // "idEmployeesTypeRh"
+                                    Oids.oidAcademicDegree, // "idEmployeesTypeRh"
                                     "Full-Time", // "idEmployeesBondType"
                                     newName, // "RhName"
                                     1, // "RhActive"
@@ -1767,7 +1768,7 @@ namespace time.track
                                     "", // "CA_N_Funcionario"
                                     "", // "CA_DataNascimento"
                                     "", // "CA_Sexo"
-                                    /*idCountries*/ "34e64f4f-07a3-4723-a660-27a1eef32f0d", // Portugal
+                                    /*idCountries*/ Oids.oidCity, // Portugal
                                     /*IgnoreHolidays*/ Logic.Parameters.ParametersDto.IgnoreHolidays,
                                     /*EQ_ReferenceDate*/ new DateTime(1900, 1, 1),
                                     "", // "EQ_HolidayType"
@@ -1783,7 +1784,7 @@ namespace time.track
                                     true, // "ReceiveEmailVacationApproved"
                                     true, // "ReceiveEmailVacationRejected"
                                     "", // "Buddy"
-                                    "623e6c22-5f51-469d-851e-818b95d5bf32", // "idReportModel"
+                                    Oids.oidCostCenter, // "idReportModel"
                                     "", // "idEmployeesType"
                                     "", //"idEmployeesMotherType"
                                     "", //"idGravity"

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Xml.Linq;
 using Reporting;
 using time.track.framework;
+using time.track.logic;
 using time.track.utils;
 
 namespace time.track
@@ -281,19 +282,19 @@ namespace time.track
                         {
                             try
                             {
-                                if (dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f11"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f10"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f12"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f13"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f16"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "cd5df96e-2a65-42b7-9369-7dde78d2419a"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f18"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f19"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "d22cd6a4-51f5-4ad0-b1bf-921ac7d277c5"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "47234c52-0764-42ae-8202-55e6d168c81e"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "7406a2d9-1f29-4953-8228-e6620f73b735"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f20"
-                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f36"
+                                if (dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeAccessOnUnauthorizedDoors
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeVisitorRegister
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeImmediateLate
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeNetworkFailure
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeTemperature
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeReportsAvailaible
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeImmediateWhenMovementsOutsideSchedule
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeImmediateWhenMissingMovementsOnSchedule
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeDocumentsEnding
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypePackageHoursAvailable
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeDocumentsNotFilled
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeInfoOfSchedule
+                                    || dtEmailsToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeEntryExitDependencies
                                     )
                                 {
                                     needToSend = true;
@@ -412,19 +413,19 @@ namespace time.track
                         {
                             try
                             {
-                                if (dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f11"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f10"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f12"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f13"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f16"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f18"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f19"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "d22cd6a4-51f5-4ad0-b1bf-921ac7d277c5"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "47234c52-0764-42ae-8202-55e6d168c81e"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "cd5df96e-2a65-42b7-9369-7dde78d2419a"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "7406a2d9-1f29-4953-8228-e6620f73b735"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f20"
-                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == "08d8268f-7d1f-4cc5-9380-0238302a9f36"
+                                if (dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeAccessOnUnauthorizedDoors
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeVisitorRegister
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeImmediateLate
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeNetworkFailure
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeTemperature
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeImmediateWhenMovementsOutsideSchedule
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeImmediateWhenMissingMovementsOnSchedule
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeDocumentsEnding
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypePackageHoursAvailable
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeReportsAvailaible
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeDocumentsNotFilled
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeInfoOfSchedule
+                                    || dtSMSToSend.Rows[j]["idAlertType"].ToString() == Oids.oidAlertsTypeEntryExitDependencies
                                     )
                                 {
                                     needToSend = true;

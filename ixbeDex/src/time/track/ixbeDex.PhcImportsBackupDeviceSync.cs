@@ -77,7 +77,7 @@ namespace time.track
                                                 // with identical text share one plate.
                                                 if(plateTable != null && plateTable.Rows.Count == 0)
                                                 {
-                                                    Logic.DbMethods.AddCanteenPlates("f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", plateName);
+                                                    Logic.DbMethods.AddCanteenPlates(Oids.oidCanteenPlatesType, plateName);
                                                     plateTable = Logic.DbMethods.GetCanteenPlatesByName(plateName);
                                                 }
                                                 if(plateTable != null && plateTable.Rows.Count > 0)
@@ -262,7 +262,7 @@ namespace time.track
                                 // The task list is loaded once before the loop, so tasks inserted
                                 // during this run are not in it. Two rows with the same code in
                                 // one run would therefore both be inserted.
-                                DataTable dt = Logic.DbMethods.getAllTaskManagement("", true, "4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false, false);
+                                DataTable dt = Logic.DbMethods.getAllTaskManagement("", true, Oids.oidUsers, false, false, false);
 
                                 foreach (DataRow phcRow in phcDt.Rows)
                                 {
@@ -289,7 +289,7 @@ namespace time.track
                                     }
                                     else
                                     {
-                                        idCostCenterT = Logic.DbMethods.AddCentrosCusto("623e6c22-5f51-469d-851e-818b95d5bf32", name, "", idCostCenter);
+                                        idCostCenterT = Logic.DbMethods.AddCentrosCusto(Oids.oidCostCenter, name, "", idCostCenter);
                                     }
 
                                     // AddCentrosCusto returns "-1" when it cannot create the cost
@@ -332,7 +332,7 @@ namespace time.track
                                                     idCostCenterT = idCentroCusto;
                                                 }
                                             }
-                                            Logic.DbMethods.AddOrUpdateTaskManagement("-1", code, fdesign, "0c478f84-30b1-4ee7-a636-295799c9be24", 0, code, "", "", "00000000-0000-0000-0000-000000000000", 0, 0, 0, 0d, idCostCenterT, fdesign, "", DateTime.Now.Date, "", "", (byte[])null, codeAux, "", "", "", "", "", "", "", "", "", false);
+                                            Logic.DbMethods.AddOrUpdateTaskManagement("-1", code, fdesign, Oids.oidTaskManagementProfileTask, 0, code, "", "", "00000000-0000-0000-0000-000000000000", 0, 0, 0, 0d, idCostCenterT, fdesign, "", DateTime.Now.Date, "", "", (byte[])null, codeAux, "", "", "", "", "", "", "", "", "", false);
                                         }
                                     }
                                 }

@@ -29,7 +29,7 @@ namespace time.track
                 // previous month, and on January 1st the yearly windows fall in the previous year.
                 DateTime nowDate = DateTime.Now.AddDays(-1);
 
-                DataTable dtEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                DataTable dtEmployees = Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
                 for (int i = 0; i < dtEmployees.Rows.Count; i++)
                 {
                     string idEmployee = dtEmployees.Rows[i]["idEmployees"].ToString();

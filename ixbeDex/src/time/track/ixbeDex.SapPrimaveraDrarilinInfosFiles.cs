@@ -826,7 +826,7 @@ namespace time.track
                     String movTypeId = dtMoviments.Rows[i]["movimentType"].ToString();
                     // Movements of these three types are written as B1, and every other type is
                     // written as B2.
-                    if (movTypeId == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || movTypeId == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || movTypeId == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                    if (movTypeId == Oids.oidMovimentsTypeEntryWork || movTypeId == Oids.oidMovimentsTypeEntryAfterBreak || movTypeId == Oids.oidMovimentsTypeEntryExtraHours)
                     {
                         sb.Append("B1"); //NETWORK_Message
                     }

@@ -19,69 +19,69 @@ namespace time.track
 
                 switch (serviceType)
                 {
-                    case "23b969b5-500c-4d36-9922-059586f2e2fc":
+                    case Oids.oidCloudServiceTypeRecalcStatistics:
                         Logic.Core.calcStatistics();
                         break;
                     //Sync devices time, sync all
-                    case "f596eae8-9ebd-40fe-b2e3-6cb2762b0a9a":
+                    case Oids.oidCloudServiceTypeSyncTime:
                         SyncDevicesTime();
                         break;
                     //Import moviments from all active devices
-                    case "6873f7f2-e8c2-4629-8b64-caa930dbdcb8":
+                    case Oids.oidCloudServiceTypeImportMoviments:
                         ImportMovements(Convert.ToInt32(serviceRow["numberDaysBack"]));
                         break;
-                    case "7d01f826-bdfd-41da-b566-d086514c4c6c":
+                    case Oids.oidCloudServiceTypeRecalcData:
                         RecalcData(Convert.ToInt32(serviceRow["numberDaysBack"]), GetEmployees(serviceRow));
                         break;
-                    case "98f5304b-b660-484f-b31b-e81493ccd8cc":
+                    case Oids.oidCloudServiceTypeExportFiles:
                         ProcessExportFiles(serviceRow);
                         break;
-                    case "99f5304b-b660-484f-b31b-e81493ccd8cc":
+                    case Oids.oidCloudServiceTypeAlerts:
                         ProcessAlertsSAP();
                         break;
-                    case "88f5304b-b660-484f-b31b-e81493ccd8cd":
+                    case Oids.oidCloudServiceTypeRecalcMovimets:
                         RecalcMoviments(Convert.ToInt32(serviceRow["numberDaysBack"]), GetEmployees(serviceRow));
                         break;
-                    case "5fca278c-2f7c-467c-bc20-094aa4d92826":
+                    case Oids.oidCloudServiceTypeBackupDatabase:
                         BackupDatabase();
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e2fd":
+                    case Oids.oidCloudServiceTypeSendTaskToDevices:
                         SendTasksToDevices();
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e301":
+                    case Oids.oidCloudServiceTypeImportPhcTaks:
                         ImportPhcTasks(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e302":
+                    case Oids.oidCloudServiceTypeExportTasksSGM:
                         ExportTasksSgm(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e303":
+                    case Oids.oidCloudServiceTypeImportPhcCanteen:
                         ImportPhcCanteen(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e304":
+                    case Oids.oidCloudServiceTypeExportPhcCanteen:
                         ExportPhcCanteen(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e305":
+                    case Oids.oidCloudServiceTypeImportPhcEmployeesCanteen:
                         ImportPhcEmployeesCanteen(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e306":
+                    case Oids.oidCloudServiceTypeDeleteDeviceMovements:
                         DeleteDeviceMovements();
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e307":
+                    case Oids.oidCloudServiceTypeImportPhcMachinesSectors:
                         ImportPhcMachines(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e308":
+                    case Oids.oidCloudServiceTypeExportMovementsCSV:
                         ExportMovementsCSV(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e309":
+                    case Oids.oidCloudServiceTypeImportEmployeesTalentia:
                         ImportEmployeesTalentia(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e310":
+                    case Oids.oidCloudServiceTypeExportMovementsTalentia:
                         ExportMovementsTalentia(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e312":
+                    case Oids.oidCloudServiceTypeImportEmployeesGiaf:
                         ImportEmployeesGiaf(serviceRow);
                         break;
-                    case "23b969b5-500c-4d36-9922-059586f2e313":
+                    case Oids.oidCloudServiceTypeExportAbsencesExtraHoursGiaf:
                         ExportAbsencesExtraHoursGiaf(serviceRow);
                         break;
                     // An unknown service type does nothing and logs nothing.
@@ -110,7 +110,7 @@ namespace time.track
             }
             else
             {
-                return Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                return Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
             }
         }
 

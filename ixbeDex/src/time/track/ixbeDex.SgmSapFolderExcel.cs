@@ -70,7 +70,7 @@ namespace time.track
                         {
                             // All employees are loaded once here, so each imported row is matched
                             // in memory instead of with a separate query.
-                            DataTable allEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false);
+                            DataTable allEmployees = Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, true, false);
 
                             for (int i = 0; i < dtEmployees.Rows.Count; i++)
                             {
@@ -98,15 +98,15 @@ namespace time.track
                                     else
                                     {
                                         Log.Debug((UseCloud ? ClientId : "") + " Insert number " + number.ToString());
-                                        string result = Logic.DbMethods.AddOrUpdateEmployee(number, name, 0, 0, new DateTime(2000, 01, 01), "623e6c22-5f51-469d-851e-818b95d5bf33", "", "",
-                                                                                            DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0", "45eebe60-f844-40e1-92d5-c1cc1527b450", DateTime.Now,
-                                                                                            "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d",
-                                                                                            "45eebe60-f844-40e1-92d5-c1cc1527b450", "", "", "", string.Empty, string.Empty, "0",
+                                        string result = Logic.DbMethods.AddOrUpdateEmployee(number, name, 0, 0, new DateTime(2000, 01, 01), Oids.oidDepartment, "", "",
+                                                                                            DateTime.Now, Oids.oidCity, "0", Oids.oidCountry, DateTime.Now,
+                                                                                            Oids.oidNationality, "", "", string.Empty, Oids.oidCity,
+                                                                                            Oids.oidCountry, "", "", "", string.Empty, string.Empty, "0",
                                                                                             "defaultMen.gif", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, active, string.Empty, "0", true,
-                                                                                            "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", name, 1, string.Empty,
+                                                                                            Oids.oidProfile, "", Oids.oidAcademicDegree, "Full-Time", name, 1, string.Empty,
                                                                                             number.ToString(), string.Empty, Convert.ToInt32(Logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "",
-                                                                                            "34e64f4f-07a3-4723-a660-27a1eef32f0d", Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours,
-                                                                                            false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1),
+                                                                                            Oids.oidCity, Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours,
+                                                                                            false, 0, 0, 0, false, false, "", true, true, "", Oids.oidCostCenter, "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1),
                                                                                             new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true,
                                                                                             "", true, true);
                                         // AddOrUpdateEmployee returns "-1" to "-5" as failure
@@ -464,14 +464,14 @@ namespace time.track
                                             code = code.Substring(0, 10);
                                         }
                                         Log.Debug((UseCloud ? ClientId : "") + " Number does not exists, insert employee");
-                                         Logic.DbMethods.AddOrUpdateEmployee(number, name, 0, 0, admission, "623e6c22-5f51-469d-851e-818b95d5bf33", "", "",
-                                                                             DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "", "45eebe60-f844-40e1-92d5-c1cc1527b450", layOffDate,
-                                                                             "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d",
-                                                                             "45eebe60-f844-40e1-92d5-c1cc1527b450", "", "", "", "", "", "", "", "", "", "", "", "", true, "", "-1", true,
-                                                                             "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "", code, 0, "", number.ToString(), "",
-                                                                             0, 0, "", "", 0, 0, 0, "", 0, "0", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", Logic.Parameters.ParametersDto.IgnoreHolidays, 
+                                         Logic.DbMethods.AddOrUpdateEmployee(number, name, 0, 0, admission, Oids.oidDepartment, "", "",
+                                                                             DateTime.Now, Oids.oidCity, "", Oids.oidCountry, layOffDate,
+                                                                             Oids.oidNationality, "", "", "", Oids.oidCity,
+                                                                             Oids.oidCountry, "", "", "", "", "", "", "", "", "", "", "", "", true, "", "-1", true,
+                                                                             Oids.oidProfile, "", Oids.oidAcademicDegree, "", code, 0, "", number.ToString(), "",
+                                                                             0, 0, "", "", 0, 0, 0, "", 0, "0", 0, "", "", "", Oids.oidCity, Logic.Parameters.ParametersDto.IgnoreHolidays, 
                                                                              new DateTime(1900, 1, 1), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", 
-                                                                             "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), 
+                                                                             Oids.oidCostCenter, "", "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), 
                                                                              new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, 
                                                                              true, "", true, true);
                                     }

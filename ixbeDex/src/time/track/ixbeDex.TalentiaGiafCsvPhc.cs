@@ -127,8 +127,8 @@ namespace time.track {
                     {
                         // These movement types never close a pair. They replace the open start, so
                         // the latest of them becomes the entry.
-                        if ((movimentType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || movimentType == "efbee471-0088-4938-b963-2d3ef7b63a55" ||
-                            movimentType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce"))
+                        if ((movimentType == Oids.oidMovimentsTypeEntryAfterBreak || movimentType == Oids.oidMovimentsTypeEntryExtraHours ||
+                            movimentType == Oids.oidMovimentsTypeEntryWork))
                         {
                             lastMoveDate = dateMove;
                             lastDate = dayOfProccess;
@@ -221,7 +221,7 @@ namespace time.track {
             bool testConnection = await talentiaApi.TestConnectionAsync();
             if (testConnection)
             {
-                DataTable dtAllEmployees = Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false);
+                DataTable dtAllEmployees = Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, true, false);
 
                 string employees = await talentiaApi.GetEmployees();
                 if (string.IsNullOrEmpty(employees))
@@ -282,7 +282,7 @@ namespace time.track {
                         // The new employee takes the latest admission date found and uses the
                         // Talentia PERSON_ID as its external reference. "-1" is passed where the
                         // canteen import passes its employee id.
-                        Logic.DbMethods.AddOrUpdateEmployee(Convert.ToInt32(employee.NumeroDeFuncionario), employee.NomeDeColaborador, sexo, 0, employee.DataDeNascimento, "623e6c22-5f51-469d-851e-818b95d5bf33", "", "", DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0", "45eebe60-f844-40e1-92d5-c1cc1527b450", admissionDate, "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", String.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", "", "", "", string.Empty, string.Empty, "0", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, enable, string.Empty, "-1", true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", employee.NomeDeColaborador, 1, string.Empty, employee.PERSON_ID.ToString(), string.Empty, Convert.ToInt32(Logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 01, 01), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 01, 01), new DateTime(1900, 01, 01), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true);
+                        Logic.DbMethods.AddOrUpdateEmployee(Convert.ToInt32(employee.NumeroDeFuncionario), employee.NomeDeColaborador, sexo, 0, employee.DataDeNascimento, Oids.oidDepartment, "", "", DateTime.Now, Oids.oidCity, "0", Oids.oidCountry, admissionDate, Oids.oidNationality, "", "", String.Empty, Oids.oidCity, Oids.oidCountry, "", "", "", string.Empty, string.Empty, "0", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, enable, string.Empty, "-1", true, Oids.oidProfile, "", Oids.oidAcademicDegree, "Full-Time", employee.NomeDeColaborador, 1, string.Empty, employee.PERSON_ID.ToString(), string.Empty, Convert.ToInt32(Logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", Oids.oidCity, Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 01, 01), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", Oids.oidCostCenter, "", "", "", "", "", new DateTime(1900, 01, 01), new DateTime(1900, 01, 01), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true);
                     }
                 }
             }
@@ -794,7 +794,7 @@ namespace time.track {
                                             // and stores the canteen group, its description and
                                             // state. Its birth date and the date after it are
                                             // fixed at 2000-01-01.
-                                            Logic.DbMethods.AddOrUpdateEmployee(code, name, 0, 0, new DateTime(2000, 01, 01), "623e6c22-5f51-469d-851e-818b95d5bf33", "", "", new DateTime(2000, 01, 01), "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0", "45eebe60-f844-40e1-92d5-c1cc1527b450", DateTime.Now, "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", String.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450", "", "", "", string.Empty, string.Empty, "0", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, idEmployee, true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", name, 1, string.Empty, rhCode, string.Empty, Convert.ToInt32(Logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 01, 01), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", new DateTime(1900, 01, 01), new DateTime(1900, 01, 01), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", employeeGroup, employeeGroupDescription, "", "", "", "", state, "", "", "", false, false, true, "", true, true);
+                                            Logic.DbMethods.AddOrUpdateEmployee(code, name, 0, 0, new DateTime(2000, 01, 01), Oids.oidDepartment, "", "", new DateTime(2000, 01, 01), Oids.oidCity, "0", Oids.oidCountry, DateTime.Now, Oids.oidNationality, "", "", String.Empty, Oids.oidCity, Oids.oidCountry, "", "", "", string.Empty, string.Empty, "0", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, idEmployee, true, Oids.oidProfile, "", Oids.oidAcademicDegree, "Full-Time", name, 1, string.Empty, rhCode, string.Empty, Convert.ToInt32(Logic.Parameters.ParametersDto.UseHourPackage), 0, "0", "", 0, 4, 0, string.Empty, 0, "1", 0, "", "", "", Oids.oidCity, Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 01, 01), "", "", Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", Oids.oidCostCenter, "", "", "", "", "", new DateTime(1900, 01, 01), new DateTime(1900, 01, 01), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "", "", "", "", "", "", employeeGroup, employeeGroupDescription, "", "", "", "", state, "", "", "", false, false, true, "", true, true);
 
                                         }
 

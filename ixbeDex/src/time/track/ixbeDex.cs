@@ -435,16 +435,16 @@ namespace time.track
             if (Logic.Parameters.UserAutentication == null)
             {
                 //Utilizador de serviço serviço
-                DataTable userRoles = Logic.DbMethods.GetUserRoles("4a4ba34f-3395-4544-843c-db227dd9c1fb");
-                DataTable dtUserFunctions = Logic.DbMethods.GetUserFunctions("4a4ba34f-3395-4544-843c-db227dd9c1fb");
-                Logic.Parameters.UserAutentication = new AutUser("4a4ba34f-3395-4544-843c-db227dd9c1fb", "admin", userRoles, dtUserFunctions, new DataTable(), false, true, true, "2f890c23-f934-4b95-ad6d-8a7cbda52b22", false, true, true, true, false, true, false, false);
+                DataTable userRoles = Logic.DbMethods.GetUserRoles(Oids.oidUsers);
+                DataTable dtUserFunctions = Logic.DbMethods.GetUserFunctions(Oids.oidUsers);
+                Logic.Parameters.UserAutentication = new AutUser(Oids.oidUsers, "admin", userRoles, dtUserFunctions, new DataTable(), false, true, true, Oids.oidEmployee, false, true, true, true, false, true, false, false);
             }
 
             //Carrega todas as tabelas axiliares
             if (Logic.Parameters.AllAuxTab == null)
             {
                 // Auxiliary tables are cached on first load and not reloaded by later calls.
-                Logic.Parameters.AllAuxTab = Logic.DbMethods.getAllAuxTables(false, true, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true);
+                Logic.Parameters.AllAuxTab = Logic.DbMethods.getAllAuxTables(false, true, Oids.oidUsers, true);
             }
 
             // Logic.LoadParameters must run before the culture is chosen because it sets
