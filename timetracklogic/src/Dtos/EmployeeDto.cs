@@ -10,7 +10,7 @@ namespace time.track.logic.Dtos
         /// Every new instance starts with this same fixed identifier, so two unsaved records share
         /// an id until one is assigned.
         /// </summary>
-        public System.Guid IdEmployees { get; set; } = System.Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        public System.Guid IdEmployees { get; set; } = System.Guid.Parse(Oids.oidEmployee);
         public int Number { get; set; }
         public string Name { get; set; } = string.Empty;
         public string DateBirth { get; set; } = string.Empty;
@@ -18,8 +18,8 @@ namespace time.track.logic.Dtos
         /// Reference fields default to fixed Guids rather than null, so a record built without
         /// lookups still carries a non-null value.
         /// </summary>
-        public Nullable<System.Guid> IdDepartment { get; set; } = Guid.Parse("623e6c22-5f51-469d-851e-818b95d5bf33");
-        public Nullable<System.Guid> IdProfile { get; set; } = Guid.Parse("88ef540a-3a00-4187-9cd8-89bd5877e692");
+        public Nullable<System.Guid> IdDepartment { get; set; } = Guid.Parse(Oids.oidDepartment);
+        public Nullable<System.Guid> IdProfile { get; set; } = Guid.Parse(Oids.oidProfile);
         public int Gender { get; set; }
         public string FiscalNumber { get; set; } = string.Empty;
         public string IdentityTicket { get; set; } = string.Empty;
@@ -28,22 +28,22 @@ namespace time.track.logic.Dtos
         /// IdentityTicketCity, City and WorkCity share this default, so an unset city reads the
         /// same in all three.
         /// </summary>
-        public Nullable<System.Guid> IdentityTicketCity { get; set; } = Guid.Parse("34e64f4f-07a3-4723-a660-27a1eef32f0d");
+        public Nullable<System.Guid> IdentityTicketCity { get; set; } = Guid.Parse(Oids.oidCity);
         public string PassportNumber { get; set; } = string.Empty;
         /// <summary>
         /// PassportCountry and Country share one default Guid.
         /// </summary>
-        public Nullable<System.Guid> PassportCountry { get; set; } = Guid.Parse("45eebe60-f844-40e1-92d5-c1cc1527b450");
+        public Nullable<System.Guid> PassportCountry { get; set; } = Guid.Parse(Oids.oidCountry);
         public string JoinDate { get; set; } = string.Empty;
-        public Nullable<System.Guid> Nationality { get; set; } = Guid.Parse("56a231af-85fe-4511-aca6-8a823a0ee22a");
+        public Nullable<System.Guid> Nationality { get; set; } = Guid.Parse(Oids.oidNationality);
         public string Address { get; set; } = string.Empty;
         public string PostalCode { get; set; } = string.Empty;
         public string CompanyMobilePhone { get; set; } = string.Empty;
         /// <summary>
         /// Same default as IdentityTicketCity and WorkCity.
         /// </summary>
-        public Nullable<System.Guid> City { get; set; } = Guid.Parse("34e64f4f-07a3-4723-a660-27a1eef32f0d");
-        public Nullable<System.Guid> Country { get; set; } = Guid.Parse("45eebe60-f844-40e1-92d5-c1cc1527b450");
+        public Nullable<System.Guid> City { get; set; } = Guid.Parse(Oids.oidCity);
+        public Nullable<System.Guid> Country { get; set; } = Guid.Parse(Oids.oidCountry);
         public string PersonalHousePhone { get; set; } = string.Empty;
         public string PersonalMobilePhone { get; set; } = string.Empty;
         public string PersonalEmail { get; set; } = string.Empty;
@@ -62,7 +62,7 @@ namespace time.track.logic.Dtos
         public int MaritalStatus { get; set; }
         public string Notes { get; set; } = string.Empty;
         public string SocialSecurity { get; set; } = string.Empty;
-        public Nullable<System.Guid> IdAcademicDegree { get; set; } = Guid.Parse("b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c");
+        public Nullable<System.Guid> IdAcademicDegree { get; set; } = Guid.Parse(Oids.oidAcademicDegree);
         /// <summary>
         /// Free-text work type, not an enum; any other spelling is stored as given.
         /// </summary>
@@ -78,15 +78,15 @@ namespace time.track.logic.Dtos
         /// Defaults to a single space rather than an empty string.
         /// </summary>
         public string Initials { get; set; } = " ";
-        public Nullable<System.Guid> IdScalesServices { get; set; } = Guid.Parse("34ecb278-a5de-463c-b623-f35231f15a07");
+        public Nullable<System.Guid> IdScalesServices { get; set; } = Guid.Parse(Oids.oidScalesServices);
         public int TypeID1 { get; set; }
         public int TypeID2 { get; set; }
         /// <summary>
         /// Same Guid as the IdEmployees default; IdSuperior repeats it too, so a fresh record
         /// points at its own default id.
         /// </summary>
-        public Nullable<System.Guid> IdEmployeePreferences { get; set; } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
-        public Nullable<System.Guid> IdSuperior { get; set; } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        public Nullable<System.Guid> IdEmployeePreferences { get; set; } = Guid.Parse(Oids.oidEmployee);
+        public Nullable<System.Guid> IdSuperior { get; set; } = Guid.Parse(Oids.oidEmployee);
         /// <summary>
         /// No default, so this stays null, unlike most string fields here.
         /// </summary>
@@ -101,7 +101,7 @@ namespace time.track.logic.Dtos
         /// </summary>
         public Nullable<System.DateTime> RecicleDate { get; set; } = SharedUtils.GetMinimunDate();
         public Nullable<bool> Quadro { get; set; } = true;
-        public Nullable<System.Guid> WorkCity { get; set; } = Guid.Parse("34e64f4f-07a3-4723-a660-27a1eef32f0d");
+        public Nullable<System.Guid> WorkCity { get; set; } = Guid.Parse(Oids.oidCity);
         /// <summary>
         /// Plain int defaulting to 1, while the flags beside it default to 0 in nullable ints.
         /// </summary>
@@ -154,7 +154,7 @@ namespace time.track.logic.Dtos
         /// Differs from the IdDepartment default only in its last digit; keep the two apart when
         /// editing.
         /// </summary>
-        public Nullable<System.Guid> IdCostCenter { get; set; } = Guid.Parse("623e6c22-5f51-469d-851e-818b95d5bf32");
+        public Nullable<System.Guid> IdCostCenter { get; set; } = Guid.Parse(Oids.oidCostCenter);
         public string PharmaceuticalAssociationRegistrationNumber { get; set; } = string.Empty;
         public string PharmaceuticalAssociationProfessionalCard { get; set; } = string.Empty;
         public string InsuranceType { get; set; } = string.Empty;

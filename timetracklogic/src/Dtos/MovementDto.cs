@@ -13,7 +13,7 @@ namespace time.track.logic.Dtos
         /// <summary>
         /// Same fixed Guid as the EmployeeDto id default.
         /// </summary>
-        public Guid IdEmployee { get; set; } = Guid.Parse("2f890c23-f934-4b95-ad6d-8a7cbda52b22");
+        public Guid IdEmployee { get; set; } = Guid.Parse(Oids.oidEmployee);
         public DateTime Date { get; set; } = SharedUtils.GetMinimunDate();
         /// <summary>
         /// Day, Month and Year are stored apart from Date and are not derived from it; keep them in
@@ -22,13 +22,13 @@ namespace time.track.logic.Dtos
         public int Day { get; set; }
         public int Month { get; set; }
         public int Year { get; set; }
-        public Guid MovimentType { get; set; } = Guid.Parse("47dbbf47-5a16-4c7b-85eb-f85f88e83cce");
-        public Guid Device { get; set; } = Guid.Parse("1b427d1e-48e0-43b4-b960-30020af78eaa");
+        public Guid MovimentType { get; set; } = Guid.Parse(Oids.oidMovimentsTypeEntryWork);
+        public Guid Device { get; set; } = Guid.Parse(Oids.oidDevices);
         public string Photo { get; set; } = string.Empty;
         public string Justification { get; set; } = string.Empty;
         public bool Ignored { get; set; } = false;
         public bool ManuallyClassified { get; set; } = false;
-        public Nullable<Guid> IdUser { get; set; } = Guid.Parse("4a4ba34f-3395-4544-843c-db227dd9c1fb");
+        public Nullable<Guid> IdUser { get; set; } = Guid.Parse(Oids.oidUsers);
         public string WorkCode { get; set; } = "0";
         public Nullable<Guid> IdUserJust { get; set; }
         /// <summary>
@@ -50,8 +50,8 @@ namespace time.track.logic.Dtos
         public Nullable<int> AutomaticInOut { get; set; } = 0;
         public Nullable<bool> Approved { get; set; } = true;
         public string InfoString { get; set; } = string.Empty;
-        public Nullable<Guid> IdDoor { get; set; } = Guid.Parse("f1bf845e-6b3b-4dfc-a383-1c2ed984b8fb");
-        public Nullable<Guid> IdMovimentsDirection { get; set; } = Guid.Parse("6140760b-0c4b-46d3-9cf9-4b00e8ffb793");
+        public Nullable<Guid> IdDoor { get; set; } = Guid.Parse(Oids.oidDoors);
+        public Nullable<Guid> IdMovimentsDirection { get; set; } = Guid.Parse(Oids.oidMovimentsDirectionEntryExit);
         /// <summary>
         /// -1 likely means unset, alongside a non-null IdDoor default.
         /// </summary>
