@@ -1190,12 +1190,12 @@ namespace time.track
                                     {
                                         DataTable dtSchedule = null;
                                         bool Isento = false, HasShifts = false;
-                                        int vacationYearRand = 0;
+                                        int vacationDays = 0;
                                         // The day is checked only when it is not a holiday, has a
                                         // schedule and is not a vacation day. HasEmployeeSchedule
                                         // fills dtSchedule, whose first row gives the window. An
                                         // empty or missing movement table then fires the alert.
-                                        if (!Logic.Core.VerifyHolidays(yesterday, idEmployee) && Logic.Core.HasEmployeeSchedule(idEmployee, yesterday, out dtSchedule, out Isento, out HasShifts) && !Logic.Core.IsEmployeeOnVacations(idEmployee, yesterday, out vacationYearRand))
+                                        if (!Logic.Core.VerifyHolidays(yesterday, idEmployee) && Logic.Core.HasEmployeeSchedule(idEmployee, yesterday, out dtSchedule, out Isento, out HasShifts) && !Logic.Core.IsEmployeeOnVacations(idEmployee, yesterday, out vacationDays))
                                         {
                                             DateTime startDate = Convert.ToDateTime(dtSchedule.Rows[0]["startOfDay"]);
                                             DateTime endDate = Convert.ToDateTime(dtSchedule.Rows[0]["endOfDay"]);
