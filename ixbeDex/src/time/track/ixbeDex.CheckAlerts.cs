@@ -1151,12 +1151,12 @@ namespace time.track
                                                 DataTable dependences = Logic.DbMethods.GetEmployeesDependencies(row["idEmployees"].ToString());
                                                 if (dependences != null && dependences.Rows.Count > 0)
                                                 {
-                                                    DataTable dependencesEmployee2 = Logic.DbMethods.getEmployee(row["idEmployees"].ToString(), true);
-                                                    string doorid2 = row["doorID"].ToString();
+                                                    DataTable dtEmployee = Logic.DbMethods.getEmployee(row["idEmployees"].ToString(), true);
+                                                    string doorId = row["doorID"].ToString();
                                                     // doorID "1" selects the entry wording. Every other
                                                     // value selects the exit wording.
-                                                    string emailSubject = Utils.replaceStringTemplates(dependencesEmployee2, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", doorid2 == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
-                                                    string emailBody = Utils.replaceStringTemplates(dependencesEmployee2, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", doorid2 == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
+                                                    string emailSubject = Utils.replaceStringTemplates(dtEmployee, dt.Rows[index]["superiorSubjectTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", doorId == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
+                                                    string emailBody = Utils.replaceStringTemplates(dtEmployee, dt.Rows[index]["superiorBodyTemplate"].ToString(), DateTime.Now, "", "", "", "", "", null, "", "", "", "", TimetrackPortalURL, "", doorId == "1" ? "Entrada" : "Saída", "", "", "", "", "", "", "");
                                                     if (emailBody != "")
                                                     {
                                                         string emailTo = "";
