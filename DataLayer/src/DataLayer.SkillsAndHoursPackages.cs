@@ -429,9 +429,7 @@ namespace DataLayer
         private Bitmap Bytes2Bitmap(byte[] bytes)
         {
             MemoryStream ms = new MemoryStream(bytes);
-            Bitmap bitSignature = new Bitmap(ms);
-
-            return bitSignature;
+            return new Bitmap(ms);
         }
         
         private byte[] Bitmap2Bytes(Bitmap bmp)
