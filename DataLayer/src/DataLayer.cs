@@ -634,14 +634,14 @@ namespace DataLayer
             {
                 DataTable breakTypes = dbAuxTables.GetAllBreakType();
                 DataTable cities = dbAuxTables.GetAllCities();
-                DataTable countryies = dbAuxTables.GetAllCountries();
+                DataTable countries = dbAuxTables.GetAllCountries();
                 DataTable devices = dbDevices.GetAllDevices();
                 DataTable devicesType = dbAuxTables.GetAllDevicesType();
                 DataTable funcs = dbAuxTables.GetAllFunctions();
                 DataTable roles = dbAuxTables.GetAllRoles();
                 DataTable holidays = dbAuxTables.GetAllHolidays();
                 DataTable movTypes = dbAuxTables.GetAllMovimentsType();
-                DataTable nationaties = dbAuxTables.GetAllNationalities();
+                DataTable nationalities = dbAuxTables.GetAllNationalities();
                 DataTable profiles = dbAuxTables.GetAllProfiles("");
                 // With allReasons false, only the reasons available to idUsers are loaded.
                 // Otherwise every reason is loaded.
@@ -669,8 +669,8 @@ namespace DataLayer
                 // idUsers, while the other tables are not.
                 DataTable schedules = dbSchedules.GetAllSchedules("", false);
 
-                tables = new AllAuxTables(breakTypes, cities, countryies, devices, devicesType, funcs, roles,
-                                    holidays, movTypes, nationaties, profiles, reasons, parameters, academicDegree, typeExtraHours,
+                tables = new AllAuxTables(breakTypes, cities, countries, devices, devicesType, funcs, roles,
+                                    holidays, movTypes, nationalities, profiles, reasons, parameters, academicDegree, typeExtraHours,
                                     skills, contracts, aptitudeExams, operationalRequirements, taskManagementProfiles, taskManagementUnits, systemAuditType, allContingent, movimentsReasons,
                                     schedulesBreaks, allConstructions, allCostCenters, allDepartments, allEmployeesDetails, allFunctions, schedules, isAdmin);
             }
