@@ -42,21 +42,21 @@ namespace ServiceConfiguration
 
                     Log.Debug("databaseExists: " + databaseExists);
 
-                    string currentVerion = "-1";
+                    string currentVersion = "-1";
                     // The version of the executable at PathToExe is preferred, and its product
                     // version string is used as it stands. Only when that file is missing is the
                     // entry assembly version used.
                     if (PathToExe != null && PathToExe != "" && File.Exists(PathToExe))
                     {
                         FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(PathToExe);
-                        currentVerion = versionInfo.ProductVersion;
+                        currentVersion = versionInfo.ProductVersion;
                     }
                     else
                     {
-                        currentVerion = Assembly.GetEntryAssembly().GetName().Version.ToString();
+                        currentVersion = Assembly.GetEntryAssembly().GetName().Version.ToString();
                     }
                     
-                    Log.Debug("currentVerion: " + currentVerion);
+                    Log.Debug("currentVerion: " + currentVersion);
 
                     if (databaseExists)
                     {
@@ -70,11 +70,11 @@ namespace ServiceConfiguration
                         {
                             needToUpdate = true;
                         }
-                        else if (currentVerion != "-1")
+                        else if (currentVersion != "-1")
                         {
                             try
                             {
-                                String[] serviceVersion = currentVerion.Split('.');
+                                String[] serviceVersion = currentVersion.Split('.');
                                 long serviceVersionValue = (Int32.Parse(serviceVersion[0]) * 10000000) + (Int32.Parse(serviceVersion[1]) * 10000) + Int32.Parse(serviceVersion[2]);
                                 String[] dataBaseVersion = databaseVersion.Split('.');
                                 long databaseVersionValue = (Int32.Parse(dataBaseVersion[0]) * 10000000) + (Int32.Parse(dataBaseVersion[1]) * 10000) + Int32.Parse(dataBaseVersion[2]);
@@ -105,7 +105,7 @@ namespace ServiceConfiguration
                                 // stamped even if it fails.
                                 UtilsDatabase.RunScripts(connectionString, (int)UtilsDatabase.ScriptType.UPDATE_DATA_COUNTRY, this.pathDirectory, lookUpEditLanguage.EditValue.ToString(), textEditDatabase.Text);
                                 Log.Debug("success run update script");
-                                UtilsDatabase.UpdateDatabaseVersion(connectionString, currentVerion);
+                                UtilsDatabase.UpdateDatabaseVersion(connectionString, currentVersion);
                             }
                         }
 
@@ -140,7 +140,7 @@ namespace ServiceConfiguration
                                         UtilsDatabase.RunScripts(connectionString, (int)UtilsDatabase.ScriptType.INSERT_DATA_COUNTRY, this.pathDirectory, lookUpEditLanguage.EditValue.ToString(), textEditDatabase.Text);
                                         Log.Debug("success insert country data");
 
-                                        UtilsDatabase.UpdateDatabaseVersion(connectionString, currentVerion);
+                                        UtilsDatabase.UpdateDatabaseVersion(connectionString, currentVersion);
                                         created = true;
                                     }
                                 }
