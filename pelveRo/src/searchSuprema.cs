@@ -210,12 +210,12 @@ namespace pelveRo
                     return;
                 // Only the first selected row is used, even though multi-select is on. The row
                 // handle is converted to its data source index, which matches the SDK array order.
-                int intTemp = this.gridView.GetDataSourceRowIndex(selectedRows[0]);
+                int deviceIndex = this.gridView.GetDataSourceRowIndex(selectedRows[0]);
                 FormDefaultDevices frmEditDevice = new FormDefaultDevices();
                 setSuprema supremaControl = new setSuprema();
                 // The configuration control shares this panel's UDP handle instead of opening its
                 // own.
-                supremaControl.addDataToForm(this.m_Handle, this.m_DeviceID[intTemp], this.m_DeviceAddr[intTemp], this.m_DeviceType[intTemp]);
+                supremaControl.addDataToForm(this.m_Handle, this.m_DeviceID[deviceIndex], this.m_DeviceAddr[deviceIndex], this.m_DeviceType[deviceIndex]);
                 // ShowDialog blocks until the configuration window closes. The handle and arrays
                 // stay in use during that time.
                 frmEditDevice.setMainParametro(this.main, "Suprema", new Size(500, 600), supremaControl);
