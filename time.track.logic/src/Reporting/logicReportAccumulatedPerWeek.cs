@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
+using time.track.logic;
 using time.track.utils.Shared;
 using time.track.logic.Resources.Localization;
 
@@ -389,7 +390,7 @@ namespace Reporting
                             // For any schedule other than this fixed id, the day boundary settings
                             // are read from the schedule. A missing value keeps its default and is
                             // logged.
-                            if (workScheduleId != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")//se nenhum
+                            if (workScheduleId != Oids.oidSchedules)//se nenhum
                             {
                                 DataTable dtSchedule = pLogic.DbMethods.GetSchedule(workScheduleId);
                                 if (dtSchedule != null && dtSchedule.Rows.Count > 0)
@@ -638,7 +639,7 @@ namespace Reporting
                                     }
                                     else if (SharedUtils.IsExitMovement(movType))
                                     {
-                                        if (deviceId == "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                                        if (deviceId == Oids.oidDevices)
                                         {
                                             deviceName = lastMoviments.Rows[j]["deviceName"].ToString();
                                             deviceId = lastMoviments.Rows[j]["device"].ToString();
@@ -746,9 +747,9 @@ namespace Reporting
                             // scheduled normal day (not on absence, vacation or holiday), the
                             // extra hours stay at zero. The label may be reset to "Normal".
                             if ((pLogic.Parameters.ParametersDto.HiddeExtraHoursOnDayWithSchedule || !pLogic.Parameters.ParametersDto.HourPackageShowExtraHours)
-                                && workScheduleId != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" && !isOnAbsences && !isOnVacancies && !holiday)
+                                && workScheduleId != Oids.oidSchedules && !isOnAbsences && !isOnVacancies && !holiday)
                             {
-                                if (workResume.Rows[i]["idWorkInformation"].ToString() == "54a695ab-7a75-4aa3-864d-2058e8ac9d67" && !extraInfo.Contains("Férias"))
+                                if (workResume.Rows[i]["idWorkInformation"].ToString() == Oids.oidWorkInformationExtraHours && !extraInfo.Contains("Férias"))
                                     extraInfo = "Normal";
                             }
                             else

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using time.track.logic;
 using time.track.utils;
 using time.track.utils.Shared;
 using Shared = time.track.utils.Shared;
@@ -371,7 +372,7 @@ namespace Reporting
                         // This applies only when the employee's schedule row exists and is not the
                         // one schedule identifier excluded here. Otherwise the day is taken to run
                         // from midnight to midnight.
-                        if (record != null && record.Rows.Count > 0  && record.Rows[0]["idSchedules"].ToString()!= "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                        if (record != null && record.Rows.Count > 0  && record.Rows[0]["idSchedules"].ToString()!= Oids.oidSchedules)
                         {
 
 

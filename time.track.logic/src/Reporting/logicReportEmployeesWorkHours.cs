@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using time.track.logic;
 
 namespace Reporting
 {
@@ -120,7 +121,7 @@ namespace Reporting
                                 (!pLogic.Parameters.ParametersDto
                                      .HourPackageShowExtraHours))
                             {
-                                if ((resumeDt.Rows[y]["idSchedule"].ToString() != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                                if ((resumeDt.Rows[y]["idSchedule"].ToString() != Oids.oidSchedules)
                                     &&
                                     (!Convert.ToBoolean(resumeDt.Rows[y]["isOnAbsences"]))
                                     && (!Convert.ToBoolean(resumeDt.Rows[y]["isOnVacancies"]))
@@ -204,7 +205,7 @@ namespace Reporting
                                  pLogic.Parameters.ParametersDto
                                      .HourPackageShowExtraHours) ||
                                 ((resumeDt.Rows[y]["idSchedule"].ToString() ==
-                                  "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                                  Oids.oidSchedules)
                                  || Convert.ToBoolean(resumeDt.Rows[y]["isOnAbsences"])
                                  || Convert.ToBoolean(resumeDt.Rows[y]["isOnVacancies"]) ||
                                  warrantyHoliday)

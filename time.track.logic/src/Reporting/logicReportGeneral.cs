@@ -29,7 +29,7 @@ namespace Reporting
                     string justification = drs[0]["justification"].ToString();
                     // Any device other than this one yields "(T)"; only for this device does the
                     // justification text choose between "(A)" and "(M)".
-                    if (device != "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                    if (device != Oids.oidDevices)
                         location = "(T)";
                     else
                         if (justification == "Marcação Automática")
@@ -166,7 +166,7 @@ namespace Reporting
                             // Each of the day's movements with the terminal it came from, or the justification of one entered by hand.
                             observations = (observations + " " + string.Join("; ", movements.Rows.Cast<DataRow>()
                                 .Where(m => m["idEmployee"].ToString() == idEmployee.ToString() && Enumerable.Range(1, 10).Any(i => SharedUtils.GetDateTime(day["m" + i]) == SharedUtils.GetDateTime(m["date"])))
-                                .Select(m => SharedUtils.GetDateTime(m["date"]).ToString("HH:mm") + " " + (m["device"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa" ? m["justification"] : m["deviceName"])))).Trim();
+                                .Select(m => SharedUtils.GetDateTime(m["date"]).ToString("HH:mm") + " " + (m["device"].ToString() == Oids.oidDevices ? m["justification"] : m["deviceName"])))).Trim();
                         }
                         row["observations"] = observations;
                         // The day resume without extra hours prints the day's observations as its details.

@@ -221,7 +221,7 @@ namespace Reporting
                                         // The bitwise | makes either flag enough; days on this
                                         // particular schedule id are left uncorrected.
                                         if (removeLunchHour | removeLunchHourWithoutMove && 
-                                            idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                                            idSchedule != Oids.oidSchedules)
                                         {
                                             // The break values are read from the current day's
                                             // row of empTable.

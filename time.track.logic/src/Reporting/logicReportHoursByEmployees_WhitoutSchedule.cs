@@ -144,7 +144,7 @@ namespace Reporting
                                         // These two movement types count as entries; the exit
                                         // types are checked next, and other types are not placed
                                         // in any slot.
-                                        if (movementType == "84d060d0-e5a8-45f9-b867-5f3553d9418c" || movementType == "9143b070-d77b-4109-9998-0f3fa0d3e3f6")
+                                        if (movementType == Oids.oidMovimentsTypeTaskStart || movementType == Oids.oidMovimentsTypeExitToExteriorWork)
                                         {
                                             switch (parStatus)
                                             {
@@ -182,7 +182,7 @@ namespace Reporting
                                         // An exit with no open entry (state 0, 2, ...) still fills
                                         // the exit slot and moves to the next pair, leaving that
                                         // entry unset.
-                                        if (movementType == "414bd01e-d4f4-4873-a2f2-30b748b36440" || movementType == "85c61383-cda8-4aed-a743-0a4c2c2eb03b")
+                                        if (movementType == Oids.oidMovimentsTypeTaskStop || movementType == Oids.oidMovimentsTypeEntryAfterExteriorWork)
                                         {
                                             switch (parStatus)
                                             {
@@ -238,7 +238,7 @@ namespace Reporting
                                             // workcode on the next day is an exit is it borrowed; it is marked
                                             // with "*" and removed so that next day does not count
                                             // it again.
-                                            if (day2[0]["movimentType"].ToString() == "414bd01e-d4f4-4873-a2f2-30b748b36440" || day2[0]["movimentType"].ToString() == "85c61383-cda8-4aed-a743-0a4c2c2eb03b")
+                                            if (day2[0]["movimentType"].ToString() == Oids.oidMovimentsTypeTaskStop || day2[0]["movimentType"].ToString() == Oids.oidMovimentsTypeEntryAfterExteriorWork)
                                             {
                                                 DateTime movement = Convert.ToDateTime(day2[0]["date"]);
                                                 switch (parStatus)

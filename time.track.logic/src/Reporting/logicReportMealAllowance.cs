@@ -119,7 +119,7 @@ namespace Reporting
                         DataTable dtSch = pLogic.DbMethods.GetSchedule(m["idSchedule"].ToString());
                         // This schedule id shows no schedule range; any other found schedule shows
                         // "[entry-exit]".
-                        if (dtSch != null && dtSch.Rows.Count > 0 && dtSch.Rows[0]["idSchedules"].ToString() != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                        if (dtSch != null && dtSch.Rows.Count > 0 && dtSch.Rows[0]["idSchedules"].ToString() != Oids.oidSchedules)
                         {
                             schedule = string.Format("[{0}-{1}]", Convert.ToDateTime(dtSch.Rows[0]["entryHour"]).ToString("HH:mm"), 
                                                                   Convert.ToDateTime(dtSch.Rows[0]["exitHour"]).ToString("HH:mm"));

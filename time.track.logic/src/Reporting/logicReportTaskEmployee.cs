@@ -39,7 +39,7 @@ namespace Reporting
             {
                 // The full employee list is loaded once so that numbers can be looked up per row
                 // without another query.
-                DataTable dtEmployees = pLogic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                DataTable dtEmployees = pLogic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
                 foreach (string idTaskManagement in selectedIdTasks)
                 {
                     DataTable oDtemp = pLogic.DbMethods.getTaskManagementById(idTaskManagement);

@@ -988,7 +988,7 @@ namespace Reporting
 					string justification = drMovement[0]["justification"].ToString();
 					// "(T)" is returned for every device except this one. For this device, the
 					// justification text decides between "(A)" and "(M)".
-					if (device != "1b427d1e-48e0-43b4-b960-30020af78eaa")
+					if (device != Oids.oidDevices)
 						location = "(T)";
 					else if (justification == "Marcação Automática")
 						location = "(A)";

@@ -227,7 +227,7 @@ namespace Reporting
                         // Any schedule except the one with this fixed id can move the day
                         // boundary. The day then starts at that schedule's hourToChangeDay instead
                         // of midnight.
-                        if (dtWorkSchedule != null && dtWorkSchedule.Rows.Count > 0 && dtWorkSchedule.Rows[0]["idSchedules"].ToString() != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                        if (dtWorkSchedule != null && dtWorkSchedule.Rows.Count > 0 && dtWorkSchedule.Rows[0]["idSchedules"].ToString() != Oids.oidSchedules)
                         {
                             // This default is midnight of the date. If hourToChangeDay is missing
                             // or can't be converted, the empty catch keeps it, and the window
