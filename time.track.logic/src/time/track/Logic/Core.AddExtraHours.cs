@@ -36,7 +36,7 @@ namespace time.track.logic
             (double extraHoursDay, double extraHoursNight) = GetExtraHoursDayAndNight(extraHoursReference, todayMoviments, schedule, employeeParameters);
 
             //verificar se é após o dia anterior e antes do primeiro registo do dia
-            if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff213") && schedule.EmployeeHasSchedule && _logic.Parameters.ParametersDto.TimeBeforeOrAfterScheduleAsDayOff && todayMoviments.Rows.Count > 0)
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursOnDayOff) && schedule.EmployeeHasSchedule && _logic.Parameters.ParametersDto.TimeBeforeOrAfterScheduleAsDayOff && todayMoviments.Rows.Count > 0)
             {
                 // Rows are read in table order, so row 0 is taken as the earliest movement and the
                 // last row as the latest. The table must be sorted by date for this to hold.
@@ -71,7 +71,7 @@ namespace time.track.logic
                                     extra = extraHoursReference;
                                 // The share is stored under the previous day's date, while the
                                 // last argument keeps date as the day being processed.
-                                _logic.DbMethods.AddExtraHours(schedule.SchedulesDayBefore.Date, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff213", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff213"], date);
+                                _logic.DbMethods.AddExtraHours(schedule.SchedulesDayBefore.Date, extra.ToString(), Oids.oidTypeExtraHoursOnDayOff, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursOnDayOff], date);
                                 extraHoursReference -= extra;
                                 if (extraHoursReference <= 0)
                                     return;
@@ -108,7 +108,7 @@ namespace time.track.logic
                                 {
                                     if (extra > extraHoursReference) //caso sejam mais horas do que as disponiveis no dia
                                         extra = extraHoursReference;
-                                    _logic.DbMethods.AddExtraHours(firstTimeForDayAfter, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff213", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff213"], date);
+                                    _logic.DbMethods.AddExtraHours(firstTimeForDayAfter, extra.ToString(), Oids.oidTypeExtraHoursOnDayOff, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursOnDayOff], date);
                                     extraHoursReference -= extra;
                                     if (extraHoursReference <= 0)
                                         return;
@@ -118,25 +118,25 @@ namespace time.track.logic
                     }
                 }
             }
-            else if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff213") || typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff219"))
+            else if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursOnDayOff) || typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursOnDayOffNight))
             {
                 //caso o funcionario nao tenha horario, colocar as horas na segunda opção
                 if (!schedule.EmployeeHasSchedule)
                 {
                     // With no schedule, night hours go to ff219 first and are then zeroed.
                     // Whatever is left of the day/night split goes to ff213, and the method ends.
-                    if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff219") && extraHoursNight > 0)
+                    if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursOnDayOffNight) && extraHoursNight > 0)
                     {
-                        _logic.DbMethods.AddExtraHours(date, extraHoursNight.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff219", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff219"], date);
+                        _logic.DbMethods.AddExtraHours(date, extraHoursNight.ToString(), Oids.oidTypeExtraHoursOnDayOffNight, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursOnDayOffNight], date);
                         extraHoursNight = 0;
                     }
 
                     // This is rebuilt from the day/night split, not from the running value. If
                     // ff219 is absent, night hours fall into ff213 as well.
                     extraHoursReference = extraHoursDay + extraHoursNight;
-                    if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff213") && extraHoursReference > 0)
+                    if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursOnDayOff) && extraHoursReference > 0)
                     {
-                        _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff213", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff213"], date);
+                        _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursOnDayOff, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursOnDayOff], date);
                     }
                     // An employee without a schedule never reaches the holiday, weekend, limit or
                     // tier rules below.
@@ -145,7 +145,7 @@ namespace time.track.logic
             }
 
             //caso o funcionario tenha horario e a opção esteja ativa
-            if (typeExtraHoursResult.ContainsKey("ba0153ee-e7a4-462d-85c2-6fc198109114") && schedule.EmployeeHasSchedule && _logic.Parameters.ParametersDto.TimeBeforeOrAfterScheduleAsDayOff && todayMoviments.Rows.Count > 0)
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursHolidays) && schedule.EmployeeHasSchedule && _logic.Parameters.ParametersDto.TimeBeforeOrAfterScheduleAsDayOff && todayMoviments.Rows.Count > 0)
             {
                 // Both neighbouring days are looked up every time this block runs, even when
                 // neither branch below ends up using them.
@@ -177,7 +177,7 @@ namespace time.track.logic
                                 {
                                     if (extra > extraHoursReference) //caso sejam mais horas do que as disponiveis no dia
                                         extra = extraHoursReference;
-                                    _logic.DbMethods.AddExtraHours(endDate, extra.ToString(), "ba0153ee-e7a4-462d-85c2-6fc198109114", idEmployee, typeExtraHoursResult["ba0153ee-e7a4-462d-85c2-6fc198109114"], date);
+                                    _logic.DbMethods.AddExtraHours(endDate, extra.ToString(), Oids.oidTypeExtraHoursHolidays, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursHolidays], date);
                                     extraHoursReference -= extra;
                                     if (extraHoursReference <= 0)
                                         return;
@@ -213,7 +213,7 @@ namespace time.track.logic
                                     {
                                         if (extra > extraHoursReference) //caso sejam mais horas do que as disponiveis no dia
                                             extra = extraHoursReference;
-                                        _logic.DbMethods.AddExtraHours(firstTimeForDayAfter, extra.ToString(), "ba0153ee-e7a4-462d-85c2-6fc198109114", idEmployee, typeExtraHoursResult["ba0153ee-e7a4-462d-85c2-6fc198109114"], date);
+                                        _logic.DbMethods.AddExtraHours(firstTimeForDayAfter, extra.ToString(), Oids.oidTypeExtraHoursHolidays, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursHolidays], date);
                                         extraHoursReference -= extra;
                                         if (extraHoursReference <= 0)
                                             return;
@@ -231,14 +231,14 @@ namespace time.track.logic
             if (isHoliday) 
             {
                 //feriados
-                if (typeExtraHoursResult.ContainsKey("ba0153ee-e7a4-462d-85c2-6fc198109114") && (!_logic.Parameters.ParametersDto.ExtraHoursOnHolidaysGoesNormal ||
+                if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursHolidays) && (!_logic.Parameters.ParametersDto.ExtraHoursOnHolidaysGoesNormal ||
                     (_logic.Parameters.ParametersDto.ExtraHoursOnHolidaysGoesNormal && !schedule.EmployeeHasSchedule)))
                 {
 
                     if (extraHoursReference > 0)
                     {
-                        _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "ba0153ee-e7a4-462d-85c2-6fc198109114", idEmployee,
-                            typeExtraHoursResult["ba0153ee-e7a4-462d-85c2-6fc198109114"], date);
+                        _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursHolidays, idEmployee,
+                            typeExtraHoursResult[Oids.oidTypeExtraHoursHolidays], date);
                     }
                     return;
                 }
@@ -252,18 +252,18 @@ namespace time.track.logic
                         // For Saturday, the same "setting off or no schedule" rule sends
                         // everything left to b529c03c. Otherwise the hours fall through to the
                         // normal rules.
-                        if (typeExtraHoursResult.ContainsKey("b529c03c-e0a1-4eac-923b-180d5942bc6b") && (!_logic.Parameters.ParametersDto.ExtraHoursOnSaturdayGoesNormal || (_logic.Parameters.ParametersDto.ExtraHoursOnSaturdayGoesNormal && !schedule.EmployeeHasSchedule)))
+                        if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSaturdays) && (!_logic.Parameters.ParametersDto.ExtraHoursOnSaturdayGoesNormal || (_logic.Parameters.ParametersDto.ExtraHoursOnSaturdayGoesNormal && !schedule.EmployeeHasSchedule)))
                         {
                             if (extraHoursReference > 0)
                             {
-                                _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "b529c03c-e0a1-4eac-923b-180d5942bc6b", idEmployee,
-                                    typeExtraHoursResult["b529c03c-e0a1-4eac-923b-180d5942bc6b"], date);
+                                _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursSaturdays, idEmployee,
+                                    typeExtraHoursResult[Oids.oidTypeExtraHoursSaturdays], date);
                             }
                             return;
                         }
                         break;
                     case System.DayOfWeek.Sunday:
-                        if (typeExtraHoursResult.ContainsKey("7e730a39-1a9b-45c7-bc05-a38dab4ccaad"))
+                        if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSundays))
                         {
                             // Sunday behaves like Saturday, using the Sunday setting and type
                             // 7e730a39.
@@ -271,8 +271,8 @@ namespace time.track.logic
                             {
                                 if (extraHoursReference > 0)
                                 {
-                                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "7e730a39-1a9b-45c7-bc05-a38dab4ccaad", idEmployee,
-                                        typeExtraHoursResult["7e730a39-1a9b-45c7-bc05-a38dab4ccaad"], date);
+                                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursSundays, idEmployee,
+                                        typeExtraHoursResult[Oids.oidTypeExtraHoursSundays], date);
                                 }
                                 return;
                             }
@@ -282,11 +282,11 @@ namespace time.track.logic
             }
 
             //normais (tentar descontar do banco de horas primeiro)
-            if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff211"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursUntilLimit))
             {
                 // numberHours on the ff211 row is a cap for each processing period. A value of
                 // zero or below turns the cap check off, and the hours fall through.
-                System.Data.DataRow[] rows = allExtraHoursType.Select(string.Format("idTypeExtraHours = '{0}'", "20bc091b-dfce-43d9-b09d-d45a989ff211"));
+                System.Data.DataRow[] rows = allExtraHoursType.Select(string.Format("idTypeExtraHours = '{0}'", Oids.oidTypeExtraHoursUntilLimit));
                 if (rows.Length > 0)
                 {
                     int numberOfHours = System.Convert.ToInt32(rows[0]["numberHours"]);
@@ -301,7 +301,7 @@ namespace time.track.logic
                         if (startExtraHoursDate > date)
                             startExtraHoursDate = startExtraHoursDate.AddMonths(-1);
                         //obtenho todas as horas efetuadas nesse período
-                        System.Data.DataTable extraHoursTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployee, startExtraHoursDate, date.Date.AddSeconds(-1), "20bc091b-dfce-43d9-b09d-d45a989ff211");
+                        System.Data.DataTable extraHoursTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployee, startExtraHoursDate, date.Date.AddSeconds(-1), Oids.oidTypeExtraHoursUntilLimit);
                         for (int i = 0; i < extraHoursTable.Rows.Count; i++)
                         {
                             quantity += SharedUtils.GetDouble(extraHoursTable.Rows[i]["quantity"]);
@@ -316,7 +316,7 @@ namespace time.track.logic
                                 double extra = numberOfHours - quantity;
                                 if (extra > 0)
                                 {
-                                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff211", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff211"], date);
+                                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursUntilLimit, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursUntilLimit], date);
                                 }
                                 extraHoursReference -= extra;
                             }
@@ -324,8 +324,8 @@ namespace time.track.logic
                             {
                                 if (extraHoursReference > 0)
                                 {
-                                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff211", idEmployee,
-                                        typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff211"], date);
+                                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursUntilLimit, idEmployee,
+                                        typeExtraHoursResult[Oids.oidTypeExtraHoursUntilLimit], date);
                                 }
                                 return;
                             }
@@ -335,9 +335,9 @@ namespace time.track.logic
             }
 
             //caso o limite de horas já tenha sido atingido, colocar as restantes no excesso
-            if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff212"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursAfterLimit))
             {
-                System.Data.DataRow[] rows = allExtraHoursType.Select(string.Format("idTypeExtraHours = '{0}'", "20bc091b-dfce-43d9-b09d-d45a989ff212"));
+                System.Data.DataRow[] rows = allExtraHoursType.Select(string.Format("idTypeExtraHours = '{0}'", Oids.oidTypeExtraHoursAfterLimit));
                 if (rows.Length > 0)
                 {
                     int numberOfHours = System.Convert.ToInt32(rows[0]["numberHours"]);
@@ -348,7 +348,7 @@ namespace time.track.logic
                         if (startExtraHoursDate > date)
                             startExtraHoursDate = startExtraHoursDate.AddMonths(-1);
                         //obtenho todas as horas efetuadas nesse período
-                        System.Data.DataTable extraHoursTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployee, startExtraHoursDate, date, "20bc091b-dfce-43d9-b09d-d45a989ff211");
+                        System.Data.DataTable extraHoursTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployee, startExtraHoursDate, date, Oids.oidTypeExtraHoursUntilLimit);
                         for (int i = 0; i < extraHoursTable.Rows.Count; i++)
                         {
                             quantity += SharedUtils.GetDouble(extraHoursTable.Rows[i]["quantity"]);
@@ -358,8 +358,8 @@ namespace time.track.logic
                         {
                             if (extraHoursReference > 0)
                             {
-                                _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff212", idEmployee,
-                                    typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff212"], date);
+                                _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursAfterLimit, idEmployee,
+                                    typeExtraHoursResult[Oids.oidTypeExtraHoursAfterLimit], date);
                             }
                             // Once the cap has been reached, every remaining hour goes to ff212
                             // and no later rule runs.
@@ -373,26 +373,26 @@ namespace time.track.logic
             double extraHoursNightBefore = extraHoursNight;
             if (extraHoursNight > 0)
             {
-                if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff29f") || typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff217") || typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff218"))
+                if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursNight) || typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursFirstExtraHourNight) || typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSecondExtraHourNight))
                 {
                     // When all overtime is at night, ff218 takes everything above the first hour
                     // and ff217 takes that first hour. For example, 3 h of night stores 2 under
                     // ff218 and 1 under ff217.
                     if (extraHoursDay == 0)
                     {
-                        if (extraHoursNight > 1 && typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff218"))
+                        if (extraHoursNight > 1 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSecondExtraHourNight))
                         {
                             double extra = extraHoursNight - 1;
                             if (extra > 0)
                             {
-                                _logic.DbMethods.AddExtraHours(date, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff218", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff218"], date);
+                                _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursSecondExtraHourNight, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursSecondExtraHourNight], date);
                             }
                             extraHoursNight -= extra;
                         }
-                        if (extraHoursNight > 0 && typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff217"))
+                        if (extraHoursNight > 0 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursFirstExtraHourNight))
                         {
-                            _logic.DbMethods.AddExtraHours(date, extraHoursNight.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff217", idEmployee,
-                                typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff217"], date);
+                            _logic.DbMethods.AddExtraHours(date, extraHoursNight.ToString(), Oids.oidTypeExtraHoursFirstExtraHourNight, idEmployee,
+                                typeExtraHoursResult[Oids.oidTypeExtraHoursFirstExtraHourNight], date);
                             extraHoursNight = 0;
                         }
                     }
@@ -401,27 +401,27 @@ namespace time.track.logic
                         // With mixed hours, the first hour counts day hours first. For example,
                         // 0.5 day and 2 night stores 1.5 under ff218 and 0.5 under ff217. Night
                         // then reaches 0.
-                        if (extraHoursNight + extraHoursDay > 1 && typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff218"))
+                        if (extraHoursNight + extraHoursDay > 1 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSecondExtraHourNight))
                         {
                             double extra = extraHoursNight + extraHoursDay - 1;
                             if (extra > 0)
                             {
-                                _logic.DbMethods.AddExtraHours(date, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff218", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff218"], date);
+                                _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursSecondExtraHourNight, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursSecondExtraHourNight], date);
                             }
                             extraHoursNight -= extra;
                         }
-                        if (extraHoursNight > 0 && typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff217") && extraHoursDay < 1)
+                        if (extraHoursNight > 0 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursFirstExtraHourNight) && extraHoursDay < 1)
                         {
                             double extra = 1 - extraHoursDay;
-                            _logic.DbMethods.AddExtraHours(date, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff217", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff217"], date);
+                            _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursFirstExtraHourNight, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursFirstExtraHourNight], date);
                             extraHoursNight -= extra;
                         }
                     }
                     // Night hours not taken by ff218 or ff217 go to ff29f.
-                    if (extraHoursNight > 0 && typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff29f"))
+                    if (extraHoursNight > 0 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursNight))
                     {
-                        _logic.DbMethods.AddExtraHours(date, extraHoursNight.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff29f", idEmployee,
-                            typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff29f"], date);
+                        _logic.DbMethods.AddExtraHours(date, extraHoursNight.ToString(), Oids.oidTypeExtraHoursNight, idEmployee,
+                            typeExtraHoursResult[Oids.oidTypeExtraHoursNight], date);
                         extraHoursNight = 0;
                     }
                 }
@@ -431,28 +431,28 @@ namespace time.track.logic
             // off extraHoursReference in the earlier blocks are carried into the tiers below.
             extraHoursReference -= extraHoursNightBefore - extraHoursNight;
             //acima das 2 horas
-            if (extraHoursReference > 2 && typeExtraHoursResult.ContainsKey("61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d"))
+            if (extraHoursReference > 2 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursThirdExtraHour))
             {
                 double extra = extraHoursReference - 2; //é reduzido as 2 horas no código seguinte
                 if (extra > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), "61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d", idEmployee, typeExtraHoursResult["61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d"], date);
+                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursThirdExtraHour, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursThirdExtraHour], date);
                 }
                 extraHoursReference -= extra;
             }
             //acima das 1 hora
-            if (extraHoursReference > 1 && typeExtraHoursResult.ContainsKey("79435897-22bf-496a-a950-08b513743935"))
+            if (extraHoursReference > 1 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSecondExtraHour))
             {
                 double extra = extraHoursReference - 1; //é reduzido a 1 hora no código seguinte
                 if (extra > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), "79435897-22bf-496a-a950-08b513743935", idEmployee, typeExtraHoursResult["79435897-22bf-496a-a950-08b513743935"], date);
+                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursSecondExtraHour, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursSecondExtraHour], date);
                 }
                 extraHoursReference -= extra;
             }
 
             //adicionar o tratamento monetário da saída, trabalho no turno da noite
-            if (typeExtraHoursResult.ContainsKey("a0e732e9-5ee6-47bf-92a3-b7db1920acea"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursDay))
             {
                 try
                 {
@@ -471,8 +471,8 @@ namespace time.track.logic
                     {
                         if (extraHoursReference > 0)
                         {
-                            _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "a0e732e9-5ee6-47bf-92a3-b7db1920acea", idEmployee,
-                                typeExtraHoursResult["a0e732e9-5ee6-47bf-92a3-b7db1920acea"], date);
+                            _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursDay, idEmployee,
+                                typeExtraHoursResult[Oids.oidTypeExtraHoursDay], date);
                         }
                         return;
                     }
@@ -485,8 +485,8 @@ namespace time.track.logic
                         double extraHoursDayAfter = extraHoursReference - ts.TotalHours;
                         if (extraHoursDayAfter > 0)
                         {
-                            _logic.DbMethods.AddExtraHours(date, extraHoursDayAfter.ToString(), "a0e732e9-5ee6-47bf-92a3-b7db1920acea", idEmployee,
-                                typeExtraHoursResult["a0e732e9-5ee6-47bf-92a3-b7db1920acea"], date);
+                            _logic.DbMethods.AddExtraHours(date, extraHoursDayAfter.ToString(), Oids.oidTypeExtraHoursDay, idEmployee,
+                                typeExtraHoursResult[Oids.oidTypeExtraHoursDay], date);
                             extraHoursReference -= extraHoursDayAfter;
                         }
                     }
@@ -502,20 +502,20 @@ namespace time.track.logic
             }
 
             //por último as restantes que nao caem em nenhuma regra colocar na normal ou em default
-            if (typeExtraHoursResult.ContainsKey("053cca18-f573-4429-aef3-dec5258c3a5b"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursFirstExtraHour))
             {
                 if (extraHoursReference > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "053cca18-f573-4429-aef3-dec5258c3a5b",
-                        idEmployee, typeExtraHoursResult["053cca18-f573-4429-aef3-dec5258c3a5b"], date);
+                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursFirstExtraHour,
+                        idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursFirstExtraHour], date);
                 }
             }
-            else if (typeExtraHoursResult.ContainsKey("195c9bcd-dd1d-4396-b276-58519eb3b540"))
+            else if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursDefault))
             {
                 if (extraHoursReference > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "195c9bcd-dd1d-4396-b276-58519eb3b540", idEmployee,
-                        typeExtraHoursResult["195c9bcd-dd1d-4396-b276-58519eb3b540"], date);
+                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursDefault, idEmployee,
+                        typeExtraHoursResult[Oids.oidTypeExtraHoursDefault], date);
                 }
             }
             else
@@ -597,7 +597,7 @@ namespace time.track.logic
             {
                 typeExtraHours = _logic.DbMethods.GetEmployeesTypeExtraHours(idEmployee);
             }
-            else if (idCountry == "45eebe60-f844-40e1-92d5-c1cc1527b450") //portugal
+            else if (idCountry == Oids.oidCountry) //portugal
             {
                 typeExtraHours = _logic.DbMethods.GetAllTypeExtraHours();
             }
@@ -627,9 +627,9 @@ namespace time.track.logic
             }
 
             //normais
-            if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff211"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursUntilLimit))
             {
-                System.Data.DataRow[] rows = typeExtraHours.Select(string.Format("idTypeExtraHours = '{0}'", "20bc091b-dfce-43d9-b09d-d45a989ff211"));
+                System.Data.DataRow[] rows = typeExtraHours.Select(string.Format("idTypeExtraHours = '{0}'", Oids.oidTypeExtraHoursUntilLimit));
                 if (rows.Length > 0)
                 {
                     int numberOfHours = System.Convert.ToInt32(rows[0]["numberHours"]);
@@ -653,7 +653,7 @@ namespace time.track.logic
                                 double extra = numberOfHours - quantity;
                                 if (extra > 0)
                                 {
-                                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff211", idEmployee, typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff211"], date);
+                                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursUntilLimit, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursUntilLimit], date);
                                 }
                                 extraHoursReference -= extra;
                             }
@@ -661,8 +661,8 @@ namespace time.track.logic
                             {
                                 if (extraHoursReference > 0)
                                 {
-                                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff211", idEmployee,
-                                        typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff211"], date);
+                                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursUntilLimit, idEmployee,
+                                        typeExtraHoursResult[Oids.oidTypeExtraHoursUntilLimit], date);
                                 }
                                 return;
                             }
@@ -672,9 +672,9 @@ namespace time.track.logic
             }
 
             //caso o limite de horas já tenha sido atingido, colocar as restantes no excesso
-            if (typeExtraHoursResult.ContainsKey("20bc091b-dfce-43d9-b09d-d45a989ff212"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursAfterLimit))
             {
-                System.Data.DataRow[] rows = typeExtraHours.Select(string.Format("idTypeExtraHours = '{0}'", "20bc091b-dfce-43d9-b09d-d45a989ff212"));
+                System.Data.DataRow[] rows = typeExtraHours.Select(string.Format("idTypeExtraHours = '{0}'", Oids.oidTypeExtraHoursAfterLimit));
                 if (rows.Length > 0)
                 {
                     int numberOfHours = System.Convert.ToInt32(rows[0]["numberHours"]);
@@ -695,8 +695,8 @@ namespace time.track.logic
                         {
                             if (extraHoursReference > 0)
                             {
-                                _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff212", idEmployee,
-                                    typeExtraHoursResult["20bc091b-dfce-43d9-b09d-d45a989ff212"], date);
+                                _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursAfterLimit, idEmployee,
+                                    typeExtraHoursResult[Oids.oidTypeExtraHoursAfterLimit], date);
                             }
                             return;
                         }
@@ -705,41 +705,41 @@ namespace time.track.logic
             }
 
             //acima das 2 horas
-            if (extraHoursReference > 2 && typeExtraHoursResult.ContainsKey("61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d"))
+            if (extraHoursReference > 2 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursThirdExtraHour))
             {
                 double extra = extraHoursReference - 2; //é reduzido as 2 horas no código seguinte
                 if (extra > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), "61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d", idEmployee, typeExtraHoursResult["61ca2efd-80c3-4d0c-b8ad-7a56159e3e0d"], date);
+                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursThirdExtraHour, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursThirdExtraHour], date);
                 }
                 extraHoursReference -= extra;
             }
             //acima das 1 hora
-            if (extraHoursReference > 1 && typeExtraHoursResult.ContainsKey("79435897-22bf-496a-a950-08b513743935"))
+            if (extraHoursReference > 1 && typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursSecondExtraHour))
             {
                 double extra = extraHoursReference - 1; //é reduzido a 1 hora no código seguinte
                 if (extra > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), "79435897-22bf-496a-a950-08b513743935", idEmployee, typeExtraHoursResult["79435897-22bf-496a-a950-08b513743935"], date);
+                    _logic.DbMethods.AddExtraHours(date, extra.ToString(), Oids.oidTypeExtraHoursSecondExtraHour, idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursSecondExtraHour], date);
                 }
                 extraHoursReference -= extra;
             }
 
             //por último as restantes que nao caem em nenhuma regra colocar na normal ou em default
-            if (typeExtraHoursResult.ContainsKey("053cca18-f573-4429-aef3-dec5258c3a5b"))
+            if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursFirstExtraHour))
             {
                 if (extraHoursReference > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "053cca18-f573-4429-aef3-dec5258c3a5b",
-                        idEmployee, typeExtraHoursResult["053cca18-f573-4429-aef3-dec5258c3a5b"], date);
+                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursFirstExtraHour,
+                        idEmployee, typeExtraHoursResult[Oids.oidTypeExtraHoursFirstExtraHour], date);
                 }
             }
-            else if (typeExtraHoursResult.ContainsKey("195c9bcd-dd1d-4396-b276-58519eb3b540"))
+            else if (typeExtraHoursResult.ContainsKey(Oids.oidTypeExtraHoursDefault))
             {
                 if (extraHoursReference > 0)
                 {
-                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), "195c9bcd-dd1d-4396-b276-58519eb3b540", idEmployee,
-                        typeExtraHoursResult["195c9bcd-dd1d-4396-b276-58519eb3b540"], date);
+                    _logic.DbMethods.AddExtraHours(date, extraHoursReference.ToString(), Oids.oidTypeExtraHoursDefault, idEmployee,
+                        typeExtraHoursResult[Oids.oidTypeExtraHoursDefault], date);
                 }
             }
             else

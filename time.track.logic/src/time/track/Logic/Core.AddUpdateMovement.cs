@@ -25,7 +25,7 @@ namespace time.track.logic
                     #region Contingency reason
                     // Contingency absences are only considered for work-code movements with a real
                     // schedule and at least one reason; only the first reason row is used.
-                    if (SharedUtils.IsWorkCodeMovement(workCode) && idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" && idSchedule != "-1" && dtReason != null && dtReason.Rows.Count > 0)
+                    if (SharedUtils.IsWorkCodeMovement(workCode) && idSchedule != Oids.oidSchedules && idSchedule != "-1" && dtReason != null && dtReason.Rows.Count > 0)
                     {
 
                         Schedules s = new Schedules(_logic, idSchedule);
@@ -99,7 +99,7 @@ namespace time.track.logic
                     // yields a movement that is both time and access.
                     bool isAccessDevice = true;
                     bool isTimeDevice = true;
-                    var typeDevice = "ef7d0dac-8a14-409a-9ea6-55cbafc80aa2"; //time
+                    var typeDevice = Oids.oidDevicesType; //time
                     var tableDevice = _logic.DbMethods.getDevicesById(idDevice);
                     if (tableDevice != null && tableDevice.Rows.Count > 0)
                     {
@@ -129,17 +129,17 @@ namespace time.track.logic
                     // the device flags: negative means both time and access, 0 or 1 (or a
                     // time-only device) means time only, anything else means access only.
                     if (
-                        typeDevice == "784a4bb1-4c4b-43e6-8207-e575c8643e46" ||
-                        typeDevice == "f34daccb-5441-495d-a9e5-67ad7234d0d5" ||
-                        typeDevice == "c0598826-2bcd-49a3-84e3-e143a55d1c3b" ||
-                        typeDevice == "4691422f-76b5-423b-a221-bfbc28aa8830" ||
-                        typeDevice == "0e0d5693-15e4-41fe-8d58-5fce70077ef5" ||
-                        typeDevice == "8ee29a9c-3c15-434b-a35b-41405b338530" ||
-                        typeDevice == "fd056a54-eed3-4ea0-97b9-da7e9734b6c9" ||
-                        typeDevice == "8413ca58-45f0-411b-b85b-19c57ab09faf" ||
-                        typeDevice == "ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a" ||
-                        typeDevice == "4ce6cb71-bf6e-4301-b08b-95d424592084" ||
-                        typeDevice == "6e18502a-e9b0-4f3d-b271-7c69b9cac668"
+                        typeDevice == Oids.oidDevicesTypeSuprema2 ||
+                        typeDevice == Oids.oidDevicesTypeSupremaBioEntry ||
+                        typeDevice == Oids.oidDevicesTypeSupremaBioEntryW ||
+                        typeDevice == Oids.oidDevicesTypeSupremaBiolite ||
+                        typeDevice == Oids.oidDevicesTypeSupremaBiostation ||
+                        typeDevice == Oids.oidDevicesTypeSupremaBiostation2 ||
+                        typeDevice == Oids.oidDevicesTypeSupremaDStation ||
+                        typeDevice == Oids.oidDevicesTypeSupremaFacestation ||
+                        typeDevice == Oids.oidDevicesTypeSupremaXPass ||
+                        typeDevice == Oids.oidDevicesTypeSupremaXPassSlim ||
+                        typeDevice == Oids.oidDevicesTypeSupremaXStation
                     )
                     {
                         if (tnaEvent < 0)
@@ -178,7 +178,7 @@ namespace time.track.logic
                                     if (workCode != "0" && workCode != "1" && workCode != "" && workCode != "-1")
                                     {
                                         isTimeMovement = false;
-                                        moveType = "36fed3ea-aede-4fa4-b826-b2e647d372b4";
+                                        moveType = Oids.oidMovimentsTypeAccessAllowed;
                                     }
                                     else
                                     {
@@ -192,7 +192,7 @@ namespace time.track.logic
 
                                     var start = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
                                     var end = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
-                                    if (idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" && idSchedule != "-1")
+                                    if (idSchedule != Oids.oidSchedules && idSchedule != "-1")
                                     {
                                         var s = new Schedules(_logic, idSchedule);
                                         start = new DateTime(date.Year, date.Month, date.Day, s.SchedulesDto.HourToChangeDay.Hour, s.SchedulesDto.HourToChangeDay.Minute, 0);
@@ -215,7 +215,7 @@ namespace time.track.logic
                                             Shared.Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "Employee has moviments in period of time access. Update moviments to access only");
                                             foreach (DataRow row in ds.Rows)
                                             {
-                                                _logic.DbMethods.updateMovimentInsertType(row["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                                _logic.DbMethods.updateMovimentInsertType(row["idMoviments"].ToString(), 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                                             }
                                         }
                                         else
@@ -252,7 +252,7 @@ namespace time.track.logic
                                                 if (ds.Rows[0]["insertType"].ToString() == "1" && dateFirstMoviment != dateLastMoviment)
                                                 {
                                                     Shared.Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "Update first moviment, remove time moviment");
-                                                    _logic.DbMethods.updateMovimentInsertType(ds.Rows[0]["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                                    _logic.DbMethods.updateMovimentInsertType(ds.Rows[0]["idMoviments"].ToString(), 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                                                 }
                                             }
                                             else if (date > dateLastMoviment)
@@ -263,7 +263,7 @@ namespace time.track.logic
                                                 if (ds.Rows[ds.Rows.Count - 1]["insertType"].ToString() == "1" && dateFirstMoviment != dateLastMoviment)
                                                 {
                                                     Shared.Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "Update last moviment, remove time moviment");
-                                                    _logic.DbMethods.updateMovimentInsertType(ds.Rows[ds.Rows.Count - 1]["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                                    _logic.DbMethods.updateMovimentInsertType(ds.Rows[ds.Rows.Count - 1]["idMoviments"].ToString(), 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                                                 }
                                             }
                                         }
@@ -287,7 +287,7 @@ namespace time.track.logic
 
                     var isApproved = true;
                     // Movements with no schedule are always approved.
-                    if (idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                    if (idSchedule != Oids.oidSchedules)
                     {
                         var requiredApprovalMovementsOutsideSchedule = _logic.Parameters.ParametersDto.RequiredApprovalMovementsOutsideSchedule;
                         var dv = _logic.DbMethods.getEmployee(idEmployee, false);
@@ -341,7 +341,7 @@ namespace time.track.logic
                                 {
                                     isApproved = false;
                                 }
-                                else if (moveType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || moveType == "0570cc01-35b1-4060-a64b-dc047fcb5276") //Verify if start/end break is betwen that entry and end exit
+                                else if (moveType == Oids.oidMovimentsTypeEntryAfterBreak || moveType == Oids.oidMovimentsTypeExitForBreak) //Verify if start/end break is betwen that entry and end exit
                                 {
                                     var insideBreakTime = false;
                                     s.LoadScheduleBreaks(start, end);
@@ -428,7 +428,7 @@ namespace time.track.logic
                     {
                         isApproved = false;
                     }
-                    else if (movementType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || movementType == "0570cc01-35b1-4060-a64b-dc047fcb5276") //Verify if start/end break is betwen that entry and end exit
+                    else if (movementType == Oids.oidMovimentsTypeEntryAfterBreak || movementType == Oids.oidMovimentsTypeExitForBreak) //Verify if start/end break is betwen that entry and end exit
                     {
                         var insideBreakTime = false;
                         // Breaks are loaded only once per schedule object, so a caller reusing the
@@ -508,7 +508,7 @@ namespace time.track.logic
                 {
                     if ( workCode != "0" && workCode != "1" && workCode != "" && workCode != "-1")
                     {
-                        _logic.DbMethods.updateMovimentInsertType(idMoviment, 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                        _logic.DbMethods.updateMovimentInsertType(idMoviment, 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                     }
                 }
                 else if (!manualyClassified && isTimeMoviment && isAccessMoviment && _logic.Parameters.ParametersDto.TimeBetweenAccessMovs > 0)//If Time > 0, search for movements to insert access in selected period of time
@@ -530,14 +530,14 @@ namespace time.track.logic
                                 {
                                     Shared.Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "Movs are not manualyClassified");
                                     applyUpdate = true;
-                                    _logic.DbMethods.updateMovimentInsertType(row["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                    _logic.DbMethods.updateMovimentInsertType(row["idMoviments"].ToString(), 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                                     // Only the first eligible following movement is downgraded.
                                     break;//only update one time
                                 }
                             }
                             if (applyUpdate)
                             {
-                                _logic.DbMethods.updateMovimentInsertType(idMoviment, 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                _logic.DbMethods.updateMovimentInsertType(idMoviment, 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                             }
                             else
                             {
@@ -572,7 +572,7 @@ namespace time.track.logic
                                     isTimeMovementInserted = 1;
                                     if (ds.Rows[0]["insertType"].ToString() == "1" && dateFirstMoviment != dateLastMoviment && movementDate != dateFirstMoviment)
                                     {
-                                        _logic.DbMethods.updateMovimentInsertType(ds.Rows[0]["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                        _logic.DbMethods.updateMovimentInsertType(ds.Rows[0]["idMoviments"].ToString(), 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                                     }
                                 }
                                 else if (movementDate >= dateLastMoviment)
@@ -581,7 +581,7 @@ namespace time.track.logic
                                     isTimeMovementInserted = 1;
                                     if (ds.Rows[ds.Rows.Count - 1]["insertType"].ToString() == "1" && dateFirstMoviment != dateLastMoviment && movementDate != dateLastMoviment)
                                     {
-                                        _logic.DbMethods.updateMovimentInsertType(ds.Rows[ds.Rows.Count - 1]["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                        _logic.DbMethods.updateMovimentInsertType(ds.Rows[ds.Rows.Count - 1]["idMoviments"].ToString(), 0, false, true, Oids.oidMovimentsTypeAccessAllowed);
                                     }
                                 }
                             }
@@ -594,7 +594,7 @@ namespace time.track.logic
                             // the access movement type.
                             if (!isTimeMoviment)
                             {
-                                movementType = "36fed3ea-aede-4fa4-b826-b2e647d372b4";
+                                movementType = Oids.oidMovimentsTypeAccessAllowed;
                             }
                             _logic.DbMethods.updateMovimentInsertType(idMoviment, isTimeMovementInserted, isTimeMoviment, isAccessMoviment, movementType);
                         }

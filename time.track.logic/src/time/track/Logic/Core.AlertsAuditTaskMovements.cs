@@ -136,19 +136,19 @@ namespace time.track.logic
                                                 // when typeOfLevel contains the digit mapped to that
                                                 // type. Every other alert type passes through
                                                 // unchanged.
-                                                if (idAlertsType == "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc" || idAlertsType == "9b2888f4-b719-4c9c-9201-3964eab4e3e6" || //Movimentos inválidos
-                                                    idAlertsType == "48dedf33-5a46-4842-a112-01c15a3f46bb" || idAlertsType == "c843159b-7162-46b3-93fa-6620b5e95190" || //Previsão de falta
-                                                    idAlertsType == "6534b33a-e945-432a-90fa-645669c3eb03" || idAlertsType == "520c60be-a294-4a5d-a37a-e2b20fafb567" || //Marcação de falta
-                                                    idAlertsType == "08d8268f-7d1f-4cc5-9380-0238302a9f21" //Aprovação de faltas em atraso
+                                                if (idAlertsType == Oids.oidAlertsTypeApproveAbences || idAlertsType == Oids.oidAlertsTypeApproveMoviments || //Movimentos inválidos
+                                                    idAlertsType == Oids.oidAlertsTypeApproveVacations || idAlertsType == Oids.oidAlertsTypeMarkAbsences || //Previsão de falta
+                                                    idAlertsType == Oids.oidAlertsTypeMarkMoviments || idAlertsType == Oids.oidAlertsTypeMarkVacations || //Marcação de falta
+                                                    idAlertsType == Oids.oidAlertsTypeUnmarkVacations //Aprovação de faltas em atraso
                                                     )
                                                 {
                                                     needToAddAlert = false;
                                                     string type = "";
-                                                    if (idAlertsType == "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc" || idAlertsType == "c843159b-7162-46b3-93fa-6620b5e95190")
+                                                    if (idAlertsType == Oids.oidAlertsTypeApproveAbences || idAlertsType == Oids.oidAlertsTypeMarkAbsences)
                                                         type = "0";//entrada
-                                                    else if (idAlertsType == "48dedf33-5a46-4842-a112-01c15a3f46bb" || idAlertsType == "520c60be-a294-4a5d-a37a-e2b20fafb567" || idAlertsType == "08d8268f-7d1f-4cc5-9380-0238302a9f21")
+                                                    else if (idAlertsType == Oids.oidAlertsTypeApproveVacations || idAlertsType == Oids.oidAlertsTypeMarkVacations || idAlertsType == Oids.oidAlertsTypeUnmarkVacations)
                                                         type = "1"; //saída
-                                                    else if (idAlertsType == "9b2888f4-b719-4c9c-9201-3964eab4e3e6" || idAlertsType == "6534b33a-e945-432a-90fa-645669c3eb03")
+                                                    else if (idAlertsType == Oids.oidAlertsTypeApproveMoviments || idAlertsType == Oids.oidAlertsTypeMarkMoviments)
                                                         type = "2"; //movimentos
                                                     if (type != "")
                                                     {
@@ -226,7 +226,7 @@ namespace time.track.logic
             try
             {
                 // Audits from this user id are skipped.
-                if (user == "4a4ba34f-3395-4544-843c-db227dd9c1fc")
+                if (user == Oids.oidUsersLP)
                     return;//autentication by API
                 string resources = "";
                 // Quotes in the id are doubled so the DataTable filter expression stays valid. If
@@ -364,7 +364,7 @@ namespace time.track.logic
                 if (todayMoviments.Rows.Count % 2 != 0)
                 {
                     Shared.Log.Debug(_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " + "ApplicationCore (resumeWorkHours) - unable to calculate work hours because exist exceptions not trated." : "ApplicationCore (resumeWorkHours) - unable to calculate work hours because exist exceptions not trated.");
-                    _logic.DbMethods.addException(date, idEmployee, todayMoviments.Rows[0]["idMoviments"].ToString(), "24c92363-f52f-44f1-b8c0-c10a09961cd8", 1, "O funcionário tem movimentos ímpares!");
+                    _logic.DbMethods.addException(date, idEmployee, todayMoviments.Rows[0]["idMoviments"].ToString(), Oids.oidExceptionTypeOddMoviments, 1, "O funcionário tem movimentos ímpares!");
                     return true;
                 }
             }
@@ -419,8 +419,8 @@ namespace time.track.logic
                 // Only the digits are kept from the scanned code, with "%" also removed.
                 taskNumber = Utils.GetNumbers(taskNumber).Replace("%", "");
                 Shared.Log.Debug(_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " + "taskNumber after: " + taskNumber : "taskNumber after: " + taskNumber);
-                string idDevice = "1b427d1e-48e0-43b4-b960-30020af78eaa";
-                string idCostCenter = "623e6c22-5f51-469d-851e-818b95d5bf32";
+                string idDevice = Oids.oidDevices;
+                string idCostCenter = Oids.oidCostCenter;
                 // Default device and cost centre are used when the IP matches no device.
                 DataTable dtDevice = _logic.DbMethods.GetDeviceByIp(ip);
                 if (dtDevice != null && dtDevice.Rows.Count > 0)
@@ -449,7 +449,7 @@ namespace time.track.logic
                         }
                         else
                         {
-                            if (_logic.DbMethods.AddOrUpdateTaskManagement("-1", taskNumber, taskNumber, "0c478f84-30b1-4ee7-a636-295799c9be24",
+                            if (_logic.DbMethods.AddOrUpdateTaskManagement("-1", taskNumber, taskNumber, Oids.oidTaskManagementProfileTask,
                                 1, taskNumber, "", "", "00000000-0000-0000-0000-000000000000", 0, 0, 0, 0, idCostCenter, taskNumber, "", DateTime.Now.Date,
                                 "", "", null, "", "", "", "", "", "", "", "", "", "", false) != "-1")
                             {
@@ -519,7 +519,7 @@ namespace time.track.logic
                         // Only a scheduled day whose schedule differs from the excluded id is
                         // handled.
                         if (_logic.Core.HasEmployeeSchedule(idEmployees, date, out dt, out holidayWorkCode, out businessWork)
-                            && dt != null && dt.Rows.Count > 0 && dt.Rows[0]["idSchedules"].ToString() != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                            && dt != null && dt.Rows.Count > 0 && dt.Rows[0]["idSchedules"].ToString() != Oids.oidSchedules)
                         {
 
                             Schedules schedule = new Schedules(_logic, dt.Rows[0]["idSchedules"].ToString());
@@ -565,7 +565,7 @@ namespace time.track.logic
                                 DataTable dtNotTratedMoviments = _logic.DbMethods.GetAllEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployees, startEntryHour, stopEntryHour, false);
                                 if (dtNotTratedMoviments != null && dtNotTratedMoviments.Rows.Count == 0)
                                 {
-                                    _logic.DbMethods.addMoviment(entryHour, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
+                                    _logic.DbMethods.addMoviment(entryHour, idEmployees, Oids.oidMovimentsTypeEntryWork, Oids.oidDevices, "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
                                 }
                             }
                             else if (date > stopExitHour)
@@ -573,10 +573,10 @@ namespace time.track.logic
                                 DataTable dtNotTratedMoviments = _logic.DbMethods.GetAllEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployees, startExitHour, stopExitHour, false);
                                 if (dtNotTratedMoviments != null && dtNotTratedMoviments.Rows.Count == 0)
                                 {
-                                    _logic.DbMethods.addMoviment(exitHour, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
+                                    _logic.DbMethods.addMoviment(exitHour, idEmployees, Oids.oidMovimentsTypeExitWork, Oids.oidDevices, "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
                                 }
                             }
-                            else if (workCode == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || workCode == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                            else if (workCode == Oids.oidMovimentsTypeEntryAfterBreak || workCode == Oids.oidMovimentsTypeExitForBreak)
                             {
                                 schedule.LoadScheduleBreaks(dtFirst, dtLast, true);
                                 foreach (time.track.logic.Dtos.BreakDto drBreak in schedule.SchedulesDto.BreaksList)
@@ -586,7 +586,7 @@ namespace time.track.logic
                                         DataTable dtNotTratedMoviments = _logic.DbMethods.GetAllEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployees, drBreak.StartEntryHour, drBreak.StopEntryHour, false);
                                         if (dtNotTratedMoviments != null && dtNotTratedMoviments.Rows.Count == 0)
                                         {
-                                            _logic.DbMethods.addMoviment(drBreak.EntryHour, idEmployees, "0570cc01-35b1-4060-a64b-dc047fcb5276", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
+                                            _logic.DbMethods.addMoviment(drBreak.EntryHour, idEmployees, Oids.oidMovimentsTypeExitForBreak, Oids.oidDevices, "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
                                         }
                                     }
                                     else if (date > drBreak.StopExitHour)
@@ -594,7 +594,7 @@ namespace time.track.logic
                                         DataTable dtNotTratedMoviments = _logic.DbMethods.GetAllEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployees, drBreak.StartExitHour, drBreak.StopExitHour, false);
                                         if (dtNotTratedMoviments != null && dtNotTratedMoviments.Rows.Count == 0)
                                         {
-                                            _logic.DbMethods.addMoviment(drBreak.ExitHour, idEmployees, "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
+                                            _logic.DbMethods.addMoviment(drBreak.ExitHour, idEmployees, Oids.oidMovimentsTypeEntryAfterBreak, Oids.oidDevices, "", _logic.Parameters.UserAutentication.IdUser, "Movimento criado com a rejeição de um movimento fora do horário", "0", "", "", true, true, false, true, 0, false, "");
                                         }
                                     }
 

@@ -46,12 +46,12 @@ namespace time.track.logic
                         // The update path only passes the new type. The movement being updated is
                         // identified inside UpdateMovement from the date and employee, not from
                         // lastMovement.
-                        UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                     }
                     else
                     {
                         Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                     }
                     return true;
                 }
@@ -75,29 +75,29 @@ namespace time.track.logic
                     {
                         // The three accepted previous types here are the ones logged as scheduleIN
                         // and breakIN, and the overtime entry.
-                        if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                        if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak || lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                         {
                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
                             if (update)
                             {
-                                UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                             }
                             else
                             {
-                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                             }
                         }
                         else
-                            if (lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a" || lastMov == "0570cc01-35b1-4060-a64b-dc047fcb5276" || lastMov == "537680e4-965b-4464-a75d-9571fca36bb5")
+                            if (lastMov == Oids.oidMovimentsTypeExitWork || lastMov == Oids.oidMovimentsTypeExitForBreak || lastMov == Oids.oidMovimentsTypeExitExtraHours)
                             {
                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
                                 if (update)
                                 {
-                                    UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                 }
                                 else
                                 {
-                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                 }
                             }
                             else
@@ -122,17 +122,17 @@ namespace time.track.logic
                             // A punch before the entry window that follows an entry closes the
                             // open period. It gets the type logged as scheduleOUT, even though its
                             // log text reads "work IN".
-                            if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                            if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak)
                             {
                                 if (update)
                                 {
                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                    UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                 }
                                 else
                                 {
                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " work IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " work IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                 }
                             }
                             else if (SharedUtils.IsExitMovement(lastMov, false))
@@ -144,26 +144,26 @@ namespace time.track.logic
                                     // overtime on scheduled days is stored with the ordinary
                                     // schedule entry type instead of the overtime entry type. The
                                     // same substitution is made for exits further down.
-                                    UpdateMovement(movementDate, idEmployees, _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ? "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" : "efbee471-0088-4938-b963-2d3ef7b63a55", schedule, dtReason);
+                                    UpdateMovement(movementDate, idEmployees, _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ? Oids.oidMovimentsTypeEntryWork : Oids.oidMovimentsTypeEntryExtraHours, schedule, dtReason);
                                 }
                                 else
                                 {
                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
-                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ? "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" : "efbee471-0088-4938-b963-2d3ef7b63a55", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), _logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule ? Oids.oidMovimentsTypeEntryWork : Oids.oidMovimentsTypeEntryExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                 }
                             }
-                            else if (lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                            else if (lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                             {
                                 if (update)
                                 {
                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                     {
-                                        UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                     }
                                     else
                                     {
-                                        UpdateMovement(movementDate, idEmployees, "537680e4-965b-4464-a75d-9571fca36bb5", schedule, dtReason);
+                                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitExtraHours, schedule, dtReason);
                                     }
                                 }
                                 else
@@ -171,11 +171,11 @@ namespace time.track.logic
                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                     {
-                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                     }
                                     else
                                     {
-                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "537680e4-965b-4464-a75d-9571fca36bb5", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                     }
                                 }
                             }
@@ -194,7 +194,7 @@ namespace time.track.logic
                             {
                                 // This branch handles a second punch inside the entry window,
                                 // after an entry or break entry.
-                                if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")//last mov is a entry mov
+                                if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak)//last mov is a entry mov
                                 {
                                     //check if last movement was inside schedule entry hours
                                     if (schedule.SchedulesDto.StartEntryHourDate <= dateLastMovement && dateLastMovement <= schedule.SchedulesDto.StopEntryHourDate)
@@ -211,11 +211,11 @@ namespace time.track.logic
                                                 // recorded as schedule out rather than break out.
                                                 if (IsFirstMovementOfDay)
                                                 {
-                                                    UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
-                                                    UpdateMovement(movementDate, idEmployees, "0570cc01-35b1-4060-a64b-dc047fcb5276", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitForBreak, schedule, dtReason);
                                                 }
                                             }
                                             else
@@ -223,11 +223,11 @@ namespace time.track.logic
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakOUT");
                                                 if (IsFirstMovementOfDay)
                                                 {
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
                                                 else
                                                 {
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "0570cc01-35b1-4060-a64b-dc047fcb5276", idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitForBreak, idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
 
                                                 // This information log is written only on the insert
@@ -252,7 +252,7 @@ namespace time.track.logic
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                             }
                                             else
                                             {
@@ -260,7 +260,7 @@ namespace time.track.logic
                                                 // With fixed hours, the inserted movement is dated
                                                 // at EntryHourDate, not at the punch time. The
                                                 // update path keeps movementDate.
-                                                AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
                                             }
                                         }
                                         else //its free
@@ -268,30 +268,30 @@ namespace time.track.logic
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                             }
                                         }
                                     }
                                 }
                                 else
-                                    if (lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a" || lastMov == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                    if (lastMov == Oids.oidMovimentsTypeExitWork || lastMov == Oids.oidMovimentsTypeExitExtraHours)
                                     {
                                         if (_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed)
                                         {
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
                                             }
                                         }
                                         else
@@ -299,16 +299,16 @@ namespace time.track.logic
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                             }
                                         }
                                     }
-                                    else if (lastMov == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                                    else if (lastMov == Oids.oidMovimentsTypeExitForBreak)
                                     {
                                         //check if last movement was inside schedule entry hours
                                         if (schedule.SchedulesDto.StartEntryHourDate <= dateLastMovement && dateLastMovement <= schedule.SchedulesDto.StopEntryHourDate)
@@ -318,12 +318,12 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakIN");
-                                                    UpdateMovement(movementDate, idEmployees, "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryAfterBreak, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakIN");
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryAfterBreak, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
                                                 return true;
                                             }
@@ -343,12 +343,12 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                    UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                    AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                             else //its free
@@ -356,29 +356,29 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                    UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                         }
                                     }
-                                    else if (lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                                    else if (lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                                     {
                                         if (_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed)
                                         {
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(schedule.SchedulesDto.EntryHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + schedule.SchedulesDto.EntryHourDate, workCode, tnaEvent, dtReason);
                                             }
                                         }
                                         else
@@ -386,12 +386,12 @@ namespace time.track.logic
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                             }
                                         }
                                     }
@@ -412,18 +412,18 @@ namespace time.track.logic
                                 // A gap punch after any kind of entry is read as leaving for a
                                 // break. If it is the last movement of the day, it is typed as
                                 // schedule out.
-                                if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                                if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak || lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                                 {
                                     if (update)
                                     {
                                         Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakOUT");
                                         if (IsFirstMovementOfDay)
                                         {
-                                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                         }
                                         else
                                         {
-                                            UpdateMovement(movementDate, idEmployees, "0570cc01-35b1-4060-a64b-dc047fcb5276", schedule, dtReason);
+                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitForBreak, schedule, dtReason);
                                         }
                                     }
                                     else
@@ -431,31 +431,31 @@ namespace time.track.logic
                                         Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakOUT");
                                         if (IsFirstMovementOfDay)
                                         {
-                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                         }
                                         else
                                         {
-                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "0570cc01-35b1-4060-a64b-dc047fcb5276", idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitForBreak, idDevice, string.Empty, "Employee -" + nameEmployee + " Break OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                         }
                                     }
                                     return true;
                                 }
                                 else
-                                    if (lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a" || lastMov == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                    if (lastMov == Oids.oidMovimentsTypeExitWork || lastMov == Oids.oidMovimentsTypeExitExtraHours)
                                     {
                                         if (update)
                                         {
                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                            UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                         }
                                         else
                                         {
                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                         }
                                         return true;
                                     }
-                                    else if (lastMov == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                                    else if (lastMov == Oids.oidMovimentsTypeExitForBreak)
                                     {
                                         // Only the lower bound is checked. A break exit at or
                                         // after the start of the entry window makes this a break
@@ -466,12 +466,12 @@ namespace time.track.logic
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakIN");
-                                                UpdateMovement(movementDate, idEmployees, "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryAfterBreak, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "breakIN");
-                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", idDevice, string.Empty, "Employee -" + nameEmployee + " Break IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryAfterBreak, idDevice, string.Empty, "Employee -" + nameEmployee + " Break IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                             }
                                             return true;
                                         }
@@ -480,12 +480,12 @@ namespace time.track.logic
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleIN");
-                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                             }
                                             return true;
                                         }
@@ -499,7 +499,7 @@ namespace time.track.logic
                             else
                                 if (schedule.SchedulesDto.StartExitHourDate <= movementDate && movementDate <= schedule.SchedulesDto.StopExitHourDate)
                                 {
-                                    if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                                    if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak)
                                     {
                                         // The two inner branches differ only in the previous
                                         // movement's date. Both produce a schedule exit, snapped
@@ -511,12 +511,12 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                             else
@@ -524,12 +524,12 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                             return true;
@@ -541,12 +541,12 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                             else
@@ -554,47 +554,47 @@ namespace time.track.logic
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                 }
                                                 else
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                             return true;
                                         }
                                     }
                                     else
-                                        if (lastMov == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                                        if (lastMov == Oids.oidMovimentsTypeExitForBreak)
                                         {
                                             if (_logic.Parameters.ParametersDto.ScheduleEntryAndExitHourFixed)
                                             {
                                                 if (update)
                                                 {
-                                                    UpdateMovement(movementDate, idEmployees, "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryAfterBreak, schedule, dtReason);
                                                 }
                                                 else
                                                 {
-                                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryAfterBreak, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
                                             else
                                             {
                                                 if (update)
                                                 {
-                                                    UpdateMovement(movementDate, idEmployees, "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", schedule, dtReason);
+                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryAfterBreak, schedule, dtReason);
                                                 }
                                                 else
                                                 {
-                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryAfterBreak, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                 }
                                             }
 
                                             return true;
                                         }
                                         else
-                                            if (lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a" || lastMov == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                            if (lastMov == Oids.oidMovimentsTypeExitWork || lastMov == Oids.oidMovimentsTypeExitExtraHours)
                                             {
                                                 // If the exit happened on or after the start of the
                                                 // entry window, the employee already left during
@@ -602,7 +602,7 @@ namespace time.track.logic
                                                 // overtime.
                                                 if (schedule.SchedulesDto.StartEntryHourDate <= dateLastMovement)
                                                 {
-                                                    if (lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a")
+                                                    if (lastMov == Oids.oidMovimentsTypeExitWork)
                                                     {
                                                         // With fixed hours, a re-entry after a schedule exit
                                                         // in this window is dropped, and false is returned.
@@ -613,11 +613,11 @@ namespace time.track.logic
                                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                                                                 if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                                 {
-                                                                    UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                                                 }
                                                                 else
                                                                 {
-                                                                    UpdateMovement(movementDate, idEmployees, "efbee471-0088-4938-b963-2d3ef7b63a55", schedule, dtReason);
+                                                                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryExtraHours, schedule, dtReason);
                                                                 }
                                                             }
                                                             else
@@ -625,11 +625,11 @@ namespace time.track.logic
                                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                                                                 if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                                 {
-                                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                                 }
                                                                 else
                                                                 {
-                                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "efbee471-0088-4938-b963-2d3ef7b63a55", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                                 }
                                                             }
                                                             return true;
@@ -646,11 +646,11 @@ namespace time.track.logic
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                                                             if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                             {
-                                                                UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                                             }
                                                             else
                                                             {
-                                                                UpdateMovement(movementDate, idEmployees, "efbee471-0088-4938-b963-2d3ef7b63a55", schedule, dtReason);
+                                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryExtraHours, schedule, dtReason);
                                                             }
                                                         }
                                                         else
@@ -658,11 +658,11 @@ namespace time.track.logic
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                                                             if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                             {
-                                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                             }
                                                             else
                                                             {
-                                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "efbee471-0088-4938-b963-2d3ef7b63a55", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                             }
                                                         }
                                                     return true;
@@ -677,12 +677,12 @@ namespace time.track.logic
                                                         if (update)
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                         }
                                                         else
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
+                                                            AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
                                                         }
                                                     }
                                                     else
@@ -690,18 +690,18 @@ namespace time.track.logic
                                                         if (update)
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                         }
                                                         else
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                         }
                                                     }
                                                     return true;
                                                 }
                                             }
-                                            else if (lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                                            else if (lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                                             {
                                                 // An overtime period opened on or after the start of
                                                 // the entry window is closed as overtime. One opened
@@ -713,11 +713,11 @@ namespace time.track.logic
                                                         Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                                                         if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                         {
-                                                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                         }
                                                         else
                                                         {
-                                                            UpdateMovement(movementDate, idEmployees, "537680e4-965b-4464-a75d-9571fca36bb5", schedule, dtReason);
+                                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitExtraHours, schedule, dtReason);
                                                         }
                                                     }
                                                     else
@@ -725,11 +725,11 @@ namespace time.track.logic
                                                         Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                                                         if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                         {
-                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " extra hours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " extra hours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                         }
                                                         else
                                                         {
-                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "537680e4-965b-4464-a75d-9571fca36bb5", idDevice, string.Empty, "Employee -" + nameEmployee + " extra hours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " extra hours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                         }
                                                     }
                                                     return true;
@@ -741,12 +741,12 @@ namespace time.track.logic
                                                         if (update)
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                         }
                                                         else
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
+                                                            AddMovement(schedule.SchedulesDto.ExitHourDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + schedule.SchedulesDto.ExitHourDate, workCode, tnaEvent, dtReason);
                                                         }
                                                     }
                                                     else
@@ -754,12 +754,12 @@ namespace time.track.logic
                                                         if (update)
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                         }
                                                         else
                                                         {
                                                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                         }
                                                     }
                                                     return true;
@@ -777,33 +777,33 @@ namespace time.track.logic
                                 else
                                     if (movementDate > schedule.SchedulesDto.StopExitHourDate) //after schedule time
                                     {
-                                        if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                                        if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak)
                                         {
                                             if (update)
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                             }
                                             else
                                             {
                                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
-                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " Schedule OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                             }
                                             return true;
                                         }
                                         else
-                                            if (lastMov == "0570cc01-35b1-4060-a64b-dc047fcb5276" || lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a" || lastMov == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                            if (lastMov == Oids.oidMovimentsTypeExitForBreak || lastMov == Oids.oidMovimentsTypeExitWork || lastMov == Oids.oidMovimentsTypeExitExtraHours)
                                             {
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                     {
-                                                        UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, dtReason);
+                                                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, dtReason);
                                                     }
                                                     else
                                                     {
-                                                        UpdateMovement(movementDate, idEmployees, "efbee471-0088-4938-b963-2d3ef7b63a55", schedule, dtReason);
+                                                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryExtraHours, schedule, dtReason);
                                                     }
                                                 }
                                                 else
@@ -811,27 +811,27 @@ namespace time.track.logic
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                     {
-                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                     }
                                                     else
                                                     {
-                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "efbee471-0088-4938-b963-2d3ef7b63a55", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours IN on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                     }
                                                 }
                                                 return true;
                                             }
-                                            else if (lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                                            else if (lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                                             {
                                                 if (update)
                                                 {
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                     {
-                                                        UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                                                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                                                     }
                                                     else
                                                     {
-                                                        UpdateMovement(movementDate, idEmployees, "537680e4-965b-4464-a75d-9571fca36bb5", schedule, dtReason);
+                                                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitExtraHours, schedule, dtReason);
                                                     }
                                                 }
                                                 else
@@ -839,11 +839,11 @@ namespace time.track.logic
                                                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                                                     if (_logic.Parameters.ParametersDto.TypologyExtraHoursOnlyOnDaysWithoutSchedule)
                                                     {
-                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                     }
                                                     else
                                                     {
-                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "537680e4-965b-4464-a75d-9571fca36bb5", idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " ExtraHours OUT on date: " + movementDate, workCode, tnaEvent, dtReason);
                                                     }
                                                 }
                                                 return true;
@@ -867,13 +867,13 @@ namespace time.track.logic
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                     if (update)
                     {
-                        UpdateMovement(movementDate, idEmployees, "efbee471-0088-4938-b963-2d3ef7b63a55", schedule, dtReason);
+                        UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryExtraHours, schedule, dtReason);
                     }
                     else
                     {
                         // schedule.SchedulesDto is still dereferenced for its IdSchedules, so it
                         // must be non-null even when EmployeeHasSchedule is false.
-                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "efbee471-0088-4938-b963-2d3ef7b63a55", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN  on date: " + movementDate, workCode, tnaEvent, dtReason);
+                        AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN  on date: " + movementDate, workCode, tnaEvent, dtReason);
                     }
                     return true;
                 }
@@ -883,43 +883,43 @@ namespace time.track.logic
 
                     // An open schedule or break entry left from earlier is closed with a schedule
                     // exit, not an overtime exit.
-                    if (lastMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || lastMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                    if (lastMov == Oids.oidMovimentsTypeEntryWork || lastMov == Oids.oidMovimentsTypeEntryAfterBreak)
                     {
                         Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "scheduleOUT");
                         if (update)
                         {
-                            UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, dtReason);
+                            UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, dtReason);
                         }
                         else
                         {
-                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE OUT  on date: " + movementDate, workCode, tnaEvent, dtReason);
+                            AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " SCHEDULE OUT  on date: " + movementDate, workCode, tnaEvent, dtReason);
                         }
                         return true;
                     }
                     else
-                        if (lastMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                        if (lastMov == Oids.oidMovimentsTypeEntryExtraHours)
                         {
                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursOUT");
                             if (update)
                             {
-                                UpdateMovement(movementDate, idEmployees, "537680e4-965b-4464-a75d-9571fca36bb5", schedule, dtReason);
+                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitExtraHours, schedule, dtReason);
                             }
                             else
                             {
-                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "537680e4-965b-4464-a75d-9571fca36bb5", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS OUT  on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS OUT  on date: " + movementDate, workCode, tnaEvent, dtReason);
                             }
                             return true;
                         }
-                        else if (lastMov == "15fdeb65-f005-4af2-bce3-b65007b2044a" || lastMov == "0570cc01-35b1-4060-a64b-dc047fcb5276" || lastMov == "537680e4-965b-4464-a75d-9571fca36bb5")
+                        else if (lastMov == Oids.oidMovimentsTypeExitWork || lastMov == Oids.oidMovimentsTypeExitForBreak || lastMov == Oids.oidMovimentsTypeExitExtraHours)
                         {
                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "extraHoursIN");
                             if (update)
                             {
-                                UpdateMovement(movementDate, idEmployees, "efbee471-0088-4938-b963-2d3ef7b63a55", schedule, dtReason);
+                                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryExtraHours, schedule, dtReason);
                             }
                             else
                             {
-                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "efbee471-0088-4938-b963-2d3ef7b63a55", idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN  on date: " + movementDate, workCode, tnaEvent, dtReason);
+                                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryExtraHours, idDevice, string.Empty, "Employee -" + nameEmployee + " EXTRA HOURS IN  on date: " + movementDate, workCode, tnaEvent, dtReason);
                             }
 
                             return true;

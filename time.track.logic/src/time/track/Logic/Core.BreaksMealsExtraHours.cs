@@ -71,12 +71,12 @@ namespace time.track.logic
                                                 if (diff > breakItem.TsDuration)
                                                 {
                                                     TimeSpan extraTime = diff - breakItem.TsDuration;
-                                                    CheckIfCanAddAbsence(idEmployees, entryMovDate.Add(-extraTime), entryMovDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                    CheckIfCanAddAbsence(idEmployees, entryMovDate.Add(-extraTime), entryMovDate, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
                                                 }
                                             }
                                             else if (entryMovDate > breakItem.StopExitHour)
                                             {
-                                                CheckIfCanAddAbsence(idEmployees, breakItem.ExitHour, entryMovDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                CheckIfCanAddAbsence(idEmployees, breakItem.ExitHour, entryMovDate, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
                                             }
                                         }
 
@@ -111,12 +111,12 @@ namespace time.track.logic
                                                         if (diffInit > breakItem.TsDuration)
                                                         {
                                                             TimeSpan extraTime = diffInit - breakItem.TsDuration;
-                                                            CheckIfCanAddAbsence(idEmployees, nextBreakMovDate.Add(-extraTime), nextBreakMovDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                            CheckIfCanAddAbsence(idEmployees, nextBreakMovDate.Add(-extraTime), nextBreakMovDate, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
                                                         }
                                                     }
                                                     else if (breakMovDate < breakItem.StartEntryHour)
                                                     {
-                                                        CheckIfCanAddAbsence(idEmployees, breakMovDate, breakItem.EntryHour, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                        CheckIfCanAddAbsence(idEmployees, breakMovDate, breakItem.EntryHour, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
                                                     }
 
                                                     dtMoviments.Rows[j]["ignoreToBreakTime"] = true;
@@ -134,7 +134,7 @@ namespace time.track.logic
                                                         if (diffInit > breakItem.TsDuration)
                                                         {
                                                             TimeSpan extraTime = diffInit - breakItem.TsDuration;
-                                                            CheckIfCanAddAbsence(idEmployees, nextBreakMovDate.Add(-extraTime), nextBreakMovDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                            CheckIfCanAddAbsence(idEmployees, nextBreakMovDate.Add(-extraTime), nextBreakMovDate, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
                                                         }
                                                     }
                                                     else
@@ -142,8 +142,8 @@ namespace time.track.logic
                                                         // Fixed break: two absences are added, one for
                                                         // leaving early (exit to EntryHour) and one for
                                                         // returning late (ExitHour to return).
-                                                        CheckIfCanAddAbsence(idEmployees, breakMovDate, breakItem.EntryHour, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
-                                                        CheckIfCanAddAbsence(idEmployees, breakItem.ExitHour, nextBreakMovDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                        CheckIfCanAddAbsence(idEmployees, breakMovDate, breakItem.EntryHour, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
+                                                        CheckIfCanAddAbsence(idEmployees, breakItem.ExitHour, nextBreakMovDate, Oids.oidReasonsFault, false, false, null, ref dtAbsencessAdded, ref tsTotalAbsences);
                                                     }
 
                                                     dtMoviments.Rows[j]["ignoreToBreakTime"] = true;
@@ -801,9 +801,9 @@ namespace time.track.logic
 
                 // This swap compares the formatted text, so it depends on TimeSpanToHourFormat
                 // producing exactly "00:00" for zero. It never applies to manual values.
-                if (extraHoursResume == "00:00" && resumeInfo == "54a695ab-7a75-4aa3-864d-2058e8ac9d67")
+                if (extraHoursResume == "00:00" && resumeInfo == Oids.oidWorkInformationExtraHours)
                 {
-                    resumeInfo = "787b6557-0ebc-4309-9545-93c15d26323a";
+                    resumeInfo = Oids.oidWorkInformationDefault;
                 }
             }
 
@@ -875,28 +875,28 @@ namespace time.track.logic
                     string typeExtraHours = allExtraHoursType.Rows[i]["idTypeExtraHours"].ToString();
                     decimal factor = Convert.ToDecimal(allExtraHoursType.Rows[i]["factor"]);
 
-                    if (typeExtraHours == "20bc091b-dfce-43d9-b09d-d45a989ff210" && factor > 0 && nightWorkHours > 0)
+                    if (typeExtraHours == Oids.oidTypeExtraHoursNocturnal && factor > 0 && nightWorkHours > 0)
                     {
                         // Hours are passed as text formatted with the current culture. "NULL" is
                         // passed as text when the types are not country-specific.
-                        _logic.DbMethods.AddExtraHours(date, nightWorkHours.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff210", idEmployees,
+                        _logic.DbMethods.AddExtraHours(date, nightWorkHours.ToString(), Oids.oidTypeExtraHoursNocturnal, idEmployees,
                                                     byCountry ? allExtraHoursType.Rows[i]["idTypeExtraHoursByCountry"].ToString() : "NULL", date);
                     }
                     // The holiday, Sunday and Saturday types record all effective hours, not just
                     // the night hours.
-                    if (typeExtraHours == "20bc091b-dfce-43d9-b09d-d45a989ff214" && factor > 0 && isHoliday)
+                    if (typeExtraHours == Oids.oidTypeExtraHoursWorkOnHolidays && factor > 0 && isHoliday)
                     {
-                        _logic.DbMethods.AddExtraHours(date, tsFullEffectiveWorkHours.TotalHours.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff214", idEmployees,
+                        _logic.DbMethods.AddExtraHours(date, tsFullEffectiveWorkHours.TotalHours.ToString(), Oids.oidTypeExtraHoursWorkOnHolidays, idEmployees,
                                                     byCountry ? allExtraHoursType.Rows[i]["idTypeExtraHoursByCountry"].ToString() : "NULL", date);
                     }
-                    if (typeExtraHours == "20bc091b-dfce-43d9-b09d-d45a989ff215" && factor > 0 && date.DayOfWeek == DayOfWeek.Sunday)
+                    if (typeExtraHours == Oids.oidTypeExtraHoursWorkOnSundays && factor > 0 && date.DayOfWeek == DayOfWeek.Sunday)
                     {
-                        _logic.DbMethods.AddExtraHours(date, tsFullEffectiveWorkHours.TotalHours.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff215", idEmployees,
+                        _logic.DbMethods.AddExtraHours(date, tsFullEffectiveWorkHours.TotalHours.ToString(), Oids.oidTypeExtraHoursWorkOnSundays, idEmployees,
                                                     byCountry ? allExtraHoursType.Rows[i]["idTypeExtraHoursByCountry"].ToString() : "NULL", date);
                     }
-                    if (typeExtraHours == "20bc091b-dfce-43d9-b09d-d45a989ff216" && factor > 0 && date.DayOfWeek == DayOfWeek.Saturday)
+                    if (typeExtraHours == Oids.oidTypeExtraHoursWorkOnSaturdays && factor > 0 && date.DayOfWeek == DayOfWeek.Saturday)
                     {
-                        _logic.DbMethods.AddExtraHours(date, tsFullEffectiveWorkHours.TotalHours.ToString(), "20bc091b-dfce-43d9-b09d-d45a989ff216", idEmployees,
+                        _logic.DbMethods.AddExtraHours(date, tsFullEffectiveWorkHours.TotalHours.ToString(), Oids.oidTypeExtraHoursWorkOnSaturdays, idEmployees,
                                                     byCountry ? allExtraHoursType.Rows[i]["idTypeExtraHoursByCountry"].ToString() : "NULL", date);
                     }
                 }
@@ -924,7 +924,7 @@ namespace time.track.logic
             {
                 allExtraHoursType = _logic.DbMethods.GetEmployeesTypeExtraHours(idEmployees);
             }
-            else if (idCountry == "45eebe60-f844-40e1-92d5-c1cc1527b450")
+            else if (idCountry == Oids.oidCountry)
             {
                 allExtraHoursType = _logic.DbMethods.GetAllTypeExtraHours();
             }

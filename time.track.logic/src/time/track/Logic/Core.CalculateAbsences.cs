@@ -218,8 +218,8 @@ namespace time.track.logic {
 
             // Two-row table of one entry followed by one exit, the shape CalculateNightHours
             // pairs; the two strings are the movement-type ids it is given.
-            movementsTable.Rows.Add(date1, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce");
-            movementsTable.Rows.Add(date2, "15fdeb65-f005-4af2-bce3-b65007b2044a");
+            movementsTable.Rows.Add(date1, Oids.oidMovimentsTypeEntryWork);
+            movementsTable.Rows.Add(date2, Oids.oidMovimentsTypeExitWork);
 
             return movementsTable;
         }

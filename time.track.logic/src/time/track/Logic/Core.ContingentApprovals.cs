@@ -873,19 +873,19 @@ namespace time.track.logic
             {
                 // These three alert ids notify the requester that a request was approved or
                 // deleted. The text names the kind of request, and the final flag passed is false.
-                if (idAlertsType == "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc" || idAlertsType == "9b2888f4-b719-4c9c-9201-3964eab4e3e6" || idAlertsType == "48dedf33-5a46-4842-a112-01c15a3f46bb")
+                if (idAlertsType == Oids.oidAlertsTypeApproveAbences || idAlertsType == Oids.oidAlertsTypeApproveMoviments || idAlertsType == Oids.oidAlertsTypeApproveVacations)
                 {
                     // Kept when no id matches. With these branches, it is always replaced.
                     string type = "ausência/movimento/férias";
-                    if (idAlertsType == "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc")
+                    if (idAlertsType == Oids.oidAlertsTypeApproveAbences)
                     {
                         type = "ausência";
                     }
-                    else if (idAlertsType == "9b2888f4-b719-4c9c-9201-3964eab4e3e6")
+                    else if (idAlertsType == Oids.oidAlertsTypeApproveMoviments)
                     {
                         type = "movimento";
                     }
-                    else if (idAlertsType == "48dedf33-5a46-4842-a112-01c15a3f46bb")
+                    else if (idAlertsType == Oids.oidAlertsTypeApproveVacations)
                     {
                         type = "férias";
                     }
@@ -893,22 +893,22 @@ namespace time.track.logic
                     string description = $"O seu pedido de {type} foi {strApprovedDeleted} no dia {Utils.DateTimeToString(occurrenceDate)}";
                     _logic.DbMethods.AddMailBox(idEmployee, idAlertsType, occurrenceDate, description, false);
                 }
-                else if (idAlertsType == "c843159b-7162-46b3-93fa-6620b5e95190" || idAlertsType == "6534b33a-e945-432a-90fa-645669c3eb03" || idAlertsType == "520c60be-a294-4a5d-a37a-e2b20fafb567")
+                else if (idAlertsType == Oids.oidAlertsTypeMarkAbsences || idAlertsType == Oids.oidAlertsTypeMarkMoviments || idAlertsType == Oids.oidAlertsTypeMarkVacations)
                 {
                     DataTable dtEmployee = _logic.DbMethods.getEmployee(idEmployee, false);
                     // Without an employee row, no notification is added.
                     if (dtEmployee != null && dtEmployee.Rows.Count > 0)
                     {
                         string type = "ausência/movimento/férias";
-                        if (idAlertsType == "c843159b-7162-46b3-93fa-6620b5e95190")
+                        if (idAlertsType == Oids.oidAlertsTypeMarkAbsences)
                         {
                             type = "ausência";
                         }
-                        else if (idAlertsType == "6534b33a-e945-432a-90fa-645669c3eb03")
+                        else if (idAlertsType == Oids.oidAlertsTypeMarkMoviments)
                         {
                             type = "movimento";
                         }
-                        else if (idAlertsType == "520c60be-a294-4a5d-a37a-e2b20fafb567")
+                        else if (idAlertsType == Oids.oidAlertsTypeMarkVacations)
                         {
                             type = "férias";
                         }
@@ -917,7 +917,7 @@ namespace time.track.logic
                         _logic.DbMethods.AddMailBox(idEmployee, idAlertsType, occurrenceDate, description, true);
                     }
                 }
-                else if (idAlertsType == "08d8268f-7d1f-4cc5-9380-0238302a9f21") //Desmarcar férias
+                else if (idAlertsType == Oids.oidAlertsTypeUnmarkVacations) //Desmarcar férias
                 {
                     DataTable dtEmployee = _logic.DbMethods.getEmployee(idEmployee, false);
                     if (dtEmployee != null && dtEmployee.Rows.Count > 0)

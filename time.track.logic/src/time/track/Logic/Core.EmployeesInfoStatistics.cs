@@ -111,14 +111,14 @@ namespace time.track.logic
                                         // Only this movement type, dated today, counts as present
                                         // for an exempt schedule; the same type on an earlier date
                                         // falls through to the others list.
-                                        if (operationType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" && movDate.Date == dateToday.Date)
+                                        if (operationType == Oids.oidMovimentsTypeEntryWork && movDate.Date == dateToday.Date)
                                         {
                                             employeesIN.Add(employeeId);
                                             addToListOthers = false;
                                         }
                                         else
                                         {
-                                            if (operationType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                                            if (operationType == Oids.oidMovimentsTypeEntryAfterBreak)
                                             {
                                                 //n supoe-se q isto se verifique, mas n faz mal verificar..ou suposto nunca ter fero ou ausencia sem estar 
                                                 //marcado o dia em q tem...a n ser que um dia n existe schedule....o q n suposto tb
@@ -130,7 +130,7 @@ namespace time.track.logic
                                             }
                                             else
                                             {
-                                                if (operationType == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                                                if (operationType == Oids.oidMovimentsTypeExitForBreak)
                                                 {
                                                     Log.Error((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID : "") + "ApplicationCore (LoadEmployeesInfoBasedOnTheLastMovs) - the employee can´t have this moviment(type " + 4 + ")...");
                                                     employeesOthers.Add(employeeId);
@@ -227,7 +227,7 @@ namespace time.track.logic
                                                 continue;
                                             }
                                         }
-                                        else if (operationType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || operationType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                                        else if (operationType == Oids.oidMovimentsTypeEntryWork || operationType == Oids.oidMovimentsTypeEntryAfterBreak)
                                         {
                                             employeesIN.Add(employee);
                                             // The flag is set for entry and break movements alike;
@@ -241,7 +241,7 @@ namespace time.track.logic
                                             }
 
                                         }
-                                        else if (operationType == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                                        else if (operationType == Oids.oidMovimentsTypeExitForBreak)
                                         {
                                             employeesONBREAK.Add(employee);
                                             isEmployeeOnAbsences = true;
@@ -251,7 +251,7 @@ namespace time.track.logic
                                                 employeesFAULTS.Remove(employee);
                                             }
                                         }
-                                        else if (operationType == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                                        else if (operationType == Oids.oidMovimentsTypeEntryExtraHours)
                                         {
                                             isEmployeeOnWorkExtraComplementar = true;
                                             employeesEXTRAHOURS.Add(employee);
@@ -262,8 +262,8 @@ namespace time.track.logic
                                             }
 
                                         }
-                                        else if (operationType == "15fdeb65-f005-4af2-bce3-b65007b2044a" ||
-                                                 operationType == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                        else if (operationType == Oids.oidMovimentsTypeExitWork ||
+                                                 operationType == Oids.oidMovimentsTypeExitExtraHours)
                                         {
                                             // These two types only block the LATEOUT marking
                                             // below; they add the employee to no list, so the
@@ -329,7 +329,7 @@ namespace time.track.logic
                         {
                             employeesOthers.Add(employee);
                         }
-                        else if (operationType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || operationType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                        else if (operationType == Oids.oidMovimentsTypeEntryWork || operationType == Oids.oidMovimentsTypeEntryAfterBreak)
                         {
                             employeesIN.Add(employee);
                             if (employeesFAULTS.Contains(employee))
@@ -337,11 +337,11 @@ namespace time.track.logic
                                 employeesFAULTS.Remove(employee);
                             }
                         }
-                        else if (operationType == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                        else if (operationType == Oids.oidMovimentsTypeExitForBreak)
                         {
                             employeesONBREAK.Add(employee);
                         }
-                        else if (operationType == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                        else if (operationType == Oids.oidMovimentsTypeEntryExtraHours)
                         {
                             employeesEXTRAHOURS.Add(employee);
 

@@ -189,7 +189,7 @@ public partial class Core
                         if (!_logic.Core.IsDuplicatedMoviment(dateTest, idEmployees, false))
                         {
                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "CheckMovementsParameters result addMov: " + 
-                                      _logic.DbMethods.addMoviment(dateTest, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Inicio de assiduidade automático", "0", latitude, longitude, true, true, false, true, 0, true, ""));
+                                      _logic.DbMethods.addMoviment(dateTest, idEmployees, Oids.oidMovimentsTypeEntryWork, Oids.oidDevices, "", Oids.oidUsers, "Inicio de assiduidade automático", "0", latitude, longitude, true, true, false, true, 0, true, ""));
                         }
                     }
                 }
@@ -211,7 +211,7 @@ public partial class Core
                             if (!_logic.Core.IsDuplicatedMoviment(dateTest, idEmployees, false))
                             {
                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "CheckMovementsParameters result addMov: " + 
-                                          _logic.DbMethods.addMoviment(dateTest, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Inicio de assiduidade automático", "0", latitude, longitude, true, true, false, true, 0, true, ""));
+                                          _logic.DbMethods.addMoviment(dateTest, idEmployees, Oids.oidMovimentsTypeEntryWork, Oids.oidDevices, "", Oids.oidUsers, "Inicio de assiduidade automático", "0", latitude, longitude, true, true, false, true, 0, true, ""));
                             }
                         }
                     }
@@ -233,8 +233,8 @@ public partial class Core
                     if (dt2 != null && dt2.Rows.Count > 0 && Convert.ToDateTime(dt2.Rows[0]["date"]) > schedule.SchedulesDto.StartOfDay)
                     {
                         var mType = dt2.Rows[0]["movimentType"].ToString();
-                        if (mType == "9143b070-d77b-4109-9998-0f3fa0d3e3f6" || //inicio de tarefa
-                            mType == "84d060d0-e5a8-45f9-b867-5f3553d9418c") //inicio de tarefa em deslocação
+                        if (mType == Oids.oidMovimentsTypeExitToExteriorWork || //inicio de tarefa
+                            mType == Oids.oidMovimentsTypeTaskStart) //inicio de tarefa em deslocação
                         {
                             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "Last employee moviment is entry task, forgot to close task. Automatic close");
                             // The closing movement reuses the work code of the open task so it
@@ -244,7 +244,7 @@ public partial class Core
                             if (!IsDuplicatedMoviment(newDate, idEmployees, false))
                             {
                                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "CheckMovementsParameters result addMov: " + 
-                                          _logic.DbMethods.addMoviment(newDate, idEmployees, "414bd01e-d4f4-4873-a2f2-30b748b36440", "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Fecho de tarefa automático com movimento de assiduidade", workCodeAux, latitude, longitude, true, true, false, true, 0, true, "")); //fim de tarefa
+                                          _logic.DbMethods.addMoviment(newDate, idEmployees, Oids.oidMovimentsTypeTaskStop, Oids.oidDevices, "", Oids.oidUsers, "Fecho de tarefa automático com movimento de assiduidade", workCodeAux, latitude, longitude, true, true, false, true, 0, true, "")); //fim de tarefa
                             }
                         }
                     }
@@ -382,7 +382,7 @@ public partial class Core
             var idSchedule = dateSchedulesProfiles.Rows[indexx]["idSchedule"].ToString();
             // Rows with this schedule id are skipped entirely, so they produce no schedule and no
             // employees.
-            if (idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+            if (idSchedule != Oids.oidSchedules)
             {
                 var isento = false;
                 try

@@ -259,7 +259,7 @@ namespace time.track.logic
                 {
                     _logic.DbMethods.InsertHoursPackageResume(idEmployee, total, endDay,
                         employeeParameters.EmployeeParametersDto.HoursPackageAutomaticallyApproved,
-                        "28e78659-e182-484f-9a16-3db0aaffd012", !employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification);
+                        Oids.oidTypeHoursPackageRealPackageHours, !employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification);
                 }
             }
             else
@@ -377,7 +377,7 @@ namespace time.track.logic
                 {
                     _logic.DbMethods.InsertHoursPackageResume(idEmployee, total, endDay,
                         employeeParameters.EmployeeParametersDto.HoursPackageAutomaticallyApproved,
-                        "28e78659-e182-484f-9a16-3db0aaffd012", !employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification);
+                        Oids.oidTypeHoursPackageRealPackageHours, !employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification);
                 }
             }
             else
@@ -622,7 +622,7 @@ namespace time.track.logic
                 bool ignoreHolidays = _logic.Parameters.ParametersDto.IgnoreHolidays;
                 // This value is the fallback when the employee is not found in the cached list.
                 // Holiday rows carrying the same value match every employee, below.
-                string workCity = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+                string workCity = Oids.oidCity;
 
                 // The employee list is loaded once and cached on the shared aux tables. Later
                 // calls reuse it even if it has become stale.
@@ -658,7 +658,7 @@ namespace time.track.logic
 
                         // The first matching holiday decides the result, including whether it is a
                         // half day.
-                        if ("34e64f4f-07a3-4723-a660-27a1eef32f0d" == holidayCity || workCity == holidayCity)
+                        if (Oids.oidCity == holidayCity || workCity == holidayCity)
                         {
                             return (true, SharedUtils.GetBool(drFeriado["halfDay"], false));
                         }

@@ -539,7 +539,7 @@ namespace time.track.logic
                                             Shared.Rm_GetString("AbsenceFromToForEmployee", "ES"),
                                             "(" + reasonCode + ") " + Utils.DateTimeToString(fixedStart),
                                             Utils.DateTimeToString(fixedStop), auditEmployeeName);
-                                        addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descPT, descEN, descFR,
+                                        addSystemAudit(Oids.oidSystemAuditTypeCreate, descPT, descEN, descFR,
                                             descES,
                                             _logic.Parameters.UserAutentication.IdUser, app == "" ? "APP" : app);
                                         jsonReceived.Add(_logic.DbMethods.addEmployeeAbsences(idEmployee, fixedStart,
@@ -589,7 +589,7 @@ namespace time.track.logic
 
                                         var absenceDuration = CalculateAbsenceTime(schedule, currentDay,
                                             fixedStart, fixedStop, breakTimeSpan);
-                                        addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descPT, descEN, descFR,
+                                        addSystemAudit(Oids.oidSystemAuditTypeCreate, descPT, descEN, descFR,
                                             descES,
                                             _logic.Parameters.UserAutentication.IdUser, app == "" ? "APP" : app);
                                         jsonReceived.Add(_logic.DbMethods.addEmployeeAbsences(idEmployee, fixedStart,
@@ -755,7 +755,7 @@ namespace time.track.logic
                             string descES = string.Format(Shared.Rm_GetString("AbsenceFromToForEmployee", "ES"),
                                 "(" + reasonCode + ") " + Utils.DateTimeToString(abScheduleStart),
                                 Utils.DateTimeToString(abScheduleStop), auditEmployeeName);
-                            addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descPT, descEN, descFR, descES,
+                            addSystemAudit(Oids.oidSystemAuditTypeCreate, descPT, descEN, descFR, descES,
                                 _logic.Parameters.UserAutentication.IdUser, app == "" ? "APP" : app);
                             jsonReceived.Add(_logic.DbMethods.addEmployeeAbsences(idEmployee, abScheduleStart,
                                 abScheduleStop, absenceOfDay.Days, reason, justification, approved,
@@ -786,7 +786,7 @@ namespace time.track.logic
                                 "(" + reasonCode + ") " + Utils.DateTimeToString(abScheduleStart),
                                 Utils.DateTimeToString(abScheduleStop), auditEmployeeName);
                             // Edits use a different audit type id than inserts.
-                            addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descPT, descEN, descFR, descES,
+                            addSystemAudit(Oids.oidSystemAuditTypeUpdate, descPT, descEN, descFR, descES,
                                 _logic.Parameters.UserAutentication.IdUser, app == "" ? "APP" : app);
                             jsonReceived.Add(_logic.DbMethods.updateAbsences(idAbsence, abScheduleStart,
                                 abScheduleStop, absenceOfDay.Days, reason, justification, approved,
@@ -899,7 +899,7 @@ namespace time.track.logic
                                 string descES = string.Format(Shared.Rm_GetString("AbsenceFromToForEmployee", "ES"),
                                     "(" + reasonCode + ") " + Utils.DateTimeToString(addHoursDay),
                                     Utils.DateTimeToString(addHoursDay), auditEmployeeName);
-                                addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descPT, descEN, descFR, descES,
+                                addSystemAudit(Oids.oidSystemAuditTypeCreate, descPT, descEN, descFR, descES,
                                     _logic.Parameters.UserAutentication.IdUser, app == "" ? "APP" : app);
                                 jsonReceived.Add(_logic.DbMethods.addEmployeeAbsences(idEmployee, addHoursDay,
                                     addHoursDay, 1, reason, justification, approved, 0, 0, absenceJustificationPath,
@@ -926,7 +926,7 @@ namespace time.track.logic
                                 string descES = string.Format(Shared.Rm_GetString("AbsenceFromToForEmployee", "ES"),
                                     "(" + reasonCode + ") " + Utils.DateTimeToString(addHoursDay),
                                     Utils.DateTimeToString(addHoursDay), auditEmployeeName);
-                                addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descPT, descEN, descFR, descES,
+                                addSystemAudit(Oids.oidSystemAuditTypeUpdate, descPT, descEN, descFR, descES,
                                     _logic.Parameters.UserAutentication.IdUser, app == "" ? "APP" : app);
                                 jsonReceived.Add(_logic.DbMethods.updateAbsences(idAbsence, addHoursDay,
                                     addHoursDay, 1, reason, justification, approved, 0, 0, idEmployee,
@@ -994,7 +994,7 @@ namespace time.track.logic
                 }
 
                 _logic.DbMethods.addMoviment(dateMove, idEmployee, movementType,
-                    "1b427d1e-48e0-43b4-b960-30020af78eaa",
+                    Oids.oidDevices,
                     string.Empty, _logic.Parameters.UserAutentication.IdUser,
                     "Marcação Automática", "0", "", "", true, true, false, true, 0, false);
                 if (_logic.Parameters.ParametersDto.AutomaticRecalcData)

@@ -414,7 +414,7 @@ namespace time.track.logic
                                                 // These reason ids are compared as fixed strings.
                                                 // Only rows with these ids, or with the late id
                                                 // below, are debited automatically.
-                                                if (dtWorkresume.Rows[i]["idReason"].ToString() == "64696ecc-4ffd-4e76-b646-67b947444cbb" || dtWorkresume.Rows[i]["idReason"].ToString() == "64696ecc-4ffd-4e76-b646-67b947444cbe") //Absences or Sick Leave
+                                                if (dtWorkresume.Rows[i]["idReason"].ToString() == Oids.oidReasonsFault || dtWorkresume.Rows[i]["idReason"].ToString() == Oids.oidReasonsEarlyExit) //Absences or Sick Leave
                                                 {
                                                     if (employeeParameters.EmployeeParametersDto.HourPackageUseAutomaticallyAbsences)
                                                     {
@@ -456,7 +456,7 @@ namespace time.track.logic
                                                         Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "Not allow to automatic discount on absences");
                                                     }
                                                 }
-                                                else if (dtWorkresume.Rows[i]["idReason"].ToString() == "de0032ab-357b-42e9-9188-d61592dbe2c5") //Lates
+                                                else if (dtWorkresume.Rows[i]["idReason"].ToString() == Oids.oidReasonsLate) //Lates
                                                 {
                                                     if (employeeParameters.EmployeeParametersDto.HourPackageUseAutomaticallyDelays)
                                                     {
@@ -515,7 +515,7 @@ namespace time.track.logic
                                                     // reason id and the day's absence info is refreshed,
                                                     // so the same row is not picked up again as an
                                                     // automatic debit.
-                                                    _logic.DbMethods.updateAbsencesReason(dtWorkresume.Rows[i]["idAbsences"].ToString(), "ecc9338f-64ed-4ce0-84df-4be195cd4757");
+                                                    _logic.DbMethods.updateAbsencesReason(dtWorkresume.Rows[i]["idAbsences"].ToString(), Oids.oidReasonsHoursBalance);
                                                     UpdateAbsencesInfo(idEmployee, date);
                                                 }
                                             }
@@ -768,7 +768,7 @@ namespace time.track.logic
                             {
 
                                 if (valueToUpdate != 0)
-                                _logic.DbMethods.InsertHoursPackageResume(idEmployee, valueToUpdate, date, employeeParameters.EmployeeParametersDto.HoursPackageAutomaticallyApproved, "28e78659-e182-484f-9a16-3db0aaffd012", !employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification);
+                                _logic.DbMethods.InsertHoursPackageResume(idEmployee, valueToUpdate, date, employeeParameters.EmployeeParametersDto.HoursPackageAutomaticallyApproved, Oids.oidTypeHoursPackageRealPackageHours, !employeeParameters.EmployeeParametersDto.HourPackageNeedEmployeeJustification);
                             }
                             else // if exists but not locked will update
                             {

@@ -114,7 +114,7 @@ namespace time.track.logic
                             // The absence ends at the last second of the previous month and starts
                             // the shortfall in minutes before that, so it falls on the month's
                             // last day.
-                            _logic.DbMethods.addEmployeeAbsences(idEmployees, dateEndMonth.AddMinutes(difworkHours), dateEndMonth, 1, "64696ecc-4ffd-4e76-b646-67b947444cbd", string.Empty, _logic.Parameters.ParametersDto.AutomaticApproveSystemFaults, absence.Hours, absence.Minutes, string.Empty, out var idAbsence, _logic.Parameters.ParametersDto.AutomaticApproveSystemFaults);
+                            _logic.DbMethods.addEmployeeAbsences(idEmployees, dateEndMonth.AddMinutes(difworkHours), dateEndMonth, 1, Oids.oidReasonsMonthAbsence, string.Empty, _logic.Parameters.ParametersDto.AutomaticApproveSystemFaults, absence.Hours, absence.Minutes, string.Empty, out var idAbsence, _logic.Parameters.ParametersDto.AutomaticApproveSystemFaults);
                         }
                     }
                 }
@@ -131,7 +131,7 @@ namespace time.track.logic
             {
                 foreach (DataRow drAbc in dtAbsences.Rows)
                 {
-                    if (drAbc["idReason"].ToString() == "64696ecc-4ffd-4e76-b646-67b947444cbd" && string.IsNullOrEmpty(drAbc["comments"].ToString()))
+                    if (drAbc["idReason"].ToString() == Oids.oidReasonsMonthAbsence && string.IsNullOrEmpty(drAbc["comments"].ToString()))
                     {
                         _logic.DbMethods.delEmployeeAbsences(idEmployees, drAbc["idAbsences"].ToString());
                     }
@@ -302,7 +302,7 @@ namespace time.track.logic
                         TimeSpan limitTime = TimeSpan.Zero;
                         // Default classification of the day. Each branch below overwrites it with
                         // the code for no minimum, extra or missing hours.
-                        string codigoDescricao = "787b6557-0ebc-4309-9545-93c15d26323a";
+                        string codigoDescricao = Oids.oidWorkInformationDefault;
                         TimeSpan timeUsed = TimeSpan.Zero;
                         TimeSpan timeUsedNotNeedToRecover = TimeSpan.Zero;
                         TimeSpan timeEffectiveCount = TimeSpan.Zero;
@@ -540,12 +540,12 @@ namespace time.track.logic
                                             {
                                                 Shared.Log.Debug((_logic.DbMethods.UseCloud ? (_logic.DbMethods.AccountID + " ") : "") + "CALCULATE WORK HOURS - employee:" + idEmployees + " doesnt have min work hours from schedule(" + schedulesObj.SchedulesDto.IdSchedules + ") on date:" + Utils.DateTimeToString(date) + "!");
                                                 comentarios += " || doesnt have min work hours";
-                                                codigoDescricao = "01f7bd9e-0211-4f53-bfb3-66cd91691d40";
+                                                codigoDescricao = Oids.oidWorkInformationNormal;
                                             }
                                             else
                                             {
                                                 Shared.Log.Debug((_logic.DbMethods.UseCloud ? (_logic.DbMethods.AccountID + " ") : "") + "CALCULATE WORK HOURS - employee:" + idEmployees + " have min work hours (" + schedulesObj.SchedulesDto.TsExpectedWorkHours + ") from schedule(" + schedulesObj.SchedulesDto.IdSchedules + ") on date:" + Utils.DateTimeToString(date) + "!");
-                                                codigoDescricao = "01f7bd9e-0211-4f53-bfb3-66cd91691d40";
+                                                codigoDescricao = Oids.oidWorkInformationNormal;
                                                 if (timeUsed < expectedWorkHours)
                                                 {
                                                     //Trabalhou menos do que devia 
@@ -574,13 +574,13 @@ namespace time.track.logic
                                                         }
 
                                                         comentarios += "|| Work Extra Hours";
-                                                        codigoDescricao = "54a695ab-7a75-4aa3-864d-2058e8ac9d67";   //carimbo extra por completar horas
+                                                        codigoDescricao = Oids.oidWorkInformationExtraHours;   //carimbo extra por completar horas
                                                     }
                                                     else
                                                     {
                                                         //Tempo trabalhado menor do que devia trabalhar
                                                         comentarios += "|| not Work Expected Hours";
-                                                        codigoDescricao = "cf4d81d2-7c9f-46bb-86ac-6b89ff6b267a";
+                                                        codigoDescricao = Oids.oidWorkInformationIncomplet;
                                                     }
                                                 }
                                                 else if (timeUsed > expectedWorkHours)
@@ -600,7 +600,7 @@ namespace time.track.logic
                                                         }
 
                                                         comentarios += "|| Work Extra Hours";
-                                                        codigoDescricao = "54a695ab-7a75-4aa3-864d-2058e8ac9d67";
+                                                        codigoDescricao = Oids.oidWorkInformationExtraHours;
                                                     }
                                                     else
                                                     {
@@ -609,12 +609,12 @@ namespace time.track.logic
                                                         // extra, and timeUsed becomes 8h.
                                                         timeEffectiveCount = timeUsed - expectedWorkHours;
                                                         timeUsed = timeUsed - timeEffectiveCount;
-                                                        codigoDescricao = "54a695ab-7a75-4aa3-864d-2058e8ac9d67";
+                                                        codigoDescricao = Oids.oidWorkInformationExtraHours;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    codigoDescricao = "01f7bd9e-0211-4f53-bfb3-66cd91691d40";
+                                                    codigoDescricao = Oids.oidWorkInformationNormal;
                                                 }
                                             }
 
@@ -653,7 +653,7 @@ namespace time.track.logic
 
                                         if (timeEffectiveCount.TotalMinutes > 0)
                                         {
-                                            codigoDescricao = "54a695ab-7a75-4aa3-864d-2058e8ac9d67";   //carimbo extra por completar horas
+                                            codigoDescricao = Oids.oidWorkInformationExtraHours;   //carimbo extra por completar horas
                                         }
 
                                         comentarios += "|| employee work and dont have expected schedule";
@@ -777,7 +777,7 @@ namespace time.track.logic
                             if (new TimeSpan(timeEffectiveCount.Hours, timeEffectiveCount.Minutes, timeEffectiveCount.Seconds) > TimeSpan.Zero)
                             {
                                 //Atrbui carimbo de extra quando trabalhou mais horas do que precisava de trabalhar.
-                                codigoDescricao = "54a695ab-7a75-4aa3-864d-2058e8ac9d67";   //carimbo extra por completar horas
+                                codigoDescricao = Oids.oidWorkInformationExtraHours;   //carimbo extra por completar horas
                             }
 
                             comentarios += "|| employee work and is on vacations or in absences";

@@ -166,7 +166,7 @@ namespace time.track.logic
                                     }
                                 }
                                 //Saída
-                                else if (idMovimentType == "15fdeb65-f005-4af2-bce3-b65007b2044a" || idMovimentType == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                else if (idMovimentType == Oids.oidMovimentsTypeExitWork || idMovimentType == Oids.oidMovimentsTypeExitExtraHours)
                                 {
                                     // Needs a previous movement. Past StopExitHour always counts;
                                     // between ExitHour and StopExitHour it counts only when the
@@ -321,7 +321,7 @@ namespace time.track.logic
                                         }
                                     }
                                 }
-                                else if (idMovimentType == "0570cc01-35b1-4060-a64b-dc047fcb5276" && !removeBreakHour && i + 1 < todayMoviments.Rows.Count)
+                                else if (idMovimentType == Oids.oidMovimentsTypeExitForBreak && !removeBreakHour && i + 1 < todayMoviments.Rows.Count)
                                 {
                                     BreakDto dtoBreak = GetCorrectBreak(schedule, dateMoviment);
                                     if (dtoBreak != null)
@@ -685,7 +685,7 @@ namespace time.track.logic
                                     // The absence runs from the scheduled entry, not from the end
                                     // of tolerance, to the actual entry.
                                     CheckIfCanAddAbsence(idEmployees, schedule.SchedulesDto.EntryHourDate, dateMoviment,
-                                                    "de0032ab-357b-42e9-9188-d61592dbe2c5", true, false,
+                                                    Oids.oidReasonsLate, true, false,
                                                     schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
                                     break;
                                 }
@@ -734,7 +734,7 @@ namespace time.track.logic
                                             // the entry hour, so the tolerance minutes are
                                             // charged. Otherwise it starts at the end of
                                             // tolerance.
-                                            var lateResult =CheckIfCanAddAbsence(idEmployee, _logic.Parameters.ParametersDto.ToleranceCountToLateEntry ? schedule.SchedulesDto.EntryHourDate : schedule.SchedulesDto.StopEntryHourDate, dateMoviment, "de0032ab-357b-42e9-9188-d61592dbe2c5", true, false,
+                                            var lateResult =CheckIfCanAddAbsence(idEmployee, _logic.Parameters.ParametersDto.ToleranceCountToLateEntry ? schedule.SchedulesDto.EntryHourDate : schedule.SchedulesDto.StopEntryHourDate, dateMoviment, Oids.oidReasonsLate, true, false,
                                                 schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
 
                                             // Only the first late result is added here; lateness
@@ -756,16 +756,16 @@ namespace time.track.logic
                                         if (dateMoviment < schedule.SchedulesDto.StartExitHourDate)
                                         {
                                             CheckIfCanAddAbsence(idEmployee, dateMoviment, schedule.SchedulesDto.ExitHourDate,
-                                                "64696ecc-4ffd-4e76-b646-67b947444cbe", false, true,
+                                                Oids.oidReasonsEarlyExit, false, true,
                                                 schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
                                         }
                                     }
-                                    else if (movimentType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" && _logic.Parameters.ParametersDto.FaultInCaseOfLateEntryOrEarlyExitBreaks)
+                                    else if (movimentType == Oids.oidMovimentsTypeEntryAfterBreak && _logic.Parameters.ParametersDto.FaultInCaseOfLateEntryOrEarlyExitBreaks)
                                     {
                                         HandleBreakEntry(idEmployee, date, schedule, dateMoviment, row, todayMoviments,
                                             ref late, ref lateTime, ref dtAbsencessAdded, ref tsTotalAbsences);
                                     }
-                                    else if (movimentType == "0570cc01-35b1-4060-a64b-dc047fcb5276" && _logic.Parameters.ParametersDto.FaultInCaseOfLateEntryOrEarlyExitBreaks)
+                                    else if (movimentType == Oids.oidMovimentsTypeExitForBreak && _logic.Parameters.ParametersDto.FaultInCaseOfLateEntryOrEarlyExitBreaks)
                                     {
                                         HandleBreakExit(idEmployee, date, schedule, dateMoviment, ref dtAbsencessAdded, ref tsTotalAbsences);
                                     }
@@ -815,7 +815,7 @@ namespace time.track.logic
                 // the same tolerance rule as the day entry.
                 if (dateMoviment > dtoBreak.StopExitHour)
                 {
-                    var lateResult = CheckIfCanAddAbsence(idEmployee, _logic.Parameters.ParametersDto.ToleranceCountToLateEntry ? dtoBreak.ExitHour : dtoBreak.StopExitHour, dateMoviment, "de0032ab-357b-42e9-9188-d61592dbe2c5", false, false,
+                    var lateResult = CheckIfCanAddAbsence(idEmployee, _logic.Parameters.ParametersDto.ToleranceCountToLateEntry ? dtoBreak.ExitHour : dtoBreak.StopExitHour, dateMoviment, Oids.oidReasonsLate, false, false,
                         schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
 
                     if (lateResult.TotalMinutes > 0)
@@ -828,7 +828,7 @@ namespace time.track.logic
 
                 // The duration check runs only when no late return was charged, so the same break
                 // is not charged twice. It also needs a break-out movement right before this row.
-                if (!lateTimeCounted && todayMoviments.Rows.IndexOf(row) > 0 && todayMoviments.Rows[todayMoviments.Rows.IndexOf(row) - 1]["movimentType"].ToString() == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                if (!lateTimeCounted && todayMoviments.Rows.IndexOf(row) > 0 && todayMoviments.Rows[todayMoviments.Rows.IndexOf(row) - 1]["movimentType"].ToString() == Oids.oidMovimentsTypeExitForBreak)
                 {
                     DateTime dateStartRestart = SharedUtils.GetDateTime(todayMoviments.Rows[todayMoviments.Rows.IndexOf(row) - 1]["date"],
                         _logic.Parameters.ParametersDto.IgnoreSecondsOfMovements);
@@ -839,7 +839,7 @@ namespace time.track.logic
                     if (tsbreakTime > dtoBreak.TsDuration)
                     {
                         var lateResult = CheckIfCanAddAbsence(idEmployee, dateMoviment.AddMinutes(-(tsbreakTime - dtoBreak.TsDuration).TotalMinutes), dateMoviment,
-                            "de0032ab-357b-42e9-9188-d61592dbe2c5", false, false,
+                            Oids.oidReasonsLate, false, false,
                             schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
 
                         if (lateResult.TotalMinutes > 0)

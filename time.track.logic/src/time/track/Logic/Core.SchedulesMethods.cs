@@ -35,7 +35,7 @@ namespace time.track.logic
                 // depending on whether tolerance counts toward late entry.
                 if(dateMoviment < correctBreak.StartEntryHour)
                 {
-                    CheckIfCanAddAbsence(idEmployee, dateMoviment, _logic.Parameters.ParametersDto.ToleranceCountToLateEntry ? correctBreak.EntryHour : correctBreak.StartEntryHour, "64696ecc-4ffd-4e76-b646-67b947444cbe",
+                    CheckIfCanAddAbsence(idEmployee, dateMoviment, _logic.Parameters.ParametersDto.ToleranceCountToLateEntry ? correctBreak.EntryHour : correctBreak.StartEntryHour, Oids.oidReasonsEarlyExit,
                         false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences);
                 }
             }

@@ -74,12 +74,12 @@ namespace time.track.logic
                 if (update)
                 {
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "classified with task scheduleIN");
-                    idMoviments = UpdateMovement(movementDate, idEmployees, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", schedule, null);
+                    idMoviments = UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeEntryWork, schedule, null);
                 }
                 else
                 {
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "classified with task scheduleIN");
-                    idMoviments = AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", idDevice, string.Empty, "Employee -" + nameEmployee + " task classified: " + movementDate.ToString(), workCode, tnaEvent, null, "");
+                    idMoviments = AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeEntryWork, idDevice, string.Empty, "Employee -" + nameEmployee + " task classified: " + movementDate.ToString(), workCode, tnaEvent, null, "");
                 }
             }
             else
@@ -87,12 +87,12 @@ namespace time.track.logic
                 if (update)
                 {
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "classified with task scheduleOUT");
-                    idMoviments = UpdateMovement(movementDate, idEmployees, "15fdeb65-f005-4af2-bce3-b65007b2044a", schedule, null);
+                    idMoviments = UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeExitWork, schedule, null);
                 }
                 else
                 {
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "classified with task scheduleOUT");
-                    idMoviments = AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "15fdeb65-f005-4af2-bce3-b65007b2044a", idDevice, string.Empty, "Employee -" + nameEmployee + " task classified: " + movementDate.ToString(), workCode, tnaEvent, null, "");
+                    idMoviments = AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeExitWork, idDevice, string.Empty, "Employee -" + nameEmployee + " task classified: " + movementDate.ToString(), workCode, tnaEvent, null, "");
                 }
             }
             // "-1", "0" and empty all count as failure from UpdateMovement/AddMovement. Only a
@@ -143,12 +143,12 @@ namespace time.track.logic
                 if (update)   
                 {
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "updateMove(schedule.SchedulesDto.IdSchedules.ToString(), date, idEmployee, logic.Oids.oidMovimentsTypeTaskStart);");
-                    UpdateMovement(movementDate, idEmployees, "84d060d0-e5a8-45f9-b867-5f3553d9418c", schedule, null);
+                    UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeTaskStart, schedule, null);
                 }
                 else
                 {
                     Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "workExteriorIN");
-                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "84d060d0-e5a8-45f9-b867-5f3553d9418c", idDevice, string.Empty, "Employee -" + nameEmployee + " Work exterior IN on date: " + movementDate.ToString(), workCode, tnaEvent, null, "");
+                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeTaskStart, idDevice, string.Empty, "Employee -" + nameEmployee + " Work exterior IN on date: " + movementDate.ToString(), workCode, tnaEvent, null, "");
                         
                 }  
                 return true;
@@ -162,18 +162,18 @@ namespace time.track.logic
             // the same oid written by task start, so a last start also counts as isOut. For the
             // same work code that makes this punch a stop; for another code it closes the previous
             // task first.
-            var isOut = movType == "9143b070-d77b-4109-9998-0f3fa0d3e3f6" || movType == "84d060d0-e5a8-45f9-b867-5f3553d9418c";
+            var isOut = movType == Oids.oidMovimentsTypeExitToExteriorWork || movType == Oids.oidMovimentsTypeTaskStart;
 
             if (isTask)
             {
                 Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + (isOut ? "task stop" : "task start"));
                 if (update)
                 {
-                    UpdateMovement(movementDate, idEmployees, isOut ? "414bd01e-d4f4-4873-a2f2-30b748b36440" : "84d060d0-e5a8-45f9-b867-5f3553d9418c", schedule, null);
+                    UpdateMovement(movementDate, idEmployees, isOut ? Oids.oidMovimentsTypeTaskStop : Oids.oidMovimentsTypeTaskStart, schedule, null);
                 }
                 else
                 {
-                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), isOut ? "414bd01e-d4f4-4873-a2f2-30b748b36440" : "84d060d0-e5a8-45f9-b867-5f3553d9418c", idDevice, string.Empty, "Employee - " + nameEmployee + " Work exterior " + ((isOut) ? "OUT" : "IN") + " on date: " + movementDate.ToString(), workCode, tnaEvent, null, "");
+                    AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), isOut ? Oids.oidMovimentsTypeTaskStop : Oids.oidMovimentsTypeTaskStart, idDevice, string.Empty, "Employee - " + nameEmployee + " Work exterior " + ((isOut) ? "OUT" : "IN") + " on date: " + movementDate.ToString(), workCode, tnaEvent, null, "");
                 }
 
                 if (_logic.Parameters.ParametersDto.TimeIgnoreTaskMovs > 0)
@@ -208,7 +208,7 @@ namespace time.track.logic
                         // The close is written with workType, the previous task's code, not the
                         // incoming workCode. It is always added, never updated, even when update
                         // is true.
-                        AddMovement(closeWorkCodePreviousDateTime, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "414bd01e-d4f4-4873-a2f2-30b748b36440", idDevice, string.Empty, "Employee - " + nameEmployee + " Work exterior OUT on date: " + movementDate, workType, tnaEvent, null, "");
+                        AddMovement(closeWorkCodePreviousDateTime, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeTaskStop, idDevice, string.Empty, "Employee - " + nameEmployee + " Work exterior OUT on date: " + movementDate, workType, tnaEvent, null, "");
                     }
 
                     // If the ignored interval
@@ -233,11 +233,11 @@ namespace time.track.logic
             Log.Debug((_logic.DbMethods.AccountID != "" ? _logic.DbMethods.AccountID + " " : "") + "Task Start");
             if (update)
             {
-                UpdateMovement(movementDate, idEmployees, "84d060d0-e5a8-45f9-b867-5f3553d9418c", schedule, null);
+                UpdateMovement(movementDate, idEmployees, Oids.oidMovimentsTypeTaskStart, schedule, null);
             }
             else
             {
-                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), "84d060d0-e5a8-45f9-b867-5f3553d9418c", idDevice, string.Empty, "Employee - " + nameEmployee + " Work exterior IN on date: " + movementDate.ToString(), workCode, tnaEvent, null, "");
+                AddMovement(movementDate, idEmployees, nameEmployee, schedule.SchedulesDto.IdSchedules.ToString(), Oids.oidMovimentsTypeTaskStart, idDevice, string.Empty, "Employee - " + nameEmployee + " Work exterior IN on date: " + movementDate.ToString(), workCode, tnaEvent, null, "");
             }
             return true;
         }

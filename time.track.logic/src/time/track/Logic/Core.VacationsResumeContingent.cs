@@ -121,7 +121,7 @@ namespace time.track.logic
                                     {
                                         foreach (DataRow dr in dtLastMovementFromDate.Rows)
                                         {
-                                            if (dr["device"].ToString() != "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                                            if (dr["device"].ToString() != Oids.oidDevices)
                                             {
                                                 insOutsAddEntriesAndExits = true;
                                                 break;
@@ -145,8 +145,8 @@ namespace time.track.logic
                                                 // Entry and exit movements come from the schedule's
                                                 // entry and exit times. The same randomTime value is
                                                 // passed to every call for that day.
-                                                CheckAddMovementAutomaticInsOuts(idEmployee, schedule.SchedulesDto.EntryHourDate, randomTime, "47dbbf47-5a16-4c7b-85eb-f85f88e83cce", true, true);
-                                                CheckAddMovementAutomaticInsOuts(idEmployee, schedule.SchedulesDto.ExitHourDate, randomTime, "15fdeb65-f005-4af2-bce3-b65007b2044a", false, true);
+                                                CheckAddMovementAutomaticInsOuts(idEmployee, schedule.SchedulesDto.EntryHourDate, randomTime, Oids.oidMovimentsTypeEntryWork, true, true);
+                                                CheckAddMovementAutomaticInsOuts(idEmployee, schedule.SchedulesDto.ExitHourDate, randomTime, Oids.oidMovimentsTypeExitWork, false, true);
                                             }
 
                                             if (addBreakMovements)
@@ -158,8 +158,8 @@ namespace time.track.logic
                                                     // at its entry hour and one at its exit hour.
                                                     if (!breakDto.ProccessTimeAndMovs)
                                                     {
-                                                        CheckAddMovementAutomaticInsOuts(idEmployee, breakDto.EntryHour, randomTime, "0570cc01-35b1-4060-a64b-dc047fcb5276", false, false);
-                                                        CheckAddMovementAutomaticInsOuts(idEmployee, breakDto.ExitHour, randomTime, "e1129b5a-e175-4e50-8a4c-01a4f89d5a53", true, false);
+                                                        CheckAddMovementAutomaticInsOuts(idEmployee, breakDto.EntryHour, randomTime, Oids.oidMovimentsTypeExitForBreak, false, false);
+                                                        CheckAddMovementAutomaticInsOuts(idEmployee, breakDto.ExitHour, randomTime, Oids.oidMovimentsTypeEntryAfterBreak, true, false);
                                                     }
                                                 }
                                             }

@@ -254,7 +254,7 @@ namespace time.track.logic
 
 				// Absences with this reason id are never added to the returned effective hours,
 				// but they still feed both discount totals when their flags are set.
-				if (idReasonAbsence != "ecc9338f-64ed-4ce0-84df-4be195cd4757" && countEffectiveHours) {
+				if (idReasonAbsence != Oids.oidReasonsHoursBalance && countEffectiveHours) {
 					tsWorkHours = tsWorkHours.Add(tsAbsences);
 				}
 
@@ -323,7 +323,7 @@ namespace time.track.logic
 						scheduleExitTime = scheduleExitTime.AddSeconds(tsHoursToAdd.Seconds);
 
 						if (!IsDuplicatedMoviment(scheduleExitTime, idEmployee, false)) {
-							_logic.DbMethods.addMoviment(scheduleExitTime, idEmployee, "15fdeb65-f005-4af2-bce3-b65007b2044a", "1b427d1e-48e0-43b4-b960-30020af78eaa", string.Empty,
+							_logic.DbMethods.addMoviment(scheduleExitTime, idEmployee, Oids.oidMovimentsTypeExitWork, Oids.oidDevices, string.Empty,
 								_logic.Parameters.UserAutentication.IdUser, "Saída automática de horário", "0",
 								"", "", true, true, false, true, 0, false); //add a out moviment
 							Shared.Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "ApplicationCore (automaticOutEmployee) - automatic schedule out moviment added for employee (" + idEmployee + ")!");
@@ -339,7 +339,7 @@ namespace time.track.logic
 							var lastMoment = dt.Rows[0]["movimentType"].ToString();
 
 							//lastMoment is a task entry
-							if (lastMoment == "9143b070-d77b-4109-9998-0f3fa0d3e3f6" || lastMoment == "84d060d0-e5a8-45f9-b867-5f3553d9418c") {
+							if (lastMoment == Oids.oidMovimentsTypeExitToExteriorWork || lastMoment == Oids.oidMovimentsTypeTaskStart) {
 								Shared.Log.Debug((_logic.DbMethods.UseCloud ? _logic.DbMethods.AccountID + " " : "") + "Last employee moviment is entry task, forgot to close task. Automatic close");
 								//Get work code of last entry task
 								var dtTask = _logic.DbMethods.GetLastMovimentFromDateTimeExteriorWork(1, idEmployee, schedule.SchedulesDto.ExitHourDate);
@@ -350,8 +350,8 @@ namespace time.track.logic
 									//Add a close movement from last task
 									var closeTaskDate = schedule.SchedulesDto.ExitHourDate.AddSeconds(-1);
 									if (!IsDuplicatedMoviment(closeTaskDate, idEmployee, false)) {
-										_logic.DbMethods.addMoviment(closeTaskDate, idEmployee, "414bd01e-d4f4-4873-a2f2-30b748b36440", "1b427d1e-48e0-43b4-b960-30020af78eaa", "",
-											"4a4ba34f-3395-4544-843c-db227dd9c1fb", "Fecho de tarefa automático com movimento de assiduidade", workCode, "", "", true, true, false, true, 0, false);
+										_logic.DbMethods.addMoviment(closeTaskDate, idEmployee, Oids.oidMovimentsTypeTaskStop, Oids.oidDevices, "",
+											Oids.oidUsers, "Fecho de tarefa automático com movimento de assiduidade", workCode, "", "", true, true, false, true, 0, false);
 									}
 								}
 							}
@@ -360,7 +360,7 @@ namespace time.track.logic
 
 					// This exit is added without a duplicate check at its own time, because the
 					// guard above already checked ExitHourDate.
-					_logic.DbMethods.addMoviment(schedule.SchedulesDto.ExitHourDate, idEmployee, "15fdeb65-f005-4af2-bce3-b65007b2044a", "1b427d1e-48e0-43b4-b960-30020af78eaa", string.Empty,
+					_logic.DbMethods.addMoviment(schedule.SchedulesDto.ExitHourDate, idEmployee, Oids.oidMovimentsTypeExitWork, Oids.oidDevices, string.Empty,
 						_logic.Parameters.UserAutentication.IdUser, "Saída automática de horário", "0",
 						"", "", true, true, false, true, 0, false); //add a out moviment
 
