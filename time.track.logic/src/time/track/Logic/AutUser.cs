@@ -538,12 +538,12 @@ namespace time.track.logic
         /// <returns></returns>
         private UserRoles GetUserRole(string idRoles)
         {
-            const string admin = "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"; // ADMIN
-            const string func = "b6c925d1-3dba-4679-9679-a6ab90d85930"; // FUNC
-            const string manag = "1a59de1f-1038-4d53-8480-4c89d6f717dc"; // MANAG
-            const string rhmanag = "b09a5b71-488c-49bf-8946-0c667cf3cabd"; // RHMANAG
-            const string MANAG_ABSENCES_VACATIONS = "740ed4fa-ce88-4733-bc31-ca111dc4a972"; // MANAGER_ABSENCES_VACATIONS (Gestor de Aprovação de Ausências e Férias)
-            const string REGMANAGER = "ad689c02-5d35-4a97-ace3-5189e0638001"; // REG MANAG
+            const string admin = Oids.oidRolesAdmin; // ADMIN
+            const string func = Oids.oidRolesEmployee; // FUNC
+            const string manag = Oids.oidRolesManager; // MANAG
+            const string rhmanag = Oids.oidRolesManagerRH; // RHMANAG
+            const string MANAG_ABSENCES_VACATIONS = Oids.oidRolesManagerAbsences; // MANAGER_ABSENCES_VACATIONS (Gestor de Aprovação de Ausências e Férias)
+            const string REGMANAGER = Oids.oidRolesRegisterManager; // REG MANAG
 
             // Exact case-sensitive matches only; the checks are independent, so their order does
             // not affect the result.

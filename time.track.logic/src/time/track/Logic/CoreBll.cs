@@ -215,7 +215,7 @@ namespace time.track.logic
 
                                 var totalAbsences = new TimeSpan();
                                 CheckIfCanAddAbsence(idEmployees, endOfDay.AddMinutes(-minutesToAddInEndOfDay), endOfDay,
-                                                    "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, null, ref ausencias, ref totalAbsences);
+                                                    Oids.oidReasonsFault, false, false, null, ref ausencias, ref totalAbsences);
                             }
 
                         }
@@ -328,7 +328,7 @@ namespace time.track.logic
                 absence = GetCurrentAbsence(absencesList, movDate);
 
                 // An absence with this reason is handled as if there were no absence at all.
-                if (absence != null && absence.IdReason == "de0032ab-357b-42e9-9188-d61592dbe2c5")
+                if (absence != null && absence.IdReason == Oids.oidReasonsLate)
                 {
                     absenceNull = true;
                 }
@@ -703,7 +703,7 @@ namespace time.track.logic
                     // The day's duration comes from CalculateAbsenceTime and is passed as ts, so
                     // it is not simply the end minus the start.
                     tsAbsence = CalculateAbsenceTime(schedule, date.Date, startAbsenceDate, endAbsenceDate, TimeSpan.FromMinutes(0));
-                    CheckIfCanAddAbsence(idEmployee, startAbsenceDate, endAbsenceDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences, tsAbsence);
+                    CheckIfCanAddAbsence(idEmployee, startAbsenceDate, endAbsenceDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences, tsAbsence);
                     return;
                 }
                 else
@@ -734,7 +734,7 @@ namespace time.track.logic
                                         {
                                             absenceStart = schedule.SchedulesDto.EntryHourDate.Add(tsAbsence);
                                         }
-                                        tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, schedule.SchedulesDto.EntryHourDate, absenceStart.AddMinutes(-1), "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                        tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, schedule.SchedulesDto.EntryHourDate, absenceStart.AddMinutes(-1), Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
 
                                         if (tsAbsence.TotalMinutes <= 0)
                                         {
@@ -791,7 +791,7 @@ namespace time.track.logic
                                             {
                                                 moveDate = schedule.SchedulesDto.EntryHourDate.Add(tsAbsence);
                                             }
-                                            tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, schedule.SchedulesDto.EntryHourDate, moveDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                            tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, schedule.SchedulesDto.EntryHourDate, moveDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
                                             if (tsAbsence.TotalMinutes <= 0)
                                             {
                                                 break;
@@ -823,7 +823,7 @@ namespace time.track.logic
                                                     moveDate = breakDate.Add(tsAbsence);
                                                 }
 
-                                                tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, breakDate, moveDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                                tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, breakDate, moveDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
                                                 if (tsAbsence.TotalMinutes <= 0)
                                                 {
                                                     break;
@@ -833,7 +833,7 @@ namespace time.track.logic
                                             // When the previous movement has this type, any gap
                                             // before this entry longer than the break duration is
                                             // booked, ending at this entry.
-                                            if (i > 0 && todayMoviments.Rows[i - 1]["movimentType"].ToString() == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                                            if (i > 0 && todayMoviments.Rows[i - 1]["movimentType"].ToString() == Oids.oidMovimentsTypeExitForBreak)
                                             {
                                                 DateTime prevMoveDate = SharedUtils.GetDateTime(todayMoviments.Rows[i - 1]["date"], _logic.Parameters.ParametersDto.IgnoreSecondsOfMovements);
                                                 TimeSpan ts1 = moveDate - prevMoveDate;
@@ -852,7 +852,7 @@ namespace time.track.logic
                                                         fixMovDate = moveDate.Add(-tsAbsence);
                                                     }
 
-                                                    tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, fixMovDate, moveDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                                    tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, fixMovDate, moveDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
                                                     if (tsAbsence.TotalMinutes <= 0)
                                                     {
                                                         break;
@@ -889,7 +889,7 @@ namespace time.track.logic
                                                     breakDate = moveDate.Add(tsAbsence);
                                                 }
 
-                                                tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, moveDate, breakDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                                tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, moveDate, breakDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
                                                 moveDate = breakDate.Add(brk.TsDuration);
                                                 if (tsAbsence.TotalMinutes <= 0)
                                                 {
@@ -905,7 +905,7 @@ namespace time.track.logic
                                                 moveDate = schedule.SchedulesDto.ExitHourDate.Add(-tsAbsence);
                                             }
 
-                                            tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, moveDate, schedule.SchedulesDto.ExitHourDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                            tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, moveDate, schedule.SchedulesDto.ExitHourDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
                                             if (tsAbsence.TotalMinutes <= 0)
                                             {
                                                 break;
@@ -936,7 +936,7 @@ namespace time.track.logic
                                                     breakDate = moveDate.Add(tsAbsence);
                                                 }
 
-                                                tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, moveDate, breakDate, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
+                                                tsAbsence = tsAbsence.Add(-(CheckIfCanAddAbsence(idEmployee, moveDate, breakDate, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences)));
                                                 if (tsAbsence.TotalMinutes <= 0)
                                                 {
                                                     break;
@@ -994,7 +994,7 @@ namespace time.track.logic
             {
                 return;
             }
-            CheckIfCanAddAbsence(idEmployee, startAbsenceDateOneDay, endAbsenceDateOneDay, "64696ecc-4ffd-4e76-b646-67b947444cbb", false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences, tsAbsence);
+            CheckIfCanAddAbsence(idEmployee, startAbsenceDateOneDay, endAbsenceDateOneDay, Oids.oidReasonsFault, false, false, schedule, ref dtAbsencessAdded, ref tsTotalAbsences, tsAbsence);
         }
 
         public bool HasEmployeeSchedule(string idEmployee, DateTime date, out DataTable dtSchedule, out bool changedSchedule, out bool schoolSchedule)

@@ -385,7 +385,7 @@ namespace time.track.logic
                 //Get user role
                 var tableRole = _logic.DbMethods.GetUserRoles(idUser);
                 //Get permissions
-                if (tableRole.Rows[0]["idRoles"].ToString()== "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+                if (tableRole.Rows[0]["idRoles"].ToString()== Oids.oidRolesAdmin)
                 {
                     tableFuntionsRole = _logic.DbMethods.GetAllFunctionsMobile();
                 }

@@ -152,7 +152,7 @@ namespace time.track.logic
                 DateTime dateOfEndContract = string.IsNullOrEmpty(DatedDmit) ? new DateTime(2100, 12, 31) : DateTime.ParseExact(DatedDmit, "yyyyMMdd", CultureInfo.InvariantCulture);
                 // Fallback department id used when no department matches the file's name; only the
                 // first match is used.
-                string idDepartment = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                string idDepartment = Oids.oidDepartment;
                 DataTable dtDepartment = _logic.DbMethods.GetDepartmentDataTableByName(department);
                 if (dtDepartment != null && dtDepartment.Rows.Count > 0)
                 {
@@ -199,12 +199,12 @@ namespace time.track.logic
                 {
                     // New employees get the next internal number plus the payroll number;
                     // admission and contract-end dates come from the file.
-                    string result = _logic.DbMethods.AddOrUpdateEmployee(employeeLastNumber, name, 0, 0, new DateTime(2000, 1, 1), idDepartment, "", "", DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0" ,"45eebe60-f844-40e1-92d5-c1cc1527b450" ,
-                          createdBy , "56a231af-85fe-4511-aca6-8a823a0ee22a", "", "", string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450",
-                          "", "", "", string.Empty, "", "", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, idEmployee , true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", name , 1, string.Empty, employeeNumberRH, string.Empty,
-                          Convert.ToInt32(_logic.Parameters.ParametersDto.UseHourPackage), 0, "", "", 0, 0, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", _logic.Parameters.ParametersDto.IgnoreHolidays,
+                    string result = _logic.DbMethods.AddOrUpdateEmployee(employeeLastNumber, name, 0, 0, new DateTime(2000, 1, 1), idDepartment, "", "", DateTime.Now, Oids.oidCity, "0" ,Oids.oidCountry ,
+                          createdBy , Oids.oidNationality, "", "", string.Empty, Oids.oidCity, Oids.oidCountry,
+                          "", "", "", string.Empty, "", "", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, idEmployee , true, Oids.oidProfile, "", Oids.oidAcademicDegree, "Full-Time", name , 1, string.Empty, employeeNumberRH, string.Empty,
+                          Convert.ToInt32(_logic.Parameters.ParametersDto.UseHourPackage), 0, "", "", 0, 0, 0, string.Empty, 0, "1", 0, "", "", "", Oids.oidCity, _logic.Parameters.ParametersDto.IgnoreHolidays,
                           new DateTime(1900, 1, 1), "", "", _logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false,
-                          false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "", 
+                          false, "", true, true, "", Oids.oidCostCenter, "", "", "", "", "", 
                           new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), dateOfEndContract, new DateTime(2100, 12, 31),  false,  false, "",
                           "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, false, "",true,true);
 

@@ -505,7 +505,7 @@ namespace time.track.logic
                     string idDevice = dt.Rows[i]["idDevices"].ToString();
 
                     // Ignorar dispositivo PC
-                    if (idDevice == "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                    if (idDevice == Oids.oidDevices)
                         continue;
 
                     string name = dt.Rows[i]["name"].ToString();
@@ -551,37 +551,37 @@ namespace time.track.logic
                     bool timeAndAccessMovementDefinedInDevice = Convert.ToBoolean(dt.Rows[i]["timeAndAccessMovementDefinedInDevice"]);
                     bool exclusiveTaskDevice = Convert.ToBoolean(dt.Rows[i]["exclusiveTaskDevice"]);
 
-                    if (type == "2c15c7ac-8fbc-4f47-8f47-c18269bfcf03")
+                    if (type == Oids.oidDevicesTypeZKRFID)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkRfidDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "bf77c7a5-301c-41d2-bd5f-1ffae2229e33")
+                    else if (type == Oids.oidDevicesTypeZKBio)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkBioDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "1425918c-d245-47c5-be23-9cae40e31862")
+                    else if (type == Oids.oidDevicesTypeZKBioRFID)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkBioDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "00df803b-453f-489a-a052-68c4a76d2991")
+                    else if (type == Oids.oidDevicesTypeZKiClock)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkIClockDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "00df803b-453f-489a-a052-68c4a76d2992") // iClock com Work Code
+                    else if (type == Oids.oidDevicesTypeZKiClockWorkCode) // iClock com Work Code
                     {
                         dev = DeviceConnections.SuportedDevices.ZkIClockWorkCodeDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "6ad93fd3-90c9-4534-a679-41b10616f713")
+                    else if (type == Oids.oidDevicesTypeZKUSBv9)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkUSBBioDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "f6af72fb-4bc6-4e94-a056-e1c89efebdfd")
+                    else if (type == Oids.oidDevicesTypeAnviz)
                     {
                         // For this type, serialNumber must be numeric, or the row is dropped.
                         dev = DeviceConnections.SuportedDevices.AnvizConnector(idDevice, name, location, password, ipAddress, ParametersDto.IpServer, portNumber, Convert.ToInt32(serialNumber), timerInterval, anvizMode, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
@@ -596,24 +596,24 @@ namespace time.track.logic
                         if (!AnvizSerialRelations.ContainsKey(serialNumber.ToString()))
                             AnvizSerialRelations.Add(serialNumber.ToString(), idDevice);
                     }
-                    else if (type == "60124f46-0695-47be-a207-6082c344fb71")
+                    else if (type == Oids.oidDevicesTypeAnvizT50)
                     {
                         dev = DeviceConnections.SuportedDevices.AnvizConnectorT50(idDevice, name, location, password, ipAddress, ParametersDto.IpServer, portNumber, number, timerInterval, anvizMode, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "b78dd4f5-d508-4f75-ab6d-3b21553ca296")
+                    else if (type == Oids.oidDevicesTypeSupremaUSB)
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaUSBConnector(idDevice, name, location, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "0e0d5693-15e4-41fe-8d58-5fce70077ef5")
+                    else if (type == Oids.oidDevicesTypeSupremaBiostation)
                     {
                         // Suprema types need serialNumber to fit in a UInt32. Each device gets its
                         // own SupremaServer instance.
                         dev = DeviceConnections.SuportedDevices.SupremaConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "4691422f-76b5-423b-a221-bfbc28aa8830")
+                    else if (type == Oids.oidDevicesTypeSupremaBiolite)
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaBioLiteConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -624,34 +624,34 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "0c4a8184-6382-4108-90f6-b7b542dd563d")
+                    else if (type == Oids.oidDevicesTypePC)
                     {
                         dev = DeviceConnections.SuportedDevices.PCConnector(idDevice, name, location, ipAddress, code, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "d43e88a2-0717-401e-a640-96aa4d337ab8")
+                    else if (type == Oids.oidDevicesTypeZKWorkCode)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkNewDevice(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "ff856601-7068-4aaf-b59e-fefa5654e9d3")
+                    else if (type == Oids.oidDevicesTypeT58)
                     {
                         dev = DeviceConnections.SuportedDevices.FKT58TConnector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "7d2495a1-fa23-40a0-a1f2-5f387ebd768b")
+                    else if (type == Oids.oidDevicesTypeZKiFace)
                     {
                         dev = DeviceConnections.SuportedDevices.ZKiFaceConnector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "f34daccb-5441-495d-a9e5-67ad7234d0d5") // Biostation A2
+                    else if (type == Oids.oidDevicesTypeSupremaBioEntry) // Biostation A2
                     {
                         // This type always registers as both a time device and an access device,
                         // whatever the row says.
                         dev = DeviceConnections.SuportedDevices.SupremaBioEntryConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), true, true, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a") // Xpass
+                    else if (type == Oids.oidDevicesTypeSupremaXPass) // Xpass
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaXpassConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -662,17 +662,17 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "dfb2ae7d-5e68-4949-80b5-27b790528e3f")
+                    else if (type == Oids.oidDevicesTypeZKUSBv10)
                     {
                         dev = DeviceConnections.SuportedDevices.ZkUSB_v10_Connector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "424325e1-33d0-4f6c-b9fb-830f97f8743a") // MobileConnector
+                    else if (type == Oids.oidDevicesTypeMobile) // MobileConnector
                     {
                         dev = DeviceConnections.SuportedDevices.MobileConnector(idDevice, name, location, ipAddress, code, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "c0598826-2bcd-49a3-84e3-e143a55d1c3b") // Biostation2
+                    else if (type == Oids.oidDevicesTypeSupremaBioEntryW) // Biostation2
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaBioEntryConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -683,7 +683,7 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "4ce6cb71-bf6e-4301-b08b-95d424592084") // Xpass
+                    else if (type == Oids.oidDevicesTypeSupremaXPassSlim) // Xpass
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaXpassConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -694,7 +694,7 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "8ee29a9c-3c15-434b-a35b-41405b338530") // Biostation2 vendido na Australia
+                    else if (type == Oids.oidDevicesTypeSupremaBiostation2) // Biostation2 vendido na Australia
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaBiostation2Connector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -705,18 +705,18 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "57da021f-b2a9-4104-93c2-f4a38d73524b") // ZK InBio (alterada a rota do InBio para IClock)
+                    else if (type == Oids.oidDevicesTypeZKInbio) // ZK InBio (alterada a rota do InBio para IClock)
                     {
                         dev = DeviceConnections.SuportedDevices.ZKInBioConnector(idDevice, name, location, password, ipAddress, port, enable, number, "", false, isTime, isAccess, isAdms, null, deleteMovimentsAfterImport, 0,
                                 isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "5d317201-bb42-4227-a37d-781d55cb125f") // KMTronic
+                    else if (type == Oids.oidDevicesTypeKMTronic) // KMTronic
                     {
                         dev = DeviceConnections.SuportedDevices.KMTronicConector(idDevice, name, location, ipAddress, port, enable, login, pwd, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "784a4bb1-4c4b-43e6-8207-e575c8643e46") // Biostation 2.1
+                    else if (type == Oids.oidDevicesTypeSuprema2) // Biostation 2.1
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaFirmware2Connector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), false, isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -727,12 +727,12 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "784a4bb1-4c4b-43e6-8207-e575c8643e49") // ZK Universal
+                    else if (type == Oids.oidDevicesTypeZkUniversal) // ZK Universal
                     {
                         dev = DeviceConnections.SuportedDevices.ZkUniversalConnector(idDevice, name, location, password, ipAddress, port, enable, number, isTime, isAccess, isAdms, null, serialNumber, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
                     }
-                    else if (type == "8413ca58-45f0-411b-b85b-19c57ab09faf") // Suprema Face Station
+                    else if (type == Oids.oidDevicesTypeSupremaFacestation) // Suprema Face Station
                     {
                         dev = DeviceConnections.SuportedDevices.SupremaFaceStationConnector(idDevice, name, location, Convert.ToUInt32(serialNumber), ipAddress, port, timerInterval, supremaMode, new SupremaServer.SupremaServer(), isTime, isAccess, deleteMovimentsAfterImport, isIntegrated, needCardConversion, needSentTwoCards, numberToAddTwoCards, useGroups, addHoursInDaylightSavings, timeZone, valueAddInSummerTime, timeAndAccessMovementDefinedInDevice, exclusiveTaskDevice, 0);
                         dev.Enable = enable;
@@ -743,8 +743,8 @@ namespace time.track.logic
                             InitSuprema = true;
                         }
                     }
-                    else if (type == "ef7d0dac-8a14-409a-9ea6-55cbafc80aa2" || type == "304014cd-fdd7-4996-ad41-fdcd0e1455f0" ||
-                        type == "874a4bb1-4c4b-43e6-8207-e575c8643e44" || type == "784a4bb1-4c4b-43e6-8207-e575c8643e54")
+                    else if (type == Oids.oidDevicesType || type == Oids.oidDevicesTypeZKC3 ||
+                        type == Oids.oidDevicesTypeRaspberry || type == Oids.oidDevicesTypeNG)
                     {
                         // TCP/IP Connector (223)
                         // REST Api Connector  (304)

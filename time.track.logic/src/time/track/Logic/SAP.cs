@@ -789,7 +789,7 @@ namespace time.track.logic
                 string wc = dt.Rows[i]["workCode"].ToString();
                 // Only these two movement-type ids open a presence period; every other type can
                 // only close one.
-                if (type == "9143b070-d77b-4109-9998-0f3fa0d3e3f6" || type == "84d060d0-e5a8-45f9-b867-5f3553d9418c")
+                if (type == Oids.oidMovimentsTypeExitToExteriorWork || type == Oids.oidMovimentsTypeTaskStart)
                 {
                     // A new entry replaces the pending one, so back-to-back entries keep only the
                     // later start.
@@ -1284,8 +1284,8 @@ namespace time.track.logic
 
                 // These ids mark "not resolved". A city found by name replaces the city id; the
                 // country id stays at its default unless the stored record fills it.
-                string id_city = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
-                string id_country = "45eebe60-f844-40e1-92d5-c1cc1527b450";
+                string id_city = Oids.oidCity;
+                string id_country = Oids.oidCountry;
 
                 System.Data.DataTable dt_city = _logic.DbMethods.getCitiesByName(dtResult.Rows[i]["city"].ToString());
                 if (dt_city != null && dt_city.Rows.Count > 0)
@@ -1445,12 +1445,12 @@ namespace time.track.logic
 
                             // A city still at the default id is taken from the stored record; the
                             // same applies to the country.
-                            if (id_city == "34e64f4f-07a3-4723-a660-27a1eef32f0d")
+                            if (id_city == Oids.oidCity)
                             {
                                 id_city = dt_empl.Rows[0]["city"].ToString();
                             }
 
-                            if (id_country == "45eebe60-f844-40e1-92d5-c1cc1527b450")
+                            if (id_country == Oids.oidCountry)
                             {
                                 id_country = dt_empl.Rows[0]["country"].ToString();
                             }
@@ -1596,15 +1596,15 @@ namespace time.track.logic
                             gender,
                             deficiency,
                             joinDate,
-                            "623e6c22-5f51-469d-851e-818b95d5bf33",
+                            Oids.oidDepartment,
                             nif,
                             cardNumber,
                             cardEmission,
-                            "34e64f4f-07a3-4723-a660-27a1eef32f0d",
+                            Oids.oidCity,
                             "0",
-                            "45eebe60-f844-40e1-92d5-c1cc1527b450",
+                            Oids.oidCountry,
                             endDate,
-                            "56a231af-85fe-4511-aca6-8a823a0ee22a",
+                            Oids.oidNationality,
                             address,
                             postalCode,
                             cellPhone,
@@ -1626,9 +1626,9 @@ namespace time.track.logic
                             "",
                             devicePass,
                             true,
-                            "88ef540a-3a00-4187-9cd8-89bd5877e692",
+                            Oids.oidProfile,
                             ss,
-                            "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c",
+                            Oids.oidAcademicDegree,
                             "Full-Time",
                             device,
                             1,
@@ -1649,7 +1649,7 @@ namespace time.track.logic
                             iban2,
                             iban3,
                             iban4,
-                            "34e64f4f-07a3-4723-a660-27a1eef32f0d",
+                            Oids.oidCity,
                             ignoreHolidays,
                             new DateTime(1900, 1, 1),
                             "",
@@ -1665,7 +1665,7 @@ namespace time.track.logic
                             true,
                             true,
                             "",
-                            "623e6c22-5f51-469d-851e-818b95d5bf32",
+                            Oids.oidCostCenter,
                             "",
                             "",
                             "",
@@ -1931,7 +1931,7 @@ namespace time.track.logic
                 // The parent must already exist. A file that lists a child before its parent puts
                 // the child under the default parent.
                 System.Data.DataTable dt_dep = _logic.DbMethods.getDepartmentByCode(codefather);
-                string idfather = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                string idfather = Oids.oidDepartment;
                 // "00000000" means no parent; the default parent id is kept.
                 if (codefather != "00000000" && dt_dep.Rows.Count > 0)
                 {
@@ -2177,7 +2177,7 @@ namespace time.track.logic
                     if (update != "-1")
                     {
                         _logic.DbMethods.addSchedulesBreaks(update,
-                            "272a6f64-53aa-4a69-bb2b-f7001d26bc4e",
+                            Oids.oidBreakTypeLunch,
                             breakNormalizedHours,
                             breakStart,
                             breakEnd,
@@ -2249,7 +2249,7 @@ namespace time.track.logic
                         }
 
                         _logic.DbMethods.addSchedulesBreaks(idSchedule,
-                         "272a6f64-53aa-4a69-bb2b-f7001d26bc4e",
+                         Oids.oidBreakTypeLunch,
                          breakNormalizedHours,
                          breakStart,
                          breakEnd,
@@ -2376,13 +2376,13 @@ namespace time.track.logic
                     int temp = 10 + year;
 
                     // The default schedule id is used for any weekday whose code is not found.
-                    string idSeg = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-                    string idTer = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-                    string idQua = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-                    string idQui = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-                    string idSex = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-                    string idSab = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-                    string idDom = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                    string idSeg = Oids.oidSchedules;
+                    string idTer = Oids.oidSchedules;
+                    string idQua = Oids.oidSchedules;
+                    string idQui = Oids.oidSchedules;
+                    string idSex = Oids.oidSchedules;
+                    string idSab = Oids.oidSchedules;
+                    string idDom = Oids.oidSchedules;
 
                     System.Data.DataTable dtSch = _logic.DbMethods.GetScheduleByCode(seg);
                     // The non-short-circuit '&' still evaluates Rows.Count when dtSch is null.
@@ -2484,7 +2484,7 @@ namespace time.track.logic
                                 }
                                 catch
                                 {
-                                    days[k - 1] = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                                    days[k - 1] = Oids.oidSchedules;
                                 }
                             }
 
@@ -2786,7 +2786,7 @@ namespace time.track.logic
                         // Department is picked from the most specific level found: area
                         // department, then department, then company code, then company name, then
                         // the default.
-                        string idDepartment = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                        string idDepartment = Oids.oidDepartment;
                         System.Data.DataTable dt_com = _logic.DbMethods.getDepartmentByCode(company);
                         if (dt_com != null && dt_com.Rows.Count > 0)
                         {
@@ -3020,7 +3020,7 @@ namespace time.track.logic
                 string up = dtResult.Rows[i]["up"].ToString();
                 string name = dtResult.Rows[i]["text"].ToString();
 
-                string idfather = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                string idfather = Oids.oidDepartment;
 
                 if (up != "0" && cd == "O")
                 {
@@ -3199,7 +3199,7 @@ namespace time.track.logic
                 string endDate = dtResult.Rows[i]["DtFimAct"].ToString().Replace("'", "");
                 string bdate = dtResult.Rows[i]["DtNasc"].ToString().Replace("'", "");
 
-                string idDepartment = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                string idDepartment = Oids.oidDepartment;
 
                 if (deptCod != "")
                 {
@@ -3437,16 +3437,16 @@ namespace time.track.logic
                             "",
                             "",
                             DateTime.Now,
-                            "34e64f4f-07a3-4723-a660-27a1eef32f0d",
+                            Oids.oidCity,
                             "0",
-                            "45eebe60-f844-40e1-92d5-c1cc1527b450",
+                            Oids.oidCountry,
                             startDateDt,
-                            "56a231af-85fe-4511-aca6-8a823a0ee22a",
+                            Oids.oidNationality,
                             "",
                             "",
                             string.Empty,
-                            "34e64f4f-07a3-4723-a660-27a1eef32f0d",
-                            "45eebe60-f844-40e1-92d5-c1cc1527b450",
+                            Oids.oidCity,
+                            Oids.oidCountry,
                             "",
                             "",
                             email,
@@ -3463,9 +3463,9 @@ namespace time.track.logic
                             string.Empty,
                             devicePass,
                             true,
-                            "88ef540a-3a00-4187-9cd8-89bd5877e692",
+                            Oids.oidProfile,
                             "",
-                            "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c",
+                            Oids.oidAcademicDegree,
                             "Full-Time",
                             name,
                             1,
@@ -3486,7 +3486,7 @@ namespace time.track.logic
                             "",
                             "",
                             "",
-                            "34e64f4f-07a3-4723-a660-27a1eef32f0d",
+                            Oids.oidCity,
                             _logic.Parameters.ParametersDto.IgnoreHolidays,
                             new DateTime(1900, 1, 1),
                             "",
@@ -3502,7 +3502,7 @@ namespace time.track.logic
                             true,
                             true,
                             "",
-                            "623e6c22-5f51-469d-851e-818b95d5bf32",
+                            Oids.oidCostCenter,
                             "",
                             "",
                             "",
@@ -4391,7 +4391,7 @@ namespace time.track.logic
                 {
                     string cc = dtEmpl.Rows[0]["idCostCenter"].ToString();
                     // This id marks no cost centre, so no row is produced.
-                    if (cc != "623e6c22-5f51-469d-851e-818b95d5bf32")
+                    if (cc != Oids.oidCostCenter)
                     {
                         System.Data.DataRow[] drs = _logic.Parameters.AllAuxTab.CostCenter.Select("idCostCenter = '" + cc + "'");
                         if (drs != null && drs.Length > 0)
@@ -4577,7 +4577,7 @@ namespace time.track.logic
             string idProfile = _logic.DbMethods.GetEmployeeProfile(idEmployee, startDate);
             // This id and "-1" both mean the employee has no profile of their own, so a personal
             // one is created.
-            if (idProfile == "88ef540a-3a00-4187-9cd8-89bd5877e692" || idProfile == "-1")
+            if (idProfile == Oids.oidProfile || idProfile == "-1")
             {
                 Log.Debug("Profile does not exist. Adding profile!");
 
@@ -4590,7 +4590,7 @@ namespace time.track.logic
                 }
 
                 idProfile = _logic.DbMethods.addProfile(dtEmployee.Rows[0]["number"].ToString() + " - " + nomeCompleto, "Importação Excel", "Full-Time", "", true, true);
-                if (idProfile != "88ef540a-3a00-4187-9cd8-89bd5877e692")
+                if (idProfile != Oids.oidProfile)
                 {
                     _logic.Parameters.AllAuxTab.Profiles = _logic.DbMethods.getAllProfiles(_logic.Parameters.AllAuxTab.ListDepartments);
                     // The return of the assignment is checked only after the dated profile row has
@@ -4619,37 +4619,37 @@ namespace time.track.logic
                 {
                     // A missing month is created with every day set to the default schedule, then
                     // filled in one day at a time.
-                    idMonths = _logic.DbMethods.addMonthSchedules("0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
-                        "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af");
+                    idMonths = _logic.DbMethods.addMonthSchedules(Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules,
+                        Oids.oidSchedules);
 
                     // The insert must return a GUID; anything else is treated as failure.
                     if (Guid.TryParse(idMonths, out _))

@@ -434,7 +434,7 @@ namespace time.track.logic
         /// </summary>
         private void InitialiseClassVariables()
         {
-            IdEmployees = "2f890c23-f934-4b95-ad6d-8a7cbda52b22";
+            IdEmployees = Oids.oidEmployee;
             Date = SharedUtils.GetMinimunDate();
             EmployeeHasSchedule = false;
             IsEmpty = true;

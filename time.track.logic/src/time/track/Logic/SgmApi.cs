@@ -77,7 +77,7 @@ namespace time.track.logic
             dt.Columns.Add("name", typeof(string));
 
             // get cod sgm tasks
-            DataTable dtTasks = _logic.DbMethods.getAllTaskManagement("", false, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true,true,true);
+            DataTable dtTasks = _logic.DbMethods.getAllTaskManagement("", false, Oids.oidUsers, true,true,true);
 
             if (selectedIdTaskManagement == null)
             {
@@ -116,7 +116,7 @@ namespace time.track.logic
 
                                 if (dtMovRef != null && dtMovRef.Rows.Count > 0
                                     && dtMovRef.Rows[dtMovRef.Rows.Count - 1]["workCode"].ToString() == dtTaskMovs.Rows[i]["workCode"].ToString()
-                                    && dtMovRef.Rows[dtMovRef.Rows.Count - 1]["movimentType"].ToString() == "84d060d0-e5a8-45f9-b867-5f3553d9418c")
+                                    && dtMovRef.Rows[dtMovRef.Rows.Count - 1]["movimentType"].ToString() == Oids.oidMovimentsTypeTaskStart)
                                 {
                                     DateTime dateRef = Convert.ToDateTime(dtMovRef.Rows[dtMovRef.Rows.Count - 1]["date"]);
                                     string idmovref = dtMovRef.Rows[dtMovRef.Rows.Count - 1]["idMoviments"].ToString();
@@ -159,7 +159,7 @@ namespace time.track.logic
 
                                 if (dtMovRef != null && dtMovRef.Rows.Count > 0
                                     && dtMovRef.Rows[dtMovRef.Rows.Count - 1]["workCode"].ToString() == dtTaskMovs.Rows[i]["workCode"].ToString()
-                                    && dtMovRef.Rows[dtMovRef.Rows.Count - 1]["movimentType"].ToString() == "84d060d0-e5a8-45f9-b867-5f3553d9418c")
+                                    && dtMovRef.Rows[dtMovRef.Rows.Count - 1]["movimentType"].ToString() == Oids.oidMovimentsTypeTaskStart)
                                 {
                                     DateTime dateRef = Convert.ToDateTime(dtMovRef.Rows[dtMovRef.Rows.Count - 1]["date"]);
                                     string idmovref = dtMovRef.Rows[dtMovRef.Rows.Count - 1]["idMoviments"].ToString();

@@ -48,7 +48,7 @@ namespace time.track.logic.Objects
             // calls reuse it. The lookup below also uses it to decide which ids get rows.
             if (_logic.Parameters.AllAuxTab.Employees == null)
             {
-                _logic.Parameters.AllAuxTab.Employees = _logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                _logic.Parameters.AllAuxTab.Employees = _logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
             }
             string tmpIdEmployees;
             // With no ids given, every cached employee is used. Given ids pass through
