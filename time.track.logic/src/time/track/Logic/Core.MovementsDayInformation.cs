@@ -377,9 +377,9 @@ public partial class Core
         DateTime data)
     {
         var employeesScheduleChanges = new Hashtable();
-        for (var indexx = 0; indexx < dateSchedulesProfiles.Rows.Count; indexx++)
+        for (var profileIndex = 0; profileIndex < dateSchedulesProfiles.Rows.Count; profileIndex++)
         {
-            var idSchedule = dateSchedulesProfiles.Rows[indexx]["idSchedule"].ToString();
+            var idSchedule = dateSchedulesProfiles.Rows[profileIndex]["idSchedule"].ToString();
             // Rows with this schedule id are skipped entirely, so they produce no schedule and no
             // employees.
             if (idSchedule != Oids.oidSchedules)
@@ -388,14 +388,14 @@ public partial class Core
                 try
                 {
                     // A missing or unconvertible isento value is treated as false.
-                    isento = Convert.ToBoolean(dateSchedulesProfiles.Rows[indexx]["isento"]);
+                    isento = Convert.ToBoolean(dateSchedulesProfiles.Rows[profileIndex]["isento"]);
                 }
                 catch
                 {
                     // ignored
                 }
 
-                var idProfile = dateSchedulesProfiles.Rows[indexx]["idProfile"].ToString();
+                var idProfile = dateSchedulesProfiles.Rows[profileIndex]["idProfile"].ToString();
                 var dtEmployeesOnProfiles = _logic.DbMethods.GetAllProfileEmployees(idProfile,
                     _logic.Parameters.UserAutentication.IdUser, data);
                 if (dtEmployeesOnProfiles != null)
@@ -406,25 +406,25 @@ public partial class Core
                     var workingEmployees = (ArrayList)allEmployeesOnProfile.Clone();
 
                     //funcao tem de verificar se existem alteraçoes ao horario. Caso o funcionario esteja com alterações vai retirar o funcionario do horario principal e coloca-lo em horarios auxiliares
-                    for (var indexxx = 0; indexxx < workingEmployees.Count; indexxx++)
+                    for (var employeeIndex = 0; employeeIndex < workingEmployees.Count; employeeIndex++)
                     {
                         var dtEmployeesScheduleChangesAux =
-                            _logic.DbMethods.GetEmployeeScheduleChangeFromDate(workingEmployees[indexxx].ToString(), res.Date);
+                            _logic.DbMethods.GetEmployeeScheduleChangeFromDate(workingEmployees[employeeIndex].ToString(), res.Date);
                         if (dtEmployeesScheduleChangesAux != null && dtEmployeesScheduleChangesAux.Rows.Count > 0)
                         {
-                            allEmployeesOnProfile.Remove(workingEmployees[indexxx]);
+                            allEmployeesOnProfile.Remove(workingEmployees[employeeIndex]);
                             var idScheduleb = dtEmployeesScheduleChangesAux.Rows[0]["idScheduleBefore"].ToString();
 
                             if (employeesScheduleChanges[idScheduleb] == null)
                             {
-                                var a = new ArrayList() { workingEmployees[indexxx].ToString() };
+                                var a = new ArrayList() { workingEmployees[employeeIndex].ToString() };
 
                                 employeesScheduleChanges.Add(idScheduleb, a);
                             }
                             else
                             {
                                 var aux = (ArrayList)employeesScheduleChanges[idScheduleb];
-                                aux.Add(workingEmployees[indexxx].ToString());
+                                aux.Add(workingEmployees[employeeIndex].ToString());
                                 employeesScheduleChanges[idScheduleb] = aux;
                             }
                         }
