@@ -137,17 +137,17 @@ namespace Reporting
 
                         // The totals are written back as ints into string columns, so they end up
                         // stored as their text form in minutes.
-                        var r3 = selectedEmployees.Select(String.Format("idEmployee = '{0}'", idEmployee));
-                        if (r3.Length > 0)
+                        var employeeRows = selectedEmployees.Select(String.Format("idEmployee = '{0}'", idEmployee));
+                        if (employeeRows.Length > 0)
                         {
-                            r3[0]["totalExpected"] = totalExpected;
-                            r3[0]["totalEffective"] = totalEffective;
-                            r3[0]["totalExtra"] = totalExtra;
-                            r3[0]["totalAbsence"] = totalAbsence;
-                            r3[0]["totalNegativeHours"] = totalNegativeHours;
-                            r3[0]["totalPositiveHours"] = totalPositiveHours;
-                            r3[0]["totalAccumulated"] = totalAccumulated;
-                            r3[0]["totalOthers"] = totalOthers;
+                            employeeRows[0]["totalExpected"] = totalExpected;
+                            employeeRows[0]["totalEffective"] = totalEffective;
+                            employeeRows[0]["totalExtra"] = totalExtra;
+                            employeeRows[0]["totalAbsence"] = totalAbsence;
+                            employeeRows[0]["totalNegativeHours"] = totalNegativeHours;
+                            employeeRows[0]["totalPositiveHours"] = totalPositiveHours;
+                            employeeRows[0]["totalAccumulated"] = totalAccumulated;
+                            employeeRows[0]["totalOthers"] = totalOthers;
                         }
 
                         // Resetting dateToCheck to searchStart makes the gap check below fill the
