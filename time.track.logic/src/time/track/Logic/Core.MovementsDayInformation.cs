@@ -250,10 +250,10 @@ public partial class Core
                     }
 
                     //obter tarefas em execução e fechar essas tarefas
-                    var dt3 = _logic.DbMethods.GetEmployeesOrMachinesRunningByEmployeeToClose(idEmployees);
-                    if (dt3 != null && dt3.Rows.Count > 0)
+                    var dtRunningToClose = _logic.DbMethods.GetEmployeesOrMachinesRunningByEmployeeToClose(idEmployees);
+                    if (dtRunningToClose != null && dtRunningToClose.Rows.Count > 0)
                     {
-                        foreach (DataRow dr in dt3.Rows)
+                        foreach (DataRow dr in dtRunningToClose.Rows)
                         {
                             _logic.DbMethods.UpdateTaskManagementEmployeesOrMachinesMovementsDone(dr["idTaskManagementEmployeesOrMachinesMovements"].ToString(), idEmployees, date.AddSeconds(-1), false);
                         }
