@@ -63,7 +63,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                 string Event_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Profile", "FR"));
                 string Event_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Profile", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Event_PT, Event_EN, Event_FR, Event_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Event_PT, Event_EN, Event_FR, Event_ES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -227,7 +227,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                     // Mensagem Audit Trail - END
 
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", profileChanged_PT, profileChanged_EN, profileChanged_FR, profileChanged_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, profileChanged_PT, profileChanged_EN, profileChanged_FR, profileChanged_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.TaskManagementProfileSuccessfullyUpdated, "Success", "TaskManagementProfileList.aspx");
                 }
             }
@@ -250,7 +250,7 @@ public partial class TaskManagement_TaskManagementProfileDetails : BasePage
                     string NewProfile_FR = string.Format(Shared.Rm_GetString("ProfileCreated", "FR") + " {0}", name);
                     string NewProfile_ES = string.Format(Shared.Rm_GetString("ProfileCreated", "ES") + " {0}", name);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", NewProfile_PT, NewProfile_EN, NewProfile_FR, NewProfile_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, NewProfile_PT, NewProfile_EN, NewProfile_FR, NewProfile_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.TaskManagementProfileSuccessfullyAdded, "Success", "TaskManagementProfileList.aspx");
                 }
             }

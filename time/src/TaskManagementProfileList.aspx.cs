@@ -48,7 +48,7 @@ public partial class TaskManagement_TaskManagementProfileList : BasePage
                 string Event_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("Profile", "FR"));
                 string Event_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("Profile", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Event_PT, Event_EN, Event_FR, Event_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Event_PT, Event_EN, Event_FR, Event_ES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -161,7 +161,7 @@ public partial class TaskManagement_TaskManagementProfileList : BasePage
                 // negative result as an error.
                 if (TimeTrackLogic.Logic.DbMethods.deleteTaskManagementProfile(CommandArgument[0]) == 0)
                 {
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", DeletedProfile_PT, DeletedProfile_EN, DeletedProfile_FR, DeletedProfile_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, DeletedProfile_PT, DeletedProfile_EN, DeletedProfile_FR, DeletedProfile_ES, loggedIdUser, "Portal");
 
                     ShowAlertBox(Resx.TaskManagementProfileSuccessfullyDeleted, "Success", "");
                     LoadInitData();

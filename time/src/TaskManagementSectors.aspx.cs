@@ -61,7 +61,7 @@ public class TaskManagement_TaskManagementSectors : BasePage
                 ShowAlertBox(Resx.ModuleNotPurchased, "Warning", HomeUrl);
                 return;
             }
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -76,7 +76,7 @@ public class TaskManagement_TaskManagementSectors : BasePage
                 String msgEN = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("EditMovements", "EN"));
                 String msgFR = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("EditMovements", "FR"));
                 String msgES = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("EditMovements", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                 //save the log
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -148,7 +148,7 @@ public class TaskManagement_TaskManagementSectors : BasePage
                     this.ASPxGridView1.Columns[i].Caption = Resx.Edit;
                     // The Edit column is hidden for users without this separate function, even
                     // when they may view the page.
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b382"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateEditMoviment))
                     {
                         this.ASPxGridView1.Columns[i].Visible = false;
                     }

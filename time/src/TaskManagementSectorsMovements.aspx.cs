@@ -70,14 +70,14 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
         }
 
         // Permissão de acesso à página
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
 
         // Permissão de adicionar
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b381"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateAddMoviment))
         {
             ASPxButtonNew.Visible = false;
         }
@@ -99,7 +99,7 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
             string tituloEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("EditMovements", "EN"));
             string tituloFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("EditMovements", "FR"));
             string tituloES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("EditMovements", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", tituloPT, tituloEN, tituloFR, tituloES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, tituloPT, tituloEN, tituloFR, tituloES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             // The stored result is cleared so that a fresh visit starts with an empty grid rather
@@ -171,7 +171,7 @@ public partial class TaskManagement_TaskManagementSectorsMovements : BasePage
                 ASPxGridView1.Columns[i].Caption = time.track.logic.Resources.Localization.Resx.Edit;
                 // The Edit column is hidden per request when the user lacks this function, while
                 // the page itself stays reachable.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b382"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateEditMoviment))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
@@ -32,7 +33,7 @@ public partial class TaskManagement_TaskManagementSectorsValidation : BasePage
                 ShowAlertBox((Localization.Resx.ModuleNotPurchased), "Warning", HomeUrl);
                 return;
             }
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b856"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidation))
             {
                 ShowAlertBox((Localization.Resx.YouAreNotAllowedToAccessThisPage), "Warning", HomeUrl);
                 return;
@@ -44,7 +45,7 @@ public partial class TaskManagement_TaskManagementSectorsValidation : BasePage
                 var enAct = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Task", "EN"));
                 var frAct = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Task", "FR"));
                 var esAct = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Task", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAct, enAct, frAct, esAct, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAct, enAct, frAct, esAct, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadInitData();
             }
@@ -133,7 +134,7 @@ public partial class TaskManagement_TaskManagementSectorsValidation : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b858"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationEdit))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -168,7 +169,7 @@ public partial class TaskManagement_TaskManagementSectorsValidation : BasePage
     private void LoadInitData()
     {
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b857"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationOptions))
         {
             ASPxCheckBoxShowApproved.Visible = false;
             ASPxCheckBoxShowAll.Visible = false;

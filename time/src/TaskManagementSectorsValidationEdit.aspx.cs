@@ -9,6 +9,7 @@ using System.Drawing;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
@@ -39,7 +40,7 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
             ShowAlertBox((Localization.Resx.ModuleNotPurchased), "Warning", HomeUrl);
             return;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b858"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationEdit))
         {
             ShowAlertBox((Localization.Resx.YouAreNotAllowedToAccessThisPage), "Warning", HomeUrl);
             return;
@@ -58,7 +59,7 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
             string enAct = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Treating", "EN"));
             string frAct = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Treating", "FR"));
             string esAct = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Treating", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAct, enAct, frAct, esAct, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAct, enAct, frAct, esAct, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -75,17 +76,17 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
     }
     private void LoadInitialData()
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b859"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationEditOptions))
         {
             ASPxCheckBoxShowApproved.Visible = false;
             ASPxCheckBoxShowAll.Visible = false;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b860"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationEditEdit))
         {
             ASPxButtonApproveSelected.Visible = false;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b861"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationEditDelete))
         {
             ASPxButtonDeleteSelected.Visible = false;
         }
@@ -237,7 +238,7 @@ public partial class TaskManagementSectorsValidationEdit : BasePage
         gridExceptionList.CancelEdit();
         e.Cancel = true;
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b860"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementTaskManagementSectorsValidationEditEdit))
         {
             return;
         }

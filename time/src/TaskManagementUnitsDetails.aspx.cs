@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Web.Services;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 /// <summary>
@@ -77,7 +78,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                 string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Units", "EN"));
                 string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Units", "FR"));
                 string descES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Units", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
                 //Save Logs To DB
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -230,7 +231,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                     string magES = string.Format(time.track.logic.Shared.Rm_GetString("UnityChanged", sourcePT) + " {0}", descES);
                     // The update audit is only written after the database call succeeds and the
                     // cached list has been reloaded, so later duplicate checks see the new name.
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", magPT, magEN, magFR, magES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, magPT, magEN, magFR, magES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.UnitUpdatedSuccessfully, "Success", "TaskManagementUnitsList.aspx");
                 }
@@ -254,7 +255,7 @@ public partial class TaskManagement_TaskManagementUnitsDetails : BasePage
                     string magEN = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "EN") + " {0}", name);
                     string magFR = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "FR") + " {0}", name);
                     string magES = string.Format(time.track.logic.Shared.Rm_GetString("UnityCreated", "ES") + " {0}", name);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", magPT, magEN, magFR, magES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, magPT, magEN, magFR, magES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.UnitSuccessfullyAdded
                         , "Success", "TaskManagementUnitsList.aspx");

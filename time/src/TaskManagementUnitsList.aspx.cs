@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Web.UI;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 public partial class TaskManagement_TaskManagementUnitsList : BasePage
@@ -48,7 +49,7 @@ public partial class TaskManagement_TaskManagementUnitsList : BasePage
                 string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Units", "EN"));
                 string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Units", "FR"));
                 string descES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Units", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
                 //Save Logs To DB
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -172,7 +173,7 @@ public partial class TaskManagement_TaskManagementUnitsList : BasePage
                 string magES = string.Format(time.track.logic.Shared.Rm_GetString("Units", "ES") + " {0}", arg[1]);
                 // The audit entry is written before the delete is attempted, so it appears even
                 // when the delete later fails.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", magPT, magEN, magFR, magES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, magPT, magEN, magFR, magES, loggedIdUser, "Portal");
 
                 //save on database
                 int result = TimeTrackLogic.Logic.DbMethods.deleteTaskManagementUnits(arg[0]);

@@ -8,6 +8,7 @@ using System.Web.UI;
 using DevExpress.Web;
 using DevExpress.Web.ASPxTreeList;
 using time.track;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
@@ -68,7 +69,7 @@ public partial class ReportTaskManagementTaskSheet : BasePage
             string s_fr = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("HoursOfTasksBySectors", "FR"));
             string s_es = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("HoursOfTasksBySectors", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             Session["dt"] = null;

@@ -7,6 +7,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using ClosedXML.Excel;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
@@ -44,7 +45,7 @@ public partial class TaskManagement_Sectors : BasePage
                 string s_fr = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Sectors", "FR"));
                 string s_es = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Sectors", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
 
@@ -177,7 +178,7 @@ public partial class TaskManagement_Sectors : BasePage
                 string s_fr = String.Format(time.track.logic.Shared.Rm_GetString("Sector", "FR") + " {0} {1}", arguments[1], time.track.logic.Shared.Rm_GetString("ActiveM", "FR"));
                 string s_es = String.Format(time.track.logic.Shared.Rm_GetString("Sector", "ES") + " {0} {1}", arguments[1], time.track.logic.Shared.Rm_GetString("ActiveM", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
             }
             else
             {
@@ -211,7 +212,7 @@ public partial class TaskManagement_Sectors : BasePage
                 string s_fr = String.Format(time.track.logic.Shared.Rm_GetString("Sectors", "FR") + " {0}", name);
                 string s_es = String.Format(time.track.logic.Shared.Rm_GetString("Sectors", "ES") + " {0}", name);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, s_pt, s_en, s_fr, s_es, loggedIdUser, "Portal");
             }
             else
             {

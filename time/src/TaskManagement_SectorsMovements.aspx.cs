@@ -49,7 +49,7 @@ public partial class TaskManagement_SectorsMovements : BasePage
 
         // Page access requires this function id. EditTask is set only after the license and access
         // checks pass.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
         {
             // Você não tem acesso a esta página aceda a outra ao seu critério
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
@@ -66,7 +66,7 @@ public partial class TaskManagement_SectorsMovements : BasePage
             var urlUK = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("EditMovements", "EN"));
             var urlFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("EditMovements", "FR"));
             var urlES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("EditMovements", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", urlPT, urlUK, urlFR, urlES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, urlPT, urlUK, urlFR, urlES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -159,7 +159,7 @@ public partial class TaskManagement_SectorsMovements : BasePage
 
                     // Without this second function id the whole "Editar" column is hidden, which
                     // also hides the entry, exit and finish buttons.
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b382"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateEditMoviment))
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }
@@ -187,7 +187,7 @@ public partial class TaskManagement_SectorsMovements : BasePage
             // Users with this role see only their own scope. It is their departments, or just
             // their own employee record when limited to their own data. Empty filters mean no
             // restriction.
-            if (UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+            if (UserRoles.Contains(Oids.oidRolesAdmin))
             {
                 if (!OnlyIsData)
                     idDepartments = loggedListDepartments;

@@ -69,7 +69,7 @@ public class Vacacions : BasePage
 
         loadLanguageResources();
         // Access to this page depends on this function id in the user's function list.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b185"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsVacations))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -91,7 +91,7 @@ public class Vacacions : BasePage
             var logES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"),
                 time.track.logic.Shared.Rm_GetString("ReportVacation", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES,
                 loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             // Clears any table left in the session from an earlier visit.
@@ -545,7 +545,7 @@ public class Vacacions : BasePage
             ASPxComboBoxYear.SelectedItem.Text);
 
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES,
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES,
             loggedIdUser, "Portal");
         LoadReport();
 

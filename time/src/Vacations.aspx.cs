@@ -110,7 +110,7 @@ public class Vacations : BasePage
             string TextAuditoriaEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Vacations", "EN"));
             string TextAuditoriaFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Vacations", "FR"));
             string TextAuditoriaES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Vacations", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, loggedIdUser, "Portal");
         }
 
         // The preview colour is applied again on every request from the selected item's text.
@@ -581,7 +581,7 @@ public class Vacations : BasePage
 
             // One audit record carries all four language texts. It is written even when no field
             // differs; in that case only the VacationsConfigurationsChanged header is logged.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             //-------------auditsend-------------
 
@@ -715,7 +715,7 @@ public class Vacations : BasePage
             string TextAuditoriaES = string.Format(Shared.Rm_GetString("VacationsNewCustom", langES) + " " +
                 ASPxSpinEditYearInitial.Text + " ; " + ASPxSpinEditYearFinal.Text + " ; " + ASPxSpinEditDaysToAdd.Text + " ; " + addMoreInfoES);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             //-------------auditsend-------------
 
@@ -894,7 +894,7 @@ public class Vacations : BasePage
 
             // The edit audit uses the same audit id as the add handler. The VacationsChangeCustom
             // header is what tells the two apart.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             //-------------auditsend-------------
 
@@ -935,7 +935,7 @@ public class Vacations : BasePage
                 string TextAuditoriaEN = string.Format(Shared.Rm_GetString("VacationsDeleteCustom", "EN"), item.ToString());
                 string TextAuditoriaFR = string.Format(Shared.Rm_GetString("VacationsDeleteCustom", "FR"), item.ToString());
                 string TextAuditoriaES = string.Format(Shared.Rm_GetString("VacationsDeleteCustom", "ES"), item.ToString());
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, TextAuditoriaPT, TextAuditoriaEN, TextAuditoriaFR, TextAuditoriaES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 //-------------auditsend-------------
 

@@ -16,6 +16,7 @@ using System.Web.UI.WebControls;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
 using time.track.utils.Shared;
+using time.track.logic;
 
 public class WorkFlow_Vacations : BasePage
 {
@@ -151,7 +152,7 @@ public class WorkFlow_Vacations : BasePage
             string es = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("VacationsPerEmployee", "FR"));
             string fr = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("VacationsPerEmployee", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, es, fr, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, es, fr, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -300,7 +301,7 @@ public class WorkFlow_Vacations : BasePage
             if (OnlyIsData)
             {
                 ASPxComboBoxAction.Items.Clear();
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b170"))
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsCreate))
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.MarkHolidays, 3);
                     ASPxButtonMarkVacations.Visible = true;
@@ -317,13 +318,13 @@ public class WorkFlow_Vacations : BasePage
                     }
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b171") && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsDelete) && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.Deselect, 1);
                     ASPxButtonUnMarkVacations.Visible = true;
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b175") && AutomaticApproval)
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacations) && AutomaticApproval)
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.ApproveVacation, 2);
                     ASPxButtonApproveVacations.Visible = true;
@@ -334,7 +335,7 @@ public class WorkFlow_Vacations : BasePage
             else
             {
                 ASPxComboBoxAction.Items.Clear();
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b170"))
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsCreate))
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.MarkHolidays, 3);
                     ASPxButtonMarkVacations.Visible = true;
@@ -351,13 +352,13 @@ public class WorkFlow_Vacations : BasePage
                     }
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b171") && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsDelete) && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.Deselect, 1);
                     ASPxButtonUnMarkVacations.Visible = true;
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b175"))
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacations))
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.ApproveVacation, 2);
                     ASPxButtonApproveVacations.Visible = true;
@@ -674,7 +675,7 @@ public class WorkFlow_Vacations : BasePage
         ASPxTextBoxM14.Text = "0";
 
         DataTable dt = TimeTrackLogic.Logic.DbMethods.GetEmployeeAllVacationsYear(idEmpVacSel, year);
-        string idDepartment = "623e6c22-5f51-469d-851e-818b95d5bf33";
+        string idDepartment = Oids.oidDepartment;
         DataRow[] rowdep = null;
 
         if (dt != null && dt.Rows.Count > 0)
@@ -1235,7 +1236,7 @@ public class WorkFlow_Vacations : BasePage
                 {
                     bool emailPassed = false;
 
-                    string idJustAbs = "146ed7d9-3108-4b71-a3e1-7cef7698e43a";
+                    string idJustAbs = Oids.oidVacationsDay;
                     double nDays = 1;
                     string stateVacation = arrVacations[i][h].ToString();
                     if (stateVacation == "3" || stateVacation == "9")
@@ -1245,7 +1246,7 @@ public class WorkFlow_Vacations : BasePage
 
                     if (stateVacation == "A" || stateVacation == "9")
                     {
-                        idJustAbs = "7e09f287-2864-4e59-9fe6-39569fce063f";
+                        idJustAbs = Oids.oidVacationsMorning;
                         nDays = 0.5;
                     }
 
@@ -1352,7 +1353,7 @@ public class WorkFlow_Vacations : BasePage
                                         string textEn = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "EN"), ddNodes.Text, dt.ToString("yyyy-MM-dd HH:mm:ss"));
                                         string textFr = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "FR"), ddNodes.Text, dt.ToString("yyyy-MM-dd HH:mm:ss"));
                                         string textEs = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "ES"), ddNodes.Text, dt.ToString("yyyy-MM-dd HH:mm:ss"));
-                                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", text, textEn, textFr, textEs, loggedIdUser, "Portal");
+                                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, text, textEn, textFr, textEs, loggedIdUser, "Portal");
                                         TimeTrackLogic.Logic.DbMethods.updateVacations(idVacation, dt, dt.AddDays(1).AddMinutes(-1), nDays, " ", emailPassed, idJustAbs);
 
                                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.NeedApprovedBySuperior && emailPassed && AdminApproval)
@@ -1394,7 +1395,7 @@ public class WorkFlow_Vacations : BasePage
                                 string textEn = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "EN"), ddNodes.Text, dt.ToString("yyyy-MM-dd"));
                                 string textFr = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "FR"), ddNodes.Text, dt.ToString("yyyy-MM-dd"));
                                 string textEs = String.Format(time.track.logic.Shared.Rm_GetString("VacationForTheOfficial0WithDate1", "ES"), ddNodes.Text, dt.ToString("yyyy-MM-dd"));
-                                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", text, textEn, textFr, textEs, loggedIdUser, "Portal");
+                                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, text, textEn, textFr, textEs, loggedIdUser, "Portal");
                                 TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmpVacSel, dt, dt.AddDays(1).AddMinutes(-1), nDays, " ", emailPassed, idJustAbs, out idVacation, needApproved);
                                 TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("vacations", idVacation, loggedIdEmployees, idEmpVacSel, emailPassed, addAppr);
 
@@ -1455,7 +1456,7 @@ public class WorkFlow_Vacations : BasePage
                     String textEn = String.Format(time.track.logic.Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "EN"), ddNodes.Text, initVac.ToString("yyyy-MM-dd HH:mm:ss"));
                     String textFr = String.Format(time.track.logic.Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "FR"), ddNodes.Text, initVac.ToString("yyyy-MM-dd HH:mm:ss"));
                     String textEs = String.Format(time.track.logic.Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "ES"), ddNodes.Text, initVac.ToString("yyyy-MM-dd HH:mm:ss"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", text, textEn, textFr, textEs, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, text, textEn, textFr, textEs, loggedIdUser, "Portal");
 
                     string idVacation = dtVacUpdated.Rows[i]["idVacations"].ToString();
 
@@ -1482,31 +1483,31 @@ public class WorkFlow_Vacations : BasePage
             {
                 if (isFirstTime)
                 {
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "520c60be-a294-4a5d-a37a-e2b20fafb567", DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeEmployeesVacationsFaults, DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeMarkVacations, DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
                 }
             }
             else
             {
                 if (approvedByCheck || hasTrack)
                 {
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", idsA, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "48dedf33-5a46-4842-a112-01c15a3f46bb", DateTime.Now, "", "", "", "", "", idsA, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", idsA, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeApproveVacations, DateTime.Now, "", "", "", "", "", idsA, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
                 }
                 else
                 {
                     if (isFirstTime)
                     {
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "520c60be-a294-4a5d-a37a-e2b20fafb567", DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeEmployeesVacationsFaults, DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeMarkVacations, DateTime.Now, "", "", "", "", "", idsP, "", "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toApprove, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
                     }
                 }
             }
 
             if (needAlert)
             {
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "08d8268f-7d1f-4cc5-9380-0238302a9f21", DateTime.Now, "", "", "", "", "", idsDeleted, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toDelete, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, "48dedf33-5a46-4842-a112-01c15a3f46bb", DateTime.Now, "", "", "", "", "", idsDeleted, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toDelete, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeUnmarkVacations, DateTime.Now, "", "", "", "", "", idsDeleted, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toDelete, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmpVacSel, Oids.oidAlertsTypeApproveVacations, DateTime.Now, "", "", "", "", "", idsDeleted, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmpVacSel + "&year=" + year.ToString(), toDelete, TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations, "");
             }
 
             LoadGridData();
@@ -1738,7 +1739,7 @@ public class WorkFlow_Vacations : BasePage
             {
                 ASPxTextBoxNivel.Text = "0";
                 ASPxComboBoxAction.Items.Clear();
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b170"))
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsCreate))
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.MarkHolidays, 3);
                     ASPxButtonMarkVacations.Visible = true;
@@ -1755,7 +1756,7 @@ public class WorkFlow_Vacations : BasePage
                     }
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b171") && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsDelete) && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.Deselect, 1);
                     ASPxButtonUnMarkVacations.Visible = true;
@@ -1767,7 +1768,7 @@ public class WorkFlow_Vacations : BasePage
             {
                 ASPxTextBoxNivel.Text = "1";
                 ASPxComboBoxAction.Items.Clear();
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b170"))
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsCreate))
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.MarkHolidays, 3);
                     ASPxButtonMarkVacations.Visible = true;
@@ -1784,13 +1785,13 @@ public class WorkFlow_Vacations : BasePage
                     }
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b171") && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsDelete) && TimeTrackLogic.Logic.Parameters.ParametersDto.PortalUnmarkVacations)
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.Deselect, 1);
                     ASPxButtonUnMarkVacations.Visible = true;
                 }
 
-                if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b175"))
+                if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacations))
                 {
                     ASPxComboBoxAction.Items.Add(time.track.logic.Resources.Localization.Resx.ApproveVacation, 2);
                     ASPxButtonApproveVacations.Visible = true;
@@ -1841,7 +1842,7 @@ public class WorkFlow_Vacations : BasePage
 
         DataTable dtEmployee = TimeTrackLogic.Logic.DbMethods.getEmployee(idEmpVacSel, false);
 
-        string idWork = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+        string idWork = Oids.oidCity;
         if (dtEmployee != null && dtEmployee.Rows.Count > 0)
         {
             idWork = dtEmployee.Rows[0]["workCity"].ToString();

@@ -116,7 +116,7 @@ public class WorkFlow_VacationsOverall : BasePage {
 
         // The access check comes after the tree binding and the texts, so the alert is shown on a
         // fully built page.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b172"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsGroup))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -130,7 +130,7 @@ public class WorkFlow_VacationsOverall : BasePage {
             string msg1 = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("VacationByGroup", "EN"));
             string msg2 = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("VacationByGroup", "FR"));
             string msg3 = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("VacationByGroup", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg, msg1, msg2, msg3, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg, msg1, msg2, msg3, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -889,11 +889,11 @@ public class WorkFlow_VacationsOverall : BasePage {
         // included below, so they get only that city's holidays.
         if (wCity == null || wCity == "")
         {
-            wCity = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+            wCity = Oids.oidCity;
          } //Captura feriado destes dias
         // Holidays are taken from both the employee's city and the fixed city id above. Rows with
         // year '0' match every year, and rows with a specific year match only that year.
-        DataRow[] drsDates = dtHolidays.Select(String.Format("(holidayCity = '{0}' OR holidayCity = '{1}') AND month = '{2}' AND (year = '{3}' OR year = '0')", wCity, "34e64f4f-07a3-4723-a660-27a1eef32f0d", month, year));
+        DataRow[] drsDates = dtHolidays.Select(String.Format("(holidayCity = '{0}' OR holidayCity = '{1}') AND month = '{2}' AND (year = '{3}' OR year = '0')", wCity, Oids.oidCity, month, year));
         foreach (DataRow dr in drsDates)
         {
             int day = Convert.ToInt32(dr["day"]);
@@ -1739,7 +1739,7 @@ public class WorkFlow_VacationsOverall : BasePage {
             string msg1 = String.Format(Shared.Rm_GetString("ConsultVacationsOverall", "EN"), Shared.Rm_GetString("VacationByGroup", "EN"), ddNodes.Text, ASPxComboBoxPeriod.SelectedItem.Text, "", ASPxComboBoxYear.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text);
             string msg2 = String.Format(Shared.Rm_GetString("ConsultVacationsOverall", "FR"), Shared.Rm_GetString("VacationByGroup", "FR"), ddNodes.Text, ASPxComboBoxPeriod.SelectedItem.Text, "", ASPxComboBoxYear.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text);
             string msg3 = String.Format(Shared.Rm_GetString("ConsultVacationsOverall", "ES"), Shared.Rm_GetString("VacationByGroup", "ES"), ddNodes.Text, ASPxComboBoxPeriod.SelectedItem.Text, "", ASPxComboBoxYear.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg, msg1, msg2, msg3, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg, msg1, msg2, msg3, loggedIdUser, "Portal");
         }
         else
         {
@@ -1747,7 +1747,7 @@ public class WorkFlow_VacationsOverall : BasePage {
             string msg1 = String.Format(Shared.Rm_GetString("ConsultVacationsOverall", "EN"), Shared.Rm_GetString("VacationByGroup", "EN"), ddNodes.Text, ASPxComboBoxPeriod.SelectedItem.Text, ASPxComboBoxPeriodOption.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text);
             string msg2 = String.Format(Shared.Rm_GetString("ConsultVacationsOverall", "FR"), Shared.Rm_GetString("VacationByGroup", "FR"), ddNodes.Text, ASPxComboBoxPeriod.SelectedItem.Text, ASPxComboBoxPeriodOption.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text);
             string msg3 = String.Format(Shared.Rm_GetString("ConsultVacationsOverall", "ES"), Shared.Rm_GetString("VacationByGroup", "ES"), ddNodes.Text, ASPxComboBoxPeriod.SelectedItem.Text, ASPxComboBoxPeriodOption.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg, msg1, msg2, msg3, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg, msg1, msg2, msg3, loggedIdUser, "Portal");
         }
 
         LoadGrid();

@@ -95,7 +95,7 @@ public class ReportTaskManagementHoursPerSectors : BasePage
             string descriptionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("HoursOfEmployeesBySectors", "FR"));
             string descriptionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("HoursOfEmployeesBySectors", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                      descriptionPT,
                                                      descriptionEN,
                                                      descriptionFR,

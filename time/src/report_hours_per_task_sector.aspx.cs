@@ -117,7 +117,7 @@ public class ReportTaskManagementHoursPerTaskPerSectors : BasePage
 
             // This audit entry uses the same id as the per-sector report; only the description
             // text tells the two pages apart.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                      descriptionPT,
                                                      descriptionEN,
                                                      descriptionFR,

@@ -83,7 +83,7 @@ namespace TimeTrackWeb
             }
 
             // Access needs this function id in the logged user's function list.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b344"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMonthScale))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -100,7 +100,7 @@ namespace TimeTrackWeb
                 string opMessageEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportMonthlyScale", "EN"));
                 string opMessageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportMonthlyScale", "FR"));
                 string opMessageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportMonthlyScale", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", opMessagePT, opMessageEN, opMessageFR, opMessageES, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, opMessagePT, opMessageEN, opMessageFR, opMessageES, this.loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -218,7 +218,7 @@ namespace TimeTrackWeb
             string report_m_en = string.Format(Shared.Rm_GetString("ConsultReport4", "EN"), Shared.Rm_GetString("ReportMonthlyScale", "EN"), employees, this.ASPxComboBoxMonth.SelectedItem.Text, this.ASPxComboBoxYear.SelectedItem.Text);
             string report_m_fr = string.Format(Shared.Rm_GetString("ConsultReport4", "FR"), Shared.Rm_GetString("ReportMonthlyScale", "FR"), employees, this.ASPxComboBoxMonth.SelectedItem.Text, this.ASPxComboBoxYear.SelectedItem.Text);
             string report_m_es = string.Format(Shared.Rm_GetString("ConsultReport4", "ES"), Shared.Rm_GetString("ReportMonthlyScale", "ES"), employees, this.ASPxComboBoxMonth.SelectedItem.Text, this.ASPxComboBoxYear.SelectedItem.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", report_m_pt, report_m_en, report_m_fr, report_m_es, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, report_m_pt, report_m_en, report_m_fr, report_m_es, this.loggedIdUser, "Portal");
 
             // generateData has to fill result, schedulesDetails and dtReasonsDetails before
             // GenerateReport reads them.
@@ -518,7 +518,7 @@ namespace TimeTrackWeb
 
                         // Every day whose schedule has this id adds one to dayOff, on top of
                         // justified absences. A justified absence on such a day is counted twice.
-                        if (sc.SchedulesDto.IdSchedules.ToString() == "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                        if (sc.SchedulesDto.IdSchedules.ToString() == Oids.oidSchedules)
                         {
                             dayOff++;
                         }

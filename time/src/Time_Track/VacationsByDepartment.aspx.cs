@@ -80,7 +80,7 @@ namespace Time_Track
             loadLanguageResources();
 
             // Only users holding this function id may view the page. Anyone else is sent home.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b728"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsByDepartment))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -94,7 +94,7 @@ namespace Time_Track
                 string pageTitleEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("VacationByGroup", "EN"));
                 string pageTitleFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("VacationByGroup", "FR"));
                 string pageTitleES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("VacationByGroup", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pageTitlePT, pageTitleEN, pageTitleFR, pageTitleES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pageTitlePT, pageTitleEN, pageTitleFR, pageTitleES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -857,7 +857,7 @@ namespace Time_Track
             if (wCity == null || wCity == "")
             {
                 // This id is also in the holiday filter, so its holidays apply to every employee.
-                wCity = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+                wCity = Oids.oidCity;
             }
             // Takes holidays for the employee's city or the fixed city, in this month. A year of 0
             // matches every year, for holidays that repeat each year.

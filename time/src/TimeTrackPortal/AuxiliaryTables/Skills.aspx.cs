@@ -5,6 +5,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.Web;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using static time.track.logic.Shared;
 
@@ -40,14 +41,14 @@ namespace TimeTrackPortal.AuxiliaryTables
                 // the selected language.
                 loadLanguageResources();
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b475"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesSkills))
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;
                 }
                 // Without the create permission the New button is hidden; SkillsDetails checks the
                 // same function again for new records.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b543"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesSkillsCreate))
                 {
                     ButtonNew.Visible = false;
                 }
@@ -60,7 +61,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                     string descEN = string.Format(Rm_GetString("ViewPage", "EN"), (Rm_GetString("Search", "EN") + " " + Rm_GetString("Competencies", "EN")));
                     string descFR = string.Format(Rm_GetString("ViewPage", "FR"), (Rm_GetString("Search", "FR") + " " + Rm_GetString("Competencies", "FR")));
                     string descES = string.Format(Rm_GetString("ViewPage", "ES"), (Rm_GetString("Search", "ES") + " " + Rm_GetString("Competencies", "ES")));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                     LoadInitData();
                 }
@@ -107,7 +108,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                 {
                     ASPxGridView1.Columns[i].Caption = Resx.Edit;
 
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b544"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesSkillsUpdate))
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }
@@ -116,7 +117,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                 {
                     ASPxGridView1.Columns[i].Caption = Resx.Delete;
 
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b545"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesSkillsDelete))
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }
@@ -193,7 +194,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                     string descES = string.Format(Rm_GetString("Competence", "ES") + " {0}", commandValue[1]);
                     // The delete is audited before it runs, so a failed delete still leaves an
                     // audit entry.
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     // A return of 0 means success; any other value is shown as "not deleted".
                     if (DbMethods.delSkills(commandValue[0]) == 0)
                     {

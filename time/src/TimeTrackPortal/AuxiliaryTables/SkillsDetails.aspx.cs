@@ -4,6 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using static time.track.logic.Shared;
 
@@ -45,9 +46,9 @@ namespace TimeTrackPortal.AuxiliaryTables
 
                 // Create needs the create function, and edit needs the edit function, checked
                 // against the mode taken from the query string.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b543") && idSkills == "-1"
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesSkillsCreate) && idSkills == "-1"
                     ||
-                    !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b544") && idSkills != "-1"
+                    !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesSkillsUpdate) && idSkills != "-1"
                     )
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
@@ -60,7 +61,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                     string descEN = string.Format(Rm_GetString("ViewPage", "EN"), (Rm_GetString("Competencies", "EN")));
                     string descFR = string.Format(Rm_GetString("ViewPage", "FR"), (Rm_GetString("Competencies", "FR")));
                     string descES = string.Format(Rm_GetString("ViewPage", "ES"), (Rm_GetString("Competencies", "ES")));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                     // Loads the stored record only on the first GET; postbacks keep the user's
@@ -91,7 +92,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                 string descEN = string.Format(Rm_GetString("Competence", "EN") + " {0}", dtSkillsDetails.Rows[0]["name"].ToString());
                 string descFR = string.Format(Rm_GetString("Competence", "FR") + " {0}", dtSkillsDetails.Rows[0]["name"].ToString());
                 string descES = string.Format(Rm_GetString("Competence", "ES") + " {0}", dtSkillsDetails.Rows[0]["name"].ToString());
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
                 ASPxTextBox1.Text = dtSkillsDetails.Rows[0]["name"].ToString();
             }
@@ -158,7 +159,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                     string descEN = string.Format(Rm_GetString("NewCompetence", "EN") + " {0}", ASPxTextBox1.Text);
                     string descFR = string.Format(Rm_GetString("NewCompetence", "FR") + " {0}", ASPxTextBox1.Text);
                     string descES = string.Format(Rm_GetString("NewCompetence", "ES") + " {0}", ASPxTextBox1.Text);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     ShowAlertBox(Resx.DataSavedSuccessfully, "Success", "");
                     // The box is cleared and the page stays in create mode, ready for the next
                     // entry.
@@ -205,7 +206,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                         descES += string.Format(Rm_GetString("ChangedField", sLang), Rm_GetString("Name", sLang), dtSkillsDetails.Rows[0]["name"].ToString(), ASPxTextBox1.Text);
                     }
                     descES = string.Format(Rm_GetString("ChangeCompetence", sLang) + " {0}", descES);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     // After a successful edit the alert sends the user back to the list page.
                     ShowAlertBox(Resx.ChangedWithASuccess, "Success", "Skills.aspx");
                     return;
