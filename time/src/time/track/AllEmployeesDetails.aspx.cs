@@ -8,6 +8,7 @@ using System.Web;
 using System.Web.WebSockets;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Resources = time.track.logic.Resources;
@@ -85,7 +86,7 @@ namespace time.track
 
                 // The access check runs only on the first load; later postbacks and callbacks do
                 // not repeat it.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b179"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsEmployeesResume))
                 {
                     ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;
@@ -99,7 +100,7 @@ namespace time.track
                 string AuditRecordTypeFR = string.Format(logic.Shared.Rm_GetString("ViewPage", "FR"), logic.Shared.Rm_GetString("ReportSummaryEmployees", "FR"));
                 string AuditRecordTypeES = string.Format(logic.Shared.Rm_GetString("ViewPage", "ES"), logic.Shared.Rm_GetString("ReportSummaryEmployees", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", AuditRecordTypePT, AuditRecordTypeEN, AuditRecordTypeFR, AuditRecordTypeES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, AuditRecordTypePT, AuditRecordTypeEN, AuditRecordTypeFR, AuditRecordTypeES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -271,7 +272,7 @@ namespace time.track
                     {
                         countWithoutSchedule = numberOfRepetitions;
                     }
-                    else if (schedule == "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                    else if (schedule == Oids.oidSchedules)
                     {
                         countDeletedSchedule = numberOfRepetitions;
                     }
@@ -341,7 +342,7 @@ namespace time.track
                 emplToShow2.Rows.Add(idEmployee, emplNumber,
                                emplName,
                                department,
-                               "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af",
+                               Oids.oidSchedules,
                                "Sem horário",
                                null,
                                null,
@@ -382,7 +383,7 @@ namespace time.track
         /// </summary>
         protected void ButtonGenerateReport_Click(object sender, EventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b179"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsEmployeesResume))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -407,7 +408,7 @@ namespace time.track
             string AuditRecordTypeFR = string.Format(logic.Shared.Rm_GetString("ConsultReport", "FR"), logic.Shared.Rm_GetString("ReportSummaryEmployees", "FR"), employeeNumbers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string AuditRecordTypeES = string.Format(logic.Shared.Rm_GetString("ConsultReport", "ES"), logic.Shared.Rm_GetString("ReportSummaryEmployees", "ES"), employeeNumbers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", AuditRecordTypePT, AuditRecordTypeEN, AuditRecordTypeFR, AuditRecordTypeES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, AuditRecordTypePT, AuditRecordTypeEN, AuditRecordTypeFR, AuditRecordTypeES, loggedIdUser, "Portal");
 
             // Equal start and end dates are allowed and give a one-day report.
             if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

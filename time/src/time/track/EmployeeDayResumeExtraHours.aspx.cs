@@ -7,6 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 
@@ -79,7 +80,7 @@ namespace time.track
 
             // Access is granted only when the user's function list holds this identifier. Without
             // it the page shows an alert that leads to HomeUrl instead of the form.
-            if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b178"))
+            if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsExtraHours))
             {
 
                 // First load only. Postbacks and callbacks must not repeat the audit and log
@@ -95,7 +96,7 @@ namespace time.track
                     string description_EN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("SummaryExtraHoursEmployee", "EN"));
                     string description_FR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("SummaryExtraHoursEmployee", "FR"));
                     string description_ES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("SummaryExtraHoursEmployee", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
 
                     //save log 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -266,7 +267,7 @@ namespace time.track
         /// </summary>
         protected void ButtonGenerateReport_Click(object sender, EventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b178"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsExtraHours))
                 return;
 
             string employees = "";
@@ -290,7 +291,7 @@ namespace time.track
             string description_EN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("SummaryExtraHoursEmployee", "EN"), employees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string description_FR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("SummaryExtraHoursEmployee", "FR"), employees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string description_ES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("SummaryExtraHoursEmployee", "ES"), employees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
 
             // Equal start and end dates are allowed. Only a start after the end is rejected.
             if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

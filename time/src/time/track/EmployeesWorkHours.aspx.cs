@@ -62,7 +62,7 @@ namespace time.track
             // The permission check runs after binding and labelling, so the alert page still shows
             // translated text; it returns before the audit, so a denied view is never logged as a
             // page view.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b186"))//Permissão de Consultar Página
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsWorkDays))//Permissão de Consultar Página
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -79,7 +79,7 @@ namespace time.track
                 string descriptionEN = string.Format(logic.Shared.Rm_GetString("ViewPage", "EN"), logic.Shared.Rm_GetString("ReportWorkingDays", "EN"));
                 string descriptionFR = string.Format(logic.Shared.Rm_GetString("ViewPage", "FR"), logic.Shared.Rm_GetString("ReportWorkingDays", "FR"));
                 string descriptionES = string.Format(logic.Shared.Rm_GetString("ViewPage", "ES"), logic.Shared.Rm_GetString("ReportWorkingDays", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
                 // Guardar LOGs das Páginas do Portal num ficheiro!
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 // Clears the session table that other report pages share, so stale data is not
@@ -399,7 +399,7 @@ namespace time.track
         #region Events
         protected void Button1_Click(object sender, EventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b186"))//Permissão de Consultar Página
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsWorkDays))//Permissão de Consultar Página
                 return;
             string strNumbers = string.Empty;
             foreach (TreeListNode node in TreeDeps.GetSelectedNodes())
@@ -422,7 +422,7 @@ namespace time.track
             string descriptionES = string.Format(logic.Shared.Rm_GetString("ConsultReport", "ES"), logic.Shared.Rm_GetString("ReportWorkingDays", "ES"), strNumbers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             // The audit is written before LoadReport, so a request is logged even when validation
             // then rejects it.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
             LoadReport();
         }

@@ -51,7 +51,7 @@ namespace time.track
 
             // This function id differs from the working-days page, so each report is granted
             // separately.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b187"))//Permissão de Consultar Página
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsWorkHours))//Permissão de Consultar Página
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -67,7 +67,7 @@ namespace time.track
                 string descriptionEN = string.Format(logic.Shared.Rm_GetString("ViewPage", "EN"), logic.Shared.Rm_GetString("ReportWorkingHours", "EN"));
                 string descriptionFR = string.Format(logic.Shared.Rm_GetString("ViewPage", "FR"), logic.Shared.Rm_GetString("ReportWorkingHours", "FR"));
                 string descriptionES = string.Format(logic.Shared.Rm_GetString("ViewPage", "ES"), logic.Shared.Rm_GetString("ReportWorkingHours", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
                 // Guardar LOGs das Páginas do Portal num ficheiro!
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 Session["dt"] = null;
@@ -298,7 +298,7 @@ namespace time.track
         #region Events
         protected void Button1_Click(object sender, EventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b187"))//Permissão de Consultar Página
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsWorkHours))//Permissão de Consultar Página
                 return;
             string strNumbers = string.Empty;
             foreach (TreeListNode node in TreeDeps.GetSelectedNodes())
@@ -317,7 +317,7 @@ namespace time.track
             string descriptionEN = string.Format(logic.Shared.Rm_GetString("ConsultReport", "EN"), logic.Shared.Rm_GetString("ReportWorkingHours", "EN"), strNumbers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string descriptionFR = string.Format(logic.Shared.Rm_GetString("ConsultReport", "FR"), logic.Shared.Rm_GetString("ReportWorkingHours", "FR"), strNumbers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string descriptionES = string.Format(logic.Shared.Rm_GetString("ConsultReport", "ES"), logic.Shared.Rm_GetString("ReportWorkingHours", "ES"), strNumbers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
             LoadReport();
         }

@@ -32,7 +32,7 @@ namespace time.track
                 string auditResxEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Profiles", "EN"));
                 string auditResxFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Profiles", "FR"));
                 string auditResxES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Profiles", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditResxPT, auditResxEN, auditResxFR, auditResxES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditResxPT, auditResxEN, auditResxFR, auditResxES, loggedIdUser, "Portal");
             }
         }
 

@@ -113,7 +113,7 @@ namespace time.track
                 string descSP = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("HoursByEmployees", "ES"));
                 // One audit row carries the same message in four languages, built from the same
                 // resource keys per language code.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 Session["dt"] = null;
@@ -306,7 +306,7 @@ namespace time.track
                 employees, this.ASPxDateEdit1.Text.ToString(), this.ASPxDateEdit2.Text.ToString());
             string descSP = String.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("HoursByEmployees", "ES"),
                 employees, this.ASPxDateEdit1.Text.ToString(), this.ASPxDateEdit2.Text.ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
 
             // Equal start and end dates are allowed. Only a start date after the end date is
             // refused.

@@ -106,7 +106,7 @@ namespace time.track
                 string descENG = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("HoursPerTask", "EN"));
                 string descFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("HoursPerTask", "FR"));
                 string descSP = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("HoursPerTask", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descENG, descFR, descSP, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 Session["dt"] = null;

@@ -68,7 +68,7 @@ namespace time.track
                 string auditResxES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TemperatureReport", "ES"));
                 // One audit entry carries the same message in four languages so it can be shown in
                 // any of them.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditResxPT, auditResxEN, auditResxFR, auditResxES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditResxPT, auditResxEN, auditResxFR, auditResxES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -191,7 +191,7 @@ namespace time.track
             string auditResxEN = string.Format(Shared.Rm_GetString("ConsultReport", "EN"), Shared.Rm_GetString("TemperatureReport", "EN"), ASPxRadioButtonList.SelectedItem.Text, ASPxDateEditStart.Text, ASPxDateEditStop.Text);
             string auditResxFR = string.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("TemperatureReport", "FR"), ASPxRadioButtonList.SelectedItem.Text, ASPxDateEditStart.Text, ASPxDateEditStop.Text);
             string auditResxES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("TemperatureReport", "ES"), ASPxRadioButtonList.SelectedItem.Text, ASPxDateEditStart.Text, ASPxDateEditStop.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditResxPT, auditResxEN, auditResxFR, auditResxES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditResxPT, auditResxEN, auditResxFR, auditResxES, loggedIdUser, "Portal");
             GenerateReport();
         }
 

@@ -1,3 +1,4 @@
+using time.track.logic;
 using Shared = time.track.logic.Shared;
 namespace time.track.portal
 {
@@ -67,7 +68,7 @@ using Shared = time.track.utils.Shared;
             }
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b503"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApprovePersonalInfoAdministrator))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -79,7 +80,7 @@ using Shared = time.track.utils.Shared;
                 string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ApproveEmployeeChanges", "EN"));
                 string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ApproveEmployeeChanges", "FR"));
                 string descES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ApproveEmployeeChanges", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                 Session["dt"] = null;
             }
 
@@ -250,7 +251,7 @@ using Shared = time.track.utils.Shared;
 
         protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b503"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApprovePersonalInfoAdministrator))
                 return;
 
             try
@@ -261,7 +262,7 @@ using Shared = time.track.utils.Shared;
                 string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ApproveEmployees", "EN"), fields[2], fields[3], fields[4], fields[5]);
                 string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ApproveEmployees", "FR"), fields[2], fields[3], fields[4], fields[5]);
                 string descES = string.Format(time.track.logic.Shared.Rm_GetString("ApproveEmployees", "ES"), fields[2], fields[3], fields[4], fields[5]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
                 string idEmployeesDataChanged = fields[0];
                 TimeTrackLogic.Logic.DbMethods.updateEmployeesDataChanged(idEmployeesDataChanged, true);
@@ -276,7 +277,7 @@ using Shared = time.track.utils.Shared;
 
         protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b503"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApprovePersonalInfoAdministrator))
                 return;
 
             try
@@ -290,7 +291,7 @@ using Shared = time.track.utils.Shared;
                     string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "EN"), fields[2], fields[5], fields[3], fields[6]);
                     string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "FR"), fields[2], fields[5], fields[3], fields[6]);
                     string descES = string.Format(time.track.logic.Shared.Rm_GetString("ReproveEmployees", "ES"), fields[2], fields[5], fields[3], fields[6]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
                     string idEmployeesDataChanged = fields[0];
                     string idEmployee = fields[1];
                     string key = fields[2];

@@ -77,7 +77,7 @@ namespace time.track.portal
                     String logUK = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Plate", "EN"));
                     String logFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Plate", "FR"));
                     String logES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Plate", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logUK, logFR, logES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logUK, logFR, logES, loggedIdUser, "Portal");
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                     // Fields are filled only on the first load, so edits typed by the user are not
@@ -106,7 +106,7 @@ namespace time.track.portal
                 string logUK = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "EN") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
                 string logFR = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "FR") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
                 string logES = string.Format(time.track.logic.Shared.Rm_GetString("Plate", "ES") + " {0}", dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString());
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", logPT, logUK, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, logPT, logUK, logFR, logES, loggedIdUser, "Portal");
 
 
                 ASPxTextBoxName.Text = dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString();
@@ -136,7 +136,7 @@ namespace time.track.portal
             }
 
             // Dishes saved with no type node focused get this fixed type ID.
-            string TypeId = "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0";
+            string TypeId = Oids.oidCanteenPlatesType;
             if (TreeDeps.FocusedNode != null)
             {
                 TypeId = TreeDeps.FocusedNode.Key;

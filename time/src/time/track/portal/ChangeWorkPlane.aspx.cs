@@ -26,7 +26,7 @@ namespace time.track.portal
             this.loadLanguageResources();
             // Only users holding this function id may use the page; others get an alert that sends
             // them to the home page.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b164"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalChangeWorkPlan))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -40,7 +40,7 @@ namespace time.track.portal
                 string viewEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ChangesInTheWorkPlan", "EN"));
                 string viewFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ChangesInTheWorkPlan", "FR"));
                 string viewES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ChangesInTheWorkPlan", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewPT, viewEN, viewFR, viewES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewPT, viewEN, viewFR, viewES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadInitialData();
                 // The old schedule is only shown, never typed; it is filled from the lookup for
@@ -203,7 +203,7 @@ namespace time.track.portal
                 }
                 // This schedule id signals that no schedule is set for the day, so the user is
                 // warned but the id is still kept.
-                if (idSchedule == "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                if (idSchedule == Oids.oidSchedules)
                 {
                     ShowAlertBox(Resx.TheEmployeeHasNoScheduledForTheSelectedDay, "Warning", "");
                 }
@@ -282,7 +282,7 @@ namespace time.track.portal
         /// </summary>
         protected void ButtonChange_Click(object sender, EventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b164"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalChangeWorkPlan))
             {
                 return;
             }
@@ -335,7 +335,7 @@ namespace time.track.portal
                     string delEN = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "EN"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
                     string delFR = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "FR"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
                     string delES = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "ES"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", delPT, delEN, delFR, delES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, delPT, delEN, delFR, delES, loggedIdUser, "Portal");
                     ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");
                     return;
                 }
@@ -349,7 +349,7 @@ namespace time.track.portal
                 string viewEN = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "EN"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
                 string viewFR = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "FR"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
                 string viewES = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "ES"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", viewPT, viewEN, viewFR, viewES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, viewPT, viewEN, viewFR, viewES, loggedIdUser, "Portal");
                 // The update reports success with 0, while the insert below reports failure with
                 // "-1".
                 if (TimeTrackLogic.Logic.DbMethods.UpdateSchedulesChanges(sessionIdSchedulesChange, date, idEmployee, ASPxComboBoxNewSchedule.SelectedItem.Value.ToString(), idOldSchedule, string.Empty) == 0)
@@ -369,7 +369,7 @@ namespace time.track.portal
                 string addEN = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "EN"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
                 string addFR = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "FR"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
                 string addES = string.Format(Shared.Rm_GetString("ChangedEmployeeWorkPlan0OnDate1To2", "ES"), ASPxComboBoxEmployee.SelectedItem.Text, date.ToString("yyyy-MM-dd"), ASPxComboBoxNewSchedule.SelectedItem.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", addPT, addEN, addFR, addES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, addPT, addEN, addFR, addES, loggedIdUser, "Portal");
                 if (TimeTrackLogic.Logic.DbMethods.addSchedulesChanges(date, idEmployee, ASPxComboBoxNewSchedule.SelectedItem.Value.ToString(), idOldSchedule, string.Empty) != "-1")
                 {
                     ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");

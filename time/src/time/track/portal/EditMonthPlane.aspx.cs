@@ -37,13 +37,13 @@ namespace time.track.portal
 
                 // Viewing needs this function id; creating and editing or deleting each need their
                 // own ids, checked below.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b160"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesRead))
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;
                 }
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b161"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesCreate))
                 {
                     ButtonNew.Visible = false;
                 }
@@ -54,7 +54,7 @@ namespace time.track.portal
                     string viewEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("MonthlyPlan", "EN"));
                     string viewFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MonthlyPlan", "FR"));
                     string viewES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MonthlyPlan", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewPT, viewEN, viewFR, viewES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewPT, viewEN, viewFR, viewES, loggedIdUser, "Portal");
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                     LoadInitData();
                 }
@@ -127,7 +127,7 @@ namespace time.track.portal
                 {
                     ASPxGridView1.Columns[i].Caption = Resx.Edit;
                     // Edit and delete are both controlled by the same function id.
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b162"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesUpdate))
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }
@@ -136,7 +136,7 @@ namespace time.track.portal
                 if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
                 {
                     ASPxGridView1.Columns[i].Caption = Resx.Delete;
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b162"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesUpdate))
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }
@@ -237,7 +237,7 @@ namespace time.track.portal
 
         protected void ImageDeletePlane_Command(object sender, CommandEventArgs e)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b162"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesUpdate))
                 return;
 
             // The hidden field may hold several answers separated by commas; only the last one
@@ -265,7 +265,7 @@ namespace time.track.portal
                     string delEN = string.Format(Shared.Rm_GetString("DeletedMonthlyScale", "EN"), args1[1]);
                     string delFR = string.Format(Shared.Rm_GetString("DeletedMonthlyScale", "FR"), args1[1]);
                     string delES = string.Format(Shared.Rm_GetString("DeletedMonthlyScale", "ES"), args1[1]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", delPT, delEN, delFR, delES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, delPT, delEN, delFR, delES, loggedIdUser, "Portal");
                     // The cached profile table is reloaded so other pages do not keep offering the
                     // deleted plan.
                     TimeTrackLogic.Logic.Parameters.AllAuxTab.Profiles = TimeTrackLogic.Logic.DbMethods.getAllProfiles(TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments);

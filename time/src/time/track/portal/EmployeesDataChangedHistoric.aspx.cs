@@ -1,5 +1,6 @@
 using DevExpress.Web;
 using System;
+using time.track.logic;
 
 namespace time.track.portal
 {
@@ -49,7 +50,7 @@ namespace time.track.portal
                 string labelES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ChangeHistory", "ES"));
                 // The audit entry is written only on the first plain GET, so grid paging, sorting
                 // and export clicks do not add further view records.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", labelPT, labelEN, labelFR, labelES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, labelPT, labelEN, labelFR, labelES, loggedIdUser, "Portal");
                 // Cleared before GetTable so a first visit never shows a table left over from an
                 // earlier visit in the same session.
                 dtEmployeesDataChanged = null;

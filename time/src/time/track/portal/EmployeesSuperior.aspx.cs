@@ -3,6 +3,7 @@ using DevExpress.Web.ASPxTreeList;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using time.track.logic;
 
 namespace time.track.portal
 {
@@ -56,7 +57,7 @@ namespace time.track.portal
                 string labelEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Leadership", "EN"));
                 string labelFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Leadership", "FR"));
                 string labelES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Leadership", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", labelPT, labelEN, labelFR, labelES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, labelPT, labelEN, labelFR, labelES, loggedIdUser, "Portal");
                 // Cleared on first load so the grid starts empty until a consult runs.
                 dtSuperior = null;
                 // An employee restricted to their own data gets no employee picker; GetTable then
@@ -210,7 +211,7 @@ namespace time.track.portal
             string labelEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "EN"), time.track.logic.Shared.Rm_GetString("Leadership", "EN"), ddNodes.Text);
             string labelFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "FR"), time.track.logic.Shared.Rm_GetString("Leadership", "FR"), ddNodes.Text);
             string labelES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "ES"), time.track.logic.Shared.Rm_GetString("Leadership", "ES"), ddNodes.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", labelPT, labelEN, labelFR, labelES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, labelPT, labelEN, labelFR, labelES, loggedIdUser, "Portal");
             GetTable();
         }
 

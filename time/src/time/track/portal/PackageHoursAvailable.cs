@@ -75,7 +75,7 @@ namespace time.track.portal
             
             // Access depends on this function id being in the user's functions, and the check runs
             // on every request, including postbacks.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b334"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursAvailable))
             {
                 ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -92,7 +92,7 @@ namespace time.track.portal
                 string nameViewFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("PackageHoursTotal", "FR"));
                 string nameViewES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("PackageHoursTotal", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", nameView, nameViewEN, nameViewFR, nameViewES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, nameView, nameViewEN, nameViewFR, nameViewES, loggedIdUser, "Portal");
 
                 // These column names are the field names bound by the grid and read by the Excel
                 // export. Renaming one breaks both.
@@ -337,7 +337,7 @@ namespace time.track.portal
 
             // Each consult writes an audit entry in four languages, with the dropdown text filled
             // into the message.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", nameView, nameViewEN, nameViewFR, nameViewES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, nameView, nameViewEN, nameViewFR, nameViewES, loggedIdUser, "Portal");
 
             GetTable();
         }
