@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Web.UI;
 
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
@@ -56,7 +57,7 @@ namespace time.track_portal
 
 			// Users without this function see an alert and are sent to HomeUrl. Nothing else on
 			// the page is initialised for them.
-			if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b339"))
+			if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsBalance))
 			{
 				ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 
@@ -73,7 +74,7 @@ namespace time.track_portal
 				string strMenuES = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportBalance", "ES"));
 				// The view is logged in four languages, each built from the "ViewPage" format and
 				// the page name in that language.
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strMenuPT, strMenuEN, strMenuFR, strMenuES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strMenuPT, strMenuEN, strMenuFR, strMenuES, loggedIdUser, "Portal");
 
 				SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -303,7 +304,7 @@ namespace time.track_portal
 			string strReportMenuEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("ReportBalance", "EN"), employeesNames, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 			string strReportMenuFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("ReportBalance", "FR"), employeesNames, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 			string strReportMenuES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportBalance", "ES"), employeesNames, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-			TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strReportMenuPT, strReportMenuEN, strReportMenuFR, strReportMenuES, loggedIdUser, "Portal");
+			TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strReportMenuPT, strReportMenuEN, strReportMenuFR, strReportMenuES, loggedIdUser, "Portal");
 
 
 			// Equal dates are allowed, which gives a one-day report.

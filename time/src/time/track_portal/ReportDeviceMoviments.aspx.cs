@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 
@@ -49,7 +50,7 @@ namespace time.track_portal
 				string strMenuEN = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportDeviceMoviments", "EN"));
 				string strMenuFR = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportDeviceMoviments", "FR"));
 				string strMenuES = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportDeviceMoviments", "ES"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strMenuPT, strMenuEN, strMenuFR, strMenuES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strMenuPT, strMenuEN, strMenuFR, strMenuES, loggedIdUser, "Portal");
 
 				SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -148,7 +149,7 @@ namespace time.track_portal
 			string strReportMenuEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("ReportDeviceMoviments", "EN"), ASPxDropDownEdit1.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 			string strReportMenuFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("ReportDeviceMoviments", "FR"), ASPxDropDownEdit1.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 			string strReportMenuES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportDeviceMoviments", "ES"), ASPxDropDownEdit1.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-			TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strReportMenuPT, strReportMenuEN, strReportMenuFR, strReportMenuES, loggedIdUser, "Portal");
+			TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strReportMenuPT, strReportMenuEN, strReportMenuFR, strReportMenuES, loggedIdUser, "Portal");
 
 
 			if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

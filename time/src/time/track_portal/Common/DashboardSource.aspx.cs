@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Web;
 using time.track.utils.Shared;
+using time.track.logic;
 using logic = time.track.logic;
 
 namespace time.track_portal.Common
@@ -435,7 +436,7 @@ namespace time.track_portal.Common
             {
                 string sql = "";
 
-                DataTable dtUsers = TimeTrackLogic.Logic.DbMethods.getAllUsers("4a4ba34f-3395-4544-843c-db227dd9c1fb");
+                DataTable dtUsers = TimeTrackLogic.Logic.DbMethods.getAllUsers(Oids.oidUsers);
                 DataTable dtZones = TimeTrackLogic.Logic.DbMethods.GetZones("", false);
 
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -460,43 +461,43 @@ namespace time.track_portal.Common
 
                     switch (movimentTypeId)
                     {
-                        case "e1129b5a-e175-4e50-8a4c-01a4f89d5a53":
+                        case Oids.oidMovimentsTypeEntryAfterBreak:
                             movimentType = logic.Resources.Localization.Resx.EntryBreak;
                             break;
-                        case "85c61383-cda8-4aed-a743-0a4c2c2eb03b":
+                        case Oids.oidMovimentsTypeEntryAfterExteriorWork:
                             movimentType = logic.Resources.Localization.Resx.EntryAfterWorkingAbroad;
                             break;
-                        case "9143b070-d77b-4109-9998-0f3fa0d3e3f6":
+                        case Oids.oidMovimentsTypeExitToExteriorWork:
                             movimentType = logic.Resources.Localization.Resx.ExitExteriorWork;
                             break;
-                        case "efbee471-0088-4938-b963-2d3ef7b63a55":
+                        case Oids.oidMovimentsTypeEntryExtraHours:
                             movimentType = logic.Resources.Localization.Resx.EntryExtraHours;
                             break;
-                        case "537680e4-965b-4464-a75d-9571fca36bb5":
+                        case Oids.oidMovimentsTypeExitExtraHours:
                             movimentType = logic.Resources.Localization.Resx.OutExtraHours;
                             break;
-                        case "36fed3ea-aede-4fa4-b826-b2e647d372b4":
+                        case Oids.oidMovimentsTypeAccessAllowed:
                             movimentType = logic.Resources.Localization.Resx.AccessAllowed;
                             break;
-                        case "5ff956ea-5919-43d4-98b9-b3d27ff32067":
+                        case Oids.oidMovimentsTypeNotClassified:
                             movimentType = logic.Resources.Localization.Resx.NotRated;
                             break;
-                        case "15fdeb65-f005-4af2-bce3-b65007b2044a":
+                        case Oids.oidMovimentsTypeExitWork:
                             movimentType = logic.Resources.Localization.Resx.ExitWork;
                             break;
-                        case "0570cc01-35b1-4060-a64b-dc047fcb5276":
+                        case Oids.oidMovimentsTypeExitForBreak:
                             movimentType = logic.Resources.Localization.Resx.ExitToPause;
                             break;
-                        case "1915450a-6903-4e24-9bfc-ef107adb1c11":
+                        case Oids.oidMovimentsTypeAccessDenied:
                             movimentType = logic.Resources.Localization.Resx.AccessDenied;
                             break;
-                        case "47dbbf47-5a16-4c7b-85eb-f85f88e83cce":
+                        case Oids.oidMovimentsTypeEntryWork:
                             movimentType = logic.Resources.Localization.Resx.EntryWork;
                             break;
-                        case "84d060d0-e5a8-45f9-b867-5f3553d9418c":
+                        case Oids.oidMovimentsTypeTaskStart:
                             movimentType = logic.Resources.Localization.Resx.TaskStart;
                             break;
-                        case "414bd01e-d4f4-4873-a2f2-30b748b36440":
+                        case Oids.oidMovimentsTypeTaskStop:
                             movimentType = logic.Resources.Localization.Resx.EndTask;
                             break;
                     }
@@ -506,11 +507,11 @@ namespace time.track_portal.Common
                     string movimentHour = date.ToString("HH:mm");
                     string deviceName = dt.Rows[i]["deviceName"].ToString().Replace("\n", "").Replace("\t", "").Replace("\r", "").Replace("\r\n", "");
 
-                    if(dt.Rows[i]["device"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                    if(dt.Rows[i]["device"].ToString() == Oids.oidDevices)
                     {
                         deviceName = "(M) " + logic.Resources.Localization.Resx.Administrator;
 
-                        if(dtUsers != null && dtUsers.Rows.Count > 0 && dt.Rows[i]["idUser"].ToString() != "4a4ba34f-3395-4544-843c-db227dd9c1fb")
+                        if(dtUsers != null && dtUsers.Rows.Count > 0 && dt.Rows[i]["idUser"].ToString() != Oids.oidUsers)
                         {
                             DataRow[] rows = dtUsers.Select(string.Format("idUsers = '{0}'", dt.Rows[i]["idUser"].ToString()));
                             
@@ -543,7 +544,7 @@ namespace time.track_portal.Common
 
                     string employeeId = dt.Rows[i]["idEmployees"].ToString();
 
-                    if(movimentTypeId == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || movimentTypeId == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || movimentTypeId == "efbee471-0088-4938-b963-2d3ef7b63a55" || movimentTypeId == "84d060d0-e5a8-45f9-b867-5f3553d9418c")
+                    if(movimentTypeId == Oids.oidMovimentsTypeEntryWork || movimentTypeId == Oids.oidMovimentsTypeEntryAfterBreak || movimentTypeId == Oids.oidMovimentsTypeEntryExtraHours || movimentTypeId == Oids.oidMovimentsTypeTaskStart)
                     { 
                         classDivMovimentType = "divMovimentType";
                     }
@@ -554,10 +555,10 @@ namespace time.track_portal.Common
 
                     string movimentTypeImageUrl = @"../images/image_moviment_type_red.png";
                     if (
-                        movimentTypeId == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce"
-                        || movimentTypeId == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" 
-                        || movimentTypeId == "efbee471-0088-4938-b963-2d3ef7b63a55"
-                        || movimentTypeId == "84d060d0-e5a8-45f9-b867-5f3553d9418c"
+                        movimentTypeId == Oids.oidMovimentsTypeEntryWork
+                        || movimentTypeId == Oids.oidMovimentsTypeEntryAfterBreak 
+                        || movimentTypeId == Oids.oidMovimentsTypeEntryExtraHours
+                        || movimentTypeId == Oids.oidMovimentsTypeTaskStart
                         )
                     {
                         movimentTypeImageUrl = @"../images/image_moviment_type_green.png";
@@ -752,7 +753,7 @@ namespace time.track_portal.Common
                         string deviceImg;
                         string connectedImg;
 
-                        if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6000")
+                        if (type == Oids.oidDevicesTypeModelASFR1200)
                         {
                             if (isActivated)
                             {
@@ -765,7 +766,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6001")
+                        else if (type == Oids.oidDevicesTypeModelASFR1500)
                         {
                             if (isActivated)
                             {
@@ -778,7 +779,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6002")
+                        else if (type == Oids.oidDevicesTypeModelASRPEH2)
                         {
                             if (isActivated)
                             {
@@ -791,7 +792,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6003")
+                        else if (type == Oids.oidDevicesTypeModelASPFFP01)
                         {
                             if (isActivated)
                             {
@@ -804,7 +805,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6004")
+                        else if (type == Oids.oidDevicesTypeModelASPFFD07)
                         {
                             if (isActivated)
                             {
@@ -817,7 +818,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6005")
+                        else if (type == Oids.oidDevicesTypeModelASFP1022)
                         {
                             if (isActivated)
                             {
@@ -830,7 +831,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6006")
+                        else if (type == Oids.oidDevicesTypeModelASMA300)
                         {
                             if (isActivated)
                             {
@@ -843,7 +844,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6007")
+                        else if (type == Oids.oidDevicesTypeModelASMA500)
                         {
                             if (isActivated)
                             {
@@ -856,7 +857,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6008")
+                        else if (type == Oids.oidDevicesTypeModelASF09)
                         {
                             if (isActivated)
                             {
@@ -869,7 +870,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6009")
+                        else if (type == Oids.oidDevicesTypeModelASTF1700)
                         {
                             if (isActivated)
                             {
@@ -882,7 +883,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6010")
+                        else if (type == Oids.oidDevicesTypeModelAS160)
                         {
                             if (isActivated)
                             {
@@ -895,7 +896,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6011")
+                        else if (type == Oids.oidDevicesTypeModelAS260)
                         {
                             if (isActivated)
                             {
@@ -908,7 +909,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6012")
+                        else if (type == Oids.oidDevicesTypeModelAS460)
                         {
                             if (isActivated)
                             {
@@ -921,7 +922,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6013")
+                        else if (type == Oids.oidDevicesTypeModelASC31)
                         {
                             if (isActivated)
                             {
@@ -934,7 +935,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6014")
+                        else if (type == Oids.oidDevicesTypeModelASC32)
                         {
                             if (isActivated)
                             {
@@ -947,7 +948,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6015")
+                        else if (type == Oids.oidDevicesTypeModelASC33)
                         {
                             if (isActivated)
                             {
@@ -960,7 +961,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6016")
+                        else if (type == Oids.oidDevicesTypeModelASMB700)
                         {
                             if (isActivated)
                             {
@@ -973,7 +974,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6017")
+                        else if (type == Oids.oidDevicesTypeModelASMB800)
                         {
                             if (isActivated)
                             {
@@ -986,7 +987,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6018")
+                        else if (type == Oids.oidDevicesTypeModelASTRULA06)
                         {
                             if (isActivated)
                             {
@@ -999,7 +1000,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6019")
+                        else if (type == Oids.oidDevicesTypeModelASTRULA12)
                         {
                             if (isActivated)
                             {
@@ -1012,7 +1013,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6027")
+                        else if (type == Oids.oidDevicesTypeModelASTDFP05)
                         {
                             if (isActivated)
                             {
@@ -1025,7 +1026,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6028")
+                        else if (type == Oids.oidDevicesTypeModelGRSC403)
                         {
                             if (isActivated)
                             {
@@ -1038,7 +1039,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6029")
+                        else if (type == Oids.oidDevicesTypeModelGRBCFP160)
                         {
                             if (isActivated)
                             {
@@ -1051,7 +1052,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6030")
+                        else if (type == Oids.oidDevicesTypeModelGRA300)
                         {
                             if (isActivated)
                             {
@@ -1064,7 +1065,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6031")
+                        else if (type == Oids.oidDevicesTypeModelGRIN01)
                         {
                             if (isActivated)
                             {
@@ -1077,7 +1078,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6032")
+                        else if (type == Oids.oidDevicesTypeModelGRF101)
                         {
                             if (isActivated)
                             {
@@ -1090,7 +1091,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6033")
+                        else if (type == Oids.oidDevicesTypeModelGRFA1)
                         {
                             if (isActivated)
                             {
@@ -1103,7 +1104,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6034")
+                        else if (type == Oids.oidDevicesTypeModelGRFF202)
                         {
                             if (isActivated)
                             {
@@ -1116,7 +1117,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6035")
+                        else if (type == Oids.oidDevicesTypeModelGRZS922)
                         {
                             if (isActivated)
                             {
@@ -1129,7 +1130,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6036")
+                        else if (type == Oids.oidDevicesTypeModelGRS080C)
                         {
                             if (isActivated)
                             {
@@ -1142,7 +1143,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6037")
+                        else if (type == Oids.oidDevicesTypeModelGRA300W)
                         {
                             if (isActivated)
                             {
@@ -1155,7 +1156,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6038")
+                        else if (type == Oids.oidDevicesTypeModelGRA350)
                         {
                             if (isActivated)
                             {
@@ -1168,7 +1169,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6039")
+                        else if (type == Oids.oidDevicesTypeModelGRD200)
                         {
                             if (isActivated)
                             {
@@ -1181,7 +1182,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6040")
+                        else if (type == Oids.oidDevicesTypeModelGRWP01)
                         {
                             if (isActivated)
                             {
@@ -1194,7 +1195,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6041")
+                        else if (type == Oids.oidDevicesTypeModelGRBL00)
                         {
                             if (isActivated)
                             {
@@ -1207,7 +1208,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6042")
+                        else if (type == Oids.oidDevicesTypeModelGRBLN2)
                         {
                             if (isActivated)
                             {
@@ -1220,7 +1221,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6043")
+                        else if (type == Oids.oidDevicesTypeModelGRBT00)
                         {
                             if (isActivated)
                             {
@@ -1233,7 +1234,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6044")
+                        else if (type == Oids.oidDevicesTypeModelGRBTA2)
                         {
                             if (isActivated)
                             {
@@ -1246,7 +1247,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6045")
+                        else if (type == Oids.oidDevicesTypeModelGRBT02)
                         {
                             if (isActivated)
                             {
@@ -1259,7 +1260,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6046")
+                        else if (type == Oids.oidDevicesTypeModelGRBTL2)
                         {
                             if (isActivated)
                             {
@@ -1272,7 +1273,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6047")
+                        else if (type == Oids.oidDevicesTypeModelGBBEP0)
                         {
                             if (isActivated)
                             {
@@ -1285,7 +1286,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6048")
+                        else if (type == Oids.oidDevicesTypeModelGBBEW0)
                         {
                             if (isActivated)
                             {
@@ -1298,7 +1299,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6049")
+                        else if (type == Oids.oidDevicesTypeModelGBBEW2)
                         {
                             if (isActivated)
                             {
@@ -1311,7 +1312,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6051")
+                        else if (type == Oids.oidDevicesTypeModelGBBER2)
                         {
                             if (isActivated)
                             {
@@ -1324,7 +1325,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6052")
+                        else if (type == Oids.oidDevicesTypeModelGRXP00)
                         {
                             if (isActivated)
                             {
@@ -1337,7 +1338,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6053")
+                        else if (type == Oids.oidDevicesTypeModelGRXP02)
                         {
                             if (isActivated)
                             {
@@ -1350,7 +1351,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6054")
+                        else if (type == Oids.oidDevicesTypeModelGRXPS2)
                         {
                             if (isActivated)
                             {
@@ -1363,7 +1364,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6055")
+                        else if (type == Oids.oidDevicesTypeModelGRXPD2)
                         {
                             if (isActivated)
                             {
@@ -1376,7 +1377,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6056")
+                        else if (type == Oids.oidDevicesTypeModelGRFS00)
                         {
                             if (isActivated)
                             {
@@ -1389,7 +1390,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6057")
+                        else if (type == Oids.oidDevicesTypeModelGRFS02)
                         {
                             if (isActivated)
                             {
@@ -1402,7 +1403,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6058")
+                        else if (type == Oids.oidDevicesTypeModelGRFL00)
                         {
                             if (isActivated)
                             {
@@ -1415,7 +1416,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6061")
+                        else if (type == Oids.oidDevicesTypeModelGRAC500)
                         {
                             if (isActivated)
                             {
@@ -1428,7 +1429,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6062")
+                        else if (type == Oids.oidDevicesTypeModelGRAC510)
                         {
                             if (isActivated)
                             {
@@ -1441,7 +1442,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6063")
+                        else if (type == Oids.oidDevicesTypeModelGRAC200)
                         {
                             if (isActivated)
                             {
@@ -1454,7 +1455,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6064")
+                        else if (type == Oids.oidDevicesTypeModelGRAC210)
                         {
                             if (isActivated)
                             {
@@ -1467,7 +1468,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6065")
+                        else if (type == Oids.oidDevicesTypeModelGRAC220)
                         {
                             if (isActivated)
                             {
@@ -1480,7 +1481,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6067")
+                        else if (type == Oids.oidDevicesTypeModelACPB02)
                         {
                             if (isActivated)
                             {
@@ -1493,7 +1494,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6068")
+                        else if (type == Oids.oidDevicesTypeModelASTLPR01)
                         {
                             if (isActivated)
                             {
@@ -1506,7 +1507,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6069")
+                        else if (type == Oids.oidDevicesTypeModelASTLPR02)
                         {
                             if (isActivated)
                             {
@@ -1519,7 +1520,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6070")
+                        else if (type == Oids.oidDevicesTypeModelASTLPR03)
                         {
                             if (isActivated)
                             {
@@ -1532,7 +1533,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6071")
+                        else if (type == Oids.oidDevicesTypeModelASTPCC01)
                         {
                             if (isActivated)
                             {
@@ -1545,7 +1546,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6072")
+                        else if (type == Oids.oidDevicesTypeModelASTPCC02)
                         {
                             if (isActivated)
                             {
@@ -1558,7 +1559,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6073")
+                        else if (type == Oids.oidDevicesTypeModelGRATRBC)
                         {
                             if (isActivated)
                             {
@@ -1571,7 +1572,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6074")
+                        else if (type == Oids.oidDevicesTypeModelACAR014)
                         {
                             if (isActivated)
                             {
@@ -1584,7 +1585,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6075")
+                        else if (type == Oids.oidDevicesTypeModelT58)
                         {
                             if (isActivated)
                             {
@@ -1597,7 +1598,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6076")
+                        else if (type == Oids.oidDevicesTypeModelGRBC200)
                         {
                             if (isActivated)
                             {
@@ -1610,7 +1611,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6077")
+                        else if (type == Oids.oidDevicesTypeModelGRF800)
                         {
                             if (isActivated)
                             {
@@ -1623,7 +1624,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6078")
+                        else if (type == Oids.oidDevicesTypeModelGRFF210)
                         {
                             if (isActivated)
                             {
@@ -1636,7 +1637,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6079")
+                        else if (type == Oids.oidDevicesTypeModelGRK0100)
                         {
                             if (isActivated)
                             {
@@ -1649,7 +1650,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6080")
+                        else if (type == Oids.oidDevicesTypeModelGRBC100)
                         {
                             if (isActivated)
                             {
@@ -1662,7 +1663,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6081")
+                        else if (type == Oids.oidDevicesTypeModelGRFT100)
                         {
                             if (isActivated)
                             {
@@ -1675,7 +1676,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6082" || type == "6898426b-2de3-4d5f-9e54-b9cc899f6086")
+                        else if (type == Oids.oidDevicesTypeModelQMPP102 || type == Oids.oidDevicesTypeModelQMPP103)
                         {
                             if (isActivated)
                             {
@@ -1688,7 +1689,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6083")
+                        else if (type == Oids.oidDevicesTypeModelNG)
                         {
                             if (isActivated)
                             {
@@ -1701,7 +1702,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6084")
+                        else if (type == Oids.oidDevicesTypeModelPCBoxTV)
                         {
                             if (isActivated)
                             {
@@ -1714,7 +1715,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6085")
+                        else if (type == Oids.oidDevicesTypeModelSpeedFaceRFID)
                         {
                             if (isActivated)
                             {
@@ -1727,7 +1728,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6087")
+                        else if (type == Oids.oidDevicesTypeModelMobile)
                         {
                             if (isActivated)
                             {
@@ -1740,7 +1741,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6088")
+                        else if (type == Oids.oidDevicesTypeModelGRF220)
                         {
                             if (isActivated)
                             {
@@ -1753,7 +1754,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6089")
+                        else if (type == Oids.oidDevicesTypeModelASPPFXPRO)
                         {
                             if (isActivated)
                             {
@@ -1766,7 +1767,7 @@ namespace time.track_portal.Common
                                 connectedImg = "../images/desativado.png";
                             }
                         }
-                        else if (type == "6898426b-2de3-4d5f-9e54-b9cc899f6091")
+                        else if (type == Oids.oidDevicesTypeModelEFace10)
                         {
                             if (isActivated)
                             {
@@ -1933,7 +1934,7 @@ namespace time.track_portal.Common
 
             DataTable dt;
 
-            if (UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+            if (UserRoles.Contains(Oids.oidRolesAdmin))
                 dt = TimeTrackLogic.Logic.DbMethods.GetWarningsByDate(DateTime.Now, 10);
             else
                 dt = TimeTrackLogic.Logic.DbMethods.GetWarningsByDateAndEmployee(DateTime.Now, loggedIdEmployees, 10);
@@ -2141,7 +2142,7 @@ namespace time.track_portal.Common
                     }
                     else
                     {
-                        if (!UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                        if (!UserRoles.Contains(Oids.oidRolesAdmin))
                         {
                             warningReadedVisible = "visible";
                             warningReadedDisplay = "block";

@@ -234,7 +234,7 @@ namespace time.track_portal.Employees {
                     }
                     if (validIdZone) {
 
-                        string idDevice = "1b427d1e-48e0-43b4-b960-30020af78eaa";
+                        string idDevice = Oids.oidDevices;
                         string idPeripherals = "";
                         string movimentOrigin = "Portal, Página de marcação";
                         string workCode = "0";

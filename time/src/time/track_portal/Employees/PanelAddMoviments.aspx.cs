@@ -40,7 +40,7 @@ namespace time.track_portal.Employees
                 String auditTextFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddMovementPanel", "FR"));
                 String auditTextES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddMovementPanel", "ES"));
 
-                this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditTextPT, auditTextEN, auditTextFR, auditTextES, loggedIdUser, "Portal");
+                this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditTextPT, auditTextEN, auditTextFR, auditTextES, loggedIdUser, "Portal");
 
                 // An edit id is present, so the employee and date are taken from the stored
                 // movement rather than from the page's own values.
@@ -76,12 +76,12 @@ namespace time.track_portal.Employees
 
             // The type ids are fixed keys stored with each movement. Only the display names are
             // localised.
-            dtType.Rows.Add("47dbbf47-5a16-4c7b-85eb-f85f88e83cce", Resx.EntryWork);
-            dtType.Rows.Add("0570cc01-35b1-4060-a64b-dc047fcb5276", Resx.ExitToPause);
-            dtType.Rows.Add("e1129b5a-e175-4e50-8a4c-01a4f89d5a53", Resx.EntryBreak);
-            dtType.Rows.Add("15fdeb65-f005-4af2-bce3-b65007b2044a", Resx.ExitWork);
-            dtType.Rows.Add("84d060d0-e5a8-45f9-b867-5f3553d9418c", Resx.TaskStart);
-            dtType.Rows.Add("414bd01e-d4f4-4873-a2f2-30b748b36440", Resx.EndTask);
+            dtType.Rows.Add(Oids.oidMovimentsTypeEntryWork, Resx.EntryWork);
+            dtType.Rows.Add(Oids.oidMovimentsTypeExitForBreak, Resx.ExitToPause);
+            dtType.Rows.Add(Oids.oidMovimentsTypeEntryAfterBreak, Resx.EntryBreak);
+            dtType.Rows.Add(Oids.oidMovimentsTypeExitWork, Resx.ExitWork);
+            dtType.Rows.Add(Oids.oidMovimentsTypeTaskStart, Resx.TaskStart);
+            dtType.Rows.Add(Oids.oidMovimentsTypeTaskStop, Resx.EndTask);
 
             ASPxComboBoxType1.TextField = "name";
             ASPxComboBoxType1.ValueField = "idMovimentsType";
@@ -116,7 +116,7 @@ namespace time.track_portal.Employees
 
             #region combobox work code
 
-            DataTable dtWorkCode = this.TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false);
+            DataTable dtWorkCode = this.TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, Oids.oidUsers, true, false);
 
             // Code "0" is put first when the task list lacks it, so SelectedIndex 0 below selects
             // it as the default.
@@ -224,7 +224,7 @@ namespace time.track_portal.Employees
                 String auditTextFR = String.Format(Shared.Rm_GetString("SaveMovement", "FR"), ASPxDateEdit.Text, ASPxTimeEdit1.Text, ASPxComboBoxType1.Text, ASPxComboBoxWorkCode.SelectedItem.Text, ASPxTextBoxJustification1.Text, ASPxLabelNumber.Text);
                 String auditTextES = String.Format(Shared.Rm_GetString("SaveMovement", "ES"), ASPxDateEdit.Text, ASPxTimeEdit1.Text, ASPxComboBoxType1.Text, ASPxComboBoxWorkCode.SelectedItem.Text, ASPxTextBoxJustification1.Text, ASPxLabelNumber.Text);
 
-                this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditTextPT, auditTextEN, auditTextFR, auditTextES, loggedIdUser, "Portal");
+                this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditTextPT, auditTextEN, auditTextFR, auditTextES, loggedIdUser, "Portal");
 
                 // The edited movement is flagged as ignored before the duplicate search, so the
                 // grace-period query does not find the movement being replaced and reject the edit
@@ -253,7 +253,7 @@ namespace time.track_portal.Employees
                         approvedBySuperior = AdminApproval;
                     }
 
-                    String movimentIdType = "1b427d1e-48e0-43b4-b960-30020af78eaa";
+                    String movimentIdType = Oids.oidDevices;
                     string fUrl = "";
                     string idWorkSchedule = "";
                     string justifications = ASPxTextBoxJustification1.Text;
@@ -293,7 +293,7 @@ namespace time.track_portal.Employees
                         auditTextFR = String.Format(Shared.Rm_GetString("MovementForEmployee0WithDate1", "FR"), loggedEmployeeDataTable.Rows[0]["name"].ToString(), date.ToString("yyyy-MM-dd HH:mm:ss"));
                         auditTextES = String.Format(Shared.Rm_GetString("MovementForEmployee0WithDate1", "ES"), loggedEmployeeDataTable.Rows[0]["name"].ToString(), date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                        this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", auditTextPT, auditTextEN, auditTextFR, auditTextES, loggedIdUser, "Portal");
+                        this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, auditTextPT, auditTextEN, auditTextFR, auditTextES, loggedIdUser, "Portal");
 
                         #region check new track request
 

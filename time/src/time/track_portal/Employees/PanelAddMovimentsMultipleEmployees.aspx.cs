@@ -45,7 +45,7 @@ namespace time.track_portal.Employees
                 string logStringEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AddMovementPanel", "EN"));
                 string logStringFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddMovementPanel", "FR"));
                 string logStringES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddMovementPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logStringPT, logStringEN, logStringFR, logStringES, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logStringPT, logStringEN, logStringFR, logStringES, this.loggedIdUser, "Portal");
 
                 loadInitialData();
             }
@@ -57,12 +57,12 @@ namespace time.track_portal.Employees
             dt.Columns.Add("idMovimentsType", typeof(string));
             dt.Columns.Add("name", typeof(string));
 
-            dt.Rows.Add("47dbbf47-5a16-4c7b-85eb-f85f88e83cce", Resx.EntryWork);
-            dt.Rows.Add("0570cc01-35b1-4060-a64b-dc047fcb5276", Resx.ExitToPause);
-            dt.Rows.Add("e1129b5a-e175-4e50-8a4c-01a4f89d5a53", Resx.EntryBreak);
-            dt.Rows.Add("15fdeb65-f005-4af2-bce3-b65007b2044a", Resx.ExitWork);
-            dt.Rows.Add("84d060d0-e5a8-45f9-b867-5f3553d9418c", Resx.TaskStart);
-            dt.Rows.Add("414bd01e-d4f4-4873-a2f2-30b748b36440", Resx.EndTask);
+            dt.Rows.Add(Oids.oidMovimentsTypeEntryWork, Resx.EntryWork);
+            dt.Rows.Add(Oids.oidMovimentsTypeExitForBreak, Resx.ExitToPause);
+            dt.Rows.Add(Oids.oidMovimentsTypeEntryAfterBreak, Resx.EntryBreak);
+            dt.Rows.Add(Oids.oidMovimentsTypeExitWork, Resx.ExitWork);
+            dt.Rows.Add(Oids.oidMovimentsTypeTaskStart, Resx.TaskStart);
+            dt.Rows.Add(Oids.oidMovimentsTypeTaskStop, Resx.EndTask);
 
             ASPxComboBoxType1.TextField = "name";
             ASPxComboBoxType1.ValueField = "idMovimentsType";
@@ -74,7 +74,7 @@ namespace time.track_portal.Employees
             // Copies the current clock time from the date editor into the time editor.
             ASPxTimeEdit1.DateTime = new DateTime(ASPxDateEdit.Date.Year, ASPxDateEdit.Date.Month, ASPxDateEdit.Date.Day, ASPxDateEdit.Date.Hour, ASPxDateEdit.Date.Minute, ASPxDateEdit.Date.Second);
 
-            DataTable tm = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false, false);
+            DataTable tm = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, Oids.oidUsers, true, false, false);
             // Guarantees a code "0" entry at the top of the list so SelectedIndex 0 selects it
             // when the lookup lacks one.
             if (tm.Select("code = '0'").Length == 0)
@@ -214,7 +214,7 @@ namespace time.track_portal.Employees
                         }
 
                         string idmov = TimeTrackLogic.Logic.DbMethods.addMoviment(dia, node.Key, typedev,
-                            "1b427d1e-48e0-43b4-b960-30020af78eaa", "", loggedIdUser,
+                            Oids.oidDevices, "", loggedIdUser,
                             ASPxTextBoxJustification1.Text,
                             workCode, latitude, longitude, approved, true, false, needsApproval,
                             0, true, idZones);
@@ -228,7 +228,7 @@ namespace time.track_portal.Employees
                             TimeTrackLogic.Logic.Core.CheckTrackingRequests(idmov, "moviments", node.Key, approved,
                                 false, loggedIdEmployees);
                             TimeTrackLogic.Logic.Core.CheckMovementsParameters(node.Key, workCode, dia,
-                                "1b427d1e-48e0-43b4-b960-30020af78eaa", "", "", null, approved);
+                                Oids.oidDevices, "", "", null, approved);
                         }
                         else
                         {

@@ -64,7 +64,7 @@ namespace time.track_portal.Employees
                 // Users holding this role are narrowed to their own employee records when
                 // OnlyIsData is set, and to their departments otherwise; other users pass empty
                 // filters.
-                if (UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                if (UserRoles.Contains(Oids.oidRolesAdmin))
                 {
                     if (OnlyIsData)
                     {
@@ -84,19 +84,19 @@ namespace time.track_portal.Employees
                 deps.Columns.Add("name", typeof(string));
                 // The root row has an empty parent, which makes it the single top node that every
                 // other row hangs under.
-                deps.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf33", Resx.AllM);
-                PopulateTreeAvailable(true, "623e6c22-5f51-469d-851e-818b95d5bf33", ref deps, empRemain);
+                deps.Rows.Add("", Oids.oidDepartment, Resx.AllM);
+                PopulateTreeAvailable(true, Oids.oidDepartment, ref deps, empRemain);
 
                 for (int i = 0; i < TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows.Count; i++)
                 {
                     // Departments whose parent does not exist in the department table are attached
                     // to the root, so they are not lost from the tree; the id check stops a
                     // subtree already added under the root from being added again.
-                    if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33" &&
+                    if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment &&
                         deps.Select(string.Format("id = '{0}'", TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0
                     && TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Select(string.Format("idDepartment = '{0}'", TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length == 0)
                     {
-                        deps.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString());
+                        deps.Rows.Add(Oids.oidDepartment, TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString());
                         PopulateTreeAvailable(true, TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), ref deps, empRemain);
                     }
                 }
@@ -107,7 +107,7 @@ namespace time.track_portal.Employees
                 {
                     if (deps.Select(string.Format("id = '{0}'", empRemain.Rows[i]["idEmployees"].ToString())).Length == 0)
                     {
-                        deps.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", empRemain.Rows[i]["idEmployees"].ToString(), empRemain.Rows[i]["number"].ToString() + " - " + empRemain.Rows[i]["name"].ToString());
+                        deps.Rows.Add(Oids.oidDepartment, empRemain.Rows[i]["idEmployees"].ToString(), empRemain.Rows[i]["number"].ToString() + " - " + empRemain.Rows[i]["name"].ToString());
                     }
                 }
 
@@ -127,7 +127,7 @@ namespace time.track_portal.Employees
                 string valueToInsertEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AddMovementPanel", "EN"));
                 string valueToInsertFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddMovementPanel", "FR"));
                 string valueToInsertES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddMovementPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueToInsertPT, valueToInsertEN, valueToInsertFR, valueToInsertES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueToInsertPT, valueToInsertEN, valueToInsertFR, valueToInsertES, loggedIdUser, "Portal");
 
                 loadInitialData();
             }

@@ -46,7 +46,7 @@ namespace time.track_portal.Employees
                 string valueToInsertEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AddMovementPanel", "EN"));
                 string valueToInsertFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddMovementPanel", "FR"));
                 string valueToInsertES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddMovementPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueToInsertPT, valueToInsertEN, valueToInsertFR, valueToInsertES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueToInsertPT, valueToInsertEN, valueToInsertFR, valueToInsertES, loggedIdUser, "Portal");
                 
                 loadInitialData();
             }

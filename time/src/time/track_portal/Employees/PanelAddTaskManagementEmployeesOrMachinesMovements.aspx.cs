@@ -54,7 +54,7 @@ namespace time.track_portal.Employees
                 string valueToInsertEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AddMovementPanel", "EN"));
                 string valueToInsertFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddMovementPanel", "FR"));
                 string valueToInsertES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddMovementPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueToInsertPT, valueToInsertEN, valueToInsertFR, valueToInsertES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueToInsertPT, valueToInsertEN, valueToInsertFR, valueToInsertES, loggedIdUser, "Portal");
                 
                 loadInitialData();
             }
@@ -64,7 +64,7 @@ namespace time.track_portal.Employees
         {
             // The task list is bound to a copy, so the combo box does not share the DataTable
             // returned by the data layer.
-            DataTable tasks = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, "4a4ba34f-3395-4544-843c-db227dd9c1fb", true, false, false);
+            DataTable tasks = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, Oids.oidUsers, true, false, false);
             ASPxComboBoxTasks.TextField = "codeName";
             ASPxComboBoxTasks.ValueField = "idTaskManagement";
             ASPxComboBoxTasks.DataSource = tasks.Copy();

@@ -48,7 +48,7 @@ namespace time.track_portal.Employees
 
                 // Each kind of action on this page uses its own audit id: this one for the page
                 // view, and others for save and for delete.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPortuguese, textEnglish, textFrench,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPortuguese, textEnglish, textFrench,
                     textSpanish, loggedIdUser, "Portal");
 
 
@@ -803,8 +803,8 @@ namespace time.track_portal.Employees
             // filter, because task rows are loaded without that filter.
             if (EditTask)
             {
-                dtMovimentsType.Rows.Add("84d060d0-e5a8-45f9-b867-5f3553d9418c", Resx.TaskStart);
-                dtMovimentsType.Rows.Add("414bd01e-d4f4-4873-a2f2-30b748b36440", Resx.EndTask);
+                dtMovimentsType.Rows.Add(Oids.oidMovimentsTypeTaskStart, Resx.TaskStart);
+                dtMovimentsType.Rows.Add(Oids.oidMovimentsTypeTaskStop, Resx.EndTask);
 
                 ASPxCheckBoxAccessMovements.Visible = false;
             }
@@ -812,10 +812,10 @@ namespace time.track_portal.Employees
             {
                 // The order of these four rows fixes the index mapping used in refreshData;
                 // reordering them changes which type each index selects.
-                dtMovimentsType.Rows.Add("47dbbf47-5a16-4c7b-85eb-f85f88e83cce", Resx.EntryWork);
-                dtMovimentsType.Rows.Add("0570cc01-35b1-4060-a64b-dc047fcb5276", Resx.ExitToPause);
-                dtMovimentsType.Rows.Add("e1129b5a-e175-4e50-8a4c-01a4f89d5a53", Resx.EntryBreak);
-                dtMovimentsType.Rows.Add("15fdeb65-f005-4af2-bce3-b65007b2044a", Resx.ExitWork);
+                dtMovimentsType.Rows.Add(Oids.oidMovimentsTypeEntryWork, Resx.EntryWork);
+                dtMovimentsType.Rows.Add(Oids.oidMovimentsTypeExitForBreak, Resx.ExitToPause);
+                dtMovimentsType.Rows.Add(Oids.oidMovimentsTypeEntryAfterBreak, Resx.EntryBreak);
+                dtMovimentsType.Rows.Add(Oids.oidMovimentsTypeExitWork, Resx.ExitWork);
             }
 
             ASPxComboBoxType1.TextField = "name";
@@ -1042,7 +1042,7 @@ namespace time.track_portal.Employees
 
             // Hiding the buttons is only the visual side; deleteMoviment checks the same function
             // again on the server.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b383"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateDeleteMoviment))
             {
                 ASPxButtonDelete1.Visible = false;
                 ASPxButtonDelete2.Visible = false;
@@ -1171,7 +1171,7 @@ namespace time.track_portal.Employees
                     string textFrench = string.Format(Shared.Rm_GetString("MovementForEmployee0WithDate1", "FR"), dtMoviments.Rows[i]["name"].ToString(), date.ToString("yyyy-MM-dd HH:mm:ss"));
                     string textSpanish = string.Format(Shared.Rm_GetString("MovementForEmployee0WithDate1", "ES"), dtMoviments.Rows[i]["name"].ToString(), date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPortuguese, textEnglish, textFrench,
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, textPortuguese, textEnglish, textFrench,
                         textSpanish, loggedIdUser, "Portal");
 
                     // The type is updated only when it differs from the stored one and the stored
@@ -1290,7 +1290,7 @@ namespace time.track_portal.Employees
         private void deleteMoviment(int movimentPos)
         {
             // Checked again here because a hidden button does not stop a forged postback.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b383"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateDeleteMoviment))
             {
                 return;
             }
@@ -1317,7 +1317,7 @@ namespace time.track_portal.Employees
             string textSpanish = string.Format(Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "ES"), dtMoviments.Rows[movimentPos]["name"].ToString(), dateToDelete.ToString("yyyy-MM-dd HH:mm:ss"));
 
             // Audited before the change, so the entry is written even if a later step throws.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", textPortuguese, textEnglish, textFrench,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, textPortuguese, textEnglish, textFrench,
                 textSpanish, loggedIdUser, "Portal");
 
             // The movement is flagged as ignored rather than removed, so it stays stored and can

@@ -40,7 +40,7 @@ namespace time.track_portal.Employees
                 string logsFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("MoveEditPanel", "FR"));
                 string logsES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("MoveEditPanel", "ES"));
                 //Action
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logsPT, logsEN, logsFR, logsES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logsPT, logsEN, logsFR, logsES, loggedIdUser, "Portal");
 
                 refreshData();
             }

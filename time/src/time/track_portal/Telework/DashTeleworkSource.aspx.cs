@@ -100,47 +100,47 @@ namespace time.track_portal.Telework
                     string movimentType = tbl.Rows[i]["mtName"].ToString();
                     // Known movement type ids get a localized label; any other id keeps mtName
                     // from the database.
-                    if (mtID == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53")
+                    if (mtID == Oids.oidMovimentsTypeEntryAfterBreak)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.EntryBreak;
                     }
-                    else if (mtID == "85c61383-cda8-4aed-a743-0a4c2c2eb03b")
+                    else if (mtID == Oids.oidMovimentsTypeEntryAfterExteriorWork)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.EntryAfterWorkingAbroad;
                     }
-                    else if (mtID == "9143b070-d77b-4109-9998-0f3fa0d3e3f6")
+                    else if (mtID == Oids.oidMovimentsTypeExitToExteriorWork)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.ExitExteriorWork;
                     }
-                    else if (mtID == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                    else if (mtID == Oids.oidMovimentsTypeEntryExtraHours)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.EntryExtraHours;
                     }
-                    else if (mtID == "537680e4-965b-4464-a75d-9571fca36bb5")
+                    else if (mtID == Oids.oidMovimentsTypeExitExtraHours)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.OutExtraHours;
                     }
-                    else if (mtID == "36fed3ea-aede-4fa4-b826-b2e647d372b4")
+                    else if (mtID == Oids.oidMovimentsTypeAccessAllowed)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.AccessAllowed;
                     }
-                    else if (mtID == "5ff956ea-5919-43d4-98b9-b3d27ff32067")
+                    else if (mtID == Oids.oidMovimentsTypeNotClassified)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.NotRated;
                     }
-                    else if (mtID == "15fdeb65-f005-4af2-bce3-b65007b2044a")
+                    else if (mtID == Oids.oidMovimentsTypeExitWork)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.ExitWork;
                     }
-                    else if (mtID == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                    else if (mtID == Oids.oidMovimentsTypeExitForBreak)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.ExitToPause;
                     }
-                    else if (mtID == "1915450a-6903-4e24-9bfc-ef107adb1c11")
+                    else if (mtID == Oids.oidMovimentsTypeAccessDenied)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.AccessDenied;
                     }
-                    else if (mtID == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce")
+                    else if (mtID == Oids.oidMovimentsTypeEntryWork)
                     {
                         movimentType = global::time.track.logic.Resources.Localization.Resx.EntryWork;
                     }
@@ -161,7 +161,7 @@ namespace time.track_portal.Telework
 
                     // Only these three entry types are shown in green; every other type, including
                     // unknown ones, is shown in red.
-                    if (mtID == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || mtID == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || mtID == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                    if (mtID == Oids.oidMovimentsTypeEntryWork || mtID == Oids.oidMovimentsTypeEntryAfterBreak || mtID == Oids.oidMovimentsTypeEntryExtraHours)
                     {
                         imgMovimentType = "../images/image_moviment_type_green_telework.png";
                         // classDivMovimentType is a field but is set again for every row, so only
