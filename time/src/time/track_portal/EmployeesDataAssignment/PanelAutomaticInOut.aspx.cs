@@ -30,7 +30,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string logsFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("AutomaticInOutPanel", "FR"));
                 string logsES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("AutomaticInOutPanel", "ES"));
                 //Action
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logsPT, logsEN, logsFR, logsES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logsPT, logsEN, logsFR, logsES, loggedIdUser, "Portal");
 
                 // Both dates default to today, giving a one-day range that passes the
                 // start-before-end check.
@@ -46,7 +46,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 ASPxComboBoxEditType.DataBind();
                 // The editor value is a string, so the Guid is compared as text with the
                 // idMovimentsType value field.
-                ASPxComboBoxEditType.Value = Guid.Parse("47dbbf47-5a16-4c7b-85eb-f85f88e83cce").ToString();
+                ASPxComboBoxEditType.Value = Guid.Parse(Oids.oidMovimentsTypeEntryWork).ToString();
 
                 try
                 {
@@ -182,7 +182,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string logFR = string.Format(time.track.logic.Shared.Rm_GetString("DataAttribsAutomaticInOut", "FR"), ASPxDropDownEditDaysToRepeat.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, names);
                 string logES = string.Format(time.track.logic.Shared.Rm_GetString("DataAttribsAutomaticInOut", "ES"), ASPxDropDownEditDaysToRepeat.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, names);
                 //Action
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             }
             else
             {
@@ -192,7 +192,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string logFR = string.Format(time.track.logic.Shared.Rm_GetString("DataAttribsAutomaticInOutNotChecked", "FR"), ASPxComboBoxEditType.SelectedItem.Text, ASPxTextBoxWorkHours.Text, ASPxDropDownEditDaysToRepeat.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, names);
                 string logES = string.Format(time.track.logic.Shared.Rm_GetString("DataAttribsAutomaticInOutNotChecked", "ES"), ASPxComboBoxEditType.SelectedItem.Text, ASPxTextBoxWorkHours.Text, ASPxDropDownEditDaysToRepeat.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, names);
                 //Action
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             }
 
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.AutomaticInOutSuccess, "Success", "");

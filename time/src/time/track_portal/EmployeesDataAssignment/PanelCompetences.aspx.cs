@@ -29,7 +29,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string logsFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("PanelCompetences", "FR"));
                 string logsES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("PanelCompetences", "ES"));
                 //Action
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logsPT, logsEN, logsFR, logsES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logsPT, logsEN, logsFR, logsES, loggedIdUser, "Portal");
 
                 // Skills are loaded only on the first request; postbacks keep the bound items, so
                 // the selection survives to the save handler.
@@ -112,7 +112,7 @@ namespace time.track_portal.EmployeesDataAssignment
             string logFR = string.Format(time.track.logic.Shared.Rm_GetString("DataAttribsCompetences", "FR"), ASPxComboBoxEditScheduleMain.SelectedItem.Text, ASPxDateEdit1.Text, names);
             string logES = string.Format(time.track.logic.Shared.Rm_GetString("DataAttribsCompetences", "ES"), ASPxComboBoxEditScheduleMain.SelectedItem.Text, ASPxDateEdit1.Text, names);
             //Action
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
             // With several employees, some may have been skipped and others given the skill, so
             // both the info and success messages are shown.

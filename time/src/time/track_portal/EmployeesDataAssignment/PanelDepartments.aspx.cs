@@ -51,7 +51,7 @@ namespace time.track_portal.EmployeesDataAssignment
 
                 // The same audit key is used on every panel; the page is told apart by the message
                 // text in four languages.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
                   
                 TreeDeps.DataBind();
@@ -122,7 +122,7 @@ namespace time.track_portal.EmployeesDataAssignment
             var messageFR = string.Format(Shared.Rm_GetString("DataAttribsDepartment", "FR"), ddNodes2.Text, joined);
             var messageES = string.Format(Shared.Rm_GetString("DataAttribsDepartment", "ES"), ddNodes2.Text, joined);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
 
             // With several employees, some may have been updated and some skipped, so both the

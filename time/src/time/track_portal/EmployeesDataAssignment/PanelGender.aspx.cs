@@ -27,7 +27,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 var messageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("GenderPanel", "FR"));
                 var messageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("GenderPanel", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
             }
         }
 
@@ -106,7 +106,7 @@ namespace time.track_portal.EmployeesDataAssignment
             var messageFR = string.Format(Shared.Rm_GetString("DataAttribsGender", "FR"), ASPxRadioButtonListGender.SelectedItem.Text, joined);
             var messageES = string.Format(Shared.Rm_GetString("DataAttribsGender", "ES"), ASPxRadioButtonListGender.SelectedItem.Text, joined);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
             // Several employees: both alerts, since some may have changed. One employee with the
             // same gender: only the info alert.

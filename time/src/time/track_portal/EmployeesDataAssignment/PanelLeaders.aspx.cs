@@ -28,7 +28,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 var messageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("LeadersPanel", "FR"));
                 var messageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("LeadersPanel", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
 
                 // The leader list is the cached employee table, bound once on the first GET.
@@ -159,7 +159,7 @@ namespace time.track_portal.EmployeesDataAssignment
                                                                                            ASPxSpinEditLeaders.Text,
                                                                                            ASPxDropDownEditTypeOfLevel.Text, joined);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
             // As on the other panels, toImport with several employees shows both alerts, and with
             // one employee shows only the info alert.

@@ -30,7 +30,7 @@ namespace time.track_portal.EmployeesDataAssignment
                     string auditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MaritalStatusPanel", "FR"));
                     string auditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MaritalStatusPanel", "ES"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
                 }
 
             }
@@ -138,7 +138,7 @@ namespace time.track_portal.EmployeesDataAssignment
             string auditFR = string.Format(Shared.Rm_GetString("DataAttribsMarital", "FR"), ASPxRadioButtonListMaritalStatus.SelectedItem.Text, numbersListToAudit);
             string auditES = string.Format(Shared.Rm_GetString("DataAttribsMarital", "ES"), ASPxRadioButtonListMaritalStatus.SelectedItem.Text, numbersListToAudit);
             // The audit is written for the whole batch even when every employee was skipped.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
             // With several employees, some may have been updated, so both the info and the success
             // message are shown.

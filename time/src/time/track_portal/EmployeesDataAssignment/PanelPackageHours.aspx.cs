@@ -42,7 +42,7 @@ namespace time.track_portal.EmployeesDataAssignment
 
                 // The same audit key is used for the view entry here and for both save entries in
                 // ButtonSave_Click, so all audit rows from this page share it.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", insert_portuguese, insert_english, insert_french, insert_spanish,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, insert_portuguese, insert_english, insert_french, insert_spanish,
                     loggedIdUser, "Portal");
 
                 try
@@ -457,7 +457,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 insert_french = String.Format(Shared.Rm_GetString("DataAttribsPackageHours", "FR"), textNumbers);
                 insert_spanish = String.Format(Shared.Rm_GetString("DataAttribsPackageHours", "ES"), textNumbers);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", insert_portuguese, insert_english, insert_french, insert_spanish,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, insert_portuguese, insert_english, insert_french, insert_spanish,
                     loggedIdUser, "Portal");
             }
             else
@@ -559,7 +559,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 insert_spanish = String.Format(Shared.Rm_GetString("DataAttribsPackageHoursChecked", "ES"),
                     checkFields_ES, ASPxDropDownEditPackagePos.Text, ASPxDropDownEditDaysToUsePackageHoursNegative.Text, cbCountAsPackageHoursMaxTimeMinsNegatives, cbCountAsPackageHoursMaxTimeMins, cbCountAsPackageHoursMinTimeMins, cbCountAsPackageHoursMaxTimeMinsMaxMonth, etHourPackageFirstToExtraHours, etHourPackageFirstToPackageHours, etHoursPackagePercent, textNumbers);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", insert_portuguese, insert_english, insert_french, insert_spanish,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, insert_portuguese, insert_english, insert_french, insert_spanish,
                     loggedIdUser, "Portal");
             }
 

@@ -38,7 +38,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string audit_textEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ProfessionalCategoryPanel", "EN"));
                 string audit_textFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ProfessionalCategoryPanel", "FR"));
                 string audit_textES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ProfessionalCategoryPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_textPT, audit_textEN, audit_textFR, audit_textES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_textPT, audit_textEN, audit_textFR, audit_textES, loggedIdUser, "Portal");
 
 
                 ASPxComboBoxEditScheduleMain.Items.Clear();
@@ -154,7 +154,7 @@ namespace time.track_portal.EmployeesDataAssignment
             string audit_textEn = string.Format(Shared.Rm_GetString("DataAttribsCategoryProfessional", "EN"), new object[] { ASPxComboBoxEditScheduleMain.SelectedItem.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, numbersvalues });
             string audit_textFr = string.Format(Shared.Rm_GetString("DataAttribsCategoryProfessional", "FR"), new object[] { ASPxComboBoxEditScheduleMain.SelectedItem.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, numbersvalues });
             string audit_textEs = string.Format(Shared.Rm_GetString("DataAttribsCategoryProfessional", "ES"), new object[] { ASPxComboBoxEditScheduleMain.SelectedItem.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, numbersvalues });
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_textPt, audit_textEn, audit_textFr, audit_textEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_textPt, audit_textEn, audit_textFr, audit_textEs, loggedIdUser, "Portal");
 
             // With several employees both Info and Success are shown, since some may have been
             // saved. With exactly one, only Info is shown, because that employee was skipped.

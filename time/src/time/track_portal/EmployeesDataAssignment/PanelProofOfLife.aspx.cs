@@ -30,7 +30,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string audit_textEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("PanelProofOfLife", "EN"));
                 string audit_textFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("PanelProofOfLife", "FR"));
                 string audit_textES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("PanelProofOfLife", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_textPT, audit_textEN, audit_textFR, audit_textES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_textPT, audit_textEN, audit_textFR, audit_textES, loggedIdUser, "Portal");
 
                 ASPxDateEdit1.Date = DateTime.Now;
             }

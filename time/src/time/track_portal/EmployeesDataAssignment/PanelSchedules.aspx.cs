@@ -32,7 +32,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 string audit_textFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SchedulesPanel", "FR"));
                 string audit_textES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SchedulesPanel", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_textPT, audit_textEN, audit_textFR, audit_textES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_textPT, audit_textEN, audit_textFR, audit_textES, loggedIdUser, "Portal");
 
                 ASPxComboBoxEditScheduleMain.Items.Clear();
                 // Only profiles with enabled = 1 are offered. Value is set to null afterwards so
@@ -167,7 +167,7 @@ namespace time.track_portal.EmployeesDataAssignment
             string audit_textEn = string.Format(Shared.Rm_GetString("DataAttribsSchedule", "EN"), new object[] { ASPxComboBoxEditScheduleMain.SelectedItem.Text, numbersvalues, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
             string audit_textFr = string.Format(Shared.Rm_GetString("DataAttribsSchedule", "FR"), new object[] { ASPxComboBoxEditScheduleMain.SelectedItem.Text, numbersvalues, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
             string audit_textEs = string.Format(Shared.Rm_GetString("DataAttribsSchedule", "ES"), new object[] { ASPxComboBoxEditScheduleMain.SelectedItem.Text, numbersvalues, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_textPt, audit_textEn, audit_textFr, audit_textEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_textPt, audit_textEn, audit_textFr, audit_textEs, loggedIdUser, "Portal");
 
 
             // The same-schedule alerts take priority over the no-schedule warning and return

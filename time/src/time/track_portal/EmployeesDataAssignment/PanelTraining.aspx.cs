@@ -68,7 +68,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("TrainingPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TrainingPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TrainingPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", P, P_EN, P_FR, P_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, P, P_EN, P_FR, P_ES, loggedIdUser, "Portal");
                 // Defaults the training date to the server's current date and time.
                 ASPxDateEditTrainingDate.Date = DateTime.Now;
             }
@@ -173,7 +173,7 @@ namespace time.track_portal.EmployeesDataAssignment
             var P1_FR = string.Format(Shared.Rm_GetString("DataAttribsTraining", "FR"), name, descr, sVal_FR, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4, v5, v6, v7, v8, sVal);
             var P1_ES = string.Format(Shared.Rm_GetString("DataAttribsTraining", "ES"), name, descr, sVal_ES, ASPxDateEditTrainingDate.Text, ASPxTextBoxWorkHours.Text, v1, v2, v3, v4, v5, v6, v7, v8, sVal);
             // One audit entry covers the whole batch, in four languages.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", P1, P1_EN, P1_FR, P1_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, P1, P1_EN, P1_FR, P1_ES, loggedIdUser, "Portal");
 
             ShowAlertBox(Resx.TrainingSuccess, "Success");
         }

@@ -51,7 +51,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("VacationsPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("VacationsPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("VacationsPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", P, P_EN, P_FR, P_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, P, P_EN, P_FR, P_ES, loggedIdUser, "Portal");
 
                 // The year list is rebuilt only on the first load and then selected by position.
                 // Changing the length or order of Parameters.Years changes which year is
@@ -127,7 +127,7 @@ namespace time.track_portal.EmployeesDataAssignment
             var P1_EN = string.Format(Shared.Rm_GetString("DataAttribsVacations", "EN"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
             var P1_FR = string.Format(Shared.Rm_GetString("DataAttribsVacations", "FR"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
             var P1_ES = string.Format(Shared.Rm_GetString("DataAttribsVacations", "ES"), ASPxComboBoxYear.SelectedItem.Text, ASPxSpinEditNumberDaysActual.Text, ASPxSpinEdit1.Text, v, notes, sVal);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", P1, P1_EN, P1_FR, P1_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, P1, P1_EN, P1_FR, P1_ES, loggedIdUser, "Portal");
 
             ShowAlertBox(Resx.VacationsSuccess, "Success");
         }

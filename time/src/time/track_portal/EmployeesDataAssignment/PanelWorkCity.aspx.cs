@@ -41,7 +41,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 var P_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("GenderPanel", "EN"));
                 var P_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("GenderPanel", "FR"));
                 var P_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("GenderPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", P, P_EN, P_FR, P_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, P, P_EN, P_FR, P_ES, loggedIdUser, "Portal");
 
                 // Cities are bound only on the first load, so the user's choice survives the save
                 // postback.
@@ -52,7 +52,7 @@ namespace time.track_portal.EmployeesDataAssignment
                 ASPxComboBoxWorkCity.DataBind();
                 // Preselects a fixed city by its ID. If no bound row has that ID, nothing is
                 // selected.
-                ASPxComboBoxWorkCity.Value = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+                ASPxComboBoxWorkCity.Value = Oids.oidCity;
             }
         }
 
