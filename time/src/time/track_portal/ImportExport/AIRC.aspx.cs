@@ -6,6 +6,7 @@ using System.IO;
 using System.Web.UI;
 using time.track.utils;
 using time.track.utils.Shared;
+using time.track.logic;
 using Localization = time.track.logic.Resources.Localization.Resx;
 using Shared = time.track.logic.Shared;
 
@@ -69,7 +70,7 @@ namespace time.track_portal.ImportExport
                 string log_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AIRC", "EN"));
                 string log_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AIRC", "FR"));
                 string log_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AIRC", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log_PT, log_EN, log_FR, log_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log_PT, log_EN, log_FR, log_ES, loggedIdUser, "Portal");
                 #endregion
 
                 LoadInitialData();
@@ -181,7 +182,7 @@ namespace time.track_portal.ImportExport
             string log_EN = string.Format(Shared.Rm_GetString("ConsultEticadata", "EN"), new[] { "AIRC", ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
             string log_FR = string.Format(Shared.Rm_GetString("ConsultEticadata", "FR"), new[] { "AIRC", ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
             string log_ES = string.Format(Shared.Rm_GetString("ConsultEticadata", "ES"), new[] { "AIRC", ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log_PT, log_EN, log_FR, log_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log_PT, log_EN, log_FR, log_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             #endregion
 
             loadData();
@@ -419,7 +420,7 @@ namespace time.track_portal.ImportExport
                 string log_EN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "AIRC");
                 string log_FR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "AIRC");
                 string log_ES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "AIRC");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log_PT, log_EN, log_FR, log_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log_PT, log_EN, log_FR, log_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 #endregion
                 string FileName = "AIRC";
                 

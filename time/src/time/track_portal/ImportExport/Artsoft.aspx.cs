@@ -91,7 +91,7 @@ namespace time.track_portal.ImportExport
                 string namePageFr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "Artsoft");
                 string namePageEs = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "Artsoft");
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", namePage, namePageEn, namePageFr, namePageEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, namePage, namePageEn, namePageFr, namePageEs, loggedIdUser, "Portal");
 
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
@@ -214,7 +214,7 @@ namespace time.track_portal.ImportExport
             string namePageFr = string.Format(Shared.Rm_GetString("ConsultArtsoft", "FR"), "Artsoft", ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string namePageEs = string.Format(Shared.Rm_GetString("ConsultArtsoft", "ES"), "Artsoft", ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", namePage, namePageEn, namePageFr, namePageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, namePage, namePageEn, namePageFr, namePageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             ASPxGridView1.DataSource = _finalresultArtsoft;
             ASPxGridView1.DataBind();
@@ -448,7 +448,7 @@ namespace time.track_portal.ImportExport
                 string namePageFr = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Artsoft");
                 string namePageEs = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Artsoft");
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", namePage, namePageEn, namePageFr, namePageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, namePage, namePageEn, namePageFr, namePageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The name carries the time down to the minute plus a unique suffix, so two exports
                 // of the same kind in the same minute produce different paths.

@@ -7,6 +7,7 @@ using System.Text;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.Expressions;
+using time.track.logic;
 using Localization = time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 
@@ -58,7 +59,7 @@ namespace time.track_portal.ImportExport
                 string mensEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), "CASO");
                 string mensFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "CASO");
                 string mensES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "CASO");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensPT, mensEN, mensFR, mensES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, mensPT, mensEN, mensFR, mensES, loggedIdUser, "Portal");
 
                 LoadInitialData();
 
@@ -163,7 +164,7 @@ namespace time.track_portal.ImportExport
             string mensEN = string.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), "CASO", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string mensFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), "CASO", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string mensES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), "CASO", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensPT, mensEN, mensFR, mensES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, mensPT, mensEN, mensFR, mensES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             if (_finalresult5.Rows.Count == 0)
             {
@@ -299,7 +300,7 @@ namespace time.track_portal.ImportExport
                 string mensEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "CASO");
                 string mensFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "CASO");
                 string mensES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "CASO");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensPT, mensEN, mensFR, mensES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, mensPT, mensEN, mensFR, mensES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The name carries year, month and a unique suffix, so each export writes its own
                 // file.

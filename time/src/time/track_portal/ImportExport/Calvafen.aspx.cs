@@ -1,3 +1,4 @@
+using time.track.logic;
 namespace time.track_portal.ImportExport
 {
     using System;
@@ -92,7 +93,7 @@ using Resources = time.track.logic.Resources;
                 String valEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Calvafen", "EN"));
                 String valFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Calvafen", "FR"));
                 String valES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Calvafen", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valPT, valEN, valFR, valES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valPT, valEN, valFR, valES, loggedIdUser, "Portal");
 
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -221,7 +222,7 @@ using Resources = time.track.logic.Resources;
             string valEN = String.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("Calvafen", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string valFR = String.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("Calvafen", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string valES = String.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("Calvafen", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valPT, valEN, valFR, valES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valPT, valEN, valFR, valES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             loadData();
 
@@ -292,7 +293,7 @@ using Resources = time.track.logic.Resources;
                 // code forms a work period; an unmatched start or end row, or a pair with
                 // differing work codes, is skipped. Pairing relies on the rows coming back in
                 // chronological order per employee.
-                if (moviments.Rows[i]["movimentType"].ToString() == "84d060d0-e5a8-45f9-b867-5f3553d9418c" && moviments.Rows.Count > i + 1 && moviments.Rows[i + 1]["movimentType"].ToString() == "414bd01e-d4f4-4873-a2f2-30b748b36440" && moviments.Rows[i]["workCode"].ToString() == moviments.Rows[i + 1]["workCode"].ToString())
+                if (moviments.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeTaskStart && moviments.Rows.Count > i + 1 && moviments.Rows[i + 1]["movimentType"].ToString() == Oids.oidMovimentsTypeTaskStop && moviments.Rows[i]["workCode"].ToString() == moviments.Rows[i + 1]["workCode"].ToString())
                 {
                     var startDate1 = Convert.ToDateTime(moviments.Rows[i]["date"]);
                     var endDate1 = Convert.ToDateTime(moviments.Rows[i + 1]["date"]);
@@ -380,7 +381,7 @@ using Resources = time.track.logic.Resources;
                 string valEN = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Calvafen");
                 string valFR = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Calvafen");
                 string valES = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Calvafen");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valPT, valEN, valFR, valES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valPT, valEN, valFR, valES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
                 string fileXML = Server.MapPath("~");

@@ -62,7 +62,7 @@ namespace time.track_portal.ImportExport
                     string audActionEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), "CentralGest");
                     string audActionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "CentralGest");
                     string audActionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "CentralGest");
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audActionPT, audActionEN, audActionFR, audActionES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audActionPT, audActionEN, audActionFR, audActionES, loggedIdUser, "Portal");
                     #endregion
 
                     CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -161,7 +161,7 @@ namespace time.track_portal.ImportExport
                 string audActionFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), "CentralGest", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string audActionES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), "CentralGest", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audActionPT, audActionEN, audActionFR, audActionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audActionPT, audActionEN, audActionFR, audActionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 #endregion
 
                 if (DtIntegrationCentralGest.Rows.Count == 0)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using ClosedXML.Excel;
@@ -80,7 +81,7 @@ namespace time.track_portal.ImportExport
                     string operationEn = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("CezanneHR", "EN"));
                     string operationFr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("CezanneHR", "FR"));
                     string operationEs = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("CezanneHR", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", operation, operationEn, operationFr, operationEs, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, operation, operationEn, operationFr, operationEs, loggedIdUser, "Portal");
 
                     LoadInitialData();
                     CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -237,7 +238,7 @@ namespace time.track_portal.ImportExport
             string operationEn = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "EN"), time.track.logic.Shared.Rm_GetString("CezanneHR", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string operationFr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "FR"), time.track.logic.Shared.Rm_GetString("CezanneHR", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string operationEs = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "ES"), time.track.logic.Shared.Rm_GetString("CezanneHR", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", operation, operationEn, operationFr, operationEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, operation, operationEn, operationFr, operationEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
             var tabl = 
@@ -403,7 +404,7 @@ namespace time.track_portal.ImportExport
                 string operationEn = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Cezanne HR");
                 string operationFr = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Cezanne HR");
                 string operationEs = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Cezanne HR");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", operation, operationEn, operationFr, operationEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, operation, operationEn, operationFr, operationEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 Shared.Log.Debug("FileName: " + fn);
                

@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using time.track.utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using time.track.logic;
 using Shared = time.track.utils.Shared;
 
 namespace time.track_portal.ImportExport
@@ -54,7 +55,7 @@ namespace time.track_portal.ImportExport
                 string Table_ing = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("CezanneHRapi", "EN"));
                 string Table_fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("CezanneHRapi", "FR"));
                 string Table_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("CezanneHRapi", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Table, Table_ing, Table_fr, Table_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Table, Table_ing, Table_fr, Table_es, loggedIdUser, "Portal");
             }
             else
             {
@@ -213,7 +214,7 @@ namespace time.track_portal.ImportExport
                 string Table_ing = string.Format(time.track.logic.Shared.Rm_GetString("ConsultCezanne", "EN"), time.track.logic.Shared.Rm_GetString("CezanneHRapi", "EN"), ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text);
                 string Table_fr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultCezanne", "FR"), time.track.logic.Shared.Rm_GetString("CezanneHRapi", "FR"), ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text);
                 string Table_es = string.Format(time.track.logic.Shared.Rm_GetString("ConsultCezanne", "ES"), time.track.logic.Shared.Rm_GetString("CezanneHRapi", "ES"), ASPxTextBox1.Text, ASPxTextBox2.Text, ASPxTextBox3.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Table, Table_ing, Table_fr, Table_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Table, Table_ing, Table_fr, Table_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             catch (Exception ert)
             {
@@ -367,7 +368,7 @@ namespace time.track_portal.ImportExport
             string Table_ing = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesEticadataBD", "EN"), codeimport, time.track.logic.Shared.Rm_GetString("CezanneHRapi", "EN"));
             string Table_fr = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesEticadataBD", "FR"), codeimport, time.track.logic.Shared.Rm_GetString("CezanneHRapi", "FR"));
             string Table_es = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesEticadataBD", "ES"), codeimport, time.track.logic.Shared.Rm_GetString("CezanneHRapi", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", Table, Table_ing, Table_fr, Table_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, Table, Table_ing, Table_fr, Table_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.ProcessImportCompleted, "Success", "");
         }
 

@@ -62,7 +62,7 @@ namespace time.track_portal.ImportExport
                 string fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Drarilin", "FR"));
                 string es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Drarilin", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
                 LoadInitialData();
 
@@ -167,7 +167,7 @@ namespace time.track_portal.ImportExport
                     string en = string.Format(time.track.logic.Shared.Rm_GetString("ConsultFilter", "EN"), time.track.logic.Shared.Rm_GetString("Drarilin", "EN"), ddNodes.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, time.track.logic.Shared.Rm_GetString("ConvertCards", "EN"));
                     string fr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultFilter", "FR"), time.track.logic.Shared.Rm_GetString("Drarilin", "FR"), ddNodes.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, time.track.logic.Shared.Rm_GetString("ConvertCards", "FR"));
                     string es = string.Format(time.track.logic.Shared.Rm_GetString("ConsultFilter", "ES"), time.track.logic.Shared.Rm_GetString("Drarilin", "ES"), ddNodes.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, time.track.logic.Shared.Rm_GetString("ConvertCards", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 }
                 else
                 {
@@ -175,7 +175,7 @@ namespace time.track_portal.ImportExport
                     string en = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "EN"), time.track.logic.Shared.Rm_GetString("Drarilin", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                     string fr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "FR"), time.track.logic.Shared.Rm_GetString("Drarilin", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                     string es = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "ES"), time.track.logic.Shared.Rm_GetString("Drarilin", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 }
 
                 ASPxGridView1.DataSource = _finalresult16;
@@ -234,9 +234,9 @@ namespace time.track_portal.ImportExport
             for (int i = 0; i < listMoviments.Rows.Count; i++) {
                 // Moviment types in the first GUID set map to code "45" and those in the second
                 // set to "53". Any other type, including an empty value, falls back to "45".
-                if (listMoviments.Rows[i]["movimentType"].ToString().Equals("efbee471-0088-4938-b963-2d3ef7b63a55") || listMoviments.Rows[i]["movimentType"].ToString().Equals("47dbbf47-5a16-4c7b-85eb-f85f88e83cce") || listMoviments.Rows[i]["movimentType"].ToString().Equals("e1129b5a-e175-4e50-8a4c-01a4f89d5a53")) {
+                if (listMoviments.Rows[i]["movimentType"].ToString().Equals(Oids.oidMovimentsTypeEntryExtraHours) || listMoviments.Rows[i]["movimentType"].ToString().Equals(Oids.oidMovimentsTypeEntryWork) || listMoviments.Rows[i]["movimentType"].ToString().Equals(Oids.oidMovimentsTypeEntryAfterBreak)) {
                     listMoviments.Rows[i]["movimentTypeDrarilin"] = "45";
-                } else if (listMoviments.Rows[i]["movimentType"].ToString().Equals("537680e4-965b-4464-a75d-9571fca36bb5") || listMoviments.Rows[i]["movimentType"].ToString().Equals("15fdeb65-f005-4af2-bce3-b65007b2044a") || listMoviments.Rows[i]["movimentType"].ToString().Equals("0570cc01-35b1-4060-a64b-dc047fcb5276")) {
+                } else if (listMoviments.Rows[i]["movimentType"].ToString().Equals(Oids.oidMovimentsTypeExitExtraHours) || listMoviments.Rows[i]["movimentType"].ToString().Equals(Oids.oidMovimentsTypeExitWork) || listMoviments.Rows[i]["movimentType"].ToString().Equals(Oids.oidMovimentsTypeExitForBreak)) {
                     listMoviments.Rows[i]["movimentTypeDrarilin"] = "53";
                 } else {
                     listMoviments.Rows[i]["movimentTypeDrarilin"] = "45";
@@ -350,7 +350,7 @@ namespace time.track_portal.ImportExport
                 string en = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Drarilin");
                 string fr = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Drarilin");
                 string es = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Drarilin");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 string path = Server.MapPath("~");
 

@@ -61,7 +61,7 @@ namespace time.track_portal.ImportExport
                 var audEN = string.Format(Shared.Rm_GetString("ViewPage","EN"), Shared.Rm_GetString("DynamicsNav","EN"));
                 var audFR = string.Format(Shared.Rm_GetString("ViewPage","FR"), Shared.Rm_GetString("DynamicsNav","FR"));
                 var audES = string.Format(Shared.Rm_GetString("ViewPage","ES"), Shared.Rm_GetString("DynamicsNav","ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audPT, audEN, audFR, audES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audPT, audEN, audFR, audES, loggedIdUser, "Portal");
 
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -174,7 +174,7 @@ namespace time.track_portal.ImportExport
                     Shared.Rm_GetString("DynamicsNav","FR"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             var newES = string.Format(Shared.Rm_GetString("ConsultPhc","ES"),
                     Shared.Rm_GetString("DynamicsNav","ES"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", newPT, newEN, newFR, newES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, newPT, newEN, newFR, newES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             ASPxGridView1.DataSource = _finalresult15;
             ASPxGridView1.DataBind();
@@ -532,7 +532,7 @@ namespace time.track_portal.ImportExport
                                 // The movement types in this first set record the moment work
                                 // starts or resumes, stored in lastTimeEmployWorks. Rows are taken
                                 // in the order returned, so that query's ordering matters.
-                                if (newMoveType == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" || newMoveType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || newMoveType == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                                if (newMoveType == Oids.oidMovimentsTypeEntryWork || newMoveType == Oids.oidMovimentsTypeEntryAfterBreak || newMoveType == Oids.oidMovimentsTypeEntryExtraHours)
                                 {
                                     lastTimeEmployWorks = newDate;
 
@@ -547,7 +547,7 @@ namespace time.track_portal.ImportExport
                                         fHMinCalculated = true;
                                     }
                                 }
-                                else if (newMoveType == "15fdeb65-f005-4af2-bce3-b65007b2044a" || newMoveType == "0570cc01-35b1-4060-a64b-dc047fcb5276" || newMoveType == "537680e4-965b-4464-a75d-9571fca36bb5")
+                                else if (newMoveType == Oids.oidMovimentsTypeExitWork || newMoveType == Oids.oidMovimentsTypeExitForBreak || newMoveType == Oids.oidMovimentsTypeExitExtraHours)
                                 {
                                     // Movements that close at or before the night start add
                                     // nothing through this branch.
@@ -673,7 +673,7 @@ namespace time.track_portal.ImportExport
                 var newEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Dynamics Nav");
                 var newFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Dynamics Nav");
                 var newES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Dynamics Nav");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", newPT, newEN, newFR, newES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, newPT, newEN, newFR, newES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 // The 32-hex-character random token makes names unique within the same minute and
                 // hard to guess. This matters because files in Downloads are fetched straight from
                 // the portal URL.

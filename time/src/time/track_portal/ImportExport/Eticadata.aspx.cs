@@ -77,7 +77,7 @@ namespace time.track_portal.ImportExport
                 string messageEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), "Eticadata");
                 string messageFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "Eticadata");
                 string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "Eticadata");                
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
                 LoadInitialData();
@@ -197,7 +197,7 @@ namespace time.track_portal.ImportExport
                 ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEticadata", "ES"), "Eticadata",
                 ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES,
                 TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             ASPxGridView1.DataSource = _finalresult3;
             ASPxGridView1.DataBind();
@@ -268,7 +268,7 @@ namespace time.track_portal.ImportExport
                             // A row counts if its overtime type matches this fixed id, or if that
                             // day's work summary marks extra hours as approved. Only the first
                             // summary row is checked.
-                            if (dtall.Rows[i]["idTypeExtraHours"].ToString() == "20bc091b-dfce-43d9-b09d-d45a989ff210" ||
+                            if (dtall.Rows[i]["idTypeExtraHours"].ToString() == Oids.oidTypeExtraHoursNocturnal ||
                                 (dtExtraHoursApprove != null && dtExtraHoursApprove.Rows.Count > 0 && Convert.ToBoolean(dtExtraHoursApprove.Rows[0]["extraHoursAproved"])))
                             {
                                 string strExtraHours = dtall.Rows[i]["quantity"].ToString();
@@ -456,7 +456,7 @@ namespace time.track_portal.ImportExport
                 string messageEN = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Eticadata");
                 string messageFR = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Eticadata");
                 string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Eticadata");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES,
                     TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 var nameFile = "Eticadata_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm") + "_" + Guid.NewGuid().ToString("N") + ".txt";

@@ -63,7 +63,7 @@ namespace time.track_portal.ImportExport
                 string txtEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Filosoft", "EN"));
                 string txtFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Filosoft", "FR"));
                 string txtES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Filosoft", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtPT, txtEN, txtFR, txtES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, txtPT, txtEN, txtFR, txtES, loggedIdUser, "Portal");
 
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -263,7 +263,7 @@ namespace time.track_portal.ImportExport
                     time.track.logic.Shared.Rm_GetString("Filosoft", "ES"), ASPxRadioButtonList1.SelectedItem.Text,
                     time.track.logic.Shared.Rm_GetString("SetMonthForExport", "ES"), ASPxComboBoxMonth.SelectedItem.Text,
                     ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
@@ -279,7 +279,7 @@ namespace time.track_portal.ImportExport
                 string txtES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEticadata", "ES"),
                     time.track.logic.Shared.Rm_GetString("Filosoft", "ES"), ASPxRadioButtonList1.SelectedItem.Text,
                     ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             ASPxGridView1.DataSource = finalresult;
             ASPxGridView1.DataBind();
@@ -727,7 +727,7 @@ namespace time.track_portal.ImportExport
                     string txtEN = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Filosoft");
                     string txtFR = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Filosoft");
                     string txtES = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Filosoft");
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, txtPT, txtEN, txtFR, txtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.FileCreatedSuccess, "Success", "");
                 }

@@ -86,7 +86,7 @@ namespace time.track_portal.ImportExport
                     string titleEng = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("FreSoft", "EN"));
                     string titleFr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("FreSoft", "FR"));
                     string titleEs = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("FreSoft", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titlePort, titleEng, titleFr, titleEs, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titlePort, titleEng, titleFr, titleEs, loggedIdUser, "Portal");
                     LoadInitialData();
                     CheckSelectedEmployeesTree(TreeDeps, ddNodes);
                 }
@@ -301,7 +301,7 @@ namespace time.track_portal.ImportExport
                     ddNodes.Text,
                     ASPxDateEdit1.Text,
                     ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
@@ -313,7 +313,7 @@ namespace time.track_portal.ImportExport
                     ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string titleEs = string.Format(Shared.Rm_GetString("ConsultEticadata", "ES"), Shared.Rm_GetString("FreSoft", "ES"),
                     ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             ASPxGridView1.DataSource = _finalresult19;
             ASPxGridView1.DataBind();
@@ -751,7 +751,7 @@ namespace time.track_portal.ImportExport
                     string titleEng = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "FreSoft");
                     string titleFr = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "FreSoft");
                     string titleEs = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "FreSoft");
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titlePort, titleEng, titleFr, titleEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(Resx.FileCreatedSuccess, "Success", "");
 

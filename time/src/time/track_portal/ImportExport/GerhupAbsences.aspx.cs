@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using time.track;
+using time.track.logic;
 
 namespace time.track_portal.ImportExport
 {
@@ -34,7 +35,7 @@ namespace time.track_portal.ImportExport
                 String valueEN = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "EN"));
                 String valueFR = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "FR"));
                 String valueES = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valuePT, valueEN, valueFR, valueES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valuePT, valueEN, valueFR, valueES, loggedIdUser, "Portal");
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
             }
@@ -251,7 +252,7 @@ namespace time.track_portal.ImportExport
             String valueEN = String.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "EN"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             String valueFR = String.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "FR"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             String valueES = String.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "ES"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valuePT, valueEN, valueFR, valueES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valuePT, valueEN, valueFR, valueES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             ASPxGridView1.DataSource = _finalresult33;
             ASPxGridView1.DataBind();
         }
@@ -381,7 +382,7 @@ namespace time.track_portal.ImportExport
                 String valueEN = String.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "EN"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "EN"));
                 String valueFR = String.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "FR"));
                 String valueES = String.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), time.track.logic.Shared.Rm_GetString("GerhupAbsences", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valuePT, valueEN, valueFR, valueES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valuePT, valueEN, valueFR, valueES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.FileCreatedSuccess, "Success", "");
             }
             catch (Exception ex)

@@ -62,7 +62,7 @@ namespace time.track_portal.ImportExport
                 string pageUrlEn = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("GerhupPresences", "EN"));
                 string pageUrlFr = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("GerhupPresences", "FR"));
                 string pageUrlEs = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("GerhupPresences", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pageUrl, pageUrlEn, pageUrlFr, pageUrlEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pageUrl, pageUrlEn, pageUrlFr, pageUrlEs, loggedIdUser, "Portal");
 
                 LoadInitialData();
                 // check employees selected on tree.
@@ -232,7 +232,7 @@ namespace time.track_portal.ImportExport
                             {
                                 DateTime hour = Convert.ToDateTime(row["date"]);
 
-                                if ((row["movimentType"].ToString() == "efbee471-0088-4938-b963-2d3ef7b63a55" || row["movimentType"].ToString() == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce") && hour < startEntryHour)
+                                if ((row["movimentType"].ToString() == Oids.oidMovimentsTypeEntryExtraHours || row["movimentType"].ToString() == Oids.oidMovimentsTypeEntryWork) && hour < startEntryHour)
                                 {
                                     dtBeginTime = hour.ToString("HH:mm");
                                     dtEndTime = entryHour.ToString("HH:mm");
@@ -254,7 +254,7 @@ namespace time.track_portal.ImportExport
                                         _finalresult34.Rows[iAddr]["comments"] = "";
                                     }
                                 }
-                                else if ((row["movimentType"].ToString() == "537680e4-965b-4464-a75d-9571fca36bb5" || row["movimentType"].ToString() == "15fdeb65-f005-4af2-bce3-b65007b2044a") && hour > stopExitHour)
+                                else if ((row["movimentType"].ToString() == Oids.oidMovimentsTypeExitExtraHours || row["movimentType"].ToString() == Oids.oidMovimentsTypeExitWork) && hour > stopExitHour)
                                 {
                                     dtBeginTime = exitHour.ToString("HH:mm");
                                     dtEndTime = hour.ToString("HH:mm");
@@ -287,12 +287,12 @@ namespace time.track_portal.ImportExport
 
                         foreach (DataRow row in dtMovements.Rows)
                         {
-                            if (row["movimentType"].ToString() == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || row["movimentType"].ToString() == "efbee471-0088-4938-b963-2d3ef7b63a55" || row["movimentType"].ToString() == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce")
+                            if (row["movimentType"].ToString() == Oids.oidMovimentsTypeEntryAfterBreak || row["movimentType"].ToString() == Oids.oidMovimentsTypeEntryExtraHours || row["movimentType"].ToString() == Oids.oidMovimentsTypeEntryWork)
                             {
                                 entryDateTime = Convert.ToDateTime(row["date"]);
                                 exit = false;
                             }
-                            else if (row["movimentType"].ToString() == "537680e4-965b-4464-a75d-9571fca36bb5" || row["movimentType"].ToString() == "0570cc01-35b1-4060-a64b-dc047fcb5276" || row["movimentType"].ToString() == "15fdeb65-f005-4af2-bce3-b65007b2044a")
+                            else if (row["movimentType"].ToString() == Oids.oidMovimentsTypeExitExtraHours || row["movimentType"].ToString() == Oids.oidMovimentsTypeExitForBreak || row["movimentType"].ToString() == Oids.oidMovimentsTypeExitWork)
                             {
                                 exitDateTime = Convert.ToDateTime(row["date"]);
                                 exit = true;
@@ -382,7 +382,7 @@ namespace time.track_portal.ImportExport
                 string pageUrlEn = string.Format(Rm_GetString("ConsultMoviments", "EN"), Rm_GetString("GerhupPresences", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string pageUrlFr = string.Format(Rm_GetString("ConsultMoviments", "FR"), Rm_GetString("GerhupPresences", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string pageUrlEs = string.Format(Rm_GetString("ConsultMoviments", "ES"), Rm_GetString("GerhupPresences", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pageUrl, pageUrlEn, pageUrlFr, pageUrlEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pageUrl, pageUrlEn, pageUrlFr, pageUrlEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ASPxGridView1.DataSource = _finalresult34;
                 ASPxGridView1.DataBind();
@@ -514,7 +514,7 @@ namespace time.track_portal.ImportExport
                 string pageUrlEn = string.Format(Rm_GetString("ExportFilesIntegration", "EN"), Rm_GetString("GerhupPresences", "EN"));
                 string pageUrlFr = string.Format(Rm_GetString("ExportFilesIntegration", "FR"), Rm_GetString("GerhupPresences", "FR"));
                 string pageUrlEs = string.Format(Rm_GetString("ExportFilesIntegration", "ES"), Rm_GetString("GerhupPresences", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pageUrl, pageUrlEn, pageUrlFr, pageUrlEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pageUrl, pageUrlEn, pageUrlFr, pageUrlEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(Resx.FileCreatedSuccess, "Success", "");
 

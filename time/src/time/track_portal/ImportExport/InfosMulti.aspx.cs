@@ -8,6 +8,7 @@ using System.Text;
 using System.Web.UI;
 using Log = time.track.utils.Shared.Log;
 using Shared = time.track.logic.Shared;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 namespace time.track_portal.ImportExport
@@ -71,7 +72,7 @@ namespace time.track_portal.ImportExport
                 string descricaoAudit_Fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("InfosMulti", "FR"));
                 string descricaoAudit_Es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("InfosMulti", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descricaoAudit_PT,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descricaoAudit_PT,
                     descricaoAudit_EN,
                     descricaoAudit_Fr,
                     descricaoAudit_Es,
@@ -199,7 +200,7 @@ namespace time.track_portal.ImportExport
             string descricaoAudit_Fr = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), new object[]{ Shared.Rm_GetString("InfosMulti", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text});
             string descricaoAudit_Es = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), new object[]{ Shared.Rm_GetString("InfosMulti", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text});
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descricaoAudit_PT,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descricaoAudit_PT,
                 descricaoAudit_EN,
                 descricaoAudit_Fr,
                 descricaoAudit_Es,
@@ -305,7 +306,7 @@ namespace time.track_portal.ImportExport
                 string descricaoAudit_Fr = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "InfosMULTI");
                 string descricaoAudit_Es = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "InfosMULTI");
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descricaoAudit_PT,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descricaoAudit_PT,
                     descricaoAudit_EN,
                     descricaoAudit_Fr,
                     descricaoAudit_Es,
@@ -358,9 +359,9 @@ namespace time.track_portal.ImportExport
                         string idMov = dtExport.Rows[j]["movimentType"].ToString();
                         // Movements whose type id is one of these three values are written with
                         // code B1. Every other type, including an empty id, is written with B2.
-                        if (idMov == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" ||
-                            idMov == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" ||
-                            idMov == "efbee471-0088-4938-b963-2d3ef7b63a55")
+                        if (idMov == Oids.oidMovimentsTypeEntryWork ||
+                            idMov == Oids.oidMovimentsTypeEntryAfterBreak ||
+                            idMov == Oids.oidMovimentsTypeEntryExtraHours)
                         {
                             str.Append("B1");
                         }

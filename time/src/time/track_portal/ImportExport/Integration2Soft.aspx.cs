@@ -61,7 +61,7 @@ namespace time.track_portal.ImportExport
                 string frAuditDescription = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ManagementSoftware2", "FR"));
                 string esAuditDescription = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ManagementSoftware2", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAuditDescription, enAuditDescription, frAuditDescription, esAuditDescription, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAuditDescription, enAuditDescription, frAuditDescription, esAuditDescription, loggedIdUser, "Portal");
                 
                 LoadInitialData();
 
@@ -218,7 +218,7 @@ namespace time.track_portal.ImportExport
             string frAuditDescription = string.Format(Shared.Rm_GetString("ConsultPhc", "FR"), Shared.Rm_GetString("ManagementSoftware2", "FR"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string esAuditDescription = string.Format(Shared.Rm_GetString("ConsultPhc", "ES"), Shared.Rm_GetString("ManagementSoftware2", "ES"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAuditDescription, enAuditDescription, frAuditDescription, esAuditDescription, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAuditDescription, enAuditDescription, frAuditDescription, esAuditDescription, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             
 
             if (_finalresultForm4.Rows.Count == 0)
@@ -635,7 +635,7 @@ namespace time.track_portal.ImportExport
                     string esAuditDescription = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "2Soft");
 
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAuditDescription, enAuditDescription, frAuditDescription, esAuditDescription, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAuditDescription, enAuditDescription, frAuditDescription, esAuditDescription, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(Localization.Resx.FileCreatedSuccess, "Success", "");
                 }

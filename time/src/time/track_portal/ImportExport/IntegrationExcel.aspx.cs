@@ -47,7 +47,7 @@ namespace time.track_portal.ImportExport
                 string auditDataEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), "Microsoft Excel");
                 string auditDataFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "Microsoft Excel");
                 string auditDataES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "Microsoft Excel");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditDataPT, auditDataEN, auditDataFR, auditDataES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditDataPT, auditDataEN, auditDataFR, auditDataES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -122,7 +122,7 @@ namespace time.track_portal.ImportExport
                     int newEmployees = 0;
                     if (selectedRows.Length > 0)
                     {
-                        DataTable dtAuxEmp = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                        DataTable dtAuxEmp = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
                         Shared.Log.Debug("Check employees limit");
                         foreach (int i in selectedRows)
                         {
@@ -177,7 +177,7 @@ namespace time.track_portal.ImportExport
                                 DateTime employeeAdmissionDate = dt;
                                 int gender = -1;
                                 int marstat = -1;
-                                string deptId = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                                string deptId = Oids.oidDepartment;
                                 string employeeIdentityNumber = "";
                                 DateTime employeeIdentityTicketDate = dt.AddYears(5);
                                 string employeeFiscalNumber = "";
@@ -187,8 +187,8 @@ namespace time.track_portal.ImportExport
                                 string employeeNIB = "";
                                 string employeeAddress = "";
                                 string employeePostalCode = "";
-                                string cityID = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
-                                string nationID = "56a231af-85fe-4511-aca6-8a823a0ee22a";
+                                string cityID = Oids.oidCity;
+                                string nationID = Oids.oidNationality;
                                 string employeePhone = "";
                                 string employeeCellphone = "";
                                 string employeeEmail = "";
@@ -203,7 +203,7 @@ namespace time.track_portal.ImportExport
                                 DateTime JoinPublicServiceDate = new DateTime(1900, 1, 1);
                                 string professionalSituation = "";
                                 string numberProfessionalSituation = "";
-                                string idWorkCity = "34e64f4f-07a3-4723-a660-27a1eef32f0d";
+                                string idWorkCity = Oids.oidCity;
                                 string idEmpQrcode = "";
                                 string username = "";
                                 string password = "";
@@ -608,11 +608,11 @@ namespace time.track_portal.ImportExport
                                         {
                                             employeePostalCode = dtEmpAux.Rows[0]["postalCode"].ToString();
                                         }
-                                        if (cityID == "34e64f4f-07a3-4723-a660-27a1eef32f0d")
+                                        if (cityID == Oids.oidCity)
                                         {
                                             cityID = dtEmpAux.Rows[0]["idCity"].ToString();
                                         }
-                                        if (nationID == "56a231af-85fe-4511-aca6-8a823a0ee22a")
+                                        if (nationID == Oids.oidNationality)
                                         {
                                             nationID = dtEmpAux.Rows[0]["nationality"].ToString();
                                         }
@@ -671,7 +671,7 @@ namespace time.track_portal.ImportExport
                                         {
                                             ignoreHolidays = TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays;
                                         }
-                                        if (idWorkCity == "34e64f4f-07a3-4723-a660-27a1eef32f0d")
+                                        if (idWorkCity == Oids.oidCity)
                                         {
                                             idWorkCity = dtEmpAux.Rows[0]["workCity"].ToString();
                                         }
@@ -794,8 +794,8 @@ namespace time.track_portal.ImportExport
                                                     string addUserId = TimeTrackLogic.Logic.DbMethods.addUsers(name, employeeEmail, username, password, true, employeePhone,
                                                                                     dtEmpAux.Rows[0]["idEmployees"].ToString(), usernameAD,
                                                                                     false, true, false, false, true, true, true, true, false, false, false);
-                                                    TimeTrackLogic.Logic.DbMethods.addUserRoles(addUserId, "b6c925d1-3dba-4679-9679-a6ab90d85930");
-                                                    TimeTrackLogic.Logic.DbMethods.AddUserFunctions(addUserId, "b747f53c-2d7c-48df-be4f-5648aa5807dd");
+                                                    TimeTrackLogic.Logic.DbMethods.addUserRoles(addUserId, Oids.oidRolesEmployee);
+                                                    TimeTrackLogic.Logic.DbMethods.AddUserFunctions(addUserId, Oids.oidFunctionsTotal);
 
                                                     logins++;
                                                 }
@@ -920,8 +920,8 @@ namespace time.track_portal.ImportExport
                                             {
                                                 string addUserId = TimeTrackLogic.Logic.DbMethods.addUsers(name, employeeEmail, username, password, true, employeePhone,
                                                                                 employeeId, usernameAD, false, true, false, false, true, true, true, true, false, false, false);
-                                                TimeTrackLogic.Logic.DbMethods.addUserRoles(addUserId, "b6c925d1-3dba-4679-9679-a6ab90d85930");
-                                                TimeTrackLogic.Logic.DbMethods.AddUserFunctions(addUserId, "b747f53c-2d7c-48df-be4f-5648aa5807dd");
+                                                TimeTrackLogic.Logic.DbMethods.addUserRoles(addUserId, Oids.oidRolesEmployee);
+                                                TimeTrackLogic.Logic.DbMethods.AddUserFunctions(addUserId, Oids.oidFunctionsTotal);
 
                                                 logins++;
                                             }
@@ -956,7 +956,7 @@ namespace time.track_portal.ImportExport
                     string auditDataEN = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "EN"), "Microsoft Excel");
                     string auditDataFR = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "FR"), "Microsoft Excel");
                     string auditDataES = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "ES"), "Microsoft Excel");
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditDataPT, auditDataEN, auditDataFR, auditDataES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditDataPT, auditDataEN, auditDataFR, auditDataES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(Resx.ProcessImportCompleted, "Success", "");
                 }

@@ -5,6 +5,7 @@ using System.Web.UI;
 using ClosedXML.Excel;
 using DevExpress.Web;
 using ExcelDataReader;
+using time.track.logic;
 
 namespace time.track_portal.ImportExport
 {
@@ -37,7 +38,7 @@ namespace time.track_portal.ImportExport
                 String En = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), "Microsoft excel");
                 String Fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "Microsoft excel");
                 String Es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "Microsoft excel");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Pt, En, Fr, Es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Pt, En, Fr, Es, loggedIdUser, "Portal");
 
                 String pathDocDownloadEN = Server.MapPath("~");
                 if (!pathDocDownloadEN.EndsWith("\\")) pathDocDownloadEN += "\\";

@@ -6,6 +6,7 @@ using System.Web.UI;
 using ClosedXML.Excel;
 using DevExpress.Web;
 using ExcelDataReader;
+using time.track.logic;
 
 namespace time.track_portal.ImportExport
 {
@@ -34,7 +35,7 @@ namespace time.track_portal.ImportExport
                 String En = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), "Microsoft excel");
                 String Fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "Microsoft excel");
                 String Es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "Microsoft excel");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Pt, En, Fr, Es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Pt, En, Fr, Es, loggedIdUser, "Portal");
 
                 LoadData();
 
@@ -180,16 +181,16 @@ namespace time.track_portal.ImportExport
                                         // Reserved task codes accept movement types "0" to "3";
                                         // any other value leaves the id empty and the row is
                                         // reported as an invalid movement type.
-                                        idMTEntrance = mType == "0" ? "47dbbf47-5a16-4c7b-85eb-f85f88e83cce" :
-                                        mType == "1" ? "15fdeb65-f005-4af2-bce3-b65007b2044a" :
-                                        mType == "2" ? "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" :
-                                        mType == "3" ? "0570cc01-35b1-4060-a64b-dc047fcb5276" : "";
+                                        idMTEntrance = mType == "0" ? Oids.oidMovimentsTypeEntryWork :
+                                        mType == "1" ? Oids.oidMovimentsTypeExitWork :
+                                        mType == "2" ? Oids.oidMovimentsTypeEntryAfterBreak :
+                                        mType == "3" ? Oids.oidMovimentsTypeExitForBreak : "";
                                     }
                                     else
                                     {
                                         // Ordinary tasks accept only movement types "0" and "1".
-                                        idMTEntrance = mType == "0" ? "84d060d0-e5a8-45f9-b867-5f3553d9418c" :
-                                        mType == "1" ? "414bd01e-d4f4-4873-a2f2-30b748b36440" : "";
+                                        idMTEntrance = mType == "0" ? Oids.oidMovimentsTypeTaskStart :
+                                        mType == "1" ? Oids.oidMovimentsTypeTaskStop : "";
                                     }
 
                                     if (idMTEntrance != "")
@@ -197,7 +198,7 @@ namespace time.track_portal.ImportExport
                                         // A return value of "-1" marks a failed insert; any other
                                         // value counts as success.
                                         if (TimeTrackLogic.Logic.DbMethods.addMoviment(date, dtEmployee.Rows[0]["idEmployees"].ToString(),
-                                            idMTEntrance, "1b427d1e-48e0-43b4-b960-30020af78eaa", "", TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser,
+                                            idMTEntrance, Oids.oidDevices, "", TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser,
                                             "Importação de movimento através do excel de tarefas", nTarefa,
                                             "", "", true, true, false, true, 0,
                                             true, "") == "-1")

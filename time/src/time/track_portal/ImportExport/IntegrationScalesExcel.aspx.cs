@@ -63,7 +63,7 @@ namespace time.track_portal.ImportExport
                 string messageFr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "Microsoft excel");
                 string messageEs = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "Microsoft excel");
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePt, messageEn, messageFr, messageEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePt, messageEn, messageFr, messageEs, loggedIdUser, "Portal");
 
                 LoadData();
                 string tempRoot = Server.MapPath("~");
@@ -239,7 +239,7 @@ namespace time.track_portal.ImportExport
                                     // Either of these values returned for the first day of the
                                     // chosen month is taken to mean the employee has no profile
                                     // yet, so a dedicated one is created.
-                                    if (staffProfileId == "88ef540a-3a00-4187-9cd8-89bd5877e692" || staffProfileId == "-1")
+                                    if (staffProfileId == Oids.oidProfile || staffProfileId == "-1")
                                     {
                                         Shared.Log.Debug("Profile does not exist. Adding profile!");
                                         // Names with more than two words are shortened to first
@@ -251,7 +251,7 @@ namespace time.track_portal.ImportExport
                                             employeeName = nomeX[0] + " " + nomeX[nomeX.Length - 1];
                                         }
                                         staffProfileId = this.TimeTrackLogic.Logic.DbMethods.addProfile(saveInt.ToString() + " - " + employeeName, "Importação Excel", "Full-Time", "", true, true);
-                                        if (staffProfileId != "88ef540a-3a00-4187-9cd8-89bd5877e692")
+                                        if (staffProfileId != Oids.oidProfile)
                                         {
                                             // The cached profile list is reloaded so the new
                                             // profile is visible to the rest of the session.
@@ -305,7 +305,7 @@ namespace time.track_portal.ImportExport
                                             if (dtExcel2.Columns.Count > i)
                                             {
                                                 string scheduleAbbreviation = dtExcel2.Rows[r][i].ToString();
-                                                string idSchedule = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                                                string idSchedule = Oids.oidSchedules;
                                                 if (scheduleAbbreviation != "")
                                                 {
                                                     DataTable dtSchedule = this.TimeTrackLogic.Logic.DbMethods.GetScheduleByAbbreviation(scheduleAbbreviation);
@@ -318,14 +318,14 @@ namespace time.track_portal.ImportExport
                                             }
                                             else
                                             {
-                                                htFaltas[i] = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                                                htFaltas[i] = Oids.oidSchedules;
                                             }
 
                                         }
                                         catch (Exception ex)
                                         {
                                             Shared.Log.Error("", ex);
-                                            htFaltas[i] = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                                            htFaltas[i] = Oids.oidSchedules;
                                         }
                                     }
 
@@ -395,7 +395,7 @@ namespace time.track_portal.ImportExport
                     string messageFr = string.Format(time.track.logic.Shared.Rm_GetString("ImportScalesIntegration", "FR"), "Microsoft Excel");
                     string messageEs = string.Format(time.track.logic.Shared.Rm_GetString("ImportScalesIntegration", "ES"), "Microsoft Excel");
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePt, messageEn, messageFr, messageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePt, messageEn, messageFr, messageEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(Resx.ProcessImportCompleted, "Success", "");
                 }
