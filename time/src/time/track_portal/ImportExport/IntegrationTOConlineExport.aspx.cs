@@ -85,7 +85,7 @@ namespace time.track_portal.ImportExport
                     string EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), "TOConline");
                     string FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "TOConline");
                     string ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "TOConline");
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PT, EN, FR, ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PT, EN, FR, ES, loggedIdUser, "Portal");
 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 

@@ -57,7 +57,7 @@ namespace time.track_portal.ImportExport
                 var viewAudit_e = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), "TOConline");
                 var viewAudit_f = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "TOConline");
                 var viewAudit_s = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "TOConline");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewAudit, viewAudit_e, viewAudit_f, viewAudit_s, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewAudit, viewAudit_e, viewAudit_f, viewAudit_s, loggedIdUser, "Portal");
 
                 //save the log that the user acessed the page.
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -118,7 +118,7 @@ namespace time.track_portal.ImportExport
                 var newEmployees = 0;
                 if (selectedRows.Length > 0)
                 {
-                    var ExistingEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                    var ExistingEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
                     Shared.Log.Debug("Check employees limit");
                     foreach (var rowid in selectedRows)
                     {
@@ -165,13 +165,13 @@ namespace time.track_portal.ImportExport
                             DateTime birthDate = noDate.AddYears(-1);
                             DateTime joinDate = noDate;
                             var gender = -1;
-                            var department = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                            var department = Oids.oidDepartment;
                             var identityTicket = "";
                             var fiscalNumber = "";
                             var socialSecurity = "";
                             var address = "";
                             var postalCode = "";
-                            var city = "34e64f4f-07a3-4723-a660-27a1eef32f0d";//Nothing
+                            var city = Oids.oidCity;//Nothing
                             var personalHousePhone = "";
                             var personalMobilePhone = "";
                             var personalMail = "";
@@ -352,7 +352,7 @@ namespace time.track_portal.ImportExport
                                     {
                                         postalCode = dt2.Rows[0]["postalCode"].ToString();
                                     }
-                                    if (city == "34e64f4f-07a3-4723-a660-27a1eef32f0d")
+                                    if (city == Oids.oidCity)
                                     {
                                         city = dt2.Rows[0]["city"].ToString();
                                     }
@@ -442,7 +442,7 @@ namespace time.track_portal.ImportExport
                     var viewAudit_e = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "EN"), "TOConline");
                     var viewAudit_f = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "FR"), "TOConline");
                     var viewAudit_s = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "ES"), "TOConline");
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewAudit, viewAudit_e, viewAudit_f, viewAudit_s, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewAudit, viewAudit_e, viewAudit_f, viewAudit_s, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(Resx.ProcessImportCompleted, "Success", "");
                 }

@@ -10,6 +10,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.portal;
 using DevExpress.Web;
@@ -57,7 +58,7 @@ namespace time.track_portal.ImportExport
                 string v = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("MEDIDATA", "EN"));
                 string q = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MEDIDATA", "FR"));
                 string z = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MEDIDATA", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, v, q, z, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, v, q, z, loggedIdUser, "Portal");
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
             }
@@ -163,7 +164,7 @@ namespace time.track_portal.ImportExport
                 string v = string.Format(Shared.Rm_GetString("ConsultFilter", "EN"), Shared.Rm_GetString("MEDIDATA", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, Shared.Rm_GetString("ShowOnlyFaultsWholeDays", "EN"));
                 string q = string.Format(Shared.Rm_GetString("ConsultFilter", "FR"), Shared.Rm_GetString("MEDIDATA", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, Shared.Rm_GetString("ShowOnlyFaultsWholeDays", "FR"));
                 string z = string.Format(Shared.Rm_GetString("ConsultFilter", "ES"), Shared.Rm_GetString("MEDIDATA", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, Shared.Rm_GetString("ShowOnlyFaultsWholeDays", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, v, q, z, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, v, q, z, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
@@ -171,7 +172,7 @@ namespace time.track_portal.ImportExport
                 string v = string.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("MEDIDATA", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string q = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("MEDIDATA", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string z = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("MEDIDATA", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, v, q, z, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, v, q, z, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             if (_finalresultForm7.Rows.Count == 0)
             {
@@ -336,7 +337,7 @@ namespace time.track_portal.ImportExport
                 string p_01 = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "MEDIDATA");
                 string p_02 = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "MEDIDATA");
                 string p_03 = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "MEDIDATA");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p_00, p_01, p_02, p_03, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p_00, p_01, p_02, p_03, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
                 StreamWriter writer;

@@ -79,7 +79,7 @@ namespace time.track_portal.ImportExport
                 var defaultMsgFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("META4", "FR"));
                 var defaultMsgES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("META4", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", defaultMsgPT, defaultMsgEN, defaultMsgFR, defaultMsgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, defaultMsgPT, defaultMsgEN, defaultMsgFR, defaultMsgES, loggedIdUser, "Portal");
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
             }
@@ -207,7 +207,7 @@ namespace time.track_portal.ImportExport
             var defaultMsgFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("META4", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             var defaultMsgES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("META4", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", defaultMsgPT, defaultMsgEN, defaultMsgFR, defaultMsgES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, defaultMsgPT, defaultMsgEN, defaultMsgFR, defaultMsgES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             // An empty result still binds, so the grid shows its empty-data text behind the alert.
             if (_finalresultForm.Rows.Count == 0)
@@ -389,7 +389,7 @@ namespace time.track_portal.ImportExport
                     var defaultMsgFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "META4");
                     var defaultMsgES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "META4");
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", defaultMsgPT, defaultMsgEN, defaultMsgFR, defaultMsgES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, defaultMsgPT, defaultMsgEN, defaultMsgFR, defaultMsgES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     string ls;
                     DataTable dtCount = (DataTable)ASPxGridView1.DataSource;

@@ -48,7 +48,7 @@ namespace time.track_portal.ImportExport
                 string desc_es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "MicrosoftExcelAbsencesExtraHours");
                 // The page view is audited once, on the first load only, with the description in
                 // four languages.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", desc_pt, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, desc_pt, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
                 LoadInitialData();
@@ -168,7 +168,7 @@ namespace time.track_portal.ImportExport
                       ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             // Each consult is audited with the export type, the employee selection text and both
             // dates.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt_value, en_value, fr_value, es_value, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt_value, en_value, fr_value, es_value, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
             ASPxGridView1.DataSource = _finalresult3;

@@ -44,7 +44,7 @@ namespace time.track_portal.ImportExport
                 string textEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Minimal", "EN"));
                 string textFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Minimal", "FR"));
                 string textES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Minimal", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", text, textEN, textFR, textES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, text, textEN, textFR, textES, loggedIdUser, "Portal");
 
                 string serverPath = Server.MapPath("~");
                 // Makes sure the root ends in a backslash so "temp\" is joined as a subfolder and
@@ -237,7 +237,7 @@ namespace time.track_portal.ImportExport
             string textEN = string.Format(Shared.Rm_GetString("ImportEmployeesIntegration", "EN"), "CSV Minimal");
             string textFR = string.Format(Shared.Rm_GetString("ImportEmployeesIntegration", "FR"), "CSV Minimal");
             string textES = string.Format(Shared.Rm_GetString("ImportEmployeesIntegration", "ES"), "CSV Minimal");
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", text, textEN, textFR, textES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, text, textEN, textFR, textES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             ShowAlertBox(Resx.DateAdded + " " + countEntriesForEmployees.ToString() + " " + Resx.OfficialsSuccessfully, "Success", "");
         }
 
@@ -289,7 +289,7 @@ namespace time.track_portal.ImportExport
                     string textES = string.Format(Shared.Rm_GetString("DailyPlan", "ES") + " {0}", name);
                     // Delete audit uses its own audit id, one digit apart from the view and import
                     // entries.
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", text, textEN, textFR, textES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, text, textEN, textFR, textES, loggedIdUser, "Portal");
                 }
             }
             catch (Exception) { }

@@ -59,7 +59,7 @@ namespace time.track_portal.ImportExport
                 String descriptionEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("PhcManagementSoftware", "EN"));
                 String descriptionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("PhcManagementSoftware", "FR"));
                 String descriptionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("PhcManagementSoftware", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
@@ -205,7 +205,7 @@ namespace time.track_portal.ImportExport
                 Shared.Rm_GetString("PhcManagementSoftware", "FR"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             String descriptionES = string.Format(Shared.Rm_GetString("ConsultPhc", "ES"),
                 Shared.Rm_GetString("PhcManagementSoftware", "ES"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             loadData();
 
@@ -480,7 +480,7 @@ namespace time.track_portal.ImportExport
                 String descriptionEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "PHC");
                 String descriptionFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "PHC");
                 String descriptionES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "PHC");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT, descriptionEN, descriptionFR, descriptionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT, descriptionEN, descriptionFR, descriptionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The name has minute resolution. File.CreateText overwrites, so two exports of
                 // the same type within one minute share a file.

@@ -60,7 +60,7 @@ namespace time.track_portal.ImportExport
                 string auditMsg3 = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "PowerGest");
                 string auditMsg4 = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "PowerGest");
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditMsg1, auditMsg2, auditMsg3, auditMsg4, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditMsg1, auditMsg2, auditMsg3, auditMsg4, loggedIdUser, "Portal");
 
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
             }
@@ -170,7 +170,7 @@ namespace time.track_portal.ImportExport
             string auditMsg3 = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), "PowerGest", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string auditMsg4 = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), "PowerGest", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditMsg1, auditMsg2, auditMsg3, auditMsg4, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditMsg1, auditMsg2, auditMsg3, auditMsg4, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             if (DtIntegrationPowerGest.Rows.Count == 0)
             {

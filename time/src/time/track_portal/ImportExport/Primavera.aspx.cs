@@ -47,7 +47,7 @@ namespace time.track_portal.ImportExport
                 string messageEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "EN"));
                 string messageFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "FR"));
                 string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", message, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, message, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
@@ -268,7 +268,7 @@ namespace time.track_portal.ImportExport
                 string messageFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimavera", "FR"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "FR"), ASPxRadioButtonList1.SelectedItem.Text, msgFR, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimavera", "ES"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "ES"), ASPxRadioButtonList1.SelectedItem.Text, msgES, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", message, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, message, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
@@ -277,7 +277,7 @@ namespace time.track_portal.ImportExport
                 string messageFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimaveraMonth", "FR"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "FR"), ASPxRadioButtonList1.SelectedItem.Text, msgFR, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultPrimaveraMonth", "ES"), time.track.logic.Shared.Rm_GetString("PrimaveraManagementSoftware", "ES"), ASPxRadioButtonList1.SelectedItem.Text, msgES, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", message, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, message, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
 
             if (_finalresultForm.Rows.Count == 0)
@@ -352,7 +352,7 @@ namespace time.track_portal.ImportExport
 
                             DateTime dataEntrada = Convert.ToDateTime(res.Rows[i]["dateOfProccess"]);
                             DataTable dtWR = TimeTrackLogic.Logic.DbMethods.GetWorkResume(dataEntrada.Date, dataEntrada.Date.AddDays(1).AddSeconds(-1), idEmployee, "", false, false, false, false, false, false);
-                            if (res.Rows[i]["idTypeExtraHours"].ToString() == "20bc091b-dfce-43d9-b09d-d45a989ff210" ||(dtWR != null && dtWR.Rows.Count > 0 && Convert.ToBoolean(dtWR.Rows[0]["extraHoursAproved"]))) {
+                            if (res.Rows[i]["idTypeExtraHours"].ToString() == Oids.oidTypeExtraHoursNocturnal ||(dtWR != null && dtWR.Rows.Count > 0 && Convert.ToBoolean(dtWR.Rows[0]["extraHoursAproved"]))) {
                                 string quantity = res.Rows[i]["quantity"].ToString();                            
                                 if (minExtraHoursToDiscount > 0)
                                 {   
@@ -1061,7 +1061,7 @@ namespace time.track_portal.ImportExport
                     string messageFR = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Primavera");
                     string messageES = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Primavera");
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", message, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, message, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     ShowAlertBox(Resources.Localization.Resx.FileCreatedSuccess, "Success", "");
 

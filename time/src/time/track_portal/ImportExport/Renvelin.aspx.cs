@@ -64,7 +64,7 @@ namespace time.track_portal.ImportExport
                 strDescricaoAudit_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Renvelin", "EN"));
                 strDescricaoAudit_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Renvelin", "FR"));
                 strDescricaoAudit_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Renvelin", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strDescricaoAudit, strDescricaoAudit_EN, strDescricaoAudit_FR, strDescricaoAudit_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strDescricaoAudit, strDescricaoAudit_EN, strDescricaoAudit_FR, strDescricaoAudit_ES, loggedIdUser, "Portal");
 
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -161,7 +161,7 @@ namespace time.track_portal.ImportExport
             strDescricaoAudit_EN = string.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("Renvelin", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             strDescricaoAudit_FR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("Renvelin", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             strDescricaoAudit_ES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("Renvelin", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strDescricaoAudit, strDescricaoAudit_EN, strDescricaoAudit_FR, strDescricaoAudit_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strDescricaoAudit, strDescricaoAudit_EN, strDescricaoAudit_FR, strDescricaoAudit_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             loadData();
             ASPxGridView1.DataSource = _finalresult18;
@@ -292,7 +292,7 @@ namespace time.track_portal.ImportExport
                 strDescricaoAudit_EN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "Renvelin");
                 strDescricaoAudit_FR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Renvelin");
                 strDescricaoAudit_ES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Renvelin");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strDescricaoAudit, strDescricaoAudit_EN, strDescricaoAudit_FR, strDescricaoAudit_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strDescricaoAudit, strDescricaoAudit_EN, strDescricaoAudit_FR, strDescricaoAudit_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The month is not zero-padded, so month 3 gives "_3" and month 11 gives "_11".
                 generateFile(dir + "Integration_Renvelin_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + ".txt", (DataTable)ASPxGridView1.DataSource);

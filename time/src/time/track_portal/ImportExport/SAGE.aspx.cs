@@ -57,7 +57,7 @@ namespace time.track_portal.ImportExport
                 var descMsgEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("SAGE", "EN"));
                 var descMsgFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SAGE", "FR"));
                 var descMsgES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SAGE", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descMsgPT, descMsgEN, descMsgFR,descMsgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descMsgPT, descMsgEN, descMsgFR,descMsgES, loggedIdUser, "Portal");
                 LoadInitialData();
                 LoadAllHolidays();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -277,7 +277,7 @@ namespace time.track_portal.ImportExport
                     Shared.Rm_GetString("SAGE", "FR"), ASPxRadioButtonList1.SelectedItem.Text, descMsgFR, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 var descMsgPortuguesESMonth = string.Format(Shared.Rm_GetString("ConsultPrimaveraMonth", "ES"),
                     Shared.Rm_GetString("SAGE", "ES"), ASPxRadioButtonList1.SelectedItem.Text, descMsgES, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descMsgPortuguesePTMonth, descMsgPortugueseENMonth, descMsgPortuguesFRMonth, descMsgPortuguesESMonth, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descMsgPortuguesePTMonth, descMsgPortugueseENMonth, descMsgPortuguesFRMonth, descMsgPortuguesESMonth, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
@@ -289,7 +289,7 @@ namespace time.track_portal.ImportExport
                     ASPxRadioButtonList1.SelectedItem.Text, descMsgFR, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 var descMsgPortuguesES = string.Format(Shared.Rm_GetString("ConsultPrimavera", "ES"), Shared.Rm_GetString("SAGE", "ES"),
                     ASPxRadioButtonList1.SelectedItem.Text, descMsgES, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descMsgPortuguesePT, descMsgPortugueseEN, descMsgPortuguesFE, descMsgPortuguesES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descMsgPortuguesePT, descMsgPortugueseEN, descMsgPortuguesFE, descMsgPortuguesES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
 
             ASPxGridView1.DataSource = _finalresultForm11;
@@ -864,7 +864,7 @@ namespace time.track_portal.ImportExport
                 var descMsgPortugueseEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "SAGE");
                 var descMsgPortuguesFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "SAGE");
                 var descMsgPortuguesES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "SAGE");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descMsgPortuguese, descMsgPortugueseEN, descMsgPortuguesFR,descMsgPortuguesES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descMsgPortuguese, descMsgPortugueseEN, descMsgPortuguesFR,descMsgPortuguesES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 StreamWriter sw;
 

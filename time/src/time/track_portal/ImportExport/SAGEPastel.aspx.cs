@@ -88,7 +88,7 @@ namespace time.track_portal.ImportExport
                 string logglobalMessageEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("SAGEPastel", "EN"));
                 string logglobalMessageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SAGEPastel", "FR"));
                 string logglobalMessageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SAGEPastel", "ES"));
-                this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logglobalMessagePT, logglobalMessageEN, logglobalMessageFR, logglobalMessageES, this.loggedIdUser, "Portal");
+                this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logglobalMessagePT, logglobalMessageEN, logglobalMessageFR, logglobalMessageES, this.loggedIdUser, "Portal");
                 LoadInitialData();
                 LoadAllHolidays();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -319,7 +319,7 @@ namespace time.track_portal.ImportExport
                 string logglobalMessageES = string.Format(Shared.Rm_GetString("ConsultPrimaveraMonth", "ES"), Shared.Rm_GetString("SAGEPastel", "ES"),
                     ((ListEditItem)ASPxRadioButtonList1.SelectedItem).Text, loggmsgES, ((ListEditItem)ASPxComboBoxMonth.SelectedItem).Text, ((ListEditItem)ASPxComboBoxYear.SelectedItem).Text,
                     ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logglobalMessagePT, logglobalMessageEN, logglobalMessageFR,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logglobalMessagePT, logglobalMessageEN, logglobalMessageFR,
                     logglobalMessageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             }
@@ -333,7 +333,7 @@ namespace time.track_portal.ImportExport
                     ((ListEditItem)ASPxRadioButtonList1.SelectedItem).Text, loggmsgFR, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
                 string logglobalMessageES = string.Format(Shared.Rm_GetString("ConsultPrimavera", "ES"), Shared.Rm_GetString("SAGEPastel", "ES"),
                     ((ListEditItem)ASPxRadioButtonList1.SelectedItem).Text, loggmsgES, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logglobalMessagePT, logglobalMessageEN, logglobalMessageFR,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logglobalMessagePT, logglobalMessageEN, logglobalMessageFR,
                     logglobalMessageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
 
@@ -905,7 +905,7 @@ namespace time.track_portal.ImportExport
                 string loggmsgEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "SAGE Pastel Payroll");
                 string loggmsgFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "SAGE Pastel Payroll");
                 string loggmsgES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "SAGE Pastel Payroll");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", loggmsgPT, loggmsgEN, loggmsgFR,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, loggmsgPT, loggmsgEN, loggmsgFR,
                     loggmsgES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 StreamWriter sw;

@@ -74,7 +74,7 @@ public class SAGERH : BasePage
             var log2 = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("SAGERH", "EN"));
             var log3 = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SAGERH", "FR"));
             var log4 = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SAGERH", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log1, log2, log3, log4, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log1, log2, log3, log4, loggedIdUser, "Portal");
             LoadInitialData();
             LoadAllHolidays();
             CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -292,7 +292,7 @@ public class SAGERH : BasePage
                 ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             var log4String = string.Format(Shared.Rm_GetString("ConsultPrimaveraMonth", "ES"), Shared.Rm_GetString("SAGERH", "ES"), ASPxRadioButtonList1.SelectedItem.Text, log4,
                  ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
         }
         else
@@ -305,7 +305,7 @@ public class SAGERH : BasePage
                 ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             var log4String = string.Format(Shared.Rm_GetString("ConsultPrimavera", "ES"), Shared.Rm_GetString("SAGERH", "ES"), ASPxRadioButtonList1.SelectedItem.Text, log4,
                 ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
         }
         ASPxGridView1.DataSource = _finalresultForm12;
         ASPxGridView1.DataBind();
@@ -809,7 +809,7 @@ public class SAGERH : BasePage
             string log2String = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "SAGERH");
             string log3String = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "SAGERH");
             string log4String = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "SAGERH");
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log1String, log2String, log3String, log4String, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
             // The name has minute resolution plus a unique suffix, so each export writes its own

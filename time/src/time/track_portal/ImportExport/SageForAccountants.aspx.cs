@@ -47,7 +47,7 @@ namespace time.track_portal.ImportExport
                 string titleVersionES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), "SageForAccountants");
                 // The same audit identifier is used for viewing, querying and exporting; only the
                 // message text differs.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titleVersionPT, titleVersionEN, titleVersionFR, titleVersionES, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titleVersionPT, titleVersionEN, titleVersionFR, titleVersionES, this.loggedIdUser, "Portal");
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
                 LoadInitialData();
@@ -169,7 +169,7 @@ namespace time.track_portal.ImportExport
             string titleVersionEN = String.Format(Shared.Rm_GetString("ConsultSageForAccountants", "EN"), "SageForAccountants", ((ListEditItem)this.ASPxRadioButtonList1.SelectedItem).Text, ((ASPxTextBoxBase)this.ddNodes).Text, ((ASPxTextBoxBase)this.ASPxDateEdit1).Text, ((ASPxTextBoxBase)this.ASPxDateEdit2).Text);
             string titleVersionFR = String.Format(Shared.Rm_GetString("ConsultSageForAccountants", "FR"), "SageForAccountants", ((ListEditItem)this.ASPxRadioButtonList1.SelectedItem).Text, ((ASPxTextBoxBase)this.ddNodes).Text, ((ASPxTextBoxBase)this.ASPxDateEdit1).Text, ((ASPxTextBoxBase)this.ASPxDateEdit2).Text);
             string titleVersionES = String.Format(Shared.Rm_GetString("ConsultSageForAccountants", "ES"), "SageForAccountants", ((ListEditItem)this.ASPxRadioButtonList1.SelectedItem).Text, ((ASPxTextBoxBase)this.ddNodes).Text, ((ASPxTextBoxBase)this.ASPxDateEdit1).Text, ((ASPxTextBoxBase)this.ASPxDateEdit2).Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titleVersionPT, titleVersionEN, titleVersionFR, titleVersionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titleVersionPT, titleVersionEN, titleVersionFR, titleVersionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             ASPxGridView1.DataSource = _finalresult3;
             ASPxGridView1.DataBind();
@@ -424,7 +424,7 @@ namespace time.track_portal.ImportExport
                 string titleVersionEN = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "SageForAccountants");
                 string titleVersionFR = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "SageForAccountants");
                 string titleVersionES = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "SageForAccountants");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titleVersionPT, titleVersionEN, titleVersionFR, titleVersionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titleVersionPT, titleVersionEN, titleVersionFR, titleVersionES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The timestamp goes to the minute, so two exports in the same minute with the
                 // same type share one file name.

@@ -80,7 +80,7 @@ namespace time.track_portal.ImportExport
                 string descriptionFr = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SendysExportMoviments", "FR"));
                 string descriptionEs = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SendysExportMoviments", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description, descriptionEn, descriptionFr, descriptionEs, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description, descriptionEn, descriptionFr, descriptionEs, this.loggedIdUser, "Portal");
 
                 LoadInitialData();
 
@@ -208,7 +208,7 @@ namespace time.track_portal.ImportExport
             string descriptionFr = String.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("SendysExportMoviments", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text); ;
             string descriptionEs = String.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("SendysExportMoviments", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text); ;
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description, descriptionEn, descriptionFr, descriptionEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description, descriptionEn, descriptionFr, descriptionEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             loadData();
             ASPxGridView1.DataSource = _finalresultForm10;
@@ -400,7 +400,7 @@ namespace time.track_portal.ImportExport
                 string descriptionFr = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "Sendys");
                 string descriptionEs = String.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "Sendys");
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description, descriptionEn, descriptionFr, descriptionEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description, descriptionEn, descriptionFr, descriptionEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The file name uses minutes plus a random part, so each export writes to its own
                 // path. File.CreateText overwrites an existing file.

@@ -41,7 +41,7 @@ namespace time.track_portal.ImportExport
                 var strAudtEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("SendysImportUsers", "EN"));
                 var strAudtFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("SendysImportUsers", "FR"));
                 var strAudtES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("SendysImportUsers", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strAudtPT, strAudtEN, strAudtFR, strAudtES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strAudtPT, strAudtEN, strAudtFR, strAudtES, loggedIdUser, "Portal");
 
                 var path = Server.MapPath("~");
                 if (!path.EndsWith("\\"))
@@ -177,7 +177,7 @@ namespace time.track_portal.ImportExport
         protected void ButtonImport_Click(object sender, EventArgs e)
         {
             int countNewEmployees = 0;
-            DataTable allEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+            DataTable allEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
             for (int index = 0; index < dtExcel7.Rows.Count; index++)
             {
                 // Convert.ToInt32 throws on an empty or non-numeric employee number. Nothing
@@ -268,12 +268,12 @@ namespace time.track_portal.ImportExport
 
                 // Departments are found by name under a fixed parent id. A result of "-1" means
                 // not found, and the department is created with the same name.
-                var departmentDad = TimeTrackLogic.Logic.DbMethods.getDepartmentByNameAnFather("Departamento " + Dep, "623e6c22-5f51-469d-851e-818b95d5bf33");
+                var departmentDad = TimeTrackLogic.Logic.DbMethods.getDepartmentByNameAnFather("Departamento " + Dep, Oids.oidDepartment);
 
                 if (departmentDad == "-1")
                 {
 
-                    departmentDad = TimeTrackLogic.Logic.DbMethods.addDepartment("623e6c22-5f51-469d-851e-818b95d5bf33", "Departamento " + Dep, "Departamento " + Dep, "", "");
+                    departmentDad = TimeTrackLogic.Logic.DbMethods.addDepartment(Oids.oidDepartment, "Departamento " + Dep, "Departamento " + Dep, "", "");
                 }
 
                 // The sub-department name repeats the department name, for example "Departamento
@@ -390,7 +390,7 @@ namespace time.track_portal.ImportExport
             // After the import, the cached employee and department tables are reloaded for the
             // logged user. This lets the new employees and departments show up elsewhere in the
             // session without logging in again.
-            var loggedEmployeeRoles = TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d");
+            var loggedEmployeeRoles = TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin);
             TimeTrackLogic.Logic.Parameters.AllAuxTab.Employees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, false, false);
             TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments = TimeTrackLogic.Logic.DbMethods.getAllDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser);
             TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(loggedEmployeeRoles);
@@ -400,7 +400,7 @@ namespace time.track_portal.ImportExport
             var strAudtEN = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "EN"), "Sendys");
             var strAudtFR = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "FR"), "Sendys");
             var strAudtES = string.Format(time.track.logic.Shared.Rm_GetString("ImportEmployeesIntegration", "ES"), "Sendys");
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strAudtPT, strAudtEN, strAudtFR, strAudtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strAudtPT, strAudtEN, strAudtFR, strAudtES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             ShowAlertBox(Resources.Localization.Resx.DateAdded + " " + countAdd + " " + Resources.Localization.Resx.OfficialsSuccessfully, "Success", "");
         }
 

@@ -83,7 +83,7 @@ namespace time.track_portal.ImportExport
                 string messageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SiRHus", "FR"));
                 string messageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SiRHus", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, loggedIdUser, "Portal");
 
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -205,7 +205,7 @@ namespace time.track_portal.ImportExport
                 string messageFR = string.Format(Shared.Rm_GetString("ConsultFilter", "FR"), new object[] { Shared.Rm_GetString("SiRHus", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, Shared.Rm_GetString("SubFood", "FR")});
                 string messageES = string.Format(Shared.Rm_GetString("ConsultFilter", "ES"), new object[] { Shared.Rm_GetString("SiRHus", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text, Shared.Rm_GetString("SubFood", "ES")});
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             } else
             {
                 string messagePT = string.Format(Shared.Rm_GetString("ConsultMoviments", "PT"), new object[] { Shared.Rm_GetString("SiRHus", "PT"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
@@ -213,7 +213,7 @@ namespace time.track_portal.ImportExport
                 string messageFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), new object[] { Shared.Rm_GetString("SiRHus", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
                 string messageES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), new object[] { Shared.Rm_GetString("SiRHus", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             
 
@@ -565,7 +565,7 @@ namespace time.track_portal.ImportExport
                     string messageFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "SiRHus");
                     string messageES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "SiRHus");
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messagePT, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messagePT, messageEN, messageFR, messageES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                     // Each line is regType;ref;numFunc;Data;nHoras, with no header line and no
                     // quoting.

@@ -57,7 +57,7 @@ namespace time.track_portal.ImportExport
                 string messageLogFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "FR"));
                 string messageLogES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "ES"));
                 // Each page view is audited with the message in all four languages.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messageLogPT, messageLogEN, messageLogFR, messageLogES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messageLogPT, messageLogEN, messageLogFR, messageLogES, loggedIdUser, "Portal");
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
             }
@@ -180,7 +180,7 @@ namespace time.track_portal.ImportExport
             string messageLogEN = string.Format(Shared.Rm_GetString("ConsultPhc", "EN"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "EN"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string messageLogFR = string.Format(Shared.Rm_GetString("ConsultPhc", "FR"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "FR"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string messageLogES = string.Format(Shared.Rm_GetString("ConsultPhc", "ES"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "ES"), ASPxRadioButtonList1.SelectedItem.Text, ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messageLogPT, messageLogEN, messageLogFR, messageLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messageLogPT, messageLogEN, messageLogFR, messageLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             // if result is empty...
             if (_finalresult6.Rows.Count == 0)
@@ -411,7 +411,7 @@ namespace time.track_portal.ImportExport
                 string messageLogEN = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "EN"), "TSR");
                 string messageLogFR = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "FR"), "TSR");
                 string messageLogES = string.Format(Shared.Rm_GetString("ExportFilesIntegration", "ES"), "TSR");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messageLogPT, messageLogEN, messageLogFR, messageLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messageLogPT, messageLogEN, messageLogFR, messageLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // The name has minute precision. File.CreateText overwrites, so two exports of the
                 // same type in the same minute share one file.

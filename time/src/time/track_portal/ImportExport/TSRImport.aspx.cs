@@ -48,7 +48,7 @@ namespace time.track_portal.ImportExport
                 string s_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "FR"));
                 string s_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TsrSoftwareIpssMisericórdias", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", s_PT, s_EN, s_FR, s_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, s_PT, s_EN, s_FR, s_ES, loggedIdUser, "Portal");
 
                 // Each first visit makes its own random folder under the site's temp folder, and
                 // uploads are saved there under random file names so users do not overwrite each
@@ -232,7 +232,7 @@ namespace time.track_portal.ImportExport
                             }
                         }
                         // início do breaks (h2) e final do breaks (h3)
-                        TimeTrackLogic.Logic.DbMethods.addSchedulesBreaks(id, "2651fc27-3a15-446d-8b5f-9d1e14e61e2d", DEFAULTDATE, h2, h3,
+                        TimeTrackLogic.Logic.DbMethods.addSchedulesBreaks(id, Oids.oidBreakType, DEFAULTDATE, h2, h3,
                             DEFAULTDATE, DEFAULTDATE, DEFAULTDATE, DEFAULTDATE, true, false);
                     }
                 }
@@ -248,7 +248,7 @@ namespace time.track_portal.ImportExport
             string s_FR = string.Format(Shared.Rm_GetString("ImportDailyPlans", "FR"), all_PT);
             string s_ES = string.Format(Shared.Rm_GetString("ImportDailyPlans", "ES"), all_PT);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             ShowAlertBox(Resx.DataAddedSuccessfully, 
                 "Success", ""); return;
@@ -269,7 +269,7 @@ namespace time.track_portal.ImportExport
                 string s_FR = string.Format(Shared.Rm_GetString("ScheduleIntegration", "FR"), "TSR", scheduleName);
                 string s_ES = string.Format(Shared.Rm_GetString("ScheduleIntegration", "ES"), "TSR", scheduleName);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 // Both branches pass the same fixed display and option values, so a re-import
                 // resets them on an existing schedule to these defaults.
@@ -288,7 +288,7 @@ namespace time.track_portal.ImportExport
                 string s_FR = string.Format(Shared.Rm_GetString("ScheduleIntegration", "FR"), "TSR", scheduleName);
                 string s_ES = string.Format(Shared.Rm_GetString("ScheduleIntegration", "ES"), "TSR", scheduleName);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 return TimeTrackLogic.Logic.DbMethods.addSchedules(scheduleName, workHours, entryHour, exitHour,
                     startEntryHour, stopEntryHour, startExitHour, stopExitHour, isIsento, "White", 1, 1, "", "Black", false, false, new DateTime(), 
@@ -609,7 +609,7 @@ namespace time.track_portal.ImportExport
                     string s_FR = string.Format(Shared.Rm_GetString("DailyPlan", "FR") + " {0}", dp);
                     string s_ES = string.Format(Shared.Rm_GetString("DailyPlan", "ES") + " {0}", dp);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", s_PT, s_EN, s_FR, s_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, s_PT, s_EN, s_FR, s_ES, loggedIdUser, "Portal");
 
                 }
             }
@@ -632,7 +632,7 @@ namespace time.track_portal.ImportExport
                     string s_FR = string.Format(Shared.Rm_GetString("DailyPlan", "FR") + " {0}", sc);
                     string s_ES = string.Format(Shared.Rm_GetString("DailyPlan", "ES") + " {0}", sc);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", s_PT, s_EN, s_FR, s_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, s_PT, s_EN, s_FR, s_ES, loggedIdUser, "Portal");
                 }
             }
             catch (Exception) { }
@@ -651,7 +651,7 @@ namespace time.track_portal.ImportExport
             for (int i = 0; i < dtExcel6.Rows.Count; i++)
             {
                 string idEmployee = "0";
-                string idProfile = "88ef540a-3a00-4187-9cd8-89bd5877e692"; // not found
+                string idProfile = Oids.oidProfile; // not found
                 int employeeNumber = Convert.ToInt32(dtExcel6.Rows[i]["employee"]);
                 if (!employeesHashtable.Contains(employeeNumber))
                 {
@@ -675,7 +675,7 @@ namespace time.track_portal.ImportExport
                     // This id is the value the code treats as "no profile"; such employees get a
                     // new profile named by their number so the month plan has a profile to attach
                     // to.
-                    if (idProfile == "88ef540a-3a00-4187-9cd8-89bd5877e692")  // add a new profile to the employee with default values
+                    if (idProfile == Oids.oidProfile)  // add a new profile to the employee with default values
                     {
                         idProfile = TimeTrackLogic.Logic.DbMethods.addProfile(employeeNumber + "",
                             "TSR Import", "Full-Time", "", true, true);  // Profile not found for the employee
@@ -807,7 +807,7 @@ namespace time.track_portal.ImportExport
             string s_FR = string.Format(Shared.Rm_GetString("ImportDailyWorks", "FR"), all_PT);
             string s_ES = string.Format(Shared.Rm_GetString("ImportDailyWorks", "ES"), all_PT);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, s_PT, s_EN, s_FR, s_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             ShowAlertBox(Resx.DataAddedSuccessfully, "Success",""); return;
         }

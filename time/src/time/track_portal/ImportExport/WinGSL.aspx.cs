@@ -5,6 +5,7 @@ using System.Web.UI;
 using time.track.utils;
 using DevExpress.Web;
 using System.IO;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using System.Text;
 using Shared = time.track.utils.Shared;
@@ -46,7 +47,7 @@ namespace time.track_portal.ImportExport
                 string msgLogEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), "WinGSL");
                 string msgLogFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), "WinGSL");
                 string msgLogES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), "WinGSL");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgLogPT, msgLogEN, msgLogFR, msgLogES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgLogPT, msgLogEN, msgLogFR, msgLogES, loggedIdUser, "Portal");
                 LoadInitialData();
                 CheckSelectedEmployeesTree(TreeDeps, ddNodes);
                 return;
@@ -152,7 +153,7 @@ namespace time.track_portal.ImportExport
             string msgLogEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "EN"), "WinGSL", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string msgLogFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "FR"), "WinGSL", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
             string msgLogES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultMoviments", "ES"), "WinGSL", ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgLogPT, msgLogEN, msgLogFR, msgLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgLogPT, msgLogEN, msgLogFR, msgLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             if (_finalresult4.Rows.Count == 0)
             {
@@ -313,7 +314,7 @@ namespace time.track_portal.ImportExport
                 string msgLogEN = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "EN"), "WinGSL");
                 string msgLogFR = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "FR"), "WinGSL");
                 string msgLogES = string.Format(time.track.logic.Shared.Rm_GetString("ExportFilesIntegration", "ES"), "WinGSL");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgLogPT, msgLogEN, msgLogFR, msgLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgLogPT, msgLogEN, msgLogFR, msgLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 string strFileName = "WinGSL_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString() + "_" + Guid.NewGuid().ToString("N") + ".txt";
                 string strCompanyName = "";
