@@ -420,11 +420,11 @@ namespace time.track_portal.ImportExport
 
                                     Shared.Log.Debug("Number does not exists, insert employee");
                                     TimeTrackLogic.Logic.DbMethods.AddOrUpdateEmployee(userId, name, gender == -1 ? 0 : gender, 0, birthDate, department,
-                                        fiscalNumber, identityTicket, DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "", "45eebe60-f844-40e1-92d5-c1cc1527b450", joinDate, "56a231af-85fe-4511-aca6-8a823a0ee22a", address, postalCode, "", city, "45eebe60-f844-40e1-92d5-c1cc1527b450", personalHousePhone, personalMobilePhone, personalMail,
-                                        "", "", "", "", "", "", "", "", "", nickName, "", "-1", true, "88ef540a-3a00-4187-9cd8-89bd5877e692", socialSecurity, "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "", theDeviceName, 0,
+                                        fiscalNumber, identityTicket, DateTime.Now, Oids.oidCity, "", Oids.oidCountry, joinDate, Oids.oidNationality, address, postalCode, "", city, Oids.oidCountry, personalHousePhone, personalMobilePhone, personalMail,
+                                        "", "", "", "", "", "", "", "", "", nickName, "", "-1", true, Oids.oidProfile, socialSecurity, Oids.oidAcademicDegree, "", theDeviceName, 0,
                                         "", "", "", 0, 0, "", "", 0, 0, 0,
-                                        "", 0, "0", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays, DateTime.Now, "", "",
-                                        TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "",
+                                        "", 0, "0", 0, "", "", "", Oids.oidCity, TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays, DateTime.Now, "", "",
+                                        TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", Oids.oidCostCenter, "", "",
                                         "", insuranceCompany, insurancePolicy, DateTime.Now, DateTime.Now, new DateTime(2100, 12, 31), new DateTime(2100, 12, 31),
                                         false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true);
                                 }
