@@ -21,7 +21,7 @@ namespace time.track_portal.Employees {
 
         private const string ModuleAuditScheduleManagement = "4a6e396f-1d89-4f5d-b315-097aa408b859";
         private const string UserTypePortal = "Portal";
-        private const string StatusActive = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
+        private const string ServiceUserId = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
         private const string MovimentTypeBreakExit = "0570cc01-35b1-4060-a64b-dc047fcb5276";
         private const string MovimentTypeBreakEntry = "e1129b5a-e175-4e50-8a4c-01a4f89d5a53";
         private const string MovimentTypeWorkExit = "15fdeb65-f005-4af2-bce3-b65007b2044a";
@@ -64,7 +64,7 @@ namespace time.track_portal.Employees {
                     time.track.utils.Shared.Log.Error("", fex);
                 }
                 if (dtTasks == null) {
-                    dtTasks = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, StatusActive, true, false, false);
+                    dtTasks = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, ServiceUserId, true, false, false);
                 }
                 // This makes sure a "0" (no task) entry is always first, since code "0" means a
                 // plain punch in addMoviment.
@@ -430,7 +430,7 @@ namespace time.track_portal.Employees {
                 time.track.utils.Shared.Log.Error("", fex);
             }
             if (allowedTasks == null) {
-                allowedTasks = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, StatusActive, true, false, false);
+                allowedTasks = TimeTrackLogic.Logic.DbMethods.getAllTaskManagement("", false, ServiceUserId, true, false, false);
             }
             if (allowedTasks == null) {
                 return false;
