@@ -19,7 +19,7 @@ using time.track.utils.Shared;
 namespace time.track_portal.Employees {
     public partial class AddEmployeeMoviment : BasePage {
 
-        private const string ModuleAuditScheduleManagement = "4a6e396f-1d89-4f5d-b315-097aa408b859";
+        private const string AuditTypeAction = "4a6e396f-1d89-4f5d-b315-097aa408b859";
         private const string UserTypePortal = "Portal";
         private const string ServiceUserId = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
         private const string MovimentTypeBreakExit = "0570cc01-35b1-4060-a64b-dc047fcb5276";
@@ -52,7 +52,7 @@ namespace time.track_portal.Employees {
                 string textEN = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("AddMovementPanel", "EN"));
                 string textFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("AddMovementPanel", "FR"));
                 string textES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("AddMovementPanel", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
+                TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
                 dtTasks = null;
                 try {
                     // Only employees whose allowAllTasks is 0 get their own task list. If reading
@@ -199,7 +199,7 @@ namespace time.track_portal.Employees {
                                         String textEN = string.Format(Rm_GetString("NotAllowPortalMovement", "EN"));
                                         String textFR = string.Format(Rm_GetString("NotAllowPortalMovement", "FR"));
                                         String textES = string.Format(Rm_GetString("NotAllowPortalMovement", "ES"));
-                                        TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
+                                        TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
                                         // A rejection here also writes an audit entry before
                                         // returning.
                                         return "NotAllowPortalMovement";
@@ -372,7 +372,7 @@ namespace time.track_portal.Employees {
                                 string textEN = string.Format(Rm_GetString("SuccessfullyAddedMovement", "EN"));
                                 string textFR = string.Format(Rm_GetString("SuccessfullyAddedMovement", "FR"));
                                 string textES = string.Format(Rm_GetString("SuccessfullyAddedMovement", "ES"));
-                                TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
+                                TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
                                 
                                 // Runs only after the movement has been stored, using the same
                                 // time, device and position.
@@ -384,7 +384,7 @@ namespace time.track_portal.Employees {
                             string textEN = string.Format(Rm_GetString("TaskNotInZone", "EN"));
                             string textFR = string.Format(Rm_GetString("TaskNotInZone", "FR"));
                             string textES = string.Format(Rm_GetString("TaskNotInZone", "ES"));
-                            TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
+                            TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
                             return "TaskNotInZone";
                         }
                     } else {
@@ -392,7 +392,7 @@ namespace time.track_portal.Employees {
                         string textEN = string.Format(Rm_GetString("NeedToBeInZoneForMovimentsBeAccepted", "EN"));
                         string textFR = string.Format(Rm_GetString("NeedToBeInZoneForMovimentsBeAccepted", "FR"));
                         string textES = string.Format(Rm_GetString("NeedToBeInZoneForMovimentsBeAccepted", "ES"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
+                        TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
                         return "NotInZone";
                     }
                 } else {
@@ -400,7 +400,7 @@ namespace time.track_portal.Employees {
                     string textEN = string.Format(Rm_GetString("AlreadyHaveAMovementWithinTheGracePeriod", "EN"));
                     string textFR = string.Format(Rm_GetString("AlreadyHaveAMovementWithinTheGracePeriod", "FR"));
                     string textES = string.Format(Rm_GetString("AlreadyHaveAMovementWithinTheGracePeriod", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
+                    TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, UserTypePortal);
                     return "AlreadyHaveMovimentInTolerance";
                 }
             } catch (Exception ex) {
@@ -412,7 +412,7 @@ namespace time.track_portal.Employees {
             string textENE = string.Format(Rm_GetString("ErrorAddingMovement", "EN"));
             string textFRE = string.Format(Rm_GetString("ErrorAddingMovement", "FR"));
             string textESE = string.Format(Rm_GetString("ErrorAddingMovement", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit(ModuleAuditScheduleManagement, textPTE, textENE, textFRE, textESE, loggedIdUser, UserTypePortal);
+            TimeTrackLogic.Logic.Core.addSystemAudit(AuditTypeAction, textPTE, textENE, textFRE, textESE, loggedIdUser, UserTypePortal);
             return "ErrorAddMoviment";
         }
 
