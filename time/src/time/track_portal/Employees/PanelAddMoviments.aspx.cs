@@ -253,7 +253,7 @@ namespace time.track_portal.Employees
                         approvedBySuperior = AdminApproval;
                     }
 
-                    String movimentIdType = Oids.oidDevices;
+                    String idDevice = Oids.oidDevices;
                     string fUrl = "";
                     string idWorkSchedule = "";
                     string justifications = ASPxTextBoxJustification1.Text;
@@ -278,7 +278,7 @@ namespace time.track_portal.Employees
                         idZones = dtMovimentsEdit.Rows[0]["idZones"].ToString();
                     }
 
-                    string idMoviments = TimeTrackLogic.Logic.DbMethods.addMoviment(date, idEmployeeEdit, movimentType, movimentIdType, fUrl, loggedIdUser, justifications, workCode, latitude, longitude, approved, true, false, approvedBySuperior, 0, true, idZones);
+                    string idMoviments = TimeTrackLogic.Logic.DbMethods.addMoviment(date, idEmployeeEdit, movimentType, idDevice, fUrl, loggedIdUser, justifications, workCode, latitude, longitude, approved, true, false, approvedBySuperior, 0, true, idZones);
 
                     // "-1" from addMoviment means no row was created, so the approval, audit and
                     // movement checks are skipped.
@@ -303,7 +303,7 @@ namespace time.track_portal.Employees
 
                         #region check movs
 
-                        this.TimeTrackLogic.Logic.Core.CheckMovementsParameters(idEmployeeEdit, workCode, date, movimentIdType, "", "", null, approved);
+                        this.TimeTrackLogic.Logic.Core.CheckMovementsParameters(idEmployeeEdit, workCode, date, idDevice, "", "", null, approved);
 
                         #endregion
                     }
