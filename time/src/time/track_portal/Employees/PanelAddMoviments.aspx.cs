@@ -326,7 +326,7 @@ namespace time.track_portal.Employees
                     {
                         TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeEdit, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", date, "", "", "", "", "", idMoviments, "", "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployeeEdit + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement);
 
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeEdit, "6534b33a-e945-432a-90fa-645669c3eb03", date, "", "", "", "", "", idMoviments, "", "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployeeEdit + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeEdit, Oids.oidAlertsTypeMarkMoviments, date, "", "", "", "", "", idMoviments, "", "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployeeEdit + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement);
                     }
 
                     #endregion

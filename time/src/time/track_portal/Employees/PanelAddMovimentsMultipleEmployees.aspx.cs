@@ -247,7 +247,7 @@ namespace time.track_portal.Employees
                                 dia.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement);
 
                             TimeTrackLogic.Logic.Core.needToSendAlert(node.Key,
-                                "6534b33a-e945-432a-90fa-645669c3eb03", dia, "", "", "", "", "", idmov,
+                                Oids.oidAlertsTypeMarkMoviments, dia, "", "", "", "", "", idmov,
                                 "",
                                 "Employees/ApproveMoviments.aspx?idEmployee=" + node.Key + "&date=" +
                                 dia.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement);
