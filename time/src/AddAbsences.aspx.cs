@@ -3,6 +3,7 @@ using DevExpress.Web.ASPxTreeList;
 using System;
 using System.Data;
 using System.Linq;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
@@ -69,7 +70,7 @@ public class AddAbsences : BasePage {
                 string newVal = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Vacations", "EN"));
                 string newValF = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Vacations", "FR"));
                 string newValS = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Vacations", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", oldVal, newVal, newValF, newValS, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, oldVal, newVal, newValF, newValS, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadInitData();

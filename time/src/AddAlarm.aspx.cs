@@ -78,7 +78,7 @@ public partial class AddAlarm : BasePage
                 string EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Buzzer", "EN"));
                 string FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Buzzer", "FR"));
                 string ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Buzzer", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PT, EN, FR, ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PT, EN, FR, ES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 if (idAlarm != "-1")

@@ -6,6 +6,7 @@ using System.Security.Cryptography;
 using DevExpress.Web;
 
 using System.Web;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using System.Security.Principal;
 using System.Web.SessionState;
@@ -109,7 +110,7 @@ public partial class Alerts_AddAlerts : BasePage
                 string auditRecord_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Alerts", "ES"));
                 // The first argument is a fixed audit action id. The visit entry uses a different
                 // id from the update and insert entries written on save.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditRecord, auditRecord_EN, auditRecord_FR, auditRecord_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditRecord, auditRecord_EN, auditRecord_FR, auditRecord_ES, loggedIdUser, "Portal");
 
                 // The access log is written on every first load, including a visit that ends
                 // without a save.
@@ -1662,7 +1663,7 @@ public partial class Alerts_AddAlerts : BasePage
 
                 // The update audit uses its own action id, and the user id from the authentication
                 // parameters, not loggedIdUser.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", auditRecord, auditRecord_EN, auditRecord_FR, auditRecord_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, auditRecord, auditRecord_EN, auditRecord_FR, auditRecord_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
 
 
@@ -1739,7 +1740,7 @@ public partial class Alerts_AddAlerts : BasePage
 
 
                 // The insert audit uses a third action id, separate from visit and update.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", auditRecord, auditRecord_EN, auditRecord_FR, auditRecord_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, auditRecord, auditRecord_EN, auditRecord_FR, auditRecord_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 for (int i = 0; i < dtEmployees.Rows.Count; i++)
                 {

@@ -1,6 +1,7 @@
 using DevExpress.Web;
 using System;
 using System.Web.SessionState;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
 using Resources = time.track.logic.Shared;
@@ -58,7 +59,7 @@ public partial class Configurations_AddBreakType : BasePage
 
                 // This records that the page was viewed, with one description for each of PT, EN,
                 // FR and ES.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPT,descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPT,descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -95,7 +96,7 @@ public partial class Configurations_AddBreakType : BasePage
             string descriptionES = string.Format(Resources.Rm_GetString("BreakType", "ES") + " {0}", dt.Rows[0]["name"].ToString()); ;
             // Opening an existing break type for editing is audited separately, naming the break
             // type in each language.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
             ASPxTextBox1.Text = dt.Rows[0]["name"].ToString();
             ASPxTextBox2.Text = dt.Rows[0]["description"].ToString();
@@ -150,7 +151,7 @@ public partial class Configurations_AddBreakType : BasePage
                 string descriptionEN = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
                 string descriptionFR = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
                 string descriptionES = string.Format("{0}", Resources.Rm_GetString("NewBreakType", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTimeEditDuration.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.BreakTypeSuccessfullyAdded, "Success", "");
                 // After a successful add the name and description are cleared so another type can
@@ -258,7 +259,7 @@ public partial class Configurations_AddBreakType : BasePage
 
                 string descriptionES = string.Format("{0}", Resources.Rm_GetString("ChangeBreakType", lang) + " " + alteracoes);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 
                 // After an edit the user is sent back to the list page, while after an add they
                 // stay on this form.

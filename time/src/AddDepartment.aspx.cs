@@ -70,7 +70,7 @@ public partial class Configurations_AddDepartment : BasePage
                 string LogEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Departments", "EN"));
                 string LogFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Departments", "FR"));
                 string LogES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Departments", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 // Only edit mode loads existing values into the form.
@@ -108,7 +108,7 @@ public partial class Configurations_AddDepartment : BasePage
             string LogEN = string.Format(Shared.Rm_GetString("Department", "EN") + " {0}", dtDepartment.Rows[0]["name"].ToString());
             string LogFR = string.Format(Shared.Rm_GetString("Department", "FR") + " {0}", dtDepartment.Rows[0]["name"].ToString());
             string LogES = string.Format(Shared.Rm_GetString("Department", "ES") + " {0}", dtDepartment.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
 
             // The parent name starts as the "all" label and is replaced only when the parent is a
             // real department that can be found.
@@ -182,7 +182,7 @@ public partial class Configurations_AddDepartment : BasePage
                 string LogEN = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
                 string LogFR = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
                 string LogES = string.Format("{0}", Shared.Rm_GetString("NewDepartment", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ASPxTextBoxCss.Text + " ; " + ddNodes.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.DepartmentSuccessfullyAdded, "Success", "");
                 // The fields are cleared so several departments can be added one after another.
@@ -386,7 +386,7 @@ public partial class Configurations_AddDepartment : BasePage
 
                 string LogES = string.Format("{0}", Shared.Rm_GetString("ChangeDepartment", lang) + " " + sValuesOld_ES);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, LogPT, LogEN, LogFR, LogES, loggedIdUser, "Portal");
 
                 // After the alert the user is sent back to the department list.
                 ShowAlertBox(Resx.SuccessfullyModifiedDepartment, "Success", "EditDepartment.aspx");

@@ -32,7 +32,7 @@ public partial class Configurations_AddDevice : BasePage
             
             // The audit entry is written on every call that finds the terminal, before any field
             // is filled. It is recorded even if filling the form fails afterwards.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditRefPT, auditRefEN, auditRefFR, auditRefES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, auditRefPT, auditRefEN, auditRefFR, auditRefES, loggedIdUser, "Portal");
             
             ASPxTextBoxName.Text = dtDevice.Rows[0]["name"].ToString();
             ASPxTextBoxLocation.Text = dtDevice.Rows[0]["location"].ToString();

@@ -1,4 +1,5 @@
 using System;
+using time.track.logic;
 
 public partial class Configurations_AddDevice : BasePage
 {
@@ -256,7 +257,7 @@ public partial class Configurations_AddDevice : BasePage
                 String resultES = String.Format("{0}", time.track.logic.Shared.Rm_GetString("NewDevice", "ES") + " " + name + " ; " + ASPxComboBoxBrand.SelectedItem.Text + " ; " + ASPxComboBoxModel.SelectedItem.Text + " ; " + location + " ; " + address + " ; " + ASPxTextBoxPort.Text + " ;  ; " + ASPxTextBoxNumber.Text + " ; " + ASPxSpinEditTimezone.Text + " ; " + serialNumber + " ; " + ASPxTextBoxL.Text + " ; " + maskedPassword  + " ; " + changeES);
                 // The add entry is written only after addDevices has succeeded. It uses a
                 // different audit id from the edit entry further down.
-                Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", resultPT, resultEN, resultFR, resultES, loggedIdUser, "Portal");
+                Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, resultPT, resultEN, resultFR, resultES, loggedIdUser, "Portal");
 
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.DeviceSuccessfullyAdded, "Success");
                 // Only these text boxes are cleared after a successful add. Location, login,
@@ -762,7 +763,7 @@ public partial class Configurations_AddDevice : BasePage
                 
                 // The edit entry is written only after changeDevices returns 0, and it uses its
                 // own audit id, separate from the add entry.
-                Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", originalValuesPT, originalValuesEN, originalValuesFR, originalValuesES, loggedIdUser, "Portal");
+                Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, originalValuesPT, originalValuesEN, originalValuesFR, originalValuesES, loggedIdUser, "Portal");
 
 
                 // This success alert passes EditDevice.aspx as a third argument, unlike the add

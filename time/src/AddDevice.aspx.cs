@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Web;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 public partial class Configurations_AddDevice : BasePage 
@@ -133,7 +134,7 @@ public partial class Configurations_AddDevice : BasePage
                 string strEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Devices", "EN"));
                 string strFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Devices", "FR"));
                 string strES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Devices", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strPT, strEN, strFR, strES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strPT, strEN, strFR, strES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 loadData();

@@ -62,7 +62,7 @@ public class News_AddEditNews : BasePage
                 string DescEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("News", "EN"));
                 string DescFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("News", "FR"));
                 string DescES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("News", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -97,7 +97,7 @@ public class News_AddEditNews : BasePage
             string DescEN = string.Format(time.track.logic.Shared.Rm_GetString("News", "EN"), dtNewsDetails.Rows[0]["name"].ToString());
             string DescFR = string.Format(time.track.logic.Shared.Rm_GetString("News", "FR"), dtNewsDetails.Rows[0]["name"].ToString());
             string DescES = string.Format(time.track.logic.Shared.Rm_GetString("News", "ES"), dtNewsDetails.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
             
             ASPxTextBoxName.Text = dtNewsDetails.Rows[0]["name"].ToString();
             DemoHtmlEditor.Html = dtNewsDetails.Rows[0]["description"].ToString();
@@ -148,7 +148,7 @@ public class News_AddEditNews : BasePage
                 string DescEN = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "EN") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
                 string DescFR = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "FR") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
                 string DescES = string.Format("{0}", time.track.logic.Shared.Rm_GetString("NewsCreated", "ES") + " " + ASPxTextBoxName.Text + " ; " + DemoHtmlEditor.Html + " ; " + ASPxDateEditStart.Text + " ; " + ASPxDateEditStop.Text + " ; " + ASPxComboBoxType.SelectedItem.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
                 
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.NewsAddedSuccessfully, "Success", "");
                 ASPxTextBoxName.Text = "";
@@ -297,7 +297,7 @@ public class News_AddEditNews : BasePage
             //altera os dados na base de dados
             if (TimeTrackLogic.Logic.DbMethods.changeNews(idNews, ASPxTextBoxName.Text, DemoHtmlEditor.Html, ASPxComboBoxType.Value.ToString(), ASPxDateEditStart.Date.Date, ASPxDateEditStop.Date.Date.AddDays(1).AddSeconds(-1)) == 0)
             {
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
                 
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.NewsChangedSuccessfully, "Success", "ListNews.aspx");
             }

@@ -74,7 +74,7 @@ public partial class Configurations_AddHoliday : BasePage
                     string sAudit2 = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Holidays", "EN"));
                     string sAudit3 = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Holidays", "FR"));
                     string sAudit4 = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Holidays", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", sAudit1, sAudit2, sAudit3, sAudit4,
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, sAudit1, sAudit2, sAudit3, sAudit4,
                         loggedIdUser, "Portal");
 
                     #endregion
@@ -135,7 +135,7 @@ public partial class Configurations_AddHoliday : BasePage
                 string sAudit2 = string.Format(Shared.Rm_GetString("Holiday", "EN") + " {0}", dtHoliday.Rows[0]["name"].ToString());
                 string sAudit3 = string.Format(Shared.Rm_GetString("Holiday", "FR") + " {0}", dtHoliday.Rows[0]["name"].ToString());
                 string sAudit4 = string.Format(Shared.Rm_GetString("Holiday", "ES") + " {0}", dtHoliday.Rows[0]["name"].ToString());
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", sAudit1, sAudit2, sAudit3, sAudit4,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, sAudit1, sAudit2, sAudit3, sAudit4,
                     loggedIdUser, "Portal");
                 #endregion
 
@@ -236,7 +236,7 @@ public partial class Configurations_AddHoliday : BasePage
                                            + ASPxTextBoxDescription.Text + " ; "
                                            + Shared.Rm_GetString("Fixed", "ES"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", sAudit1, sAudit2, sAudit3, sAudit4,
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, sAudit1, sAudit2, sAudit3, sAudit4,
                     loggedIdUser, "Portal");
                 }
                 else
@@ -265,7 +265,7 @@ public partial class Configurations_AddHoliday : BasePage
                                            + ASPxComboBoxCity.SelectedItem.Text + " ; "
                                            + ASPxTextBoxDescription.Text);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", sAudit1, sAudit2, sAudit3, sAudit4,
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, sAudit1, sAudit2, sAudit3, sAudit4,
                     loggedIdUser, "Portal");
                 }
 
@@ -412,7 +412,7 @@ public partial class Configurations_AddHoliday : BasePage
                 String sAudit4 = string.Format("{0}", Shared.Rm_GetString("ChangeHoliday", sLang) + " " + logES);
 
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", sAudit1, sAudit2, sAudit3, sAudit4,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, sAudit1, sAudit2, sAudit3, sAudit4,
                         loggedIdUser, "Portal");
                 #endregion
                 // After a successful edit, the alert returns the user to the holiday list. A

@@ -57,7 +57,7 @@ public partial class Schedules_AddMonthScale : BasePage
                     string DescAuditEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("MonthlyPlan", "EN"));
                     string DescAuditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MonthlyPlan", "FR"));
                     string DescAuditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MonthlyPlan", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                     // The null check means a missing id shows an empty form. The ButtonAdd_Click
@@ -92,7 +92,7 @@ public partial class Schedules_AddMonthScale : BasePage
             string DescAuditEN = string.Format(Shared.Rm_GetString("MonthlyScale0", "EN"), dtProfile[0]["name"].ToString());
             string DescAuditFR = string.Format(Shared.Rm_GetString("MonthlyScale0", "FR"), dtProfile[0]["name"].ToString());
             string DescAuditES = string.Format(Shared.Rm_GetString("MonthlyScale0", "ES"), dtProfile[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
             ASPxTextBox1.Text = dtProfile[0]["name"].ToString();
             ASPxTextBox2.Text = dtProfile[0]["description"].ToString();
             ASPxTextBox3.Text = dtProfile[0]["code"].ToString();
@@ -159,7 +159,7 @@ public partial class Schedules_AddMonthScale : BasePage
                         string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "EN") + " ; " + Shared.Rm_GetString("ActiveM", "EN"));
                         string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "FR") + " ; " + Shared.Rm_GetString("ActiveM", "FR"));
                         string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "ES") + " ; " + Shared.Rm_GetString("ActiveM", "ES"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     else if (ASPxCheckBoxAvailable.Checked && !ASPxCheckBoxAtive.Checked)
                     {
@@ -167,7 +167,7 @@ public partial class Schedules_AddMonthScale : BasePage
                         string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "EN"));
                         string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "FR"));
                         string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("availableToAllDepartments", "ES"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     else if (!ASPxCheckBoxAvailable.Checked && ASPxCheckBoxAtive.Checked)
                     {
@@ -175,7 +175,7 @@ public partial class Schedules_AddMonthScale : BasePage
                         string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "EN"));
                         string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "FR"));
                         string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text + " ; " + Shared.Rm_GetString("ActiveM", "ES"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     else
                     {
@@ -183,7 +183,7 @@ public partial class Schedules_AddMonthScale : BasePage
                         string DescAuditEN = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
                         string DescAuditFR = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
                         string DescAuditES = string.Format("{0}", Shared.Rm_GetString("AddedMonthlyScale", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ddNodes.Text);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     }
                     ShowAlertBox(Resx.MonthlyPlanSuccessfullyAdded, "Success");
                     // Department links are saved only after a new id exists. The cached profile
@@ -308,7 +308,7 @@ public partial class Schedules_AddMonthScale : BasePage
                         DescAuditES2 += (string.Format(Shared.Rm_GetString("ChangedField", code), Shared.Rm_GetString("ActiveM", code), dtProfile[0]["enabled"].ToString(), ASPxCheckBoxAtive.Checked.ToString()));
                     }
                     string DescAuditES = string.Format("{0}", Shared.Rm_GetString("MonthlyScaleChanged", code) + " " + DescAuditES2);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, DescAuditPT, DescAuditEN, DescAuditFR, DescAuditES, loggedIdUser, "Portal");
                     
 
                     // After an edit, the success alert sends the user back to the plan list. After

@@ -79,7 +79,7 @@ public class AddNewEmployee : BasePage
                 string DescEN = Shared.Rm_GetString(idEmployee == "-1" ? "EmployeeAddPageView" : "EmployeesEditPageView", "EN");
                 string DescFR = Shared.Rm_GetString(idEmployee == "-1" ? "EmployeeAddPageView" : "EmployeesEditPageView", "FR");
                 string DescES = Shared.Rm_GetString(idEmployee == "-1" ? "EmployeeAddPageView" : "EmployeesEditPageView", "ES");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -279,7 +279,7 @@ public class AddNewEmployee : BasePage
             string DescEN = Shared.Rm_GetString("EmployeeChanged", "EN") + " " + ChangedFields(old, "EN");
             string DescFR = Shared.Rm_GetString("EmployeeChanged", "FR") + " " + ChangedFields(old, "FR");
             string DescES = Shared.Rm_GetString("EmployeeChanged", "ES") + " " + ChangedFields(old, "ES");
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, DescPT, DescEN, DescFR, DescES, loggedIdUser, "Portal");
 
             ReloadEmployees();
             ShowAlertBox(Resx.DataUpdatedSuccessfully, "Success", "Employees.aspx");

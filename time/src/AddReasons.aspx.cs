@@ -69,7 +69,7 @@ public partial class Configurations_AddReasons : BasePage
             string strObs_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Add", "ES") + " " + Shared.Rm_GetString("AbsenceReason", "ES"));
             // The page-view audit is written once per real visit, with the text in all four
             // languages. Callbacks from the checkboxes and combos do not add more entries.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", strObs_PT, strObs_EN, strObs_FR, strObs_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, strObs_PT, strObs_EN, strObs_FR, strObs_ES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             // The colour lists, contingent list and level list must exist before BindDetails runs,
@@ -1351,7 +1351,7 @@ public partial class Configurations_AddReasons : BasePage
                     //ESPANHOL - FIM
                     #endregion
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", strObs_PT, strObs_EN, strObs_FR, strObs_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, strObs_PT, strObs_EN, strObs_FR, strObs_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 }
                 catch (Exception ex)
                 {
@@ -1571,7 +1571,7 @@ public partial class Configurations_AddReasons : BasePage
                 string strOGA_EN = Shared.Rm_GetString("NewReasons", "EN") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_EN;
                 string strOGA_FR = Shared.Rm_GetString("NewReasons", "FR") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_FR;
                 string strOGA_ES = Shared.Rm_GetString("NewReasons", "ES") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxTextBoxCode.Text + " ; " + Color + " ; " + txtColor + " ; " + ASPxSpinEditHourPackageMinDayMinutes.Text + " ; " + ASPxSpinEdit1.Text + " ; " + strObsT_ES;
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", strOGA_PT, strOGA_EN, strOGA_FR, strOGA_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, strOGA_PT, strOGA_EN, strOGA_FR, strOGA_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                 // The insert alert passes no target URL, unlike the update alert, so the user is
                 // not sent back to the list.
                 this.ShowAlertBox(Localization.ReasonCreatedSuccessfully, "Success", "");

@@ -26,7 +26,7 @@ using time.track.logic.Resources.Localization;
                 string auditMessES = string.Format(time.track.logic.Shared.Rm_GetString("DailyPlan0", "ES"), DtScheduleDetails.Rows[0]["name"].ToString());
                 // This audit id marks the schedule being opened. The break-creation audit further
                 // down uses a different id.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditMessPT, auditMessEN, auditMessFR, auditMessES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, auditMessPT, auditMessEN, auditMessFR, auditMessES, loggedIdUser, "Portal");
 
                 ASPxTextBoxName.Text = DtScheduleDetails.Rows[0]["name"].ToString();
                 this.ASPxTextBoxCode.Text = DtScheduleDetails.Rows[0]["code"].ToString();
@@ -489,7 +489,7 @@ using time.track.logic.Resources.Localization;
                        + " ; " + ASPxTimeEditBreakDuration.Text.ToString() + " ; " + ASPxTimeEditBreakTolerance.Text + " ; " + ASPxTextBoxNotDiscount.Text);
                 var auditMessES = string.Format(time.track.logic.Shared.Rm_GetString("PauseCreated", "ES") + " {0}", ASPxTimeEditBreakStart.Text.ToString() + " ; " + ASPxTimeEditBreakEnd.Text.ToString() + " ; " + ASPxComboBoxBreakType.SelectedItem.Text.ToString()
                        + " ; " + ASPxTimeEditBreakDuration.Text.ToString() + " ; " + ASPxTimeEditBreakTolerance.Text + " ; " + ASPxTextBoxNotDiscount.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", auditMessPT, auditMessEN, auditMessFR, auditMessES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, auditMessPT, auditMessEN, auditMessFR, auditMessES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
  
                 // The selection is reset so that a later change or delete does not act on a stale
                 // row.

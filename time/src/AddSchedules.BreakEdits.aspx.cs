@@ -162,7 +162,7 @@ public partial class Schedules_AddSchedules : BasePage
                     string breakTypeAddedStringES = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
                     // Stores one audit entry holding all four language texts. Its id is different
                     // from the one used for deletion.
-                    Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", breakTypeAddedStringPT, breakTypeAddedStringEN, breakTypeAddedStringFR, breakTypeAddedStringES, UserAutentication.IdUser, "Portal");
+                    Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, breakTypeAddedStringPT, breakTypeAddedStringEN, breakTypeAddedStringFR, breakTypeAddedStringES, UserAutentication.IdUser, "Portal");
                     //Audit End
                     ShowAlertBox(Resources.Localization.Resx.PauseSuccessfullyChanged, "Success");
 
@@ -198,7 +198,7 @@ public partial class Schedules_AddSchedules : BasePage
                 string breakTypeAddedStringFR = string.Format(Shared.Rm_GetString("PauseDeleted", "FR"), breaksDataTable.Rows[count]["breakType"].ToString());
                 string breakTypeAddedStringES = string.Format(Shared.Rm_GetString("PauseDeleted", "ES"), breaksDataTable.Rows[count]["breakType"].ToString());
                 // All four language texts are stored in one entry, as on change.
-                Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", breakTypeAddedStringPT, breakTypeAddedStringEN, breakTypeAddedStringFR, breakTypeAddedStringES, loggedIdUser, "Portal");
+                Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, breakTypeAddedStringPT, breakTypeAddedStringEN, breakTypeAddedStringFR, breakTypeAddedStringES, loggedIdUser, "Portal");
                 //Audit End
 
                 breaksDataTable.Rows.RemoveAt(count);

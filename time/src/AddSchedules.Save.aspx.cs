@@ -270,7 +270,7 @@ public partial class Schedules_AddSchedules : BasePage
 
                 // The audit entry is written before the update is attempted, so it exists even
                 // when the update below fails.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", OldPt, OldEn, OldFr, OldEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, OldPt, OldEn, OldFr, OldEs, loggedIdUser, "Portal");
 
                 // UpdateSchedules returns -1 on failure. Any other value counts as success.
                 if (TimeTrackLogic.Logic.DbMethods.UpdateSchedules(idSchedule, name, Wo, eh, es, inCS, inCE, outCS, outCE, OnlyBreaks, ASPxComboBoxColor.SelectedItem.Text.ToString(), Convert.ToInt32(ASPxTextBoxMinFunc.Text.ToString()), Convert.ToInt32(ASPxTextBoxMaxFunc.Text.ToString()), ASPxTextBoxAbrev.Text, ASPxComboBoxTextColor.SelectedItem.Text.ToString(), ASPxCheckBoxIgnorePause.Checked, ASPxCheckBoxIsentWeek.Checked, WorkHours, Dayh, ASPxCheckBoxPreviousDay.Checked, ASPxTextBoxCode.Text, ASPxTimeEditPauseTime.DateTime, ASPxCheckBoxFirstPeriod.Checked, ASPxTimeEditFirstDateFixed.DateTime, ASPxTimeEditSecondDateFixed.DateTime, ASPxCheckBoxSecondPeriod.Checked, ASPxTimeEditSecondDateInitFixed.DateTime, ASPxTimeEditSecondDateEndFixed.DateTime, Convert.ToDateTime(ASPxTextBoxNotDiscount.Text), ASPxCheckBoxAvailableToAll.Checked, ASPxCheckBoxAtive.Checked, ASPxCheckBoxRestWeek.Checked, ASPxCheckBoxRestRequired.Checked, ASPxTimeEditToleranceWeekIsento.DateTime, ASPxCheckBoxMonthIsento.Checked, MonthHours, ASPxTimeEditToleranceMonthIsento.DateTime, ASPxCheckBoxCountAsNightHours.Checked) != -1)
@@ -438,7 +438,7 @@ public partial class Schedules_AddSchedules : BasePage
 
                 // Uses a different audit identifier from the one used for edits. As with edits,
                 // the entry is written before the insert runs.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", LogPT, LogEn, LogFr, LogEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, LogPT, LogEn, LogFr, LogEs, loggedIdUser, "Portal");
 
 
                 // addSchedules returns the new schedule id as a string, or "-1" on failure.

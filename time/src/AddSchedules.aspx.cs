@@ -182,7 +182,7 @@ public partial class Schedules_AddSchedules : BasePage
             string goalF = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddDailyPlan", "FR"));
             string goalS = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddDailyPlan", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", goalP, goalE, goalF, goalS, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, goalP, goalE, goalF, goalS, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             HasError = false;

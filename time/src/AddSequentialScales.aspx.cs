@@ -75,7 +75,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             string toLogFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddChangeDeleteSequentialScales", "FR"));
             string toLogES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddChangeDeleteSequentialScales", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", toLogPT, toLogEN, toLogFR, toLogES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, toLogPT, toLogEN, toLogFR, toLogES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -265,7 +265,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
         string toLogFR = string.Format(Shared.Rm_GetString("FieldsClear", "FR") + " " + Resx.Code + " ; " + Resx.Name + " ; " + Resx.NumberOfDays);
         string toLogES = string.Format(Shared.Rm_GetString("FieldsClear", "ES") + " " + Resx.Code + " ; " + Resx.Name + " ; " + Resx.NumberOfDays);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
     }
 
     protected void ButtonNew_Click(object sender, EventArgs e)
@@ -450,7 +450,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             }
             toLogES = string.Format("{0} {1}", Shared.Rm_GetString("SequentialScaleChanged", esToLang), toLogES);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             // On success the alert sends the user back to the list page.
             ShowAlertBox(Resx.CaleSequentialChangedSuccessfully,
@@ -498,7 +498,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
                 string toLogFR = string.Format("{0} {1} ; {2} ; {3} ; {4}", Shared.Rm_GetString("SequentialScaleCreated", "FR"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text, Shared.Rm_GetString("ActiveF", "FR"));
                 string toLogES = string.Format("{0} {1} ; {2} ; {3} ; {4}", Shared.Rm_GetString("SequentialScaleCreated", "ES"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text, Shared.Rm_GetString("ActiveF", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
             else
             {
@@ -507,7 +507,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
                 string toLogFR = string.Format("{0} {1} ; {2} ; {3} ; ", Shared.Rm_GetString("SequentialScaleCreated", "FR"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text);
                 string toLogES = string.Format("{0} {1} ; {2} ; {3} ; ", Shared.Rm_GetString("SequentialScaleCreated", "ES"), ASPxTextBoxBreakStart.Text, ASPxTextBoxBreakEnd.Text, ASPxSpinEditNumberDays.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
             }
 
             ShowAlertBox(Resx.ScaleSequentialAddedSuccessfully,
@@ -544,7 +544,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
         string toLogFR = string.Format(Shared.Rm_GetString("DailyPlanSequentialClear", "FR"));
         string toLogES = string.Format(Shared.Rm_GetString("DailyPlanSequentialClear", "ES"));
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, toLogPT, toLogEN, toLogFR, toLogES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
         ASPxGridViewSequentialScales.DataSource = sequence;
         ASPxGridViewSequentialScales.DataBind();

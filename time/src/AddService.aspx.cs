@@ -127,7 +127,7 @@ public partial class Configurations_AddService : BasePage
                 string requestSpanish = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Service", "ES"));
                 // Each audit entry stores the same message in four languages, built from the
                 // resource strings for each language.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", requestPersonalized, requestEnglish, requestFrench, requestSpanish, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, requestPersonalized, requestEnglish, requestFrench, requestSpanish, this.loggedIdUser, "Portal");
                 TreeDeps.ExpandAll();
 
                 buildListBox();
@@ -962,7 +962,7 @@ public partial class Configurations_AddService : BasePage
                 string requestEnglish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "EN") + " " + requestChangesEnglish);
                 string requestFrench = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "FR") + " " + requestChangesFrench);
                 string requestSpanish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceChanged", "ES") + " " + requestChangesSpanish);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", requestPersonalized, requestEnglish, requestFrench, requestSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, requestPersonalized, requestEnglish, requestFrench, requestSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(Resx.ServiceUpdatedSuccessfully, "Success", "");
             }
@@ -1017,7 +1017,7 @@ public partial class Configurations_AddService : BasePage
                 string requestEnglish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "EN") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesEnglish);
                 string requestFrench = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "FR") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesFrench);
                 string requestSpanish = String.Format("{0}", time.track.logic.Shared.Rm_GetString("ServiceCreated", "ES") + " " + name + "; " + ASPxComboBoxType.SelectedItem.Text + "; " + hour + "; " + date.ToString() + "; " + daysToRepeat + "; " + ASPxSpinEditNumberDays.Text + "; " + ASPxTimeEdit1.Text + "; " + ASPxTimeEdit2.Text + "; " + ddNodes.Text + "; " + ASPxTextBoxCompanyNumber.Text + "; " + ASPxTextBoxFileName.Text + "; " + requestChangesSpanish);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", requestPersonalized, requestEnglish, requestFrench, requestSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, requestPersonalized, requestEnglish, requestFrench, requestSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(Resx.ServiceAddedSuccessfully, "Success", "");
             }

@@ -446,7 +446,7 @@ public class ServiceScales_AddServices : BasePage
             string logES = String.Format(Shared.Rm_GetString("ScheduleServiceCreated", "ES"), ASPxComboBoxSchedule.SelectedItem.Text, ASPxSpinEditEfetive.Text, daysChanged);
             // The audit ids follow one pattern across this page: ...855 for a creation, ...857 for
             // a change and ...858 for a deletion.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
         }
        
     }
@@ -483,7 +483,7 @@ public class ServiceScales_AddServices : BasePage
                 string logEN = String.Format(Shared.Rm_GetString("ScheduleDeleted", "EN"), scheduleDeleted);
                 string logFR = String.Format(Shared.Rm_GetString("ScheduleDeleted", "FR"), scheduleDeleted);
                 string logES = String.Format(Shared.Rm_GetString("ScheduleDeleted", "ES"), scheduleDeleted);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             }
         }
         catch (Exception ex)
@@ -731,7 +731,7 @@ public class ServiceScales_AddServices : BasePage
                 selectRow[0]["numberOfEmpl"] = Convert.ToInt32(ASPxSpinEditEfetive.Text);
 
                 // The audit is written after the row has been updated.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
                 ASPxGridViewSchedules.DataSource = dtScalesSchedules;
                 ASPxGridViewSchedules.KeyFieldName = "idScalesServicesSchedules";
@@ -797,7 +797,7 @@ public class ServiceScales_AddServices : BasePage
                 string logEN = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "EN") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
                 string logFR = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "FR") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
                 string logES = String.Format("{0}", Shared.Rm_GetString("ServiceCreated", "ES") + " " + ASPxTextBoxName.Text + " ; " + ASPxTextBoxDescr.Text + " ; " + ASPxSpinEditMinColab.Text + " ; " + ASPxSpinEditMaxColab.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
                 // The success alert redirects to Services.aspx, but the schedules and rules are
                 // still written below during this same request.
                 ShowAlertBox(Resx.ServiceAddedSuccessfully, "Success", "Services.aspx");
@@ -907,7 +907,7 @@ public class ServiceScales_AddServices : BasePage
                 //-------------------------------------------------------
                 string logES = String.Format("{0}", Shared.Rm_GetString("ServiceChanged", lang) + " " + changesES);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
                 ShowAlertBox(Resx.ServiceUpdatedSuccessfully, "Success", "Services.aspx");
             }
             else
@@ -1054,7 +1054,7 @@ public class ServiceScales_AddServices : BasePage
             string logEN = String.Format(Shared.Rm_GetString("RuleServiceCreated", "EN") + " " + ASPxComboBoxRule.SelectedItem.Text + " ; " + ASPxSpinEditValue1.Text + " ; " + ASPxSpinEditValue2.Text + " ; " + ASPxComboBoxBackColor.Text + " ; " + ASPxComboBoxTextColor.Text);
             string logFR = String.Format(Shared.Rm_GetString("RuleServiceCreated", "FR") + " " + ASPxComboBoxRule.SelectedItem.Text + " ; " + ASPxSpinEditValue1.Text + " ; " + ASPxSpinEditValue2.Text + " ; " + ASPxComboBoxBackColor.Text + " ; " + ASPxComboBoxTextColor.Text);
             string logES = String.Format(Shared.Rm_GetString("RuleServiceCreated", "ES") + " " + ASPxComboBoxRule.SelectedItem.Text + " ; " + ASPxSpinEditValue1.Text + " ; " + ASPxSpinEditValue2.Text + " ; " + ASPxComboBoxBackColor.Text + " ; " + ASPxComboBoxTextColor.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
         }
     }
 
@@ -1222,7 +1222,7 @@ public class ServiceScales_AddServices : BasePage
                 ASPxGridViewRules.KeyFieldName = "idScalesServicesRules";
                 ASPxGridViewRules.DataBind();
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             }
         }
         catch (Exception ex)
@@ -1263,7 +1263,7 @@ public class ServiceScales_AddServices : BasePage
             string logEN = String.Format(Shared.Rm_GetString("RuleDeleted", "EN"), ruleDeleted);
             string logFR = String.Format(Shared.Rm_GetString("RuleDeleted", "FR"), ruleDeleted);
             string logES = String.Format(Shared.Rm_GetString("RuleDeleted", "ES"), ruleDeleted);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
         }
         catch (Exception ex)
         {

@@ -50,7 +50,7 @@ public partial class AddVacations : BasePage
                 var enMessage = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Vacations", "EN"));
                 var frMessage = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Vacations", "FR"));
                 var esMessage = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Vacations", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptMessage, enMessage, frMessage, esMessage, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptMessage, enMessage, frMessage, esMessage, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadVacTypes();
 
@@ -446,7 +446,7 @@ public partial class AddVacations : BasePage
                                     var Message = string.Format(Shared.Rm_GetString("VacationsToDayEmployee", "EN"), date.ToString("yyyy-MM-dd"), dtEmp.Rows[0]["name"]);
                                     var sMensagem = string.Format(Shared.Rm_GetString("VacationsToDayEmployee", "FR"), date.ToString("yyyy-MM-dd"), dtEmp.Rows[0]["name"]);
                                     var mensaje = string.Format(Shared.Rm_GetString("VacationsToDayEmployee", "ES"), date.ToString("yyyy-MM-dd"), dtEmp.Rows[0]["name"]);
-                                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", Mensagem, Message, sMensagem, mensaje, Parameters.UserAutentication.IdUser, "Portal");
+                                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, Mensagem, Message, sMensagem, mensaje, Parameters.UserAutentication.IdUser, "Portal");
 
                                     var approved = true;
                                     if (!Parameters.UserAutentication.AdminApproval)
@@ -712,7 +712,7 @@ public partial class AddVacations : BasePage
                             var Message = string.Format(Shared.Rm_GetString("VacationsToDayEmployee", "EN"), startDat.ToString("yyyy-MM-dd"), dtEmp.Rows[0]["name"]);
                             var sMensagem = string.Format(Shared.Rm_GetString("VacationsToDayEmployee", "FR"), startDat.ToString("yyyy-MM-dd"), dtEmp.Rows[0]["name"]);
                             var mensaje = string.Format(Shared.Rm_GetString("VacationsToDayEmployee", "ES"), startDat.ToString("yyyy-MM-dd"), dtEmp.Rows[0]["name"]);
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", Mensagem, Message, sMensagem, mensaje, Parameters.UserAutentication.IdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, Mensagem, Message, sMensagem, mensaje, Parameters.UserAutentication.IdUser, "Portal");
 
                             // The edit path updates the single existing record with the whole
                             // range and total, instead of creating one record per day.

@@ -71,7 +71,7 @@ public partial class Warnings_AddWarning : BasePage
             string mensagemIdentificacao_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddWarning", "FR"));
             string mensagemIdentificacao_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddWarning", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensagemIdentificacao_PT, mensagemIdentificacao_EN, mensagemIdentificacao_FR, mensagemIdentificacao_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, mensagemIdentificacao_PT, mensagemIdentificacao_EN, mensagemIdentificacao_FR, mensagemIdentificacao_ES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -159,7 +159,7 @@ public partial class Warnings_AddWarning : BasePage
             string mensagemIdentificacao_FR = string.Format(Shared.Rm_GetString("Warning", "FR") + " {0}", dtWarning.Rows[0]["title"].ToString()); ;
             string mensagemIdentificacao_ES = string.Format(Shared.Rm_GetString("Warning", "ES") + " {0}", dtWarning.Rows[0]["title"].ToString()); ;
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", mensagemIdentificacao_PT, mensagemIdentificacao_EN, mensagemIdentificacao_FR, mensagemIdentificacao_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, mensagemIdentificacao_PT, mensagemIdentificacao_EN, mensagemIdentificacao_FR, mensagemIdentificacao_ES, loggedIdUser, "Portal");
 
 
             ASPxTextBoxTitle.Text = dtWarning.Rows[0]["title"].ToString().Replace("\"", "").Replace("'", "");
@@ -347,7 +347,7 @@ public partial class Warnings_AddWarning : BasePage
 
             string mensagemIdentificacao_ES = Shared.Rm_GetString("WarningChanged", auditLang) + " " + esAuditStr;
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", mensagemIdentificacao_PT, mensagemIdentificacao_EN, mensagemIdentificacao_FR, mensagemIdentificacao_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, mensagemIdentificacao_PT, mensagemIdentificacao_EN, mensagemIdentificacao_FR, mensagemIdentificacao_ES, loggedIdUser, "Portal");
 
 
             if (TimeTrackLogic.Logic.DbMethods.UpdateWarningDeps(idWarning, ASPxTextBoxTitle.Text.Replace("\"", "").Replace("'", ""), ASPxMemo1.Text.Replace("\"", "").Replace("'", ""), ASPxDateEditDatePublish.Date, dtEmployees) >= 0)
@@ -375,7 +375,7 @@ public partial class Warnings_AddWarning : BasePage
                     string frAuditStr = Shared.Rm_GetString("WarningCreated", "FR") + " " + ASPxTextBoxTitle.Text + " ; " + ASPxMemo1.Text + " ; " + ASPxDateEditDatePublish.Date.ToString();
                     string esAuditStr = Shared.Rm_GetString("WarningCreated", "ES") + " " + ASPxTextBoxTitle.Text + " ; " + ASPxMemo1.Text + " ; " + ASPxDateEditDatePublish.Date.ToString();
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", ptAuditStr, enAuditStr, frAuditStr, esAuditStr, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, ptAuditStr, enAuditStr, frAuditStr, esAuditStr, loggedIdUser, "Portal");
 
 
 

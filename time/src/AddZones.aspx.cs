@@ -84,7 +84,7 @@ public partial class Zones_AddZones : BasePage
                 string textoEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Zones", "EN"));
                 string textoFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Zones", "FR"));
                 string textoES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Zones", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
                 #endregion
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 // BindDetails runs only on the first load, after Polignos has been reset, so
@@ -118,7 +118,7 @@ public partial class Zones_AddZones : BasePage
             string textoEN = string.Format(time.track.logic.Shared.Rm_GetString("Zone", "EN") + " {0}", dt.Rows[0]["name"].ToString());
             string textoFR = string.Format(time.track.logic.Shared.Rm_GetString("Zone", "FR") + " {0}", dt.Rows[0]["name"].ToString());
             string textoES = string.Format(time.track.logic.Shared.Rm_GetString("Zone", "ES") + " {0}", dt.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
             #endregion
             ASPxTextBoxName.Text = dt.Rows[0]["name"].ToString();
 
@@ -247,7 +247,7 @@ public partial class Zones_AddZones : BasePage
                     string textoEN = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "EN") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
                     string textoFR = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "FR") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
                     string textoES = string.Format(time.track.logic.Shared.Rm_GetString("NewZone", "ES") + " {0}", ASPxTextBoxName.Text + " ; " + " ; " + " ; " + ddNodes.Text);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, textoPT, textoEN, textoFR, textoES, loggedIdUser, "Portal");
                     #endregion
                     ShowAlertBox(Resx.ZonesAddingSuccess, "Success", "ListZones.aspx");
                     ASPxTextBoxName.Text = "";
@@ -310,7 +310,7 @@ public partial class Zones_AddZones : BasePage
                     DTaskES = string.Format(time.track.logic.Shared.Rm_GetString("ChangedField", laguage), time.track.logic.Shared.Rm_GetString("Tasks", laguage), ddNodes.Text, ddNodes.Text) + "";
                     textESZone = string.Format(time.track.logic.Shared.Rm_GetString("ChangeZone", laguage) + " {0}", textoES + DTaskES);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPTZone, textENZone, textFRZone, textESZone, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, textPTZone, textENZone, textFRZone, textESZone, loggedIdUser, "Portal");
                     #endregion
 
 

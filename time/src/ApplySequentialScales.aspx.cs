@@ -76,7 +76,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
                 string event_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ApplySequentialScales", "EN"));
                 string event_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ApplySequentialScales", "FR"));
                 string event_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApplySequentialScales", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", event_PT, event_EN, event_FR, event_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, event_PT, event_EN, event_FR, event_ES, loggedIdUser, "Portal");
                 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 try
@@ -558,7 +558,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
                         string event_EN = string.Format(Shared.Rm_GetString("ApplySequentialScaleCiclic", "EN"), this.ASPxComboBox1.SelectedItem.Text, this.ASPxComboBoxScale.SelectedItem.Text, this.ASPxComboBoxNumber.SelectedItem.Text, this.ASPxDropDownEditDaysToRepeat.Text, this.ASPxDateEdit1.Text, this.ASPxDateEdit2.Text);
                         string event_FR = string.Format(Shared.Rm_GetString("ApplySequentialScaleCiclic", "FR"), this.ASPxComboBox1.SelectedItem.Text, this.ASPxComboBoxScale.SelectedItem.Text, this.ASPxComboBoxNumber.SelectedItem.Text, this.ASPxDropDownEditDaysToRepeat.Text, this.ASPxDateEdit1.Text, this.ASPxDateEdit2.Text);
                         string event_ES = string.Format(Shared.Rm_GetString("ApplySequentialScaleCiclic", "ES"), this.ASPxComboBox1.SelectedItem.Text, this.ASPxComboBoxScale.SelectedItem.Text, this.ASPxComboBoxNumber.SelectedItem.Text, this.ASPxDropDownEditDaysToRepeat.Text, this.ASPxDateEdit1.Text, this.ASPxDateEdit2.Text);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", event_PT, event_EN, event_FR, event_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, event_PT, event_EN, event_FR, event_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     }
                     else
                     {
@@ -566,7 +566,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
                         string event_EN = string.Format(Shared.Rm_GetString("ApplySequentialScaleCiclic", "EN"), this.ASPxComboBox1.SelectedItem.Text, this.ASPxComboBoxScale.SelectedItem.Text, this.ASPxComboBoxNumber.SelectedItem.Text, this.ASPxDropDownEditDaysToRepeat.Text, this.ASPxDateEdit1.Text, this.ASPxDateEdit2.Text);
                         string event_FR = string.Format(Shared.Rm_GetString("ApplySequentialScaleCiclic", "FR"), this.ASPxComboBox1.SelectedItem.Text, this.ASPxComboBoxScale.SelectedItem.Text, this.ASPxComboBoxNumber.SelectedItem.Text, this.ASPxDropDownEditDaysToRepeat.Text, this.ASPxDateEdit1.Text, this.ASPxDateEdit2.Text);
                         string event_ES = string.Format(Shared.Rm_GetString("ApplySequentialScaleCiclic", "ES"), this.ASPxComboBox1.SelectedItem.Text, this.ASPxComboBoxScale.SelectedItem.Text, this.ASPxComboBoxNumber.SelectedItem.Text, this.ASPxDropDownEditDaysToRepeat.Text, this.ASPxDateEdit1.Text, this.ASPxDateEdit2.Text);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", event_PT, event_EN, event_FR, event_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, event_PT, event_EN, event_FR, event_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     }
                     int countSuc = 0;
                     int numScheduleSeq = 0;
@@ -667,7 +667,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
         string event_EN = string.Format(Shared.Rm_GetString("FieldsClearPage", "EN"), Shared.Rm_GetString("ApplySequentialScales", "EN"));
         string event_FR = string.Format(Shared.Rm_GetString("FieldsClearPage", "FR"), Shared.Rm_GetString("ApplySequentialScales", "FR"));
         string event_ES = string.Format(Shared.Rm_GetString("FieldsClearPage", "ES"), Shared.Rm_GetString("ApplySequentialScales", "ES"));
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", event_PT, event_EN, event_FR, event_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, event_PT, event_EN, event_FR, event_ES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
         this.ClearData();
     }
     #endregion

@@ -19,6 +19,7 @@ using System.IO;
 using System.Linq.Expressions;
 
 using ClosedXML.Excel;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using static time.track.logic.Shared;
@@ -105,7 +106,7 @@ public partial class ApproveAbsencesAdmin : BasePage
             var XmlPageFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("ApproveAbsences", "FR"));
             var XmlPageES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("ApproveAbsences", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
 
             Session["dt"] = null;
             CheckSelectedEmployeesTree(TreeDeps, ddNodes);
@@ -526,7 +527,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                     var XmlPageES = string.Format(Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "ES"), n, dtFormat.ToString("yyyy-MM-dd"), dr[0]["nameReason"]);
 
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
 
                 }
                 catch (Exception ex)
@@ -602,7 +603,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                         var XmlPageFR = string.Format(Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "FR"), n, dtFormat.ToString("yyyy-MM-dd"), dr[0]["nameReason"]);
                         var XmlPageES = string.Format(Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "ES"), n, dtFormat.ToString("yyyy-MM-dd"), dr[0]["nameReason"]);
 
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
                     }
                     catch (Exception ex)
                     {
@@ -642,7 +643,7 @@ public partial class ApproveAbsencesAdmin : BasePage
         var XmlPageFR = string.Format(Rm_GetString("ConsultContacts", "FR"), Rm_GetString("ApproveAbsences", "FR"), (ddNodes as DevExpress.Web.ASPxTextEdit).Text);
         var XmlPageES = string.Format(Rm_GetString("ConsultContacts", "ES"), Rm_GetString("ApproveAbsences", "ES"), (ddNodes as DevExpress.Web.ASPxTextEdit).Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
 
         loadGrid();
     }
@@ -700,7 +701,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                         // Here the audit is written before the lock-free update and is not
                         // wrapped, so an exception stops the rest of the batch. loadGrid is then
                         // skipped as well.
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
 
                         //0006857 - 0008165
                         TimeTrackLogic.Logic.DbMethods.updateAbsencesApprovedAdmin(idAbsence, true, "", idReasons);
@@ -766,7 +767,7 @@ public partial class ApproveAbsencesAdmin : BasePage
                     var XmlPageFR = string.Format(Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "FR"), n, dtFormat.ToString("yyyy-MM-dd"), dr[0]["nameReason"].ToString());
                     var XmlPageES = string.Format(Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "ES"), n, dtFormat.ToString("yyyy-MM-dd"), dr[0]["nameReason"].ToString());
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, XmlPagePT, XmlPageEN, XmlPageFR, XmlPageES, loggedIdUser, "Portal");
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmp, idAbsence);
 

@@ -100,7 +100,7 @@ public class ApproveDriveHour : BasePage
 			string descriptionEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ApproveDrivingTime", "EN"));
 			string descriptionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ApproveDrivingTime", "FR"));
 			string descriptionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApproveDrivingTime", "ES"));
-			TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+			TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
 				descriptionPT, descriptionEN, descriptionFR, descriptionES, loggedIdUser, "Portal");
 			SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 

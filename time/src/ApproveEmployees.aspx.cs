@@ -74,7 +74,7 @@ public class ApproveEmployees : BasePage
 
             // The page view is audited only on the first GET, not on postbacks, and every language
             // text uses the same audit id.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_pt, description_en, description_fr, description_es, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_pt, description_en, description_fr, description_es, this.loggedIdUser, "Portal");
             Session["dt"] = null;
         }
         loadGrid();
@@ -240,7 +240,7 @@ public class ApproveEmployees : BasePage
             string description_fr = string.Format(Shared.Rm_GetString("ApproveEmployeesChanged", "FR"), dtChange, number + " - " + name, activeDirName);
             string description_es = string.Format(Shared.Rm_GetString("ApproveEmployeesChanged", "ES"), dtChange, number + " - " + name, activeDirName);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_pt, description_en, description_fr, description_es, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_pt, description_en, description_fr, description_es, this.loggedIdUser, "Portal");
 
             string approvalType = "newEmployee";
             if (typeOfApproval == 2)
@@ -457,7 +457,7 @@ public class ApproveEmployees : BasePage
                 string description_fr = string.Format(Shared.Rm_GetString("ReproveEmployeesChanged", "FR"), dtChange, number + " - " + name, activeDirName);
                 string description_es = string.Format(Shared.Rm_GetString("ReproveEmployeesChanged", "ES"), dtChange, number + " - " + name, activeDirName);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_pt, description_en, description_fr, description_es, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_pt, description_en, description_fr, description_es, this.loggedIdUser, "Portal");
 
                 string approvalType = "newEmployee";
                 if (typeOfApproval == 2)

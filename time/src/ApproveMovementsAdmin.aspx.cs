@@ -158,7 +158,7 @@ public partial class ApproveMovimentsAdmin : BasePage
             string vPagFr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "FR"));
             string vPagEs = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", vPagPt, vPagEn, vPagFr, vPagEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, vPagPt, vPagEn, vPagFr, vPagEs, loggedIdUser, "Portal");
 
             // First visit: the cached table is cleared so rows from an earlier visit are not shown
             // before Consult is pressed.
@@ -284,7 +284,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                 string vVarFr = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "FR"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
                 string vVarEs = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "ES"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
             }
             catch (Exception ex)
             {
@@ -347,7 +347,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                     string vVarFr = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "FR"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
                     string vVarEs = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "ES"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
                 }
                 catch (Exception ex)
                 {
@@ -383,7 +383,7 @@ public partial class ApproveMovimentsAdmin : BasePage
         string vPagFr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultContacts", "FR"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "FR"), ddNodes.Text);
         string vPagEs = string.Format(time.track.logic.Shared.Rm_GetString("ConsultContacts", "ES"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "ES"), ddNodes.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", vPagPt, vPagEn, vPagFr, vPagEs, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, vPagPt, vPagEn, vPagFr, vPagEs, loggedIdUser, "Portal");
 
         loadGrid();
     }
@@ -721,7 +721,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                             string vVarFr = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "FR"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
                             string vVarEs = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "ES"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
                         }
                         catch (Exception ex)
                         {
@@ -794,7 +794,7 @@ public partial class ApproveMovimentsAdmin : BasePage
                         string vVarFr = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "FR"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
                         string vVarEs = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "ES"), name, date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, vVarPt, vVarEn, vVarFr, vVarEs, loggedIdUser, "Portal");
                     }
                     catch (Exception ex)
                     {

@@ -96,7 +96,7 @@ public partial class ApproveMoviments : BasePage {
             string logAudit_ViewPageMsg_EN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "EN"));
             string logAudit_ViewPageMsg_FR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "FR"));
             string logAudit_ViewPageMsg_ES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logAudit_ViewPageMsg_PT, logAudit_ViewPageMsg_EN, logAudit_ViewPageMsg_FR, logAudit_ViewPageMsg_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logAudit_ViewPageMsg_PT, logAudit_ViewPageMsg_EN, logAudit_ViewPageMsg_FR, logAudit_ViewPageMsg_ES, loggedIdUser, "Portal");
 
             if (!OnlyIsData && Request.QueryString["idEmployee"] != null && Request.QueryString["date"] != null) {
                 SetSelectedNode(TreeDeps, Request.QueryString["idEmployee"].ToString());
@@ -220,7 +220,7 @@ public partial class ApproveMoviments : BasePage {
                 var logAudit_ApprovedMsg_EN = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "EN"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                 var logAudit_ApprovedMsg_FR = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "FR"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                 var logAudit_ApprovedMsg_ES = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "ES"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
             } catch (Exception ex) { Log.Error("", ex); }
 
             var forApproval = TimeTrackLogic.Logic.Core.CheckApprovedOrNot(OnlyIsData, "moviments", id_request, loggedIdEmployees, idEmployee, AutomaticApproval, false, true);
@@ -280,7 +280,7 @@ public partial class ApproveMoviments : BasePage {
                     var logAudit_ApprovedMsg_EN = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "EN"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                     var logAudit_ApprovedMsg_FR = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "FR"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                     var logAudit_ApprovedMsg_ES = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "ES"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
                 } catch (Exception ex) { Log.Error("", ex); }
 
                 int res = TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(id_request, true);
@@ -304,7 +304,7 @@ public partial class ApproveMoviments : BasePage {
         var logAudit_ConsultMsg_EN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultContacts", "EN"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "EN"), ddNodes.Text);
         var logAudit_ConsultMsg_FR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultContacts", "FR"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "FR"), ddNodes.Text);
         var logAudit_ConsultMsg_ES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultContacts", "ES"), time.track.logic.Shared.Rm_GetString("ApproveMovements", "ES"), ddNodes.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logAudit_ConsultMsg_PT, logAudit_ConsultMsg_EN, logAudit_ConsultMsg_FR, logAudit_ConsultMsg_ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logAudit_ConsultMsg_PT, logAudit_ConsultMsg_EN, logAudit_ConsultMsg_FR, logAudit_ConsultMsg_ES, loggedIdUser, "Portal");
 
         loadGrid();
     }
@@ -513,7 +513,7 @@ public partial class ApproveMoviments : BasePage {
                         var logAudit_ApprovedMsg_EN = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "EN"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                         var logAudit_ApprovedMsg_FR = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "FR"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                         var logAudit_ApprovedMsg_ES = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedMovementForEmployee0WithDate1", "ES"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
                     } catch (Exception ex) { Log.Error("", ex); }
 
                     var forApproval = TimeTrackLogic.Logic.Core.CheckApprovedOrNot(OnlyIsData, "moviments", id_request, loggedIdEmployees, idEmployee, AutomaticApproval, false, true);
@@ -581,7 +581,7 @@ public partial class ApproveMoviments : BasePage {
                     var logAudit_ApprovedMsg_EN = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "EN"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                     var logAudit_ApprovedMsg_FR = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "FR"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
                     var logAudit_ApprovedMsg_ES = string.Format(time.track.logic.Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "ES"), employeeName, date.ToString("yyyy-MM-dd HH:mm:ss"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, logAudit_ApprovedMsg_PT, logAudit_ApprovedMsg_EN, logAudit_ApprovedMsg_FR, logAudit_ApprovedMsg_ES, loggedIdUser, "Portal");
                 } catch (Exception ex) { Log.Error("", ex); }
 
                 int res = TimeTrackLogic.Logic.DbMethods.setMovimentIgnored(id_request, true);

@@ -109,7 +109,7 @@ public partial class ApproveOlderVacations : BasePage
             string descFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ApproveVacation", "FR"));
             string descES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApproveVacation", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
             ASPxComboBoxYear.Items.Clear();
             ASPxComboBoxYear.Items.AddRange(TimeTrackLogic.Logic.Parameters.Years);
@@ -376,7 +376,7 @@ public partial class ApproveOlderVacations : BasePage
 
                 // The audit entry is written before the update, so it stays recorded even if the
                 // update then fails.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
                 TimeTrackLogic.Logic.DbMethods.UpdateVacationsResumeOlderApproved(idVacation, true);
             }
@@ -424,7 +424,7 @@ public partial class ApproveOlderVacations : BasePage
         string descFR = string.Format(Shared.Rm_GetString("ConsultVacationsApprove", "FR"), Shared.Rm_GetString("ApproveVacation", "FR"), ddNodes.Text, ASPxComboBoxYear.SelectedItem.Text);
         string descES = string.Format(Shared.Rm_GetString("ConsultVacationsApprove", "ES"), Shared.Rm_GetString("ApproveVacation", "ES"), ddNodes.Text, ASPxComboBoxYear.SelectedItem.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
         GetTable();
     }
@@ -503,7 +503,7 @@ public partial class ApproveOlderVacations : BasePage
                         string descES = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "ES"), name, startDate.ToString("yyyy-MM-dd"));
 
                         // As with single approval, the audit is written before the delete runs.
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
                         TimeTrackLogic.Logic.DbMethods.delEmployeeVacations(idEmployee, idVacation);
                     }

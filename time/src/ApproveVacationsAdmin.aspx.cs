@@ -105,7 +105,7 @@ public class ApproveVacationsAdmin : BasePage
             string descriptionEn = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ApproveVacation", "EN"));
             string descriptionFr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ApproveVacation", "FR"));
             string descriptionEs = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApproveVacation", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
             CheckSelectedEmployeesTree(TreeDeps, ddNodes);
         }
 
@@ -292,7 +292,7 @@ public class ApproveVacationsAdmin : BasePage
                     string descriptionEn = string.Format(Shared.Rm_GetString("ApprovedHolidaysForEmployee0WithDate1", "EN"), name, data.ToString("yyyy-MM-dd"));
                     string descriptionFr = string.Format(Shared.Rm_GetString("ApprovedHolidaysForEmployee0WithDate1", "FR"), name, data.ToString("yyyy-MM-dd"));
                     string descriptionEs = string.Format(Shared.Rm_GetString("ApprovedHolidaysForEmployee0WithDate1", "ES"), name, data.ToString("yyyy-MM-dd"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
                 }
                 catch (Exception ex)
                 {
@@ -359,7 +359,7 @@ public class ApproveVacationsAdmin : BasePage
                         string descriptionEn = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "EN"), name, data.ToString("yyyy-MM-dd"));
                         string descriptionFr = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "FR"), name, data.ToString("yyyy-MM-dd"));
                         string descriptionEs = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "ES"), name, data.ToString("yyyy-MM-dd"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
 
                     }
                     catch (Exception ex)
@@ -407,7 +407,7 @@ public class ApproveVacationsAdmin : BasePage
         string descriptionEn = string.Format(Shared.Rm_GetString("ConsultContacts", "EN"), Shared.Rm_GetString("ApproveVacation", "EN"), ddNodes.Text);
         string descriptionFr = string.Format(Shared.Rm_GetString("ConsultContacts", "FR"), Shared.Rm_GetString("ApproveVacation", "FR"), ddNodes.Text);
         string descriptionEs = string.Format(Shared.Rm_GetString("ConsultContacts", "ES"), Shared.Rm_GetString("ApproveVacation", "ES"), ddNodes.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
 
         loadGrid();        
     }
@@ -742,7 +742,7 @@ public class ApproveVacationsAdmin : BasePage
                         string descriptionEn = string.Format(Shared.Rm_GetString("ApprovedHolidaysForEmployee0WithDate1", "EN"), name, data.ToString("yyyy-MM-dd"));
                         string descriptionFr = string.Format(Shared.Rm_GetString("ApprovedHolidaysForEmployee0WithDate1", "FR"), name, data.ToString("yyyy-MM-dd"));
                         string descriptionEs = string.Format(Shared.Rm_GetString("ApprovedHolidaysForEmployee0WithDate1", "ES"), name, data.ToString("yyyy-MM-dd"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
 
                         #region CheckTrackingRequests
 
@@ -796,7 +796,7 @@ public class ApproveVacationsAdmin : BasePage
                     string descriptionEn = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "EN"), name, data.ToString("yyyy-MM-dd"));
                     string descriptionFr = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "FR"), name, data.ToString("yyyy-MM-dd"));
                     string descriptionEs = string.Format(Shared.Rm_GetString("EliminatedHolidaysForTheOfficial0WithDate1", "ES"), name, data.ToString("yyyy-MM-dd"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, description, descriptionEn, descriptionFr, descriptionEs, loggedIdUser, "Portal");
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeVacations(idEmployee, idVacation); // Poderia ter que recalcgera, se fosse None
 

@@ -69,7 +69,7 @@ public partial class WorkFlow_AprovVac : BasePage
             idMethod = time.track.logic.Shared.Rm_GetString("ApproveVacation", "ES");
             string logES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), idMethod);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
             this.SaveLog(loggedIdUser, loggedUsername, AccountID, this.Request.Url.AbsolutePath);
 
@@ -377,7 +377,7 @@ public partial class WorkFlow_AprovVac : BasePage
                 string logEN = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedVacationsOfTheYear1ForEmployee0", "EN"), name, year);
                 string logFR = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedVacationsOfTheYear1ForEmployee0", "FR"), name, year);
                 string logES = string.Format(time.track.logic.Shared.Rm_GetString("ApprovedVacationsOfTheYear1ForEmployee0", "ES"), name, year);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             }
         }
         catch (Exception ex)
@@ -411,7 +411,7 @@ public partial class WorkFlow_AprovVac : BasePage
                 string logEN = string.Format(time.track.logic.Shared.Rm_GetString("DisapprovedVacationsOfTheYear1ForTheEmployee0", "EN"), name, year);
                 string logFR = string.Format(time.track.logic.Shared.Rm_GetString("DisapprovedVacationsOfTheYear1ForTheEmployee0", "FR"), name, year);
                 string logES = string.Format(time.track.logic.Shared.Rm_GetString("DisapprovedVacationsOfTheYear1ForTheEmployee0", "ES"), name, year);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             }
         }
         catch (Exception ex)
@@ -476,7 +476,7 @@ public partial class WorkFlow_AprovVac : BasePage
         string logEN = string.Format(time.track.logic.Shared.Rm_GetString("ConsultVacationsApprove", "EN"), time.track.logic.Shared.Rm_GetString("ApproveVacation", "EN"), ddNodes.Text, ASPxComboBoxYear.SelectedItem.Text);
         string logFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultVacationsApprove", "FR"), time.track.logic.Shared.Rm_GetString("ApproveVacation", "FR"), ddNodes.Text, ASPxComboBoxYear.SelectedItem.Text);
         string logES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultVacationsApprove", "ES"), time.track.logic.Shared.Rm_GetString("ApproveVacation", "ES"), ddNodes.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
         if (TreeDeps.GetSelectedNodes().Count == 0)
         {

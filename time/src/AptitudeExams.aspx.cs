@@ -10,6 +10,7 @@ using ClosedXML.Excel;
 using Resources = time.track.logic.Resources;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
+using time.track.logic;
 
 public partial class AuxiliaryTables_AptitudeExams : BasePage
 {
@@ -52,7 +53,7 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
                 string messFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("AptitudeExams", "FR"));
                 string messES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("AptitudeExams", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messPT, messEN, messFR, messES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messPT, messEN, messFR, messES, loggedIdUser, "Portal");
 
                 //Saves page access
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -171,7 +172,7 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
                 var messFR = string.Format(Shared.Rm_GetString("AptitudeExams", "FR") + " {0}", sStringValues[1]);
                 var messES = string.Format(Shared.Rm_GetString("AptitudeExams", "ES") + " {0}", sStringValues[1]);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", messPT, messEN, messFR, messES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, messPT, messEN, messFR, messES, loggedIdUser, "Portal");
 
                 //delete selected experiment by id
                 int provider = TimeTrackLogic.Logic.DbMethods.delAptitudeExams(sStringValues[0]);

@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using Resources = time.track.logic.Resources;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
+using time.track.logic;
 
 public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
 {
@@ -56,7 +57,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 string messFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AptitudeExams", "FR"));
                 string messES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AptitudeExams", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messPT, messEN, messFR, messES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messPT, messEN, messFR, messES, loggedIdUser, "Portal");
 
                 //Saves page access
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -84,7 +85,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
             var messFR = string.Format(Shared.Rm_GetString("AptitudeExams", "FR") + " {0}", dtAptitudeExamsDetails.Rows[0]["name"].ToString());
             var messES = string.Format(Shared.Rm_GetString("AptitudeExams", "ES") + " {0}", dtAptitudeExamsDetails.Rows[0]["name"].ToString());
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", messPT, messEN, messFR, messES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, messPT, messEN, messFR, messES, loggedIdUser, "Portal");
 
             ASPxTextBox1.Text = dtAptitudeExamsDetails.Rows[0]["name"].ToString();
         }
@@ -148,7 +149,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 var messFR = string.Format(Shared.Rm_GetString("NewAptitudeExam", "FR") + " {0}", ASPxTextBox1.Text);
                 var messES = string.Format(Shared.Rm_GetString("NewAptitudeExam", "ES") + " {0}", ASPxTextBox1.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", messPT, messEN, messFR, messES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, messPT, messEN, messFR, messES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resources.Localization.Resx.DataSavedSuccessfully, "Success", "");
                 ASPxTextBox1.Text = "";
@@ -200,7 +201,7 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
                 //update parameters
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.AptitudeExams = TimeTrackLogic.Logic.DbMethods.getAllAptitudeExams();
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", messPT, messEN, messFR, messES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, messPT, messEN, messFR, messES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resources.Localization.Resx.ChangedWithASuccess, "Success", "AptitudeExams.aspx");
             }

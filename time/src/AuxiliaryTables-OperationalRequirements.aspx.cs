@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.utils;
 
 public partial class AuxiliaryTables_OperationalRequirements : BasePage
@@ -41,7 +42,7 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
                 string es = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("OperationalSkills", "ES"));
 
                 //Add Audit
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
                 //Add to Log File
                 SaveLog(this.loggedIdUser, this.loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -189,7 +190,7 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
                 // not deleted.
                 if (result == 0)
                 {
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, en, fr, es, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, pt, en, fr, es, loggedIdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.ChangeWasSuccessful, ResultType.Success.ToString(), "");
                     DataTable dtOperationalRequirements = TimeTrackLogic.Logic.DbMethods.getAllOperationalRequirements();
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.utils;
 
 public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
@@ -51,7 +52,7 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
                 string en = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("OperationalSkills", "EN"));
                 string fr = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("OperationalSkills", "FR"));
                 string es = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("OperationalSkills", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
                 //Add to Log File
                 SaveLog(this.loggedIdUser, this.loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -83,7 +84,7 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
             string en = String.Format(time.track.logic.Shared.Rm_GetString("OperationalRequirement", "EN") + " {0}", this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString());
             string fr = String.Format(time.track.logic.Shared.Rm_GetString("OperationalRequirement", "FR") + " {0}", this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString());
             string es = String.Format(time.track.logic.Shared.Rm_GetString("OperationalRequirement", "ES") + " {0}", this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", pt, en, fr, es, loggedIdUser, "Portal"); ;
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, pt, en, fr, es, loggedIdUser, "Portal"); ;
 
             this.ASPxTextBox1.Text = this.dtOperationalRequirementsDetails.Rows[0]["name"].ToString();
 
@@ -152,7 +153,7 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
                 string en = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "EN") + " " + this.ASPxTextBox1.Text;
                 string fr = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "FR") + " " + this.ASPxTextBox1.Text;
                 string es = time.track.logic.Shared.Rm_GetString("NewOperationalRequirement", "ES") + " " + this.ASPxTextBox1.Text;
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", pt, en, fr, es, loggedIdUser, "Portal"); ;
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, pt, en, fr, es, loggedIdUser, "Portal"); ;
 
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.DataSavedSuccessfully, ResultType.Success.ToString(), "");
                 // The box is cleared so the same name is not resubmitted by accident; the page
@@ -205,7 +206,7 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
                 }
                 string es = time.track.logic.Shared.Rm_GetString("ChangeOperationalRequirement", xs) + " " + changes;
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", pt, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, pt, en, fr, es, loggedIdUser, "Portal");
 
                 // After a successful edit the alert sends the user back to the list, while a new
                 // entry keeps them on this page.

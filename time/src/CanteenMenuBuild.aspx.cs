@@ -89,7 +89,7 @@ public class CanteenMenuBuild : BasePage
                     string logFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("CanteenMenuBuild", "FR"));
                     string logES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("CanteenMenuBuild", "ES"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -287,7 +287,7 @@ public class CanteenMenuBuild : BasePage
 
                 // This audit id differs from the page-view id in Page_Load, which keeps deletions
                 // apart from views.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
                 // Any non-negative return counts as success.
                 if (TimeTrackLogic.Logic.DbMethods.DeleteCanteenMenuPlates(cmArray[0]) >= 0)

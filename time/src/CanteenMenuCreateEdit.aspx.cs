@@ -73,7 +73,7 @@ public partial class CanteenMenuCreateEdit : BasePage
                 string recordEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), "Menu");
                 string recordFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), "Menu");
                 string recordES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), "Menu");
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
 
                 // Create a DataTable with weekdays
                 DataTable weekdays = new DataTable();
@@ -141,7 +141,7 @@ public partial class CanteenMenuCreateEdit : BasePage
             string recordEN = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
             string recordFR = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
             string recordES = string.Format("Menu" + " {0}", dtCanteenMenuCreateEdit.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
             ASPxTextBoxName.Text = dtCanteenMenuCreateEdit.Rows[0]["name"].ToString();
             ASPxCheckonlyOnePlateType.Checked = Convert.ToBoolean(dtCanteenMenuCreateEdit.Rows[0]["onlyOnePlateType"]);
             ASPxCheckBoxallowSelectIndividualPlates.Checked = Convert.ToBoolean(dtCanteenMenuCreateEdit.Rows[0]["allowSelectIndividualPlates"]);

@@ -48,7 +48,7 @@ public partial class CanteenMenuList : BasePage
                 string recordEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("CanteenMenuList", "EN"));
                 string recordFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("CanteenMenuList", "FR"));
                 string recordES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("CanteenMenuList", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
 
                 //--------------------------
                 //USER ACTION LOG
@@ -214,7 +214,7 @@ public partial class CanteenMenuList : BasePage
                 string recordEN = string.Format(Shared.Rm_GetString("CanteenMenuList", "EN") + " {0}", commandArgs[1]);
                 string recordFR = string.Format(Shared.Rm_GetString("CanteenMenuList", "FR") + " {0}", commandArgs[1]);
                 string recordES = string.Format(Shared.Rm_GetString("CanteenMenuList", "ES") + " {0}", commandArgs[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, recordPT, recordEN, recordFR, recordES, loggedIdUser, "Portal");
 
                 //------------------------------
                 //Delete menu

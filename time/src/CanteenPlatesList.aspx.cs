@@ -56,7 +56,7 @@ public class CanteenPlatesList : BasePage
                 string title_en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("CanteenPlatesList", "EN"));
                 string title_fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("CanteenPlatesList", "FR"));
                 string title_es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("CanteenPlatesList", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", title_pt, title_en, title_fr, title_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, title_pt, title_en, title_fr, title_es, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -155,7 +155,7 @@ public class CanteenPlatesList : BasePage
                 string title_en = string.Format(Shared.Rm_GetString("CanteenPlatesList", "EN") + " {0}", varr[1]);
                 string title_fr = string.Format(Shared.Rm_GetString("CanteenPlatesList", "FR") + " {0}", varr[1]);
                 string title_es = string.Format(Shared.Rm_GetString("CanteenPlatesList", "ES") + " {0}", varr[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", title_pt, title_en, title_fr, title_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, title_pt, title_en, title_fr, title_es, loggedIdUser, "Portal");
 
                 if (TimeTrackLogic.Logic.DbMethods.DeleteCanteenPlates(varr[0]) >= 0){
                     ShowAlertBox("Prato eliminado com sucesso!", "Success", "");

@@ -39,7 +39,7 @@ public partial class AuxiliaryTables_Cities : BasePage
                 String LogInfoEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("Cities", "EN"));
                 String LogInfoFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("Cities", "FR"));
                 String LogInfoES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("Cities", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadInitData();
             }
@@ -142,7 +142,7 @@ public partial class AuxiliaryTables_Cities : BasePage
                 String LogInfoEN = String.Format(Shared.Rm_GetString("City", "EN") + " {0}", returnVal[1]);
                 String LogInfoFR = String.Format(Shared.Rm_GetString("City", "FR") + " {0}", returnVal[1]);
                 String LogInfoES = String.Format(Shared.Rm_GetString("City", "ES") + " {0}", returnVal[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
                 if (TimeTrackLogic.Logic.DbMethods.delCity(idCities) == 0)
                 {

@@ -43,7 +43,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                 String LogInfoEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Cities", "EN"));
                 String LogInfoFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Cities", "FR"));
                 String LogInfoES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Cities", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
                 dtCities = TimeTrackLogic.Logic.DbMethods.getAllCities();
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -70,7 +70,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
             String LogInfoEN = String.Format(Shared.Rm_GetString("Cities", "EN") + " {0}", dtCitiesDetails.Rows[0]["name"].ToString());
             String LogInfoFR = String.Format(Shared.Rm_GetString("Cities", "FR") + " {0}", dtCitiesDetails.Rows[0]["name"].ToString());
             String LogInfoES = String.Format(Shared.Rm_GetString("Cities", "ES") + " {0}", dtCitiesDetails.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
             ASPxTextBox1.Text = dtCitiesDetails.Rows[0]["name"].ToString();
         }
@@ -127,7 +127,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                 String LogInfoEN = String.Format(Shared.Rm_GetString("NewCity", "EN") + " {0}", ASPxTextBox1.Text);
                 String LogInfoFR = String.Format(Shared.Rm_GetString("NewCity", "FR") + " {0}", ASPxTextBox1.Text);
                 String LogInfoES = String.Format(Shared.Rm_GetString("NewCity", "ES") + " {0}", ASPxTextBox1.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.DataSavedSuccessfully, "Success", "");
                 ASPxTextBox1.Text = "";
@@ -182,7 +182,7 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
                 }
 
                 String LogInfoES = String.Format(Shared.Rm_GetString("ChangeCity", lingua) + " {0}", notNulls);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, LogInfoPT, LogInfoEN, LogInfoFR, LogInfoES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.ChangedWithASuccess, "Success", "Cities.aspx");
             }

@@ -76,7 +76,7 @@ public partial class ConsultSequentialScales : BasePage
             messageDefaultFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ConsultPlanDaily", "FR"));
             messageDefaultES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ConsultPlanDaily", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", messageDefaultPT, messageDefaultEN, messageDefaultFR, messageDefaultES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, messageDefaultPT, messageDefaultEN, messageDefaultFR, messageDefaultES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             // Clearing "dt" on a fresh visit keeps the next request from picking up a table left
             // by another page.
@@ -234,7 +234,7 @@ public partial class ConsultSequentialScales : BasePage
             var messageDefaultFR = String.Format("{0} {1}", time.track.logic.Shared.Rm_GetString("SequentialScale", "FR"), values[1]);
             var messageDefaultES = String.Format("{0} {1}", time.track.logic.Shared.Rm_GetString("SequentialScale", "ES"), values[1]);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", messageDefaultPT, messageDefaultEN, messageDefaultFR, messageDefaultES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, messageDefaultPT, messageDefaultEN, messageDefaultFR, messageDefaultES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
             ShowAlertBox(Resources.Localization.Resx.ScaleSequentialSuccessfullyDeleted, "Success", "");
 

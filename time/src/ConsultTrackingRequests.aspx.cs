@@ -89,7 +89,7 @@ public class ConsultTrackingRequests : BasePage
 
             // The same audit id as the consult button is used, with the message written in all
             // four languages.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditDescriptionPT, auditDescriptionEN,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditDescriptionPT, auditDescriptionEN,
                                                                     auditDescriptionFR, auditDescriptionES, loggedIdUser, "Portal");
             //Fim do Code... D82.3
 
@@ -222,7 +222,7 @@ public class ConsultTrackingRequests : BasePage
 
         // The search is logged before GetTable runs, so it is recorded even when validation then
         // stops the search.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditDescriptionPT, auditDescriptionEN,
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditDescriptionPT, auditDescriptionEN,
                                                                 auditDescriptionFR, auditDescriptionES, loggedIdUser, "Portal");
 
         //Fim do Code... D82.3

@@ -54,7 +54,7 @@ public partial class Zones_ConsultZones : BasePage
                 string EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Consult", "EN") + " " + Shared.Rm_GetString("Zones", "EN"));
                 string FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Consult", "FR") + " " + Shared.Rm_GetString("Zones", "FR"));
                 string ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Consult", "ES") + " " + Shared.Rm_GetString("Zones", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PT, EN, FR, ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PT, EN, FR, ES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 
                 DataTable dtZones = TimeTrackLogic.Logic.DbMethods.GetZones("", true);

@@ -7,6 +7,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
+using time.track.logic;
 using time.track.utils;
 using ClosedXML.Excel;
 using System.IO;
@@ -52,7 +53,7 @@ public partial class AuxiliaryTables_Contingents : BasePage
                 string msgFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Contingents", "FR"));
                 string msgES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Contingents", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadInitData();
             }
@@ -238,7 +239,7 @@ public partial class AuxiliaryTables_Contingents : BasePage
 
                 // The audit entry is written before the delete runs, so it is recorded even when
                 // deleteContingent does not return 1.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
                 // Only a return of exactly 1 counts as success; any other value shows the
                 // not-deleted message naming the contingent.
                 if (TimeTrackLogic.Logic.DbMethods.deleteContingent(args[0]) == 1)

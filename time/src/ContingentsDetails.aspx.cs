@@ -48,7 +48,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                 string tableDescEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Contingents", "EN"));
                 string tableDescFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Contingents", "FR"));
                 string tableDescES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Contingents", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadCombos();
@@ -138,7 +138,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
             string tableDescEN = string.Format(Shared.Rm_GetString("Contingent", "EN") + " {0}", dtContingentsDetails.Rows[0]["name"].ToString());
             string tableDescFR = string.Format(Shared.Rm_GetString("Contingent", "FR") + " {0}", dtContingentsDetails.Rows[0]["name"].ToString());
             string tableDescES = string.Format(Shared.Rm_GetString("Contingent", "ES") + " {0}", dtContingentsDetails.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
             ASPxTextBox1.Text = dtContingentsDetails.Rows[0]["name"].ToString();
             ASPxTextBox2.Text = dtContingentsDetails.Rows[0]["description"].ToString();
             ASPxTextBox3.Text = dtContingentsDetails.Rows[0]["code"].ToString();
@@ -198,7 +198,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                     string tableDescEN = string.Format("{0}", Shared.Rm_GetString("NewContingent", "EN") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
                     string tableDescFR = string.Format("{0}", Shared.Rm_GetString("NewContingent", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
                     string tableDescES = string.Format("{0}", Shared.Rm_GetString("NewContingent", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBox3.Text + " ; " + ASPxComboBoxCalcType.SelectedItem.Text + " ; " + ASPxSpinEditFixValue.Text + " ; " + ASPxComboBoxPeriod.SelectedItem.Text + " ; " + ASPxComboBoxDaysOrHours.SelectedItem.Text);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
 
                     ShowAlertBox(Resources.Localization.Resx.DataSavedSuccessfully, "Success", "");
 
@@ -334,7 +334,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
                     }
                     tableDescES = string.Format("{0}", Shared.Rm_GetString("ChangeContingent", lang) + " " + tableDescES);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, tableDescPT, tableDescEN, tableDescFR, tableDescES, loggedIdUser, "Portal");
 
                     // A successful change sends the user back to the list page, unlike creation,
                     // which keeps the form open.

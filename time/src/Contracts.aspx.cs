@@ -5,6 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using ClosedXML.Excel;
 using DevExpress.Web;
+using time.track.logic;
 using time.track.utils;
 using Resources = time.track.logic.Resources;
 using Shared = time.track.utils.Shared;
@@ -48,7 +49,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 				string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Contracts", "EN"));
 				string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Contracts", "FR"));
 				string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Contracts", "ES"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 				//Save Log
 				SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -177,7 +178,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 				string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("Contract", "EN") + " {0}", concat[1]);
 				string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("Contract", "FR") + " {0}", concat[1]);
 				string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("Contract", "ES") + " {0}", concat[1]);
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 				// delContracts reports success with 0, so any other value is treated as a failed
 				// delete and the list is left as it was.
 				if (TimeTrackLogic.Logic.DbMethods.delContracts(concat[0]) == 0)

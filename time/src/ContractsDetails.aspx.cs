@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using DevExpress.Web;
+using time.track.logic;
 using time.track.utils;
 using Resources = time.track.logic.Resources;
 using Shared = time.track.utils.Shared;
@@ -54,7 +55,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Contracts", "EN"));
 				string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Contracts", "FR"));
 				string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Contracts", "ES"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 				//Save Log
 				SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 				// In add mode there is nothing to load, so the textbox stays empty.
@@ -83,7 +84,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 			string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("Contract", "EN") + " {0}", dtContractsDetails.Rows[0]["name"].ToString());
 			string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("Contract", "FR") + " {0}", dtContractsDetails.Rows[0]["name"].ToString());
 			string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("Contract", "ES") + " {0}", dtContractsDetails.Rows[0]["name"].ToString());
-			TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
+			TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 			// This runs only on the first load, so on a postback the textbox keeps the user's edit
 			// instead of being reset.
 			ASPxTextBox1.Text = dtContractsDetails.Rows[0]["name"].ToString();
@@ -151,7 +152,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				string TrailsEN = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "EN") + " {0}", ASPxTextBox1.Text);
 				string TrailsFR = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "FR") + " {0}", ASPxTextBox1.Text);
 				string TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("NewContract", "ES") + " {0}", ASPxTextBox1.Text);
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 				ShowAlertBox(Resources.Localization.Resx.DataSavedSuccessfully, "Success", "");
 
 				// The textbox is cleared so another contract can be entered. The page stays in add
@@ -203,7 +204,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 				}
 				TrailsES = string.Format(time.track.logic.Shared.Rm_GetString("Contract", LangAbbr) + " {0}", TrailsES);
 
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, TrailsPT, TrailsEN, TrailsFR, TrailsES, loggedIdUser, "Portal");
 
 				// After a successful edit the alert returns to the list page. An add stays on this
 				// page.

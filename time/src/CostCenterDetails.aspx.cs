@@ -74,7 +74,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 string actionDone_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("CostCenter", "FR"));
                 string actionDone_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("CostCenter", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", actionDone_PT, actionDone_EN, actionDone_FR, actionDone_ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, actionDone_PT, actionDone_EN, actionDone_FR, actionDone_ES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -107,7 +107,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
             string auditTitle_FR = string.Format(Shared.Rm_GetString("CostCenter", "FR") + " {0}", dtCostCenterDetails.Rows[0]["name"].ToString());
             string auditTitle_ES = string.Format(Shared.Rm_GetString("CostCenter", "ES") + " {0}", dtCostCenterDetails.Rows[0]["name"].ToString());
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditTitle_PT, auditTitle_EN, auditTitle_FR, auditTitle_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, auditTitle_PT, auditTitle_EN, auditTitle_FR, auditTitle_ES, loggedIdUser, "Portal");
 
             string parentCostCenter = Resources.Localization.Resx.AllM;
             ASPxTextBox1.Text = dtCostCenterDetails.Rows[0]["name"].ToString();
@@ -213,7 +213,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 string actionDoneFR = string.Format("{0}", Shared.Rm_GetString("NewCostCenter", "FR") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
                 string actionDoneES = string.Format("{0}", Shared.Rm_GetString("NewCostCenter", "ES") + " " + ASPxTextBox1.Text + " ; " + ASPxTextBox2.Text + " ; " + ASPxTextBoxCode.Text + " ; " + ddNodes.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", actionDonePT, actionDoneEN, actionDoneFR, actionDoneES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, actionDonePT, actionDoneEN, actionDoneFR, actionDoneES, loggedIdUser, "Portal");
 
                 // The cached cost-centre table is reloaded after a save. Without this, the next
                 // duplicate-name check would not see the row just saved.
@@ -315,7 +315,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
                 string actionDoneES = string.Format("{0}", Shared.Rm_GetString("ChangeCostCenter", detailLog) + " " + detailES);
 
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", actionDonePT, actionDoneEN, actionDoneFR, actionDoneES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, actionDonePT, actionDoneEN, actionDoneFR, actionDoneES, loggedIdUser, "Portal");
 
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter = TimeTrackLogic.Logic.DbMethods.GetAllCentrosCusto(loggedIdUser);
                 LoadCostCenter();

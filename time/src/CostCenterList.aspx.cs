@@ -52,7 +52,7 @@ public class AuxiliaryTables_CostCenterList : BasePage {
                     String DescLogEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("CostCenters", "EN"));
                     String DescLogFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("CostCenters", "FR"));
                     String DescLogES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("CostCenters", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
 
                     //Save the information to the database log.
                     this.SaveLog(this.loggedIdUser, this.loggedUsername, this.AccountID, Request.Url.AbsolutePath);
@@ -159,7 +159,7 @@ public class AuxiliaryTables_CostCenterList : BasePage {
                 String DescLogEN = String.Format(Shared.Rm_GetString("CostCenter", "EN") + " {0}", strCostCenterArg[1]);
                 String DescLogFR = String.Format(Shared.Rm_GetString("CostCenter", "FR") + " {0}", strCostCenterArg[1]);
                 String DescLogES = String.Format(Shared.Rm_GetString("CostCenter", "ES") + " {0}", strCostCenterArg[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
 
                 //Delete Cost Center Method
                 if(TimeTrackLogic.Logic.DbMethods.DelCentrosCusto(strCostCenterArg[0]) == 0) {

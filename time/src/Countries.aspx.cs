@@ -52,7 +52,7 @@ public class AuxiliaryTables_Countries : BasePage {
                     String DescLogEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("Countries", "EN"));
                     String DescLogFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("Countries", "FR"));
                     String DescLogES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("Countries", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
 
                     //Save the information to the database log.
                     this.SaveLog(this.loggedIdUser, this.loggedUsername, this.AccountID, Request.Url.AbsolutePath);
@@ -154,7 +154,7 @@ public class AuxiliaryTables_Countries : BasePage {
                 String DescLogEN = String.Format(Shared.Rm_GetString("Country", "EN") + " {0}", strCountriesArg[1]);
                 String DescLogFR = String.Format(Shared.Rm_GetString("Country", "FR") + " {0}", strCountriesArg[1]);
                 String DescLogES = String.Format(Shared.Rm_GetString("Country", "ES") + " {0}", strCountriesArg[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, DescLogPT, DescLogEN, DescLogFR, DescLogES, this.loggedIdUser, "Portal");
 
                 //Delete Country Method
                 if (TimeTrackLogic.Logic.DbMethods.delCountry(strCountriesArg[0]) == 0) {

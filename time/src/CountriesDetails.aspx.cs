@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
@@ -52,7 +53,7 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
                     string auditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Countries", "FR"));
                     string auditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Countries", "ES"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -81,7 +82,7 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
             string auditFR = string.Format(Shared.Rm_GetString("Countries", "FR") + " {0}", dtCountriesDetails.Rows[0]["name"].ToString());
             string auditES = string.Format(Shared.Rm_GetString("Countries", "ES") + " {0}", dtCountriesDetails.Rows[0]["name"].ToString());
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
             ASPxTextBox1.Text = dtCountriesDetails.Rows[0]["name"].ToString();
         }
@@ -145,7 +146,7 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
                 string auditFR = string.Format(Shared.Rm_GetString("NewCountry", "FR") + " {0}", ASPxTextBox1.Text);
                 string auditES = string.Format(Shared.Rm_GetString("NewCountry", "ES") + " {0}", ASPxTextBox1.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.DataSavedSuccessfully, "Success", string.Empty);
                 ASPxTextBox1.Text = "";
@@ -193,7 +194,7 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
             }
             string auditLogES = string.Format(Shared.Rm_GetString("ChangeCountry", language) + " {0}", auditES);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", auditLogPT, auditLogEN, auditLogFR, auditLogES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, auditLogPT, auditLogEN, auditLogFR, auditLogES, loggedIdUser, "Portal");
 
             ShowAlertBox(Resx.ChangedWithASuccess, "Success", "Countries.aspx");
             return;

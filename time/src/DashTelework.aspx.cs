@@ -1,4 +1,5 @@
 using System;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 public partial class Common_DashTelework : BasePage
@@ -49,7 +50,7 @@ public partial class Common_DashTelework : BasePage
             string descEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("DashboardPreferences", "EN"));
             string descFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("DashboardPreferences", "FR"));
             string descES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("DashboardPreferences", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descPT, descEN, descFR, descES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descPT, descEN, descFR, descES, loggedIdUser, "Portal");
 
             //Save Logs To DB
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);

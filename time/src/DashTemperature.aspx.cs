@@ -39,7 +39,7 @@ public partial class Common_DashTemperature : BasePage
             string company_log_en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("DashboardPreferences", "EN"));
             string company_log_fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("DashboardPreferences", "FR"));
             string company_log_es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("DashboardPreferences", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", company_log_pt, company_log_en, company_log_fr, company_log_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, company_log_pt, company_log_en, company_log_fr, company_log_es, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             try

@@ -132,7 +132,7 @@ public partial class Common_Dashboard : BasePage
             string trlStrViewPageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("DashboardPreferences", "FR"));
             string trlStrViewPageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("DashboardPreferences", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", trlStrViewPagePT, trlStrViewPageEN, trlStrViewPageFR, trlStrViewPageES, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, trlStrViewPagePT, trlStrViewPageEN, trlStrViewPageFR, trlStrViewPageES, this.loggedIdUser, "Portal");
 
             this.SaveLog(this.loggedIdUser, this.loggedUsername, this.AccountID, Request.Url.AbsolutePath);
 

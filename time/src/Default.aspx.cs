@@ -90,7 +90,7 @@ public class Default : BasePage
             String mensagemEN = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("MovementsConsultation", "EN"));
             String mensagemFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MovementsConsultation", "FR"));
             String mensagemES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MovementsConsultation", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensagemPT, mensagemEN, mensagemFR, mensagemES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, mensagemPT, mensagemEN, mensagemFR, mensagemES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             dtMovsList = null;
@@ -324,7 +324,7 @@ public class Default : BasePage
         string mensagemEN = String.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("MovementsConsultation", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string mensagemFR = String.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("MovementsConsultation", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string mensagemES = String.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("MovementsConsultation", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", mensagemPT, mensagemEN, mensagemFR, mensagemES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, mensagemPT, mensagemEN, mensagemFR, mensagemES, loggedIdUser, "Portal");
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {
             ShowAlertBox(Resx.TheStartDateMayNotExceedTheEndDate, "Error", "");
@@ -416,7 +416,7 @@ public class Default : BasePage
                     string mensagemEN = String.Format(Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "EN"), strEmpName, dtDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     string mensagemFR = String.Format(Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "FR"), strEmpName, dtDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     string mensagemES = String.Format(Shared.Rm_GetString("DeletedMoveForEmployee0WithDate1", "ES"), strEmpName, dtDate.ToString("yyyy-MM-dd HH:mm:ss"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", mensagemPT, mensagemEN, mensagemFR, mensagemES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, mensagemPT, mensagemEN, mensagemFR, mensagemES, loggedIdUser, "Portal");
                 }
                 catch (Exception ex)
                 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
@@ -44,7 +45,7 @@ public partial class AuxiliaryTables_DocumentsTypeDetails : BasePage
                     string auditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TypeOfDocuments", "FR"));
                     string auditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TypeOfDocuments", "ES"));
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -73,7 +74,7 @@ public partial class AuxiliaryTables_DocumentsTypeDetails : BasePage
             string auditFR = string.Format(Shared.Rm_GetString("TypeOfDocuments", "FR") + " {0}", dtDocumentsTypeDetails.Rows[0]["name"].ToString());
             string auditES = string.Format(Shared.Rm_GetString("TypeOfDocuments", "ES") + " {0}", dtDocumentsTypeDetails.Rows[0]["name"].ToString());
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
             ASPxTextBoxName.Text = dtDocumentsTypeDetails.Rows[0]["name"].ToString();
         }

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using Shared = time.track.logic.Shared;
 using UtilsShared = time.track.utils.Shared;
@@ -40,7 +41,7 @@ public partial class AuxiliaryTables_DocumentsTypeList : BasePage
                 string auditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("DocumentsTypeList", "FR"));
                 string auditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("DocumentsTypeList", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -151,7 +152,7 @@ public partial class AuxiliaryTables_DocumentsTypeList : BasePage
                 string auditFR = string.Format(Shared.Rm_GetString("TypeOfDocuments", "FR") + " {0}", arg[1]);
                 string auditES = string.Format(Shared.Rm_GetString("TypeOfDocuments", "ES") + " {0}", arg[1]);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, auditPT, auditEN, auditFR, auditES, loggedIdUser, "Portal");
 
                 if (TimeTrackLogic.Logic.DbMethods.DeleteDocumentsType(arg[0]) == 0)
                 {

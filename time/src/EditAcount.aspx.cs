@@ -22,7 +22,7 @@ public partial class Common_EditAcount : BasePage {
             string trlStrViewPageFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ChangePassword", "FR"));
             string trlStrViewPageES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ChangePassword", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", trlStrViewPagePT, trlStrViewPageEN, trlStrViewPageFR, trlStrViewPageES, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, trlStrViewPagePT, trlStrViewPageEN, trlStrViewPageFR, trlStrViewPageES, this.loggedIdUser, "Portal");
 
             this.SaveLog(this.loggedIdUser, this.loggedUsername, this.AccountID, Request.Url.AbsolutePath);
 
@@ -103,6 +103,6 @@ public partial class Common_EditAcount : BasePage {
         string trlStrLogFR = string.Format(Shared.Rm_GetString("EditPassword", "FR"));
         string trlStrLogES = string.Format(Shared.Rm_GetString("EditPassword", "ES"));
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", trlStrLogPT, trlStrLogEN, trlStrLogFR, trlStrLogES, this.loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, trlStrLogPT, trlStrLogEN, trlStrLogFR, trlStrLogES, this.loggedIdUser, "Portal");
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Shared = time.track.logic.Shared;
+using time.track.logic;
 
 public partial class Configurations_EditBreakType : BasePage
 {
@@ -39,7 +40,7 @@ public partial class Configurations_EditBreakType : BasePage
                 string gb = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("BreakTypes", "EN"));
                 string fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("BreakTypes", "FR"));
                 string es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("BreakTypes", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, gb, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, gb, fr, es, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 LoadInitData();
@@ -131,7 +132,7 @@ public partial class Configurations_EditBreakType : BasePage
             string es = string.Format(Shared.Rm_GetString("BreakType", "ES") + " {0}", args[1]);
             if (TimeTrackLogic.Logic.DbMethods.delBreakType(args[0]) == 0)
             {
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, gb, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, pt, gb, fr, es, loggedIdUser, "Portal");
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.BreakTypeDeletedSuccessfully, "Success", "");
                 LoadInitData();
             }

@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.utils;
 using Shared = time.track.logic.Shared;
 using time.track.logic.Resources.Localization;
@@ -51,7 +52,7 @@ public partial class Configurations_EditDepartment : BasePage
                 string gb = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("Departments", "EN"));
                 string fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("Departments", "FR"));
                 string es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("Departments", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, gb, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, gb, fr, es, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 LoadInitData();
@@ -204,7 +205,7 @@ public partial class Configurations_EditDepartment : BasePage
                     string gb = string.Format(Shared.Rm_GetString("Department", "EN") + " {0}", departmentName);
                     string fr = string.Format(Shared.Rm_GetString("Department", "FR") + " {0}", departmentName);
                     string es = string.Format(Shared.Rm_GetString("Department", "ES") + " {0}", departmentName);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, gb, fr, es, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, pt, gb, fr, es, loggedIdUser, "Portal");
 
                     int deleteDepart = TimeTrackLogic.Logic.DbMethods.delDepartment(idDepartmentApply);
                     TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments = TimeTrackLogic.Logic.DbMethods.getAllDepartments(loggedIdUser);

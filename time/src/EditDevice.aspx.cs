@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Web.UI;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
 using System.Web;
@@ -41,7 +42,7 @@ public partial class Configurations_EditDevice : BasePage
                 string enD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Devices", "EN").ToLower());
                 string frD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Devices", "FR").ToLower());
                 string esD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Devices", "ES").ToLower());
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptD, enD, frD, esD, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptD, enD, frD, esD, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -229,7 +230,7 @@ public partial class Configurations_EditDevice : BasePage
     {
         string[] commandArgument = e.CommandArgument.ToString().Split(';');
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], loggedIdUser, "Portal");
 
         TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "e14d30a5-ec57-4c23-b450-ffffbb0a9078", "false", loggedIdUser, "Importar movimentos do terminal");
 
@@ -240,7 +241,7 @@ public partial class Configurations_EditDevice : BasePage
     {
         string[] commandArgument = e.CommandArgument.ToString().Split(';');
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], loggedIdUser, "Portal");
 
         TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "f080e568-b1bc-48ad-a13e-3d2baeed800f", "15|true|true", loggedIdUser, "Importar utilizadores do terminal " + commandArgument[1]);
 

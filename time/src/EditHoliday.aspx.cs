@@ -4,6 +4,7 @@ using System.IO;
 using System.Web.UI;
 using System.Data;
 using DevExpress.Web;
+using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
@@ -44,7 +45,7 @@ public partial class Configurations_EditHoliday : BasePage
                 string enD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Holidays", "EN"));
                 string frD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Holidays", "FR"));
                 string esD = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Holidays", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptD, enD, frD, esD, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptD, enD, frD, esD, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -238,7 +239,7 @@ public partial class Configurations_EditHoliday : BasePage
                 string enD = string.Format(time.track.logic.Shared.Rm_GetString("Holiday", "EN") + " {0}", commandArgument[1]);
                 string frD = string.Format(time.track.logic.Shared.Rm_GetString("Holiday", "FR") + " {0}", commandArgument[1]);
                 string esD = string.Format(time.track.logic.Shared.Rm_GetString("Holiday", "ES") + " {0}", commandArgument[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", ptD, enD, frD, esD, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, ptD, enD, frD, esD, loggedIdUser, "Portal");
 
                 if (TimeTrackLogic.Logic.DbMethods.delHolidays(commandArgument[0]) == 0)
                 {

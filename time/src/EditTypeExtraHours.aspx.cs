@@ -72,7 +72,7 @@ public class Configurations_EditTypeExtraHours : BasePage
 				string message_en = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("OvertimesType", "EN"));
 				string message_fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("OvertimesType", "FR"));
 				string message_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("OvertimesType", "ES"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", message_pt, message_en, message_fr, message_es, loggedIdUser, "Portal");           // 4a6e396f-1d89-4f5d-b315-097aa408b859 - ViewPage
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, message_pt, message_en, message_fr, message_es, loggedIdUser, "Portal");           // 4a6e396f-1d89-4f5d-b315-097aa408b859 - ViewPage
 
 				SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 				LoadInitData();

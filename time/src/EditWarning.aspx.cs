@@ -48,7 +48,7 @@ public partial class Warnings_EditWarning : BasePage
             string nomeRegistoFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("ListOfWarnings", "FR"));
             string nomeRegistoES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("ListOfWarnings", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             Session["dt"] = null;
 
@@ -119,7 +119,7 @@ public partial class Warnings_EditWarning : BasePage
                 string nomeRegistoFR = string.Format(Rm_GetString("WarningDelete", "FR"), title, dateOccurrence);
                 string nomeRegistoES = string.Format(Rm_GetString("WarningDelete", "ES"), title, dateOccurrence);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
             }
             else
                 ShowAlertBox(Resx.ErrorDeletingWarning, "Error", "");

@@ -114,7 +114,7 @@ public class EmployeeAccumulatedPackageHours : BasePage
             string msg_en = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "EN"));
             string msg_fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "FR"));
             string msg_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg_pt,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg_pt,
                                              msg_en, msg_fr, msg_es, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -199,7 +199,7 @@ public class EmployeeAccumulatedPackageHours : BasePage
         string msg_en = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "EN"), strNumbers, ASPxDateEditStartDate.Text, ASPxDateEditEndDate.Text);
         string msg_fr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "FR"), strNumbers, ASPxDateEditStartDate.Text, ASPxDateEditEndDate.Text);
         string msg_es = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("AccumulatedPackageHours", "ES"), strNumbers, ASPxDateEditStartDate.Text, ASPxDateEditEndDate.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg_pt, msg_en, msg_fr, msg_es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg_pt, msg_en, msg_fr, msg_es, loggedIdUser, "Portal");
 
         try
         {

@@ -81,7 +81,7 @@ public partial class EmployeeContacts : BasePage
                 string frLogAuditDescription = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ContactList", "FR"));
                 string esLogAuditDescription = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ContactList", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptLogAuditDescription, enLogAuditDescription, frLogAuditDescription, esLogAuditDescription, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptLogAuditDescription, enLogAuditDescription, frLogAuditDescription, esLogAuditDescription, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 ShowContacts();
@@ -258,7 +258,7 @@ public partial class EmployeeContacts : BasePage
         string frLogAuditDescription = string.Format(Shared.Rm_GetString("ConsultContacts", "FR"), Shared.Rm_GetString("ContactList", "FR"), ddNodes.Text);
         string esLogAuditDescription = string.Format(Shared.Rm_GetString("ConsultContacts", "ES"), Shared.Rm_GetString("ContactList", "ES"), ddNodes.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptLogAuditDescription, enLogAuditDescription, frLogAuditDescription, esLogAuditDescription, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptLogAuditDescription, enLogAuditDescription, frLogAuditDescription, esLogAuditDescription, loggedIdUser, "Portal");
 
         ShowContacts();
     }

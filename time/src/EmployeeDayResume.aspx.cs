@@ -5,6 +5,7 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.XtraReports.UI;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
@@ -151,7 +152,7 @@ public partial class EmployeeDayResume : BasePage
             string EN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "EN"));
             string FR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "FR"));
             string ES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PT, EN, FR, ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PT, EN, FR, ES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             Session["dt"] = null;
             ASPxDateEdit1.Date = StartDateFilters;
@@ -400,7 +401,7 @@ public partial class EmployeeDayResume : BasePage
             employeesN, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string ES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "ES"),
             employeesN, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PT, EN, FR, ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PT, EN, FR, ES, loggedIdUser, "Portal");
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {
             ShowAlertBox(Resx.TheStartDateMayNotExceedTheEndDate, "Error", "");

@@ -92,7 +92,7 @@ public partial class EmployeeDayResumeLate : BasePage
             string valueLogTableFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportSummaryDelay", "FR"));
             string valueLogTableES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportSummaryDelay", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             Session["dt"] = null;
 
@@ -238,7 +238,7 @@ public partial class EmployeeDayResumeLate : BasePage
         string valueLogTableES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportSummaryDelay", "ES"), employeesListMetaData,
             ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
 
         
 

@@ -84,7 +84,7 @@ public partial class EmployeeDayResumeMovements : BasePage
             string valueLogTableEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"));
             string valueLogTableFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"));
             string valueLogTableES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             Session["dt"] = null;
 
@@ -292,7 +292,7 @@ public partial class EmployeeDayResumeMovements : BasePage
             ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string valueLogTableES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"), employeesListMetaData,
             ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, valueLogTablePT, valueLogTableEN, valueLogTableFR, valueLogTableES, this.loggedIdUser, "Portal");
         
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

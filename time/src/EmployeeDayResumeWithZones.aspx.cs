@@ -109,7 +109,7 @@ public class EmployeeDayResumeWithZones : BasePage
 
             // One audit entry carries the same message in four languages. Each is built from that
             // language's resources, not the current UI language.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                      psPT, psEN, psFR, psES, loggedIdUser, "Portal");
          
 
@@ -380,7 +380,7 @@ public class EmployeeDayResumeWithZones : BasePage
                                      time.track.logic.Shared.Rm_GetString("ReportDailySummary","ES"),
                                      tempSelectedEmployees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                          psL1, psL2, psL3, psL4, loggedIdUser, "Portal");
         
         

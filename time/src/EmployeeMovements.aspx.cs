@@ -113,7 +113,7 @@ public partial class Employees_EmployeeMovements : BasePage
             var msgAudit_EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("EditMovements", "EN"));
             var msgAudit_FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("EditMovements", "FR"));
             var msgAudit_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("EditMovements", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -378,7 +378,7 @@ public partial class Employees_EmployeeMovements : BasePage
         var msgAudit_EN = string.Format(Shared.Rm_GetString("ConsultEditMovements", "EN"), Shared.Rm_GetString("EditMovements", "EN"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_FR = string.Format(Shared.Rm_GetString("ConsultEditMovements", "FR"), Shared.Rm_GetString("EditMovements", "FR"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_ES = string.Format(Shared.Rm_GetString("ConsultEditMovements", "ES"), Shared.Rm_GetString("EditMovements", "ES"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
 
         refreshData();
     }
@@ -389,7 +389,7 @@ public partial class Employees_EmployeeMovements : BasePage
         var msgAudit_EN = string.Format(Shared.Rm_GetString("RecalcEditMovements", "EN"), Shared.Rm_GetString("EditMovements", "EN"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_FR = string.Format(Shared.Rm_GetString("RecalcEditMovements", "FR"), Shared.Rm_GetString("EditMovements", "FR"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_ES = string.Format(Shared.Rm_GetString("RecalcEditMovements", "ES"), Shared.Rm_GetString("EditMovements", "ES"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
 
         refreshData();
     }
@@ -1045,7 +1045,7 @@ public partial class Employees_EmployeeMovements : BasePage
         var msgAudit_EN = string.Format(Shared.Rm_GetString("ValidationEditMovements", "EN"), Shared.Rm_GetString("EditMovements", "EN"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_FR = string.Format(Shared.Rm_GetString("ValidationEditMovements", "FR"), Shared.Rm_GetString("EditMovements", "FR"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_ES = string.Format(Shared.Rm_GetString("ValidationEditMovements", "ES"), Shared.Rm_GetString("EditMovements", "ES"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
 
         try
         {
@@ -1089,7 +1089,7 @@ public partial class Employees_EmployeeMovements : BasePage
         var msgAudit_EN = string.Format(Shared.Rm_GetString("ValidationEditMovements", "EN"), Shared.Rm_GetString("EditMovements", "EN"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_FR = string.Format(Shared.Rm_GetString("ValidationEditMovements", "FR"), Shared.Rm_GetString("EditMovements", "FR"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         var msgAudit_ES = string.Format(Shared.Rm_GetString("ValidationEditMovements", "ES"), Shared.Rm_GetString("EditMovements", "ES"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
 
         try
         {
@@ -1230,7 +1230,7 @@ public partial class Employees_EmployeeMovements : BasePage
             var msgAudit_EN = string.Format(Shared.Rm_GetString("RecalculatedEmployeesWorkResume0ForDate1", "EN"), empName, $"{dateBf.ToString("yyyy-MM-dd")} - {dateAf.ToString("yyyy-MM-dd")}");
             var msgAudit_FR = string.Format(Shared.Rm_GetString("RecalculatedEmployeesWorkResume0ForDate1", "FR"), empName, $"{dateBf.ToString("yyyy-MM-dd")} - {dateAf.ToString("yyyy-MM-dd")}");
             var msgAudit_ES = string.Format(Shared.Rm_GetString("RecalculatedEmployeesWorkResume0ForDate1", "ES"), empName, $"{dateBf.ToString("yyyy-MM-dd")} - {dateAf.ToString("yyyy-MM-dd")}");
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAudit_PT, msgAudit_EN, msgAudit_FR, msgAudit_ES, loggedIdUser, "Portal");
 
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData)
             {

@@ -113,7 +113,7 @@ public class EmployeeMoviments : BasePage
             string psES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"),
                                         time.track.logic.Shared.Rm_GetString("ReportMoviments", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                      psPT, psEN, psFR, psES, loggedIdUser, "Portal");
          
 
@@ -344,7 +344,7 @@ public class EmployeeMoviments : BasePage
                                      time.track.logic.Shared.Rm_GetString("ReportMoviments","ES"),
                                      tempSelectedEmployees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                          psL1, psL2, psL3, psL4, loggedIdUser, "Portal");
         
         

@@ -102,7 +102,7 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
       string aAuditDescFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ConsultOvertimeSummary", "FR"));
       string aAuditDescES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ConsultOvertimeSummary", "ES"));
 
-      TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+      TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                               aAuditDescPT, aAuditDescEN, aAuditDescFR, aAuditDescES,
                               loggedIdUser, "Portal");
 
@@ -194,7 +194,7 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
     string aAuditDescEN = string.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("OvertimeSummary", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
     string aAuditDescFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("OvertimeSummary", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
     string aAuditDescES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("OvertimeSummary", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                             aAuditDescPT, aAuditDescEN, aAuditDescFR, aAuditDescES,
                             loggedIdUser, "Portal");
 
@@ -516,7 +516,7 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
             string aAuditDescFR = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "FR"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("yyyy-MM-dd"), aproveOldValueNewValueFR);
             string aAuditDescES = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "ES"), (workRes.Rows[i]["number"].ToString() + " - " + workRes.Rows[i]["name"].ToString()), DateTime.ParseExact(workRes.Rows[i]["date"].ToString(), "dd-MM-yyyy", null).ToString("yyyy-MM-dd"), aproveOldValueNewValueES);
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                           aAuditDescPT, aAuditDescEN, aAuditDescFR, aAuditDescES,
                           loggedIdUser, "Portal");
           }

@@ -80,7 +80,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
             String ActionEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("DetailsOvertimeSummary", "EN"));
             String ActionFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("DetailsOvertimeSummary", "FR"));
             String ActionES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("DetailsOvertimeSummary", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ActionPT, ActionEN, ActionFR, ActionES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ActionPT, ActionEN, ActionFR, ActionES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             LoadInitialData();
         }
@@ -169,7 +169,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
         string ActionEN = string.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("OvertimeSummary", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string ActionFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("OvertimeSummary", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string ActionES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("OvertimeSummary", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ActionPT, ActionEN, ActionFR, ActionES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ActionPT, ActionEN, ActionFR, ActionES, loggedIdUser, "Portal");
 
 
         try
@@ -359,7 +359,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
                             string replaceEN = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "EN"), workRes2.Rows[i]["number"].ToString() + " - " + workRes2.Rows[i]["name"].ToString(), Convert.ToDateTime(workRes2.Rows[i]["extraStart"]).ToString("yyyy-MM-dd"), ActionEN);
                             string replaceFR = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "FR"), workRes2.Rows[i]["number"].ToString() + " - " + workRes2.Rows[i]["name"].ToString(), Convert.ToDateTime(workRes2.Rows[i]["extraStart"]).ToString("yyyy-MM-dd"), ActionFR);
                             string replaceES = string.Format(Shared.Rm_GetString("TheEmployeeOvertimeRecordHasBeenChanged", "ES"), workRes2.Rows[i]["number"].ToString() + " - " + workRes2.Rows[i]["name"].ToString(), Convert.ToDateTime(workRes2.Rows[i]["extraStart"]).ToString("yyyy-MM-dd"), ActionES);
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", replacePT, replaceEN, replaceFR, replaceES, loggedIdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, replacePT, replaceEN, replaceFR, replaceES, loggedIdUser, "Portal");
                             if (!oldApproval && extraHoursApproved && !this.TimeTrackLogic.Logic.Parameters.UserAutentication.AdminApproval)
                             {
                                 extraHoursApproved = this.TimeTrackLogic.Logic.Core.CheckApprovedOrNot(TimeTrackLogic.Logic.Parameters.UserAutentication.OnlyIsData, "extraHours", idWorkResumeExtraHours, TimeTrackLogic.Logic.Parameters.UserAutentication.IdEmployee, idEmployee, TimeTrackLogic.Logic.Parameters.UserAutentication.AutomaticApproval, false, true);

@@ -112,7 +112,7 @@ public partial class EmployeeSalary : BasePage
                 string en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AccumulatedSalaryPerMonth", "EN"));
                 string fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AccumulatedSalaryPerMonth", "FR"));
                 string es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AccumulatedSalaryPerMonth", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, en, fr, es, loggedIdUser, "Portal");
 
                 // Save session log
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -235,7 +235,7 @@ public partial class EmployeeSalary : BasePage
         string es = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), 
             new string[] { Shared.Rm_GetString("AccumulatedSalaryPerMonth", "ES"), Name, ASPxDateEdit1.Text, ASPxDateEdit1.Text });
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, en, fr, es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, en, fr, es, loggedIdUser, "Portal");
 
         #endregion
 

@@ -10,6 +10,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.DirectoryServices.AccountManagement;
+using time.track.logic;
 using time.track.utils;
 using DevExpress.Web;
 using DevExpress.Web.Data;
@@ -108,7 +109,7 @@ public class EmployeeWorkResume : BasePage
             String formatMessage3 = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("MonthSummary", "FR"));
             String formatMessage4 = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("MonthSummary", "ES"));
 
-            this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", formatMessage1, formatMessage2, formatMessage3, formatMessage4, loggedIdUser, "Portal");
+            this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, formatMessage1, formatMessage2, formatMessage3, formatMessage4, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             // Clears any cached summary on first load, so a postback does not rebind data left
@@ -706,7 +707,7 @@ public class EmployeeWorkResume : BasePage
         String formatMessage3 = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEditMovements", "FR"), time.track.logic.Shared.Rm_GetString("MonthSummary", "FR"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         String formatMessage4 = string.Format(time.track.logic.Shared.Rm_GetString("ConsultEditMovements", "ES"), time.track.logic.Shared.Rm_GetString("MonthSummary", "ES"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
 
-        this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", formatMessage1, formatMessage2, formatMessage3, formatMessage4, loggedIdUser, "Portal");
+        this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, formatMessage1, formatMessage2, formatMessage3, formatMessage4, loggedIdUser, "Portal");
         refreshDataView();
     }
     #endregion

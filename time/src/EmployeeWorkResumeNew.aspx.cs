@@ -108,7 +108,7 @@ public class EmployeeWorkResumeNew : BasePage
                 var textFr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SummaryEmployee", "FR"));
                 var textEs = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SummaryEmployee", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -373,7 +373,7 @@ public class EmployeeWorkResumeNew : BasePage
         var textFr = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("SummaryEmployee", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         var textEs = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("SummaryEmployee", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
 
         // This check runs after the audit entry, so a rejected inverted range is still audited.
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
@@ -611,7 +611,7 @@ public class EmployeeWorkResumeNew : BasePage
         var textFr = string.Format(Shared.Rm_GetString("ValidatedEmployee0WorkSummaryOnDate1", "FR"), arg[1], arg[2]);
         var textEs = string.Format(Shared.Rm_GetString("ValidatedEmployee0WorkSummaryOnDate1", "ES"), arg[1], arg[2]);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
 
         // The grid is reloaded from the database after the change so the icons show the stored
         // state.
@@ -752,7 +752,7 @@ public class EmployeeWorkResumeNew : BasePage
         var textFr = string.Format(Shared.Rm_GetString("ValidatedEmployee0WorkSummaryOnDate1", "FR"), arg[1], arg[2]);
         var textEs = string.Format(Shared.Rm_GetString("ValidatedEmployee0WorkSummaryOnDate1", "ES"), arg[1], arg[2]);
         
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPt, textEn, textFr, textEs, loggedIdUser, "Portal");
 
         // State changes are followed by a reload so the grid reflects what was stored.
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeClosedToEmployeesState(arg[0], closedState);

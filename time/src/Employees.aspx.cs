@@ -101,7 +101,7 @@ public class Employees : BasePage
             string fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("EmployeesList", "FR"));
             string es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("EmployeesList", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -189,7 +189,7 @@ public class Employees : BasePage
         {
             if (TimeTrackLogic.Logic.DbMethods.delEmployee(rowId, false) >= 0)
             {
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", if_pt, if_en, if_fr, if_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, if_pt, if_en, if_fr, if_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(if_ok, "Success", "");
 
@@ -244,7 +244,7 @@ public class Employees : BasePage
         {
             if (TimeTrackLogic.Logic.DbMethods.delEmployee(rowId, true) >= 0)
             {
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", if_pt, if_en, if_fr, if_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, if_pt, if_en, if_fr, if_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                 ShowAlertBox(if_ok, "Success", "");
 
@@ -381,7 +381,7 @@ public class Employees : BasePage
         string if_en = string.Format(Shared.Rm_GetString("ConsultEmployees", "EN"), Shared.Rm_GetString("EmployeesList", "EN"), ddNodes.Text, Shared.Rm_GetString("ShowInactiveUsers", "EN"));
         string if_fr = string.Format(Shared.Rm_GetString("ConsultEmployees", "FR"), Shared.Rm_GetString("EmployeesList", "FR"), ddNodes.Text, Shared.Rm_GetString("ShowInactiveUsers", "FR"));
         string if_es = string.Format(Shared.Rm_GetString("ConsultEmployees", "ES"), Shared.Rm_GetString("EmployeesList", "ES"), ddNodes.Text, Shared.Rm_GetString("ShowInactiveUsers", "ES"));
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", if_pt, if_en, if_fr, if_es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, if_pt, if_en, if_fr, if_es, loggedIdUser, "Portal");
 
         RefreshGridView();
     }

@@ -113,7 +113,7 @@ public partial class EmployeesAbsences : BasePage
                 string es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportAbsences", "ES"));
                 // All four language variants are built from the same resource keys so the audit
                 // entry reads the same in every supported language.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, en, fr, es, loggedIdUser, "Portal");
 
                 // Save session log
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -584,7 +584,7 @@ public partial class EmployeesAbsences : BasePage
         string en = string.Format(Shared.Rm_GetString("ConsultReport", "EN"), new string[] { Shared.Rm_GetString("ReportAbsences", "EN"), Name, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
         string fr = string.Format(Shared.Rm_GetString("ConsultReport", "FR"), new string[] { Shared.Rm_GetString("ReportAbsences", "FR"), Name, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
         string es = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), new string[] { Shared.Rm_GetString("ReportAbsences", "ES"), Name, ASPxDateEdit1.Text, ASPxDateEdit2.Text });
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", p, en, fr, es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, p, en, fr, es, loggedIdUser, "Portal");
 
         #endregion
 

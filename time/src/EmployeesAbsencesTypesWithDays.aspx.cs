@@ -120,7 +120,7 @@ public class ReportEmployeesAbsencesTypes : BasePage
             string descriptionEnglish = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"));
             string descriptionFrench = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"));
             string descriptionSpanish = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", descriptionPortugal, descriptionEnglish, descriptionFrench, descriptionSpanish, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, descriptionPortugal, descriptionEnglish, descriptionFrench, descriptionSpanish, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             // This clears any table left in session by an earlier visit.
@@ -272,7 +272,7 @@ public class ReportEmployeesAbsencesTypes : BasePage
         string es = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"), empN, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         // The consultation is audited before the dates and selections are checked, so rejected
         // requests are logged as well.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
         // The range must not be reversed. Equal dates are allowed and give a single-day report.
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

@@ -93,7 +93,7 @@ public class EmployeesChangesReport : BasePage
             string msgAuditEN = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.EN.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.EN.ToString()));
             string msgAuditFR = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.FR.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.FR.ToString()));
             string msgAuditES = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.ES.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.ES.ToString()));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -254,7 +254,7 @@ public class EmployeesChangesReport : BasePage
         string msgAuditEN = String.Format(Shared.Rm_GetString(EnumString.ConsultReport.ToString(), EnumLanguages.EN.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.EN.ToString()), selectedUsers, ASPxDateEdit1.Text, ASPxDateEdit2.Text); ;
         string msgAuditFR = String.Format(Shared.Rm_GetString(EnumString.ConsultReport.ToString(), EnumLanguages.FR.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.FR.ToString()), selectedUsers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string msgAuditES = String.Format(Shared.Rm_GetString(EnumString.ConsultReport.ToString(), EnumLanguages.ES.ToString()), Shared.Rm_GetString(EnumString.Scales.ToString(), EnumLanguages.ES.ToString()), selectedUsers, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
         // An inverted date range is rejected before any data is loaded.
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

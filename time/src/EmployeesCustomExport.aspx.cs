@@ -75,7 +75,7 @@ public partial class EmployeesCustomExport : BasePage
             String frDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Leadership", "FR"));
             String esDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Leadership", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
 
             // Clears the table left from an earlier visit, so the grid starts empty until the user
             // consults.
@@ -261,7 +261,7 @@ public partial class EmployeesCustomExport : BasePage
         String frDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "FR"), time.track.logic.Shared.Rm_GetString("Leadership", "FR"), ddNodes.Text);
         String esDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "ES"), time.track.logic.Shared.Rm_GetString("Leadership", "ES"), ddNodes.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
 
         GetTable();
     }

@@ -70,7 +70,7 @@ public partial class EmployeesDaysClosed : BasePage
             String frDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Subordinate", "FR"));
             String esDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Subordinate", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
 
             dtSuperior = null;
 
@@ -176,7 +176,7 @@ public partial class EmployeesDaysClosed : BasePage
         String frDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "FR"), time.track.logic.Shared.Rm_GetString("Subordinate", "FR"), ddNodes.Text);
         String esDescricao = String.Format(time.track.logic.Shared.Rm_GetString("ConsultaContacts", "ES"), time.track.logic.Shared.Rm_GetString("Subordinate", "ES"), ddNodes.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptDescricao, enDescricao, frDescricao, esDescricao, loggedIdUser, "Portal");
 
         GetTable();
     }

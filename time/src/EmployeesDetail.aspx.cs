@@ -93,7 +93,7 @@ public class EmployeesDetail : BasePage
             string msgAuditEN = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.EN.ToString()), Shared.Rm_GetString(EnumString.ReportDetailsEmployee.ToString(), EnumLanguages.EN.ToString()));
             string msgAuditFR = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.FR.ToString()), Shared.Rm_GetString(EnumString.ReportDetailsEmployee.ToString(), EnumLanguages.FR.ToString()));
             string msgAuditES = String.Format(Shared.Rm_GetString(EnumString.ViewPage.ToString(), EnumLanguages.ES.ToString()), Shared.Rm_GetString(EnumString.ReportDetailsEmployee.ToString(), EnumLanguages.ES.ToString()));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -176,7 +176,7 @@ public class EmployeesDetail : BasePage
         string msgAuditEN = String.Format(Shared.Rm_GetString(EnumString.ConsultReport2.ToString(), EnumLanguages.EN.ToString()), Shared.Rm_GetString(EnumString.ReportDetailsEmployee.ToString(), EnumLanguages.EN.ToString()), selectedUsers); ;
         string msgAuditFR = String.Format(Shared.Rm_GetString(EnumString.ConsultReport2.ToString(), EnumLanguages.FR.ToString()), Shared.Rm_GetString(EnumString.ReportDetailsEmployee.ToString(), EnumLanguages.FR.ToString()), selectedUsers);
         string msgAuditES = String.Format(Shared.Rm_GetString(EnumString.ConsultReport2.ToString(), EnumLanguages.ES.ToString()), Shared.Rm_GetString(EnumString.ReportDetailsEmployee.ToString(), EnumLanguages.ES.ToString()), selectedUsers);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
         try
         {

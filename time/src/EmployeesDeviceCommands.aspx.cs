@@ -68,7 +68,7 @@ public partial class EmployeesDeviceComms : BasePage
             string log2 = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Comms", "EN"));
             string log3 = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Comms", "FR"));
             string log4 = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Comms", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", log, log2, log3, log4, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, log, log2, log3, log4, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             loadInitialData();

@@ -104,7 +104,7 @@ public class EmployeesDeviceSync : BasePage
             var auditStringFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("DeviceSynchronization", "FR"));
             var auditStringES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("DeviceSynchronization", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                 auditString, auditStringEN, auditStringFR, auditStringES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -234,7 +234,7 @@ public class EmployeesDeviceSync : BasePage
         var auditStringFR = String.Format(Shared.Rm_GetString("SyncEmployeesDevices", "FR"), lstNumber, ASPxDropDownEdit1.Text);
         var auditStringES = String.Format(Shared.Rm_GetString("SyncEmployeesDevices", "ES"), lstNumber, ASPxDropDownEdit1.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
             auditString, auditStringEN, auditStringFR, auditStringES, loggedIdUser, "Portal");
 
         foreach (ListEditItem li in listBox.SelectedItems)
@@ -450,7 +450,7 @@ public class EmployeesDeviceSync : BasePage
         var auditStringES = string.Format(Shared.Rm_GetString("ConsultEmployeesDeviceSync", "ES"), Shared.Rm_GetString("DeviceSynchronization", "ES"),
             ddNodes.Text, ASPxDropDownEdit1.Text, Shared.Rm_GetString("ConvertCardNumber", "ES"), Shared.Rm_GetString("Delete", "ES"));
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
             auditString, auditStringEN, auditStringFR, auditStringES, loggedIdUser, "Portal");
 
         RefreshGridView();

@@ -91,7 +91,7 @@ public class EmployeesMonthWorkResume : BasePage
                 Shared.Rm_GetString("ReportMonthlySummary", "FR"));
             string textES = string.Format(Shared.Rm_GetString("ViewPage", "ES"),
                 Shared.Rm_GetString("ReportMonthlySummary", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPT, textEN, textFR, textES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             // Clearing this session entry on first load stops data left from an earlier visit from
@@ -619,7 +619,7 @@ public class EmployeesMonthWorkResume : BasePage
         string textES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportMonthlySummary", "ES"), empls, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         // The audit entry is written before LoadReport, so it is recorded even when validation
         // fails or there is no data.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPT, textEN, textFR, textES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, "Portal");
         LoadReport();
     }
 

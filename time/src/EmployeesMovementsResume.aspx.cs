@@ -4,6 +4,7 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;   
+using time.track.logic;
 
 
 public partial class Employees_EmployeesMovementsResume : BasePage
@@ -68,7 +69,7 @@ public partial class Employees_EmployeesMovementsResume : BasePage
             string es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("SeeSummaryOfHours", "ES"));
             // The same message is built in four languages so the audit entry can be read in each
             // one.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
 
             //aquí no pongo función porque sólo tiene vista

@@ -104,7 +104,7 @@ public class EmployeesScalesReport : BasePage
                 trackEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Scales", "EN")),
                 trackFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Scales", "FR")),
                 trackES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Scales", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", trackPT, trackEN, trackFR, trackES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, trackPT, trackEN, trackFR, trackES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -309,7 +309,7 @@ public class EmployeesScalesReport : BasePage
 
         // The audit is written before the date check, so requests with an invalid range are still
         // recorded.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", trackPT, trackEN, trackFR, trackES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, trackPT, trackEN, trackFR, trackES, loggedIdUser, "Portal");
 
         // The same day for start and end is allowed; only a start after the end is rejected.
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)

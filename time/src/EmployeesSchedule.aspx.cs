@@ -106,7 +106,7 @@ public class EmployeesSchedule : BasePage
       string consultaFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportWeeklyScale", "FR"));
       string consultaES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportWeeklyScale", "ES"));
 
-      TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", consultaPT, consultaEN, consultaFR, consultaES, loggedIdUser, "Portal");
+      TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, consultaPT, consultaEN, consultaFR, consultaES, loggedIdUser, "Portal");
 
       SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -253,7 +253,7 @@ public class EmployeesSchedule : BasePage
     string consultaFR = string.Format(Shared.Rm_GetString("ConsultReport3", "FR"), new string[] { Shared.Rm_GetString("ReportDailySummary", "FR"), ListNum, ASPxComboBoxWeek.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text });
     string consultaES = string.Format(Shared.Rm_GetString("ConsultReport3", "ES"), new string[] { Shared.Rm_GetString("ReportDailySummary", "ES"), ListNum, ASPxComboBoxWeek.SelectedItem.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text });
 
-    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", consultaPT, consultaEN, consultaFR, consultaES, loggedIdUser, "Portal");
+    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, consultaPT, consultaEN, consultaFR, consultaES, loggedIdUser, "Portal");
 
     // Data must be built before GenerateReport, which reads dtResume2 and result2.
     GenerateData();

@@ -95,7 +95,7 @@ public partial class EmployeesScheduleYear : BasePage
             string en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportYearScale", "EN"));
             string fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportYearScale", "FR"));
             string es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportYearScale", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
             SaveLog(this.loggedIdUser, this.loggedUsername, this.AccountID, this.Request.Url.AbsolutePath);
             dtMovsList = null;
             InitData();
@@ -195,7 +195,7 @@ public partial class EmployeesScheduleYear : BasePage
         string en = string.Format(Shared.Rm_GetString("ConsultReport5", "EN"), Shared.Rm_GetString("ReportYearScale", "EN"), EmployeeNumbers, ASPxComboBoxYear.SelectedItem.Text);
         string fr = string.Format(Shared.Rm_GetString("ConsultReport5", "FR"), Shared.Rm_GetString("ReportYearScale", "FR"), EmployeeNumbers, ASPxComboBoxYear.SelectedItem.Text);
         string es = string.Format(Shared.Rm_GetString("ConsultReport5", "ES"), Shared.Rm_GetString("ReportYearScale", "ES"), EmployeeNumbers, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
         GenerateData();
         GenerateReport();
     }

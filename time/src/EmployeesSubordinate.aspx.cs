@@ -79,7 +79,7 @@ public partial class EmployeesSubordinate : BasePage
             string msgES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Subordinate", "ES"));
             // One audit entry holds the message in all four supported languages; the same
             // identifier is used for the query audit in ASPxButtonConsult_Click.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
             dtSuperior = null;
             if (OnlyIsData)
@@ -227,7 +227,7 @@ public partial class EmployeesSubordinate : BasePage
         string msgES = string.Format(Shared.Rm_GetString("ConsultaContacts", "ES"), Shared.Rm_GetString("Subordinate", "ES"), ddNodes.Text);
         // The audit is written before GetTable, so it is recorded even when no employee is
         // selected or the query fails.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
         GetTable();
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using time.track.logic;
 using time.track.utils;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -423,7 +424,7 @@ public class FormChangePassword : System.Web.UI.Page
             string log_es = string.Format(time.track.logic.Shared.Rm_GetString("EditPassword", "ES"));
             // The audit entry is written in all four languages so it can be read in whichever
             // language the viewer uses.
-            _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", log_pt, log_en, log_fr, log_es, idUser, "Portal");
+            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, log_pt, log_en, log_fr, log_es, idUser, "Portal");
             // Marks the request as used only after the password has changed, so a failed change
             // leaves the link usable until it expires.
             _timeTrack.Logic.DbMethods.UpdateUsersPasswordRequestChange(idUsersPasswordRequestChange, true);

@@ -106,7 +106,7 @@ public class FormConsultAbsences : BasePage
                 string msgEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AbsencesList", "EN"));
                 string msgFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AbsencesList", "FR"));
                 string msgES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AbsencesList", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
                 Session["dt"] = null;
                 ASPxDateEdit1.Date = StartDateFilters;
                 ASPxDateEdit2.Date = EndDateFilters;
@@ -483,7 +483,7 @@ public class FormConsultAbsences : BasePage
                     string msgEN = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "EN"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgFR = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "FR"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgES = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "ES"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                     delete = TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmployeeToDel, slectId);
 
@@ -568,7 +568,7 @@ public class FormConsultAbsences : BasePage
                 string msgEN = string.Format(Shared.Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "EN"), empName, start.ToString("yyyy-MM-dd"), reasonDescription);
                 string msgFR = string.Format(Shared.Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "FR"), empName, start.ToString("yyyy-MM-dd"), reasonDescription);
                 string msgES = string.Format(Shared.Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "ES"), empName, start.ToString("yyyy-MM-dd"), reasonDescription);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                 bool approve = TimeTrackLogic.Logic.Core.CheckApprovedOrNot(OnlyIsData, "absences", selectedId, loggedIdEmployees, employee, AutomaticApproval, false, true);
                 int emailAprovar = TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("absences", selectedId, loggedIdEmployees, employee, approve, true);
@@ -649,7 +649,7 @@ public class FormConsultAbsences : BasePage
                     string msgEN = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "EN"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgFR = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "FR"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgES = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "ES"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmployeeToDel, slectId);
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
@@ -678,7 +678,7 @@ public class FormConsultAbsences : BasePage
         string msgEN = string.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("AbsencesList", "EN"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string msgFR = string.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("AbsencesList", "FR"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string msgES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("AbsencesList", "ES"), ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
         loadGrid();
     }
 
@@ -736,7 +736,7 @@ public class FormConsultAbsences : BasePage
                     string msgEN = string.Format(Shared.Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "EN"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgFR = string.Format(Shared.Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "FR"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgES = string.Format(Shared.Rm_GetString("ApprovedAbsenceForEmployee0WithDate1OfType2", "ES"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                     bool approve = TimeTrackLogic.Logic.Core.CheckApprovedOrNot(OnlyIsData, "absences", selectedId, loggedIdEmployees, employee, AutomaticApproval, false, true);
                     int emailAprovar = TimeTrackLogic.Logic.Core.AddOrUpdateApprovals("absences", selectedId, loggedIdEmployees, employee, approve, true);
@@ -824,7 +824,7 @@ public class FormConsultAbsences : BasePage
                     string msgEN = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "EN"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgFR = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "FR"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
                     string msgES = string.Format(Shared.Rm_GetString("DeletedAbsenceForEmployee0WithDate1OfType2", "ES"), empName, start.ToString("yyyy-MM-dd"), rows[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmployeeToDel, selectedId);
                     if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))

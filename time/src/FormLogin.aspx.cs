@@ -775,7 +775,7 @@ public class FormLogin : System.Web.UI.Page
                     string objectivoOperacao = login;
                     string descricao = login;
                     string valor = login;
-                    _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b852", modulo, objectivoOperacao, descricao, valor, idUser,"Portal");
+                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLogin, modulo, objectivoOperacao, descricao, valor, idUser,"Portal");
 
 
                     _timeTrack.Logic.Parameters.UserAutentication = new AutUser(idUser, login, dt, null, dtRolesFunctions, Convert.ToBoolean(onlyIsDataVal), Convert.ToBoolean(login_dt.Rows[0]["automaticApproval"]), Convert.ToBoolean(adminApprovalInt), login_dt.Rows[0]["idEmployees"].ToString(), need2FA, allReasonsAvailable, allSectorsAvailable, allScalesAvailable, showAllTasks, allowCloseTasks, showAllSectorOnSectorsAddMovements, notAppearOnSectorsAddMovements);
@@ -981,7 +981,7 @@ public class FormLogin : System.Web.UI.Page
                     string objectivoOperacao = login;
                     string descricao = login;
                     string valor = login;
-                    _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
+                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
                     txtBoxPassword1.Text = string.Empty;
                     Shared.Log.Info("Login failed: " + login);
                     SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
@@ -993,7 +993,7 @@ public class FormLogin : System.Web.UI.Page
                 string objectivoOperacao = login;
                 string descricao = login;
                 string valor = login;
-                _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
+                _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
                 txtBoxPassword1.Text = string.Empty;
                 Shared.Log.Info("Login failed: " + login);
                 SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
@@ -1005,7 +1005,7 @@ public class FormLogin : System.Web.UI.Page
             string objectivoOperacao = login;
             string descricao = login;
             string valor =  login;
-            _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
+            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
 
 
             SetErrMsg(time.track.logic.Resources.Localization.Resx.AnErrorOccurred);

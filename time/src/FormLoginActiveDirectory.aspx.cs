@@ -7,6 +7,7 @@ using System.Threading;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
+using time.track.logic;
 using time.track.framework;
 using System.DirectoryServices.AccountManagement;
 
@@ -417,7 +418,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                 string idAuxiliarTableItem = login;
                 string idAuxiliarTable = login;
                 string jsonNew = login;
-                _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
+                _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
 
                 txtBoxPassword1.Text = string.Empty;
                 time.track.utils.Shared.Log.Info("Login failed: " + login);
@@ -612,7 +613,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                         string idAuxiliarTableItem = login;
                         string idAuxiliarTable = login;
                         string jsonNew = login;
-                        _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b852", record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, idUser, "Portal");
+                        _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLogin, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, idUser, "Portal");
                     }
 
                     _timeTrack.Logic.Parameters.UserAutentication = new time.track.logic.AutUser(idUser, login, dtUserRoles,
@@ -827,7 +828,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     string idAuxiliarTableItem = login;
                     string idAuxiliarTable = login;
                     string jsonNew = login;
-                    _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
+                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
 
                     txtBoxPassword1.Text = string.Empty;
                     time.track.utils.Shared.Log.Info("Login failed: " + login);
@@ -843,7 +844,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
             string idAuxiliarTableItem = login;
             string idAuxiliarTable = login;
             string jsonNew = login;
-            _timeTrack.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b854", record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
+            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
 
             SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
             time.track.utils.Shared.Log.Debug("Error in login", ex);

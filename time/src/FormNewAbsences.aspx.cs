@@ -65,7 +65,7 @@ public partial class WorkFlow_FormNewAbsences : BasePage
             string infoFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AddAbsences", "FR"));
             string infoES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AddAbsences", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", infoPT, infoEN, infoFR, infoES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, infoPT, infoEN, infoFR, infoES, loggedIdUser, "Portal");
 
             ASPxLabelNumberDay.Text = "1";
 

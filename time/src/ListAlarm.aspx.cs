@@ -57,7 +57,7 @@ public class ListAlarm : BasePage
 				string message_en = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Alarm", "EN"));
 				string message_fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Alarm", "FR"));
 				string message_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Alarm", "ES"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", message_pt, message_en, message_fr, message_es, loggedIdUser, "Portal");           // 4a6e396f-1d89-4f5d-b315-097aa408b859 - ViewPage
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, message_pt, message_en, message_fr, message_es, loggedIdUser, "Portal");           // 4a6e396f-1d89-4f5d-b315-097aa408b859 - ViewPage
 
 				SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 				LoadInitData();
@@ -204,7 +204,7 @@ public class ListAlarm : BasePage
 
 					string message_es = string.Format(time.track.logic.Shared.Rm_GetString("Alarm", "ES") + " '{0}'", arg[1]);
 
-					TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", message_pt, message_en, message_fr, message_es, loggedIdUser, "Portal");   // 4a6e396f-1d89-4f5d-b315-097aa408b858 - DeletePage
+					TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, message_pt, message_en, message_fr, message_es, loggedIdUser, "Portal");   // 4a6e396f-1d89-4f5d-b315-097aa408b858 - DeletePage
 
 					ShowAlertBox(Resx.AlarmSuccessfullyDeleted, "Success", "");
 					LoadInitData();

@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using Resx = time.track.logic.Resources.Localization.Resx;
 using utils = time.track.utils.Shared;
 using shared = time.track.logic.Shared;
+using time.track.logic;
 
 
 public partial class Alerts_ListAlerts : BasePage
@@ -45,7 +46,7 @@ public partial class Alerts_ListAlerts : BasePage
                 string auditingTypeEN = string.Format(shared.Rm_GetString("ViewPage", "EN"), shared.Rm_GetString("Search", "EN") + " " + shared.Rm_GetString("Alerts", "EN"));
                 string auditingTypeFR = string.Format(shared.Rm_GetString("ViewPage", "FR"), shared.Rm_GetString("Search", "FR") + " " + shared.Rm_GetString("Alerts", "FR"));
                 string auditingTypeES = string.Format(shared.Rm_GetString("ViewPage", "ES"), shared.Rm_GetString("Search", "ES") + " " + shared.Rm_GetString("Alerts", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", auditingTypePT, auditingTypeEN, auditingTypeFR, auditingTypeES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, auditingTypePT, auditingTypeEN, auditingTypeFR, auditingTypeES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -165,7 +166,7 @@ public partial class Alerts_ListAlerts : BasePage
                     string auditingTypeEN = string.Format(shared.Rm_GetString("Alerts", "EN") + " '{0}'", argsValue[1]);
                     string auditingTypeFR = string.Format(shared.Rm_GetString("Alerts", "FR") + " '{0}'", argsValue[1]);
                     string auditingTypeES = string.Format(shared.Rm_GetString("Alerts", "ES") + " '{0}'", argsValue[1]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", auditingTypePT, auditingTypeEN, auditingTypeFR, auditingTypeES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, auditingTypePT, auditingTypeEN, auditingTypeFR, auditingTypeES, loggedIdUser, "Portal");
 
                     //Mostra Mensagem
                     ShowAlertBox(Resx.AlertDeletedSuccessfully, "Success", "");

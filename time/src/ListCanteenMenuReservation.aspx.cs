@@ -69,7 +69,7 @@ public class ListCanteenMenuReservation : BasePage
                     var txtOp_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("ListCanteenMenuReservation", "ES"));
                     // One text is built per language so that the audit entry can be shown in any
                     // of them.
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", txtOp_PT, txtOp_EN, txtOp_FR, txtOp_ES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, txtOp_PT, txtOp_EN, txtOp_FR, txtOp_ES, loggedIdUser, "Portal");
 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 

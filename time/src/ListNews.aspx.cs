@@ -51,7 +51,7 @@ public partial class News_ListNews : BasePage
                 string en = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("News", "EN"));
                 string fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("News", "FR"));
                 string es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("News", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, this.Request.Url.AbsolutePath);
                 LoadInitData();
@@ -155,7 +155,7 @@ public partial class News_ListNews : BasePage
                     string en = string.Format(time.track.logic.Shared.Rm_GetString("NewsDelete", "EN"), name);
                     string fr = string.Format(time.track.logic.Shared.Rm_GetString("NewsDelete", "FR"), name);
                     string es = string.Format(time.track.logic.Shared.Rm_GetString("NewsDelete", "ES"), name);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, en, fr, es, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, pt, en, fr, es, loggedIdUser, "Portal");
                 }
                 else
                 {

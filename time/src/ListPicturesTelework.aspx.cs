@@ -44,7 +44,7 @@ public partial class Telework_ListPicturesTelework : BasePage
             string company_log_en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Telework", "EN"));
             string company_log_fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Telework", "FR"));
             string company_log_es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Telework", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", company_log_pt, company_log_en, company_log_fr, company_log_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, company_log_pt, company_log_en, company_log_fr, company_log_es, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             try
@@ -81,7 +81,7 @@ public partial class Telework_ListPicturesTelework : BasePage
         string company_log_en = string.Format(Shared.Rm_GetString("ConsultContacts", "EN"), Shared.Rm_GetString("Telework", "EN"), ASPxRadioButtonList1.SelectedItem.Text);
         string company_log_fr = string.Format(Shared.Rm_GetString("ConsultContacts", "FR"), Shared.Rm_GetString("Telework", "FR"), ASPxRadioButtonList1.SelectedItem.Text);
         string company_log_es = string.Format(Shared.Rm_GetString("ConsultContacts", "ES"), Shared.Rm_GetString("Telework", "ES"), ASPxRadioButtonList1.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", company_log_pt, company_log_en, company_log_fr, company_log_es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, company_log_pt, company_log_en, company_log_fr, company_log_es, loggedIdUser, "Portal");
 
         RefreshData();
     }

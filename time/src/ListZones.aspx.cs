@@ -55,7 +55,7 @@ public partial class Zones_ListZones : BasePage
                 string EN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Search", "EN") + " " + Shared.Rm_GetString("Zone", "EN"));
                 string FR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("Zone", "FR"));
                 string ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("Zone", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PT, EN, FR, ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PT, EN, FR, ES, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 LoadData();
@@ -125,7 +125,7 @@ public partial class Zones_ListZones : BasePage
                 string ES = string.Format(Shared.Rm_GetString("Zone", "ES") + " {0}", commands[1]);
                 // The audit entry is written before the delete runs, so it is recorded even if the
                 // delete then fails.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", PT, EN, FR, ES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, PT, EN, FR, ES, loggedIdUser, "Portal");
 
                 // Geofences are removed before the zone itself, because they depend on the zone.
                 TimeTrackLogic.Logic.DbMethods.DeleteGeofences(commands[0]);

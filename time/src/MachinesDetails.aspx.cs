@@ -72,7 +72,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
                 string description_es = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Machines", "ES"));
                 // Each audit action uses its own fixed id: view here, change and creation in
                 // ButtonAdd_Click. Keep them distinct and unchanged so entries stay classifiable.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_pt, description_en, description_fr, description_es, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_pt, description_en, description_fr, description_es, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 // Clears any icon state left from a previously opened machine before this one is
@@ -334,7 +334,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
 
                     string description_es = String.Format(Shared.Rm_GetString("MachineChanged", language) + " {0}", strDiferencePessoa_es);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", description_pt, description_en, description_fr, description_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, description_pt, description_en, description_fr, description_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.MachineUpdatedSuccessfully, "Success", "MachinesList.aspx");
                 }
                 else
@@ -345,7 +345,7 @@ public partial class TaskManagement_MachinesDetails : BasePage
                     string description_fr = String.Format(Shared.Rm_GetString("MachineCreated", "FR") + " {0}", description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
                     string description_es = String.Format(Shared.Rm_GetString("MachineCreated", "ES") + " {0}", description + " ; " + code + " ; " + active.ToString() + " ; " + nameDevice + " ; " + price + ";" + card + ";" + ASPxTextBoxSerialNumber.Text);
 
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", description_pt, description_en, description_fr, description_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, description_pt, description_en, description_fr, description_es, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(Resx.MachineAddedSuccessfully, "Success", "MachinesList.aspx");
                 }
             }

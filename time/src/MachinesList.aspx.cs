@@ -66,7 +66,7 @@ public class TaskManagement_MachinesList : BasePage
 
                 // The same audit text is built in four languages because the audit call takes one
                 // message per language.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                    Name, Name_en, Name_fr, Name_es, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -219,7 +219,7 @@ public class TaskManagement_MachinesList : BasePage
 
                 // The delete is audited before it runs, so a failed delete still leaves an audit
                 // entry.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete,
                    Name, Name_en, Name_fr, Name_es, loggedIdUser, "Portal");
 
                 // deleteMachine with 0 is the delete here; the disable handler passes the same 0.
@@ -263,7 +263,7 @@ public class TaskManagement_MachinesList : BasePage
                 string Name_fr = string.Format(time.track.logic.Shared.Rm_GetString("Machine", "FR") + " {0} {1}", arg[1], time.track.logic.Shared.Rm_GetString("ActiveF", "FR"));
                 string Name_es = string.Format(time.track.logic.Shared.Rm_GetString("Machine", "ES") + " {0} {1}", arg[1], time.track.logic.Shared.Rm_GetString("ActiveF", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate,
                    Name, Name_en, Name_fr, Name_es, loggedIdUser, "Portal");
             }
             else
@@ -298,7 +298,7 @@ public class TaskManagement_MachinesList : BasePage
                 string Name_fr = string.Format(time.track.logic.Shared.Rm_GetString("Machine", "FR") + " {0} {1}", arg[1], time.track.logic.Shared.Rm_GetString("DisableF", "FR"));
                 string Name_es = string.Format(time.track.logic.Shared.Rm_GetString("Machine", "ES") + " {0} {1}", arg[1], time.track.logic.Shared.Rm_GetString("DisableF", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate,
                    Name, Name_en, Name_fr, Name_es, loggedIdUser, "Portal");
             }
             else

@@ -78,7 +78,7 @@ public class MailBox : BasePage
             String MenuTitle0101fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("MailBox", "FR"));
             String MenuTitle0101es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("MailBox", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", MenuTitle0101pt, MenuTitle0101en, MenuTitle0101fr, MenuTitle0101es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, MenuTitle0101pt, MenuTitle0101en, MenuTitle0101fr, MenuTitle0101es, loggedIdUser, "Portal");
         }
 
 

@@ -93,7 +93,7 @@ public partial class MaterialRequestDetails : BasePage
             string oper_eng = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("MaterialRequest", "EN"));
             string oper_fr = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("MaterialRequest", "FR"));
             string oper_es = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("MaterialRequest", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", oper_pt, oper_eng, oper_fr, oper_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, oper_pt, oper_eng, oper_fr, oper_es, loggedIdUser, "Portal");
 
             loadInitialData();           
 

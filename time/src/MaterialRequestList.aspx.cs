@@ -86,7 +86,7 @@ public partial class MaterialRequestList : BasePage
             var messageLogRecord = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("MaterialRequest", "EN"));
             var messageLogRecordFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("MaterialRequest", "FR"));
             var messageLogRecordES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("MaterialRequest", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", titleLogRecord, messageLogRecord, messageLogRecordFR, messageLogRecordES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, titleLogRecord, messageLogRecord, messageLogRecordFR, messageLogRecordES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             dtMaterialRequestList = null;

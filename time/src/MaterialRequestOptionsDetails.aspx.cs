@@ -43,7 +43,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsDetails : BasePage
                 string OperationFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("TypeOfDocuments", "FR"));
                 string OperationES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("TypeOfDocuments", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
                 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -71,7 +71,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsDetails : BasePage
             string OperationFR = string.Format(Shared.Rm_GetString("TypeOfDocuments", "FR") + " {0}", dtMaterialRequestOptionsDetails.Rows[0]["name"].ToString());
             string OperationES = string.Format(Shared.Rm_GetString("TypeOfDocuments", "ES") + " {0}", dtMaterialRequestOptionsDetails.Rows[0]["name"].ToString());
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
 
             ASPxTextBoxName.Text = dtMaterialRequestOptionsDetails.Rows[0]["name"].ToString();
             ASPxCheckBoxEnable.Checked = Convert.ToBoolean(dtMaterialRequestOptionsDetails.Rows[0]["enable"]);

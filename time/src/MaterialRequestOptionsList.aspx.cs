@@ -51,7 +51,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
                 string OperationFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "FR"));
                 string OperationES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("MaterialRequestOptionsList", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -150,7 +150,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
                 string OperationFR = string.Format(Shared.Rm_GetString("MaterialRequest", "FR") + " {0}", strArgs[1]);
                 string OperationES = string.Format(Shared.Rm_GetString("MaterialRequest", "ES") + " {0}", strArgs[1]);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, OperationEN, OperationPT, OperationFR, OperationES, loggedIdUser, "Portal");
 
                 if (TimeTrackLogic.Logic.DbMethods.DeleteMaterialRequestOptions(strArgs[0]) >= 0)
                 {

@@ -1,6 +1,7 @@
 using DevExpress.Web;
 using System;
 using System.Data;
+using time.track.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
 using Logic = time.track.logic;
@@ -45,7 +46,7 @@ public partial class AuxiliaryTables_MovimentsReasonsDetails : BasePage {
                 string description2 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "EN"), Logic.Shared.Rm_GetString("MovimentsReasons", "EN"));
                 string description3 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "FR"), Logic.Shared.Rm_GetString("MovimentsReasons", "FR"));
                 string description4 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "ES"), Logic.Shared.Rm_GetString("MovimentsReasons", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
 

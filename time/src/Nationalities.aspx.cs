@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.utils;
 using DevExpress.Web;
 using ClosedXML.Excel;
@@ -38,7 +39,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
                 string description2 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "EN"), Logic.Shared.Rm_GetString("Search", "EN") + " " + Logic.Shared.Rm_GetString("Nationalities", "EN"));
                 string description3 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "FR"), Logic.Shared.Rm_GetString("Search", "FR") + " " + Logic.Shared.Rm_GetString("Nationalities", "FR"));
                 string description4 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "ES"), Logic.Shared.Rm_GetString("Search", "ES") + " " + Logic.Shared.Rm_GetString("Nationalities", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
 
@@ -150,7 +151,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
                 string description4 = string.Format(Logic.Shared.Rm_GetString("Nationalities", "ES") + " {0}", columns[1]);
                 // The delete audit is written before the delete runs, so it is recorded even if
                 // the delete then fails.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete,
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
 

@@ -1,6 +1,7 @@
 using DevExpress.Web;
 using System;
 using System.Data;
+using time.track.logic;
 using time.track.utils;
 using Localization = time.track.logic.Resources.Localization;
 using Logic = time.track.logic;
@@ -42,7 +43,7 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
                 string description2 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "EN"), Logic.Shared.Rm_GetString("Nationalities", "EN"));
                 string description3 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "FR"), Logic.Shared.Rm_GetString("Nationalities", "FR"));
                 string description4 = string.Format(Logic.Shared.Rm_GetString("ViewPage", "ES"), Logic.Shared.Rm_GetString("Nationalities", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
 
@@ -69,7 +70,7 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
             string description2 = string.Format(Logic.Shared.Rm_GetString("Nationality", "EN") + " {0}", dtNationalitiesDetails.Rows[0]["name"].ToString());
             string description3 = string.Format(Logic.Shared.Rm_GetString("Nationality", "FR") + " {0}", dtNationalitiesDetails.Rows[0]["name"].ToString());
             string description4 = string.Format(Logic.Shared.Rm_GetString("Nationality", "ES") + " {0}", dtNationalitiesDetails.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead,
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
 
@@ -121,7 +122,7 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
                 string description2 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "EN") + " {0}", ASPxTextBox1.Text);
                 string description3 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "FR") + " {0}", ASPxTextBox1.Text);
                 string description4 = string.Format(Logic.Shared.Rm_GetString("NewNationality", "ES") + " {0}", ASPxTextBox1.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate,
                                                                             description1, description2, description3, description4,
                                                                             loggedIdUser, "Portal");
 
@@ -165,7 +166,7 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
                 string description8 = string.Format(Logic.Shared.Rm_GetString("ChangeNationality", "ES") + " {0}", description7);
                 // The four texts are passed in PT, EN, FR, ES order, the same order used by the
                 // other audit calls.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857",
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate,
                                                                       description2, description4, description6, description8,
                                                                       loggedIdUser, "Portal");
 

@@ -84,7 +84,7 @@ public partial class PackageHoursApprove : BasePage
             string msgEN = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ApprovePackageHours", "EN"));
             string msgFR = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ApprovePackageHours", "FR"));
             string msgES = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ApprovePackageHours", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
             Session["dt"] = null;
             // The table of this page's rows (BasePage.dtPackageHours) is shared with the other hour-bank page.
@@ -309,7 +309,7 @@ public partial class PackageHoursApprove : BasePage
                      , date.ToString("yyyy-MM-dd"));
                 // Audit failures are caught on their own, so the status update above is not undone
                 // and loadGrid still runs.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
             }
             catch (Exception exAudit)
             {
@@ -362,7 +362,7 @@ public partial class PackageHoursApprove : BasePage
                      date.ToString("yyyy-MM-dd"));
                 string msgES = String.Format(time.track.logic.Shared.Rm_GetString("PackageHoursNotApproved", "ES"), empName
                      , date.ToString("yyyy-MM-dd"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
             }
             catch (Exception exAudit)
             {
@@ -389,7 +389,7 @@ public partial class PackageHoursApprove : BasePage
             ddNodes.Text);
         string msgES = String.Format(time.track.logic.Shared.Rm_GetString("ConsultContacts", "ES"), time.track.logic.Shared.Rm_GetString("ApprovePackageHours", "ES"),
             ddNodes.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
         loadGrid();
     }
 
@@ -458,7 +458,7 @@ public partial class PackageHoursApprove : BasePage
                                  date.ToString("yyyy-MM-dd HH:mm:ss"));
                             string msgES = String.Format(time.track.logic.Shared.Rm_GetString("PackageHoursApproved", "ES"), result[0]["number"].ToString(),
                                date.ToString("yyyy-MM-dd HH:mm:ss"));
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
                         }
                     }
                 }
@@ -514,7 +514,7 @@ public partial class PackageHoursApprove : BasePage
                                 date.ToString("yyyy-MM-dd HH:mm:ss"));
                         string msgES = String.Format(time.track.logic.Shared.Rm_GetString("PackageHoursNotApproved", "ES"), result[0]["number"].ToString(),
                               date.ToString("yyyy-MM-dd HH:mm:ss"));
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msg, msgEN, msgFR, msgES, loggedIdUser, "Portal");
                     }
                 }
             }

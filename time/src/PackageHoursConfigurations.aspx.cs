@@ -156,7 +156,7 @@ public class PackageHoursConfigurations : BasePage
             string Description_EN = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("PackageHours", "EN"));
             string Description_FR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("PackageHours", "FR"));
             string Description_ES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("PackageHours", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Description_PT, Description_EN, Description_FR, Description_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Description_PT, Description_EN, Description_FR, Description_ES, loggedIdUser, "Portal");
             // The "dt" session entry is cleared on every first load of the page.
             Session["dt"] = null;
             updateFields();
@@ -1034,7 +1034,7 @@ public class PackageHoursConfigurations : BasePage
             var Description_EN = string.Format(Rm_GetString("ParametersPackageHoursChanged", "EN") + " " + valores_ingles);
             var Description_FR = string.Format(Rm_GetString("ParametersPackageHoursChanged", "FR") + " " + valores_frances);
             var Description_ES = string.Format(Rm_GetString("ParametersPackageHoursChanged", "ES") + " " + valores_espanhol);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", Description_PT, Description_EN, Description_FR, Description_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, Description_PT, Description_EN, Description_FR, Description_ES, loggedIdUser, "Portal");
 
             // The new values are written to a deep copy of the loaded parameters. The live object
             // keeps the old values until the save succeeds, and SaveParameters receives both the

@@ -95,7 +95,7 @@ public partial class PackageHoursResume : BasePage
             string msgEnPage = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("PackageHours", "EN"));
             string msgFrPage = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("PackageHours", "FR"));
             string msgEsPage = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("PackageHours", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPtpPage, msgEnPage, msgFrPage, msgEsPage, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPtpPage, msgEnPage, msgFrPage, msgEsPage, loggedIdUser, "Portal");
 
             ASPxDateEditStart.Date = StartDateFilters;
             ASPxDateEditEnd.Date = EndDateFilters;
@@ -315,7 +315,7 @@ public partial class PackageHoursResume : BasePage
         string msgEnPage = String.Format(Shared.Rm_GetString("ConsultMoviments", "EN"), Shared.Rm_GetString("PackageHours", "EN"), ddNodes.Text, ASPxDateEditStart.Text, ASPxDateEditEnd.Text);
         string msgFrPage = String.Format(Shared.Rm_GetString("ConsultMoviments", "FR"), Shared.Rm_GetString("PackageHours", "FR"), ddNodes.Text, ASPxDateEditStart.Text, ASPxDateEditEnd.Text);
         string msgEsPage = String.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("PackageHours", "ES"), ddNodes.Text, ASPxDateEditStart.Text, ASPxDateEditEnd.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgPtpPage, msgEnPage, msgFrPage, msgEsPage, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgPtpPage, msgEnPage, msgFrPage, msgEsPage, loggedIdUser, "Portal");
 
         GetTable();
     }
@@ -500,7 +500,7 @@ public partial class PackageHoursResume : BasePage
                 string msgFrApp = String.Format(Shared.Rm_GetString("PackageHoursApproved", "FR"), employeeName, date.ToString("yyyy-MM-dd"));
                 string msgEsApp = String.Format(Shared.Rm_GetString("PackageHoursApproved", "ES"), employeeName, date.ToString("yyyy-MM-dd"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", msgPtpApp, msgEnApp, msgFrApp, msgEsApp, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, msgPtpApp, msgEnApp, msgFrApp, msgEsApp, loggedIdUser, "Portal");
             }
             catch (Exception err)
             {
@@ -545,7 +545,7 @@ public partial class PackageHoursResume : BasePage
                 string msgFrNotApp = String.Format(Shared.Rm_GetString("PackageHoursNotApproved", "FR"), employeeName, date.ToString("yyyy-MM-dd"));
                 string msgEsNotApp = String.Format(Shared.Rm_GetString("PackageHoursNotApproved", "ES"), employeeName, date.ToString("yyyy-MM-dd"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", msgPtpNotApp, msgEnNotApp, msgFrNotApp, msgEsNotApp, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPtpNotApp, msgEnNotApp, msgFrNotApp, msgEsNotApp, loggedIdUser, "Portal");
 
             }
             catch (Exception err)

@@ -112,7 +112,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				string text2 = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ApprovePackageHours", "EN"));
 				string text3 = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ApprovePackageHours", "FR"));
 				string text4 = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ApprovePackageHours", "ES"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", text, text2, text3, text4, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, text, text2, text3, text4, loggedIdUser, "Portal");
 				Session["dt"] = null;
 				// The table of this page's rows (BasePage.dtPackageHours) is shared with the other hour-bank page.
 				dtPackageHours = null;
@@ -323,7 +323,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				string text5 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "EN"), text3, dateTime.ToString("yyyy-MM-dd"));
 				string text6 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "FR"), text3, dateTime.ToString("yyyy-MM-dd"));
 				string text7 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "ES"), text3, dateTime.ToString("yyyy-MM-dd"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", text4, text5, text6, text7, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, text4, text5, text6, text7, loggedIdUser, "Portal");
 			}
 			catch (Exception ex)
 			{
@@ -363,7 +363,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				string text5 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "EN"), text3, dateTime.ToString("yyyy-MM-dd"));
 				string text6 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "FR"), text3, dateTime.ToString("yyyy-MM-dd"));
 				string text7 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "ES"), text3, dateTime.ToString("yyyy-MM-dd"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", text4, text5, text6, text7, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, text4, text5, text6, text7, loggedIdUser, "Portal");
 			}
 			catch (Exception ex)
 			{
@@ -383,7 +383,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 		string tpLog2 = string.Format(Shared.Rm_GetString("ConsultContacts", "EN"), Shared.Rm_GetString("ApprovePackageHours", "EN"), ddNodes.Text);
 		string tpLog3 = string.Format(Shared.Rm_GetString("ConsultContacts", "FR"), Shared.Rm_GetString("ApprovePackageHours", "FR"), ddNodes.Text);
 		string tpLog4 = string.Format(Shared.Rm_GetString("ConsultContacts", "ES"), Shared.Rm_GetString("ApprovePackageHours", "ES"), ddNodes.Text);
-		TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", tpLog, tpLog2, tpLog3, tpLog4, loggedIdUser, "Portal");
+		TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, tpLog, tpLog2, tpLog3, tpLog4, loggedIdUser, "Portal");
 		loadGrid();
 	}
 
@@ -433,7 +433,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				string text4 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "EN"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text5 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "FR"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text6 = string.Format(Shared.Rm_GetString("PackageHoursToJustificationByEmployeed", "ES"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", text3, text4, text5, text6, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, text3, text4, text5, text6, loggedIdUser, "Portal");
 			}
 			loadGrid();
 		}
@@ -477,7 +477,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 				string text4 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "EN"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text5 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "FR"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 				string text6 = string.Format(Shared.Rm_GetString("PackageHoursNotApproved", "ES"), array[0]["number"].ToString(), dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", text3, text4, text5, text6, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, text3, text4, text5, text6, loggedIdUser, "Portal");
 			}
 			loadGrid();
 		}

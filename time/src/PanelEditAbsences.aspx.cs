@@ -52,7 +52,7 @@ public partial class PanelEditAbsences : BasePage
                 var viewMsgAuditFr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("MonthlyPlan", "FR"));
                 var viewMsgAuditEs = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MonthlyPlan", "ES"));
                 // The audit stores the same message in four languages.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewMsgAudit, viewMsgAuditEn, viewMsgAuditFr, viewMsgAuditEs, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewMsgAudit, viewMsgAuditEn, viewMsgAuditFr, viewMsgAuditEs, loggedIdUser, "Portal");
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
                 LoadInitData();
             }
@@ -289,7 +289,7 @@ public partial class PanelEditAbsences : BasePage
                             var viewMsgAuditEn = string.Format(Shared.Rm_GetString("AbsenceFromToForEmployee", "EN"), startDate.ToString("yyyy-MM-dd HH:mm"), endDate.ToString("yyyy-MM-dd HH:mm"), dtEmployee.Rows[0]["name"]);
                             var viewMsgAuditFr = string.Format(Shared.Rm_GetString("AbsenceFromToForEmployee", "FR"), startDate.ToString("yyyy-MM-dd HH:mm"), endDate.ToString("yyyy-MM-dd HH:mm"), dtEmployee.Rows[0]["name"]);
                             var viewMsgAuditEs = string.Format(Shared.Rm_GetString("AbsenceFromToForEmployee", "ES"), startDate.ToString("yyyy-MM-dd HH:mm"), endDate.ToString("yyyy-MM-dd HH:mm"), dtEmployee.Rows[0]["name"]);
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", viewMsgAudit, viewMsgAuditEn, viewMsgAuditFr, viewMsgAuditEs, loggedIdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, viewMsgAudit, viewMsgAuditEn, viewMsgAuditFr, viewMsgAuditEs, loggedIdUser, "Portal");
 
                             var vacationsResume = TimeTrackLogic.Logic.DbMethods.GetEmployeeYearVacationsResume(idEmployees, startDate.Year);
                             // If there is no vacation summary for that year yet, one is calculated

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.utils;
 using time.track.portal;
 using DevExpress.Utils;
@@ -57,7 +58,7 @@ public partial class PanelEditApprovals : BasePage
                 String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.ViewPage, LCultures.EN), time.track.logic.Shared.Rm_GetString(LResources.Vacations, LCultures.EN));
                 String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.ViewPage, LCultures.FR), time.track.logic.Shared.Rm_GetString(LResources.Vacations, LCultures.FR));
                 String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.ViewPage, LCultures.ES), time.track.logic.Shared.Rm_GetString(LResources.Vacations, LCultures.ES));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -288,7 +289,7 @@ public partial class PanelEditApprovals : BasePage
                         String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.EN), aux1, dtEmployee1.Rows[0]["name"]);
                         String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.FR), aux1, dtEmployee1.Rows[0]["name"]);
                         String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.ES), aux1, dtEmployee1.Rows[0]["name"]);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
 
                         if (ASPxCheckBoxAdminApproval.Checked)
@@ -449,7 +450,7 @@ public partial class PanelEditApprovals : BasePage
                         String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovimentForEmployee, LCultures.EN), date.ToString("yyyy-MM-dd"), dtEmployee.Rows[0]["name"]);
                         String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovimentForEmployee, LCultures.FR), date.ToString("yyyy-MM-dd"), dtEmployee.Rows[0]["name"]);
                         String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovimentForEmployee, LCultures.ES), date.ToString("yyyy-MM-dd"), dtEmployee.Rows[0]["name"]);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
                     }
                     catch (Exception ex)
                     {
@@ -560,7 +561,7 @@ public partial class PanelEditApprovals : BasePage
                     String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.AbsenceApprovedEmployee, LCultures.EN), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.AbsenceApprovedEmployee, LCultures.FR), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.AbsenceApprovedEmployee, LCultures.ES), startDate, endDate, dtEmployee.Rows[0]["name"]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                     if (ASPxCheckBoxAdminApproval.Checked)
                     {
@@ -699,7 +700,7 @@ public partial class PanelEditApprovals : BasePage
                     String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.AbsenceFromToForEmployee, LCultures.EN), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.AbsenceFromToForEmployee, LCultures.FR), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.AbsenceFromToForEmployee, LCultures.ES), startDate, endDate, dtEmployee.Rows[0]["name"]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                     // The absence is deleted together with its justification, and then its
                     // tracking requests are closed as rejected.
@@ -789,7 +790,7 @@ public partial class PanelEditApprovals : BasePage
                     String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.VacationsApprovedEmployee, LCultures.EN), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.VacationsApprovedEmployee, LCultures.FR), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.VacationsApprovedEmployee, LCultures.ES), startDate, endDate, dtEmployee.Rows[0]["name"]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                     // Declared outside the branch because the tracking call after it needs the
                     // final approval outcome.
@@ -912,7 +913,7 @@ public partial class PanelEditApprovals : BasePage
                     String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.VacationsToEmployee, LCultures.EN), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.VacationsToEmployee, LCultures.FR), startDate, endDate, dtEmployee.Rows[0]["name"]);
                     String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.VacationsToEmployee, LCultures.ES), startDate, endDate, dtEmployee.Rows[0]["name"]);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                     
                     if (TimeTrackLogic.Logic.DbMethods.deleteEmployeeVacationsWithJustification(idEmpl, idVac, just) >= 0)
@@ -1073,7 +1074,7 @@ public partial class PanelEditApprovals : BasePage
                         String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.TheEmployeeOvertimeRecordHasBeenChanged, LCultures.EN), sessionDataTableExtraHours.Rows[i]["number"].ToString() + " - " + sessionDataTableExtraHours.Rows[i]["name"].ToString(), Convert.ToDateTime(sessionDataTableExtraHours.Rows[i]["date"]).ToString("yyyy-MM-dd"), res_en);
                         String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.TheEmployeeOvertimeRecordHasBeenChanged, LCultures.FR), sessionDataTableExtraHours.Rows[i]["number"].ToString() + " - " + sessionDataTableExtraHours.Rows[i]["name"].ToString(), Convert.ToDateTime(sessionDataTableExtraHours.Rows[i]["date"]).ToString("yyyy-MM-dd"), res_fr);
                         String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.TheEmployeeOvertimeRecordHasBeenChanged, LCultures.ES), sessionDataTableExtraHours.Rows[i]["number"].ToString() + " - " + sessionDataTableExtraHours.Rows[i]["name"].ToString(), Convert.ToDateTime(sessionDataTableExtraHours.Rows[i]["date"]).ToString("yyyy-MM-dd"), res_es);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
                     }
                 }
 
@@ -1145,7 +1146,7 @@ public partial class PanelEditApprovals : BasePage
                         String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.FR), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
                         String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.ES), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
                      
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                         // The last argument selects the approve outcome. The reject handler calls
                         // the same method with a different id.
@@ -1227,7 +1228,7 @@ public partial class PanelEditApprovals : BasePage
                         String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.FR), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
                         String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.ES), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
                       
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                         if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume, idEmpl, aux1, true, "68ede2c3-9336-47dd-96c3-5f966c6eca6e") >= 0)
                         {

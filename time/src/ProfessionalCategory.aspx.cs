@@ -63,7 +63,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
                     Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("ProfessionalCategory", "FR"));
                 var es = string.Format(Shared.Rm_GetString("ViewPage", "ES"),
                     Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("ProfessionalCategory", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es,
                     this.loggedIdUser, "Portal");
 
                 #endregion
@@ -209,7 +209,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
                 var es = string.Format(Shared.Rm_GetString("ProfessionalCategory", "ES") + " {0}", parameters[1]);
                 // The audit is written before the delete, so a failed delete still leaves an audit
                 // entry.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", pt, en, fr, es,
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, pt, en, fr, es,
                     this.loggedIdUser, "Portal");
 
                 #endregion

@@ -58,7 +58,7 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
                 var en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ProfessionalCategory", "EN"));
                 var fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ProfessionalCategory", "FR"));
                 var es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ProfessionalCategory", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr, es, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr, es, this.loggedIdUser, "Portal");
 
                 #endregion
 
@@ -94,7 +94,7 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
             var en = string.Format(Shared.Rm_GetString("ProfessionalCategory", "EN"), dtProfessionalCategoryDetails.Rows[0]["name"].ToString());
             var fr = string.Format(Shared.Rm_GetString("ProfessionalCategory", "FR"), dtProfessionalCategoryDetails.Rows[0]["name"].ToString());
             var es = string.Format(Shared.Rm_GetString("ProfessionalCategory", "ES"), dtProfessionalCategoryDetails.Rows[0]["name"].ToString());
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", pt, en, fr, es, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, pt, en, fr, es, this.loggedIdUser, "Portal");
             #endregion
 
             this.ASPxTextBox1.Text = dtProfessionalCategoryDetails.Rows[0]["name"].ToString();
@@ -198,7 +198,7 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
                 var en = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "EN") + " {0}", this.ASPxTextBox1.Text);
                 var fr = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "FR") + " {0}", this.ASPxTextBox1.Text);
                 var es = string.Format(Shared.Rm_GetString("NewProfessionalCategory", "ES") + " {0}", this.ASPxTextBox1.Text);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", pt, en, fr, es, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, pt, en, fr, es, this.loggedIdUser, "Portal");
 
                 #endregion
 
@@ -253,7 +253,7 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
                     changedFieldsEs += string.Format(Shared.Rm_GetString("ChangedField", languageEs), Shared.Rm_GetString("Name", languageEs), this.dtProfessionalCategoryDetails.Rows[0]["name"].ToString(), this.ASPxTextBox1.Text);
                 }
                 var es = string.Format(Shared.Rm_GetString("ProfessionalCategory", languageEs) + " {0}", changedFieldsEs);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", pt, en, fr, es, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, pt, en, fr, es, this.loggedIdUser, "Portal");
 
                 #endregion
 

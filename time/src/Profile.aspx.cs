@@ -74,7 +74,7 @@ public partial class Profile : BasePage
 			string enData = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Profile", "EN"));
 			string frData = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Profile", "FR"));
 			string esData = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Profile", "ES"));
-			TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptData, enData, frData, esData, loggedIdUser, "Portal");
+			TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptData, enData, frData, esData, loggedIdUser, "Portal");
 
 			#endregion
 			//Remove from dtroles the role ESS
@@ -307,7 +307,7 @@ public partial class Profile : BasePage
 				string enText = String.Format(Shared.Rm_GetString("NewProfile", "EN") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + enData);
 				string frText = String.Format(Shared.Rm_GetString("NewProfile", "FR") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + frData);
 				string esText = String.Format(Shared.Rm_GetString("NewProfile", "ES") + " {0}", TextBoxName.Text + " ; " + TextBoxDescription.Text + " ; " + esData);
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", ptText, enText, frText, esText, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, ptText, enText, frText, esText, loggedIdUser, "Portal");
 			}
 			else
 			{
@@ -375,7 +375,7 @@ public partial class Profile : BasePage
 				string enChange = String.Format(Shared.Rm_GetString("ChangeProfile", "EN") + " {0}", enCP);
 				string frChange = String.Format(Shared.Rm_GetString("ChangeProfile", "FR") + " {0}", frCP);
 				string esChange = String.Format(Shared.Rm_GetString("ChangeProfile", "ES") + " {0}", esCP);
-				TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", ptChange, enChange, frChange, esChange, loggedIdUser, "Portal");
+				TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, ptChange, enChange, frChange, esChange, loggedIdUser, "Portal");
 				#endregion
 			}
 		}

@@ -67,7 +67,7 @@ public class ProofOfLifeReportStatistics : BasePage
             string desc_en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("LifeProofStatistics", "EN"));
             string desc_fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("LifeProofStatistics", "FR"));
             string desc_es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("LifeProofStatistics", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", desc_pt, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, desc_pt, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
             
 
             SaveLog(loggedIdUser, loggedUsername, this.AccountID, Request.Url.AbsolutePath);

@@ -9,6 +9,7 @@ using DevExpress.Web;
 using System.IO;
 using ClosedXML.Excel;
 using Shared = time.track.logic.Shared;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 public partial class AuxiliaryTables_Qualifications : BasePage
@@ -60,7 +61,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                 string moduleTitleFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Search", "FR") + " " + Shared.Rm_GetString("Qualifications", "FR"));
                 string moduleTitleES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Search", "ES") + " " + Shared.Rm_GetString("Qualifications", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -220,7 +221,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                 string moduleTitleFR = String.Format(Shared.Rm_GetString("Qualifications", "FR") + " {0}", arg[1]);
                 string moduleTitleES = String.Format(Shared.Rm_GetString("Qualifications", "ES") + " {0}", arg[1]);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
 
                 // The delete counts as a success only when delAcademicDegree returns 0. Any other
                 // value shows the not-deleted alert.

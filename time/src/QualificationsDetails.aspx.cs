@@ -5,6 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using Shared = time.track.logic.Shared;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 public partial class AuxiliaryTables_QualificationsDetails : BasePage
@@ -60,7 +61,7 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
                 string moduleTitleFR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Qualifications", "FR"));
                 string moduleTitleES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Qualifications", "ES"));
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -100,7 +101,7 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
             string moduleTitleFR = String.Format(Shared.Rm_GetString("Qualifications", "FR") + " {0}", dtAcademicDegreeDetails.Rows[0]["name"].ToString());
             string moduleTitleES = String.Format(Shared.Rm_GetString("Qualifications", "ES") + " {0}", dtAcademicDegreeDetails.Rows[0]["name"].ToString());
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b856", moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeRead, moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
 
             //
             // NAME
@@ -183,7 +184,7 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
                 string moduleTitleFR = String.Format(Shared.Rm_GetString("NewQualification", "FR") + " {0} ; {1}", ASPxTextBox1.Text, ASPxTextBox2.Text);
                 string moduleTitleES = String.Format(Shared.Rm_GetString("NewQualification", "ES") + " {0} ; {1}", ASPxTextBox1.Text, ASPxTextBox2.Text);
 
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, moduleTitle, moduleTitleEN, moduleTitleFR, moduleTitleES, loggedIdUser, "Portal");
 
                 ShowAlertBox(Resx.DataSavedSuccessfully, "Success", "");
                 //
@@ -238,7 +239,7 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
                 string sES = string.Format(Shared.Rm_GetString("ChangeQualification", lang) + " {0}", changevaluesES);
 
                 //Audit Log
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", s, sEN, sFR, sES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, s, sEN, sFR, sES, loggedIdUser, "Portal");
                 // After a successful edit the user is sent back to the list.
                 ShowAlertBox(Resx.ChangedWithASuccess, "Success", "Qualifications.aspx");
             }

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using SystemWindowsForms = System.Windows.Forms;
@@ -52,7 +53,7 @@ public partial class ReasonsForAbsence : BasePage
             string resourceMsgEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReasonsForAbsence", "EN"));
             string resourceMsgFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReasonsForAbsence", "FR"));
             string resourceMsgES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReasonsForAbsence", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", resourceMsg, resourceMsgEN, resourceMsgFR, resourceMsgES, this.loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, resourceMsg, resourceMsgEN, resourceMsgFR, resourceMsgES, this.loggedIdUser, "Portal");
             
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             LoadInitialData();
@@ -109,7 +110,7 @@ public partial class ReasonsForAbsence : BasePage
             string resourceMsgEn = string.Format(time.track.logic.Shared.Rm_GetString("DeleteReasons", "EN"), args[0]);
             string resourceMsgFr = string.Format(time.track.logic.Shared.Rm_GetString("DeleteReasons", "FR"), args[0]);
             string resourceMsgEs = string.Format(time.track.logic.Shared.Rm_GetString("DeleteReasons", "ES"), args[0]);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", resourceMsg, resourceMsgEn, resourceMsgFr, resourceMsgEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, resourceMsg, resourceMsgEn, resourceMsgFr, resourceMsgEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
         }
         catch (Exception ex)
         {

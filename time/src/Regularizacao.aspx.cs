@@ -79,7 +79,7 @@ public class EmployeesTreatment : BasePage
             string stringFr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Treating", "FR"));
             string stringEs = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Treating", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", stringEn, stringPt, stringFr, stringEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, stringEn, stringPt, stringFr, stringEs, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -752,7 +752,7 @@ public class EmployeesTreatment : BasePage
                         string stringPt = string.Format(Shared.Rm_GetString("AddedMovementOnDateForEmployee", "EN"), tmpDate.ToString("yyyy-MM-dd HH:mm:ss"), name);
                         string stringFr = string.Format(Shared.Rm_GetString("AddedMovementOnDateForEmployee", "FR"), tmpDate.ToString("yyyy-MM-dd HH:mm:ss"), name);
                         string stringEs = string.Format(Shared.Rm_GetString("AddedMovementOnDateForEmployee", "ES"), tmpDate.ToString("yyyy-MM-dd HH:mm:ss"), name);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", stringEn, stringPt, stringFr, stringEs, loggedIdUser, "Portal");
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, stringEn, stringPt, stringFr, stringEs, loggedIdUser, "Portal");
 
                         bool approved = true;
                         // With AdminApproval, the movement is always approved. Otherwise the

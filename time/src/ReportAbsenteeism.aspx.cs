@@ -116,7 +116,7 @@ public partial class ReportAbsenteeism : BasePage
             string msgLogPT = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportAbsenteeism", "EN"));
             string msgLogFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportAbsenteeism", "FR"));
             string msgLogES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportAbsenteeism", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgLogEN, msgLogPT, msgLogFR, msgLogES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgLogEN, msgLogPT, msgLogFR, msgLogES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             Session["dt"] = null;
             ASPxDateEdit1.Date = StartDateFilters;
@@ -522,7 +522,7 @@ public partial class ReportAbsenteeism : BasePage
         eventInfoFR = string.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("ReportAbsenteeism", "FR"), emplUserList, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         eventInfoES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportAbsenteeism", "ES"), emplUserList, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", eventInfoEN, eventInfoPT, eventInfoFR, eventInfoES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, eventInfoEN, eventInfoPT, eventInfoFR, eventInfoES, loggedIdUser, "Portal");
         #endregion Logs
 
         // The request audit has already been written at this point, so it is recorded even when

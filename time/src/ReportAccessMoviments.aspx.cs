@@ -91,7 +91,7 @@ public class ReportAccessMoviments : BasePage
         string enAudit = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportMoviments", "EN"));
         string fnAudit = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportMoviments", "FR"));
         string esAudit = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportMoviments", "ES"));
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAudit, enAudit, fnAudit, esAudit, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAudit, enAudit, fnAudit, esAudit, loggedIdUser, "Portal");
         SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
         // Reset
@@ -283,7 +283,7 @@ public class ReportAccessMoviments : BasePage
         string ESAudit = String.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("ReportMoviments", "FR"), idsEmployee, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string FRAudit = String.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportMoviments", "ES"), idsEmployee, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         // The audit entry is written before the date check, so a rejected request is recorded too.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PTAudit, ENAudit, ESAudit, FRAudit, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PTAudit, ENAudit, ESAudit, FRAudit, loggedIdUser, "Portal");
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {

@@ -75,7 +75,7 @@ public class ReportAccumulatedPerDevice : BasePage
         string enAudit = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportAccumulatedPerDevice", "EN"));
         string fnAudit = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportAccumulatedPerDevice", "FR"));
         string esAudit = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportAccumulatedPerDevice", "ES"));
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptAudit, enAudit, fnAudit, esAudit, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptAudit, enAudit, fnAudit, esAudit, loggedIdUser, "Portal");
         SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
         // Reset
@@ -194,7 +194,7 @@ public class ReportAccumulatedPerDevice : BasePage
         string ENAudit = String.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("ReportAccumulatedPerDevice", "EN"), ASPxDropDownEdit1.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string ESAudit = String.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("ReportAccumulatedPerDevice", "FR"), ASPxDropDownEdit1.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string FRAudit = String.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportAccumulatedPerDevice", "ES"), ASPxDropDownEdit1.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PTAudit, ENAudit, ESAudit, FRAudit, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PTAudit, ENAudit, ESAudit, FRAudit, loggedIdUser, "Portal");
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {

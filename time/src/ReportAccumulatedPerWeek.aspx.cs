@@ -77,7 +77,7 @@ public partial class ReportAccumulatedPerWeek : BasePage
             string str_FR = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportAccumulatedPerWeek", "FR"));
             string str_ES = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportAccumulatedPerWeek", "ES"));
 
-            this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", str_PT, str_EN, str_FR, str_ES, loggedIdUser, "Portal");
+            this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, str_PT, str_EN, str_FR, str_ES, loggedIdUser, "Portal");
             #endregion
             #region log
             this.SaveLog(loggedIdUser, loggedUsername, this.AccountID, Request.Url.AbsolutePath);
@@ -318,7 +318,7 @@ public partial class ReportAccumulatedPerWeek : BasePage
         string str_FR = String.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("ReportAccumulatedPerWeek", "FR"), nodes, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         string str_ES = String.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportAccumulatedPerWeek", "ES"), nodes, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-        this.TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", str_PT, str_EN, str_FR, str_ES, loggedIdUser, "Portal");
+        this.TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, str_PT, str_EN, str_FR, str_ES, loggedIdUser, "Portal");
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {

@@ -62,7 +62,7 @@ public partial class ReportBirthdays : BasePage
             string logTextEN = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("Birthdays", "EN"));
             string logTextFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("Birthdays", "FR"));
             string logTextES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("Birthdays", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             this.ASPxDateEdit1.Date = DateTime.Now;
         }
@@ -111,7 +111,7 @@ public partial class ReportBirthdays : BasePage
         string logTextEN = string.Format(Rm_GetString("ConsultReport", "EN"), Rm_GetString("Birthdays", "EN"), "", ASPxDateEdit1.Text, ASPxDateEdit1.Text);
         string logTextFR = string.Format(Rm_GetString("ConsultReport", "FR"), Rm_GetString("Birthdays", "FR"), "", ASPxDateEdit1.Text, ASPxDateEdit1.Text);
         string logTextES = string.Format(Rm_GetString("ConsultReport", "ES"), Rm_GetString("Birthdays", "ES"), "", ASPxDateEdit1.Text, ASPxDateEdit1.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
               
         try
         {

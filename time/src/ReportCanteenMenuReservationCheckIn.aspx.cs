@@ -63,7 +63,7 @@ public class ReportCanteenMenuReservationCheckIn : BasePage
                 string SpanishText = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("ReportCanteenMenuReservationCheckIn", "ES"));
 
                 //Adiciona o Log
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", PortugueseText, EnglishText, FrenchText, SpanishText, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, PortugueseText, EnglishText, FrenchText, SpanishText, loggedIdUser, "Portal");
 
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);

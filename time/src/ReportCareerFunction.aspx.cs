@@ -77,7 +77,7 @@ public partial class ReportCareerFunction : BasePage
             string logTextEN = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("ProfessionalCategory", "EN"));
             string logTextFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("ProfessionalCategory", "FR"));
             string logTextES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("ProfessionalCategory", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             ASPxDateEdit1.Date = DateTime.Now;
@@ -162,7 +162,7 @@ public partial class ReportCareerFunction : BasePage
         string logTextEN = string.Format(Rm_GetString("ConsultReport", "EN"), Rm_GetString("ProfessionalCategory", "EN"), strEmployeesNumbers, ASPxDateEdit1.Text, ASPxDateEdit1.Text);
         string logTextFR = string.Format(Rm_GetString("ConsultReport", "FR"), Rm_GetString("ProfessionalCategory", "FR"), strEmployeesNumbers, ASPxDateEdit1.Text, ASPxDateEdit1.Text);
         string logTextES = string.Format(Rm_GetString("ConsultReport", "ES"), Rm_GetString("ProfessionalCategory", "ES"), strEmployeesNumbers, ASPxDateEdit1.Text, ASPxDateEdit1.Text); 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
 
         try
         {

@@ -20,6 +20,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 
@@ -116,7 +117,7 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
                 descriptionEN: logStringEN, 
                 descriptionFR: logStringFR, 
                 descriptionES: logStringES, 
-                oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+                oid: Oids.oidSystemAuditTypeAction, 
                 user: loggedIdUser, 
                 app: "Portal");
 
@@ -358,7 +359,7 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
             descriptionEN: logStringEN, 
             descriptionFR: logStringFR, 
             descriptionES: logStringES, 
-            oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+            oid: Oids.oidSystemAuditTypeAction, 
             user: loggedIdUser,app: "Portal");
 
         // Start after end stops the request before any data is queried.

@@ -105,7 +105,7 @@ public class ReportEmployees : BasePage
                 descriptionEN: logStringEN, 
                 descriptionFR: logStringFR, 
                 descriptionES: logStringES, 
-                oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+                oid: Oids.oidSystemAuditTypeAction, 
                 user: loggedIdUser, 
                 app: "Portal");
 
@@ -303,7 +303,7 @@ public class ReportEmployees : BasePage
             descriptionEN: logStringEN, 
             descriptionFR: logStringFR, 
             descriptionES: logStringES, 
-            oid: "4a6e396f-1d89-4f5d-b315-097aa408b859", 
+            oid: Oids.oidSystemAuditTypeAction, 
             user: loggedIdUser, 
             app: "Portal");
 

@@ -72,7 +72,7 @@ public partial class ReportEmployeesContracts : BasePage
             string logTextEN = string.Format(Rm_GetString("ViewPage", "EN"), Rm_GetString("Contracts", "EN"));
             string logTextFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("Contracts", "FR"));
             string logTextES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("Contracts", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             ASPxDateEdit1.Date = DateTime.Now;
@@ -167,7 +167,7 @@ public partial class ReportEmployeesContracts : BasePage
         string logTextEN = string.Format(Rm_GetString("ConsultReport", "EN"), Rm_GetString("Contracts", "EN"), strEmployeesNumbers, dtStart, dtEnd);
         string logTextFR = string.Format(Rm_GetString("ConsultReport", "FR"), Rm_GetString("Contracts", "FR"), strEmployeesNumbers, dtStart, dtEnd);
         string logTextES = string.Format(Rm_GetString("ConsultReport", "ES"), Rm_GetString("Contracts", "ES"), strEmployeesNumbers, dtStart, dtEnd);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logTextPT, logTextEN, logTextFR, logTextES, loggedIdUser, "Portal");
 
         // The table is built here with a fixed column order; the object arrays added below must
         // keep that same order and count.

@@ -104,7 +104,7 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePage
             string msgFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportPackageHour", "FR"));
             string msgES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportPackageHour", "ES"));
             TimeTrackLogic.Logic.Core.addSystemAudit(
-                "4a6e396f-1d89-4f5d-b315-097aa408b859", msgPT, msgEN,
+                Oids.oidSystemAuditTypeAction, msgPT, msgEN,
                 msgFR, msgES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -383,7 +383,7 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePage
         var msgEN =string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "EN"), time.track.logic.Shared.Rm_GetString("ReportPackageHour", "EN"), strEmployees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         var msgFR = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "FR"), time.track.logic.Shared.Rm_GetString("ReportPackageHour", "FR"), strEmployees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         var msgES = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport", "ES"), time.track.logic.Shared.Rm_GetString("ReportPackageHour", "ES"), strEmployees, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
             msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
         // The audit above is recorded even when the range is then rejected here. Equal start and

@@ -98,7 +98,7 @@ public class ReportHoursByEmployees : BasePage
             string Name_fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "FR"));
             string Name_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
                 Name, Name_en, Name_fr, Name_es, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -323,7 +323,7 @@ public class ReportHoursByEmployees : BasePage
 
         // The request is audited before the dates are checked, so a rejected range is still
         // recorded.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,
             Name, Name_en, Name_fr, Name_es, loggedIdUser, "Portal");
 
         // A start date equal to the end date is allowed and gives a one-day report.

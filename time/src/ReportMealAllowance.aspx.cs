@@ -215,7 +215,7 @@ public class ReportMealAllowance : BasePage
             string logES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("MealAllowance", "ES"));
             // One audit row holds the same message in Portuguese, English, French and Spanish.
             // Each text comes from the "ViewPage" template filled with the report name.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             // ***************************************************************
 
@@ -312,7 +312,7 @@ public class ReportMealAllowance : BasePage
         string logEN = string.Format(Shared.Rm_GetString("ConsultReport", "EN"), Shared.Rm_GetString("MealAllowance", "EN"), employees, ASPxDateEditStartDate.Text, ASPxDateEditEndDate.Text);
         string logFR = string.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("MealAllowance", "FR"), employees, ASPxDateEditStartDate.Text, ASPxDateEditEndDate.Text);
         string logES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("MealAllowance", "ES"), employees, ASPxDateEditStartDate.Text, ASPxDateEditEndDate.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
         // ***************************************
 
         try

@@ -132,7 +132,7 @@ return;
        string desc_en = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"));
        string desc_fr = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"));
        string desc_es = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"));
-       TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", desc, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
+       TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, desc, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
 
            SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -307,7 +307,7 @@ protected void ButtonGenerateReport_Click(object sender, EventArgs e)
    string desc_en = string.Format(Shared.Rm_GetString("ConsultReport", "EN"), Shared.Rm_GetString("ReportDailySummary", "EN"), listIds, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
    string desc_fr = string.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("ReportDailySummary", "FR"), listIds, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
    string desc_es = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("ReportDailySummary", "ES"), listIds, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-   TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", desc, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
+   TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, desc, desc_en, desc_fr, desc_es, loggedIdUser, "Portal");
 
    if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
    {

@@ -111,7 +111,7 @@ public class ReportPackageHoursTotalsPeriod : BasePage
                 Shared.Rm_GetString("TotalsByPeriod", "FR"));
             var viewing_ES = string.Format(Shared.Rm_GetString("ViewPage", "ES"),
                 Shared.Rm_GetString("TotalsByPeriod", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewing_PT, viewing,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewing_PT, viewing,
                 viewing_FR, viewing_ES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             // Clears any table left in session by an earlier page, so this page starts from an
@@ -323,7 +323,7 @@ public class ReportPackageHoursTotalsPeriod : BasePage
             Shared.Rm_GetString("TotalsByPeriod", "FR"), number, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
         var viewing_ES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"),
             Shared.Rm_GetString("TotalsByPeriod", "ES"), number, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", viewing_PT, viewing,
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, viewing_PT, viewing,
             viewing_FR, viewing_ES, loggedIdUser, "Portal");
 
         // The dates are compared with their time parts, and this check happens before any data is

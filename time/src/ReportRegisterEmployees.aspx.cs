@@ -178,7 +178,7 @@ public class ReportRegisterEmployees : BasePage
             string logEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("EmployeeRegistration", "EN"));
             string logFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("EmployeeRegistration", "FR"));
             string logES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("EmployeeRegistration", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             // ***************************************************************
 
@@ -258,7 +258,7 @@ public class ReportRegisterEmployees : BasePage
         string logEN = string.Format(Shared.Rm_GetString("ConsultReport2", "EN"), Shared.Rm_GetString("EmployeeRegistration", "EN"), employees);
         string logFR = string.Format(Shared.Rm_GetString("ConsultReport2", "FR"), Shared.Rm_GetString("EmployeeRegistration", "FR"), employees);
         string logES = string.Format(Shared.Rm_GetString("ConsultReport2", "ES"), Shared.Rm_GetString("EmployeeRegistration", "ES"), employees);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
 
         // The column order here must match the object arrays added below, since Rows.Add maps
         // values by position. Eighteen columns are defined here; both row arrays must also supply

@@ -103,7 +103,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
             string en = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ReportMonthlyScale", "EN"));
             string fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportMonthlyScale", "FR"));
             string es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportMonthlyScale", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr,es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr,es, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             InitData();
@@ -187,7 +187,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
         string en = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport4", "EN"), time.track.logic.Shared.Rm_GetString("ReportMonthlyScale", "EN"), employees, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         string fr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport4", "FR"), time.track.logic.Shared.Rm_GetString("ReportMonthlyScale", "FR"), employees, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         string es = string.Format(time.track.logic.Shared.Rm_GetString("ConsultReport4", "ES"), time.track.logic.Shared.Rm_GetString("ReportMonthlyScale", "ES"), employees, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", pt, en, fr,es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, pt, en, fr,es, loggedIdUser, "Portal");
         generateData();
         GenerateReport();
     }

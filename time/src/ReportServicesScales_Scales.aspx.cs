@@ -55,7 +55,7 @@ public partial class ReportServicesScales_Scales : BasePage
             string enText = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Report", "EN") + " " + Shared.Rm_GetString("ServiceScales", "EN"));
             string frText = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Report", "FR") + " " + Shared.Rm_GetString("ServiceScales", "FR"));
             string esText = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Report", "ES") + " " + Shared.Rm_GetString("ServiceScales", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptText, enText, frText, esText, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptText, enText, frText, esText, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             Session["dt"] = null;

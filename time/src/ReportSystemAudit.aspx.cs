@@ -70,7 +70,7 @@ public class ReportSystemAudit : BasePage
                 msgAuditFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportSystemAudit", "FR")),
                 msgAuditES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportSystemAudit", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
             //save log
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -126,7 +126,7 @@ public class ReportSystemAudit : BasePage
                 msgAuditEN = string.Format(Shared.Rm_GetString("ConsultReport6", "EN"), Shared.Rm_GetString("ReportSystemAudit", "EN"), ASPxDateEdit1.Text, ASPxDateEdit2.Text),
                 msgAuditFR = string.Format(Shared.Rm_GetString("ConsultReport6", "FR"), Shared.Rm_GetString("ReportSystemAudit", "FR"), ASPxDateEdit1.Text, ASPxDateEdit2.Text),
                 msgAuditES = string.Format(Shared.Rm_GetString("ConsultReport6", "ES"), Shared.Rm_GetString("ReportSystemAudit", "ES"), ASPxDateEdit1.Text, ASPxDateEdit2.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgAuditPT, msgAuditEN, msgAuditFR, msgAuditES, loggedIdUser, "Portal");
 
         // The audit entry is written before validation, so a rejected date range is still recorded
         // as a consultation.

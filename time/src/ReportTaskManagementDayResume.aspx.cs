@@ -90,7 +90,7 @@ public class ReportTaskManagementDayResume : BasePage
             string description_FR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "FR"));
             string description_ES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES").ToString(), time.track.logic.Shared.Rm_GetString("ReportDailySummary", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
             //Especificação: Gravar log de auditoria
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -299,7 +299,7 @@ public class ReportTaskManagementDayResume : BasePage
 
         // The audit entry is written before the date check, so a request with an inverted range is
         // recorded too.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, description_PT, description_EN, description_FR, description_ES, loggedIdUser, "Portal");
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {

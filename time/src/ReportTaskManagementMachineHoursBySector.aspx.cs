@@ -1,6 +1,7 @@
 using System.Data;
 using System;
 using DevExpress.Web;
+using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using ClosedXML.Excel;
@@ -91,7 +92,7 @@ public partial class ReportTaskManagementMachineHoursBySector : BasePage
 
             string audit_action_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("MachineHoursBySector", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_action_pt, audit_action_en, audit_action_fr, audit_action_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_action_pt, audit_action_en, audit_action_fr, audit_action_es, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             #endregion

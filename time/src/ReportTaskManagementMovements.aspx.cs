@@ -4,6 +4,7 @@ using System;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.Web;
 using DevExpress.XtraReports.UI;
+using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using Shared = time.track.utils.Shared;
@@ -97,7 +98,7 @@ public partial class ReportTaskManagementMovements : BasePage
 
             string audit_action_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ReportMoviments", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_action_pt, audit_action_en, audit_action_fr, audit_action_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_action_pt, audit_action_en, audit_action_fr, audit_action_es, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             #endregion
@@ -314,7 +315,7 @@ public partial class ReportTaskManagementMovements : BasePage
 
         // The query is audited before the dates are checked, so a rejected range still leaves an
         // audit entry.
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", audit_action_pt, audit_action_en, audit_action_fr, audit_action_es, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, audit_action_pt, audit_action_en, audit_action_fr, audit_action_es, loggedIdUser, "Portal");
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {

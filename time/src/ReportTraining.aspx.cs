@@ -190,7 +190,7 @@ public class ReportTraining : BasePage
             string logEN = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("AccumulatedTraining", "EN"));
             string logFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("AccumulatedTraining", "FR"));
             string logES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("AccumulatedTraining", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             // ***************************************************************
 
@@ -270,7 +270,7 @@ public class ReportTraining : BasePage
         string logEN = string.Format(Shared.Rm_GetString("ConsultReport", "EN"), Shared.Rm_GetString("AccumulatedTraining", "EN"), employees, ASPxDateEdit1.Text, ASPxDateEdit1.Text);
         string logFR = string.Format(Shared.Rm_GetString("ConsultReport", "FR"), Shared.Rm_GetString("AccumulatedTraining", "FR"), employees, ASPxDateEdit1.Text, ASPxDateEdit1.Text);
         string logES = string.Format(Shared.Rm_GetString("ConsultReport", "ES"), Shared.Rm_GetString("AccumulatedTraining", "ES"), employees, ASPxDateEdit1.Text, ASPxDateEdit1.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPT, logEN, logFR, logES, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPT, logEN, logFR, logES, loggedIdUser, "Portal");
         // ***************************************
 
         try

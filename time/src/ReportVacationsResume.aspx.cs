@@ -73,7 +73,7 @@ public partial class ReportVacationsResume : BasePage
             string enText = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("ReportVacation", "EN"));
             string frText = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ReportVacation", "FR"));
             string esText = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ReportVacation", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptText, enText, frText, esText, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptText, enText, frText, esText, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
             Session["dt"] = null;
@@ -585,7 +585,7 @@ public partial class ReportVacationsResume : BasePage
         string enText = string.Format(Shared.Rm_GetString("ConsultReport5", "EN"), Shared.Rm_GetString("ReportVacation", "EN"), lstEmployees, ASPxComboBoxYear.SelectedItem.Text);
         string frText = string.Format(Shared.Rm_GetString("ConsultReport5", "FR"), Shared.Rm_GetString("ReportVacation", "FR"), lstEmployees, ASPxComboBoxYear.SelectedItem.Text);
         string esText = string.Format(Shared.Rm_GetString("ConsultReport5", "ES"), Shared.Rm_GetString("ReportVacation", "ES"), lstEmployees, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", ptText, enText, frText, esText, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, ptText, enText, frText, esText, loggedIdUser, "Portal");
 
         LoadReport();
     }

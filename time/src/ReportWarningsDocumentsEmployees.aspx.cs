@@ -55,7 +55,7 @@ public partial class ReportWarningsDocumentsEmployees : BasePage
             string nomeRegistoFR = string.Format(Rm_GetString("ViewPage", "FR"), Rm_GetString("HoursOfEmployeesBySectors", "FR"));
             string nomeRegistoES = string.Format(Rm_GetString("ViewPage", "ES"), Rm_GetString("HoursOfEmployeesBySectors", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, nomeRegistoPT, nomeRegistoEN, nomeRegistoFR, nomeRegistoES, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             Session["dt"] = null;
 

@@ -76,7 +76,7 @@ public partial class ServiceScales_Scales : BasePage
             String event_type_en = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Scales", "EN"));
             String event_type_fr = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Scales", "FR"));
             String event_type_es = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Scales", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", event_type_pt, event_type_en, event_type_fr, event_type_es, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, event_type_pt, event_type_en, event_type_fr, event_type_es, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 

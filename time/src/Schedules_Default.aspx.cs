@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Web.UI;
 using DevExpress.Web;
+using time.track.logic;
 
 public partial class Schedules_Default : BasePage
 {
@@ -94,7 +95,7 @@ public partial class Schedules_Default : BasePage
                 string textES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("AddWorkPlan", "ES"));
                 // The audit call's return value is not used. A failed audit does not stop the
                 // page.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPT, textEN, textFR, textES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -2208,7 +2209,7 @@ public partial class Schedules_Default : BasePage
                             , comboBoxEditMonth.SelectedItem.Text
                             , ASPxComboBoxAno.SelectedItem.Text
                             , textES);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPT1, textEN1, textFR1, textES1, loggedIdUser, "Portal");            
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPT1, textEN1, textFR1, textES1, loggedIdUser, "Portal");            
         }
     }
 
@@ -2230,7 +2231,7 @@ public partial class Schedules_Default : BasePage
         string textEN = string.Format(time.track.logic.Shared.Rm_GetString("ClearMonthlyScale", "EN"));
         string textFR = string.Format(time.track.logic.Shared.Rm_GetString("ClearMonthlyScale", "FR"));
         string textES = string.Format(time.track.logic.Shared.Rm_GetString("ClearMonthlyScale", "ES"));
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", textPT, textEN, textFR, textES, loggedIdUser, "Portal");        
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, textPT, textEN, textFR, textES, loggedIdUser, "Portal");        
         monthScheduleOperation(true, false, true);
     }
 
@@ -2590,7 +2591,7 @@ public partial class Schedules_Default : BasePage
                         string textEN1 = string.Format(time.track.logic.Shared.Rm_GetString("BuildMonthlyScale", "EN"), name, month, year, textEN);
                         string textFR1 = string.Format(time.track.logic.Shared.Rm_GetString("BuildMonthlyScale", "FR"), name, month, year, textFR);
                         string textES1 = string.Format(time.track.logic.Shared.Rm_GetString("BuildMonthlyScale", "ES"), name, month, year, textES);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", textPT1, textEN1, textFR1, textES1, loggedIdUser, "Portal");                        
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, textPT1, textEN1, textFR1, textES1, loggedIdUser, "Portal");                        
                         // A return value of 0 from addProfileMonthSchedule and
                         // updateMonthSchedules is treated as success, and anything else as
                         // failure.
@@ -2643,7 +2644,7 @@ public partial class Schedules_Default : BasePage
                     string textEN1 = string.Format(time.track.logic.Shared.Rm_GetString("BuildMonthlyScale", "EN"), name, month, year, textEN);
                     string textFR1 = string.Format(time.track.logic.Shared.Rm_GetString("BuildMonthlyScale", "FR"), name, month, year, textFR);
                     string textES1 = string.Format(time.track.logic.Shared.Rm_GetString("BuildMonthlyScale", "ES"), name, month, year, textES);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPT1, textEN1, textFR1, textES1, loggedIdUser, "Portal");                    
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, textPT1, textEN1, textFR1, textES1, loggedIdUser, "Portal");                    
                     if (TimeTrackLogic.Logic.DbMethods.updateMonthSchedules(idSelectedMonthSchedule, days[0], days[1], days[2], days[3]
                         , days[4], days[5], days[6], days[7], days[8], days[9], days[10], days[11], days[12]
                         , days[13], days[14], days[15], days[16], days[17], days[18], days[19], days[20]
@@ -2809,7 +2810,7 @@ public partial class Schedules_Default : BasePage
                 string textEN = string.Format(time.track.logic.Shared.Rm_GetString("ConstructedMonthlyScale0ForMonth1OfYear2", "EN"), name, i, tempYear);
                 string textFR = string.Format(time.track.logic.Shared.Rm_GetString("ConstructedMonthlyScale0ForMonth1OfYear2", "FR"), name, i, tempYear);
                 string textES = string.Format(time.track.logic.Shared.Rm_GetString("ConstructedMonthlyScale0ForMonth1OfYear2", "ES"), name, i, tempYear);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", textPT, textEN, textFR, textES, loggedIdUser, "Portal");                
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, textPT, textEN, textFR, textES, loggedIdUser, "Portal");                
                 if (TimeTrackLogic.Logic.DbMethods.addProfileMonthSchedule(tempYear, i, selectedProfile, idSelectedMonthSchedule) == 0)
                 {
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.MonthlyScaleAdded, "Success", "");
@@ -2835,7 +2836,7 @@ public partial class Schedules_Default : BasePage
                 string textEN = string.Format(time.track.logic.Shared.Rm_GetString("ConstructedMonthlyScale0ForMonth1OfYear2", "EN"), name, i, tempYear);
                 string textFR = string.Format(time.track.logic.Shared.Rm_GetString("ConstructedMonthlyScale0ForMonth1OfYear2", "FR"), name, i, tempYear);
                 string textES = string.Format(time.track.logic.Shared.Rm_GetString("ConstructedMonthlyScale0ForMonth1OfYear2", "ES"), name, i, tempYear);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPT, textEN, textFR, textES, loggedIdUser, "Portal");                
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, textPT, textEN, textFR, textES, loggedIdUser, "Portal");                
                 if (TimeTrackLogic.Logic.DbMethods.updateMonthSchedules(idTemp, days[0], days[1], days[2], days[3]
                         , days[4], days[5], days[6], days[7], days[8], days[9], days[10], days[11], days[12]
                         , days[13], days[14], days[15], days[16], days[17], days[18], days[19], days[20]
@@ -3053,7 +3054,7 @@ public partial class Schedules_Default : BasePage
                                         , textES2);
                         // This audit records the user from Parameters.UserAutentication, not
                         // loggedIdUser as the other audits do.
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", textPT, textEN, textFR, textES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");                        
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, textPT, textEN, textFR, textES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");                        
 
                         // Copies days 1..31 by column name. Slots the target month lacks are
                         // copied as they are.
@@ -3129,7 +3130,7 @@ public partial class Schedules_Default : BasePage
                                         , month
                                         , year
                                         , textES1);
-                        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", textPT, textEN, textFR, textES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");                        
+                        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, textPT, textEN, textFR, textES, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");                        
 
                         TimeTrackLogic.Logic.DbMethods.updateMonthSchedules(idSelectedMonthSchedule, dt.Rows[0]["day1"].ToString(), dt.Rows[0]["day2"].ToString()
                             , dt.Rows[0]["day3"].ToString(), dt.Rows[0]["day4"].ToString()

@@ -61,7 +61,7 @@ public class TaskManagement_SectorsDetails : BasePage
                 String sPagee = String.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("Sectors", "EN"));
                 String sPagef = String.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("Sectors", "FR"));
                 String sPages1 = String.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("Sectors", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", sPages, sPagee, sPagef, sPages1, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, sPages, sPagee, sPagef, sPages1, loggedIdUser, "Portal");
 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -259,7 +259,7 @@ public class TaskManagement_SectorsDetails : BasePage
                     string sPagee = String.Format(Shared.Rm_GetString("SectorArgs", "EN"), name);
                     string sPagef = String.Format(Shared.Rm_GetString("SectorArgs", "FR"), name);
                     string sPages = String.Format(Shared.Rm_GetString("SectorArgs", "ES"), name);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", sPagep, sPagee, sPagef, sPages, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, AplicationType.Portal.ToString());
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, sPagep, sPagee, sPagef, sPages, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, AplicationType.Portal.ToString());
 
                     ShowAlertBox("Setor adicionado com sucesso!", "Success", "");
                 }
@@ -270,7 +270,7 @@ public class TaskManagement_SectorsDetails : BasePage
                     string sPagee = String.Format(Shared.Rm_GetString("SectorArgs", "EN"), name);
                     string sPagef = String.Format(Shared.Rm_GetString("SectorArgs", "FR"), name);
                     string sPages = String.Format(Shared.Rm_GetString("SectorArgs", "ES"), name);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", sPagep, sPagee, sPagef, sPages, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, AplicationType.Portal.ToString());
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, sPagep, sPagee, sPagef, sPages, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, AplicationType.Portal.ToString());
 
                     ShowAlertBox("Setor atualizado com sucesso!", "Success", "");
                 }

@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using SystemWindowsForms = System.Windows.Forms;
@@ -36,7 +37,7 @@ public partial class Configurations_Service : BasePage
                 string resourceMsgEN = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Consult", "EN") + " " + time.track.logic.Shared.Rm_GetString("Services", "EN").ToLower());
                 string resourceMsgFR = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Consult", "FR") + " " + time.track.logic.Shared.Rm_GetString("Services", "FR").ToLower());
                 string resourceMsgES = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Consult", "ES") + " " + time.track.logic.Shared.Rm_GetString("Services", "ES").ToLower());
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", resourceMsg, resourceMsgEN, resourceMsgFR, resourceMsgES, this.loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, resourceMsg, resourceMsgEN, resourceMsgFR, resourceMsgES, this.loggedIdUser, "Portal");
                 
                 SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -199,7 +200,7 @@ public partial class Configurations_Service : BasePage
             string resourceMsgEn = string.Format(time.track.logic.Shared.Rm_GetString("Service", "EN") + " {0}", args[1]);
             string resourceMsgFr = string.Format(time.track.logic.Shared.Rm_GetString("Service", "FR") + " {0}", args[1]);
             string resourceMsgEs = string.Format(time.track.logic.Shared.Rm_GetString("Service", "ES") + " {0}", args[1]);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", resourceMsg, resourceMsgEn, resourceMsgFr, resourceMsgEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, resourceMsg, resourceMsgEn, resourceMsgFr, resourceMsgEs, loggedIdUser, "Portal");
 
             if (TimeTrackLogic.Logic.DbMethods.deleteService(args[0]) >= 0)
             {

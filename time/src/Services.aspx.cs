@@ -275,7 +275,7 @@ public partial class ServiceScales_Services : BasePage
                 // The audit entry is written before the delete runs, so a failed or rejected
                 // delete still leaves an audit record.
                 this.TimeTrackLogic.Logic.Core.addSystemAudit
-                                                ("4a6e396f-1d89-4f5d-b315-097aa408b858", 
+                                                (Oids.oidSystemAuditTypeDelete, 
                                                     descPT,
                                                     descEN,
                                                     descFR,

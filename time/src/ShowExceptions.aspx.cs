@@ -81,7 +81,7 @@ public partial class Schedules_ShowExceptions : BasePage
             string tettxFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("ExceptionsList", "FR"));
             string tettxES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("ExceptionsList", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", tettxPT,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, tettxPT,
             tettxEN, tettxFR, tettxES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
@@ -190,7 +190,7 @@ public partial class Schedules_ShowExceptions : BasePage
         string tettxES = string.Format(Shared.Rm_GetString("ConsultMoviments", "ES"), Shared.Rm_GetString("ExceptionsList", "ES"),
              ddNodes.Text, ASPxDateEdit1.Text, ASPxDateEdit2.Text);
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", tettxPT,
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, tettxPT,
         tettxEN, tettxFR, tettxES, loggedIdUser, "Portal");
 
         // Overwritten on success by the selected employees table, and set to null once the data is

@@ -84,7 +84,7 @@ public partial class WebShowSchedules : BasePage
             string logEn = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("ConsultPlanDaily", "EN"));
             string logFr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("ConsultPlanDaily", "FR"));
             string logEs = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("ConsultPlanDaily", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPt, logEn, logFr, logEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPt, logEn, logFr, logEs, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -231,7 +231,7 @@ public partial class WebShowSchedules : BasePage
                 // session table.
                 if (ret >= 0)
                 {
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", logPt, logEn, logFr, logEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, logPt, logEn, logFr, logEs, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ASPxGridView1.KeyFieldName = "idSchedules";
                     ASPxGridView1.DataSource = GetTable();
                     ASPxGridView1.DataBind();

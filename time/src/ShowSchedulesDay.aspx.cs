@@ -54,7 +54,7 @@ public class Schedules_ShowSchedulesDay : BasePage
             string tettxFR = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("SchedulesManagement", "FR"));
             string tettxES = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("SchedulesManagement", "ES"));
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", tettxPT,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, tettxPT,
             tettxEN, tettxFR, tettxES, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);

@@ -2,6 +2,7 @@ using DevExpress.Web;
 using System;
 using System.Data;
 using ClosedXML.Excel;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 
@@ -61,7 +62,7 @@ public class Schedules_ShowSchedulesEmployes : BasePage
             string logEs = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("SearchDailyPlan", "ES"));
             // The same audit entry is written in all four languages, each formatted from the same
             // resource keys.
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPt, logEn, logFr, logEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPt, logEn, logFr, logEs, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -186,7 +187,7 @@ public class Schedules_ShowSchedulesEmployes : BasePage
             string logEn = string.Format(time.track.logic.Shared.Rm_GetString("ConsultDailyPlan", "EN"), time.track.logic.Shared.Rm_GetString("SearchDailyPlan", "EN"), ASPxComboBoxSchedules.SelectedItem.Text, ASPxDateEdit.Text);
             string logFr = string.Format(time.track.logic.Shared.Rm_GetString("ConsultDailyPlan", "FR"), time.track.logic.Shared.Rm_GetString("SearchDailyPlan", "FR"), ASPxComboBoxSchedules.SelectedItem.Text, ASPxDateEdit.Text);
             string logEs = string.Format(time.track.logic.Shared.Rm_GetString("ConsultDailyPlan", "ES"), time.track.logic.Shared.Rm_GetString("SearchDailyPlan", "ES"), ASPxComboBoxSchedules.SelectedItem.Text, ASPxDateEdit.Text);
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", logPt, logEn, logFr, logEs, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, logPt, logEn, logFr, logEs, loggedIdUser, "Portal");
         }
 
         loadEmployees();

@@ -85,7 +85,7 @@ public partial class SyncTasksToDevices : BasePage
             string recordEnglish = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("DeviceSynchronization", "EN"));
             string recordFrench = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("DeviceSynchronization", "FR"));
             string recordSpanish = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("DeviceSynchronization", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", recordPortuguese, recordEnglish, recordFrench, recordSpanish, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, recordPortuguese, recordEnglish, recordFrench, recordSpanish, loggedIdUser, "Portal");
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
             loadInitialData();
         }
@@ -224,7 +224,7 @@ public partial class SyncTasksToDevices : BasePage
                             string recordEnglish = string.Format(time.track.logic.Shared.Rm_GetString("SyncTasksDevicesChecked", "EN"), empName, dtDev.Rows[0]["name"].ToString(), time.track.logic.Shared.Rm_GetString("Delete", "EN"));
                             string recordFrench = string.Format(time.track.logic.Shared.Rm_GetString("SyncTasksDevicesChecked", "FR"), empName, dtDev.Rows[0]["name"].ToString(), time.track.logic.Shared.Rm_GetString("Delete", "FR"));
                             string recordSpanish = string.Format(time.track.logic.Shared.Rm_GetString("SyncTasksDevicesChecked", "ES"), empName, dtDev.Rows[0]["name"].ToString(), time.track.logic.Shared.Rm_GetString("Delete", "ES"));
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", recordPortuguese, recordEnglish, recordFrench, recordSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, recordPortuguese, recordEnglish, recordFrench, recordSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                             // The parent code is removed first, then each child code under the
                             // same device serial number. The children are matched by their own
@@ -257,7 +257,7 @@ public partial class SyncTasksToDevices : BasePage
                             string recordEnglish = string.Format(time.track.logic.Shared.Rm_GetString("SyncTasksDevices", "EN"), empName, dtDev.Rows[0]["name"].ToString());
                             string recordFrench = string.Format(time.track.logic.Shared.Rm_GetString("SyncTasksDevices", "FR"), empName, dtDev.Rows[0]["name"].ToString());
                             string recordSpanish = string.Format(time.track.logic.Shared.Rm_GetString("SyncTasksDevices", "ES"), empName, dtDev.Rows[0]["name"].ToString());
-                            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859",recordPortuguese, recordEnglish, recordFrench, recordSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction,recordPortuguese, recordEnglish, recordFrench, recordSpanish, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
 
                             // The parent code is added before its children, each child also
                             // preferring its own nameDevice over name.

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI;
+using time.track.logic;
 using time.track.utils;
 using time.track.logic.Resources.Localization;
 using time.track.utils.Shared;
@@ -79,7 +80,7 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                 string management_en = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Task", "EN"));
                 string management_fr = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Task", "FR"));
                 string management_es = string.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Task", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", management_pt, management_en, management_fr, management_es, loggedIdUser, "Portal"); SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, management_pt, management_en, management_fr, management_es, loggedIdUser, "Portal"); SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
                 #region Profile
                 ASPxComboBoxProfile.ValueField = "idTaskManagementProfile";
@@ -658,7 +659,7 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                     string s_en_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "EN") + " {0}", s_en);
                     string s_fr_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "FR") + " {0}", s_fr);
                     string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskChanged", "ES") + " {0}", s_es);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.TaskUpdateSuccessfully, "Success", "TaskManagementList.aspx");
                 }
                 else
@@ -678,7 +679,7 @@ public partial class TaskManagement_TaskManagementDetails : BasePage
                     string s_es_x = string.Format(time.track.logic.Shared.Rm_GetString("TaskCreated", "ES") + " {0}", nameTask + " ; " + code + " ; " + active.ToString() + " ; " + barcodeNumber + " ; "
                                     + minNumberEmployees.ToString() + " ; " + maxNumberEmployees.ToString() + " ; " + nameDevice + " ; " + expectedHours.ToString() + " ; "
                                     + ASPxComboBoxProfile.SelectedItem.Text + " ; " + ASPxComboBoxUnit.SelectedItem.Text + " ; " + ASPxComboBoxIndexType.Text + ";" + card);
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, s_pt_x, s_en_x, s_fr_x, s_es_x, TimeTrackLogic.Logic.Parameters.UserAutentication.IdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.TaskAddedSuccessfully, "Success", "TaskManagementList.aspx");
                 }
 

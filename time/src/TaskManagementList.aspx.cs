@@ -1,6 +1,7 @@
 using DevExpress.Web;
 using System;
 using System.Data;
+using time.track.logic;
 
 public class TaskManagement_TaskManagementList : BasePage {
     /// <summary>
@@ -42,7 +43,7 @@ public class TaskManagement_TaskManagementList : BasePage {
                     string sPageEN = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "EN"), time.track.logic.Shared.Rm_GetString("Search", "EN") + " " + time.track.logic.Shared.Rm_GetString("Task", "EN"));
                     string sPageFR = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "FR"), time.track.logic.Shared.Rm_GetString("Search", "FR") + " " + time.track.logic.Shared.Rm_GetString("Task", "FR"));
                     string sPageES = String.Format(time.track.logic.Shared.Rm_GetString("ViewPage", "ES"), time.track.logic.Shared.Rm_GetString("Search", "ES") + " " + time.track.logic.Shared.Rm_GetString("Task", "ES"));
-                    TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
+                    TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
 
                     SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -196,7 +197,7 @@ public class TaskManagement_TaskManagementList : BasePage {
                 string sPageEN = String.Format(time.track.logic.Shared.Rm_GetString("Task", "EN") + " {0}", data[1]);
                 string sPageFR = String.Format(time.track.logic.Shared.Rm_GetString("Task", "FR") + " {0}", data[1]);
                 string sPageES = String.Format(time.track.logic.Shared.Rm_GetString("Task", "ES") + " {0}", data[1]);
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b858", sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
 
                 // Here only a return of 0 counts as success, while the enable and disable handlers
                 // accept any value of 0 or above.
@@ -230,7 +231,7 @@ public class TaskManagement_TaskManagementList : BasePage {
                 string sPageEN = String.Format(time.track.logic.Shared.Rm_GetString("Task", "EN") + " {0} {1}", data[1], time.track.logic.Shared.Rm_GetString("ActiveF", "EN"));
                 string sPageFR = String.Format(time.track.logic.Shared.Rm_GetString("Task", "FR") + " {0} {1}", data[1], time.track.logic.Shared.Rm_GetString("ActiveF", "FR"));
                 string sPageES = String.Format(time.track.logic.Shared.Rm_GetString("Task", "ES") + " {0} {1}", data[1], time.track.logic.Shared.Rm_GetString("ActiveF", "ES"));
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
 
                 LoadCostCenter();
             } else {
@@ -259,7 +260,7 @@ public class TaskManagement_TaskManagementList : BasePage {
                 string sPageES = String.Format(time.track.logic.Shared.Rm_GetString("Task", "ES") + " {0} {1}", data[1], time.track.logic.Shared.Rm_GetString("DisableF", "ES"));
                 // This uses the same audit key as enable; the appended ActiveF or DisableF text is
                 // what tells the two apart.
-                TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
+                TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, sPagePT, sPageEN, sPageFR, sPageES, loggedIdUser, "Portal");
 
                 LoadCostCenter();
             } else {

@@ -69,7 +69,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
             string msgENhtml = string.Format(Shared.Rm_GetString("ViewPage", "EN"), Shared.Rm_GetString("EditMovements", "EN"));
             string msgFRhtml = string.Format(Shared.Rm_GetString("ViewPage", "FR"), Shared.Rm_GetString("EditMovements", "FR"));
             string msgEShtml = string.Format(Shared.Rm_GetString("ViewPage", "ES"), Shared.Rm_GetString("EditMovements", "ES"));
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgshtml, msgENhtml, msgFRhtml, msgEShtml, loggedIdUser, "Portal");
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgshtml, msgENhtml, msgFRhtml, msgEShtml, loggedIdUser, "Portal");
 
             SaveLog(loggedIdUser, loggedUsername, AccountID, Request.Url.AbsolutePath);
 
@@ -302,7 +302,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
         string msgENhtml = string.Format(Shared.Rm_GetString("ConsultEditMovements", "EN"), Shared.Rm_GetString("EditMovements", "EN"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         string msgFRhtml = string.Format(Shared.Rm_GetString("ConsultEditMovements", "FR"), Shared.Rm_GetString("EditMovements", "FR"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
         string msgEShtml = string.Format(Shared.Rm_GetString("ConsultEditMovements", "ES"), Shared.Rm_GetString("EditMovements", "ES"), ddNodes.Text, ASPxComboBoxMonth.SelectedItem.Text, ASPxComboBoxYear.SelectedItem.Text);
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", msgshtml, msgENhtml, msgFRhtml, msgEShtml, loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, msgshtml, msgENhtml, msgFRhtml, msgEShtml, loggedIdUser, "Portal");
 
         refreshData();
     }
