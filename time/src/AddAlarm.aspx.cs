@@ -44,7 +44,7 @@ public partial class AddAlarm : BasePage
 
             // The first function id is required to create an alarm (idAlarm is "-1") and the
             // second to edit one, so a user may hold one right without the other.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b824") && idAlarm == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b825") && idAlarm != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerCreate) && idAlarm == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerUpdate) && idAlarm != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -305,7 +305,7 @@ public partial class AddAlarm : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b824") && idAlarm == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b825") && idAlarm != "-1"))
+        if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerCreate) && idAlarm == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerUpdate) && idAlarm != "-1"))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -82,7 +82,7 @@ public partial class Alerts_AddAlerts : BasePage
             // Two different function ids gate the page. One is required to add (idAlerts is "-1")
             // and the other to edit (any other id). A user holding only one of them can open the
             // page in that mode only.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b386") && idAlerts == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b387") && idAlerts != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsCreate) && idAlerts == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsUpdate) && idAlerts != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 // The return stops the load, so nothing from the form is filled for a user who is

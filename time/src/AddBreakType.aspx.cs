@@ -40,8 +40,8 @@ public partial class Configurations_AddBreakType : BasePage
 
             // The first function code is needed to add (no idBreakType in the query), the second
             // to edit; && binds tighter than ||, so each code is checked only for its own mode.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b204") && idBreakType == "-1" ||
-                !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b205") && idBreakType != "-1")
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBreakTypeCreate) && idBreakType == "-1" ||
+                !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBreakTypeUpdate) && idBreakType != "-1")
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

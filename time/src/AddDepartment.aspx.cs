@@ -53,7 +53,7 @@ public partial class Configurations_AddDepartment : BasePage
 
             // Separate function ids guard adding and editing. Add mode needs the first one and
             // edit mode needs the second, so a user may be allowed one mode and refused the other.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b193") && idDepartment == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b194") && idDepartment != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDepartmentsCreate) && idDepartment == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDepartmentsUpdate) && idDepartment != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

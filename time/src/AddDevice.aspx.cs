@@ -116,7 +116,7 @@ public partial class Configurations_AddDevice : BasePage
             // Two separate rights guard this page. The "...b201" function is required to add a
             // terminal and "...b202" to edit one, so a user holding only one of them is stopped on
             // the other path.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b201") && idDevice == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b202") && idDevice != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDevicesCreate) && idDevice == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDevicesUpdate) && idDevice != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

@@ -50,7 +50,7 @@ public class News_AddEditNews : BasePage
 
             loadLanguageResources();
 
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b153") && idNews == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b154") && idNews != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsCreate) && idNews == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsUpdate) && idNews != "-1"))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -122,7 +122,7 @@ public class News_AddEditNews : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b153") && idNews == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b154") && idNews != "-1"))
+        if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsCreate) && idNews == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsUpdate) && idNews != "-1"))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -57,7 +57,7 @@ public partial class Configurations_AddHoliday : BasePage
                 // && binds tighter than ||, so this reads as two cases: adding (idHoliday still
                 // "-1") needs the first function id, and editing an existing holiday needs the
                 // second. A user holding only one of them can use only that mode of the page.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b197") && idHoliday == "-1" || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b198") && idHoliday != "-1")
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsHolidaysCreate) && idHoliday == "-1" || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsHolidaysUpdate) && idHoliday != "-1")
                 {
                     ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;

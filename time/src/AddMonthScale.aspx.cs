@@ -40,8 +40,8 @@ public partial class Schedules_AddMonthScale : BasePage
             // One function id grants adding, when idScalesEdit is "-1", and the other grants
             // editing any other id. Each mode is checked on its own, so a user who may add but not
             // edit is blocked only from editing.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b161") && idScalesEdit == "-1") ||
-                (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b162") && idScalesEdit != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesCreate) && idScalesEdit == "-1") ||
+                (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalScalesUpdate) && idScalesEdit != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

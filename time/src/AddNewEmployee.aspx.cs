@@ -67,7 +67,7 @@ public class AddNewEmployee : BasePage
             loadLanguageResources();
 
             // Funcionarios - Criar (novo) / Alterar (editar)
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b135") && idEmployee == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b136") && idEmployee != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesCreate) && idEmployee == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesUpdate) && idEmployee != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

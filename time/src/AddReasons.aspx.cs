@@ -50,8 +50,8 @@ public partial class Configurations_AddReasons : BasePage
 
         // Adding and editing need two different rights. A user who may edit but not add is refused
         // on the blank form, and a user who may add but not edit is refused on an existing reason.
-        if (((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b491")) && idReasons == "-1")
-            || ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b489")) && idReasons != "-1"))
+        if (((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsReasonsForAbsenceNew)) && idReasons == "-1")
+            || ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsReasonsForAbsenceUpdate)) && idReasons != "-1"))
         {
             this.ShowAlertBox(Localization.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

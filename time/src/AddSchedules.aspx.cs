@@ -161,7 +161,7 @@ public partial class Schedules_AddSchedules : BasePage
         loadLanguageResources();
 
         //Functionalities Check
-        if ((!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157") && (idSchedule == "-1")) || (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b158") && (idSchedule != "-1")))
+        if ((!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesCreate) && (idSchedule == "-1")) || (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesUpdate) && (idSchedule != "-1")))
         {
             //You are not allowed to access this page!
             this.ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", this.HomeUrl);

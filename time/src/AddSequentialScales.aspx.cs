@@ -58,8 +58,8 @@ public partial class SequentialScales_AddSequentialScales : BasePage
 
         // && binds tighter than ||, so the first function id is required when creating (idSchedule
         // is "-1") and the second when editing an existing sequence.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157") && idSchedule == "-1" ||
-            !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b158") && idSchedule != "-1")
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesCreate) && idSchedule == "-1" ||
+            !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesUpdate) && idSchedule != "-1")
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage,
                 "Warning", HomeUrl);

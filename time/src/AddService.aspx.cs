@@ -111,7 +111,7 @@ public partial class Configurations_AddService : BasePage
 
             // Access needs the create function for a new service, or the edit function for an
             // existing one. Holding only one of them opens only that mode.
-            if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b656") && idService == "-1") && !(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b657") && idService != "-1"))
+            if (!(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsServiceCreate) && idService == "-1") && !(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsServiceUpdate) && idService != "-1"))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", this.HomeUrl);
                 return;
@@ -558,7 +558,7 @@ public partial class Configurations_AddService : BasePage
     /// </summary>
     protected void ButtonAdd_Click(object sender, System.EventArgs e)
     {
-        if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b656") && idService == "-1") && !(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b657") && idService != "-1"))
+        if (!(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsServiceCreate) && idService == "-1") && !(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsServiceUpdate) && idService != "-1"))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", this.HomeUrl);
             return;

@@ -57,7 +57,7 @@ public partial class Warnings_AddWarning : BasePage
             time.track.utils.Shared.Log.Error("Error getting idWarning to add data to form: ", ex);
             idWarning = "-1";
         }
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b149") && idWarning == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b150") && idWarning != "-1"))
+        if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWarningsCreate) && idWarning == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWarningsUpdate) && idWarning != "-1"))
         {
             ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -226,7 +226,7 @@ public partial class Warnings_AddWarning : BasePage
 
     protected void ButtonAddNewWarning_Click(object sender, EventArgs e)
     {
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b149") && idWarning == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b150") && idWarning != "-1"))
+        if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWarningsCreate) && idWarning == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWarningsUpdate) && idWarning != "-1"))
             return;
         if (ASPxTextBoxTitle.Text.CompareTo(String.Empty) == 0)
         {

@@ -54,7 +54,7 @@ public partial class Zones_AddZones : BasePage
             loadLanguageResources();
             // Creating and editing are gated by two different function ids, so the right is chosen
             // by whether idZones is still "-1".
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b341") && idZones == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b342") && idZones != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesCreate) && idZones == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesUpdate) && idZones != "-1"))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

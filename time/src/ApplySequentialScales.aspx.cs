@@ -60,7 +60,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
             ShowAlertBox(Resx.ModuleNotPurchased, "Warning", HomeUrl);
             return;
         }
-        else if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157") || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b158"))
+        else if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesCreate) || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesUpdate))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -90,7 +90,7 @@ public partial class ApproveAbsencesAdmin : BasePage
         loadLanguageResources();
 
         //Validar se o utilizador logado em sessão possui acesso à página em questão
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b174"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveAbsences))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -77,7 +77,7 @@ public class ApproveDriveHour : BasePage
 		loadLanguageResources();
 
 		//Permissões de acesso a página
-		if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b837"))
+		if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveDriveHour))
 		{
 			ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 			return;

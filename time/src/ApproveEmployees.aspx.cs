@@ -58,7 +58,7 @@ public class ApproveEmployees : BasePage
         this.loadLanguageResources();  
         // This access check runs on every request, including postbacks and callbacks, not only on
         // the first load.
-        if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b139"))
+        if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApprovePersonalInfo))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -143,7 +143,7 @@ public partial class ApproveMovimentsAdmin : BasePage
 
         // Access needs this function id. The check comes after binding, so the tree exists even
         // for a rejected user.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b147"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveMovimentsAdmin))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

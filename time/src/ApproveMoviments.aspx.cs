@@ -81,7 +81,7 @@ public partial class ApproveMoviments : BasePage {
 
         loadLanguageResources();
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b145")) {
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveMoviments)) {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }

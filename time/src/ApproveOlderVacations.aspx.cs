@@ -92,7 +92,7 @@ public partial class ApproveOlderVacations : BasePage
         // Language resources load before the permission check so the refusal alert appears in the
         // user's language.
         loadLanguageResources();
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b625"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveOlderVacations))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

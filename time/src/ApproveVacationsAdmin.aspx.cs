@@ -89,7 +89,7 @@ public class ApproveVacationsAdmin : BasePage
 
         // The permission check runs after the tree is bound but before any audit or grid data is
         // produced.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacationsAdmin))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -255,7 +255,7 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacationsAdmin))
             return;
         try
         {
@@ -326,7 +326,7 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacationsAdmin))
             return;
         try
         {
@@ -690,7 +690,7 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ASPxButtonApproveSelected_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacationsAdmin))
             return;
         try
         {
@@ -768,7 +768,7 @@ public class ApproveVacationsAdmin : BasePage
 
     protected void ASPxButtonDeleteSelected_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b332"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalApproveVacationsAdmin))
             return;
         try
         {

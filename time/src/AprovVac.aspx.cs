@@ -46,7 +46,7 @@ public partial class WorkFlow_AprovVac : BasePage
 
         loadLanguageResources();
         
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b173"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsApproveGroup))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -33,14 +33,14 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
             loadLanguageResources();
 
             //Check for page functionality 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b473"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesAptitudeExams))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
             //Check for button ButtonNew functionality permission
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b537"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesAptitudeExamsCreate))
             {
                 ButtonNew.Visible = false;
             }
@@ -102,7 +102,7 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
             {
                 ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Caption = Resources.Localization.Resx.Edit;
                 //Checks page functionality, verify permitions to edit information.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b538"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesAptitudeExamsUpdate))
                 {
                     ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
                 }
@@ -111,7 +111,7 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
             {
                 ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Caption = Resources.Localization.Resx.Delete;
                 //Checks page functionality, verify permitions to remove information.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b539"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesAptitudeExamsDelete))
                 {
                     ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
                 }

@@ -42,8 +42,8 @@ public partial class AuxiliaryTables_AptitudeExamsDetails : BasePage
             loadLanguageResources();
 
             //Check for page functionality 
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b537") && idAptitudeExams == "-1") ||
-                (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b538") && idAptitudeExams != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesAptitudeExamsCreate) && idAptitudeExams == "-1") ||
+                (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesAptitudeExamsUpdate) && idAptitudeExams != "-1"))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

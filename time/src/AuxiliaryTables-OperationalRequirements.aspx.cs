@@ -22,13 +22,13 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
 
             // Access to the whole page needs this function; without it the alert redirects home
             // and nothing else in the load runs, so no audit, log or grid binding happens.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b477"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesOperationalRequirements))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, ResultType.Warning.ToString(), this.HomeUrl);
                 return;
             }
             //Hide button new
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b549"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesOperationalRequirementsCreate))
             {
                 ButtonNew.Visible = false;
             }
@@ -93,7 +93,7 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
                 this.ASPxGridView1.Columns[i].Caption = time.track.logic.Resources.Localization.Resx.Edit;
                 // The edit and delete columns are hidden by separate functions, so a user may see
                 // one without the other.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b550"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesOperationalRequirementsUpdate))
                 {
                     this.ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -101,7 +101,7 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
             if ((this.ASPxGridView1.Columns[i] as GridViewDataTextColumn).Name.Equals("delete"))
             {
                 this.ASPxGridView1.Columns[i].Caption = time.track.logic.Resources.Localization.Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b551"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesOperationalRequirementsDelete))
                 {
                     this.ASPxGridView1.Columns[i].Visible = false;
                 }

@@ -37,8 +37,8 @@ public partial class AuxiliaryTables_OperationalRequirementsDetails : BasePage
 
             // Creating needs one function and editing another, so the check depends on whether an
             // id was passed.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b549") && idOperationalRequirements == "-1")
-                || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b550") && idOperationalRequirements != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesOperationalRequirementsCreate) && idOperationalRequirements == "-1")
+                || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesOperationalRequirementsUpdate) && idOperationalRequirements != "-1"))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, ResultType.Warning.ToString(), this.HomeUrl);
                 return;

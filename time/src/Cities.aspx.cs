@@ -23,13 +23,13 @@ public partial class AuxiliaryTables_Cities : BasePage
                 return;
             }
             loadLanguageResources();
-            if(!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b470"))//NR
+            if(!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCities))//NR
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b528"))//Adicionar
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCitiesCreate))//Adicionar
             {
                 ButtonNew.Visible = false;
             }
@@ -74,7 +74,7 @@ public partial class AuxiliaryTables_Cities : BasePage
             if ((((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit")))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b529"))//Editar
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCitiesUpdate))//Editar
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -82,7 +82,7 @@ public partial class AuxiliaryTables_Cities : BasePage
             if ((((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete")))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b530"))//Eliminar
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCitiesDelete))//Eliminar
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

@@ -31,8 +31,8 @@ public partial class AuxiliaryTables_CitiesDetails : BasePage
 
             loadLanguageResources();
             
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b528") && idCities == "-1"//NCCT
-                || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b529") && idCities != "-1")//NAE
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCitiesCreate) && idCities == "-1"//NCCT
+                || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCitiesUpdate) && idCities != "-1")//NAE
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

@@ -60,7 +60,7 @@ public class Common_ProofOfLifeDashboard : BasePage
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b842"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesProofOfLifeDashboard))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -55,13 +55,13 @@ public partial class ConsultSequentialScales : BasePage
 
         // Having the view function is required to open the page at all; the next function only
         // controls the New button.
-        if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b156") == false)
+        if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesRead) == false)
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
 
-        if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157") == false)
+        if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesCreate) == false)
         {
             ButtonNew.Visible = false;
         }
@@ -128,7 +128,7 @@ public partial class ConsultSequentialScales : BasePage
                 {
                     ASPxGridView1.Columns[i].Caption = Resources.Localization.Resx.Edit;
                     // The edit and delete columns are hidden or shown by the same function id.
-                    if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b158") == false)
+                    if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesUpdate) == false)
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }
@@ -136,7 +136,7 @@ public partial class ConsultSequentialScales : BasePage
                 if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.ToString().Equals("delete"))
                 {
                     ASPxGridView1.Columns[i].Caption = Resources.Localization.Resx.Delete;
-                    if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b158") == false)
+                    if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesUpdate) == false)
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }

@@ -35,7 +35,7 @@ public partial class Zones_ConsultZones : BasePage
 
             // This page needs a different function id than the zone list, so a user can open the
             // list and still be refused here.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b341"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesCreate))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

@@ -33,14 +33,14 @@ public partial class AuxiliaryTables_Contingents : BasePage
             // This function id grants access to the page itself; the checks below use other ids
             // for new, edit and delete, so a user may view the list without being able to change
             // it.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b478"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingents))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
             // Hiding the button removes the client entry point for creating a contingent.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b552"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsCreate))
                 ButtonNew.Visible = false;
 
             // The view audit, the access log and the data load run only on the first request, so
@@ -109,13 +109,13 @@ public partial class AuxiliaryTables_Contingents : BasePage
                 ASPxGridView1.Columns[i].Caption = time.track.logic.Resources.Localization.Resx.Edit;
                 // Edit and delete columns are hidden per function id, and this runs on every
                 // request because loadLanguageResources is called before the IsPostBack check.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b553"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsUpdate))
                     ASPxGridView1.Columns[i].Visible = false;
             }
             if (((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
             {
                 ASPxGridView1.Columns[i].Caption = time.track.logic.Resources.Localization.Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b554"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsDelete))
                     ASPxGridView1.Columns[i].Visible = false;
             }
         }
@@ -215,7 +215,7 @@ public partial class AuxiliaryTables_Contingents : BasePage
     }
     protected void ImageDeleteContigents_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b554"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsDelete))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
             return;

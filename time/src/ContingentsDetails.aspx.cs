@@ -35,7 +35,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
             // One function id grants creating a quota (idContingents is "-1") and a different one
             // grants editing an existing quota; the check runs on every request, postbacks
             // included, and the save handler repeats it so a user lacking the right saves nothing.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b552") && idContingents == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b553") && idContingents != "-1")) {
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsCreate) && idContingents == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsUpdate) && idContingents != "-1")) {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
@@ -171,7 +171,7 @@ public partial class AuxiliaryTables_ContingentsDetails : BasePage {
     }
 
     protected void ButtonAdd_Click(object sender, EventArgs e) {
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b552") && idContingents == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b553") && idContingents != "-1")) {
+        if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsCreate) && idContingents == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContingentsUpdate) && idContingents != "-1")) {
             return;
         }
         // Only the name is required; the other fields may be empty, and a blank spin editor is

@@ -31,7 +31,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 			loadLanguageResources();
 
 			// Without the view function the page stops here, before any audit or data load.
-			if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b474"))
+			if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContracts))
 			{
 				ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 				return;
@@ -39,7 +39,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 
 			// ButtonNew only opens the details page, which checks the same function again by
 			// itself.
-			if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b540"))
+			if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContractsCreate))
 				ButtonNew.Visible = false;
 
 			if (!IsCallback && !IsPostBack)
@@ -101,14 +101,14 @@ public partial class AuxiliaryTables_Contracts : BasePage
 				ASPxGridView1.Columns[i].Caption = Resources.Localization.Resx.Edit;
 				// Hiding the edit and delete columns only hides the buttons. The details page
 				// repeats the edit check, the delete command the delete check.
-				if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b541"))
+				if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContractsUpdate))
 					ASPxGridView1.Columns[i].Visible = false;
 			}
 
 			if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
 			{
 				ASPxGridView1.Columns[i].Caption = Resources.Localization.Resx.Delete;
-				if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b542"))
+				if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContractsDelete))
 					ASPxGridView1.Columns[i].Visible = false;
 			}
 		}
@@ -156,7 +156,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 	//---------------------------------------------------------------------
 	protected void ImageDeleteContracts_Command(object sender, CommandEventArgs e)
 	{
-		if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b542"))
+		if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContractsDelete))
 		{
 			ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
 			return;

@@ -43,7 +43,7 @@ public partial class AuxiliaryTables_ContractsDetails : BasePage
 
 			// A new contract needs the add function and an existing one needs the edit function,
 			// so one page serves both rights.
-			if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b540") && idContracts == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b541") && idContracts != "-1"))
+			if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContractsCreate) && idContracts == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesContractsUpdate) && idContracts != "-1"))
 			{
 				ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 				return;

@@ -54,7 +54,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
             loadLanguageResources();
 
             //Check if user have funcionality for this page
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b523") && idCostCenter == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b522") && idCostCenter != "-1"))
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCostCenterCreate) && idCostCenter == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCostCenterUpdate) && idCostCenter != "-1"))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

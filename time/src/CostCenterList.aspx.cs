@@ -34,14 +34,14 @@ public class AuxiliaryTables_CostCenterList : BasePage {
                 loadLanguageResources();
 
                 // check if user is allowed
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b468"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCostCenter))
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;
                 }
 
                 //CHECK PERMISSIONS
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b523"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCostCenterCreate))
                 {
                     ButtonNew.Visible = false;
                 }
@@ -91,14 +91,14 @@ public class AuxiliaryTables_CostCenterList : BasePage {
             }
             if (((DevExpress.Web.GridViewDataTextColumn) ASPxGridView1.Columns[i]).Name.Equals("edit")) {
                 ((DevExpress.Web.GridViewDataTextColumn) ASPxGridView1.Columns[i]).Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b522"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCostCenterUpdate))
                 {
                     ((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
                 }
             }
             if (((DevExpress.Web.GridViewDataTextColumn) ASPxGridView1.Columns[i]).Name.Equals("delete")) {
                 ((DevExpress.Web.GridViewDataTextColumn) ASPxGridView1.Columns[i]).Caption = Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b524"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCostCenterDelete))
                 {
                     ((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
                 }

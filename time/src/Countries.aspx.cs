@@ -34,14 +34,14 @@ public class AuxiliaryTables_Countries : BasePage {
                 loadLanguageResources();
 
                 // check if user is allowed
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b471"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCountries))
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;
                 }
 
                 //CHECK PERMISSIONS
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b531"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCountriesCreate))
                 {
                     ButtonNew.Visible = false;
                 }
@@ -90,14 +90,14 @@ public class AuxiliaryTables_Countries : BasePage {
             }
             if (((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit")) {
                 ((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b532"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCountriesUpdate))
                 {
                     ((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
                 }
             }
             if (((DevExpress.Web.GridViewDataTextColumn) ASPxGridView1.Columns[i]).Name.Equals("delete")) { 
                 ((DevExpress.Web.GridViewDataTextColumn) ASPxGridView1.Columns[i]).Caption = Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b533"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCountriesDelete))
                 {
                     ((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
                 }

@@ -37,8 +37,8 @@ public partial class AuxiliaryTables_CountriesDetails : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b531") && idCountries == "-1" ||
-                !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b532") && idCountries != "-1")
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCountriesCreate) && idCountries == "-1" ||
+                !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesCountriesUpdate) && idCountries != "-1")
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

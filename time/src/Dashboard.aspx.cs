@@ -80,7 +80,7 @@ public partial class Common_Dashboard : BasePage
 
         try
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b645"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWidgetsSidebar))
             {
                 divSideBar.Attributes["class"] = "div_add_moviment_hidden";
             }

@@ -28,7 +28,7 @@ public partial class AuxiliaryTables_DocumentsTypeList : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b838"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesDocumentsTypeList))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

@@ -26,13 +26,13 @@ public partial class Configurations_EditBreakType : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b203"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBreakTypeRead))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
                   
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b204")) { ButtonNew.Visible = false; }
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBreakTypeCreate)) { ButtonNew.Visible = false; }
 
             if (!IsCallback && !(IsPostBack))
             {
@@ -75,10 +75,10 @@ public partial class Configurations_EditBreakType : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("description")) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Caption = time.track.logic.Resources.Localization.Resx.Description; }
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("defaultDuration")) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Caption = time.track.logic.Resources.Localization.Resx.Duration; }
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit")) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Caption = time.track.logic.Resources.Localization.Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b205")) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Visible = false; }
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBreakTypeUpdate)) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Visible = false; }
             }
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete")) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Caption = time.track.logic.Resources.Localization.Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b206")) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Visible = false; }
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBreakTypeDelete)) { ((GridViewDataColumn)ASPxGridView1.Columns[i]).Visible = false; }
             }
         }
 

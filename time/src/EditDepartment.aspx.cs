@@ -37,14 +37,14 @@ public partial class Configurations_EditDepartment : BasePage
             loadLanguageResources();
 
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b192"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDepartmentsRead))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b193")) { ButtonNew.Visible = false; }
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDepartmentsCreate)) { ButtonNew.Visible = false; }
 
             if (!IsCallback && !(IsPostBack))
             {

@@ -25,13 +25,13 @@ public partial class Configurations_EditDevice : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b200")) //Acesso a página
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDevicesRead)) //Acesso a página
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b201")) //Criar Dispositivo
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDevicesCreate)) //Criar Dispositivo
             {
                 ButtonNew.Visible = false;
             }
@@ -82,7 +82,7 @@ public partial class Configurations_EditDevice : BasePage
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b202")) //Editar dispositivo
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsDevicesUpdate)) //Editar dispositivo
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

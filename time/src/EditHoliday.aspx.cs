@@ -28,13 +28,13 @@ public partial class Configurations_EditHoliday : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b196")) //Acesso a página
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsHolidaysRead)) //Acesso a página
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b197")) //Criar Feriado
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsHolidaysCreate)) //Criar Feriado
             {
                 ButtonNew.Visible = false;
             }
@@ -108,7 +108,7 @@ public partial class Configurations_EditHoliday : BasePage
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Delete;
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b199")) //Apagar Feriado
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsHolidaysDelete)) //Apagar Feriado
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -117,7 +117,7 @@ public partial class Configurations_EditHoliday : BasePage
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b198")) //Editar feriado
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsHolidaysUpdate)) //Editar feriado
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

@@ -29,14 +29,14 @@ public partial class Warnings_EditWarning : BasePage
         }
         loadLanguageResources();
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b148"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWarningsRead))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
 
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b149"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalWarningsCreate))
         {
             ButtonNew.Visible = false;
         }

@@ -97,7 +97,7 @@ public class EmployeeAccumulatedPackageHours : BasePage
         loadLanguageResources();
 
         // As in the daily report, the permission check runs on every request, before this block.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b659"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportEmployeeAccumulatedPackageHours))
         {
             this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -181,7 +181,7 @@ public class EmployeeAccumulatedPackageHours : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b659"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportEmployeeAccumulatedPackageHours))
         {
             return;
         }

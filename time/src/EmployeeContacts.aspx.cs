@@ -65,7 +65,7 @@ public partial class EmployeeContacts : BasePage
             // button checks access again.
             if (!IsCallback && !IsPostBack)
             {
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b133"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalContactList))
                 {
                     ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                     return;
@@ -246,7 +246,7 @@ public partial class EmployeeContacts : BasePage
     /// </summary>
     protected void ASPxButtonConsult_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b133"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalContactList))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

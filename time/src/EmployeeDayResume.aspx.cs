@@ -125,7 +125,7 @@ public partial class EmployeeDayResume : BasePage
         /*Validações permisões*/
         if (nightWork)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b557"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportEmployeesNightWork))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -133,13 +133,13 @@ public partial class EmployeeDayResume : BasePage
         }
         else if (weekreport)
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b804"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsDayResumeWeek))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
         }
-        else if (showExtraHours && !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b176"))
+        else if (showExtraHours && !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsDayResume))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

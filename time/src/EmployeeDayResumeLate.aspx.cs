@@ -76,7 +76,7 @@ public partial class EmployeeDayResumeLate : BasePage
 
         loadLanguageResources();
 
-        bool contain = UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b177"); // "Dia Resumo - Atrasos"
+        bool contain = UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsLateResume); // "Dia Resumo - Atrasos"
         if (!contain)
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
@@ -214,7 +214,7 @@ public partial class EmployeeDayResumeLate : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, System.EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b177")) // "Dia Resumo - Atrasos"
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsLateResume)) // "Dia Resumo - Atrasos"
             return;
 
         // Audit

@@ -79,24 +79,24 @@ public partial class Employees_EmployeeMovements : BasePage
 
         loadLanguageResources();
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b381"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateAddMoviment))
         {
             ASPxButtonNew.Visible = false;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b632"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateValidate))
         {
             ASPxButtonValid.Visible = false;
             ASPxButtonValidToEmployees.Visible = false;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b633"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateInvalidate))
         {
             ASPxButtonInvalid.Visible = false;
             ASPxButtonInvalidToEmployees.Visible = false;
@@ -325,7 +325,7 @@ public partial class Employees_EmployeeMovements : BasePage
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b382"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateEditMoviment))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

@@ -94,7 +94,7 @@ public class EmployeeMoviments : BasePage
             Session["EmployeeMoviments"] = null;
             // Users without the required function are sent to the home page, and the return skips
             // the page-view audit.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning",
                              HomeUrl);

@@ -84,7 +84,7 @@ public partial class Employees_EmployeeOvertimeSummaryConsult : BasePage
 
     // Access requires this function id in the user's functions. Otherwise the user is shown a
     // warning and sent home.
-    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b653"))
+    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalOvertimeSummaryConsult))
     {
       ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
       return;

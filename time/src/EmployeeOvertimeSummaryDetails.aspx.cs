@@ -66,7 +66,7 @@ public class Employees_EmployeeOvertimeSummaryDetails : BasePage
         loadLanguageResources();
 
         //  Validation if the user has access to the page
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b654"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalOvertimeSummaryDetails))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -103,7 +103,7 @@ public partial class EmployeeSalary : BasePage
             Session["EmployeeSalary"] = null;
 
             // Verify if user has permission to access this page
-            if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 // Expand tree
                 TreeDeps.ExpandAll();
@@ -206,7 +206,7 @@ public partial class EmployeeSalary : BasePage
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
         // Verify if user has permission to access this page
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

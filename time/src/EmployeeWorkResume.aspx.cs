@@ -79,7 +79,7 @@ public class EmployeeWorkResume : BasePage
 
         // Users whose functions do not include this permission id get an alert and leave the page;
         // nothing below this runs for them.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b144"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMonthResume))
         {
             this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", this.HomeUrl); return;
         }

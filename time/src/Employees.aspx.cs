@@ -78,13 +78,13 @@ public class Employees : BasePage
 
 
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b134"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesRead))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b135"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesCreate))
             {
                 Button1.Visible = false;
             }
@@ -156,7 +156,7 @@ public class Employees : BasePage
 
     protected void ImageButtonEnable_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b134") || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b136"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesRead) || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesUpdate))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -216,7 +216,7 @@ public class Employees : BasePage
 
     protected void ImageButtonDisable_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b134") || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b136"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesRead) || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesUpdate))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -390,7 +390,7 @@ public class Employees : BasePage
     {
         try
         {
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b136"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesUpdate))
                 return;
 
             if (!(sender is ASPxGridView))

@@ -98,7 +98,7 @@ public partial class EmployeesAbsences : BasePage
         loadLanguageResources();
 
         // Verify if user has permission to access this page
-        if (UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b184"))
+        if (UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAbsences))
         {
             // Verify if page is initial loaded
             if (!IsCallback && !IsPostBack)
@@ -559,7 +559,7 @@ public partial class EmployeesAbsences : BasePage
     protected void Button1_Click(object sender, EventArgs e)
     {
         // Verify if user has permission to access this page
-        if (TimeTrackLogic == null || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b184"))
+        if (TimeTrackLogic == null || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAbsences))
         {
             return;
         }

@@ -104,7 +104,7 @@ public class ReportEmployeesAbsencesTypes : BasePage
 
         loadLanguageResources();
         // Check user has permissions to access this page
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b184"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAbsences))
         {
             // Se não tiver é mandado para a página inicial
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);

@@ -105,7 +105,7 @@ public partial class EmployeesDataAssignment : BasePage
 
             // Without the function, an alert is shown and Page_Load exits, so the employee grid is
             // never bound for this request.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b556"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesDataAssignment))
             {//[Employees data assignment]
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -337,7 +337,7 @@ public partial class EmployeesDataAssignment : BasePage
 
     protected void ButtonSync_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b556"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesDataAssignment))
         {//[Employees data assignment]
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -455,7 +455,7 @@ public partial class EmployeesDataAssignment : BasePage
     #region Export events
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
     {            
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b556"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesDataAssignment))
         {//[Employees data assignment]
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -76,7 +76,7 @@ public class EmployeesDetail : BasePage
 
         // The rights check comes after the tree is bound and the language is loaded, so the alert
         // is shown on a fully built page. It blocks every request, including postbacks.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b182"))//id of the table, primary key is the table TableFunctions
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsEmployeesDetails))//id of the table, primary key is the table TableFunctions
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, EnumMessageType.Warning.ToString(), HomeUrl);
             return;
@@ -156,7 +156,7 @@ public class EmployeesDetail : BasePage
     /// </summary>
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b182"))//id of the table, primary key is the table TableFunctions
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsEmployeesDetails))//id of the table, primary key is the table TableFunctions
         {
             return;
         }

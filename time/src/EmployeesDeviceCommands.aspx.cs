@@ -52,7 +52,7 @@ public partial class EmployeesDeviceComms : BasePage
 
         // The permission check runs before any audit entry or data load, so users without the
         // function see only the warning.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b138"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalDevicesSync))
         {
            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

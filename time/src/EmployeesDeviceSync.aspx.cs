@@ -93,7 +93,7 @@ public class EmployeesDeviceSync : BasePage
         {
             TreeDeps.ExpandAll();
             //Verifica se tem permissões
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b138")) //Funcionarios - Dispositivos
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalDevicesSync)) //Funcionarios - Dispositivos
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl); // "Não tem permissões para aceder a esta página!"
                 return;
@@ -198,7 +198,7 @@ public class EmployeesDeviceSync : BasePage
 
     protected void ButtonSync_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b138")) //Funcionarios - Dispositivos
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalDevicesSync)) //Funcionarios - Dispositivos
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

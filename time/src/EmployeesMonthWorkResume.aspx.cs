@@ -72,7 +72,7 @@ public class EmployeesMonthWorkResume : BasePage
         loadLanguageResources();
         // The function check runs after the labels are localized, so the refusal message appears
         // in the selected language.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b189"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMonthResume))
         {
             ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -90,7 +90,7 @@ public class EmployeesSchedule : BasePage
       return;
     }
 
-    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b183"))
+    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsWeekScale))
     {
       ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
       return;

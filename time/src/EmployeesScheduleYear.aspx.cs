@@ -80,7 +80,7 @@ public partial class EmployeesScheduleYear : BasePage
         }
 
         // Access requires this function id among the user's functions.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b345"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsYearScale))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -34,7 +34,7 @@ public partial class Alerts_ExportAlertsEmails : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b385"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsRead))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -98,7 +98,7 @@ public partial class Alerts_ExportAlertsEmails : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b387"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsUpdate))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -106,7 +106,7 @@ public partial class Alerts_ExportAlertsEmails : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b388"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsDelete))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

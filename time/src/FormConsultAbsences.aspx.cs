@@ -88,13 +88,13 @@ public class FormConsultAbsences : BasePage
             TreeDeps.DataBind();
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b165"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalAbsencesRead))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b166"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalAbsencesCreate))
             {
                 ASPxButtonNew.Visible = false;
             }

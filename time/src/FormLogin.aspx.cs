@@ -859,50 +859,50 @@ public class FormLogin : System.Web.UI.Page
                     Session.Add("dtCostCenterTasksTree", dtDepartments.Copy());
 
                     string homePage = "../Common/Dashboard.aspx";
-                    if (!functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b131"))
+                    if (!functions.Contains(Oids.oidFunctionstimetrackPortalDashboard))
                     {
-                        if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+                        if (functions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
                         {
                             //presenças
                             homePage = "../Employees/EmployeeMovements.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b140"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalMovimentsRead))
                         {
                             //movimentos
                             homePage = "../Employees/Default.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b143"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalDayResume))
                         {
                             //resumo NEW
                             homePage = "../Employees/EmployeeWorkResumeNew.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b144"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalMonthResume))
                         {
                             //resumo
                             homePage = "../Employees/EmployeeWorkResume.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b146"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalTrackingRequests))
                         {
                             //consulta pedidos
                             homePage = "../WorkFlow/ConsultTrackingRequests.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b165"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalAbsencesRead))
                         {
                             //consulta ausências
                             homePage = "../WorkFlow/FormConsultAbsences.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b169"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalVacationsRead))
                         {
                             //férias
                             homePage = "../WorkFlow/Vacations.aspx";
                         }
 
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b207"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsChangePassword))
                         {
                             //conta
                             homePage = "../Common/EditAcount.aspx";
                         }
-                        else if (functions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b693"))
+                        else if (functions.Contains(Oids.oidFunctionstimetrackPortalMaterialRequisition))
                         {
                             //Pedidos de material
                             homePage = "../MaterialRequest/MaterialRequestList.aspx";

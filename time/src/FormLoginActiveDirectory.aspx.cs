@@ -738,37 +738,37 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
 
 
                     string b = "../Common/Dashboard.aspx";
-                    if (!arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b131"))
+                    if (!arrFunctions.Contains(Oids.oidFunctionstimetrackPortalDashboard))
                     {
-                        if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+                        if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
                         {
                             b = "../Employees/EmployeeMovements.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b140"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsRead))
                         {
                             b = "../Employees/Default.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b143"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalDayResume))
                         {
                             b = "../Employees/EmployeeWorkResumeNew.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b144"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalMonthResume))
                         {
                             b = "../Employees/EmployeeWorkResume.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b146"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalTrackingRequests))
                         {
                             b = "../WorkFlow/ConsultTrackingRequests.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b165"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalAbsencesRead))
                         {
                             b = "../WorkFlow/FormConsultAbsences.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b169"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalVacationsRead))
                         {
                             b = "../WorkFlow/Vacations.aspx";
                         }
-                        else if (arrFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b207"))
+                        else if (arrFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsChangePassword))
                         {
                             b = "../Common/EditAcount.aspx";
                         }

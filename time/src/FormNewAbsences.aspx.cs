@@ -240,7 +240,7 @@ public partial class WorkFlow_FormNewAbsences : BasePage
     }
     private bool CanAccessAbsence()
     {
-        if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b166") && idAbsence == "-1") || (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b167") && idAbsence != "-1"))
+        if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalAbsencesCreate) && idAbsence == "-1") || (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalAbsencesUpdate) && idAbsence != "-1"))
             return false;
         if (OnlyIsData && idAbsence != "-1")
         {

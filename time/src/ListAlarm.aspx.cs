@@ -39,14 +39,14 @@ public class ListAlarm : BasePage
 
 			loadLanguageResources();
 
-			if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b823"))     // Lista de Alarmas
+			if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerRead))     // Lista de Alarmas
 			{
 				ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 				return;
 			}
 
 			// Without this function id the New button is hidden, though the list is still shown.
-			if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b824"))
+			if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerCreate))
 			{
 				ButtonNew.Visible = false;
 			}
@@ -108,7 +108,7 @@ public class ListAlarm : BasePage
 				ASPxGridView1.Columns[i].Caption = Resx.Edit;
 				// Hiding the edit column only removes the link; ImageEditAlarm_Command itself does
 				// not check this function id.
-				if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b825"))      // Editar Alarmes
+				if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerUpdate))      // Editar Alarmes
 				{
 					ASPxGridView1.Columns[i].Visible = false;
 				}
@@ -118,7 +118,7 @@ public class ListAlarm : BasePage
 			if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
 			{
 				ASPxGridView1.Columns[i].Caption = Resx.Delete;
-				if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b826"))
+				if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerDelete))
 				{
 					ASPxGridView1.Columns[i].Visible = false;
 				}
@@ -177,7 +177,7 @@ public class ListAlarm : BasePage
 	{
 		// The delete right is checked again on the server, since hiding the column only affects
 		// what is rendered.
-		if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b826"))
+		if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsBuzzerDelete))
 		{
 			ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
 			return;

@@ -27,13 +27,13 @@ public partial class Alerts_ListAlerts : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b385"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsRead))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b386"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsCreate))
             {
                 ButtonNew.Visible = false;
             }
@@ -89,7 +89,7 @@ public partial class Alerts_ListAlerts : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b387"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsUpdate))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -97,7 +97,7 @@ public partial class Alerts_ListAlerts : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b388"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsDelete))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

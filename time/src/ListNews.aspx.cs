@@ -35,13 +35,13 @@ public partial class News_ListNews : BasePage
 
             loadLanguageResources();
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b152"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsRead))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b153")) {
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsCreate)) {
                 ButtonNew.Visible = false;
             } 
 
@@ -100,7 +100,7 @@ public partial class News_ListNews : BasePage
             if (((DevExpress.Web.GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b154")) { 
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsUpdate)) { 
                     ASPxGridView1.Columns[i].Visible = false;
                 }
             }
@@ -109,7 +109,7 @@ public partial class News_ListNews : BasePage
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Delete;
 
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b155")) {
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalNewsDelete)) {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
             }

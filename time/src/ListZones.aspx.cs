@@ -38,13 +38,13 @@ public partial class Zones_ListZones : BasePage
 
             // Viewing the list needs function ...340. Creating a zone needs ...341, the same id
             // the consult page checks.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b340"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesRead))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b341"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesCreate))
             {
                 ButtonNew.Visible = false;
             }
@@ -101,7 +101,7 @@ public partial class Zones_ListZones : BasePage
 
     protected void ImageDeleteDepartment_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b343"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesDelete))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
             return;
@@ -220,7 +220,7 @@ public partial class Zones_ListZones : BasePage
 
     private void ProccessEnableDisable(string[] commandArgs, bool active)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b342"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalZonesUpdate))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", "");
             return;

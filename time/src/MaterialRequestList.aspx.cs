@@ -59,13 +59,13 @@ public partial class MaterialRequestList : BasePage
 
         loadLanguageResources();
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b693"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMaterialRequisition))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b694"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMaterialRequisitionCreate))
         {
             ASPxButtonNew.Visible = false;
         }

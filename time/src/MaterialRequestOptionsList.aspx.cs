@@ -37,7 +37,7 @@ public partial class AuxiliaryTables_MaterialRequestOptionsList : BasePage
             loadLanguageResources();
 
             // Check permissions to access this page
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b852"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesMaterialRequestOptionsList))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

@@ -25,12 +25,12 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
 
             // Viewing the list needs its own function id; creating, editing and deleting each have
             // separate ids, checked here and in loadLanguageResources.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b469")) {
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesNationalities)) {
                 ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b525")) {
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesNationalitiesCreate)) {
                 ButtonNew.Visible = false;
             }
 
@@ -79,13 +79,13 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
 
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("edit")) {
                 ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Caption = Localization.Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b526"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesNationalitiesUpdate))
                     ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
             }
 
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete")) {
                 ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Caption = Localization.Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b527"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesNationalitiesDelete))
                     ((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Visible = false;
             }
         }

@@ -32,8 +32,8 @@ public partial class AuxiliaryTables_NationalitiesDetails : BasePage {
 
             // Add mode and edit mode need different function ids, the same ones that control the
             // New button and the Edit column on the list page.
-            if ((!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b525") && idNationalities == "-1") ||
-                (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b526") && idNationalities != "-1")) {
+            if ((!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesNationalitiesCreate) && idNationalities == "-1") ||
+                (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesNationalitiesUpdate) && idNationalities != "-1")) {
                 ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }

@@ -67,7 +67,7 @@ public partial class PackageHoursApprove : BasePage
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b338"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursApprove))
         {
             this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -136,7 +136,7 @@ public class PackageHoursConfigurations : BasePage
         }
         // Access requires this function id among the user's functions. Without it, the user gets a
         // warning and is sent to the home page.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b336"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursConfigurations))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -82,7 +82,7 @@ public partial class PackageHoursResume : BasePage
             }
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b335"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursResume))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -174,7 +174,7 @@ public partial class PackageHoursResume : BasePage
                 if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("AlterarEstado"))
                 {
                     ASPxGridView1.Columns[i].Caption = Resx.Approve;
-                    if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b338"))
+                    if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursApprove))
                     {
                         ASPxGridView1.Columns[i].Visible = false;
                     }

@@ -97,7 +97,7 @@ public partial class PackageHoursToJustificationByEmployee : BasePage
 		{
 			ShowAlertBox(Localization.Resx.ModuleNotPurchased, "Warning", HomeUrl);
 		}
-		else if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b801"))
+		else if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursToJustificationByEmployee))
 		{
 			ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 		}

@@ -36,7 +36,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
             loadLanguageResources();
 
             //Check whether the employee has permissions to view the page
-            if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b476"))
+            if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategory))
             {
                 ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning",
                     HomeUrl);
@@ -44,7 +44,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
             }
 
             //Gets the details of the employee's permissions to perform the task
-            if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b546"))
+            if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryCreate))
             {
                 this.ButtonNew.Visible = false;
             }
@@ -117,7 +117,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
             {
                 this.ASPxGridView1.Columns[i].Caption = global::time.track.logic.Resources.Localization.Resx.Edit;
 
-                if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b547"))
+                if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryUpdate))
                 {
                     this.ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -127,7 +127,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
             {
                 this.ASPxGridView1.Columns[i].Caption = global::time.track.logic.Resources.Localization.Resx.Delete;
 
-                if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b548"))
+                if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryDelete))
                 {
                     this.ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -185,8 +185,8 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
     protected void ImageDeleteProfessionalCategory_Command(object sender, CommandEventArgs e)
     {
         if (this.TimeTrackLogic == null ||
-            !this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b476") ||
-            !this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b548"))
+            !this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategory) ||
+            !this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryDelete))
         {
             return;
         }

@@ -41,8 +41,8 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
             loadLanguageResources();
 
             //Check whether the employee has permissions to view the page
-            if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b546") && this.idProfessionalCategory == "-1"
-                || !this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b547") && this.idProfessionalCategory != "-1")
+            if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryCreate) && this.idProfessionalCategory == "-1"
+                || !this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryUpdate) && this.idProfessionalCategory != "-1")
             {
                 ShowAlertBox(
                     global::time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage,
@@ -127,8 +127,8 @@ public partial class AuxiliaryTables_ProfessionalCategoryDetails : BasePage
 
         // The same create/edit permission rule is repeated here, since a postback can reach this
         // handler directly.
-        if (!this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b546") && this.idProfessionalCategory == "-1"
-            || !this.UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b547") && this.idProfessionalCategory != "-1")
+        if (!this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryCreate) && this.idProfessionalCategory == "-1"
+            || !this.UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesProfessionalCategoryUpdate) && this.idProfessionalCategory != "-1")
         {
             return;
         }

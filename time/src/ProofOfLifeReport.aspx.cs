@@ -56,7 +56,7 @@ public class ProofOfLifeReport : BasePage
             ShowAlertBox(Resources.Localization.Resx.ModuleNotPurchased, "Warning", HomeUrl);
             return;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b844"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesProofOfLifeReport))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -57,7 +57,7 @@ public class ProofOfLifeReportEmployees : BasePage
             ShowAlertBox(Resources.Localization.Resx.ModuleNotPurchased, "Warning", HomeUrl);
             return;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b845"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesProofOfLifeReportEmployees))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

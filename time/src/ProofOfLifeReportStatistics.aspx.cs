@@ -55,7 +55,7 @@ public class ProofOfLifeReportStatistics : BasePage
             ShowAlertBox(Resources.Localization.Resx.ModuleNotPurchased, "Warning", HomeUrl);
             return;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b843"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesProofOfLifeReportStatistics))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -36,14 +36,14 @@ public partial class AuxiliaryTables_Qualifications : BasePage
             loadLanguageResources();
 
             //only users with permissions can access this page
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b472"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesQualifications))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
             }
             // Users who can view but not create get the list without the New button; edit and
             // delete have their own checks in loadLanguageResources.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b534"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesQualificationsCreate))
             {
                 ButtonNew.Visible = false;
             }
@@ -126,7 +126,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                 ASPxGridView1.Columns[i].Caption = Resx.Edit;
                 // Edit and delete columns are hidden, not removed, for users without the matching
                 // function permission.
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b535"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesQualificationsUpdate))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -134,7 +134,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
             if (((GridViewDataTextColumn)ASPxGridView1.Columns[i]).Name.Equals("delete"))
             {
                 ASPxGridView1.Columns[i].Caption = Resx.Delete;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b536"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesQualificationsDelete))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }

@@ -46,8 +46,8 @@ public partial class AuxiliaryTables_QualificationsDetails : BasePage
             loadLanguageResources();
 
             //only users with permissions can access this page
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b534") && idAcademicDegree == "-1"
-                || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b535") && idAcademicDegree != "-1")
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesQualificationsCreate) && idAcademicDegree == "-1"
+                || !UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesQualificationsUpdate) && idAcademicDegree != "-1")
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

@@ -37,12 +37,12 @@ public partial class ReasonsForAbsence : BasePage
 
         loadLanguageResources();
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b488"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsReasonsForAbsence))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b491"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsReasonsForAbsenceNew))
         {
             ButtonNew.Visible = false;
         }

@@ -63,7 +63,7 @@ public class EmployeesTreatment : BasePage
 
         // Access requires this function id. The tree is bound before this check, but no data is
         // loaded without it.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b697"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalEmployeesTreatment))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -101,7 +101,7 @@ public partial class ReportAbsenteeism : BasePage
         #region Check UserFunctions
 
         // Verificar se o utilizador tem a funcionalidade para Consultar RH.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b339"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsBalance))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -493,7 +493,7 @@ public partial class ReportAbsenteeism : BasePage
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b339")) return;
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsBalance)) return;
 
         #region Logs
 

@@ -75,7 +75,7 @@ public class ReportAccessMoviments : BasePage
         loadLanguageResources();
 
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -262,7 +262,7 @@ public class ReportAccessMoviments : BasePage
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180")) return;
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments)) return;
 
         string idsEmployee = "";
         // Builds the comma-separated list of employee numbers for the audit text, for example "12,

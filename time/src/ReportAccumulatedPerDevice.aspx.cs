@@ -62,7 +62,7 @@ public class ReportAccumulatedPerDevice : BasePage
         loadLanguageResources();
 
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

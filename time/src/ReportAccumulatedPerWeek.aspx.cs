@@ -57,7 +57,7 @@ public partial class ReportAccumulatedPerWeek : BasePage
         loadLanguageResources();
         // The access check runs after the tree bind and language load, so labels are already
         // localised when the alert shows.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -295,7 +295,7 @@ public partial class ReportAccumulatedPerWeek : BasePage
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389")) return;
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek)) return;
 
         string nodes = "";
         foreach (DevExpress.Web.ASPxTreeList.TreeListNode node in TreeDeps.GetSelectedNodes())

@@ -35,7 +35,7 @@ public partial class ReportAccumulatedPerZone : BasePage
         }
 
         loadLanguageResources();
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -127,7 +127,7 @@ public partial class ReportAccumulatedPerZone : BasePage
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389")) return;
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek)) return;
 
         if (ASPxDateEdit1.Date > ASPxDateEdit2.Date)
         {

@@ -53,7 +53,7 @@ public partial class ReportBirthdays : BasePage
 
             // This access check runs only on first load; the report handler repeats it on
             // postback.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -100,7 +100,7 @@ public partial class ReportBirthdays : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -64,7 +64,7 @@ public partial class ReportCareerFunction : BasePage
         {
             Session["ReportCareerFunction"] = null;
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -132,7 +132,7 @@ public partial class ReportCareerFunction : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -96,7 +96,7 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
 
         // Users without this function id get an alert pointing to HomeUrl, and the method returns
         // before any audit or data setup.
-        if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b176")))
+        if (!(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsDayResume)))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -327,7 +327,7 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b176")))
+        if (!(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsDayResume)))
         {
             return;
         }

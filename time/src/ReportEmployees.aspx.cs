@@ -86,7 +86,7 @@ public class ReportEmployees : BasePage
 
         // Page access needs this function id; without it an alert points to HomeUrl and nothing
         // else runs.
-        if (!(UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b181")))
+        if (!(UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsEmployees)))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -272,7 +272,7 @@ public class ReportEmployees : BasePage
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
         // Protect Page for Functions
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b181")) return;
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsEmployees)) return;
 
         ListEmployeesSelected = new List<string>();
 

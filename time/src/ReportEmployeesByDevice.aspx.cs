@@ -103,7 +103,7 @@ private void Page_Load(object sender, System.EventArgs e)
 
 // Access is gated on this function id. The check runs on every request, including postbacks, so a
 // user whose rights were removed is stopped mid-session.
-if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389"))
+if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek))
 {
        ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 return;
@@ -268,7 +268,7 @@ private void GenerateReport()
 
 protected void ButtonGenerateReport_Click(object sender, EventArgs e)
 {
-   if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b389"))
+   if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsAccumulatedPerWeek))
    {
        return;
    }

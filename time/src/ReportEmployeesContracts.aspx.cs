@@ -61,7 +61,7 @@ public partial class ReportEmployeesContracts : BasePage
         {
             Session["ReportEmployeesContracts"] = null;
 
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;
@@ -128,7 +128,7 @@ public partial class ReportEmployeesContracts : BasePage
 
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -86,7 +86,7 @@ public class ReportEmployeesDayResumeWithPackageHours : BasePage
 
         // Access also requires this function identifier in the user's rights, checked after the
         // licence.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b337"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursReport))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning",
                 HomeUrl);

@@ -200,7 +200,7 @@ public class ReportMealAllowance : BasePage
 
             // The user must hold this function id to open the page. The same id guards the other
             // two report pages.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 // You are not allowed to access this page
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
@@ -286,7 +286,7 @@ public class ReportMealAllowance : BasePage
     /// </summary>
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             // You are not allowed to access this page
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);

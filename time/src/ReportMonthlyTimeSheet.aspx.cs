@@ -116,7 +116,7 @@ private void Page_Load(object sender, System.EventArgs e)
        loadLanguageResources();
 
 // This page has its own function id. Users without it are sent home on every request.
-if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b864"))
+if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportMonthlyTimeSheet))
 {
        ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
 return;
@@ -284,7 +284,7 @@ private void GenerateReport()
 
 protected void ButtonGenerateReport_Click(object sender, EventArgs e)
 {
-   if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b864"))
+   if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportMonthlyTimeSheet))
        return;
    // The audit text lists employee numbers rather than ids. Only nodes that match a visible
    // employee are counted, so department nodes are ignored.

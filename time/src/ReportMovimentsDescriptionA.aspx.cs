@@ -2,6 +2,7 @@ using DevExpress.Web;
 using System;
 using System.DirectoryServices.AccountManagement;
 using System.Linq;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
@@ -55,7 +56,7 @@ public class ReportMovimentsDescriptionA : BasePage
         loadLanguageResources();
 
         // This function id is the same one checked by the B and C description pages.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b176"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsDayResume))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -93,7 +93,7 @@ public class ReportPackageHoursDetailsPeriod : BasePage
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b337"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalPackageHoursReport))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -165,7 +165,7 @@ public class ReportRegisterEmployees : BasePage
             Session["ReportRegisterEmployees"] = null;
 
             // Uses the same function id as the meal allowance and training pages.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 // You are not allowed to access this page
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
@@ -235,7 +235,7 @@ public class ReportRegisterEmployees : BasePage
     }
     protected void ButtonGenerateReport_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
         {
             // You are not allowed to access this page
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);

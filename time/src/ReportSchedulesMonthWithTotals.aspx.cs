@@ -87,7 +87,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
         // The tree is bound before the permission check because controls must be populated on
         // every request. Users without the function are sent away before any data or audit entry
         // is produced.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b635"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportSchedulesMonthWithTotals))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -75,7 +75,7 @@ public class ReportTaskManagementDaySheet : BasePage
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b854"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementReportTaskManagementDaySheet))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -80,7 +80,7 @@ public partial class ReportTaskManagementMovements : BasePage
         if (!IsCallback && !IsPostBack)
         {
             Session["ReportTaskManagementMovements"] = null;
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b180"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsMoviments))
             {
                 ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

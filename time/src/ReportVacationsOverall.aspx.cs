@@ -70,7 +70,7 @@ public class ReportVacationsOverall : BasePage
         loadLanguageResources();
 
         //check if user has access to this feature
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b724"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsVacationsOverall))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

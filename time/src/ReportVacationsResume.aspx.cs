@@ -59,7 +59,7 @@ public partial class ReportVacationsResume : BasePage
 
         // The permission is checked after binding and loading texts, so the alert page is still
         // shown in the right language.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b185"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsVacations))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -106,7 +106,7 @@ public class EfectiveWork : BasePage
 
         // The permission check runs on every request, postbacks and callbacks included, so a user
         // without this function never reaches the button handler.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b176"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalReportsDayResume))
         {
             this.ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

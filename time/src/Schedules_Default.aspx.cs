@@ -71,7 +71,7 @@ public partial class Schedules_Default : BasePage
 
             // The page is allowed only when the user's function list holds this id. Otherwise an
             // alert sends the user to the home page and nothing else is built.
-            if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b163"))
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalBuildScales))
             {
                 ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
                 return;

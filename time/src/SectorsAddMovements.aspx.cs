@@ -46,7 +46,7 @@ public class TaskManagement_SectorsAddMovements : BasePage
 
         if (!TimeTrackLogic.fLicence.ModuleTaskManagement) { ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.ModuleNotPurchased, "Warning", HomeUrl); return; }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b853"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementSectorsAddMovements))
         {
             ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

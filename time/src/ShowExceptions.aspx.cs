@@ -60,7 +60,7 @@ public partial class Schedules_ShowExceptions : BasePage
 
         // The access check runs after the tree bind and language load, so those run even for users
         // who are then turned away.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b142"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalExceptions))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

@@ -66,7 +66,7 @@ public partial class WebShowSchedules : BasePage
         }
         loadLanguageResources();
        
-        string FunctionID = "6ed1555a-481d-41e7-aee1-a5eea3c4b156";
+        string FunctionID = Oids.oidFunctionstimetrackPortalSchedulesRead;
         if (!UserFunctions.Contains(FunctionID))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, MessageBoxType.Warning.ToString(), HomeUrl);
@@ -74,7 +74,7 @@ public partial class WebShowSchedules : BasePage
         }
 
         // This second right hides the New button; the delete command checks it too. Edit is not gated here.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesCreate))
         {
             ButtonNew.Visible = false;
         }
@@ -165,7 +165,7 @@ public partial class WebShowSchedules : BasePage
     /// </summary>
     protected void ImageDeleteSchedule_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b157"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalSchedulesCreate))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, MessageBoxType.Warning.ToString(), "");
             return;

@@ -46,7 +46,7 @@ public class Schedules_ShowSchedulesEmployes : BasePage
         // selected language.
         loadLanguageResources();
 
-        string FunctionID = "6ed1555a-481d-41e7-aee1-a5eea3c4b159";
+        string FunctionID = Oids.oidFunctionstimetrackPortalSchedulesEmployees;
         if (!UserFunctions.Contains(FunctionID))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, MessageBoxType.Warning.ToString(), HomeUrl);

@@ -72,7 +72,7 @@ public partial class SyncTasksToDevices : BasePage
             ShowAlertBox(Localization.Resx.ModuleNotPurchased, "Warning", HomeUrl);
             return;
         }
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b138"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalDevicesSync))
         {
             ShowAlertBox(Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;

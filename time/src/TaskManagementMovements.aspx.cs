@@ -48,13 +48,13 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
         {
             ShowAlertBox(Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
         }
 
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b381"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateAddMoviment))
         {
             ASPxButtonNew.Visible = false;
         }
@@ -224,7 +224,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
             if (((GridViewDataTextColumn)(ASPxGridView1.Columns[i])).Name.Equals("Editar"))
             {
                 ASPxGridView1.Columns[i].Caption = Resources.Localization.Resx.Edit;
-                if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b382"))
+                if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdateEditMoviment))
                 {
                     ASPxGridView1.Columns[i].Visible = false;
                 }
@@ -314,7 +314,7 @@ public partial class TaskManagement_TaskManagementMovements : BasePage
 
     public void refreshData()
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b141"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalMovimentsUpdate))
         {
             return;
         }

@@ -11,6 +11,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using time.track.logic;
 using time.track.logic.Resources.Localization;
 
 public partial class TaskManagementMovementsValidation : BasePage
@@ -63,7 +64,7 @@ public partial class TaskManagementMovementsValidation : BasePage
 
         // Users without this function key get an alert that sends them back to HomeUrl, and the
         // rest of the load is skipped.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -157,7 +158,7 @@ public partial class TaskManagementMovementsValidation : BasePage
     /// </summary>
     protected void ButtonAprovar_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             return;
         }
@@ -167,7 +168,7 @@ public partial class TaskManagementMovementsValidation : BasePage
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             return;
         }
@@ -177,7 +178,7 @@ public partial class TaskManagementMovementsValidation : BasePage
 
     protected void ASPxButtonConsult_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             return;
         }
@@ -315,7 +316,7 @@ public partial class TaskManagementMovementsValidation : BasePage
     /// </summary>
     protected void ASPxButtonApproveSelected_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             return;
         }
@@ -352,7 +353,7 @@ public partial class TaskManagementMovementsValidation : BasePage
     /// </summary>
     protected void ASPxButtonDeleteSelected_Click(object sender, EventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             return;
         }
@@ -383,7 +384,7 @@ public partial class TaskManagementMovementsValidation : BasePage
 
     protected void ImageButtonXLS_Click(object sender, ImageClickEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b847"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementValidatedForExport))
         {
             return;
         }

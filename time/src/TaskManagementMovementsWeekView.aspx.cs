@@ -87,7 +87,7 @@ public partial class TaskManagementMovementsWeekView : BasePage
 
         // The permission check runs after binding but before any data is shown; users without it
         // are sent to the home page.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b848"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementReportMovementsWeekView))
         {
             ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
             return;
@@ -173,7 +173,7 @@ public partial class TaskManagementMovementsWeekView : BasePage
     {
         // The command argument identifies the record whose validatedForExport flag is set; the
         // grid is then reloaded to show the new state.
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b848"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementReportMovementsWeekView))
             return;
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(e.CommandArgument.ToString(), true);
         loadGrid();
@@ -181,7 +181,7 @@ public partial class TaskManagementMovementsWeekView : BasePage
 
     protected void ButtonRecusar_Command(object sender, CommandEventArgs e)
     {
-        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b848"))
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalTaskManagementReportMovementsWeekView))
             return;
         TimeTrackLogic.Logic.DbMethods.ChangeWorkResumeValidatedForExport(e.CommandArgument.ToString(), false);
         loadGrid();
