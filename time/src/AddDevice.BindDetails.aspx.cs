@@ -80,455 +80,455 @@ public partial class Configurations_AddDevice : BasePage
                             // a model is added, it needs its own branch here, or it shows the
                             // default picture.
                             if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                "6898426b-2de3-4d5f-9e54-b9cc899f6000")
+                                Oids.oidDevicesTypeModelASFR1200)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFR1200.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6001")
+                                     Oids.oidDevicesTypeModelASFR1500)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFR1500.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6002")
+                                     Oids.oidDevicesTypeModelASRPEH2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASRPEH2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6003")
+                                     Oids.oidDevicesTypeModelASPFFP01)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFP01.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6004")
+                                     Oids.oidDevicesTypeModelASPFFD07)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFD07.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6005")
+                                     Oids.oidDevicesTypeModelASFP1022)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFP1022.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6006")
+                                     Oids.oidDevicesTypeModelASMA300)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMA300.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6007")
+                                     Oids.oidDevicesTypeModelASMA500)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMA500.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6008")
+                                     Oids.oidDevicesTypeModelASF09)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASF09.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6009")
+                                     Oids.oidDevicesTypeModelASTF1700)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTF1700.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6010")
+                                     Oids.oidDevicesTypeModelAS160)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS160.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6011")
+                                     Oids.oidDevicesTypeModelAS260)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS260.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6012")
+                                     Oids.oidDevicesTypeModelAS460)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS460.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6013")
+                                     Oids.oidDevicesTypeModelASC31)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC31.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6014")
+                                     Oids.oidDevicesTypeModelASC32)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC32.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6015")
+                                     Oids.oidDevicesTypeModelASC33)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC33.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6016")
+                                     Oids.oidDevicesTypeModelASMB700)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMB700.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6017")
+                                     Oids.oidDevicesTypeModelASMB800)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMB800.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6018")
+                                     Oids.oidDevicesTypeModelASTRULA06)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTRULA06.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6019")
+                                     Oids.oidDevicesTypeModelASTRULA12)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTRULA12.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6020")
+                                     Oids.oidDevicesTypeModelASTLULA03)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLULA03.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6021")
+                                     Oids.oidDevicesTypeModelACCR10E)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10E.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6022")
+                                     Oids.oidDevicesTypeModelACCR10M)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10M.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6023")
+                                     Oids.oidDevicesTypeModelACCR10MW)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10MW.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6024")
+                                     Oids.oidDevicesTypeModelAC9500)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AC9500.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6025")
+                                     Oids.oidDevicesTypeModelAC4500)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AC4500.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6026")
+                                     Oids.oidDevicesTypeModelACS20R)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACS20R.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6027")
+                                     Oids.oidDevicesTypeModelASTDFP05)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTDFP05.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6028")
+                                     Oids.oidDevicesTypeModelGRSC403)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRSC403.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6029")
+                                     Oids.oidDevicesTypeModelGRBCFP160)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBCFP160.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6030")
+                                     Oids.oidDevicesTypeModelGRA300)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA300.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6031")
+                                     Oids.oidDevicesTypeModelGRIN01)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRIN01.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6032")
+                                     Oids.oidDevicesTypeModelGRF101)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF101.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6033")
+                                     Oids.oidDevicesTypeModelGRFA1)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFA1.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6034")
+                                     Oids.oidDevicesTypeModelGRFF202)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF202.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6035")
+                                     Oids.oidDevicesTypeModelGRZS922)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRZS922.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6036")
+                                     Oids.oidDevicesTypeModelGRS080C)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRS080C.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6037")
+                                     Oids.oidDevicesTypeModelGRA300W)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA300W.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6038")
+                                     Oids.oidDevicesTypeModelGRA350)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA350.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6039")
+                                     Oids.oidDevicesTypeModelGRD200)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRD200.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6040")
+                                     Oids.oidDevicesTypeModelGRWP01)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRWP01.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6041")
+                                     Oids.oidDevicesTypeModelGRBL00)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBL00.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6042")
+                                     Oids.oidDevicesTypeModelGRBLN2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBLN2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6043")
+                                     Oids.oidDevicesTypeModelGRBT00)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBT00.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6044")
+                                     Oids.oidDevicesTypeModelGRBTA2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBTA2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6045")
+                                     Oids.oidDevicesTypeModelGRBT02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBT02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6046")
+                                     Oids.oidDevicesTypeModelGRBTL2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBTL2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6047")
+                                     Oids.oidDevicesTypeModelGBBEP0)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEP0.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6048")
+                                     Oids.oidDevicesTypeModelGBBEW0)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEW0.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6049")
+                                     Oids.oidDevicesTypeModelGBBEW2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEW2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6050")
+                                     Oids.oidDevicesTypeModelGBBEP2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEP2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6051")
+                                     Oids.oidDevicesTypeModelGBBER2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBER2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6052")
+                                     Oids.oidDevicesTypeModelGRXP00)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXP00.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6053")
+                                     Oids.oidDevicesTypeModelGRXP02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXP02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6054")
+                                     Oids.oidDevicesTypeModelGRXPS2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXPS2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6055")
+                                     Oids.oidDevicesTypeModelGRXPD2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXPD2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6056")
+                                     Oids.oidDevicesTypeModelGRFS00)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFS00.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6057")
+                                     Oids.oidDevicesTypeModelGRFS02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFS02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6058")
+                                     Oids.oidDevicesTypeModelGRFL00)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFL00.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6059")
+                                     Oids.oidDevicesTypeModelGRBM00)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBM00.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6060")
+                                     Oids.oidDevicesTypeModelGRBMP2)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBMP2.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6061")
+                                     Oids.oidDevicesTypeModelGRAC500)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC500.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6062")
+                                     Oids.oidDevicesTypeModelGRAC510)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC510.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6063")
+                                     Oids.oidDevicesTypeModelGRAC200)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC200.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6064")
+                                     Oids.oidDevicesTypeModelGRAC210)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC210.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6065")
+                                     Oids.oidDevicesTypeModelGRAC220)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC220.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6066")
+                                     Oids.oidDevicesTypeModelGRFOH02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFOH02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6067")
+                                     Oids.oidDevicesTypeModelACPB02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACPB02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6068")
+                                     Oids.oidDevicesTypeModelASTLPR01)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR01.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6069")
+                                     Oids.oidDevicesTypeModelASTLPR02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6070")
+                                     Oids.oidDevicesTypeModelASTLPR03)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR03.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6071")
+                                     Oids.oidDevicesTypeModelASTPCC01)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTPCC01.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6072")
+                                     Oids.oidDevicesTypeModelASTPCC02)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTPCC02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6073")
+                                     Oids.oidDevicesTypeModelGRATRBC)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRATRBC.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6074")
+                                     Oids.oidDevicesTypeModelACAR014)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACAR014.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6075")
+                                     Oids.oidDevicesTypeModelT58)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/T58.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6076")
+                                     Oids.oidDevicesTypeModelGRBC200)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBC200.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6077")
+                                     Oids.oidDevicesTypeModelGRF800)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF800.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6078")
+                                     Oids.oidDevicesTypeModelGRFF210)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF210.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6079")
+                                     Oids.oidDevicesTypeModelGRK0100)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRK0100.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6080")
+                                     Oids.oidDevicesTypeModelGRBC100)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBC100.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6081")
+                                     Oids.oidDevicesTypeModelGRFT100)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFT100.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6082" ||
+                                     Oids.oidDevicesTypeModelQMPP102 ||
                                      dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6082")
+                                     Oids.oidDevicesTypeModelQMPP102)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/QMPP102.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6083")
+                                     Oids.oidDevicesTypeModelNG)
                             {
                                 // This model uses the same picture as the id ending in 6074.
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACAR014.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6084")
+                                     Oids.oidDevicesTypeModelPCBoxTV)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/QMPTV1.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6085")
+                                     Oids.oidDevicesTypeModelSpeedFaceRFID)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFP02.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6087")
+                                     Oids.oidDevicesTypeModelMobile)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/mobile.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6088")
+                                     Oids.oidDevicesTypeModelGRF220)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF220.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6089")
+                                     Oids.oidDevicesTypeModelASPPFXPRO)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPPFXPRO.png";
                             }
                             else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() ==
-                                     "6898426b-2de3-4d5f-9e54-b9cc899f6091")
+                                     Oids.oidDevicesTypeModelEFace10)
                             {
                                 dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GREF10WE.png";
                             }

@@ -1,5 +1,6 @@
 using DevExpress.Web;
 using System;
+using time.track.logic;
 using time.track.utils;
 using Shared = time.track.utils.Shared;
 
@@ -54,370 +55,370 @@ public partial class Configurations_AddDevice : BasePage
                         // The ids here differ only in their last digits. This chain is the only
                         // place on the page that maps a model id to its picture file, so a new
                         // model needs a branch of its own here or it gets the default.
-                        if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6000")
+                        if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASFR1200)
                         {
                             // Paths start with "~", so they are resolved against the application
                             // root. Every picture comes from the same 96x96 folder.
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFR1200.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6001")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASFR1500)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFR1500.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6002")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASRPEH2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASRPEH2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6003")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASPFFP01)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFP01.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6004")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASPFFD07)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFD07.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6005")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASFP1022)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASFP1022.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6006")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASMA300)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMA300.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6007")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASMA500)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMA500.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6008")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASF09)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASF09.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6009")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTF1700)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTF1700.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6010")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelAS160)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS160.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6011")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelAS260)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS260.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6012")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelAS460)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AS460.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6013")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASC31)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC31.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6014")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASC32)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC32.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6015")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASC33)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASC33.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6016")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASMB700)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMB700.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6017")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASMB800)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASMB800.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6018")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTRULA06)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTRULA06.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6019")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTRULA12)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTRULA12.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6020")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTLULA03)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLULA03.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6021")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelACCR10E)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10E.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6022")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelACCR10M)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10M.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6023")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelACCR10MW)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACCR10MW.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6024")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelAC9500)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AC9500.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6025")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelAC4500)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/AC4500.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelACS20R)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACS20R.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6027")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTDFP05)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTDFP05.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6028")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRSC403)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRSC403.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6029")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBCFP160)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBCFP160.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6030")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRA300)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA300.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6031")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRIN01)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRIN01.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6032")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRF101)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF101.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6033")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFA1)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFA1.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6034")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFF202)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF202.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6035")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRZS922)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRZS922.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6036")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRS080C)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRS080C.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6037")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRA300W)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA300W.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6038")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRA350)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRA350.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6039")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRD200)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRD200.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6040")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRWP01)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRWP01.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6041")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBL00)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBL00.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6042")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBLN2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBLN2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6043")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBT00)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBT00.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6044")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBTA2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBTA2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6045")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBT02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBT02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6046")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBTL2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBTL2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6047")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGBBEP0)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEP0.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6048")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGBBEW0)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEW0.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6049")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGBBEW2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEW2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6050")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGBBEP2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBEP2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6051")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGBBER2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GBBER2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6052")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRXP00)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXP00.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6053")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRXP02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXP02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6054")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRXPS2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXPS2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6055")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRXPD2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRXPD2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6056")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFS00)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFS00.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6057")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFS02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFS02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6058")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFL00)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFL00.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6059")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBM00)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBM00.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6060")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBMP2)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBMP2.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6061")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRAC500)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC500.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6062")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRAC510)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC510.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6063")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRAC200)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC200.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6064")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRAC210)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC210.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6065")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRAC220)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRAC220.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6066")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFOH02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFOH02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6067")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelACPB02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACPB02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6068")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTLPR01)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR01.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6069")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTLPR02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6070")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTLPR03)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTLPR03.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6071")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTPCC01)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTPCC01.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6072")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASTPCC02)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASTPCC02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6073")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRATRBC)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRATRBC.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6074")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelACAR014)
                         {
                             // This picture is also used by the id ending in 6083 two branches
                             // below, so two models share one file.
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACAR014.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6083")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelNG)
                         {
                             // This id is out of sequence with its neighbours but maps to the same
                             // file as the branch just above. Because each branch tests a different
                             // id, the order of the two does not change the result.
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ACAR014.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6075")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelT58)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/T58.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6076")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBC200)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBC200.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6077")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRF800)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF800.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6078")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFF210)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFF210.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6079")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRK0100)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRK0100.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6080")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRBC100)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRBC100.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6081")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRFT100)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRFT100.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6082" || dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6082")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelQMPP102 || dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelQMPP102)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/QMPP102.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6084")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelPCBoxTV)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/QMPTV1.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6085")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelSpeedFaceRFID)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPFFP02.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6087")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelMobile)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/mobile.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6088")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelGRF220)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GRF220.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6089")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelASPPFXPRO)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/ASPPFXPRO.png";
                         }
-                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6091")
+                        else if (dtDevicesTypeModel.Rows[i]["idDevicesTypeModel"].ToString() == Oids.oidDevicesTypeModelEFace10)
                         {
                             dtDevicesTypeModel.Rows[i]["image"] = "~/images/Devices/96x96/GREF10WE.png";
                         }

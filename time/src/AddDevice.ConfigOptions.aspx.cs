@@ -38,17 +38,17 @@ public partial class Configurations_AddDevice : BasePage
             // Models in this group default to port 4370; login and password are disabled and
             // cleared, client and server mode are disabled and unchecked, and fingerprint import
             // is preset to checked.
-            case "bf77c7a5-301c-41d2-bd5f-1ffae2229e33":
-            case "1425918c-d245-47c5-be23-9cae40e31862":
-            case "304014cd-fdd7-4996-ad41-fdcd0e1455f0":
-            case "00df803b-453f-489a-a052-68c4a76d2991":
-            case "00df803b-453f-489a-a052-68c4a76d2992":
-            case "7d2495a1-fa23-40a0-a1f2-5f387ebd768b":
-            case "57da021f-b2a9-4104-93c2-f4a38d73524b":
-            case "2c15c7ac-8fbc-4f47-8f47-c18269bfcf03":
-            case "dfb2ae7d-5e68-4949-80b5-27b790528e3f":
-            case "6ad93fd3-90c9-4534-a679-41b10616f713":
-            case "d43e88a2-0717-401e-a640-96aa4d337ab8":
+            case Oids.oidDevicesTypeZKBio:
+            case Oids.oidDevicesTypeZKBioRFID:
+            case Oids.oidDevicesTypeZKC3:
+            case Oids.oidDevicesTypeZKiClock:
+            case Oids.oidDevicesTypeZKiClockWorkCode:
+            case Oids.oidDevicesTypeZKiFace:
+            case Oids.oidDevicesTypeZKInbio:
+            case Oids.oidDevicesTypeZKRFID:
+            case Oids.oidDevicesTypeZKUSBv10:
+            case Oids.oidDevicesTypeZKUSBv9:
+            case Oids.oidDevicesTypeZKWorkCode:
                 if (doChanges)
                 {
                     ASPxTextBoxPort.Text = "4370";
@@ -89,8 +89,8 @@ public partial class Configurations_AddDevice : BasePage
             #endregion
 
             // Default port 5010 for these two ids; push mode is disabled and unchecked.
-            case "f6af72fb-4bc6-4e94-a056-e1c89efebdfd":
-            case "60124f46-0695-47be-a207-6082c344fb71":
+            case Oids.oidDevicesTypeAnviz:
+            case Oids.oidDevicesTypeAnvizT50:
                 if (doChanges)
                 {
                     ASPxTextBoxPort.Text = "5010";
@@ -128,7 +128,7 @@ public partial class Configurations_AddDevice : BasePage
             #endregion
 
 
-            case "5d317201-bb42-4227-a37d-781d55cb125f":
+            case Oids.oidDevicesTypeKMTronic:
                 if (doChanges)
                 {
                     ASPxTextBoxPort.Text = "80";
@@ -172,7 +172,7 @@ public partial class Configurations_AddDevice : BasePage
             #endregion
 
             // Default port 5005; every option except fingerprint import is disabled and unchecked.
-            case "ff856601-7068-4aaf-b59e-fefa5654e9d3":
+            case Oids.oidDevicesTypeT58:
                 if (doChanges)
                 {
                     ASPxTextBoxPort.Text = "5005";
@@ -211,29 +211,29 @@ public partial class Configurations_AddDevice : BasePage
                 break;
             #endregion
 
-            case "784a4bb1-4c4b-43e6-8207-e575c8643e46":
-            case "f34daccb-5441-495d-a9e5-67ad7234d0d5":
-            case "c0598826-2bcd-49a3-84e3-e143a55d1c3b":
-            case "4691422f-76b5-423b-a221-bfbc28aa8830":
-            case "0e0d5693-15e4-41fe-8d58-5fce70077ef5":
-            case "8ee29a9c-3c15-434b-a35b-41405b338530":
-            case "fd056a54-eed3-4ea0-97b9-da7e9734b6c9":
-            case "8413ca58-45f0-411b-b85b-19c57ab09faf":
-            case "ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a":
-            case "4ce6cb71-bf6e-4301-b08b-95d424592084":
-            case "6e18502a-e9b0-4f3d-b271-7c69b9cac668":
+            case Oids.oidDevicesTypeSuprema2:
+            case Oids.oidDevicesTypeSupremaBioEntry:
+            case Oids.oidDevicesTypeSupremaBioEntryW:
+            case Oids.oidDevicesTypeSupremaBiolite:
+            case Oids.oidDevicesTypeSupremaBiostation:
+            case Oids.oidDevicesTypeSupremaBiostation2:
+            case Oids.oidDevicesTypeSupremaDStation:
+            case Oids.oidDevicesTypeSupremaFacestation:
+            case Oids.oidDevicesTypeSupremaXPass:
+            case Oids.oidDevicesTypeSupremaXPassSlim:
+            case Oids.oidDevicesTypeSupremaXStation:
                 // This group shares one option set but splits the default port three ways: one id
                 // gets 51211, two ids get 1470, and every other id in the group falls through to
                 // 1471. Adding an id to the case list without touching this chain gives it 1471.
-                if (idSelectedDevices == "784a4bb1-4c4b-43e6-8207-e575c8643e46")
+                if (idSelectedDevices == Oids.oidDevicesTypeSuprema2)
                 {
                     if (doChanges)
                     {
                         ASPxTextBoxPort.Text = "51211";
                     }
                 }
-                else if (idSelectedDevices == "0e0d5693-15e4-41fe-8d58-5fce70077ef5" ||
-                    idSelectedDevices == "8ee29a9c-3c15-434b-a35b-41405b338530")
+                else if (idSelectedDevices == Oids.oidDevicesTypeSupremaBiostation ||
+                    idSelectedDevices == Oids.oidDevicesTypeSupremaBiostation2)
                 {
                     if (doChanges)
                     {

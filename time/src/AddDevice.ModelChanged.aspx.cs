@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using time.track.logic;
 
 public partial class Configurations_AddDevice : BasePage
 {
@@ -15,201 +16,201 @@ public partial class Configurations_AddDevice : BasePage
         {
             // Every selected model starts from this family ID. It stays in effect for the
             // early-return group and for any model ID that no branch below matches.
-            idSelectedDevices = "ef7d0dac-8a14-409a-9ea6-55cbafc80aa2";
+            idSelectedDevices = Oids.oidDevicesType;
             //iClock360
-            if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6000" || //F10
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6001" ||//iClock360
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6002" ||//F21
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6020" ||//TFT10
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6021" ||//F50id
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6022" ||//F51
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6023" ||//F44
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6024" ||//F52
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6025" ||//F7
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026" ||//F18
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6066" ||//uFace902
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026" ||//FP Idclass
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026")//Face
+            if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFR1200 || //F10
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFR1500 ||//iClock360
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASRPEH2 ||//F21
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLULA03 ||//TFT10
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACCR10E ||//F50id
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACCR10M ||//F51
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACCR10MW ||//F44
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAC9500 ||//F52
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAC4500 ||//F7
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACS20R ||//F18
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFOH02 ||//uFace902
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACS20R ||//FP Idclass
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACS20R)//Face
             {
                 // This group leaves through return, so configOptions(true) is skipped and the form
                 // keeps its current options. The family ID keeps the value set just above.
                 return;
             }
             //ZK X628-B
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6006" ||//X628-U
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6009")//X629-B
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMA300 ||//X628-U
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTF1700)//X629-B
             {
-                idSelectedDevices = "1425918c-d245-47c5-be23-9cae40e31862";
+                idSelectedDevices = Oids.oidDevicesTypeZKBioRFID;
             }
             //ZK X650
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6028")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRSC403)
             {
-                idSelectedDevices = "2c15c7ac-8fbc-4f47-8f47-c18269bfcf03";
+                idSelectedDevices = Oids.oidDevicesTypeZKRFID;
             }
             //ZK K40
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6005" || //K40
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6008" ||//MA300
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6029" || //MA300
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6031" || //X628-C
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6035" || //MIDA
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6036" || //X100-C
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6076" ||//K20
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6077" ||//KF1200
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6079" || //SC700
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6080" || //ES600
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6088")//ARC420
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFP1022 || //K40
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASF09 ||//MA300
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBCFP160 || //MA300
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRIN01 || //X628-C
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRZS922 || //MIDA
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRS080C || //X100-C
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBC200 ||//K20
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRF800 ||//KF1200
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRK0100 || //SC700
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBC100 || //ES600
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRF220)//ARC420
             {
-                idSelectedDevices = "00df803b-453f-489a-a052-68c4a76d2991";
+                idSelectedDevices = Oids.oidDevicesTypeZKiClock;
             }//ZK UA760
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6016" ||//ML100
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6017" ||//ML300
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6030" ||//FR1200
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6033" ||//uFace800
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6034" ||//MB1000                
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6078" || //MB20
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6003" || //UA760
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6089" || //iFace800
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6091")//VF30
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMB700 ||//ML100
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMB800 ||//ML300
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRA300 ||//FR1200
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFA1 ||//uFace800
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFF202 ||//MB1000                
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFF210 || //MB20
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASPFFP01 || //UA760
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASPPFXPRO || //iFace800
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelEFace10)//VF30
             {
-                idSelectedDevices = "7d2495a1-fa23-40a0-a1f2-5f387ebd768b";
+                idSelectedDevices = Oids.oidDevicesTypeZKiFace;
             }//ZK ID300
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6007" ||// ID300
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6010" ||//ID300P
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6011" ||//ID300P-Net
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6012")//ID300F2
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMA500 ||// ID300
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAS160 ||//ID300P
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAS260 ||//ID300P-Net
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAS460)//ID300F2
             {
-                idSelectedDevices = "57da021f-b2a9-4104-93c2-f4a38d73524b";
+                idSelectedDevices = Oids.oidDevicesTypeZKInbio;
             }
             //ZK ID1000
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6013" ||//ID1000
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6014" ||//ID1000P
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6015")//ID1000P Net
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASC31 ||//ID1000
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASC32 ||//ID1000P
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASC33)//ID1000P Net
             {
-                idSelectedDevices = "304014cd-fdd7-4996-ad41-fdcd0e1455f0";
+                idSelectedDevices = Oids.oidDevicesTypeZKC3;
             }
             //ZK uFace100
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6018" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6019")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTRULA06 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTRULA12)
             {
-                idSelectedDevices = "902af75d-f4fc-49b5-a0e1-7ec9a7bb8726";
+                idSelectedDevices = Oids.oidDevicesTypeUHF;
             }
             //ZK F22
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6000" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6004" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6027")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFR1200 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASPFFD07 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTDFP05)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e49";
+                idSelectedDevices = Oids.oidDevicesTypeZkUniversal;
             }
             //ZK inBio
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6037" ||  //inBio160
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6038" ||//inBio260
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6039" || //inBio160Pro
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6040")//inBio260Pro
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRA300W ||  //inBio160
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRA350 ||//inBio260
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRD200 || //inBio160Pro
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRWP01)//inBio260Pro
             {
-                idSelectedDevices = "f6af72fb-4bc6-4e94-a056-e1c89efebdfd";
+                idSelectedDevices = Oids.oidDevicesTypeAnviz;
             }
             //ZK QB10-C
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6041")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBL00)
             {
-                idSelectedDevices = "4691422f-76b5-423b-a221-bfbc28aa8830";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBiolite;
             }
             //ZK X8-BIO
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6043")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBT00)
             {
-                idSelectedDevices = "0e0d5693-15e4-41fe-8d58-5fce70077ef5";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBiostation;
             }
             //ZK InBio4500
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6047")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEP0)
             {
-                idSelectedDevices = "f34daccb-5441-495d-a9e5-67ad7234d0d5";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBioEntry;
             }
             //ZK inBioPro
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6048")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEW0)
             {
-                idSelectedDevices = "c0598826-2bcd-49a3-84e3-e143a55d1c3b";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBioEntryW;
             }
             //ZK inBio5000
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6045")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBT02)
             {
-                idSelectedDevices = "8ee29a9c-3c15-434b-a35b-41405b338530";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBiostation2;
             }
             //ZK iAccess7x
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6056") //iAccess7x
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFS00) //iAccess7x
             {
-                idSelectedDevices = "8413ca58-45f0-411b-b85b-19c57ab09faf";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaFacestation;
             }
             //ZK iAcceess8x
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6052") //iAccess8x
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXP00) //iAccess8x
             {
-                idSelectedDevices = "ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaXPass;
             }
             //ZK inBio
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6042" ||  //inBio160
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6044" ||//inBio260
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6046" || //inBio160Pro
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6049" || //inBio460(thumb)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6050" ||  //inBio460
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6051" || //inBio460(ex)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6053" ||//VISO340(thumb)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6054" || //VISO340(middle)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6055" || //VISO340(ex)
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6057" ||//ProFace400(thumb)
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6058")//ProFace400
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBLN2 ||  //inBio160
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBTA2 ||//inBio260
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBTL2 || //inBio160Pro
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEW2 || //inBio460(thumb)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEP2 ||  //inBio460
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBER2 || //inBio460(ex)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXP02 ||//VISO340(thumb)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXPS2 || //VISO340(middle)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXPD2 || //VISO340(ex)
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFS02 ||//ProFace400(thumb)
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFL00)//ProFace400
             {
                 // Several families share the 784a4bb1-4c4b-43e6-8207-e575c8643e prefix and differ
                 // only in the last two digits: 46, 48, 49, 50, 52, 53, 54, 55 and 56. Check the
                 // full value when adding or editing one.
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e46";
+                idSelectedDevices = Oids.oidDevicesTypeSuprema2;
             }
             //ZK ML5032/D3000
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6061" ||  //ML5032/D3000(thumb)
-              ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6062" ||  //ML5032/D3000(middle)
-              ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6063" ||  //ML5032/D3000(ex)
-              ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6064" ||  //ML5032/D3000(only face)
-              ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6065")   //ML5032/D3000(other)
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC500 ||  //ML5032/D3000(thumb)
+              ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC510 ||  //ML5032/D3000(middle)
+              ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC200 ||  //ML5032/D3000(ex)
+              ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC210 ||  //ML5032/D3000(only face)
+              ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC220)   //ML5032/D3000(other)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e48";
+                idSelectedDevices = Oids.oidDevicesTypeVirdi;
             }
             //ZK MK990
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6067")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACPB02)
             {
-                idSelectedDevices = "ff856601-7068-4aaf-b59e-fefa5654e9d5";
+                idSelectedDevices = Oids.oidDevicesTypeKimaldi;
             }
             //ZK MA620
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6068" ||  //MA620(thumb)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6069" ||  //MA620(middle)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6070")    //MA620(other)
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLPR01 ||  //MA620(thumb)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLPR02 ||  //MA620(middle)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLPR03)    //MA620(other)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e52";
+                idSelectedDevices = Oids.oidDevicesTypeLPR;
             }
             //ZK MA920
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6071" ||  //MA920(thumb)
-               ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6072")    //MA920(middle)
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTPCC01 ||  //MA920(thumb)
+               ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTPCC02)    //MA920(middle)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e53";
+                idSelectedDevices = Oids.oidDevicesTypeCountPeople;
             }
             //ZK YCC100
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6073")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRATRBC)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e50";
+                idSelectedDevices = Oids.oidDevicesTypeTaskDevice;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6074")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACAR014)
             {
-                idSelectedDevices = "5d317201-bb42-4227-a37d-781d55cb125f";
+                idSelectedDevices = Oids.oidDevicesTypeKMTronic;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6075")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelT58)
             {
-                idSelectedDevices = "ff856601-7068-4aaf-b59e-fefa5654e9d3";
+                idSelectedDevices = Oids.oidDevicesTypeT58;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6081")// ZK MAIN-F1
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFT100)// ZK MAIN-F1
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e56";
+                idSelectedDevices = Oids.oidDevicesTypeZKPatrol;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6082" ||//ZK MAIN-I1H
-                ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6086")//ZK MAIN-I5F
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelQMPP102 ||//ZK MAIN-I1H
+                ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelQMPP103)//ZK MAIN-I5F
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e55";
+                idSelectedDevices = Oids.oidDevicesTypeLedPanel;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6083")// ZK MAIN-Y1
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelNG)// ZK MAIN-Y1
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e54";
+                idSelectedDevices = Oids.oidDevicesTypeNG;
             }
             // This runs for every matched branch and also when no branch matched. In the no-match
             // case the options are built from the default family ID.

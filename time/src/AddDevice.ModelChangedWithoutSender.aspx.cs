@@ -5,6 +5,7 @@ using DevExpress.Web;
 using DevExpress.XtraReports.Web;
 
 using System.Web.Script.Serialization;
+using time.track.logic;
 
 
 
@@ -25,160 +26,160 @@ public partial class Configurations_AddDevice : BasePage
             // Default family for any model id that matches none of the lists below. It is assigned
             // before the early return, so even a model that needs no setup replaces a family left
             // over from an earlier selection.
-            idSelectedDevices = "ef7d0dac-8a14-409a-9ea6-55cbafc80aa2";
+            idSelectedDevices = Oids.oidDevicesType;
 
             // Models that need no extra setup. Matching is an exact, case-sensitive string
             // comparison on Value.ToString(), so an id in another case or format matches no list
             // and falls through to the default family. A repeated id in the list has no effect.
-            if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6000" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6001" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6002" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6020" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6021" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6022" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6023" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6024" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6025" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6066" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026" ||
-            ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6026")
+            if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFR1200 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFR1500 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASRPEH2 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLULA03 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACCR10E ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACCR10M ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACCR10MW ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAC9500 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAC4500 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACS20R ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFOH02 ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACS20R ||
+            ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACS20R)
             {
                 // Leaving here skips configOptions, so the options shown for a previous model are
                 // not refreshed for these models.
                 return;
             }
 
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6006" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6009")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMA300 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTF1700)
             {
                 // The branches run top to bottom and the first match wins. Any id that also
                 // appears in an earlier list, including the no-setup list above, never reaches a
                 // later branch. When adding a model, put its id in exactly one list so that the
                 // family it gets is the one intended.
-                idSelectedDevices = "1425918c-d245-47c5-be23-9cae40e31862";
+                idSelectedDevices = Oids.oidDevicesTypeZKBioRFID;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6028")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRSC403)
             {
-                idSelectedDevices = "2c15c7ac-8fbc-4f47-8f47-c18269bfcf03";
+                idSelectedDevices = Oids.oidDevicesTypeZKRFID;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6005" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6008" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6029" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6031" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6035" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6036" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6076" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6077" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6079" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6080" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6088")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFP1022 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASF09 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBCFP160 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRIN01 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRZS922 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRS080C || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBC200 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRF800 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRK0100 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBC100 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRF220)
             {
                 // One family is shared by many models. To add another model to this family, extend
                 // this condition rather than adding a new branch, so that each family id is
                 // assigned in one place.
-                idSelectedDevices = "00df803b-453f-489a-a052-68c4a76d2991";
+                idSelectedDevices = Oids.oidDevicesTypeZKiClock;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6016" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6017" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6030" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6033" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6034" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6078" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6003" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6085" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6089" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6091")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMB700 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMB800 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRA300 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFA1 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFF202 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFF210 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASPFFP01 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelSpeedFaceRFID || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASPPFXPRO || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelEFace10)
             {
                 // Within a condition, the order of ids has no effect; only membership matters.
-                idSelectedDevices = "7d2495a1-fa23-40a0-a1f2-5f387ebd768b";
+                idSelectedDevices = Oids.oidDevicesTypeZKiFace;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6007" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6010" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6011" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6012")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASMA500 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAS160 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAS260 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelAS460)
             {
-                idSelectedDevices = "57da021f-b2a9-4104-93c2-f4a38d73524b";
+                idSelectedDevices = Oids.oidDevicesTypeZKInbio;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6013" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6014" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6015")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASC31 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASC32 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASC33)
             {
-                idSelectedDevices = "304014cd-fdd7-4996-ad41-fdcd0e1455f0";
+                idSelectedDevices = Oids.oidDevicesTypeZKC3;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6018" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6019")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTRULA06 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTRULA12)
             {
-                idSelectedDevices = "902af75d-f4fc-49b5-a0e1-7ec9a7bb8726";
+                idSelectedDevices = Oids.oidDevicesTypeUHF;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6000" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6004" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6027")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASFR1200 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASPFFD07 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTDFP05)
             {
                 // This branch can only be reached by 6004 and 6027, because 6000 already returns
                 // in the first condition.
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e49";
+                idSelectedDevices = Oids.oidDevicesTypeZkUniversal;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6037" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6038" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6039" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6040")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRA300W || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRA350 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRD200 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRWP01)
             {
-                idSelectedDevices = "f6af72fb-4bc6-4e94-a056-e1c89efebdfd";
+                idSelectedDevices = Oids.oidDevicesTypeAnviz;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6041")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBL00)
             {
-                idSelectedDevices = "4691422f-76b5-423b-a221-bfbc28aa8830";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBiolite;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6043")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBT00)
             {
-                idSelectedDevices = "0e0d5693-15e4-41fe-8d58-5fce70077ef5";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBiostation;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6047")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEP0)
             {
-                idSelectedDevices = "f34daccb-5441-495d-a9e5-67ad7234d0d5";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBioEntry;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6048")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEW0)
             {
-                idSelectedDevices = "c0598826-2bcd-49a3-84e3-e143a55d1c3b";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBioEntryW;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6045")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBT02)
             {
-                idSelectedDevices = "8ee29a9c-3c15-434b-a35b-41405b338530";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaBiostation2;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6056")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFS00)
             {
-                idSelectedDevices = "8413ca58-45f0-411b-b85b-19c57ab09faf";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaFacestation;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6052")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXP00)
             {
-                idSelectedDevices = "ea4d23bd-b9a6-46c1-ad5e-083a0860bb6a";
+                idSelectedDevices = Oids.oidDevicesTypeSupremaXPass;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6042" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6044" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6046" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6049" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6050" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6051" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6053" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6054" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6055" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6057" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6058")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBLN2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBTA2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRBTL2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEW2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBEP2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGBBER2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXP02 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXPS2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRXPD2 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFS02 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFL00)
             {
                 // Several family ids share their first four groups and differ only in the last
                 // digits, for example ...3e46, ...3e48 and ...3e52. Copy them exactly, because a
                 // one-digit slip selects a different family.
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e46";
+                idSelectedDevices = Oids.oidDevicesTypeSuprema2;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6061" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6062" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6063" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6064" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6065")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC500 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC510 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC200 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC210 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRAC220)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e48";
+                idSelectedDevices = Oids.oidDevicesTypeVirdi;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6067")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACPB02)
             {
                 // Single-model branches map one model to its own family. The family id here shares
                 // its prefix with ...e9d3 further down, but the two are different families.
-                idSelectedDevices = "ff856601-7068-4aaf-b59e-fefa5654e9d5";
+                idSelectedDevices = Oids.oidDevicesTypeKimaldi;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6068" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6069" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6070")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLPR01 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLPR02 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTLPR03)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e52";
+                idSelectedDevices = Oids.oidDevicesTypeLPR;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6071" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6072")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTPCC01 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelASTPCC02)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e53";
+                idSelectedDevices = Oids.oidDevicesTypeCountPeople;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6073")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRATRBC)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e50";
+                idSelectedDevices = Oids.oidDevicesTypeTaskDevice;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6074")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelACAR014)
             {
-                idSelectedDevices = "5d317201-bb42-4227-a37d-781d55cb125f";
+                idSelectedDevices = Oids.oidDevicesTypeKMTronic;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6075")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelT58)
             {
-                idSelectedDevices = "ff856601-7068-4aaf-b59e-fefa5654e9d3";
+                idSelectedDevices = Oids.oidDevicesTypeT58;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6081")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelGRFT100)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e56";
+                idSelectedDevices = Oids.oidDevicesTypeZKPatrol;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6082" || ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6086")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelQMPP102 || ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelQMPP103)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e55";
+                idSelectedDevices = Oids.oidDevicesTypeLedPanel;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6083")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelNG)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e54";
+                idSelectedDevices = Oids.oidDevicesTypeNG;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6084")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelPCBoxTV)
             {
-                idSelectedDevices = "784a4bb1-4c4b-43e6-8207-e575c8643e57";
+                idSelectedDevices = Oids.oidDevicesTypePCboxTV;
             }
-            else if (ASPxComboBoxModel.Value.ToString() == "6898426b-2de3-4d5f-9e54-b9cc899f6087")
+            else if (ASPxComboBoxModel.Value.ToString() == Oids.oidDevicesTypeModelMobile)
             {
-                idSelectedDevices = "424325e1-33d0-4f6c-b9fb-830f97f8743a";
+                idSelectedDevices = Oids.oidDevicesTypeMobile;
             }
 
             // Reached for every model that did not return early, including models that matched no

@@ -156,7 +156,7 @@ public partial class Configurations_AddDevice : BasePage
                 IsAccessDevice,
                 IsAdms,
                 false,
-                ASPxCheckBoxDeleteMovimentsAfterImport.Checked, "623e6c22-5f51-469d-851e-818b95d5bf32", ASPxComboBoxBrand.Value.ToString(), ASPxComboBoxModel.Value.ToString(), false, timeZoneSummer, ASPxCheckBoxTimeAndAccessMovementDefinedInDevice.Checked, ASPxCheckBoxExclusiveTaskDevice.Checked, timeZonePushDevices, ASPxCheckBoxfleetActive.Checked, ASPxTextBoxfleetURL.Text, ASPxTextBoxfleetU.Text, ASPxTextBoxfleetP.Text, ASPxTextBoxfleetImei.Text,0, true) != "-1")
+                ASPxCheckBoxDeleteMovimentsAfterImport.Checked, Oids.oidCostCenter, ASPxComboBoxBrand.Value.ToString(), ASPxComboBoxModel.Value.ToString(), false, timeZoneSummer, ASPxCheckBoxTimeAndAccessMovementDefinedInDevice.Checked, ASPxCheckBoxExclusiveTaskDevice.Checked, timeZonePushDevices, ASPxCheckBoxfleetActive.Checked, ASPxTextBoxfleetURL.Text, ASPxTextBoxfleetU.Text, ASPxTextBoxfleetP.Text, ASPxTextBoxfleetImei.Text,0, true) != "-1")
             {
 
                 // Each language string collects the labels of the checked options, each followed
@@ -279,7 +279,7 @@ public partial class Configurations_AddDevice : BasePage
         {
             // changeDevices takes the same arguments as addDevices, with idDevice in front. A
             // result of 0 means success; anything else shows the error and writes no audit.
-            if (DbMethods.changeDevices(idDevice, name, location, enable, 0, address, port, intUninstall, intUninstallFromPendent, idSelectedDevices, uploadData, number, connection, intLastLoggedUser, importFP, idCompanyProfile, serialNumber, manufacturerSerialNumber, logPenidingToResend, errorAttemptsAfterSendFingerprint, timeZoneDevice, communicationLogin, communicationPassword, importFaces, anvizMode, supremaMode, IsTimeDevice, IsAccessDevice,IsAdms, false, ASPxCheckBoxDeleteMovimentsAfterImport.Checked, "623e6c22-5f51-469d-851e-818b95d5bf32", ASPxComboBoxBrand.Value.ToString(), ASPxComboBoxModel.Value.ToString(), false, timeZoneSummer, ASPxCheckBoxTimeAndAccessMovementDefinedInDevice.Checked, ASPxCheckBoxExclusiveTaskDevice.Checked, timeZonePushDevices, ASPxCheckBoxfleetActive.Checked, ASPxTextBoxfleetURL.Text, ASPxTextBoxfleetU.Text, ASPxTextBoxfleetP.Text, ASPxTextBoxfleetImei.Text,0, true) == 0)
+            if (DbMethods.changeDevices(idDevice, name, location, enable, 0, address, port, intUninstall, intUninstallFromPendent, idSelectedDevices, uploadData, number, connection, intLastLoggedUser, importFP, idCompanyProfile, serialNumber, manufacturerSerialNumber, logPenidingToResend, errorAttemptsAfterSendFingerprint, timeZoneDevice, communicationLogin, communicationPassword, importFaces, anvizMode, supremaMode, IsTimeDevice, IsAccessDevice,IsAdms, false, ASPxCheckBoxDeleteMovimentsAfterImport.Checked, Oids.oidCostCenter, ASPxComboBoxBrand.Value.ToString(), ASPxComboBoxModel.Value.ToString(), false, timeZoneSummer, ASPxCheckBoxTimeAndAccessMovementDefinedInDevice.Checked, ASPxCheckBoxExclusiveTaskDevice.Checked, timeZonePushDevices, ASPxCheckBoxfleetActive.Checked, ASPxTextBoxfleetURL.Text, ASPxTextBoxfleetU.Text, ASPxTextBoxfleetP.Text, ASPxTextBoxfleetImei.Text,0, true) == 0)
 
             {
                 // PT
