@@ -382,26 +382,26 @@ public partial class Alerts_AddAlerts : BasePage
             string propertiesValue = dtAlert.Rows[0]["properties"].ToString();
             // Types with an empty branch store no properties. The branch list must name the same
             // type ids as LoadScreen and ButtonAdd_Click.
-            if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("f2c5c798-6c3f-45f2-b943-00db280ca1a1", StringComparison.OrdinalIgnoreCase))
+            if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeApprovedRejectedInfo, StringComparison.OrdinalIgnoreCase))
             {
                 
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("76fb09a9-5686-4a33-931c-6aa55d710ecc", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeConsecutiveFaults, StringComparison.OrdinalIgnoreCase))
             {
                 // For spin-based types the stored text must be an integer. An empty or non-numeric
                 // value throws here and ends BindDetails.
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("3aea44ce-39e5-4fba-b13c-4493a5fb3071", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeConsecutivesLates, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("a3c091dd-6fb4-44cd-9ee7-561ff38df8e2", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeDayExtraHours, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("d22cd6a4-51f5-4ad0-b1bf-921ac7d277c5", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeDocumentsEnding, StringComparison.OrdinalIgnoreCase))
             {
                 string propText = "";
                 // The format is "Days=30:Documents=1;4;". Splitting at ':' gives "Days=30" and
@@ -490,27 +490,27 @@ public partial class Alerts_AddAlerts : BasePage
                 // cleared.
                 ASPxDropDownEditProperties.Text = propText;
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("a09ef9a1-0b2a-45eb-a11d-9d55572efee1", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeEmployeesVacationsFaults, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("85c40452-0eb8-40b8-a3b1-2ab9791e5391", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeLateLimite, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("85651ab8-fb3b-4f41-b106-16970aef36bf", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMonthExtraHours, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("99212d54-b58a-46dd-9ea5-1459cf96f003", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMonthFaults, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("47234c52-0764-42ae-8202-55e6d168c81e", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypePackageHoursAvailable, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("cd5df96e-2a65-42b7-9369-7dde78d2419a", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeReportsAvailaible, StringComparison.OrdinalIgnoreCase))
             {
                 string propText = "";
                 if (lbDoc != null)
@@ -559,82 +559,82 @@ public partial class Alerts_AddAlerts : BasePage
                 ASPxDropDownEditProperties.Text = propText;
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("3610e268-2b8a-44ae-9ece-647569501c4a", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeYearExtraHours, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1d", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeYearFaults, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1e", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMovimentFailure, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1f", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMonthLate, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("520c60be-a294-4a5d-a37a-e2b20fafb567", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMarkVacations, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("48dedf33-5a46-4842-a112-01c15a3f46bb", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeApproveVacations, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("c843159b-7162-46b3-93fa-6620b5e95190", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMarkAbsences, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeApproveAbences, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("6534b33a-e945-432a-90fa-645669c3eb03", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMarkMoviments, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("9b2888f4-b719-4c9c-9201-3964eab4e3e6", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeApproveMoviments, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("c9426b24-ab5c-4660-a798-914547a27bd3", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeReactivation, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("b8641594-5837-4310-bd12-a21d1ccc7c5d", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeAnnuity, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("773eaf06-ac37-4f37-b3e3-e32aef851850", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeBirthday, StringComparison.OrdinalIgnoreCase))
             {
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("18ef1359-54ce-4099-ba75-6ad3ed7779d7", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMonthlyPayment, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("956b1344-83c3-4a40-bdb6-8fb4583d92e8", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeUntrainedDays, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("cc298845-8754-4c4b-9227-28c1364be6db", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeScheduleFailure, StringComparison.OrdinalIgnoreCase))
             {
               
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("ffcf7be3-257b-488b-bca7-2fea19a3353e", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeLate, StringComparison.OrdinalIgnoreCase))
             {
                 
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("ffcf7be3-257b-488b-bca7-2fea19a3353f", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeWeekScheduleFailure, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("7406a2d9-1f29-4953-8228-e6620f73b735", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeDocumentsNotFilled, StringComparison.OrdinalIgnoreCase))
             {
                 string propText = "";
                 if (lbDoc != null)
@@ -767,78 +767,78 @@ public partial class Alerts_AddAlerts : BasePage
 
                 ASPxDropDownEditProperties.Text = propText;
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f09", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeHomeYears, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f10", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeVisitorRegister, StringComparison.OrdinalIgnoreCase))
             {
               
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f11", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeAccessOnUnauthorizedDoors, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f13", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeNetworkFailure, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f12", StringComparison.OrdinalIgnoreCase) || dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f18", StringComparison.OrdinalIgnoreCase) || dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f19", StringComparison.OrdinalIgnoreCase) || dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f24", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeImmediateLate, StringComparison.OrdinalIgnoreCase) || dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeImmediateWhenMovementsOutsideSchedule, StringComparison.OrdinalIgnoreCase) || dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeImmediateWhenMissingMovementsOnSchedule, StringComparison.OrdinalIgnoreCase) || dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeImmediateMovimentFailure, StringComparison.OrdinalIgnoreCase))
             {
                
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f14", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeFixedScheduleFailure, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f16", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeTemperature, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f17", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMovementsWithReasons, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f21", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeUnmarkVacations, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f22", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMovimentMissing, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f23", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeMovementsTasksToBeApproved, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f25", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeProofOfLifeApproachingDate, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f27", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeProofOfLifeSuccess, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f26", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeProofOfLifeSuspended, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f28", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeVacationsExceeded, StringComparison.OrdinalIgnoreCase))
             {
                 
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f29", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeTravelBreakYearLimit, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f30", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeTravelBreakDaysWithoutBreak, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
-            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f31", StringComparison.OrdinalIgnoreCase))
+            else if (dtAlert.Rows[0]["idAlertType"].ToString().Equals(Oids.oidAlertsTypeTravelBreakOutsideHomeArea, StringComparison.OrdinalIgnoreCase))
             {
                 ASPxSpinProperties.Value = Convert.ToInt32(propertiesValue);
             }
@@ -956,28 +956,28 @@ public partial class Alerts_AddAlerts : BasePage
         // employee link.
         DateTime startComputingDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 4, 0, 0);
 
-        if (ASPxComboBoxType.Value.ToString().Equals("f2c5c798-6c3f-45f2-b943-00db280ca1a1", StringComparison.OrdinalIgnoreCase))
+        if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApprovedRejectedInfo, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("76fb09a9-5686-4a33-931c-6aa55d710ecc", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeConsecutiveFaults, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             // For spin-based types the properties value is the spin value as text, for example
             // "5". A null spin value throws here.
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("3aea44ce-39e5-4fba-b13c-4493a5fb3071", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeConsecutivesLates, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("a3c091dd-6fb4-44cd-9ee7-561ff38df8e2", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeDayExtraHours, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("d22cd6a4-51f5-4ad0-b1bf-921ac7d277c5", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeDocumentsEnding, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
             // This builds "Days=<n>:Documents=", followed by one "id;" per ticked document, for
@@ -994,30 +994,30 @@ public partial class Alerts_AddAlerts : BasePage
                 }
             }
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("a09ef9a1-0b2a-45eb-a11d-9d55572efee1", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeEmployeesVacationsFaults, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("85c40452-0eb8-40b8-a3b1-2ab9791e5391", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeLateLimite, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("85651ab8-fb3b-4f41-b106-16970aef36bf", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthExtraHours, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("99212d54-b58a-46dd-9ea5-1459cf96f003", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthFaults, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("47234c52-0764-42ae-8202-55e6d168c81e", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypePackageHoursAvailable, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("cd5df96e-2a65-42b7-9369-7dde78d2419a", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeReportsAvailaible, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
             // List-based types store only the ticked ids as "id;" pairs, for example "1;3;". No
@@ -1033,85 +1033,85 @@ public partial class Alerts_AddAlerts : BasePage
                 }
             }
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("3610e268-2b8a-44ae-9ece-647569501c4a", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeYearExtraHours, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1d", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeYearFaults, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1e", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovimentFailure, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1f", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthLate, StringComparison.OrdinalIgnoreCase))
         {
             // This type stores a spin value but leaves the start date at today's 04:00.
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("520c60be-a294-4a5d-a37a-e2b20fafb567", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMarkVacations, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("48dedf33-5a46-4842-a112-01c15a3f46bb", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApproveVacations, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("c843159b-7162-46b3-93fa-6620b5e95190", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMarkAbsences, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApproveAbences, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("6534b33a-e945-432a-90fa-645669c3eb03", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMarkMoviments, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("9b2888f4-b719-4c9c-9201-3964eab4e3e6", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApproveMoviments, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("c9426b24-ab5c-4660-a798-914547a27bd3", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeReactivation, StringComparison.OrdinalIgnoreCase))
         {
             propertiesValue = ASPxSpinProperties.Value.ToString();
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("b8641594-5837-4310-bd12-a21d1ccc7c5d", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeAnnuity, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("773eaf06-ac37-4f37-b3e3-e32aef851850", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeBirthday, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("18ef1359-54ce-4099-ba75-6ad3ed7779d7", StringComparison.OrdinalIgnoreCase))
-        {
-            startComputingDate = startComputingDate.AddDays(1);
-            propertiesValue = ASPxSpinProperties.Value.ToString();
-        }
-        else if (ASPxComboBoxType.Value.ToString().Equals("956b1344-83c3-4a40-bdb6-8fb4583d92e8", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthlyPayment, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("cc298845-8754-4c4b-9227-28c1364be6db", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeUntrainedDays, StringComparison.OrdinalIgnoreCase))
+        {
+            startComputingDate = startComputingDate.AddDays(1);
+            propertiesValue = ASPxSpinProperties.Value.ToString();
+        }
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeScheduleFailure, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("ffcf7be3-257b-488b-bca7-2fea19a3353e", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeLate, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("ffcf7be3-257b-488b-bca7-2fea19a3353f", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeWeekScheduleFailure, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("7406a2d9-1f29-4953-8228-e6620f73b735", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeDocumentsNotFilled, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
             propertiesValue = "";
@@ -1125,96 +1125,96 @@ public partial class Alerts_AddAlerts : BasePage
                 }
             }
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f09", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeHomeYears, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f10", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeVisitorRegister, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
             propertiesValue = "";
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f11", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeAccessOnUnauthorizedDoors, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f13", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeNetworkFailure, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f12", StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f18", StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f19", StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f24", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateLate, StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateWhenMovementsOutsideSchedule, StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateWhenMissingMovementsOnSchedule, StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateMovimentFailure, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f14", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeFixedScheduleFailure, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f16", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTemperature, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f17", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovementsWithReasons, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = DateTime.Now;
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f21", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeUnmarkVacations, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f22", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovimentMissing, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
 
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f23", StringComparison.OrdinalIgnoreCase))
-        {
-            startComputingDate = startComputingDate.AddDays(1);
-            propertiesValue = ASPxSpinProperties.Value.ToString();
-
-        }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f25", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovementsTasksToBeApproved, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f27", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeProofOfLifeApproachingDate, StringComparison.OrdinalIgnoreCase))
+        {
+            startComputingDate = startComputingDate.AddDays(1);
+            propertiesValue = ASPxSpinProperties.Value.ToString();
+
+        }
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeProofOfLifeSuccess, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f26", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeProofOfLifeSuspended, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f28", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeVacationsExceeded, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddYears(100);
 
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f29", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTravelBreakYearLimit, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f30", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTravelBreakDaysWithoutBreak, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
         }
-        else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f31", StringComparison.OrdinalIgnoreCase))
+        else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTravelBreakOutsideHomeArea, StringComparison.OrdinalIgnoreCase))
         {
             startComputingDate = startComputingDate.AddDays(1);
             propertiesValue = ASPxSpinProperties.Value.ToString();
@@ -1798,12 +1798,12 @@ public partial class Alerts_AddAlerts : BasePage
         {
             if (ASPxComboBoxType.Value != null)
             {
-                if (ASPxComboBoxType.Value.ToString().Equals("f2c5c798-6c3f-45f2-b943-00db280ca1a1", StringComparison.OrdinalIgnoreCase))
+                if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApprovedRejectedInfo, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("76fb09a9-5686-4a33-931c-6aa55d710ecc", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeConsecutiveFaults, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1814,7 +1814,7 @@ public partial class Alerts_AddAlerts : BasePage
                     // cap input at 0 to 9999.
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("3aea44ce-39e5-4fba-b13c-4493a5fb3071", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeConsecutivesLates, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1822,7 +1822,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("a3c091dd-6fb4-44cd-9ee7-561ff38df8e2", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeDayExtraHours, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1830,7 +1830,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("d22cd6a4-51f5-4ad0-b1bf-921ac7d277c5", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeDocumentsEnding, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxSpinProperties.Enabled = true;
                     ASPxLabelProperties.Text = Resx.DaysToExpire;
@@ -1869,13 +1869,13 @@ public partial class Alerts_AddAlerts : BasePage
                         lb.DataBind();
                     }
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("a09ef9a1-0b2a-45eb-a11d-9d55572efee1", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeEmployeesVacationsFaults, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("85c40452-0eb8-40b8-a3b1-2ab9791e5391", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeLateLimite, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1883,7 +1883,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("85651ab8-fb3b-4f41-b106-16970aef36bf", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthExtraHours, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1891,7 +1891,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("99212d54-b58a-46dd-9ea5-1459cf96f003", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthFaults, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1899,13 +1899,13 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("47234c52-0764-42ae-8202-55e6d168c81e", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypePackageHoursAvailable, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("cd5df96e-2a65-42b7-9369-7dde78d2419a", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeReportsAvailaible, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxSpinProperties.Enabled = false;
 
@@ -1932,7 +1932,7 @@ public partial class Alerts_AddAlerts : BasePage
                         lb.DataBind();
                     }
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("3610e268-2b8a-44ae-9ece-647569501c4a", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeYearExtraHours, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1940,7 +1940,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1d", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeYearFaults, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1948,14 +1948,14 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1e", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovimentFailure, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
 
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("27e955cd-6bda-4490-96e9-c1e7c53a4f1f", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthLate, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -1965,37 +1965,37 @@ public partial class Alerts_AddAlerts : BasePage
 
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("520c60be-a294-4a5d-a37a-e2b20fafb567", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMarkVacations, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("48dedf33-5a46-4842-a112-01c15a3f46bb", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApproveVacations, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("c843159b-7162-46b3-93fa-6620b5e95190", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMarkAbsences, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApproveAbences, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("6534b33a-e945-432a-90fa-645669c3eb03", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMarkMoviments, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("9b2888f4-b719-4c9c-9201-3964eab4e3e6", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeApproveMoviments, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("c9426b24-ab5c-4660-a798-914547a27bd3", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeReactivation, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2003,17 +2003,17 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("b8641594-5837-4310-bd12-a21d1ccc7c5d", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeAnnuity, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("773eaf06-ac37-4f37-b3e3-e32aef851850", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeBirthday, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("18ef1359-54ce-4099-ba75-6ad3ed7779d7", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMonthlyPayment, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2021,7 +2021,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("956b1344-83c3-4a40-bdb6-8fb4583d92e8", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeUntrainedDays, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2029,22 +2029,22 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 0;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("cc298845-8754-4c4b-9227-28c1364be6db", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeScheduleFailure, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("ffcf7be3-257b-488b-bca7-2fea19a3353e", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeLate, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("ffcf7be3-257b-488b-bca7-2fea19a3353f", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeWeekScheduleFailure, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("7406a2d9-1f29-4953-8228-e6620f73b735", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeDocumentsNotFilled, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = true;
                     ASPxLabelPropertiesCheck.Text = Resx.Documents;
@@ -2080,7 +2080,7 @@ public partial class Alerts_AddAlerts : BasePage
                         lb.DataBind();
                     }
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f09", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeHomeYears, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2089,19 +2089,19 @@ public partial class Alerts_AddAlerts : BasePage
                     // These types limit the spin to 0 through 9999.
                     ASPxSpinProperties.MaxValue = 9999;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f10", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeVisitorRegister, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f11", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeAccessOnUnauthorizedDoors, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f13", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeNetworkFailure, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2109,44 +2109,44 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 9999;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f12", StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f18", StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f19", StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f24", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateLate, StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateWhenMovementsOutsideSchedule, StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateWhenMissingMovementsOnSchedule, StringComparison.OrdinalIgnoreCase) || ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeImmediateMovimentFailure, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f14", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeFixedScheduleFailure, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f16", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTemperature, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f17", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovementsWithReasons, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f21", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeUnmarkVacations, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f22", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovimentMissing, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f23", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeMovementsTasksToBeApproved, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2155,7 +2155,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MaxValue = 9999;
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f25", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeProofOfLifeApproachingDate, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2164,28 +2164,28 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MaxValue = 9999;
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f27", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeProofOfLifeSuccess, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f26", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeProofOfLifeSuspended, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f28", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeVacationsExceeded, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = false;
                     
 
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f29", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTravelBreakYearLimit, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2193,7 +2193,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 9999;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f30", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTravelBreakDaysWithoutBreak, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;
@@ -2201,7 +2201,7 @@ public partial class Alerts_AddAlerts : BasePage
                     ASPxSpinProperties.MinValue = 0;
                     ASPxSpinProperties.MaxValue = 9999;
                 }
-                else if (ASPxComboBoxType.Value.ToString().Equals("08d8268f-7d1f-4cc5-9380-0238302a9f31", StringComparison.OrdinalIgnoreCase))
+                else if (ASPxComboBoxType.Value.ToString().Equals(Oids.oidAlertsTypeTravelBreakOutsideHomeArea, StringComparison.OrdinalIgnoreCase))
                 {
                     ASPxDropDownEditProperties.Enabled = false;
                     ASPxSpinProperties.Enabled = true;

@@ -547,8 +547,8 @@ public partial class ApproveAbsencesAdmin : BasePage
 
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idAbsence, "absences", idEmp, true, false, loggedIdEmployees);
 
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApprovedRejectedInfo, dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApproveAbences, dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
 
 
                 // The grid is reloaded so that the row just handled is removed or gets its status
@@ -623,8 +623,8 @@ public partial class ApproveAbsencesAdmin : BasePage
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(idAbsence, "absences", idEmp, false, true, loggedIdEmployees);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApprovedRejectedInfo, dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApproveAbences, dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
 
                     loadGrid();
                 }
@@ -716,8 +716,8 @@ public partial class ApproveAbsencesAdmin : BasePage
 
                         TimeTrackLogic.Logic.Core.CheckTrackingRequests(idAbsence, "absences", idEmp, true, false, loggedIdEmployees);
 
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());         
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApprovedRejectedInfo, dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());         
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApproveAbences, dtFormat, "", "", "", "", "", idAbsence, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
                     }
                 }
             }
@@ -779,8 +779,8 @@ public partial class ApproveAbsencesAdmin : BasePage
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(idAbsence, "absences", idEmp, false, true, loggedIdEmployees);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());                  
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApprovedRejectedInfo, dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());                  
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmp, Oids.oidAlertsTypeApproveAbences, dtFormat, "", "", "", "", "", idAbsence, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmp + "&date=" + dtFormat.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, dr[0]["nameReason"].ToString());
 
                 }
             }

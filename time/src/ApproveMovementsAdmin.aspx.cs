@@ -302,8 +302,8 @@ public partial class ApproveMovimentsAdmin : BasePage
 
             // Two alerts are sent for each action: one for approval and rejection, and one for
             // mandatory approval of a day or location.
-            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
-            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
+            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
+            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
 
             loadGrid();
         }
@@ -364,8 +364,8 @@ public partial class ApproveMovimentsAdmin : BasePage
 
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, false, true, loggedIdEmployees);
 
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
 
                 loadGrid();
             }
@@ -735,8 +735,8 @@ public partial class ApproveMovimentsAdmin : BasePage
 
                         TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, true, false, loggedIdEmployees);
 
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, "", "", "", "", "", idMoviments, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
                     }
                 }
             }
@@ -809,8 +809,8 @@ public partial class ApproveMovimentsAdmin : BasePage
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(idMoviments, "moviments", idEmployee, false, true, loggedIdEmployees);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");  //envia alerta aprovacao/reprovacao de movimento	
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, "", "", "", "", "", idMoviments, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, ""); //envia alerta obrigatoria de aprovacao um dia/localizacao
                 }
             }
 

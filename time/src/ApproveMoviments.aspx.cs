@@ -232,8 +232,8 @@ public partial class ApproveMoviments : BasePage {
                 ShowAlertBox(Resx.RegistrationHasBeenApprovedSuccessfullyHoweverItStillNeedsOtherApprovalsToStayDefinitive, "Info");
 
                 if (TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevels && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevelsMoviments && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalLevelUp) {
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "6534b33a-e945-432a-90fa-645669c3eb03", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeEmployeesVacationsFaults, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeMarkMoviments, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
                 }
             } else {
                 TimeTrackLogic.Logic.DbMethods.updateMovimentApproved(id_request, true);
@@ -244,8 +244,8 @@ public partial class ApproveMoviments : BasePage {
                     TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
                 }
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(id_request, "moviments", idEmployee, forApproval, false, loggedIdEmployees);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
             }
             loadGrid();
         } catch (Exception ex) { Log.Error("Error aprove absence", ex); }
@@ -291,8 +291,8 @@ public partial class ApproveMoviments : BasePage {
                     TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
                 }
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(id_request, "moviments", idEmployee, false, true, loggedIdEmployees);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
 
                 loadGrid();
             }
@@ -525,8 +525,8 @@ public partial class ApproveMoviments : BasePage {
                         ShowAlertBox(Resx.RegistrationHasBeenApprovedSuccessfullyHoweverItStillNeedsOtherApprovalsToStayDefinitive, "Info");
 
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevels && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevelsMoviments && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalLevelUp) {
-                            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
-                            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "6534b33a-e945-432a-90fa-645669c3eb03", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeEmployeesVacationsFaults, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                            TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeMarkMoviments, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, string.Empty, "Employees/ApproveMoviments.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
                         }
                     } else {
                         TimeTrackLogic.Logic.DbMethods.updateMovimentApproved(id_request, true);
@@ -537,8 +537,8 @@ public partial class ApproveMoviments : BasePage {
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData) {
                             TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
                         }
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
                     }
                 }
             }
@@ -592,8 +592,8 @@ public partial class ApproveMoviments : BasePage {
                     TimeTrackLogic.Logic.Core.RecalcData(null, idEmployee, date, date, false, false, null);
                 }
                 TimeTrackLogic.Logic.Core.CheckTrackingRequests(id_request, "moviments", idEmployee, false, true, loggedIdEmployees);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "9b2888f4-b719-4c9c-9201-3964eab4e3e6", date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveMoviments, date, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, id_request, Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee + "&date=" + date.ToString("yyyy-MM-dd"), string.Empty, TimeTrackLogic.PortalUrl, Resx.Movement, string.Empty);
             }
 
             loadGrid();

@@ -311,9 +311,9 @@ public class ApproveVacationsAdmin : BasePage
 
                 #endregion
 
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", data, "", "", "", "", "", idVacations[0], time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, data, "", "", "", "", "", idVacations[0], time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
 
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "48dedf33-5a46-4842-a112-01c15a3f46bb", data, "", "", "", "", "", idVacations[0], time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveVacations, data, "", "", "", "", "", idVacations[0], time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
                 
                 loadGrid();
             }
@@ -383,12 +383,12 @@ public class ApproveVacationsAdmin : BasePage
 
                     #endregion
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "48dedf33-5a46-4842-a112-01c15a3f46bb", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveVacations, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
 
                     // Rejection sends one more alert type than approval does.
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "08d8268f-7d1f-4cc5-9380-0238302a9f21", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeUnmarkVacations, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
                     
                     loadGrid();
 
@@ -750,9 +750,9 @@ public class ApproveVacationsAdmin : BasePage
 
                         #endregion
 
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
 
-                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "48dedf33-5a46-4842-a112-01c15a3f46bb", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveVacations, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
                     }
                 }
             }
@@ -810,11 +810,11 @@ public class ApproveVacationsAdmin : BasePage
 
                     #endregion
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "48dedf33-5a46-4842-a112-01c15a3f46bb", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveVacations, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "08d8268f-7d1f-4cc5-9380-0238302a9f21", data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeUnmarkVacations, data, "", "", "", "", "", idVacation, time.track.logic.Resources.Localization.Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + data.Year.ToString(), "", TimeTrackLogic.PortalUrl, time.track.logic.Resources.Localization.Resx.Vacations);
                 }
             }
 

@@ -387,8 +387,8 @@ public partial class WorkFlow_AprovVac : BasePage
 
         TimeTrackLogic.Logic.DbMethods.approvVacsByAdmin(idEmployee, year, true, true);
 
-        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
-        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "48dedf33-5a46-4842-a112-01c15a3f46bb", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveVacations, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
         
         refreshDataView();
 
@@ -421,9 +421,9 @@ public partial class WorkFlow_AprovVac : BasePage
 
         TimeTrackLogic.Logic.DbMethods.approvVacsByAdmin(idEmployee, year, false, false);
 
-        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
-        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "48dedf33-5a46-4842-a112-01c15a3f46bb", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
-        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "08d8268f-7d1f-4cc5-9380-0238302a9f21", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeApproveVacations, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+        TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeUnmarkVacations, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee + "&year=" + year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
 
         refreshDataView();
 

@@ -584,8 +584,8 @@ public class FormConsultAbsences : BasePage
                         ShowAlertBox(Resx.RegistrationHasBeenApprovedSuccessfullyHoweverItStillNeedsOtherApprovalsToStayDefinitive, "Info", "");
                         if (TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevels && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevelsAbsences && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalLevelUp)
                         {
-                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
-                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, "c843159b-7162-46b3-93fa-6620b5e95190", (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeEmployeesVacationsFaults, (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeMarkAbsences, (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
                         }
                     }
                     else
@@ -607,8 +607,8 @@ public class FormConsultAbsences : BasePage
 
                         TimeTrackLogic.Logic.Core.CheckTrackingRequests(selectedId, "absences", employee, approve, false, loggedIdEmployees);
 
-                        TimeTrackLogic.Logic.Core.needToSendAlert(employee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
-                        TimeTrackLogic.Logic.Core.needToSendAlert(employee, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeApprovedRejectedInfo, (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                        TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeApproveAbences, (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
                     }
 
                     loadGrid();
@@ -659,8 +659,8 @@ public class FormConsultAbsences : BasePage
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(slectId, "absences", idEmployeeToDel, false, true, loggedIdEmployees);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", start, "", "", "", "", "", slectId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", start, "", "", "", "", "", slectId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, Oids.oidAlertsTypeApprovedRejectedInfo, start, "", "", "", "", "", slectId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, Oids.oidAlertsTypeApproveAbences, start, "", "", "", "", "", slectId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
 
                     loadGrid();
                 }
@@ -752,8 +752,8 @@ public class FormConsultAbsences : BasePage
                             ShowAlertBox(Resx.RegistrationHasBeenApprovedSuccessfullyHoweverItStillNeedsOtherApprovalsToStayDefinitive, "Info", "");
                             if (TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevels && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalByLevelsAbsences && TimeTrackLogic.Logic.Parameters.ParametersDto.ApprovalLevelUp)
                             {
-                                TimeTrackLogic.Logic.Core.needToSendAlert(employee, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
-                                TimeTrackLogic.Logic.Core.needToSendAlert(employee, "c843159b-7162-46b3-93fa-6620b5e95190", (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                                TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeEmployeesVacationsFaults, (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                                TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeMarkAbsences, (DateTime)start, "", "", "", "", "", selectedId, "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
                             }
                         }
                         else
@@ -775,8 +775,8 @@ public class FormConsultAbsences : BasePage
 
                             TimeTrackLogic.Logic.Core.CheckTrackingRequests(selectedId, "absences", employee, approve, false, loggedIdEmployees);
 
-                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
-                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeApprovedRejectedInfo, (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
+                            TimeTrackLogic.Logic.Core.needToSendAlert(employee, Oids.oidAlertsTypeApproveAbences, (DateTime)start, "", "", "", "", "", selectedId, Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + employee + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonDescription);
                         }
                     }
                 }
@@ -834,8 +834,8 @@ public class FormConsultAbsences : BasePage
 
                     TimeTrackLogic.Logic.Core.CheckTrackingRequests(selectedId, "absences", idEmployeeToDel, false, true, loggedIdEmployees);
 
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, "f2c5c798-6c3f-45f2-b943-00db280ca1a1", start, "", "", "", "", "", selectedId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
-                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", start, "", "", "", "", "", selectedId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, Oids.oidAlertsTypeApprovedRejectedInfo, start, "", "", "", "", "", selectedId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
+                    TimeTrackLogic.Logic.Core.needToSendAlert(idEmployeeToDel, Oids.oidAlertsTypeApproveAbences, start, "", "", "", "", "", selectedId, Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeToDel + "&date=" + start.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, rows[0]["nameReason"].ToString());
                 }
             }
             loadGrid();

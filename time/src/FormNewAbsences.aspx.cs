@@ -439,10 +439,10 @@ public partial class WorkFlow_FormNewAbsences : BasePage
             {
                 if (idAbsCreatedOrChangedV2 == "")
                     idAbsCreatedOrChangedV2 = idAbsence; // Caso não esteja a vir com informação, atribuo novamente
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "a09ef9a1-0b2a-45eb-a11d-9d55572efee1", startDate, "", "", "", "", "", idAbsCreatedOrChangedV2,
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeEmployeesVacationsFaults, startDate, "", "", "", "", "", idAbsCreatedOrChangedV2,
                     "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployee + "&date=" + startDate.ToString("yyyy-MM-dd"),
                     "", TimeTrackLogic.PortalUrl, Localization.Resx.Absence, nameOfReason);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, "c843159b-7162-46b3-93fa-6620b5e95190", startDate, "", "", "", "", "", idAbsCreatedOrChangedV2,
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee, Oids.oidAlertsTypeMarkAbsences, startDate, "", "", "", "", "", idAbsCreatedOrChangedV2,
                     "", "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployee + "&date=" + startDate.ToString("yyyy-MM-dd"),
                     "", TimeTrackLogic.PortalUrl, Localization.Resx.Absence, nameOfReason);
             }
