@@ -228,7 +228,7 @@ public class AddNewEmployee : BasePage
                 ShowAlertBox(Resx.ErrorAddingRfidCardInformation, "Error", "");
             }
 
-            TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b855", Shared.Rm_GetString("EmployeeCreated", "PT") + " " + description, Shared.Rm_GetString("EmployeeCreated", "EN") + " " + description,
+            TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeCreate, Shared.Rm_GetString("EmployeeCreated", "PT") + " " + description, Shared.Rm_GetString("EmployeeCreated", "EN") + " " + description,
                 Shared.Rm_GetString("EmployeeCreated", "FR") + " " + description, Shared.Rm_GetString("EmployeeCreated", "ES") + " " + description, loggedIdUser, "Portal");
 
             ReloadEmployees();

@@ -299,12 +299,12 @@ using time.track.logic.Resources.Localization;
             {
                 // Built-in break types are recognised by fixed ids and shown with localised names
                 // in place of the stored name. Any other type keeps its name as stored.
-                if (aux.Rows[i]["idBreakType"].ToString() == "272a6f64-53aa-4a69-bb2b-f7001d26bc4e")
+                if (aux.Rows[i]["idBreakType"].ToString() == Oids.oidBreakTypeLunch)
                 {
                     aux.Rows[i]["name"] = Resx.Lunch;
-                } else if (aux.Rows[i]["idBreakType"].ToString() == "88f7ef69-39dd-4e0b-af49-035031396769"){
+                } else if (aux.Rows[i]["idBreakType"].ToString() == Oids.oidBreakTypeDinner){
                     aux.Rows[i]["name"] = Resx.Dinner;
-                } else if (aux.Rows[i]["idBreakType"].ToString() == "a0b3ad01-dd99-4e0a-a07b-2bc2218e9891")
+                } else if (aux.Rows[i]["idBreakType"].ToString() == Oids.oidBreakTypeSnack)
                 {
                     aux.Rows[i]["name"] = Resx.Snack;
                 }

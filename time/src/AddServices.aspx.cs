@@ -177,27 +177,27 @@ public class ServiceScales_AddServices : BasePage
                 string[] restrictions = dtScalesServicesRules.Rows[i]["restrictions"].ToString().Split('|');
 
                 //Weekly Hours
-                if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa0")
+                if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberWeekHours)
                 {
                     description = String.Format("{0} horas semanais", restrictions[0]);
                 }
                 //Monthly Hours
-                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa1")
+                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberMonthHours)
                 {
                     description = String.Format("{0} horas mensais", restrictions[0]);
                 }
                 //Number of hours of rest between shifts
-                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa2")
+                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts)
                 {
                     description = String.Format("{0} horas de descanso entre turnos", restrictions[0]);
                 }
                 //Number of days of rest between different shifts
-                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa3")
+                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts)
                 {
                     description = String.Format("{0} dias de descanso entre turnos", restrictions[0]);
                 }
                 //Number of days of mandatory rest after X working days
-                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa4")
+                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays)
                 {
                     // The argument order matches the "value1|value2" layout: restrictions[1] is
                     // the rest days and restrictions[0] the working days. "6|2" gives 2 rest days
@@ -205,7 +205,7 @@ public class ServiceScales_AddServices : BasePage
                     description = String.Format("{0} dia(s) de descanso obrigatório após {1} dia(s) de trabalho", restrictions[1], restrictions[0]);
                 }
                 //Aniversários
-                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa5")
+                else if (dtScalesServicesRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesEmployeeBirthday)
                 {
                     description = Resx.Birthdays;
                 }
@@ -291,27 +291,27 @@ public class ServiceScales_AddServices : BasePage
         {
             for (int i = 0; i < dtScheduleServiceRules.Rows.Count; i++)
             {                
-                if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa0")
+                if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberWeekHours)
                 {
                     dtScheduleServiceRules.Rows[i]["name"] = Resx.NumberWeekHours;
                 }
-                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa1")
+                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberMonthHours)
                 {
                     dtScheduleServiceRules.Rows[i]["name"] = Resx.NumberMonthHours;
                 }
-                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa2")
+                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts)
                 {
                     dtScheduleServiceRules.Rows[i]["name"] = Resx.NumberOfHoursOfRestBetweenShifts;
                 }
-                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa3")
+                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts)
                 {
                     dtScheduleServiceRules.Rows[i]["name"] = Resx.NumberOfDaysBetweenDifferentShifts;
                 }
-                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa4")
+                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays)
                 {
                     dtScheduleServiceRules.Rows[i]["name"] = Resx.NumberOfDaysOfMandatoryRestAfterXWorkingDays;
                 }
-                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa5")
+                else if (dtScheduleServiceRules.Rows[i]["idScalesRules"].ToString() == Oids.oidScalesRulesEmployeeBirthday)
                 {
                     dtScheduleServiceRules.Rows[i]["name"] = Resx.Birthdays;
                 }
@@ -975,27 +975,27 @@ public class ServiceScales_AddServices : BasePage
             String description = "";
 
             //Weekly Hours
-            if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa0")
+            if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberWeekHours)
             {
                 description = String.Format("{0} horas semanais", ASPxSpinEditValue1.Text);
             }
             //Monthly Hours
-            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa1")
+            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberMonthHours)
             {
                 description = String.Format("{0} horas mensais", ASPxSpinEditValue1.Text);
             }
             //Number of hours of rest between shifts
-            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa2")
+            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts)
             {
                 description = String.Format("{0} horas de descanso entre turnos", ASPxSpinEditValue1.Text);
             }
             //Number of days of rest between different shifts
-            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa3")
+            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts)
             {
                 description = String.Format("{0} dias de descanso entre turnos", ASPxSpinEditValue1.Text);
             }
             //Number of days of mandatory rest after X working days
-            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa4")
+            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays)
             {
                 // For the mandatory-rest rule, value2 is the rest days and value1 is the working
                 // days. With value1 6 and value2 2 this reads "2 dia(s) de descanso obrigatório
@@ -1003,7 +1003,7 @@ public class ServiceScales_AddServices : BasePage
                 description = String.Format("{0} dia(s) de descanso obrigatório após {1} dia(s) de trabalho", ASPxSpinEditValue2.Text, ASPxSpinEditValue1.Text);
             }
             //Aniversários
-            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa5")
+            else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesEmployeeBirthday)
             {               
                 description = Resx.Birthdays;
             }
@@ -1176,32 +1176,32 @@ public class ServiceScales_AddServices : BasePage
                 String description = "";
 
                 //Weekly Hours
-                if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa0")
+                if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberWeekHours)
                 {
                     description = String.Format("{0} horas semanais", ASPxSpinEditValue1.Text);
                 }
                 //Monthly Hours
-                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa1")
+                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberMonthHours)
                 {
                     description = String.Format("{0} horas mensais", ASPxSpinEditValue1.Text);
                 }
                 //Number of hours of rest between shifts
-                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa2")
+                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts)
                 {
                     description = String.Format("{0} horas de descanso entre turnos", ASPxSpinEditValue1.Text);
                 }
                 //Number of days of rest between different shifts
-                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa3")
+                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts)
                 {
                     description = String.Format("{0} dias de descanso entre turnos", ASPxSpinEditValue1.Text);
                 }
                 //Number of days of mandatory rest after X working days
-                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa4")
+                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays)
                 {
                     description = String.Format("{0} dia(s) de descanso obrigatório após {1} dia(s) de trabalho", ASPxSpinEditValue2.Text, ASPxSpinEditValue1.Text);
                 }
                 //Aniversários
-                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa5")
+                else if ((ASPxComboBoxRule.SelectedItem.Value).ToString() == Oids.oidScalesRulesEmployeeBirthday)
                 {
                     description = Resx.Birthdays;
                 }

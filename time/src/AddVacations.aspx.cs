@@ -91,9 +91,9 @@ public partial class AddVacations : BasePage
         types.Columns.Add("id", typeof(string));
         types.Columns.Add("type", typeof(string));
 
-        types.Rows.Add("146ed7d9-3108-4b71-a3e1-7cef7698e43a", "Dia");
-        types.Rows.Add("7e09f287-2864-4e59-9fe6-39569fce063f", "Manhã");
-        types.Rows.Add("578db406-e5c7-45ed-b918-f88c85667185", "Tarde");
+        types.Rows.Add(Oids.oidVacationsDay, "Dia");
+        types.Rows.Add(Oids.oidVacationsMorning, "Manhã");
+        types.Rows.Add(Oids.oidVacationsAfternoon, "Tarde");
 
         ASPxComboBoxType.DataSource = types;
         ASPxComboBoxType.ValueField = "id";
@@ -124,14 +124,14 @@ public partial class AddVacations : BasePage
 
         // Defaults to the full-day type. A stored half-type is looked up only when the record has
         // 0.5 days. If the lookup has no row, the morning type is used.
-        ASPxComboBoxType.Value = "146ed7d9-3108-4b71-a3e1-7cef7698e43a";
+        ASPxComboBoxType.Value = Oids.oidVacationsDay;
         if (nD == 0.5)
         {
             var tbVacType = DbMethods.GetVacationsType(idProfile);
             if (tbVacType != null)
             {
                 string idVacType;
-                try { idVacType = tbVacType.Rows[0][0].ToString(); } catch { idVacType = "7e09f287-2864-4e59-9fe6-39569fce063f"; }
+                try { idVacType = tbVacType.Rows[0][0].ToString(); } catch { idVacType = Oids.oidVacationsMorning; }
                 ASPxComboBoxType.Value = idVacType;
             }
         }
@@ -158,7 +158,7 @@ public partial class AddVacations : BasePage
     {
         if (idVacationsTreatment == "-1")
         {
-            string idVacType = "146ed7d9-3108-4b71-a3e1-7cef7698e43a";
+            string idVacType = Oids.oidVacationsDay;
             if (ASPxComboBoxType.Value != null)
             {
                 idVacType = ASPxComboBoxType.Value.ToString();
@@ -244,7 +244,7 @@ public partial class AddVacations : BasePage
                             // that day from 00:00 to 23:59, and every later check in this
                             // iteration uses the new values.
                             GetHalfDayStarEndDate(out startDat, out endDat, idVacType, idEmployee, startDat);
-                            if (idVacType != "146ed7d9-3108-4b71-a3e1-7cef7698e43a")
+                            if (idVacType != Oids.oidVacationsDay)
                                 numberVacations = 0.5;
                         }
                         if (numberVacations <= 0)
@@ -307,12 +307,12 @@ public partial class AddVacations : BasePage
                                     // totHoras.
                                     if (isento)
                                     {
-                                        if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                        if (idVacType == Oids.oidVacationsAfternoon)
                                         {
                                             startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, 14, 0, 0);
                                             endDat = startDat.AddHours(totHoras);
                                         }
-                                        else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                        else if (idVacType == Oids.oidVacationsMorning)
                                         {
                                             startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, 9, 0, 0);
                                             endDat = startDat.AddHours(totHoras);
@@ -335,18 +335,18 @@ public partial class AddVacations : BasePage
                                                 {
                                                     for (int k = 0; k < dtBreakExcept.Rows.Count; k++)
                                                     {
-                                                        if (dtBreakExcept.Rows[k]["breakType"].ToString() == "272a6f64-53aa-4a69-bb2b-f7001d26bc4e")
+                                                        if (dtBreakExcept.Rows[k]["breakType"].ToString() == Oids.oidBreakTypeLunch)
                                                         {
                                                             exceptionEntry = Convert.ToDateTime(dtBreakExcept.Rows[k]["entryHour"]);
                                                             exceptionExit = Convert.ToDateTime(dtBreakExcept.Rows[k]["exitHour"]);
 
-                                                            if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                                            if (idVacType == Oids.oidVacationsAfternoon)
                                                             {
                                                                 startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, exceptionEntry.Hour, exceptionEntry.Minute, exceptionEntry.Second);
                                                                 endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleExit.Hour, scheduleExit.Minute, scheduleExit.Second);
                                                                 break;
                                                             }
-                                                            else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                                            else if (idVacType == Oids.oidVacationsMorning)
                                                             {
                                                                 startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleEntry.Hour, scheduleEntry.Minute, scheduleEntry.Second);
                                                                 endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, exceptionExit.Hour, exceptionExit.Minute, exceptionExit.Second);
@@ -367,12 +367,12 @@ public partial class AddVacations : BasePage
                                                     exceptionEntry = Convert.ToDateTime(dtBreakExcept.Rows[0]["entryHour"]);
                                                     exceptionExit = Convert.ToDateTime(dtBreakExcept.Rows[0]["exitHour"]);
 
-                                                    if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                                    if (idVacType == Oids.oidVacationsAfternoon)
                                                     {
                                                         startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, exceptionEntry.Hour, exceptionEntry.Minute, exceptionEntry.Second);
                                                         endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleExit.Hour, scheduleExit.Minute, scheduleExit.Second);
                                                     }
-                                                    else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                                    else if (idVacType == Oids.oidVacationsMorning)
                                                     {
                                                         startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleEntry.Hour, scheduleEntry.Minute, scheduleEntry.Second);
                                                         endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, exceptionExit.Hour, exceptionExit.Minute, exceptionExit.Second);
@@ -387,13 +387,13 @@ public partial class AddVacations : BasePage
                                                 // 08:00 to 12:00. An hour result outside 0 to 23
                                                 // makes the DateTime constructor throw, which the
                                                 // outer catch logs.
-                                                if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                                if (idVacType == Oids.oidVacationsAfternoon)
                                                 {
                                                     startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleExit.Hour - totHoras, scheduleExit.Minute, scheduleExit.Second);
                                                     endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleExit.Hour, scheduleExit.Minute, scheduleExit.Second);
 
                                                 }
-                                                else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                                else if (idVacType == Oids.oidVacationsMorning)
                                                 {
                                                     startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleEntry.Hour, scheduleEntry.Minute, scheduleEntry.Second);
                                                     endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleEntry.Hour + totHoras, scheduleEntry.Minute, scheduleEntry.Second);
@@ -510,7 +510,7 @@ public partial class AddVacations : BasePage
         }
         else
         {
-            string idVacType = "146ed7d9-3108-4b71-a3e1-7cef7698e43a";
+            string idVacType = Oids.oidVacationsDay;
             if (ASPxComboBoxType.Value != null)
             {
                 idVacType = ASPxComboBoxType.Value.ToString();
@@ -588,7 +588,7 @@ public partial class AddVacations : BasePage
                         {
                             GetHalfDayStarEndDate(out startDat, out endDat, idVacType, idEmployee, startDat);
 
-                            if (idVacType != "146ed7d9-3108-4b71-a3e1-7cef7698e43a")
+                            if (idVacType != Oids.oidVacationsDay)
                                 numberVacations = 0.5;
                         }
 
@@ -647,12 +647,12 @@ public partial class AddVacations : BasePage
 
                                     if (isento)
                                     {
-                                        if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                        if (idVacType == Oids.oidVacationsAfternoon)
                                         {
                                             startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, 14, 0, 0);
                                             endDat = startDat.AddHours(totHoras);
                                         }
-                                        else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                        else if (idVacType == Oids.oidVacationsMorning)
                                         {
                                             startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, 9, 0, 0);
                                             endDat = startDat.AddHours(totHoras);
@@ -673,12 +673,12 @@ public partial class AddVacations : BasePage
                                                 exceptionEntry = Convert.ToDateTime(dtBreakExcept.Rows[0]["entryHour"]);
                                                 exceptionExit = Convert.ToDateTime(dtBreakExcept.Rows[0]["exitHour"]);
 
-                                                if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                                if (idVacType == Oids.oidVacationsAfternoon)
                                                 {
                                                     startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, exceptionEntry.Hour, exceptionEntry.Minute, exceptionEntry.Second);
                                                     endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleExit.Hour, scheduleExit.Minute, scheduleExit.Second);
                                                 }
-                                                else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                                else if (idVacType == Oids.oidVacationsMorning)
                                                 {
                                                     startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleEntry.Hour, scheduleEntry.Minute, scheduleEntry.Second);
                                                     endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, exceptionExit.Hour, exceptionExit.Minute, exceptionExit.Second);
@@ -686,12 +686,12 @@ public partial class AddVacations : BasePage
                                             }
                                             else
                                             {
-                                                if (idVacType == "578db406-e5c7-45ed-b918-f88c85667185")
+                                                if (idVacType == Oids.oidVacationsAfternoon)
                                                 {
                                                     startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleExit.Hour - totHoras, scheduleExit.Minute, scheduleExit.Second);
                                                     endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleExit.Hour, scheduleExit.Minute, scheduleExit.Second);
                                                 }
-                                                else if (idVacType == "7e09f287-2864-4e59-9fe6-39569fce063f")
+                                                else if (idVacType == Oids.oidVacationsMorning)
                                                 {
                                                     startDat = new DateTime(startDat.Year, startDat.Month, startDat.Day, scheduleEntry.Hour, scheduleEntry.Minute, scheduleEntry.Second);
                                                     endDat = new DateTime(endDat.Year, endDat.Month, endDat.Day, scheduleEntry.Hour + totHoras, scheduleEntry.Minute, scheduleEntry.Second);
@@ -760,7 +760,7 @@ public partial class AddVacations : BasePage
         // The morning runs from the schedule entry for half of minWorkHours. Example: entry 08:00,
         // minWorkHours 08:30 gives 08:00 to 12:15. With no schedule the full 00:00 to 23:59 day is
         // kept.
-        if (idTypeVac == "7e09f287-2864-4e59-9fe6-39569fce063f")
+        if (idTypeVac == Oids.oidVacationsMorning)
         {
             
             if (Core.HasEmployeeSchedule(idEmployee, day, out DataTable dtEmployeeSchedule, out bool atWork, out bool removeHoliday))
@@ -787,7 +787,7 @@ public partial class AddVacations : BasePage
                 endDate = new DateTime(day.Year, day.Month, day.Day, mwork.Hour, mwork.Minute, 0);
             }
         }
-        else if (idTypeVac == "578db406-e5c7-45ed-b918-f88c85667185")
+        else if (idTypeVac == Oids.oidVacationsAfternoon)
         {
             // The afternoon ends at the schedule exit and starts half of minWorkHours earlier.
             // Example: exit 18:00, minWorkHours 08:00 gives 14:00 to 18:00.
@@ -847,7 +847,7 @@ public partial class AddVacations : BasePage
 
         // The half-day reduction applies only when exactly one day counted, so a multi-day range
         // with a half-day type is still counted in whole days.
-        if (totalDays == 1 && idVacType != "146ed7d9-3108-4b71-a3e1-7cef7698e43a")
+        if (totalDays == 1 && idVacType != Oids.oidVacationsDay)
         {
             totalDays = 0.5;
         }

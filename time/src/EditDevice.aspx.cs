@@ -205,9 +205,9 @@ public partial class Configurations_EditDevice : BasePage
     {
         string[] commandArgument = e.CommandArgument.ToString().Split(';');
 
-        TimeTrackLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b859", Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], loggedIdUser, "Portal");
+        TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], Resx.Restart + " " + commandArgument[1], loggedIdUser, "Portal");
 
-        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "19023c07-3c3b-4a30-b17f-63a8ed6d419e", "", loggedIdUser, Resx.Restart + " " + commandArgument[1]);
+        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], Oids.oidCommandsRestart, "", loggedIdUser, Resx.Restart + " " + commandArgument[1]);
 
         ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
     }
@@ -219,7 +219,7 @@ public partial class Configurations_EditDevice : BasePage
         {
             foreach (DataRow dr in dtUsers.Rows)
             {
-                TimeTrackLogic.Logic.DbMethods.CreateCommand("1b427d1e-48e0-43b4-b960-30020af78eaa", "de90a658-eff5-4202-8e63-53bea3e7a8f3", "", dr["idUsers"].ToString(), "Importar movimentos mobile do utilizador: " + dr["employeeName"]?.ToString());
+                TimeTrackLogic.Logic.DbMethods.CreateCommand("1b427d1e-48e0-43b4-b960-30020af78eaa", Oids.oidCommandsImportMobileMovements, "", dr["idUsers"].ToString(), "Importar movimentos mobile do utilizador: " + dr["employeeName"]?.ToString());
             }
         }
 
@@ -232,7 +232,7 @@ public partial class Configurations_EditDevice : BasePage
 
         TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], "Importar movimentos do terminal " + commandArgument[1], loggedIdUser, "Portal");
 
-        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "e14d30a5-ec57-4c23-b450-ffffbb0a9078", "false", loggedIdUser, "Importar movimentos do terminal");
+        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], Oids.oidCommandsGetMovements, "false", loggedIdUser, "Importar movimentos do terminal");
 
         ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
     }
@@ -243,7 +243,7 @@ public partial class Configurations_EditDevice : BasePage
 
         TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeAction, "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], "Importar utilizadores do terminal " + commandArgument[1], loggedIdUser, "Portal");
 
-        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], "f080e568-b1bc-48ad-a13e-3d2baeed800f", "15|true|true", loggedIdUser, "Importar utilizadores do terminal " + commandArgument[1]);
+        TimeTrackLogic.Logic.DbMethods.CreateCommand(commandArgument[0], Oids.oidCommandsGetUsers, "15|true|true", loggedIdUser, "Importar utilizadores do terminal " + commandArgument[1]);
 
         ShowAlertBox(Resx.InformationSavedDatabase, "Info", "");
     }

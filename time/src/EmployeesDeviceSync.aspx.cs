@@ -288,14 +288,14 @@ public class EmployeesDeviceSync : BasePage
                         {
                             strNumber = eNumber.ToString();
 
-                            command = "81cc691b-22a2-4b42-8e55-370511a927bb";   // Elimina um utilizador específico do terminal
+                            command = Oids.oidCommandsDeleteUsers;   // Elimina um utilizador específico do terminal
                             param = $"Eliminar utilizador número {eNumber} do terminal";
                             TimeTrackLogic.Logic.DbMethods.CreateCommand(strIdDevice, command, strNumber, loggedIdUser, param);
                         }
                         else // Funcionário / Enviar 
                         {
                             //Enviar utilizador
-                            command = "add7ddcc-15c5-44a1-a766-b4a42aefc29a";   // Atualiza um utilizador específico do terminal 
+                            command = Oids.oidCommandsSendUser;   // Atualiza um utilizador específico do terminal 
                             // Positional pipe-separated payload: number, the employee's stored
                             // password, card, fingerprint and face flags, palm, privilege, a fixed
                             // 15, face visible light, then the seven Send* checkbox states. The

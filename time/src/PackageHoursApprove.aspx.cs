@@ -292,7 +292,7 @@ public partial class PackageHoursApprove : BasePage
 
             // The last argument is the status id for approved. ButtonRecusar_Command and the bulk
             // reject send the rejected id through the same method.
-            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, "28e78659-e182-484f-9a16-3db0aaffd012");//aprovado
+            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, Oids.oidTypeHoursPackageRealPackageHours);//aprovado
 
             //Guardar Auditoria
             try
@@ -346,7 +346,7 @@ public partial class PackageHoursApprove : BasePage
                 return;
             }
 
-            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, "68ede2c3-9336-47dd-96c3-5f966c6eca6e");//Recusado
+            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, Oids.oidTypeHoursPackageRealIgnore);//Recusado
 
 
             //Guardar Auditoria
@@ -446,7 +446,7 @@ public partial class PackageHoursApprove : BasePage
                         }
                         else
                         {
-                            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, "28e78659-e182-484f-9a16-3db0aaffd012");//aprovado
+                            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, Oids.oidTypeHoursPackageRealPackageHours);//aprovado
                             // The bulk audit passes the record number and the full timestamp,
                             // while the single-row audit passes the employee name and the date
                             // only.
@@ -503,7 +503,7 @@ public partial class PackageHoursApprove : BasePage
                     }
                     else
                     {
-                        TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, "68ede2c3-9336-47dd-96c3-5f966c6eca6e");//Recusado
+                        TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(id, idEmployee, date, true, Oids.oidTypeHoursPackageRealIgnore);//Recusado
 
 
                         string msg = String.Format(time.track.logic.Shared.Rm_GetString("PackageHoursNotApproved", "PT"), result[0]["number"].ToString(),

@@ -261,11 +261,11 @@ public partial class PackageHoursResume : BasePage
                 for (int i = 0; i < dtPackageHoursResumeTemp.Rows.Count; i++)
                 {
 
-                    if (dtPackageHoursResumeTemp.Rows[i]["idTypeHourPackageReal"].ToString() == "68ede2c3-9336-47dd-96c3-5f966c6eca6e")
+                    if (dtPackageHoursResumeTemp.Rows[i]["idTypeHourPackageReal"].ToString() == Oids.oidTypeHoursPackageRealIgnore)
                     {
                         dtPackageHoursResumeTemp.Rows[i]["action"] = 0;
                     }
-                    else if (dtPackageHoursResumeTemp.Rows[i]["idTypeHourPackageReal"].ToString() == "4bca956b-1ab0-414c-ac2a-30579d86ce2f")
+                    else if (dtPackageHoursResumeTemp.Rows[i]["idTypeHourPackageReal"].ToString() == Oids.oidTypeHoursPackageRealExtraHours)
                     {
                         dtPackageHoursResumeTemp.Rows[i]["action"] = 2;
                     }
@@ -485,7 +485,7 @@ public partial class PackageHoursResume : BasePage
                 return;
             }
 
-            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHourPackageResume, idEmployee, date, true, "28e78659-e182-484f-9a16-3db0aaffd012");
+            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHourPackageResume, idEmployee, date, true, Oids.oidTypeHoursPackageRealPackageHours);
 
             //AUDIT
 
@@ -531,7 +531,7 @@ public partial class PackageHoursResume : BasePage
                 return;
             }
 
-            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHourPackageResume, idEmployee, date, false, "28e78659-e182-484f-9a16-3db0aaffd012");
+            TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHourPackageResume, idEmployee, date, false, Oids.oidTypeHoursPackageRealPackageHours);
 
             //AUDIT
 

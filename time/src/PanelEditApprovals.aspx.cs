@@ -366,8 +366,8 @@ public partial class PanelEditApprovals : BasePage
             // different alert ids.
             for (Int32 i = 0; i < idEmployee.Count; i++)
             {
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "9b2888f4-b719-4c9c-9201-3964eab4e3e6", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApproveMoviments, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
             }
 
             // The Info text adds a notice when at least one record is waiting on another approval
@@ -479,8 +479,8 @@ public partial class PanelEditApprovals : BasePage
 
             for (Int32 i = 0; i < idEmployee.Count; i++)
             {
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "9b2888f4-b719-4c9c-9201-3964eab4e3e6", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApproveMoviments, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "Employees/EmployeeMovements.aspx?idEmployee=" + idEmployee[i] + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Movement, "");
             }
 
 
@@ -622,8 +622,8 @@ public partial class PanelEditApprovals : BasePage
             {
 
                 // The link uses the page's employee, not idEmployee[i].
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApproveAbences, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
             }
 
             if (exist)
@@ -722,8 +722,8 @@ public partial class PanelEditApprovals : BasePage
 
             for (Int32 i = 0; i < idEmployee.Count; i++)
             {
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "b73c72d0-0f94-44cd-8a1c-74c43cf1f3fc", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApproveAbences, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/FormConsultAbsences.aspx?idEmployee=" + idEmployeeEdit + "&date=" + DateTime.Now.ToString("yyyy-MM-dd"), "", TimeTrackLogic.PortalUrl, Resx.Absence, reasonNames[i]);
             }
 
 
@@ -849,8 +849,8 @@ public partial class PanelEditApprovals : BasePage
 
             for (Int32 i = 0; i < idEmployee.Count; i++)
             {
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "48dedf33-5a46-4842-a112-01c15a3f46bb", DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApproveVacations, DateTime.Now, "", "", "", "", "", "", Resx.Approved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
             }
 
             if (exist)
@@ -934,11 +934,11 @@ public partial class PanelEditApprovals : BasePage
 
             for (Int32 i = 0; i < idEmployee.Count; i++)
             {
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "f2c5c798-6c3f-45f2-b943-00db280ca1a1", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "48dedf33-5a46-4842-a112-01c15a3f46bb", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApprovedRejectedInfo, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeApproveVacations, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
                 // Rejected vacations trigger a third alert id in addition to the two sent on
                 // approval.
-                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], "08d8268f-7d1f-4cc5-9380-0238302a9f21", DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
+                TimeTrackLogic.Logic.Core.needToSendAlert(idEmployee[i], Oids.oidAlertsTypeUnmarkVacations, DateTime.Now, "", "", "", "", "", "", Resx.Disapproved, "WorkFlow/Vacations.aspx?idEmployee=" + idEmployee[i] + "&year=" + DateTime.Now.Year.ToString(), "", TimeTrackLogic.PortalUrl, Resx.Vacations, "");
             }
 
 
@@ -1150,7 +1150,7 @@ public partial class PanelEditApprovals : BasePage
 
                         // The last argument selects the approve outcome. The reject handler calls
                         // the same method with a different id.
-                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume,idEmpl,aux1, true, "28e78659-e182-484f-9a16-3db0aaffd012") >= 0)
+                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume,idEmpl,aux1, true, Oids.oidTypeHoursPackageRealPackageHours) >= 0)
                         {
                             rows++;
                         }
@@ -1230,7 +1230,7 @@ public partial class PanelEditApprovals : BasePage
                       
                         TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
-                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume, idEmpl, aux1, true, "68ede2c3-9336-47dd-96c3-5f966c6eca6e") >= 0)
+                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume, idEmpl, aux1, true, Oids.oidTypeHoursPackageRealIgnore) >= 0)
                         {
                             rows++;
                         }

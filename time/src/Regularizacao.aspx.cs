@@ -617,7 +617,7 @@ public class EmployeesTreatment : BasePage
                             
                             // The insert can return "-1". In that case the check below skips the
                             // manual value, but the other edits still go ahead.
-                            idHoursPackageResume = TimeTrackLogic.Logic.DbMethods.InsertHoursPackageResume(idEmployee, 0, date, hoursPackageAutomaticallyApproved, "28e78659-e182-484f-9a16-3db0aaffd012", true);
+                            idHoursPackageResume = TimeTrackLogic.Logic.DbMethods.InsertHoursPackageResume(idEmployee, 0, date, hoursPackageAutomaticallyApproved, Oids.oidTypeHoursPackageRealPackageHours, true);
                         }
 
                     }

@@ -552,22 +552,22 @@ public partial class ServiceScales_Scales : BasePage
                     switch (-1 * errCode)
                     {
                         case 1:
-                            ruleId = "8dad6c65-83f4-4890-a8e4-e6164ab7daa0";
+                            ruleId = Oids.oidScalesRulesNumberWeekHours;
                             break;
                         case 2:
-                            ruleId = "8dad6c65-83f4-4890-a8e4-e6164ab7daa1";
+                            ruleId = Oids.oidScalesRulesNumberMonthHours;
                             break;
                         case 3:
-                            ruleId = "8dad6c65-83f4-4890-a8e4-e6164ab7daa2";
+                            ruleId = Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts;
                             break;
                         case 5:
-                            ruleId = "8dad6c65-83f4-4890-a8e4-e6164ab7daa3";
+                            ruleId = Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts;
                             break;
                         case 6:
-                            ruleId = "8dad6c65-83f4-4890-a8e4-e6164ab7daa4";
+                            ruleId = Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays;
                             break;
                         case 7:
-                            ruleId = "8dad6c65-83f4-4890-a8e4-e6164ab7daa5";
+                            ruleId = Oids.oidScalesRulesEmployeeBirthday;
                             break;
                     }
                     DataRow[] rulesRow = dtRules.Select($"idScalesRules = '{ruleId}' ");
@@ -998,27 +998,27 @@ public partial class ServiceScales_Scales : BasePage
 
                     string[] split = dtRules.Rows[qt]["restrictions"].ToString().Split(new char[] { '|' });
 
-                    if (dtRules.Rows[qt]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa0")
+                    if (dtRules.Rows[qt]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberWeekHours)
                     {
                         text = string.Format("{0} {1}", split[0], "horas semanais");
                     }
-                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa1")
+                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberMonthHours)
                     {
                         text = string.Format("{0} {1}", split[0], "horas mensais");
                     }
-                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa2")
+                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts)
                     {
                         text = string.Format("{0} {1}", split[0], "horas de descanso entre turnos");
                     }
-                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa3")
+                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts)
                     {
                         text = string.Format("{0} {1}", split[0], "dias de descanso entre turnos");
                     }
-                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa4")
+                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays)
                     {
                         text = string.Format("{0} {1} {2} {3}", split[1], "dia(s) de descanso obrigatório após", split[0], "dia(s) de trabalho");
                     }
-                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == "8dad6c65-83f4-4890-a8e4-e6164ab7daa5")
+                    else if (dtRules.Rows[qt]["idScalesRules"].ToString() == Oids.oidScalesRulesEmployeeBirthday)
                     {
                         text = Resx.Birthdays;
                     }
@@ -1249,7 +1249,7 @@ public partial class ServiceScales_Scales : BasePage
         DateTime dtt = new DateTime(day.Year, day.Month, day.Day);
         if (conf.ContainsKey(dtt))
         {
-            DataRow[] rulesHoursWeekly = dtRules.Select($"idScalesRules = '{"8dad6c65-83f4-4890-a8e4-e6164ab7daa0"}' ");
+            DataRow[] rulesHoursWeekly = dtRules.Select($"idScalesRules = '{Oids.oidScalesRulesNumberWeekHours}' ");
             if (rulesHoursWeekly.Length > 0)
             {
                 var maxhours = Convert.ToInt32(rulesHoursWeekly[0]["restrictions"].ToString().Split(new char[] { '|' })[0]) * 60;
@@ -1271,7 +1271,7 @@ public partial class ServiceScales_Scales : BasePage
                 return -1;
                 }
             }
-            DataRow[] rulesOffDays = dtRules.Select($"idScalesRules = '{"8dad6c65-83f4-4890-a8e4-e6164ab7daa4"}' ");
+            DataRow[] rulesOffDays = dtRules.Select($"idScalesRules = '{Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays}' ");
             if (rulesOffDays.Length > 0)
             {
                 var maxDays = Convert.ToInt32(rulesOffDays[0]["restrictions"].ToString().Split(new char[] { '|' })[0]);
@@ -1303,7 +1303,7 @@ public partial class ServiceScales_Scales : BasePage
                     return -6;
                 }
             }
-            DataRow[] rulesConsequentDays = dtRules.Select($"idScalesRules = '{"8dad6c65-83f4-4890-a8e4-e6164ab7daa3"}' ");
+            DataRow[] rulesConsequentDays = dtRules.Select($"idScalesRules = '{Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts}' ");
             if (rulesConsequentDays.Length > 0)
             {
                 DateTime d = dtt;
@@ -1318,7 +1318,7 @@ public partial class ServiceScales_Scales : BasePage
                     }
                 }
             }
-            DataRow[] rulesRest = dtRules.Select($"idScalesRules = '{"8dad6c65-83f4-4890-a8e4-e6164ab7daa2"}' ");
+            DataRow[] rulesRest = dtRules.Select($"idScalesRules = '{Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts}' ");
             if (rulesRest.Length > 0)
             {
                 var hourRest = Convert.ToInt32(rulesRest[0]["restrictions"].ToString().Split(new char[] { '|' })[0]);
@@ -1339,7 +1339,7 @@ public partial class ServiceScales_Scales : BasePage
             }
             try
             {
-                DataRow[] rulesAnniversary = dtRules.Select($"idScalesRules = '{"8dad6c65-83f4-4890-a8e4-e6164ab7daa5"}' ");
+                DataRow[] rulesAnniversary = dtRules.Select($"idScalesRules = '{Oids.oidScalesRulesEmployeeBirthday}' ");
                 if (rulesAnniversary.Length > 0)
             {
                    DataRow[] emprow = loggedEmployeeEmployees.Select("idEmployees = '" + idEmp + "'");

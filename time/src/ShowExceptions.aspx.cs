@@ -134,27 +134,27 @@ public partial class Schedules_ShowExceptions : BasePage
                 }
 
                 // Ids outside these five keep the catalogue name, or DBNull when not in the catalogue.
-                if (dt.Rows[i]["exceptionType"].ToString() == "4c99d0aa-cc86-4d44-bcff-442817240f74")
+                if (dt.Rows[i]["exceptionType"].ToString() == Oids.oidExceptionTypeExtraHours)
                 {
                     dt.Rows[i]["nameException"] = Resources.Localization.Resx.ExtraHours;
                     dt.Rows[i]["comments"] = Resources.Localization.Resx.ExtraHours;
                 }
-                else if (dt.Rows[i]["exceptionType"].ToString() == "0f9a996e-dea4-407e-85f2-0b598c43934e")
+                else if (dt.Rows[i]["exceptionType"].ToString() == Oids.oidExceptionTypeForgotEntry)
                 {
                     dt.Rows[i]["nameException"] = Resources.Localization.Resx.ForgotToPunchEntry;
                     dt.Rows[i]["comments"] = Resources.Localization.Resx.ExtraHours;
                 }
-                else if (dt.Rows[i]["exceptionType"].ToString() == "f6b87ed0-1ce2-45d1-967b-102d0d031149")
+                else if (dt.Rows[i]["exceptionType"].ToString() == Oids.oidExceptionTypeForgotExit)
                 {
                     dt.Rows[i]["nameException"] = Resources.Localization.Resx.ForgotToRegisterExit;
                     dt.Rows[i]["comments"] = Resources.Localization.Resx.ExtraHours;
                 }
-                else if (dt.Rows[i]["exceptionType"].ToString() == "63a351e5-ead6-4ca1-8d97-84fb67d95865")
+                else if (dt.Rows[i]["exceptionType"].ToString() == Oids.oidExceptionTypeNotDefined)
                 {
                     dt.Rows[i]["nameException"] = Resources.Localization.Resx.NotDefined;
                     dt.Rows[i]["comments"] = Resources.Localization.Resx.ExtraHours;
                 }
-                else if (dt.Rows[i]["exceptionType"].ToString() == "24c92363-f52f-44f1-b8c0-c10a09961cd7")
+                else if (dt.Rows[i]["exceptionType"].ToString() == Oids.oidExceptionTypeMovimentInAbsence)
                 {
                     dt.Rows[i]["nameException"] = Resources.Localization.Resx.MovementInAbsence;
                     dt.Rows[i]["comments"] = Resources.Localization.Resx.ExtraHours;
