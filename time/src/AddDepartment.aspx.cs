@@ -200,7 +200,7 @@ public partial class Configurations_AddDepartment : BasePage
 
                 // The role check decides which list LoadListDepartments builds, using the same
                 // role id on both the add and edit paths.
-                TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"));
+                TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin));
                 LoadDepartments();
             }
             else
@@ -395,7 +395,7 @@ public partial class Configurations_AddDepartment : BasePage
                 TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments = TimeTrackLogic.Logic.DbMethods.getAllDepartments(loggedIdUser);
                 loggedEmployeeDepartments = TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments;
 
-                TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"));
+                TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin));
                 LoadDepartments();
             }
             else

@@ -199,12 +199,12 @@ public class AddNewEmployee : BasePage
         {
             string deviceName = name.Length > 10 ? name.Substring(0, 10) : name;
             string newId = TimeTrackLogic.Logic.DbMethods.AddOrUpdateEmployee(number, name, 0, 0, ASPxDateEditBirthdate.Date, idDepartment,
-                "", "", new DateTime(1900, 1, 1), "34e64f4f-07a3-4723-a660-27a1eef32f0d", "", "45eebe60-f844-40e1-92d5-c1cc1527b450",
-                joinDate, "", ASPxTextBoxAddress.Text, ASPxTextBoxPostalCode.Text, "", "", "45eebe60-f844-40e1-92d5-c1cc1527b450",
+                "", "", new DateTime(1900, 1, 1), Oids.oidCity, "", Oids.oidCountry,
+                joinDate, "", ASPxTextBoxAddress.Text, ASPxTextBoxPostalCode.Text, "", "", Oids.oidCountry,
                 ASPxTextBoxPhone.Text, ASPxTextBoxMobilePhone.Text, ASPxTextBoxEmail.Text, "", ASPxTextBoxCompanyEmail.Text, "", "", "", "", "", "", "", true,
-                "", "-1", true, idProfile == "" ? "88ef540a-3a00-4187-9cd8-89bd5877e692" : idProfile, "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c",
+                "", "-1", true, idProfile == "" ? Oids.oidProfile : idProfile, "", Oids.oidAcademicDegree,
                 "", deviceName, 0, "", "", "", 0, 0, "", "", 0, 0, 0, "",
-                0, "0", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "",
+                0, "0", 0, "", "", "", Oids.oidCity, TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", TimeTrackLogic.Logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", Oids.oidCostCenter, "",
                 "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), exitDate, new DateTime(2100, 12, 31),
                 false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true);
 

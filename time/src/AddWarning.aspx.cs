@@ -172,7 +172,7 @@ public partial class Warnings_AddWarning : BasePage
 
             if (TimeTrackLogic.Logic.Parameters.ParametersDto.AllowToSendWarningsToAll)
             {
-                dtAllEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+                dtAllEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
             }
             else
             {
@@ -249,7 +249,7 @@ public partial class Warnings_AddWarning : BasePage
 
         if (TimeTrackLogic.Logic.Parameters.ParametersDto.AllowToSendWarningsToAll)
         {
-            dtAllEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+            dtAllEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
         }
         else
         {
@@ -617,7 +617,7 @@ public partial class Warnings_AddWarning : BasePage
     public void LoadDepartmentsAll()
     {
         DataTable dtDepartments = TimeTrackLogic.Logic.DbMethods.getAllDepartments();
-        DataTable dtEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails("4a4ba34f-3395-4544-843c-db227dd9c1fb", false, false);
+        DataTable dtEmployees = TimeTrackLogic.Logic.DbMethods.getAllEmployeesDetails(Oids.oidUsers, false, false);
 
         DataTable deps = new DataTable();
         deps.Columns.Add("idFather", typeof(string));

@@ -3829,9 +3829,9 @@ public class BasePage : Page
         costCenter.Columns.Add("idFather");
         costCenter.Columns.Add("id");
         costCenter.Columns.Add("name");
-        costCenter.Rows.Add("", "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", Resx.AllM);
+        costCenter.Rows.Add("", Oids.oidCanteenPlatesType, Resx.AllM);
 
-        PopulateTreeCanteenPlatesType("f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", ref costCenter);
+        PopulateTreeCanteenPlatesType(Oids.oidCanteenPlatesType, ref costCenter);
 
         dtCanteenPlatesTypeTree = costCenter.Copy();
     }
@@ -3856,9 +3856,9 @@ public class BasePage : Page
         costCenter.Columns.Add("idFather");
         costCenter.Columns.Add("id");
         costCenter.Columns.Add("name");
-        costCenter.Rows.Add("", "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", Resx.AllM);
+        costCenter.Rows.Add("", Oids.oidCanteenPlatesType, Resx.AllM);
 
-        PopulateTreeCanteenPlates("f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", ref costCenter);
+        PopulateTreeCanteenPlates(Oids.oidCanteenPlatesType, ref costCenter);
 
         dtCanteenPlatesTree = costCenter.Copy();
     }

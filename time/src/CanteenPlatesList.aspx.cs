@@ -117,7 +117,7 @@ public class CanteenPlatesList : BasePage
         string strIdTreeDepsList = "";
         foreach (DevExpress.Web.ASPxTreeList.TreeListNode node in TreeDeps.GetSelectedNodes())
         {
-            if (node.Key == "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0")
+            if (node.Key == Oids.oidCanteenPlatesType)
             {
                 break;
             }

@@ -104,7 +104,7 @@ public class CanteenPlatesTypeCreateEdit : BasePage
             ASPxTextBoxName.Text = dtCanteenPlatesTypeDetails.Rows[0]["name"].ToString();
 
             string idFather = dtCanteenPlatesTypeDetails.Rows[0]["idFather"].ToString();
-            if (idFather != "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0") {
+            if (idFather != Oids.oidCanteenPlatesType) {
                 DataTable dtFather = TimeTrackLogic.Logic.DbMethods.GetCanteenPlatesType(idFather);
 
                 if (dtFather != null && dtFather.Rows.Count > 0){
@@ -137,7 +137,7 @@ public class CanteenPlatesTypeCreateEdit : BasePage
             return;
         }
 
-        string idPai = "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0";
+        string idPai = Oids.oidCanteenPlatesType;
         if (TreeDeps.FocusedNode != null){
             idPai = TreeDeps.FocusedNode.Key;
         }

@@ -93,7 +93,7 @@ public partial class CanteenPlatesTypeList : BasePage
         }
         else{
             // No parent node.
-            e.Node["idFather"] = "f218c7c4-a0dc-44e6-9b59-e14d0fc546f0";
+            e.Node["idFather"] = Oids.oidCanteenPlatesType;
         }
         e.Handled = true;
 

@@ -138,7 +138,7 @@ public class Default : BasePage
         }
 
         DataTable dtZones = TimeTrackLogic.Logic.DbMethods.GetZones("", false);
-        DataTable dtDevices = TimeTrackLogic.Logic.DbMethods.getAllUsers("4a4ba34f-3395-4544-843c-db227dd9c1fb");
+        DataTable dtDevices = TimeTrackLogic.Logic.DbMethods.getAllUsers(Oids.oidUsers);
         dtMovsList.Columns.Add("zone", typeof(string));
 
         string queries = "";
@@ -152,53 +152,53 @@ public class Default : BasePage
                 dtMovsList.Rows[i]["coordinates"] = "0, 0";
             }
 
-            if(dtMovsList.Rows[i]["movimentType"].ToString() == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53") //Entrada pausa)
+            if(dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeEntryAfterBreak) //Entrada pausa)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.EntryBreak;
             }
-            else if (dtMovsList.Rows[i]["movimentType"].ToString() == "85c61383-cda8-4aed-a743-0a4c2c2eb03b") //Entrada após trabalho no exterior)
+            else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeEntryAfterExteriorWork) //Entrada após trabalho no exterior)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.EntryAfterWorkingAbroad;
             }
-            else if (dtMovsList.Rows[i]["movimentType"].ToString() == "9143b070-d77b-4109-9998-0f3fa0d3e3f6") //Saída trabalho no exterior)
+            else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeExitToExteriorWork) //Saída trabalho no exterior)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.ExitExteriorWork;
             }
-            else if (dtMovsList.Rows[i]["movimentType"].ToString() == "efbee471-0088-4938-b963-2d3ef7b63a55")
+            else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeEntryExtraHours)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.EntryExtraHours;
             }
-            else if (dtMovsList.Rows[i]["movimentType"].ToString() == "537680e4-965b-4464-a75d-9571fca36bb5")
+            else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeExitExtraHours)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.OutExtraHours;
-            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == "36fed3ea-aede-4fa4-b826-b2e647d372b4") //Acesso Permitido
+            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeAccessAllowed) //Acesso Permitido
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.AccessAllowed;
-            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == "5ff956ea-5919-43d4-98b9-b3d27ff32067")
+            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeNotClassified)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.NotRated;
-            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == "15fdeb65-f005-4af2-bce3-b65007b2044a") //Saída de Trabalho
+            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeExitWork) //Saída de Trabalho
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.ExitWork;
-            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == "0570cc01-35b1-4060-a64b-dc047fcb5276") //Saída Para pausa
+            }else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeExitForBreak) //Saída Para pausa
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.ExitToPause;
             }
-            else if (dtMovsList.Rows[i]["movimentType"].ToString() == "1915450a-6903-4e24-9bfc-ef107adb1c11")
+            else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeAccessDenied)
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.AccessDenied;
             }
-            else if (dtMovsList.Rows[i]["movimentType"].ToString() == "47dbbf47-5a16-4c7b-85eb-f85f88e83cce") //Entrada Trabalho
+            else if (dtMovsList.Rows[i]["movimentType"].ToString() == Oids.oidMovimentsTypeEntryWork) //Entrada Trabalho
             {
                 dtMovsList.Rows[i]["mtName"] = Resx.EntryWork;
             }
 
-            if (dtMovsList.Rows[i]["device"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa") //Equipamento: Administrador
+            if (dtMovsList.Rows[i]["device"].ToString() == Oids.oidDevices) //Equipamento: Administrador
             {
                 dtMovsList.Rows[i]["deviceName"] = "(M) " + Resx.Administrator;
                 if (dtDevices != null && dtDevices.Rows.Count > 0)
                 {
-                    if (dtMovsList.Rows[i]["idUser"].ToString() != "4a4ba34f-3395-4544-843c-db227dd9c1fb")
+                    if (dtMovsList.Rows[i]["idUser"].ToString() != Oids.oidUsers)
                     {
                         DataRow[] rows = dtDevices.Select(string.Format("idUsers = '{0}'", dtMovsList.Rows[i]["idUser"].ToString()));
                         if(rows.Length > 0)

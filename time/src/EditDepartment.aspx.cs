@@ -210,7 +210,7 @@ public partial class Configurations_EditDepartment : BasePage
                     int deleteDepart = TimeTrackLogic.Logic.DbMethods.delDepartment(idDepartmentApply);
                     TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments = TimeTrackLogic.Logic.DbMethods.getAllDepartments(loggedIdUser);
                     loggedEmployeeDepartments = TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments;
-                    TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"));
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin));
                     LoadInitData();
                     return deleteDepart;
                 }
@@ -272,7 +272,7 @@ public partial class Configurations_EditDepartment : BasePage
             
             TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments = TimeTrackLogic.Logic.DbMethods.getAllDepartments( loggedIdUser);
             loggedEmployeeDepartments = TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments ;
-            TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"));
+            TimeTrackLogic.Logic.Parameters.AllAuxTab.LoadListDepartments(TimeTrackLogic.Logic.Parameters.UserAutentication.UserRoles.ContainsKey(Oids.oidRolesAdmin));
             LoadInitData();
 
             ASPxTreeList1.DataSource = sessionDataTableDepartmentEdit;

@@ -219,7 +219,7 @@ public partial class Configurations_EditDevice : BasePage
         {
             foreach (DataRow dr in dtUsers.Rows)
             {
-                TimeTrackLogic.Logic.DbMethods.CreateCommand("1b427d1e-48e0-43b4-b960-30020af78eaa", Oids.oidCommandsImportMobileMovements, "", dr["idUsers"].ToString(), "Importar movimentos mobile do utilizador: " + dr["employeeName"]?.ToString());
+                TimeTrackLogic.Logic.DbMethods.CreateCommand(Oids.oidDevices, Oids.oidCommandsImportMobileMovements, "", dr["idUsers"].ToString(), "Importar movimentos mobile do utilizador: " + dr["employeeName"]?.ToString());
             }
         }
 

@@ -174,7 +174,7 @@ public class Configurations_EditTypeExtraHours : BasePage
 
 		// Starts on the company defaults, so Delete stays disabled because there is no per-country
 		// data to remove.
-		ASPxComboBoxCountry.Value = "45eebe60-f844-40e1-92d5-c1cc1527b450";
+		ASPxComboBoxCountry.Value = Oids.oidCountry;
 		dtTypeExtraHours = TimeTrackLogic.Logic.DbMethods.GetAllTypeExtraHours();
 
 
@@ -266,7 +266,7 @@ public class Configurations_EditTypeExtraHours : BasePage
 	{
 		// Defaults are updated by idTypeExtraHours, where any nonzero return is a failure; the
 		// country branches below fail only on a negative return.
-		if (ASPxComboBoxCountry.Value.ToString() == "45eebe60-f844-40e1-92d5-c1cc1527b450")
+		if (ASPxComboBoxCountry.Value.ToString() == Oids.oidCountry)
 		{
 			for (int i = 0; i < dtTypeExtraHours.Rows.Count; i++)
 			{
@@ -326,7 +326,7 @@ public class Configurations_EditTypeExtraHours : BasePage
 
 	protected void ASPxComboBoxCountry_ValueChanged(object sender, EventArgs e)
 	{
-		if (ASPxComboBoxCountry.Value.ToString() == "45eebe60-f844-40e1-92d5-c1cc1527b450")          // Valores Default da Empresa
+		if (ASPxComboBoxCountry.Value.ToString() == Oids.oidCountry)          // Valores Default da Empresa
 		{
 			dtTypeExtraHours = TimeTrackLogic.Logic.DbMethods.GetAllTypeExtraHours();
 			hasCountryData = false;

@@ -70,7 +70,7 @@ public partial class Warnings_EditWarning : BasePage
     private void LoadWarnings()
     {
         DataTable dt;
-        if (TimeTrackLogic.Logic.Parameters.ParametersDto.OnlyAppearWarningsCreatedAndSentToEmployee && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.OnlyAppearWarningsCreatedAndSentToEmployee && !UserRoles.Contains(Oids.oidRolesAdmin))
         {
             dt = TimeTrackLogic.Logic.DbMethods.GetWarningsByEmployee(loggedIdEmployees);
         }
@@ -97,7 +97,7 @@ public partial class Warnings_EditWarning : BasePage
         string dateOccurrence = parameters[2];
         string idEmployee = parameters[3];
 
-        if (TimeTrackLogic.Logic.Parameters.ParametersDto.EmployeesOnlyEditWarningsCreatedByThem && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d") && idEmployee != loggedIdEmployees)
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.EmployeesOnlyEditWarningsCreatedByThem && !UserRoles.Contains(Oids.oidRolesAdmin) && idEmployee != loggedIdEmployees)
         {
             ShowAlertBox("Não pode eliminar avisos que não foram criados por si!", "Warning", "");
             return;
@@ -129,7 +129,7 @@ public partial class Warnings_EditWarning : BasePage
     {
         string[] parameters = e.CommandArgument.ToString().Split(';');
         string idEmployee = parameters[3];
-        if (TimeTrackLogic.Logic.Parameters.ParametersDto.EmployeesOnlyEditWarningsCreatedByThem && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d") && idEmployee != loggedIdEmployees)
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.EmployeesOnlyEditWarningsCreatedByThem && !UserRoles.Contains(Oids.oidRolesAdmin) && idEmployee != loggedIdEmployees)
         {
             ShowAlertBox("Não pode editar avisos que não foram criados por si!", "Warning", "");
             return;

@@ -201,7 +201,7 @@ public partial class EmployeeDayResume : BasePage
         try
         {
             TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             {
                 foreach (System.Data.DataRow row in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

@@ -116,7 +116,7 @@ public partial class EmployeeDayResumeMovements : BasePage
         {
             TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
 
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d") // ALL
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin) // ALL
             {
                 foreach (System.Data.DataRow d in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

@@ -161,7 +161,7 @@ public class EmployeeDayResumeWithZones : BasePage
             TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
             // Only the first role row is checked. A Roles table with no rows throws here, and the
             // catch below logs it and leaves the list empty.
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             {
                 foreach (DataRow row in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

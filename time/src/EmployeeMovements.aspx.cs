@@ -685,7 +685,7 @@ public partial class Employees_EmployeeMovements : BasePage
                             strMov = d.ToString("HH:mm");
                             var device = dtM.Rows[j]["deviceName"].ToString();
 
-                            if (dtM.Rows[j]["device"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa")
+                            if (dtM.Rows[j]["device"].ToString() == Oids.oidDevices)
                             {
                                 if (dtM.Rows[j]["justification"].ToString() == "Saída automática de horário")
                                 {

@@ -162,7 +162,7 @@ public class EmployeeMoviments : BasePage
         }
 
             result =
-            TimeTrackLogic.Logic.DbMethods.GetLastEmployeeMovimentsFrominterval("2f890c23-f934-4b95-ad6d-8a7cbda52b22", 
+            TimeTrackLogic.Logic.DbMethods.GetLastEmployeeMovimentsFrominterval(Oids.oidEmployee, 
                 ASPxDateEdit1.Date, ASPxDateEdit2.Date, true);
 
         selectedEmployees = new DataTable();

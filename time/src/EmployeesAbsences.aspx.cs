@@ -318,14 +318,14 @@ public partial class EmployeesAbsences : BasePage
 
 
             // Check if employee have unjustified faults
-            DataTable faults = TimeTrackLogic.Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, "64696ecc-4ffd-4e76-b646-67b947444cbb");
+            DataTable faults = TimeTrackLogic.Logic.DbMethods.GetEmployeeDatePeriodAbsencesByReason(idEmployee, startDate, endDate, Oids.oidReasonsFault);
 
             if (faults != null && faults.Rows.Count > 0)
             {
                 for (int j = 0; j < faults.Rows.Count; j++)
                 {
                     // Verify if reason is unjustified
-                    if (faults.Rows[j]["idReason"].ToString() == "64696ecc-4ffd-4e76-b646-67b947444cbb")
+                    if (faults.Rows[j]["idReason"].ToString() == Oids.oidReasonsFault)
                     {
                         int numberDays = Convert.ToInt32(faults.Rows[j]["numberDays"]);
                         int hours = Convert.ToInt32(faults.Rows[j]["hours"]);
@@ -372,7 +372,7 @@ public partial class EmployeesAbsences : BasePage
                 for (int k = 0; k < faultsjust.Rows.Count; k++)
                 {
                     // Verify if reason is justified
-                    if (faultsjust.Rows[k]["idReason"].ToString() != "64696ecc-4ffd-4e76-b646-67b947444cbb")
+                    if (faultsjust.Rows[k]["idReason"].ToString() != Oids.oidReasonsFault)
                     {
                         int numberDays = Convert.ToInt32(faultsjust.Rows[k]["numberDays"]);
                         int hours = Convert.ToInt32(faultsjust.Rows[k]["hours"]);

@@ -155,7 +155,7 @@ public class ReportEmployeesAbsencesTypes : BasePage
             TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
             // Only the first row of Roles is checked. For any role other than the one compared
             // here, ListDepartments is rebuilt as a quoted, comma-separated list of IDs.
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             {
                 // Builds Departments list with departments user can view
                 foreach (DataRow drd in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)

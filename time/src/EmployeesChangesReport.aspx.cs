@@ -129,7 +129,7 @@ public class EmployeesChangesReport : BasePage
         {
             //Added to cumpute ListDepartments
             TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             { //In case the ROLE isn't the Unity role
                 foreach (DataRow row in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

@@ -185,7 +185,7 @@ public partial class EmployeesDeviceComms : BasePage
         DataLayer.DataLayer datalayer = TimeTrackLogic.Logic.DbMethods;
         // The end date is stretched to the last second of its day so the whole day is included. An
         // end day D gives the range D 00:00:00 to D 23:59:59.
-        movs = datalayer.GetCommands(Convert.ToInt32(ASPxRadioButtonList.Value), ASPxDateEdit1.Date.Date, ASPxDateEdit2.Date.Date.AddDays(1).AddSeconds(-1), "1b427d1e-48e0-43b4-b960-30020af78eaa", "", false, "", "");
+        movs = datalayer.GetCommands(Convert.ToInt32(ASPxRadioButtonList.Value), ASPxDateEdit1.Date.Date, ASPxDateEdit2.Date.Date.AddDays(1).AddSeconds(-1), Oids.oidDevices, "", false, "", "");
     }
     private void GetDevices()
     {

@@ -425,7 +425,7 @@ public class EmployeesMonthWorkResume : BasePage
                         // Absences with these reason ids go into totalA and are shown in the
                         // unjustified column. All other reasons go into totalW, shown as
                         // justified.
-                        if (idReason == "64696ecc-4ffd-4e76-b646-67b947444cbb" || idReason == "64696ecc-4ffd-4e76-b646-67b947444cbc" || idReason == "de0032ab-357b-42e9-9188-d61592dbe2c5" || idReason == "64696ecc-4ffd-4e76-b646-67b947444cbd" || idReason == "64696ecc-4ffd-4e76-b646-67b947444cbe")
+                        if (idReason == Oids.oidReasonsFault || idReason == Oids.oidReasonsFaultFixedSchedule || idReason == Oids.oidReasonsLate || idReason == Oids.oidReasonsMonthAbsence || idReason == Oids.oidReasonsEarlyExit)
                         {
                             totalA = totalA.Add(new TimeSpan(hours, minutes, 0));
                         }

@@ -142,7 +142,7 @@ public class EmployeesScalesReport : BasePage
 
             // Users whose first role row has this ID skip the loop, so the list stays empty for
             // them. Everyone else gets a comma-separated list of quoted IDs, e.g. 'a', 'b'.
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             {
                 foreach (DataRow rw in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

@@ -487,7 +487,7 @@ public class FormConsultAbsences : BasePage
 
                     delete = TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmployeeToDel, slectId);
 
-                    if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                    if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains(Oids.oidRolesAdmin))
                     {
                         TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeToDel, start, start, false, false, null);
                     }
@@ -652,7 +652,7 @@ public class FormConsultAbsences : BasePage
                     TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmployeeToDel, slectId);
-                    if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                    if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains(Oids.oidRolesAdmin))
                     {
                         TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeToDel, start, start, false, false, null);
                     }
@@ -827,7 +827,7 @@ public class FormConsultAbsences : BasePage
                     TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, msgPT, msgEN, msgFR, msgES, loggedIdUser, "Portal");
 
                     TimeTrackLogic.Logic.DbMethods.delEmployeeAbsences(idEmployeeToDel, selectedId);
-                    if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                    if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains(Oids.oidRolesAdmin))
                     {
                         TimeTrackLogic.Logic.Core.RecalcData(null, idEmployeeToDel, start, start, false, false, null);
                     }

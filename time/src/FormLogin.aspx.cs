@@ -579,7 +579,7 @@ public class FormLogin : System.Web.UI.Page
                 if (login_dt.Rows.Count > 0)
                 {
                     if (!Convert.ToBoolean(login_dt.Rows[0]["active"]) ||
-                        (!Convert.ToBoolean(login_dt.Rows[0]["enable"]) && login_dt.Rows[0]["idEmployees"].ToString()!="2f890c23-f934-4b95-ad6d-8a7cbda52b22") )
+                        (!Convert.ToBoolean(login_dt.Rows[0]["enable"]) && login_dt.Rows[0]["idEmployees"].ToString()!=Oids.oidEmployee) )
                     {
                         Shared.Log.Info("User without permissions " + login);
                         SetErrMsg(time.track.logic.Resources.Localization.Resx.ItHasNoApplicationAccessPermissions);
@@ -620,7 +620,7 @@ public class FormLogin : System.Web.UI.Page
                         onlyIsDataVal = Convert.ToInt32(r["onlyIsData"]);
                         
                         
-                        if (r["idRoles"].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+                        if (r["idRoles"].ToString() == Oids.oidRolesAdmin)
                         {
                             //Admin
                             dtRolesFunctions = _timeTrack.Logic.DbMethods.GetAllFunctions();
@@ -637,7 +637,7 @@ public class FormLogin : System.Web.UI.Page
                     }
                     if (adminApprovalInt == -1)
                     {
-                        if (roles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                        if (roles.Contains(Oids.oidRolesAdmin))
                         {
                             adminApprovalInt = 1;
                         }
@@ -651,7 +651,7 @@ public class FormLogin : System.Web.UI.Page
                         automaticApproval = Convert.ToBoolean(login_dt.Rows[0]["automaticApproval"]);
                         if (Convert.ToInt32(login_dt.Rows[0]["adminApproval"]) == -1)
                         {
-                            if (dt.Rows.Count > 0 && dt.Rows[0]["idRoles"].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+                            if (dt.Rows.Count > 0 && dt.Rows[0]["idRoles"].ToString() == Oids.oidRolesAdmin)
                             {
                                 adminApproval = true;
                             }
@@ -669,7 +669,7 @@ public class FormLogin : System.Web.UI.Page
 
                             if (Convert.ToInt32(dt.Rows[0]["onlyIsData"]) == -1)
                             {
-                                if (dt.Rows[0]["idRoles"].ToString() == "b6c925d1-3dba-4679-9679-a6ab90d85930" || dt.Rows[0]["idRoles"].ToString() == "c6c925d1-3dba-4679-9679-a6ab90d85930")
+                                if (dt.Rows[0]["idRoles"].ToString() == Oids.oidRolesEmployee || dt.Rows[0]["idRoles"].ToString() == Oids.oidRolesEmployeeMarketing)
                                 {
                                     onlyIsData = true;
                                 }
@@ -739,7 +739,7 @@ public class FormLogin : System.Web.UI.Page
 
                     if (onlyIsDataVal == -1)
                     {
-                        if (roles.Contains("b6c925d1-3dba-4679-9679-a6ab90d85930") || roles.Contains("c6c925d1-3dba-4679-9679-a6ab90d85930"))
+                        if (roles.Contains(Oids.oidRolesEmployee) || roles.Contains(Oids.oidRolesEmployeeMarketing))
                         {
                             onlyIsDataVal = 1;
                         }
@@ -981,7 +981,7 @@ public class FormLogin : System.Web.UI.Page
                     string objectivoOperacao = login;
                     string descricao = login;
                     string valor = login;
-                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
+                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, Oids.oidUsers,"Portal");
                     txtBoxPassword1.Text = string.Empty;
                     Shared.Log.Info("Login failed: " + login);
                     SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
@@ -993,7 +993,7 @@ public class FormLogin : System.Web.UI.Page
                 string objectivoOperacao = login;
                 string descricao = login;
                 string valor = login;
-                _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
+                _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, Oids.oidUsers,"Portal");
                 txtBoxPassword1.Text = string.Empty;
                 Shared.Log.Info("Login failed: " + login);
                 SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
@@ -1005,7 +1005,7 @@ public class FormLogin : System.Web.UI.Page
             string objectivoOperacao = login;
             string descricao = login;
             string valor =  login;
-            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, "4a4ba34f-3395-4544-843c-db227dd9c1fb","Portal");
+            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, modulo, objectivoOperacao, descricao, valor, Oids.oidUsers,"Portal");
 
 
             SetErrMsg(time.track.logic.Resources.Localization.Resx.AnErrorOccurred);

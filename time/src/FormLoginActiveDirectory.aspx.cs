@@ -418,7 +418,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                 string idAuxiliarTableItem = login;
                 string idAuxiliarTable = login;
                 string jsonNew = login;
-                _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
+                _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, Oids.oidUsers, "Portal");
 
                 txtBoxPassword1.Text = string.Empty;
                 time.track.utils.Shared.Log.Info("Login failed: " + login);
@@ -433,7 +433,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     _timeTrack.Logic.DbMethods.UpdateAppsVersion("Portal", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(),
                        Licence.GetHardwareID(), _timeTrack.PortalUrl);
 
-                    if (Convert.ToBoolean(dt.Rows[0]["active"]) == false || (Convert.ToBoolean(dt.Rows[0]["enable"]) == false && dt.Rows[0]["idEmployees"].ToString() != new Guid("2f890c23-f934-4b95-ad6d-8a7cbda52b22").ToString()))
+                    if (Convert.ToBoolean(dt.Rows[0]["active"]) == false || (Convert.ToBoolean(dt.Rows[0]["enable"]) == false && dt.Rows[0]["idEmployees"].ToString() != new Guid(Oids.oidEmployee).ToString()))
                     {
                         time.track.utils.Shared.Log.Info("User without permissions " + login);
                         SetErrMsg(time.track.logic.Resources.Localization.Resx.ItHasNoApplicationAccessPermissions);
@@ -474,7 +474,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                         arrRoles.Add(item["idRoles"].ToString());
                         onlyIsData = Convert.ToInt32(item["onlyIsData"]);
 
-                        if (item["idRoles"].ToString() == new Guid("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d").ToString())
+                        if (item["idRoles"].ToString() == new Guid(Oids.oidRolesAdmin).ToString())
                         {
                             dtFunctions = _timeTrack.Logic.DbMethods.GetAllFunctions();
                             fAdministrator = true;
@@ -489,7 +489,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
 
                     if (AdminApprovalTemp == -1) // utilizador superior
                     {
-                        if (arrRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                        if (arrRoles.Contains(Oids.oidRolesAdmin))
                         {
                             AdminApprovalTemp = 1;
                         }
@@ -505,7 +505,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
 
                         if (Convert.ToInt32(dt.Rows[0]["adminApproval"]) == -1) // utilizador superior
                         {
-                            if (dtUserRoles.Rows[0]["idRoles"].ToString() == new Guid("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d").ToString())
+                            if (dtUserRoles.Rows[0]["idRoles"].ToString() == new Guid(Oids.oidRolesAdmin).ToString())
                             {
                                 AdminApproval = true;
                             }
@@ -523,7 +523,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                         {
                             if (Convert.ToInt32(dtUserRoles.Rows[0]["onlyIsData"]) == -1)  // utilizador superior
                             {
-                                if (dtUserRoles.Rows[0]["idRoles"].ToString() == new Guid("b6c925d1-3dba-4679-9679-a6ab90d85930").ToString() || dtUserRoles.Rows[0]["idRoles"].ToString() == new Guid("c6c925d1-3dba-4679-9679-a6ab90d85930").ToString())
+                                if (dtUserRoles.Rows[0]["idRoles"].ToString() == new Guid(Oids.oidRolesEmployee).ToString() || dtUserRoles.Rows[0]["idRoles"].ToString() == new Guid(Oids.oidRolesEmployeeMarketing).ToString())
                                 {
                                     isData = true;
                                 }
@@ -584,7 +584,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     Session.Add("dtEmployeeEmployees", _timeTrack.Logic.Parameters.AllAuxTab.Employees.Copy());
                     if (onlyIsData == -1) // utilizador superior
                     {
-                        if (arrRoles.Contains("b6c925d1-3dba-4679-9679-a6ab90d85930") || arrRoles.Contains("c6c925d1-3dba-4679-9679-a6ab90d85930"))
+                        if (arrRoles.Contains(Oids.oidRolesEmployee) || arrRoles.Contains(Oids.oidRolesEmployeeMarketing))
                         {
                             onlyIsData = 1;
                         }
@@ -828,7 +828,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     string idAuxiliarTableItem = login;
                     string idAuxiliarTable = login;
                     string jsonNew = login;
-                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
+                    _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, Oids.oidUsers, "Portal");
 
                     txtBoxPassword1.Text = string.Empty;
                     time.track.utils.Shared.Log.Info("Login failed: " + login);
@@ -844,7 +844,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
             string idAuxiliarTableItem = login;
             string idAuxiliarTable = login;
             string jsonNew = login;
-            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, "4a4ba34f-3395-4544-843c-db227dd9c1fb", "Portal");
+            _timeTrack.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUserLoginError, record, idAuxiliarTableItem, idAuxiliarTable, jsonNew, Oids.oidUsers, "Portal");
 
             SetErrMsg(time.track.logic.Resources.Localization.Resx.UserPasswordIncorrect);
             time.track.utils.Shared.Log.Debug("Error in login", ex);

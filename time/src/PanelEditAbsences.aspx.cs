@@ -221,7 +221,7 @@ public partial class PanelEditAbsences : BasePage
                     ShowAlertBox(Resx.AbsenceHasBeenDeletedSuccessfully, "Success", "");
                 }
 
-                if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+                if (TimeTrackLogic.Logic.Parameters.ParametersDto.AutomaticRecalcData && !UserRoles.Contains(Oids.oidRolesAdmin))
                 {
                     // The recalculation uses the page's edited employee and day rather than the
                     // values from the deleted row. It is skipped for users with the listed role.
@@ -324,7 +324,7 @@ public partial class PanelEditAbsences : BasePage
                                 // The vacation covers the absence's calendar day from 00:00 to
                                 // 23:59, with a quantity of 1, whatever the absence's own times
                                 // were.
-                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmployees, startDate.Date, startDate.Date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", out idMessage, true);
+                                TimeTrackLogic.Logic.DbMethods.addEmployeeVacations(idEmployees, startDate.Date, startDate.Date.AddDays(1).AddMinutes(-1), 1, "", true, Oids.oidVacationsDay, out idMessage, true);
 
                                 // idMessage stays "-1" unless the add call sets it. In that case
                                 // no success alert is shown, but the recalculation below still

@@ -176,7 +176,7 @@ public partial class Profile : BasePage
 				columnValue = Convert.ToInt32(drRole[0]["onlyIsData"]);
 			if (columnValue == -1)
 			{
-				if (idRoles == "b6c925d1-3dba-4679-9679-a6ab90d85930")
+				if (idRoles == Oids.oidRolesEmployee)
 				{
 					cB = true;
 				}

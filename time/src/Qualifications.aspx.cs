@@ -172,7 +172,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
         // One fixed degree id is always taken out of the list, so it can never be edited or
         // deleted from this page.
         DataRow[] qualifications_nd = qualifications_list.Select(string.Format("idAcademicDegree = '{0}'",
-                   "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c"));
+                   Oids.oidAcademicDegree));
         if (qualifications_nd.Length != 0) qualifications_list.Rows.Remove(qualifications_nd[0]);
 
         // An empty result is still bound, so the session table never keeps an earlier list.
@@ -235,7 +235,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                     // again. As on the first load, an empty result still replaces the session
                     // table, so the grid clears when the last row goes.
                     DataRow[] qualifications_nd = qualifications_list.Select(string.Format("idAcademicDegree = '{0}'",
-                               "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c"));
+                               Oids.oidAcademicDegree));
                     if (qualifications_nd.Length != 0) qualifications_list.Rows.Remove(qualifications_nd[0]);
 
                     //get init data from data base

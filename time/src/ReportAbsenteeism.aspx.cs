@@ -298,7 +298,7 @@ public partial class ReportAbsenteeism : BasePage
                                 workedHoursSum = minHT - workedHours;
                                 if (!hInjustAbsences.ContainsKey(date.Date))
                                 {
-                                    hInjustAbsences.Add(date.Date, new Absences(TimeTrackLogic.Logic, date.Date, date.Date, "64696ecc-4ffd-4e76-b646-67b947444cbb", workedHoursSum.Days, workedHoursSum.Hours, workedHoursSum.Minutes));
+                                    hInjustAbsences.Add(date.Date, new Absences(TimeTrackLogic.Logic, date.Date, date.Date, Oids.oidReasonsFault, workedHoursSum.Days, workedHoursSum.Hours, workedHoursSum.Minutes));
                                 }
                             }
 

@@ -141,7 +141,7 @@ public class ReportAccessMoviments : BasePage
             ASPxLabel1.Visible = false;
         }
 
-        result2 = TimeTrackLogic.Logic.DbMethods.GetAccessMovimentsFrominterval("2f890c23-f934-4b95-ad6d-8a7cbda52b22", ASPxDateEdit1.Date, ASPxDateEdit2.Date);
+        result2 = TimeTrackLogic.Logic.DbMethods.GetAccessMovimentsFrominterval(Oids.oidEmployee, ASPxDateEdit1.Date, ASPxDateEdit2.Date);
         // Adding extraInfo throws if the query already returns that column; the empty catch lets
         // the table be used as is.
         try
@@ -171,7 +171,7 @@ public class ReportAccessMoviments : BasePage
             EndDateFilters = ASPxDateEdit2.Date;
             //sessions
             Page.Session["generatedReport"] = null;
-            result2 = TimeTrackLogic.Logic.DbMethods.GetAccessMovimentsFrominterval("2f890c23-f934-4b95-ad6d-8a7cbda52b22", ASPxDateEdit1.Date, ASPxDateEdit2.Date);
+            result2 = TimeTrackLogic.Logic.DbMethods.GetAccessMovimentsFrominterval(Oids.oidEmployee, ASPxDateEdit1.Date, ASPxDateEdit2.Date);
             try
             {
                 if (result2 != null)

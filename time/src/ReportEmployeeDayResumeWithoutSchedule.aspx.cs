@@ -159,7 +159,7 @@ public class ReportEmployeeDayResumeWithoutSchedule : BasePage
             // When the first role row does not hold the given role id, this builds a quoted,
             // comma-separated id list such as "'a', 'b'". With no departments it falls back to one
             // fixed id, so the list is never left empty. Any failure is only logged.
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             {
                 foreach (System.Data.DataRow objValue in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

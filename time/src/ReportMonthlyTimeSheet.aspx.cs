@@ -167,7 +167,7 @@ public void LoadListDepartments()
    try
    {
        TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
-       if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+       if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
        {
            foreach (DataRow dr in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
            {

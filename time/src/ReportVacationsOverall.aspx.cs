@@ -119,7 +119,7 @@ public class ReportVacationsOverall : BasePage
             TimeTrackLogic.Logic.Parameters.AllAuxTab.ListDepartments = "";
             // Unless the first role row is the all-access role, the department filter is built as
             // a quoted list such as 'd1', 'd2'.
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d") //all access
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin) //all access
             {
                 foreach (DataRow row in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)
                 {

@@ -103,7 +103,7 @@ public partial class ReportWarningsDocumentsEmployees : BasePage
 
         ASPxListBox lb = (ASPxListBox)ASPxDropDownEdit1.FindControl("listBox");
 
-        if (TimeTrackLogic.Logic.Parameters.ParametersDto.OnlyAppearWarningsCreatedAndSentToEmployee && !UserRoles.Contains("d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"))
+        if (TimeTrackLogic.Logic.Parameters.ParametersDto.OnlyAppearWarningsCreatedAndSentToEmployee && !UserRoles.Contains(Oids.oidRolesAdmin))
         {
             dtWarnings = TimeTrackLogic.Logic.DbMethods.GetWarningsByEmployee(loggedIdEmployees);
         }

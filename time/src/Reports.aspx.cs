@@ -169,7 +169,7 @@ public class EfectiveWork : BasePage
 
             // Only the first row of Roles is checked; for the role id compared here the list stays
             // empty and no department list is built.
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.Roles.Rows[0]["idRoles"].ToString() != Oids.oidRolesAdmin)
             {
 
                 foreach (DataRow dep in TimeTrackLogic.Logic.Parameters.AllAuxTab.Departments.Rows)

@@ -469,7 +469,7 @@ public partial class Schedules_Default : BasePage
 
             // The profile removed in loadProfiles is ignored here too, so the grid is never built
             // for it.
-            if (selectedProfile == "88ef540a-3a00-4187-9cd8-89bd5877e692")
+            if (selectedProfile == Oids.oidProfile)
             {
                 return;
             }
@@ -2279,7 +2279,7 @@ public partial class Schedules_Default : BasePage
 
         // Refuses no selection and the same excluded profile id that loadProfiles and showMonth
         // skip.
-        if (ASPxComboBoxEditProfile.SelectedItem == null || ASPxComboBoxEditProfile.SelectedItem.Value.ToString() == "88ef540a-3a00-4187-9cd8-89bd5877e692")
+        if (ASPxComboBoxEditProfile.SelectedItem == null || ASPxComboBoxEditProfile.SelectedItem.Value.ToString() == Oids.oidProfile)
         {
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.PleaseSelectAMonthlyScale, "Warning", "");
             return;

@@ -169,12 +169,12 @@ public partial class SyncTasksToDevices : BasePage
             // other device never appears in the list.
             if (Convert.ToBoolean(dtTemp.Rows[i]["enable"]))
             {
-                if (dtTemp.Rows[i]["type"].ToString() == "7d2495a1-fa23-40a0-a1f2-5f387ebd768b"
-                    || dtTemp.Rows[i]["type"].ToString() == "784a4bb1-4c4b-43e6-8207-e575c8643e49"
-                    || dtTemp.Rows[i]["type"].ToString() == "00df803b-453f-489a-a052-68c4a76d2991"
-                    || dtTemp.Rows[i]["type"].ToString() == "2c15c7ac-8fbc-4f47-8f47-c18269bfcf03"
-                    || dtTemp.Rows[i]["type"].ToString() == "1425918c-d245-47c5-be23-9cae40e31862"
-                    || dtTemp.Rows[i]["type"].ToString() == "00df803b-453f-489a-a052-68c4a76d2992"
+                if (dtTemp.Rows[i]["type"].ToString() == Oids.oidDevicesTypeZKiFace
+                    || dtTemp.Rows[i]["type"].ToString() == Oids.oidDevicesTypeZkUniversal
+                    || dtTemp.Rows[i]["type"].ToString() == Oids.oidDevicesTypeZKiClock
+                    || dtTemp.Rows[i]["type"].ToString() == Oids.oidDevicesTypeZKRFID
+                    || dtTemp.Rows[i]["type"].ToString() == Oids.oidDevicesTypeZKBioRFID
+                    || dtTemp.Rows[i]["type"].ToString() == Oids.oidDevicesTypeZKiClockWorkCode
                 )
                 _dtDevices.Rows.Add(dtTemp.Rows[i].ItemArray);
             }

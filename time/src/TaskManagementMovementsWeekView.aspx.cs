@@ -238,7 +238,7 @@ public partial class TaskManagementMovementsWeekView : BasePage
         DateTime endDate = startDate.AddDays(7).AddSeconds(-1);
 
         DataTable dtMovements = TimeTrackLogic.Logic.DbMethods.GetTaskManagementMovements(idsEmployees, startDate, endDate);
-        DataTable dtUsers = TimeTrackLogic.Logic.DbMethods.getAllUsers("4a4ba34f-3395-4544-843c-db227dd9c1fb");
+        DataTable dtUsers = TimeTrackLogic.Logic.DbMethods.getAllUsers(Oids.oidUsers);
 
         // Process each employee
         foreach (string idEmployee in idsEmployeesList)
@@ -370,11 +370,11 @@ public partial class TaskManagementMovementsWeekView : BasePage
 
         // Only movements from this device get a recorder name; all others contribute an empty
         // string, leaving just "; " in the employees column.
-        if (movementRow["device"].ToString() == "1b427d1e-48e0-43b4-b960-30020af78eaa")
+        if (movementRow["device"].ToString() == Oids.oidDevices)
         {
             string idUser = movementRow["idUser"].ToString();
 
-            if (idUser == "4a4ba34f-3395-4544-843c-db227dd9c1fb" || idUser == "4a4ba34f-3395-4544-843c-db227dd9c1fc")
+            if (idUser == Oids.oidUsers || idUser == Oids.oidUsersLP)
             {
                 employeeName = " (Administrador) ";
             }
