@@ -121,7 +121,7 @@ public partial class Configurations_AddDepartment : BasePage
             string idParent = dtDepartment.Rows[0]["idFather"].ToString();
 
             // This id is the root of the department tree, which has no details row to look up.
-            if (idParent != "623e6c22-5f51-469d-851e-818b95d5bf33")// Tudo
+            if (idParent != Oids.oidDepartment)// Tudo
             {
                 DataTable dt = TimeTrackLogic.Logic.DbMethods.getDepartmentsDetails(idParent);
                 if(dt != null && dt.Rows.Count > 0)
@@ -163,7 +163,7 @@ public partial class Configurations_AddDepartment : BasePage
         }
 
         // With no focused node, the department is placed under the tree root.
-        string idDepAdd = "623e6c22-5f51-469d-851e-818b95d5bf33";
+        string idDepAdd = Oids.oidDepartment;
 
         if (TreeDeps.FocusedNode != null)
         {
@@ -252,7 +252,7 @@ public partial class Configurations_AddDepartment : BasePage
                 if (dtDepartment.Rows[0]["idFather"].ToString() != idDepAdd)
                 {
                     string nameParent = "";
-                    if (dtDepartment.Rows[0]["idFather"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")// Tudo
+                    if (dtDepartment.Rows[0]["idFather"].ToString() != Oids.oidDepartment)// Tudo
                     {
                         DataTable dt = TimeTrackLogic.Logic.DbMethods.getDepartmentsDetails(dtDepartment.Rows[0]["idFather"].ToString());
                         if (dt != null && dt.Rows.Count > 0)
@@ -292,7 +292,7 @@ public partial class Configurations_AddDepartment : BasePage
                 if (dtDepartment.Rows[0]["idFather"].ToString() != idDepAdd)
                 {
                     string nameParent = "";
-                    if (dtDepartment.Rows[0]["idFather"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")// Tudo
+                    if (dtDepartment.Rows[0]["idFather"].ToString() != Oids.oidDepartment)// Tudo
                     {
                         DataTable dt = TimeTrackLogic.Logic.DbMethods.getDepartmentsDetails(dtDepartment.Rows[0]["idFather"].ToString());
                         if (dt != null && dt.Rows.Count > 0)
@@ -332,7 +332,7 @@ public partial class Configurations_AddDepartment : BasePage
                 if (dtDepartment.Rows[0]["idFather"].ToString() != idDepAdd)
                 {
                     string nameParent = "";
-                    if (dtDepartment.Rows[0]["idFather"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")// Tudo
+                    if (dtDepartment.Rows[0]["idFather"].ToString() != Oids.oidDepartment)// Tudo
                     {
                         DataTable dt = TimeTrackLogic.Logic.DbMethods.getDepartmentsDetails(dtDepartment.Rows[0]["idFather"].ToString());
                         if (dt != null && dt.Rows.Count > 0)
@@ -372,7 +372,7 @@ public partial class Configurations_AddDepartment : BasePage
                 if (dtDepartment.Rows[0]["idFather"].ToString() != idDepAdd)
                 {
                     string nameParent = "";
-                    if (dtDepartment.Rows[0]["idFather"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")// Tudo
+                    if (dtDepartment.Rows[0]["idFather"].ToString() != Oids.oidDepartment)// Tudo
                     {
                         DataTable dt = TimeTrackLogic.Logic.DbMethods.getDepartmentsDetails(dtDepartment.Rows[0]["idFather"].ToString());
                         if (dt != null && dt.Rows.Count > 0)

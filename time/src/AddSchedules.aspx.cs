@@ -201,7 +201,7 @@ public partial class Schedules_AddSchedules : BasePage
                 {
                     //The info selected in the grid is used to fill the details
                     BindDetails(idSchedule);
-                    idDepartmentFormConsultAbsences = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                    idDepartmentFormConsultAbsences = Oids.oidDepartment;
                 }
                 else
                 {

@@ -527,7 +527,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
                 // today's date in all three time columns; any exception is ignored and the grid is
                 // still rebound and audited.
                 sequence.Rows[i][0] = aux;
-                sequence.Rows[i][1] = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                sequence.Rows[i][1] = Oids.oidSchedules;
                 sequence.Rows[i][2] = d;
                 sequence.Rows[i][3] = d;
                 sequence.Rows[i][4] = d;
@@ -583,7 +583,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             {
                 for (int i = 0; i < valueToUpdate; i++)
                 {
-                    sequence.Rows.Add(i + 1, Guid.Parse("0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af"), d, d, d);
+                    sequence.Rows.Add(i + 1, Guid.Parse(Oids.oidSchedules), d, d, d);
                 }
             }
             else if (sequence.Rows.Count < valueToUpdate)
@@ -592,7 +592,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
                 // example, going from 3 to 5 adds ids 4 and 5.
                 for (int i = sequence.Rows.Count; i < valueToUpdate; i++)
                 {
-                    sequence.Rows.Add(i + 1, Guid.Parse("0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af"), d, d, d);
+                    sequence.Rows.Add(i + 1, Guid.Parse(Oids.oidSchedules), d, d, d);
                 }
             }
             else //if is lower
@@ -637,7 +637,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
             {
                 for (int i = 0; i < valueToUpdate; i++)
                 {
-                    sequence.Rows.Add(i + 1, Guid.Parse("0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af"), d, d, d);
+                    sequence.Rows.Add(i + 1, Guid.Parse(Oids.oidSchedules), d, d, d);
                 }
             }
             else if (sequence.Rows.Count < valueToUpdate)
@@ -645,7 +645,7 @@ public partial class SequentialScales_AddSequentialScales : BasePage
                 // Same growth rule as the no-postback version: existing rows keep their schedules.
                 for (int i = sequence.Rows.Count; i < valueToUpdate; i++)
                 {
-                    sequence.Rows.Add(i + 1, Guid.Parse("0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af"), d, d, d);
+                    sequence.Rows.Add(i + 1, Guid.Parse(Oids.oidSchedules), d, d, d);
                 }
             }
             else //if is lower

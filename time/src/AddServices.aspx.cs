@@ -282,7 +282,7 @@ public class ServiceScales_AddServices : BasePage
         ASPxComboBoxSchedule.DataBind();
 
         //Select Normal Schedule as default
-        ASPxComboBoxSchedule.Value = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+        ASPxComboBoxSchedule.Value = Oids.oidSchedules;
 
 
         DataTable dtScheduleServiceRules = TimeTrackLogic.Logic.DbMethods.GetScalesRules();
@@ -767,7 +767,7 @@ public class ServiceScales_AddServices : BasePage
         string iconFileContent = "";
         string iconFilename = "";
         string iconFilePath = "";
-        string idRevAdmin = "34ecb278-a5de-463c-b623-f35231f15a07";
+        string idRevAdmin = Oids.oidScalesServices;
         // Convert.ToInt32 on a null spin value gives 0.
         int minEmplQuant = Convert.ToInt32(ASPxSpinEditMinColab.Value);
         int maxEmplQuant = Convert.ToInt32(ASPxSpinEditMaxColab.Value);
@@ -784,7 +784,7 @@ public class ServiceScales_AddServices : BasePage
         if (idServices == "-1")
         {
             idServices = TimeTrackLogic.Logic.DbMethods.AddScalesServices(idRevAdmin, name, state, description, minEmplQuant,
-                maxEmplQuant, 12, 12, "0", iconFileContent, iconFilePath, "623e6c22-5f51-469d-851e-818b95d5bf33", idState, DateTime.Now,
+                maxEmplQuant, 12, 12, "0", iconFileContent, iconFilePath, Oids.oidDepartment, idState, DateTime.Now,
                 DateTime.Now, lastApprovalRejectionProcessedByList, pendencyProcessedByList, iconFilename, alertsAreAccepted, approvDetails, pendencyDescription, 
                 idApprovAdmin, rejectDetails, lastApprovalRejectionProcessedByList, pendencyProcessedByList, "", "", "", 0);
 
@@ -810,7 +810,7 @@ public class ServiceScales_AddServices : BasePage
         else
         {
             int updateResult = TimeTrackLogic.Logic.DbMethods.UpdateScalesServices(idServices, idRevAdmin, name, state, description, minEmplQuant,
-                maxEmplQuant, 12, 12, "0", iconFileContent, iconFilePath, "623e6c22-5f51-469d-851e-818b95d5bf33", idState,
+                maxEmplQuant, 12, 12, "0", iconFileContent, iconFilePath, Oids.oidDepartment, idState,
                 DateTime.Now, DateTime.Now, lastApprovalRejectionProcessedByList, pendencyProcessedByList, iconFilename, alertsAreAccepted, approvDetails,
                 pendencyDescription, idApprovAdmin, rejectDetails, lastApprovalRejectionProcessedByList, pendencyProcessedByList, "", "", "", 0);
 

@@ -624,15 +624,15 @@ public partial class Warnings_AddWarning : BasePage
         deps.Columns.Add("id", typeof(string));
         deps.Columns.Add("name", typeof(string));
 
-        deps.Rows.Add(new object[] { "", "623e6c22-5f51-469d-851e-818b95d5bf33", Localization.Resx.AllM });
+        deps.Rows.Add(new object[] { "", Oids.oidDepartment, Localization.Resx.AllM });
 
-        PopulateTreeAll("623e6c22-5f51-469d-851e-818b95d5bf33", dtDepartments, dtEmployees, ref deps);
+        PopulateTreeAll(Oids.oidDepartment, dtDepartments, dtEmployees, ref deps);
 
         for (int i = 0; i < dtDepartments.Rows.Count; i++)
         {
-            if (dtDepartments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33" && deps.Select(string.Format("id = '{0}'", dtDepartments.Rows[i]["idDepartment"].ToString())).Length == 0)
+            if (dtDepartments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment && deps.Select(string.Format("id = '{0}'", dtDepartments.Rows[i]["idDepartment"].ToString())).Length == 0)
             {
-                deps.Rows.Add(new object[] { "623e6c22-5f51-469d-851e-818b95d5bf33", dtDepartments.Rows[i]["idDepartment"].ToString(), dtDepartments.Rows[i]["name"].ToString() });
+                deps.Rows.Add(new object[] { Oids.oidDepartment, dtDepartments.Rows[i]["idDepartment"].ToString(), dtDepartments.Rows[i]["name"].ToString() });
                 PopulateEmployeeAll(dtDepartments.Rows[i]["idDepartment"].ToString(), dtEmployees, ref deps);
             }
         }

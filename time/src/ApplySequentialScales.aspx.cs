@@ -525,7 +525,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
                             // but not counted.
                             if (idSche != "0" && idSche != "-1")
                             {
-                                if (idSche != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                                if (idSche != Oids.oidSchedules)
                                 {
                                     countAlterd++;
                                 }
@@ -628,7 +628,7 @@ public partial class SequentialScales_ApplySequentialScales : BasePage
                                 }
                                 else
                                 {
-                                    ids[i] = ("0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af");
+                                    ids[i] = (Oids.oidSchedules);
                                 }
                             }
                             idMonthSchedule = TimeTrackLogic.Logic.DbMethods.addMonthSchedules(ids[0], ids[1], ids[2], ids[3], ids[4], ids[5], ids[6], ids[7], ids[8], ids[9], ids[10], ids[11], ids[12], ids[13], ids[14], ids[15], ids[16], ids[17], ids[18], ids[19], ids[20], ids[21], ids[22], ids[23], ids[24], ids[25], ids[26], ids[27], ids[28], ids[29], ids[30]);

@@ -363,7 +363,7 @@ public class ApproveEmployees : BasePage
                                 true,
                                 true,
                                 dt.Rows[0]["companyNumber"].ToString(),
-                                "623e6c22-5f51-469d-851e-818b95d5bf32",
+                                Oids.oidCostCenter,
                                 dt.Rows[0]["pharmaceuticalAssociationRegistrationNumber"].ToString(),
                                 dt.Rows[0]["pharmaceuticalAssociationProfessionalCard"].ToString(),
                                 dt.Rows[0]["insuranceType"].ToString(),

@@ -3542,9 +3542,9 @@ public class BasePage : Page
         try
         {
             TreeListNode rootNode = CreateNodeCore(
-                TreeDeps, "623e6c22-5f51-469d-851e-818b95d5bf33",
+                TreeDeps, Oids.oidDepartment,
                     Resx.AllM, null);
-            PopulateTree(TreeDeps, populateEmployees, "623e6c22-5f51-469d-851e-818b95d5bf33", rootNode);
+            PopulateTree(TreeDeps, populateEmployees, Oids.oidDepartment, rootNode);
         }
         catch (Exception ex)
         {
@@ -3558,31 +3558,31 @@ public class BasePage : Page
         deps.Columns.Add("idFather");
         deps.Columns.Add("id");
         deps.Columns.Add("name");
-        deps.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf33", Resx.AllM);
+        deps.Rows.Add("", Oids.oidDepartment, Resx.AllM);
 
-        PopulateTree(false, "623e6c22-5f51-469d-851e-818b95d5bf33", ref deps);
+        PopulateTree(false, Oids.oidDepartment, ref deps);
         for (int i = 0; i < loggedEmployeeDepartments.Rows.Count; i++)
         {
-            if (loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")
+            if (loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment)
             {
                 if (deps.Select(string.Format("id = '{0}'", loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString())).Length == 0)
-                    deps.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString(), loggedEmployeeDepartments.Rows[i]["name"].ToString());
+                    deps.Rows.Add(Oids.oidDepartment, loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString(), loggedEmployeeDepartments.Rows[i]["name"].ToString());
             }
         }
 
         dtDepartmentsTree = deps.Copy();
 
         deps.Rows.Clear();
-        deps.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf33", Resx.AllM);
+        deps.Rows.Add("", Oids.oidDepartment, Resx.AllM);
 
-        PopulateTree(true, "623e6c22-5f51-469d-851e-818b95d5bf33", ref deps);
+        PopulateTree(true, Oids.oidDepartment, ref deps);
         for (int i = 0; i < loggedEmployeeDepartments.Rows.Count; i++)
         {
-            if (loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")
+            if (loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment)
             {
                 if (deps.Select(string.Format("id = '{0}'", loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString())).Length == 0)
                 {
-                    deps.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString(), loggedEmployeeDepartments.Rows[i]["name"].ToString());
+                    deps.Rows.Add(Oids.oidDepartment, loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString(), loggedEmployeeDepartments.Rows[i]["name"].ToString());
                     PopulateEmployee(loggedEmployeeDepartments.Rows[i]["idDepartment"].ToString(), ref deps);
                 }
             }
@@ -3724,34 +3724,34 @@ public class BasePage : Page
         costCenter.Columns.Add("idFather");
         costCenter.Columns.Add("id");
         costCenter.Columns.Add("name");
-        costCenter.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf32", Resx.AllM);
+        costCenter.Rows.Add("", Oids.oidCostCenter, Resx.AllM);
 
-        PopulateTreeCostCenter(false, "623e6c22-5f51-469d-851e-818b95d5bf32", ref costCenter, dtTask);
+        PopulateTreeCostCenter(false, Oids.oidCostCenter, ref costCenter, dtTask);
 
         for (int i = 0; i < TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows.Count; i++)
         {
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf32")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != Oids.oidCostCenter)
             {
                 if (costCenter.Select(string.Format("id = '{0}'", TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0)
-                    costCenter.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf32", TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
+                    costCenter.Rows.Add(Oids.oidCostCenter, TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
             }
         }
 
         dtCostCenterTree = costCenter.Copy();
 
         costCenter.Rows.Clear();
-        costCenter.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf32", Resx.AllM);
+        costCenter.Rows.Add("", Oids.oidCostCenter, Resx.AllM);
 
-        PopulateTreeCostCenter(true, "623e6c22-5f51-469d-851e-818b95d5bf32", ref costCenter, dtTask);
+        PopulateTreeCostCenter(true, Oids.oidCostCenter, ref costCenter, dtTask);
         for (int i = 0; i < TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows.Count; i++)
         {
-            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf32")
+            if (TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != Oids.oidCostCenter)
             {
                 if (costCenter.Select(string.Format("id = '{0}'", TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0)
                 {
                     if (HasChildTask(dtTask, TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString()))
                     {
-                        costCenter.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf32", TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
+                        costCenter.Rows.Add(Oids.oidCostCenter, TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
                         PopulateTasks(TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), ref costCenter, dtTask);
                     }
                 }

@@ -117,7 +117,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
             // The id compared here marks the top of the tree, the same value the save handler uses
             // when no node is focused. A cost centre with that parent has no row to look up, so
             // the drop-down keeps the localised "all" caption set above.
-            if (idParent != "623e6c22-5f51-469d-851e-818b95d5bf32")
+            if (idParent != Oids.oidCostCenter)
             {
                 DataTable dtParent = TimeTrackLogic.Logic.DbMethods.GetAllCostCenterByID(idParent);
                 if (dtParent != null && dtParent.Rows.Count > 0)
@@ -162,7 +162,7 @@ public partial class AuxiliaryTables_CostCenterDetails : BasePage
 
         // With no focused node in the tree, the cost centre is saved at the top of the tree, using
         // the same id that BindDetails treats as "no parent".
-        string idParent = "623e6c22-5f51-469d-851e-818b95d5bf32";
+        string idParent = Oids.oidCostCenter;
         if (TreeDeps.FocusedNode != null)
         {
             idParent = TreeDeps.FocusedNode.Key;

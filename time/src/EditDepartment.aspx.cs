@@ -101,7 +101,7 @@ public partial class Configurations_EditDepartment : BasePage
         if (e.NewParentNode["idDepartment"] != null)
             e.Node["idFather"] = e.NewParentNode["idDepartment"];
         else
-            e.Node["idFather"] = "623e6c22-5f51-469d-851e-818b95d5bf33";
+            e.Node["idFather"] = Oids.oidDepartment;
         e.Handled = true;
     }
 

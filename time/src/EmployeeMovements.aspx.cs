@@ -135,7 +135,7 @@ public partial class Employees_EmployeeMovements : BasePage
                         idEmpWorkRes = loggedIdEmployees;
                     }
                 }
-                idDepWorkRes = "623e6c22-5f51-469d-851e-818b95d5bf33";
+                idDepWorkRes = Oids.oidDepartment;
                 DateTime date = Convert.ToDateTime(Request.QueryString["date"]);
                 monthWorkRes = date.Month;
                 yearWorkRes = date.Year;

@@ -294,7 +294,7 @@ public partial class EmployeesDataAssignment : BasePage
 
         // Selecting the node with this key means all departments, so the whole list is copied
         // instead of filtered.
-        if (strDeps.Contains("623e6c22-5f51-469d-851e-818b95d5bf33"))
+        if (strDeps.Contains(Oids.oidDepartment))
         {//Todos
             _dtEmployees = _dtAllEmployees.Copy();
         }

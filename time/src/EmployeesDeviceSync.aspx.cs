@@ -175,7 +175,7 @@ public class EmployeesDeviceSync : BasePage
         }
 
         //Todos os Departamentos
-        if (nodeFilter.Contains("623e6c22-5f51-469d-851e-818b95d5bf33"))
+        if (nodeFilter.Contains(Oids.oidDepartment))
         {
             _dtEmployees = _dtAllEmployees.Copy();
         }

@@ -786,13 +786,13 @@ public class FormLogin : System.Web.UI.Page
                     dtDepartments.Columns.Add("idFather", typeof(String));
                     dtDepartments.Columns.Add("id", typeof(String));
                     dtDepartments.Columns.Add("name", typeof(String));
-                    dtDepartments.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf33", time.track.logic.Resources.Localization.Resx.AllM);
-                    PopulateTree(false, "623e6c22-5f51-469d-851e-818b95d5bf33", ref dtDepartments);
+                    dtDepartments.Rows.Add("", Oids.oidDepartment, time.track.logic.Resources.Localization.Resx.AllM);
+                    PopulateTree(false, Oids.oidDepartment, ref dtDepartments);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33" && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0 && _timeTrack.Logic.Parameters.AllAuxTab.Departments.Select(String.Format("idDepartment = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length==0)
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0 && _timeTrack.Logic.Parameters.AllAuxTab.Departments.Select(String.Format("idDepartment = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length==0)
                         {
-                            dtDepartments.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString());
+                            dtDepartments.Rows.Add(Oids.oidDepartment, _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString());
                             PopulateTree(false, _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), ref dtDepartments);
                         }
 
@@ -801,13 +801,13 @@ public class FormLogin : System.Web.UI.Page
                     Session.Add("dtDepartmentsTree", dtDepartments.Copy());
 
                     dtDepartments.Rows.Clear();
-                    dtDepartments.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf33", time.track.logic.Resources.Localization.Resx.AllM);
-                    PopulateTree(true, "623e6c22-5f51-469d-851e-818b95d5bf33", ref dtDepartments);
+                    dtDepartments.Rows.Add("", Oids.oidDepartment, time.track.logic.Resources.Localization.Resx.AllM);
+                    PopulateTree(true, Oids.oidDepartment, ref dtDepartments);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33" && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0 && _timeTrack.Logic.Parameters.AllAuxTab.Departments.Select(String.Format("idDepartment = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length == 0)
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0 && _timeTrack.Logic.Parameters.AllAuxTab.Departments.Select(String.Format("idDepartment = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length == 0)
                         {
-                            dtDepartments.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString());
+                            dtDepartments.Rows.Add(Oids.oidDepartment, _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString());
                             PopulateTree(true, _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(), ref dtDepartments);
                         }
 
@@ -816,7 +816,7 @@ public class FormLogin : System.Web.UI.Page
                     {
                         if (dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["idEmployees"].ToString())).Length == 0)
                         {
-                            dtDepartments.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf33", _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["idEmployees"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["number"].ToString() + " - " + _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["name"].ToString());
+                            dtDepartments.Rows.Add(Oids.oidDepartment, _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["idEmployees"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["number"].ToString() + " - " + _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["name"].ToString());
                         }
 
                     }
@@ -829,13 +829,13 @@ public class FormLogin : System.Web.UI.Page
                     DataTable dtTask =_timeTrack.Logic.DbMethods.getAllTaskManagement("",false,idUser,true,false,false);
                     dtDepartments.Rows.Clear();
 
-                    dtDepartments.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf32", time.track.logic.Resources.Localization.Resx.AllM);
-                    PopulateTreeCostCenter(false, "623e6c22-5f51-469d-851e-818b95d5bf32", ref dtDepartments, dtTask);
+                    dtDepartments.Rows.Add("", Oids.oidCostCenter, time.track.logic.Resources.Localization.Resx.AllM);
+                    PopulateTreeCostCenter(false, Oids.oidCostCenter, ref dtDepartments, dtTask);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf32" && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0)
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != Oids.oidCostCenter && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0)
                         {
-                            dtDepartments.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf32", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
+                            dtDepartments.Rows.Add(Oids.oidCostCenter, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
                             PopulateTreeCostCenter(false, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), ref dtDepartments, dtTask);
                         }
 
@@ -844,13 +844,13 @@ public class FormLogin : System.Web.UI.Page
                     Session.Add("dtCostCenterTree", dtDepartments.Copy());
 
                     dtDepartments.Rows.Clear();
-                    dtDepartments.Rows.Add("", "623e6c22-5f51-469d-851e-818b95d5bf32", time.track.logic.Resources.Localization.Resx.AllM);
-                    PopulateTreeCostCenter(true, "623e6c22-5f51-469d-851e-818b95d5bf32", ref dtDepartments, dtTask);
+                    dtDepartments.Rows.Add("", Oids.oidCostCenter, time.track.logic.Resources.Localization.Resx.AllM);
+                    PopulateTreeCostCenter(true, Oids.oidCostCenter, ref dtDepartments, dtTask);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf32" && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0 && HasChildTask(dtTask,_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString()))
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != Oids.oidCostCenter && dtDepartments.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0 && HasChildTask(dtTask,_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString()))
                         {
-                            dtDepartments.Rows.Add("623e6c22-5f51-469d-851e-818b95d5bf32", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
+                            dtDepartments.Rows.Add(Oids.oidCostCenter, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString());
                             PopulateTreeCostCenter(true, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), ref dtDepartments, dtTask);
                         }
 
@@ -1119,7 +1119,7 @@ public class FormLogin : System.Web.UI.Page
     private string GetTopCompanyCss(string idDepartment,DataTable dtDepartments)
     {
         string css = "";
-        if(idDepartment== "623e6c22-5f51-469d-851e-818b95d5bf33")
+        if(idDepartment== Oids.oidDepartment)
         {
             return css;
         }

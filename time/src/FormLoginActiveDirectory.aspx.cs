@@ -626,11 +626,11 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     dtDepartmentsTree.Columns.Add("idFather", System.Type.GetType("System.String"));
                     dtDepartmentsTree.Columns.Add("id", System.Type.GetType("System.String"));
                     dtDepartmentsTree.Columns.Add("name", System.Type.GetType("System.String"));
-                    dtDepartmentsTree.Rows.Add(new object[] { "", "623e6c22-5f51-469d-851e-818b95d5bf33", time.track.logic.Resources.Localization.Resx.AllM });
-                    PopulateTree(false, "623e6c22-5f51-469d-851e-818b95d5bf33", ref dtDepartmentsTree);
+                    dtDepartmentsTree.Rows.Add(new object[] { "", Oids.oidDepartment, time.track.logic.Resources.Localization.Resx.AllM });
+                    PopulateTree(false, Oids.oidDepartment, ref dtDepartmentsTree);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment)
                         {
                             if (dtDepartmentsTree.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0)
                             {
@@ -638,7 +638,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                                 if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Select(String.Format("idDepartment = '{0}'",
                                     _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length == 0)
                                 {
-                                    dtDepartmentsTree.Rows.Add(new object[] { "623e6c22-5f51-469d-851e-818b95d5bf33",
+                                    dtDepartmentsTree.Rows.Add(new object[] { Oids.oidDepartment,
                                         _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(),
                                         _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString() });
 
@@ -653,11 +653,11 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
 
                     //department and employee tree
                     dtDepartmentsTree.Rows.Clear();
-                    dtDepartmentsTree.Rows.Add(new object[] { "", "623e6c22-5f51-469d-851e-818b95d5bf33", time.track.logic.Resources.Localization.Resx.AllM });
-                    this.PopulateTree(true, "623e6c22-5f51-469d-851e-818b95d5bf33", ref dtDepartmentsTree);
+                    dtDepartmentsTree.Rows.Add(new object[] { "", Oids.oidDepartment, time.track.logic.Resources.Localization.Resx.AllM });
+                    this.PopulateTree(true, Oids.oidDepartment, ref dtDepartmentsTree);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf33")
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString() != Oids.oidDepartment)
                         {
                             if (dtDepartmentsTree.Select(String.Format("id = '{0}'",
                                 _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString())).Length == 0)
@@ -666,7 +666,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                                 if (_timeTrack.Logic.Parameters.AllAuxTab.Departments.Select(String.Format("idDepartment = '{0}'",
                                     _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idFather"].ToString())).Length == 0)
                                 {
-                                    dtDepartmentsTree.Rows.Add(new object[] {"623e6c22-5f51-469d-851e-818b95d5bf33",
+                                    dtDepartmentsTree.Rows.Add(new object[] {Oids.oidDepartment,
                                         _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["idDepartment"].ToString(),
                                         _timeTrack.Logic.Parameters.AllAuxTab.Departments.Rows[i]["name"].ToString() });
 
@@ -681,7 +681,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     {
                         if (dtDepartmentsTree.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["idEmployees"].ToString())).Length == 0)
                         {
-                            dtDepartmentsTree.Rows.Add(new object[] {"623e6c22-5f51-469d-851e-818b95d5bf33",
+                            dtDepartmentsTree.Rows.Add(new object[] {Oids.oidDepartment,
                                         _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["idEmployees"].ToString(),
                                          _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["number"].ToString() + " - " +
                                         _timeTrack.Logic.Parameters.AllAuxTab.Employees.Rows[i]["name"].ToString() });
@@ -696,15 +696,15 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
                     DataTable dtTasksByEmployees = _timeTrack.Logic.DbMethods.getAllTaskManagement("", false, idUser, true, false, false);
 
                     dtDepartmentsTree.Rows.Clear();
-                    dtDepartmentsTree.Rows.Add(new object[] { "", "623e6c22-5f51-469d-851e-818b95d5bf32", time.track.logic.Resources.Localization.Resx.AllM });
-                    PopulateTreeCostCenter(false, "623e6c22-5f51-469d-851e-818b95d5bf32", ref dtDepartmentsTree, dtTasksByEmployees);
+                    dtDepartmentsTree.Rows.Add(new object[] { "", Oids.oidCostCenter, time.track.logic.Resources.Localization.Resx.AllM });
+                    PopulateTreeCostCenter(false, Oids.oidCostCenter, ref dtDepartmentsTree, dtTasksByEmployees);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf32")
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != Oids.oidCostCenter)
                         {
                             if (dtDepartmentsTree.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0)
                             {
-                                dtDepartmentsTree.Rows.Add(new object[] { "623e6c22-5f51-469d-851e-818b95d5bf32", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString() });
+                                dtDepartmentsTree.Rows.Add(new object[] { Oids.oidCostCenter, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString() });
                                 PopulateTreeCostCenter(false, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), ref dtDepartmentsTree, dtTasksByEmployees);
                             }
                         }
@@ -717,17 +717,17 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
 
                     //costcenter and task tree
                     dtDepartmentsTree.Rows.Clear();
-                    dtDepartmentsTree.Rows.Add(new object[] { "", "623e6c22-5f51-469d-851e-818b95d5bf32", time.track.logic.Resources.Localization.Resx.AllM });
-                    PopulateTreeCostCenter(true, "623e6c22-5f51-469d-851e-818b95d5bf32", ref dtDepartmentsTree, dtTasksByEmployees);
+                    dtDepartmentsTree.Rows.Add(new object[] { "", Oids.oidCostCenter, time.track.logic.Resources.Localization.Resx.AllM });
+                    PopulateTreeCostCenter(true, Oids.oidCostCenter, ref dtDepartmentsTree, dtTasksByEmployees);
                     for (int i = 0; i < _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows.Count; i++)
                     {
-                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != "623e6c22-5f51-469d-851e-818b95d5bf32")
+                        if (_timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString() != Oids.oidCostCenter)
                         {
                             if (dtDepartmentsTree.Select(String.Format("id = '{0}'", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString())).Length == 0)
                             {
                                 if (HasChildTask(dtTasksByEmployees, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString()))
                                 {
-                                    dtDepartmentsTree.Rows.Add(new object[] { "623e6c22-5f51-469d-851e-818b95d5bf32", _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString() });
+                                    dtDepartmentsTree.Rows.Add(new object[] { Oids.oidCostCenter, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["name"].ToString() });
                                     PopulateTreeCostCenter(true, _timeTrack.Logic.Parameters.AllAuxTab.CostCenter.Rows[i]["idCostCenter"].ToString(), ref dtDepartmentsTree, dtTasksByEmployees);
                                 }
                             }
@@ -952,7 +952,7 @@ public partial class FormLoginActiveDirectory : System.Web.UI.Page
     {
         string cssCompany = "";
 
-        if (idDepartment == "623e6c22-5f51-469d-851e-818b95d5bf33")
+        if (idDepartment == Oids.oidDepartment)
         {
             return cssCompany;
         }

@@ -307,7 +307,7 @@ public class ReportSchedulesMonthWithTotals : BasePage
                     {
                         // Days on the schedule with this id add nothing to daysWorked or scheduled
                         // minutes, but they still get a cell and an abbreviation.
-                        if (schedules.SchedulesDto.IdSchedules.ToString() != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                        if (schedules.SchedulesDto.IdSchedules.ToString() != Oids.oidSchedules)
                         {
                             // This holiday rule matches the working-day count above, so expected
                             // and scheduled hours treat holidays the same way.

@@ -2331,20 +2331,20 @@ public partial class Schedules_Default : BasePage
 
             // Every pattern slot starts at this fixed id, which is the same value written for day
             // slots that do not exist and the value the single-month save treats as "not set".
-            string week1Monday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Monday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week1Tuesday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Tuesday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week1Wednesday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Wednesday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week1Thursday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Thursday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week1Friday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Friday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week1Saturday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Saturday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week1Sunday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
-            string week2Sunday = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+            string week1Monday = Oids.oidSchedules;
+            string week2Monday = Oids.oidSchedules;
+            string week1Tuesday = Oids.oidSchedules;
+            string week2Tuesday = Oids.oidSchedules;
+            string week1Wednesday = Oids.oidSchedules;
+            string week2Wednesday = Oids.oidSchedules;
+            string week1Thursday = Oids.oidSchedules;
+            string week2Thursday = Oids.oidSchedules;
+            string week1Friday = Oids.oidSchedules;
+            string week2Friday = Oids.oidSchedules;
+            string week1Saturday = Oids.oidSchedules;
+            string week2Saturday = Oids.oidSchedules;
+            string week1Sunday = Oids.oidSchedules;
+            string week2Sunday = Oids.oidSchedules;
 
             // Only the first two combos of each weekday are read: row 1 is pattern week 1 and row
             // 2 is pattern week 2. daysCount goes 1..7 for Monday..Sunday, following
@@ -2368,7 +2368,7 @@ public partial class Schedules_Default : BasePage
                     {
                         count1++;
                         // Commas are stripped from the stored value, as in the single-month path.
-                        string s = sched.Value == null ? "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" : sched.Value.ToString().Replace(",", "");
+                        string s = sched.Value == null ? Oids.oidSchedules : sched.Value.ToString().Replace(",", "");
                         if (count1 == 1)
                         {
                             switch (daysCount)
@@ -2515,14 +2515,14 @@ public partial class Schedules_Default : BasePage
                     days[i] = ((ASPxComboBox)monthDays[i]).Value.ToString().Replace(",", "");
                     // The month counts as empty only if every one of the 31 slots equals the fixed
                     // "not set" id.
-                    if (days[i] != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" && emptyMonth)
+                    if (days[i] != Oids.oidSchedules && emptyMonth)
                     {
                         emptyMonth = false;
                     }
                 }
                 catch (Exception)
                 {
-                    days[i] = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                    days[i] = Oids.oidSchedules;
                 }
             }
 
@@ -2790,7 +2790,7 @@ public partial class Schedules_Default : BasePage
             }
             catch (Exception)
             {
-                days[j - 1] = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                days[j - 1] = Oids.oidSchedules;
             }
         }
 
@@ -3417,37 +3417,37 @@ public partial class Schedules_Default : BasePage
                     // a valid id.
                     if (seg1 == "")
                     {
-                        seg1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        seg1 = Oids.oidSchedules;
                     }
 
                     if (ter1 == "")
                     {
-                        ter1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        ter1 = Oids.oidSchedules;
                     }
 
                     if (qua1 == "")
                     {
-                        qua1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        qua1 = Oids.oidSchedules;
                     }
 
                     if (qui1 == "")
                     {
-                        qui1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        qui1 = Oids.oidSchedules;
                     }
 
                     if (sex1 == "")
                     {
-                        sex1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        sex1 = Oids.oidSchedules;
                     }
 
                     if (sab1 == "")
                     {
-                        sab1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        sab1 = Oids.oidSchedules;
                     }
 
                     if (dom1 == "")
                     {
-                        dom1 = "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                        dom1 = Oids.oidSchedules;
                     }
 
                     foreach (ASPxComboBox schedMonday in mondays)

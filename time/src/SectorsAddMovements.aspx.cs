@@ -109,11 +109,11 @@ public class TaskManagement_SectorsAddMovements : BasePage
             dtTreeEmployees.Columns.Add("id", typeof(string));
             dtTreeEmployees.Columns.Add("name", typeof(string));
 
-            dtTreeEmployees.Rows.Add(new object[] { "", "623e6c22-5f51-469d-851e-818b95d5bf33", global::time.track.logic.Resources.Localization.Resx.AllM });
+            dtTreeEmployees.Rows.Add(new object[] { "", Oids.oidDepartment, global::time.track.logic.Resources.Localization.Resx.AllM });
 
             for (int index = 0; index < dtEmployees.Rows.Count; index++)
             {
-                dtTreeEmployees.Rows.Add(new object[] { "623e6c22-5f51-469d-851e-818b95d5bf33", dtEmployees.Rows[index]["idEmployees"].ToString(),
+                dtTreeEmployees.Rows.Add(new object[] { Oids.oidDepartment, dtEmployees.Rows[index]["idEmployees"].ToString(),
                                                     dtEmployees.Rows[index]["number"].ToString() + " - " + dtEmployees.Rows[index]["name"].ToString()});
             }
 
@@ -189,7 +189,7 @@ public class TaskManagement_SectorsAddMovements : BasePage
 
         foreach(TreeListNode node in TreeDeps.GetSelectedNodes())
         {
-            if(node.Key != "623e6c22-5f51-469d-851e-818b95d5bf33")
+            if(node.Key != Oids.oidDepartment)
             {
                 TimeTrackLogic.Logic.DbMethods.InsertTaskManagementEmployeesOrMachinesMovements(ASPxComboBoxTasks.Value.ToString(), node.Key, "", ASPxComboBoxSector.Value.ToString(), loggedIdEmployees, loggedIdEmployees, ASPxDateEditStartDate.Date, ASPxDateEditEndDate.Date, "true", false, false, ASPxTimeEditExtraHours.DateTime, ASPxTimeEditBreakHours.DateTime, ASPxTimeEditDriveHours.DateTime, ASPxMemoobservations.Text);
             }
