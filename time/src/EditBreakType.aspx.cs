@@ -182,8 +182,8 @@ public partial class Configurations_EditBreakType : BasePage
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(filename);
                 if (fileInfo.Exists)
                 {
-                    string xpto = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + fileInfo.Name;
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + xpto + "','_blank');", true);
+                    string downloadUrl = TimeTrackLogic.PortalUrl + "Downloads/Excel/" + fileInfo.Name;
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "OpenWindow", "window.open('" + downloadUrl + "','_blank');", true);
                 }
 
             }
