@@ -269,12 +269,12 @@ public partial class PanelEditApprovals : BasePage
 
                     try
                     {
-                        DateTime aux1 = Convert.ToDateTime(drs[0]["date"]);
+                        DateTime requestDate = Convert.ToDateTime(drs[0]["date"]);
 
                         // A day locked for everyone blocks the change. A day locked only to
                         // employees blocks it just when the approver is editing their own records.
-                        if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, aux1) ||
-                            (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, aux1)))
+                        if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, requestDate) ||
+                            (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, requestDate)))
                         {
                             // The warning is shown for each locked row, but the loop goes on with
                             // the rest of the selection.
@@ -285,10 +285,10 @@ public partial class PanelEditApprovals : BasePage
 
                         DataTable dtEmployee1 = TimeTrackLogic.Logic.DbMethods.getEmployee(idEmpl,false);
 
-                        String wvpt = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.PT), aux1,dtEmployee1.Rows[0]["name"]);
-                        String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.EN), aux1, dtEmployee1.Rows[0]["name"]);
-                        String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.FR), aux1, dtEmployee1.Rows[0]["name"]);
-                        String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.ES), aux1, dtEmployee1.Rows[0]["name"]);
+                        String wvpt = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.PT), requestDate,dtEmployee1.Rows[0]["name"]);
+                        String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.EN), requestDate, dtEmployee1.Rows[0]["name"]);
+                        String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.FR), requestDate, dtEmployee1.Rows[0]["name"]);
+                        String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.DateMovementApprovedForEmployee, LCultures.ES), requestDate, dtEmployee1.Rows[0]["name"]);
                         TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
 
@@ -546,10 +546,10 @@ public partial class PanelEditApprovals : BasePage
 
                     // Only the absence's start date is checked against the lock, whatever its end
                     // date is.
-                    DateTime aux1 = Convert.ToDateTime(startDate);
+                    DateTime requestDate = Convert.ToDateTime(startDate);
 
-                    if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, aux1) ||
-                        (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, aux1)))
+                    if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, requestDate) ||
+                        (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, requestDate)))
                     {
                         ShowAlertBox(Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
                         continue;
@@ -1129,10 +1129,10 @@ public partial class PanelEditApprovals : BasePage
 
                     try
                     {
-                        DateTime aux1 = Convert.ToDateTime(drs[0]["date"]);
+                        DateTime requestDate = Convert.ToDateTime(drs[0]["date"]);
 
-                        if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, aux1) ||
-                            (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, aux1)))
+                        if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, requestDate) ||
+                            (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, requestDate)))
                         {
                             ShowAlertBox(Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
                             continue;
@@ -1141,16 +1141,16 @@ public partial class PanelEditApprovals : BasePage
 
                         DataTable dtEmployee1 = TimeTrackLogic.Logic.DbMethods.getEmployee(idEmpl, false);
 
-                        String wvpt = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.PT), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
-                        String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.EN), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
-                        String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.FR), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
-                        String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.ES), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wvpt = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.PT), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.EN), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.FR), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.ES), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
                      
                         TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeUpdate, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
                         // The last argument selects the approve outcome. The reject handler calls
                         // the same method with a different id.
-                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume,idEmpl,aux1, true, Oids.oidTypeHoursPackageRealPackageHours) >= 0)
+                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume,idEmpl,requestDate, true, Oids.oidTypeHoursPackageRealPackageHours) >= 0)
                         {
                             rows++;
                         }
@@ -1211,10 +1211,10 @@ public partial class PanelEditApprovals : BasePage
 
                     try
                     {
-                        DateTime aux1 = Convert.ToDateTime(drs[0]["date"]);
+                        DateTime requestDate = Convert.ToDateTime(drs[0]["date"]);
 
-                        if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, aux1) ||
-                            (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, aux1)))
+                        if (TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLocked(idEmpl, requestDate) ||
+                            (idEmpl == loggedIdEmployees && TimeTrackLogic.Logic.DbMethods.CheckIfDayIsLockedToEmployees(idEmpl, requestDate)))
                         {
                             ShowAlertBox(Resx.ValidatedDayItIsNotPossibleToMakeChanges, "Warning", "");
                             continue;
@@ -1223,14 +1223,14 @@ public partial class PanelEditApprovals : BasePage
 
                         DataTable dtEmployee1 = TimeTrackLogic.Logic.DbMethods.getEmployee(idEmpl, false);
 
-                        String wvpt = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.PT), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
-                        String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.EN), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
-                        String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.FR), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
-                        String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.ES), aux1.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wvpt = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.PT), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wven = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.EN), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wvfr = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.FR), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
+                        String wves = String.Format(time.track.logic.Shared.Rm_GetString(LResources.PackageHoursApprovedEmployee, LCultures.ES), requestDate.ToString("yyyy-MM-dd"), dtEmployee1.Rows[0]["name"]);
                       
                         TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, wvpt, wven, wvfr, wves, loggedIdUser, "Portal");
 
-                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume, idEmpl, aux1, true, Oids.oidTypeHoursPackageRealIgnore) >= 0)
+                        if (TimeTrackLogic.Logic.DbMethods.UpdateHoursPackageResumeApproved(idHoursPackageResume, idEmpl, requestDate, true, Oids.oidTypeHoursPackageRealIgnore) >= 0)
                         {
                             rows++;
                         }
