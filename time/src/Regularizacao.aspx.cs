@@ -747,7 +747,7 @@ public class EmployeesTreatment : BasePage
                     // Reforçar a deteção dos duplicados
                     if (!TimeTrackLogic.Logic.Core.IsDuplicatedMoviment(tmpDate, idEmployee, false))
                     {
-                        string idLocal = Oids.oidMovimentsTypeEntryWork;
+                        string idMovimentType = Oids.oidMovimentsTypeEntryWork;
                         string stringEn = string.Format(Shared.Rm_GetString("AddedMovementOnDateForEmployee", "PT"), tmpDate.ToString("yyyy-MM-dd HH:mm:ss"), name);
                         string stringPt = string.Format(Shared.Rm_GetString("AddedMovementOnDateForEmployee", "EN"), tmpDate.ToString("yyyy-MM-dd HH:mm:ss"), name);
                         string stringFr = string.Format(Shared.Rm_GetString("AddedMovementOnDateForEmployee", "FR"), tmpDate.ToString("yyyy-MM-dd HH:mm:ss"), name);
@@ -762,7 +762,7 @@ public class EmployeesTreatment : BasePage
                             approved = TimeTrackLogic.Logic.Core.CheckApprovedOrNot(TimeTrackLogic.Logic.Parameters.UserAutentication.OnlyIsData, "moviments", "-1", TimeTrackLogic.Logic.Parameters.UserAutentication.IdEmployee, idEmployee, TimeTrackLogic.Logic.Parameters.UserAutentication.AutomaticApproval, true, true);
                         }
 
-                        string idMoviment = TimeTrackLogic.Logic.DbMethods.addMoviment(tmpDate, idEmployee, idLocal, Oids.oidDevices, "", loggedIdUser, "", "0", "", "", approved, true, false, true, 0, false, "");
+                        string idMoviment = TimeTrackLogic.Logic.DbMethods.addMoviment(tmpDate, idEmployee, idMovimentType, Oids.oidDevices, "", loggedIdUser, "", "0", "", "", approved, true, false, true, 0, false, "");
                         // "0" and "-1" are failure ids. Approval requests and tracking checks are
                         // made only for a movement that was actually inserted.
                         if (idMoviment != "0" && idMoviment != "-1")
