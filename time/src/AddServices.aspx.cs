@@ -767,7 +767,7 @@ public class ServiceScales_AddServices : BasePage
         string iconFileContent = "";
         string iconFilename = "";
         string iconFilePath = "";
-        string idRevAdmin = Oids.oidScalesServices;
+        string idFather = Oids.oidScalesServices;
         // Convert.ToInt32 on a null spin value gives 0.
         int minEmplQuant = Convert.ToInt32(ASPxSpinEditMinColab.Value);
         int maxEmplQuant = Convert.ToInt32(ASPxSpinEditMaxColab.Value);
@@ -783,7 +783,7 @@ public class ServiceScales_AddServices : BasePage
         
         if (idServices == "-1")
         {
-            idServices = TimeTrackLogic.Logic.DbMethods.AddScalesServices(idRevAdmin, name, state, description, minEmplQuant,
+            idServices = TimeTrackLogic.Logic.DbMethods.AddScalesServices(idFather, name, state, description, minEmplQuant,
                 maxEmplQuant, 12, 12, "0", iconFileContent, iconFilePath, Oids.oidDepartment, idState, DateTime.Now,
                 DateTime.Now, lastApprovalRejectionProcessedByList, pendencyProcessedByList, iconFilename, alertsAreAccepted, approvDetails, pendencyDescription, 
                 idApprovAdmin, rejectDetails, lastApprovalRejectionProcessedByList, pendencyProcessedByList, "", "", "", 0);
@@ -809,7 +809,7 @@ public class ServiceScales_AddServices : BasePage
         }
         else
         {
-            int updateResult = TimeTrackLogic.Logic.DbMethods.UpdateScalesServices(idServices, idRevAdmin, name, state, description, minEmplQuant,
+            int updateResult = TimeTrackLogic.Logic.DbMethods.UpdateScalesServices(idServices, idFather, name, state, description, minEmplQuant,
                 maxEmplQuant, 12, 12, "0", iconFileContent, iconFilePath, Oids.oidDepartment, idState,
                 DateTime.Now, DateTime.Now, lastApprovalRejectionProcessedByList, pendencyProcessedByList, iconFilename, alertsAreAccepted, approvDetails,
                 pendencyDescription, idApprovAdmin, rejectDetails, lastApprovalRejectionProcessedByList, pendencyProcessedByList, "", "", "", 0);
