@@ -162,12 +162,12 @@ namespace time.track
                     continue;
                 string idDepartment = departments[DeprtID(erpDepartment, departmentIndex) - 1].ToString();
                 string name = row["Name"].ToString().Replace("'", "");
-                string added = logic.DbMethods.AddOrUpdateEmployee(logic.DbMethods.getEmployeeLastNumber() + 1, name, Convert.ToInt32(row["Sex"] == DBNull.Value ? 0 : row["Sex"]), 0, new DateTime(2000, 1, 1), idDepartment, "", "", DateTime.Now, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "0", "45eebe60-f844-40e1-92d5-c1cc1527b450",
-                      DateTime.Now.Date, "56a231af-85fe-4511-aca6-8a823a0ee22a", row["Address"].ToString(), row["PostalCode"].ToString(), string.Empty, "34e64f4f-07a3-4723-a660-27a1eef32f0d", "45eebe60-f844-40e1-92d5-c1cc1527b450",
-                      row["Phone"].ToString(), row["MobilePhone"].ToString(), row["Email"].ToString(), string.Empty, "", "", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, "0", true, "88ef540a-3a00-4187-9cd8-89bd5877e692", "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c", "Full-Time", name, 1, string.Empty, number, string.Empty,
-                      Convert.ToInt32(logic.Parameters.ParametersDto.UseHourPackage), 0, "", "", 0, 0, 0, string.Empty, 0, "1", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", logic.Parameters.ParametersDto.IgnoreHolidays,
+                string added = logic.DbMethods.AddOrUpdateEmployee(logic.DbMethods.getEmployeeLastNumber() + 1, name, Convert.ToInt32(row["Sex"] == DBNull.Value ? 0 : row["Sex"]), 0, new DateTime(2000, 1, 1), idDepartment, "", "", DateTime.Now, Oids.oidCity, "0", Oids.oidCountry,
+                      DateTime.Now.Date, Oids.oidNationality, row["Address"].ToString(), row["PostalCode"].ToString(), string.Empty, Oids.oidCity, Oids.oidCountry,
+                      row["Phone"].ToString(), row["MobilePhone"].ToString(), row["Email"].ToString(), string.Empty, "", "", "", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty, "0", true, Oids.oidProfile, "", Oids.oidAcademicDegree, "Full-Time", name, 1, string.Empty, number, string.Empty,
+                      Convert.ToInt32(logic.Parameters.ParametersDto.UseHourPackage), 0, "", "", 0, 0, 0, string.Empty, 0, "1", 0, "", "", "", Oids.oidCity, logic.Parameters.ParametersDto.IgnoreHolidays,
                       new DateTime(1900, 1, 1), "", "", logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false,
-                      false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "", "", "", "", "",
+                      false, "", true, true, "", Oids.oidCostCenter, "", "", "", "", "",
                       new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), new DateTime(2100, 12, 31), new DateTime(2100, 12, 31), false, false, "",
                       "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, false, "", true, true);
                 if (added != "-1")

@@ -93,7 +93,7 @@ namespace time.track
 				return;
 			}
 			// auditoria, in the four languages as the portal writes it
-			Parametro.appLogic.Logic.Core.addSystemAudit("4a6e396f-1d89-4f5d-b315-097aa408b857", time.track.logic.Shared.Rm_GetString("EditPassword", "PT"), time.track.logic.Shared.Rm_GetString("EditPassword", "EN"),
+			Parametro.appLogic.Logic.Core.addSystemAudit(time.track.logic.Oids.oidSystemAuditTypeUpdate, time.track.logic.Shared.Rm_GetString("EditPassword", "PT"), time.track.logic.Shared.Rm_GetString("EditPassword", "EN"),
 				time.track.logic.Shared.Rm_GetString("EditPassword", "FR"), time.track.logic.Shared.Rm_GetString("EditPassword", "ES"), _idUser, time.track.logic.Globals.GetApplicationName(Parametro.appParameters.BrandConfig, Parametro.appParameters.BrandAppName));
 			XtraMessageBox.Show(Resx.PasswordChangedSuccessfully, Resx.ChangePassword, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			if (_formDefault != null)

@@ -115,7 +115,7 @@ namespace time.track
                     DataTable dtVacation = Parametro.appLogic.Logic.DbMethods.GetEmployeeVacationFromDate(idEmployee, date);
                     if (dtVacation != null && dtVacation.Rows.Count > 0) continue;
                     string idVacation;
-                    Parametro.appLogic.Logic.DbMethods.addEmployeeVacations(idEmployee, date, date.AddDays(1).AddMinutes(-1), 1, "", true, "146ed7d9-3108-4b71-a3e1-7cef7698e43a", out idVacation, true);
+                    Parametro.appLogic.Logic.DbMethods.addEmployeeVacations(idEmployee, date, date.AddDays(1).AddMinutes(-1), 1, "", true, Oids.oidVacationsDay, out idVacation, true);
                     count++;
                 }
             }

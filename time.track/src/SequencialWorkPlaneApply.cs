@@ -191,7 +191,7 @@ namespace time.track {
                 }
                 string[] ids = new string[31];
                 for (int i = 0; i < 31; i++)
-                    ids[i] = day.Day == i + 1 ? idSchedule : "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af";
+                    ids[i] = day.Day == i + 1 ? idSchedule : Oids.oidSchedules;
                 idMonthSchedule = main.database.addMonthSchedules(ids[0], ids[1], ids[2], ids[3], ids[4], ids[5], ids[6], ids[7], ids[8], ids[9], ids[10], ids[11], ids[12], ids[13], ids[14], ids[15], ids[16], ids[17], ids[18], ids[19], ids[20], ids[21], ids[22], ids[23], ids[24], ids[25], ids[26], ids[27], ids[28], ids[29], ids[30]);
                 if (idMonthSchedule != "0" && idMonthSchedule != "-1")
                     main.database.addProfileMonthSchedule(day.Year, day.Month, idProfile, idMonthSchedule);
@@ -274,7 +274,7 @@ namespace time.track {
             this.lookUpEditSequencialSchedules.Properties.DisplayMember = "name";
             DataTable profiles = main.database.getAllProfiles("").Clone();
             foreach (DataRow row in main.database.getAllProfiles("").Select("enabled = 1"))
-                if (row["idProfile"].ToString() != "88ef540a-3a00-4187-9cd8-89bd5877e692") profiles.ImportRow(row);
+                if (row["idProfile"].ToString() != Oids.oidProfile) profiles.ImportRow(row);
             this.lookUpEditProfile.Properties.DataSource = profiles;
             this.lookUpEditProfile.Properties.ValueMember = "idProfile";
             this.lookUpEditProfile.Properties.DisplayMember = "name";

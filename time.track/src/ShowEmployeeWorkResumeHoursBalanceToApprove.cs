@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList.Nodes;
+using time.track.logic;
 
 namespace time.track
 {
@@ -21,7 +22,7 @@ namespace time.track
         /// <summary>
         /// The state of a record approved (the portal's).
         /// </summary>
-        private const string approvedState = "28e78659-e182-484f-9a16-3db0aaffd012";
+        private const string approvedState = Oids.oidTypeHoursPackageRealPackageHours;
 
         public ShowEmployeeWorkResumeHoursBalanceToApprove()
         {
