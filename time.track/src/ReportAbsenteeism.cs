@@ -420,15 +420,14 @@ namespace time.track
                                         resultList.Add(item);
                                 }
 
-                                foreach (var y in resultList)
+                                foreach (var name in resultList)
                                 {
-                                    var t = y;
-                                    if (t.Equals("All Departments") == true)
+                                    if (name.Equals("All Departments") == true)
                                     {
                                         all = true;
                                         break;
                                     }
-                                    else if (t.Equals("All Employees") == true)
+                                    else if (name.Equals("All Employees") == true)
                                     {
                                         all = true;
                                         break;
@@ -480,7 +479,7 @@ namespace time.track
 
                         ArrayList indexRemove = new ArrayList();
 
-                        foreach (var y in resultList)
+                        foreach (var name in resultList)
                         {
                             foreach (TreeListNode treeNode in treeList1.Nodes)
                             {
@@ -492,15 +491,14 @@ namespace time.track
                                 // source is a different type, this is null and the foreach throws,
                                 // and the catch below swallows that.
                                 ArrayList departments = treeNode.Nodes.TreeList.DataSource as ArrayList;
-                                var t = y;
                                 foreach (TreeListNode node1 in departments)
                                 {
-                                    if (t.Equals(node1.GetValue(2).ToString()))
+                                    if (name.Equals(node1.GetValue(2).ToString()))
                                     {
                                         parent = true;
                                         // Array.IndexOf looks the name up again in the split
-                                        // array, so the value stored is the same string as t.
-                                        indexRemove.Add(substrings[Array.IndexOf(substrings, t)]);
+                                        // array, so the value stored is the same string as name.
+                                        indexRemove.Add(substrings[Array.IndexOf(substrings, name)]);
                                     }
                                 }
                             }
@@ -692,15 +690,14 @@ namespace time.track
                                         resultList.Add(item);
                                 }
 
-                                foreach (var y in resultList)
+                                foreach (var name in resultList)
                                 {
-                                    var t = y;
-                                    if (t.Equals("All Departments") == true)
+                                    if (name.Equals("All Departments") == true)
                                     {
                                         all = true;
                                         break;
                                     }
-                                    else if (t.Equals("All Employees") == true)
+                                    else if (name.Equals("All Employees") == true)
                                     {
                                         all = true;
                                         break;
@@ -746,7 +743,7 @@ namespace time.track
 
                     ArrayList indexRemove = new ArrayList();
 
-                    foreach (var y in resultList)
+                    foreach (var name in resultList)
                     {
                         foreach (TreeListNode treeNode in treeList1.Nodes)
                         {
@@ -755,13 +752,12 @@ namespace time.track
                                 continue;
 
                             ArrayList departments = treeNode.Nodes.TreeList.DataSource as ArrayList;
-                            var t = y;
                             foreach (TreeListNode node1 in departments)
                             {
-                                if (t.Equals(node1.GetValue(2).ToString()))
+                                if (name.Equals(node1.GetValue(2).ToString()))
                                 {
                                     parent = true;
-                                    indexRemove.Add(substrings[Array.IndexOf(substrings, t)]);
+                                    indexRemove.Add(substrings[Array.IndexOf(substrings, name)]);
                                 }
                             }
                         }

@@ -401,15 +401,14 @@ namespace time.track
                                         resultList.Add(item);
                                 }
 
-                                foreach (var y in resultList)
+                                foreach (var name in resultList)
                                 {
-                                    var t = y;
-                                    if (t.Equals("All Departments") == true)
+                                    if (name.Equals("All Departments") == true)
                                     {
                                         all = true;
                                         break;
                                     }
-                                    else if (t.Equals("All Employees") == true)
+                                    else if (name.Equals("All Employees") == true)
                                     {
                                         all = true;
                                         break;
@@ -457,7 +456,7 @@ namespace time.track
 
                         ArrayList indexRemove = new ArrayList();
 
-                        foreach (var y in resultList)
+                        foreach (var name in resultList)
                         {
                             foreach (TreeListNode treeNode in treeList1.Nodes)
                             {
@@ -466,13 +465,12 @@ namespace time.track
                                     continue;
 
                                 ArrayList arrdepartments = treeNode.Nodes.TreeList.DataSource as ArrayList;
-                                var t = y;
                                 foreach (TreeListNode node1 in arrdepartments)
                                 {
-                                    if (t.Equals(node1.GetValue(2).ToString()))
+                                    if (name.Equals(node1.GetValue(2).ToString()))
                                     {
                                         parent = true;
-                                        indexRemove.Add(substrings[Array.IndexOf(substrings, t)]);
+                                        indexRemove.Add(substrings[Array.IndexOf(substrings, name)]);
                                     }
                                 }
                             }
