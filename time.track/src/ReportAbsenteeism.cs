@@ -411,7 +411,7 @@ namespace time.track
                                 // Splits the partial path and removes duplicate names, so the
                                 // search for the "All Departments" or "All Employees" markers
                                 // looks at each name only once.
-                                String[] substrings = text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries);
+                                String[] substrings = text.Split(separators1, StringSplitOptions.RemoveEmptyEntries);
                                 ArrayList resultList = new ArrayList();
 
                                 foreach (var item in substrings)
@@ -468,7 +468,7 @@ namespace time.track
                     {
                         parent = false;
 
-                        String[] substrings = text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries);
+                        String[] substrings = text.Split(separators1, StringSplitOptions.RemoveEmptyEntries);
                         ArrayList resultList = new ArrayList();
 
                         foreach (var item in substrings)
@@ -506,11 +506,11 @@ namespace time.track
 
                         foreach (var item1 in indexRemove)
                         {
-                            if (text.ToString().Contains(item1.ToString()))
+                            if (text.Contains(item1.ToString()))
                             {
                                 // Removes every path segment equal to the name and joins the
                                 // remaining segments with ", " again.
-                                text = string.Join(", ", Array.FindAll(text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries), s => s != item1.ToString()));
+                                text = string.Join(", ", Array.FindAll(text.Split(separators1, StringSplitOptions.RemoveEmptyEntries), s => s != item1.ToString()));
                             }
                         }
 
@@ -518,7 +518,7 @@ namespace time.track
                         {
                             // If removing the parent names left only a separator, the text becomes
                             // empty.
-                            if (text.ToString().Equals(", "))
+                            if (text.Equals(", "))
                                 text = "";
                         }
                     }
@@ -681,7 +681,7 @@ namespace time.track
 
                             try
                             {
-                                String[] substrings = text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries);
+                                String[] substrings = text.Split(separators1, StringSplitOptions.RemoveEmptyEntries);
                                 ArrayList resultList = new ArrayList();
 
                                 foreach (var item in substrings)
@@ -732,7 +732,7 @@ namespace time.track
 
                 try
                 {
-                    String[] substrings = text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries);
+                    String[] substrings = text.Split(separators1, StringSplitOptions.RemoveEmptyEntries);
                     ArrayList resultList = new ArrayList();
 
                     foreach (var item in substrings)
@@ -765,15 +765,15 @@ namespace time.track
 
                     foreach (var item1 in indexRemove)
                     {
-                        if (text.ToString().Contains(item1.ToString()))
+                        if (text.Contains(item1.ToString()))
                         {
-                            text = string.Join(", ", Array.FindAll(text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries), s => s != item1.ToString()));
+                            text = string.Join(", ", Array.FindAll(text.Split(separators1, StringSplitOptions.RemoveEmptyEntries), s => s != item1.ToString()));
                         }
                     }
 
                     if (parent)
                     {
-                        if (text.ToString().Equals(", "))
+                        if (text.Equals(", "))
                             text = "";
                     }
                 }

@@ -392,7 +392,7 @@ namespace time.track
 
                             try
                             {
-                                String[] substrings = text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries);
+                                String[] substrings = text.Split(separators1, StringSplitOptions.RemoveEmptyEntries);
                                 ArrayList resultList = new ArrayList();
 
                                 foreach (var item in substrings)
@@ -445,7 +445,7 @@ namespace time.track
                     {
                         parent = false;
 
-                        String[] substrings = text.ToString().Split(separators1, StringSplitOptions.RemoveEmptyEntries);
+                        String[] substrings = text.Split(separators1, StringSplitOptions.RemoveEmptyEntries);
                         ArrayList resultList = new ArrayList();
 
                         foreach (var item in substrings)
@@ -478,16 +478,16 @@ namespace time.track
 
                         foreach (var item1 in indexRemove)
                         {
-                            if (text.ToString().Contains(item1.ToString()))
+                            if (text.Contains(item1.ToString()))
                             {
                                 // Removes every path entry that equals the name as a whole.
-                                text = string.Join(", ", Array.FindAll(text.ToString().Split(separators1, StringSplitOptions.None), s => s != item1.ToString()));
+                                text = string.Join(", ", Array.FindAll(text.Split(separators1, StringSplitOptions.None), s => s != item1.ToString()));
                             }
                         }
 
                         if (parent)
                         {
-                            if (text.ToString().Equals(", "))
+                            if (text.Equals(", "))
                                 text = "";
                         }
                     }
