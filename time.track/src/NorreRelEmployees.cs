@@ -158,9 +158,9 @@ namespace time.track
                 string number = row["Number"].ToString().Trim();
                 ArrayList checks = new ArrayList { number != string.Empty, row["Name"].ToString().Trim() != string.Empty, !employees.ContainsKey(number) };
                 int[] erpDepartment = { row["DeptID"] == DBNull.Value ? 0 : Convert.ToInt32(row["DeptID"]) };
-                if (!flags(checks, erpDepartment, departmentIndex))
+                if (!IsImported(checks, erpDepartment, departmentIndex))
                     continue;
-                string idDepartment = departments[DeprtID(erpDepartment, departmentIndex) - 1].ToString();
+                string idDepartment = departments[DepartmentPosition(erpDepartment, departmentIndex) - 1].ToString();
                 string name = row["Name"].ToString().Replace("'", "");
                 string added = logic.DbMethods.AddOrUpdateEmployee(logic.DbMethods.getEmployeeLastNumber() + 1, name, Convert.ToInt32(row["Sex"] == DBNull.Value ? 0 : row["Sex"]), 0, new DateTime(2000, 1, 1), idDepartment, "", "", DateTime.Now, Oids.oidCity, "0", Oids.oidCountry,
                       DateTime.Now.Date, Oids.oidNationality, row["Address"].ToString(), row["PostalCode"].ToString(), string.Empty, Oids.oidCity, Oids.oidCountry,
@@ -198,23 +198,23 @@ namespace time.track
         /// <summary>
         /// Whether an ERP employee is imported: every check holds and its department is known.
         /// </summary>
-        private bool flags(ArrayList FBool, int[] GInt, Hashtable HHash)
+        private bool IsImported(ArrayList checks, int[] erpDepartments, Hashtable departmentIndex)
         {
-            foreach (bool check in FBool)
+            foreach (bool check in checks)
                 if (!check)
                     return false;
-            return DeprtID(GInt, HHash) != 0;
+            return DepartmentPosition(erpDepartments, departmentIndex) != 0;
         }
 
         /// <summary>
         /// The program's department (its position, from 1) of the first of the ERP departments
         /// given that is known; 0 when none is.
         /// </summary>
-        private int DeprtID(int[] GInt, Hashtable HHash)
+        private int DepartmentPosition(int[] erpDepartments, Hashtable departmentIndex)
         {
-            foreach (int department in GInt)
-                if (HHash.ContainsKey(department))
-                    return (int)HHash[department];
+            foreach (int department in erpDepartments)
+                if (departmentIndex.ContainsKey(department))
+                    return (int)departmentIndex[department];
             return 0;
         }
 
