@@ -461,7 +461,7 @@ namespace time.track
                 DataTable dtInput = (DataTable)this.gridControl1.DataSource;
                 if (dtInput.Rows.Count > 0)
                 {
-                    Thread thrd = new Thread(() => exportTreadED(path));
+                    Thread thrd = new Thread(() => exportThread(path));
                     // A background thread doesn't keep the process alive, so closing the app ends
                     // an unfinished export.
                     thrd.IsBackground = true;
@@ -483,7 +483,7 @@ namespace time.track
         /// Runs on the worker thread. Any exception from the helper or the message box gives the
         /// generic error, and nothing is logged.
         /// </summary>
-        private void exportTreadED(string p_path)
+        private void exportThread(string p_path)
         {
             try
             {

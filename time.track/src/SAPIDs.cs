@@ -440,7 +440,7 @@ namespace time.track
                 DataTable dtInput = (DataTable)this.gridControl1.DataSource;
                 if (dtInput.Rows.Count > 0)
                 {
-                    Thread thrd = new Thread(() => exportTreadED(path));
+                    Thread thrd = new Thread(() => exportThread(path));
                     // A background thread, so an export still running doesn't keep the app open.
                     thrd.IsBackground = true;
                     thrd.Start();
@@ -459,7 +459,7 @@ namespace time.track
         /// <summary>
         /// Worker-thread body. Every exception ends in the generic error with no logging.
         /// </summary>
-        private void exportTreadED(string p_path)
+        private void exportThread(string p_path)
         {
             try
             {

@@ -161,7 +161,7 @@ namespace time.track
                 {
                     // The thread reads GlobalClass.filePath only when it runs, so a second click
                     // before then changes the target of the first export.
-                    Thread thrd = new Thread(exportTreadED);
+                    Thread thrd = new Thread(exportThread);
                     // A background thread doesn't keep the process alive after the main window
                     // closes.
                     thrd.IsBackground = true;
@@ -184,7 +184,7 @@ namespace time.track
         /// Worker-thread body. It takes its path from the shared GlobalClass.filePath, and every
         /// exception gives the generic error.
         /// </summary>
-        private void exportTreadED()
+        private void exportThread()
         {
             try
             {

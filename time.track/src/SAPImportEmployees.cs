@@ -154,7 +154,7 @@ namespace time.track
                 {
                     // The path is read from GlobalClass.filePath when the thread runs, not at the
                     // click.
-                    Thread thrd = new Thread(exportTreadED);
+                    Thread thrd = new Thread(exportThread);
                     thrd.IsBackground = true;
                     thrd.Start();
                 }
@@ -174,7 +174,7 @@ namespace time.track
         /// <summary>
         /// Worker-thread body. It shows the generic error for any exception.
         /// </summary>
-        private void exportTreadED()
+        private void exportThread()
         {
             try
             {

@@ -161,7 +161,7 @@ namespace time.track
                 {
                     // The thread reads GlobalClass.filePath when it starts, so a quick second
                     // click can change the first export's target.
-                    Thread thrd = new Thread(exportTreadED);
+                    Thread thrd = new Thread(exportThread);
                     thrd.IsBackground = true;
                     thrd.Start();
                 }
@@ -181,7 +181,7 @@ namespace time.track
         /// <summary>
         /// Worker-thread body. Any exception gives the generic error and nothing is logged.
         /// </summary>
-        private void exportTreadED()
+        private void exportThread()
         {
             try
             {
