@@ -200,24 +200,24 @@ namespace time.track
         }
 
         /// <summary>
-        /// Roots go into b while their descendants are collected immediately, so children enter the
+        /// Roots go into a list while their descendants are collected immediately, so children enter the
         /// lists before their roots. Nothing is cleared first, and e is never read.
         /// </summary>
         private void CollectSelection(object sender, MouseEventArgs e)
         {
-            ArrayList b = new ArrayList();
+            ArrayList roots = new ArrayList();
 
             foreach (TreeListNode i in ((TreeList)sender).Nodes)
             {
-                b.Add(i);
+                roots.Add(i);
 
                 if (i.Nodes.Count > 0)
                 {
-                    CollectCheckedChildNodes((TreeListNode)b[b.Count - 1]);
+                    CollectCheckedChildNodes((TreeListNode)roots[roots.Count - 1]);
                 }
             }
 
-            foreach (TreeListNode i in b)
+            foreach (TreeListNode i in roots)
             {
                 if (i.Checked)
                 {
