@@ -802,7 +802,7 @@ namespace time.track
             // The division popup's selected path lists the root department and employee ids whose
             // employees go into the returned list.
             String[] listToCheck = main.popUpSelectDivision.selectedPath.ToObject<String[]>();
-            int any = 0, ct = 0;
+            int lastLevel = 0, ct = 0;
 
             // Levels are taken as 0, 1, 2 and so on up to the row count, which is enough since a
             // tree cannot have more levels than rows; empty levels are skipped.
@@ -815,14 +815,14 @@ namespace time.track
                 DataTable dtLevel = levelRows.CopyToDataTable();
                 for (int j = 0; j < dtLevel.Rows.Count; j++)
                 {
-                    if (!any.Equals(dtLevel.Rows[j]["ilevel"]))
+                    if (!lastLevel.Equals(dtLevel.Rows[j]["ilevel"]))
                     {
-                        if (any > Convert.ToInt32(dtLevel.Rows[j]["ilevel"]))
+                        if (lastLevel > Convert.ToInt32(dtLevel.Rows[j]["ilevel"]))
                         {
                             counter = ct;
                             ct = 0;
                         }
-                        any = Convert.ToInt32(dtLevel.Rows[j]["ilevel"]);
+                        lastLevel = Convert.ToInt32(dtLevel.Rows[j]["ilevel"]);
                     }
                     bool add = false;
                     TreeListNode newNode = null;
