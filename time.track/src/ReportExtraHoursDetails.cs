@@ -304,7 +304,7 @@ namespace time.track
             if (error)
             {
                 dxErrorProvider1.SetError((BaseEdit)dateEditStop, collabsUtils.getResourceMensage("RequiredField"));
-                XtraMessageBox.Show((String)collabsUtils.getResource("strErrorDateEditValidate"), collabsUtils.getResource("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show(collabsUtils.getResource("strErrorDateEditValidate"), collabsUtils.getResource("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return true;
             }
             else
@@ -314,7 +314,7 @@ namespace time.track
             if (error)
             {
                 dxErrorProvider1.SetError((BaseEdit)dateEditStart, collabsUtils.getResourceMensage("RequiredField"));
-                XtraMessageBox.Show((String)collabsUtils.getResource("strErrorDateEditValidate2"), collabsUtils.getResource("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show(collabsUtils.getResource("strErrorDateEditValidate2"), collabsUtils.getResource("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return true;
             }
             else
