@@ -259,7 +259,7 @@ namespace time.track
         {
             // Opens or reuses the shared editable designer form. A third designer child control
             // that is not a Panel is removed, which assumes at least three child controls exist.
-            var editForm = XtraEditableForm.getOrCreateInstance(main, (XtraReport)EmployeeEfectiveWorkReport.GetReport1(), XtraEditableForm.showBands.None);
+            var editForm = XtraEditableForm.getOrCreateInstance(main, EmployeeEfectiveWorkReport.GetReport1(), XtraEditableForm.showBands.None);
             var panel = (DevExpress.XtraReports.UserDesigner.XRDesignPanel)editForm.Controls[0];
             if (panel.Controls[2].GetType() != typeof(Panel))
             {
