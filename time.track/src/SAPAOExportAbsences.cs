@@ -147,24 +147,24 @@ namespace time.track
         /// Type "1" goes to the department list and "2" to the employee list. Any other type is
         /// only descended into. A non-string Type value makes the cast throw.
         /// </summary>
-        private void CollectNode(TreeListNode N, bool picked)
+        private void CollectNode(TreeListNode node, bool picked)
         {
-            picked = picked || N.Checked;
+            picked = picked || node.Checked;
 
-            if ((string)N.GetValue(treeListColumnType) == "1" && picked)
+            if ((string)node.GetValue(treeListColumnType) == "1" && picked)
             {
-                selectedDepartments.Add(N.GetValue(treeListColumnId));
+                selectedDepartments.Add(node.GetValue(treeListColumnId));
             }
 
 
-            if ((string)N.GetValue(treeListColumnType) == "2" && picked)
+            if ((string)node.GetValue(treeListColumnType) == "2" && picked)
             {
-                selectedEmployees.Add(N.GetValue(treeListColumnId));
+                selectedEmployees.Add(node.GetValue(treeListColumnId));
             }
 
 
             // Recursion reaches employees at any depth under a department.
-            foreach (TreeListNode current in N.Nodes)
+            foreach (TreeListNode current in node.Nodes)
             {
                 CollectNode(current, picked);
             }
@@ -172,17 +172,17 @@ namespace time.track
         }
 
         /// <summary>
-        /// Sets the node and its whole subtree to S, parent before children.
+        /// Sets the node and its whole subtree to state, parent before children.
         /// </summary>
-        private void SetChildrenChecked(TreeListNode Q, bool S)
+        private void SetChildrenChecked(TreeListNode node, bool state)
         {
-            Q.Checked = S;
-            TreeListNodes treeListNodes = Q.Nodes;
+            node.Checked = state;
+            TreeListNodes treeListNodes = node.Nodes;
             if (treeListNodes == null)
                 return;
-            foreach (TreeListNode q in treeListNodes)
+            foreach (TreeListNode child in treeListNodes)
             {
-                this.SetChildrenChecked(q, S);
+                this.SetChildrenChecked(child, state);
             }
         }
 

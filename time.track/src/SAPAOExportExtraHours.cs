@@ -149,23 +149,23 @@ namespace time.track
         /// A picked node of type "1" is stored as a department and "2" as an employee. Other types are only walked
         /// through. A Type value that is not a string fails the cast.
         /// </summary>
-        private void CollectNode(TreeListNode N, bool picked)
+        private void CollectNode(TreeListNode node, bool picked)
         {
-            picked = picked || N.Checked;
+            picked = picked || node.Checked;
 
-            if (picked && (string)N.GetValue(treeListColumnType) == "1")
+            if (picked && (string)node.GetValue(treeListColumnType) == "1")
             {
-                selectedDepartments.Add(N.GetValue(treeListColumnId));
+                selectedDepartments.Add(node.GetValue(treeListColumnId));
             }
 
 
-            if (picked && (string)N.GetValue(treeListColumnType) == "2")
+            if (picked && (string)node.GetValue(treeListColumnType) == "2")
             {
-                selectedEmployees.Add(N.GetValue(treeListColumnId));
+                selectedEmployees.Add(node.GetValue(treeListColumnId));
             }
 
 
-            foreach (TreeListNode current in N.Nodes)
+            foreach (TreeListNode current in node.Nodes)
             {
                 CollectNode(current, picked);
             }
@@ -173,17 +173,17 @@ namespace time.track
         }
 
         /// <summary>
-        /// Pushes S down to the node and every descendant, parent first.
+        /// Pushes state down to the node and every descendant, parent first.
         /// </summary>
-        private void SetChildrenChecked(TreeListNode Q, bool S)
+        private void SetChildrenChecked(TreeListNode node, bool state)
         {
-            Q.Checked = S;
-            TreeListNodes treeListNodes = Q.Nodes;
+            node.Checked = state;
+            TreeListNodes treeListNodes = node.Nodes;
             if (treeListNodes == null)
                 return;
-            foreach (TreeListNode q in treeListNodes)
+            foreach (TreeListNode child in treeListNodes)
             {
-                this.SetChildrenChecked(q, S);
+                this.SetChildrenChecked(child, state);
             }
         }
 
