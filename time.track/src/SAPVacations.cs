@@ -315,16 +315,16 @@ namespace time.track
             // Unchecked. A node that is itself Checked keeps its state.
             if (node.CheckState == CheckState.Indeterminate)
             {
-                bool depe = false;
+                bool anyChildChecked = false;
                 foreach (TreeListNode child in node.Nodes)
                 {
                     if (child.Checked)
                     {
-                        depe = true;
+                        anyChildChecked = true;
                         break;
                     }
                 }
-                if (!depe)
+                if (!anyChildChecked)
                     node.CheckState = CheckState.Unchecked;
             }
         }
