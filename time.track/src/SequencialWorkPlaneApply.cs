@@ -145,13 +145,13 @@ namespace time.track {
             int start = int.Parse(this.comboBoxEditSeqStartNumber.SelectedItem.ToString());
 
             // Both bounds are cut to midnight; the pickers start out holding DateTime.Now.
-            DateTime rs = new DateTime(dateEditSart.DateTime.Year, dateEditSart.DateTime.Month, dateEditSart.DateTime.Day, 0, 0, 0);
-            DateTime rf = new DateTime(dateEditStop.DateTime.Year, dateEditStop.DateTime.Month, dateEditStop.DateTime.Day, 0, 0, 0);
+            DateTime firstDay = new DateTime(dateEditSart.DateTime.Year, dateEditSart.DateTime.Month, dateEditSart.DateTime.Day, 0, 0, 0);
+            DateTime lastDay = new DateTime(dateEditStop.DateTime.Year, dateEditStop.DateTime.Month, dateEditStop.DateTime.Day, 0, 0, 0);
 
             // The days of the period whose week day is checked; items 0 to 5 are Monday to
             // Saturday, so Sundays are never planned.
             ArrayList days = new ArrayList();
-            for (DateTime day = rs; day <= rf; day = day.AddDays(1)) {
+            for (DateTime day = firstDay; day <= lastDay; day = day.AddDays(1)) {
                 int item = ((int)day.DayOfWeek + 6) % 7;
                 if (item < 6 && this.checkedListBoxControlApplyDays.GetItemChecked(item)) days.Add(day);
             }
@@ -334,8 +334,8 @@ namespace time.track {
             /*actualizar dateTimes select*/
             if (this.allSSE.Count > 0) {
                 // The period proposed is one turn of the sequence from the start day.
-                DateTime rs = new DateTime(dateEditSart.DateTime.Year, dateEditSart.DateTime.Month, dateEditSart.DateTime.Day, 0, 0, 0);
-                dateEditStop.EditValue = rs.AddDays(allSSE.Count - 1);
+                DateTime firstDay = new DateTime(dateEditSart.DateTime.Year, dateEditSart.DateTime.Month, dateEditSart.DateTime.Day, 0, 0, 0);
+                dateEditStop.EditValue = firstDay.AddDays(allSSE.Count - 1);
 
                 // Start numbers run from 1 to the number of schedules; selecting index 0 picks 1,
                 // so Apply has a value to parse.
