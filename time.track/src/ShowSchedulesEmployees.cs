@@ -145,10 +145,10 @@ namespace time.track {
             foreach (ScheduleTimeElement hour in times)
             {
                 // Only the time of day of these values is read later; the date part just carries
-                // it. A zero break time means no break, so bT equals dtEnd.
+                // it. A zero break time means no break, so breakTime equals dtEnd.
                 DateTime dtStart = new DateTime(1997, 5, 1, hour.StartTime.Hours, hour.StartTime.Minutes, hour.StartTime.Seconds);
                 DateTime dtEnd = new DateTime(1997, 5, 1, hour.EndTime.Hours, hour.EndTime.Minutes, hour.EndTime.Seconds);
-                DateTime bT = hour.BreakTime == new TimeSpan(0) ? dtEnd : new DateTime(1997, 5, 1, hour.BreakTime.Hours, hour.BreakTime.Minutes, hour.BreakTime.Seconds);
+                DateTime breakTime = hour.BreakTime == new TimeSpan(0) ? dtEnd : new DateTime(1997, 5, 1, hour.BreakTime.Hours, hour.BreakTime.Minutes, hour.BreakTime.Seconds);
 
                 // Converts the slot's weekday to System.DayOfWeek numbering, where Sunday is 0: 0
                 // becomes 1 (Monday), 5 becomes 6 (Saturday), 6 becomes 0 (Sunday).
@@ -162,8 +162,8 @@ namespace time.track {
                     // A holiday only gets rows from the slot of its own weekday.
                     if (((int)holidayDate.DayOfWeek) + "" != dayOfWeek) continue;
 
-                    foreach (DataRow df in main.idsEmployees)
-                        createElement(hour, dtStart, dtEnd, bT, holidayDate, df);
+                    foreach (DataRow employee in main.idsEmployees)
+                        createElement(hour, dtStart, dtEnd, breakTime, holidayDate, employee);
                 }
             }
 
@@ -216,16 +216,16 @@ namespace time.track {
         /// Adds at most one row for an employee on a holiday. The employee colour comes from
         /// expediaCode read as hex, without the leading '#'.
         /// </summary>
-        private void createElement(ScheduleTimeElement hour, DateTime dtStart, DateTime dtEnd, DateTime bT, DateTime holidayDate, DataRow df)
+        private void createElement(ScheduleTimeElement hour, DateTime dtStart, DateTime dtEnd, DateTime breakTime, DateTime holidayDate, DataRow employee)
         {
             DataRow dr = schedules.NewRow();
 
-            System.Drawing.Color col = System.Drawing.ColorTranslator.FromHtml("#" + df["expediaCode"].ToString());
+            System.Drawing.Color col = System.Drawing.ColorTranslator.FromHtml("#" + employee["expediaCode"].ToString());
             // Work plans of this schedule whose range covers the holiday.
             DataRow[] professionalOrLunch = main.workPlanesOfEmployees.Count > 0 ? main.workPlanesOfEmployees.Select("idSeqSchedules = '" + this.selectedIdSchedule + "' AND '" + holidayDate.ToString("yyyy-MM-dd") + "' BETWEEN beginDate AND endDate", "") : new DataRow[0];
 
             dr["startDateTime"] = new DateTime(holidayDate.Year, holidayDate.Month, holidayDate.Day, dtStart.Hour, dtStart.Minute, dtStart.Second); ;
-            dr["endDateTime"] = new DateTime(holidayDate.Year, holidayDate.Month, holidayDate.Day, bT != dtEnd ? bT.Hour : dtEnd.Hour, bT != dtEnd ? bT.Minute : dtEnd.Minute, bT != dtEnd ? bT.Second : dtEnd.Second);
+            dr["endDateTime"] = new DateTime(holidayDate.Year, holidayDate.Month, holidayDate.Day, breakTime != dtEnd ? breakTime.Hour : dtEnd.Hour, breakTime != dtEnd ? breakTime.Minute : dtEnd.Minute, breakTime != dtEnd ? breakTime.Second : dtEnd.Second);
             dr["label"] = 0;
             dr["id"] = 0;
             dr["subject"] = Variables.getResourceMananger().GetString("WorkDay");
@@ -233,18 +233,18 @@ namespace time.track {
             dr["endDateTime"] = new DateTime(holidayDate.Year, holidayDate.Month, holidayDate.Day, dtEnd.Hour, dtEnd.Minute, dtEnd.Second);
             // Without a covering plan the row takes the employee colour when the slot has a break,
             // and the slot's wcc colour when it has none.
-            if (professionalOrLunch.Length == 0 && bT != dtEnd)
+            if (professionalOrLunch.Length == 0 && breakTime != dtEnd)
             {
                 dr["statusColor"] = col;
-                dr["resource"] = df["id"];
-                dr["location"] = df["number"];
+                dr["resource"] = employee["id"];
+                dr["location"] = employee["number"];
                 schedules.Rows.Add(dr);
             }
-            else if (professionalOrLunch.Length == 0 && bT == dtEnd)
+            else if (professionalOrLunch.Length == 0 && breakTime == dtEnd)
             {
                 dr["statusColor"] = System.Drawing.ColorTranslator.FromHtml("#" + hour.wcc);
-                dr["resource"] = df["id"];
-                dr["location"] = df["number"];
+                dr["resource"] = employee["id"];
+                dr["location"] = employee["number"];
                 schedules.Rows.Add(dr);
             }
             else
@@ -262,8 +262,8 @@ namespace time.track {
                     if (!(compDateTime >= beginDate && compDateTime <= endDate)) continue;
 
                     dr["statusColor"] = col;
-                    dr["resource"] = df["id"];
-                    dr["location"] = df["number"];
+                    dr["resource"] = employee["id"];
+                    dr["location"] = employee["number"];
                     schedules.Rows.Add(dr);
                     // Only the first covering plan adds the row.
                     break;
