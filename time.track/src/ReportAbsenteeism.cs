@@ -368,11 +368,11 @@ namespace time.track
         /// </summary>
         private void popupContainerEdit1_QueryPopUp(object sender, System.EventArgs e)
         {
-            int x = treeList1.VisibleNodesCount;
+            int visibleNodes = treeList1.VisibleNodesCount;
 
             // An empty tree skips all the text building, but the handlers below are still
             // attached.
-            if (x!=0)
+            if (visibleNodes!=0)
             {
                 // Because check is flipped on every call, the root node is toggled on every other
                 // popup.

@@ -356,9 +356,9 @@ namespace time.track
         /// </summary>
         private void popupContainerEdit1_QueryPopUp(object sender, CancelEventArgs e)
         {
-            int x = treeList1.VisibleNodesCount;
+            int visibleNodes = treeList1.VisibleNodesCount;
 
-            if (x != 0)
+            if (visibleNodes != 0)
             {
                 // Because check is flipped on every call, the root node is toggled on every other
                 // popup.
