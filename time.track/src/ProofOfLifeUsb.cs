@@ -424,10 +424,10 @@ namespace time.track
 
         private void resetCheckedItem()
         {
-            var c = treeList1.Selection;
-            if (c.Count > 0)
-                if (c[0].Checked)
-                    c[0].Checked = false;
+            var selection = treeList1.Selection;
+            if (selection.Count > 0)
+                if (selection[0].Checked)
+                    selection[0].Checked = false;
         }
 
         /// <summary>
