@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using RestSharp;
 using RestSharp.Authenticators;
+using time.track.logic;
 namespace time.track.Construction
 {
     public partial class DetailServices : UserControl
@@ -324,12 +325,12 @@ namespace time.track.Construction
             string[] values = restrictions.Split('|');
             switch (idScalesRules.ToLower())
             {
-                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa0": return String.Format("{0} horas semanais", values[0]);
-                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa1": return String.Format("{0} horas mensais", values[0]);
-                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa2": return String.Format("{0} horas de descanso entre turnos", values[0]);
-                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa3": return String.Format("{0} dias de descanso entre turnos", values[0]);
-                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa4": return String.Format("{0} dia(s) de descanso obrigatório após {1} dia(s) de trabalho", values.Length > 1 ? values[1] : "", values[0]);
-                case "8dad6c65-83f4-4890-a8e4-e6164ab7daa5": return time.track.logic.Resources.Localization.Resx.Birthdays;
+                case Oids.oidScalesRulesNumberWeekHours: return String.Format("{0} horas semanais", values[0]);
+                case Oids.oidScalesRulesNumberMonthHours: return String.Format("{0} horas mensais", values[0]);
+                case Oids.oidScalesRulesNumberOfHoursOfRestBetweenShifts: return String.Format("{0} horas de descanso entre turnos", values[0]);
+                case Oids.oidScalesRulesNumberOfDaysBetweenDifferentShifts: return String.Format("{0} dias de descanso entre turnos", values[0]);
+                case Oids.oidScalesRulesNumberOfDaysOfMandatoryRestAfterXWorkingDays: return String.Format("{0} dia(s) de descanso obrigatório após {1} dia(s) de trabalho", values.Length > 1 ? values[1] : "", values[0]);
+                case Oids.oidScalesRulesEmployeeBirthday: return time.track.logic.Resources.Localization.Resx.Birthdays;
                 default: return "";
             }
         }
@@ -347,7 +348,7 @@ namespace time.track.Construction
                 return;
             }
             DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
-            string idRevAdmin = "34ecb278-a5de-463c-b623-f35231f15a07";
+            string idRevAdmin = Oids.oidScalesServices;
             int minEmp = Convert.ToInt32(spinEditMinUsers.Value);
             int maxEmp = Convert.ToInt32(spinEditMaxUsers.Value);
             int hoursPerDay = Convert.ToInt32(spinEditNumberOfHoursPerWorkingDay.Value);
@@ -355,7 +356,7 @@ namespace time.track.Construction
             if (added)
             {
                 string id = db.AddScalesServices(idRevAdmin, textEditName.Text, 0, textEditDescription.Text, minEmp, maxEmp, 12, 12, "0", "", "",
-                    "623e6c22-5f51-469d-851e-818b95d5bf33", "", DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", hoursPerDay);
+                    Oids.oidDepartment, "", DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", hoursPerDay);
                 if (id == "-1" || string.IsNullOrEmpty(id))
                 {
                     XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorAddingService, time.track.logic.Resources.Localization.Resx.Services, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -364,7 +365,7 @@ namespace time.track.Construction
                 idScalesServices = id;
             }
             else if (db.UpdateScalesServices(idScalesServices, idRevAdmin, textEditName.Text, 0, textEditDescription.Text, minEmp, maxEmp, 12, 12, "0", "", "",
-                "623e6c22-5f51-469d-851e-818b95d5bf33", "", DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", hoursPerDay) == -1)
+                Oids.oidDepartment, "", DateTime.Now, DateTime.Now, "", "", "", -1, "", "", "", "", "", "", "", "", "", hoursPerDay) == -1)
             {
                 XtraMessageBox.Show(time.track.logic.Resources.Localization.Resx.ErrorUpdatingService, time.track.logic.Resources.Localization.Resx.Services, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using time.track.logic.Resources.Localization;
+using time.track.logic;
 
 namespace time.track.Construction
 {
@@ -22,7 +23,7 @@ namespace time.track.Construction
         /// <summary>
         /// The parent of a cost centre at the top of the tree (the portal's).
         /// </summary>
-        private const string TopParent = "623e6c22-5f51-469d-851e-818b95d5bf32";
+        private const string TopParent = Oids.oidCostCenter;
 
         FormMain main;
         /// <summary>
