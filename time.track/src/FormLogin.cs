@@ -99,7 +99,7 @@ namespace time.track
             }
 
             if (!Convert.ToBoolean(login_dt.Rows[0]["active"]) ||
-                (!Convert.ToBoolean(login_dt.Rows[0]["enable"]) && login_dt.Rows[0]["idEmployees"].ToString() != "2f890c23-f934-4b95-ad6d-8a7cbda52b22"))
+                (!Convert.ToBoolean(login_dt.Rows[0]["enable"]) && login_dt.Rows[0]["idEmployees"].ToString() != Oids.oidEmployee))
             {
                 Shared.Log.Info("User without permissions " + login);
                 if (!silent)
@@ -119,7 +119,7 @@ namespace time.track
             foreach (DataRow r in dt.Rows)
             {
                 roles.Add(r["idRoles"].ToString());
-                if (r["idRoles"].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d")
+                if (r["idRoles"].ToString() == Oids.oidRolesAdmin)
                 {
                     //Admin
                     dtRolesFunctions = logic.DbMethods.GetAllFunctions();
@@ -147,13 +147,13 @@ namespace time.track
             // An unset approval or data-only flag (-1) follows the first role: administrators approve,
             // the data-only roles see their own data only.
             bool adminApproval = Convert.ToInt32(login_dt.Rows[0]["adminApproval"]) == -1
-                ? roles.Count > 0 && roles[0].ToString() == "d6368de2-7c4b-4ca1-a3a1-9f4d8b74ca2d"
+                ? roles.Count > 0 && roles[0].ToString() == Oids.oidRolesAdmin
                 : Convert.ToBoolean(login_dt.Rows[0]["adminApproval"]);
             bool onlyIsData = false;
             if (dt.Rows.Count > 0)
             {
                 onlyIsData = Convert.ToInt32(dt.Rows[0]["onlyIsData"]) == -1
-                    ? roles[0].ToString() == "b6c925d1-3dba-4679-9679-a6ab90d85930" || roles[0].ToString() == "c6c925d1-3dba-4679-9679-a6ab90d85930"
+                    ? roles[0].ToString() == Oids.oidRolesEmployee || roles[0].ToString() == Oids.oidRolesEmployeeMarketing
                     : Convert.ToBoolean(dt.Rows[0]["onlyIsData"]);
             }
 
