@@ -220,12 +220,12 @@ namespace time.track
                 string description = number + " - " + name + " ; " + lookUpEditDepartment.Text + " ; " + lookUpEditProfile.Text + " ; " + dateEditJoinDate.Text + " ; " + card;
                 string deviceName = name.Length > 10 ? name.Substring(0, 10) : name;
                 idEmployee = main.database.AddOrUpdateEmployee(number, name, 0, 0, birthdate, idDepartment,
-                    "", "", new DateTime(1900, 1, 1), "34e64f4f-07a3-4723-a660-27a1eef32f0d", "", "45eebe60-f844-40e1-92d5-c1cc1527b450",
-                    joinDate, "", textEditAddress.Text, textEditPostalCode.Text, "", "", "45eebe60-f844-40e1-92d5-c1cc1527b450",
+                    "", "", new DateTime(1900, 1, 1), time.track.logic.Oids.oidCity, "", time.track.logic.Oids.oidCountry,
+                    joinDate, "", textEditAddress.Text, textEditPostalCode.Text, "", "", time.track.logic.Oids.oidCountry,
                     textEditPhone.Text, textEditMobilePhone.Text, textEditEmail.Text, "", textEditCompanyEmail.Text, "", "", "", "", "", "", "", true,
-                    "", "-1", true, idProfile == "" ? "88ef540a-3a00-4187-9cd8-89bd5877e692" : idProfile, "", "b556dbb3-1c92-41e6-a8b6-3b2ae5a4bc5c",
+                    "", "-1", true, idProfile == "" ? time.track.logic.Oids.oidProfile : idProfile, "", time.track.logic.Oids.oidAcademicDegree,
                     "", deviceName, 0, "", "", "", 0, 0, "", "", 0, 0, 0, "",
-                    0, "0", 0, "", "", "", "34e64f4f-07a3-4723-a660-27a1eef32f0d", logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", "623e6c22-5f51-469d-851e-818b95d5bf32", "",
+                    0, "0", 0, "", "", "", time.track.logic.Oids.oidCity, logic.Parameters.ParametersDto.IgnoreHolidays, new DateTime(1900, 1, 1), "", "", logic.Parameters.ParametersDto.IgnoreExtraHours, false, 0, 0, 0, false, false, "", true, true, "", time.track.logic.Oids.oidCostCenter, "",
                     "", "", "", "", new DateTime(1900, 1, 1), new DateTime(1900, 1, 1), exitDate, new DateTime(2100, 12, 31),
                     false, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false, false, true, "", true, true);
                 if (idEmployee == "-2" || idEmployee == "-1")

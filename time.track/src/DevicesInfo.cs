@@ -528,7 +528,7 @@ namespace time.track
 			int.TryParse(textEditPassword.Text, out password);
 			string type = gridLookUpEditModel.EditValue == null ? "" : gridLookUpEditModel.EditValue.ToString();
 			DataRow row = selectedDeviceId == null ? null : devices.Select("idDevices = '" + selectedDeviceId + "'")[0];
-			string idCostCenter = row == null || row["idCostCenter"] == DBNull.Value ? "623e6c22-5f51-469d-851e-818b95d5bf32" : row["idCostCenter"].ToString();
+			string idCostCenter = row == null || row["idCostCenter"] == DBNull.Value ? Oids.oidCostCenter : row["idCostCenter"].ToString();
 			string brand = row == null ? "" : row["idDevicesTypeBrand"].ToString();
 			string model = row == null ? "" : row["idDevicesTypeModel"].ToString();
 

@@ -637,6 +637,6 @@ namespace time.track
         /// The device the movements added here are stored with (the manual ones of the treatment
         /// of processed days).
         /// </summary>
-        private const string manualDevice = "1b427d1e-48e0-43b4-b960-30020af78eaa";
+        private const string manualDevice = Oids.oidDevices;
     }
 }

@@ -18,7 +18,7 @@ namespace time.track
         /// <summary>
         /// The vacation type a justified absence becomes (the portal's).
         /// </summary>
-        private const string vacationsType = "146ed7d9-3108-4b71-a3e1-7cef7698e43a";
+        private const string vacationsType = time.track.logic.Oids.oidVacationsDay;
 
         private void EmployeesTreatmentAbsences_Load(object sender, EventArgs e)
         {

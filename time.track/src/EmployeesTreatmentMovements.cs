@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using time.track.logic;
 
 namespace time.track
 {
@@ -75,8 +76,8 @@ namespace time.track
         /// The movement type and device of a movement the treatment adds (entry work, by the
         /// administrator), as the portal's treatment adds them.
         /// </summary>
-        private const string manualMovementType = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
-        private const string manualDevice = "1b427d1e-48e0-43b4-b960-30020af78eaa";
+        private const string manualMovementType = Oids.oidMovimentsTypeEntryWork;
+        private const string manualDevice = Oids.oidDevices;
 
         private void LoadData()
         {
