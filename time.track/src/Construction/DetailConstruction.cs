@@ -410,12 +410,12 @@ namespace time.track.Construction
                     //
                     //Update main form treenodes
                     //
-                    DataTable dt2 = FormMain.Instance.database.getConstructionsName(textEditConstructionName.Text, act);
-                    if (dt2 != null)
+                    DataTable namedConstructions = FormMain.Instance.database.getConstructionsName(textEditConstructionName.Text, act);
+                    if (namedConstructions != null)
                     {
                         object construction_id = null;
                         TreeListNode leaf = new TreeListNode();
-                        foreach (DataRow dr in dt2.Rows)
+                        foreach (DataRow dr in namedConstructions.Rows)
                         {
                             if (Convert.ToInt32(dr["number"]) != number) continue;
                             construction_id = dr["idConstructions"];
