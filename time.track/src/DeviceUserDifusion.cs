@@ -1097,22 +1097,22 @@ namespace time.track
         /// </summary>
         public DataTable GenerateUserInformationTable()
         {
-            DataTable dataTable2 = new DataTable();
-            dataTable2.Columns.Add("IdEmployee");
-            dataTable2.Columns.Add("Number");
-            dataTable2.Columns.Add("Name");
-            dataTable2.Columns.Add("Privilege");
-            dataTable2.Columns.Add("Password");
-            dataTable2.Columns.Add("Card");
-            dataTable2.Columns.Add("FingerPrints");
-            dataTable2.Columns.Add("Faces");
-            dataTable2.Columns.Add("Palms");
-            dataTable2.Columns.Add("FaceVisibleLight");
-            dataTable2.Columns.Add("BioPhoto");
-            dataTable2.Columns.Add("Enable");
-            dataTable2.Columns.Add("Id");
+            DataTable userInformation = new DataTable();
+            userInformation.Columns.Add("IdEmployee");
+            userInformation.Columns.Add("Number");
+            userInformation.Columns.Add("Name");
+            userInformation.Columns.Add("Privilege");
+            userInformation.Columns.Add("Password");
+            userInformation.Columns.Add("Card");
+            userInformation.Columns.Add("FingerPrints");
+            userInformation.Columns.Add("Faces");
+            userInformation.Columns.Add("Palms");
+            userInformation.Columns.Add("FaceVisibleLight");
+            userInformation.Columns.Add("BioPhoto");
+            userInformation.Columns.Add("Enable");
+            userInformation.Columns.Add("Id");
 
-            return dataTable2;
+            return userInformation;
         }
 
         string GetSelectedDeviceIds()
