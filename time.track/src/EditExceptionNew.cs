@@ -278,18 +278,18 @@ namespace time.track
             var dataTable = new DataTable();
             dataTable.Columns.Add("id", typeof(int));
             dataTable.Columns.Add("value", typeof(string));
-            var dataRow2 = dataTable.NewRow();
+            var exceptionTypeRow = dataTable.NewRow();
             // Row -1 is the "nonexistent exception" choice at the top of the lookup. Exception
             // type id 1 is left out of the list.
-            dataRow2[0] = -1;
-            dataRow2[1] = langResx.GetString("STR_EXCEPTION_INEXISTENT");
-            dataTable.Rows.Add(dataRow2);
+            exceptionTypeRow[0] = -1;
+            exceptionTypeRow[1] = langResx.GetString("STR_EXCEPTION_INEXISTENT");
+            dataTable.Rows.Add(exceptionTypeRow);
             foreach (var exceptionType in exceptionTypes)
             {
-                dataRow2 = dataTable.NewRow();
-                dataRow2[0] = exceptionType.id;
-                dataRow2[1] = exceptionType.name;
-                if ((int)dataRow2["id"] != 1) dataTable.Rows.Add(dataRow2);
+                exceptionTypeRow = dataTable.NewRow();
+                exceptionTypeRow[0] = exceptionType.id;
+                exceptionTypeRow[1] = exceptionType.name;
+                if ((int)exceptionTypeRow["id"] != 1) dataTable.Rows.Add(exceptionTypeRow);
             }
             repositoryItemLookUpEdit2.DataSource = dataTable;
             repositoryItemLookUpEdit2.Columns[1].Visible = true;
