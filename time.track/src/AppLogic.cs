@@ -10,7 +10,7 @@ namespace time.track
         /// <summary>
         /// Logic class instance
         /// </summary>
-        private readonly Logic dl;
+        private readonly Logic logic;
 
         /// <summary>
         /// Application License instance
@@ -22,7 +22,7 @@ namespace time.track
         /// </summary>
         public Logic Logic
         {
-            get { return this.dl; }
+            get { return this.logic; }
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace time.track
         /// </summary>
         public AppLogic(string clientID, string picturesLocattion, string sqlConnectionString, bool useCloud, string path, string language)
         {
-            this.dl = new Logic(clientID, picturesLocattion, sqlConnectionString, useCloud, path, language, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            this.logic = new Logic(clientID, picturesLocattion, sqlConnectionString, useCloud, path, language, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             this.dm = new framework.Licence();
         }
     }
