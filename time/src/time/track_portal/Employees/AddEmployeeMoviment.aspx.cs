@@ -19,15 +19,15 @@ using time.track.utils.Shared;
 namespace time.track_portal.Employees {
     public partial class AddEmployeeMoviment : BasePage {
 
-        private const string AuditTypeAction = "4a6e396f-1d89-4f5d-b315-097aa408b859";
+        private const string AuditTypeAction = Oids.oidSystemAuditTypeAction;
         private const string UserTypePortal = "Portal";
-        private const string ServiceUserId = "4a4ba34f-3395-4544-843c-db227dd9c1fb";
-        private const string MovimentTypeBreakExit = "0570cc01-35b1-4060-a64b-dc047fcb5276";
-        private const string MovimentTypeBreakEntry = "e1129b5a-e175-4e50-8a4c-01a4f89d5a53";
-        private const string MovimentTypeWorkExit = "15fdeb65-f005-4af2-bce3-b65007b2044a";
-        private const string MovimentTypeWorkEntry = "47dbbf47-5a16-4c7b-85eb-f85f88e83cce";
-        private const string MovimentTypeTask = "84d060d0-e5a8-45f9-b867-5f3553d9418c";
-        private const string MovimentTypeTaskExit = "414bd01e-d4f4-4873-a2f2-30b748b36440";
+        private const string ServiceUserId = Oids.oidUsers;
+        private const string MovimentTypeBreakExit = Oids.oidMovimentsTypeExitForBreak;
+        private const string MovimentTypeBreakEntry = Oids.oidMovimentsTypeEntryAfterBreak;
+        private const string MovimentTypeWorkExit = Oids.oidMovimentsTypeExitWork;
+        private const string MovimentTypeWorkEntry = Oids.oidMovimentsTypeEntryWork;
+        private const string MovimentTypeTask = Oids.oidMovimentsTypeTaskStart;
+        private const string MovimentTypeTaskExit = Oids.oidMovimentsTypeTaskStop;
 
         protected string stringSuccessAddMoviment = "PREFERÊNCIAS DO DASHBOARD";
         protected string stringErrorAddMoviment = "PREFERÊNCIAS DO DASHBOARD";
