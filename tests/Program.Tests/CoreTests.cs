@@ -218,6 +218,25 @@ namespace Program.Tests
             Assert.Equal(120 + 90 - 30, Convert.ToInt32(db.GetAllHoursPackageFiltrerByIdEmployeeAndDate(idEmployee, 3, 2026).Rows[0]["balance"]));
         }
 
+        /// <summary>A week that starts in December takes its weekdays before the January schedule off the weekly target.</summary>
+        [Fact]
+        public void AWeekStartingInDecemberLeavesItsUnscheduledDaysOutOfTheTarget()
+        {
+            Logic logic = Create(_sql, "newyear");
+            DateTime friday = new DateTime(2026, 1, 2);
+            // Planned from Thursday 1 January only.
+            string idEmployee = EmployeeOnDaySchedule(logic, friday, 10);
+            Schedules schedule = new Schedules(logic, idEmployee, friday);
+            schedule.SchedulesDto.MinWeekWorkHours = new DateTime(2001, 1, 2, 16, 0, 0);
+            EmployeeParameters parameters = new EmployeeParameters(logic);
+            parameters.InitialiseClassVariables();
+
+            logic.Core.ResumePackageHoursWeek(idEmployee, friday, schedule, false, false, "", parameters, null);
+
+            // 40 hours less Monday 29 to Wednesday 31 December, 8 each; none worked.
+            Assert.Equal(-16 * 60, Convert.ToInt32(logic.DbMethods.GetHoursPackageResumeDay(idEmployee, new DateTime(2026, 1, 4)).Rows[0]["total"]));
+        }
+
         [Fact]
         public void AbsenceAndVacationDaysLeaveOutHolidays()
         {

@@ -130,7 +130,7 @@ namespace time.track.logic
             // When the week begins in the previous month, the start moves forward to the first day
             // that has a schedule. Each weekday skipped takes one daily share off the target. The
             // walk never goes past date.
-            if (startDay.Month < date.Month)
+            if (startDay.Month != date.Month)
             {
                 //Buscar Data do schedule mais atual
                 DataTable dt;
