@@ -618,9 +618,8 @@ namespace DataLayer
 
         public string changeEmployeeMonthSalaryLockState(string idEmployeeMonthSalary, bool lockValue)
         {
-            // The store call is forwarded with the month-salary id and the lock value. Read the
-            // store method named in this line before changing what this method locks.
-            return dbPayroll.changeEmployeeTemplate(idEmployeeMonthSalary, lockValue);
+            // The store call is forwarded with the month-salary id and the lock value.
+            return dbPayroll.changeEmployeeMonthSalaryLockState(idEmployeeMonthSalary, lockValue);
         }
 
         public string changeEmployeeTemplate(string idEmployeeTemplate, bool lockValue)

@@ -79,5 +79,18 @@ namespace Program.Tests
             Assert.Equal(new[] { ana }, db.getAllEmployeesDetails(idUser).Rows.Cast<DataRow>().Select(r => r["idEmployees"].ToString()).ToArray());
             Assert.Equal(2, db.getAllEmployeesDetails("").Rows.Count);
         }
+
+        [Fact]
+        public void AnEmployeesMonthSalaryIsLocked()
+        {
+            DataLayer.DataLayer db = Create(_sql, "salary").DbMethods;
+            string ana = (string)Call(db, "AddOrUpdateEmployee", ("number", 1), ("name", "Ana"), ("enable", true), ("insert", true));
+            System.DateTime start = new System.DateTime(2026, 3, 1), end = new System.DateTime(2026, 3, 31);
+            Call(db, "AddEmployeeMonthSalary", ("idEmployee", ana), ("startDate", start), ("endDate", end), ("extraHours", "00:00"), ("baseSalary", "900"));
+
+            db.changeEmployeeMonthSalaryLockState(db.GetEmployeeMonthSalary(ana, start, end).Rows[0]["idEmployeeMonthSalary"].ToString(), true);
+
+            Assert.True(System.Convert.ToBoolean(db.GetEmployeeMonthSalary(ana, start, end).Rows[0]["lock"]));
+        }
     }
 }
