@@ -70,6 +70,8 @@ namespace Program.Tests
             page = browser.Post(url, page, edit + ".x", "1", edit + ".y", "1");
             Assert.Contains("value=\"11:45\"", page);
             page = browser.Post(url, page, P + "ASPxTimeEditBreakEnd", "11:50", P + "ASPxButtonChangeBreak", "x");
+            // The change's audit gives the old end and the new one.
+            Assert.True(Scalar("SELECT COUNT(*) FROM SystemAudit WHERE descriptionEN LIKE @p0", "Pause changed %End time 11:45 11:50%", r => r.GetInt32(0)) > 0, Alerts(page));
             page = browser.Post(url, page, P + "ButtonSave", "x");
 
             Assert.True(page.Contains("AlertSuccess("), Alerts(page));

@@ -89,6 +89,13 @@ public partial class Schedules_AddSchedules : BasePage
                     string startTimeToCalc = convertDateTimeToHHMM(startTime);
                     string endTimeToCalc = convertDateTimeToHHMM(endTime);
 
+                    // The row's values before the change, kept for the audit below, since the
+                    // row is overwritten next.
+                    string oldBreakTypeToCalc = sessionDataTableBreaks.Rows[count]["breakTypeString"].ToString();
+                    string oldDurationToCalc = convertDateTimeToHHMM(Convert.ToDateTime(sessionDataTableBreaks.Rows[count]["duration"]));
+                    string oldStartTimeToCalc = convertDateTimeToHHMM(Convert.ToDateTime(sessionDataTableBreaks.Rows[count]["exitHour"]));
+                    string oldEndTimeToCalc = convertDateTimeToHHMM(Convert.ToDateTime(sessionDataTableBreaks.Rows[count]["entryHour"]));
+
                     // Start goes into "exitHour" and end into "entryHour". The break begins when
                     // the employee leaves and ends when they come back.
                     sessionDataTableBreaks.Rows[count]["breakType"] = breakTypeId;
@@ -111,14 +118,14 @@ public partial class Schedules_AddSchedules : BasePage
                     // Only the resource lookups differ, so every language lists the same changed
                     // fields.
                     string selectedPublicResource = "PT";
-                    if (sessionDataTableBreaks.Rows[count][1].ToString() != ASPxComboBoxBreakType.SelectedItem.Text.ToString())
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), sessionDataTableBreaks.Rows[count][1].ToString(), ASPxComboBoxBreakType.SelectedItem.Text.ToString());
-                    if (sessionDataTableBreaks.Rows[count][2].ToString() != startTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][2].ToString(), startTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][3].ToString() != endTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
+                    if (oldBreakTypeToCalc != breakTypeDescription)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), oldBreakTypeToCalc, ASPxComboBoxBreakType.SelectedItem.Text.ToString());
+                    if (oldStartTimeToCalc != startTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), oldStartTimeToCalc, startTimeToCalc);
+                    if (oldEndTimeToCalc != endTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), oldEndTimeToCalc, endTimeToCalc);
+                    if (oldDurationToCalc != durationToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), oldDurationToCalc, durationToCalc);
                     // The text is passed to string.Format as an argument, so any braces in it
                     // are kept as they are.
                     string breakTypeAddedStringPT = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
@@ -127,38 +134,38 @@ public partial class Schedules_AddSchedules : BasePage
                     // in every later message.
                     auditableChangedField = "";
                     selectedPublicResource = "EN";
-                    if (sessionDataTableBreaks.Rows[count][1].ToString() != ASPxComboBoxBreakType.SelectedItem.Text.ToString())
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), sessionDataTableBreaks.Rows[count][1].ToString(), ASPxComboBoxBreakType.SelectedItem.Text.ToString());
-                    if (sessionDataTableBreaks.Rows[count][2].ToString() != startTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][2].ToString(), startTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][3].ToString() != endTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
+                    if (oldBreakTypeToCalc != breakTypeDescription)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), oldBreakTypeToCalc, ASPxComboBoxBreakType.SelectedItem.Text.ToString());
+                    if (oldStartTimeToCalc != startTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), oldStartTimeToCalc, startTimeToCalc);
+                    if (oldEndTimeToCalc != endTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), oldEndTimeToCalc, endTimeToCalc);
+                    if (oldDurationToCalc != durationToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), oldDurationToCalc, durationToCalc);
                     string breakTypeAddedStringEN = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
 
                     auditableChangedField = "";
                     selectedPublicResource = "FR";
-                    if (sessionDataTableBreaks.Rows[count][1].ToString() != ASPxComboBoxBreakType.SelectedItem.Text.ToString())
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), sessionDataTableBreaks.Rows[count][1].ToString(), ASPxComboBoxBreakType.SelectedItem.Text.ToString());
-                    if (sessionDataTableBreaks.Rows[count][2].ToString() != startTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][2].ToString(), startTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][3].ToString() != endTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
+                    if (oldBreakTypeToCalc != breakTypeDescription)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), oldBreakTypeToCalc, ASPxComboBoxBreakType.SelectedItem.Text.ToString());
+                    if (oldStartTimeToCalc != startTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), oldStartTimeToCalc, startTimeToCalc);
+                    if (oldEndTimeToCalc != endTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), oldEndTimeToCalc, endTimeToCalc);
+                    if (oldDurationToCalc != durationToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), oldDurationToCalc, durationToCalc);
                     string breakTypeAddedStringFR = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
 
                     auditableChangedField = "";
                     selectedPublicResource = "ES";
-                    if (sessionDataTableBreaks.Rows[count][1].ToString() != ASPxComboBoxBreakType.SelectedItem.Text.ToString())
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), sessionDataTableBreaks.Rows[count][1].ToString(), ASPxComboBoxBreakType.SelectedItem.Text.ToString());
-                    if (sessionDataTableBreaks.Rows[count][2].ToString() != startTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][2].ToString(), startTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][3].ToString() != endTimeToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), sessionDataTableBreaks.Rows[count][3].ToString(), endTimeToCalc);
-                    if (sessionDataTableBreaks.Rows[count][4].ToString() != durationToCalc)
-                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), sessionDataTableBreaks.Rows[count][4].ToString(), durationToCalc);
+                    if (oldBreakTypeToCalc != breakTypeDescription)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Type", selectedPublicResource), oldBreakTypeToCalc, ASPxComboBoxBreakType.SelectedItem.Text.ToString());
+                    if (oldStartTimeToCalc != startTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("StartTime", selectedPublicResource), oldStartTimeToCalc, startTimeToCalc);
+                    if (oldEndTimeToCalc != endTimeToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("EndTime", selectedPublicResource), oldEndTimeToCalc, endTimeToCalc);
+                    if (oldDurationToCalc != durationToCalc)
+                        auditableChangedField = auditableChangedField + string.Format(Shared.Rm_GetString("ChangedField", selectedPublicResource), Shared.Rm_GetString("Duration", selectedPublicResource), oldDurationToCalc, durationToCalc);
                     string breakTypeAddedStringES = string.Format("{0}", Shared.Rm_GetString("PauseChanged", selectedPublicResource) + " " + auditableChangedField);
                     // Stores one audit entry holding all four language texts. Its id is different
                     // from the one used for deletion.
