@@ -57,5 +57,22 @@ namespace Program.Tests
 
             Assert.Equal(first, Scalar("SELECT date FROM CanteenMenuPlates WHERE idCanteenMenu = @p0", new Guid(menu), r => r.GetDateTime(0)));
         }
+
+        /// <summary>A dish of the type Carnes, opened on CanteenPlatesCreateEdit and saved with only its name changed, keeps its type.</summary>
+        [Fact]
+        public void ADishRenamedOnItsEditPageKeepsItsType()
+        {
+            string name = "Prato " + NextNumber();
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            db.AddCanteenPlatesType("f218c7c4-a0dc-44e6-9b59-e14d0fc546f0", name + " Carnes");
+            string type = db.GetCanteenPlatesType("").Select("name = '" + name + " Carnes'")[0]["id"].ToString();
+            db.AddCanteenPlates(type, name);
+            string url = "Canteen/CanteenPlatesCreateEdit.aspx?id=" + db.GetCanteenPlatesByName(name).Rows[0]["id"];
+
+            Browser browser = LogIn();
+            string page = browser.Post(url, browser.Get(url), P + "ASPxTextBoxName", name + " Assado", P + "ButtonSave", "x");
+            Assert.True(page.Contains("AlertSuccess("), Alerts(page));
+            Assert.Equal(type, db.GetCanteenPlatesByName(name + " Assado").Rows[0]["idCanteenPlatesType"].ToString());
+        }
     }
 }

@@ -110,6 +110,11 @@ namespace time.track.portal
 
 
                 ASPxTextBoxName.Text = dtCanteenPlatesCreateEdit.Rows[0]["name"].ToString();
+
+                // The dish's type node is focused, so saving without touching the drop-down keeps
+                // its type.
+                SetFocusedNode(TreeDeps, dtCanteenPlatesCreateEdit.Rows[0]["idCanteenPlatesType"].ToString());
+                ddNodes.Text = dtCanteenPlatesCreateEdit.Rows[0]["plateTypeName"].ToString();
             }
         }
 
