@@ -2051,7 +2051,7 @@ namespace Data
 
         public int UpdateTaskManagementEmployeesOrMachinesMovementsDates(string idTaskManagementEmployeesOrMachinesMovements, DateTime startDate, DateTime endDate)
         {
-            string stringSQL = "SET DATEFORMAT ymd UPDATE TaskManagementEmployeesOrMachinesMovements SET startDate = '" + SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss") + "', endDate = '" + SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss") + "', updatedAt = '" + SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false) + "' WHERE idTaskManagementEmployeesOrMachinesMovements = '" + idTaskManagementEmployeesOrMachinesMovements + "' ";
+            string stringSQL = "SET DATEFORMAT ymd UPDATE TaskManagementEmployeesOrMachinesMovements SET startDate = " + (startDate == DateTime.MinValue ? "NULL" : "'" + SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss") + "'") + ", endDate = " + (endDate == DateTime.MinValue ? "NULL" : "'" + SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss") + "'") + ", updatedAt = '" + SharedUtils.DateTimeNowToString("yyyy-MM-dd HH:mm:ss", false) + "' WHERE idTaskManagementEmployeesOrMachinesMovements = '" + idTaskManagementEmployeesOrMachinesMovements + "' ";
 
             return this.ExecuteScalar(stringSQL, false, false);
         }

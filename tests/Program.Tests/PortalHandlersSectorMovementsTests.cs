@@ -38,7 +38,7 @@ namespace Program.Tests
                 Assert.Matches(">Tarefa 54</td><td[^>]*>" + name + " Movimento</td><td[^>]*></td><td[^>]*>2026-11-10 08:00:00</td>", page);
         }
 
-        /// <summary>Ana's movement on Tarefa 563, listed with its sector, task, employee and times among the sector's movements and opened in its edit panel: Delete entry clears its start and hides its block, then Delete exit clears its end.</summary>
+        /// <summary>Ana's movement on Tarefa 563, listed with its sector, task, employee and times among the sector's movements and opened in its edit panel: Delete entry clears its start and hides its block, Save keeps it cleared, then Delete exit clears its end.</summary>
         [Fact]
         public void TheMovementsPanelsDeleteButtonsClearTheEntryAndTheExit()
         {
@@ -61,6 +61,9 @@ namespace Program.Tests
             string panel = browser.Post(Panel, browser.Get(Panel), "ASPxButtonDeleteEntry", "x");
             Assert.Equal("NULL 12:00", Scalar(Times, movement));
             Assert.DoesNotContain("ASPxButtonDeleteEntry", panel);
+            // Saved then, the cleared start stays cleared.
+            panel = browser.Post(Panel, panel, "ButtonSave", "x");
+            Assert.Equal("NULL 12:00", Scalar(Times, movement));
             browser.Post(Panel, panel, "ASPxButtonDeleteExit", "x");
             Assert.Equal("NULL NULL", Scalar(Times, movement));
         }

@@ -103,12 +103,12 @@ namespace time.track_portal.Employees
         }
 
         /// <summary>
-        /// Both editor dates are sent together, including one whose block is hidden and was never
-        /// filled from the row.
+        /// Both dates are sent together; one whose block is hidden (the movement has none) is sent
+        /// as DateTime.MinValue, which is stored as no date.
         /// </summary>
         protected void ButtonSave_Click(object sender, EventArgs e)
         {
-            TimeTrackLogic.Logic.DbMethods.UpdateTaskManagementEmployeesOrMachinesMovementsDates(idTaskManagementEmployeesOrMachinesMovements, ASPxDateEditEntry.Date, ASPxDateEditExit.Date);
+            TimeTrackLogic.Logic.DbMethods.UpdateTaskManagementEmployeesOrMachinesMovementsDates(idTaskManagementEmployeesOrMachinesMovements, divMov1.Visible ? ASPxDateEditEntry.Date : DateTime.MinValue, divMov2.Visible ? ASPxDateEditExit.Date : DateTime.MinValue);
 
             ShowAlertBox(time.track.logic.Resources.Localization.Resx.MovesSavedSuccessfully, "Success", "");
 
