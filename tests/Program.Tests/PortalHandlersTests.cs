@@ -32,6 +32,18 @@ namespace Program.Tests
             Assert.Contains("Contrato de teste", page);
         }
 
+        /// <summary>A user without the document types' function saves a name on their details page: no type is added.</summary>
+        [Fact]
+        public void TheDocumentTypeDetailsPageAddsNoTypeForAUserWithoutItsFunction()
+        {
+            Browser browser = LogInEmployee(Guid.NewGuid());
+
+            const string Url = "AuxiliaryTables/DocumentsTypeDetails.aspx";
+            browser.Post(Url, browser.Get(Url), P + "ASPxTextBoxName", "Tipo sem direito", P + "ButtonSave", "x");
+
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM DocumentsType WHERE name = 'Tipo sem direito'", Guid.Empty)));
+        }
+
         /// <summary>The task week view lists a chosen employee's week: the day's movements (one at midnight too), hours and task.</summary>
         [Fact]
         public void TheTaskWeekViewListsTheChosenEmployeesWeek()

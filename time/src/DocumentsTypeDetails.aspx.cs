@@ -36,6 +36,12 @@ public partial class AuxiliaryTables_DocumentsTypeDetails : BasePage
 
             loadLanguageResources();
 
+            if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesDocumentsTypeList))
+            {
+                ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+                return;
+            }
+
             if (!IsCallback)
             {
                 if (!IsPostBack)
@@ -96,6 +102,12 @@ public partial class AuxiliaryTables_DocumentsTypeDetails : BasePage
 
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAuxiliaryTablesDocumentsTypeList))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         if (ASPxTextBoxName.Text.CompareTo(string.Empty) == 0)
         {
             ShowAlertBox(Resx.PleaseFillOutTheFieldOfAssignmentName, "Error", string.Empty);
