@@ -44,6 +44,22 @@ namespace Program.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM DocumentsType WHERE name = 'Tipo sem direito'", Guid.Empty)));
         }
 
+        /// <summary>A user without the alerts' function consults the sent alert e-mails of his own employee: none is shown.</summary>
+        [Fact]
+        public void TheSentAlertEmailsAreNotShownToAUserWithoutTheAlertsFunction()
+        {
+            Guid emp = Guid.NewGuid(), employeeAlert = Guid.NewGuid();
+            Browser browser = LogInEmployee(emp);
+            Execute("INSERT INTO EmployeesAlerts (idEmployeesAlerts, idEmployees) VALUES (@id, '" + emp + "')", employeeAlert);
+            Execute("INSERT INTO AlertsEmail (idAlertsEmail, idEmployeesAlerts, subjecToSend, dateSend) VALUES (@id, '" + employeeAlert + "', 'Assunto reservado', '2026-11-10 10:00')", Guid.NewGuid());
+
+            const string Url = "Alerts/ExportAlertsEmails.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", emp.ToString(), P + "ddNodes$TreeDeps$S", emp.ToString(),
+                P + "ASPxDateEditStartDate", "2026-11-10", P + "ASPxDateEditEndDate", "2026-11-10", P + "ASPxButtonConsult", "x");
+
+            Assert.DoesNotContain("Assunto reservado", page);
+        }
+
         /// <summary>The task week view lists a chosen employee's week: the day's movements (one at midnight too), hours and task.</summary>
         [Fact]
         public void TheTaskWeekViewListsTheChosenEmployeesWeek()

@@ -130,6 +130,12 @@ public partial class Alerts_ExportAlertsEmails : BasePage
 
     protected void ImageButtonXLS_Click(object sender, System.Web.UI.ImageClickEventArgs e)
     {
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsRead))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         try
         {
             if (dtExportAlertsEmails != null)
@@ -183,6 +189,12 @@ public partial class Alerts_ExportAlertsEmails : BasePage
 
     protected void ASPxButtonConsult_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains(Oids.oidFunctionstimetrackPortalConfigurationsAlertsRead))
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         StartDateFilters = ASPxDateEditStartDate.Date;
         EndDateFilters = ASPxDateEditEndDate.Date;
         ListEmployeesSelected = new List<string>();
