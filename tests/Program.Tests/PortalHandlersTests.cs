@@ -60,6 +60,25 @@ namespace Program.Tests
             Assert.DoesNotContain("Assunto reservado", page);
         }
 
+        /// <summary>A user who may see but not create vacations saves a new one on AddVacations for his own employee, who has a schedule and days left: none is added.</summary>
+        [Fact]
+        public void AddVacationsAddsNoVacationForAUserWithoutItsFunction()
+        {
+            Guid emp = Guid.NewGuid();
+            Browser browser = LogInEmployee(emp, "6ed1555a-481d-41e7-aee1-a5eea3c4b160");
+            time.track.logic.Logic logic = LogicDatabase.Create(_site.ConnectionString);
+            string scheduled = CoreTests.EmployeeOnDaySchedule(logic, new DateTime(2026, 11, 1), 673);
+            logic.DbMethods.addEmployeeProfile(emp.ToString(), Scalar("SELECT idProfile FROM EmployeeProfile WHERE idEmployee = @id", new Guid(scheduled)).ToString(), new DateTime(2025, 1, 1), new DateTime(2027, 1, 1));
+            logic.DbMethods.AddVacationsResume(emp.ToString(), 2026, 22, 0, 0, "", "", true);
+
+            const string Panel = "WorkFlow/PanelEditVacations.aspx";
+            browser.Post(Panel, browser.Get(Panel), "ButtonNew", "x");
+            const string Url = "WorkFlow/AddVacations.aspx";
+            browser.Post(Url, browser.Get(Url), "ddNodes$TreeDeps$N", emp.ToString(), "ddNodes$TreeDeps$S", emp.ToString(), "ASPxDateEdit1", "11/11/2026", "ASPxDateEdit2", "11/11/2026", "ButtonSave", "x");
+
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM EmployeeVacations WHERE idEmployees = @id", emp)));
+        }
+
         /// <summary>The task week view lists a chosen employee's week: the day's movements (one at midnight too), hours and task.</summary>
         [Fact]
         public void TheTaskWeekViewListsTheChosenEmployeesWeek()

@@ -156,6 +156,13 @@ public partial class AddVacations : BasePage
     #region ButtonClick -------------------------------------------------------
     protected void ButtonAdd_Click(object sender, EventArgs e)
     {
+        if (!UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b161") && idVacationsTreatment == "-1"
+            || !UserFunctions.Contains("6ed1555a-481d-41e7-aee1-a5eea3c4b162") && idVacationsTreatment != "-1")
+        {
+            ShowAlertBox(Resx.YouAreNotAllowedToAccessThisPage, "Warning", HomeUrl);
+            return;
+        }
+
         if (idVacationsTreatment == "-1")
         {
             string idVacType = Oids.oidVacationsDay;
