@@ -173,6 +173,34 @@ namespace Program.Tests
             Assert.Contains("<td>Consulta 67</td>", browser.Get("WorkFlow/PanelEditAbsences.aspx"));
         }
 
+        /// <summary>A three-day vacation opened from the treatment day's vacations panel and saved with its dates unchanged is updated, not refused as overlapping itself.</summary>
+        [Fact]
+        public void AVacationEditedWithoutMovingItsDatesIsSaved()
+        {
+            DateTime day = new DateTime(2026, 11, 11);
+            time.track.logic.Logic logic = LogicDatabase.Create(_site.ConnectionString);
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(logic, day, 672);
+            logic.DbMethods.AddVacationsResume(idEmployee, day.Year, 22, 0, 0, "", "", true);
+            logic.DbMethods.addEmployeeVacations(idEmployee, day.AddDays(-1), day.AddDays(2).AddMinutes(-1), 3, "", true, time.track.logic.Oids.oidVacationsDay, out string idVacations, true);
+            Browser browser = LogIn();
+            const string Url = "Employees/Regularizacao.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
+                P + "ASPxDateEdit1", day.ToString("yyyy-MM-dd"), P + "ASPxDateEdit2", day.ToString("yyyy-MM-dd"), P + "ASPxButtonRecalc", "x");
+            string button = Regex.Match(page, "name=\"([^\"]*ImageButtonVacationsPanel)\"").Groups[1].Value;
+            browser.Post(Url, page, button + ".x", "1", button + ".y", "1");
+            const string Panel = "WorkFlow/PanelEditVacations.aspx";
+            page = browser.Get(Panel);
+            button = Regex.Match(page, "name=\"([^\"]*ImageEditProfile)\"").Groups[1].Value;
+            browser.Post(Panel, page, button + ".x", "1", button + ".y", "1");
+
+            const string Edit = "WorkFlow/AddVacations.aspx";
+            page = browser.Get(Edit);
+            browser.Post(Edit, page, "ddNodes$TreeDeps$N", idEmployee, "ddNodes$TreeDeps$S", idEmployee, "ASPxDateEdit1", Value(page, "ASPxDateEdit1"),
+                "ASPxDateEdit2", Value(page, "ASPxDateEdit2"), "ASPxTextBoxDescription", "editada", "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Vacations WHERE idVacations = @id AND comments = 'editada'", idVacations));
+        }
+
         [Fact]
         public void TheDeleteButtonOfABreakTypesRowDeletesIt()
         {

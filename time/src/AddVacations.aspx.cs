@@ -897,7 +897,8 @@ public partial class AddVacations : BasePage
                 DataTable dt = DbMethods.getEmployeeVacationsByPeriod(idEmp, date, endDate);
                 if (dt != null)
                 {
-                    if (dt.Rows.Count > 0)
+                    // The record being edited is no overlap with itself.
+                    if (dt.Select($"Convert(idVacations, 'System.String') <> '{idVacationsTreatment}'").Length > 0)
                     {
                         return true;
                     }
