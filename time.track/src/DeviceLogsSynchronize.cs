@@ -24,7 +24,7 @@ namespace time.track
         public struct CLOCKINGRECORD
         {
             [MarshalAs(UnmanagedType.I4)]
-            public string id;
+            public int id;
             [MarshalAs(UnmanagedType.I4)]
             public int personID;
             [MarshalAs(UnmanagedType.I4)]
