@@ -185,9 +185,9 @@ namespace time.track
         /// selectedEmployees. That list must be set before this runs.
         /// </summary>
         private void SelectAllNode(TreeListNode e) {
-            var res = false;
-
             foreach (TreeListNode c in e.Nodes) {
+                var res = false;
+
                 foreach (var s in selectedEmployees) {
                     if (s.ToString() != c["Id"].ToString())
                         continue;
