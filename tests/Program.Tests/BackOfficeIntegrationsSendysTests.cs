@@ -13,8 +13,10 @@ namespace Program.Tests
     /// </summary>
     public partial class BackOfficeIntegrationsTests
     {
-        [Fact]
-        public void SendysExportMovimentsWritesTheAbsencesOfTheCheckedDepartment()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SendysExportMovimentsWritesTheAbsencesOfTheCheckedDepartment(bool allWithTheSpaceBar)
         {
             Parametro p = Start("sendysexport");
             DateTime yesterday = DateTime.Now.Date.AddDays(-1);
@@ -33,7 +35,8 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "IntegrationSendys_ExportMoviments", 0, screen =>
             {
-                CheckDepartment(screen, "Sendys Norte");
+                if (allWithTheSpaceBar) CheckAllWithTheSpaceBar(screen);
+                else CheckDepartment(screen, "Sendys Norte");
                 Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
                 Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
@@ -49,8 +52,10 @@ namespace Program.Tests
                 "Norte,Fabrico,972,F12,0.00,0.0000,-2.5000,0.0,0.00,Norte,Fabrico,,,,,,,,," + day + ",,,,,,," }, lines);
         }
 
-        [Fact]
-        public void SendysExportTaskManagementWritesTheTaskHoursOfTheCheckedEmployees()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SendysExportTaskManagementWritesTheTaskHoursOfTheCheckedEmployees(bool allWithTheSpaceBar)
         {
             Parametro p = Start("sendystasks");
             DateTime yesterday = DateTime.Now.Date.AddDays(-1);
@@ -70,7 +75,8 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "IntegrationSendys_ExportTaskManagement", 0, screen =>
             {
-                CheckDepartment(screen, "Sendys Tarefas");
+                if (allWithTheSpaceBar) CheckAllWithTheSpaceBar(screen);
+                else CheckDepartment(screen, "Sendys Tarefas");
                 Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
                 Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
@@ -107,6 +113,16 @@ namespace Program.Tests
             System.Data.DataTable employees = Table("SELECT e.number, e.name, d.name AS department FROM Employees e JOIN Department d ON d.idDepartment = e.idDepartment WHERE e.number IN (981, 982) ORDER BY e.number");
             Assert.Equal(new[] { "981 Sendys Import 981 Departamento 10; Sub-departamento 3", "982 Sendys Import 982 Departamento 10; Sub-departamento 3" },
                 employees.Rows.Cast<System.Data.DataRow>().Select(r => r["number"] + " " + r["name"] + " " + r["department"]));
+        }
+
+        /// <summary>
+        /// The tree's top node (all employees) focused and the space bar pressed, as a user checks it.
+        /// </summary>
+        private static void CheckAllWithTheSpaceBar(System.Windows.Forms.Control screen)
+        {
+            DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
+            tree.FocusedNode = tree.Nodes[0];
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Space) });
         }
     }
 }

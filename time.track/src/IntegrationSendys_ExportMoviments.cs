@@ -231,13 +231,16 @@ namespace time.track
         private void CheckChildNodes(TreeListNode node)
         {
             // Pushes the node's check state to all descendants, then recomputes the ancestors.
-            // CheckParentNode expects node to have a parent.
+            // A top-level node has no ancestors to recompute.
             if (node.Nodes.Count > 0)
             {
+                // Read once: the walk up from the first child turns this node Indeterminate, and
+                // the later children must still take the state it was given.
+                bool isChecked = node.Checked;
                 foreach (TreeListNode t in node.Nodes)
                 {
-                    t.Checked = node.Checked;
-                    if (node.Checked)
+                    t.Checked = isChecked;
+                    if (isChecked)
                     {
                         CheckParentNode(node, false);
                     }
@@ -257,6 +260,8 @@ namespace time.track
         /// <param name="node"></param>
         private void CheckParentNode(TreeListNode node, bool hasCheckedChild)
         {
+            if (node.ParentNode == null)
+                return;
             //set as a default value
             if (!hasCheckedChild)
             {
