@@ -2192,7 +2192,7 @@ namespace Data
         private const string SQL_GET_AllAcessZones = "SET DATEFORMAT ymd SELECT * FROM AccessZones WHERE deletedAt IS NULL ORDER BY name";
         private const string SQL_GET_AllAccessZonesDevices = "SET DATEFORMAT ymd SELECT azd.*, d.name FROM AccessZonesDevices azd INNER JOIN Devices d ON d.idDevices = azd.idDevices WHERE azd.deletedAt IS NULL AND azd.idAccessZones = @idAccessZones";
         private const string SQL_GET_TotalDistinctEntriesByZones = "SET DATEFORMAT ymd SELECT z.idZones, z.name, COUNT(DISTINCT m.idEmployee) AS total FROM Moviments m INNER JOIN Zones z ON z.idZones = m.IdZones WHERE m.deletedAt IS NULL AND m.date >= @startDate AND m.date <= @endDate GROUP BY z.idZones, z.name ORDER BY z.name";
-        private const string SQL_GET_EmailsSentByEmployeesAndDate = "SET DATEFORMAT ymd SELECT ae.*, ea.idEmployees FROM AlertsEmail ae INNER JOIN EmployeesAlerts ea ON ea.idEmployeesAlerts = ae.idEmployeesAlerts WHERE ae.deletedAt IS NULL AND ea.idEmployees IN ({0}) AND ae.dateSend >= @startDate AND ae.dateSend <= @endDate ORDER BY ae.dateSend";
+        private const string SQL_GET_EmailsSentByEmployeesAndDate = "SET DATEFORMAT ymd SELECT ae.*, ea.idEmployees, e.number, e.name FROM AlertsEmail ae INNER JOIN EmployeesAlerts ea ON ea.idEmployeesAlerts = ae.idEmployeesAlerts INNER JOIN Employees e ON e.idEmployees = ea.idEmployees WHERE ae.deletedAt IS NULL AND ea.idEmployees IN ({0}) AND ae.dateSend >= @startDate AND ae.dateSend <= @endDate ORDER BY ae.dateSend";
 
         public DataTable GetZones(string idZones, bool onlyEnable)
         {

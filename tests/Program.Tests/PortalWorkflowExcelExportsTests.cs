@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ClosedXML.Excel;
+using Microsoft.ApplicationBlocks.Data;
 using Xunit;
 
 namespace Program.Tests
@@ -67,6 +69,21 @@ namespace Program.Tests
             string[] selection = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxCheckBoxShowEmployeesWithoutSuperior", "on" };
             string page = browser.Post(Url, browser.Get(Url), Concat(selection, P + "ASPxButton2", "x"));
             Assert.Contains("Eva Sem Chefe", ExportedRow(browser, Url, page, "Eva Sem Chefe", selection));
+        }
+
+        /// <summary>The consulted alert e-mails sent are exported with the employee's number and name.</summary>
+        [Fact]
+        public void TheSentAlertEmailsAreExportedWithTheEmployee()
+        {
+            string idEmployee = AddEmployee("Ivo Alertado"), idEmployeeAlert = Guid.NewGuid().ToString();
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "INSERT INTO EmployeesAlerts (idEmployeesAlerts, idEmployees) VALUES ('" + idEmployeeAlert + "', '" + idEmployee + "')");
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "INSERT INTO AlertsEmail (idAlertsEmail, idEmployeesAlerts, emailsToSend, subjecToSend, dateSend) VALUES (NEWID(), '" + idEmployeeAlert + "', 'ivo@exemplo.pt', 'Atraso', '" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:00')");
+            Browser browser = LogIn();
+
+            const string Url = "Alerts/ExportAlertsEmails.aspx";
+            string[] selection = { P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxDateEditStartDate", Today, P + "ASPxDateEditEndDate", Today };
+            string page = browser.Post(Url, browser.Get(Url), Concat(selection, P + "ASPxButtonConsult", "x"));
+            Assert.Contains(" Ivo Alertado ivo@exemplo.pt Atraso ", ExportedRow(browser, Url, page, "Ivo Alertado", selection));
         }
 
         /// <summary>The page's Excel button pressed: the cells of the row naming the employee in the sheet it opens.</summary>
