@@ -145,6 +145,8 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "Integration_Calvafen", 0, screen =>
             {
+                // A culture whose date separator is not '/'.
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                 TreeList tree = Find<TreeList>(screen, "treeList1");
                 TreeListNode root = tree.Nodes.Cast<TreeListNode>().Single(n => n.GetValue("Name").ToString() == "Calvafen Sul");
                 root.CheckState = CheckState.Checked;

@@ -395,11 +395,10 @@ namespace time.track
                         // Date and TimeID come from the same point. Example: a point at 08:30:45
                         // gives TimeID 511, since 510.75 minutes rounds to the nearest whole
                         // minute; 08:30:15 gives 510.
-                        date = new DateTime(pointDate.Year, pointDate.Month, pointDate.Day, 0, 0, 0).ToString("yyyy/MM/dd");
-                        time = new DateTime(pointDate.Year, pointDate.Month, pointDate.Day, pointDate.Hour, pointDate.Minute, pointDate.Second).ToString("yyyy/MM/dd HH:mm:ss");
-                        // The '/' in these formats is the culture's date separator. ToString uses
-                        // the current culture while ParseExact uses en-GB's '/', so the round trip
-                        // needs a current culture whose separator is '/'.
+                        date = new DateTime(pointDate.Year, pointDate.Month, pointDate.Day, 0, 0, 0).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
+                        time = new DateTime(pointDate.Year, pointDate.Month, pointDate.Day, pointDate.Hour, pointDate.Minute, pointDate.Second).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
+                        // The '/' in these formats is the culture's date separator, en-GB's '/'
+                        // for ToString and ParseExact alike, whatever the current culture.
                         pointTime = DateTime.ParseExact(time, "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
 
                         linhaNova["Date"] = date;
