@@ -100,8 +100,10 @@ namespace Program.Tests
             Assert.Equal(new[] { "000001012026030220260302H001", "000001022026030920260309H001" }, lines.OrderBy(l => l));
         }
 
-        [Fact]
-        public void VacationsExportWritesTheCheckedEmployeesYearAndRefusesAnEmptyFolder()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void VacationsExportWritesTheCheckedEmployeesYearAndRefusesAnEmptyFolder(bool allEmployees)
         {
             string folder = Path.Combine(Path.GetTempPath(), "sapvac_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -109,9 +111,9 @@ namespace Program.Tests
             RunOperation("sapvacationsexport", 5, (hub, screen) =>
             {
                 Find<DateEdit>(screen, "dateEditStart").DateTime = new DateTime(2026, 3, 1);
-                // The department checked in the popup tree (focused, space pressed) checks its employees.
+                // The department (or the top node) checked in the popup tree (focused, space pressed) checks its employees.
                 DevExpress.XtraTreeList.TreeList tree = Find<DevExpress.XtraTreeList.TreeList>(screen, "treeList1");
-                tree.FocusedNode = tree.GetNodeList().Single(n => "Sales".Equals(n["Name"]));
+                tree.FocusedNode = allEmployees ? tree.Nodes[0] : tree.GetNodeList().Single(n => "Sales".Equals(n["Name"]));
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
                 PopupContainerEdit employees = Find<PopupContainerEdit>(screen, "popupContainerEdit1");
                 employees.ShowPopup();

@@ -203,8 +203,7 @@ namespace time.track
         private void CheckChildNodes(TreeListNode node)
         {
             // Pushes this node's check state down to every descendant, then recomputes the
-            // ancestors. CheckParentNode reads node.ParentNode without a null test, so both calls
-            // here expect a node that has a parent.
+            // ancestors. A top-level node has no ancestors to recompute.
             if (node.Nodes.Count > 0)
             {
                 // Read once: the walk up from the first child turns this node Indeterminate, and
@@ -236,6 +235,8 @@ namespace time.track
         /// <param name="node"></param>
         private void CheckParentNode(TreeListNode node, bool hasCheckedChild)
         {
+            if (node.ParentNode == null)
+                return;
             //set as a default value
             if (!hasCheckedChild)
             {
