@@ -164,11 +164,7 @@ namespace Program.Tests
             string reason = (string)LogicDatabase.Call(logic.DbMethods, "addReasons", ("name", "Consulta 67"), ("code", "C67"), ("enabled", true));
             logic.DbMethods.addEmployeeAbsences(idEmployee, day.AddHours(9), day.AddHours(11), 1, reason, "", true, 2, 0, "", out _, true);
             Browser browser = LogIn();
-            const string Url = "Employees/Regularizacao.aspx";
-            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
-                P + "ASPxDateEdit1", day.ToString("yyyy-MM-dd"), P + "ASPxDateEdit2", day.ToString("yyyy-MM-dd"), P + "ASPxButtonRecalc", "x");
-            string button = Regex.Match(page, "name=\"([^\"]*ImageButtonAbsencesPanel)\"").Groups[1].Value;
-            browser.Post(Url, page, button + ".x", "1", button + ".y", "1");
+            OpenTreatmentDaysPanel(browser, idEmployee, day, "ImageButtonAbsencesPanel");
 
             Assert.Contains("<td>Consulta 67</td>", browser.Get("WorkFlow/PanelEditAbsences.aspx"));
         }
@@ -183,14 +179,10 @@ namespace Program.Tests
             logic.DbMethods.AddVacationsResume(idEmployee, day.Year, 22, 0, 0, "", "", true);
             logic.DbMethods.addEmployeeVacations(idEmployee, day.AddDays(-1), day.AddDays(2).AddMinutes(-1), 3, "", true, time.track.logic.Oids.oidVacationsDay, out string idVacations, true);
             Browser browser = LogIn();
-            const string Url = "Employees/Regularizacao.aspx";
-            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
-                P + "ASPxDateEdit1", day.ToString("yyyy-MM-dd"), P + "ASPxDateEdit2", day.ToString("yyyy-MM-dd"), P + "ASPxButtonRecalc", "x");
-            string button = Regex.Match(page, "name=\"([^\"]*ImageButtonVacationsPanel)\"").Groups[1].Value;
-            browser.Post(Url, page, button + ".x", "1", button + ".y", "1");
+            OpenTreatmentDaysPanel(browser, idEmployee, day, "ImageButtonVacationsPanel");
             const string Panel = "WorkFlow/PanelEditVacations.aspx";
-            page = browser.Get(Panel);
-            button = Regex.Match(page, "name=\"([^\"]*ImageEditProfile)\"").Groups[1].Value;
+            string page = browser.Get(Panel);
+            string button = Regex.Match(page, "name=\"([^\"]*ImageEditProfile)\"").Groups[1].Value;
             browser.Post(Panel, page, button + ".x", "1", button + ".y", "1");
 
             const string Edit = "WorkFlow/AddVacations.aspx";
@@ -233,6 +225,16 @@ namespace Program.Tests
             all[3] = argument;
             fields.CopyTo(all, 4);
             return browser.Post(url, page, all);
+        }
+
+        /// <summary>The employee's day consulted on the treatment page and the day's image of the given panel pressed.</summary>
+        private void OpenTreatmentDaysPanel(Browser browser, string idEmployee, DateTime day, string image)
+        {
+            const string Url = "Employees/Regularizacao.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee,
+                P + "ASPxDateEdit1", day.ToString("yyyy-MM-dd"), P + "ASPxDateEdit2", day.ToString("yyyy-MM-dd"), P + "ASPxButtonRecalc", "x");
+            string button = Regex.Match(page, "name=\"([^\"]*" + image + ")\"").Groups[1].Value;
+            browser.Post(Url, page, button + ".x", "1", button + ".y", "1");
         }
 
         /// <summary>The value an input or the selected option of a list shows on the page.</summary>
