@@ -161,6 +161,8 @@ namespace Program.Tests
                 // The screen built anew (the hub opened again) while the shared report set keeps its table.
                 hub.CachedControls.Remove("SAPAOExportExtraHours");
                 Assert.NotNull(hub.OpenOperation(17));
+                // Built by the integration's name: its controls made and the SAP hub opened.
+                using (SAPAOExportExtraHours byName = new SAPAOExportExtraHours("SAP")) Assert.NotEmpty(byName.Controls);
             }, () =>
             {
                 DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;

@@ -16,6 +16,7 @@ using System.Collections;
 using log4net.Repository.Hierarchy;
 using System.Security.Cryptography;
 using System.Data;
+using System.Linq;
 
 namespace time.track
 {
@@ -101,7 +102,11 @@ namespace time.track
 
         }
 
-        public SAPAOExportExtraHours(string SAP)
+        /// <summary>
+        /// Built as the constructor above builds it, for the main form open; then opens the
+        /// integration of that name ("SAP" gives the SAP hub).
+        /// </summary>
+        public SAPAOExportExtraHours(string SAP) : this(Application.OpenForms.OfType<FormMain>().FirstOrDefault())
         {
             main.OpenForm2(SAP);
         }
