@@ -431,13 +431,6 @@ namespace time.track
 
             gridControl1.Visible = false;
             
-            // OpenXMLforAbsence writes from _finalresult as it stands at this point, before the
-            // query below and loadAbsences refill it. The file therefore holds the rows of the
-            // previous search, or none on the first run.
-            _isAction = true;
-            OpenXMLforAbsence(filePath);
-            _isAction = false;
-
             // Only schedule rows that have both an absence reason code and an employee are read. A
             // missing department number comes back as a single space.
             var sql =
@@ -469,6 +462,12 @@ namespace time.track
 
             var data = FrameworkUtils.GetData(cmd);
             loadAbsences(filePath, startDate, stopDate, data, 3);
+
+            // OpenXMLforAbsence writes from _finalresult as loadAbsences has just refilled it, so
+            // the file holds this search's rows.
+            _isAction = true;
+            OpenXMLforAbsence(filePath);
+            _isAction = false;
             gridControl1.Visible = true;
 
             SplashScreenManager.CloseForm(false);
