@@ -87,8 +87,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// The argument is never read. main, sap and selectedDepartments stay null, and Close
-        /// passes an instance built this way to togglePanel.
+        /// The argument is never read. main is the main form open and selectedDepartments a new
+        /// list, as FillTree needs; Close passes an instance built this way to togglePanel.
         /// </summary>
         public SAPIDs(string SAP)
         {

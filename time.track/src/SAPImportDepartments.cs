@@ -70,7 +70,7 @@ namespace time.track
         }
 
         /// <summary>
-        /// The argument is ignored and sap stays null. This form goes to togglePanel on Close.
+        /// The argument is ignored. This form goes to togglePanel on Close, which gives it patternForm.
         /// </summary>
         public SAPImportDepartments(string SAP)
         {

@@ -68,8 +68,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// The argument is ignored, and main and sap stay null. Close passes this form to
-        /// togglePanel.
+        /// The argument is ignored, and main stays null. Close passes this form to togglePanel,
+        /// which gives it patternForm.
         /// </summary>
         public SAPImportEmployees(string SAP)
         {
