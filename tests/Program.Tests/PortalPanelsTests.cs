@@ -154,6 +154,24 @@ namespace Program.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM EmployeeAbsences WHERE idEmployees = @id", idEmployee));
         }
 
+        /// <summary>A one-day absence (start and end the same day) saved on AddAbsences on a day of the employee's approved vacation is refused.</summary>
+        [Fact]
+        public void AOneDayAbsenceOnAVacationDayIsNotAdded()
+        {
+            DateTime day = new DateTime(2026, 11, 19);
+            time.track.logic.Logic logic = LogicDatabase.Create(_site.ConnectionString);
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(logic, day, 675);
+            logic.DbMethods.addEmployeeVacations(idEmployee, day, day.AddDays(1).AddMinutes(-1), 1, "", true, time.track.logic.Oids.oidVacationsDay, out _, true);
+            Browser browser = LogIn();
+            const string Panel = "WorkFlow/PanelEditAbsences.aspx";
+            browser.Post(Panel, browser.Get(Panel), "ButtonNew", "x");
+
+            const string Url = "WorkFlow/AddAbsences.aspx";
+            browser.Post(Url, browser.Get(Url), "ddNodes$TreeDeps$N", idEmployee, "ddNodes$TreeDeps$S", idEmployee, "ASPxDateEdit1", "19/11/2026", "ASPxDateEdit2", "19/11/2026", "ASPxCheckBoxDaysFollow", "on", "ButtonSave", "x");
+
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM EmployeeAbsences WHERE idEmployees = @id", idEmployee));
+        }
+
         /// <summary>An employee's approved absence of yesterday: the Absences image of his day on the treatment page opens the absences panel listing it.</summary>
         [Fact]
         public void TheTreatmentDaysAbsencesImageOpensThePanelWithItsAbsence()
@@ -191,6 +209,25 @@ namespace Program.Tests
                 "ASPxDateEdit2", Value(page, "ASPxDateEdit2"), "ASPxTextBoxDescription", "editada", "ButtonSave", "x");
 
             Assert.Equal(1, Count("SELECT COUNT(*) FROM Vacations WHERE idVacations = @id AND comments = 'editada'", idVacations));
+        }
+
+        /// <summary>A one-day vacation (start and end the same day) saved on AddVacations on a day the employee already has booked is refused, not booked twice.</summary>
+        [Fact]
+        public void AOneDayVacationOnABookedDayIsNotBookedAgain()
+        {
+            DateTime day = new DateTime(2026, 11, 18);
+            time.track.logic.Logic logic = LogicDatabase.Create(_site.ConnectionString);
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(logic, day, 674);
+            logic.DbMethods.AddVacationsResume(idEmployee, day.Year, 22, 0, 0, "", "", true);
+            logic.DbMethods.addEmployeeVacations(idEmployee, day, day.AddDays(1).AddMinutes(-1), 1, "", true, time.track.logic.Oids.oidVacationsDay, out _, true);
+            Browser browser = LogIn();
+            const string Panel = "WorkFlow/PanelEditVacations.aspx";
+            browser.Post(Panel, browser.Get(Panel), "ButtonNew", "x");
+
+            const string Url = "WorkFlow/AddVacations.aspx";
+            browser.Post(Url, browser.Get(Url), "ddNodes$TreeDeps$N", idEmployee, "ddNodes$TreeDeps$S", idEmployee, "ASPxDateEdit1", "18/11/2026", "ASPxDateEdit2", "18/11/2026", "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM EmployeeVacations WHERE idEmployees = @id", idEmployee));
         }
 
         [Fact]

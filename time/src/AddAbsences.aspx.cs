@@ -574,7 +574,7 @@ public class AddAbsences : BasePage {
     /// <returns>If exist vacation in this time.</returns>
     private bool alreadyExistsVacations(string idEmployee, DateTime startDate, DateTime endDate)
     {
-        for (DateTime date1 = startDate; date1 < endDate; date1 = date1.AddDays(1))
+        for (DateTime date1 = startDate; date1 <= endDate; date1 = date1.AddDays(1))
         {
             DataTable dtVacation = TimeTrackLogic.Logic.DbMethods.GetEmployeeVacationFromDate(idEmployee, date1, endDate);
             if (dtVacation != null && dtVacation.Rows.Count > 0)

@@ -869,9 +869,8 @@ public partial class AddVacations : BasePage
 
     private bool alreadyExistsAbsences(string idEmployee, DateTime startDate, DateTime endDate)
     {
-        // The end is excluded, so when startDate equals endDate no query runs and false is
-        // returned.
-        for (DateTime date = startDate; date < endDate; date = date.AddDays(1))
+        // The end is included, so a single day (startDate equal to endDate) is queried too.
+        for (DateTime date = startDate; date <= endDate; date = date.AddDays(1))
         {
             DataTable dt = DbMethods.GetEmployeeAbsencesFromDate(idEmployee, date, endDate, date, false, false, true);
             if (dt != null)
@@ -890,9 +889,9 @@ public partial class AddVacations : BasePage
     {
         try
         {
-            // Same exclusive loop as alreadyExistsAbsences. On an exception the error is logged
+            // Same inclusive loop as alreadyExistsAbsences. On an exception the error is logged
             // and false is returned, which lets the booking continue.
-            for (DateTime date = startDate; date < endDate; date = date.AddDays(1))
+            for (DateTime date = startDate; date <= endDate; date = date.AddDays(1))
             {
                 DataTable dt = DbMethods.getEmployeeVacationsByPeriod(idEmp, date, endDate);
                 if (dt != null)
