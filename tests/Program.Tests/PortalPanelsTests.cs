@@ -251,6 +251,34 @@ namespace Program.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM BreakType WHERE idBreakType = @id AND deletedAt IS NOT NULL", id));
         }
 
+        /// <summary>An aptitude exam deleted on its list is created again under its name on the details page, not refused as existing.</summary>
+        [Fact]
+        public void AnAptitudeExamDeletedOnItsListIsCreatedAgainUnderItsName()
+        {
+            string id = Guid.NewGuid().ToString();
+            string name = "Exame " + id.Substring(0, 6);
+            using (SqlConnection connection = new SqlConnection(_site.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand("INSERT INTO AptitudeExams (idAptitudeExams, name) VALUES (@id, @name)", connection);
+                command.Parameters.AddWithValue("@id", new Guid(id));
+                command.Parameters.AddWithValue("@name", name);
+                command.ExecuteNonQuery();
+            }
+            Browser browser = LogIn();
+            const string Url = "AuxiliaryTables/AptitudeExams.aspx";
+            string page = browser.Get(Url);
+            Match button = Regex.Match(page, "<tr[^>]*>(?:(?!</tr>).)*" + name + "(?:(?!</tr>).)*<input type=\"image\" name=\"([^\"]*ImageDeleteAptitudeExams)\"", RegexOptions.Singleline);
+            Assert.True(button.Success, page);
+            // The confirmation answer the page compares with (Resx.Confirm).
+            browser.Post(Url, page, "confirm_value", "Confirm", button.Groups[1].Value + ".x", "1", button.Groups[1].Value + ".y", "1");
+
+            const string Details = "AuxiliaryTables/AptitudeExamsDetails.aspx";
+            browser.Post(Details, browser.Get(Details), P + "ASPxTextBox1", name, P + "ButtonSave", "x");
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AptitudeExams WHERE idAptitudeExams <> @id AND name = '" + name + "' AND deletedAt IS NULL", id));
+        }
+
         /// <summary>Posts the page back as its controls' links do (__doPostBack with a target and an argument).</summary>
         internal static string PostEvent(Browser browser, string url, string page, string target, string argument, params string[] fields)
         {

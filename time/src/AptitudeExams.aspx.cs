@@ -179,6 +179,7 @@ public partial class AuxiliaryTables_AptitudeExams : BasePage
                 if (provider == 0)
                 {
                     ShowAlertBox(Resources.Localization.Resx.ChangeWasSuccessful, "Success", "");
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.AptitudeExams = TimeTrackLogic.Logic.DbMethods.getAllAptitudeExams();
                     DataTable dtPedimento = TimeTrackLogic.Logic.DbMethods.getAllAptitudeExams();
                     if (dtPedimento != null)
                     {
