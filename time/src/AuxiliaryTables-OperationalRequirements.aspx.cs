@@ -190,6 +190,7 @@ public partial class AuxiliaryTables_OperationalRequirements : BasePage
                 // not deleted.
                 if (result == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.OperationalRequirements = TimeTrackLogic.Logic.DbMethods.getAllOperationalRequirements();
                     TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, pt, en, fr, es, loggedIdUser, "Portal");
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.ChangeWasSuccessful, ResultType.Success.ToString(), "");
                     DataTable dtOperationalRequirements = TimeTrackLogic.Logic.DbMethods.getAllOperationalRequirements();

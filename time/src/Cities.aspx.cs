@@ -146,6 +146,7 @@ public partial class AuxiliaryTables_Cities : BasePage
 
                 if (TimeTrackLogic.Logic.DbMethods.delCity(idCities) == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.Cities = TimeTrackLogic.Logic.DbMethods.getAllCities();
                     ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");
                     LoadInitData();
                 }

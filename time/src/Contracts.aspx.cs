@@ -183,6 +183,7 @@ public partial class AuxiliaryTables_Contracts : BasePage
 				// delete and the list is left as it was.
 				if (TimeTrackLogic.Logic.DbMethods.delContracts(concat[0]) == 0)
 				{
+					TimeTrackLogic.Logic.Parameters.AllAuxTab.Contracts = TimeTrackLogic.Logic.DbMethods.getAllContracts();
 					ShowAlertBox(Resources.Localization.Resx.ChangeWasSuccessful, "Success", "");
 					DataTable dt = TimeTrackLogic.Logic.DbMethods.getAllContracts();
 					// The table is rebound even when the delete leaves no rows. LoadInitData skips

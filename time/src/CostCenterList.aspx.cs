@@ -163,6 +163,7 @@ public class AuxiliaryTables_CostCenterList : BasePage {
 
                 //Delete Cost Center Method
                 if(TimeTrackLogic.Logic.DbMethods.DelCentrosCusto(strCostCenterArg[0]) == 0) {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.CostCenter = TimeTrackLogic.Logic.DbMethods.GetAllCentrosCusto(this.loggedIdUser);
                     ShowAlertBox(Resx.CostCentersSuccessfullyChanged, "Success", "");
                     
                     //Since the details are changed, need to reload the datagrid

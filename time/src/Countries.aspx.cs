@@ -158,6 +158,7 @@ public class AuxiliaryTables_Countries : BasePage {
 
                 //Delete Country Method
                 if (TimeTrackLogic.Logic.DbMethods.delCountry(strCountriesArg[0]) == 0) {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.Countries = TimeTrackLogic.Logic.DbMethods.getAllCountries();
                     ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");
 
                     //Since the details are changed, need to reload the datagrid (It also excludes the Default Country)

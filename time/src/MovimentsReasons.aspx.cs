@@ -158,6 +158,7 @@ public partial class AuxiliaryTables_MovimentsReasons : BasePage
             {
                 if (TimeTrackLogic.Logic.DbMethods.DeleteMovimentsReasons(strArgs[0]) == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.MovimentsReasons = TimeTrackLogic.Logic.DbMethods.GetAllMovimentsReasons();
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.ChangeWasSuccessful, "Success", "");
                     LoadInitData();
                 }

@@ -156,6 +156,7 @@ public partial class AuxiliaryTables_Nationalities : BasePage {
                                                                             loggedIdUser, "Portal");
 
                 if (TimeTrackLogic.Logic.DbMethods.delNationality(columns[0]) == 0) {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.Nationalities = TimeTrackLogic.Logic.DbMethods.getAllNationalities();
                     ShowAlertBox(Localization.Resx.ChangeWasSuccessful, "Success");
                     DataTable dt = TimeTrackLogic.Logic.DbMethods.getAllNationalities();
                     // After a delete the list is reloaded and the hidden row is dropped again,

@@ -217,6 +217,7 @@ public partial class AuxiliaryTables_ProfessionalCategory : BasePage
                 // A return value of 0 means success; any other value is reported as not deleted.
                 if (TimeTrackLogic.Logic.DbMethods.delCareerFunctions(parameters[0]) == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.ProfessionalCategory = TimeTrackLogic.Logic.DbMethods.getAllCareerFunctions();
                     ShowAlertBox(global::time.track.logic.Resources.Localization.Resx.ChangeWasSuccessful, "Success", "");
 
                     var dt = TimeTrackLogic.Logic.DbMethods.getAllCareerFunctions();

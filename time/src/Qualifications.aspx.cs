@@ -227,6 +227,7 @@ public partial class AuxiliaryTables_Qualifications : BasePage
                 // value shows the not-deleted alert.
                 if (TimeTrackLogic.Logic.DbMethods.delAcademicDegree(arg[0]) == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.AcademicDegree = TimeTrackLogic.Logic.DbMethods.getAllAcademicDegree();
                     ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");
 
                     DataTable qualifications_list = TimeTrackLogic.Logic.DbMethods.getAllAcademicDegree();

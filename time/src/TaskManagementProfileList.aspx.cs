@@ -161,6 +161,7 @@ public partial class TaskManagement_TaskManagementProfileList : BasePage
                 // negative result as an error.
                 if (TimeTrackLogic.Logic.DbMethods.deleteTaskManagementProfile(CommandArgument[0]) == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.TaskManagementProfile = TimeTrackLogic.Logic.DbMethods.getAllTaskManagementProfile();
                     TimeTrackLogic.Logic.Core.addSystemAudit(Oids.oidSystemAuditTypeDelete, DeletedProfile_PT, DeletedProfile_EN, DeletedProfile_FR, DeletedProfile_ES, loggedIdUser, "Portal");
 
                     ShowAlertBox(Resx.TaskManagementProfileSuccessfullyDeleted, "Success", "");

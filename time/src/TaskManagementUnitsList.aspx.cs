@@ -181,6 +181,7 @@ public partial class TaskManagement_TaskManagementUnitsList : BasePage
                 // calls, which treat any non-negative value as success.
                 if (result == 0)
                 {
+                    TimeTrackLogic.Logic.Parameters.AllAuxTab.TaskManagementUnits = TimeTrackLogic.Logic.DbMethods.getAllTaskManagementUnits();
                     ShowAlertBox(time.track.logic.Resources.Localization.Resx.UnitSuccessfullyDeleted, "Success", "");
 
                     LoadInitData();

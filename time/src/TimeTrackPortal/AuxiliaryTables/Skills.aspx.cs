@@ -198,6 +198,7 @@ namespace TimeTrackPortal.AuxiliaryTables
                     // A return of 0 means success; any other value is shown as "not deleted".
                     if (DbMethods.delSkills(commandValue[0]) == 0)
                     {
+                        Parameters.AllAuxTab.Skills = DbMethods.getAllSkills();
                         ShowAlertBox(Resx.ChangeWasSuccessful, "Success", "");
                         DataTable dtSkills = DbMethods.getAllSkills();
                         // After a successful delete the session table and grid are refreshed, so
