@@ -129,6 +129,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TaskHoursPerEmployeeDesignerHandlerLeavesTheSaveToThePanel()
+        {
+            // The handler does nothing, so the designer's own Save writes the layout.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".repx");
+            using (var panel = new DevExpress.XtraReports.UserDesigner.XRDesignPanel())
+            {
+                panel.OpenReport(new DevExpress.XtraReports.UI.XtraReport());
+                panel.FileName = file;
+                panel.AddCommandHandler(new ReportTaskEmployee.SaveCommandHandler(panel));
+                panel.ExecCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
+            }
+            Assert.True(System.IO.File.Exists(file));
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void HoursPerTaskGivesEachTaskCheckedItsTimeOfTheDay()
         {
             Parametro p = Start("reporttaskmanagement");

@@ -337,6 +337,24 @@ namespace Program.Tests
             Assert.Equal(2, periods.Rows.Count);
         }
 
+        [Theory]
+        [InlineData(typeof(ShowEmployeeWorkResumeExtraHours.SaveCommandHandler))]
+        [InlineData(typeof(ShowEmployeeWorkResumeExtraHoursDetails.SaveCommandHandler))]
+        public void ExtraHoursDesignerHandlerLeavesTheSaveToThePanel(Type handler)
+        {
+            // The handler does nothing, so the designer's own Save writes the layout.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".repx");
+            using (var panel = new DevExpress.XtraReports.UserDesigner.XRDesignPanel())
+            {
+                panel.OpenReport(new DevExpress.XtraReports.UI.XtraReport());
+                panel.FileName = file;
+                panel.AddCommandHandler((DevExpress.XtraReports.UserDesigner.ICommandHandler)Activator.CreateInstance(handler, panel));
+                panel.ExecCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
+            }
+            Assert.True(System.IO.File.Exists(file));
+            System.IO.File.Delete(file);
+        }
+
         [Fact]
         public void PackageHoursListTwoDaysAndApproveOne()
         {

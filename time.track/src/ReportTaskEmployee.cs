@@ -401,12 +401,13 @@ namespace time.track
             }
 
             /// <summary>
-            /// Returning true claims every command. With HandleCommand empty, a claimed command has
-            /// no effect, and useNextHandler keeps its incoming value.
+            /// Returning false passes every command on to the next handler, since HandleCommand is
+            /// empty.
             /// </summary>
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
     }

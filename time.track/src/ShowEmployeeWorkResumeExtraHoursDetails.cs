@@ -493,13 +493,13 @@ namespace time.track
             }
 
             /// <summary>
-            /// Always returns true, so this handler claims every report command it is offered.
-            /// useNextHandler is never assigned here, so whether later handlers also run depends on
-            /// the value passed in.
+            /// Returning false passes every command on to the next handler, since HandleCommand is
+            /// empty.
             /// </summary>
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = true;
+                return false;
             }
         }
     }
