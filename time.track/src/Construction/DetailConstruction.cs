@@ -205,12 +205,12 @@ namespace time.track.Construction
         /// <param name="obj">TreeListNode</param>
         public static bool GetSelectedCostCenter(object obj)
         {
-            // A node that is not a TreeListNode, or that is itself a type "2" leaf, reports false,
-            // which a parent counts as unchecked.
+            // A node that is not a TreeListNode reports false; a type "2" leaf reports whether it
+            // is checked.
             TreeListNode node = obj as TreeListNode;
             if (node == null || "2".Equals(node.GetValue("type")))
             {
-                return false;
+                return node != null && node.CheckState == CheckState.Checked;
             }
 
             // A node that is fully checked or unchecked keeps its state, but its children are
@@ -219,7 +219,7 @@ namespace time.track.Construction
             {
                 foreach (TreeListNode child in node.Nodes)
                     GetSelectedCostCenter(child);
-                return false;
+                return node.CheckState == CheckState.Checked;
             }
 
             // For an indeterminate node, each child's result decides whether every child, no
@@ -231,17 +231,19 @@ namespace time.track.Construction
                     oneChecked = true;
                 else
                     oneUnchecked = true;
+                // A child left indeterminate counts as both.
+                if (child.CheckState == CheckState.Indeterminate)
+                    oneChecked = true;
             }
 
             // The state is changed only when all children agree; a mixed result leaves the node
-            // indeterminate. The method returns true for any indeterminate node, whatever state it
-            // ends in.
+            // indeterminate. The method returns whether the node ends checked.
             if (oneChecked && !oneUnchecked)
                 node.CheckState = CheckState.Checked;
             else if (oneUnchecked && !oneChecked)
                 node.CheckState = CheckState.Unchecked;
 
-            return true;
+            return node.CheckState == CheckState.Checked;
         }
 
         /// <summary>
