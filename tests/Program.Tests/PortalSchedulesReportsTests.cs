@@ -13,7 +13,7 @@ namespace Program.Tests
     /// <summary>
     /// The monthly summary of a period whose last day holds a fault, the Gerhup presences
     /// file of a day worked past its schedule, the machine hours by sector of two machines (and its headings);
-    /// the Filosoft file of a short vacation, the Dynamics file of one day's night hours.
+    /// the Filosoft file of a short vacation, the Dynamics file of one day's night hours, the 2Soft grid's flags of an eight-hour absence.
     /// </summary>
     public partial class PortalSchedulesTests
     {
@@ -77,6 +77,25 @@ namespace Program.Tests
             {
                 Assert.Equal("00543 2", string.Join(" ", workbook.Worksheet(1).Cell(2, 1).GetString(), workbook.Worksheet(1).Cell(2, 5).GetString()));
             }
+        }
+
+        /// <summary>An eight-hour absence consulted on the 2Soft page: the grid shows its food subsidy Yes, its shift subsidy and exclusions No.</summary>
+        [Fact]
+        public void The2SoftGridShowsAnEightHourAbsencesFlags()
+        {
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(_logic, Monday, 545), reason = Guid.NewGuid().ToString(), absence = Guid.NewGuid().ToString();
+            SqlHelper.ExecuteNonQuery(_site.ConnectionString, CommandType.Text, "UPDATE Employees SET rhEmployeeNumber = '545' WHERE idEmployees = '" + idEmployee + "'; " +
+                "INSERT INTO Reasons (idReasons, code, name) VALUES ('" + reason + "', 'F45', 'Falta 45'); " +
+                "INSERT INTO Absences (idAbsences, startDate, endDate, numberDays, idReasons, approved, hours, minutes) VALUES ('" + absence + "', '2026-03-02 09:00', '2026-03-02 18:00', 1, '" + reason + "', 1, 8, 0); " +
+                "INSERT INTO EmployeeAbsences (idEmployeeAbsences, idEmployees, idAbsences) VALUES (NEWID(), '" + idEmployee + "', '" + absence + "')");
+            Browser browser = PortalModulesTests.LogIn(_site, "ModuleExportation");
+
+            const string Url = "ImportExport/Integration2Soft.aspx";
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ASPxRadioButtonList1", "2",
+                P + "ASPxDateEdit1", "2026-03-02", P + "ASPxDateEdit2", "2026-03-02", P + "ButtonImport", "x");
+
+            // Hours, food subsidy, shift subsidy, excluded from statistics, excluded from processing.
+            Assert.Contains("<td>F45</td><td>8</td><td>Horas</td><td>Sim</td><td>Não</td><td>Não</td><td>Não</td>", System.Net.WebUtility.HtmlDecode(page));
         }
 
         /// <summary>Monday worked 1:00-4:00 in a 22:00-6:00 night, consulted on that day alone: the Dynamics file's three night hours.</summary>

@@ -208,10 +208,10 @@ namespace time.track
             if (!forFile)
             {
                 typeHours = typeHours == "0" ? "Dias" : "Horas";
-                foodSub = foodSub == "0" ? "Sim" : "Não";
-                shift = shift == "0" ? "Sim" : "Não";
-                stat = stat == "0" ? "Sim" : "Não";
-                process = process == "0" ? "Sim" : "Não";
+                foodSub = foodSub != "0" ? "Sim" : "Não";
+                shift = shift != "0" ? "Sim" : "Não";
+                stat = stat != "0" ? "Sim" : "Não";
+                process = process != "0" ? "Sim" : "Não";
             }
             result.Rows.Add((result.Rows.Count + 1).ToString(), employee, date.ToString("yyyy-MM-dd HH:mm:ss"), code, time.ToString(CultureInfo.InvariantCulture), typeHours, hoursAbsences, foodSub, shift, stat, process);
         }

@@ -354,9 +354,9 @@ namespace time.track_portal.ImportExport
                             _finalresult7.Rows[_finalresult7.Rows.Count - 1]["ExcluiProcessamento"] = "0";
 
                             _finalresultForm4.Rows.Add(_finalresult7.Rows[_finalresult7.Rows.Count - 1].ItemArray);
-                            // The mapping turns "0" into "Sim", so a flag of 0 is shown as Sim in
+                            // The mapping turns "0" into "Não", so a flag of 0 is shown as Não in
                             // the grid, while the file still receives "0".
-                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                             }
@@ -364,7 +364,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                             }
-                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                             }
@@ -372,7 +372,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                             }
-                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"] = "Sim";
                             }
@@ -380,7 +380,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"] = "Não";
                             }
-                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                             }
@@ -459,7 +459,7 @@ namespace time.track_portal.ImportExport
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Funcionario"] = dtAbsences.Rows[i]["rhEmployeeNumber"];
                                 _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Data"] = dtAbsences.Rows[i]["endDate"];
 
-                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                                 }
@@ -467,7 +467,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                                 }
-                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                                 }
@@ -475,7 +475,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                                 }
-                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"] = "Sim";
                                 }
@@ -483,7 +483,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Turno"] = "Não";
                                 }
-                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm4.Rows[_finalresultForm4.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                                 }

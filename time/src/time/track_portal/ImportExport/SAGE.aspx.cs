@@ -450,10 +450,10 @@ namespace time.track_portal.ImportExport
                             _finalresult14.Rows[_finalresult14.Rows.Count - 1]["ExcluiProcessamento"] = "0";
 
                             // The grid table copies the file row, then swaps its 0/1 flags for
-                            // labels. Code 0 is shown as "Sim" and anything else as "Não"; Horas 0
+                            // labels. Code 0 is shown as "Não" and anything else as "Sim"; Horas 0
                             // is shown as "Dias" and anything else as "Horas".
                             _finalresultForm11.Rows.Add(_finalresult14.Rows[_finalresult14.Rows.Count - 1].ItemArray);
-                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                             }
@@ -461,7 +461,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                             }
-                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                             }
@@ -469,7 +469,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                             }
-                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"] = "Sim";
                             }
@@ -477,7 +477,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"] = "Não";
                             }
-                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                             }
@@ -579,7 +579,7 @@ namespace time.track_portal.ImportExport
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Duracao"] = totalHours.ToString().Replace('.', ',');
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Funcionario"] = res.Rows[i]["rhEmployeeNumber"];
                                 _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Data"] = datetime.ToString("yyyy-MM-dd HH:mm:ss");
-                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                                 }
@@ -587,7 +587,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                                 }
-                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                                 }
@@ -595,7 +595,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                                 }
-                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"] = "Sim";
                                 }
@@ -603,7 +603,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"] = "Não";
                                 }
-                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                                 }
@@ -788,7 +788,7 @@ namespace time.track_portal.ImportExport
                     }
 
 
-                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                     {
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                     }
@@ -797,7 +797,7 @@ namespace time.track_portal.ImportExport
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                     }
 
-                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                     {
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                     }
@@ -806,7 +806,7 @@ namespace time.track_portal.ImportExport
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                     }
 
-                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                     {
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"] = "Sim";
                     }
@@ -815,7 +815,7 @@ namespace time.track_portal.ImportExport
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Turno"] = "Não";
                     }
 
-                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                    if (_finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                     {
                         _finalresultForm11.Rows[_finalresultForm11.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                     }

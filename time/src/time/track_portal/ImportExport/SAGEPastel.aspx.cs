@@ -504,11 +504,11 @@ namespace time.track_portal.ImportExport
                                 // "Subs." in one table and "Sub." in the other.
                                 _finalresultForm13.Rows.Add(_finalresult21.Rows[_finalresult21.Rows.Count - 1].ItemArray);
                                 // The display table turns the raw flags into words: "0" becomes
-                                // "Sim" and anything else becomes "Não". Likewise "0" in Horas
+                                // "Não" and anything else becomes "Sim". Likewise "0" in Horas
                                 // becomes "Dias" and anything else becomes "Horas". The raw table
                                 // keeps the numeric codes, and only the raw table is written to
                                 // the file.
-                                if(_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                                if(_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                                 }
@@ -516,7 +516,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                                 }
-                                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                                 }
@@ -524,7 +524,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                                 }
-                                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"] = "Sim";
                                 }
@@ -532,7 +532,7 @@ namespace time.track_portal.ImportExport
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"] = "Não";
                                 }
-                                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                                 {
                                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                                 }
@@ -641,7 +641,7 @@ namespace time.track_portal.ImportExport
                                         _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Duracao"] = totalduration.ToString().Replace('.', ',');
                                         _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Funcionario"] = resF.Rows[i]["rhEmployeeNumber"];
                                         _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Data"] = endAbsenceDate.ToString("yyyy-MM-dd HH:mm:ss");
-                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                                         }
@@ -649,7 +649,7 @@ namespace time.track_portal.ImportExport
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                                         }
-                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                                         }
@@ -657,7 +657,7 @@ namespace time.track_portal.ImportExport
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                                         }
-                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"] = "Sim";
                                         }
@@ -665,7 +665,7 @@ namespace time.track_portal.ImportExport
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"] = "Não";
                                         }
-                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                                        if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                                         {
                                             _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                                         }
@@ -842,7 +842,7 @@ namespace time.track_portal.ImportExport
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Data"] = startVacationsDate.ToString();
                 }
-                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                 }
@@ -850,7 +850,7 @@ namespace time.track_portal.ImportExport
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                 }
-                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                 }
@@ -858,7 +858,7 @@ namespace time.track_portal.ImportExport
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                 }
-                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"] = "Sim";
                 }
@@ -866,7 +866,7 @@ namespace time.track_portal.ImportExport
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Turno"] = "Não";
                 }
-                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                if (_finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                 {
                     _finalresultForm13.Rows[_finalresultForm13.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                 }

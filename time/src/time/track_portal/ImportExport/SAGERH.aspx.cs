@@ -465,24 +465,24 @@ public class SAGERH : BasePage
                         _finalresultForm12.Rows.Add(_finalresult20.Rows[_finalresult20.Rows.Count - 1].ItemArray);
 
                         // In the display table the flags are shown as text, with "0" becoming
-                        // "Sim" and anything else "Não"; the file is built from _finalresult20,
+                        // "Não" and anything else "Sim"; the file is built from _finalresult20,
                         // which keeps the raw values.
-                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                         else
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
 
-                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                         else
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
 
-                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"] = "Sim";
                         else
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"] = "Não";
 
-                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                        if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                         else
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"] = "Não";
@@ -586,22 +586,22 @@ public class SAGERH : BasePage
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Funcionario"] = resF.Rows[i]["rhEmployeeNumber"];
                             _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Data"] = date.ToString("yyyy-MM-dd HH:mm:ss");
 
-                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                             else
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
 
-                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                             else
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
 
-                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"] = "Sim";
                             else
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"] = "Não";
 
-                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                             else
                                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"] = "Não";
@@ -759,22 +759,22 @@ public class SAGERH : BasePage
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Data"] = startVacationsDate.ToString();
 
 
-            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
             else
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
 
-            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
             else
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
 
-            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"] = "Sim";
             else
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Turno"] = "Não";
 
-            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+            if (_finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
             else
                 _finalresultForm12.Rows[_finalresultForm12.Rows.Count - 1]["Sub.Alimentacao"] = "Não";

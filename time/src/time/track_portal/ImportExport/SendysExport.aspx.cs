@@ -307,8 +307,8 @@ namespace time.track_portal.ImportExport
                             }
 
                             // The display row starts as a copy of the file row. It then relabels
-                            // the flag columns, where "0" becomes "Sim" and any other value
-                            // becomes "Não", and for Horas "0" becomes "Dias" and anything else
+                            // the flag columns, where "0" becomes "Não" and any other value
+                            // becomes "Sim", and for Horas "0" becomes "Dias" and anything else
                             // becomes "Horas". This is for display only; the file never reads
                             // these columns.
                             _finalresultForm10.Rows.Add(_finalresult13.Rows[_finalresult13.Rows.Count - 1].ItemArray);
@@ -317,7 +317,7 @@ namespace time.track_portal.ImportExport
                             _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Duracao"] = duration.ToString("F4").Replace('.', ',');
                             _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Funcionario"] = absences.Rows[i]["number"];
                             _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Data"] = absences.Rows[i]["endDate"];
-                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiProcessamento"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiProcessamento"] = "Sim";
                             }
@@ -325,7 +325,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiProcessamento"] = "Não";
                             }
-                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiEstatisticas"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiEstatisticas"] = "Sim";
                             }
@@ -333,7 +333,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["ExcluiEstatisticas"] = "Não";
                             }
-                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Turno"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Turno"] = "Sim";
                             }
@@ -341,7 +341,7 @@ namespace time.track_portal.ImportExport
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Turno"] = "Não";
                             }
-                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") == 0)
+                            if (_finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Alimentacao"].ToString().CompareTo("0") != 0)
                             {
                                 _finalresultForm10.Rows[_finalresultForm10.Rows.Count - 1]["Sub.Alimentacao"] = "Sim";
                             }
