@@ -271,6 +271,30 @@ namespace Program.Tests
                 employees.Rows.Cast<System.Data.DataRow>().Where(r => r["name"].ToString().EndsWith(" Minimal")).Select(r => r["number"] + " " + r["name"]).OrderBy(r => r).ToArray());
         }
 
+        /// <summary>A Minimal CSV listing an existing employee's number on two rows is imported: that employee takes the last row's name.</summary>
+        [Fact]
+        public void TheMinimalImportUpdatesAnEmployeeListedTwice()
+        {
+            // The employee is removed after, so the site's five employees are left to the other imports.
+            Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_site.ConnectionString, System.Data.CommandType.Text, "INSERT INTO Employees (idEmployees, name, number, enable) VALUES (NEWID(), 'Ana Repetida', '633', 1)");
+            try
+            {
+                Browser browser = LogInWithExportation();
+                byte[] file = Encoding.UTF8.GetBytes("Minimal\r\nEfectv;rhEmployeeNumber;Nome;DataAdmissao;TipoHor\r\n633;R633;Ana Repetida;2026-01-05;T1\r\n633;R633;Ana Repetida Nova;2026-01-05;T1\r\n");
+
+                const string Url = "ImportExport/Minimal.aspx";
+                string page = browser.PostFile(Url, browser.Get(Url), P + "FileUploadDocument", "minimal.csv", file, P + "ButtonUploadDocument", "x");
+                browser.Post(Url, page, P + "ASPxButton1", "x");
+
+                System.Data.DataTable employees = new DataLayer.DataLayer("", "", _site.ConnectionString, false).getAllEmployeesDetails("", true);
+                Assert.Equal(new[] { "Ana Repetida Nova" }, employees.Rows.Cast<System.Data.DataRow>().Where(r => r["number"].ToString() == "633").Select(r => r["name"].ToString()).ToArray());
+            }
+            finally
+            {
+                Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteNonQuery(_site.ConnectionString, System.Data.CommandType.Text, "DELETE FROM Employees WHERE number = '633'");
+            }
+        }
+
         /// <summary>
         /// The Excel export of the current employees writes each one's card with the employee's
         /// columns, Rui's with no identity card date (as the Sendys import stores it); Ana's insurance

@@ -157,9 +157,8 @@ namespace time.track_portal.ImportExport
                 return;
             }
 
-            // Maps employee number to the existing idEmployees. Hashtable.Add throws on a
-            // duplicate key, so a CSV listing the same number twice aborts the import before any
-            // row is written.
+            // Maps employee number to the existing idEmployees; a number listed twice in the CSV
+            // maps to the same employee.
             Hashtable ht = new Hashtable();
 
             for (int i = 0; i < dtExcel8.Rows.Count; i++)
@@ -168,7 +167,7 @@ namespace time.track_portal.ImportExport
                 DataTable dtEmployee = TimeTrackLogic.Logic.DbMethods.GetEmployeeFromNumber(nfunc, false, false);
                 if (dtEmployee != null && dtEmployee.Rows.Count > 0)
                 {
-                    ht.Add(nfunc, dtEmployee.Rows[0]["idEmployees"]);
+                    ht[nfunc] = dtEmployee.Rows[0]["idEmployees"];
                 }
             }
 
