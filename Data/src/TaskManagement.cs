@@ -954,7 +954,7 @@ namespace Data
             return null;
         }
 
-        public DataTable GetTaskDetailsWithSectors(string listIdTaskManagement)
+        public DataTable GetTaskDetailsWithSectors(string listIdTaskManagement, DateTime startDate, DateTime endDate)
         {
             string filter = "";
             if (!string.IsNullOrEmpty(listIdTaskManagement) && listIdTaskManagement != "-1")
@@ -967,10 +967,10 @@ namespace Data
             "SELECT tm.idTaskManagement, tm.code as taskCode, tm.name as task, '' as sector, 0 as sectorNumber, 0 as employeeNumber, '' as employee, '' as machine, '' as machineCode, tm.sendedEticadata as done, SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) as totalMinutes, '' as total, 0 as cost, MIN(tmm.startDate) as startDate, MAX(tmm.endDate) as endDate, '' as EmployeesThatStarted, '' as EmployeesThatFinished\r\n" +
             "FROM TaskManagementEmployeesOrMachinesMovements tmm, TaskManagement tm\r\n" +
             "WHERE tmm.deletedAt IS NULL AND tm.deletedAt IS NULL \r\n" +
-            "AND tmm.idTaskManagement = tm.idTaskManagement {0}\r\n" +
+            "AND tmm.idTaskManagement = tm.idTaskManagement AND tmm.startDate BETWEEN @startDate AND @endDate {0}\r\n" +
             "GROUP BY tm.idTaskManagement, tmm.idTaskManagement, tm.name, tm.code, tm.sendedEticadata\r\n" +
             "UNION\r\n" +
-            "SELECT tm.idTaskManagement, tm.code as taskCode,'' as task, s.name as sector, s.number as sectorNumber, 0 as employeeNumber, '' as employee, '' as machine, '' as machineCode, tms.done, ISNULL((SELECT SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors), 0) as totalMinutes, '' as total, 0 as cost, (SELECT MIN(startDate) as startDate FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors) as startDate, (SELECT MAX(endDate) as endDate FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors) as endDate, '' as EmployeesThatStarted, '' as EmployeesThatFinished\r\n" +
+            "SELECT tm.idTaskManagement, tm.code as taskCode,'' as task, s.name as sector, s.number as sectorNumber, 0 as employeeNumber, '' as employee, '' as machine, '' as machineCode, tms.done, ISNULL((SELECT SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors AND tmm.startDate BETWEEN @startDate AND @endDate), 0) as totalMinutes, '' as total, 0 as cost, (SELECT MIN(startDate) as startDate FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors AND tmm.startDate BETWEEN @startDate AND @endDate) as startDate, (SELECT MAX(endDate) as endDate FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors AND tmm.startDate BETWEEN @startDate AND @endDate) as endDate, '' as EmployeesThatStarted, '' as EmployeesThatFinished\r\n" +
             "FROM TaskManagementSectors tms, TaskManagement tm, Sectors s\r\n" +
             "WHERE tms.deletedAt IS NULL AND tm.deletedAt IS NULL AND s.deletedAt IS NULL \r\n" +
             "AND tms.idTaskManagement = tm.idTaskManagement AND tms.idSectors = s.idSectors {0}\r\n" +
@@ -978,18 +978,18 @@ namespace Data
             "SELECT tm.idTaskManagement, tm.code as taskCode,'' as task, '' as sector, s.number as sectorNumber, 0 as employeeNumber, '' as employee, m.name as machine, m.code as machineCode, tmm.done, SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) as totalMinutes, '' as total, CAST(CAST(SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) AS decimal) / 60 * CAST(REPLACE(m.price, ',', '.') AS float) as decimal(10,2)) as cost, MIN(tmm.startDate) as startDate, MAX(tmm.endDate) as endDate, em2.name as EmployeesThatStarted, em3.name as EmployeesThatFinished\r\n" +
             "FROM TaskManagementEmployeesOrMachinesMovements tmm, TaskManagement tm, Sectors s, Machines m, Employees em2, Employees em3\r\n" +
             "WHERE tmm.deletedAt IS NULL AND tm.deletedAt IS NULL AND s.deletedAt IS NULL AND m.deletedAt IS NULL AND em2.deletedAt IS NULL AND em3.deletedAt IS NULL \r\n" +
-            "AND tmm.idTaskManagement = tm.idTaskManagement AND tmm.idSectors = s.idSectors AND tmm.idEmployeesThatStarted = em2.idEmployees AND tmm.idEmployeesThatFinished = em3.idEmployees AND tmm.idMachines = m.idMachines {0}\r\n" +
+            "AND tmm.idTaskManagement = tm.idTaskManagement AND tmm.idSectors = s.idSectors AND tmm.idEmployeesThatStarted = em2.idEmployees AND tmm.idEmployeesThatFinished = em3.idEmployees AND tmm.idMachines = m.idMachines AND tmm.startDate BETWEEN @startDate AND @endDate {0}\r\n" +
             "GROUP BY tm.idTaskManagement, tmm.idTaskManagement, tm.code, tm.name, s.number, s.name, m.code, m.name, m.price, tmm.done, em2.name, em3.name\r\n" +
             "UNION\r\n" +
             "SELECT tm.idTaskManagement, tm.code as taskCode, '' as task, '' as sector, s.number as sectorNumber, e.number as employeeNumber, e.name as employee, '' as machine, '' as machineCode, tmm.done, SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) as totalMinutes, '' as total, CAST(CAST(SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0))as decimal) / 60 * CAST(REPLACE(e.price, ',', '.') AS float) as decimal(10,2)) as cost, MIN(tmm.startDate) as startDate, MAX(tmm.endDate) as endDate, em2.name as EmployeesThatStarted, em3.name as EmployeesThatFinished\r\n" +
             "FROM TaskManagementEmployeesOrMachinesMovements tmm, TaskManagement tm, Sectors s, Employees e, Employees em2, Employees em3\r\n" +
             "WHERE tmm.deletedAt IS NULL AND tm.deletedAt IS NULL AND s.deletedAt IS NULL AND e.deletedAt IS NULL AND em2.deletedAt IS NULL AND em3.deletedAt IS NULL \r\n" +
-            "AND tmm.idTaskManagement = tm.idTaskManagement AND tmm.idSectors = s.idSectors AND tmm.idEmployeesThatStarted = em2.idEmployees AND tmm.idEmployeesThatFinished = em3.idEmployees AND tmm.idEmployees = e.idEmployees {0}\r\n" +
+            "AND tmm.idTaskManagement = tm.idTaskManagement AND tmm.idSectors = s.idSectors AND tmm.idEmployeesThatStarted = em2.idEmployees AND tmm.idEmployeesThatFinished = em3.idEmployees AND tmm.idEmployees = e.idEmployees AND tmm.startDate BETWEEN @startDate AND @endDate {0}\r\n" +
             "GROUP BY tm.idTaskManagement, tmm.idTaskManagement, tm.code, tm.name, s.number, s.name, e.number, e.name, e.price, tmm.done, em2.name, em3.name\r\n" +
 
             "ORDER BY taskCode, sectorNumber, machineCode, employeeNumber", filter);
 
-            DataSet ds = this.GetFromDB(stringSQL);
+            DataSet ds = this.GetFromDBWithParameters(stringSQL, Param("@startDate", startDate), Param("@endDate", endDate));
             if (ds != null)
             {
                 if (ds.Tables.Count > 0)

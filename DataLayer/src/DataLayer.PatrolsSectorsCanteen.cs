@@ -458,7 +458,7 @@ namespace DataLayer
 
         public DataTable GetTaskDetailsWithSectors(string listIdTaskManagement, DateTime startDate, DateTime endDate)
         {
-            return dbTaskManagement.GetTaskDetailsWithSectors(listIdTaskManagement);
+            return dbTaskManagement.GetTaskDetailsWithSectors(listIdTaskManagement, startDate, endDate);
         }
 
         public DataTable GetEmployeeSector(string listIdEmployees, DateTime startDate, DateTime endDate)

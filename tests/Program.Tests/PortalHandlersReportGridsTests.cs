@@ -7,7 +7,7 @@ namespace Program.Tests
     /// <summary>The hours per task and sector report shows its grid's columns under their captions.</summary>
     public partial class PortalHandlersTests
     {
-        /// <summary>Ana's 90 and Rui's 30 minutes on a task in its sector: the task's, the sector's and each employee's row under the grid's captions.</summary>
+        /// <summary>Ana's 90 and Rui's 30 minutes on a task in its sector on the day consulted (Eva's hour three weeks before left out): the task's, the sector's and each employee's row under the grid's captions.</summary>
         [Fact]
         public void TheHoursPerTaskSectorReportShowsItsColumns()
         {
@@ -25,16 +25,22 @@ namespace Program.Tests
                 db.InsertTaskManagementEmployeesOrMachinesMovements(task.ToString(), id.ToString(), "", sector, id.ToString(), id.ToString(),
                     day.AddHours(8), day.AddHours(8).AddMinutes(emp.Item3), "1", false, true, zero, zero, zero, "");
             }
+            Guid eva = Guid.NewGuid();
+            Execute("INSERT INTO Employees (idEmployees, name, number, enable) VALUES (@id, 'Eva Setor', '573', 1)", eva);
+            db.InsertTaskManagementEmployeesOrMachinesMovements(task.ToString(), eva.ToString(), "", sector, eva.ToString(), eva.ToString(),
+                day.AddDays(-21).AddHours(8), day.AddDays(-21).AddHours(9), "1", false, true, zero, zero, zero, "");
             Browser browser = LogInWithModules("ModuleTaskManagement");
 
             const string Url = "Reports/report_hours_per_task_sector.aspx";
-            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", task.ToString(), P + "ddNodes$TreeDeps$S", task.ToString(), P + "ASPxButtonReport", "x");
+            string page = browser.Post(Url, browser.Get(Url), P + "ddNodes$TreeDeps$N", task.ToString(), P + "ddNodes$TreeDeps$S", task.ToString(),
+                P + "ASPxDateEdit1", "2026-11-10", P + "ASPxDateEdit2", "2026-11-10", P + "ASPxButtonReport", "x");
 
             Assert.Matches("<tr>\\s*<th><a [^>]*>" + string.Join("</a></th><th><a [^>]*>", "Task", "Sector", "Number", "Employee", "Machine", "Total Minutos", "Value") + "</a></th>\\s*</tr>", page);
             Assert.Contains("<td>Pintar 57</td><td></td><td>0</td><td></td><td></td><td>120</td><td>0</td>", page);
             Assert.Contains("<td></td><td>Setor 57</td><td>0</td><td></td><td></td><td>120</td><td>0</td>", page);
             Assert.Contains("<td></td><td></td><td>571</td><td>Ana Setor</td><td></td><td>90</td><td></td>", page);
             Assert.Contains("<td></td><td></td><td>572</td><td>Rui Setor</td><td></td><td>30</td><td></td>", page);
+            Assert.DoesNotContain("Eva Setor", page);
         }
 
         /// <summary>The hours per sector report of a sector with a task, then its Excel button: the sheet is opened.</summary>
