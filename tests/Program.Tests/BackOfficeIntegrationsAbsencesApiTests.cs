@@ -28,7 +28,7 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "MonthScheduleExport", 0, screen => ExportChecked(screen, "Mensal Norte", day, folder));
             api.Kill();
-            string text = string.Join("\n", Directory.GetFiles(folder, "Absences_zenvanex_*.csv", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string text = string.Join("\n", Directory.GetFiles(Path.Combine(folder, "Absences"), "Absences_zenvanex_*.csv").Select(File.ReadAllText));
             string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
             Directory.Delete(folder, true);
 
@@ -49,7 +49,7 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "WinGSL", 0, screen => ExportChecked(screen, "Gsl Sul", day, folder));
             api.Kill();
-            string text = string.Join("\n", Directory.GetFiles(folder, "Absences_*.csv", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string text = string.Join("\n", Directory.GetFiles(Path.Combine(folder, "Absences"), "Absences_*.csv").Select(File.ReadAllText));
             string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
             Directory.Delete(folder, true);
 
@@ -72,7 +72,7 @@ namespace Program.Tests
 
             List<string> messages = OnIntegration(p, "MEDIDATA", 0, screen => ExportChecked(screen, "Medidata", day, folder));
             api.Kill();
-            string text = string.Join("\n", Directory.GetFiles(folder, "Absences_*.csv", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string text = string.Join("\n", Directory.GetFiles(Path.Combine(folder, "Absences"), "Absences_*.csv").Select(File.ReadAllText));
             string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
             Directory.Delete(folder, true);
 
@@ -107,7 +107,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Checks the department's employees in the screen's tree as the user does, keeps the company
-        /// node selected (all the checked ones), sets the period and the folder and creates the file.
+        /// node selected (all the checked ones), sets the period and the folder and creates the files.
         /// </summary>
         private static void ExportChecked(Control screen, string department, DateTime day, string folder)
         {
@@ -120,6 +120,8 @@ namespace Program.Tests
             Find<DateEdit>(screen, "dateEditStop").DateTime = day;
             Find<TextEdit>(screen, "textEditFilePath").Text = folder;
             Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            // Each employee's file goes to the chosen folder's Absences, which the box keeps showing.
+            Assert.Equal(folder, Find<TextEdit>(screen, "textEditFilePath").Text);
         }
 
         private static IEnumerable<TreeNode> ViewNodes(TreeNodeCollection nodes)

@@ -379,6 +379,7 @@ namespace time.track
 
                 IntegrationRequest integration = new IntegrationRequest();
 
+                string folderPath = textEditFilePath.Text;
                 foreach (object item in selectedEmployeesfinal)
                 {
                     try
@@ -392,11 +393,12 @@ namespace time.track
                         // "200". GetDataTable then takes the second element.
                         if (aValue.Content[0].ToString() == "200")
                         {
-                            GetDataTable((ApiResponse)aValue);
+                            GetDataTable((ApiResponse)aValue, item);
                         }
 
-                        // The next GetDataTable call builds its folder from this text box.
-                        textEditFilePath.Text = main.CsvFilePath;
+                        // The next GetDataTable call builds its folder from this text box, so it
+                        // is kept on the folder chosen for this export.
+                        textEditFilePath.Text = folderPath;
                     }
                     catch (Exception ex)
                     {
@@ -423,7 +425,7 @@ namespace time.track
         /// One row with one cell holding Content[1], under a column named after the Assembly
         /// object's runtime type.
         /// </summary>
-        private void GetDataTable(ApiResponse _aValue)
+        private void GetDataTable(ApiResponse _aValue, object item)
         {
             _isAction = true;
 
@@ -459,9 +461,9 @@ namespace time.track
             csvExportOptions.Separator = ";";
             main.CsvFilePath = csvFilePath;
 
-            // Minute-precision timestamp, e.g. "Absences_yyyyMMddHHmm.csv" with the time filled
-            // in. Two writes in the same minute produce one file name.
-            csvFilePath = Path.Combine(csvFilePath, "Absences" + DateTime.Now.ToString("_yyyyMMddHHmm") + ".csv");
+            // Minute-precision timestamp and the employee's id, e.g. "Absences_yyyyMMddHHmm_id.csv"
+            // filled in. Two writes of one employee in the same minute produce one file name.
+            csvFilePath = Path.Combine(csvFilePath, "Absences" + DateTime.Now.ToString("_yyyyMMddHHmm") + "_" + item + ".csv");
 
             DataProcess.ToCsv(csvExportOptions, dtFinalObject, csvFilePath, true);
 

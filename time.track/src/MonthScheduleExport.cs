@@ -405,6 +405,7 @@ namespace time.track
                 main.writeMsgLogDataWarn("Employees: " + selectedEmployeesfinal.Count);
                 
 
+                string folderPath = textEditFilePath.Text;
                 foreach (object item in selectedEmployeesfinal)
                 {
                     try
@@ -420,12 +421,12 @@ namespace time.track
                         // the inner catch reports it.
                         if (aValue.Content.ToString().Substring(0, 3) == "200")
                         {
-                            GetDataTable((ApiResponse)aValue);
+                            GetDataTable((ApiResponse)aValue, item);
                         }
 
                         // GetDataTable takes its base folder from this text box on the next pass,
-                        // so this assignment changes where the next file goes.
-                        textEditFilePath.Text = main.CsvFilePath;
+                        // so it is kept on the folder chosen for this export.
+                        textEditFilePath.Text = folderPath;
                     }
                     catch(Exception ex)
                     {
@@ -452,7 +453,7 @@ namespace time.track
         /// Writes one row with one cell holding the whole response Content. The column is named
         /// after the runtime type of the Assembly object, not the assembly's name.
         /// </summary>
-        private void GetDataTable(ApiResponse _aValue)
+        private void GetDataTable(ApiResponse _aValue, object item)
         {
             _isAction = true;
 
@@ -492,9 +493,9 @@ namespace time.track
             main.CsvFilePath = csvFilePath;
 
             // The timestamp has minute precision, e.g. "_yyyyMMddHHmm" →
-            // "Absences_zenvanex_202X0105 1405"-style names. Two files written in the same minute
-            // get the same name.
-            csvFilePath = Path.Combine(csvFilePath, "Absences_zenvanex" + DateTime.Now.ToString("_yyyyMMddHHmm") + ".csv");
+            // "Absences_zenvanex_202X0105 1405"-style names, followed by the employee's id. Two files
+            // of one employee written in the same minute get the same name.
+            csvFilePath = Path.Combine(csvFilePath, "Absences_zenvanex" + DateTime.Now.ToString("_yyyyMMddHHmm") + "_" + item + ".csv");
             
             DataProcess.ToCsv(csvExportOptions, dtFinalObject, csvFilePath, true);
 

@@ -369,6 +369,7 @@ namespace time.track
 
                 IntegrationRequest integration = new IntegrationRequest();
 
+                string folderPath = textEditFilePath.Text;
                 foreach (object item in selectedEmployeesfinal)
                 {
                     try
@@ -381,12 +382,12 @@ namespace time.track
                         // content throws in Substring, and the per-item catch reports it.
                         if (aValue.Content.ToString().Substring(0,3) == "200")
                         {
-                            GetDataTable((ApiResponse)aValue);
+                            GetDataTable((ApiResponse)aValue, item);
                         }
 
                         // GetDataTable reads this text box as its base folder on the following
-                        // pass.
-                        textEditFilePath.Text = main.CsvFilePath;
+                        // pass, so it is kept on the folder chosen for this export.
+                        textEditFilePath.Text = folderPath;
                     }
                     catch (Exception ex)
                     {
@@ -413,7 +414,7 @@ namespace time.track
         /// Puts the whole Content object into one cell of a single row. The column is named after
         /// the Assembly object's runtime type.
         /// </summary>
-        private void GetDataTable(ApiResponse _aValue)
+        private void GetDataTable(ApiResponse _aValue, object item)
         {
             _isAction = true;
 
@@ -446,9 +447,9 @@ namespace time.track
             csvExportOptions.Separator = ";";
             main.CsvFilePath = csvFilePath;
 
-            // Names carry a minute-precision timestamp, so two writes within one minute share a
-            // name.
-            csvFilePath = Path.Combine(csvFilePath, "Absences" + DateTime.Now.ToString("_yyyyMMddHHmm") + ".csv");
+            // Names carry a minute-precision timestamp and the employee's id, so two writes of one
+            // employee within one minute share a name.
+            csvFilePath = Path.Combine(csvFilePath, "Absences" + DateTime.Now.ToString("_yyyyMMddHHmm") + "_" + item + ".csv");
 
             DataProcess.ToCsv(csvExportOptions, dtFinalObject, csvFilePath, true);
 
