@@ -318,7 +318,7 @@ namespace time.track
                 {
 
                     doQuery = doQuery +
-                    "WHERE [day] BETWEEN @start AND @end AND employeeId = @employeeId) a " ;
+                    "WHERE [day] BETWEEN @start AND @end AND employeeId = @employeeId " ;
 
                 }
 
