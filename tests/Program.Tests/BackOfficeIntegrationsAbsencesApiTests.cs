@@ -40,6 +40,28 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void MonthScheduleExportAsksForTheSubstitutionsOncePerClick()
+        {
+            Parametro p = Start("monthschedulesubstitutions");
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            Process api;
+            string folder = AbsencesOf("Mensal Sul", new[] { 2111 }, day, out api);
+
+            List<string> messages = OnIntegration(p, "MonthScheduleExport", 0, screen =>
+            {
+                Find<CheckEdit>(screen, "checkEditSubAl").Checked = true;
+                ExportChecked(screen, "Mensal Sul", day, folder);
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+            });
+            api.Kill();
+            string[] asked = File.ReadAllLines(Path.Combine(folder, "requests.jsonl"));
+            Directory.Delete(folder, true);
+
+            Assert.Empty(messages);
+            Assert.Equal(2, asked.Count(r => r.Contains("\"UserId\": 0,")));
+        }
+
+        [Fact]
         public void WinGslWritesTheAbsencesOfTheCheckedEmployees()
         {
             Parametro p = Start("wingsl");

@@ -378,10 +378,9 @@ namespace time.track
 
                 if (treeList1.Selection[0].Id == 0)
                 {
-                    // Not a copy. Later Add calls on selectedEmployeesfinal change
-                    // _selectedEmployees itself, so each click with substitutions checked appends
-                    // another 0.
-                    selectedEmployeesfinal = _selectedEmployees;
+                    // A copy, so the 0 added below for substitutions stays out of
+                    // _selectedEmployees and later clicks.
+                    selectedEmployeesfinal = new ArrayList(_selectedEmployees);
                 }
                 else
                 {
