@@ -82,6 +82,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void NightShiftReportShowsNoTotalOfTheEmployeeBeforeForAnEmployeeWhoseTotalIsEmpty()
+        {
+            Parametro p = Start("repnightempty", out string ana, out string rui);
+            Parametro.appLogic.Logic.Core.RecalcData(null, "", Day, Day.AddDays(1), false, true, new System.Collections.ArrayList { ana, rui });
+            DataTable days = null, employees = null;
+            Reporting.logicReportExtraHoursNight.ConsultData(Parametro.appLogic.Logic, "'" + ana + "', '" + rui + "'", Day, Day.AddDays(2), ref days, ref employees);
+            // Rui's break total left empty.
+            employees.Select("number = 42")[0]["totalBreak"] = "";
+
+            XtraReportExtraHoursNight report = new XtraReportExtraHoursNight(Parametro.appLogic.Logic);
+            report.addData(employees, days, Day, Day.AddDays(1), "", "", false);
+            report.CreateDocument();
+            string text = PreviewForm.DocumentText(report.PrintingSystem.Document);
+
+            int r = text.IndexOf("42  |  Name:  |  Rui Costa");
+            Assert.True(r > 0 && text.IndexOf("Total  |    |    |    |    |    |    |    |  00:00  |  19:00  |  2  |  00:00  |  00:00  |  03:00") < r, text);
+            // Ana's totals are not printed as Rui's.
+            Assert.True(text.IndexOf("19:00  |  2", r) < 0, text);
+        }
+
+        [Fact]
         public void NightShiftReportBeforeASearchIsRefused()
         {
             Parametro p = Start("repnightnone", out _, out _);

@@ -15,6 +15,15 @@ namespace time.track {
         /// </summary>
         private void XtraReportExtraHoursNight_DataSourceRowChanged(object sender, DataSourceRowEventArgs e) {
             try {
+                // Every total starts blank for this employee, so one not rewritten below (no summary
+                // row, or a value that fails to convert) never shows the previous employee's.
+                foreach (XRLabel total in new XRLabel[] { xrTableCellTotalBreak, xrTableCellTotalEffective, xrTableCellTotalMeal, xrTableCellTotalExtra, xrTableCellTotalExtraNight,
+                    xrTableCellTotalWeeklyComplementaryBreakUntil8h, xrTableCellTotalWeeklyComplementaryBreakAfter8h, xrTableCellTotalHolidayUntil8h, xrTableCellTotalHolidayAfter8h,
+                    xrTableCellTotalCompensatoryBreak, xrTableCellTotalWeeklyRequiredBreakUntil8h, xrTableCellTotalWeeklyRequiredBreakAfter8h, xrTableCellTotalPackageHoursPositive,
+                    xrLabelTotalPackageHoursMonth, xrTableCellTotalPackageHoursNegative, xrLabelTotalPackageHoursNegative, xrLabelTotalPackageHoursBefore, xrLabelTotalPackageHours,
+                    xrLabelCompensatoryBreakBefore, xrLabelCompensatoryBreakMonth, xrLabelCompensatoryBreakAvailable, xrLabelCompensatoryBreakManual, xrLabelCompensatoryBreakFinal }) {
+                    total.Text = "";
+                }
                 var currentRow = (DataRowView)GetCurrentRow();
                 // Column 1 of the current row holds the employee number. Single quotes are doubled
                 // so a number containing a quote still forms a valid filter expression.
@@ -25,8 +34,8 @@ namespace time.track {
                 DetailReport.DataSource = newDataSource;
 
                 var newDataSourceEmployee = Utils.FilterTable(this.employeeDetails.Copy(), pFilter);
-                // With no summary row for the employee, no total is rewritten and the cells keep
-                // whatever text they already had.
+                // With no summary row for the employee, no total is rewritten and the cells stay
+                // blank.
                 if (newDataSourceEmployee != null && newDataSourceEmployee.Rows.Count > 0) {
 
                     #region TotalBreak
@@ -257,7 +266,7 @@ namespace time.track {
                 }
             } catch (Exception exception) {
                 // Any failure is logged and swallowed, so report generation continues. Cells not
-                // reached before the failure keep the text from the previous employee.
+                // reached before the failure stay blank.
                 Shared.Log.Error("", exception);
             }
         }
