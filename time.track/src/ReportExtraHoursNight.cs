@@ -205,7 +205,7 @@ namespace time.track
 					{
 						if(z == 1)
 						{
-							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 2));
+							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 2)) + " AS EmployeeId";
 
 							if(euAdministrador)
 							{
@@ -225,7 +225,7 @@ namespace time.track
 					{
 						if(z == 1)
 						{
-							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 1));
+							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 1)) + " AS EmployeeId";
 							if(euAdministrador)
 							{
 								CacheReportRelationshipHierarchyLogic.AddDepartmentCache(segments[z].Substring(0, 1));
