@@ -139,6 +139,8 @@ namespace Program.Tests
             Call(db, "AddOrUpdateEmployee", ("number", 6), ("name", "Rui"), ("idDepartment", sales), ("enable", true), ("insert", true));
             db.addFingerPrint(ana, 0, "", true, 0, "", Convert.FromBase64String("ZmluZ2VyMA=="));
             db.addFingerPrint(ana, 1, "", true, 0, "", Convert.FromBase64String("ZmluZ2VyMQ=="));
+            // Ana's proof of life already made earlier today.
+            db.AddEmployeesProofOfLife(ana, DateTime.Today, DateTime.Today.AddYears(1), DateTime.Today, "", true);
             // The USB reader with Ana's second finger on it.
             Terminals.Declare(new SimulatedTerminal { Family = "ZK", Name = "USB", Users = new List<TerminalUser> {
                 new TerminalUser { Number = 5, Fingers = new List<TerminalFinger> { new TerminalFinger { Index = 1, Template = "ZmluZ2VyMQ==" } } } } });
@@ -162,7 +164,8 @@ namespace Program.Tests
 
             Assert.Equal(new[] { "É necessário ter apenas um funcionário selecionado. " }, messages.ToArray());
             Assert.Equal("Impressão digital válida - 5 - Ana - Base 2", result);
-            Assert.Equal(new[] { DateTime.Today }, db.GetEmployeesProofOfLife(ana).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["dateRealProofOfLife"])).ToArray());
+            // The new one made today too.
+            Assert.Equal(new[] { DateTime.Today, DateTime.Today }, db.GetEmployeesProofOfLife(ana).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["dateRealProofOfLife"])).OrderBy(d => d).ToArray());
         }
 
         [Fact]

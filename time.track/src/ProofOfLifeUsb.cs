@@ -357,9 +357,8 @@ namespace time.track
                                         "- " + empId + " - Base " + cbFPTemplates
                                     );
 
-                                    // Adds one day to the stored value rather than setting it to
-                                    // the current time, then saves that value.
-                                    employee.lastFingerValidation = employee.lastFingerValidation.AddDays(1);
+                                    // The validation is saved as made today.
+                                    employee.lastFingerValidation = DateTime.Today;
                                     employee.updateLastFingerValidation(employee.lastFingerValidation);
 
                                     textBoxResults.ForeColor = System.Drawing.Color.Blue;
