@@ -142,6 +142,8 @@ namespace Program.Tests
             }
             string folder = Path.Combine(Path.GetTempPath(), "calvafen_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            string emptyFolder = folder + "_empty";
+            Directory.CreateDirectory(emptyFolder);
 
             List<string> messages = OnIntegration(p, "Integration_Calvafen", 0, screen =>
             {
@@ -156,11 +158,21 @@ namespace Program.Tests
                 Find<SimpleButton>(screen, "simpleButtonGetFileMonthSchedules").PerformClick();
                 Find<TextEdit>(screen, "textEditFilePath").Text = folder;
                 Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
+                // A week earlier has no points: its file writes none of yesterday's.
+                Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday.AddDays(-7);
+                Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday.AddDays(-7);
+                Find<TextEdit>(screen, "textEditFilePath").Text = emptyFolder;
+                Find<SimpleButton>(screen, "simpleButtonCreateFile").PerformClick();
             });
             string[] lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).OrderBy(l => l).ToArray();
+            string[] emptyFiles = Directory.GetFiles(emptyFolder);
+            string[] emptyLines = emptyFiles.SelectMany(File.ReadAllLines).ToArray();
             Directory.Delete(folder, true);
+            Directory.Delete(emptyFolder, true);
 
             Assert.Empty(messages);
+            Assert.Single(emptyFiles);
+            Assert.Empty(emptyLines);
             string day = yesterday.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             Assert.Equal(new[] { "801|" + day + "|510|1|77", "802|" + day + "|510|1|77" }, lines);
         }

@@ -365,14 +365,16 @@ namespace time.track
         
         /// <summary>
         /// Loads points for the selected departments between the two dates, with the time of day
-        /// dropped. A null or empty result leaves the grid and _finalresult as they were, and
-        /// _isAction then decides Create File.
+        /// dropped. An empty result empties the grid and _finalresult, and _isAction then decides
+        /// Create File.
         /// </summary>
         private void LoadGrid()
         {
             LoadEmployeeCode(treeList1.Nodes);
 
            var result = Data.Integration_Calvafen.GetPoints(dateEditStart.DateTime.Date, dateEditStop.DateTime.Date, _selectedDepartments);
+            gridControl1.DataSource = result;
+            _finalresult.Rows.Clear();
             if (result != null && result.Rows.Count > 0)
             {
                 DateTime pointDate;
@@ -380,11 +382,9 @@ namespace time.track
                 DateTime pointTime;
                 string date;
 
-                gridControl1.DataSource = result;
                 gridControl1.Refresh();
 
 
-                _finalresult.Rows.Clear();
                 foreach(DataRow row in result.Rows)
                 {
                     DataRow linhaNova = _finalresult.NewRow();
