@@ -30,7 +30,7 @@ namespace time.track
 
         /// <summary>
         /// Detached copies of grid rows the user deleted. Save replays each one for every day of
-        /// the range, and nothing in this class clears the list.
+        /// the range, then clears the list.
         /// </summary>
         readonly ArrayList removedMovs = new ArrayList();
 
@@ -713,6 +713,7 @@ namespace time.track
                     }
                 }
             }
+            removedMovs.Clear();
             // Setting the source to null and back forces the grid to rebind after the edits.
             gridControlMoviments.DataSource = null;
             gridControlMoviments.DataSource = moviments;
