@@ -131,17 +131,10 @@ namespace Program.Tests
         [Fact]
         public void TaskHoursPerEmployeeDesignerHandlerLeavesTheSaveToThePanel()
         {
-            // The handler does nothing, so the designer's own Save writes the layout.
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".repx");
-            using (var panel = new DevExpress.XtraReports.UserDesigner.XRDesignPanel())
-            {
-                panel.OpenReport(new DevExpress.XtraReports.UI.XtraReport());
-                panel.FileName = file;
-                panel.AddCommandHandler(new ReportTaskEmployee.SaveCommandHandler(panel));
-                panel.ExecCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
-            }
-            Assert.True(System.IO.File.Exists(file));
-            System.IO.File.Delete(file);
+            // The handler does nothing, so it claims no command and hands Save on to the designer's own.
+            bool useNextHandler = false;
+            Assert.False(new ReportTaskEmployee.SaveCommandHandler(null).CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile, ref useNextHandler));
+            Assert.True(useNextHandler);
         }
 
         [Fact]
@@ -150,35 +143,37 @@ namespace Program.Tests
             // A group (type "1") left indeterminate over a checked cost center and a group whose
             // cost centers are all checked; a second group over one checked and one unchecked, alone
             // under an indeterminate group.
-            TreeList tree = new TreeList();
-            DataTable nodes = new DataTable();
-            foreach (string column in new[] { "id", "idParent", "type", "name" })
-                nodes.Columns.Add(column, typeof(string));
-            nodes.Rows.Add("r", null, "1", "Root");
-            nodes.Rows.Add("a", "r", "2", "A");
-            nodes.Rows.Add("g", "r", "1", "Group");
-            nodes.Rows.Add("g1", "g", "2", "G1");
-            nodes.Rows.Add("g2", "g", "2", "G2");
-            nodes.Rows.Add("x", null, "1", "Outer");
-            nodes.Rows.Add("m", "x", "1", "Mixed");
-            nodes.Rows.Add("m1", "m", "2", "M1");
-            nodes.Rows.Add("m2", "m", "2", "M2");
-            tree.KeyFieldName = "id";
-            tree.ParentFieldName = "idParent";
-            tree.DataSource = nodes;
-            Dictionary<string, TreeListNode> byId = tree.GetNodeList().ToDictionary(n => n.GetValue("id").ToString());
-            foreach (string id in new[] { "a", "g", "g1", "g2", "m1" })
-                byId[id].CheckState = CheckState.Checked;
-            byId["r"].CheckState = CheckState.Indeterminate;
-            byId["m"].CheckState = CheckState.Indeterminate;
-            byId["x"].CheckState = CheckState.Indeterminate;
+            using (TreeList tree = new TreeList())
+            {
+                DataTable nodes = new DataTable();
+                foreach (string column in new[] { "id", "idParent", "type", "name" })
+                    nodes.Columns.Add(column, typeof(string));
+                nodes.Rows.Add("r", null, "1", "Root");
+                nodes.Rows.Add("a", "r", "2", "A");
+                nodes.Rows.Add("g", "r", "1", "Group");
+                nodes.Rows.Add("g1", "g", "2", "G1");
+                nodes.Rows.Add("g2", "g", "2", "G2");
+                nodes.Rows.Add("x", null, "1", "Outer");
+                nodes.Rows.Add("m", "x", "1", "Mixed");
+                nodes.Rows.Add("m1", "m", "2", "M1");
+                nodes.Rows.Add("m2", "m", "2", "M2");
+                tree.KeyFieldName = "id";
+                tree.ParentFieldName = "idParent";
+                tree.DataSource = nodes;
+                Dictionary<string, TreeListNode> byId = tree.GetNodeList().ToDictionary(n => n.GetValue("id").ToString());
+                foreach (string id in new[] { "a", "g", "g1", "g2", "m1" })
+                    byId[id].CheckState = CheckState.Checked;
+                byId["r"].CheckState = CheckState.Indeterminate;
+                byId["m"].CheckState = CheckState.Indeterminate;
+                byId["x"].CheckState = CheckState.Indeterminate;
 
-            foreach (TreeListNode node in tree.Nodes)
-                time.track.Construction.DetailConstruction.GetSelectedCostCenter(node);
+                foreach (TreeListNode node in tree.Nodes)
+                    time.track.Construction.DetailConstruction.GetSelectedCostCenter(node);
 
-            Assert.Equal(CheckState.Checked, byId["r"].CheckState);
-            Assert.Equal(CheckState.Indeterminate, byId["m"].CheckState);
-            Assert.Equal(CheckState.Indeterminate, byId["x"].CheckState);
+                Assert.Equal(CheckState.Checked, byId["r"].CheckState);
+                Assert.Equal(CheckState.Indeterminate, byId["m"].CheckState);
+                Assert.Equal(CheckState.Indeterminate, byId["x"].CheckState);
+            }
         }
 
         [Fact]

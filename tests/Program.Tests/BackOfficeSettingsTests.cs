@@ -342,17 +342,11 @@ namespace Program.Tests
         [InlineData(typeof(ShowEmployeeWorkResumeExtraHoursDetails.SaveCommandHandler))]
         public void ExtraHoursDesignerHandlerLeavesTheSaveToThePanel(Type handler)
         {
-            // The handler does nothing, so the designer's own Save writes the layout.
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".repx");
-            using (var panel = new DevExpress.XtraReports.UserDesigner.XRDesignPanel())
-            {
-                panel.OpenReport(new DevExpress.XtraReports.UI.XtraReport());
-                panel.FileName = file;
-                panel.AddCommandHandler((DevExpress.XtraReports.UserDesigner.ICommandHandler)Activator.CreateInstance(handler, panel));
-                panel.ExecCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
-            }
-            Assert.True(System.IO.File.Exists(file));
-            System.IO.File.Delete(file);
+            // The handler does nothing, so it claims no command and hands Save on to the designer's own.
+            bool useNextHandler = false;
+            var commands = (DevExpress.XtraReports.UserDesigner.ICommandHandler)Activator.CreateInstance(handler, new object[] { null });
+            Assert.False(commands.CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile, ref useNextHandler));
+            Assert.True(useNextHandler);
         }
 
         [Fact]
