@@ -153,8 +153,8 @@ namespace time.track {
 
         /// <summary>
         /// Every lookup is checked before deciding, so all empty fields are flagged in one pass.
-        /// ClearErrors drops the warnings left from the previous click. The number field is not
-        /// part of this check.
+        /// ClearErrors drops the warnings left from the previous click. The number field is only
+        /// flagged when it holds text that is not a number; left empty it counts as 0.
         /// </summary>
         private void btSave_Click(object sender, EventArgs e)
         {
@@ -183,19 +183,24 @@ namespace time.track {
                 dxErrorProvider1.SetError(lookUpEditDisabledPerson, Languages.GetTag(4040, "Campo vazio"), ErrorType.Warning);
             }
 
+            decimal docNumber;
+            if (!decimal.TryParse(Convert.ToString(textEditDocNumber.EditValue), out docNumber) && !string.IsNullOrEmpty(Convert.ToString(textEditDocNumber.EditValue)))
+            {
+                dxErrorProvider1.SetError(textEditDocNumber, time.track.logic.Resources.Localization.Resx.Invalid, ErrorType.Warning);
+            }
 
             // Lookup values come back as objects, so each goes through ToString before
             // Convert.ToInt32.
             if (!dxErrorProvider1.HasErrors)
             {
-               // An empty number field gives a null EditValue, which Convert.ToDecimal turns into
-               // 0. Text that is not a number throws instead.
+               // An empty number field (null or cleared) leaves docNumber at 0; text that is not a
+               // number was flagged above.
                DataAccess.Instance.InsertManageIRS(
                 Convert.ToInt32(lookUpZone.EditValue.ToString()),
                 Convert.ToInt32(lookUpEditHolders.EditValue.ToString()),
                 Convert.ToInt32(lookUpEditMaritalStatus.EditValue.ToString()),
                 Convert.ToInt32(lookUpEditClientSupplierTable.EditValue.ToString()),
-                Convert.ToDecimal(textEditDocNumber.EditValue),
+                docNumber,
                 Convert.ToInt32(lookUpEditDisabledPerson.EditValue.ToString())
                );
                 // The list is fetched again rather than appended to, so the new entry shows with
