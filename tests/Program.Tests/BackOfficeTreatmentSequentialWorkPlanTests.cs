@@ -21,7 +21,7 @@ namespace Program.Tests
         /// Ana and Rui on profile Shifts: the rotation Morning, Night, started at its second day,
         /// applied from Monday 30 November to Sunday 6 December on Monday to Saturday plans their
         /// days in turn across the two months; the Sunday keeps the default schedule of the new
-        /// month plan.
+        /// month plan. Apply with no sequence chosen, or after Clean, says it could not be applied.
         /// </summary>
         [Fact]
         public void SequentialWorkPlanPlansTheDaysOfTwoEmployeesInTurn()
@@ -55,6 +55,8 @@ namespace Program.Tests
             RunFormMain(p, form =>
             {
                 Control screen = form.OpenScreen(ListMenus.ApplySequentialWorkPlane);
+                Answer(DialogResult.OK, messages);
+                Click(screen, "simpleButtonApply");
                 ((LookUpEdit)screen.Controls.Find("lookUpEditSequencialSchedules", true).Single()).EditValue = sequence;
                 ((ComboBoxEdit)screen.Controls.Find("comboBoxEditSeqStartNumber", true).Single()).SelectedIndex = 1;
                 ((LookUpEdit)screen.Controls.Find("lookUpEditProfile", true).Single()).EditValue = profile;
@@ -63,9 +65,12 @@ namespace Program.Tests
                 ((CheckedListBoxControl)screen.Controls.Find("checkedListBoxControlApplyDays", true).Single()).CheckAll();
                 Answer(DialogResult.OK, messages);
                 Click(screen, "simpleButtonApply");
+                Click(screen, "simpleButtonClean");
+                Answer(DialogResult.OK, messages);
+                Click(screen, "simpleButtonApply");
             });
 
-            Assert.Equal(new[] { Variables.getResourceMananger().GetString("resultWorkSequence1", Variables.culture) }, messages);
+            Assert.Equal(new[] { "resultWorkSequence", "resultWorkSequence1", "resultWorkSequence" }.Select(m => Variables.getResourceMananger().GetString(m, Variables.culture)), messages);
             DataTable planned = db.GetEmployeeScheduleFromInterval("'" + string.Join("', '", employees) + "'", new DateTime(2026, 11, 30), new DateTime(2026, 12, 6));
             foreach (DataRow row in planned.Rows)
             {

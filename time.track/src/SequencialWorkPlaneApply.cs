@@ -133,11 +133,16 @@ namespace time.track {
 
         /// <summary>
         /// Applies the chosen sequence to the chosen profile, and so to its employees, on the
-        /// checked days of the period, as the portal's ApplySequentialScales does. A sequence must
-        /// be selected first: an empty day count makes int.Parse throw, and no start number leaves
-        /// SelectedItem null.
+        /// checked days of the period, as the portal's ApplySequentialScales does. With no sequence
+        /// selected (none chosen yet, or Clean pressed) the day count is empty, and it says the
+        /// sequence could not be applied.
         /// </summary>
         private void simpleButtonApply_Click(object sender, EventArgs e) {
+            if (this.textEditSSnumbDays.Text == "" || this.comboBoxEditSeqStartNumber.SelectedItem == null) {
+                XtraMessageBox.Show(Variables.getResourceMananger().GetString("resultWorkSequence", Variables.culture),
+                    Variables.getResourceMananger().GetString("caption_information", Variables.culture), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
             /*diminuir o numb dos dias para o start number*/
             int numb = int.Parse(this.textEditSSnumbDays.Text.ToString()) - int.Parse(this.comboBoxEditSeqStartNumber.SelectedItem.ToString()) + 1;
             // numb counts the days from the start number to the last day: with 7 days and start
