@@ -451,7 +451,8 @@ namespace time.track
             oidGPRS = deviceRow["OIDGPRS"] as string;
             CurrentDevice.OIDGPRS = oidGPRS;
 
-            if (!IsDeviceConnected(CurrentDevice.IpMachine))
+            // The screen's connection to this terminal, as ReadFromDeviceUsers takes it.
+            if (!ek(oidTimeTrack) || !IsDeviceConnected(CurrentDevice.IpMachine))
             {
                 XtraMessageBox.Show(deviceRow["Alias"].ToString() +
                                     " " + LanguageResource.Get("is-disconnected"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -474,6 +475,7 @@ namespace time.track
                 case 10:
                     try
                     {
+                        el(CurrentDevice.IpMachine);
                         arrayList = program.BrowseDevice(CurrentDevice);
                     }
                     catch (Exception ex)
@@ -482,7 +484,18 @@ namespace time.track
                         LogicLayer.DebugException(ex);
                         return;
                     }
+                    finally
+                    {
+                        em(CurrentDevice.IpMachine);
+                    }
 
+                    // The device's users (ID and Number, with their name) in _allDevUsers.
+                    _allDevUsers.Clear();
+                    foreach (object user in arrayList)
+                    {
+                        int number = Convert.ToInt32(user.GetType().GetProperty("Number").GetValue(user));
+                        _allDevUsers.Rows.Add(number, number, Convert.ToString(user.GetType().GetProperty("Name").GetValue(user)))["Id"] = ++userCount;
+                    }
                     return;
 
                 default:
