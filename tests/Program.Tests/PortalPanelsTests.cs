@@ -123,6 +123,16 @@ namespace Program.Tests
             Assert.Equal(before + 1, Count("SELECT COUNT(*) FROM SystemAudit", null));
         }
 
+        /// <summary>A reason that counts to the meal allowance, without the meal-allowance discount, opens on AddReasons with its meal-count box ticked.</summary>
+        [Fact]
+        public void AReasonCountingToTheMealAllowanceOpensWithItsMealCountTicked()
+        {
+            time.track.logic.Logic logic = LogicDatabase.Create(_site.ConnectionString);
+            string reason = (string)LogicDatabase.Call(logic.DbMethods, "addReasons", ("name", "Refeicao 61"), ("code", "R61"), ("countToMealAllowance", true), ("enabled", true));
+            string page = LogIn().Get("Configurations/AddReasons.aspx?idReasons=" + reason);
+            Assert.Matches("name=\"[^\"]*ASPxCheckBoxIgnorePause\"[^>]*checked=\"checked\"", page);
+        }
+
         [Fact]
         public void AFileChosenOnAddAbsencesIsUploadedThroughItsButton()
         {

@@ -252,7 +252,7 @@ public partial class Configurations_AddReasons : BasePage
         ASPxCheckBoxStandardReason.Checked = Convert.ToBoolean(drReason["StandardReason"]);
         ASPxSpinEditNumberOfApprovalsRequired.Value = Convert.ToInt32(drReason["numberOfApprovalsRequired"]);
         ASPxCheckBoxAllSuperiorLevels.Checked = Convert.ToBoolean(drReason["allSuperiorLevels"]);
-        ASPxCheckBoxIgnorePause.Checked = Convert.ToBoolean(drReason["discountMealAllowance"]);
+        ASPxCheckBoxIgnorePause.Checked = Convert.ToBoolean(drReason["countToMealAllowance"]);
         ASPxCheckBoxDiscountOneHolidayNextYear.Checked = Convert.ToBoolean(drReason["discountFromVacationsNextYear"]);
         ASPxCheckBoxAbsenceHolidayMap.Checked = Convert.ToBoolean(drReason["showInVacations"]);
 
