@@ -108,6 +108,15 @@ namespace Program.Tests
             Assert.Matches(">Number</a></th><th>[^\\n]*>Name</a></th><th>[^\\n]*>Department</a></th>\\s*</tr><tr>\\s*<td>464</td><td>Employee 464</td><td>Department 464</td>\\s*</tr><tr>\\s*<td>465</td><td>Employee 465</td><td>Department 465</td>\\s*</tr>\\s*</table>", page);
         }
 
+        /// <summary>The employees-by-shift page offers each schedule in its shift list on its first load.</summary>
+        [Fact]
+        public void TheShiftListOfTheDaysSchedulesOffersEachSchedule()
+        {
+            Schedule("Shift 64", 8, 9, 18);
+            string page = PortalModulesTests.LogIn(_site).Get("Schedules/ShowSchedulesDay.aspx");
+            Assert.Matches("<option value=\"\\d+\">\\s*Shift 64\\s*</option>", page);
+        }
+
         [Fact]
         public void ASequenceOfTwoDaysWithTwoSchedulesIsSavedAndListed()
         {

@@ -112,8 +112,8 @@ public class Schedules_ShowSchedulesDay : BasePage
 
     private void fillScheduleComboBox()
     {
-        // Only the placeholder item with value -1 is added; the schedules that were loaded are
-        // used only to decide whether it gets selected.
+        // The placeholder item with value -1 comes first, then each loaded schedule by its id;
+        // the placeholder is selected on the first load.
         ASPxComboBoxSchedule.Items.Clear();
 
         // adiciona a opcão Escolha a..
@@ -122,6 +122,7 @@ public class Schedules_ShowSchedulesDay : BasePage
         DataTable dtSchedules = TimeTrackLogic.Logic.DbMethods.getAllSchedules(loggedListDepartments, true);
         if (dtSchedules.Rows.Count > 0)
         {
+            foreach (DataRow dr in dtSchedules.Rows) ASPxComboBoxSchedule.Items.Add(dr["name"].ToString(), dr["idSchedules"].ToString());
             if (!IsCallback && !IsPostBack) ASPxComboBoxSchedule.SelectedIndex = 0;
         }
     }
