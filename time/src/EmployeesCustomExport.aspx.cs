@@ -195,7 +195,7 @@ public partial class EmployeesCustomExport : BasePage
                 {
                     // Age is counted up to today, while service years use exitDate, which
                     // Convert.ToDateTime requires to be a valid date; a DBNull in any converted
-                    // date field throws, and the catch below then leaves the partly filled tables.
+                    // date field throws, and the catch below then drops the table and tells the user.
                     dtEmployeesCustomExport.Rows[i]["age"] = time.track.logic.Utils.CalculateYearsToDate(Convert.ToDateTime(dtEmployeesCustomExport.Rows[i]["dateBirth"]), DateTime.Now);
                     dtEmployeesCustomExport.Rows[i]["yearsService"] = time.track.logic.Utils.CalculateYearsToDate(Convert.ToDateTime(dtEmployeesCustomExport.Rows[i]["joinDate"]), Convert.ToDateTime(dtEmployeesCustomExport.Rows[i]["exitDate"]));
 
@@ -237,6 +237,9 @@ public partial class EmployeesCustomExport : BasePage
         catch (Exception ex)
         {
             time.track.utils.Shared.Log.Error("", ex);
+            dtEmployeesCustomExport = null;
+            ShowAlertBox(time.track.logic.Resources.Localization.Resx.AnErrorOccurred, "Error", "");
+            return;
         }
 
         if (dtEmployeesCustomExport == null || dtEmployeesCustomExport.Rows.Count == 0)
