@@ -31,6 +31,20 @@ namespace Program.Tests
             Assert.Contains("Total Injustified Absence Time:</td><td>8h 0min<", page);
         }
 
+        /// <summary>Monday worked and Tuesday absent all day (its minimum discounted to none): the summary of the two days counts one work day.</summary>
+        [Fact]
+        public void TheMonthlySummaryCountsNoWorkDayForADayAbsentInFull()
+        {
+            string idEmployee = CoreTests.EmployeeOnDaySchedule(_logic, Monday, 546);
+            Worked(idEmployee, Monday);
+            Absence(idEmployee, Monday.AddDays(1), 9, 18, 8, Reason("Doctor 546"));
+            _logic.Core.RecalcData(null, idEmployee, Monday, Monday.AddDays(1), false, true, null);
+
+            string page = Report("Reports/EmployeesMonthWorkResume.aspx", idEmployee, "2026-03-03");
+
+            Assert.Contains("<td>8h 0min</td><td>9h 0min</td><td>00:00</td><td>08:00</td><td>1 dia(s)</td>", page);
+        }
+
         /// <summary>Monday worked 7:00-20:00 on a 9:00-18:00 schedule, its extra hours approved: the file's two rows.</summary>
         [Fact]
         public void TheGerhupPresencesFileHoldsTheDaysRows()

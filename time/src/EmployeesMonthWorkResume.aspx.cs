@@ -389,10 +389,8 @@ public class EmployeesMonthWorkResume : BasePage
 
                         minTriple += minH;
                         maxTriple += efectiveWH;
-                        // minTriple is cumulative, so once any day has added a positive minimum,
-                        // every later row is counted as worked, even a row whose own minimum is
-                        // zero.
-                        if (minTriple.TotalMinutes > 0)
+                        // A row counts as a worked day only when its own minimum is above zero.
+                        if (minH.TotalMinutes > 0)
                             totalDaysWorked++;
                     }
                 }
