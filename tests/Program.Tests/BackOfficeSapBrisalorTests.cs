@@ -47,8 +47,13 @@ namespace Program.Tests
             });
 
             Assert.Equal(expected, messages);
-            Assert.True(File.Exists(Path.Combine(folder, "SAP_TORRITOR_PISS_ELEMENTS_ABSENCE.txt")));
+            string[] lines = File.ReadAllLines(Path.Combine(folder, "SAP_TORRITOR_PISS_ELEMENTS_ABSENCE.txt"));
             Directory.Delete(folder, true);
+            // One line per column and row, the value third: the numbers first, the first row's date, its hours.
+            Assert.Equal(14, lines.Length);
+            Assert.Equal("testeinicial;paraver;00000101;Numero;doquesera;ISTO?;S;dia", lines[0]);
+            Assert.Equal("testeinicial;paraver;20260302;Numero;doquesera;ISTO?;S;dia", lines[4]);
+            Assert.Equal("testeinicial;paraver;8.00;Numero;doquesera;ISTO?;S;dia", lines[10]);
             Assert.Equal(new[] { "00000101|Employee 00000101  |2026-03-02|Fault|1|8.00|F2|Fault|0|Brisalor", "00000102|Employee 00000102  |2026-03-09|Fault|1|8.00|F2|Fault|0|Brisalor" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["number_employee"], r["employee_complete_name"], ((DateTime)r["date"]).ToString("yyyy-MM-dd"), r["absence_reason"], r["supplementary"],
                     ((decimal)r["quantity"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), r["factor"], r["absence_reason_code"], r["absence_reason_code_department"], r["company"])));

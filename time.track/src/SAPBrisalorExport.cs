@@ -588,13 +588,14 @@ namespace time.track
 
             var headers = new ArrayList();
 
-            headers.Add("Numero Trabalhador");
-            headers.Add("Nome Trabalhador");
-            headers.Add("数据Data");
-            headers.Add("Dia Todo");
-            headers.Add("Codigo €");
-            headers.Add("Horas");
-            headers.Add("Codigo Absentismo");
+            // Each entry is the column of _finalresult that holds the file's heading in its comment.
+            headers.Add("number_employee"); // Numero Trabalhador
+            headers.Add("employee_complete_name"); // Nome Trabalhador
+            headers.Add("date"); // 数据Data
+            headers.Add("supplementary"); // Dia Todo
+            headers.Add("factor"); // Codigo €
+            headers.Add("quantity"); // Horas
+            headers.Add("absence_reason_code"); // Codigo Absentismo
 
             var wb = new List<string>();
 
@@ -605,16 +606,14 @@ namespace time.track
 
             foreach (var i in headers)
             {
-                // Only header texts that equal a column name of _finalresult produce lines, one
-                // per result row. Each line has eight semicolon-separated fields: the third is the
-                // row value and the rest are fixed texts. "as string" yields null for non-string
-                // values such as the decimal quantity, which leaves that field empty.
+                // Each column gives one line per result row. Each line has eight semicolon-separated
+                // fields: the third is the row value (the date as yyyyMMdd, the decimal quantity
+                // with a point) and the rest are fixed texts.
                 if (_finalresult.Columns.Contains((string)i))
                     foreach (DataRow rowReader in _finalresult.Rows)
-                        wb.Add("testeinicial" + ";" + "paraver" + ";" + ((string)i == "Data" ? ((DateTime)rowReader[(string)i]).ToString("yyyyMMdd") : rowReader[(string)i] as string) + ";" + "Numero" + ";" + "doquesera" + ";" + "ISTO?" + ";" + "S" + ";" + "dia");
+                        wb.Add("testeinicial" + ";" + "paraver" + ";" + ((string)i == "date" ? ((DateTime)rowReader[(string)i]).ToString("yyyyMMdd") : Convert.ToString(rowReader[(string)i], System.Globalization.CultureInfo.InvariantCulture)) + ";" + "Numero" + ";" + "doquesera" + ";" + "ISTO?" + ";" + "S" + ";" + "dia");
                 // The whole file is rewritten after each header with all lines gathered so far, so
-                // the last write holds every line. With no matching header the file is written
-                // empty.
+                // the last write holds every line. With no result rows the file is written empty.
                 File.WriteAllLines(filePath, wb);
             }
         }
