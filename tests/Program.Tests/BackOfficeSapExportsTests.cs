@@ -147,12 +147,15 @@ namespace Program.Tests
                 string sales = db.addDepartment("", "Sales", "", "D1", "");
                 db.addEmployeeVacations(AddEmployee("00000101", sales), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, "", true, "", out _, true);
                 db.addEmployeeVacations(AddEmployee("00000102", sales), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, "", true, "", out _, true);
+                db.addEmployeeVacations(AddEmployee("00000103", sales), new DateTime(2026, 3, 16), new DateTime(2026, 3, 16, 23, 59, 0), 1, "", true, "", out _, true);
             });
 
             Assert.Contains("<Pernr>00000101</Pernr>", request);
             Assert.Contains("<Begda>2026-03-02</Begda>", request);
             Assert.Contains("<Pernr>00000102</Pernr>", request);
             Assert.Contains("<Begda>2026-03-09</Begda>", request);
+            // 00000103 is not checked in the tree.
+            Assert.DoesNotContain("00000103", request);
         }
 
         [Fact]
@@ -161,7 +164,7 @@ namespace Program.Tests
             string request = SendToSap("sappelbevocostcenter", 19, "ZhrWsAfetacaocustos", db =>
             {
                 string sales = db.addDepartment("", "Sales", "", "D1", "");
-                foreach (var employee in new[] { ("00000101", "701"), ("00000102", "702") })
+                foreach (var employee in new[] { ("00000101", "701"), ("00000102", "702"), ("00000103", "703") })
                 {
                     string costCenter = db.AddCentrosCusto("0", "Centre " + employee.Item2, "", employee.Item2);
                     LogicDatabase.Call(db, "AddOrUpdateEmployee", ("number", int.Parse(employee.Item1)), ("name", "Employee " + employee.Item1), ("enable", true), ("insert", true),
@@ -174,6 +177,7 @@ namespace Program.Tests
 
             Assert.Contains("<Kst01>701</Kst01>", request);
             Assert.Contains("<Kst01>702</Kst01>", request);
+            Assert.DoesNotContain("<Kst01>703</Kst01>", request);
             Assert.Contains("<Begda>2026-03-01</Begda>", request);
         }
 

@@ -190,9 +190,8 @@ namespace time.track
             var start = dateEditStart.DateTime.Date;
             var stop = dateEditStop.DateTime.Date;
 
-            // Only the two dates are passed. The tree selection is validated above but not handed
-            // on.
-            result = sap.GetDataAbsences(start, stop);
+            // Only the employees checked in the tree are read.
+            result = sap.GetDataAbsences(start, stop, selectedEmployees);
 
             // An empty result is still bound below, so the grid clears instead of showing the
             // previous search.

@@ -197,8 +197,8 @@ namespace time.track
                 return;
             }
 
-            // Only the two dates are passed, as the absences export does.
-            result = sap.GetDataCostCenterAllocation(dateEditStart.DateTime.Date, dateEditStop.DateTime.Date);
+            // Only the employees checked in the tree are read, as the absences export does.
+            result = sap.GetDataCostCenterAllocation(dateEditStart.DateTime.Date, dateEditStop.DateTime.Date, selectedEmployees);
             gridControl1.DataSource = result;
         }
 

@@ -3954,15 +3954,16 @@ namespace time.track.logic
         }
 
         /// <summary>
-        /// The absences of every employee between the dates, in the web service's form
-        /// (getAbsencesAOPelbevo), one table.
+        /// The absences between the dates of the employees whose ids are listed (of every employee
+        /// when no list is given), in the web service's form (getAbsencesAOPelbevo), one table.
         /// </summary>
-        public System.Data.DataTable GetDataAbsences(DateTime startDate, DateTime endDate)
+        public System.Data.DataTable GetDataAbsences(DateTime startDate, DateTime endDate, System.Collections.IList employeeIds = null)
         {
             System.Data.DataTable dtResult = null;
             System.Data.DataTable dtEmployees = _logic.DbMethods.getAllEmployeesDetails("");
             foreach (System.Data.DataRow employee in dtEmployees.Rows)
             {
+                if (employeeIds != null && !employeeIds.Contains(employee["idEmployees"].ToString())) continue;
                 System.Data.DataTable dt = getAbsencesAOPelbevo(employee["idEmployees"].ToString(), startDate, endDate);
                 if (dtResult == null) dtResult = dt; else dtResult.Merge(dt);
             }
@@ -4339,15 +4340,17 @@ namespace time.track.logic
         }
 
         /// <summary>
-        /// The cost-centre allocations of every employee between the dates, in the web service's
-        /// form (GetCostCenterAllocationAOPelbevo), one table.
+        /// The cost-centre allocations between the dates of the employees whose ids are listed (of
+        /// every employee when no list is given), in the web service's form
+        /// (GetCostCenterAllocationAOPelbevo), one table.
         /// </summary>
-        public System.Data.DataTable GetDataCostCenterAllocation(DateTime startDate, DateTime endDate)
+        public System.Data.DataTable GetDataCostCenterAllocation(DateTime startDate, DateTime endDate, System.Collections.IList employeeIds = null)
         {
             System.Data.DataTable dtResult = null;
             System.Data.DataTable dtEmployees = _logic.DbMethods.getAllEmployeesDetails("");
             foreach (System.Data.DataRow employee in dtEmployees.Rows)
             {
+                if (employeeIds != null && !employeeIds.Contains(employee["idEmployees"].ToString())) continue;
                 System.Data.DataTable dt = GetCostCenterAllocationAOPelbevo(employee["idEmployees"].ToString(), startDate, endDate);
                 if (dtResult == null) dtResult = dt; else dtResult.Merge(dt);
             }
