@@ -309,7 +309,7 @@ namespace time.track
 
                     doQuery = doQuery +
                         "JOIN (SELECT DISTINCT Employees.id, devicelogs.[day] from (SELECT heade.id, heade.[day]  FROM dbo.GetCanteenHours(@start, @end, @employeeXML) heade LEFT OUTER JOIN dbo.ProcessedModifiedDays(0, @employeeXML, @start, @end) proMoDays ON proMoDays.[day] = heade.[day] AND proMoDays.employeeId = heade.id WHERE [status] = 1 AND((heade.type IS NULL) OR (heade.type = 5)) AND proMoDays.id IS NULL ) devicelogs " +
-                    "   ON devicelogs.[day] BETWEEN a.from_date AND a.[to_date] AND Employees.id = @employeeId " +
+                    "   ON devicelogs.[day] BETWEEN a.from_date AND a.[to_date] AND Employees.id IN (SELECT value FROM STRING_SPLIT(@employeeId, ',')) " +
                     "JOIN Employees ON Employees.id = a.employeeId " +
                     "LEFT JOIN Departments ON Departments.id = Employees.department_id AND Departments.is_deleted = 0 ) a " ;
 
@@ -318,7 +318,7 @@ namespace time.track
                 {
 
                     doQuery = doQuery +
-                    "WHERE [day] BETWEEN @start AND @end AND employeeId = @employeeId " ;
+                    "WHERE [day] BETWEEN @start AND @end AND employeeId IN (SELECT value FROM STRING_SPLIT(@employeeId, ',')) " ;
 
                 }
 
@@ -364,6 +364,8 @@ namespace time.track
             string xmlDepartments = MainServer.CreateXml(ref selectedDepartments, "departments", "id", ref selectedIdDepartments);
 
             arguments.Add("employeeXML", xmlEmployees);
+            // The ids of the chosen employees, comma-separated, which the SQL splits for its employee filter.
+            arguments.Add("employeeId", string.Join(",", (selectedIdEmployees ?? new ArrayList()).ToArray()));
             // In the SQL, the text 'Employees.Department' is removed from this value and the rest
             // is split on commas into integer department ids.
             arguments.Add("departmentId", xmlDepartments);
