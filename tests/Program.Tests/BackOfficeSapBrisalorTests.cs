@@ -41,6 +41,8 @@ namespace Program.Tests
                 db.changeDepartment(department, "", "Department", "Default department", "0", "");
                 db.addEmployeeAbsences(AddEmployee("00000101", department), new DateTime(2026, 3, 2), new DateTime(2026, 3, 2, 23, 59, 0), 1, fault, "", true, 0, 0, "", out _, true);
                 db.addEmployeeAbsences(AddEmployee("00000102", department), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, fault, "", true, 0, 0, "", out _, true);
+                // A reason left without a factor, as the shipped ones are.
+                db.addEmployeeAbsences(AddEmployee("00000104", department), new DateTime(2026, 3, 16), new DateTime(2026, 3, 16, 23, 59, 0), 1, "de0032ab-357b-42e9-9188-d61592dbe2c5", "", true, 0, 0, "", out _, true);
                 db.addEmployeeAbsences(AddEmployee("00000103"), new DateTime(2026, 3, 9), new DateTime(2026, 3, 9, 23, 59, 0), 1, fault, "", true, 0, 0, "", out _, true);
                 Execute("UPDATE Reasons SET supplementary = '1', quantity = 8, factor = 'F2' WHERE idReasons = @id", ("@id", fault));
                 Execute("UPDATE Parameters SET value = 'Brisalor' WHERE name = 'CompanyName'");
@@ -50,11 +52,12 @@ namespace Program.Tests
             string[] lines = File.ReadAllLines(Path.Combine(folder, "SAP_TORRITOR_PISS_ELEMENTS_ABSENCE.txt"));
             Directory.Delete(folder, true);
             // One line per column and row, the value third: the numbers first, the first row's date, its hours.
-            Assert.Equal(14, lines.Length);
+            Assert.Equal(21, lines.Length);
             Assert.Equal("testeinicial;paraver;00000101;Numero;doquesera;ISTO?;S;dia", lines[0]);
-            Assert.Equal("testeinicial;paraver;20260302;Numero;doquesera;ISTO?;S;dia", lines[4]);
-            Assert.Equal("testeinicial;paraver;8.00;Numero;doquesera;ISTO?;S;dia", lines[10]);
-            Assert.Equal(new[] { "00000101|Employee 00000101  |2026-03-02|Fault|1|8.00|F2|Fault|0|Brisalor", "00000102|Employee 00000102  |2026-03-09|Fault|1|8.00|F2|Fault|0|Brisalor" },
+            Assert.Equal("testeinicial;paraver;20260302;Numero;doquesera;ISTO?;S;dia", lines[6]);
+            Assert.Equal("testeinicial;paraver;8.00;Numero;doquesera;ISTO?;S;dia", lines[15]);
+            Assert.Equal(new[] { "00000101|Employee 00000101  |2026-03-02|Fault|1|8.00|F2|Fault|0|Brisalor", "00000102|Employee 00000102  |2026-03-09|Fault|1|8.00|F2|Fault|0|Brisalor",
+                "00000104|Employee 00000104  |2026-03-16|Late|0|0.00||Late|0|Brisalor" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["number_employee"], r["employee_complete_name"], ((DateTime)r["date"]).ToString("yyyy-MM-dd"), r["absence_reason"], r["supplementary"],
                     ((decimal)r["quantity"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), r["factor"], r["absence_reason_code"], r["absence_reason_code_department"], r["company"])));
         }

@@ -515,9 +515,8 @@ namespace time.track
                     var factor = "";
 
                     // A null supplementary becomes "0" and a null quantity becomes 0. Quantity is
-                    // converted to DECIMAL(10,2), so 7.555 arrives as 7.56. Factor is not
-                    // coalesced, so a null factor reaches the string cast below as DBNull and
-                    // throws.
+                    // converted to DECIMAL(10,2), so 7.555 arrives as 7.56. A null factor becomes
+                    // empty below.
                     var sql =
                         "select coalesce(absence_reason_codes.supplementary,'0') as supplement, coalesce(CONVERT ( DECIMAL(10,2), absence_reason_codes.quantity),0) as quantity, absence_reason_codes.factor as factor from absence_reason_codes where absence_reason_codes.name = @absenceReason";
 
@@ -534,7 +533,7 @@ namespace time.track
                         // The decimal goes through text and back. ToString and Parse both use the
                         // current culture, so the value comes back unchanged.
                         quantity = ((decimal)reasonCodes.Rows[0]["quantity"]).ToString();
-                        factor = (string)reasonCodes.Rows[0]["factor"];
+                        factor = reasonCodes.Rows[0]["factor"].ToString();
                     }
 
                     newRow["supplementary"] = supplementary;
