@@ -36,6 +36,8 @@ namespace Program.Tests
             RunFormMain(p, form =>
             {
                 Control screen = form.OpenScreen(ListMenus.EmployeesWorkResume);
+                // A culture whose dates show shorter than ten characters (12/1/2026).
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 ((DateEdit)screen.Controls.Find("dateEditStart", true).Single()).DateTime = day;
                 ((DateEdit)screen.Controls.Find("dateEditEnd", true).Single()).DateTime = day;
                 foreach (TreeListNode node in ((TreeList)screen.Controls.Find("treeList1", true).Single()).GetNodeList())

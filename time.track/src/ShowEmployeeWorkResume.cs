@@ -463,8 +463,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// After confirmation the typed dates are checked for order and parsed on their first ten
-        /// characters; an idFirstSelectedEmp of "-1" means all employees.
+        /// After confirmation the dates (their day, without the time) are checked for order; an
+        /// idFirstSelectedEmp of "-1" means all employees.
         /// </summary>
         private void simpleButtonRecalcAllData_Click(object sender, EventArgs e)
         {
@@ -478,8 +478,8 @@ namespace time.track
             {
                 if (dateEditStart.Text.ToString().Length > 0 && dateEditEnd.Text.ToString().Length > 0)
                 {
-                    dateStart = Convert.ToDateTime(dateEditStart.Text.ToString().Substring(0, 10));
-                    dateStop = Convert.ToDateTime(dateEditEnd.Text.ToString().Substring(0, 10));
+                    dateStart = dateEditStart.DateTime.Date;
+                    dateStop = dateEditEnd.DateTime.Date;
                     if (dateStart > dateStop)
                     {
                         XtraMessageBox.Show(main.resourceManager.GetString("strStartDateLaterEndDate"), main.resourceManager.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
