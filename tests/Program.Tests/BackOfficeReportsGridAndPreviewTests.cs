@@ -151,6 +151,26 @@ namespace Program.Tests
             Assert.True(a >= 0 && r > a, text);
         }
 
+        [Theory]
+        [InlineData(typeof(ReportEmployeesScales.SaveCommandHandler))]
+        [InlineData(typeof(RepEmplDayResumeMovsWithPackageHours.SaveCommandHandler))]
+        [InlineData(typeof(RepEmplDayResumeMovs.SaveCommandHandler))]
+        [InlineData(typeof(RepEmployeesListAllMovs.SaveCommandHandler))]
+        public void ReportDesignerHandlerTakesTheSaveAndPassesOtherCommandsOn(Type handler)
+        {
+            var commands = (DevExpress.XtraReports.UserDesigner.ICommandHandler)Activator.CreateInstance(handler, new object[] { null });
+            bool useNextHandler = true;
+            Assert.True(commands.CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile, ref useNextHandler));
+            Assert.False(useNextHandler);
+            // Open and Close stay the designer's own.
+            foreach (var command in new[] { DevExpress.XtraReports.UserDesigner.ReportCommand.OpenFile, DevExpress.XtraReports.UserDesigner.ReportCommand.Closing })
+            {
+                useNextHandler = false;
+                Assert.False(commands.CanHandleCommand(command, ref useNextHandler));
+                Assert.True(useNextHandler);
+            }
+        }
+
         [Fact]
         public void HourBankDetailsListsTheCheckedEmployeesBalancesAndPreviewsThem()
         {

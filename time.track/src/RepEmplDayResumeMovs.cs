@@ -1131,13 +1131,13 @@ namespace time.track
                     SaveCommandHandlerCustom();
             }
             /// <summary>
-            /// Answers true for any command, so every command that reaches this handler is passed
-            /// to HandleCommand. useNextHandler is never assigned, so it keeps the value the
-            /// designer passed in.
+            /// Answers true for SaveFile only, so HandleCommand keeps the layout; every other
+            /// command goes on to the next handler.
             /// </summary>
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = !(command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
+                return !useNextHandler;
             }
             /// <summary>
             /// Keeps the layout designed in the user's folder of the program and marks it saved.

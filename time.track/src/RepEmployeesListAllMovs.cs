@@ -590,12 +590,13 @@ namespace time.track
                     SaveCommandHandlerCustom();
             }
             /// <summary>
-            /// Answers true for any command, so every command reaching this handler goes to
-            /// HandleCommand. useNextHandler keeps the value passed in.
+            /// Answers true for SaveFile only, so HandleCommand keeps the layout; every other
+            /// command goes on to the next handler.
             /// </summary>
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler)
             {
-                return true;
+                useNextHandler = !(command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
+                return !useNextHandler;
             }
             private void SaveCommandHandlerCustom()
             {

@@ -421,11 +421,12 @@ namespace time.track
                 }
             }
             /// <summary>
-            /// Claims every command offered and leaves useNextHandler as it came, so HandleCommand
-            /// runs for all of them.
+            /// Claims only SaveFile, so HandleCommand runs for it; every other command goes on to
+            /// the next handler.
             /// </summary>
             public bool CanHandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand command, ref bool useNextHandler) {
-                return true;
+                useNextHandler = !(command == DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
+                return !useNextHandler;
             }
         }
         #endregion
