@@ -171,6 +171,25 @@ namespace Program.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(ReportEmployeesScales.SaveCommandHandler), "rpt_employeesscales.resx")]
+        [InlineData(typeof(RepEmplDayResumeMovsWithPackageHours.SaveCommandHandler), "rpt_user_day_resume_movs.resx")]
+        public void ReportDesignerSaveKeepsTheLayoutTheReportsFolderHolds(Type handler, string file)
+        {
+            string dir = Application.StartupPath + "\\" + "TimeTrack" + "\\" + "Reports" + "\\";
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(dir + file, "kept");
+            try
+            {
+                ((DevExpress.XtraReports.UserDesigner.ICommandHandler)Activator.CreateInstance(handler, new object[] { null })).HandleCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile, new object[0]);
+                Assert.Equal("kept", System.IO.File.ReadAllText(dir + file));
+            }
+            finally
+            {
+                System.IO.File.Delete(dir + file);
+            }
+        }
+
         [Fact]
         public void HourBankDetailsListsTheCheckedEmployeesBalancesAndPreviewsThem()
         {

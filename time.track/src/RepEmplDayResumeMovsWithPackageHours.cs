@@ -701,8 +701,8 @@ namespace time.track
 
         /// <summary>
         /// Writes a new default rpt_user_day_resume_movs layout into rpt_user_day_resume_movs.resx
-        /// under the key repdayresume.TimeTrack.Reports. The command and its arguments do not
-        /// change what is written.
+        /// under the key repdayresume.TimeTrack.Reports, when that file is not there yet. The
+        /// command and its arguments do not change what is written.
         /// </summary>
         public class SaveCommandHandler : DevExpress.XtraReports.UserDesigner.ICommandHandler
         {
@@ -728,7 +728,7 @@ namespace time.track
                     }                    
                 } else
                 {
-                    if (!System.IO.File.Exists(DIR))
+                    if (!System.IO.File.Exists(DIR + file))
                     {
                         using (ResXResourceWriter writer = new ResXResourceWriter(DIR + file))
                         {

@@ -386,8 +386,8 @@ namespace time.track
 
         /// <summary>
         /// Writes a new default rpt_employees_scales layout into rpt_employeesscales.resx under the
-        /// key rpt_employeesscales.TimeTrack.Reports. The command and its arguments do not change
-        /// what is written.
+        /// key rpt_employeesscales.TimeTrack.Reports, when that file is not there yet. The command
+        /// and its arguments do not change what is written.
         /// </summary>
         public class SaveCommandHandler : DevExpress.XtraReports.UserDesigner.ICommandHandler {
             readonly DevExpress.XtraReports.UserDesigner.XRDesignPanel panel;
@@ -409,7 +409,7 @@ namespace time.track
                     }                    
                 } else
                 {
-                    if (!System.IO.File.Exists(DIR))
+                    if (!System.IO.File.Exists(DIR + file))
                     {
                         using (ResXResourceWriter writer = new ResXResourceWriter(DIR + file))
                         {
