@@ -225,7 +225,7 @@ namespace time.track
 					{
 						if(z == 1)
 						{
-							idEmployeeslist = "SELECT " + ToSqlId(segments[z].Substring(0, 1)) + " AS EmployeeId";
+							idEmployeeslist = "SELECT EMPLOYEEID AS EmployeeId from employees WHERE departmentid in (" + ToSqlId(segments[z].Substring(0, 1)) + ")";
 							if(euAdministrador)
 							{
 								CacheReportRelationshipHierarchyLogic.AddDepartmentCache(segments[z].Substring(0, 1));
