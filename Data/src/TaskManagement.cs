@@ -1081,13 +1081,13 @@ namespace Data
 
             //tms.done pois falta no relatorio que essa informação
             string stringSQL = string.Format("SET DATEFORMAT ymd " +
-            "SELECT tm.code as taskCode, tm.name as task, s.name as sector, s.number as sectorNumber, 0 as employeeNumber, '' as employee, '' as machine, '' as machineCode, tms.done, ISNULL((SELECT SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors), 0) as totalMinutes, '' as total, 0 as cost, 0 as numberOfTasks, tms.idSectors\r\n" +
+            "SELECT tm.code as taskCode, tm.name as task, s.name as sector, s.number as sectorNumber, 0 as employeeNumber, '' as employee, '' as machine, '' as machineCode, tms.done, ISNULL((SELECT SUM(ISNULL(DATEDIFF(minute, startDate, endDate), 0)) FROM TaskManagementEmployeesOrMachinesMovements tmm WHERE tmm.idTaskManagement = tms.idTaskManagement AND tmm.idSectors = tms.idSectors AND tmm.startDate BETWEEN @startDate AND @endDate), 0) as totalMinutes, '' as total, 0 as cost, 0 as numberOfTasks, tms.idSectors\r\n" +
             "FROM TaskManagementSectors tms, TaskManagement tm, Sectors s\r\n" +
             "WHERE tms.deletedAt IS NULL AND tm.deletedAt IS NULL AND s.deletedAt IS NULL\r\n" +
             "AND tms.idTaskManagement = tm.idTaskManagement AND tms.idSectors = s.idSectors {0} {1}\r\n" +
-            "ORDER BY taskCode, sectorNumber", filter, filterTasks, SharedUtils.DateTimeToString(startDate, "yyyy-MM-dd HH:mm:ss"), SharedUtils.DateTimeToString(endDate, "yyyy-MM-dd HH:mm:ss"));
+            "ORDER BY taskCode, sectorNumber", filter, filterTasks);
 
-            DataSet ds = this.GetFromDB(stringSQL);
+            DataSet ds = this.GetFromDBWithParameters(stringSQL, Param("@startDate", startDate), Param("@endDate", endDate));
             if (ds != null)
             {
                 if (ds.Tables.Count > 0)

@@ -60,5 +60,28 @@ namespace Program.Tests
             string opened = browser.Post(Url, page, Concat(selection, P + "ImageButtonXLS.x", "1", P + "ImageButtonXLS.y", "1"));
             Assert.True(Regex.IsMatch(opened, @"window\.open\('[^']*Downloads/Excel/[^']+\.xlsx'"), Regex.Match(opened, @"Alert\w+\([^)]*\)").Value);
         }
+
+        /// <summary>The hours per sector report for one day: the sector's 45 minutes of that day, not the hour worked three weeks before.</summary>
+        [Fact]
+        public void TheHoursPerSectorReportCountsOnlyTheChosenDates()
+        {
+            Guid task = Guid.NewGuid();
+            Execute("INSERT INTO TaskManagement (idTaskManagement, code, name, active) VALUES (@id, 959, 'Pintar 59', 1)", task);
+            DataLayer.DataLayer db = new DataLayer.DataLayer("", "", _site.ConnectionString, false);
+            string sector = db.AddOrUpdateSectors("-1", 59, "Setor 59", true, false, "");
+            db.AddTaskManagementSectors(task.ToString(), sector, 1, false, true);
+            DateTime day = new DateTime(2026, 11, 10), zero = new DateTime(1900, 1, 1);
+            string employee = Guid.NewGuid().ToString();
+            foreach (var work in new[] { Tuple.Create(day, 45), Tuple.Create(day.AddDays(-21), 60) })
+                db.InsertTaskManagementEmployeesOrMachinesMovements(task.ToString(), employee, "", sector, employee, employee,
+                    work.Item1.AddHours(8), work.Item1.AddHours(8).AddMinutes(work.Item2), "1", false, true, zero, zero, zero, "");
+            Browser browser = LogInWithModules("ModuleTaskManagement");
+
+            const string Url = "Reports/report_hours_per_sector.aspx";
+            string page = browser.Get(Url);
+            page = browser.Post(Url, page, P + "ASPxDropDownEdit1$listBox", Regex.Match(page, "value=\"(\\d+)\"[^>]*/>\\s*<label[^>]*>Setor 59<").Groups[1].Value,
+                P + "ASPxDateEdit1", "2026-11-10", P + "ASPxDateEdit2", "2026-11-10", P + "ASPxButtonReport", "x");
+            Assert.Contains("<td>Pintar 59</td><td>Setor 59</td><td></td><td>45</td>", page);
+        }
     }
 }
