@@ -288,6 +288,9 @@ namespace Program.Tests
                 new Primavera().generateFile(rows, "faltas.txt", folder, "", false);
 
                 Assert.Equal(new[] { "F        4205032026001   8.5HSN1", "F   123456709032026002     4HNN0" }, File.ReadAllLines(Path.Combine(folder, "faltas.txt")));
+                // A row without its date stops the file, and the caller is told.
+                rows.Rows.Add("F", "43", "", "003", "8", "H", "S", "N", "0", "1");
+                Assert.Throws<FormatException>(() => new Primavera().generateFile(rows, "faltas.txt", folder, "", false));
             }
             finally
             {

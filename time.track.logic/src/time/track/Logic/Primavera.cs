@@ -102,9 +102,10 @@ namespace time.track.logic
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed, so the caller cannot tell whether the file is
-                // complete.
+                // Errors are logged and passed on, so the caller does not take a partial file for
+                // a complete one.
                 Log.Error("", ex);
+                throw;
             }
             finally
             {
