@@ -375,9 +375,11 @@ protected void ButtonGenerateReport_Click(object sender, EventArgs e)
        }
        catch (Exception err)
        {
-           // Any failure while querying or building the report is only logged. The user gets no
-           // message.
+           // Any failure while querying or building the report is logged and shown to the user,
+           // and no partial report is left in view.
            time.track.utils.Shared.Log.Error("", err);
+           ASPxWebDocumentViewer1.Visible = false;
+           ShowAlertBox(Localization.Resx.AnErrorOccurred, "Error", "");
        }
    }
 }

@@ -551,6 +551,7 @@ namespace Reporting
             catch(Exception ex)
             {
                 time.track.utils.Shared.Log.Error("", ex);
+                throw;
             }
 
             return result;
