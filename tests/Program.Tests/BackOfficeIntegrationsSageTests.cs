@@ -68,8 +68,14 @@ namespace Program.Tests
             }
             string folder = SageFolder(ConfigurationParameterXML.SAGE_PASTEL_PAYROLL_NO_LICENSE);
 
+            bool startShown = false;
             List<string> messages = OnIntegration(p, "SagePastelPayroll", 0, screen =>
             {
+                // Checking the month to export and unchecking it again shows both dates again.
+                CheckEdit month = Find<CheckEdit>(screen, "checkEditDefineMonthToExport");
+                month.Checked = true;
+                month.Checked = false;
+                startShown = Find<DateEdit>(screen, "dateEditStart").Visible;
                 ChooseDepartment(screen, "Sage Pastel");
                 Find<DateEdit>(screen, "dateEditStart").DateTime = yesterday;
                 Find<DateEdit>(screen, "dateEditStop").DateTime = yesterday;
@@ -81,6 +87,7 @@ namespace Program.Tests
             Directory.Delete(folder, true);
 
             Assert.Equal(new[] { "Exportação concluída com sucesso (2 Funcionários/2 Marcações)!", Resx.FileCreatedSuccess }, messages);
+            Assert.True(startShown);
             Assert.Equal(new[] { "SP1,F12,,,3.50,,,N", "SP2,F12,,,3.50,,,N" }, lines);
             Assert.Equal(2, Table("SELECT EMH_EMPLOYEE FROM SagePayrollAuthorizations WHERE EMH_YEARMONTH = '" + yesterday.ToString("yyyyMM") + "'").Rows.Count);
         }

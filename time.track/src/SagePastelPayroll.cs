@@ -100,6 +100,7 @@ namespace time.track
                     dateEditStart.DateTime = DateTime.Today;
                     dateEditStop.DateTime = DateTime.Today;
 
+                    dateEditStart.Visible = true;
                     dateEditStop.Visible = true;
                     layoutControlItem3.Visibility = LayoutVisibility.Never;
                 }
