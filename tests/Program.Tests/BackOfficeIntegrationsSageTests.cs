@@ -119,6 +119,25 @@ namespace Program.Tests
             Assert.Equal(yesterday.ToString("yyyy-MM-dd"), Table("SELECT value FROM Parameters WHERE name = 'SG_DATE_END'").Rows[0][0]);
         }
 
+        [Fact]
+        public void SagePastelPayrollMonthModeTakesTheChosenMonth()
+        {
+            Parametro p = Start("sagepastelmonth");
+            DateTime start = DateTime.MinValue, stop = DateTime.MinValue;
+            OnIntegration(p, "SagePastelPayroll", 0, screen =>
+            {
+                Find<RadioGroup>(screen, "radioGroup1").EditValue = 1;
+                Find<ComboBoxEdit>(screen, "comboBoxEditYear").EditValue = "2026";
+                Find<ComboBoxEdit>(screen, "comboBoxEditMonth").SelectedIndex = 2;
+                start = Find<DateEdit>(screen, "dateEditStart").DateTime;
+                stop = Find<DateEdit>(screen, "dateEditStop").DateTime;
+            });
+
+            // March, the third month, whatever the culture's day and month order.
+            Assert.Equal(new DateTime(2026, 3, 1), start);
+            Assert.Equal(new DateTime(2026, 3, 31), stop);
+        }
+
         /// <summary>
         /// A new folder, kept as the integration's export folder (as its choose-folder button keeps it).
         /// </summary>

@@ -690,15 +690,15 @@ namespace time.track
             if (radioGroup1.SelectedIndex == 0)
             {
                 // Builds "01/M/year", for example index 2 gives "01/3/" plus the selected year. It
-                // is parsed with the current culture, so day-first order depends on that culture.
+                // is parsed day first (en-GB), whatever the current culture.
                 // Period mode moves only the stop date.
-                dateEditStop.DateTime = Convert.ToDateTime("01/" + (comboBoxEditMonth.SelectedIndex + 1) + "/" + comboBoxEditYear.EditValue);
+                dateEditStop.DateTime = Convert.ToDateTime("01/" + (comboBoxEditMonth.SelectedIndex + 1) + "/" + comboBoxEditYear.EditValue, System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
             }
             else
             {
                 // Month mode sets the whole month: the start on the 1st and the stop on its last
                 // day.
-                dateEditStart.DateTime = Convert.ToDateTime("01/" + (comboBoxEditMonth.SelectedIndex + 1) + "/" + comboBoxEditYear.EditValue);
+                dateEditStart.DateTime = Convert.ToDateTime("01/" + (comboBoxEditMonth.SelectedIndex + 1) + "/" + comboBoxEditYear.EditValue, System.Globalization.CultureInfo.GetCultureInfo("en-GB"));
                 dateEditStop.DateTime = BER_Controls.Date.GetLastDayOfMonth(dateEditStart.DateTime);
             }
         }
