@@ -269,10 +269,10 @@ namespace time.track
             if (node == null) return;
             // Only the roots (Type 1) react.
             if (Convert.ToInt32(node.GetValue("Type").ToString()) != 1) return;
-            // Children get the inverse of the node's state as read now. Ancestors are updated from
-            // that same unchanged state.
+            // Children and ancestors get the inverse of the node's state as read now, the state the
+            // click gives.
             CheckUncheckNodeChildren(node, node.CheckState != System.Windows.Forms.CheckState.Checked);
-            CheckUncheckNodeParent(node.ParentNode, node.CheckState == System.Windows.Forms.CheckState.Checked);
+            CheckUncheckNodeParent(node.ParentNode, node.CheckState != System.Windows.Forms.CheckState.Checked);
 
             // Every handled click reloads the grid from the database.
             LoadGrid();

@@ -269,8 +269,8 @@ namespace time.track
         }
 
         /// <summary>
-        /// Only the roots (Type 1) react. Children get the
-        /// inverse of the current state; ancestors get the current state. Unlike the operations
+        /// Only the roots (Type 1) react. Children and
+        /// ancestors get the inverse of the current state, the state the click gives. Unlike the operations
         /// export, a click does not reload the grid; points load only through Get File.
         /// </summary>
         private void treeList1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -279,7 +279,7 @@ namespace time.track
             if (node == null) return;
             if (Convert.ToInt32(node.GetValue("Type").ToString()) != 1) return;
             CheckUncheckNodeChildren(node, node.CheckState != System.Windows.Forms.CheckState.Checked);
-            CheckUncheckNodeParent(node.ParentNode, node.CheckState == System.Windows.Forms.CheckState.Checked);
+            CheckUncheckNodeParent(node.ParentNode, node.CheckState != System.Windows.Forms.CheckState.Checked);
         }
 
         /// <summary>
