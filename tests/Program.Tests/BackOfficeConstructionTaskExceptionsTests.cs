@@ -51,13 +51,20 @@ namespace Program.Tests
                 Click(screen, "simpleButtonSave");
                 Fill(screen, ("dateEditEndDate", day));
                 Click(screen, "simpleButtonSave");
+                // Ana's exit moved on to the next day, where she has no task movement, saves there.
+                screen = form.OpenScreen(ListMenus.TaskManagementExceptions);
+                Application.DoEvents();
+                Fill(screen, ("dateEditEndDate", day.AddDays(1)));
+                moviments = (DataTable)((GridControl)screen.Controls.Find("gridControlMoviments", true).Single()).DataSource;
+                moviments.Rows.Cast<DataRow>().Single(r => r["EmployeeName"].ToString() == "Ana" && r["TYPE"].ToString() == "0")["DATE"] = day.AddDays(1);
+                Click(screen, "simpleButtonSave");
             });
 
             Assert.Equal(new[] { "Ana 10:00:00 1 Assembly", "Ana 12:00:00 0 Assembly", "Rui 14:00:00 1 Painting", "Rui 17:00:00 0 Painting" }, listed);
-            Assert.Equal(new[] { "The begin date is after the end date.", "Record saved." }, messages);
-            DataTable stored = db.GetTaskManagementMovements(ids, day, day.AddDays(1).AddSeconds(-1));
-            Assert.Equal(new[] { "Ana 10:00", "Ana 12:00", "Rui 14:00", "Rui 16:30" },
-                stored.Rows.Cast<DataRow>().Select(r => r["name"] + " " + Convert.ToDateTime(r["date"]).ToString("HH:mm")).ToArray());
+            Assert.Equal(new[] { "The begin date is after the end date.", "Record saved.", "Record saved." }, messages);
+            DataTable stored = db.GetTaskManagementMovements(ids, day, day.AddDays(2).AddSeconds(-1));
+            Assert.Equal(new[] { "Ana 0 10:00", "Ana 1 12:00", "Rui 0 14:00", "Rui 0 16:30" },
+                stored.Rows.Cast<DataRow>().Select(r => r["name"] + " " + (Convert.ToDateTime(r["date"]) - day).ToString(@"d\ hh\:mm")).ToArray());
         }
     }
 }

@@ -526,16 +526,17 @@ namespace time.track
                     if( xTId > 0 && Convert.ToDateTime( dr["DATE"] ).Date != dt.AddDays( i - 1 ).Date ) {
                         continue;
                     }
-                    // Current stored data for this employee and day. When xTId > 0 it is compared
-                    // column by column for the change log, which needs at least one stored row and
-                    // every column of dt_copy present in dr.
+                    // Current stored data for this employee and day. When xTId > 0 and the day has
+                    // a stored row it is compared column by column for the change log, which needs
+                    // every column of dt_copy present in dr; a movement moved to a day with none
+                    // has nothing to compare.
                     dt_copy = main.trackingDataAccess.getEmployeeMovimentByDate( xEmpId ,
                         dt.AddDays( i - 1 ) , main.cbGeralParametrosMostrarDispE.Checked && main.cbGeralParametrosMostrarDispS.Checked );
 
                     if( xTId > 0 ) {
                         main.languageCodeName = "dalbevia.XtraTabPageTimeTrackNew";
                         main.addLogData( "1" , "Edited time track" );
-                        for( Int32 ii = 0; ii < dt_copy.Columns.Count; ii++ ) {
+                        for( Int32 ii = 0; dt_copy.Rows.Count > 0 && ii < dt_copy.Columns.Count; ii++ ) {
                             if( dr[dt_copy.Columns[ii].ColumnName].ToString()
                                      != dt_copy.Rows[0][ii].ToString() ) {
                                 main.addLogData( xTId.ToString() ,
