@@ -46,10 +46,15 @@ namespace Program.Tests
                 listed = moviments.Rows.Cast<DataRow>().Select(r => r["EmployeeName"] + " " + r["TIME"] + " " + r["TYPE"] + " " + r["TaskName"]).ToList();
                 // Rui's exit of the painting moved from 17:00 to 16:30.
                 moviments.Rows.Cast<DataRow>().Single(r => r["EmployeeName"].ToString() == "Rui" && r["TYPE"].ToString() == "0")["TIME"] = "16:30:00";
-                // An end before the begin is refused and writes nothing; the day again saves.
+                // An end before the begin, an end or (with no end) a begin that is no date are
+                // refused and write nothing; the day again saves.
                 Fill(screen, ("dateEditEndDate", day.AddDays(-1)));
                 Click(screen, "simpleButtonSave");
-                Fill(screen, ("dateEditEndDate", day));
+                Fill(screen, ("dateEditEndDate", "31/13/" + day.Year));
+                Click(screen, "simpleButtonSave");
+                Fill(screen, ("dateEditEndDate", ""), ("dateEditBeginDate", "31/13/" + day.Year));
+                Click(screen, "simpleButtonSave");
+                Fill(screen, ("dateEditBeginDate", day.ToShortDateString()), ("dateEditEndDate", day));
                 Click(screen, "simpleButtonSave");
                 // Ana's exit moved on to the next day, where she has no task movement, saves there.
                 screen = form.OpenScreen(ListMenus.TaskManagementExceptions);
@@ -61,7 +66,7 @@ namespace Program.Tests
             });
 
             Assert.Equal(new[] { "Ana 10:00:00 1 Assembly", "Ana 12:00:00 0 Assembly", "Rui 14:00:00 1 Painting", "Rui 17:00:00 0 Painting" }, listed);
-            Assert.Equal(new[] { "The begin date is after the end date.", "Record saved.", "Record saved." }, messages);
+            Assert.Equal(new[] { "The begin date is after the end date.", "The begin date is after the end date.", "The begin date is after the end date.", "Record saved.", "Record saved." }, messages);
             DataTable stored = db.GetTaskManagementMovements(ids, day, day.AddDays(2).AddSeconds(-1));
             Assert.Equal(new[] { "Ana 0 10:00", "Ana 1 12:00", "Rui 0 14:00", "Rui 0 16:30" },
                 stored.Rows.Cast<DataRow>().Select(r => r["name"] + " " + (Convert.ToDateTime(r["date"]) - day).ToString(@"d\ hh\:mm")).ToArray());

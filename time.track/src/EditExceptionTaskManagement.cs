@@ -487,8 +487,8 @@ namespace time.track
             DataTable dt_copy;
             DateTime _xb = DateTime.Now, _xe = DateTime.Now;
             Int32 i;
-            // An unparseable date is silently ignored and leaves DateTime.Now in place. With an
-            // empty end date both bounds stay at Now and the loop runs once.
+            // An unparseable date is refused like a begin after the end, before anything is
+            // written. With an empty end date both bounds stay at Now and the loop runs once.
             if( dateEditEndDate.Text != "" ) {
                 try {
                     _xb = Convert.ToDateTime( dateEditBeginDate.Text );
@@ -500,6 +500,9 @@ namespace time.track
                     }
                 }
                 catch {
+                    XtraMessageBox.Show( main.resourceManager.GetString( "invalidDates" ) , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+                    main.switchCursor( Cursors.Default );
+                    return;
                 }
             }
 
@@ -509,14 +512,17 @@ namespace time.track
 
                 foreach( DataRow dr in moviments.Rows ) {
                     // The base date is re-parsed from the begin date text for each row. A parse
-                    // failure falls back to today.
+                    // failure (only possible with an empty end date) is refused on the first row,
+                    // before anything is written.
                     DateTime dt = DateTime.Now;
                     if( dateEditBeginDate.Text != "" ) {
                         try {
                             dt = Convert.ToDateTime( dateEditBeginDate.Text );
                         }
                         catch {
-                            dt = DateTime.Now;
+                            XtraMessageBox.Show( main.resourceManager.GetString( "invalidDates" ) , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+                            main.switchCursor( Cursors.Default );
+                            return;
                         }
                     }
                     Int32 xEmpId = Int32.Parse( dr["ID_EMPLOYEES"].ToString() );
