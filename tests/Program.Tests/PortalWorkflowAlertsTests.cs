@@ -32,5 +32,26 @@ namespace Program.Tests
             Assert.Equal("18:30 2;3;4;5; 1;", Scalar("SELECT time, daysToRepeat, properties FROM Alerts WHERE name = @p0", name, r => r[0] + " " + r[1] + " " + r[2]));
             Assert.Equal(name, Scalar("SELECT a.name FROM EmployeesAlerts ea INNER JOIN Alerts a ON a.idAlerts = ea.idAlerts WHERE ea.idEmployees = @p0 AND ea.deletedAt IS NULL", new Guid(idEmployee), r => r.GetString(0)));
         }
+
+        /// <summary>A Documents Not Filled alert saved with only Email pessoal (id 10) opens for editing with only that item in the drop-down text, not NIF (id 1) as well.</summary>
+        [Fact]
+        public void ADocumentsNotFilledAlertWithId10OpensWithoutNif()
+        {
+            string idEmployee = AddEmployee("Bruna Alerta");
+            Browser browser = LogIn();
+            const string Url = "Alerts/AddAlerts.aspx";
+            string page = browser.Get(Url);
+            string type = Regex.Match(page, "<option value=\"(\\d+)\">\\s*Documents Not Filled").Groups[1].Value;
+            page = browser.Post(Url, page, P + "ASPxComboBoxType", type);
+            string name = "Documentos " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            page = browser.Post(Url, page, P + "ASPxTextBoxName", name, P + "ASPxCheckBoxEnable", "on", P + "ASPxComboBoxType", type, P + "ASPxTimeEditTime", "17:55",
+                P + "ASPxDropDownEditProperties$listBoxProperties", "9", P + "ASPxTextBoxSpecificEmail", "rh@example.org",
+                P + "ddNodes$TreeDeps$N", idEmployee, P + "ddNodes$TreeDeps$S", idEmployee, P + "ButtonSave", "x");
+            Assert.Equal("10;", Scalar("SELECT properties FROM Alerts WHERE name = @p0", name, r => r.GetString(0)));
+
+            string idAlerts = Scalar("SELECT idAlerts FROM Alerts WHERE name = @p0", name, r => r.GetGuid(0)).ToString();
+            page = browser.Get(Url + "?idAlerts=" + idAlerts);
+            Assert.Contains("value=\"Email pessoal; \"", page);
+        }
     }
 }

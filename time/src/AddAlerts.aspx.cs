@@ -642,7 +642,10 @@ public partial class Alerts_AddAlerts : BasePage
                     // Ids 1 to 13 follow the order of the fixed personal-data items built in
                     // LoadScreen for this type. The captions repeat those item texts literally, so
                     // the two lists must change together.
-                    if (propertiesValue.Contains("1"))
+                    // The stored value is the "id;" list written on save, for example "1;10;". Each
+                    // id is tested as a whole item of that list, so id 10 does not also select 1.
+                    string[] propIds = propertiesValue.Split(';');
+                    if (propIds.Contains("1"))
                     {
                         lbDoc.Items[0].Selected = true;
                         propText += "NIF; ";
@@ -651,7 +654,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[0].Selected = false;
                     }
-                    if (propertiesValue.Contains("2"))
+                    if (propIds.Contains("2"))
                     {
                         lbDoc.Items[1].Selected = true;
                         propText += "CC/BI; ";
@@ -660,7 +663,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[1].Selected = false;
                     }
-                    if (propertiesValue.Contains("3"))
+                    if (propIds.Contains("3"))
                     {
                         lbDoc.Items[2].Selected = true;
                         propText += "Passaporte; ";
@@ -669,7 +672,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[2].Selected = false;
                     }
-                    if (propertiesValue.Contains("4"))
+                    if (propIds.Contains("4"))
                     {
                         lbDoc.Items[3].Selected = true;
                         propText += "Morada; ";
@@ -678,7 +681,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[3].Selected = false;
                     }
-                    if (propertiesValue.Contains("5"))
+                    if (propIds.Contains("5"))
                     {
                         lbDoc.Items[4].Selected = true;
                         propText += "Código-postal; ";
@@ -687,7 +690,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[4].Selected = false;
                     }
-                    if (propertiesValue.Contains("6"))
+                    if (propIds.Contains("6"))
                     {
                         lbDoc.Items[5].Selected = true;
                         propText += "Telemovel pessoal; ";
@@ -696,7 +699,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[5].Selected = false;
                     }
-                    if (propertiesValue.Contains("7"))
+                    if (propIds.Contains("7"))
                     {
                         lbDoc.Items[6].Selected = true;
                         propText += "Telemovel empresa; ";
@@ -705,7 +708,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[6].Selected = false;
                     }
-                    if (propertiesValue.Contains("8"))
+                    if (propIds.Contains("8"))
                     {
                         lbDoc.Items[7].Selected = true;
                         propText += "Telefone pessoal; ";
@@ -714,7 +717,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[7].Selected = false;
                     }
-                    if (propertiesValue.Contains("9"))
+                    if (propIds.Contains("9"))
                     {
                         lbDoc.Items[8].Selected = true;
                         propText += "Telefone empresa; ";
@@ -723,9 +726,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[8].Selected = false;
                     }
-                    // The test is substring matching over the whole stored value, the same as for
-                    // single digits.
-                    if (propertiesValue.Contains("10"))
+                    if (propIds.Contains("10"))
                     {
                         lbDoc.Items[9].Selected = true;
                         propText += "Email pessoal; ";
@@ -734,7 +735,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[9].Selected = false;
                     }
-                    if (propertiesValue.Contains("11"))
+                    if (propIds.Contains("11"))
                     {
                         lbDoc.Items[10].Selected = true;
                         propText += "Email empresa; ";
@@ -743,7 +744,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[10].Selected = false;
                     }
-                    if (propertiesValue.Contains("12"))
+                    if (propIds.Contains("12"))
                     {
                         lbDoc.Items[11].Selected = true;
                         propText += "NIB; ";
@@ -752,7 +753,7 @@ public partial class Alerts_AddAlerts : BasePage
                     {
                         lbDoc.Items[11].Selected = false;
                     }
-                    if (propertiesValue.Contains("13"))
+                    if (propIds.Contains("13"))
                     {
                         lbDoc.Items[12].Selected = true;
                         propText += "Segurança Social; ";
