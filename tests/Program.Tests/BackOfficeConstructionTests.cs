@@ -70,6 +70,43 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ConstructionCostCenterAndDepartmentCheckedThenUncheckedAreNotSaved()
+        {
+            Parametro p = Start("constructionunchecked");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            LogicDatabase.Call(db, "addDevices", ("name", "Gate"), ("enable", true), ("number", 1), ("isTimeDevice", true));
+            // The user logged in sees the cost center given to him.
+            string idUser = (string)LogicDatabase.Call(db, "addUsers", ("name", "Boss"), ("login", "boss"), ("password", "x"), ("active", true));
+            db.addUsersCostCenter(idUser, db.AddCentrosCusto("0", "Plant", "", "P1"));
+            typeof(AutUser).GetField("_idUser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Parametro.appLogic.Logic.Parameters.UserAutentication, idUser);
+            db.addDepartment("", "Works", "", "W", "");
+
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Click(form.OpenScreen(ListMenus.Constructions), "simpleButtonNew");
+                Control detail = form.getDetailConstructionInstance();
+                Fill(detail, ("textEditNumber", "1"), ("textEditConstructionName", "Bridge"), ("textEditConstructionPlace", "Porto"),
+                    ("dateEditConstructionBeginDate", new DateTime(2026, 3, 1)), ("dateEditConstructionEndDate", new DateTime(2026, 9, 30)));
+                // Each popup closed once with its node checked, then once with it unchecked.
+                foreach (string[] popup in new[] { new[] { "popupContainerEditCostCenter", "treeListCostCenter", "Plant" }, new[] { "popupContainerEdit1", "treeListDeps", "Works" } })
+                    foreach (CheckState state in new[] { CheckState.Checked, CheckState.Unchecked })
+                    {
+                        PopupContainerEdit edit = (PopupContainerEdit)detail.Controls.Find(popup[0], true).Single();
+                        edit.ShowPopup();
+                        TreeList tree = (TreeList)edit.PopupControl.Controls.Find(popup[1], true).Single();
+                        tree.SetNodeCheckState(tree.FindNodeByFieldValue("name", popup[2]), state);
+                        edit.ClosePopup();
+                        Application.DoEvents();
+                    }
+                Click(detail, "simpleButtonSave");
+            });
+
+            DataRow saved = db.getAllConstructions(false).Rows.Cast<DataRow>().Single();
+            Assert.Equal("Bridge  ", saved["name"] + " " + saved["idCostCenter"] + " " + saved["idDepartment"]);
+        }
+
+        [Fact]
         public void ConstructionsDevicesGivesTwoConstructionsToTheDeviceFocused()
         {
             Parametro p = Start("constructionsdevices");

@@ -195,6 +195,12 @@ namespace time.track.Construction
                     idSelectedCostCenter += node.GetValue("id").ToString() + ",";
 
                 }
+                else if (node.GetValue("type").Equals("2"))
+                {
+                    // A cost center not checked (any more) leaves the list, so one deselected is
+                    // not saved; the id string was emptied before this walk.
+                    this.selectedCostCenters.Remove(node.GetValue("id").ToString());
+                }
             }
         }
 
@@ -687,6 +693,12 @@ namespace time.track.Construction
 
                     //Include child's id
                     idSelectedDepartment += node.GetValue("id").ToString() + ",";
+                }
+                else if (node.GetValue("type").Equals("2"))
+                {
+                    // A department not checked (any more) leaves the list, so one deselected is
+                    // not saved; the id string was emptied before this walk.
+                    selectedDepartments.Remove(node.GetValue("id").ToString());
                 }
             }
         }
