@@ -107,6 +107,41 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ConstructionEditedKeepsItsCostCenterAndDepartmentWhenTheirPopupsAreClosed()
+        {
+            Parametro p = Start("constructionkept");
+            DataLayer.DataLayer db = Parametro.appLogic.Logic.DbMethods;
+            // The user logged in sees the cost center given to him.
+            string idUser = (string)LogicDatabase.Call(db, "addUsers", ("name", "Boss"), ("login", "boss"), ("password", "x"), ("active", true));
+            string costCenter = db.AddCentrosCusto("0", "Plant", "", "P1");
+            db.addUsersCostCenter(idUser, costCenter);
+            typeof(AutUser).GetField("_idUser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Parametro.appLogic.Logic.Parameters.UserAutentication, idUser);
+            string department = db.addDepartment("", "Works", "", "W", "");
+            db.AddOrUpdateConstruction(true, 1, "Bridge", "Porto", new DateTime(2026, 3, 1), new DateTime(2026, 9, 30), true, costCenter, department);
+
+            List<string> messages = new List<string>();
+            RunFormMain(p, messages, form =>
+            {
+                Control screen = form.OpenScreen(ListMenus.Constructions);
+                ((GridView)((GridControl)screen.Controls.Find("gridControlSearchConstruction", true).Single()).MainView).FocusedRowHandle = 0;
+                Click(screen, "simpleButtonEdit");
+                Control detail = form.getDetailConstructionInstance();
+                // Both popups opened and closed without a change.
+                foreach (string popup in new[] { "popupContainerEditCostCenter", "popupContainerEdit1" })
+                {
+                    PopupContainerEdit edit = (PopupContainerEdit)detail.Controls.Find(popup, true).Single();
+                    edit.ShowPopup();
+                    edit.ClosePopup();
+                    Application.DoEvents();
+                }
+                Click(detail, "simpleButtonSave");
+            });
+
+            DataRow saved = db.getAllConstructions(false).Rows.Cast<DataRow>().Single();
+            Assert.Equal(costCenter + " " + department, saved["idCostCenter"] + " " + saved["idDepartment"]);
+        }
+
+        [Fact]
         public void ConstructionsDevicesGivesTwoConstructionsToTheDeviceFocused()
         {
             Parametro p = Start("constructionsdevices");

@@ -553,10 +553,22 @@ namespace time.track.Construction
                     {
                         checkEditActive.Checked = false;
                     }
-                    // A single id is expected here; the lookups below compare it as a whole string
-                    // against each node id.
+                    // A single id is expected here; its node, found by the whole id, is checked and
+                    // listed, so closing a popup unchanged keeps it.
                     idSelectedCostCenter = construction["idCostCenter"].ToString();
                     idSelectedDepartment = construction["idDepartment"].ToString();
+                    TreeListNode costCenterNode = this.treeListCostCenter.FindNodeByKeyID(idSelectedCostCenter);
+                    if (costCenterNode != null)
+                    {
+                        this.treeListCostCenter.SetNodeCheckState(costCenterNode, CheckState.Checked);
+                        this.selectedCostCenters.Add(idSelectedCostCenter);
+                    }
+                    TreeListNode departmentNode = this.treeListDeps.FindNodeByKeyID(idSelectedDepartment);
+                    if (departmentNode != null)
+                    {
+                        this.treeListDeps.SetNodeCheckState(departmentNode, CheckState.Checked);
+                        this.selectedDepartments.Add(idSelectedDepartment);
+                    }
                 }
 
                 //Change the OK button in add/modify form
