@@ -424,7 +424,7 @@ namespace time.track
             var filePath = textEditFilePath.Text;
             var startDate = dateEditStart.DateTime.Date;
             var stopDate = dateEditStop.DateTime.Date;
-            var departmentNumber = "0";
+            var departmentNumber = "";
 
             // The grid stays hidden until loadAbsences has refilled the table it is bound to.
             simpleButtonGetFileMonthSchedules.Visible = false;
@@ -621,7 +621,7 @@ namespace time.track
         {
             var startDate = dateEditStart.DateTime.Date;
             var stopDate = dateEditStop.DateTime.Date;
-            var departmentNumber = "0";
+            var departmentNumber = "";
 
             SplashScreenManager.ShowForm(this, typeof(WaitFormLoading), false, true, false);
             SplashScreenManager.Default.SetWaitFormDescription(main.GetLanguageMessage("ProcessingData"));
